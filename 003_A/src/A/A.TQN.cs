@@ -1,0 +1,263 @@
+using DevExpress.Utils.Extensions;
+using devDept.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace A
+{
+	/// <summary>
+	/// Per-plot cache of computed results, keyed by PpvAc name. Area surfaces, E-field surfaces,
+	/// plane maps and polylines are kept separately.
+	/// </summary>
+	public class PpvMeshCache
+	{
+		private Dictionary<string, PpvAreaMesh> _areaMesh = new Dictionary<string, PpvAreaMesh>();
+
+		private Dictionary<string, PpvAreaMesh> _areaMeshEfield = new Dictionary<string, PpvAreaMesh>();
+
+		internal Dictionary<string, PpvPlaneMap> PlaneMaps = new Dictionary<string, PpvPlaneMap>();
+
+		internal Dictionary<string, List<Point3D[]>> Polylines = new Dictionary<string, List<Point3D[]>>();
+
+		internal PpvMeshCache()
+		{
+		}
+
+		/// <summary>
+		/// Follows only the first area mesh in enumeration order, and is false when there is none.
+		/// </summary>
+		internal bool IsGridded
+		{
+			get
+			{
+				PpvAreaMesh mesh = AreaMesh.FirstOrDefault().Value;
+				return mesh?.IsGridded ?? false;
+			}
+		}
+
+		internal Dictionary<string, PpvAreaMesh> AreaMesh
+		{
+			get
+			{
+				return _areaMesh;
+			}
+			set
+			{
+				_areaMesh = value;
+			}
+		}
+
+		internal Dictionary<string, PpvAreaMesh> AreaMeshEfield
+		{
+			get
+			{
+				return _areaMeshEfield;
+			}
+			set
+			{
+				_areaMeshEfield = value;
+			}
+		}
+
+		internal void Clear()
+		{
+			AreaMesh.Clear();
+			AreaMeshEfield.Clear();
+			PlaneMaps.Clear();
+			Polylines.Clear();
+		}
+
+		/// <summary>
+		/// True when any area mesh or plane map exists. Polylines and E-field meshes alone do not
+		/// count as results.
+		/// </summary>
+		public bool HasResults()
+		{
+			if (!AreaMesh.Any())
+			{
+				return PlaneMaps.Any();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Dispatches on the runtime type of result. An existing entry with the same name is
+		/// replaced. Any other type, including null, is ignored.
+		/// </summary>
+		internal void Store(XGSLabData.db.PpvAc ppv, object result, bool efield = false)
+		{
+			PpvAreaMesh mesh = result as PpvAreaMesh;
+			if (mesh != null)
+			{
+				// The efield flag matters only for area meshes. Plane maps and polylines have a
+				// single store each.
+				Dictionary<string, PpvAreaMesh> obj = (efield ? AreaMeshEfield : AreaMesh);
+				if (obj.ContainsKey(ppv.Name))
+				{
+					obj[ppv.Name] = mesh;
+				}
+				else
+				{
+					obj.Add(ppv.Name, mesh);
+				}
+				return;
+			}
+			PpvPlaneMap planeMap = result as PpvPlaneMap;
+			if (planeMap != null)
+			{
+				if (PlaneMaps.ContainsKey(ppv.Name))
+				{
+					PlaneMaps[ppv.Name] = planeMap;
+				}
+				else
+				{
+					PlaneMaps.Add(ppv.Name, planeMap);
+				}
+				return;
+			}
+			List<Point3D[]> list = result as List<Point3D[]>;
+			if (list != null)
+			{
+				if (Polylines.ContainsKey(ppv.Name))
+				{
+					Polylines[ppv.Name] = list;
+				}
+				else
+				{
+					Polylines.Add(ppv.Name, list);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Gathers the extreme values across all area meshes. Only ZNormMax is written back, so
+		/// every surface shares one vertical scale. With no meshes, ZNormMax is untouched and the
+		/// filter check runs on the sentinel values.
+		/// </summary>
+		internal bool UnifyRanges()
+		{
+			double num = double.MinValue;
+			double num2 = double.MinValue;
+			double num3 = double.MaxValue;
+			double num4 = double.MinValue;
+			double num5 = double.MaxValue;
+			double num6 = double.MinValue;
+			double num7 = double.MaxValue;
+			foreach (string key in AreaMesh.Keys)
+			{
+				PpvMeshRange range = AreaMesh[key].Range;
+				if (range.QuantityMax > num2)
+				{
+					num2 = range.QuantityMax;
+				}
+				if (range.QuantityMin < num3)
+				{
+					num3 = range.QuantityMin;
+				}
+				if (range.ZNormMax > num)
+				{
+					num = range.ZNormMax;
+				}
+				if (range.QuantityMaxFilter > num4)
+				{
+					num4 = range.QuantityMaxFilter;
+				}
+				if (range.QuantityMinFilter < num5)
+				{
+					num5 = range.QuantityMinFilter;
+				}
+				if (range.LabelMax > num6)
+				{
+					num6 = range.LabelMax;
+				}
+				if (range.LabelMin < num7)
+				{
+					num7 = range.LabelMin;
+				}
+			}
+			// This runs after the full scan, because the overall maximum is known only once every
+			// mesh has been visited.
+			AreaMesh.Keys.ForEach(delegate(string name)
+			{
+				AreaMesh[name].Range.ZNormMax = num;
+			});
+			return IsFilterWithinRange(num4, num5, num2, num3);
+		}
+
+		/// <summary>
+		/// True when the filter bounds are ordered and lie inside [min, max], with a 0.1% tolerance
+		/// scaled outward by sign. For example, with max = 100 the filter may reach 100.1. With max
+		/// = -100 the limit becomes -99.9, which still widens the range.
+		/// </summary>
+		private bool IsFilterWithinRange(double maxFilter, double minFilter, double max, double min)
+		{
+			double num = 0.001;
+			// Non-short-circuit & is used, so all three comparisons are always evaluated.
+			return minFilter <= maxFilter & maxFilter <= (1.0 + (double)Math.Sign(max) * num) * max & minFilter >= (1.0 - (double)Math.Sign(min) * num) * min;
+		}
+
+		internal void SetFilter(double min, double max)
+		{
+		}
+
+		/// <summary>
+		/// Succeeds only when every plane map is horizontal (BetaDeg exactly 0) at exactly the same
+		/// absolute Z. On failure, z still holds the first map's Z when any maps exist.
+		/// </summary>
+		internal bool TryGetCommonHorizontalZ(out double z)
+		{
+			z = double.NaN;
+			if (!PlaneMaps.Keys.Any())
+			{
+				return false;
+			}
+			double firstZ = PlaneMaps.Values.First().OriginAsAbsRef.Z;
+			z = firstZ;
+			// Both the Z and angle comparisons are exact, so a floating-point difference makes the
+			// check fail.
+			return PlaneMaps.Values.All((PpvPlaneMap i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
+		}
+	}
+	/// <summary>
+	/// Look-ups by PpvAc name that return null instead of throwing when the name is missing.
+	/// </summary>
+	internal static class PpvMeshCacheExtensions
+	{
+		internal static object Find(this Dictionary<string, PpvAreaMesh> source, XGSLabData.db.PpvAc ppv)
+		{
+			if (source.ContainsKey(ppv.Name))
+			{
+				return source[ppv.Name];
+			}
+			return null;
+		}
+
+		internal static object Find(this Dictionary<string, PpvGridValue[,]> source, XGSLabData.db.PpvAc ppv)
+		{
+			if (source.ContainsKey(ppv.Name))
+			{
+				return source[ppv.Name];
+			}
+			return null;
+		}
+
+		internal static object Find(this Dictionary<string, PpvPlaneMap> source, XGSLabData.db.PpvAc ppv)
+		{
+			if (source.ContainsKey(ppv.Name))
+			{
+				return source[ppv.Name];
+			}
+			return null;
+		}
+
+		internal static object Find(this Dictionary<string, List<Point3D[]>> source, XGSLabData.db.PpvAc ppv)
+		{
+			if (source.ContainsKey(ppv.Name))
+			{
+				return source[ppv.Name];
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,84 @@
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// Root holder for session settings. Each section gets a new instance at construction, so none
+    /// is null until a setter replaces it.
+    /// </summary>
+    public class AppSettings
+    {
+        public AppSettings(SL owner)
+        {
+            // GraphicsSettings and PJN keep the same owner for their translation lookups. The
+            // graph titles still need InitGraphTitles before use.
+            Graphics = new GraphicsSettings(owner);
+            Standards = new ZJN();
+            Counters = new CounterSet();
+            Scheduler = new OJN();
+            Gui = new GJN();
+            Lang = new PJN(owner);
+        }
+
+
+        private GraphicsSettings _graphics;
+        public GraphicsSettings Graphics
+        {
+            get { return _graphics; }
+            set
+            {
+                _graphics = value;
+            }
+        }
+
+        private CounterSet _counters;
+        public CounterSet Counters
+        {
+            get { return _counters; }
+            set
+            {
+                _counters = value;
+            }
+        }
+
+        private OJN _scheduler;
+        public OJN Scheduler
+        {
+            get { return _scheduler; }
+            set
+            {
+                _scheduler = value;
+            }
+        }
+
+        private ZJN _standards;
+        public ZJN Standards
+        {
+            get { return _standards; }
+            set
+            {
+                _standards = value;
+            }
+        }
+
+        private PJN _lang;
+        public PJN Lang
+        {
+            get { return _lang; }
+            set
+            {
+                _lang = value;
+            }
+        }
+
+        private GJN _gui;
+        public GJN Gui
+        {
+            get { return _gui; }
+            set
+            {
+                _gui = value;
+            }
+        }
+    }
+}

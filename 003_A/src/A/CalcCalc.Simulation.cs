@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+	public class UEN : YIN
+	{
+		private bool echoDebug = true;
+		private bool active = true;
+		private bool failed;
+		private List<LRX> warnings = new List<LRX>();
+		private List<GUX> errors = new List<GUX>();
+		private List<VE> messages = new List<VE>();
+		
+		public UEN(IG project) : base(project)
+		{
+		}
+
+		private void AddDebugMessage(string message)
+		{
+			Messages.Add(new VE(OF.SOURCE, HFX.TF, message));
+			// The message is always kept in Messages; EchoDebug only controls the extra output.
+			if (EchoDebug)
+			{
+				VL.NN(message);
+			}
+		}
+        
+		public event EventHandler Updated;
+		
+		public bool EchoDebug
+		{
+			get { return this.echoDebug;}
+			set { this.echoDebug = value;}
+		}
+		public bool Active
+		{
+			get { return this.active;}
+			set { this.active = value;}
+		}
+		public List<LRX> Warnings
+		{
+			get { return this.warnings;}
+			set { this.warnings = value;}
+		}
+		public List<GUX> Errors
+		{
+			get { return this.errors;}
+			set { this.errors = value;}
+		}
+		public List<VE> Messages
+		{
+			get { return this.messages;}
+			set { this.messages = value;}
+		}
+		public bool Failed
+		{
+			get { return this.failed; }
+		}
+		
+		/// <summary>
+		/// Clears all collected output and the failed flag so a new step starts empty.
+		/// </summary>
+		public void Reset()
+		{
+            this.Messages.Clear();
+			this.Errors.Clear();
+			this.Warnings.Clear();
+			this.failed = false;
+		}
+
+		public void Prepare()
+		{
+			// Marks the calculation unsaved before any settings may be reloaded.
+			ffh.Calc.CalcSaved = false;
+			ProjectVariable vDescProgetto = YB.krx(ffh);
+			// Default settings load only when all six reference coordinates are exactly zero; any
+			// nonzero one keeps the project's own values.
+			if (vDescProgetto.ly_vv_x1 == 0.0 && vDescProgetto.ly_vv_y1 == 0.0)
+			{
+				if (vDescProgetto.ly_vv_z2 == 0.0)
+				{
+					// Repeats the z2 test above, so this level never filters further.
+					if (vDescProgetto.ly_vv_z2 == 0.0)
+					{
+						if (vDescProgetto.ly_vv_x2 == 0.0 && vDescProgetto.ly_vv_y2 == 0.0)
+						{
+							if (vDescProgetto.ly_vv_z1 == 0.0)
+							{
+								// The reloaded settings go into the local variable only, which is
+								// not read again after this.
+								vDescProgetto = BVN.kwt(ffh);
+                                base.XN();
+							}
+						}
+					}
+				}
+			}
+
+
+		}
+		
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+	public class GVN
+	{
+		private XGSLabStatusEnum _value = XGSLabStatusEnum.None;
+
+		public event EventHandler<PVN> OnStatusChange;
+
+		public XGSLabStatusEnum Value
+		{
+			get
+			{
+				return _value;
+			}
+			set
+			{
+				// Assigning the current value again raises no event.
+				if (_value != value)
+				{
+					// The old value is captured before the overwrite so handlers receive both
+					// states.
+					XGSLabStatusEnum xGSLabStatusEnum = _value;
+					_value = value;
+					// Copying the handler to a local avoids a race with unsubscription between the
+					// null check and the call.
+					EventHandler<PVN> eventHandler = OnStatusChange;
+					if (eventHandler != null)
+					{
+						eventHandler(this, new PVN(xGSLabStatusEnum, value));
+					}
+				}
+			}
+		}
+	}
+}

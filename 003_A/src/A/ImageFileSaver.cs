@@ -1,0 +1,34 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+
+namespace A
+{
+	public class ImageFileSaver
+	{
+		/// <summary>
+		/// Draws image onto a new bitmap of the same size, which Bitmap(int, int) creates as 32bpp
+		/// ARGB, and saves that copy. Any existing file at fileName is deleted before the save.
+		/// </summary>
+		private static void SaveImage(string fileName, Image image, ImageFormat format)
+		{
+			Bitmap bitmap = new Bitmap(image.Width, image.Height);
+			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+			try
+			{
+				graphics.DrawImage(image, 0, 0);
+			}
+			finally
+			{
+				if (graphics != null)
+				{
+					graphics.Dispose();
+				}
+			}
+			if (System.IO.File.Exists(fileName))
+			{
+				System.IO.File.Delete(fileName);
+			}
+			bitmap.Save(fileName, format);
+		}
+	}
+}

@@ -1,0 +1,624 @@
+using DevExpress.Utils.Extensions;
+using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
+using devDept.Serialization;
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Linq;
+using System.Threading;
+using XglCadLibrary;
+using XglCadLibrary.Entities;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using ValvoZa;
+using XglCadLibrary.Classes.Layers;
+
+namespace A
+{
+    public partial class KZN : KL
+    {
+        public bool JN(List<int> O, bool AN = true, bool NN = true, bool XN = false)
+        {
+            try
+            {
+                // An empty list counts as success with nothing regenerated.
+                if (O.Count == 0)
+                    return true;
+
+                // Duplicates are removed first so the count comparison below is not inflated; with
+                // 4 conductors in fkx, a list of 2,3,3,4,1 collapses to 4 IDs and triggers full
+                // generation.
+                O = O.Distinct().ToList();
+
+                // When every conductor is requested, the whole drawing is rebuilt through the IG
+                // path and the open layout design window is closed, instead of regenerating
+                // conductor by conductor.
+                var _IsFullGeneration = O.Count == fkx.Count;
+                var _ShowProgress = O.Count > 5;
+
+                bool _res;
+
+                if (_IsFullGeneration)
+                {
+                    YB.UN(this.O);
+
+                    _res = this.XN((IG)null);
+
+                    var _frmLayoutDesign = this.O.MainWindow.DocumentsHelper.O<EJN>("")?.FirstOrDefault();
+
+                    if (_frmLayoutDesign != null)
+                    {
+                        _frmLayoutDesign.Close();
+                    }
+                }
+                else
+                {
+                    if (_ShowProgress)
+                    {
+                        this.NN = false;
+
+                        base.XN(4, 0, "");
+
+                        // The progress steps below are advanced once after each stage, four in
+                        // total, matching the 4 passed when the progress display is opened.
+                        Thread.Sleep(800);
+
+                        base.FN(1);
+                    }
+
+                    _res = FN(O, AN, NN, XN);
+
+                    // Each stage runs only if the previous one succeeded; the first failing stage
+                    // returns at once.
+                    if (!_res) return _res;
+
+                    if (_ShowProgress)
+                        base.FN(1);
+
+                    _res &= this.XN(O, AN, NN, XN);
+
+                    if (!_res) return _res;
+
+                    if (_ShowProgress)
+                        base.FN(1);
+
+                    _res &= kyz(AN);
+
+                    if (_ShowProgress)
+                        base.FN(1);
+                }
+
+                return _res;
+            }
+            catch (Exception ex)
+            {
+                fkq.Add(ex.Message);
+                return false;
+            }
+            finally
+            {
+                this.NN = true;
+            }
+        }
+
+        public void CN()
+        {
+            // Background layers are loaded on demand when none are cached yet.
+            if (fkn.Count == 0)
+            {
+                var _resload = XN(ASN.O);
+            }
+
+            // Only entities whose layer name matches a background layer are exported to the design
+            // file.
+            var _CadEnts = fkw.Join(fkn, o => o.Layer, n => n.Name, (o, n) => o).ToList();
+
+            bool _origenabled = fjt;
+            foreach (var _entxgsl in _CadEnts)
+            {
+                fjt = true;
+                var _ent = kyi(_entxgsl);
+                fke.Add(_ent);
+            }
+            fjt = _origenabled;
+
+            var _ext = new ExtFileSerializer();
+
+            var _design = new TalsaFen.ModelGl.ModelDesign(true, true, null);
+
+            _design.Layers.AddRange(fkn);
+            _design.Entities.AddRange(fke);
+
+            _design.SaveFile(O.Project.RN, null, contentType.GeometryAndTessellation, _ext);
+
+            var res = XN(out string _nmsg, NSN.AN);
+        }
+
+        public void XN(List<Entity> O, bool AN = true)
+        {
+            if (O == null)
+                return;
+
+            // Only Xgl entities carry an XGSLabRef that can be matched to a CAD record; other
+            // entities are ignored.
+            var _EntXglEntities = O.Where(o => o is IXglEntity).OfType<IXglEntity>().ToList();
+
+            var _CadEntities = new List<CadEntities>();
+
+            foreach (var entxglb in _EntXglEntities)
+            {
+                if (entxglb == null)
+                    continue;
+
+                // SingleOrDefault throws if two CAD records share the same ID_Ent, so ID_Ent is
+                // expected to be unique in fkw.
+                var _ent = fkw.SingleOrDefault(o => o.ID_Ent == entxglb.XGSLabRef);
+                if (_ent != null)
+                {
+                    _CadEntities.Add(_ent);
+                }
+            }
+
+            var _cond = new List<Conductors>();
+
+            foreach (var entCad in _CadEntities)
+            {
+                // Conductors reference their entities as pipe-delimited IDs, e.g. "|12|"; the
+                // pipes keep ID 1 from matching 12 or 21.
+                _cond = fkx.Where(o => o.IDs.Contains($"|{entCad.ID_Ent}|")).ToList();
+                if (_cond.Any())
+                {
+                    entCad.Enabled = AN;
+                    EN(entCad, true);
+                }
+
+                foreach (var cong in _cond)
+                {
+                    cong.Enabled = entCad.Enabled;
+
+                    kys(cong).ForEach(o => o.Enabled = entCad.Enabled);
+
+                    var (_tx, _em) = XN(cong, _cond);
+
+                    // Related entities returned for the conductor are always disabled, whatever AN
+                    // is.
+                    _tx.ForEach(o => o.Enabled = false);
+                    _em.ForEach(o => o.Enabled = false);
+
+                    _tx.AddRange(_em);
+
+                    foreach (var _ctx in _tx)
+                    {
+                        // FirstOrDefault is dereferenced directly, so every conductor entity
+                        // returned here must already have a matching entry in fky by ID, or this
+                        // throws and aborts the whole pass.
+                        fky.FirstOrDefault(o => o.ID == _ctx.ID).Enabled = _ctx.Enabled;
+
+                        EN(_ctx, true);
+                    }
+                }
+            }
+
+            // Changes are saved once after the conductor pass so the connection and sphere pass
+            // reads the updated state.
+            VQN.NN(this.O);
+
+            var _esbase = O.OfType<XglConnection>().Cast<IXglEntity>().ToList();
+            _esbase.AddRange(O.OfType<XglSphere>().Cast<IXglEntity>().ToList());
+
+            foreach (var _esb in _esbase)
+            {
+                var _cads = fkw.FirstOrDefault(o => o.ID_Ent == _esb.XGSLabRef);
+                if (_cads != null)
+                {
+                    // A connection or sphere is enabled only if AN is true and XN reports it can
+                    // be enabled.
+                    _cads.Enabled = AN && XN(_cads);
+                    var _cne = fky.SingleOrDefault(o => o.ID == _cads.ID_Ent);
+                    if (_cne != null)
+                    {
+                        _cne.Enabled = _cads.Enabled;
+                    }
+
+                    EN(_cads, true);
+                }
+            }
+
+            VQN.NN(this.O);
+        }
+
+        public void XN(XglCadVariables O, bool AN = false, bool NN = false)
+        {
+            if (O == null)
+                return;
+
+            O.Blocks.AddRange(fkf);
+
+            List<Entity> _ents = new List<Entity>();
+            _ents.AddRange(fkj);
+            _ents.AddRange(fkg);
+            _ents.AddRange(fke);
+            _ents.AddRange(fkh);
+
+            O.Entities.AddRange(_ents);
+
+            List<Layer> _lays = new List<Layer>();
+            _lays.AddRange(fkn);
+
+            O.Layers.AddRange(_lays);
+
+            O.CustomTextStyles = new TextStyleKeyedCollection(fks);
+            O.CustomLineTypes = new LineTypeKeyedCollection(fkt);
+
+            O.Entities.AddRange(fkk);
+            O.Entities.AddRange(base.CN);
+
+            if (NN)
+            {
+                // With NN, every entity gets BlankId -1, including those already added before this
+                // call.
+                O.Entities.ForEach(o => o.BlankId = -1);
+            }
+
+            XN(AN);
+
+            // Soil zones take precedence; soil layers are added only when zones are not active,
+            // and each only when its target layer exists, which is then locked.
+            if (fko.O)
+            {
+                var _lay = O.Layers.FirstOrDefault(o => o.Name == "WALLS");
+                if (_lay != null)
+                {
+                    _lay.Locked = true;
+                    O.Entities.AddRange(fko.SoilZones);
+                }
+            }
+            else if (fkp.O)
+            {
+                var _lay = O.Layers.FirstOrDefault(o => o.Name == "SOIL_LAYERS");
+                if (_lay != null)
+                {
+                    _lay.Locked = true;
+                    O.Entities.AddRange(fkp.SoilLayers);
+                }
+            }
+        }
+
+        public void FN(XglCadVariables O)
+        {
+            XN(O, false, false, true);
+        }
+
+        public void XN(XglCadVariables O, bool AN = false, bool NN = false, bool XN = false)
+        {
+            if (O == null)
+                return;
+
+            // The incremental variant keeps the existing content and adds only entities whose CAD
+            // record is enabled.
+            if (!XN)
+            {
+                O.Clear();
+            }
+
+            this.XN(O, NN, false);
+
+            O.Layers.AddRange(fkm);
+
+            var _ents = fki;
+            if (XN)
+            {
+                _ents = new List<Entity>();
+
+                foreach (var _ent in fki)
+                {
+                    var _xglent = _ent as IXglEntity;
+                    if (_xglent != null)
+                    {
+                        var _entcad = fkw.FirstOrDefault(o => o.ID_Ent == _xglent.XGSLabRef);
+                        if (_entcad != null && _entcad.Enabled)
+                        {
+                            _ents.Add(_ent);
+                        }
+                    }
+                }
+            }
+
+            // Entities are added grouped by layer name in descending order.
+            var _ordents = _ents.OrderByDescending(o => o.LayerName).ToList();
+
+            O.Entities.AddRange(_ordents);
+
+            // Wire threading always skips dimensions, whatever AN was passed.
+            AN |= this.O.Module == XGSLabModule.WireThreading;
+            if (!AN)
+            {
+                var _dimss = fkl;
+                if (XN)
+                {
+                    _dimss = new List<Entity>();
+
+                    foreach (var _ent in fkl)
+                    {
+                        var _xglent = _ent as IXglEntity;
+                        if (_xglent != null)
+                        {
+                            var _entcad = fkw.FirstOrDefault(o => o.ID_Ent == _xglent.XGSLabRef);
+                            if (_entcad != null && _entcad.Enabled)
+                            {
+                                _dimss.Add(_ent);
+                            }
+                        }
+                    }
+                }
+
+                O.Entities.AddRange(_dimss);
+            }
+        }
+
+        public void UN()
+        {
+            XN();
+
+            XN(ref fke, ASN.XN);
+        }
+
+        public void RN()
+        {
+            fkf.Clear();
+            fkg.Clear();
+            fke.Clear();
+            fks.Clear();
+            fkt.Clear();
+        }
+
+        public bool XN(string O, string AN, out string NN)
+        {
+            string _mess = "";
+            // _upstep counts the stages completed so the error message reports where the rename
+            // failed; the first stage is 1.
+            var _upstep = 1;
+            NN = _mess;
+
+            try
+            {
+                fkw.Where(o => XN(o.Layer, O)).ForEach(o =>
+                {
+                    o.Layer = SN(o.Layer, O, AN);
+                });
+
+                // Database records are saved before the drawing lists are updated; if a later
+                // stage fails, the database already holds the new name.
+                VQN.NN(this.O);
+                _upstep++;
+
+                fki.Where(o => XN(o.LayerName, O)).ForEach(o =>
+                {
+                    o.LayerName = SN(o.LayerName, O, AN);
+                });
+
+                _upstep++;
+
+                fkj.Where(o => XN(o.LayerName, O)).ForEach(o =>
+                {
+                    o.LayerName = SN(o.LayerName, O, AN);
+                });
+
+                _upstep++;
+
+                fke.Where(o => XN(o.LayerName, O)).ForEach(o =>
+                {
+                    o.LayerName = SN(o.LayerName, O, AN);
+                });
+
+                _upstep++;
+
+                fkg.Where(o => XN(o.LayerName, O)).ForEach(o =>
+                {
+                    o.LayerName = SN(o.LayerName, O, AN);
+                });
+
+                _upstep++;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                NN = VL.O("Error while renaming the layer. Step [" + _upstep + "]. Call the technical support.", ex);
+
+                return false;
+            }
+        }
+
+        public bool XN(List<string> O)
+        {
+            try
+            {
+                foreach (var _name in O)
+                {
+                    // Each name is removed from the database set and from both local lists; names
+                    // that match nothing are ignored.
+                    fla.Remove(o => o.Name == _name);
+
+                    fkm.Remove(o => o.Name == _name);
+
+                    fkn.Remove(o => o.Name == _name);
+                }
+
+                VQN.NN(this.O);
+
+                // After saving, the database layers are reloaded and fla is replaced with the
+                // context's local view.
+                this.O.Project.ctx.CadLayers.Load();
+
+                fla = this.O.Project.ctx.CadLayers.Local;
+
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public void XN(LayerEx O, bool AN = true)
+        {
+            if (O == null)
+                return;
+
+            try
+            {
+                // A layer with an existing name is skipped silently, so names stay unique in fla.
+                if (fla.Any(o => o.Name == O.Name))
+                    return;
+
+                var _nlay = UFX.O(fjs, O.Name, GL.O(O.Color), O.Visible, O.Background, false, false, AN, O.FragmLevel);
+
+                fla.Add(_nlay);
+
+                // When AN is false the new layer is not saved here, and its ID may not yet be the
+                // final database value when it is copied into O.
+                if (AN)
+                {
+                    var _res = fjs.SaveChanges();
+                }
+
+                IRX.O(this.O.Properties.Gui.Fragmentation.Levels, _nlay.ID, O.FragmLevel);
+
+                O.ID = _nlay.ID;
+
+                // Background layers go to fkn and the others to fkm; later updates and deletes
+                // look the layer up by this split.
+                if (_nlay.Background)
+                {
+                    fkn.Add(O);
+                }
+                else
+                {
+                    fkm.Add(O);
+                }
+            }
+            catch (Exception ex)
+            {
+                fkq.Add(ex.Message);
+                return;
+            }
+        }
+
+        public void FN(LayerEx O, bool AN = true)
+        {
+            if (O == null)
+                return;
+
+            try
+            {
+                var _lay = fla.FirstOrDefault(o => o.ID == O.ID);
+
+                if (_lay == null)
+                    return;
+
+                var _laydb = fjs.CadLayersOptions.FirstOrDefault(o => o.IDLayer == _lay.ID);
+                if (_laydb != null)
+                {
+                    _laydb.FragmLev = (int)O.FragmLevel;
+                }
+                else
+                {
+                    _laydb = new CadLayersOptions { IDLayer = _lay.ID, FragmLev = (int)O.FragmLevel };
+
+                    fjs.CadLayersOptions.Add(_laydb);
+                }
+
+                // Entities are moved to the new name before _lay.Name is overwritten, because the
+                // rename helper matches on the old name; the helper's result is not checked, so a
+                // failed rename still lets the record be renamed.
+                if (_lay.Name != O.Name)
+                {
+                    var _res = XN(_lay.Name, O.Name, out string _msg);
+                }
+
+                _lay.Name = O.Name;
+                _lay.Color = GL.O(O.Color);
+
+                _lay.Background = O.Background;
+                _lay.Visible = O.Visible;
+                _lay.Locked = O.Locked;
+
+                if (AN)
+                {
+                    var _res = fjs.SaveChanges();
+                }
+
+                LayerEx _laylocal;
+
+                if (_lay.Background)
+                {
+                    _laylocal = fkn.FirstOrDefault(o => o.ID == O.ID);
+                }
+                else
+                {
+                    _laylocal = fkm.FirstOrDefault(o => o.ID == O.ID);
+                }
+
+                // The local list is picked by the new Background value, so a layer whose
+                // Background flag changes in this call must already sit in that list, or _laylocal
+                // is null and the update ends in the catch after the database save.
+                _laylocal.Color = O.Color;
+                _laylocal.Background = O.Background;
+                _laylocal.Visible = O.Visible;
+                _laylocal.Locked = O.Locked;
+            }
+            catch (Exception ex)
+            {
+                fkq.Add(ex.Message);
+                return;
+            }
+        }
+
+        public void JN(LayerEx O, bool AN = true)
+        {
+            if (O == null)
+                return;
+
+            try
+            {
+                var _lay = fla.FirstOrDefault(o => o.ID == O.ID);
+
+                if (_lay == null)
+                    return;
+
+                var _laydb = fjs.CadLayersOptions.FirstOrDefault(o => o.IDLayer == _lay.ID);
+                if (_laydb != null)
+                {
+                    var _resouts = fjs.CadLayersOptions.Remove(_laydb);
+                }
+
+                // Without AN, removals stay pending in the context until another save.
+                var _resds = fla.Remove(_lay);
+
+                if (AN)
+                {
+                    var _res = fjs.SaveChanges();
+                }
+
+                LayerEx _laylocal;
+
+                if (_lay.Background)
+                {
+                    _laylocal = fkn.FirstOrDefault(o => o.ID == O.ID);
+                    fkn.Remove(_laylocal);
+                }
+                else
+                {
+                    _laylocal = fkm.FirstOrDefault(o => o.ID == O.ID);
+                    var _res1 = fkm.Remove(_laylocal);
+                }
+            }
+            catch (Exception ex)
+            {
+                fkq.Add(ex.Message);
+                return;
+            }
+        }
+    }
+}

@@ -1,0 +1,604 @@
+using TalsaFen.ModelGl.Makers;
+using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data.Entity;
+using System.Drawing;
+using System.Linq;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using XglCadLibrary;
+using XglCadLibrary.Classes.Layers;
+using XglCadLibrary.Entities;
+
+namespace A
+{
+	public partial class KZN : KL
+	{
+		private IG host;
+
+		private GsDataEntities context;
+
+		private bool simplified;
+
+		private bool editable;
+
+		private bool refreshNeeded;
+
+		private bool changed;
+
+		private int counter;
+
+		private XGSLabGlobals.Enums.ShieldReference shieldReference;
+
+		private XGSLabGlobals.Enums.CondType conductorType;
+
+		private int selectedIndex;
+
+		private string currentLayer;
+
+		private int entityCount;
+
+		private bool busy;
+
+		private const string SourceIdKey = "SourceID";
+
+		private List<Entity> drawingEntities;
+
+		private List<Entity> backgroundEntities;
+
+		private List<Block> blocks;
+
+		private List<Entity> blockReferences;
+
+		private List<Entity> conductorEntities;
+
+		private List<Entity> symbolEntities;
+
+		private List<Entity> soilEntities;
+
+		private List<Entity> connectionEntities;
+
+		private List<Entity> extraEntities;
+
+		private List<LayerEx> layers;
+
+		private List<LayerEx> hiddenLayers;
+
+		private TZN soilZonesBuilder;
+
+		private HZN soilLayersBuilder;
+
+		private List<string> errors;
+
+		private List<XglCustomView> customViews;
+
+		private TextStyleKeyedCollection textStyles;
+
+		private LineTypeKeyedCollection lineTypes;
+
+		private YZN cache;
+
+		private List<CadEntities> cadEntitiesList;
+
+		private ObservableCollection<CadEntities> cadEntities;
+
+		private ObservableCollection<Conductors> conductors;
+
+		private ObservableCollection<Connections> connections;
+
+		private ObservableCollection<ConductorSymbols> conductorSymbols;
+
+		private ObservableCollection<CadLayers> cadLayers;
+
+		private OperationStatus status;
+
+		private bool firstLoad;
+
+		public XSN Settings;
+
+		public List<Entity> Entities { get; set; }
+
+		public List<Block> Blocks { get; set; }
+
+		public KZN(IG owner, bool editable)
+		{
+			// The editable field is set to true here and then overwritten by the parameter further
+			// down, so only the parameter value takes effect.
+			this.editable = true;
+			refreshNeeded = true;
+			drawingEntities = new List<Entity>();
+			backgroundEntities = new List<Entity>();
+			blocks = new List<Block>();
+			blockReferences = new List<Entity>();
+			conductorEntities = new List<Entity>();
+			symbolEntities = new List<Entity>();
+			soilEntities = new List<Entity>();
+			connectionEntities = new List<Entity>();
+			extraEntities = new List<Entity>();
+			layers = new List<LayerEx>();
+			hiddenLayers = new List<LayerEx>();
+			errors = new List<string>();
+			customViews = new List<XglCustomView>();
+			textStyles = new TextStyleKeyedCollection();
+			lineTypes = new LineTypeKeyedCollection();
+			cache = new YZN();
+			firstLoad = true;
+			this.editable = editable;
+			// XN must run before the loads below, because the context they use is read after this
+			// call.
+			XN(owner);
+			context.CadEntities.Load();
+			context.ConductorSymbols.Load();
+			context.CadLayers.Load();
+		}
+
+		private Line CreateBackgroundLine(Background background, string layerName)
+		{
+			try
+			{
+				// Z values are negated, so stored depths are drawn below the ground plane.
+				Line line = new Line(new Point3D(background.Xs, background.Ys, -background.Zs), new Point3D(background.Xe, background.Ye, -background.Ze));
+				line.LayerName = !string.IsNullOrEmpty(layerName) ? layerName : XglCadLayers.Default.ToString();
+				return line;
+			}
+			catch (Exception ex)
+			{
+				throw ex;
+			}
+		}
+
+		private bool IsEntityEnabled(CadEntities entity)
+		{
+			// Type 11 is a connection. It is enabled only when both of its end conductors are
+			// enabled. Any other type counts as enabled.
+			if (entity.Type == 11)
+			{
+				Connections connection = connections.FirstOrDefault(c => c.IdCad == entity.IdCad);
+				if (connection != null)
+				{
+					Conductors from = context.Conductors.Local.FirstOrDefault(c => c.Id == connection.from_id);
+					Conductors to = context.Conductors.Local.FirstOrDefault(c => c.Id == connection.to_id);
+					// Both end conductors are expected to be in the local context. A missing one
+					// makes this line throw.
+					if (from.Enabled)
+					{
+						return to.Enabled;
+					}
+					return false;
+				}
+			}
+			return true;
+		}
+
+		private CadEntities CreateCadEntity(Conductors conductor, XGSLabGlobals.Enums.XglEntityType type, string layerName, int idCad)
+		{
+			try
+			{
+				CadEntities obj = new CadEntities
+				{
+					Type = (int)type
+				};
+				obj.LayerName = !string.IsNullOrEmpty(layerName) ? layerName : XglCadLayers.Default.ToString();
+				obj.Infos = kyt(conductor);
+				obj.IdCad = idCad;
+				obj.Enabled = conductor.Enabled;
+				CadEntities entity = obj;
+				// A conductor entity whose conductor is a rod is stored with type 10 instead of
+				// the conductor type.
+				if (type == XGSLabGlobals.Enums.XglEntityType.Conductor && conductor.Rod)
+				{
+					entity.Type = 10;
+				}
+				if (type == XGSLabGlobals.Enums.XglEntityType.Cable)
+				{
+					entity.Infos = FN(conductor);
+				}
+				return entity;
+			}
+			catch (Exception ex)
+			{
+				throw ex;
+			}
+		}
+
+		private List<CadEntities> GetSymbolEntities(Conductors conductor)
+		{
+			if (conductor == null)
+			{
+				return null;
+			}
+			List<CadEntities> result = new List<CadEntities>();
+			IEnumerable<ConductorSymbols> symbols = context.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.Id);
+			List<int> ids = symbols?.Select(s => s.Conductors.IdCad.GetValueOrDefault()).ToList();
+			ids?.ForEach(id =>
+			{
+				CadEntities entity = cadEntities.FirstOrDefault(e => e.IdCad == id);
+				if (entity != null)
+				{
+					result.Add(entity);
+				}
+			});
+			// Entities of type 1 and of types 12 to 15 are dropped, so the result holds only the
+			// remaining symbol types.
+			result.RemoveAll(e => e.Type == 1);
+			result.RemoveAll(e => e.Type == 12 || e.Type == 13 || e.Type == 14 || e.Type == 15);
+			return result;
+		}
+
+		private (List<CadEntities>, List<CadEntities>) GetConnectionEntities(Conductors conductor, List<Conductors> others = null)
+		{
+			if (conductor == null)
+			{
+				return (null, null);
+			}
+			List<CadEntities> list = new List<CadEntities>();
+			List<CadEntities> list2 = new List<CadEntities>();
+			// Connections touching the conductor at either end are collected into the first list.
+			// The second list gets only those whose two ends are both in others. It stays empty
+			// when others is null.
+			IEnumerable<Connections> enumerable = connections.Where(c => c.from_id == conductor.Id || c.to_id == conductor.Id);
+			List<Connections> linked = enumerable?.ToList();
+			List<int> ids = others?.Select(c => c.Id).ToList();
+			foreach (Connections item in linked)
+			{
+				CadEntities entity = cadEntities.FirstOrDefault(e => e.IdCad == item.IdCad);
+				list.Add(entity);
+				if (ids != null && ids.Contains(item.from_id) && ids.Contains(item.to_id))
+				{
+					list2.Add(entity);
+				}
+			}
+			// Nulls must be removed before filtering on Type, or reading e.Type would throw.
+			list.RemoveAll(e => e == null);
+			list2.RemoveAll(e => e == null);
+			list.RemoveAll(e => e.Type != 11);
+			list2.RemoveAll(e => e.Type != 11);
+			return (list, list2);
+		}
+
+		private void ConvertEntities(ref List<Entity> entities, ASN mode)
+		{
+			// In simplified mode the entities are left unconverted.
+			if (simplified)
+			{
+				return;
+			}
+			switch (mode)
+			{
+				case ASN.AN:
+				case ASN.JN:
+				case ASN.EN:
+					YSN.O(entities, true);
+					return;
+				case ASN.NN:
+					YSN.O(entities);
+					return;
+				case ASN.XN:
+					LayerKeyedCollection layerCollection;
+					YSN.O(entities, linearUnitsType.Meters, out layerCollection);
+					// The XN mode converts from metres to feet and replaces the caller's list with
+					// the result.
+					List<Entity> list = YSN.O(entities, linearUnitsType.Meters, linearUnitsType.Feet, null);
+					entities = list.ToList();
+					return;
+				default:
+					return;
+			}
+		}
+
+		private void ExplodeBlockReferences()
+		{
+			linearUnitsType units = linearUnitsType.Meters;
+			int num = 0;
+			// Each reference is replaced in place by a fresh exploded copy, so the count stays the
+			// same. A block name that is not in blocks gives index -1, and reading blocks at that
+			// index throws.
+			while (num < blockReferences.Count)
+			{
+				BlockReference reference = (BlockReference)blockReferences[num];
+				int index = blocks.FindIndex(b => b.Name == reference.BlockName);
+				Block block = blocks[index];
+				BlockKeyedCollection collection = new BlockKeyedCollection();
+				collection.Add(block);
+				BlockReference exploded = new BlockReference(reference.InsertionPoint.X, reference.InsertionPoint.Y, reference.InsertionPoint.Z, reference.BlockName, units, collection, 0.0);
+				exploded.Explode(collection, true, false, null, false);
+				exploded.LayerName = reference.LayerName;
+				// The block is set to metres so that its units match those used for the exploded
+				// copy.
+				blocks[index].Units = units;
+				blockReferences[num] = exploded;
+				num++;
+			}
+		}
+
+		private static List<XglLine> CreateLines(string layerName, int sourceId, int parentId, Point3D[] points)
+		{
+			if (points == null)
+			{
+				return null;
+			}
+			if (points.Length == 0)
+			{
+				return null;
+			}
+			List<XglLine> list = new List<XglLine>();
+			// N points give N-1 segments. A single point gives an empty list, while a null or
+			// empty array gives null.
+			for (int i = 0; i < points.Length - 1; i++)
+			{
+				Point3D start = new Point3D(points[i].X, points[i].Y, points[i].Z);
+				Point3D end = new Point3D(points[i + 1].X, points[i + 1].Y, points[i + 1].Z);
+				XglLine line = new XglLine(start, end, 0)
+				{
+					SourceID = sourceId
+				};
+				line.LayerName = layerName;
+				line.ParentID = parentId;
+				list.Add(line);
+			}
+			return list;
+		}
+
+		public void LoadSoil(bool reload = false)
+		{
+			// Creating either builder forces a reload, so the first call always builds both sets
+			// of soil entities.
+			if (soilZonesBuilder == null)
+			{
+				soilZonesBuilder = new TZN(host, simplified);
+				reload = true;
+			}
+			if (soilLayersBuilder == null)
+			{
+				soilLayersBuilder = new HZN(host, simplified);
+				reload = true;
+			}
+			if (reload)
+			{
+				soilZonesBuilder.O();
+				// Soil zones and layers are made unselectable so that picking in the view only
+				// reaches model entities.
+				soilZonesBuilder.SoilZones?.ForEach(zone => zone.Selectable = false);
+				soilLayersBuilder.O();
+				soilLayersBuilder.SoilLayers?.ForEach(layer => layer.Selectable = false);
+			}
+		}
+
+		private bool DeleteConductorEntities(int id, bool fromList = false, bool skipSymbols = false, bool skipConnections = false, bool refresh = true)
+		{
+			try
+			{
+				Conductors main = conductors.SingleOrDefault(c => c.Id == id);
+				if (main == null)
+				{
+					throw new Exception(GDN.O(304895));
+				}
+				// An IdCad of 0 means the conductor has no drawing, so there is nothing to delete.
+				if (main.IdCad == 0)
+				{
+					return true;
+				}
+				// The deletion walks every conductor whose IDMain is this id. A main that is not
+				// its own IDMain has its own entity left in place.
+				foreach (Conductors item in conductors.Where(c => c.IDMain == main.Id).ToList())
+				{
+					if (!skipSymbols)
+					{
+						FN(item, false);
+					}
+					if (!skipConnections)
+					{
+						XN(item, true, false);
+					}
+					// When fromList is true the entity is looked up in cadEntitiesList, but it is
+					// always removed from cadEntities. SingleOrDefault throws on duplicate IdCad
+					// values, and that error is caught and logged below.
+					CadEntities entity = fromList
+						? cadEntitiesList.SingleOrDefault(e => e.IdCad == item.IdCad)
+						: cadEntities.SingleOrDefault(e => e.IdCad == item.IdCad);
+					if (entity != null)
+					{
+						cadEntities.Remove(entity);
+						CN(entity, true);
+					}
+					// An IdCad reset to 0 marks the item as undrawn, which the check above relies
+					// on.
+					item.IdCad = 0;
+				}
+				if (refresh)
+				{
+					VQN.NN(host);
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				// Failures are collected in errors rather than thrown, and the caller sees false.
+				errors.Add(ex.Message);
+				return false;
+			}
+		}
+
+		private bool DeleteConnectionEntities(int id, bool refresh = false)
+		{
+			try
+			{
+				ObservableCollection<CadEntities> local = context.CadEntities.Local;
+				Connections main = connections.SingleOrDefault(c => c.Id == id);
+				if (main == null)
+				{
+					throw new Exception(GDN.O(313249));
+				}
+				foreach (Connections item in connections.Where(c => c.IDMain == main.Id).ToList())
+				{
+					CadEntities entity = cadEntities.SingleOrDefault(e => e.IdCad == item.IdCad);
+					if (entity != null)
+					{
+						cadEntities.Remove(entity);
+						CN(entity, true);
+					}
+					item.IdCad = 0;
+				}
+				if (refresh)
+				{
+					VQN.NN(host);
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				errors.Add(ex.Message);
+				return false;
+			}
+		}
+
+		private List<Entity> CreateCollapsedConnectionSpheres()
+		{
+			try
+			{
+				List<Entity> list = new List<Entity>();
+				if (connectionEntities.Count == 0)
+				{
+					return list;
+				}
+				string layerName = XglCadLayers.Connections.ToString();
+				// This throws when there is no Connections layer, and the catch then returns an
+				// empty list, so no spheres are drawn.
+				Color color = layers.FirstOrDefault(l => l.Name == layerName).Color;
+				// Sphere radius is 1.5 times half the largest collapsed-connection screen
+				// diameter, scaled by the sphere scale setting. Example: scrn_d 20 and scrn_c 4
+				// give 0.024 m, so the radius is 0.018 m before scaling.
+				double radius = 1.5 * GetMaxScreenDiameter() / 2.0;
+				radius *= PE.FN(YB.krx(host).SphereScale, !RN);
+				foreach (XglConnection item in connectionEntities.Cast<XglConnection>())
+				{
+					if (item.IsCollapsed)
+					{
+						XglSphere sphere = new XglSphere(0.5 * (item.StartPoint + item.EndPoint), radius, color);
+						sphere.LayerName = layerName;
+						sphere.LinkedID = item.SourceID;
+						// The disabled colour is applied only for enabled items, by entity colour.
+						// Disabled items fall back to the layer colour.
+						sphere.Color = XglGlobalVars.DisabledColor;
+						sphere.ColorMethod = item.Enabled ? colorMethodType.byEntity : colorMethodType.byLayer;
+						list.Add(sphere);
+					}
+				}
+				return list;
+			}
+			catch
+			{
+				return new List<Entity>();
+			}
+		}
+
+		private double GetMaxScreenDiameter()
+		{
+			// The list is seeded with 1.0, so the result is never below 1.0 and an empty set of
+			// collapsed connections still yields a value.
+			List<double> list = new List<double> { 1.0 };
+			List<Conductors> list2 = new List<Conductors>();
+			ObservableCollection<Conductors> local = context.Conductors.Local;
+			foreach (XglConnection item in connectionEntities.Cast<XglConnection>())
+			{
+				if (item.IsCollapsed)
+				{
+					Conductors from = local.FirstOrDefault(c => c.Id == item.FromID);
+					Conductors to = local.FirstOrDefault(c => c.Id == item.ToID);
+					if (from != null)
+					{
+						list2.Add(from);
+					}
+					if (to != null)
+					{
+						list2.Add(to);
+					}
+				}
+			}
+			List<LibSC> list3 = host.Project.ctx.LibSC.Local.ToList();
+			foreach (Conductors item2 in list2)
+			{
+				LibSC cable = list3.FirstOrDefault(l => l.Id == item2.IdCond);
+				// scrn_d and scrn_c are summed and divided by 1000, so values stored in
+				// millimetres come out in metres. Example: 30 + 6 gives 0.036.
+				list.Add((cable.scrn_d + cable.scrn_c) / 1000.0);
+			}
+			return list.Max();
+		}
+
+		private List<List<Conductors>> GroupConductors(List<Conductors> source)
+		{
+			if (source == null)
+			{
+				return null;
+			}
+			if (source.Count == 0)
+			{
+				return null;
+			}
+			List<List<Conductors>> list = new List<List<Conductors>>();
+			List<Conductors> list2 = source.ToList();
+			foreach (Conductors item in source.ToList())
+			{
+				// A conductor with IDMain 0 forms its own group. A sub-item adds its main once,
+				// and only if the main is still in the source, so duplicate mains are skipped.
+				if (item.IDMain == 0)
+				{
+					list.Add(new List<Conductors> { item });
+					list2.RemoveAll(c => c.Id == item.Id);
+				}
+				else
+				{
+					List<Conductors> main = list2.Where(c => c.Id == item.IDMain).ToList();
+					if (main.Any())
+					{
+						list.Add(main);
+						list2.RemoveAll(c => c.Id == item.IDMain);
+					}
+				}
+			}
+			return list;
+		}
+
+		private List<Conductors> GetGroup(List<List<Conductors>> groups, int index, int count)
+		{
+			if (groups == null)
+			{
+				return null;
+			}
+			// When the number of groups matches count, groups are picked by index. Otherwise only
+			// the first and last indexes map to a group, and the rest give null.
+			if (groups.Count == count)
+			{
+				return groups[index];
+			}
+			if (index == 0)
+			{
+				return groups.First();
+			}
+			if (index == count - 1)
+			{
+				return groups.Last();
+			}
+			return null;
+		}
+
+		private bool CopyProperties(Conductors target, Conductors source)
+		{
+			if (source == null)
+			{
+				return false;
+			}
+			target.IDLayer = source.IDLayer;
+			target.Tag = source.Tag;
+			target.IdCondType = source.IdCondType;
+			target.IdCond = source.IdCond;
+			target.E = source.E;
+			return true;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors.Repository;
+
+namespace A
+{
+    public partial class VNN : RD
+    {
+    }
+
+}

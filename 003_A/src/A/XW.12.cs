@@ -1,0 +1,691 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using devDept.Eyeshot.Entities;
+using DevExpress.XtraBars;
+using XGSLab;
+using XGSLab.Classes;
+using XGSLab.Controls;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+	public partial class XW : DevExpress.XtraEditors.XtraForm
+	{
+		private sealed partial class LS
+		{
+			internal void O()
+			{
+				YB.ksx(gwk.moApp, "", -1);
+				// Message posting, status change and panel unlocking run only outside the
+				// scheduler; the per-type switch below runs in both modes.
+				if (!gwk.moApp.Properties.Scheduler.On)
+				{
+					gwk.LJ();
+					// Each calculation message is forwarded with its own AddOnlyIfNew flag, so
+					// repeated entries may be dropped by the message list.
+					gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => XW.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+					// These three types set the status directly here, before the switch also
+					// handles them.
+					if (gwk.moApp.Calc.CalcType == CalculationType.CPPUCalc || gwk.moApp.Calc.CalcType == CalculationType.CPCRCalc || gwk.moApp.Calc.CalcType == CalculationType.CPPUCalcResidual)
+					{
+						gwk.moApp.Status.O = XGSLabStatusEnum.WithResults;
+					}
+					if (gwk.moApp.Calc.CalcType == CalculationType.TSVLineInduced || gwk.moApp.Calc.CalcType == CalculationType.TSVLinePoints || gwk.moApp.Calc.CalcType == CalculationType.TSVArea || gwk.moApp.Calc.CalcType == CalculationType.TSVLpLp)
+					{
+						XW.DetailPanel?.RefreshInjPointsLcAcTSV(true, true);
+					}
+					if (gwk.moApp.Calc.CalcType == CalculationType.DebugAncho || gwk.moApp.Calc.CalcType == CalculationType.DebugProteccion)
+					{
+						XW.DetailPanel?.ActivateGroupBox(StudyBoxes.Debug, true, true);
+						XW.DetailPanel?.ActivateGroupBox(StudyBoxes.Compute, true, true);
+					}
+					if (gwk.moApp.Calc.CalcType == CalculationType.DebugAncho)
+					{
+						YSN.O(gwk.moApp);
+						// The point cloud scale is read only after YSN.O has run on the same app
+						// instance.
+						gwk.moApp.PostPro.AC_Shield.ScalePointCloudView = YSN.kze(gwk.moApp);
+						XW.DetailPanel?.UpdateScalePCloud();
+						XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+						// Both debug calculation types clear ON once their panels are activated.
+						gwk.moApp.ON = false;
+					}
+					if (gwk.moApp.Calc.CalcType == CalculationType.DebugProteccion)
+					{
+						XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
+						gwk.moApp.ON = false;
+					}
+					// Boxes are made editable again only after every group box above is activated.
+					XW.DetailPanel?.ReadOnlyAllBoxes(false);
+				}
+				// Runs whether or not the scheduler is on; cases that must not touch the GUI under
+				// the scheduler check Scheduler.On themselves.
+				switch (gwk.moApp.Calc.CalcType)
+				{
+				case CalculationType.CPPUCalc:
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					gwk.O(PanelPages.Results);
+					gwk.O(XGSLabStatusEnum.WithResults);
+					break;
+				case CalculationType.CPCRCalc:
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					gwk.O(PanelPages.Results);
+					gwk.O(XGSLabStatusEnum.WithResults);
+					break;
+				case CalculationType.TSVLineInduced:
+					gwk.QN(gwk.moApp.Properties.Scheduler.On);
+					// A post-processing failure flagged by the scheduler is consumed here: the
+					// flag is reset and result opening is skipped for this one run.
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					else
+					{
+						gwk.XN(EnumPPRes.Conducted, false, true, false, false);
+					}
+					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					{
+						XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
+						if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
+						{
+							gwk.AN(EnumPPRes.Conducted, false, false);
+						}
+						XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
+					}
+					break;
+				case CalculationType.TSVLinePoints:
+					gwk.QN(gwk.moApp.Properties.Scheduler.On);
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					else
+					{
+						gwk.XN(EnumPPRes.Conducted, false, true, false, false);
+					}
+					// Unlike the TSVLineInduced case, this dereferences DetailPanel directly and
+					// also runs when the scheduler is on.
+					XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
+					if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
+					{
+						gwk.AN(EnumPPRes.Conducted, false, false);
+					}
+					XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
+					break;
+				case CalculationType.TSVArea:
+					// Area sweeps post-process every step, but open results and switch the panel
+					// page only once IsEndSweep is true.
+					gwk.moApp.PostPro.O(EnumPPRes.Conducted, "");
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					// Unlike the line cases, the failure flag does not stop results from opening
+					// when the sweep has ended.
+					if (gwk.moApp.PostPro.IsEndSweep)
+					{
+						gwk.moApp.Properties.Gui.O(PanelPages.AreaTSV);
+						// Area cases pass true as the second argument to XN, while line cases pass
+						// false.
+						gwk.XN(EnumPPRes.Conducted, true, true, false, false);
+					}
+					break;
+				case CalculationType.TSVLpLp:
+					gwk.moApp.PostPro.O(EnumPPRes.Conducted, "");
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					if (gwk.moApp.PostPro.IsEndSweep)
+					{
+						gwk.moApp.Properties.Gui.O(PanelPages.AreaTSV);
+						gwk.XN(EnumPPRes.Conducted, true, true, false, false);
+					}
+					break;
+				case CalculationType.MFArea:
+					gwk.moApp.PostPro.O(EnumPPRes.Radiated, "");
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					if (gwk.moApp.PostPro.IsEndSweep)
+					{
+						gwk.moApp.Properties.Gui.O(PanelPages.AreaMF);
+						gwk.XN(EnumPPRes.Radiated, true, true, false, false);
+					}
+					break;
+				case CalculationType.MFLine:
+					gwk.O(gwk.moApp.qc, gwk.moApp.Properties.Scheduler.On);
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					else
+					{
+						gwk.XN(EnumPPRes.Radiated, false, true, false, false);
+					}
+					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					{
+						XW.DetailPanel.ActivateGroupBox(LineBoxesM.Results, true);
+						if (gwk.moApp.Module != XGSLabModule.AEDTool)
+						{
+							if (!gwk.kuo(RegionCalcForm.Microshock))
+							{
+								gwk.AN(EnumPPRes.Radiated, false, false);
+							}
+							XW.DetailPanel?.ActivateGroupBox(LineBoxesM.Results, true);
+							XW.DetailPanel?.RefreshBinds(PanelPages.LineMF);
+						}
+					}
+					break;
+				case CalculationType.EFArea:
+					gwk.moApp.PostPro.O(EnumPPRes.EF, "");
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					if (gwk.moApp.PostPro.IsEndSweep)
+					{
+						// Here XN runs before the page switch, the reverse of the TSV and MF area
+						// cases.
+						gwk.XN(EnumPPRes.EF, true, true, false, false);
+						gwk.moApp.Properties.Gui.O(PanelPages.AreaEF);
+					}
+					break;
+				case CalculationType.EFLine:
+					gwk.AN(gwk.moApp.qd, gwk.moApp.Properties.Scheduler.On);
+					if (gwk.moApp.Properties.Scheduler.FailedPostProcCalc)
+					{
+						gwk.moApp.Properties.Scheduler.FailedPostProcCalc = false;
+					}
+					else
+					{
+						gwk.XN(EnumPPRes.EF, false, true, false, false);
+					}
+					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					{
+						XW.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
+						if (gwk.moApp.Module != XGSLabModule.AEDTool)
+						{
+							if (!gwk.kuo(RegionCalcForm.ELF))
+							{
+								gwk.AN(EnumPPRes.EF, false, false);
+							}
+							// This repeats the outer null and scheduler check; both still hold at
+							// this point.
+							if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+							{
+								XW.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
+								XW.DetailPanel.RefreshBinds(PanelPages.LineEF);
+							}
+						}
+					}
+					break;
+				// Unlike CPPUCalc, no HarmImpedance box is activated and the status is left to the
+				// earlier block.
+				case CalculationType.CPPUCalcResidual:
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					gwk.O(PanelPages.Results);
+					break;
+				case CalculationType.DebugAncho:
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					gwk.O(PanelPages.Results);
+					gwk.XN(EnumPPRes.DebugAnchor, true, true, false, false);
+					break;
+				case CalculationType.DebugProteccion:
+					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
+					gwk.O(PanelPages.Results);
+					gwk.moApp.Status.O = XGSLabStatusEnum.WithResults;
+					gwk.XN(EnumPPRes.DebugShield, true, true, false, false);
+					break;
+				case CalculationType.CTAMDCalc:
+					XW.DetailPanel?.ActivateGroupBox(EMForcesBoxes.Results, true);
+					break;
+				default:
+					break;
+				}
+			}
+
+			/// <summary>
+			/// Closes the working form only when one was activated, then posts the calculation
+			/// messages before calling LJ.
+			/// </summary>
+			internal void AN()
+			{
+				if (gwk.moApp.Calc.WorkingFormActivated)
+				{
+					gwk.EN(gwm);
+				}
+				gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => XW.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+				gwk.LJ();
+			}
+		}
+
+		private sealed class ES
+		{
+			public List<string> gwn;
+
+			public List<string> AN;
+
+			public List<string> NN;
+
+			public ES()
+			{
+			}
+
+			/// <summary>
+			/// Each list is skipped when null; an empty list posts nothing. All three post with the
+			/// same message code.
+			/// </summary>
+			internal void O()
+			{
+				if (gwn != null)
+				{
+					foreach (string item in gwn)
+					{
+						// Every gwn item is passed to the app before it is posted as an extended
+						// message.
+						UO.App.O(item, false);
+						XW.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
+					}
+				}
+				if (AN != null)
+				{
+					foreach (string item2 in AN)
+					{
+						XW.Messages.O(OF.Warning, GDN.O(324660), item2, true);
+					}
+				}
+				if (NN == null)
+				{
+					return;
+				}
+				foreach (string item3 in NN)
+				{
+					XW.Messages.O(OF.MessageExt, GDN.O(324660), item3, true);
+				}
+			}
+		}
+
+		private sealed class US
+		{
+			public LTN gwo;
+
+			public US()
+			{
+			}
+
+			internal void O()
+			{
+				foreach (string item in gwo.gjf)
+				{
+					XW.Messages.O(OF.Warning, GDN.O(324660), item, true);
+				}
+			}
+		}
+
+		private sealed class RS
+		{
+			public XW gwp;
+
+			public System.ComponentModel.ProgressChangedEventArgs gwq;
+
+			public RS()
+			{
+			}
+
+			/// <summary>
+			/// Does nothing while aee is null. The bar is reset to percent mode from 0 to 100 on
+			/// each update.
+			/// </summary>
+			internal void O()
+			{
+				if (!(gwp.aee == null))
+				{
+					gwp.aee.Step = 1;
+					gwp.aee.PercentView = true;
+					gwp.aee.Maximum = 100;
+					if (gwq != null)
+					{
+						gwp.O.EditValue = gwq.ProgressPercentage;
+						gwp.O.Refresh();
+						// The user state text reaches FF.MyForm only when both the form and the
+						// state are present.
+						if ((object)FF.MyForm != null && gwq.UserState != null)
+						{
+							FF.MyForm.AN = gwq.UserState.ToString();
+						}
+					}
+				}
+			}
+		}
+
+		private sealed class VS
+		{
+			public PRIROBEXLibrary.Classes.Messages.MessageEventArgsEx gwr;
+
+			public VS()
+			{
+			}
+
+			internal void O()
+			{
+				if (XW.Messages != null)
+				{
+					XW.Messages.O(gwr.Type, gwr.Code, gwr.Message, gwr.AddOnlyIfNew);
+				}
+			}
+		}
+
+		private sealed class IS
+		{
+			public XW gws;
+
+			public string gwt;
+
+			public int gwu;
+
+			public int AN;
+
+			/// <summary>
+			/// Switches the bar to count mode: the maximum is gwu and the value is AN. The title is
+			/// shown only for a non-empty gwt, which is also kept in Tag.
+			/// </summary>
+			internal void O()
+			{
+				gws.aee.ShowTitle = !string.IsNullOrEmpty(gwt);
+				gws.aee.PercentView = false;
+				gws.aee.Minimum = 0;
+				gws.aee.Maximum = gwu;
+				gws.aee.Tag = gwt;
+				gws.O.EditValue = AN;
+				gws.O.Refresh();
+			}
+		}
+
+		private sealed class QS
+		{
+			public PpvLc gwv;
+
+			internal bool O(GPRItems item)
+			{
+				return item.ID == gwv.lc_p_num_inj;
+			}
+		}
+
+		private sealed class BS
+		{
+			public PpvLc gww;
+
+			public GPRItems gwx;
+
+			internal bool O(GPRItems item)
+			{
+				return item.ID == gww.lc_p_num_inj;
+			}
+
+			/// <summary>
+			/// Matches an element only when both its site name and its index agree with gwx; a
+			/// site-name mismatch alone returns false.
+			/// </summary>
+			internal bool O(ElementEx element)
+			{
+				if (element.SiteName == XL.FN(gwx.Alias))
+				{
+					return element.idx == gwx.IDElement;
+				}
+				return false;
+			}
+		}
+
+		private sealed class PS
+		{
+			public ElementEx gwy;
+
+			internal bool O(TDResItem item)
+			{
+				return item.IDElement == gwy.idx;
+			}
+		}
+
+		private sealed class GS
+		{
+			public XW gwz;
+
+			public LT gxa;
+
+			internal void O()
+			{
+				gwz.DocumentsHelper.O(gxa);
+			}
+		}
+
+		private sealed class OS
+		{
+			public XW gxb;
+
+			public ZAN gxc;
+
+			internal void O()
+			{
+				gxb.DocumentsHelper.O(gxc);
+			}
+		}
+
+		private sealed class ZS
+		{
+			public BarCheckItem gxd;
+
+			internal bool O(KeyValuePair<BarCheckItem, XGSLabModule> pair)
+			{
+				return pair.Key == gxd;
+			}
+		}
+
+		private sealed class SS
+		{
+			public XW gxe;
+
+			public ElementEx gxf;
+
+			internal bool O(ElementEx element)
+			{
+				return element.idx == gxe.moApp.pl.IDElement;
+			}
+
+			internal bool AN(ElementEx element)
+			{
+				return element.idx == gxe.moApp.pm.IDElement;
+			}
+
+			internal bool O(TDResItem item)
+			{
+				return item.IDElement == gxf.idx;
+			}
+		}
+
+		private sealed class WS
+		{
+			public XW gxg;
+
+			public List<int> gxh;
+
+			public GUX gxi;
+
+			public Conductors gxj;
+
+			public Conductors gxk;
+
+			public Func<Segments, bool> gxl;
+
+			/// <summary>
+			/// These three predicates read only gxh[0], so gxh must hold at least one item.
+			/// </summary>
+			internal bool O(Segments segment)
+			{
+				return segment.idx == gxh[0];
+			}
+
+			internal bool AN(Segments segment)
+			{
+				return segment.idx == gxh[0];
+			}
+
+			internal bool NN(Segments segment)
+			{
+				return segment.idx == gxh[0];
+			}
+
+			internal bool O(Conductors conductor)
+			{
+				return conductor.idx == gxi.Index1;
+			}
+
+			internal bool XN(Segments segment)
+			{
+				return segment.C == gxj.ID;
+			}
+
+			internal bool AN(Conductors conductor)
+			{
+				return conductor.idx == gxi.Index1;
+			}
+
+			internal bool NN(Conductors conductor)
+			{
+				return conductor.idx == gxi.Index2;
+			}
+
+			/// <summary>
+			/// True for a segment on either conductor gxj or conductor gxk.
+			/// </summary>
+			internal bool FN(Segments segment)
+			{
+				if (segment.C != gxj.ID)
+				{
+					return segment.C == gxk.ID;
+				}
+				return true;
+			}
+		}
+
+		private sealed class KS
+		{
+			public int gxm;
+
+			internal bool O(Segments segment)
+			{
+				return segment.idx == gxm;
+			}
+		}
+
+		private sealed class YS
+		{
+			public List<Line> gxn;
+
+			public WS gxo;
+
+			internal void O(Segments segment)
+			{
+				// The segment geometry is turned into a line with the flag passed as the inverse
+				// of Settings.NN.
+				gxn.Add(YSN.UN(YSN.O(segment, false), !gxo.gxg.moApp.Settings.NN));
+			}
+		}
+
+		private sealed class HS
+		{
+			public HTN gxp;
+
+			public XW gxq;
+
+			public string gxr;
+
+			public EnumCSVResults gxs;
+
+			public XGSLabGlobals.Enums.FileFormat gxt;
+
+			internal void O()
+			{
+				HTN exporter = gxp;
+				// AN is added to the exporter's callback before the export runs so it receives
+				// progress during XN. It is never removed, so reusing the same exporter adds it
+				// again.
+				exporter.O = (WL)System.Delegate.Combine(exporter.O, new WL(gxq.AN));
+				gxp.XN(gxr, gxs, gxt);
+				// An empty target path falls back to the project's EN value; otherwise the folder
+				// of the exported file is used.
+				VL.EN(string.IsNullOrEmpty(gxr) ? gxq.moApp.Project.EN : Path.GetDirectoryName(gxr));
+			}
+		}
+
+		private sealed class MS
+		{
+			public ElementEx gxu;
+
+			public Func<TDResItem, bool> gxv;
+
+			internal bool O(TDResItem item)
+			{
+				return item.IDElement == gxu.idx;
+			}
+		}
+
+		private sealed class TS
+		{
+			public GPRItems gxw;
+
+			internal bool O(ElementEx element)
+			{
+				return element.idx == gxw.IDElement;
+			}
+		}
+
+		private sealed class DS
+		{
+			public Conductors gxx;
+
+			internal bool O(ElementEx element)
+			{
+				return element.C == gxx.idx;
+			}
+		}
+
+		private sealed class AW
+		{
+			public int gxy;
+
+			/// <summary>
+			/// A resistivity layer is matched by its Idx alone.
+			/// </summary>
+			internal bool O(SoilLayerResistivity layer)
+			{
+				return layer.Idx == gxy;
+			}
+		}
+
+		private sealed class NW
+		{
+			public SoilLayerThickness gxz;
+
+			internal bool O(SoilLayerResistivity layer)
+			{
+				return layer.Idx == gxz.Idx;
+			}
+		}
+	}
+}

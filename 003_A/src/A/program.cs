@@ -1,0 +1,87 @@
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.UserSkins;
+using DevExpress.Utils;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Net.Mail;
+using System.Windows.Forms;
+using XGSLabGlobals;
+
+namespace A
+{
+    static class ApplicationHost
+    {
+        private static IG application;
+
+        public static IG App
+        {
+            get
+            {
+                return application;
+            }
+            set
+            {
+                application = value;
+            }
+        }
+
+        /// <summary>
+        /// App must be assigned before Run, since the main window is stored on it.
+        /// </summary>
+        public static void Run(String fileName)
+        {
+            App.MainWindow = new XW(fileName);
+            Application.Run(App.MainWindow);
+
+        }
+
+        private static void StartBackgroundInitialization()
+        {
+            BackgroundWorker bw = new BackgroundWorker();
+            try
+            {
+                // The worker is disposed right after RunWorkerAsync returns; the work still runs
+                // on the thread pool.
+                bw.DoWork += new DoWorkEventHandler(OnDoWork);
+                if (!bw.IsBusy)
+                {
+                    bw.RunWorkerAsync();
+                }
+            }
+            finally
+            {
+                if (bw != null)
+                {
+                    bw.Dispose();
+                }
+            }
+        }
+
+        private static void OnDoWork(Object sender, DoWorkEventArgs e)
+        {
+            XW.O(App);
+            string sText = App.MainWindow.Text;
+            bool found = VL.O(VL.O(IntPtr.Zero, sText));
+        }
+
+        private static void ApplySkin()
+        {
+            BonusSkins.Register();
+            SkinManager.EnableFormSkins();
+            SkinManager.EnableMdiFormSkins();
+            try
+            {
+                // The "Default" setting maps to the "Filmment" skin; any other value is used as
+                // the skin name.
+                UserLookAndFeel.Default.SetSkinStyle(App.Settings.XN == "Default" ? "Filmment" : App.Settings.XN);
+                AppearanceObject.DefaultFont = new Font("Segoe UI", 8.25F);
+            }
+            catch (Exception)
+            {
+                //ok 
+            }
+        }
+    }
+}

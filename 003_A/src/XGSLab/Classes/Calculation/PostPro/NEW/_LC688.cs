@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using ValvoZa.Classes.Projects;
+using ValvoZa.Classes.Support;
+using ValvoZa.Classes.Results;
+
+namespace XGSLab.Classes.Calculation.PostPro.NEW
+{
+    /// <summary>
+    /// These lists hold values per group and per point; Val, X, Y and Z are meant to index the same
+    /// positions.
+    /// </summary>
+    [Serializable]
+    public class ExportScalar
+    {
+        public List<List<MyComplex>> Val { get; set; } = new List<List<MyComplex>>();
+
+        public List<List<float>> X { get; set; } = new List<List<float>>();
+        public List<List<float>> Y { get; set; } = new List<List<float>>();
+        public List<List<float>> Z { get; set; } = new List<List<float>>();
+    }
+
+    /// <summary>
+    /// XmlInclude lets XML serialization handle the base type when a vector instance is stored
+    /// through it.
+    /// </summary>
+    [Serializable]
+    [XmlInclude(typeof(ExportScalar))]
+    public class ExportVector : ExportScalar
+    {
+        public List<List<MyComplex>> ValX { get; set; } = new List<List<MyComplex>>();
+        public List<List<MyComplex>> ValY { get; set; } = new List<List<MyComplex>>();
+        public List<List<MyComplex>> ValZ { get; set; } = new List<List<MyComplex>>();
+    }
+}

@@ -1,0 +1,41 @@
+using XGSLabData.db;
+using PRIROBEXLibrary.Classes;
+using System;
+using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
+using XGSLabGlobals.Enums;
+using System.Numerics;
+
+namespace XGSLab
+{
+    /// <summary>
+    /// Conductor element that adds an admittance, a shielding conductor type, the id of the main
+    /// screened element and two external impedances on top of the base element.
+    /// </summary>
+    [Serializable]
+    public class ElementEx : Elements
+    {
+        public double el_Yc_Re { get; set; }
+        public double el_Yc_Im { get; set; }
+
+        public int ShieldCondType { get; set; }
+        public int iId_main_screened_elemental { get; set; }
+        public Complex Z_ext_screened { get; set; }
+        public Complex Z_ext_screened_for_Mvs { get; set; }
+        
+        public ElementEx():base()
+        {
+        }
+        public ElementEx(Elements o) : base(o)
+        {
+        }
+        /// <summary>
+        /// Copies from a clone of the source, so this object receives its values from a separate
+        /// copy rather than from the source instance itself.
+        /// </summary>
+        public ElementEx(ElementEx o)
+        {
+            EntityHelper.CopyPropertiesTo(o.Clone() as ElementEx, this);
+        }
+    }
+}

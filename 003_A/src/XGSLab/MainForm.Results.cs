@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Numerics;
+using devDept.Geometry;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using XGSLab.Classes;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+
+namespace XGSLab
+{
+    public partial class MainForm : XtraForm
+    {
+        public BarEditItem EditItem { get; }
+
+        private void OnGraphPointsPicked(object sender, List<(EnumerationGraph, int, Point3D)> picks)
+        {
+            if (picks == null || !picks.Any())
+            {
+                return;
+            }
+            // Only the last pick is used. Earlier picks in the same event are ignored.
+            EnumerationGraph graph = picks.Last().Item1;
+            // The profile index is stored before the graph type is checked, so it changes even
+            // when the graph type is none of the three profile graphs.
+            moApp.SelectedProfileIndex = picks.Last().Item2;
+            Point3D point = picks.Last().Item3;
+            PpvLc ppvLc = ProjectData.GetPpvLc(moApp);
+            BusyIndicator.Start();
+            if (graph == EnumerationGraph.ProfileTouchStepVoltage)
+            {
+                if (moApp.SelectedProfileIndex != -1)
+                {
+                    // GraphData is replaced, not appended to. The first series is the voltage and
+                    // the second is the converted secondary value.
+                    moApp.GraphData = new List<double[,]>();
+                    // The point count comes from profile 0, so every profile and ProfileAbscissa
+                    // must have at least that many entries.
+                    int count = moApp.VoltageProfiles[0].VoltageValues.GetLength(0);
+                    double[,] values = new double[count, 2];
+                    for (int i = 0; i < count; i++)
+                    {
+                        values[i, 1] = moApp.VoltageProfiles[moApp.SelectedProfileIndex].VoltageValues[i];
+                        values[i, 0] = moApp.ProfileAbscissa[i];
+                    }
+                    moApp.GraphData.Add(values);
+                    values = new double[count, 2];
+                    for (int i = 0; i < count; i++)
+                    {
+                        values[i, 1] = ValueConverter.ToValue(moApp.VoltageProfiles[moApp.SelectedProfileIndex].SecondaryValues[i]);
+                        values[i, 0] = moApp.ProfileAbscissa[i];
+                    }
+                    moApp.GraphData.Add(values);
+                    // Z is stored negated in the pick point.
+                    moApp.VoltagePickPoint = new GraphPoint(point.X, point.Y, -point.Z);
+                    if (moApp.SelectedProfileIndex != -1)
+                    {
+                        ResultsHelper.PrepareGraph(moApp, graph);
+                        ShowProfileResults(EnumPPRes.TouchStepVoltage, false, true);
+                    }
+                    // The graph is shown after PrepareGraph, so it reads the prepared state
+                    // together with the new GraphData.
+                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.VoltagePickPoint, ppvLc, true);
+                    DetailPanel.ActivateBtnViewP_TSV();
+                }
+            }
+            else if (graph == EnumerationGraph.ProfileMagneticField)
+            {
+                if (moApp.SelectedProfileIndex != -1)
+                {
+                    moApp.GraphData = new List<double[,]>();
+                    int count = moApp.MagneticProfiles[0].MagneticValues.GetLength(0);
+                    double[,] values = new double[count, 2];
+                    for (int i = 0; i < count; i++)
+                    {
+                        values[i, 1] = moApp.MagneticProfiles[moApp.SelectedProfileIndex].MagneticValues[i];
+                        values[i, 0] = moApp.ProfileAbscissa[i];
+                    }
+                    moApp.GraphData.Add(values);
+                    moApp.MagneticPickPoint = new GraphPoint(point.X, point.Y, -point.Z);
+                    if (moApp.SelectedProfileIndex != -1)
+                    {
+                        ResultsHelper.PrepareGraph(moApp, graph);
+                        ShowProfileResults(EnumPPRes.MagneticField, false, true);
+                    }
+                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.MagneticPickPoint, ppvLc, true);
+                    DetailPanel.ActivateBtnViewP_MF();
+                }
+            }
+            else if (graph == EnumerationGraph.ProfileElectricField)
+            {
+                if (moApp.SelectedProfileIndex != -1)
+                {
+                    moApp.GraphData = new List<double[,]>();
+                    int count = moApp.ElectricProfiles[0].ElectricValues.GetLength(0);
+                    double[,] values = new double[count, 2];
+                    for (int i = 0; i < count; i++)
+                    {
+                        values[i, 1] = moApp.ElectricProfiles[moApp.SelectedProfileIndex].ElectricValues[i];
+                        values[i, 0] = moApp.ProfileAbscissa[i];
+                    }
+                    moApp.GraphData.Add(values);
+                    moApp.ElectricPickPoint = new GraphPoint(point.X, point.Y, -point.Z);
+                    if (moApp.SelectedProfileIndex != -1)
+                    {
+                        ResultsHelper.PrepareGraph(moApp, graph);
+                        ShowProfileResults(EnumPPRes.ElectricField, false, true);
+                    }
+                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.ElectricPickPoint, ppvLc, true);
+                    DetailPanel.ActivateBtnViewP_EF();
+                }
+            }
+            // Stop is reached for every graph type once Start has run, including types that draw
+            // nothing.
+            BusyIndicator.Stop();
+        }
+
+        protected void OnRegionWindowClosed(object sender, EventArgs e)
+        {
+            // Only RegionCalcWindow senders are handled. Any other sender leaves the collection
+            // unchanged.
+            RegionCalcWindow window = sender as RegionCalcWindow;
+            if (window != null)
+            {
+                abj[window.CalcForm] = null;
+                // The entry is removed by the window's CalcForm key, so a later lookup does not
+                // find the closed window.
+                abj.Remove(window.CalcForm);
+            }
+        }
+
+        public void ShowCellsGraph(List<string> cellKeys, List<string> primaryItems, List<string> secondaryItems)
+        {
+            try
+            {
+                int cellNumber = 0;
+                string direction = "";
+                string label = "";
+                string cellName = "";
+                List<CellIO> cellIOs = ResultsHelper.GetCellIOs(moApp, moApp.Module);
+                List<CellIO> selected = new List<CellIO>();
+                double offset = 0d;
+                GraphBounds bounds = new GraphBounds(0, 0, moApp.Settings.GraphWidth, moApp.Settings.GraphHeight);
+                // The bitmaps are one pixel larger than the graph bounds, so drawing at the far
+                // edge coordinates stays inside the image.
+                Bitmap graphImage = new Bitmap(moApp.Settings.GraphWidth + 1, moApp.Settings.GraphHeight + 1);
+                Bitmap legendImage = new Bitmap(LegendSize.Width, LegendSize.Height + 1);
+                GraphWindow window = new GraphWindow(moApp, null, EnumerationGraph.NetsCellsGraph);
+                window.Title = DateTime.Now.ToString(Strings.Get(5105));
+                CellsGraphBuilder builder = new CellsGraphBuilder(window.Chart.Surface);
+                foreach (string key in cellKeys)
+                {
+                    // The last underscore-separated part is the direction label and the earlier
+                    // parts make the cell name. "A_B_x" gives name "A", separator, "B" and
+                    // direction "x".
+                    string[] parts = key.Split('_');
+                    cellName = parts[0];
+                    for (int j = 1; j < parts.Length - 1; j++)
+                    {
+                        cellName = string.Concat(cellName, Strings.Get(5434), parts[j]);
+                    }
+                    // When the name is not numeric, TryParse leaves cellNumber at 0 and no error
+                    // is raised.
+                    int.TryParse(cellName, out cellNumber);
+                    direction = parts.Last();
+                    // The label is rebuilt for each IO from its InOut code. An IO is selected only
+                    // when both its cell name and its translated direction label match the key.
+                    // This makes the match depend on the current localisation.
+                    foreach (CellIO io in cellIOs)
+                    {
+                        if (io.InOut == -3)
+                        {
+                            label = string.Concat(((AppBase)moApp).Localizer.Translate(Strings.Get(15686)), Strings.Get(28907));
+                        }
+                        if (io.InOut == -2)
+                        {
+                            label = string.Concat(((AppBase)moApp).Localizer.Translate(Strings.Get(15686)), Strings.Get(5929));
+                        }
+                        if (io.InOut == -1)
+                        {
+                            label = ((AppBase)moApp).Localizer.Translate(Strings.Get(15686));
+                        }
+                        else if (io.InOut == 1)
+                        {
+                            label = ((AppBase)moApp).Localizer.Translate(Strings.Get(15663));
+                        }
+                        // An IO that matches several keys is added once for each of those keys.
+                        if (io.CellName == cellName && label == direction)
+                        {
+                            selected.Add(io);
+                        }
+                    }
+                }
+                builder.Build(selected, bounds, moApp.Module, primaryItems, secondaryItems, graphImage, legendImage);
+                ShowGraph(offset, ref graphImage, ref legendImage, window, EnumerationGraph.NetsCellsGraph, false, (List<GraphLine>)null, (List<GraphLabel>)null, false, false, false);
+            }
+            catch (Exception ex)
+            {
+                // Any failure while building the chart closes the progress display. The error is
+                // shown only when a message service is present.
+                CloseProgress();
+                if (Messages != null)
+                {
+                    Messages.Show(MessageKind.Error, Strings.Get(28876), ex.Message, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Line cells (IDType 5), cable cells (6) and hybrid cells (10) share the same steps. Mode
+        /// 0 gives the base matrix. Mode 1 fills matrixE only for Current_Long. Modes 2 and 3 fill
+        /// matrixE and matrixC only for Electromotive_E. Otherwise matrixE and matrixC keep the
+        /// values the caller passed.
+        /// </summary>
+        public void GetNetsCellMatrices(NetsCell cell, ResultsNetsType resultType, ref List<NETSResItem> secondResults, ref List<NETSResItem> firstResults, ref Complex[,] baseMatrix, ref Complex[,] signedMatrix, ref Complex[,] matrixE, ref Complex[,] matrixC)
+        {
+            // The lists are reset first, so the caller gets empty lists, never stale ones, when
+            // the method returns early.
+            firstResults = new List<NETSResItem>();
+            secondResults = new List<NETSResItem>();
+            if (cell.IDType == 5)
+            {
+                // Ports are sorted with PortOrder so row and column positions follow one fixed
+                // port order. Only the first line record of the cell is used.
+                List<NetsLinePorts> ports = cell.NetsLine.First().NetsLinePorts.OrderBy(p => PortOrder(p)).ToList();
+                int n = ports.Count;
+                signedMatrix = ArrayUtils.Create<Complex>(2 * n, 2 * n, 1);
+                baseMatrix = ResultsHelper.GetCellMatrix(moApp, cell, ports, 0);
+                if (resultType == ResultsNetsType.Current_Long)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 1);
+                }
+                if (resultType == ResultsNetsType.Electromotive_E)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 2);
+                    matrixC = ResultsHelper.GetCellMatrix(moApp, cell, ports, 3);
+                    // Only the first n diagonal entries of matrixC are cleared. Entries (n+1..2n,
+                    // n+1..2n) keep the values from GetCellMatrix.
+                    for (int d = 1; d <= n; d++)
+                    {
+                        matrixC[d, d] = new Complex(0d, 0d);
+                    }
+                }
+                // Indices run from 1 to 2n, so the matrices from ArrayUtils.Create and
+                // GetCellMatrix must accept 1-based indexing up to 2n.
+                for (int row = 1; row <= 2 * n; row++)
+                {
+                    for (int col = 1; col <= 2 * n; col++)
+                    {
+                        // Rows 1..n get the negated base matrix and rows n+1..2n the base matrix
+                        // as is. With n = 2, rows 1 and 2 are negated and rows 3 and 4 are copied.
+                        signedMatrix[row, col] = row <= n ? -baseMatrix[row, col] : baseMatrix[row, col];
+                    }
+                }
+            }
+            if (cell.IDType == 6)
+            {
+                List<NetsCablePorts> ports = cell.NetsCable.First().NetsCablePorts.OrderBy(p => PortOrder(p)).ToList();
+                int n = ports.Count;
+                signedMatrix = ArrayUtils.Create<Complex>(2 * n, 2 * n, 1);
+                baseMatrix = ResultsHelper.GetCellMatrix(moApp, cell, ports, 0);
+                if (resultType == ResultsNetsType.Current_Long)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 1);
+                }
+                if (resultType == ResultsNetsType.Electromotive_E)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 2);
+                    matrixC = ResultsHelper.GetCellMatrix(moApp, cell, ports, 3);
+                    for (int d = 1; d <= n; d++)
+                    {
+                        matrixC[d, d] = new Complex(0d, 0d);
+                    }
+                }
+                for (int row = 1; row <= 2 * n; row++)
+                {
+                    for (int col = 1; col <= 2 * n; col++)
+                    {
+                        signedMatrix[row, col] = row <= n ? -baseMatrix[row, col] : baseMatrix[row, col];
+                    }
+                }
+            }
+            if (cell.IDType == 10)
+            {
+                List<NetsHybridPorts> ports = cell.NetsHybrid.First().NetsHybridPorts.OrderBy(p => PortOrder(p)).ToList();
+                int n = ports.Count;
+                signedMatrix = ArrayUtils.Create<Complex>(2 * n, 2 * n, 1);
+                baseMatrix = ResultsHelper.GetCellMatrix(moApp, cell, ports, 0);
+                if (resultType == ResultsNetsType.Current_Long)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 1);
+                }
+                if (resultType == ResultsNetsType.Electromotive_E)
+                {
+                    matrixE = ResultsHelper.GetCellMatrix(moApp, cell, ports, 2);
+                    matrixC = ResultsHelper.GetCellMatrix(moApp, cell, ports, 3);
+                    for (int d = 1; d <= n; d++)
+                    {
+                        matrixC[d, d] = new Complex(0d, 0d);
+                    }
+                }
+                for (int row = 1; row <= 2 * n; row++)
+                {
+                    for (int col = 1; col <= 2 * n; col++)
+                    {
+                        signedMatrix[row, col] = row <= n ? -baseMatrix[row, col] : baseMatrix[row, col];
+                    }
+                }
+            }
+            // Reached with null matrices when IDType is not 5, 6 or 10 and the caller passed
+            // nulls; the result lists stay the empty ones created above.
+            if (signedMatrix == null || baseMatrix == null)
+            {
+                return;
+            }
+            firstResults = moApp.Results.NetsResults.Where(r => IsFirstResultOf(r, cell)).Where(r => IsFirstResult(r)).ToList();
+            secondResults = moApp.Results.NetsResults.Where(r => IsSecondResultOf(r, cell)).Where(r => IsSecondResult(r)).ToList();
+        }
+    }
+}

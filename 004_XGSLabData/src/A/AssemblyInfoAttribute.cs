@@ -1,0 +1,10 @@
+namespace A
+{
+    internal class AssemblyInfoAttribute : System.Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,1 @@
+using System;namespace XGSLabData.db { public interface IExport { string Description { get; set; } double TranslationX { get; set; } double TranslationY { get; set; } bool IsMetric { get; set; } int DbVersion { get; set; } void ApplyScaleAndGeoref(); void RemoveScaleAndGeoref(double currProjTraslX=0, double currProjTraslY=0); } }

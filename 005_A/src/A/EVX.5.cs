@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Forms;
+using System.Linq;
+using System.Net.NetworkInformation;
+using devDept.Geometry;
+using devDept.Eyeshot.Entities;
+using devDept.Eyeshot.Translators;
+using devDept.Serialization;
+using xgs.Class;
+using DV;
+using SDI;
+using sdi.iso;
+using T3D;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using static sdi.sdix;
+
+namespace A
+{
+	public static partial class EVX
+    {
+		//-------------------------------------------------------------------------------------------------------
+		// Минимальное и максимальное расстояние между концами двух векторов
+		//-------------------------------------------------------------------------------------------------------
+		public static Tuple<double, double, double, double, double, double> O(JLX first, JLX second)
+        {
+            // Returns (min, start-start, start-end, end-start, end-end, max); callers read the
+            // items by position, so the tuple order must stay fixed.
+            double V_S_S = 0, V_S_E = 0, V_E_S = 0, V_E_E = 0, V_Max = 0, V_Min = 0;
+
+            // HJX.O is given both end points as six coordinates; each of the four end pairings is
+            // measured once.
+            V_S_S = HJX.O(first.Start.X, first.Start.Y, first.Start.Z, second.Start.X, second.Start.Y, second.Start.Z);
+            V_S_E = HJX.O(first.Start.X, first.Start.Y, first.Start.Z, second.End.X, second.End.Y, second.End.Z);
+            V_E_S = HJX.O(first.End.X, first.End.Y, first.End.Z, second.Start.X, second.Start.Y, second.Start.Z);
+            V_E_E = HJX.O(first.End.X, first.End.Y, first.End.Z, second.End.X, second.End.Y, second.End.Z);
+
+            // Max and min are taken over the same four distances, so min <= each pair <= max. For
+            // ends 0, 3, 4 and 5 apart, the tuple is (0, 0, 3, 4, 5, 5).
+            V_Max = Math.Max(V_S_S, Math.Max(V_E_E, Math.Max(V_E_S, V_S_E)));
+            V_Min = Math.Min(V_S_S, Math.Min(V_E_E, Math.Min(V_E_S, V_S_E)));
+
+            return Tuple.Create(V_Min, V_S_S, V_S_E, V_E_S, V_E_E, V_Max);
+        }
+
+
+        //-------------------------------------------------------------------------------------------------------
+		// Присвоение координат начала или конца проводника
+		//-------------------------------------------------------------------------------------------------------
+		public static void AssignConductorCoords(dynamic cd, double x, double y, double z, bool bStart)
+        {
+            // The argument is dynamic, so anything that is not a ConductorLine, including null, is
+            // ignored without an error.
+            if (cd is XGSLabData.db.ConductorLine)
+            {
+                // Only one end is written per call. The return keeps a start write from also
+                // overwriting the end.
+                if (bStart)
+                {
+                    cd.Xs = x;
+                    cd.Ys = y;
+                    cd.Zs = z;
+                    return;
+                }
+                cd.Xe = x;
+                cd.Ye = y;
+                cd.Ze = z;
+            }
+        }
+
+        //-------------------------------------------------------------------------------------------------------
+		// Присвоение координат начала или конца фона
+		//-------------------------------------------------------------------------------------------------------
+		public static void O(XGSLabData.db.Background background, double x, double y, double z, bool isStart)
+        {
+            // A null background throws here, since there is no type check as in the conductor
+            // overload.
+            if (isStart)
+            {
+                background.Xs = x;
+                background.Ys = y;
+                background.Zs = z;
+                return;
+            }
+            background.Xe = x;
+            background.Ye = y;
+            background.Ze = z;
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+namespace A
+{
+    /// <summary>
+    /// Groups the soil layers of one cell.
+    /// </summary>
+    public class FRX
+    {
+        #region Properties
+
+        public int cellID;
+        
+        public double thick;
+        
+        public List<XRX> laysL = new List<XRX>();
+
+        /// <summary>
+        /// Both depths start at -1e9 to mark them as not yet set.
+        /// </summary>
+        public double minDepth = -1e9;
+        public double maxDepth = -1e9;
+
+        #endregion
+
+        #region Constructors
+
+        public FRX() { }
+
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+namespace A
+{
+    public class GEX
+    {
+        public int O;
+
+        public int AN;
+
+        public int NN;
+
+        public int XN;
+
+        /// <summary>
+        /// Constructor arguments do not map in field order: first goes to AN and second goes to O.
+        /// </summary>
+        public GEX(int first, int second, int third, int fourth)
+        {
+            this.AN = first;
+            this.O = second;
+            this.XN = third;
+            this.NN = fourth;
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Numerics;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// Settings for one rectangular measurement grid: origin (u/m coordinates), orientation angles,
+    /// length, width, steps along each side, injection reference, and option flags.
+    /// </summary>
+    public class TCX
+    {
+
+        public double aux3d;
+        public double ux3d;
+        public double uy3d;
+        public double uz3d;
+        public double mx3d;
+        public double my3d;
+        public double alfa;
+        public double beta;
+        public double len;
+        public double width;
+        public double stepL;
+        public double stepW;
+        public int numInjRef;
+        public string refE;
+        public Complex v;
+        public bool ewt;
+        public bool ewe;
+        public bool aplicarscl;
+        public string nombre;
+
+        public TCX(PpvAc pv, EnumPPRes res, ORX ppp = null, string refE = "", Complex? v = null)
+        {
+            // A missing v becomes zero so that v.Value can be read in every branch.
+            if (v == null) v = new Complex(0, 0);
+            // Only the Fortescue branch reads ppp, so only that case needs a default ORX. The
+            // other cases never touch ppp, and a null there is harmless.
+            if (ppp == null && res == EnumPPRes.FortescuePathImpulsiveAttenuation)
+                ppp = new ORX();
+            switch (res)
+            {
+                case EnumPPRes.FortescuePathImpulsiveAttenuation:
+                    {
+                        nombre = pv.Name;
+                        ux3d = pv.ac_p_x3d;
+                        uy3d = pv.ac_p_y3d;
+                        uz3d = pv.ac_p_z3d;
+                        // The m coordinates copy the x and y of the origin used for u.
+                        mx3d = pv.ac_p_x3d;
+                        my3d = pv.ac_p_y3d;
+                        alfa = XL.AN(pv.ac_p_alfa);
+                        // Point grids carry no beta input, so beta is always built from zero.
+                        beta = XL.AN(0d);
+                        // Both angles go first through XL.AN and then through HJX.AN with Math.PI,
+                        // in that order. This matches the explicit constructors, which apply
+                        // HJX.AN to the angles they receive.
+                        alfa = HJX.AN(alfa, Math.PI);
+                        beta = HJX.AN(beta, Math.PI);
+                        len = pv.ac_p_len;
+                        width = pv.ac_p_width;
+                        stepL = pv.ac_p_stepL;
+                        stepW = pv.ac_p_stepW;
+                        numInjRef = ppp.NumInjectionRef;
+                        this.refE = refE;
+                        this.v = v.Value;
+                        ewt = ppp.IsAllPoints;
+                        ewe = ppp.IsAllElements;
+                        aplicarscl = ppp.ApplySCL;
+                        break;
+                    }
+                case EnumPPRes.PathImpulsiveAttenuation:
+                    {
+                        nombre = pv.Name;
+                        ux3d = pv.ac_mf_x3d;
+                        uy3d = pv.ac_mf_y3d;
+                        uz3d = pv.ac_mf_z3d;
+                        mx3d = pv.ac_mf_x3d;
+                        my3d = pv.ac_mf_y3d;
+                        alfa = XL.AN(pv.ac_mf_alfa);
+                        beta = XL.AN(pv.ac_mf_beta);
+                        alfa = HJX.AN(alfa, Math.PI);
+                        beta = HJX.AN(beta, Math.PI);
+                        len = pv.ac_mf_len;
+                        width = pv.ac_mf_width;
+                        stepL = pv.ac_mf_stepL;
+                        stepW = pv.ac_mf_stepW;
+                        this.refE = refE;
+                        this.v = v.Value;
+                        // Path result types always clear the injection flags. numInjRef keeps its
+                        // default of 0.
+                        ewt = false;
+                        ewe = false;
+                        aplicarscl = false;
+                        break;
+                    }
+                case EnumPPRes.PathContinousAttenuation:
+                    {
+                        nombre = pv.Name;
+                        // Continuous-attenuation grids take their settings from the electric-field
+                        // (ef) fields of pv.
+                        ux3d = pv.ac_ef_x3d;
+                        uy3d = pv.ac_ef_y3d;
+                        uz3d = pv.ac_ef_z3d;
+                        mx3d = pv.ac_ef_x3d;
+                        my3d = pv.ac_ef_y3d;
+                        alfa = XL.AN(pv.ac_ef_alfa);
+                        beta = XL.AN(pv.ac_ef_beta);
+                        alfa = HJX.AN(alfa, Math.PI);
+                        beta = HJX.AN(beta, Math.PI);
+                        len = pv.ac_ef_len;
+                        width = pv.ac_ef_width;
+                        stepL = pv.ac_ef_stepL;
+                        stepW = pv.ac_ef_stepW;
+                        this.refE = refE;
+                        this.v = v.Value;
+                        ewt = false;
+                        ewe = false;
+                        aplicarscl = false;
+                        break;
+                    }
+                // Any other result type leaves every field at its default: null strings, zeros,
+                // and false.
+                default:
+                    {
+                        break;
+                    }
+            }
+        }
+
+        public TCX(string nombre, double ux3d, double uy3d, double mx3d, double my3d, double uz3d, double alfa, double beta, double len, double width, double stepL, double stepW, int numInjRef, string refE, Complex v, bool ewt, bool ewe, bool aplicarscl)
+        {
+            this.nombre = nombre;
+            this.ux3d = ux3d;
+            this.uy3d = uy3d;
+            this.uz3d = uz3d;
+            this.mx3d = mx3d;
+            this.my3d = my3d;
+            // Angles are normalized here with HJX.AN. Callers should not apply it themselves, or
+            // it is applied twice.
+            alfa = HJX.AN(alfa, Math.PI);
+            beta = HJX.AN(beta, Math.PI);
+            this.alfa = alfa;
+            this.beta = beta;
+            this.len = len;
+            this.width = width;
+            this.stepL = stepL;
+            this.stepW = stepW;
+            this.numInjRef = numInjRef;
+            this.refE = refE;
+            this.v = v;
+            this.ewt = ewt;
+            this.ewe = ewe;
+            this.aplicarscl = aplicarscl;
+        }
+
+        public TCX(string nombre, double ux3d, double uy3d, double mx3d, double my3d, double uz3d, double alfa, double beta, double len, double width, double stepL, double stepW, ORX ppp, string refE, Complex v)
+        {
+            this.nombre = nombre;
+            // ppp is read before any field is assigned, so a null ppp throws before the object
+            // holds any data.
+            var aux1 = ppp.NumInjectionRef;
+            var aux2 = ppp.IsAllPoints;
+            var aux3 = ppp.IsAllElements;
+            var aux4 = ppp.ApplySCL;
+            this.ux3d = ux3d;
+            this.uy3d = uy3d;
+            this.uz3d = uz3d;
+            this.mx3d = mx3d;
+            this.my3d = my3d;
+            alfa = HJX.AN(alfa, Math.PI);
+            beta = HJX.AN(beta, Math.PI);
+            this.alfa = alfa;
+            this.beta = beta;
+            this.len = len;
+            this.width = width;
+            this.stepL = stepL;
+            this.stepW = stepW;
+            numInjRef = aux1;
+            this.refE = refE;
+            this.v = v;
+            ewt = aux2;
+            ewe = aux3;
+            aplicarscl = aux4;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using TalsaFen.GlobalVel.Debugging;
+using TalsaFen.ModelGl;
+using TalsaFen.ModelGl.Makers;
+using TalsaFen.ModelGl.Makers.Modify;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using XglCadLibrary.Entities;
+using XglCadLibrary.Entities.Sketch;
+using XglCadLibrary.Extensions;
+using XglCadLibrary.Helper;
+
+namespace XglCadLibrary.Controls.MakerImpl
+{
+    /// <summary>
+    /// Reverses the direction of the selected curves by replacing them with reversed clones that
+    /// keep the same SourceID.
+    /// </summary>
+    class XglReverseMaker : ModifyMaker
+    {
+        XglDrawBox drawBox = null;
+
+        public XglReverseMaker(XglDrawBox drawBox, bool useSelection) : base(false, false, null)
+        {
+            this.drawBox = drawBox;
+            // With a selection no input parameter is asked; otherwise the session asks for the
+            // reverse input.
+            InSession = (useSelection) ? new TalsaFen.ModelGl.InputSession(new TalsaFen.ModelGl.InputSession.InputParamsType[1]) : new TalsaFen.ModelGl.InputSession(TalsaFen.ModelGl.InputSession.InputParamsType.IsReversed);
+            Status = OperationStatus.IN_PROGRESS_MODIFY;
+
+            Description = II.TXT_Reverse;
+        }
+
+        public (List<Entity> Old, List<Entity> New) ReverseSelected(ModelDesign md)
+        {
+            List<Entity> entities = md.GetSelected();
+            List<Entity> list = new List<Entity>();
+            List<Entity> list2 = new List<Entity>();
+            foreach (Entity selectedItem in entities)
+            {
+                list2.Add(selectedItem);
+                // Clones are reversed so the selected entities stay unchanged until the
+                // replacement is accepted; each selected entity must be both an ICurve and an
+                // IXglEntity.
+                Entity item = (Entity)selectedItem.Clone();
+                (item as ICurve).Reverse();
+                (item as IXglEntity).SourceID = (selectedItem as IXglEntity).SourceID;
+                list.Add(item);
+            }
+
+            return (list2, list);
+        }
+
+        protected override (List<Entity> Old, List<Entity> New) ModifyEntity(ModelDesign md, EntityProperties p)
+        {
+
+            (List<Entity> Old, List<Entity> New) entities = ReverseSelected(md);
+
+            if (drawBox.ChangeProperties(this, entities.New, ObjectOperations.Modified))
+            {
+                drawBox.RemoveItems(entities.New, ObjectOperations.Modified);
+                return entities;
+            }
+
+            return (null, null);
+        }
+    }
+}

@@ -1,0 +1,426 @@
+using System.Windows;
+
+namespace XglCadLibrary
+{
+    /// <summary>
+    /// Toolbar buttons grouped by the section they appear in. The values come from declaration
+    /// order, so inserting a member shifts every one after it.
+    /// </summary>
+    public enum DrawBoxButtons
+    {
+        // Option buttons
+
+        btnLoad,
+
+        btnSave,
+
+        btnGoogleEarth,
+
+        btnDwgExp,
+
+        btnRefresh,
+
+        // View buttons
+
+        btnAreaZoomFit,
+
+        btnAddView,
+
+        btnDelView,
+
+        btnCopyImage,
+
+        btnCaptureImage,
+
+        btnIdle,
+
+        btnRemoveSelected,
+
+        btnDistance,
+
+        btnUndo,
+
+        btnRedo,
+
+        // Model buttons
+
+        btnLineLink,
+
+        btnLinegroup,
+
+        btnRectangle,
+
+        btnArc,
+
+        btnCircle,
+
+        btnRod,
+
+        btnCatenary,
+
+        btnConnection,
+
+        // Entities manipulation buttons
+
+        btnMove,
+
+        btnCopy,
+
+        btnRotate,
+
+        btnScale,
+
+        btnArray,
+
+        // Symbols buttons
+
+        btnSymReference,
+
+        btnSymInjection,
+
+        btnSymEmf,
+
+        btnSymZl,
+
+        btnSymZt,
+
+        btnSymSPDl,
+
+        btnSymSPDt,
+
+        // Entity editing buttons
+
+        btnTrim,
+
+        btnAdjust,
+        
+        btnExtend,
+        
+        btnSplithalf,
+        
+        btnSplitIntersection,
+        
+        btnReverse,
+        
+        btnFillet,
+        
+        btnChamfer,
+
+        btnOffset,
+
+        // Analisys buttons
+
+        btnAreaCalc,
+
+        btnLineCalc,
+
+        // 3D object buttons
+
+        btn3DShape,
+
+        btn3DShapeEdit,
+
+        btn3DShapeDelete,
+
+        btn3DShapeMove,
+
+        btnPropertyGrid,
+
+        itmShowArrows,
+
+        itmShowGrid,
+
+        btnPurgeLayer,
+
+        btnCsvExp,
+
+        btnLayersProp
+    }
+
+    /// <summary>
+    /// Combo or edit items on the toolbar.
+    /// </summary>
+    public enum DrawBoxCombo
+    {
+        itmBackColor,
+
+        itmAreaCalcTrasparency,
+
+        itmViewsEx,
+
+        itmLayers
+    }
+
+    public enum ViewMode
+    {
+        Cad,
+
+        Viewer
+    }
+
+    public enum ArrowStyle
+    {
+        NULL,
+
+        Victim,
+
+        Source,
+
+        ScreenedCond
+
+    }
+
+    /// <summary>
+    /// Kind of value asked for in the input box. Null (0) means no request is pending.
+    /// </summary>
+    public enum InputBoxValues
+    {
+        Null = 0,
+        CatenaryA = 1,
+        VerticalLenght = 2,
+        Offset = 3
+    }
+
+    public enum XgEnhancedGraphic
+    {
+        Enabled,
+
+        Disabled
+    }
+
+    public enum ColorAliasNames
+    {
+        AreaLine,
+
+        Edges,
+
+        MarkerBegin,
+
+        MarkerEnd,
+
+        MarkerMiddle,
+
+        MarkerOrtho,
+
+        MarkerHighlight1,
+
+        MarkerHighlight2,
+
+        MarkerHighlight3,
+
+        Selection1,
+        
+        Selection2,
+
+        Distance,
+
+        RefPoint,
+
+        AreaCorner,
+
+        OffsetLines
+    }
+
+    #region Events
+
+    public enum LayerProperty
+    {
+        Locked,
+
+        Visible,
+
+        Color,
+
+        Name,
+
+        Background,
+
+        Hidden,
+
+        Special
+    }
+
+    #endregion
+
+    public enum ShapeTypes
+    {
+        Custom,
+
+        Box,
+
+        Cylinder,
+
+        TriangularPrism,
+
+        Cone,
+
+        Pyramid,
+
+        Sphere
+    }
+
+    /// <summary>
+    /// Bit flags: Both is Surfaces and Edges combined, so test it with a bitwise AND and not with
+    /// equality.
+    /// </summary>
+    public enum ShapeParts
+    {
+        Surfaces = 0b0001, Edges = 0b0010, Both = 0b0011
+    }
+
+    /// <summary>
+    /// Setting named in EventCadPropertyChanged. Null means no particular property.
+    /// </summary>
+    public enum CadProperty
+    {
+        Null,
+
+        BackColor,
+
+        ArrowScale,
+
+        SymbolScale,
+
+        SphereScale,
+
+        ShowGrid,
+
+        Transparency,
+
+        ShowArrows,
+
+        Snap,
+
+        LayerColor,
+
+        Status,
+
+        SelectedView,
+
+        ShowInfos,
+
+        SnapToGrid,
+
+        AutoOrtho,
+
+        TextScale
+    }
+
+    public enum XglUnitsStandard
+    {
+        Metric,
+        Imperial
+    }
+
+    /// <summary>
+    /// Mesh division from 1 (coarsest) to 5 (finest). The explicit values keep the order as a
+    /// numeric scale.
+    /// </summary>
+    public enum Division
+    {
+        ExtraCoarse = 1,
+        Coarse = 2,
+        Medium = 3,
+        Fine = 4,
+        ExtraFine = 5
+    }
+
+    public enum LegendBoxShape
+    {
+        Line,
+
+        Square,
+
+        Rect
+    }
+
+    public enum ObjectOperations
+    {
+        Added,
+
+        Removed,
+
+        Modified
+    }
+
+    public enum PostProcessType
+    {
+        Rectangle,
+
+        Line
+    }
+
+    /// <summary>
+    /// NULL sits at 0, so every other member is one higher than in SymbolType_VettorialeOLD.
+    /// Convert between the two by name, not by numeric value.
+    /// </summary>
+    public enum SymbolType
+    {
+        NULL,
+
+        InjectionPoint,
+
+        ReferencePoint,
+
+        LongitudinalImpedance,
+
+        TransverseImpedance,
+
+        ExternalEMF,
+
+        LongitudinalSPD,
+
+        TransverseSPD,
+
+        InfiniteLength,
+
+        XSymbol
+    }
+
+    public enum SymbolType_VettorialeOLD
+    {
+        InjectionPoint,
+
+        ReferencePoint,
+
+        LongitudinalImpedance,
+
+        TransverseImpedance,
+
+        ExternalEMF,
+
+        LongitudinalSPD,
+
+        TransverseSPD,
+
+        InfiniteLength,
+
+        XSymbol
+    }
+
+    /// <summary>
+    /// Key in the pair that EventSynchItemBar sends. The value's type depends on which item it is.
+    /// </summary>
+    public enum SynchItems
+    {
+        ZNormPerc,
+
+        ShowGradation,
+
+        ShowMesh,
+
+        ShowAxes,
+
+        ShowAreaCalc,
+
+        Resolution,
+
+        ShowSysPlant,
+
+        ShowBackground,
+
+        BackColor,
+
+        FontSize
+    }
+}

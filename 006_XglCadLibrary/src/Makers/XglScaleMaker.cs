@@ -1,0 +1,43 @@
+using TalsaFen.ModelGl;
+using TalsaFen.ModelGl.Makers;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using devDept.Graphics;
+using XglCadLibrary.Controls;
+using XglCadLibrary.Entities;
+using static TalsaFen.ModelGl.InputSession;
+using static devDept.Eyeshot.Control.Workspace;
+
+
+namespace XglCadLibrary.Makers
+{
+    /// <summary>
+    /// Scaling about the first picked point by the entered factor, unless a transformation is
+    /// already set.
+    /// </summary>
+    public class XglScaleMaker : TransformMaker
+    {
+        protected override Transformation GetTransformation(ModelDesign md)
+        {
+            Transformation stransformation = transformation;
+            if (transformation == null)
+                stransformation = new Scaling(pts[0], dvalue);
+            return stransformation;
+        }
+
+        public override void DrawEcho(ModelDesign md, RenderContextBase renderContext,
+                                       ModelViewport vp, Point3D pt)
+        {
+            // XOR drawing lets the echo be erased by redrawing it; it is switched off again before
+            // returning.
+            renderContext.EnableXOR(true);
+            depthStencilStateType dss = renderContext.SetState(depthStencilStateType.None, false);
+
+            // The position mark shows only while a point is still awaited.
+            if (md.Maker.Input.InSession.NextParams == InputParamsType.Point)
+                DrawRenderContext.DrawPositionMark(md, vp, renderContext, pt, 30);
+
+            renderContext.EnableXOR(false);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace XglCadLibrary.Utility
+{
+   
+    /// <summary>
+    /// How a marker is drawn. Null means no marker is shown.
+    /// </summary>
+    public enum MarkerType
+    {
+        Null,
+        Sphere,
+        Cylinder,
+        Circles
+    }
+}

@@ -1,0 +1,13 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Life cycle of a background worker, in the order it passes through.
+    /// </summary>
+    public enum BckgroundWrkStatus
+    {
+        Idle,
+        Initializing,
+        Running,
+        Closing,
+    }
+}

@@ -1,0 +1,13 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Resistance of the contacts to body
+    /// </summary>
+    public enum BodyRes
+    {
+        Null,
+        Five,
+        Fifty,
+        NinetyFive
+    }
+}

@@ -1,0 +1,12 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Part of cable or source
+    /// </summary>
+    public enum CablePart
+    {
+        C,
+        S,
+        A
+    }
+}

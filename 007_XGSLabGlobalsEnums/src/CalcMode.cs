@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Calculation mode
+    /// </summary>
+    public enum CalcMode
+    {
+        Serial,
+        Parallel,
+    }
+}

@@ -1,0 +1,31 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Type of analysis to undertake
+    /// </summary>
+    public enum CalculationType
+    {
+        Null,
+        cResistivitySL,
+        cResistivityML,
+        cEccSL,
+        cECCDL,
+        cLineSlTSV,
+        cLineMlTSV,
+        cAreaSlTSV,
+        cAreaMlTSV,
+        cLineMF,
+        cAreaMF,
+        cLineEF,
+        cAreaEF,
+        cAreaTSVThread,
+        cAreaTV2DThread,
+        cAreaTSVThreadZoom,
+        cAreaTV2DThreadZoom,
+        cImportDxf,
+        cNets,
+        cShield,
+        cShield_A,
+        cEMagnForces
+    }
+}

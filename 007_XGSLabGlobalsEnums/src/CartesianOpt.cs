@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Cartesian coords option
+    /// </summary>
+    public enum CartesianOpt
+    {
+        X,
+        LC
+    }
+}

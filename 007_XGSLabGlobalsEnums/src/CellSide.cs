@@ -1,0 +1,14 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Difines the side of the cables
+    /// </summary>
+    public enum CellSide
+    {
+        Out2 = -3,
+        Out1 = -2,
+        Out = -1,
+        Null = 0,
+        In = 1
+    }
+}

@@ -1,0 +1,26 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum CellType
+    {
+        Null,
+
+        ///NETS
+
+        Source,
+        IdealVoltSrc,
+        IdealCurrSrc,
+
+        ///GSA, GSA_FD, SHIELD, SHIELD_A
+
+        TransImp,
+
+        ///XGSA_FD, XGSA_TD
+
+        Line,
+        Cable,
+        Transformer2W,
+        LongImp,
+        Transformer3W,
+        Hybrid
+    }
+}

@@ -1,0 +1,13 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Clamp type
+    /// </summary>
+    public enum ClampType
+    {
+        TwoWays     = 2,
+        ThreeWays   = 3,
+        FourWays    = 4,
+        ManyWays    = 5
+    }
+}

@@ -1,0 +1,14 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Type of cond library
+    /// </summary>
+    public enum CondLib
+    {
+        Null,
+        LibCond,
+        LibCables,
+        LibLines,
+        LibScrnCond
+    }
+}

@@ -1,0 +1,17 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Solid is value 0 and the default.
+    /// </summary>
+    public enum CondType
+    {
+        Solid,
+        Stranded,
+        Pipe,
+        Cable,
+        Line,
+        ScPipe,
+        ScStranded
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum ElectricFieldComponent
+    {
+        Static_Dinamic,
+        Static,
+        Dynamic
+    }
+}

@@ -1,0 +1,15 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Points in which Harmonic Impedances are to be calculated
+    /// </summary>
+    public enum ElementPoints
+    {
+        /// <summary>
+        /// End is -1, Centre 0, Start 1.
+        /// </summary>
+        End = -1,
+        Centre,
+        Start
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum EnumACParamsType
+    {
+        Null,
+        PT,
+        MF,
+        EF,
+        SH
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum EnumLYColBy
+    {
+        Undefined,
+        Electrode,
+        Tag,
+        Material,
+        Description,
+    }
+}

@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum EnumLYTyp
+    {
+        Null,
+        Orthogonal,
+        Isometric,
+        OrthogonalSA
+    }
+}

@@ -1,0 +1,9 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum EnumOrthProjPlane
+    {
+        Top,
+        Front,
+        Left
+    }
+}

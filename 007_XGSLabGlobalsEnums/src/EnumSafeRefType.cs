@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum EnumSafeRefType
+    {
+        Pivot,
+        Arbitrary,
+        AllElements,
+        AllPoints
+    }
+}

@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum FileFormat
+    {
+        TXT,
+        CSV,
+        XML,
+        BIN
+    }
+}

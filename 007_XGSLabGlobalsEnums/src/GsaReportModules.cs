@@ -1,0 +1,20 @@
+namespace XGSLabGlobals.Enums
+{
+        /// <summary>
+        /// "GSA Explorer" report modules
+        /// </summary>
+        public enum GsaReportModules
+        {
+            General,
+            WaveForm,
+            Soil,
+            ElectrodesData,
+            Limits,
+            Results,
+            Touch_and_Step_Voltages,
+            Conductor_Sizing,
+            Earting_Currents,
+            List_of_Items
+        }
+
+}

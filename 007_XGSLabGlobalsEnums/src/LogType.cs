@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum LogType
+    {
+        Null,
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Arrangement for bundled conductors
+    /// </summary>
+    public enum MechDataBundleArrang
+    {
+        Side = 0,
+        Stack
+    }
+}

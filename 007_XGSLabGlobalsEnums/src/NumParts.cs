@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum NumParts
+    {
+        Value,
+        Modulus,
+        Real,
+        Imaginary
+    }
+}

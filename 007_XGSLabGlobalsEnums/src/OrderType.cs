@@ -1,0 +1,8 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum OrderType
+    {
+        Idx,
+        Branches
+    }
+}

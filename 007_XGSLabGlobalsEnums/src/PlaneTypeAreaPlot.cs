@@ -1,0 +1,12 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Plot plane types
+    /// </summary>
+    public enum PlaneTypeAreaPlot
+    {
+        XY,
+        Vertical,
+        General
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Electromagnetic field plot types
+    /// </summary>
+    public enum PlotTypeAreaField
+    {
+        Magnetic,
+        Electric
+    }
+}

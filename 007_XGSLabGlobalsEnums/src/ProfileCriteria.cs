@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Profile criteria
+    /// </summary>
+    public enum ProfileCriteria
+    {
+        PortNum,
+        PortTag
+    }
+}

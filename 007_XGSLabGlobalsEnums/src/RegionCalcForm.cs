@@ -1,0 +1,12 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum RegionCalcForm
+    {
+        AreaTSV,
+        LineTSV,
+        AreaMF,
+        LineMF,
+        AreaEF,
+        LineEF
+    }
+}

@@ -1,0 +1,12 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// RGB color array index selection
+    /// </summary>
+    public enum Rgb
+    {
+        Red   = 0,
+        Green,
+        Blue
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum SchedParamStatus
+    {
+        NotUsed,
+        NotFound,
+        Found,
+        InvalidValue,
+        ValueOk
+    }
+}

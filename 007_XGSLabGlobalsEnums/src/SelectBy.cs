@@ -1,0 +1,12 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Select by Layer or by Tag
+    /// </summary>
+    public enum SelectBy
+    {
+        Null = -1,
+        Layer,
+        Tag,
+    }
+}

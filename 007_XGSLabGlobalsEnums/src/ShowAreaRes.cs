@@ -1,0 +1,9 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum ShowAreaRes
+    {
+        Null = 0,
+        ProspectiveTSV,
+        EffectiveTSV
+    }
+}

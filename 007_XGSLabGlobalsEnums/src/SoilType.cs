@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Soil type. Used in Library form
+    /// </summary>
+    public enum SoilType
+    {
+        Soil = 0,
+        Soil_Covering
+    }
+}

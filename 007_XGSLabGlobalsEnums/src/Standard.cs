@@ -1,0 +1,17 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum Standard
+    {
+        Null = -1,
+        Custom = 0,
+        EN1999,
+        IEEE2000,
+        EN2010,
+        IEEE2013,
+        IEC2005,
+        IEC2018,
+        EN2022,
+        IEC60865,
+        EN60865
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Electromagnetic wave types in Time Domain channels
+    /// </summary>
+    public enum TDType
+    {
+        Function,
+        Samples
+    }
+}

@@ -1,0 +1,9 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum Tilt
+    {
+        Horizontal,
+        Vertical,
+        None = -1,
+    }
+}

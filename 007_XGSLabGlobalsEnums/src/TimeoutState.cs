@@ -1,0 +1,10 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum TimeoutState
+    {
+        tsNull,
+        tsOK,
+        tsEnded,
+        tsError
+    }
+}

@@ -1,0 +1,29 @@
+namespace XGSLabGlobals.Enums
+{
+            /// <summary>
+            /// Debug warning enumeration
+            /// </summary>
+        public enum XGSLabDebugWarn
+        {
+            NoWarn,
+            TooShort,
+            TooShortTD,
+            TooShortCov,
+            TooLong,
+            TooLongVertical,
+            AerialAtZeroHz,
+            TransfPortZ0,
+            LongImpPortZ0,
+            TooLowFreqPipe,
+            LikelyMissingEarth,
+            MzTooHighFreq,
+            SoilInhomog,
+            OppositeSourceConductor,
+            SourceNodeKirchhoffI,
+            SourceNodeKirchhoffVJ,
+	        LongConnection,
+            TooCloseNotIncident,
+            Coincident,
+        }
+
+}

@@ -1,0 +1,15 @@
+namespace XGSLabGlobals.Enums
+{
+    public enum XGSLabStatusEnum
+    {
+        stNull,
+        stStartOk,
+        stModuleOk,
+        stWaveFormOk,
+        stSoilModelOk,
+        stImportOK,
+        stLayoutOk,
+        stDebugOk,
+        stCalculateOk
+    }
+}

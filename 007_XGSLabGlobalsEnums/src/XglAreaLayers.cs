@@ -1,0 +1,20 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Layers to be enumerated  in Area Opengl control
+    /// </summary>
+    public enum XglAreaLayers
+    {
+        Default = 0,
+        Background,
+        SoilSurface,
+        Mesh,
+        System,
+        AreaCalc,
+        ReferenceBox,
+        LevelContours,
+        Shapes,
+        AsArrows,
+        VectorField
+    }
+}

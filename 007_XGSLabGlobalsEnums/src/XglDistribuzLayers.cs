@@ -1,0 +1,17 @@
+namespace XGSLabGlobals.Enums
+{
+    /// <summary>
+    /// Members take implicit values from zero in order, so reordering changes stored or compared
+    /// numbers.
+    /// </summary>
+    public enum XglDistribuzLayers
+    {
+        Default,
+        Background,
+        SoilSurface,
+        System,
+        Shapes,
+        AsArrows,
+        VectorField
+    }
+}

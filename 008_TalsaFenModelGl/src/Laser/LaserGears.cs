@@ -1,0 +1,3 @@
+namespace TalsaFen.ModelGl.Laser
+{
+}

@@ -1,0 +1,216 @@
+using devDept.Eyeshot;
+using System.Drawing;
+using devDept.Eyeshot.Control;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TalsaFen.ModelGl.Makers.Modify
+{
+	/// <summary>
+	/// Trims or extends two picked curves until they meet; with First set, only the first curve is
+	/// changed and the second is kept as it is.
+	/// </summary>
+	public class AdjustMaker : ModifyMaker
+	{
+		protected bool First;
+
+		/// <summary>
+		/// Slot 0 holds the first pick and slot 1 the second, indexed by the input step counter.
+		/// </summary>
+		protected Entity[] selEntities = new Entity[2];
+		protected Point3D[] selPoints = new Point3D[2];
+
+		public AdjustMaker(bool repeat, bool first = false)
+			: base(repeat, false, new InputSession(InputSession.InputParamsType.SingleSelectionEntity, InputSession.InputParamsType.SingleSelectionEntity))
+		{
+			First = first;
+			Description = A.BN.DESC_Adjust;
+		}
+
+		public override void Reset()
+		{
+			base.Reset();
+			selEntities[0] = null;
+			selEntities[1] = null;
+			selPoints[0] = null;
+			selPoints[1] = null;
+		}
+
+		public override bool SessionParameters(ModelViewport vp, InputController.InputEventArgs e)
+		{
+			bool result = true;
+
+			if (e.SelectedEntities.Count > 0)
+				if (e.SelectedEntities[0] is ICurve)
+				{
+					// ParamCounter picks the slot, so the two session steps fill slots 0 and 1 in
+					// order.
+					selEntities[e.ParamCounter] = e.SelectedEntities[0];
+					selPoints[e.ParamCounter] = new Point3D(e.Point.X, e.Point.Y, e.Point.Z);
+				}
+				else
+					result = false;
+			else
+				result = false;
+
+			return result;
+		}
+
+		protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
+		{
+			md.Entities.ClearSelection();
+			if (selEntities[0] != null)
+				if (selEntities[1] != null)
+					return AdjustEntities(selEntities[0], selPoints[0], selEntities[1], selPoints[1], First, false);
+			return (null, null);
+		}
+
+		/// <summary>
+		/// toRemove holds the originals that are replaced; it is emptied when nothing is produced,
+		/// so a failed adjust deletes nothing. With applySwap the added list comes back in reverse
+		/// order.
+		/// </summary>
+		public static (List<Entity> toRemove, List<Entity> toAdd) AdjustEntities(Entity firstEntity, Point3D firstPt, Entity secondEntity, Point3D secondPt, bool first, bool applySwap = true)
+		{
+			List<Entity> empty = new List<Entity>();
+			List<Entity> toAdd = new List<Entity>();
+			List<Entity> toAdd2 = new List<Entity>();
+			if (firstEntity != null)
+				if (secondEntity != null)
+					if (firstEntity is ICurve && secondEntity is ICurve && firstEntity != secondEntity)
+					{
+						empty.Add(firstEntity);
+						// With first set the second curve stays in the model, so it is not
+						// removed.
+						if (!first)
+							empty.Add(secondEntity);
+						if (Utility.Intersection(firstEntity as ICurve, secondEntity as ICurve).Length == 0)
+						{
+							// With no intersection, first try extending the second curve toward
+							// the first; if that gives nothing, extend the first toward the second
+							// instead.
+							var (item, list3) = ExtendMaker.AN(secondEntity, firstEntity, firstPt);
+							if (list3.Count == 0)
+							{
+								(item, list3) = ExtendMaker.AN(firstEntity, secondEntity, secondPt);
+								// After the fallback the extended curve is the old first one, so
+								// the roles and pick points are swapped to keep "firstEntity" as
+								// the extended one.
+								if (!first)
+								{
+									Entity entity = secondEntity;
+									secondEntity = firstEntity;
+									firstEntity = entity;
+									Point3D point3D = secondPt;
+									secondPt = firstPt;
+									firstPt = point3D;
+								}
+							}
+							if (list3.Count > 0)
+								if (Utility.Intersection(list3[0] as ICurve, secondEntity as ICurve).Length != 0)
+								{
+									toAdd.Add(list3[0]);
+									if (!first)
+										toAdd.AddRange(TrimAtIntersection(secondEntity as ICurve, list3[0] as ICurve, secondPt));
+								}
+								else
+								{
+									var (item2, list5) = ExtendMaker.AN(firstEntity, secondEntity, secondPt);
+									if (list5.Count > 0)
+									{
+										List<Entity> list6 = TrimAtIntersection(firstEntity as ICurve, list5[0] as ICurve, firstPt);
+										if (list6.Count > 0)
+											toAdd.AddRange(list6);
+										else
+											toAdd.Add(list3[0]);
+										if (!first)
+											toAdd.Add(list5[0]);
+									}
+								}
+						}
+						else
+						{
+							// The curves already cross, so each is only trimmed at the crossing on
+							// the picked side; if trimming yields nothing, an unchanged copy
+							// stands in so the count stays the same.
+							List<Entity> list7 = TrimAtIntersection(firstEntity as ICurve, secondEntity as ICurve, firstPt);
+							if (list7.Count > 0)
+								toAdd.AddRange(list7);
+							else
+								toAdd.Add(firstEntity.Clone() as Entity);
+							if (!first)
+							{
+								list7 = TrimAtIntersection(secondEntity as ICurve, firstEntity as ICurve, secondPt);
+								if (list7.Count > 0)
+									toAdd.AddRange(list7);
+								else
+									toAdd.Add(secondEntity.Clone() as Entity);
+							}
+						}
+						if (toAdd.Count == 0)
+							empty.Clear();
+					}
+			if (applySwap)
+			{
+				for (int num = toAdd.Count - 1; num >= 0; num--)
+				{
+					toAdd2.Add(toAdd[num]);
+				}
+				return (empty, toAdd2);
+			}
+			return (empty, toAdd);
+		}
+
+		/// <summary>
+		/// Returns only the split piece that TrimPartMaker marks by index for the pick point, or an
+		/// empty list if the split fails.
+		/// </summary>
+		private static List<Entity> TrimAtIntersection(ICurve curve, ICurve other, Point3D pickPoint)
+		{
+			List<Entity> list = new List<Entity>();
+			Point3D[] array = Utility.Intersection(curve, other);
+			List<Point3D> list2 = new List<Point3D>();
+			for (int i = 0; i < array.Length; i++)
+			{
+				list2.Add(array[i]);
+			}
+			(List<Point3D>, int) tuple = TrimPartMaker.AN(curve, list2, pickPoint);
+			List<Point3D> item = tuple.Item1;
+			int item2 = tuple.Item2;
+			if (curve.SplitBy(item, out var results))
+			{
+				for (int j = 0; j < results.Count(); j++)
+					if (j == item2)
+						list.Add(results[j] as Entity);
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// Preview: combines the first pick with the entity under the cursor and draws the result
+		/// as non-selectable temp entities.
+		/// </summary>
+		internal override void O(ModelDesign md, ModelViewport vp, Point3D point, System.Drawing.Point mouseLocation)
+		{
+			md.TempEntities.Clear();
+			Entity entity = md.NearEntity();
+			if (entity != null)
+				if (selEntities[0] != null)
+					if (selPoints[0] != null)
+					{
+						var (item, toAdd) = AdjustEntities(selEntities[0], selPoints[0], entity, point, First, false);
+						foreach (Entity item2 in toAdd)
+						{
+							Entity entity2 = item2;
+							if (item2 is ICurve)
+								entity2 = (item2 as ICurve).ConvertToLinearPath(0.01);
+							entity2.Selectable = false;
+							md.TempEntities.Add(entity2, md.Maker.PreviewColor);
+						}
+						md.Invalidate();
+					}
+		}
+	}
+}
