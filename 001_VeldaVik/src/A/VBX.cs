@@ -1,0 +1,14 @@
+namespace A
+{
+    /// <summary>
+    /// String table of this part. The hidden texts are not decoded: each entry is a placeholder
+    /// made from its number.
+    /// </summary>
+    internal static class VBX
+    {
+        internal static string O(int n)
+        {
+            return "#" + n;
+        }
+    }
+}
