@@ -805,9 +805,9 @@ namespace A
     }
 
     /// <summary>
-    /// Handlers receive the sender and an LQX payload.
+    /// Handlers receive the sender and a ProgressEventArgs payload.
     /// </summary>
-    public delegate void EQX(object sender, LQX e);
+    public delegate void EQX(object sender, ProgressEventArgs e);
 
     /// <summary>
     /// Members are numbered 0 to 2, and O is the default.
@@ -836,7 +836,7 @@ namespace A
     /// </summary>
     public enum ZQX
     {
-        O, AN
+        O, AN, Local = O, Remote = AN
     }
 
 }//namespace A
