@@ -9,7 +9,7 @@ namespace A
     public class SQX : QQX
     {
         /// <summary>Status of a refused call: no key found.</summary>
-        public const int NoKeyStatus = 7;
+        private const int NoKeyStatus = 7;
 
         // Key option, copied from AQX.KeyOption.
         public bool e_;
