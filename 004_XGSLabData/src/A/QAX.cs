@@ -543,6 +543,22 @@ namespace A
             DiscardWorkingCopy();
         }
 
+        /// <summary>
+        /// Makes the working copy: the project database is copied into the working folder, where
+        /// the context connects. A failed copy is recorded in Errors.
+        /// </summary>
+        private void hr(bool showMessages)
+        {
+            try
+            {
+                File.Copy(databasePath, WorkingDatabasePath, true);
+            }
+            catch (Exception ex)
+            {
+                Errors.Add(ex.Message);
+            }
+        }
+
         private void CreateLockFile()
         {
             try

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using XGSLabData.db;
-using XGSLabData.hi;
-using XGSLabData.hs;
 using XGSLabGlobals.Enums;
 // ReSharper disable All
 
@@ -245,7 +243,7 @@ namespace A
             return null;
         }
         //returns type cast to search for the proper db set
-        public static Type jg(NetsCell O)
+        public static System.Type jg(NetsCell O)
         {
             switch ((NetsCellTypeMap)O.IDType)
             {

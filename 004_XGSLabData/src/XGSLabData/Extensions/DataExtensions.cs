@@ -247,7 +247,7 @@ namespace XGSLabData.Extensions
         /// </summary>
         /// <param name="data">The data.</param>
         /// <param name="type">The type.</param>
-        public static void RefreshType(this GsDataEntities data, Type type)
+        public static void RefreshType(this GsDataEntities data, System.Type type)
         {
             var entireContext = data.ObjectContext();
             var objectStateManager = entireContext.ObjectStateManager;
