@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using XglLibrary.Classes.Global;
 using XglLibrary.Classes.HelpersAndGlobals;
 using XglLibrary.Classes.Format;
 using DevExpress.XtraBars;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection.Emit;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Interfaces;
 
 namespace XglLibrary.Classes
 {

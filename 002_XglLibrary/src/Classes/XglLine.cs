@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using XglLibrary.Classes;
-using XglLibrary.Classes.CollisionsHandling;
 using XglLibrary.Classes.Format;
 using XglLibrary.Classes.HelpersAndGlobals;
 

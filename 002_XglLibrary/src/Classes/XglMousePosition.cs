@@ -7,8 +7,6 @@ using SharpGL;
 using SharpGL.Enumerations;
 using System.Collections;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.Global;
-using SharpGL.SceneGraph.Assets;
 using System.Runtime.Remoting;
 using XglLibrary.Classes.General;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Interfaces;
 
 namespace XglLibrary.Classes
 {

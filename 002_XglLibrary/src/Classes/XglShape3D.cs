@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Runtime;
-using XglLibrary.Classes.Global;
 using XglLibrary.Classes.HelpersAndGlobals;
 using XglLibrary.Classes.General;
 using GlmNet;

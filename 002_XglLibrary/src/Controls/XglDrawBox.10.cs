@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SharpGL;
 using GlmNet;
-using XglLibrary.Classes.XglTools;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes;
 using System.Xml.Serialization;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Controls.EntititesGenerator;
-using XglLibrary.Classes.XglShapes;
 using DevExpress.XtraEditors.Repository;
 
 namespace XglLibrary.Controls

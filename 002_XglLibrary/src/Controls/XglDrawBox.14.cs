@@ -6,10 +6,8 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using SharpGL.WinForms;
 using XglLibrary.Classes;
 using XglLibrary.Classes.ArcBall;
-using XglLibrary.Classes.Enums;
 using XglLibrary.Classes.GraphicElements.Charset;
 using XglLibrary.Classes.HelpersAndGlobals;
 using XglLibrary.Classes.Scenes;
@@ -17,21 +15,15 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.Utils;
-using Utility = SharpGL.Utility;
 using XglLibrary.Classes.General.Parameters;
 using static XglLibrary.Classes.XglGlobalVars;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using static XglLibrary.Classes.HelpersAndGlobals.XglHelper;
 using GlmNet;
-using Camera = XglLibrary.Classes.GraphicElements.Camera;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
 using DevExpress.XtraVerticalGrid.Rows;
-using XglLibrary.Controls.Parameters;
-using XglLibrary.Controls.Diagram;
 using DevExpress.XtraEditors;
-using XglLibrary.Controls.Model3D;
-using XglLibrary.Controls.PreviewLevels;
 
 namespace XglLibrary.Controls
 {

@@ -14,16 +14,12 @@ using XglLibrary.Classes;
 using XglLibrary.Classes.ArcBall;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.OpenGLFunctions;
 using XglLibrary.Classes.Rtree;
 using XglLibrary.Classes.Scenes;
-using XglLibrary.Classes.Sprites;
-using static SharpGL.SceneGraph.Assets.Font;
 using DevExpress.XtraBars;
 using GlmNet;
 using System.Data.Common;
 using System.Runtime.CompilerServices;
-using SharpGL.SceneGraph.Raytracing;
 
 namespace XglLibrary.Controls
 {

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using GlmNet;
 using SharpGL;
 using SharpGL.SceneGraph;
-using SharpGL.SceneGraph.Core;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using GlmNet;
 using SharpGL;
 using SharpGL.SceneGraph;
-using SharpGL.SceneGraph.Cameras;
 using SharpGL.Version;
 using System;
 using System.Collections.Generic;
@@ -11,23 +10,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using XglLibrary.Classes;
-using XglLibrary.Classes.Algorithms;
-using XglLibrary.Classes.EditProperties;
 using XglLibrary.Classes.General;
-using XglLibrary.Classes.General.Collections.Generic;
 using XglLibrary.Classes.General.Parameters;
 using XglLibrary.Classes.GraphicElements.Charset;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.IO;
 using XglLibrary.Classes.Scenes;
-using XglLibrary.Controls.ViewProperties;
-using XglLibrary.Dialogs;
-using XglLibrary.Dialogs.GraphicElements;
-using XglLibrary.Dialogs.Legends;
-using XglLibrary.Dialogs.Tables;
-using XglLibrary.Dialogs.Tables.Columns;
-using XglLibrary.Interfaces;
-using XglLibrary.Structs;
 
 namespace XglLibrary.Controls
 {

@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using XglLibrary.Classes;
 using XglLibrary.Classes.ArcBall;
-using XglLibrary.Classes.Font;
 using XglLibrary.Classes.GraphicElements.Charset;
 using XglLibrary.Classes.HelpersAndGlobals;
 using XglLibrary.Classes.Scenes;
 using SharpGL;
 using XglLibrary.Classes.General;
-using XglLibrary.Classes.OpenGL;
-using static XglLibrary.Classes.XglValues;
 
 namespace XglLibrary.Controls
 {

@@ -11,13 +11,10 @@ using DevExpress.XtraEditors.Repository;
 using GlmNet;
 using SharpGL;
 using XglLibrary.Classes;
-using XglLibrary.Classes.Commands;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.Lights;
 using XglLibrary.Classes.Rtree;
 using XglLibrary.Classes.Scenes;
-using XglLibrary.Dialogs;
 
 namespace XglLibrary.Controls
 {

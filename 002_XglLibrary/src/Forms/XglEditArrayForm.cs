@@ -12,8 +12,6 @@ using DevExpress.XtraEditors.Controls;
 
 using XglLibrary.Classes;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.XglObjects;
-using SharpGL.SceneGraph.Primitives;
 using System.Drawing.Text;
 using DevExpress.XtraEditors.Repository;
 

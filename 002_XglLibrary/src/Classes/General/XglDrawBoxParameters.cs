@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using XglLibrary.Classes.Format;
 using XglLibrary.Classes.General.Parameters;
 using XglLibrary.Classes.HelpersAndGlobals;
-using XglLibrary.Classes.Serializer;
 
 namespace XglLibrary.Classes.General
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using XglLibrary.Classes.Format;
-using XglLibrary.Classes.Serializer;
 
 
 namespace XglLibrary.Classes.General

@@ -1,7 +1,6 @@
 using GlmNet;
 using SharpGL;
 using SharpGL.SceneGraph;
-using SharpGL.SceneGraph.Assets;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using SharpGL;
 using System.Linq;
-using SharpGL.SceneGraph.Core;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.GraphicElements.Charset;
-using XglLibrary.Classes.GraphicElements.Lines;
-using XglLibrary.Classes.GraphicElements.Planes;
 using GlmNet;
 
 namespace XglLibrary.Classes.HelpersAndGlobals

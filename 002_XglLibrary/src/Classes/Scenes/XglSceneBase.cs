@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GlmNet;
 using SharpGL;
-using SharpGL.WinForms;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
 

@@ -12,7 +12,6 @@ using GlmNet;
 using SharpGL;
 using SharpGL.Shaders;
 using SharpGL.VertexBuffers;
-using XglLibrary.Classes.DataModel;
 
 namespace XglLibrary.Classes.Scenes
 {

@@ -1,7 +1,6 @@
 using GlmNet;
 using SharpGL;
 using SharpGL.SceneGraph;
-using SharpGL.SceneGraph.Assets;
 using XglLibrary.Classes.HelpersAndGlobals;
 
 namespace XglLibrary.Classes.GraphicElements.Charset

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using XglLibrary.Classes.GraphicElements.Charset;
-using XglLibrary.Classes.GraphicElements.Charset.SIGROT;
-using XglLibrary.Classes.OpenGL.Graphics.Charsets.OGL;
-using XglLibrary.Classes.Utilities.Charsets;
-using XglLibrary.Classes.Utilities.Windows;
 using XglLibrary.Controls;
 
 namespace XglLibrary.Classes.GraphicElements.Charset
