@@ -243,11 +243,11 @@ namespace XglLibrary.Classes
 
             foreach (PropertyInfo p in pi)
             {
-                if (p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Objects.DataClasses.EntityReference<>))
+                if (p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Entity.Core.Objects.DataClasses.EntityReference<>))
                     continue;
-                if (p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Objects.DataClasses.EntityCollection<>))
+                if (p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Entity.Core.Objects.DataClasses.EntityCollection<>))
                     continue;
-                if (p.PropertyType.IsSubclassOf(typeof(System.Data.Objects.DataClasses.EntityObject)))
+                if (p.PropertyType.IsSubclassOf(typeof(System.Data.Entity.Core.Objects.DataClasses.EntityObject)))
                     continue;
                 if (p.CanWrite)
                 {

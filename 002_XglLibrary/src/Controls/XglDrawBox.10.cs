@@ -17,35 +17,6 @@ namespace XglLibrary.Controls
 {
     public partial class XglDrawBox : DevExpress.XtraEditors.XtraUserControl
     {
-        private DevExpress.XtraBars.BarStaticItem txtStatus;
-        private DevExpress.XtraBars.BarStaticItem txtPhase;
-        private DevExpress.XtraBars.BarStaticItem txtCoords;
-        private DevExpress.XtraBars.BarStaticItem txtInfo;
-        private DevExpress.XtraBars.BarButtonItem btnUndo;
-        private DevExpress.XtraBars.BarStaticItem txtDrawInfo;
-        private DevExpress.XtraBars.BarButtonItem btnRedo;
-        private DevExpress.XtraBars.BarStaticItem txtCmdHint;
-        private DevExpress.XtraBars.BarStaticItem txtNotification;
-        private OpenGLControl _gclCurrent;
-        private bool _drawHV = false;
-
-        public ViewMode ViewMode { get; set; }
-        private XglHistory _history;
-        public EventButtonFeedback OnDrawButton;
-
-        public EventHandler OnUpdateParams;
-        private ViewMode _view_mode;
-        private XglModesCollection _modes = new XglModesCollection();
-
-        private string _last_view_name = "";
-        private XglMousePosition _mouse;
-        private List<XglDrawObject> _elements = new List<XglDrawObject>();
-        private List<XglObject> _background;
-        private XglDrawingVariables _vars = new XglDrawingVariables();
-
-        private XglInputCmd txtCmd;
-
-        private XglDrawBoxParameters _params;
 
         #region LOAD & SAVE
         /// <summary>

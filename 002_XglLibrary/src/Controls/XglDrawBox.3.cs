@@ -20,7 +20,6 @@ using XglLibrary.Forms;
 using SharpGL.SceneGraph;
 using XglLibrary.Classes.Scenes;
 using System.Resources;
-using BezierCurveEditorLibrary;
 using System.Drawing.Design;
 using System.Xml.Linq;
 using DevExpress.XtraGrid.Columns;

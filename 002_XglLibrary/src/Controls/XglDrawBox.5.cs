@@ -26,55 +26,32 @@ namespace XglLibrary.Controls
     public partial class XglDrawBox : DevExpress.XtraEditors.XtraUserControl
     {
         #region Controls
-        private DevExpress.XtraBars.BarEditItem itmCurrLayer;
         #endregion
 
         #region Main objects
-        private OpenGLControl _gclCurrent;
 
         #endregion
 
         #region Stencil & Planes
-        Planes _applyRotation = Planes.XY;
         #endregion
 
         #region Grips
-        float _mrk_size = 8f;
         #endregion
 
         #region Scene objects
-        XglAxes _axes;
-        XglGrid _grid;
-        XglCursor _cursor;
-        XglHistory _history;
-        XglSceneModern _scene;
-        XglRTreeSegments _rtree;
         #endregion
 
         #region Fields
-        private int _count_cursor_ide = 0;
         #endregion
 
         #region Events
-        public EventHandler OnUpdateParams;
         #endregion
 
         #region Variables
-        private ViewMode _view_mode = ViewMode.Cad;
-        private XglModesCollection _modes;
-        private XglArcBall _arc_ball;
-        private float _distance_threshold = 10;
-        private XglMousePosition _mouse;
 
-        List<XglDrawObject> _elements;
-        List<XglObject> _temporary;
-        private XglDrawingVariables _vars;
-        private XglDrawBoxParameters _params;
-        private bool _hover_enabled = false;
         #endregion
 
         #region Properties
-        public ViewMode ViewMode { get; set; }
         #endregion
 
         #region Grid

@@ -8,6 +8,7 @@ using SharpGL.VertexBuffers;
 using SharpGL.Enumerations;
 
 using XglLibrary.Classes.General.SharpGL;
+using XglLibrary.Classes.Drawing;
 using XglLibrary.Classes.HelpersAndGlobals;
 
 namespace XglLibrary.Classes.General

@@ -39,7 +39,7 @@ namespace XglLibrary.Classes.General
                 // The marker keeps a reference to this instance, so later changes to these
                 // settings show through it.
                 obj = new XglObject(ElementsMarker.LineMarkers) { MarkerProperties = this };
-                if (Fill == MarkerFill.Unfilled)
+                if (Fill == MarkerFill.None)
                 {
                     obj.Mode = GLMode.GL_LINE_LOOP;
                     obj.Vertices = HelpersAndGlobals.XglHelper.DrawSquareL(line.Ps, Size, XglGlobalVars.UsedColors[ColorAliasNames.MarkerBegin], 1);
@@ -59,7 +59,7 @@ namespace XglLibrary.Classes.General
             if (Type == MarkerType.LineEnd)
             {
                 obj = new XglObject(ElementsMarker.LineMarkers) { MarkerProperties = this };
-                if (Fill == MarkerFill.Unfilled)
+                if (Fill == MarkerFill.None)
                 {
                     obj.Mode = GLMode.GL_LINE_LOOP;
                     obj.Vertices = HelpersAndGlobals.XglHelper.DrawSquareL(line.Pe, Size, XglGlobalVars.UsedColors[ColorAliasNames.MarkerBegin], 1);
@@ -77,7 +77,7 @@ namespace XglLibrary.Classes.General
             if (Type == MarkerType.LineMiddle)
             {
                 obj = new XglObject(ElementsMarker.LineMarkers) { MarkerProperties = this };
-                if (Fill == MarkerFill.Unfilled)
+                if (Fill == MarkerFill.None)
                 {
                     obj.Mode = GLMode.GL_LINE_LOOP;
                     obj.Vertices = HelpersAndGlobals.XglHelper.DrawTriangle(HelpersAndGlobals.XglHelper.MiddlePoint(line), Size, Size, XglGlobalVars.UsedColors[ColorAliasNames.MarkerMiddle], 1);
@@ -99,7 +99,7 @@ namespace XglLibrary.Classes.General
                 if (RefPoint == null)
                     return list;
 
-                if (Fill == MarkerFill.Unfilled)
+                if (Fill == MarkerFill.None)
                 {
                     obj = new XglObject(ElementsMarker.LineMarkers) { Mode = GLMode.GL_LINES, Vertices = HelpersAndGlobals.XglHelper.DrawOrthoMarkerL(RefPoint, Size, XglGlobalVars.UsedColors[ColorAliasNames.MarkerOrtho], 1), ViewPort = ViewPortNames.CadScreen };
                     list.Add(obj);

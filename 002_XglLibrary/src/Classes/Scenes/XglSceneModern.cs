@@ -7,6 +7,7 @@ using System.Linq;
 using XglLibrary.Classes.ArcBall;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.General.SharpGL;
+using XglLibrary.Classes.Drawing;
 using XglLibrary.Classes.HelpersAndGlobals;
 using GlmNet;
 using SharpGL;
@@ -501,7 +502,7 @@ namespace XglLibrary.Classes.Scenes
                         else
                         {
                             // DISEGNA
-                            if (summary.Marker == ElementsMarker.None ||
+                            if (summary.Marker == ElementsMarker.Null ||
                                 summary.Marker == ElementsMarker.Lines ||
                                 summary.Marker == ElementsMarker.LineHovered ||
                                 summary.Marker == ElementsMarker.Legend ||
