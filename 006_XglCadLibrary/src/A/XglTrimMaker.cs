@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 using devDept.Geometry;
 using devDept.Eyeshot.Control;
-using TalsaFen.ModelGl.InputController;
+using static TalsaFen.ModelGl.InputController;
 
 namespace A
 {
@@ -25,7 +25,7 @@ namespace A
             Description = II.TXT_Trim;
         }
  
-        protected override (List<Entity> oldEnts, List<Entity> newEnts) ModifyEntity(ModelDesign md, EntityProperties p)
+        protected override (List<Entity>, List<Entity>) ModifyEntity(ModelDesign md, EntityProperties p)
         {
             // The selected entity is recorded as modified before the trim runs; if recording fails
             // no trim happens and both lists come back null.

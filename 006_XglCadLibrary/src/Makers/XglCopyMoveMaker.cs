@@ -5,7 +5,7 @@ using devDept.Eyeshot.Entities;
 using devDept.Graphics;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
-using TalsaFen.ModelGl.InputController;
+using static TalsaFen.ModelGl.InputController;
 
 namespace XglCadLibrary.Makers
 {

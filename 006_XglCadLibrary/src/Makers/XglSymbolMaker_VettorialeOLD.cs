@@ -7,7 +7,7 @@ using devDept.Graphics;
 using devDept.Eyeshot.Control;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
-using TalsaFen.ModelGl.InputController;
+using static TalsaFen.ModelGl.InputController;
 
 namespace XglCadLibrary.Makers
 {

@@ -1,5 +1,5 @@
 namespace XglCadLibrary.Properties {
-    using LB = XglCadLibrary.de.LB;
+    using LB = A.LB;
     
     
     /// <summary>
@@ -814,6 +814,15 @@ namespace XglCadLibrary.Properties {
         internal static string TXT_Symbol {
             get {
                 return ResourceManager.GetString(LB.O(2684), resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TXT_VERTICALLINE {
+            get {
+                return ResourceManager.GetString(nameof(TXT_VERTICALLINE), resourceCulture);
             }
         }
         

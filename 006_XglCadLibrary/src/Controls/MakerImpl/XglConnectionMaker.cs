@@ -10,6 +10,7 @@ using XglCadLibrary.Helper;
 using Line = devDept.Eyeshot.Entities.Line;
 using PolyLine = devDept.Eyeshot.Entities.LinearPath;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>

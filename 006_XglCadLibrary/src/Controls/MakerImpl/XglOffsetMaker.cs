@@ -14,6 +14,7 @@ using XglCadLibrary.Entities;
 using XglCadLibrary.Extensions.ObjectProperties;
 using XglCadLibrary.Helper;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>
@@ -29,7 +30,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             XglGlobalVars.CurrentInput = InputBoxValues.Offset;
             Status = OperationStatus.IN_PROGRESS_ADD_END;
 
-            string descrInfo = drawBox.Language?.RetString(II.TXT_OFFSET);
+            string descrInfo = drawBox.Language?.RetString(II.TXT_Offset);
 
             if (!string.IsNullOrEmpty(descrInfo))
             {

@@ -12,6 +12,7 @@ using XglCadLibrary.Entities.Sketch;
 using XglCadLibrary.Extensions;
 using XglCadLibrary.Helper;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>
@@ -53,7 +54,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             return (list2, list);
         }
 
-        protected override (List<Entity> Old, List<Entity> New) ModifyEntity(ModelDesign md, EntityProperties p)
+        protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
         {
 
             (List<Entity> Old, List<Entity> New) entities = ReverseSelected(md);

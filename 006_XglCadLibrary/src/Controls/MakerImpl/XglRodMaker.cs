@@ -13,6 +13,7 @@ using devDept.Geometry.Fonts;
 using devDept.Graphics;
 using XglCadLibrary.Helper;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>
