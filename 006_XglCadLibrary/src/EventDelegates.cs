@@ -1,7 +1,6 @@
 using XglCadLibrary;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Classes.Layers;
-using XglCadLibrary.Controls.DrawBox;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;

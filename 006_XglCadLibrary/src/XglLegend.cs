@@ -21,8 +21,6 @@ using XglCadLibrary.Makers;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Editors;
 using TalsaFen.ModelGl.Makers;
-using TalsaFen.ModelGl.Vars;
-using TalsaFen.ModelGl.Entities;
 
 namespace XglCadLibrary
 {

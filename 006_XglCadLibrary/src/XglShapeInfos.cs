@@ -3,8 +3,6 @@ using System.Drawing;
 using devDept.Geometry;
 using XglCadLibrary.Entities;
 using devDept.Eyeshot.Entities;
-using TalsaFen.ModelGl.CubesData;
-using TalsaFen.ModelGl.Entities;
 
 namespace XglCadLibrary
 {

@@ -1,15 +1,11 @@
 using TalsaFen.ModelGl;
-using TalsaFen.ModelGl.Interfaces;
 using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using System.Collections.Generic;
 using System.Linq;
-using XglCadLibrary.CommandService;
 using XglCadLibrary.Controls;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Globals;
-using XglCadLibrary.Providers;
 
 namespace XglCadLibrary.Makers
 {

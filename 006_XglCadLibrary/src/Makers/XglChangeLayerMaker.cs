@@ -7,7 +7,6 @@ using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
 using XglCadLibrary.Controls;
-using XglCadLibrary.Providers;
 using XglCadLibrary.Utility;
 
 namespace XglCadLibrary.Makers
@@ -27,7 +26,7 @@ namespace XglCadLibrary.Makers
             InSession = onSelected ? new InputSession(InputSession.InputParamsType.Null)
                                    : new InputSession(InputSession.InputParamsType.Entity);
             Status = OperationStatus.SelectEntity;
-            Description = Lang.II.TXT_ChangeLayer;
+            Description = A.II.TXT_ChangeLayer;
         }
 
         public (List<Entity>, List<Entity>) ChangeLayer(ModelDesign md, EntityProperties p)

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using XglCadLibrary.Controls;
 using XglCadLibrary.Entities;
 using TalsaFen.ModelGl;
-using XglCadLibrary.CQIService;
 using XglCadLibrary.Utility;
 
 namespace XglCadLibrary.Makers
@@ -33,7 +32,7 @@ namespace XglCadLibrary.Makers
 
             InSession.SessionName = "matchprop";
             Status = OperationStatus.SelectEntity;
-            Description = Lang.II.TXT_MatchProp;
+            Description = A.II.TXT_MatchProp;
             _drawBox = drawBox;
         }
 

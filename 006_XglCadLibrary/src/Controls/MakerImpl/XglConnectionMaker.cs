@@ -1,11 +1,9 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using XglCadLibrary.Controls;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Extensions.ObjectProperties;
 using XglCadLibrary.Helper;
 using Line = devDept.Eyeshot.Entities.Line;
 using PolyLine = devDept.Eyeshot.Entities.LinearPath;

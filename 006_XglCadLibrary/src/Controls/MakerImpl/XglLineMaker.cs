@@ -1,4 +1,3 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;

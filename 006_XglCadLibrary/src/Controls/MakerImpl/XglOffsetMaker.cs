@@ -1,6 +1,4 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
-using TalsaFen.ModelGl.Entities.Sketch;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using TalsaFen.ModelGl.Makers;
@@ -9,9 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XglCadLibrary.Controls;
-using XglCadLibrary.EntityComparer;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Extensions.ObjectProperties;
 using XglCadLibrary.Helper;
 
 using A;

@@ -1,4 +1,3 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
@@ -6,9 +5,7 @@ using devDept.Eyeshot.Sketch;
 using devDept.Geometry;
 using devDept.Graphics;
 using System.Linq;
-using XglCadLibrary.EntityComparer;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Extensions.ObjectProperties;
 using XglCadLibrary.Helper;
 
 namespace XglCadLibrary.Controls.MakerImpl

@@ -1,4 +1,3 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using TalsaFen.ModelGl.Makers.Modify;
@@ -8,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Entities.Sketch;
-using XglCadLibrary.Extensions;
 using XglCadLibrary.Helper;
 
 using A;

@@ -4,8 +4,6 @@ using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using XglCadLibrary.Controls;
-using XglCadLibrary.Extensions.ObjectProperties;
-using XglCadLibrary.EntityComparer;
 using XglCadLibrary.Entities;
 using System.Drawing;
 using TalsaFen.ModelGl;
