@@ -159,11 +159,11 @@ namespace XglCadLibrary.Controls
         /// </summary>
         public void UpdateLayerGrid()
         {
-            if (nd == null)
+            if (LC == null)
                 return;
 
-            nd.RefreshControls(this);
-            nd.UpdateLayerGrid();
+            LC.RefreshControls(this);
+            LC.UpdateLayerGrid();
         }
 
         /// <summary>

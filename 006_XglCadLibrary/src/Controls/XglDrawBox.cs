@@ -37,11 +37,11 @@ namespace XglCadLibrary.Controls
 
         #region Attributes
         private double _rotStep = 1;
-        private Vector3D _dir = Vector3D.AxisZ;
-        private Dictionary<object, List<Entity>> _dynamicEntities = new Dictionary<object, List<Entity>>();
-        private linearUnitsType _curUnit = linearUnitsType.Meters;
+        private Vector3D np = Vector3D.AxisZ;
+        private Dictionary<object, List<Entity>> ns = new Dictionary<object, List<Entity>>();
+        private linearUnitsType nt = linearUnitsType.Meters;
 
-        private List<XglInfo> _mouseClickList = new List<XglInfo>();
+        private List<XglInfo> nz = new List<XglInfo>();
 
         private bool _isOriginVisible = true;
         private bool _isOriginHighlighted = true;
@@ -49,10 +49,10 @@ namespace XglCadLibrary.Controls
         /// <summary>
         /// List of custom views.
         /// </summary>
-        private List<XglCustomView> _views = new List<XglCustomView>();
+        private List<XglCustomView> od = new List<XglCustomView>();
 
         private string _currentText = "";
-        private int _currentIndex = 1;
+        private int of = 1;
         private List<string> _textList = new List<string>();
         private bool? _pendingState = false;
         private Point3D _startPoint = Point3D.Origin;
@@ -72,11 +72,11 @@ namespace XglCadLibrary.Controls
         /// </summary>
         /// <value>The CAD button click event.</value>
         public ItemClickEventHandler OnButtonClick;
-        private EventChangedEntities _onChangedEntities;
-        private EventValidateEntities _onValidateEntities;
-        private EventSelection _onSelection;
+        private EventChangedEntities nh;
+        private EventValidateEntities ni;
+        private EventSelection nj;
         private EventValue<(Int32, Point3D)> _onSelectionSecondPoint;
-        private EventSelectEntities _onSelectEntities;
+        private EventSelectEntities nl;
 
 
         /// <summary>
@@ -99,36 +99,36 @@ namespace XglCadLibrary.Controls
         /// <summary>
         /// Event raised when the view changes
         /// </summary>
-        private EventChangedView _onChangeView;
+        private EventChangedView nm;
 
         /// <summary>
         /// Event to capture mouse move after GEarth capture XY
         /// </summary>
-        private EventGEarthCaptureXY _onGoogleEarthCaptureXY;
+        private EventGEarthCaptureXY nn;
 
 
         private List<Entity> _preHighlightedEntity;
         private List<Entity> _preSelectedEntity;
 
-        private ModelDesignControl _cadFrame = null;
+        private ModelDesignControl nu = null;
 
-        private XglDrawBoxParameters _parameters;
-        private XglDynamicMarkers _dynamicMarkers;
+        private XglDrawBoxParameters nv;
+        private XglDynamicMarkers nw;
 
 
-        private ViewMode _viewMode;
-        private XglLegend _dxfLegend;
+        private ViewMode nx;
+        private XglLegend ny;
 
         /// <summary>
         /// Operation status of modelgl library
         /// </summary>
-        private OperationStatus _curModelGlOperationStatus;
+        private OperationStatus ob;
 
-        private XglSnapGrid _snapGrid;
+        private XglSnapGrid oj;
 
-        private IFace _currentFace = null;
+        private IFace ok = null;
 
-        private XglLanguageManager _languageHelper;
+        private XglLanguageManager ol;
 
         /// <summary>
         /// Flag to indicate if start up process was finished
@@ -141,195 +141,209 @@ namespace XglCadLibrary.Controls
         /// </summary>
         private bool _wasEnhancedGraphicsInvoked = false;
 
+        // State the other parts of this class keep under these names.
+        private Act<(int, Point3D)> nk;
+        private List<Entity> nq;
+        private List<Entity> nr;
+        private string ng;
+        private bool oa;
+        private bool oc;
+        private string oe;
+        private List<string> og;
+        private bool? oh;
+        private Point3D oi = Point3D.Origin;
+        private bool om;
+        private bool oo;
+
         #endregion
 
         #endregion Attributes
 
         #region Controls
 
-        private IContainer components;
-        private BarManager barManager;
-        private Bar bar1;
-        private Bar bar2;
-        private BarStaticItem barStaticItem1;
-        private BarStaticItem barStaticItem2;
-        private BarStaticItem barStaticItem3;
-        private BarButtonItem barButtonItem1;
-        private BarButtonItem barButtonItem2;
-        private BarButtonItem barButtonItem3;
-        private BarButtonItem barButtonItem4;
-        private BarButtonItem barButtonItem5;
-        private BarButtonItem barButtonItem6;
-        private BarButtonItem barButtonItem7;
-        private BarButtonItem barButtonItem8;
-        private BarEditItem barEditItem1;
-        private RepositoryItemImageComboBox repositoryItemImageComboBox1;
-        private BarButtonItem barButtonItem9;
-        private BarButtonItem barButtonItem10;
-        private BarButtonItem barButtonItem11;
-        private BarButtonItem barButtonItem12;
-        private BarButtonItem barButtonItem13;
-        private BarButtonItem barButtonItem14;
-        private BarButtonItem barButtonItem15;
-        private BarButtonItem barButtonItem16;
-        private BarCheckItem barCheckItem1;
-        private BarCheckItem barCheckItem2;
-        private BarCheckItem barCheckItem3;
-        private Bar bar3;
-        private RepositoryItemColorPickEdit repositoryItemColorPickEdit1;
-        private RepositoryItemColorEdit repositoryItemColorEdit1;
-        private RepositoryItemTextEdit repositoryItemTextEdit1;
-        private BarEditItem barEditItem2;
-        private RepositoryItemSpinEdit repositoryItemSpinEdit1;
-        private BarEditItem barEditItem3;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private BarEditItem barEditItem4;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit2;
-        private BarEditItem barEditItem5;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit3;
-        private BarEditItem barEditItem6;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit4;
-        private BarEditItem barEditItem7;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit5;
-        private BarEditItem barEditItem8;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit6;
-        private BarEditItem barEditItem9;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit7;
-        private BarEditItem barEditItem10;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit8;
-        private RepositoryItemCheckedComboBoxEdit repositoryItemCheckedComboBoxEdit1;
-        private RepositoryItemTextEdit repositoryItemTextEdit2;
-        private BarEditItem barEditItem11;
-        private RepositoryItemColorPickEdit repositoryItemColorPickEdit2;
-        private BarButtonItem barButtonItem17;
-        private Bar bar4;
-        private BarButtonItem barButtonItem18;
-        private BarButtonItem barButtonItem19;
-        private BarButtonItem barButtonItem20;
-        private BarButtonItem barButtonItem21;
-        private RepositoryItemTextEdit repositoryItemTextEdit3;
-        private BarDockControl barDockControlTop;
-        private BarDockControl barDockControlBottom;
-        private BarDockControl barDockControlLeft;
-        private BarDockControl barDockControlRight;
-        private BarButtonItem barButtonItem22;
-        private BarButtonItem barButtonItem23;
-        private BarButtonItem barButtonItem24;
-        private BarToggleSwitchItem barToggleSwitchItem1;
-        private BarStaticItem barStaticItem4;
-        private BarStaticItem barStaticItem5;
-        private BarButtonItem barButtonItem25;
-        private BarSubItem barSubItem1;
-        private BarStaticItem barStaticItem6;
-        private BarSubItem barSubItem2;
-        private BarSubItem barSubItem3;
-        private BarSubItem barSubItem4;
-        private BarSubItem barSubItem5;
-        private BarSubItem barSubItem6;
-        private BarButtonItem barButtonItem26;
-        private BarToggleSwitchItem barToggleSwitchItem2;
-        private BarButtonItem barButtonItem27;
-        private BarButtonItem barButtonItem28;
-        private BarCheckItem barCheckItem4;
-        private BarSubItem barSubItem7;
-        private BarSubItem barSubItem8;
-        private BarSubItem barSubItem9;
-        private BarSubItem barSubItem10;
-        private BarSubItem barSubItem11;
-        private BarSubItem barSubItem12;
-        private BarSubItem barSubItem13;
-        private BarSubItem barSubItem14;
-        private BarSubItem barSubItem15;
-        private BarEditItem barEditItem12;
-        private RepositoryItemTextEdit repositoryItemTextEdit4;
-        private BarSubItem barSubItem16;
-        private BarSubItem barSubItem17;
-        private BarSubItem barSubItem18;
-        private BarButtonItem barButtonItem29;
-        private BarSubItem barSubItem19;
-        private BarSubItem barSubItem20;
-        private BarSubItem barSubItem21;
-        private BarSubItem barSubItem22;
-        private BarSubItem barSubItem23;
-        private BarSubItem barSubItem24;
-        private BarSubItem barSubItem25;
-        private BarButtonItem barButtonItem30;
-        private BarButtonItem barButtonItem31;
-        private BarButtonItem barButtonItem32;
-        private Panel panelCad;
-        private ImageCollection imageCollection;
-        private BarEditItem barEditItemLayer;
-        private RepositoryItemCustomEditLayers repositoryItemLayers;
-        internal BarEditItem barEditItem13;
-        internal BarEditItem barEditItem14;
-        private Bar bar5;
-        private Bar bar6;
-        private BarButtonItem barButtonItem33;
-        private BarButtonItem barButtonItem34;
-        private Bar bar7;
-        private BarButtonItem barButtonItem35;
-        private BarButtonItem barButtonItem36;
-        private BarButtonItem barButtonItem37;
-        private BarButtonItem barButtonItem38;
-        private BarButtonItem barButtonItem39;
-        private Bar bar8;
-        private BarButtonItem barButtonItem40;
-        private BarButtonItem barButtonItem41;
-        private BarButtonItem barButtonItem42;
-        private BarButtonItem barButtonItem43;
-        private BarButtonItem barButtonItem44;
-        private BarButtonItem barButtonItem45;
-        private BarButtonItem barButtonItem46;
-        private BarButtonItem barButtonItem47;
-        private BarButtonItem barButtonItem48;
-        private Bar bar9;
-        private BarButtonItem barButtonItem49;
-        private BarButtonItem barButtonItem50;
-        private BarButtonItem barButtonItem51;
-        private BarButtonItem barButtonItem52;
-        private BarButtonItem barButtonItem53;
-        private BarButtonItem barButtonItem54;
-        private BarButtonItem barButtonItem55;
-        private BarButtonItem barButtonItem56;
-        private BarButtonItem barButtonItem57;
-        private BarButtonItem barButtonItem58;
-        private BarButtonItem barButtonItem59;
-        private BarButtonItem barButtonItem60;
-        private BarButtonItem barButtonItem61;
-        private BarButtonItem barButtonItem62;
-        private BarButtonItem barButtonItem63;
-        private Bar bar10;
-        private BarButtonItem barButtonItem64;
-        private BarButtonItem barButtonItem65;
-        private BarButtonItem barButtonItem66;
-        private BarEditItem barEditItem15;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit9;
-        private BarButtonItem barButtonItem67;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit10;
-        private BarButtonItem barButtonItem68;
-        private BarEditItem barEditItem16;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit11;
-        private BarButtonItem barButtonItem69;
-        private Bar bar11;
-        private BarStaticItem barStaticItem7;
-        private BarButtonItem barButtonItem70;
-        private BarStaticItem barStaticItem8;
-        private BarButtonItem barButtonItem71;
-        private ToolTipController toolTipController;
-        private RepositoryItemButtonEdit repositoryItemButtonEdit1;
-        private RepositoryItemButtonEdit repositoryItemButtonEdit2;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit12;
-        private RepositoryItemCheckedComboBoxEdit repositoryItemCheckedComboBoxEdit2;
-        private RepositoryItemTextEdit repositoryItemTextEdit5;
-        private RepositoryItemTextEdit repositoryItemTextEdit6;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit13;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit14;
-        private BarEditItem barEditItem17;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit15;
-        private RepositoryItemTextEdit repositoryItemTextEdit7;
-        private BarButtonItem barButtonItem72;
-        private BarButtonItem barButtonItem73;
-        private BarButtonItem barButtonItem74;
+        private IContainer oq;
+        private BarManager os;
+        private Bar ot;
+        private Bar ou;
+        private BarStaticItem ov;
+        private BarStaticItem ur;
+        private BarStaticItem ox;
+        private BarButtonItem oy;
+        private BarButtonItem oz;
+        private BarButtonItem pa;
+        private BarButtonItem pb;
+        private BarButtonItem pc;
+        private BarButtonItem pd;
+        private BarButtonItem pe;
+        private BarButtonItem pf;
+        private BarEditItem pg;
+        private RepositoryItemImageComboBox ph;
+        private BarButtonItem tw;
+        private BarButtonItem GF;
+        private BarButtonItem YF;
+        private BarButtonItem pi;
+        private BarButtonItem pj;
+        private BarButtonItem KF;
+        private BarButtonItem SF;
+        private BarButtonItem pm;
+        private BarCheckItem pr;
+        private BarCheckItem pq;
+        private BarCheckItem ps;
+        private Bar pu;
+        private RepositoryItemColorPickEdit pv;
+        private RepositoryItemColorEdit pw;
+        private RepositoryItemTextEdit qr;
+        private BarEditItem tb;
+        private RepositoryItemSpinEdit pz;
+        private BarEditItem tc;
+        private RepositoryItemCheckEdit ul;
+        private BarEditItem uk;
+        private RepositoryItemCheckEdit uo;
+        private BarEditItem un;
+        private RepositoryItemCheckEdit uz;
+        private BarEditItem vb;
+        private RepositoryItemCheckEdit qb;
+        private BarEditItem py;
+        private RepositoryItemCheckEdit qd;
+        private BarEditItem qa;
+        private RepositoryItemCheckEdit qf;
+        private BarEditItem qc;
+        private RepositoryItemCheckEdit qh;
+        private BarEditItem qe;
+        private RepositoryItemCheckEdit qj;
+        private RepositoryItemCheckedComboBoxEdit qq;
+        private RepositoryItemTextEdit si;
+        private BarEditItem qg;
+        private RepositoryItemColorPickEdit qt;
+        private BarButtonItem pp;
+        private Bar qv;
+        private BarButtonItem pn;
+        private BarButtonItem pl;
+        private BarButtonItem ui;
+        private BarButtonItem po;
+        private RepositoryItemTextEdit ra;
+        private BarDockControl rb;
+        private BarDockControl rc;
+        private BarDockControl rd;
+        private BarDockControl re;
+        private BarButtonItem pk;
+        private BarButtonItem qw;
+        private BarButtonItem qx;
+        private BarToggleSwitchItem ri;
+        private BarStaticItem ow;
+        private BarStaticItem uq;
+        private BarButtonItem qy;
+        private BarSubItem rm;
+        private BarStaticItem rj;
+        private BarSubItem ro;
+        private BarSubItem rp;
+        private BarSubItem rq;
+        private BarSubItem rr;
+        private BarSubItem rs;
+        private BarButtonItem qz;
+        private BarToggleSwitchItem ru;
+        private BarButtonItem tf;
+        private BarButtonItem tg;
+        private BarCheckItem rx;
+        private BarSubItem ry;
+        private BarSubItem rz;
+        private BarSubItem sa;
+        private BarSubItem sb;
+        private BarSubItem sc;
+        private BarSubItem sd;
+        private BarSubItem se;
+        private BarSubItem sf;
+        private BarSubItem sg;
+        private BarEditItem qi;
+        private RepositoryItemTextEdit px;
+        private BarSubItem sj;
+        private BarSubItem sk;
+        private BarSubItem sl;
+        private BarButtonItem ua;
+        private BarSubItem sn;
+        private BarSubItem so;
+        private BarSubItem sp;
+        private BarSubItem sq;
+        private BarSubItem sr;
+        private BarSubItem ss;
+        private BarSubItem st;
+        private BarButtonItem WF;
+        private BarButtonItem IF;
+        private BarButtonItem OF;
+        private Panel sx;
+        private ImageCollection sy;
+        private BarEditItem sz;
+        private RepositoryItemCustomEditLayers ta;
+        internal BarEditItem qk;
+        internal BarEditItem sh;
+        private Bar te;
+        private Bar th;
+        private BarButtonItem ZF;
+        private BarButtonItem ti;
+        private Bar tn;
+        private BarButtonItem tj;
+        private BarButtonItem tk;
+        private BarButtonItem tl;
+        private BarButtonItem tm;
+        private BarButtonItem to;
+        private Bar tx;
+        private BarButtonItem tp;
+        private BarButtonItem tq;
+        private BarButtonItem tr;
+        private BarButtonItem ts;
+        private BarButtonItem tt;
+        private BarButtonItem tu;
+        private BarButtonItem tv;
+        private BarButtonItem tz;
+        private BarButtonItem ty;
+        private Bar uj;
+        private BarButtonItem uc;
+        private BarButtonItem ue;
+        private BarButtonItem ud;
+        private BarButtonItem uf;
+        private BarButtonItem ug;
+        private BarButtonItem uh;
+        private BarButtonItem ub;
+        private BarButtonItem QF;
+        private BarButtonItem PF;
+        private BarButtonItem BF;
+        private BarButtonItem HF;
+        private BarButtonItem rf;
+        private BarButtonItem rg;
+        private BarButtonItem rh;
+        private BarButtonItem rl;
+        private Bar up;
+        private BarButtonItem rt;
+        private BarButtonItem rv;
+        private BarButtonItem rw;
+        private BarEditItem qo;
+        private RepositoryItemCheckEdit ql;
+        private BarButtonItem sm;
+        private RepositoryItemCheckEdit qp;
+        private BarButtonItem qu;
+        private BarEditItem qm;
+        private RepositoryItemCheckEdit qn;
+        private BarButtonItem su;
+        private Bar td;
+        private BarStaticItem rk;
+        private BarButtonItem sv;
+        private BarStaticItem rn;
+        private BarButtonItem sw;
+        private ToolTipController us;
+        private RepositoryItemButtonEdit ut;
+        private RepositoryItemButtonEdit uu;
+        private RepositoryItemCheckEdit um;
+        private RepositoryItemCheckedComboBoxEdit uw;
+        private RepositoryItemTextEdit ux;
+        private RepositoryItemTextEdit uy;
+        private RepositoryItemCheckEdit uv;
+        private RepositoryItemCheckEdit va;
+        private BarEditItem qs;
+        private RepositoryItemCheckEdit vc;
+        private RepositoryItemTextEdit vd;
+        private BarButtonItem RF;
+        private BarButtonItem VF;
+        private BarButtonItem TF;
 
         #endregion Controls
 
@@ -353,10 +367,10 @@ namespace XglCadLibrary.Controls
             this.EnhancedGraphics = enhancedGraphics;
 
 
-            // InitForm must run before InitDrawBox, because the draw box setup uses the controls
-            // and bars that InitForm creates.
-            this.InitForm();
-            this.InitDrawBox(viewMode, backColor, dTransparency, rotStep);
+            // VN must run before Initialize, because the draw box setup uses the controls
+            // and bars that VN creates.
+            this.VN();
+            this.Initialize(viewMode, backColor, dTransparency, rotStep);
         }
         #endregion
 
@@ -370,7 +384,7 @@ namespace XglCadLibrary.Controls
 
             // The value is set on the toolbar layer editor only; the work layer in Parameters is
             // not changed here.
-            barEditItemLayer.EditValue = layer;
+            sz.EditValue = layer;
         }
 
         public void InitLayers()
@@ -382,7 +396,7 @@ namespace XglCadLibrary.Controls
             LC = layersControl;
             var pControl = new PopupContainerControl();
             pControl.Controls.Add(layersControl);
-            repositoryItemLayers.PopupControl = pControl;
+            ta.PopupControl = pControl;
         }
 
         private void OnWorkLayerChanged(LayerKeyedCollection obj)
