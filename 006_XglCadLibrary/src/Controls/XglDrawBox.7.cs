@@ -341,7 +341,7 @@ namespace XglCadLibrary.Controls {
 			pa.Id = 8;
 			pa.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(10781));
 			pa.Name = A.LB.O(10834);
-			pa.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(NN);
+			pa.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnLineClick);
 			//
 			// pb
 			//
@@ -352,7 +352,7 @@ namespace XglCadLibrary.Controls {
 			// through the resource manager.
 			pb.ImageOptions.Image = A.II.xgl_polyline;
 			pb.Name = A.LB.O(10868);
-			pb.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(XN);
+			pb.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnPolylineClick);
 			//
 			// pc
 			//
@@ -460,8 +460,8 @@ namespace XglCadLibrary.Controls {
 			ph.SmallImages = sy;
 			// The change handler fires when a new value is chosen. The Leave handler fires when
 			// focus leaves the editor, even if nothing changed.
-			ph.SelectedValueChanged += new EventHandler(AN);
-			ph.Leave += new EventHandler(NN);
+			ph.SelectedValueChanged += new EventHandler(OnImageComboBoxEditCustomViewIndexChang);
+			ph.Leave += new EventHandler(OnImageComboBoxEditCustomViewTextChang);
 			//
 			// sy
 			//
@@ -487,7 +487,7 @@ namespace XglCadLibrary.Controls {
 			pi.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(11716));
 			pi.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(11775));
 			pi.Name = A.LB.O(11844);
-			pi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(XF);
+			pi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnCreateNewCustomView);
 			//
 			// pj
 			//
@@ -498,7 +498,7 @@ namespace XglCadLibrary.Controls {
 			pj.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(11905));
 			pj.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(11964));
 			pj.Name = A.LB.O(12033);
-			pj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(FF);
+			pj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnEraseCustomView);
 			//
 			// sz
 			//
@@ -517,9 +517,9 @@ namespace XglCadLibrary.Controls {
 			sz.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			// Three handlers are bound. One runs when the value changes, one before the editor
 			// opens (and can cancel the opening), and one when the item itself is clicked.
-			sz.EditValueChanged += new EventHandler(JN);
-			sz.ShowingEditor += new DevExpress.XtraBars.ItemCancelEventHandler(O);
-			sz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(JF);
+			sz.EditValueChanged += new EventHandler(WorkLayer_Changed);
+			sz.ShowingEditor += new DevExpress.XtraBars.ItemCancelEventHandler(OnControlPopup);
+			sz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(LayersAvailable_Popup);
 			//
 			// ta
 			//
@@ -780,7 +780,7 @@ namespace XglCadLibrary.Controls {
 			pv.Name = A.LB.O(14499);
 			pv.NullColor = Color.Empty;
 			// CloseUp fires when the colour popup closes, whether or not a new colour was picked.
-			pv.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(O);
+			pv.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(OnButtonColor);
 			//
 			// tc
 			//
@@ -798,7 +798,7 @@ namespace XglCadLibrary.Controls {
 			// A zero height in Size lets the bar use its own row height while fixing the width at
 			// 120.
 			tc.Size = new Size(120, 0);
-			tc.EditValueChanged += new EventHandler(XN);
+			tc.EditValueChanged += new EventHandler(OnButtonTransparencyEditValueChanged);
 			//
 			// qr
 			//
@@ -816,7 +816,7 @@ namespace XglCadLibrary.Controls {
 			uk.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			// The width of 70 leaves room for the caption with the glyph placed near it.
 			uk.Size = new Size(70, 0);
-			uk.EditValueChanged += new EventHandler(EN);
+			uk.EditValueChanged += new EventHandler(Arrows_EditValueChanged);
 			//
 			// ul
 			//
@@ -839,7 +839,7 @@ namespace XglCadLibrary.Controls {
 			un.Name = A.LB.O(14765);
 			un.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			un.Size = new Size(70, 0);
-			un.EditValueChanged += new EventHandler(CN);
+			un.EditValueChanged += new EventHandler(Grid_EditValueChanged);
 			//
 			// uo
 			//
@@ -861,7 +861,7 @@ namespace XglCadLibrary.Controls {
 			vb.Name = A.LB.O(14822);
 			vb.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			vb.Size = new Size(70, 0);
-			vb.EditValueChanged += new EventHandler(UN);
+			vb.EditValueChanged += new EventHandler(Infos_EditValueChanged);
 			//
 			// uz
 			//
@@ -1008,7 +1008,7 @@ namespace XglCadLibrary.Controls {
 			ti.Id = 129;
 			ti.ImageOptions.Image = A.II.MoveCol_16x16;
 			ti.Name = A.LB.O(16164);
-			ti.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(YX);
+			ti.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditMove);
 			//
 			// tj
 			//
@@ -1016,7 +1016,7 @@ namespace XglCadLibrary.Controls {
 			tj.Id = 130;
 			tj.ImageOptions.Image = A.II.Copy_16x16;
 			tj.Name = A.LB.O(6630);
-			tj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(HX);
+			tj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditCopy);
 			//
 			// tk
 			//
@@ -1024,7 +1024,7 @@ namespace XglCadLibrary.Controls {
 			tk.Id = 131;
 			tk.ImageOptions.Image = A.II.Rotate2;
 			tk.Name = A.LB.O(16179);
-			tk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(MX);
+			tk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditRotate);
 			//
 			// tl
 			//
@@ -1032,7 +1032,7 @@ namespace XglCadLibrary.Controls {
 			tl.Id = 132;
 			tl.ImageOptions.Image = A.II.Scale;
 			tl.Name = A.LB.O(16198);
-			tl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(TX);
+			tl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditScale);
 			//
 			// tm
 			//
@@ -1194,7 +1194,7 @@ namespace XglCadLibrary.Controls {
 			uc.Id = 147;
 			uc.ImageOptions.Image = A.II.Extend;
 			uc.Name = A.LB.O(16485);
-			uc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(CX);
+			uc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonExtend);
 			//
 			// ue
 			//
@@ -1226,7 +1226,7 @@ namespace XglCadLibrary.Controls {
 			ug.Id = 151;
 			ug.ImageOptions.Image = A.II.Round;
 			ug.Name = A.LB.O(16731);
-			ug.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(IX);
+			ug.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonFillet);
 			//
 			// uh
 			//
@@ -1234,7 +1234,7 @@ namespace XglCadLibrary.Controls {
 			uh.Id = 152;
 			uh.ImageOptions.Image = A.II.Chamfer;
 			uh.Name = A.LB.O(16750);
-			uh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OX);
+			uh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonChamfer);
 			//
 			// ub
 			//
@@ -1242,7 +1242,7 @@ namespace XglCadLibrary.Controls {
 			ub.Id = 146;
 			ub.ImageOptions.Image = A.II.offset_16;
 			ub.Name = A.LB.O(16784);
-			ub.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(FX);
+			ub.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonOffset);
 			//
 			// QF
 			//
