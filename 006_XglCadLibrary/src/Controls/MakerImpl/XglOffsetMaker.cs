@@ -1,6 +1,4 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
-using TalsaFen.ModelGl.Entities.Sketch;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using TalsaFen.ModelGl.Makers;
@@ -9,11 +7,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XglCadLibrary.Controls;
-using XglCadLibrary.EntityComparer;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Extensions.ObjectProperties;
 using XglCadLibrary.Helper;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>
@@ -29,7 +26,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             XglGlobalVars.CurrentInput = InputBoxValues.Offset;
             Status = OperationStatus.IN_PROGRESS_ADD_END;
 
-            string descrInfo = drawBox.Language?.RetString(II.TXT_OFFSET);
+            string descrInfo = drawBox.Language?.RetString(II.TXT_Offset);
 
             if (!string.IsNullOrEmpty(descrInfo))
             {
