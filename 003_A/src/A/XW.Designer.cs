@@ -659,13 +659,13 @@ namespace A
             // adu
             // 
             this.adu.DoWork += new System.ComponentModel.DoWorkEventHandler(this.O);
-            this.adu.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.O);
-            this.adu.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.O);
+            this.adu.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.OnCalculationProgressChanged);
+            this.adu.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnCalculationCompleted);
             // 
             // adv
             // 
             this.adv.Interval = 360000;
-            this.adv.Tick += new System.EventHandler(this.TN);
+            this.adv.Tick += new System.EventHandler(this.RunRfUnlessBlocked);
             // 
             // ajr
             // 
@@ -944,7 +944,7 @@ namespace A
             this.ady.StatusBar = this.adw;
             this.ady.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
             this.ady.Click += new System.EventHandler(this.DN);
-            this.ady.MouseDown += new System.Windows.Forms.MouseEventHandler(this.O);
+            this.ady.MouseDown += new System.Windows.Forms.MouseEventHandler(this.XW_MouseDown);
             // 
             // aef
             // 
@@ -1075,7 +1075,7 @@ namespace A
             this.afb.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(45863))));
             this.afb.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(45934))));
             this.afb.Name = GDN.O(45830);
-            this.afb.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AF);
+            this.afb.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UxItem_ItemClick);
             // 
             // afc
             // 
@@ -1084,7 +1084,7 @@ namespace A
             this.afc.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(46026))));
             this.afc.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(46075))));
             this.afc.Name = GDN.O(46015);
-            this.afc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.NF);
+            this.afc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.QxItem_ItemClick);
             //
             // afi
             // 
@@ -1121,7 +1121,7 @@ namespace A
             this.afn.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(46606))));
             this.afn.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(46669))));
             this.afn.Name = GDN.O(46581);
-            this.afn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.XF);
+            this.afn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDetectedDevices_ItemClick);
             // 
             // afp
             // 
@@ -1359,7 +1359,7 @@ namespace A
             this.ahd.ImageOptions.SvgImage = global::A.OZ.icona_GSA;
             this.ahd.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.ahd.Name = GDN.O(48895);
-            this.ahd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FF);
+            this.ahd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SoilModule_ItemClick);
 
             // 
             // ahe
@@ -1370,7 +1370,7 @@ namespace A
             this.ahe.ImageOptions.SvgImage = global::A.OZ.icona_GSAfd;
             this.ahe.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.ahe.Name = GDN.O(48934);
-            this.ahe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.JF);
+            this.ahe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PreLoadedModule_ItemClick);
             // 
             // ahf
             // 
@@ -1397,7 +1397,7 @@ namespace A
             this.ahh.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(49332))));
             this.ahh.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(49403))));
             this.ahh.Name = GDN.O(49299);
-            this.ahh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ZF);
+            this.ahh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PanelCommandA_ItemClick);
             // 
             // ahl
             // 
@@ -1406,7 +1406,7 @@ namespace A
             this.ahl.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(49509))));
             this.ahl.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(49572))));
             this.ahl.Name = GDN.O(49484);
-            this.ahl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.IF);
+            this.ahl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ModuleCommand_ItemClick);
             // 
             // ahm
             // 
@@ -1415,7 +1415,7 @@ namespace A
             this.ahm.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(49674))));
             this.ahm.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(49741))));
             this.ahm.Name = GDN.O(49645);
-            this.ahm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.QF);
+            this.ahm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDocument1_ItemClick);
             // 
             // ahn
             // 
@@ -1424,7 +1424,7 @@ namespace A
             this.ahn.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(49845))));
             this.ahn.ImageOptions.LargeImage = global::A.OZ.unlock_and_open;
             this.ahn.Name = GDN.O(49818);
-            this.ahn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SF);
+            this.ahn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PanelCommandB_ItemClick);
             // 
             // aho
             // 
@@ -1440,7 +1440,7 @@ namespace A
             this.ahq.ImageOptions.SvgImage = global::A.OZ.icona_XGSAfd;
             this.ahq.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.ahq.Name = GDN.O(49939);
-            this.ahq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LF);
+            this.ahq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SedimentModule_ItemClick);
             // 
             // ahr
             // 
@@ -1448,7 +1448,7 @@ namespace A
             this.ahr.Id = 215;
             this.ahr.ImageOptions.LargeImageIndex = ((int)(resources.GetObject(GDN.O(50011))));
             this.ahr.Name = GDN.O(49984);
-            this.ahr.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.YF);
+            this.ahr.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectCommandA_ItemClick);
             // 
             // ahs
             // 
@@ -1487,7 +1487,7 @@ namespace A
             this.ahy.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(50527))));
             this.ahy.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(50588))));
             this.ahy.Name = GDN.O(50504);
-            this.ahy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HF);
+            this.ahy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectCommandB_ItemClick);
             // 
             // ahz
             // 
@@ -1496,7 +1496,7 @@ namespace A
             this.ahz.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(50680))));
             this.ahz.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(50739))));
             this.ahz.Name = GDN.O(50659);
-            this.ahz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.TF);
+            this.ahz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ChangeDatabaseVersion_ItemClick);
             // 
             // aib
             // 
@@ -1533,7 +1533,7 @@ namespace A
             this.aie.ImageOptions.SvgImage = global::A.OZ.icona_XGSAtd;
             this.aie.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.aie.Name = GDN.O(51333);
-            this.aie.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CF);
+            this.aie.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SorptionModule_ItemClick);
             // 
             // aif
             // 
@@ -1574,7 +1574,7 @@ namespace A
             this.aim.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(52007))));
             this.aim.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(52080))));
             this.aim.Name = GDN.O(51972);
-            this.aim.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.WF);
+            this.aim.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectUpdate_ItemClick);
             // 
             // ain
             // 
@@ -1582,7 +1582,7 @@ namespace A
             this.ain.Id = 278;
             this.ain.ImageOptions.LargeImageIndex = ((int)(resources.GetObject(GDN.O(52190))));
             this.ain.Name = GDN.O(52163);
-            this.ain.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.KF);
+            this.ain.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportFile_ItemClick);
             // 
             // aip
             // 
@@ -1600,7 +1600,7 @@ namespace A
             this.aiq.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(52465))));
             this.aiq.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(52532))));
             this.aiq.Name = GDN.O(52436);
-            this.aiq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BF);
+            this.aiq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDocument2_ItemClick);
             // 
             // air
             // 
@@ -1609,7 +1609,7 @@ namespace A
             this.air.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(52642))));
             this.air.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(52713))));
             this.air.Name = GDN.O(52609);
-            this.air.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PF);
+            this.air.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDocument3_ItemClick);
             // 
             // ais
             // 
@@ -1618,7 +1618,7 @@ namespace A
             this.ais.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(52829))));
             this.ais.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(52902))));
             this.ais.Name = GDN.O(52794);
-            this.ais.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GF);
+            this.ais.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDocument4_ItemClick);
             // 
             // ait
             // 
@@ -1627,7 +1627,7 @@ namespace A
             this.ait.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(53020))));
             this.ait.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(53093))));
             this.ait.Name = GDN.O(52985);
-            this.ait.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OF);
+            this.ait.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowLimits_ItemClick);
             // 
             // aiv
             // 
@@ -1661,7 +1661,7 @@ namespace A
             this.aiz.ImageOptions.SvgImage = global::A.OZ.icona_NETS;
             this.aiz.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.aiz.Name = GDN.O(53569);
-            this.aiz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UF);
+            this.aiz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PartialSatModule_ItemClick);
             // 
             // ajd
             // 
@@ -1814,7 +1814,7 @@ namespace A
             this.ajw.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(54859))));
             this.ajw.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(54920))));
             this.ajw.Name = GDN.O(54836);
-            this.ajw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GJ);
+            this.ajw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HelpFile_ItemClick);
             // 
             // ajx
             // 
@@ -1824,7 +1824,7 @@ namespace A
             this.ajx.ImageOptions.SvgImage = global::A.OZ.icona_SHIELD;
             this.ajx.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.ajx.Name = GDN.O(54991);
-            this.ajx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RF);
+            this.ajx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AemModule_ItemClick);
             // 
             // ajy
             // 
@@ -1859,7 +1859,7 @@ namespace A
             this.akc.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(55430))));
             this.akc.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(55503))));
             this.akc.Name = GDN.O(55395);
-            this.akc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OJ);
+            this.akc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectOpenFile_ItemClick);
             // 
             // akd
             // 
@@ -1878,7 +1878,7 @@ namespace A
             this.ake.ImageOptions.LargeImage = global::A.OZ.books_newTL;
             this.ake.Name = GDN.O(55603);
             this.ake.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.ake.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ZJ);
+            this.ake.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectSaveAs_ItemClick);
             // 
             // akf
             // 
@@ -1888,7 +1888,7 @@ namespace A
             this.akf.ImageOptions.SvgImage = global::A.OZ.icona_SHIELDa;
             this.akf.ImageOptions.SvgImageColorizationMode = DevExpress.Utils.SvgImageColorizationMode.Full;
             this.akf.Name = GDN.O(55626);
-            this.akf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VF);
+            this.akf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AemMultiLayerModule_ItemClick);
             // 
             // akg
             // 
@@ -1925,7 +1925,7 @@ namespace A
             this.FL.ImageOptions.Image = global::A.OZ.books;
             this.FL.ImageOptions.LargeImage = global::A.OZ.books;
             this.FL.Name = GDN.O(56097);
-            this.FL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SJ);
+            this.FL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AboutItem_ItemClick);
 
             // 
             // CL
@@ -1933,7 +1933,7 @@ namespace A
             resources.ApplyResources(this.CL, GDN.O(56126));
             this.CL.Id = 358;
             this.CL.Name = GDN.O(56126);
-            this.CL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.WJ);
+            this.CL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenLoads_ItemClick);
             // 
             // UL
             // 
@@ -1942,7 +1942,7 @@ namespace A
             this.UL.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(56190))));
             this.UL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(56263))));
             this.UL.Name = GDN.O(56155);
-            this.UL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.KJ);
+            this.UL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Propriedades_ItemClick);
             // 
             // RL
             // 
@@ -1951,7 +1951,7 @@ namespace A
             this.RL.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(56369))));
             this.RL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(56430))));
             this.RL.Name = GDN.O(56346);
-            this.RL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.YJ);
+            this.RL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FormView_ItemClick);
             // 
             // VL
             // 
@@ -1960,7 +1960,7 @@ namespace A
             this.VL.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject(GDN.O(56524))));
             this.VL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(56585))));
             this.VL.Name = GDN.O(56501);
-            this.VL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HJ);
+            this.VL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectSaveCompiled_ItemClick);
             // 
             // IL
             // 
@@ -1968,7 +1968,7 @@ namespace A
             this.IL.Id = 363;
             this.IL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(56685))));
             this.IL.Name = GDN.O(56656);
-            this.IL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MJ);
+            this.IL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProjectDeliver_ItemClick);
             // 
             // QL
             // 
@@ -1976,7 +1976,7 @@ namespace A
             this.QL.Id = 364;
             this.QL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(56783))));
             this.QL.Name = GDN.O(56762);
-            this.QL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.TJ);
+            this.QL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PersonalizationBtn_ItemClick);
             // 
             // BL
             // 
@@ -2002,7 +2002,7 @@ namespace A
             this.GL.Id = 369;
             this.GL.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject(GDN.O(57193))));
             this.GL.Name = GDN.O(57174);
-            this.GL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DJ);
+            this.GL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuTerm_ItemClick);
             // 
             // afe
             // 
@@ -2425,12 +2425,12 @@ namespace A
             this.KeyPreview = true;
             this.Name = GDN.O(60603);
             this.abr.SetToolTip(this, resources.GetString(GDN.O(60620)));
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.O);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormPower_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AN);
 
-            this.Load += new System.EventHandler(this.O);
+            this.Load += new System.EventHandler(this.OnFormLoad);
 
-            this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.O);
+            this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.XW_PreviewKeyDown);
 
             ((System.ComponentModel.ISupportInitialize)(this.acg)).EndInit();
             this.acg.ResumeLayout(false);

@@ -35,249 +35,249 @@ namespace A
 
         private string startupProjectPath;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
-        private System.Windows.Forms.ToolTip toolTip;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBox1;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBox2;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBox3;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBox4;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox1;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox2;
-        private DevExpress.XtraEditors.LabelControl labelControl4;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.CheckBox checkBox2;
-        private System.Windows.Forms.PrintDialog printDialog;
-        private DevExpress.XtraEditors.GroupControl groupControl1;
-        private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
-        private DevExpress.XtraEditors.GroupControl groupControl2;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox3;
-        private DevExpress.XtraEditors.LabelControl labelControl6;
-        private DevExpress.XtraEditors.LabelControl labelControl7;
-        private DevExpress.XtraEditors.SimpleButton simpleButton3;
-        private DevExpress.XtraEditors.LabelControl labelControl8;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox4;
-        private DevExpress.XtraEditors.LabelControl labelControl9;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.CheckBox checkBox4;
-        private DevExpress.XtraEditors.GroupControl groupControl3;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private DevExpress.XtraEditors.LabelControl labelControl10;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox5;
-        private DevExpress.XtraEditors.LabelControl labelControl11;
-        private System.Windows.Forms.ComboBox comboBox2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton4;
-        private System.Windows.Forms.ComboBox comboBox3;
-        private DevExpress.XtraEditors.LabelControl labelControl12;
-        private DevExpress.XtraEditors.SimpleButton simpleButton5;
-        private DevExpress.XtraEditors.LabelControl labelControl13;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox6;
-        private DevExpress.XtraEditors.LabelControl labelControl14;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox7;
-        private DevExpress.XtraEditors.LabelControl labelControl15;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox8;
-        private DevExpress.XtraEditors.LabelControl labelControl16;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox9;
-        private DevExpress.XtraEditors.LabelControl labelControl17;
-        private DevExpress.XtraEditors.LabelControl labelControl18;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox10;
-        private DevExpress.XtraEditors.SimpleButton simpleButton6;
-        private DevExpress.XtraEditors.LabelControl labelControl19;
-        private System.Windows.Forms.MaskedTextBox maskedTextBox11;
-        private System.Windows.Forms.ImageList imageList1;
-        private System.Windows.Forms.SaveFileDialog saveFileDialog;
-        private System.ComponentModel.BackgroundWorker backgroundWorker;
-        private System.Windows.Forms.Timer verificationTimer;
-        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
-        private System.Windows.Forms.ImageList imageList2;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
-        private DevExpress.XtraBars.BarStaticItem projectStaticItem;
-        private DevExpress.XtraBars.BarStaticItem licenseStaticItem;
-        private DevExpress.XtraBars.BarStaticItem statusStaticItem;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem1;
-        private DevExpress.XtraBars.BarEditItem progressBarItem;
-        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar progressBarRepositoryItem;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem5;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem6;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem8;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem9;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem10;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem11;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup3;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup4;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup5;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup6;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem12;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem13;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem14;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem15;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem16;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage2;
-        private System.Windows.Forms.ImageList imageList3;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage3;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage4;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage5;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem17;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem18;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem2;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup8;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem19;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem20;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup9;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem21;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem22;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem23;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem24;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup10;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem25;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup11;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem26;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem27;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage6;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup12;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem28;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup13;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem29;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem30;
-        private DevExpress.XtraBars.BarStaticItem soilModelStaticItem;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem31;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem32;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup14;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem33;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem34;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem35;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem4;
-        private DevExpress.XtraBars.BarSubItem barSubItem1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem36;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem37;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem38;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem39;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem40;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem41;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem42;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem43;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem44;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem45;
-        private DevExpress.Utils.ToolTipController toolTipController;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup15;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem46;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem5;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem1;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem47;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem48;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem49;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup16;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup17;
-        private DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView tabbedView;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem50;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem51;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem52;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem6;
-        private DevExpress.XtraRichEdit.Forms.Design.RepositoryItemBorderLineStyle repositoryItemBorderLineStyle;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem53;
-        private DevExpress.XtraBars.BarMdiChildrenListItem barMdiChildrenListItem;
-        private DevExpress.XtraBars.BarDockingMenuItem barDockingMenuItem;
-        private DevExpress.XtraBars.BarButtonGroup barButtonGroup;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup18;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem54;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem55;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem56;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem57;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup19;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem58;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem59;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem60;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem4;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem61;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem62;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup20;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem63;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem64;
-        private System.Windows.Forms.ImageList imageList4;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem65;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem66;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem67;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem5;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem68;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem69;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem70;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem71;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem72;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem73;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem74;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem75;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem76;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem6;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup21;
-        private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu1;
-        private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem77;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem78;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem79;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem80;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem81;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem82;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem83;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem84;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup22;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem85;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem86;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem87;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem88;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem8;
+        private System.ComponentModel.IContainer abp;
+        private System.Windows.Forms.ContextMenuStrip abq;
+        private System.Windows.Forms.ToolTip abr;
+        private System.Windows.Forms.ToolStripComboBox abs;
+        private System.Windows.Forms.ToolStripComboBox abt;
+        private System.Windows.Forms.ToolStripComboBox abu;
+        private System.Windows.Forms.ToolStripComboBox abv;
+        private System.Windows.Forms.MaskedTextBox abw;
+        private DevExpress.XtraEditors.LabelControl abx;
+        private DevExpress.XtraEditors.LabelControl aby;
+        private DevExpress.XtraEditors.SimpleButton abz;
+        private DevExpress.XtraEditors.LabelControl aca;
+        private System.Windows.Forms.MaskedTextBox acb;
+        private DevExpress.XtraEditors.LabelControl acc;
+        private System.Windows.Forms.CheckBox acd;
+        private System.Windows.Forms.CheckBox ace;
+        private System.Windows.Forms.PrintDialog acf;
+        private DevExpress.XtraEditors.GroupControl acg;
+        private DevExpress.XtraEditors.LabelControl ach;
+        private DevExpress.XtraEditors.SimpleButton aci;
+        private DevExpress.XtraEditors.GroupControl acj;
+        private System.Windows.Forms.MaskedTextBox ack;
+        private DevExpress.XtraEditors.LabelControl acl;
+        private DevExpress.XtraEditors.LabelControl acm;
+        private DevExpress.XtraEditors.SimpleButton acn;
+        private DevExpress.XtraEditors.LabelControl aco;
+        private System.Windows.Forms.MaskedTextBox acp;
+        private DevExpress.XtraEditors.LabelControl acq;
+        private System.Windows.Forms.CheckBox acr;
+        private System.Windows.Forms.CheckBox acs;
+        private DevExpress.XtraEditors.GroupControl act;
+        private System.Windows.Forms.ComboBox acu;
+        private DevExpress.XtraEditors.LabelControl acv;
+        private System.Windows.Forms.MaskedTextBox acw;
+        private DevExpress.XtraEditors.LabelControl acx;
+        private System.Windows.Forms.ComboBox acy;
+        private DevExpress.XtraEditors.SimpleButton acz;
+        private System.Windows.Forms.ComboBox ada;
+        private DevExpress.XtraEditors.LabelControl adb;
+        private DevExpress.XtraEditors.SimpleButton adc;
+        private DevExpress.XtraEditors.LabelControl ade;
+        private System.Windows.Forms.MaskedTextBox adf;
+        private DevExpress.XtraEditors.LabelControl adg;
+        private System.Windows.Forms.MaskedTextBox adh;
+        private DevExpress.XtraEditors.LabelControl adi;
+        private System.Windows.Forms.MaskedTextBox adj;
+        private DevExpress.XtraEditors.LabelControl adk;
+        private System.Windows.Forms.MaskedTextBox adl;
+        private DevExpress.XtraEditors.LabelControl adm;
+        private DevExpress.XtraEditors.LabelControl adn;
+        private System.Windows.Forms.MaskedTextBox ado;
+        private DevExpress.XtraEditors.SimpleButton adp;
+        private DevExpress.XtraEditors.LabelControl adq;
+        private System.Windows.Forms.MaskedTextBox adr;
+        private System.Windows.Forms.ImageList ads;
+        private System.Windows.Forms.SaveFileDialog adt;
+        private System.ComponentModel.BackgroundWorker adu;
+        private System.Windows.Forms.Timer adv;
+        private DevExpress.XtraBars.Ribbon.RibbonStatusBar adw;
+        private System.Windows.Forms.ImageList adx;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ady;
+        private DevExpress.XtraBars.BarStaticItem adz;
+        private DevExpress.XtraBars.BarStaticItem aea;
+        private DevExpress.XtraBars.BarStaticItem aeb;
+        private DevExpress.XtraBars.BarStaticItem aec;
+        private DevExpress.XtraBars.BarEditItem aed;
+        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar aee;
+        private DevExpress.XtraBars.BarButtonItem aef;
+        private DevExpress.XtraBars.BarButtonItem aeg;
+        private DevExpress.XtraBars.BarButtonItem aeh;
+        private DevExpress.XtraBars.BarButtonItem aei;
+        private DevExpress.XtraBars.BarButtonItem aej;
+        private DevExpress.XtraBars.BarButtonItem aek;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ael;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aem;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aen;
+        private DevExpress.XtraBars.BarButtonItem aeo;
+        private DevExpress.XtraBars.BarButtonItem aep;
+        private DevExpress.XtraBars.BarButtonItem aeq;
+        private DevExpress.XtraBars.BarButtonItem aer;
+        private DevExpress.XtraBars.BarButtonItem aes;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aet;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aeu;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aev;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aew;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aex;
+        private DevExpress.XtraBars.BarButtonItem aey;
+        private DevExpress.XtraBars.BarButtonItem aez;
+        private DevExpress.XtraBars.BarButtonItem afa;
+        private DevExpress.XtraBars.BarButtonItem afb;
+        private DevExpress.XtraBars.BarButtonItem afc;
+        private DevExpress.XtraBars.Ribbon.RibbonPage afd;
+        private System.Windows.Forms.ImageList afe;
+        private DevExpress.XtraBars.Ribbon.RibbonPage aff;
+        private DevExpress.XtraBars.Ribbon.RibbonPage afg;
+        private DevExpress.XtraBars.Ribbon.RibbonPage afh;
+        private DevExpress.XtraBars.BarButtonItem afi;
+        private DevExpress.XtraBars.BarButtonItem afj;
+        private DevExpress.XtraBars.BarStaticItem afk;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup afl;
+        private DevExpress.XtraBars.BarButtonItem afm;
+        private DevExpress.XtraBars.BarButtonItem afn;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup afo;
+        private DevExpress.XtraBars.BarStaticItem afp;
+        private DevExpress.XtraBars.BarButtonItem afq;
+        private DevExpress.XtraBars.BarButtonItem afr;
+        private DevExpress.XtraBars.BarButtonItem afs;
+        private DevExpress.XtraBars.BarButtonItem aft;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup afu;
+        private DevExpress.XtraBars.BarButtonItem afv;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup afw;
+        private DevExpress.XtraBars.BarButtonItem afx;
+        private DevExpress.XtraBars.BarButtonItem afy;
+        private DevExpress.XtraBars.Ribbon.RibbonPage afz;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aga;
+        private DevExpress.XtraBars.BarButtonItem agb;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup agc;
+        private DevExpress.XtraBars.Ribbon.RibbonPage agd;
+        private DevExpress.XtraBars.BarButtonItem age;
+        private DevExpress.XtraBars.BarButtonItem agf;
+        private DevExpress.XtraBars.BarStaticItem agg;
+        private DevExpress.XtraBars.BarButtonItem agh;
+        private DevExpress.XtraBars.BarButtonItem agi;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup agj;
+        private DevExpress.XtraBars.BarButtonItem agk;
+        private DevExpress.XtraBars.BarButtonItem agl;
+        private DevExpress.XtraBars.BarButtonItem agm;
+        private DevExpress.XtraBars.BarStaticItem agn;
+        private DevExpress.XtraBars.BarSubItem ago;
+        private DevExpress.XtraBars.BarButtonItem agp;
+        private DevExpress.XtraBars.BarButtonItem agq;
+        private DevExpress.XtraBars.BarButtonItem agr;
+        private DevExpress.XtraBars.BarButtonItem ags;
+        private DevExpress.XtraBars.BarButtonItem agt;
+        private DevExpress.XtraBars.BarButtonItem agu;
+        private DevExpress.XtraBars.BarButtonItem agv;
+        private DevExpress.XtraBars.BarButtonItem agw;
+        private DevExpress.XtraBars.BarButtonItem agx;
+        private DevExpress.XtraBars.BarButtonItem agy;
+        private DevExpress.Utils.ToolTipController agz;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aha;
+        private DevExpress.XtraBars.BarButtonItem ahb;
+        private DevExpress.XtraBars.BarStaticItem ahc;
+        private DevExpress.XtraBars.BarCheckItem ahd;
+        private DevExpress.XtraBars.BarCheckItem ahe;
+        private DevExpress.XtraBars.BarButtonItem ahf;
+        private DevExpress.XtraBars.BarButtonItem ahg;
+        private DevExpress.XtraBars.BarButtonItem ahh;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ahi;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ahj;
+        private DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView ahk;
+        private DevExpress.XtraBars.BarButtonItem ahl;
+        private DevExpress.XtraBars.BarButtonItem ahm;
+        private DevExpress.XtraBars.BarButtonItem ahn;
+        private DevExpress.XtraBars.BarStaticItem aho;
+        private DevExpress.XtraRichEdit.Forms.Design.RepositoryItemBorderLineStyle ahp;
+        private DevExpress.XtraBars.BarCheckItem ahq;
+        private DevExpress.XtraBars.BarButtonItem ahr;
+        private DevExpress.XtraBars.BarMdiChildrenListItem ahs;
+        private DevExpress.XtraBars.BarDockingMenuItem aht;
+        private DevExpress.XtraBars.BarButtonGroup ahu;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ahv;
+        private DevExpress.XtraBars.BarButtonItem ahw;
+        private DevExpress.XtraBars.BarButtonItem ahx;
+        private DevExpress.XtraBars.BarButtonItem ahy;
+        private DevExpress.XtraBars.BarButtonItem ahz;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aia;
+        private DevExpress.XtraBars.BarButtonItem aib;
+        private DevExpress.XtraBars.BarButtonItem aic;
+        private DevExpress.XtraBars.BarButtonItem aid;
+        private DevExpress.XtraBars.BarCheckItem aie;
+        private DevExpress.XtraBars.BarButtonItem aif;
+        private DevExpress.XtraBars.BarButtonItem aig;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aih;
+        private DevExpress.XtraBars.BarButtonItem aii;
+        private DevExpress.XtraBars.BarButtonItem aij;
+        private System.Windows.Forms.ImageList aik;
+        private DevExpress.XtraBars.BarButtonItem ail;
+        private DevExpress.XtraBars.BarButtonItem aim;
+        private DevExpress.XtraBars.BarButtonItem ain;
+        private DevExpress.XtraBars.BarCheckItem aio;
+        private DevExpress.XtraBars.BarButtonItem aip;
+        private DevExpress.XtraBars.BarButtonItem aiq;
+        private DevExpress.XtraBars.BarButtonItem air;
+        private DevExpress.XtraBars.BarButtonItem ais;
+        private DevExpress.XtraBars.BarButtonItem ait;
+        private DevExpress.XtraBars.BarStaticItem aiu;
+        private DevExpress.XtraBars.BarButtonItem aiv;
+        private DevExpress.XtraBars.BarButtonItem aiw;
+        private DevExpress.XtraBars.BarButtonItem aix;
+        private DevExpress.XtraBars.BarButtonItem aiy;
+        private DevExpress.XtraBars.BarCheckItem aiz;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aja;
+        private DevExpress.XtraBars.Ribbon.ApplicationMenu ajb;
+        private DevExpress.XtraBars.Ribbon.ApplicationMenu ajc;
+        private DevExpress.XtraBars.BarButtonItem ajd;
+        private DevExpress.XtraBars.BarButtonItem aje;
+        private DevExpress.XtraBars.BarButtonItem ajf;
+        private DevExpress.XtraBars.BarButtonItem ajg;
+        private DevExpress.XtraBars.BarButtonItem ajh;
+        private DevExpress.XtraBars.BarButtonItem aji;
+        private DevExpress.XtraBars.BarButtonItem ajj;
+        private DevExpress.XtraBars.BarButtonItem ajk;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ajl;
+        private DevExpress.XtraBars.BarButtonItem ajm;
+        private DevExpress.XtraBars.BarButtonItem ajn;
+        private DevExpress.XtraBars.BarButtonItem ajo;
+        private DevExpress.XtraBars.BarButtonItem ajp;
+        private DevExpress.XtraBars.BarStaticItem ajq;
         public DevExpress.XtraBars.Docking.DockManager ajr;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem89;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem90;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem91;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem92;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem93;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem94;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem95;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup23;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem96;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem97;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem98;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem99;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem8;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem100;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup24;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem101;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem102;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem103;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem104;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem105;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem106;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem107;
+        private DevExpress.XtraBars.BarButtonItem ajs;
+        private DevExpress.XtraBars.BarButtonItem ajt;
+        private DevExpress.XtraBars.BarButtonItem aju;
+        private DevExpress.XtraBars.BarButtonItem ajv;
+        private DevExpress.XtraBars.BarButtonItem ajw;
+        private DevExpress.XtraBars.BarCheckItem ajx;
+        private DevExpress.XtraBars.BarButtonItem ajy;
+        private DevExpress.XtraBars.BarButtonItem ajz;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup aka;
+        private DevExpress.XtraBars.BarButtonItem akb;
+        private DevExpress.XtraBars.BarButtonItem akc;
+        private DevExpress.XtraBars.BarButtonItem akd;
+        private DevExpress.XtraBars.BarButtonItem ake;
+        private DevExpress.XtraBars.BarCheckItem akf;
+        private DevExpress.XtraBars.BarButtonItem akg;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup akh;
+        private DevExpress.XtraBars.BarButtonItem aki;
+        private DevExpress.XtraBars.BarButtonItem AL;
+        private DevExpress.XtraBars.BarButtonItem NL;
+        private DevExpress.XtraBars.BarButtonItem XL;
+        private DevExpress.XtraBars.BarButtonItem FL;
+        private DevExpress.XtraBars.BarButtonItem JL;
+        private DevExpress.XtraBars.BarButtonItem EL;
         public DevExpress.XtraBars.Docking2010.DocumentManager akj;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem108;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem109;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem110;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem111;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem112;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem113;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem114;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem115;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem116;
+        private DevExpress.XtraBars.BarButtonItem CL;
+        private DevExpress.XtraBars.BarButtonItem UL;
+        private DevExpress.XtraBars.BarButtonItem RL;
+        private DevExpress.XtraBars.BarButtonItem VL;
+        private DevExpress.XtraBars.BarButtonItem IL;
+        private DevExpress.XtraBars.BarButtonItem QL;
+        private DevExpress.XtraBars.BarButtonItem BL;
+        private DevExpress.XtraBars.BarButtonItem PL;
+        private DevExpress.XtraBars.BarButtonItem GL;
 
         public XW(string projectFile)
         {
@@ -374,7 +374,7 @@ namespace A
         {
             get
             {
-                return this.progressBarItem;
+                return this.aed;
             }
         }
 
@@ -441,10 +441,10 @@ namespace A
             // Next's upper bound is exclusive, so the next check runs after 360000 to 719999 ms,
             // i.e. 6 to just under 12 minutes. The random spread keeps checks from landing at a
             // fixed period.
-            this.verificationTimer.Interval = random.Next(360000, 720000);
+            this.adv.Interval = random.Next(360000, 720000);
             // The timer is re-armed with a fresh interval on every call. Each check therefore
             // schedules the next one.
-            this.verificationTimer.Enabled = true;
+            this.adv.Enabled = true;
         }
 
         public static void O(IG application)
@@ -497,20 +497,20 @@ namespace A
         private void ShowCalculationItems(bool visible = true)
         {
 
-            this.ribbonPageGroup20.Visible = visible;
+            this.aih.Visible = visible;
 
-            this.barButtonItem53.Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.ahr.Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never;
 
-            this.barButtonItem62.Visibility = visible ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+            this.aig.Visibility = visible ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
 
 
         }
         private void ShowToolItems(bool visible = true)
         {
 
-            this.barButtonItem84.Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.ajk.Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never;
 
-            this.barButtonItem83.Visibility = visible ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ajj.Visibility = visible ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
 
 
         }
@@ -568,7 +568,7 @@ namespace A
             // imageIndex grows for every ribbon item, including items without a large glyph. Each
             // file number therefore matches the item's position in Items, with gaps where no image
             // exists.
-            foreach (DevExpress.XtraBars.BarItem m_ToolBarItem in this.ribbonControl.Items)
+            foreach (DevExpress.XtraBars.BarItem m_ToolBarItem in this.ady.Items)
             {
 
                 if (m_ToolBarItem.LargeGlyph != null)
@@ -590,7 +590,7 @@ namespace A
         {
             // A null Tag shows an empty text on the progress bar. Otherwise the bar shows whatever
             // Tag.ToString returns instead of a percentage.
-            e.DisplayText = this.progressBarRepositoryItem.Tag == null ? "" : this.progressBarRepositoryItem.Tag.ToString();
+            e.DisplayText = this.aee.Tag == null ? "" : this.aee.Tag.ToString();
             return;
         }
 
@@ -611,9 +611,9 @@ namespace A
             }
 
             ((BL)moApp).O.O(this);
-            ((BL)moApp).O.O(this, this.toolTip);
-            ((BL)moApp).O.AN(this.ribbonControl);
-            ((BL)moApp).O.O(this.ribbonControl);
+            ((BL)moApp).O.O(this, this.abr);
+            ((BL)moApp).O.AN(this.ady);
+            ((BL)moApp).O.O(this.ady);
             // Graphics settings are refreshed after the ribbon texts are replaced.
             moApp.Properties.Graphics.O();
 
@@ -650,33 +650,33 @@ namespace A
             // them.
             if (moApp.Module == XGSLabModule.SEGWALL || moApp.Module == XGSLabModule.PILPROF || moApp.Module == XGSLabModule.ANCACE)
             {
-                this.soilModelStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                this.agg.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 return;
             }
-            this.soilModelStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            this.agg.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             // Only three layer and zone combinations set a caption and image. Any other
             // combination keeps the previous caption and image, although the item is still made
             // visible.
             if (moApp.SoilModelLayer == EnumSoilLayers.Multilayer && moApp.SoilModelZone == EnumSoilZones.z1)
             {
-                this.soilModelStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27562));
+                this.agg.Caption = ((BL)moApp).O.O(GDN.O(27562));
                 // The image index refers to the status bar's image list. A different list would
                 // change which picture appears.
-                this.soilModelStaticItem.ImageOptions.ImageIndex = 13;
+                this.agg.ImageOptions.ImageIndex = 13;
             }
             else
             {
                 if (moApp.SoilModelLayer == EnumSoilLayers.Multilayer && moApp.SoilModelZone == EnumSoilZones.z2)
                 {
-                    this.soilModelStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27585));
-                    this.soilModelStaticItem.ImageOptions.ImageIndex = 18;
+                    this.agg.Caption = ((BL)moApp).O.O(GDN.O(27585));
+                    this.agg.ImageOptions.ImageIndex = 18;
                 }
                 else
                 {
                     if (moApp.SoilModelLayer == EnumSoilLayers.OneLayer && moApp.SoilModelZone == EnumSoilZones.z1)
                     {
-                        this.soilModelStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27608));
-                        this.soilModelStaticItem.ImageOptions.ImageIndex = 4;
+                        this.agg.Caption = ((BL)moApp).O.O(GDN.O(27608));
+                        this.agg.ImageOptions.ImageIndex = 4;
                     }
                 }
             }
@@ -691,11 +691,11 @@ namespace A
             // BVN.kxa.
             if (moApp.Module == XGSLabModule.SEGWALL)
             {
-                this.licenseStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                this.aea.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 return;
             }
-            this.licenseStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.licenseStaticItem.Caption = BVN.kxa(this.moApp);
+            this.aea.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            this.aea.Caption = BVN.kxa(this.moApp);
 
         }
 
@@ -706,8 +706,8 @@ namespace A
         public void UN()
         {
 
-            this.licenseStaticItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.licenseStaticItem.Caption = BVN.kxe(this.moApp);
+            this.aea.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            this.aea.Caption = BVN.kxe(this.moApp);
 
         }
 
@@ -718,7 +718,7 @@ namespace A
             // GetEntryAssembly can be null when the code is not started from a managed executable.
             // The call on it would then throw.
             string appName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
-            this.projectStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27631), new object[]
+            this.adz.Caption = ((BL)moApp).O.O(GDN.O(27631), new object[]
             {
                 moApp.Project.XN
             });
@@ -735,31 +735,31 @@ namespace A
             switch (moApp.Status.O)
             {
                 case XGSLabStatusEnum.Uploading:
-                    this.statusStaticItem.Caption = GDN.O(7398);
+                    this.aeb.Caption = GDN.O(7398);
                     break;
                 case XGSLabStatusEnum.Initializing:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27662));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27662));
                     break;
                 case XGSLabStatusEnum.ModifyingData:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27685));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27685));
                     break;
                 case XGSLabStatusEnum.Calculating:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27708));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27708));
                     break;
                 case XGSLabStatusEnum.Designing:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27731));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27731));
                     break;
                 case XGSLabStatusEnum.Checking:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27754));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27754));
                     break;
                 case XGSLabStatusEnum.Freezing:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27777));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27777));
                     break;
                 case XGSLabStatusEnum.ShowingMessage:
-                    this.statusStaticItem.Caption = ((BL)moApp).O.O(GDN.O(27800));
+                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27800));
                     break;
                 default:
-                    this.statusStaticItem.Caption = GDN.O(7398);
+                    this.aeb.Caption = GDN.O(7398);
                     break;
             }
         }

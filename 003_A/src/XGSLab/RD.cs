@@ -17,7 +17,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace XGSLab
+namespace A
 {
     /// <summary>
     /// Base data-entry window: a grid and a navigator bound to the same BindingSource, with virtual

@@ -12,7 +12,7 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Graphic;
 
-namespace XGSLab
+namespace A
 {
     public partial class XW : XtraForm
     {

@@ -34,7 +34,7 @@ using System.Data.Entity;
 using ValvoZa.Forms;
 using A;
 
-namespace XGSLab
+namespace A
 {
     public partial class XW : XtraForm
     {

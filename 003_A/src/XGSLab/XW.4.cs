@@ -14,7 +14,7 @@ using XGSLab.Controls;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 
-namespace XGSLab
+namespace A
 {
 	public partial class XW : XtraForm
 	{

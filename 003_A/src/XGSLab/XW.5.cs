@@ -4,7 +4,7 @@ using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 using BasePanelEx = XGSLab.Controls.BasePanelEx;
 
-namespace XGSLab
+namespace A
 {
     public partial class XW : DevExpress.XtraEditors.XtraForm
     {

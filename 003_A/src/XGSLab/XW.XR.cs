@@ -17,7 +17,7 @@ using XglCadLibrary.Entities;
 using devDept.Eyeshot.Control;
 using System.IO;
 
-namespace XGSLab
+namespace A
 {
     public partial class XW
     {

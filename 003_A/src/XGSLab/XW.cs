@@ -15,7 +15,7 @@ using PRIROBEXLibrary.Classes.Messages;
 using PRIROBEXLibrary.Enums;
 
 
-namespace XGSLab
+namespace A
 {
     public partial class XW : XtraForm
     {
