@@ -5,7 +5,6 @@ using devDept.Eyeshot.Control;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Translators;
 using devDept.Geometry;
-using TalsaFen.ModelGl.Utility;
 using System.Windows.Forms;
 
 namespace TalsaFen.ModelGl

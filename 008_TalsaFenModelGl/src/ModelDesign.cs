@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using TalsaFen.ModelGl.Configs;
 using TalsaFen.ModelGl.Editors;
 using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot;

@@ -9,10 +9,6 @@ using System.Drawing;
 
 namespace TalsaFen.ModelGl
 {
-	public enum NodeShape
-	{
-		Circle, Square, Triangle, Intersection, OrthoIntersection
-	};
 	public class Node: Point3D
 	{
 		NodeShape shape;

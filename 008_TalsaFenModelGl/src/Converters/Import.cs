@@ -5,7 +5,6 @@ using devDept.Eyeshot;
 using devDept.Eyeshot.Control;
 using devDept.Eyeshot.Translators;
 using devDept.Serialization;
-using TalsaFen.ModelGl.Properties;
 using System.Linq;
 using System.Reflection;
 using System.IO;
@@ -619,7 +618,7 @@ namespace TalsaFen.ModelGl.Converters
 
         // Builds "Description Files (*.a *.b)|*.a;*.b|" per importer, e.g. "IGES-Format Files
         // (*.iges *.igs)|*.iges;*.igs|", then appends the all-files entry.
-        exts += import.Description + " " + Resources.Text_Files + " (";
+        exts += import.Description + " " + A.ErrorMessages.Text_Files + " (";
 
         import.ExtensionsList.ForEach(estr =>
         {
@@ -639,7 +638,7 @@ namespace TalsaFen.ModelGl.Converters
         exts += "|";
       });
 
-      exts += Resources.Text_FilterAllFiles;
+      exts += A.ErrorMessages.Text_FilterAllFiles;
 
       return exts;
     }

@@ -10,8 +10,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using devDept.Eyeshot.Translators;
-using TalsaFen.System.Validation;
-using TalsaFen.System.Project.Style;
 
 namespace TalsaFen.ModelGl.Makers.Modify
 {
@@ -37,7 +35,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
         /// </summary>
         public ExtendMaker(bool repeat) : base(repeat, false, new InputSession(new InputSession.InputParamsType[] { InputSession.InputParamsType.SingleSelectionEntity, InputSession.InputParamsType.SingleSelectionEntity }))
         {
-            Description = TalsaFen.System.Resources.Messages.DESC_Extend;
+            Description = BaseNames.DESC_Extend;
         }      
 
         /// <summary>

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using devDept.Graphics;
 using devDept.Geometry;
 using devDept.Eyeshot.Entities;
-using TalsaFen.System.Validation;
-using TalsaFen.System.Project.Style;
 
 namespace TalsaFen.ModelGl.Makers.Modify
 {
@@ -19,8 +17,8 @@ namespace TalsaFen.ModelGl.Makers.Modify
 
         public FilletMaker(bool repeat, double radius = 0) : base(repeat, radius)
         {
-            Description = TalsaFen.System.Resources.Messages.DESC_Fillet;
-            InfoRequest = TalsaFen.System.Resources.Messages.INFO_Radius;
+            Description = BaseNames.DESC_Fillet;
+            InfoRequest = BaseNames.INFO_Radius;
         }
 
         /// <summary>

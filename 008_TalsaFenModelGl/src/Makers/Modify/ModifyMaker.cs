@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using devDept.Eyeshot.Control;
 using devDept.Eyeshot.Entities;
-using WORLD.Geometry.ModelMethods;
-using TalsaFen.ModelGl.CadStructs;
 using devDept.Geometry;
 using System.Drawing;
-using TalsaFen.System.Validation;
 
 namespace TalsaFen.ModelGl.Makers.Modify
 {
