@@ -424,6 +424,8 @@ namespace DevExpress.Data.Filtering
 
 namespace DevExpress.Utils.Menu
 {
+    /// <summary>A menu manager that editors can show their menus with.</summary>
+    public interface IDXMenuManager { }
     /// <summary>Popup menu: its items are shown in a ContextMenuStrip; a click raises the item's Click.</summary>
     public class DXMenuItem
     {

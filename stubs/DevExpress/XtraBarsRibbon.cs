@@ -26,6 +26,8 @@ namespace DevExpress.XtraBars.Ribbon
         public string KeyTip { get; set; }
         public RibbonControl Ribbon => Page?.Ribbon;
         public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public DefaultBoolean CaptionButtonVisible { get; set; }
         public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
         public RibbonPageGroupState State { get; set; }
@@ -83,7 +85,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonOptionsTouch { public bool ShowTouchUISelectorInQAT { get; set; } }
 
     /// <summary>The ribbon: pages of groups of item links, shown as a tab strip of tool strips; clicks raise ItemClick.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public class RibbonControl : Control, ISupportInitialize, Utils.Menu.IDXMenuManager
     {
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         readonly BarManager manager = new BarManager();
@@ -447,7 +449,7 @@ namespace DevExpress.XtraBars.Docking2010
         public ContainerControl ContainerControl { get; set; }
         public Views.BaseView View { get; set; }
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
-        public BarManager MenuManager { get; set; }
+        public Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public DefaultBoolean ShowThumbnailsInTaskBar { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

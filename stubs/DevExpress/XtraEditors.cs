@@ -313,7 +313,7 @@ namespace DevExpress.XtraEditors
             Box.KeyDown += (s, e) => { OnKeyDown(e); Properties.RaiseKeyDown(this, e); };
             Box.KeyPress += (s, e) => { OnKeyPress(e); Properties.RaiseKeyPress(this, e); };
             Box.KeyUp += (s, e) => { OnKeyUp(e); Properties.RaiseKeyUp(this, e); };
-            Box.Leave += (s, e) => { if (!updating) ShowValue(); };
+            Box.Leave += (s, e) => { if (!updating) ShowValue(); Properties.RaiseLeave(this); };
             Box.Click += (s, e) => OnClick(e);
             Box.DoubleClick += (s, e) => OnDoubleClick(e);
             Box.MouseDown += (s, e) => OnMouseDown(e);
@@ -446,6 +446,7 @@ namespace DevExpress.XtraEditors
             Combo.DropDown += (s, e) => ShowPopup();
             Combo.DropDownClosed += (s, e) => ClosePopup();
             Combo.KeyDown += (s, e) => OnKeyDown(e);
+            Combo.Leave += (s, e) => Properties.RaiseLeave(this);
             Combo.Click += (s, e) => OnClick(e);
         }
         protected abstract int ItemCount { get; }
@@ -732,7 +733,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => EditValue as Image; set => EditValue = value; }
-        public object MenuManager { get; set; }
+        public Utils.Menu.IDXMenuManager MenuManager { get; set; }
         protected override void ShowValue()
         {
             box.Image = EditValue as Image ?? (EditValue is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new System.IO.MemoryStream(bytes)) : null);

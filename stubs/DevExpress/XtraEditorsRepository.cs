@@ -128,13 +128,12 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : ListItemCollection<CheckedListBoxItem>
     {
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, CheckState state) { var i = new CheckedListBoxItem(value, null, state); Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, CheckState state) { var i = new CheckedListBoxItem(value, null, state); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled)
-        { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
-        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); Add(i); return i; }
-        public CheckedListBoxItem this[object value] => this.FirstOrDefault(i => Equals(i.Value, value));
+        { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
     }
 
@@ -329,6 +328,8 @@ namespace DevExpress.XtraEditors.Repository
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
+        public event EventHandler Leave;
+        internal void RaiseLeave(object sender) => Leave?.Invoke(sender, EventArgs.Empty);
         internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
         internal void RaiseKeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(sender, e);
         internal void RaiseKeyPress(object sender, KeyPressEventArgs e) => KeyPress?.Invoke(sender, e);
@@ -409,7 +410,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool CycleOnDblClick { get; set; } = true;
         public bool UseCtrlScroll { get; set; }
         public event EventHandler SelectedIndexChanged;
-        internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
+        public event EventHandler SelectedValueChanged;
+        internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
 

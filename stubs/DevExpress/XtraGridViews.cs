@@ -487,7 +487,12 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.updatingData = true;
             try
             {
-                if (list is IBindingList bl && bl.AllowNew) { bl.AddNew(); index = list.Count - 1; (list as ICancelAddNew)?.EndNew(index); }
+                if (list is IBindingList bl && bl.AllowNew)
+                {
+                    var added = bl.AddNew();
+                    index = list.Count - 1;
+                    if (list is ICancelAddNew cancel) cancel.EndNew(index); else (added as IEditableObject)?.EndEdit();
+                }
                 else
                 {
                     var type = ElementType(list);
