@@ -109,8 +109,6 @@ namespace DevExpress.Utils
         public ImageCollectionStreamer ImageStream { get; set; }
         public Color TransparentColor { get => list.TransparentColor; set => list.TransparentColor = value; }
         public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
-        public void AddImage(Image image) => list.Images.Add(image);
-        public void AddImage(Image image, string name) => list.Images.Add(name, image);
     }
 
     public class ImageOptions
@@ -119,7 +117,6 @@ namespace DevExpress.Utils
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
         public Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
     }
 
@@ -131,7 +128,6 @@ namespace DevExpress.Utils
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
 
     public class SuperToolTip
     {
@@ -164,18 +160,13 @@ namespace DevExpress.Utils
     {
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         readonly ToolTip tip = new ToolTip();
-        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public bool AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
-        public ToolTipType ToolTipType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         public void SetToolTip(Control control, string text) => tip.SetToolTip(control, text);
-        public void SetSuperTip(Control control, SuperToolTip superTip)
-            => tip.SetToolTip(control, superTip == null ? null : string.Join(Environment.NewLine, superTip.Items.ConvertAll(i => i.Text)));
         public void ShowHint(string text, Control control, ToolTipLocation location)
         {
             var e = new ToolTipControllerShowEventArgs { ToolTip = text, SelectedControl = control };
@@ -189,7 +180,6 @@ namespace DevExpress.Utils
         }
         public void HideHint() { foreach (Control c in new List<Control>()) tip.Hide(c); }
     }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
     public class ContextItemAlignmentOptions
@@ -276,17 +266,10 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public string SkinName { get; set; } = "";
-        public string ActiveSkinName => SkinName;
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
         public void SetSkinStyle(string skinName, string paletteName) { SkinName = skinName; }
-        public void SetDefaultStyle() { SkinName = ""; }
         public DXSkinColors DXSkinColors => DXSkinColors.Instance;
-    }
-    public class DefaultLookAndFeel : System.ComponentModel.Component
-    {
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
     public class DXSkinColors
     {
@@ -295,14 +278,7 @@ namespace DevExpress.LookAndFeel
         {
             public static Color Information => SystemColors.HotTrack;
             public static Color Warning => Color.DarkOrange;
-            public static Color Critical => Color.Red;
             public static Color Question => SystemColors.ControlText;
-        }
-        public static class FillColors
-        {
-            public static Color Primary => SystemColors.Highlight;
-            public static Color Warning => Color.Orange;
-            public static Color Danger => Color.Red;
         }
     }
 }
@@ -328,7 +304,6 @@ namespace DevExpress.Skins
         public static SkinManager Default { get; } = new SkinManager();
         public static void EnableFormSkins() { }
         public static void EnableMdiFormSkins() { }
-        public static void DisableFormSkins() { }
     }
 }
 
@@ -383,7 +358,6 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
     public class SelectionChangedEventArgs : EventArgs
     {
         public SelectionChangedEventArgs() { }
@@ -395,31 +369,10 @@ namespace DevExpress.Data
     public class CustomSummaryEventArgs : EventArgs
     {
         public object Item { get; set; }
-        public CustomSummaryProcess SummaryProcess { get; set; }
-        public object FieldValue { get; set; }
-        public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public int RowHandle { get; set; }
-        public bool IsTotalSummary { get; set; }
-        public bool IsGroupSummary { get; set; }
-        public int GroupRowHandle { get; set; }
         public object GetValue(string fieldName) => null;
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
-}
-
-namespace DevExpress.Data.Filtering
-{
-    public abstract class CriteriaOperator
-    {
-        public static CriteriaOperator Parse(string criteria, params object[] parameters) => new OperandValue(criteria);
-    }
-    public class OperandValue : CriteriaOperator
-    {
-        public OperandValue(object value) { Value = value; }
-        public object Value { get; }
-        public override string ToString() => Value?.ToString() ?? "";
-    }
 }
 
 namespace DevExpress.Utils.Menu
@@ -462,28 +415,6 @@ namespace DevExpress.Utils.Menu
             var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, Checked = Checked, Tag = this };
             item.Click += (s, e) => { Checked = !Checked; PerformClick(); };
             return item;
-        }
-    }
-    public class DXSubMenuItem : DXMenuItem
-    {
-        public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
-        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
-        internal override ToolStripItem ToToolStrip()
-        {
-            var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, Tag = this };
-            foreach (var i in Items) item.DropDownItems.Add(i.ToToolStrip());
-            return item;
-        }
-    }
-    public class DXMenuItemCollection : List<DXMenuItem> { }
-    public class DXPopupMenu : DXSubMenuItem
-    {
-        public void ShowPopup(Control control, Point p)
-        {
-            var strip = new ContextMenuStrip();
-            foreach (var i in Items) { if (i.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator()); strip.Items.Add(i.ToToolStrip()); }
-            strip.Show(control, p);
         }
     }
 }

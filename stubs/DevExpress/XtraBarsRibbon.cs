@@ -15,7 +15,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonPageGroupState { Auto, Expanded, Collapsed }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019, OfficeUniversal, TabletOffice }
 
     public class RibbonPageGroup : Component
     {
@@ -29,7 +28,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Enabled { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
         public bool AllowTextClipping { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
         public RibbonPageGroupState State { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public RibbonPage Page { get; internal set; }
@@ -42,7 +40,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
         protected override void InsertItem(int index, RibbonPageGroup item) { item.Page = page; base.InsertItem(index, item); page.Ribbon?.Build(); }
-        public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
     }
 
     public class RibbonPage : Component
@@ -79,10 +76,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }
         public RibbonMiniToolbar(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
-        public Control ParentControl { get; set; }
     }
-
-    public class RibbonOptionsTouch { public bool ShowTouchUISelectorInQAT { get; set; } }
 
     /// <summary>The ribbon: pages of groups of item links, shown as a tab strip of tool strips; clicks raise ItemClick.</summary>
     public class RibbonControl : Control, ISupportInitialize, Utils.Menu.IDXMenuManager
@@ -109,9 +103,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
         public RibbonStatusBar StatusBar { get; set; }
-        public ApplicationMenu ApplicationButtonDropDownControl { get; set; }
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
-        public BarButtonItem SearchEditItem { get; } = new BarButtonItem();
         public DefaultBoolean ShowApplicationButton { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
         public bool ShowQatLocationSelector { get; set; } = true;
@@ -121,12 +113,8 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
         public bool ShowCategoryInCaption { get; set; } = true;
         public bool AutoSizeItems { get; set; }
-        public bool Minimized { get; set; }
-        public RibbonControlStyle RibbonStyle { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public RibbonOptionsTouch OptionsTouch { get; } = new RibbonOptionsTouch();
-        public object OptionsPageCategories { get; set; }
         public RibbonPage SelectedPage
         {
             get => tabs.SelectedIndex >= 0 && tabs.SelectedIndex < Pages.Count ? Pages[tabs.SelectedIndex] : null;
@@ -136,7 +124,6 @@ namespace DevExpress.XtraBars.Ribbon
         public event EventHandler SelectedPageChanged;
         public void BeginInit() { }
         public void EndInit() => Build();
-        public void ForceInitialize() => Build();
         public void SetPopupContextMenu(Control control, PopupMenu menu) => manager.SetPopupContextMenu(control, menu);
         internal void Build()
         {
@@ -169,14 +156,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
-        public bool ShowRightPane { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
-    }
-
-    public class RibbonForm : XtraEditors.XtraForm
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
     }
 
     // ---- gallery: items hold their images and captions; a click raises ItemClick.
@@ -197,7 +176,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public GalleryItemGroup GalleryGroup { get; internal set; }
         public SuperToolTip SuperTip { get; set; }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
     }
     public class GalleryItemCollection : Collection<GalleryItem>
     {
@@ -229,7 +207,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public Color BottomPanelColor { get; set; }
         public Color TopPanelColor { get; set; }
-        public Size ItemSize { get; set; }
         public AppearanceObject Style { get; } = new AppearanceObject();
     }
     public class BaseGallery
@@ -245,8 +222,6 @@ namespace DevExpress.XtraBars.Ribbon
         public Gallery.GalleryScrollMode ScrollMode { get; set; }
         public Gallery.ItemCheckMode ItemCheckMode { get; set; }
         public bool AllowMarqueeSelection { get; set; }
-        public bool AutoFitColumns { get; set; } = true;
-        public int ColumnCount { get; set; }
         public List<GalleryItem> GetAllItems() => Groups.SelectMany(g => g.Items).ToList();
         public List<GalleryItem> GetCheckedItems() => GetAllItems().Where(i => i.Checked).ToList();
         public void BeginUpdate() { }
@@ -257,7 +232,6 @@ namespace DevExpress.XtraBars.Ribbon
             ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
         }
         public event GalleryItemClickEventHandler ItemClick;
-        public event GalleryItemClickEventHandler ItemDoubleClick;
         public event GalleryItemEventHandler ItemCheckedChanged;
         public event GalleryItemCustomDrawEventHandler CustomDrawItemImage;
         public event GalleryFilterMenuItemClickEventHandler FilterMenuItemClick;
@@ -276,7 +250,6 @@ namespace DevExpress.XtraBars.Ribbon
             view.ItemActivate += (s, e) => { if (view.SelectedItems.Count > 0) Gallery.ClickItem((GalleryItem)view.SelectedItems[0].Tag); };
         }
         public GalleryControlGallery Gallery { get; } = new GalleryControlGallery();
-        public GalleryControlClient Controls2 { get; set; }
         public int DesignGalleryGroupIndex { get; set; }
         public int DesignGalleryItemIndex { get; set; }
         public void BeginInit() { }
@@ -311,7 +284,6 @@ namespace DevExpress.XtraBars.Ribbon
         public Rectangle Bounds { get; set; }
         public bool Handled { get; set; }
         public Utils.Drawing.GraphicsCache Cache { get; set; }
-        public object ItemInfo { get; set; }
     }
     public delegate void GalleryItemCustomDrawEventHandler(object sender, GalleryItemCustomDrawEventArgs e);
     public class GalleryFilterMenuClickEventArgs : EventArgs
@@ -347,16 +319,6 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelOptions
     {
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool ShowMaximizeButton { get; set; } = true;
-        public bool AllowFloating { get; set; } = true;
-        public bool AllowDockFill { get; set; } = true;
-        public bool FloatOnDblClick { get; set; } = true;
-        public bool AllowDockLeft { get; set; } = true;
-        public bool AllowDockRight { get; set; } = true;
-        public bool AllowDockTop { get; set; } = true;
-        public bool AllowDockBottom { get; set; } = true;
     }
 
     /// <summary>A dock panel: a plain panel docked to its side of the form.</summary>
@@ -378,10 +340,8 @@ namespace DevExpress.XtraBars.Docking
                     : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None;
             }
         }
-        public DockingStyle SavedDock { get; set; }
         public Size OriginalSize { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public DockVisibility Visibility
         {
             get => visibility;
@@ -393,7 +353,6 @@ namespace DevExpress.XtraBars.Docking
         public SizeF SavedSizeFactor { get; set; }
         public bool FloatVertical { get; set; }
         public string Hint { get; set; }
-        public string TabText { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
@@ -420,19 +379,8 @@ namespace DevExpress.XtraBars.Docking
         public List<string> TopZIndexControls { get; } = new List<string>();
         public object Images { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public DockPanel ActivePanel { get; set; }
-        public DockPanel AddPanel(DockingStyle dock)
-        {
-            var p = new DockPanel { Dock = dock, DockManager = this };
-            RootPanels.Add(p);
-            Form?.Controls.Add(p);
-            return p;
-        }
         public void BeginInit() { }
         public void EndInit() { foreach (var p in RootPanels) p.DockManager = this; }
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
-        public event EventHandler ActivePanelChanged;
     }
 }
 
@@ -446,7 +394,6 @@ namespace DevExpress.XtraBars.Docking2010
         public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
         public Form MdiParent { get; set; }
-        public ContainerControl ContainerControl { get; set; }
         public Views.BaseView View { get; set; }
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
         public Utils.Menu.IDXMenuManager MenuManager { get; set; }
@@ -469,16 +416,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public DocumentEventArgs(BaseDocument document) { Document = document; }
         public BaseDocument Document { get; }
     }
-    public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
     public enum FloatingDocumentContainer { Default, SingleDocument, DocumentsHost }
     public class BaseView : Component
     {
         public FloatingDocumentContainer FloatingDocumentContainer { get; set; }
         public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
-        public BaseDocument ActiveDocument { get; set; }
-        public event DocumentEventHandler DocumentActivated;
-        public event DocumentEventHandler DocumentClosed;
-        public event DocumentEventHandler DocumentAdded;
     }
 }
 

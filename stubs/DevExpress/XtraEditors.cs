@@ -40,7 +40,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -91,7 +90,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool AllowFocus { get; set; } = true;
         public PaintStyles PaintStyle { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -150,15 +148,12 @@ namespace DevExpress.XtraEditors
 
     public class GroupControl : PanelControl
     {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
     }
 
     public class SidePanel : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class SeparatorControl : BaseControl
     {
-        public int LineThickness { get; set; } = 1;
         public Color LineColor { get; set; }
         public Orientation LineOrientation { get; set; }
     }
@@ -194,7 +189,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BaseFormIconOptions IconOptions { get; } = new BaseFormIconOptions();
         public FormBorderEffect FormBorderEffect { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     public static class XtraMessageBox
@@ -275,19 +269,8 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
-        public bool InplaceType => false;
-        public virtual bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (e.Cancel) return false;
-            OnValidated(EventArgs.Empty);
-            return true;
-        }
         public virtual void Reset() => EditValue = null;
-        public void RefreshEditValue() => ShowValue();
         public virtual void SelectAll() { }
-        public virtual bool IsEditorActive => Focused;
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         internal protected virtual void OnPropertiesChanged() { }
@@ -355,10 +338,7 @@ namespace DevExpress.XtraEditors
         public override void SelectAll() => Box.SelectAll();
         public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
         public int SelectionLength { get => Box.SelectionLength; set => Box.SelectionLength = value; }
-        public string SelectedText { get => Box.SelectedText; set => Box.SelectedText = value; }
-        public void DeselectAll() => Box.DeselectAll();
         public void Copy() => Box.Copy();
-        public void Paste() => Box.Paste();
         public void Cut() => Box.Cut();
     }
 
@@ -421,11 +401,9 @@ namespace DevExpress.XtraEditors
             if (e.AcceptValue) EditValue = e.Value;
             Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
         }
-        public void CancelPopup() { IsPopupOpen = false; }
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
     }
 
     /// <summary>List editor on a ComboBox: the picked item's value is the EditValue.</summary>
@@ -535,8 +513,6 @@ namespace DevExpress.XtraEditors
         protected override int ItemCount => Properties.Rows.Count;
         protected override object ItemValue(int index) => Properties.GetValue(Properties.Rows[index]);
         protected override string ItemText(int index) => Properties.GetDisplayTextByRow(Properties.Rows[index]);
-        public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i < 0 ? null : Properties.Rows[i]; }
-        public object GetColumnValue(string fieldName) { var row = GetSelectedDataRow(); return row == null ? null : RepositoryItemLookUpEditBase.Field(row, fieldName); }
         public int ItemIndex { get => IndexOfValue(EditValue); set => EditValue = value >= 0 && value < ItemCount ? ItemValue(value) : null; }
     }
 
@@ -587,8 +563,6 @@ namespace DevExpress.XtraEditors
             try { base.Text = text; Box.Text = text; } finally { updating = was; }
         }
         public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = JoinChecked(); }
-        public void RefreshEditValue() => EditValue = JoinChecked();
     }
 
     public class PopupContainerEdit : PopupBaseEdit
@@ -639,7 +613,6 @@ namespace DevExpress.XtraEditors
             if (e.KeyCode == Keys.Up) Value += Properties.Increment;
             if (e.KeyCode == Keys.Down) Value -= Properties.Increment;
         }
-        public event SpinEventHandler Spin;
     }
 
     public class TimeEdit : SpinEdit
@@ -740,7 +713,6 @@ namespace DevExpress.XtraEditors
         }
         internal protected override void OnPropertiesChanged()
             => box.SizeMode = Properties.SizeMode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom : Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal;
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) Image = Image.FromFile(d.FileName); }
     }
 
     /// <summary>Color editor: EditValue is a Color; the button opens a ColorDialog.</summary>
@@ -797,13 +769,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => Convert.ToInt32(EditValue ?? 0); set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
         public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
-        public void ResetPosition() => Position = Properties.Minimum;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         internal protected override void OnPropertiesChanged() { bar.Minimum = Properties.Minimum; bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); ShowValue(); }
         protected override void ShowValue() { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Position)); bar.Update(); }
     }
-    public class MarqueeProgressBarControl : ProgressBarControl { }
 
     /// <summary>Track bar on a TrackBar: EditValue is the int value.</summary>
     public class TrackBarControl : BaseEdit
@@ -847,9 +816,6 @@ namespace DevExpress.XtraEditors
         public object SelectedValue { get => List.SelectedValue; set => List.SelectedValue = value; }
         public SelectionMode SelectionMode { get => List.SelectionMode; set => List.SelectionMode = value; }
         public ListBox.SelectedObjectCollection SelectedItems => List.SelectedItems;
-        public ListBox.SelectedIndexCollection SelectedIndices => List.SelectedIndices;
-        public int ItemCount => List.Items.Count;
-        public int IndexFromPoint(Point p) => List.IndexFromPoint(p);
         public void BeginUpdate() => List.BeginUpdate();
         public void EndUpdate() => List.EndUpdate();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -859,15 +825,6 @@ namespace DevExpress.XtraEditors
     }
     public class ListBoxControl : BaseListBoxControl { }
     public class ImageListBoxControl : BaseListBoxControl { public object ImageList { get; set; } }
-
-    public class CheckedListBoxControl : BaseControl
-    {
-        readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
-        public CheckedListBoxControl() { Controls.Add(list); list.ItemCheck += (s, e) => ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue)); }
-        public CheckedListBox.ObjectCollection Items => list.Items;
-        public CheckedListBox.CheckedItemCollection CheckedItems => list.CheckedItems;
-        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-    }
 
     // ---------------------------------------------------------------- navigator
 
@@ -916,13 +873,6 @@ namespace DevExpress.XtraEditors
         public NavigatorButton CancelEdit => Get(NavigatorButtonType.CancelEdit);
         public NavigatorCustomButtons CustomButtons { get; } = new NavigatorCustomButtons();
         public object ImageList { get; set; }
-        /// <summary>Does what a click on the button does: raises ButtonClick, then the default move unless handled.</summary>
-        public void DoClick(NavigatorButtonBase button)
-        {
-            var e = new NavigatorButtonClickEventArgs(button);
-            ButtonClick?.Invoke(this, e);
-            if (!e.Handled && button.ButtonType != NavigatorButtonType.Custom) defaultAction?.Invoke(button);
-        }
         public event NavigatorButtonClickEventHandler ButtonClick;
     }
     public class NavigatorButtons : NavigatorButtonsBase { internal NavigatorButtons(Action<NavigatorButtonBase> a) : base(a) { } }
@@ -997,15 +947,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public void SetError(Control control, string text) => SetError(control, text, ErrorType.Default);
-        public void SetError(Control control, string text, ErrorType type)
-        {
-            if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
-            provider.SetError(control, text);
-        }
-        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
-        public bool HasErrors => errors.Count > 0;
         public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); }
     }
 }

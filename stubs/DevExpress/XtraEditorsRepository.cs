@@ -74,7 +74,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void RemoveItem(int index) { base.RemoveItem(index); Renumber(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
         void Renumber() { for (int i = 0; i < Count; i++) this[i].Index = i; Changed?.Invoke(); }
-        public EditorButton[] VisibleButtons => this.Where(b => b.Visible).ToArray();
     }
 
     /// <summary>Items collection of list editors; a change refreshes the owning editor.</summary>
@@ -134,7 +133,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled)
         { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
-        public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
     }
 
     public class RadioGroupItem
@@ -235,7 +233,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool IsSpinUp { get; }
         public bool Handled { get; set; }
     }
-    public delegate void SpinEventHandler(object sender, SpinEventArgs e);
 
     public class CustomDisplayTextEventArgs : EventArgs
     {
@@ -253,14 +250,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-
-    public class ItemCheckEventArgs : EventArgs
-    {
-        public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; }
-        public int Index { get; }
-        public CheckState State { get; }
-    }
-    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -270,14 +259,7 @@ namespace DevExpress.XtraEditors.Mask
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
         public System.Globalization.CultureInfo Culture { get; set; }
-        public bool BeepOnError { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool AutoComplete { get; set; }
     }
 }
 
@@ -298,18 +280,15 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string NullText { get; set; } = "";
-        public bool AllowFocused { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public ExportMode ExportMode { get; set; }
         public virtual void BeginInit() => lockCount++;
         public virtual void EndInit() { if (lockCount > 0) lockCount--; Changed(); }
         public void BeginUpdate() => lockCount++;
@@ -337,7 +316,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
     }
-    public enum ExportMode { Default, Value, DisplayText }
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
@@ -347,18 +325,13 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get => maxLength; set { maxLength = value; Changed(); } }
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
         public HorzAlignment HideSelection { get; set; }
-        public bool EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public override BaseEdit CreateEditor() => new TextEdit();
     }
 
     public class MaskSettings
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        public string MaskExpression { get; set; }
-        public string MaskManagerType { get; set; }
         public void Set(string name, object value) => values[name] = value;
         public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
     }
@@ -389,13 +362,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemPopupBase() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool ShowPopupCloseButton { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
     }
@@ -407,8 +376,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; }
         public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
@@ -439,11 +406,6 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; } = 7;
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public Data.ColumnSortOrder SortColumnIndex { get; set; }
-        public BestFitMode BestFitMode { get; set; }
-        public SearchMode SearchMode { get; set; }
-        public int PopupWidth { get; set; }
         public IList Rows
         {
             get
@@ -458,13 +420,6 @@ namespace DevExpress.XtraEditors.Repository
         public object GetValue(object row) => string.IsNullOrEmpty(valueMember) ? row : Field(row, valueMember);
         public string GetDisplayTextByRow(object row) => Convert.ToString(string.IsNullOrEmpty(displayMember) ? row : Field(row, displayMember));
         public object GetDataSourceRowByKeyValue(object keyValue) => Rows.Cast<object>().FirstOrDefault(r => Equals(GetValue(r), keyValue));
-        public object GetDataSourceValue(string fieldName, int rowIndex) => rowIndex >= 0 && rowIndex < Rows.Count ? Field(Rows[rowIndex], fieldName) : null;
-        public int GetDataSourceRowIndex(string fieldName, object value)
-        {
-            var rows = Rows;
-            for (int i = 0; i < rows.Count; i++) if (Equals(Field(rows[i], fieldName), value)) return i;
-            return -1;
-        }
         public override string GetDisplayText(object editValue)
         {
             var row = GetDataSourceRowByKeyValue(editValue);
@@ -480,8 +435,6 @@ namespace DevExpress.XtraEditors.Repository
             return pd?.GetValue(row);
         }
     }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
@@ -496,13 +449,9 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new LookUpEdit();
     }
 
-    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEdit { }
-
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupShadow { get; set; }
         public override BaseEdit CreateEditor() => new PopupContainerEdit();
     }
 
@@ -511,8 +460,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemCheckedComboBoxEdit() { Items.Changed = Changed; }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
         public bool ShowButtons { get; set; } = true;
         public bool AllowMultiSelect { get; set; }
         public object DataSource { get; set; }
@@ -533,7 +480,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1m;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowNullInput { get; set; }
         public override BaseEdit CreateEditor() => new SpinEdit();
     }
 
@@ -544,17 +490,10 @@ namespace DevExpress.XtraEditors.Repository
         string caption = "";
         public string Caption { get => caption; set { caption = value; Changed(); } }
         public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public CheckBoxStyle CheckBoxStyle { get; set; }
-        public CheckBoxStyle CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
-        public int RadioGroupIndex { get; set; } = -1;
-        public bool FullFocusRect { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new CheckEdit();
@@ -565,16 +504,11 @@ namespace DevExpress.XtraEditors.Repository
         public Color SvgColorChecked { get; set; }
         public Color SvgColorUnchecked { get; set; }
         public Color SvgColorGrayed { get; set; }
-        public Size SvgImageSize { get; set; }
     }
     public class CheckEditImageOptions
     {
         public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImageGrayed { get; set; }
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -585,7 +519,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Columns { get => columns; set { columns = value; Changed(); } }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool EnableFocusRect { get; set; }
         public override BaseEdit CreateEditor() => new RadioGroup();
     }
 
@@ -595,29 +528,20 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; Changed(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
         public int ZoomPercent { get; set; } = 100;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public Color NullColor { get; set; }
-        public Utils.Drawing.ImageLayoutMode PictureStoreMode { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
-        public bool StoreColorAsInteger { get; set; }
-        public bool ShowWebColors { get; set; } = true;
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
         public Color AutomaticColor { get; set; }
         public Color NullColor { get; set; }
-        public ColorText ColorAlignment { get; set; }
         public override BaseEdit CreateEditor() => new ColorEdit();
     }
-    public enum ColorText { Native, Integer }
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
-        public bool ShowColorDialog { get; set; } = true;
         public override BaseEdit CreateEditor() => new ColorPickEdit();
     }
 
@@ -639,8 +563,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
 
@@ -649,8 +571,6 @@ namespace DevExpress.XtraEditors.Repository
         int min, max = 10;
         public int Minimum { get => min; set { min = value; Changed(); } }
         public int Maximum { get => max; set { max = value; Changed(); } }
-        public int SmallChange { get; set; } = 1;
-        public int LargeChange { get; set; } = 5;
         public event EventHandler ValueChanged;
         internal void RaiseValueChanged(object sender) => ValueChanged?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new TrackBarControl();
@@ -667,11 +587,5 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
         public RepositoryItem this[string name] => this.FirstOrDefault(i => i.Name == name);
-    }
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }

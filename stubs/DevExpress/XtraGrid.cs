@@ -42,7 +42,6 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
     }
     public class GridGroupSummaryItem : GridSummaryItem
     {
@@ -71,8 +70,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
         object dataSource;
         BaseView mainView;
         internal readonly DataGridView Table = new DataGridView
@@ -131,15 +128,12 @@ namespace DevExpress.XtraGrid
             set { mainView = value; if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); value.OnDataSourceChanged(); } }
         }
         public BaseView DefaultView => mainView;
-        public BaseView FocusedView { get => mainView; set { } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public IEnumerable<BaseView> Views => ViewCollection;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public ControlNavigator EmbeddedNavigator { get; }
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public void BeginInit() { }
@@ -147,17 +141,8 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() => Table.SuspendLayout();
         public void EndUpdate() { Table.ResumeLayout(); RefreshDataSource(); }
         public void RefreshDataSource() { foreach (var v in Views) v.RefreshData(); }
-        public void ForceInitialize() => (mainView as ColumnView)?.SyncTable();
-        public BaseView GetViewAt(Point p) => mainView;
         public void ShowPrintPreview() { }
-        public void ShowRibbonPrintPreview() { }
         public void Print() { }
-        public void ExportToXlsx(string path) => (mainView as ColumnView)?.ExportText(path, "\t");
-        public void ExportToXls(string path) => (mainView as ColumnView)?.ExportText(path, "\t");
-        public void ExportToCsv(string path) => (mainView as ColumnView)?.ExportText(path, ";");
-        public void ExportToText(string path) => (mainView as ColumnView)?.ExportText(path, "\t");
-        public void ExportToPdf(string path) => (mainView as ColumnView)?.ExportText(path, "\t");
-        public void ExportToHtml(string path) => (mainView as ColumnView)?.ExportText(path, "\t");
         public event EventHandler DataSourceChanged;
         public event KeyEventHandler ProcessGridKey;
     }
@@ -178,7 +163,6 @@ namespace DevExpress.XtraGrid
 namespace DevExpress.XtraGrid.Columns
 {
     public enum FixedStyle { None, Left, Right }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
     public class OptionsColumn
     {
@@ -186,23 +170,13 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowGroup { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
         public bool TabStop { get; set; } = true;
-        public DefaultBoolean AllowMerge { get; set; }
-        public bool Printable { get; set; } = true;
     }
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
-        public bool AllowFilterModeChanging { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column of a view, bound to the row field FieldName (or unbound, filled by CustomUnboundColumnData).</summary>
@@ -215,7 +189,6 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; } = "";
         public string Name { get; set; }
         public string Caption { get => caption ?? FieldName; set { caption = value; View?.SyncTable(); } }
-        public string CustomizationCaption { get; set; }
         public bool Visible
         {
             get => visible;
@@ -237,11 +210,8 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>Sets the column's width.</summary>
         public void Resize(int width) { Width = width; View?.SyncTable(); }
         public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public ColumnView View { get; internal set; }
         public RepositoryItem ColumnEdit { get; set; }
-        public RepositoryItem RealColumnEdit => ColumnEdit;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -257,25 +227,18 @@ namespace DevExpress.XtraGrid.Columns
                 : value == typeof(DateTime) ? UnboundColumnType.DateTime : value == typeof(string) ? UnboundColumnType.String : value == typeof(bool) ? UnboundColumnType.Boolean : UnboundColumnType.Object;
         }
         public string UnboundExpression { get; set; }
-        public Type ColumnType => View?.FieldType(this) ?? typeof(object);
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
-        public ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public ColumnFilterMode FilterMode { get; set; }
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public HorzAlignment ImageAlignment { get; set; }
-        public void BestFit() { }
-        public string GetTextCaption() => Caption;
         public override string ToString() => Caption;
     }
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
     public class GridColumnSummaryItemCollection : Collection<GridColumnSummaryItem>
     {
         public void AddRange(GridColumnSummaryItem[] items) { foreach (var i in items) Add(i); }
@@ -291,8 +254,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.SyncTable(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.SyncTable(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.SyncTable(); }
@@ -306,8 +267,6 @@ namespace DevExpress.XtraGrid.Columns
     }
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
-        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); foreach (var i in items) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) => ClearAndAddRange(items);
         public void AddRange(GridColumnSortInfo[] items) { foreach (var i in items) Add(i); }
     }
 }

@@ -30,21 +30,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject FocusedRow => Get("FocusedRow");
         public AppearanceObject FocusedCell => Get("FocusedCell");
         public AppearanceObject SelectedRow => Get("SelectedRow");
-        public AppearanceObject HideSelectionRow => Get("HideSelectionRow");
         public AppearanceObject HeaderPanel => Get("HeaderPanel");
-        public AppearanceObject GroupRow => Get("GroupRow");
-        public AppearanceObject GroupPanel => Get("GroupPanel");
-        public AppearanceObject FooterPanel => Get("FooterPanel");
         public AppearanceObject Empty => Get("Empty");
         public AppearanceObject TopNewRow => Get("TopNewRow");
-        public AppearanceObject BandPanel => Get("BandPanel");
-        public AppearanceObject ViewCaption => Get("ViewCaption");
         public AppearanceObject Preview => Get("Preview");
-        public AppearanceObject VertLine => Get("VertLine");
-        public AppearanceObject HorzLine => Get("HorzLine");
         public AppearanceObject RowSeparator => Get("RowSeparator");
-        public AppearanceObject SelectedCell => Get("SelectedCell");
-        public AppearanceObject DetailTip => Get("DetailTip");
     }
 
     public class ColumnViewOptionsBehavior
@@ -53,81 +43,32 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public DefaultBoolean AllowAddRowsDefault { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CacheValuesOnRowUpdating { get; set; }
-        public EditorShowMode EditorShowMode { get; set; }
-        public bool SmartVertScrollBar { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool AllowPartialGroups { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool AllowSortAnimation { get; set; }
     }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool EnableAppearanceHotTrackedRow { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ResetSelectionClickOutsideCheckboxSelector { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
     public class ColumnViewOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowBands { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public DefaultBoolean ShowHorzLines { get; set; }
-        public DefaultBoolean ShowVertLines { get; set; }
         public bool ShowPreview { get; set; }
-        public bool ShowButtonMode { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; }
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
-        public GroupDrawMode GroupDrawMode { get; set; }
-        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public WaitAnimationOptions WaitAnimationOptions { get; set; }
-        public int BestFitMaxRowCount { get; set; } = -1;
-        public bool ColumnHeaderAutoHeight { get; set; }
     }
-    public enum GroupDrawMode { Default, Standard, Office2003, Office }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum WaitAnimationOptions { Default, Panel, Indicator }
     public class ColumnViewOptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
-        public bool UseOfficePageNavigation { get; set; } = true;
     }
     public class ColumnViewOptionsFilter
     {
@@ -140,58 +81,28 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
         public bool AllowFilter { get; set; } = true;
         public DefaultBoolean ShowCustomFunctions { get; set; }
-        public DefaultBoolean ColumnFilterPopupMode { get; set; }
     }
     public class ColumnViewOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintDetails { get; set; }
-        public bool PrintBandHeader { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool UsePrintStyles { get; set; } = true;
-        public bool ExpandAllDetails { get; set; }
     }
     public class ColumnViewOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
-        public DefaultBoolean AllowOnlyOneMasterRowExpanded { get; set; }
     }
     public class ColumnViewOptionsCustomization
     {
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowRowSizing { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
     public class ColumnViewOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowGroupSummaryEditorItem { get; set; }
         public DefaultBoolean ShowSummaryItemMode { get; set; }
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowSplitItem { get; set; } = true;
     }
-    public class ColumnViewOptionsLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } }
-    public class ColumnViewOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; }
-    public class ColumnViewOptionsEditForm { public int ColumnCount { get; set; } = 3; }
-    public class ColumnViewOptionsFind { public bool AlwaysVisible { get; set; } public bool ShowFindButton { get; set; } = true; }
-    public class ColumnViewOptionsClipboard { public DefaultBoolean AllowCopy { get; set; } public DefaultBoolean CopyColumnHeaders { get; set; } }
+    public class ColumnViewOptionsLayout { }
 
     /// <summary>Base of all views: name, grid, appearance and the mouse/keyboard events forwarded from the grid.</summary>
     public abstract class BaseView : Component, ISupportInitialize
@@ -199,55 +110,30 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl grid;
         public GridControl GridControl { get => grid; set { grid = value; OnDataSourceChanged(); } }
         public string Name { get; set; }
-        public string ViewCaption { get; set; }
         public object Tag { get; set; }
         public bool IsLoading { get; private set; }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
-        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
-        public ColumnViewOptionsHint OptionsHint { get; } = new ColumnViewOptionsHint();
         public virtual void BeginInit() => IsLoading = true;
         public virtual void EndInit() { IsLoading = false; OnDataSourceChanged(); }
-        public int DetailHeight { get; set; }
-        public BaseView ParentView => null;
-        public bool IsDetailView => false;
-        public BaseView SourceView => this;
         public virtual void RefreshData() { }
         internal virtual void OnDataSourceChanged() { }
         public virtual void Invalidate() => grid?.Table.Invalidate();
         public void LayoutChanged() => Invalidate();
         public void BeginUpdate() { }
         public void EndUpdate() => RefreshData();
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() => RefreshData();
         public void BeginSort() { }
         public void EndSort() => RefreshData();
         public bool PostEditor() { grid?.Table.EndEdit(); return true; }
         public void CloseEditor() => grid?.Table.EndEdit();
         public virtual void ShowEditor() => grid?.Table.BeginEdit(true);
-        public void HideEditor() => grid?.Table.CancelEdit();
-        public bool IsEditing => grid?.Table.IsCurrentCellInEditMode ?? false;
         public BaseEdit ActiveEditor => null;
-        public bool IsFocusedView => true;
         public void Focus() => grid?.Focus();
         public void ShowPrintPreview() { }
-        public void ShowRibbonPrintPreview() { }
         public void Print() { }
         public void CopyToClipboard() { var g = grid?.Table; if (g != null && g.GetCellCount(DataGridViewElementStates.Selected) > 0) Clipboard.SetDataObject(g.GetClipboardContent()); }
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
-        public void SaveLayoutToStream(Stream s) { }
-        public void RestoreLayoutFromStream(Stream s) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
-        public void ExportToXlsx(string path) => (this as ColumnView)?.ExportText(path, "\t");
-        public void ExportToXls(string path) => (this as ColumnView)?.ExportText(path, "\t");
-        public void ExportToCsv(string path) => (this as ColumnView)?.ExportText(path, ";");
-        public void ExportToPdf(string path) => (this as ColumnView)?.ExportText(path, "\t");
-        public void ExportToText(string path) => (this as ColumnView)?.ExportText(path, "\t");
-        public void ExportToHtml(string path) => (this as ColumnView)?.ExportText(path, "\t");
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -259,8 +145,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event EventHandler DataSourceChanged;
         public event EventHandler Layout;
         public event PrintInitializeEventHandler PrintInitialize;
@@ -288,31 +172,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ColumnViewOptionsNavigation OptionsNavigation { get; } = new ColumnViewOptionsNavigation();
-        public ColumnViewOptionsEditForm OptionsEditForm { get; } = new ColumnViewOptionsEditForm();
-        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
-        public ColumnViewOptionsClipboard OptionsClipboard { get; } = new ColumnViewOptionsClipboard();
-        public string ActiveFilterString { get; set; } = "";
-        public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; set; }
-        public string NewItemRowText { get; set; }
-        public List<GridColumn> VisibleColumns => ShownColumns.ToList();
         internal IEnumerable<GridColumn> ShownColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex);
         IList List => GridControl?.Data;
         public object DataSource => GridControl?.DataSource;
 
         // ---- rows
         public int RowCount => List?.Count ?? 0;
-        public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
-        public bool IsLastRow => focusedRow == RowCount - 1;
-        public bool IsFirstRow => focusedRow == 0;
         public int GetRowHandle(int listSourceIndex) => listSourceIndex >= 0 && listSourceIndex < RowCount ? listSourceIndex : GridControl.InvalidRowHandle;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => GetRowHandle(visibleIndex);
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(focusedRow);
@@ -324,12 +192,6 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int r = Math.Max(0, startRowHandle); r < RowCount; r++) if (GetRowCellDisplayText(r, column) == text) return r;
             return GridControl.InvalidRowHandle;
         }
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            for (int r = Math.Max(0, startRowHandle); r < RowCount; r++) if (Equals(GetRowCellValue(r, column), value)) return r;
-            return GridControl.InvalidRowHandle;
-        }
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRow);
         public int FocusedRowHandle
         {
             get => focusedRow;
@@ -355,15 +217,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 ShowFocus();
             }
         }
-        public object FocusedValue => GetRowCellValue(focusedRow, focusedColumn);
-        public object EditingValue { get => FocusedValue; set => SetRowCellValue(focusedRow, focusedColumn, value); }
         public void MoveFirst() => FocusedRowHandle = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
         public void MoveLast() => FocusedRowHandle = RowCount - 1;
         public void MoveNext() { if (focusedRow < RowCount - 1) FocusedRowHandle = focusedRow + 1; }
         public void MovePrev() { if (focusedRow > 0) FocusedRowHandle = focusedRow - 1; }
-        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(RowCount - 1, focusedRow + delta));
-        public void MakeRowVisible(int rowHandle) => ShowFocus();
-        public int TopRowIndex { get; set; }
 
         // ---- cell values
         internal Type FieldType(GridColumn column)
@@ -419,8 +276,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRow, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRow, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRow, fieldName);
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRow, column);
         public string GetFocusedDisplayText() => GetRowCellDisplayText(focusedRow, focusedColumn);
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value);
         /// <summary>Writes a cell value into the row and raises CellValueChanged.</summary>
@@ -452,7 +307,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRow, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRow, column, value);
-        public void SetFocusedValue(object value) => SetRowCellValue(focusedRow, focusedColumn, value);
 
         // ---- column errors
         public void SetColumnError(GridColumn column, string errorText)
@@ -467,8 +321,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType type) => SetColumnError(column, errorText);
-        public string GetColumnError(GridColumn column) => columnErrors.TryGetValue((focusedRow, column), out var t) ? t : "";
-        public bool HasColumnErrors => columnErrors.Keys.Any(k => k.Item1 == focusedRow);
         public void ClearColumnErrors()
         {
             columnErrors.Clear();
@@ -544,7 +396,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
         public void CancelUpdateCurrentRow() => (GetRow(focusedRow) as IEditableObject)?.CancelEdit();
-        public bool ValidateEditor() => true;
 
         // ---- selection
         public int[] GetSelectedRows()
@@ -554,12 +405,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public void SelectRow(int rowHandle) { var g = GridControl?.Table; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { var g = GridControl?.Table; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = false; }
         public void SelectAll() => GridControl?.Table.SelectAll();
         public void ClearSelection() => GridControl?.Table.ClearSelection();
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
-        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
         internal void RaiseSelectionChanged() { if (!syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); }
 
         // ---- columns and refresh
@@ -572,21 +420,12 @@ namespace DevExpress.XtraGrid.Views.Base
             int i = 0;
             foreach (PropertyDescriptor pd in props) { var c = Columns.AddField(pd.Name); c.VisibleIndex = i++; }
         }
-        public void ClearSorting() => SortInfo.Clear();
-        public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { }
         public void BestFitColumns() => GridControl?.Table.AutoResizeColumns();
         public override void RefreshData() { SyncRows(); }
         public void RefreshRow(int rowHandle) { var g = GridControl?.Table; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
-        public void InvalidateRow(int rowHandle) => RefreshRow(rowHandle);
-        public void InvalidateRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
         public void InvalidateColumnHeaders() => Invalidate();
-        public void InvalidateColumnHeader(GridColumn column) => Invalidate();
-        public GridColumn GetVisibleColumn(int visibleIndex) => ShownColumns.ElementAtOrDefault(visibleIndex);
-        public GridColumn GetNearestCanFocusedColumn(GridColumn column) => column;
         internal override void OnDataSourceChanged()
         {
             if (GridControl == null || IsLoading) return;
@@ -764,8 +603,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event SelectionChangedEventHandler SelectionChanged;
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event DragObjectDropEventHandler DragObjectDrop;
     }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, EventArgs e);
@@ -835,7 +672,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
         public object Row { get; }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
@@ -846,21 +682,10 @@ namespace DevExpress.XtraGrid.Views.Base
         { Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; DisplayText = displayText; }
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
-        public int GroupRowHandle => 0;
-        public bool IsForGroupRow => false;
         public object Value { get; }
         public string DisplayText { get; set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-
-    public class CustomRowCellEditEventArgs : EventArgs
-    {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public RepositoryItem RepositoryItem { get; set; }
-    }
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
@@ -875,7 +700,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public class GraphicsCacheStub : Utils.Drawing.GraphicsCache { public GraphicsCacheStub(Graphics g) : base(g) { } }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
@@ -915,50 +739,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
-        public int RowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
         public string GroupFormat { get; set; }
-        public string PreviewFieldName { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public GridColumn PressedColumn => null;
         public void ShowEditForm() => ShowEditor();
         public int GetVisibleDetailRelationIndex(int rowHandle) => 0;
         public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public bool IsRowVisible(int rowHandle) => IsValidRowHandle(rowHandle);
-        public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
-        {
-            var g = GridControl?.Table;
-            var hit = g?.HitTest(pt.X, pt.Y);
-            var info = new ViewInfo.GridHitInfo { HitPoint = pt };
-            if (hit != null && hit.Type == DataGridViewHitTestType.Cell)
-            { info.RowHandle = hit.RowIndex; info.Column = g.Columns[hit.ColumnIndex].Tag as GridColumn; info.HitTest = ViewInfo.GridHitTest.RowCell; }
-            else if (hit != null && hit.Type == DataGridViewHitTestType.ColumnHeader)
-            { info.Column = g.Columns[hit.ColumnIndex].Tag as GridColumn; info.HitTest = ViewInfo.GridHitTest.Column; }
-            else if (hit != null && hit.Type == DataGridViewHitTestType.RowHeader)
-            { info.RowHandle = hit.RowIndex; info.HitTest = ViewInfo.GridHitTest.RowIndicator; }
-            return info;
-        }
-        public ViewInfo.GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
-        public event RowCellCustomDrawEventHandler CustomDrawColumnHeader;
-        public event RowCellCustomDrawEventHandler CustomDrawFooterCell;
-        public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
         public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
         public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
-        public event MasterRowEmptyEventHandler MasterRowEmpty;
         public event CustomMasterRowEventHandler MasterRowExpanded;
-        public event CustomMasterRowEventHandler MasterRowCollapsed;
-        public event CalcRowHeightEventHandler CalcRowHeight;
     }
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs
@@ -972,7 +766,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ObjectPainter Painter { get; } = new ObjectPainter();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     /// <summary>Painter of a grid element (a renderer: draws nothing here).</summary>
@@ -996,7 +789,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
         public GridRowCellState State { get; set; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -1022,17 +814,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object CellValue { get; set; }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-
-    public class PopupMenuShowingEventArgs : EventArgs
-    {
-        public Menu.GridViewMenu Menu { get; set; }
-        public GridMenuType MenuType { get; set; }
-        public ViewInfo.GridHitInfo HitInfo { get; set; }
-        public Point Point { get; set; }
-        public bool Allow { get; set; } = true;
-    }
-    public enum GridMenuType { User, Summary, Column, Group, Row }
-    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     public class CustomMasterRowEventArgs : EventArgs
     {
@@ -1065,37 +846,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public BaseView DefaultView { get; set; }
     }
     public delegate void MasterRowGetLevelDefaultViewEventHandler(object sender, MasterRowGetLevelDefaultViewEventArgs e);
-    public class MasterRowEmptyEventArgs : CustomMasterRowEventArgs
-    {
-        public MasterRowEmptyEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
-        public bool IsEmpty { get; set; }
-    }
-    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
-    public class CalcRowHeightEventArgs : EventArgs
-    {
-        public int RowHandle { get; set; }
-        public int RowHeight { get; set; }
-    }
-    public delegate void CalcRowHeightEventHandler(object sender, CalcRowHeightEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Column, ColumnEdge, ColumnButton, ColumnPanel, ColumnFilterButton, RowCell, RowIndicator, RowEdge, Row, RowGroupButton, GroupPanel, Footer, EmptyRow, VScrollBar, HScrollBar, Band }
-    public class GridHitInfo
-    {
-        public Point HitPoint { get; set; }
-        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; set; }
-        public GridHitTest HitTest { get; set; }
-        public bool InRow => RowHandle != GridControl.InvalidRowHandle;
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InDataRow => InRow;
-        public bool InGroupRow => false;
-        public bool IsValid => HitTest != GridHitTest.None;
-    }
     public class IndicatorObjectInfoArgs
     {
         public bool IsRowIndicator { get; set; } = true;
@@ -1107,15 +861,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-namespace DevExpress.XtraGrid.Menu
-{
-    public class GridViewMenu : Utils.Menu.DXPopupMenu
-    {
-        public GridViewMenu(Views.Grid.GridView view) { View = view; }
-        public Views.Grid.GridView View { get; }
-    }
-}
-
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     using DevExpress.XtraGrid.Views.Base;
@@ -1124,21 +869,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; set; }
-        public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
         public bool AutoFillDown { get; set; }
         public int RowCount { get; set; } = 1;
-    }
-
-    public class OptionsBand
-    {
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowHotTrack { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class GridBand
@@ -1158,9 +890,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand ParentBand { get; internal set; }
         public GridBandColumnCollection Columns { get; }
         public GridBandCollection Children { get; }
-        public bool HasChildren => Children.Count > 0;
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public OptionsBand OptionsBand { get; } = new OptionsBand();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public override string ToString() => Caption;
     }
@@ -1179,10 +909,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         readonly BandedGridView view; readonly GridBand parent;
         internal GridBandCollection(BandedGridView view, GridBand parent) { this.view = view; this.parent = parent; }
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
-        public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
         protected override void InsertItem(int index, GridBand item) { item.ParentBand = parent; base.InsertItem(index, item); }
         public GridBand this[string name] => this.FirstOrDefault(b => b.Name == name || b.Caption == name);
-        public int VisibleBandCount => this.Count(b => b.Visible);
     }
 
     /// <summary>Grid view whose columns are grouped under bands.</summary>
@@ -1191,49 +919,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridView() { Bands = new GridBandCollection(this, null); }
         public BandedGridView(GridControl grid) : this() { GridControl = grid; }
         public GridBandCollection Bands { get; }
-        public int BandPanelRowHeight { get; set; } = -1;
-        public int MinBandPanelRowCount { get; set; } = 1;
         public event EventHandler ColumnChanged;
         public event EventHandler ColumnPositionChanged;
-        public event BandCustomDrawEventHandler CustomDrawBandHeader;
-    }
-    public class AdvBandedGridView : BandedGridView
-    {
-        public AdvBandedGridView() { }
-        public AdvBandedGridView(GridControl grid) : base(grid) { }
-    }
-    public class BandHeaderCustomDrawEventArgs : EventArgs
-    {
-        public GridBand Band { get; set; }
-        public Graphics Graphics { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void BandCustomDrawEventHandler(object sender, BandHeaderCustomDrawEventArgs e);
-}
-
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    public class LayoutView : Base.ColumnView
-    {
-        public LayoutView() { }
-        public LayoutView(GridControl grid) : base(grid) { }
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Card
-{
-    public class CardView : Base.ColumnView
-    {
-        public CardView() { }
-        public CardView(GridControl grid) : base(grid) { }
-    }
-}
 
-namespace DevExpress.XtraGrid.Views.Tile
-{
-    public class TileView : Base.ColumnView
-    {
-        public TileView() { }
-        public TileView(GridControl grid) : base(grid) { }
-    }
-}

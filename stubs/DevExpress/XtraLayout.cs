@@ -31,22 +31,14 @@ namespace DevExpress.XtraLayout.Utils
 namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, UseGroupOptions }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
 
     public class BaseLayoutItemOptionsToolTip
     {
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public bool EnableIconToolTip { get; set; }
-        public string IconToolTip { get; set; }
     }
-    public enum ToolTipIconType { None, Application, Error, Exclamation, Hand, Information, Question, Warning, Asterisk, WindLogo }
 
     public class LayoutAppearance
     {
-        public AppearanceObject ItemCaption { get; } = new AppearanceObject();
         public AppearanceObject Control { get; } = new AppearanceObject();
     }
 
@@ -61,7 +53,6 @@ namespace DevExpress.XtraLayout
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
-        public TextAlignModeItem TextAlignMode { get; set; }
         public int TextToControlDistance { get; set; } = 5;
         public Point Location { get; set; }
         public Size Size { get; set; }
@@ -83,14 +74,11 @@ namespace DevExpress.XtraLayout
         public bool Expanded { get; set; } = true;
         public void Invalidate() => Owner?.Invalidate();
         public bool Visible => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
-        public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowHtmlStringInCaption { get; set; }
         public object Tag { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
         public LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.OwnerControl;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemCaptionDisabled { get; } = new AppearanceObject();
         public LayoutAppearance AppearanceGroup => null;
         public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
@@ -98,13 +86,9 @@ namespace DevExpress.XtraLayout
         public bool IsHidden => !Visible;
         public void BeginInit() { }
         public void EndInit() { Changed(); }
-        public void HideToCustomization() => Visibility = LayoutVisibility.OnlyInCustomization;
-        public void RestoreFromCustomization() => Visibility = LayoutVisibility.Always;
-        public void RestoreFromCustomization(BaseLayoutItem baseItem, InsertType insertType) => Visibility = LayoutVisibility.Always;
         protected void Changed() => Owner?.PerformLayout();
         internal virtual IEnumerable<BaseLayoutItem> All() { yield return this; }
     }
-    public enum InsertType { Left, Right, Top, Bottom }
 
     public class LayoutItemContainer : BaseLayoutItem { }
 
@@ -128,10 +112,6 @@ namespace DevExpress.XtraLayout
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public bool ContentVisible { get; set; } = true;
-        public HorzAlignment ContentHorzAlignment { get; set; }
-        public VertAlignment ContentVertAlignment { get; set; }
-        public int TextToControlDistance2 { get; set; }
-        public string HighlightFocusedItem { get; set; }
     }
 
     public class LayoutItem : LayoutControlItem { }
@@ -146,8 +126,6 @@ namespace DevExpress.XtraLayout
         public Size MaxSize { get; set; }
     }
     public class SimpleLabelItem : EmptySpaceItem { public SimpleLabelItem() { TextVisible = true; } }
-    public class SimpleSeparator : EmptySpaceItem { }
-    public class SplitterItem : EmptySpaceItem { }
 
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
@@ -156,13 +134,6 @@ namespace DevExpress.XtraLayout
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, BaseLayoutItem item) { item.Parent = group; base.InsertItem(index, item); group.Owner?.PerformLayout(); }
         protected override void RemoveItem(int index) { this[index].Parent = null; base.RemoveItem(index); group.Owner?.PerformLayout(); }
-        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
-    }
-
-    public class OptionsItemText
-    {
-        public TextAlignModeGroup TextAlignMode { get; set; }
-        public int TextToControlDistance { get; set; } = 5;
     }
 
     /// <summary>A group of items; its items' bounds are relative to the group.</summary>
@@ -174,19 +145,14 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool ExpandButtonVisible { get; set; }
-        public bool AllowDrawBackground { get; set; } = true;
-        public DefaultBoolean AllowBorderColorBlending { get; set; }
         public LayoutMode LayoutMode { get; set; }
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
         public int Count => Items.Count;
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Items.Add(i); return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
         public LayoutControlGroup AddGroup() => AddGroup("");
-        public TabbedControlGroup AddTabbedGroup() { var g = new TabbedControlGroup(); Items.Add(g); return g; }
         public void Clear() => Items.Clear();
         public void Remove(BaseLayoutItem item) => Items.Remove(item);
         public void BeginUpdate() { }
@@ -222,7 +188,6 @@ namespace DevExpress.XtraLayout
             }
         }
         public LayoutControlGroup SelectedTabPage { get => selected < TabPages.Count ? TabPages[selected] : null; set => SelectedTabPageIndex = TabPages.IndexOf(value); }
-        public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         internal override IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat(TabPages.Where((p, i) => i == selected).SelectMany(i => i.All()));
     }
@@ -237,25 +202,9 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AllowItemSkinning { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; } = true;
-        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-        public DefaultBoolean AlwaysScrollActiveControlIntoView { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
-    }
-    public class OptionsFocus
-    {
-        public bool EnableAutoTabOrder { get; set; } = true;
-        public bool AllowFocusGroups { get; set; } = true;
-        public bool AllowFocusTabbedGroups { get; set; } = true;
-        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
     }
 
     /// <summary>The layout control: places each visible item's control at its bounds, its caption painted before it.</summary>
@@ -265,27 +214,16 @@ namespace DevExpress.XtraLayout
         public LayoutControl() { Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false }; SetStyle(ControlStyles.ResizeRedraw, true); }
         public LayoutControlGroup Root { get => root; set { root = value; if (value != null) value.OwnerControl = this; PerformLayout(); } }
         public List<BaseLayoutItem> Items => root.All().ToList();
-        public LayoutGroupItemCollection HiddenItems { get; } = new LayoutGroupItemCollection(new LayoutControlGroup());
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public LayoutAppearance Appearance { get; } = new LayoutAppearance();
         AppearanceObject XtraEditors.IStyleController.Appearance => Appearance.Control;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public bool AllowCustomization { get; set; } = true;
-        public bool AllowCustomizationMenu { get; set; }
         public void BeginInit() { }
         public void EndInit() => PerformLayout();
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() { ResumeLayout(); PerformLayout(); }
-        public void BestFit() => PerformLayout();
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
-        public void RestoreDefaultLayout() { }
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
-        public LayoutControlItem GetItemByControl(Control control) => root.All().OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
         public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
 

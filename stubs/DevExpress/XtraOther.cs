@@ -11,13 +11,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders, InActiveTabPageHeader, InTabControlHeader }
 
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -27,10 +24,8 @@ namespace DevExpress.XtraTab
         public XtraTabPage(string text) : base(text) { }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string Tooltip { get; set; }
-        public DefaultBoolean ShowCloseButton { get; set; }
     }
 
     public class XtraTabPageCollection : Collection<XtraTabPage>
@@ -71,14 +66,9 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnSelecting(TabControlCancelEventArgs e)
@@ -113,7 +103,6 @@ namespace DevExpress.XtraNavBar
         public object Tag { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
         public event NavBarLinkEventHandler LinkClicked;
@@ -129,7 +118,6 @@ namespace DevExpress.XtraNavBar
     {
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
     }
 
@@ -163,7 +151,6 @@ namespace DevExpress.XtraNavBar
         public bool Expanded { get; set; } = true;
         public bool Visible { get; set; } = true;
         public NavBarImage GroupCaptionUseImage { get; set; }
-        public NavBarGroupStyle GroupStyle { get; set; }
         public NavLinkCollection ItemLinks { get; }
         public NavBarControl NavBar { get; internal set; }
         /// <summary>Adds a new item to the bar and links it in this group.</summary>
@@ -174,7 +161,6 @@ namespace DevExpress.XtraNavBar
             return ItemLinks.Add(item);
         }
     }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
 
     public class NavBarGroupCollection : Collection<NavBarGroup>
     {
@@ -195,7 +181,7 @@ namespace DevExpress.XtraNavBar
     }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
-    public class OptionsNavPane { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } = true; }
+    public class OptionsNavPane { public int ExpandedWidth { get; set; } }
 
     /// <summary>Navigation bar: groups of item links shown as a list; a click on a link raises its item's LinkClicked.</summary>
     public class NavBarControl : Control, ISupportInitialize
@@ -213,7 +199,6 @@ namespace DevExpress.XtraNavBar
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public int LinkSelectionMode { get; set; }
         public void BeginInit() { }
         public void EndInit() => Rebuild();
         public void BeginUpdate() { }
@@ -239,18 +224,12 @@ namespace DevExpress.XtraVerticalGrid
     {
         public PropertySort PropertySort { get; set; } = PropertySort.Categorized;
         public bool Editable { get; set; } = true;
-        public bool ResizeRowHeaders { get; set; } = true;
-        public bool ResizeHeaderPanel { get; set; } = true;
-        public bool AllowSortOnClick { get; set; }
     }
     public class PGridOptionsView
     {
         public bool ShowRootCategories { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
-        public bool ShowFocusedFrame { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public int FixedLineWidth { get; set; }
     }
 
@@ -264,18 +243,11 @@ namespace DevExpress.XtraVerticalGrid
         public PGridOptionsBehavior OptionsBehavior { get; } = new PGridOptionsBehavior();
         public PGridOptionsView OptionsView { get; } = new PGridOptionsView();
         public Rows.VGridRows Rows { get; } = new Rows.VGridRows();
-        public int RecordWidth { get; set; }
-        public int RowHeaderWidth { get; set; }
-        public bool AutoGenerateRows { get; set; } = true;
         public object DataSource { get => SelectedObject; set => SelectedObject = value; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public void BeginInit() { }
         public void EndInit() { }
-        public void RetrieveFields() => Refresh();
-        public void UpdateRows() => Refresh();
-        public void ExpandAllRows() => ExpandAllGridItems();
-        public void CollapseAllRows() => CollapseAllGridItems();
         public new event Events.CellValueChangedEventHandler CellValueChanged;
         public event Events.CellValueChangedEventHandler CellValueChanging;
     }
@@ -309,7 +281,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public CellValueChangedEventArgs(string fieldName, object value) { FieldName = fieldName; Value = value; }
         public string FieldName { get; }
         public object Value { get; }
-        public int RecordIndex => 0;
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
