@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+        protected override void InsertItem(int index, BaseView item) { if (!Contains(item)) base.InsertItem(index, item); }
     }
 
     /// <summary>Grid control: holds the data source and the views; shows the main view's rows in a DataGridView.</summary>

@@ -455,7 +455,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.RowCount = 0;
-                g.RowCount = RowCount;
+                if (g.ColumnCount > 0) g.RowCount = RowCount;
             }
             finally { syncing = false; }
         }
@@ -467,7 +467,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 if (g.ColumnCount != ShownColumns.Count()) SyncTable();
-                if (g.RowCount != RowCount) { g.RowCount = 0; g.RowCount = RowCount; }
+                if (g.ColumnCount > 0 && g.RowCount != RowCount) { g.RowCount = 0; g.RowCount = RowCount; }
                 g.Invalidate();
             }
             finally { syncing = false; }

@@ -227,6 +227,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
 
+        readonly HashSet<Control> hiddenByLayout = new HashSet<Control>();
         int TextWidth(BaseLayoutItem item)
         {
             if (!item.TextVisible || item is EmptySpaceItem && !(item is SimpleLabelItem)) return 0;
@@ -243,7 +244,7 @@ namespace DevExpress.XtraLayout
             int rowY = 0;
             Place(root, Point.Empty, shown, ref rowY);
             foreach (var item in root.All().OfType<LayoutControlItem>())
-                if (item.Control != null && !shown.Contains(item.Control)) item.Control.Visible = false;
+                if (item.Control != null && !shown.Contains(item.Control) && item.Control.Visible) { item.Control.Visible = false; hiddenByLayout.Add(item.Control); }
             Invalidate();
         }
         void Place(LayoutControlGroup group, Point origin, HashSet<Control> shown, ref int rowY)
@@ -260,7 +261,8 @@ namespace DevExpress.XtraLayout
                     ? new Rectangle(at.X, at.Y + Font.Height + 2, size.Width, Math.Max(1, size.Height - Font.Height - 2))
                     : new Rectangle(at.X + tw, at.Y, Math.Max(1, size.Width - tw), size.Height);
                 li.Control.Bounds = new Rectangle(bounds.X + 2, bounds.Y + 2, Math.Max(1, bounds.Width - 4), Math.Max(1, Math.Min(bounds.Height - 4, li.Control.Height > 0 && !(li.Control is ContainerControl || li.Control is Panel || li.Control is XtraGrid.GridControl) ? Math.Max(li.Control.Height, 1) : bounds.Height - 4)));
-                li.Control.Visible = li.ContentVisible;
+                if (!li.ContentVisible) { if (li.Control.Visible) hiddenByLayout.Add(li.Control); li.Control.Visible = false; }
+                else if (hiddenByLayout.Remove(li.Control)) li.Control.Visible = true;
                 shown.Add(li.Control);
                 if (li.Size.IsEmpty) { li.Location = at; li.Size = size; }
                 rowY = Math.Max(rowY, at.Y + size.Height);

@@ -23,7 +23,10 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         public PageAppearance Appearance { get; } = new PageAppearance();
-        public bool PageVisible { get; set; } = true;
+        bool visible = true;
+        internal XtraTabControl OwnerTab;
+        /// <summary>Shows or hides the page's tab.</summary>
+        public bool PageVisible { get => visible; set { visible = value; OwnerTab?.ShowPages(); } }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string Tooltip { get; set; }
     }
@@ -34,9 +37,9 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
         public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
-        protected override void InsertItem(int index, XtraTabPage item) { base.InsertItem(index, item); owner.BaseTabPages.Insert(index, item); }
-        protected override void RemoveItem(int index) { owner.BaseTabPages.Remove(this[index]); base.RemoveItem(index); }
-        protected override void ClearItems() { owner.BaseTabPages.Clear(); base.ClearItems(); }
+        protected override void InsertItem(int index, XtraTabPage item) { item.OwnerTab = owner; base.InsertItem(index, item); owner.ShowPages(); }
+        protected override void RemoveItem(int index) { this[index].OwnerTab = null; base.RemoveItem(index); owner.ShowPages(); }
+        protected override void ClearItems() { foreach (var p in this) p.OwnerTab = null; base.ClearItems(); owner.ShowPages(); }
         public XtraTabPage this[string name] => this.FirstOrDefault(p => p.Name == name);
     }
 
@@ -61,7 +64,18 @@ namespace DevExpress.XtraTab
         public XtraTabControl() { TabPages2 = new XtraTabPageCollection(this); }
         XtraTabPageCollection TabPages2 { get; }
         public new XtraTabPageCollection TabPages => TabPages2;
-        internal TabPageCollection BaseTabPages => base.TabPages;
+        /// <summary>Shows the tabs of the visible pages, in order, keeping the selected one.</summary>
+        internal void ShowPages()
+        {
+            var selected = SelectedTab;
+            var wanted = TabPages.Where(p => p.PageVisible).ToList();
+            if (base.TabPages.Cast<TabPage>().SequenceEqual(wanted)) return;
+            SuspendLayout();
+            base.TabPages.Clear();
+            foreach (var p in wanted) base.TabPages.Add(p);
+            if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
+            ResumeLayout();
+        }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
