@@ -1,0 +1,308 @@
+// Stand-in for devDept Eyeshot (devDept.Eyeshot): layers, blocks, entity lists and work units; plain data.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Linq;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using devDept.Graphics;
+
+namespace devDept
+{
+    public class WorkCompletedEventArgs : EventArgs
+    {
+        public WorkCompletedEventArgs(WorkUnit workUnit) { WorkUnit = workUnit; }
+        public WorkUnit WorkUnit { get; }
+    }
+
+    /// <summary>A job the control runs (here synchronously on the caller's thread).</summary>
+    public abstract class WorkUnit
+    {
+        public delegate void ProgressChangedEventHandler(object sender, ProgressChangedEventArgs e);
+        public delegate void WorkCompletedEventHandler(object sender, WorkCompletedEventArgs e);
+        public delegate void WorkCancelledEventHandler(object sender, EventArgs e);
+        public delegate void WorkFailedEventHandler(object sender, WorkFailedEventArgs e);
+
+        public class ProgressChangedEventArgs : EventArgs
+        {
+            public ProgressChangedEventArgs(int progress, string text) { Progress = progress; Text = text; }
+            public int Progress { get; }
+            public string Text { get; }
+        }
+        public class WorkFailedEventArgs : EventArgs
+        {
+            public WorkFailedEventArgs(WorkUnit workUnit, Exception error) { WorkUnit = workUnit; Error = error; }
+            public WorkUnit WorkUnit { get; }
+            public Exception Error { get; }
+        }
+
+        public bool Cancelled { get; protected set; }
+        public bool Failed { get; protected set; }
+        public Exception Error { get; protected set; }
+        public event ProgressChangedEventHandler ProgressChanged;
+        public event WorkCompletedEventHandler WorkCompleted;
+
+        /// <summary>The job itself.</summary>
+        protected abstract void Work();
+
+        /// <summary>Runs the job now on the caller's thread, raising ProgressChanged and WorkCompleted.</summary>
+        public virtual void DoWork()
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            try { Work(); }
+            catch (Exception ex) { Failed = true; Error = ex; throw; }
+            finally { ExecutionTime = watch.ElapsedMilliseconds; }
+            ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(100, null));
+            WorkCompleted?.Invoke(this, new WorkCompletedEventArgs(this));
+        }
+        /// <summary>Milliseconds the last run took.</summary>
+        public long ExecutionTime { get; private set; }
+        public virtual void WorkCompletedCallback(Eyeshot.Control.Workspace workspace) { }
+    }
+}
+
+namespace devDept.Eyeshot
+{
+    public enum actionType { None, SelectByPick, SelectByBox, SelectVisibleByPick, SelectVisibleByBox, DeselectByPick, DeselectByBox, SelectionBox, SelectionBoxEnclosed, SelectionPolygon, SelectionPolygonEnclosed, Zoom, Pan, Rotate, ZoomWindow }
+    public enum selectionFilterType { Entity, Vertex, Edge, Face, Mesh }
+    public enum viewportLayoutType { SingleTop, TwoHorizontal, TwoVertical, ThreeRight, ThreeTop, Quad, Stacked }
+
+    public class RegenParams
+    {
+        public RegenParams(double chordalErr) { ChordalErr = chordalErr; }
+        public RegenParams(double chordalErr, object design) { ChordalErr = chordalErr; Design = design; }
+        public double ChordalErr { get; set; }
+        public object Design { get; set; }
+    }
+
+    public class CompileParams
+    {
+        public CompileParams(object design) { Design = design; RenderContext = (design as devDept.Eyeshot.Control.Workspace)?.RenderContext; }
+        public object Design { get; set; }
+        public RenderContextBase RenderContext { get; set; }
+    }
+
+    public class RenderParams
+    {
+        public RenderContextBase RenderContext { get; set; }
+        public ShaderParams ShaderParams { get; set; }
+        public bool Selected { get; set; }
+    }
+
+    public class ShaderParams
+    {
+        public bool Texture1D { get; set; }
+        public bool Lighting { get; set; } = true;
+    }
+
+    public class DrawSceneParams
+    {
+        public RenderContextBase RenderContext { get; set; }
+        public devDept.Eyeshot.Control.Viewport Viewport { get; set; }
+    }
+
+    public class DrawParams
+    {
+        public RenderContextBase RenderContext { get; set; }
+        public ShaderParams ShaderParams { get; set; }
+        public bool Selected { get; set; }
+        public object Viewport { get; set; }
+    }
+
+    public class Layer
+    {
+        public Layer(string name, Color color, string lineTypeName, float lineWeight, bool visible, bool locked) : this(name, color, lineTypeName) { LineWeight = lineWeight; Visible = visible; Locked = locked; }
+        public Layer(string name, Color color, float lineWeight, string lineTypeName) : this(name, color, lineTypeName) { LineWeight = lineWeight; }
+        public Layer(string name) { Name = name; }
+        public Layer(string name, Color color) : this(name) { Color = color; }
+        public Layer(string name, Color color, string lineTypeName) : this(name, color) { LineTypeName = lineTypeName; }
+        public string Name { get; set; }
+        public Color Color { get; set; } = Color.Black;
+        public bool Visible { get; set; } = true;
+        public bool Locked { get; set; }
+        public float LineWeight { get; set; } = 1;
+        public string LineTypeName { get; set; }
+        public int FragmentationFactor { get; set; }
+        public colorMethodType CurrentLineWeightMethod { get; set; }
+        public int ID { get; set; }
+        public bool IsHidden { get { return !Visible; } }
+        public bool IsHiddenOf3DView { get; set; }
+        public object EntityData { get; set; }
+    }
+
+    /// <summary>A list of items whose keys are their names (case-insensitive).</summary>
+    public class NamedCollection<T> : Collection<T>
+    {
+        readonly Func<T, string> key;
+        public NamedCollection(Func<T, string> key) { this.key = key; }
+        public T this[string name]
+        {
+            get { return this.FirstOrDefault(x => string.Equals(key(x), name, StringComparison.OrdinalIgnoreCase)); }
+        }
+        public bool Contains(string name) { return this.Any(x => string.Equals(key(x), name, StringComparison.OrdinalIgnoreCase)); }
+        public bool Remove(string name) { var x = this[name]; return x != null && Remove(x); }
+        public bool TryGetValue(string name, out T value) { value = this[name]; return value != null; }
+        public void AddRange(IEnumerable<T> items) { foreach (var i in items) Add(i); }
+        public void ForEach(Action<T> action) { foreach (var i in this.ToList()) action(i); }
+        /// <summary>Adds the item and returns its index.</summary>
+        public new int Add(T item) { base.Add(item); return Count - 1; }
+    }
+
+    public class LayerKeyedCollection : NamedCollection<Layer>
+    {
+        public LayerKeyedCollection() : base(l => l.Name) { }
+        public void Add(string name) { Add(new Layer(name)); }
+        public void Add(string name, Color color) { Add(new Layer(name, color)); }
+    }
+
+    public class Block
+    {
+        public Block(string name) { Name = name; }
+        public string Name { get; set; }
+        public EntityList Entities { get; } = new EntityList();
+        public Point3D BasePoint { get; set; } = Point3D.Origin;
+        public linearUnitsType Units { get; set; } = linearUnitsType.Millimeters;
+        public object Clone() { var b = new Block(Name) { BasePoint = (Point3D)BasePoint.Clone(), Units = Units }; b.Entities.AddRange(Entities.Select(x => (Entity)x.Clone())); return b; }
+    }
+
+    public class BlockKeyedCollection : NamedCollection<Block>
+    {
+        public BlockKeyedCollection() : base(b => b.Name) { }
+    }
+
+    public class TextStyle
+    {
+        public TextStyle(string name, string fontFamilyName, fontStyle style, double widthFactor = 1) { Name = name; FontFamilyName = fontFamilyName; Style = style; WidthFactor = widthFactor; }
+        public string Name { get; set; }
+        public string FontFamilyName { get; set; }
+        public fontStyle Style { get; set; }
+        public double WidthFactor { get; set; }
+    }
+
+    public class TextStyleKeyedCollection : NamedCollection<TextStyle>
+    {
+        public TextStyleKeyedCollection() : base(s => s.Name) { }
+        public TextStyleKeyedCollection(IEnumerable<TextStyle> items) : this() { AddRange(items); }
+    }
+
+    public class LineType
+    {
+        public LineType(string name, float[] pattern) { Name = name; Pattern = pattern; }
+        public string Name { get; set; }
+        public float[] Pattern { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class LineTypeKeyedCollection : NamedCollection<LineType>
+    {
+        public LineTypeKeyedCollection() : base(t => t.Name) { }
+        public LineTypeKeyedCollection(IEnumerable<LineType> items) : this() { AddRange(items); }
+    }
+
+    /// <summary>The entities of a model or block.</summary>
+    public class EntityList : List<Entity>
+    {
+        public EntityList() { }
+        public EntityList(IEnumerable<Entity> items) : base(items) { }
+        public void Add(Entity entity, string layerName) { entity.LayerName = layerName; Add(entity); }
+        public void Add(Entity entity, string layerName, Color color) { entity.LayerName = layerName; entity.Color = color; entity.ColorMethod = colorMethodType.byEntity; Add(entity); }
+        public void AddRange(IEnumerable<Entity> items, string layerName) { foreach (var e in items) Add(e, layerName); }
+        public void ClearSelection() { foreach (var e in this) e.Selected = false; }
+        public void SelectAll() { foreach (var e in this) e.Selected = true; }
+        public void Regen() { foreach (var e in this) e.Regen(new RegenParams(0.1)); }
+        public IList<Entity> SelectedEntities() { return this.Where(e => e.Selected).ToList(); }
+        public void DeleteSelected() { RemoveAll(e => e.Selected); }
+        public void Regen(RegenOptions options) { Regen(); }
+        public void Remove(IEnumerable<Entity> entities) { foreach (var e in entities.ToList()) Remove(e); }
+        /// <summary>Bounding box of the visible entities (null when there is none).</summary>
+        public void GetBoundingBox(out Point3D boxMin, out Point3D boxMax)
+        {
+            boxMin = boxMax = null;
+            foreach (var e in this.Where(x => x.Visible))
+            {
+                if (e.BoxMin == null) e.UpdateBoundingBox();
+                if (e.BoxMin == null) continue;
+                if (boxMin == null) { boxMin = (Point3D)e.BoxMin.Clone(); boxMax = (Point3D)e.BoxMax.Clone(); continue; }
+                for (int i = 0; i < 3; i++) { boxMin[i] = Math.Min(boxMin[i], e.BoxMin[i]); boxMax[i] = Math.Max(boxMax[i], e.BoxMax[i]); }
+            }
+        }
+        public Point3D BoxMin { get { GetBoundingBox(out var a, out _); return a; } }
+        public Point3D BoxMax { get { GetBoundingBox(out _, out var b); return b; } }
+        /// <summary>Size of the bounding box (zero when empty).</summary>
+        public Vector3D BoxSize { get { GetBoundingBox(out var a, out var b); return a == null ? new Vector3D() : b - a; } }
+        public bool IsSelected { get { return this.Any(e => e.Selected); } }
+    }
+}
+
+namespace devDept.Eyeshot
+{
+    /// <summary>The job base as seen from the devDept.Eyeshot namespace (same nested types).</summary>
+    public abstract class WorkUnit : devDept.WorkUnit { }
+
+    public enum viewType { Top, Bottom, Front, Rear, Left, Right, Isometric, Trimetric, Dimetric, Other }
+    public enum displayType { Wireframe, Shaded, Rendered, Flat, HiddenLines }
+    public enum rendererType { Native, OpenGL, Direct3D }
+    public enum shadowType { None, Playback, Realtime }
+    public enum silhouettesDrawingType { None, LastFrame, Always }
+    public enum coordinateSystemPositionType { TopLeft, TopRight, BottomLeft, BottomRight }
+    public enum originSymbolStyleType { Ball, CircleEmpty, CircleFull, Cross }
+    public enum backgroundStyleType { Image, LinearGradient, PlainColor, CubicMap }
+    public enum mouseButtonsZPR { None, Left, Middle, Right, XButton1, XButton2 }
+    public enum modifierKeys { None, Shift, Ctrl, Alt }
+    public enum fontStyle { Regular, Bold, Italic, BoldItalic }
+    public enum regenType { None, CompileOnly, TransformationTangentsColorsAndBoundary, RegenAndCompile }
+
+    /// <summary>The view cube of a viewport: plain settings; its screen area is kept so hit tests work.</summary>
+    public class ViewCubeIcon
+    {
+        public bool Visible { get; set; } = true;
+        public bool Lighting { get; set; }
+        public bool ShowRing { get; set; } = true;
+        public Color HighlightColor { get; set; }
+        public coordinateSystemPositionType Position { get; set; } = coordinateSystemPositionType.TopRight;
+        internal Rectangle Bounds { get; set; }
+        public bool Contains(Point p) { return Visible && Bounds.Contains(p); }
+    }
+
+    public class BackgroundSettings
+    {
+        public backgroundStyleType StyleMode { get; set; }
+        public Color TopColor { get; set; } = Color.White;
+        public Color BottomColor { get; set; } = Color.White;
+    }
+
+    public class Material
+    {
+        public Material(string name) { Name = name; }
+        public string Name { get; set; }
+        public Color Diffuse { get; set; } = Color.White;
+    }
+
+    public class MaterialKeyedCollection : NamedCollection<Material>
+    {
+        public MaterialKeyedCollection() : base(m => m.Name) { }
+    }
+
+    /// <summary>How entities are regenerated after a change.</summary>
+    public class RegenOptions
+    {
+        public bool Async { get; set; }
+        public regenType Mode { get; set; }
+    }
+}
+
+namespace devDept.Eyeshot.Triangulation
+{
+    /// <summary>Surface reconstruction from a point cloud (not computed here: yields an empty mesh).</summary>
+    public class BallPivoting : WorkUnit
+    {
+        public BallPivoting(devDept.Eyeshot.Entities.PointCloud cloud, double radius = 0) { Cloud = cloud; Radius = radius; }
+        public devDept.Eyeshot.Entities.PointCloud Cloud { get; }
+        public double Radius { get; set; }
+        public double MinAngle { get; set; }
+        public devDept.Eyeshot.Entities.Mesh Result { get; private set; }
+        /// <summary>Surface reconstruction is not available in this stand-in.</summary>
+        protected override void Work() { throw new NotSupportedException("Ball-pivoting surface reconstruction is not available here."); }
+    }
+}
