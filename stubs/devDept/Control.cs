@@ -18,9 +18,15 @@ namespace devDept.Eyeshot.Control
 
     public class SelectionChangedEventArgs : EventArgs
     {
-        public SelectionChangedEventArgs(IList<Workspace.SelectedItem> added, IList<Workspace.SelectedItem> removed) { AddedItems = added; RemovedItems = removed; }
-        public IList<Workspace.SelectedItem> AddedItems { get; }
-        public IList<Workspace.SelectedItem> RemovedItems { get; }
+        public SelectionChangedEventArgs(IList<SelectedItem> added, IList<SelectedItem> removed) { AddedItems = added; RemovedItems = removed; }
+        public IList<SelectedItem> AddedItems { get; }
+        public IList<SelectedItem> RemovedItems { get; }
+    }
+
+    /// <summary>The viewports of a workspace; Add returns the new index.</summary>
+    public class ViewportList : List<Viewport>
+    {
+        public new int Add(Viewport v) { base.Add(v); return Count - 1; }
     }
 
     public interface IWorkspace
@@ -36,18 +42,6 @@ namespace devDept.Eyeshot.Control
         public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
         public enum assemblySelectionType { Leaf, Branch, PickDeep }
 
-        /// <summary>An entity picked by the user (with the sub-item index for faces and edges).</summary>
-        public class SelectedItem
-        {
-            public SelectedItem(Entity item) { Item = item; }
-            public Entity Item { get; }
-            public int Index { get; set; } = -1;
-            public int ShellIndex { get; set; }
-        }
-        public class SelectedFace : SelectedItem { public SelectedFace(Entity item, int index) : base(item) { Index = index; } }
-        public class SelectedEdge : SelectedItem { public SelectedEdge(Entity item, int index) : base(item) { Index = index; } }
-        public class SelectedVertex : SelectedItem { public SelectedVertex(Entity item, int index) : base(item) { Index = index; } }
-
         public Workspace()
         {
             Viewports.Add(new Viewport(this));
@@ -62,7 +56,7 @@ namespace devDept.Eyeshot.Control
         public LineTypeKeyedCollection LineTypes { get; } = new LineTypeKeyedCollection();
         public MaterialKeyedCollection Materials { get; } = new MaterialKeyedCollection();
         public Block CurrentBlock { get; set; }
-        public List<Viewport> Viewports { get; } = new List<Viewport>();
+        public ViewportList Viewports { get; } = new ViewportList();
         public int ActiveViewportIndex { get; set; }
         public Viewport ActiveViewport { get { return Viewports[Math.Min(ActiveViewportIndex, Viewports.Count - 1)]; } }
         public actionType ActionMode { get; set; }
@@ -80,6 +74,7 @@ namespace devDept.Eyeshot.Control
         public SelectionSettings Selection { get; } = new SelectionSettings();
         /// <summary>The render context: plain, every drawing call is a no-op.</summary>
         public RenderContextBase RenderContext { get; } = new RenderContextBase();
+        public ProgressBarSettings ProgressBar { get; } = new ProgressBarSettings();
 
         public event CameraMoveEventHandler CameraMoveBegin;
         public event CameraMoveEventHandler CameraMoveEnd;
@@ -144,6 +139,7 @@ namespace devDept.Eyeshot.Control
             cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ;
             if (zoomFit) ZoomFit();
         }
+        public void SetView(Vector3D direction, bool zoomFit, bool keepTarget, double marginPercent, bool animate) { SetView(direction, zoomFit, marginPercent, animate); }
         public void SetView(Quaternion rotation, Point3D target, double distance, double zoomFactor, bool animate = false)
         {
             var cam = ActiveViewport.Camera;
@@ -215,6 +211,8 @@ namespace devDept.Eyeshot.Control
         }
         static double Orient(PointF a, PointF b, PointF c) { return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X); }
 
+        /// <summary>Recomputes the bounding boxes of the entities.</summary>
+        public void UpdateBoundingBox() { foreach (var e in Entities) e.UpdateBoundingBox(); }
         /// <summary>Bounding box of the visible entities.</summary>
         public void GetBoundingBox(out Point3D boxMin, out Point3D boxMax) { Entities.GetBoundingBox(out boxMin, out boxMax); }
         public virtual void Clear() { Entities.Clear(); TempEntities.Clear(); Blocks.Clear(); }
@@ -314,6 +312,7 @@ namespace devDept.Eyeshot.Control
             var c = Camera; var d = p - c.Target; double s = c.ZoomFactor;
             return new Point3D(s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0, Vector3D.Dot(d, c.ViewNormal));
         }
+        public Point3D WorldToScreen(double x, double y, double z) { return WorldToScreen(new Point3D(x, y, z)); }
         /// <summary>Screen pixel (y down) to the world point on the plane through the target facing the viewer.</summary>
         public Point3D ScreenToWorld(Point p)
         {

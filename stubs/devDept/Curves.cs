@@ -269,13 +269,79 @@ namespace devDept.Eyeshot.Entities
         }
     }
 
-    /// <summary>A curve given by its control points (the stand-in joins them straight, degree 1).</summary>
-    public class Curve : LinearPath
+    /// <summary>A clamped uniform B-spline curve (weights kept but not used: non-rational) on the domain [0, 1].</summary>
+    public class Curve : CurveEntity
     {
-        public Curve(int degree, IList<Point3D> controlPoints) : base(controlPoints.Select(p => (Point3D)p.Clone()).ToArray()) { Degree = degree; }
+        public Curve(int degree, IList<Point3D> controlPoints)
+        {
+            ControlPoints = controlPoints.Select(p => p as Point4D ?? new Point4D(p)).Select(p => (Point4D)p.Clone()).ToArray();
+            Degree = Math.Max(1, Math.Min(degree, ControlPoints.Length - 1));
+            UpdateBoundingBox();
+        }
+        public Curve(int degree, IList<Point4D> controlPoints) : this(degree, controlPoints.Cast<Point3D>().ToList()) { }
         public Curve(params Point3D[] controlPoints) : this(1, controlPoints) { }
-        public int Degree { get; }
-        public Point3D[] ControlPoints { get { return Vertices; } }
+        public Curve(Curve another) : base(another) { }
+        protected override void CopyGeometryFrom(Entity source) { var c = (Curve)source; Degree = c.Degree; ControlPoints = c.ControlPoints.Select(p => (Point4D)p.Clone()).ToArray(); }
+        public int Degree { get; private set; }
+        public Point4D[] ControlPoints { get; private set; }
+        public override Point3D[] Vertices { get { return ControlPoints?.Cast<Point3D>().ToArray() ?? new Point3D[0]; } set { } }
+        protected internal override IEnumerable<Point3D> ExtentPoints() { return CurveMath.PolylineParts(this).SelectMany(p => new[] { p.A, p.B }); }
+        public override Interval Domain { get { return new Interval(0, 1); } }
+        double Knot(int i)
+        {
+            int n = ControlPoints.Length - 1, p = Degree, inner = n - p;
+            if (i <= p) return 0;
+            if (i > n) return 1;
+            return (double)(i - p) / (inner + 1);
+        }
+        /// <summary>De Boor evaluation.</summary>
+        public override Point3D PointAt(double t)
+        {
+            int n = ControlPoints.Length - 1, p = Degree;
+            t = Math.Max(0, Math.Min(1, t));
+            int k = p;
+            while (k < n && Knot(k + 1) <= t) k++;
+            var d = Enumerable.Range(0, p + 1).Select(j => (Point3D)new Point3D(ControlPoints[j + k - p].X, ControlPoints[j + k - p].Y, ControlPoints[j + k - p].Z)).ToArray();
+            for (int r = 1; r <= p; r++)
+                for (int j = p; j >= r; j--)
+                {
+                    double den = Knot(j + 1 + k - r) - Knot(j + k - p);
+                    double a = den == 0 ? 0 : (t - Knot(j + k - p)) / den;
+                    d[j] = new Point3D((1 - a) * d[j - 1].X + a * d[j].X, (1 - a) * d[j - 1].Y + a * d[j].Y, (1 - a) * d[j - 1].Z + a * d[j].Z);
+                }
+            return d[p];
+        }
+        public override Vector3D TangentAt(double t)
+        {
+            double h = 1e-6, a = Math.Max(0, t - h), b = Math.Min(1, t + h);
+            var v = PointAt(b) - PointAt(a); v.Normalize(); return v;
+        }
+        public override double Length() { return CurveMath.NumericLength(this); }
+        public override bool IsClosed { get { return Point3D.Distance(StartPoint, EndPoint) < 1e-9; } }
+        public override void Reverse() { Array.Reverse(ControlPoints); }
+        public override void TransformBy(Transformation t)
+        {
+            foreach (var p in ControlPoints) { var q = t * p; p.X = q.X; p.Y = q.Y; p.Z = q.Z; }
+            UpdateBoundingBox();
+        }
+        /// <summary>The piece between two parameters, as a polyline through points of the curve.</summary>
+        internal override ICurve SubCurve(double t0, double t1)
+        {
+            int n = 64;
+            return new LinearPath(Enumerable.Range(0, n + 1).Select(i => PointAt(t0 + (t1 - t0) * i / n)).ToArray()) { Color = Color, ColorMethod = ColorMethod, LayerName = LayerName };
+        }
+        internal override IEnumerable<CurvePart> Parts() { return CurveMath.PolylineParts(this); }
+        internal override double ParamOf(Point3D p)
+        {
+            int n = 256; double bt = 0, bd = double.MaxValue;
+            for (int i = 0; i < n; i++)
+            {
+                var s = new Segment3D(PointAt((double)i / n), PointAt((double)(i + 1) / n));
+                double u = Math.Max(0, Math.Min(1, s.Project(p))), d = Point3D.Distance(s.PointAt(u), p);
+                if (d < bd) { bd = d; bt = (i + u) / n; }
+            }
+            return bt;
+        }
 
         /// <summary>Tangent arc of the given radius between two lines; optionally trims the lines to it.
         /// flip1/flip2 choose the side of each line the arc lies on (toward the other line's start when false).</summary>
@@ -341,6 +407,57 @@ namespace devDept.Eyeshot.Entities
         {
             if (Point3D.Distance(l.StartPoint, corner) <= Point3D.Distance(l.EndPoint, corner)) l.Vertices[0] = p; else l.Vertices[1] = p;
             l.UpdateBoundingBox();
+        }
+    }
+}
+
+namespace devDept.Eyeshot.Entities
+{
+    /// <summary>Curves joined end to end; the parameter runs over the pieces' domains one after another.</summary>
+    public class CompositeCurve : CurveEntity
+    {
+        public CompositeCurve(params ICurve[] curves) { CurveList = curves.ToList(); UpdateBoundingBox(); }
+        public CompositeCurve(IEnumerable<ICurve> curves) : this(curves.ToArray()) { }
+        public CompositeCurve(CompositeCurve another) : base(another) { }
+        protected override void CopyGeometryFrom(Entity source) { CurveList = ((CompositeCurve)source).CurveList.Select(c => (ICurve)((Entity)c).Clone()).ToList(); }
+        public List<ICurve> CurveList { get; private set; }
+        public override Point3D[] Vertices { get { return CurveList == null ? new Point3D[0] : CurveMath.Tessellate(this, 0.01).ToArray(); } set { } }
+        protected internal override IEnumerable<Point3D> ExtentPoints() { return CurveList.OfType<Entity>().SelectMany(c => c.ExtentPoints()); }
+        public Entity[] Explode() { return CurveList.Select(c => (Entity)((Entity)c).Clone()).ToArray(); }
+        public override Interval Domain { get { return new Interval(0, CurveList.Sum(c => c.Domain.Length)); } }
+        int Piece(double t, out double local)
+        {
+            double acc = 0;
+            for (int i = 0; i < CurveList.Count; i++)
+            {
+                var d = CurveList[i].Domain;
+                if (t <= acc + d.Length || i == CurveList.Count - 1) { local = d.Min + (t - acc); return i; }
+                acc += d.Length;
+            }
+            local = 0; return 0;
+        }
+        public override Point3D PointAt(double t) { int i = Piece(t, out var l); return CurveList[i].PointAt(l); }
+        public override Vector3D TangentAt(double t) { int i = Piece(t, out var l); return CurveList[i].TangentAt(l); }
+        public override double Length() { return CurveList.Sum(c => c.Length()); }
+        public override void Reverse() { CurveList.Reverse(); foreach (var c in CurveList) c.Reverse(); }
+        public override void TransformBy(Transformation t) { foreach (var c in CurveList.OfType<Entity>()) c.TransformBy(t); UpdateBoundingBox(); }
+        internal override ICurve SubCurve(double t0, double t1)
+        {
+            int n = 64;
+            return new LinearPath(Enumerable.Range(0, n + 1).Select(i => PointAt(t0 + (t1 - t0) * i / n)).ToArray()) { Color = Color, ColorMethod = ColorMethod, LayerName = LayerName };
+        }
+        internal override IEnumerable<CurvePart> Parts() { return CurveList.OfType<CurveEntity>().SelectMany(c => c.Parts()); }
+        internal override double ParamOf(Point3D p)
+        {
+            double acc = 0, best = double.MaxValue, bt = 0;
+            foreach (var c in CurveList.OfType<CurveEntity>())
+            {
+                c.ClosestPointTo(p, out double t);
+                double d = Point3D.Distance(c.PointAt(t), p);
+                if (d < best) { best = d; bt = acc + (t - c.Domain.Min); }
+                acc += c.Domain.Length;
+            }
+            return bt;
         }
     }
 }

@@ -134,6 +134,7 @@ namespace devDept.Eyeshot.Entities
         bool SplitAt(double t, out ICurve first, out ICurve second);
         bool SplitBy(IList<Point3D> points, out ICurve[] pieces);
         LinearPath ConvertToLinearPath(double chordalErr);
+        LinearPath ConvertToLinearPath(double chordalErr, double angularTol);
         Point3D[] GetPointsByLength(double length);
         void Reverse();
     }
@@ -204,6 +205,7 @@ namespace devDept.Eyeshot.Entities
             pieces = list.ToArray();
             return true;
         }
+        public LinearPath ConvertToLinearPath(double chordalErr, double angularTol) { return ConvertToLinearPath(chordalErr); }
         public LinearPath ConvertToLinearPath(double chordalErr)
         {
             var pts = CurveMath.Tessellate(this, chordalErr);
@@ -432,7 +434,15 @@ namespace devDept.Eyeshot.Entities
         }
         /// <summary>Arc with center, start and end points (counter-clockwise about the plane normal).</summary>
         public Arc(Plane plane, Point3D center, Point3D start, Point3D end) : this(plane, plane.Project(center), plane.Project(start), plane.Project(end)) { }
-        public Arc(Point3D center, Point3D start, Point3D end) : this(Plane.XY, center, start, end) { }
+        /// <summary>Arc with center, start and end points: counter-clockwise in the XY plane through the center when the points share
+        /// their Z, otherwise in the plane of the three points (then less than half a turn).</summary>
+        public Arc(Point3D center, Point3D start, Point3D end) : this(PlaneOf(center, start, end), center, start, end) { }
+        static Plane PlaneOf(Point3D c, Point3D s, Point3D e)
+        {
+            if (Math.Abs(c.Z - s.Z) < 1e-12 && Math.Abs(c.Z - e.Z) < 1e-12) return new Plane(c, Vector3D.AxisX, Vector3D.AxisY);
+            var n = Vector3D.Cross(s - c, e - c);
+            return n.Length < 1e-12 ? new Plane(c, Vector3D.AxisX, Vector3D.AxisY) : new Plane(c, s - c, Vector3D.Cross(n, s - c));
+        }
         public Arc(Arc another) : this(another, false) { }
         protected Arc(Arc another, bool flag) : base(another, flag) { StartAngle = another.StartAngle; EndAngle = another.EndAngle; }
         public Arc(ArcSurrogate s) : this(s.Plane, s.Plane.Origin, s.Radius, s.StartAngle, s.EndAngle) { s.CopyCommonTo(this); }

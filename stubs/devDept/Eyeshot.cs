@@ -198,6 +198,7 @@ namespace devDept.Eyeshot
     {
         public LineTypeKeyedCollection() : base(t => t.Name) { }
         public LineTypeKeyedCollection(IEnumerable<LineType> items) : this() { AddRange(items); }
+        public int Add(string name, float[] pattern) { return Add(new LineType(name, pattern)); }
     }
 
     /// <summary>The entities of a model or block.</summary>
@@ -206,6 +207,7 @@ namespace devDept.Eyeshot
         public EntityList() { }
         public EntityList(IEnumerable<Entity> items) : base(items) { }
         public void Add(Entity entity, string layerName) { entity.LayerName = layerName; Add(entity); }
+        public void Add(Entity entity, Color color) { entity.Color = color; entity.ColorMethod = colorMethodType.byEntity; Add(entity); }
         public void Add(Entity entity, string layerName, Color color) { entity.LayerName = layerName; entity.Color = color; entity.ColorMethod = colorMethodType.byEntity; Add(entity); }
         public void AddRange(IEnumerable<Entity> items, string layerName) { foreach (var e in items) Add(e, layerName); }
         public void ClearSelection() { foreach (var e in this) e.Selected = false; }
@@ -270,6 +272,34 @@ namespace devDept.Eyeshot
         public backgroundStyleType StyleMode { get; set; }
         public Color TopColor { get; set; } = Color.White;
         public Color BottomColor { get; set; } = Color.White;
+    }
+
+    /// <summary>An entity picked by the user (with the sub-item index for faces and edges).</summary>
+    public class SelectedItem
+    {
+        public SelectedItem(Entity item) { Item = item; }
+        public Entity Item { get; }
+        public int Index { get; set; } = -1;
+        public int ShellIndex { get; set; }
+    }
+    public class SelectedFace : SelectedItem { public SelectedFace(Entity item, int index) : base(item) { Index = index; } }
+    public class SelectedEdge : SelectedItem { public SelectedEdge(Entity item, int index) : base(item) { Index = index; } }
+    public class SelectedVertex : SelectedItem { public SelectedVertex(Entity item, int index) : base(item) { Index = index; } }
+
+    /// <summary>Settings of the progress bar shown while work runs (not drawn here).</summary>
+    public class ProgressBarSettings
+    {
+        public double DrawScale { get; set; } = 1;
+        public bool Visible { get; set; } = true;
+    }
+
+    /// <summary>Regeneration of entities run as a work unit.</summary>
+    public class Regeneration : WorkUnit
+    {
+        public Regeneration(IList<Entity> entities, double chordalErr = 0.1) { Entities = entities; ChordalErr = chordalErr; }
+        public IList<Entity> Entities { get; }
+        public double ChordalErr { get; }
+        protected override void Work() { foreach (var e in Entities) e.Regen(new RegenParams(ChordalErr)); }
     }
 
     public class Material

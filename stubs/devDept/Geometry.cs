@@ -43,6 +43,16 @@ namespace devDept.Geometry
         }
     }
 
+    /// <summary>A point with a weight (homogeneous coordinate).</summary>
+    public class Point4D : Point3D
+    {
+        public double W = 1;
+        public Point4D() { }
+        public Point4D(double x, double y, double z, double w) : base(x, y, z) { W = w; }
+        public Point4D(Point3D p, double w = 1) : base(p.X, p.Y, p.Z) { W = w; }
+        public override object Clone() { return new Point4D(X, Y, Z, W); }
+    }
+
     /// <summary>A point with a colour.</summary>
     public class PointRGB : Point3D
     {
@@ -119,7 +129,7 @@ namespace devDept.Geometry
         public Vector2D(double x, double y) { X = x; Y = y; }
         public Vector2D(Point2D from, Point2D to) { X = to.X - from.X; Y = to.Y - from.Y; }
         public double Length { get { return Math.Sqrt(X * X + Y * Y); } }
-        public void Normalize() { double l = Length; if (l > 0) { X /= l; Y /= l; } }
+        public bool Normalize() { double l = Length; if (l > 0) { X /= l; Y /= l; } return l > 0; }
         public virtual object Clone() { return new Vector2D(X, Y); }
         public static double Dot(Vector2D a, Vector2D b) { return a.X * b.X + a.Y * b.Y; }
         public static Vector2D operator *(double s, Vector2D v) { return new Vector2D(s * v.X, s * v.Y); }
@@ -197,7 +207,8 @@ namespace devDept.Geometry
         public new double Length { get { return Math.Sqrt(X * X + Y * Y + Z * Z); } }
         public bool IsZero { get { return X == 0 && Y == 0 && Z == 0; } }
         public double this[int i] { get { return i == 0 ? X : i == 1 ? Y : Z; } }
-        public new void Normalize() { double l = Length; if (l > 0) { X /= l; Y /= l; Z /= l; } }
+        /// <summary>Makes the vector unit length; false when it is zero.</summary>
+        public new bool Normalize() { double l = Length; if (l > 0) { X /= l; Y /= l; Z /= l; } return l > 0; }
         public void Negate() { X = -X; Y = -Y; Z = -Z; }
         public override object Clone() { return new Vector3D(X, Y, Z); }
         public void TransformBy(Transformation t) { var v = t * this; X = v.X; Y = v.Y; Z = v.Z; }
@@ -396,6 +407,7 @@ namespace devDept.Geometry
         /// <summary>Plane coordinates of p.</summary>
         public Point2D Project(Point3D p) { var v = p - Origin; return new Point2D(Vector3D.Dot(v, AxisX), Vector3D.Dot(v, AxisY)); }
         internal Point2D Project2D(Point3D p) { return Project(p); }
+        public void Project(Point3D p, ref double u, ref double v) { var q = Project(p); u = q.X; v = q.Y; }
         public PlaneEquation Equation { get { return new PlaneEquation(AxisZ.X, AxisZ.Y, AxisZ.Z, D); } }
         public Plane(Vector3D normal) : this(Point3D.Origin, normal) { }
         public Point3D PointAt(Point2D p) { return Origin + p.X * AxisX + p.Y * AxisY; }

@@ -50,7 +50,9 @@ namespace devDept.Graphics
         public void MakeCurrent() { }
         public void PushShader() { }
         public void PopShader() { }
-        public void SetLineSize(float size, bool force = false) { }
+        float lineSize = 1;
+        /// <summary>Sets the line width; returns the previous one.</summary>
+        public float SetLineSize(float size, bool force = false, bool scale = false) { var old = lineSize; lineSize = size; return old; }
         public void ClearDynamicBuffers() { }
         public bool SetTexture(TextureBase texture) { return texture != null; }
         public void CloseTexture(bool force) { }

@@ -249,8 +249,10 @@ namespace devDept.Eyeshot.Translators
         protected override void Work() { throw new NotSupportedException(GetType().Name + ": this file format cannot be read here."); }
     }
     public class ReadOBJ : UnsupportedReader { public ReadOBJ(string fileName) : base(fileName) { } }
-    public class ReadSTEP : UnsupportedReader { public ReadSTEP(string fileName, bool flag = false) : base(fileName) { } }
-    public class ReadIGES : UnsupportedReader { public ReadIGES(string fileName, bool flag = false) : base(fileName) { } }
+    public class ReadSTEP : UnsupportedReader { public ReadSTEP(string fileName, bool flag = false) : base(fileName) { } public ReadSTEP(Stream stream, bool flag = false) : base(stream) { } }
+    public class ReadIGES : UnsupportedReader { public ReadIGES(string fileName, bool flag = false) : base(fileName) { } public ReadIGES(Stream stream, bool flag = false) : base(stream) { } }
+    public class ReadIFC : UnsupportedReader { public ReadIFC(string fileName, int flag = 0) : base(fileName) { } public ReadIFC(Stream stream, bool flag = false) : base(stream) { } }
+    public class ReadJT : UnsupportedReader { public ReadJT(string fileName, bool flag = false) : base(fileName) { } public ReadJT(Stream stream, bool flag = false) : base(stream) { } }
     /// <summary>DWG/DXF reader.</summary>
     public class ReadAutodesk : UnsupportedReader
     {
