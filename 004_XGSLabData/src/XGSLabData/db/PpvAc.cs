@@ -5,11 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlServerCe;
 using System.Linq;
 using PRIROBEXLibrary.Classes;
-using XGSLabGlobals.Classes;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Environment;
-using XGSLabGlobals.Solvers_Lib;
-using XglCadLibrary.Geometric_Objects;
 using XGSLabData.db;
 
 namespace XGSLabData.db
@@ -654,5 +650,19 @@ namespace XGSLabData.db
 
         public int IDLimit { get => _IDLimit; set => SetProperty(ref _IDLimit, value); }
         #endregion
+    }
+    public static class PpvExtensions
+    {
+        /// <summary>A new area row of the project, added to the context (saved with the next SaveChanges).</summary>
+        public static PpvAc NewPpvAc(this GsDataEntities ctx, int idProject, string name, int idLimit)
+        {
+            return ctx.PpvAc.Add(new PpvAc { IDProject = idProject, Name = name, IDLimit = idLimit });
+        }
+
+        /// <summary>A new line row of the project, added to the context (saved with the next SaveChanges).</summary>
+        public static PpvLc NewPpvLc(this GsDataEntities ctx, int idProject)
+        {
+            return ctx.PpvLc.Add(new PpvLc { IDProject = idProject });
+        }
     }
 }
