@@ -1,6 +1,5 @@
 using System;
 using System.Numerics;
-using XL3MathCs;
 
 namespace ValvoZa.Classes.Support {
     /// <summary>

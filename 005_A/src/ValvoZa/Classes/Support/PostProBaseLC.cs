@@ -28,6 +28,8 @@ namespace ValvoZa.Classes.Support
         /// does nothing.
         /// </summary>
         public virtual void CalculateFieldInPoints(double freq, double timePicoSec, int numTimes) { }
+        /// <summary>Sets the frequency and time; the derived classes also size their arrays.</summary>
+        public virtual void Setting(double isFreq, double isTime, int iNN) { Freq = isFreq; Time = isTime; }
         ///<summary>
         ///Método para calcular la distancia entre el punto del sensor de medida, generalmente la línea 
         ///central,  y los puntoss donde se calcula el campo

@@ -1,5 +1,4 @@
 using System.Numerics;
-using XL3MathCs;
 
 namespace ValvoZa.Classes.Support
 {
