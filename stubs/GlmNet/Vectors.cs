@@ -24,8 +24,10 @@ namespace GlmNet
         public static vec3 operator *(vec3 a, float s) => new vec3(a.x * s, a.y * s, a.z * s);
         public static vec3 operator *(float s, vec3 a) => a * s;
         public static vec3 operator /(vec3 a, float s) => new vec3(a.x / s, a.y / s, a.z / s);
-        public float[] to_array() => new[] { x, y, z };
-        public override string ToString() => $"{x}, {y}, {z}";
+        public static bool operator ==(vec3 a, vec3 b) => a.x == b.x && a.y == b.y && a.z == b.z;
+        public static bool operator !=(vec3 a, vec3 b) => !(a == b);
+        public override bool Equals(object obj) => obj is vec3 v && this == v;
+        public override int GetHashCode() => x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
     }
 
     public struct vec4
@@ -48,6 +50,5 @@ namespace GlmNet
         public static vec4 operator *(vec4 a, float s) => new vec4(a.x * s, a.y * s, a.z * s, a.w * s);
         public static vec4 operator *(float s, vec4 a) => a * s;
         public static vec4 operator /(vec4 a, float s) => new vec4(a.x / s, a.y / s, a.z / s, a.w / s);
-        public float[] to_array() => new[] { x, y, z, w };
     }
 }

@@ -231,7 +231,8 @@ namespace XglLibrary.Classes
         GL_TRIANGLE_FAN = 6,
         GL_QUADS = 7,
         GL_QUAD_STRIP = 8,
-        GL_POLYGON = 9
+        GL_POLYGON = 9,
+        None = 0xFFFF
     }
 
     /// <summary>

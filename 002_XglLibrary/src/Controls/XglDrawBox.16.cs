@@ -31,7 +31,7 @@ namespace XglLibrary.Controls {
 			if (link == LinkType.Free)
 				result = PeekPoint(pt_curr, null, null, LinkType.Free);
 			else if (mode.Key == EditMode.MoveSelected) {
-				if (mode.Value == EditPhase.Phase0) {
+				if (mode.Value == EditPhase.Idle) {
 					if (line == null) {
 						if (_vars.SelToMove.Count > 0) {
 							// When moving a selection with nothing hovered, the first selected
@@ -70,7 +70,7 @@ namespace XglLibrary.Controls {
 					// was actually hit.
 					pt_curr = new XglVertex(hover.Point);
 				}
-				if (mode.Value == EditPhase.Phase0) {
+				if (mode.Value == EditPhase.Idle) {
 					result = PeekPoint(pt_curr, line, null, LinkType.LineEndFarther);
 				}
 				else {
@@ -117,7 +117,7 @@ namespace XglLibrary.Controls {
 					}
 					break;
 				case MouseButtonType.Down:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						_temporary.Clear();
 
 						XglHoveredItem hover = _vars.Hovered.FirstOrDefault(i => i.Nearest);
@@ -186,7 +186,7 @@ namespace XglLibrary.Controls {
 					OnUpdateParams?.Invoke(this, EventArgs.Empty);
 					break;
 				case MouseButtonType.Down:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						_temporary.Clear();
 						if (shape == null)
 							break;
@@ -355,7 +355,7 @@ namespace XglLibrary.Controls {
 					}
 					break;
 				case MouseButtonType.Down:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						_temporary.Clear();
 
 						// Every selected object is recorded under one shared time stamp so the
@@ -414,7 +414,7 @@ namespace XglLibrary.Controls {
 				case MouseButtonType.Down:
 					break;
 				case MouseButtonType.Move:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						_modes.Update(param.Mode.Key, EditPhase.Phase1);
 					}
 					if (param.Mode.Value != EditPhase.Phase1)
@@ -463,7 +463,7 @@ namespace XglLibrary.Controls {
 				case MouseButtonType.Down:
 					break;
 				case MouseButtonType.Move:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						_modes.Update(param.Mode.Key, EditPhase.Phase1);
 					}
 					if (param.Mode.Value != EditPhase.Phase1)
@@ -537,7 +537,7 @@ namespace XglLibrary.Controls {
 					}
 					break;
 				case MouseButtonType.Down:
-					if (param.Mode.Value == EditPhase.Phase0) {
+					if (param.Mode.Value == EditPhase.Idle) {
 						if (_vars.Hovered.Count == 0)
 							break;
 

@@ -36,7 +36,7 @@ namespace XglLibrary.Controls {
                 case MouseButtonType.Up:
                     // An Up without a prior Down in this mode does nothing, so the mode stays
                     // registered and waits for a proper press.
-                    if (param.Mode.Value == EditPhase.Phase0) return;
+                    if (param.Mode.Value == EditPhase.Idle) return;
                     // The Move preview adds two temporary objects, so more than one entry means
                     // the mouse was actually dragged. A plain click with no drag skips the zoom
                     // but still clears the mode below.
@@ -80,7 +80,7 @@ namespace XglLibrary.Controls {
                     Cursor = Cursors.Default;
                     break;
                 case MouseButtonType.Down:
-                    if (param.Mode.Value == EditPhase.Phase0) {
+                    if (param.Mode.Value == EditPhase.Idle) {
                         // Previous drawing info is cleared first so Vertex1 holds only this drag's
                         // anchor.
                         _vars.ClearInfos();
@@ -280,7 +280,7 @@ namespace XglLibrary.Controls {
                         _modes.Update(param.Mode.Key, EditPhase.Phase2);
                     } break;
                 case MouseButtonType.Move:
-                    if (param.Mode.Value == EditPhase.Phase0) {
+                    if (param.Mode.Value == EditPhase.Idle) {
                         // A zero offset would only produce copies on top of the originals, so the
                         // mode waits for a real distance.
                         if (param.Offset == 0.0f) return;
@@ -436,7 +436,7 @@ namespace XglLibrary.Controls {
                     }
                     break;
                 case MouseButtonType.Down:
-                    if (param.Mode.Value == EditPhase.Phase0) {
+                    if (param.Mode.Value == EditPhase.Idle) {
                         _modes.Update(EditMode.ExtendSelection, EditPhase.Phase1);
                     } break;
             }
@@ -454,7 +454,7 @@ namespace XglLibrary.Controls {
                 case MouseButtonType.Up:
                     // Template mode only reacts to release. It clears the preview and leaves the
                     // mode.
-                    if (param.Mode.Value == EditPhase.Phase0) return;
+                    if (param.Mode.Value == EditPhase.Idle) return;
                     _temporary.Clear();
                     _modes.Remove(param.Mode.Key);
                     Cursor = Cursors.Default;
@@ -541,20 +541,6 @@ namespace XglLibrary.Controls {
         /// <param name="enable">True para activar el Hover Tooltip</param>
         private void EnableHover(bool enable) {
             _hover_enabled = enable;
-        }
-        /// <summary>
-        /// Modo de visualización actual
-        /// </summary>
-        public ViewMode ViewMode {
-            get { return _view_mode; }
-            set {
-                // InitializeBox runs only when leaving View3D, and it receives the new mode before
-                // the field is updated.
-                if (_view_mode == ViewMode.View3D) {
-                    InitializeBox(value);
-                }
-                _view_mode = value;
-            }
         }
         // Ocultar o mostrar el cursor
         public bool CursonIn {

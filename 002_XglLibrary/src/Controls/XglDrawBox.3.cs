@@ -726,8 +726,7 @@ namespace XglLibrary.Controls
                 throw new Exception("Scene not defined!");
             }
 
-            // The boolean result is discarded; only the computed volume size is used.
-            _ = XglHelper.GetMaxMin(cadvars.Objects, out XglVolumeSize size);
+            XglHelper.GetMaxMin(cadvars.Objects, out XglVolumeSize size);
 
             InitFrustumAndGeometries(size);
 

@@ -52,6 +52,7 @@ namespace XglLibrary.Controls
         #endregion
 
         #region Properties
+        public ViewMode ViewMode { get; set; }
         #endregion
 
         #region Grid
@@ -379,7 +380,7 @@ namespace XglLibrary.Controls
         {
             measured_dist_min = 1e9;
             double dist;
-            var vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.VieweScreen;
+            var vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
             if (line == null)
             {
                 return false;
@@ -466,7 +467,7 @@ namespace XglLibrary.Controls
                 return;
             }
 
-            ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.VieweScreen;
+            ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
 
             //Elabora segmentos temporários para testes 2D
             List<XglLine> lines = new List<XglLine>();
@@ -544,7 +545,7 @@ namespace XglLibrary.Controls
             if (_rtree != null)
             {
                 InitNearDistance();
-                ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.VieweScreen;
+                ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
                 XglLine sel = null;
                 double dist = 0.0;
                 int selPar = 0;
@@ -792,7 +793,7 @@ namespace XglLibrary.Controls
                                 if (pt_up != null)
                                 {
                                     //Teste de proximidade do grip
-                                    ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.VieweScreen;
+                                    ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
                                     vec3 scrn_pt = _scene.GetScreenCoords(pt_up.X, pt_up.Y, pt_up.Z, vp);
                                     // The perpendicular grip activates only within 4 screen pixels
                                     // of its projected foot.

@@ -290,7 +290,7 @@ namespace XglLibrary.Controls
 			{
 				vpname = ((_view_mode == ViewMode.Cad) ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen);
 				_ = _scene.ViewPorts[vpname];
-				_mouse.Direction = _scene.GetRayPickingVec(e.X, e.Y, vpname, throughViewmatrix: false);
+				_mouse.Direction = _scene.GetRayPickingVec(e.X, e.Y, vpname);
 				if (_view_mode == ViewMode.Viewer && _vars.Hovered.Count > 0)
 				{
 					XglHoveredItem nearest = _vars.Hovered.FirstOrDefault((XglHoveredItem i) => i.Nearest);

@@ -177,7 +177,7 @@ namespace XglLibrary.Controls
         private BarStaticItem txtUnitInfo;
         private OpenGLControl _gclCurrent;
 
-        private Planes _applyRotation = Planes.XY;
+        private Planes _applyRotation = Planes.XYt;
         private XglDrawBoxParameters _prev_params = null;
 
         private Point _init_drag_pos = Point.Empty;
@@ -577,7 +577,7 @@ namespace XglLibrary.Controls
         /// </summary>
         private void ZoomKeepScale(float sf)
         {
-            SceneViewPort sVp;
+            XglViewPort sVp;
             if (this._view_mode == ViewMode.Cad)
             {
                 sVp = _scene.ViewPorts[ViewPortNames.CadScreen];
@@ -626,7 +626,7 @@ namespace XglLibrary.Controls
         /// </summary>
         private void ZoomKeepScaleTest(float sf)
         {
-            SceneViewPort sVp;
+            XglViewPort sVp;
             if (this._view_mode == ViewMode.Cad)
             {
                 sVp = _scene.ViewPorts[ViewPortNames.CadScreen];

@@ -11,7 +11,7 @@ namespace XglLibrary.Classes.General
         {
         }
 
-        public XglMarkerProp(MarkerType type, MarkerFill fill, float size, ViewPortNames viewPort)
+        public XglMarkerProp(MarkerType type, MarkerFill fill, float size, ViewPortNames viewPort = ViewPortNames.CadScreen)
         {
             Type = type;
             Fill = fill;

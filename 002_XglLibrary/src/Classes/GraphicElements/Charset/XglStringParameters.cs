@@ -21,7 +21,7 @@ namespace XglLibrary.Classes.GraphicElements.Charset
         /// <summary>
         /// Rotation angles are not set here, so they stay at 0 until changed.
         /// </summary>
-        public XglStringParameters(string text, XglVertex bottom_left, float font_size, System.Drawing.Color color, float alpha)
+        public XglStringParameters(string text, XglVertex bottom_left, float font_size, System.Drawing.Color color, float alpha = 1f)
         {
             Text = text;
             BottomLeft = bottom_left;
