@@ -1,4 +1,3 @@
-using TalsaFen.GlobalVel.Debugging;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using TalsaFen.ModelGl.Makers.Modify;
@@ -8,10 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XglCadLibrary.Entities;
-using XglCadLibrary.Entities.Sketch;
-using XglCadLibrary.Extensions;
 using XglCadLibrary.Helper;
 
+using A;
 namespace XglCadLibrary.Controls.MakerImpl
 {
     /// <summary>
@@ -53,7 +51,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             return (list2, list);
         }
 
-        protected override (List<Entity> Old, List<Entity> New) ModifyEntity(ModelDesign md, EntityProperties p)
+        protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
         {
 
             (List<Entity> Old, List<Entity> New) entities = ReverseSelected(md);
