@@ -51,7 +51,7 @@ namespace XglLibrary.Controls
                     if (param.Radius > 0) radius = param.Radius;
                     var items = new List<XglDrawObject>();
                     _temporary.Clear();
-                    var points = DrawCircleL(_vars.GetVertex(DrawingInfo.Vertex1), radius, _params.Layer.Color);
+                    var points = XglHelper.DrawCircleL(_vars.GetVertex(DrawingInfo.Vertex1), radius, _params.Layer.Color);
                     // Group order restarts at 1 for every shape; together with the shared group id
                     // it keeps the segments of one shape ordered within their group.
                     _group_order = 1;
@@ -138,7 +138,7 @@ namespace XglLibrary.Controls
                     // The spatial index is rebuilt after the new segments are in the element list,
                     // so hit tests can find them.
                     RTreeInit();
-                    ForceRepaint(force: true);
+                    ForceRepaint(true);
                     Cursor = Cursors.Default;
                     HideInputBox();
                     return;
@@ -180,7 +180,7 @@ namespace XglLibrary.Controls
                         Mode = GLMode.GL_LINE_LOOP,
                         Marker = ElementsMarker.Temporary
                     };
-                    tempObjectD.Append(DrawCircleL(_vars.GetVertex(DrawingInfo.Vertex1), radius1, UsedColors[ColorAliasNames.Edges]), UsedColors[ColorAliasNames.Edges]);
+                    tempObjectD.Append(XglHelper.DrawCircleL(_vars.GetVertex(DrawingInfo.Vertex1), radius1, UsedColors[ColorAliasNames.Edges]), UsedColors[ColorAliasNames.Edges]);
                     _temporary.Add(tempObjectD);
                     var distance = new XglLine(_vars.GetVertex(DrawingInfo.Vertex1), param.WorldPnt, true);
                     var mrk = _mrk_size * 2;
@@ -219,7 +219,7 @@ namespace XglLibrary.Controls
                         var pnt = CapturePoint(param.WorldPnt, LinkType.Snap, param.Mode);
                         var line1 = new XglLine(_vars.GetVertex(DrawingInfo.Vertex1), _vars.GetVertex(DrawingInfo.Vertex2), true);
                         var line2 = new XglLine(_vars.GetVertex(DrawingInfo.Vertex1), pnt, true);
-                        var pnt2 = GetPointEx(_vars.GetVertex(DrawingInfo.Vertex1), (float)line2.AngleX,
+                        var pnt2 = XglHelper.GetPointEx(_vars.GetVertex(DrawingInfo.Vertex1), (float)line2.AngleX,
                             (float)_vars.GetInfos(DrawingInfo.Radius));
                         var tempObject2 = new XglObject()
                         {
@@ -321,7 +321,7 @@ namespace XglLibrary.Controls
                         _temporary.Clear();
                         _modes.Remove(param.Mode.Key);
                         Cursor = Cursors.Default;
-                        ForceRepaint(force: true);
+                        ForceRepaint(true);
                         RTreeInit();
                         HideInputBox();
                     }
@@ -394,7 +394,7 @@ namespace XglLibrary.Controls
                         var line2 = new XglLine(_vars.GetVertex(DrawingInfo.Vertex1), pnt, true);
                         // The preview radius line points toward the cursor but keeps the stored
                         // radius length.
-                        var pnt2 = GetPointEx(_vars.GetVertex(DrawingInfo.Vertex1), (float)line2.AngleX,
+                        var pnt2 = XglHelper.GetPointEx(_vars.GetVertex(DrawingInfo.Vertex1), (float)line2.AngleX,
                             (float)_vars.GetInfos(DrawingInfo.Radius));
                         var tempObject = new XglObject()
                         {
@@ -417,7 +417,7 @@ namespace XglLibrary.Controls
                             angle = (float)(360 + line2.AngleX - (float)_vars.GetInfos(DrawingInfo.LineAngle1));
                         if (angle < 0) angle = 360 + angle;
                         angle %= 360;
-                        tempObject2.Append(DrawArcL(_vars.GetVertex(DrawingInfo.Vertex1), (float)_vars.GetInfos(DrawingInfo.Radius),
+                        tempObject2.Append(XglHelper.DrawArcL(_vars.GetVertex(DrawingInfo.Vertex1), (float)_vars.GetInfos(DrawingInfo.Radius),
                                 (float)_vars.GetInfos(DrawingInfo.LineAngle1)
                                 , angle, UsedColors[ColorAliasNames.Edges]), UsedColors[ColorAliasNames.Edges]);
                         _temporary.Add(tempObject2);
@@ -440,6 +440,7 @@ namespace XglLibrary.Controls
             switch (param.MButton)
             {
                 case MouseButtonType.Up:
+                {
                     if (param.Mode.Value == EditPhase.Idle) return;
 
                     if (param.Mode.Value == EditPhase.Phase1)
@@ -501,12 +502,13 @@ namespace XglLibrary.Controls
                     }
                     _temporary.Clear();
                     _modes.Remove(param.Mode.Key);
-                    ForceRepaint(force: true);
+                    ForceRepaint(true);
                     RTreeInit();
                     HideInputBox();
                     Cursor = Cursors.Default;
                     return;
 
+                }
                 case MouseButtonType.Down:
                     if (param.Mode.Value == EditPhase.Idle)
                     {
@@ -565,7 +567,7 @@ namespace XglLibrary.Controls
                     // unprojected into world units.
                     var dragDistanceX = param.ScreenPnt.X - _init_drag_pos.X;
                     var dragDistanceY = -1 * (param.ScreenPnt.Y - _init_drag_pos.Y);
-                    var viewportName = _view_mode == ViewMode.Cad ? ViewPortNames.Main : ViewPortNames.Prew3D;
+                    var viewportName = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
                     var viewpot = _scene.ViewPorts[viewportName];
                     var identity = mat4.identity();
                     // Unprojecting the offset with an identity model matrix turns a pixel distance

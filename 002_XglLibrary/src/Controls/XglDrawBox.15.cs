@@ -310,6 +310,7 @@ namespace XglLibrary.Controls
                     }
                     break;
                 case MouseButtonType.Move:
+                {
                     curr_mode = param.Mode;
                     if (curr_mode.Value != EditPhase.Phase2)
                         break;
@@ -354,6 +355,7 @@ namespace XglLibrary.Controls
                     moving.Append(_vars.GetVertex(DrawingInfo.Vertex2), XglGlobalVars.UsedColors[ColorAliasNames.Edges], 1f);
                     _temporary.Add(moving);
                     break;
+                }
             }
         }
 
@@ -553,6 +555,7 @@ namespace XglLibrary.Controls
                     }
                     break;
                 case MouseButtonType.Move:
+                {
                     curr_mode = param.Mode;
                     if (curr_mode.Value != EditPhase.Phase2)
                         break;
@@ -583,6 +586,7 @@ namespace XglLibrary.Controls
                     moving.Append(_vars.GetVertex(DrawingInfo.Vertex2), XglGlobalVars.UsedColors[ColorAliasNames.Edges], 1f);
                     _temporary.Add(moving);
                     break;
+                }
             }
         }
     }

@@ -148,8 +148,8 @@ namespace XglLibrary.Controls {
 		}
 		private void MouseMove3DShape(XglMouseDrawingParams param) {
 			int idx = 1;
-			ViewPortNames viewport_id = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ModelScreen;
-			ViewPort cad_view = _scene.ViewPorts[viewport_id];
+			ViewPortNames viewport_id = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
+			XglViewPort cad_view = _scene.ViewPorts[viewport_id];
 
 			List<XglShape3D> shapes = _elements.Where(i => i.GetType() == typeof(XglShape3D)).Cast<XglShape3D>().ToList();
 			XglShape3D shape = shapes.FirstOrDefault(i => i.Selected);
@@ -165,7 +165,7 @@ namespace XglLibrary.Controls {
 					float smooth_x = param.ScreenPnt.X;
 					float smooth_y = param.ScreenPnt.Y;
 
-					XglLine gk = _scene.GetRayPickingVec(smooth_x, smooth_y, ViewPortNames.CadScreen, false);
+					XglLine gk = _scene.GetRayPickingVec((int)smooth_x, (int)smooth_y, ViewPortNames.CadScreen, false);
 					vec3 Coor = XglHelper.GetPointIn3DSegment(gk.Ps.Vec3(), gk.Pe.Vec3(), (_vars.GetInfos(DrawingInfo.Shape3DVertex) as XglPoint3D).Z);
 					XglVertex temp = CapturePoint(new XglVertex(Coor), param.Link, param.Mode);
 					if (temp == null)

@@ -267,7 +267,7 @@ namespace XglLibrary.Controls
                     else
                         selected.Pe = int_pnt;
 
-                    OnChangeLine?.Invoke(this, (XglDrawObject)selected, ObjectOperations.Modified);
+                    OnChangeLine?.Invoke(this, selected, ObjectOperations.Modified);
                 }
 
             }

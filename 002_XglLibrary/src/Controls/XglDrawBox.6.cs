@@ -44,7 +44,7 @@ namespace XglLibrary.Controls
         /// </summary>
         private void InitNearDistance()
         {
-            ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.SysTotalScreen);
+            ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen);
             XglViewPort vp = _scene.ViewPorts[p_name];
 
             _distance_threshold = _params.GridSnap;
@@ -76,7 +76,7 @@ namespace XglLibrary.Controls
             // repeatedly does not stack duplicate handlers.
             if (txtCmd.OnBoxKeyDown == null) txtCmd.OnBoxKeyDown += txtCmd_KeyDown;
 
-            ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.SysTotalScreen);
+            ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen);
             XglViewPort vp = _scene.ViewPorts[p_name];
 
             int x1 = 20, x2 = 20;
@@ -215,7 +215,7 @@ namespace XglLibrary.Controls
 
 
 
-                        ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.SysTotalScreen);
+                        ViewPortNames p_name = (_view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen);
 
                         Color mouse_color = _scene.GetPickedColorUnderMouse(e.X, e.Y, p_name);
 

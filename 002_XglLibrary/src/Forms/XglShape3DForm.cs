@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using PRIROBEXLibrary.Classes;
 using System;
 using System.Collections.Generic;
