@@ -820,15 +820,6 @@ namespace XglCadLibrary.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
-        internal static string MSG_ShapeError {
-            get {
-                return ResourceManager.GetString(nameof(MSG_ShapeError), resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string.
-        /// </summary>
         internal static string TXT_VERTICALLINE {
             get {
                 return ResourceManager.GetString(nameof(TXT_VERTICALLINE), resourceCulture);
