@@ -4,6 +4,7 @@ using devDept.Geometry;
 
 using System.Windows.Forms;
 using XglCadLibrary.Controls;
+using XglCadLibrary.Controls.MakerImpl;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Makers;
 using System.Drawing;
@@ -52,8 +53,8 @@ namespace XglCadLibrary
         }
         public void XLine()
         {
-            // The -1 argument is passed through to XglXLineMaker unchanged.
-            Maker mk = new XglXLineMaker(drawBox, true, false, -1);
+            // The -1 argument is passed through to XglRectangleMaker unchanged.
+            Maker mk = new XglRectangleMaker(drawBox, true, false, -1);
             model.Maker.SetMaker(mk);
         }
         /// <summary>
@@ -63,17 +64,17 @@ namespace XglCadLibrary
         public void Line(Color c , string name = "DASHED2")
         {
             var mk = new XglLineMaker(drawBox, true, false);
-            mk.kflag = true;
-            mk.CustomColor = c;
-            mk.TypeLine = name;
+            mk.IsRegion = true;
+            mk.Color = c;
+            mk.Line = name;
             model.Maker.SetMaker(mk);
         }
         public void XLine(Color c , string name = "DASHED2")
         {
-            var mk = new XglXLineMaker(drawBox, true, false, -1);
-            mk.kflag = true;
-            mk.CustomColor = c;
-            mk.TypeLine = name;
+            var mk = new XglRectangleMaker(drawBox, true, false, -1);
+            mk.IsRegion = true;
+            mk.Color = c;
+            mk.Line = name;
             model.Maker.SetMaker(mk);
         }
         public void  Polyline()
@@ -129,7 +130,7 @@ namespace XglCadLibrary
         }
         public override void TrimPart(bool repeat)
         {
-            Maker mk = new XglTrimPartMaker(drawBox , repeat, false);
+            Maker mk = new A.XglTrimMaker(drawBox , repeat, false);
             model.Maker.SetMaker(mk);
         }
         public override void Extend(bool repeat)

@@ -193,9 +193,9 @@ namespace XglCadLibrary.Controls
         private RepositoryItemColorPickEdit pv;
         private RepositoryItemColorEdit pw;
         private RepositoryItemTextEdit qr;
-        private BarEditItem tb;
+        private BarEditItem qk;
         private RepositoryItemSpinEdit pz;
-        private BarEditItem tc;
+        private BarEditItem sh;
         private RepositoryItemCheckEdit ul;
         private BarEditItem uk;
         private RepositoryItemCheckEdit uo;
@@ -274,8 +274,8 @@ namespace XglCadLibrary.Controls
         private ImageCollection sy;
         private BarEditItem sz;
         private RepositoryItemCustomEditLayers ta;
-        internal BarEditItem qk;
-        internal BarEditItem sh;
+        internal BarEditItem tb;
+        internal BarEditItem tc;
         private Bar te;
         private Bar th;
         private BarButtonItem ZF;
