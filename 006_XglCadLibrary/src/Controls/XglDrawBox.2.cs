@@ -382,7 +382,7 @@ namespace XglCadLibrary.Controls
 
                 CADFrame.Model.Invalidate();
 
-                this.NotifyObjects( shape, ObjectOperations.Added, null );
+                this.ValueAdded( shape, ObjectOperations.Added, null );
              }
 
              else
@@ -460,7 +460,7 @@ namespace XglCadLibrary.Controls
 
              this.CADFrame.Model.Invalidate();
 
-             this.NotifyObjects( shapeNew, ObjectOperations.Modified, null );
+             this.ValueAdded( shapeNew, ObjectOperations.Modified, null );
           }
           else
              XglMessageWin.Error( TE.MSG_ShapeError, shapeInfos.Name );
@@ -484,7 +484,7 @@ namespace XglCadLibrary.Controls
 
                 this.CADFrame.Model.Invalidate();
 
-                this.NotifyObjects( sForm.Shape, ObjectOperations.Removed, null );
+                this.ValueAdded( sForm.Shape, ObjectOperations.Removed, null );
              }
           }
         }

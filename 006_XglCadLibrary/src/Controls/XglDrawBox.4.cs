@@ -73,14 +73,14 @@ namespace XglCadLibrary.Controls
                 var aa = action as AddEntityAction;
                 if (aa != null)
                 {
-                    Entities(aa.entity, ObjectOperations.Removed, null);
+                    ValueAdded(aa.entity, ObjectOperations.Removed, null);
                     return;
                 }
 
                 var ai = action as AddEntitiesAction;
                 if (ai != null)
                 {
-                    Entities(ai.EntitiesList, ObjectOperations.Removed, null);
+                    ValueAdded(ai.EntitiesList, ObjectOperations.Removed, null);
                     return;
                 }
 
@@ -94,8 +94,8 @@ namespace XglCadLibrary.Controls
 
                     // Undo of a modification reverses it: the entities the action removed are
                     // reported as added, and the ones it added as removed.
-                    Entities((action as ModifyEntityAction).ToRemoveList, ObjectOperations.Added, null);
-                    Entities((action as ModifyEntityAction).ToAddList, ObjectOperations.Removed, null);
+                    ValueAdded((action as ModifyEntityAction).ToRemoveList, ObjectOperations.Added, null);
+                    ValueAdded((action as ModifyEntityAction).ToAddList, ObjectOperations.Removed, null);
                     return;
                 }
 
@@ -108,15 +108,15 @@ namespace XglCadLibrary.Controls
                     // Redo re-adds only the single entity of an AddEntityAction; an
                     // AddEntitiesAction on redo reaches no branch here and produces no
                     // notification.
-                    Entities(action.entity, ObjectOperations.Added, null);
+                    ValueAdded(action.entity, ObjectOperations.Added, null);
                     return;
                 }
                 if (action is ModifyEntityAction)
                 {
                     // Redo replays the modification forward, reporting the new entities as added
                     // before the replaced ones as removed.
-                    Entities((action as ModifyEntityAction).ToAddList, ObjectOperations.Added, null);
-                    Entities((action as ModifyEntityAction).ToRemoveList, ObjectOperations.Removed, null);
+                    ValueAdded((action as ModifyEntityAction).ToAddList, ObjectOperations.Added, null);
+                    ValueAdded((action as ModifyEntityAction).ToRemoveList, ObjectOperations.Removed, null);
                     return;
                 }
             }
@@ -167,19 +167,19 @@ namespace XglCadLibrary.Controls
                 // modification passes the current selection instead.
                 UpdateAttachments<XglConnection>(entities, null);
                 UpdateAttachments<XglSymbol>(entities, null);
-                Entities(entities, ObjectOperations.Added, null);
+                ValueAdded(entities, ObjectOperations.Added, null);
             }
             else
             {
                 UpdateAttachments<XglConnection>(entities, selected);
                 UpdateAttachments<XglSymbol>(entities, selected);
-                Entities(entities, ObjectOperations.Modified, selected);
+                ValueAdded(entities, ObjectOperations.Modified, selected);
             }
         }
 
         private bool Maker(object sender, List<Entity> e, bool modified)
         {
-            return Entities(sender, e, ObjectOperations.Modified, null, null);
+            return Validating(sender, e, ObjectOperations.Modified, null, null);
         }
 
         private bool MakerFinish(Maker command)

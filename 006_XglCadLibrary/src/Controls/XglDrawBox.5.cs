@@ -42,8 +42,8 @@ namespace XglCadLibrary.Controls
 
             // Custom text styles and line types are registered before the mode switch, so both
             // branches see them in the frame model.
-            CadVariables?.CustomTextStyles?.ForEach(AddTextStyle);
-            CadVariables?.CustomLineTypes?.ForEach(AddLineType);
+            CadVariables?.CustomTextStyles?.ForEach(ConfigureDefaultStyle);
+            CadVariables?.CustomLineTypes?.ForEach(ConfigureDefaultLineType);
 
             CADFrame.Model.Blocks.ForEach(AddBlock);
 
@@ -120,7 +120,7 @@ namespace XglCadLibrary.Controls
                         // In the other modes, blocks must be imported before the entities that may
                         // reference them are added. A null block list throws here and is reported
                         // through ErrorMsg.
-                        blocks.ForEach(ImportBlock);
+                        blocks.ForEach(AddBlock);
 
                         // Any block named "Empty" is dropped after the import.
                         CADFrame.Model.Blocks.Remove(b => b.Name == "Empty");

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
+using XglCadLibrary.Classes.Layers;
+
+namespace XglCadLibrary.Controls
+{
+    /// <summary>
+    /// The names under which makers, editors and forms call the draw box's validation and
+    /// notification: a list with its sender is validated, a single entity or a list without
+    /// sender is reported as done.
+    /// </summary>
+    public partial class XglDrawBox
+    {
+        internal bool ChangeProperties(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue = null, Entity src_o = null)
+            => Validating(sender, entities, operation, newValue, src_o);
+
+        internal bool ChangeProperties(Entity entity, ObjectOperations operation, Entity newValue = null, Entity src_o = null)
+            => Validating(entity, operation, newValue, src_o);
+
+        internal bool AddObject(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue, Entity oldValue)
+            => Validating(sender, entities, operation, newValue, oldValue);
+
+        internal bool AddOrRemoveModified(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue, Entity oldValue)
+            => Validating(sender, entities, operation, newValue, oldValue);
+
+        internal bool O(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue, Entity oldValue)
+            => Validating(sender, entities, operation, newValue, oldValue);
+
+        internal void O(Entity entity, ObjectOperations operation, Entity oldEntity)
+            => ValueAdded(entity, operation, oldEntity);
+
+        internal void AddOrRemoveAdded(Entity entity, ObjectOperations operation, Entity oldEntity)
+            => ValueAdded(entity, operation, oldEntity);
+
+        internal void AddXglEntToDB(Entity entity, ObjectOperations operation, Entity oldEntity)
+            => ValueAdded(entity, operation, oldEntity);
+
+        internal void RecordOperation(Entity entity, ObjectOperations operation)
+            => ValueAdded(entity, operation);
+
+        internal void RecordOperations(List<Entity> entities, ObjectOperations operation)
+            => ValueAdded(entities, operation);
+
+        internal void RemoveItems(List<Entity> entities, ObjectOperations operation)
+            => ValueAdded(entities, operation);
+
+        internal void EntityOperation(object sender, List<LayerEx> layers, ObjectOperations operation)
+            => ApplyLayerChanges(sender, layers, operation);
+
+        internal bool ChangeProperty(Layer layer, LayerProperty property)
+            => Validating(layer, property);
+    }
+}
