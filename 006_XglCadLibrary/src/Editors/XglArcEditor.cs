@@ -33,7 +33,7 @@ namespace XglCadLibrary.Editors
 			if (pt.DistanceTo((EditedEntity as Arc).MidPoint) < num)
 			{
 				// Mid grip dragged: start and end stay fixed and the arc is redrawn through them.
-				md.Maker.SetMaker(new XglArcMaker(dbox, fixstart: false, ArcMaker.MakeType.ArcCenter)
+				md.Maker.SetMaker(new XglArcMaker(dbox, false, ArcMaker.MakeType.ArcCenter)
 				{
 					ExeOnEditor = true,
 					Tag = EditedEntity
@@ -45,7 +45,7 @@ namespace XglCadLibrary.Editors
 			}
 			else if (pt.DistanceTo((EditedEntity as Arc).EndPoint) < num)
 			{
-				md.Maker.SetMaker(new XglArcMaker(dbox, fixstart: false, ArcMaker.MakeType.ArcEnd)
+				md.Maker.SetMaker(new XglArcMaker(dbox, false, ArcMaker.MakeType.ArcEnd)
 				{
 					ExeOnEditor = true,
 					Tag = EditedEntity
@@ -59,7 +59,7 @@ namespace XglCadLibrary.Editors
 			{
 				// Start grip dragged: the end point is passed first, so the maker drives in
 				// reverse from it.
-				md.Maker.SetMaker(new XglArcMaker(dbox, fixstart: false, ArcMaker.MakeType.ArcEnd, reversDrive: true)
+				md.Maker.SetMaker(new XglArcMaker(dbox, false, ArcMaker.MakeType.ArcEnd, true)
 				{
 					ExeOnEditor = true,
 					Tag = EditedEntity

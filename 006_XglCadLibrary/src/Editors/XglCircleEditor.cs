@@ -25,7 +25,7 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			List<Point3D> list = new List<Point3D> { (EditedEntity as Circle).Center };
-			md.Maker.SetMaker(new XglCircleMaker(dbox, fixcenter: false)
+			md.Maker.SetMaker(new XglCircleMaker(dbox, false)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity

@@ -4,6 +4,7 @@ using TalsaFen.ModelGl.Editors;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using XglCadLibrary.Entities;
+using XglCadLibrary.Controls.MakerImpl;
 using XglCadLibrary.Makers;
 
 namespace XglCadLibrary.Editors

@@ -4,6 +4,7 @@ using TalsaFen.ModelGl.Editors;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using XglCadLibrary.Entities;
+using XglCadLibrary.Controls.MakerImpl;
 using XglCadLibrary.Makers;
 
 namespace XglCadLibrary.Editors
@@ -28,7 +29,7 @@ namespace XglCadLibrary.Editors
 			// Seeds the maker input with the grip's current position before the maker starts;
 			// point_index must come from NotEditedPoints.
 			md.Maker.Input.LastPoint = EditPoints()[point_index];
-			md.Maker.SetMaker(new XglLinearPathMaker(dbox, list, point_index)
+			md.Maker.SetMaker(new XglLineMaker(dbox, list, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity

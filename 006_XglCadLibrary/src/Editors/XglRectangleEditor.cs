@@ -8,6 +8,7 @@ using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using XglCadLibrary.Entities;
+using XglCadLibrary.Controls.MakerImpl;
 using XglCadLibrary.Makers;
 
 namespace XglCadLibrary.Editors
@@ -51,7 +52,7 @@ namespace XglCadLibrary.Editors
 			int point_index = -1;
 			List<Point3D> list = NotEditedPoints(pt, out point_index);
 			Point3D point3D = FarthestPoint(list, pt);
-			md.Maker.SetMaker(new XglRectangleMaker(dbox, fixend: false, fixstart: true, point_index)
+			md.Maker.SetMaker(new XglRectangleMaker(dbox, false, true, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = base.EditedEntity
