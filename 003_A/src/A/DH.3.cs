@@ -494,11 +494,11 @@ namespace A
 
             if (cdi.Checked)
             {
-                line = diy.O.O(OP.NZ_Conductor_ok);
+                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = diy.O.O(OP.NZ_Conductor_ko);
+                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cda.Text + VL.UN() + line + VL.UN();
 
@@ -551,11 +551,11 @@ namespace A
 
             if (ConductorWithstand)
             {
-                line = diy.O.O(OP.NZ_Conductor_ok);
+                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = diy.O.O(OP.NZ_Conductor_ko);
+                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cbv.Text + VL.UN() + line + VL.UN();
             rows.Add(line);
@@ -628,7 +628,7 @@ namespace A
 
             if (MechDataDbSelected.Thickn != null)
             {
-                rows.Add(diy.O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
+                rows.Add(((BL)diy).O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
                       separator);
             }
 

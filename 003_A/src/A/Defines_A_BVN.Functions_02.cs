@@ -35,7 +35,7 @@ namespace A
         // gets the generic column error instead of strText, and no comparison is made.
         if (doubleValue.ToString() == GDN.O(106586) || !float.TryParse(doubleValue.ToString(), out float result))
         {
-          view.SetColumnError(column, app.O.O(GDN.O(106600)));
+          view.SetColumnError(column, ((BL)app).O.O(GDN.O(106600)));
           // bRes is only ever cleared, never set back to true, so the caller starts it at true and
           // can run several checks in a row, reading one combined result at the end.
           bRes = false;
@@ -51,7 +51,7 @@ namespace A
               if (doubleValue <= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -59,7 +59,7 @@ namespace A
               if (doubleValue < minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -67,7 +67,7 @@ namespace A
               if (doubleValue >= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -75,7 +75,7 @@ namespace A
               if (doubleValue > minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -83,7 +83,7 @@ namespace A
               if (doubleValue <= minValue || doubleValue >= maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -91,7 +91,7 @@ namespace A
               if (doubleValue < minValue || doubleValue > maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
 
@@ -101,7 +101,7 @@ namespace A
               if (doubleValue != minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, app.O.O(strText, prms));
+                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
               }
               break;
           }
@@ -128,7 +128,7 @@ namespace A
           if (doubleValue <= minValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -136,7 +136,7 @@ namespace A
           if (doubleValue < minValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -144,7 +144,7 @@ namespace A
           if (doubleValue >= minValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -152,7 +152,7 @@ namespace A
           if (doubleValue > minValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -160,7 +160,7 @@ namespace A
           if (doubleValue <= minValue || doubleValue >= maxValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -168,7 +168,7 @@ namespace A
           if (doubleValue < minValue || doubleValue > maxValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
 
@@ -176,7 +176,7 @@ namespace A
           if (doubleValue != minValue)
           {
             result = false;
-            VL.NN(app.O.O(strText, prms));
+            VL.NN(((BL)app).O.O(strText, prms));
           }
           break;
       }
@@ -199,7 +199,7 @@ namespace A
       if (o == null)
       {
         result = false;
-        VL.NN(app.O.O(strText));
+        VL.NN(((BL)app).O.O(strText));
       }
       else if (checkDefault)
       {
@@ -476,7 +476,7 @@ namespace A
         // and pk[num][1].
         string text3 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37266);
         string text4 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37301);
-        string text5 = app.O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + app.O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
+        string text5 = ((BL)app).O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + ((BL)app).O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
         // For distributions not listed here, text2 stays empty in the headers.
         if (app.pf.iCaseDistrib == Distributions.Old_FIt)
         {

@@ -259,7 +259,7 @@ namespace A
                     // same for el_Z0e.
                     if (ctx.hym.el_Z0s)
                     {
-                        VL.AN(this.diy.O.O(GDN.O(202787)));
+                        VL.AN(((BL)this.diy).O.O(GDN.O(202787)));
                         ctx.hym.el_Z0s = false;
                     }
                 }
@@ -267,7 +267,7 @@ namespace A
                 {
                     if (ctx.hym.el_Z0e)
                     {
-                        VL.AN(this.diy.O.O(GDN.O(202787)));
+                        VL.AN(((BL)this.diy).O.O(GDN.O(202787)));
                         ctx.hym.el_Z0e = false;
                     }
                 }
@@ -488,7 +488,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208570), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208570), new object[]
                         {
                             text
                         }));
@@ -504,7 +504,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list4).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208593), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208593), new object[]
                         {
                             text
                         }));
@@ -522,7 +522,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list2).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208616), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208616), new object[]
                         {
                             text
                         }));
@@ -538,7 +538,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list5).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208639), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208639), new object[]
                         {
                             text
                         }));
@@ -554,7 +554,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list3).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208662), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208662), new object[]
                         {
                             text
                         }));
@@ -570,7 +570,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list6).ToString() + GDN.O(5807);
-                        VL.NN(this.diy.O.O(GDN.O(208685), new object[]
+                        VL.NN(((BL)this.diy).O.O(GDN.O(208685), new object[]
                         {
                             text
                         }));
@@ -582,7 +582,7 @@ namespace A
                 new JY(this.diy, null).RN(O + GDN.O(208708), dictionary);
                 XW.DetailPanel.PopulateComboTag();
                 XW.DetailPanel.PopulateComboChck();
-                XW.Messages.O(global::A.OF.Hours, HFX.CF, this.diy.O.O(GDN.O(208741)), true);
+                XW.Messages.O(global::A.OF.Hours, HFX.CF, ((BL)this.diy).O.O(GDN.O(208741)), true);
                 this.ekl.RefreshData();
                 this.ekl.LayoutChanged();
             }

@@ -206,7 +206,7 @@ namespace A
 
 		private void planButton_Click(object sender, EventArgs e)
 		{
-			VL.ShowPlan(UO.App.Project.Plan);
+			VL.ShowPlan(ApplicationHost.App.Project.Plan);
 		}
 
 		private void btnGetName_Click(object sender, EventArgs e)

@@ -739,13 +739,13 @@ namespace A
     }
 
     /// <summary>
-    /// RF runs only when kuj(false) returns false.
+    /// ExitApp runs only when kuj(false) returns false.
     /// </summary>
     private void RunRfUnlessBlocked(object sender, EventArgs e)
     {
       if (this.kuj(false))
         return;
-      this.RF();
+      this.ExitApp();
     }
 
     private void OpenDetectedDevices_ItemClick(object sender, ItemClickEventArgs e)

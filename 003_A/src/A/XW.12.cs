@@ -299,7 +299,7 @@ namespace A
 					{
 						// Every gwn item is passed to the app before it is posted as an extended
 						// message.
-						UO.App.O(item, false);
+						ApplicationHost.App.O(item, false);
 						XW.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
 					}
 				}

@@ -202,10 +202,10 @@ public partial class XW : XtraForm {
 
     private void EN(object sender, EventArgs e)
     {
-        string question = moApp.O.O("STR_OUT_EXC_NET_SIZE");
-        string sizeMessage = moApp.O.O("STR_EXC_NET_SIZE_SUB");
-        string timeMessage = moApp.O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.NN.ToString());
-        string limitedMessage = moApp.O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
+        string question = ((BL)moApp).O.O("STR_OUT_EXC_NET_SIZE");
+        string sizeMessage = ((BL)moApp).O.O("STR_EXC_NET_SIZE_SUB");
+        string timeMessage = ((BL)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.NN.ToString());
+        string limitedMessage = ((BL)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
         // The size and time checks only run when a network is already designed. Declining the
         // first question keeps the design and sets PN without redoing the soil model.
         if (moApp.Status.O == XGSLabStatusEnum.NetworkDesigned)
@@ -317,7 +317,7 @@ public partial class XW : XtraForm {
         DetailPanel.ActivateGroupBox(SoilBoxes.Multilayer, true);
         DetailPanel.ActivateGroupBox(SoilBoxes.Results, true);
         NX();
-        Messages.O(0, HFX.CF, moApp.O.O("str_finished_process"), false);
+        Messages.O(0, HFX.CF, ((BL)moApp).O.O("str_finished_process"), false);
         // The status moves from ItCanBeCalculated to PermittedCalculation only after the panels
         // and units window are refreshed.
         moApp.Status.O = XGSLabStatusEnum.PermittedCalculation;

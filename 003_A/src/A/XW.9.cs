@@ -609,7 +609,7 @@ namespace A
         /// Checks the licensing options.
         /// </summary>
         /// <returns>True if your license is valid; false if invalid or expired.</returns>
-        private bool _checkLicense(bool reportMessage = false)
+        private bool kuj(bool reportMessage = false)
         {
             try
             {
@@ -624,7 +624,7 @@ namespace A
                 if (moApp.PrLic.AN != 3.ToString())
                 { 
                     A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
-                    UO.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
+                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
                     
                     KillTmrAndThreadWorker();
                 }
@@ -632,7 +632,7 @@ namespace A
                 if (!moApp.PrLic.UN)
                 {
                     A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
-                    UO.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
+                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
                     KillTmrAndThreadWorker();
                 }              
 
@@ -678,7 +678,7 @@ namespace A
                 if (CompileDateHour > DataLicense)
                 {
                     A.VL.NN(((BL)moApp).O.O(GDN.O(34842)));
-                    UO.App.O(((BL)moApp).O.O(GDN.O(34842)), false);
+                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34842)), false);
 
                     // After the licence form is shown, the process exits whatever the dialog
                     // returns.
@@ -697,7 +697,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                UO.App.O(GDN.O(34865)+ex.Message, false);
+                ApplicationHost.App.O(GDN.O(34865)+ex.Message, false);
 
                 A.VL.NN(GDN.O(34865)+ex.Message);
                 return false;

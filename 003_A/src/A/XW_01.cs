@@ -25,12 +25,12 @@ namespace A
         private INN startForm;
 
 
-        private System.Collections.Generic.Dictionary<XGSLabGlobals.Enums.RegionCalcForm, QJN> regionForms;
+        private System.Collections.Generic.Dictionary<XGSLabGlobals.Enums.RegionCalcForm, QJN> abj;
 
 
-        private LT currentItem;
-        private bool loadedFlag;
-        private bool mustExit;
+        private LT abk;
+        private bool abl;
+        private bool abm;
         private bool regionFormsEnabled;
 
         private string startupProjectPath;
@@ -284,7 +284,7 @@ namespace A
 
             // The dictionary is created before CJ runs, so handlers wired during initialisation
             // find it non-null.
-            this.regionForms = new System.Collections.Generic.Dictionary<XGSLabGlobals.Enums.RegionCalcForm, QJN>();
+            this.abj = new System.Collections.Generic.Dictionary<XGSLabGlobals.Enums.RegionCalcForm, QJN>();
 
             this.regionFormsEnabled = true;
             this.startupProjectPath = "";
@@ -303,6 +303,14 @@ namespace A
 
             return;
         }
+        /// <summary>
+        /// Keeps the project file named at start; OnFormLoad opens it.
+        /// </summary>
+        private void O(string projectFile)
+        {
+            this.startupProjectPath = projectFile;
+        }
+
         public IG moApp
         {
             get
@@ -382,9 +390,9 @@ namespace A
         {
             try
             {
-                // XN runs before the startup project is opened. MSN.O is called only after the
+                // CheckLicense runs before the startup project is opened. MSN.O is called only after the
                 // open finishes.
-                XN();
+                CheckLicense();
                 this.OpenStartupProject();
 
                 MSN.O(moApp, MSN.HSN.AN);
@@ -421,17 +429,17 @@ namespace A
 
         private void CheckLicense()
         {
-            // A failed check from kuj(true) hands over to RF. Any exit decision is then read from
-            // mustExit below.
+            // A failed check from kuj(true) hands over to ExitApp. Any exit decision is then read from
+            // abm below.
             if (!kuj(true))
             {
 
-                this.RF();
+                this.ExitApp();
             }
 
             // Environment.Exit ends the process at once with code -1. Forms are not closed and no
             // FormClosing handlers run.
-            if (this.mustExit)
+            if (this.abm)
             {
                 System.Environment.Exit(-1);
             }
@@ -619,7 +627,7 @@ namespace A
 
             // The UI culture is changed last, on the current thread only. It affects resources and
             // formatting looked up on this thread from here on.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CreateSpecificCulture(((BL)moApp).O.O);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CreateSpecificCulture(((BL)moApp).O.NN());
         }
 
 

@@ -15,6 +15,15 @@ namespace A
     {
         private static IG application;
 
+        [STAThread]
+        static void Main(string[] args)
+        {
+            App = new BL();
+            ApplySkin();
+            StartBackgroundInitialization();
+            Run(args.Length > 0 ? args[0] : "");
+        }
+
         public static IG App
         {
             get

@@ -124,13 +124,13 @@ namespace XGSLab.Views
 			// other pair. On is always listed first with true.
 			if (diy.Module == XGSLabModule.WorstCase || diy.Module == XGSLabModule.AlwaysCase)
 			{
-                this.eka.Add(new OVN(1, SVType.On, diy.O.O(GDN.O(90599)), true));
-                this.eka.Add(new OVN(2, SVType.Off, diy.O.O(GDN.O(90622)), false));
+                this.eka.Add(new OVN(1, SVType.On, ((BL)diy).O.O(GDN.O(90599)), true));
+                this.eka.Add(new OVN(2, SVType.Off, ((BL)diy).O.O(GDN.O(90622)), false));
 			}
 			else
 			{
-                this.eka.Add(new OVN(1, SVType.On, diy.O.O(GDN.O(90553)), true));
-                this.eka.Add(new OVN(2, SVType.Off, diy.O.O(GDN.O(90576)), false));
+                this.eka.Add(new OVN(1, SVType.On, ((BL)diy).O.O(GDN.O(90553)), true));
+                this.eka.Add(new OVN(2, SVType.Off, ((BL)diy).O.O(GDN.O(90576)), false));
             }
 			this.elj.DataSource = this.eka;
 		}
@@ -141,8 +141,8 @@ namespace XGSLab.Views
 			// modules ekb stays empty and elx is bound to an empty list.
 			if (diy.Module == XGSLabModule.WorstCase || diy.Module == XGSLabModule.AlwaysCase)
 			{
-				this.ekb.Add(new KeyValuePair<string, int>(diy.O.O(GDN.O(202457)), 0));
-				this.ekb.Add(new KeyValuePair<string, int>(diy.O.O(GDN.O(202480)), 1));
+				this.ekb.Add(new KeyValuePair<string, int>(((BL)diy).O.O(GDN.O(202457)), 0));
+				this.ekb.Add(new KeyValuePair<string, int>(((BL)diy).O.O(GDN.O(202480)), 1));
 				this.elx.DataSource = null;
 			}
 			this.elx.DataSource = this.ekb;
@@ -154,7 +154,7 @@ namespace XGSLab.Views
 			// description before the editor opens.
 			if (projectVariable.IdCondType == 5 || projectVariable.IdCondType == 6)
 			{
-                VL.NN(diy.O.O("MsgEditLibCondType"));
+                VL.NN(((BL)diy).O.O("MsgEditLibCondType"));
 				XW.DetailPanel.SetDefaultTypAndDescr();
 			}
             // Builds the default conductors the new-conductor editor starts from; the fourth
@@ -186,7 +186,7 @@ namespace XGSLab.Views
 				List<Conductors> list = diy.Project.ctx.Conductors.Local.ToList<Conductors>();
 				if (diy.Status.O >= XGSLabStatusEnum.Solved)
 				{
-                    bool flag = VL.O(diy.O.O("MsgConfDelCostumLine") + " " + diy.O.O("MsgOperationRecalcResultsConfirm"), "");
+                    bool flag = VL.O(((BL)diy).O.O("MsgConfDelCostumLine") + " " + ((BL)diy).O.O("MsgOperationRecalcResultsConfirm"), "");
 					if (flag)
 					{
                         SendKeys.Send(GDN.O(115866));
@@ -237,8 +237,8 @@ namespace XGSLab.Views
                 bool flag = selectedRows.Length == 0;
                 if (!flag)
                 {
-                    string text = diy.O.O("MsgConfRecalcTotalPowDelCondParticipate");
-                    bool flag2 = !VL.O(diy.O.O(GDN.O(71236)), "");
+                    string text = ((BL)diy).O.O("MsgConfRecalcTotalPowDelCondParticipate");
+                    bool flag2 = !VL.O(((BL)diy).O.O(GDN.O(71236)), "");
                     if (!flag2)
                     {
                         List<Conductors> conductorsFromIndex = new List<Conductors>();
@@ -389,7 +389,7 @@ namespace XGSLab.Views
                 {
                     // A true result from PR.O cancels the export. VN is still called, so it stays
                     // paired with the RN above.
-                    bool flag3 = PR.O(dlg.FileName, diy.O.O("MsgWhitespaceInFile"), true);
+                    bool flag3 = PR.O(dlg.FileName, ((BL)diy).O.O("MsgWhitespaceInFile"), true);
                     if (flag3)
                     {
                         VN();
@@ -462,7 +462,7 @@ namespace XGSLab.Views
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;
 				diy.Properties.Counters[CounterEnum.ProjectSaved]++;
-				XW.Messages.O(default(OF), HFX.CF, diy.O.O(GDN.O(71259)), true);
+				XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 			}
 			catch (Exception ex)
 			{
@@ -558,7 +558,7 @@ namespace XGSLab.Views
                 bool flag6 = saveFileDialog.ShowDialog() == DialogResult.OK;
 				if (flag6)
 				{
-					bool flag7 = PR.O(saveFileDialog.FileName, diy.O.O("MsgWhitespaceInFile"), true);
+					bool flag7 = PR.O(saveFileDialog.FileName, ((BL)diy).O.O("MsgWhitespaceInFile"), true);
 					if (flag7)
 					{
 						this.VN();

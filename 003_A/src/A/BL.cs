@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using ValvoZa.Classes.Support;
+using XGSLab;
+using XGSLab.Classes;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// The application object: holds the open project, the licence, the settings, the state of
+    /// the session and the results of the last calculation, and the translator O.
+    /// </summary>
+    public class BL : IG
+    {
+        /// <summary>The translator every window uses for its texts.</summary>
+        public SL O;
+
+        /// <summary>The session log: time, kind and text of each line.</summary>
+        public readonly List<Tuple<DateTime, LogType, string>> Log = new List<Tuple<DateTime, LogType, string>>();
+
+        public BL()
+        {
+            O = new SL(Assembly.GetExecutingAssembly(), HFX.JN, HFX.NN);
+            Properties = new AppSettings(O);
+            Project = new QAX();
+            PrLic = new AQX();
+            PostPro = new AcResultsCache();
+            GResults = new ResultsQueryClass();
+        }
+
+        public XW MainWindow { get; set; }
+        public QAX Project { get; set; }
+        public AQX PrLic { get; set; }
+        public AppSettings Properties { get; private set; }
+        public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
+        public XGSLabModule Module { get; set; }
+        public AcResultsCache PostPro { get; set; }
+        public ResultsQueryClass GResults { get; set; }
+        public NHN Calc { get; set; }
+        public KZN CadManager { get; set; }
+        public FQN Nodes { get; set; }
+        public ElectrodesAnalysisClass ElectrodesEx { get; set; }
+        public List<ElementEx> OnElements { get; set; } = new List<ElementEx>();
+        public List<ElementEx> OffElements { get; set; } = new List<ElementEx>();
+        public EnumSoilLayers SoilModelLayer { get; set; }
+        public EnumSoilZones SoilModelZone { get; set; }
+        public Standard Standard { get; set; }
+        public StandardShield StandardShield { get; set; }
+        public CalculationType CurrentCalculation { get; set; }
+        public JRX pf { get; set; }
+        public bool LoadCompleted { get; set; }
+        public bool ZN { get; set; }
+        public bool ON { get; set; }
+        public bool AreTSVLimitsApplied { get; set; }
+        public bool SoilMZAcLc_BackdoorEnabled { get; set; }
+        public bool qk { get; set; }
+        public bool qp { get; set; }
+        public bool ql { get; set; }
+        public double VN { get; set; }
+        public double IN { get; set; }
+        public double qd { get; set; }
+        public int pu { get; set; }
+        public int pn { get; set; }
+        public int ol { get; set; }
+        public int qs { get; set; }
+        public int pg { get; set; }
+        public string pp { get; set; } = "";
+        public string rd { get; set; } = "";
+        public string re { get; set; } = "";
+        public double[] ox { get; set; }
+        public List<string> oa { get; set; } = new List<string>();
+        public List<string> od { get; set; } = new List<string>();
+        public List<string> oe { get; set; } = new List<string>();
+        public List<double[,]> ok { get; set; } = new List<double[,]>();
+        public List<TransientData> ot { get; set; } = new List<TransientData>();
+        public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
+        public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();
+        public List<TD_LC_EF> pa { get; set; } = new List<TD_LC_EF>();
+
+        /// <summary>Reads the licence from the key.</summary>
+        void IG.O()
+        {
+            PrLic.Read();
+        }
+
+        /// <summary>Shows the messages the last licence read left.</summary>
+        public void NN()
+        {
+            foreach (string message in PrLic.Messages)
+            {
+                VL.NN(message);
+            }
+        }
+
+        void IG.O(string message, bool show)
+        {
+            ((IG)this).O(message, LogType.Info, show);
+        }
+
+        void IG.O(string message, LogType type, bool show)
+        {
+            Log.Add(Tuple.Create(DateTime.Now, type, message));
+            if (show)
+            {
+                VL.NN(message);
+            }
+        }
+    }
+}

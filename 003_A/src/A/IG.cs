@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using ValvoZa.Classes.Support;
+using XGSLab;
+using XGSLab.Classes;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// The application object the windows, calculations and reports share. <see cref="BL"/> is
+    /// the one implementation; code that needs its translator casts to BL.
+    /// </summary>
+    public interface IG
+    {
+        XW MainWindow { get; set; }
+
+        QAX Project { get; set; }
+
+        AQX PrLic { get; set; }
+
+        AppSettings Properties { get; }
+
+        XGSLab.Properties.Settings Settings { get; }
+
+        XGSLabModule Module { get; set; }
+
+        AcResultsCache PostPro { get; set; }
+
+        ResultsQueryClass GResults { get; set; }
+
+        NHN Calc { get; set; }
+
+        KZN CadManager { get; set; }
+
+        FQN Nodes { get; set; }
+
+        ElectrodesAnalysisClass ElectrodesEx { get; set; }
+
+        List<ElementEx> OnElements { get; set; }
+
+        List<ElementEx> OffElements { get; set; }
+
+        EnumSoilLayers SoilModelLayer { get; set; }
+
+        EnumSoilZones SoilModelZone { get; set; }
+
+        Standard Standard { get; set; }
+
+        StandardShield StandardShield { get; set; }
+
+        CalculationType CurrentCalculation { get; set; }
+
+        JRX pf { get; set; }
+
+        bool LoadCompleted { get; set; }
+
+        bool ZN { get; set; }
+
+        bool ON { get; set; }
+
+        bool AreTSVLimitsApplied { get; set; }
+
+        bool SoilMZAcLc_BackdoorEnabled { get; set; }
+
+        bool qk { get; set; }
+
+        bool qp { get; set; }
+
+        bool ql { get; set; }
+
+        double VN { get; set; }
+
+        double IN { get; set; }
+
+        double qd { get; set; }
+
+        int pu { get; set; }
+
+        int pn { get; set; }
+
+        int ol { get; set; }
+
+        int qs { get; set; }
+
+        int pg { get; set; }
+
+        string pp { get; set; }
+
+        string rd { get; set; }
+
+        string re { get; set; }
+
+        double[] ox { get; set; }
+
+        List<string> oa { get; set; }
+
+        List<string> od { get; set; }
+
+        List<string> oe { get; set; }
+
+        List<double[,]> ok { get; set; }
+
+        List<TransientData> ot { get; set; }
+
+        List<TD_LC_TSV> oy { get; set; }
+
+        List<TD_LC_MF> oz { get; set; }
+
+        List<TD_LC_EF> pa { get; set; }
+
+        /// <summary>Reads the licence from the key.</summary>
+        void O();
+
+        /// <summary>Shows what the last licence read reported.</summary>
+        void NN();
+
+        /// <summary>Adds a line to the session log.</summary>
+        void O(string message, bool show);
+
+        void O(string message, LogType type, bool show);
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace A
+{
+    /// <summary>
+    /// Translator: looks texts up by key in the string resources of an assembly, for the language
+    /// chosen with NN. A key with no entry is returned as it is.
+    /// </summary>
+    public partial class SL
+    {
+        private readonly ResourceManager resources;
+        private string language;
+        private CultureInfo culture = CultureInfo.InvariantCulture;
+
+        public SL(Assembly assembly, string baseName, string language)
+        {
+            this.resources = new ResourceManager(baseName, assembly);
+            NN(language);
+        }
+
+        /// <summary>Chooses the language the texts are looked up in.</summary>
+        public void NN(string language)
+        {
+            this.language = language;
+            try
+            {
+                this.culture = string.IsNullOrEmpty(language) ? CultureInfo.InvariantCulture : CultureInfo.GetCultureInfo(language);
+            }
+            catch (CultureNotFoundException)
+            {
+                this.culture = CultureInfo.InvariantCulture;
+            }
+        }
+
+        /// <summary>The language chosen last.</summary>
+        public string NN()
+        {
+            return this.language;
+        }
+
+        public string O(string key)
+        {
+            if (string.IsNullOrEmpty(key))
+            {
+                return key;
+            }
+            string text = null;
+            try
+            {
+                text = this.resources.GetString(key, this.culture);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return text ?? key;
+        }
+
+        public string O(int key)
+        {
+            return O(key.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public string O(string key, params object[] args)
+        {
+            return string.Format(O(key), args);
+        }
+
+        /// <summary>Translates the texts of a control and of every control it holds.</summary>
+        public void O(Control control)
+        {
+            if (!string.IsNullOrEmpty(control.Text))
+            {
+                control.Text = O(control.Text);
+            }
+            foreach (Control child in control.Controls)
+            {
+                O(child);
+            }
+        }
+
+        /// <summary>Translates the tool tips the given ToolTip holds for a control and its children.</summary>
+        public void O(Control control, ToolTip toolTip)
+        {
+            string tip = toolTip.GetToolTip(control);
+            if (!string.IsNullOrEmpty(tip))
+            {
+                toolTip.SetToolTip(control, O(tip));
+            }
+            foreach (Control child in control.Controls)
+            {
+                O(child, toolTip);
+            }
+        }
+    }
+}
