@@ -10,7 +10,6 @@ using PRIROBEXLibrary.Classes;
 using XGSLab;
 using XGSLabData;
 using XGSLabGlobals;
-using XGSLabGlobals.Classes.Advanced;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Support;
 

@@ -1,4 +1,3 @@
-using BaseCadlLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -16,9 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLabData.db;
-using XGSLabGlobals.Classes;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Resources;
 using ValvoZa.Classes;
 
 namespace A

@@ -24,7 +24,6 @@ using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLab;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using XGSLab.Controls;

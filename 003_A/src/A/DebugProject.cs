@@ -9,7 +9,6 @@ using XGSLabData.db;
 using XGSLabData.Classes.Support;
 using XGSLabGlobals.Enums;
 using ValvoZa;
-using BaseCadlLibrary;
 using VeldaVik;
 using DevExpress.LookAndFeel;
 namespace A

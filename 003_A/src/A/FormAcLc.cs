@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
 using XGSLab.Forms;
-using XGSLab.Utilities.Extensions;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 

@@ -6,7 +6,6 @@ using XGSLab.Classes;
 using XGSLab.Classes.Support;
 using XGSLab.Forms;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Tools;
 
 namespace A
 {

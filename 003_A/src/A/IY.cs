@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting.Native;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.util;
 
 namespace A
 {

@@ -11,7 +11,6 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes.PostPro;
 using ValvoZa.Classes.Support;
 using System.IO;
-using XGSLab.Window;
 
 namespace A
 {

@@ -21,7 +21,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.ViewInfo;
 using XGSLab.Controls;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Classes;
 
 namespace A
 {

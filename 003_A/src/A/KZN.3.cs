@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Translators;
 using XGSLabGlobals;
-using XGSLabGlobals.Classes;
 using TalsaFen.ModelGl;
 using devDept.Eyeshot;
 using devDept.Geometry;

@@ -26,20 +26,8 @@ namespace A
 
     using devDept.Eyeshot.Completion;
 
-    using BaseCadlLibrary.Entities;
 
-    using A1;
-    using A2;
-    using A3;
-    using A4;
-    using A5;
-    using A6;
-    using A7;
-    using A8;
-    using A9;
-    using A10;
 
-    using Common;
 
     using Color = System.Drawing.Color;
     using Point = System.Drawing.Point;
@@ -69,7 +57,6 @@ namespace A
 
     using static XglCadLibrary.Forms.frmLogin;
 
-    using XGSLab.Factory;
 
     using XGSLabGlobals.Enums;
 

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals;
-using XGSLabGlobals.Classes;
 using XGSLabGlobals.Enums;
 using ValvoZa.Diagrams.ProjectArea;
 

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
-using XGSLabGlobals.CommonDef;
 using XGSLabGlobals.Enums;
 
 using XGSLab.Classes;
 using XGSLabData.db;
 using ValvoZa.Classes.OctInterface;
-using XGSLab.XGSMathLib;
 using System.Numerics;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals;
@@ -17,7 +15,6 @@ using XGSLabGlobals;
 using Newtonsoft.Json.Linq;
 using System.ComponentModel;
 using XGSLabData;
-using XGSLabGlobals.Extensions;
 
 
 namespace A

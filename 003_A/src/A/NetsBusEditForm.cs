@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLab.Controls;
-using XGSLab.Elements;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;

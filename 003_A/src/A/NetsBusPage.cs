@@ -10,8 +10,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLab.Controls;
-using XGSLab.DetailPages;
-using XGSLab.ImportExport;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 

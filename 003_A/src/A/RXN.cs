@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PRIROBEXLibrary.Classes;
-using XGSLabGlobals.Classes;
 using XGSLabGlobals.Enums;
 
 namespace A

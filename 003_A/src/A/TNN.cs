@@ -1,7 +1,6 @@
 #region - Assigns -
 
 using A.B;
-using B;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -1,7 +1,6 @@
 using System;
 using XGSLabData.db;
 using XGSLabGlobals;
-using XGSLabGlobals.db;
 
 namespace A
 {

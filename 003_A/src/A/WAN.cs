@@ -17,7 +17,6 @@ using Globals;
 using System.Data.Entity;
 using VeldaVik;
 
-using BaseCadlLibrary;
 using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using DevExpress.Utils.Drawing.Helpers;

@@ -10,7 +10,6 @@ using XGSLabData.db ;
 using XGSLabData.Factories ;
 using XGSLabGlobals ;
 using XGSLabGlobals.Enums ;
-using XGSLabGlobals.Interfaces ;
 using ValvoZa.Classes.Database ;
 using ValvoZa.Classes.Graphic ;
 using ValvoZa.Classes.Support ;

@@ -18,7 +18,6 @@ using XGSLab;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
 using XGSLab.Controls;
-using XGSLab.Runtime.Win_Form;
 using XGSLabData.Extensions;
 using XGSLabData.Extensions.Data;
 using XGSLabData.Extensions.Excel;
@@ -28,8 +27,6 @@ using XGSLabData.Extensions.Visualization.Class;
 using XGSLabData.Extensions.Visualization.Interface;
 using ValvoZa.Classes.Support;
 using XGSLab.Properties;
-using XGSLab.Runtime;
-using XGSLab.Runtime.Win_Form.PostProcess;
 
 namespace A;
 

@@ -17,7 +17,6 @@ using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Functions;
 using ValvoZa.Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

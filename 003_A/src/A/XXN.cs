@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Globals;
 using PRIROBEXLibrary.Classes;
 using VeldaVik;
 using System.Linq.Expressions;

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
 using PRIROBEXLibrary.Enums;
 using PRIROBEXLibrary.Classes;
-using XGSLabGlobals.EventsArgs;
 #region ExternalFiles
 using G = ValvoZa.EntityHelpers;
 #endregion

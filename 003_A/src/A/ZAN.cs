@@ -16,7 +16,6 @@ using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 using XGSLab.Classes;
 using XGSLab.Controls;
-using B;
 using p;
 using XGSLab;
 

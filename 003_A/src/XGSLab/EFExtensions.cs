@@ -6,7 +6,6 @@ using System.Data.Entity.Infrastructure;
 using devDept.Geometry;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Utils;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Utils;
 using PRIROBEXLibrary.Enums;

@@ -21,8 +21,6 @@ using XGSLab.Controls;
 using XGSLabGlobals;
 using XglCadLibrary.Devexpress;
 using XGSLabData.db;
-using XGSLab.Globals;
-using XGSLab.Util;
 using DevExpress.LookAndFeel;
 using XGSLab.Properties;
 using DevExpress.Utils.Drawing;

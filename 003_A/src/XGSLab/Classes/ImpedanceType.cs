@@ -1,5 +1,4 @@
 using System;
-using XGSLabGlobals.Types;
 
 namespace XGSLab.Classes
 {

@@ -15,7 +15,6 @@ using ToolsService;
 using XGS.Interface;
 using XGSLab.Classes;
 using XGSLab.Controls;
-using XGSLab.DataModels;
 using XGSLab.Forms;
 using XGSLab.Properties;
 using XGSLabData.db;

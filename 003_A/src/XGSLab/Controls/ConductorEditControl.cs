@@ -7,8 +7,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using XGSLabData.db;
 using XGSLabGlobals;
-using XGSLabGlobals.Interfaces;
-using static XGSLabGlobals.A;
 using Type = XGSLabData.db.Type;
 using MaterialType = XGSLabGlobals.Enums.MaterialType;
 

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab.Dialogs;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Data.Linq;
 using DevExpress.Data.Linq.Helpers;
 using XGSLab;
-using XGSLab.Networking.Components;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -13,8 +13,6 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
-using XGSLab.Classes.ManagedUi.Dialogs;
-using XGSLab.Data;
 
 namespace XGSLab.Controls
 {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using XGSLab.Common;
-using XGSLab.xcd.Globals.Structures;
-using XGSLab.xcd.Resources;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Structures;
 
 namespace XGSLab.Controls
 {

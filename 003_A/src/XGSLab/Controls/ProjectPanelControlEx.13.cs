@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
 using XGSLabData.db;
-using XGSLabGlobals.Classes_e;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab.Globals;
 using XGSLab.Properties;
 using XGSLabData.db;
 using XGSLabGlobals;

@@ -16,7 +16,6 @@ using System.Xml.Serialization;
 using PRIROBEXLibrary.Classes;
 
 using XGSLab.Classes;
-using XGSLab.Classes.Graphic;
 using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
@@ -26,7 +25,6 @@ using ValvoZa.Classes.PP;
 using EnumsXglT = XGSLabGlobals.Enums.XGSLabModule;
 using PRIROBEXLibrary;
 using DevExpress.XtraBars.Docking2010.Views;
-using static XGSLab.Classes.Graphic.XGLabViewer;
 using ValvoZa.Classes.Other;
 using System.Data.SqlClient;
 using System.Data.Entity;

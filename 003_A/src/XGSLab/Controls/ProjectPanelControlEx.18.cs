@@ -11,7 +11,6 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Support;
-using static XGSLabGlobals.Enums.XGSLabModule;
 using File = System.IO.File;
 
 

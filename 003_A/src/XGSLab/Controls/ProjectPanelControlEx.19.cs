@@ -14,7 +14,6 @@ using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Res;
 using VeldaVik;
 using VeldaVik.Res;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using PRIROBEXLibrary.Classes.Matrix;
 using XGSLabData.db;
-using XGSLabGlobals.Classes.Header;
 using XGSLabGlobals.Enums;
 using XglCadLibrary.Classes.Header;
 using XglCadLibrary.Static;
@@ -23,10 +22,8 @@ using ValvoZa.Classes.Header;
 using ValvoZa.Header;
 using ValvoZa.Classes.Panels;
 using ValvoZa.Utils;
-using XGSLab.LayOut;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using static XGSLabPolyRecMf.Controls.ProjectPanelControl;
 
 namespace XGSLab.Controls
 {

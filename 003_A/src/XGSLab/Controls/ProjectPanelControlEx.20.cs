@@ -15,7 +15,6 @@ using ValvoZa.Utils;
 using PRIROBEXLibrary.Classes.Matrix;
 using XglCadLibrary.Classes.Header;
 using XglCadLibrary.Static;
-using static XGSLabPolyRecMf.Controls.ProjectPanelControl;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Panels;
 using DevExpress.XtraLayout;

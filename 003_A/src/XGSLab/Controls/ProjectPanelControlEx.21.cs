@@ -11,10 +11,6 @@ using PRIROBEXLibrary.Classes.Matrix;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Extras.v2.Exstensions;
-using XGSLab.Lib;
-using XGSLab.Enums;
-using XGSLab.Program;
 using Message = XGSLabGlobals.Message;
 
 namespace XGSLab.Controls {

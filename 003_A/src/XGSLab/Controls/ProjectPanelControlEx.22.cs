@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using XGSLab.Addons;
 using XGSLabData.db;
 using System.Reflection;
 using SharedFunctions;

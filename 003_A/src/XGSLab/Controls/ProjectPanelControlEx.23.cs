@@ -12,7 +12,6 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using System;
 using System.Linq;
-using XGSLabGlobals.Logger;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
 using VeldaVik.Utility;

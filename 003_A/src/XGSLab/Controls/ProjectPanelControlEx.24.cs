@@ -10,14 +10,10 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLab.Classes;
-using XGSLab.Classes.Gui;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
-using static XGSLab.Classes.AreaHelper;
-using static XGSLab.Classes.Gui.ProjectPanelPostPro;
-using static XGSLab.Classes.PanelHelper;
 using static XGSLabData.db.ConductorsHelper;
 using static ValvoZa.Classes.Graphic;
 

@@ -18,7 +18,6 @@ using PRIROBEXLibrary.Classes.Globals;
 
 using A = XGSLab.Globals;
 using FP = XGSLab.Globals.FunctionsPPV;
-using XGSLab.XForms;
 using PRIROBEXLibrary.Classes.Matrix;
 
 

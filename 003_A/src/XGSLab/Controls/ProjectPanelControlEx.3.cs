@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using XGSLab.Controlli;
 using XGSLab.Properties;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;

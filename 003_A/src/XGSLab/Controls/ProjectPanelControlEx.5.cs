@@ -6,11 +6,9 @@ using System;
 using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab.Core;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using static XGSLabGlobals.Defs.ConstEnums;
 using static ValvoZa.GsLibJson;
 using static ValvoZa.XGSCompLibrary;
 

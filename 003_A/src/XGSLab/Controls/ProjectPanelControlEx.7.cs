@@ -5,26 +5,17 @@ using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using dxE = DevExpress.XtraEditors;
-using XGSLab.DataXpo.Xpo;
 using XGSLab.Properties;
-using XGSLab.Entities;
-using XGSLab.DataXpo;
 
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using XGSLabData.Xml.Xpo;
-using XGSLab.Vector;
 using DevExpress.XtraLayout.Utils;
-using XGSLab.BL.Validation;
 using WinFormsLib;
 using System;
 using System.Windows.Forms;
-using Common.Logging;
-using Common.Lib.Extensions;
 using DevExpress.XtraEditors;
 using XGSLab.Controls;
-using XGSLab.DataXpo.Xpo.VirtualModels;
-using XGSLabGlobals.Helpers;
 using GridLookUpEdit = DevExpress.XtraEditors.GridLookUpEdit;
 
 namespace XGSLab.Controls

@@ -17,15 +17,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
-using XGSLab.Props;
-using XGSLab.Dialogs;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals;
-using XGSLabGlobals.E;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.qdb.smk;
-using XGSLabGlobals.smk;
 using XglCadLibrary;
 using XglCadLibrary.Scene;
 using ValvoZa.pos.base0;
@@ -38,7 +33,6 @@ using ValvoZa.pos;
 using ValvoZa.cfg;
 using ValvoZa.pos.@base;
 using XGSLab.Controls;
-using XGSLab.Core;
 using ValvoZa.lemi;
 
 namespace XGSLab.Controls

@@ -13,7 +13,6 @@ using XGSLabData.db;
 using XGSLab.Controls;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
-using XGSLab.Classes.Wks;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Classes;

@@ -12,8 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using devDept;
 using devDept.Eyeshot.Translators;
-using XGSLab.CAD;
-using XGSLab.Manager;
 using PRIROBEXLibrary.Enums;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;

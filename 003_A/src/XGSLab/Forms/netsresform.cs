@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using XGSLab.Classes;
-using XGSLab.Core;
-using XGSLab.Core.Dialogs;
 
 namespace XGSLab.Forms
 {

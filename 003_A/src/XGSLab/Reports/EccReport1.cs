@@ -7,7 +7,6 @@ using DevExpress.XtraReports.UI;
 using System.ComponentModel;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
-using XGSLabGlobals.Controleds;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals.Enums;
 

@@ -9,8 +9,6 @@ using devDept.CadSupport.FileManager;
 using devDept.CadSupport.Dwg.Objects;
 using ValvoZa.Classes;
 using System.Collections;
-using XGSLab.Report;
-using XGSLab.Report.Graphs;
 using devDept.Geometry;
 using System.Windows.Forms;
 using System.Reflection;
@@ -19,7 +17,6 @@ using XGSLabData;
 using XGSLab.Controls;
 using rpt = XGSLab.Report.Rpt;
 using devDept.Eyeshot.Control;
-using XGSLab.Managers;
 using static devDept.Graphics.Rendering.Shader;
 
 namespace XGSLab.Utilities

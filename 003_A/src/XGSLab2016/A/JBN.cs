@@ -15,23 +15,17 @@ using XGSLabData;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Shield;
-using XGSLab2016.XglCad.Controls;
 using XglCadLibrary;
 using XglCadLibrary.Controls;
 using System.Xml.Linq;
-using XGSLab2016.A.XOI;
 using ValvoZa;
 using DevExpress.XtraEditors;
 using ValvoZa.Dialogs;
 using DialogResult = System.Windows.Forms.DialogResult;
 using VeldaVik;
 using System.Numerics;
-using XGSLab2016.XglCad;
 using DevExpress.XtraReports.UI;
-using XGSLab2016.A.A.IOL;
-using XGSLab2016.A.XNL;
 using DevExpress.XtraPrinting.BarCode.Native;
-using XGSLabGlobals.Enums.Model;
 using PRIROBEXLibrary.Shield.Model;
 
 namespace XGSLab2016.A

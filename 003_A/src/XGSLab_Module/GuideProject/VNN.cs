@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab_Module.App_code;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
 using System.Data.SqlClient;
@@ -14,15 +13,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Rows;
 using XGSLabData.Documents;
 using XGSLabData.Documents.SaveAndLoadDocs;
-using XGSLab_Module.ExportExcel;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using XGSLabGlobals;
-using XGSLab_Module.Settings;
 using PRIROBEXLibrary;
-using XGSLab_Module.UnifierTest.SERAFINViewer;
 using System.ComponentModel;
 using XGSLabGlobals.Enums;
 using System.Linq.Expressions;
@@ -33,10 +29,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ValvoZa.Monitor;
 using DevExpress.LookAndFeel;
-using XGSLab_Module.CommonLibs;
-using XGSLab_Module.LibReport;
 using XglCadLibrary;
-using XGSLab_Module.TableTools;
 
 //專案設定-guide-Conductors
 namespace XGSLab_Module.GuideProject

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Numerics;
 
-using BaseCadlLibrary;
 
 using devDept.Eyeshot;
 
@@ -17,7 +16,6 @@ using XGSLabData;
 
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Keys;
 
 using ValvoZa;
 
@@ -26,9 +24,6 @@ using VeldaVik;
 using XGSLabData.Entity;
 using XGSLabData.TypeClass;
 
-using static XGSLabGlobals.GlobalData;
-using static XGSLabGlobals.Languages;
-using static XGSLabGlobals.RawMatStrings;
 using static XGSLabData.ConvergenceLib;
 using static XGSLabData.ADB;
 

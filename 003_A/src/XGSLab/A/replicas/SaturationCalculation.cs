@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab.D;
 using XGSLab.K;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
@@ -13,7 +12,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Global;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 

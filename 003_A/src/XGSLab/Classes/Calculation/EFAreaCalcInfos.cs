@@ -6,7 +6,6 @@ using System.Linq;
 using System.Numerics;
 using System.Xml.Serialization;
 using XGSLabData.db;
-using XGSLabGlobals.Localization;
 using ValvoZa.Classes.Graphic;
 
 namespace XGSLab.Classes.Calculation

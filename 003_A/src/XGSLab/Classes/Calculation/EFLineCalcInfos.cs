@@ -6,7 +6,6 @@ using System.Linq;
 using System.Numerics;
 using System.Xml.Serialization;
 using XGSLab.Classes.Support;
-using XGSLab.Forms.FrmPostPro;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.BuildingContainer2;

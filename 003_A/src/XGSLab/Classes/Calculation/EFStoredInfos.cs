@@ -2,7 +2,6 @@ using A;
 using System;
 using System.Xml.Serialization;
 using XGSLabData.db;
-using XGSLabGlobals.Localization;
 
 namespace XGSLab.Classes.Calculation
 {

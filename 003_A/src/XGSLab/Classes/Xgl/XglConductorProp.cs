@@ -4,8 +4,6 @@ using System.Linq;
 using System.Numerics;
 using DevExpress.XtraReports.UserDesigner;
 using XGSLab;
-using XGSLab.Classes.Data;
-using XGSLab.Classes.Data.Components.Cad.Shapes;
 using XGSLab.Classes.Xgl;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Numerics;
 using DevExpress.XtraReports.UserDesigner;
-using XGSLab.Classes.Data;
-using XGSLab.Classes.Data.Components.Cad.Shapes;
 using XGSLabData.db;
 using Point3D = PRIROBEXLibrary.Classes.Graphics3D.Point3D;
 
