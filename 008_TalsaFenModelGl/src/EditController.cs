@@ -82,7 +82,7 @@ namespace TalsaFen.ModelGl
 			// Without a Maker, a drag is never ended through edit_OnAfterEntityAdd, so the
 			// highlighted grip is not released.
 			if (Model.Maker != null)
-				Model.Maker.OnAfterEntityAdd += new AfterEntityAdd(edit_OnAfterEntityAdd);
+				Model.Maker.OnAfterEntityAdd += new MakerController.AfterEntityAdd(edit_OnAfterEntityAdd);
 
 			if (Model.UndoRedo != null)
 				Model.UndoRedo.OnUndoRedoAfterAction += new UndoRedoAfterAction(attribute_OnUndoRedoAfterAction);

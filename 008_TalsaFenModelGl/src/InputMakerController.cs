@@ -388,7 +388,7 @@ namespace TalsaFen.ModelGl
                             ActionMode = Eyeshot.actionType.DeselectByBox;
                     }
 
-                    Model.UpMouseDown(ptstart);
+                    Model.SimulateMouseDown(ptstart);
                 }
             }
         }
@@ -400,13 +400,13 @@ namespace TalsaFen.ModelGl
             {
                 if (InSession.NextParams == InputSession.InputParamsType.SingleOrMultipleSelectionEntity)
                 {
-                    Model.UpMouseUp(ptscreen);
+                    Model.SimulateMouseUp(ptscreen);
                     // The mode is restored right after the box is closed, and before the synthetic
                     // press below is sent in the original mode.
                     ActionMode = previousActionMode;
                     // A left press is sent at the end of the drag, with a MouseEventArgs built
                     // from the final screen point.
-                    Model.UpMouseDown(new MouseEvent(new MouseEventArgs(MouseButtons.Left, 1, ptscreen.X, ptscreen.Y, 0), Model));
+                    Model.SimulateMouseDown(new MouseEvent(new MouseEventArgs(MouseButtons.Left, 1, ptscreen.X, ptscreen.Y, 0), Model).Location);
                 }
             }
         }
@@ -505,7 +505,7 @@ namespace TalsaFen.ModelGl
                 bool valOk = NotifyRequestValue(InputSession.InputParamsType.DoubleValue, out value);
                 // A double value must also be accepted by the current maker property before it is
                 // sent on.
-                valOk = valOk && makerController.CheckMacthMakerProperty(value);
+                valOk = valOk && makerController.Check_InputRequestValue(value);
 
                 if (valOk)
                     retVal = NotifyInputParams((ModelViewport)Model.Viewports[Model.ActiveViewportIndex],

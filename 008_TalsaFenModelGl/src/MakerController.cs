@@ -199,13 +199,13 @@ namespace TalsaFen.ModelGl
             {
                 if (Save)
                 {
-                    Entity e = maker.Terminate(Model, Properties);
+                    Entity e = maker.Terminate(Model, Properties, null);
                     if (e != null)
                         _OnAfterEntityAdd?.Invoke(this, e, maker.ExeOnEditor, maker.Tag as Entity);
                 }
                 // Runs whether or not the entity was saved, so object snaps and messages are
                 // always updated before the maker leaves the list.
-                Model.SetOcps(maker);
+                Model.callRemoveMaker(maker);
                 ShowMessages(maker);
                 Input.LastPoint = null;
                 bool r = makerList.Remove(maker);
@@ -264,7 +264,7 @@ namespace TalsaFen.ModelGl
         private bool Start_Maker(Maker m)
         {
             bool started = false;
-            if (Model.ActionModeIsSetted(m))
+            if (Model.callStartMaker(m))
             {
                 if (m is SelectionMaker)
                 {
@@ -365,7 +365,7 @@ namespace TalsaFen.ModelGl
             {
                 if (this.CurrentMaker is ModifyMaker)
                 {
-                    ((ModifyMaker)CurrentMaker).AddEchoMouse(Model, vp, pt, e.Location);
+                    ((ModifyMaker)CurrentMaker).Preview(Model, vp, pt, e.Location);
                 }
                 // A false result from the maker means it has finished.
                 if (!CurrentMaker.MouseMove(vp, pt, e))

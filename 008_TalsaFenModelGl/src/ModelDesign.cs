@@ -15,6 +15,8 @@ using devDept.Graphics;
 using devDept.Serialization;
 
 using Entity = devDept.Eyeshot.Entities.Entity;
+using ToolBar = devDept.Eyeshot.Control.ToolBar;
+using WorkUnit = devDept.WorkUnit;
 
 
 namespace TalsaFen.ModelGl
@@ -92,6 +94,12 @@ namespace TalsaFen.ModelGl
                 _ENABLE_MOUSE_EVENTS = value;
             }
         }
+
+        /// <summary>
+        /// Whether the current input parameter takes more than one entity; set by the input
+        /// controllers from the session's parameter settings.
+        /// </summary>
+        public bool MultipleSelection { get; set; }
 
         private double _MAX_ZOOMFACTOR;
 

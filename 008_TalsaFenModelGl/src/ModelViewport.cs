@@ -6,6 +6,7 @@ using devDept.Geometry;
 using System.Drawing;
 using System.Windows.Forms;
 using devDept.Eyeshot.Control;
+using ToolBar = devDept.Eyeshot.Control.ToolBar;
 
 namespace TalsaFen.ModelGl
 {
@@ -58,10 +59,10 @@ namespace TalsaFen.ModelGl
 			set { rulerBackgroundColor = value; }
 		}
 
-		internal Point2D firstPoint;
-		internal Point2D secondPoint;
-		internal Point2D thirdPoint;
-		internal Plane plane;
+		internal Point2D NN;
+		internal Point2D pr2;
+		internal Point2D pb2;
+		internal Plane et;
 
 		/// <summary>
 		/// Sets a flat 2D look: parallel projection, plain background, hidden grid and origin
@@ -125,14 +126,14 @@ namespace TalsaFen.ModelGl
 
 
 		/// <summary>
-		/// Order sets the layering: ruler first, then maker overlay, then edit overlay, then the
+		/// Order sets the layering: the model's OnDrawOverlay subscribers first, then maker overlay, then edit overlay, then the
 		/// base overlay. Only the active viewport gets isActive true.
 		/// </summary>
 		protected override void PreDrawOverlay( DrawSceneParams myParams ) {
 
 			bool isActive = (ParentFrameLayout.Viewports[ParentFrameLayout.ActiveViewportIndex] == this);
 
-			ParentFrameLayout.MakeLateralRuler(myParams);
+			ParentFrameLayout.SetInputOverlayKeyPressed(myParams);
 
 			if (ParentFrameLayout.Maker != null ) {
 				ParentFrameLayout.Maker.DrawOverlay( this, isActive, ParentFrameLayout.RenderContext );

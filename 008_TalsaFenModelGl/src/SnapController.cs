@@ -435,14 +435,14 @@ namespace TalsaFen.ModelGl
             Entity d = ((Workspace)Model).Entities[id];
             EntitySnap snap = d != null ? EntitySnap.NewEntitySnap(d) : null;
             snap?.SnapPoints(ref static_points);
-            static_points.AddRange(Model.GetExtraNodes(d));
+            static_points.AddRange(Model.callGetExtSnapNodes(d));
         }
 
         private void SnapNodes(Entity entity, ref List<Node> static_points)
         {
             var snap = entity != null ? EntitySnap.NewEntitySnap(entity) : null;
             snap?.SnapPoints(ref static_points);
-            static_points.AddRange(Model.GetExtraNodes(entity));
+            static_points.AddRange(Model.callGetExtSnapNodes(entity));
         }
 
         /// <summary>

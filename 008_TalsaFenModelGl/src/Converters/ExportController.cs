@@ -162,13 +162,13 @@ namespace TalsaFen.ModelGl.Converters
             foreach (Type i in eListTypes)
             {
                 ExportBase e = (ExportBase)Activator.CreateInstance(i);
-                f += e.Description + " " + A.ErrorMessages.Text_Files + "|";
+                f += e.Description + " " + A.VN.Text_Files + "|";
                 f += "*" + e.Extension;
                 f += ";";
                 f += "*" + e.Extension;
                 f += "|";
             }
-            f += A.ErrorMessages.Text_FilterAllFiles;
+            f += A.VN.Text_FilterAllFiles;
             return f;
         }
         #endregion

@@ -12,6 +12,10 @@ namespace TalsaFen.ModelGl.Makers
     public class SelectionMaker : Maker
 
     {
+        // Runs on top of the maker that asks for the selection (MakerController.Start_Maker), so
+        // it is an insert maker and does not repeat.
+        public SelectionMaker() : base(false, true, false) { }
+
 
         public override devDept.Eyeshot.Entities.Entity Terminate(ModelDesign md, EntityProperties p, devDept.Eyeshot.Entities.Entity e)
 

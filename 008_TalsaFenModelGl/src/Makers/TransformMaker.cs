@@ -131,7 +131,7 @@ namespace TalsaFen.ModelGl.Makers
         {
 
             // The whole operation is skipped when the before-transformation handler returns false.
-            if (md.InvokeBeforeTransformation(this, md.GetSelected(), isCopy))
+            if (md.callBeforeTransformation(this, md.GetSelected(), isCopy))
 
             {
 

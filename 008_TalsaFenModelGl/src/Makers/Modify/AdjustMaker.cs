@@ -91,10 +91,10 @@ namespace TalsaFen.ModelGl.Makers.Modify
 							// With no intersection, first try extending the second curve toward
 							// the first; if that gives nothing, extend the first toward the second
 							// instead.
-							var (item, list3) = ExtendMaker.AN(secondEntity, firstEntity, firstPt);
+							var (item, list3) = ExtendMaker.ExtendEntity(secondEntity, firstEntity, firstPt);
 							if (list3.Count == 0)
 							{
-								(item, list3) = ExtendMaker.AN(firstEntity, secondEntity, secondPt);
+								(item, list3) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
 								// After the fallback the extended curve is the old first one, so
 								// the roles and pick points are swapped to keep "firstEntity" as
 								// the extended one.
@@ -117,7 +117,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
 								}
 								else
 								{
-									var (item2, list5) = ExtendMaker.AN(firstEntity, secondEntity, secondPt);
+									var (item2, list5) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
 									if (list5.Count > 0)
 									{
 										List<Entity> list6 = TrimAtIntersection(firstEntity as ICurve, list5[0] as ICurve, firstPt);
@@ -176,7 +176,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
 			{
 				list2.Add(array[i]);
 			}
-			(List<Point3D>, int) tuple = TrimPartMaker.AN(curve, list2, pickPoint);
+			(List<Point3D>, int) tuple = TrimPartMaker.SplitNearestEnd(curve, list2, pickPoint);
 			List<Point3D> item = tuple.Item1;
 			int item2 = tuple.Item2;
 			if (curve.SplitBy(item, out var results))
@@ -192,7 +192,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
 		/// Preview: combines the first pick with the entity under the cursor and draws the result
 		/// as non-selectable temp entities.
 		/// </summary>
-		internal override void O(ModelDesign md, ModelViewport vp, Point3D point, System.Drawing.Point mouseLocation)
+		internal override void Preview(ModelDesign md, ModelViewport vp, Point3D point, System.Drawing.Point mouseLocation)
 		{
 			md.TempEntities.Clear();
 			Entity entity = md.NearEntity();

@@ -112,7 +112,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
 			return (new List<Entity>(), new List<Entity>());
 		}
 
-		internal override void O(ModelDesign md, ModelViewport vp, Point3D point, System.Drawing.Point mouseLocation)
+		internal override void Preview(ModelDesign md, ModelViewport vp, Point3D point, System.Drawing.Point mouseLocation)
 		{
 			md.TempEntities.Clear();
 			// Nothing is previewed until the first curve is picked.
