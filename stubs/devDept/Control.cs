@@ -26,7 +26,10 @@ namespace devDept.Eyeshot.Control
     /// <summary>The viewports of a workspace; Add returns the new index.</summary>
     public class ViewportList : List<Viewport>
     {
-        public new int Add(Viewport v) { base.Add(v); return Count - 1; }
+        readonly Workspace owner;
+        public ViewportList(Workspace owner) { this.owner = owner; }
+        /// <summary>Adds the viewport to the workspace; returns its index.</summary>
+        public new int Add(Viewport v) { if (v.Owner == null) v.Owner = owner; base.Add(v); return Count - 1; }
     }
 
     public interface IWorkspace
@@ -44,6 +47,7 @@ namespace devDept.Eyeshot.Control
 
         public Workspace()
         {
+            Viewports = new ViewportList(this);
             Viewports.Add(new Viewport(this));
             CurrentBlock = new Block("RootBlock");
         }
@@ -56,7 +60,7 @@ namespace devDept.Eyeshot.Control
         public LineTypeKeyedCollection LineTypes { get; } = new LineTypeKeyedCollection();
         public MaterialKeyedCollection Materials { get; } = new MaterialKeyedCollection();
         public Block CurrentBlock { get; set; }
-        public ViewportList Viewports { get; } = new ViewportList();
+        public ViewportList Viewports { get; }
         public int ActiveViewportIndex { get; set; }
         public Viewport ActiveViewport { get { return Viewports[Math.Min(ActiveViewportIndex, Viewports.Count - 1)]; } }
         public actionType ActionMode { get; set; }
@@ -64,6 +68,10 @@ namespace devDept.Eyeshot.Control
         public assemblySelectionType AssemblySelectionMode { get; set; }
         public viewportLayoutType LayoutMode { get; set; }
         public double ChordalErr { get; set; } = 0.1;
+        public bool ForceHardwareAcceleration { get; set; }
+        public bool AskForHardwareAcceleration { get; set; }
+        public int MinimumFramerate { get; set; }
+        public bool MultipleSelection { get; set; }
         public int PickBoxSize { get; set; } = 5;
         public int ViewportsGap { get; set; } = 4;
         public Point MouseLocation { get; set; }
@@ -77,6 +85,7 @@ namespace devDept.Eyeshot.Control
         public ProgressBarSettings ProgressBar { get; } = new ProgressBarSettings();
 
         public event CameraMoveEventHandler CameraMoveBegin;
+        public event CameraMoveEventHandler CameraChanged;
         public event CameraMoveEventHandler CameraMoveEnd;
         public event SelectionChangedEventHandler SelectionChanged;
         public event WorkUnit.WorkCompletedEventHandler WorkCompleted;
@@ -148,8 +157,10 @@ namespace devDept.Eyeshot.Control
         public void Invalidate(bool redraw) { Invalidate(); }
         public virtual void UpdateViewportsSizeAndLocation()
         {
-            foreach (var vp in Viewports) { vp.Size = ClientSize; vp.Location = Point.Empty; }
+            // a single viewport fills the control; layouts of several are sized by their owner
+            if (Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
         }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Viewports != null) UpdateViewportsSizeAndLocation(); }
         public void PaintBackBuffer() { }
         public void SwapBuffers() { }
         public void CopyToClipboardRaster() { }
@@ -210,6 +221,42 @@ namespace devDept.Eyeshot.Control
             return d1 * d2 <= 0 && d3 * d4 <= 0;
         }
         static double Orient(PointF a, PointF b, PointF c) { return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X); }
+
+        /// <summary>Puts the viewports back to one default viewport.</summary>
+        public void InitializeViewports()
+        {
+            Viewports.Clear();
+            Viewports.Add(new Viewport(this));
+            ActiveViewportIndex = 0;
+        }
+
+        /// <summary>Triangle of the mesh under the screen pixel (nearest to the viewer): the point hit and the triangle vertex
+        /// nearest to it; vertex -1 when no triangle is hit.</summary>
+        public void FindClosestTriangle(IFace face, Point mousePos, out Point3D point, out int vertex)
+        {
+            point = null; vertex = -1;
+            if (!(face is Mesh m)) return;
+            var vp = ActiveViewport; double bestDepth = double.MinValue;
+            double mx = mousePos.X, my = vp.Size.Height - mousePos.Y;
+            foreach (var t in m.Triangles)
+            {
+                int[] idx = { t.V1, t.V2, t.V3 };
+                var s = idx.Select(i => vp.WorldToScreen(m.Vertices[i])).ToArray();
+                double den = (s[1].Y - s[2].Y) * (s[0].X - s[2].X) + (s[2].X - s[1].X) * (s[0].Y - s[2].Y);
+                if (Math.Abs(den) < 1e-12) continue;
+                double a = ((s[1].Y - s[2].Y) * (mx - s[2].X) + (s[2].X - s[1].X) * (my - s[2].Y)) / den;
+                double b = ((s[2].Y - s[0].Y) * (mx - s[2].X) + (s[0].X - s[2].X) * (my - s[2].Y)) / den;
+                double c = 1 - a - b;
+                if (a < 0 || b < 0 || c < 0) continue;
+                double depth = a * s[0].Z + b * s[1].Z + c * s[2].Z;
+                if (depth <= bestDepth) continue;
+                bestDepth = depth;
+                var v = idx.Select(i => m.Vertices[i]).ToArray();
+                point = new Point3D(a * v[0].X + b * v[1].X + c * v[2].X, a * v[0].Y + b * v[1].Y + c * v[2].Y, a * v[0].Z + b * v[1].Z + c * v[2].Z);
+                double[] w = { a, b, c };
+                vertex = idx[Array.IndexOf(w, w.Max())];
+            }
+        }
 
         /// <summary>Recomputes the bounding boxes of the entities.</summary>
         public void UpdateBoundingBox() { foreach (var e in Entities) e.UpdateBoundingBox(); }
@@ -287,7 +334,8 @@ namespace devDept.Eyeshot.Control
         public Workspace Owner { get; internal set; }
         public Camera Camera { get; set; } = new Camera();
         Size size = new Size(800, 600);
-        public Size Size { get { return Owner != null && Owner.Width > 0 && Owner.Viewports.Count == 1 ? Owner.ClientSize : size; } set { size = value; } }
+        /// <summary>Pixel size (the owner's client area when it is the only viewport).</summary>
+        public Size Size { get { return Owner != null && Owner.Width > 0 && Owner.Viewports.Count == 1 && Owner.Viewports[0] == this ? Owner.ClientSize : size; } set { size = value; } }
         public Point Location { get; set; }
         public viewType InitialView { get; set; } = viewType.Top;
         public displayType DisplayMode { get; set; }
