@@ -274,7 +274,7 @@ namespace devDept.Eyeshot.Entities
             : this(new Point3D(x, y, z), blockName, rotationInRadians)
         {
             var b = blocks[blockName];
-            double f = b == null ? 1 : Units.Factor(b.Units, units);
+            double f = b == null ? 1 : UnitScale.Factor(b.Units, units);
             Transformation = Transformation * new Scaling(f);
         }
         public BlockReference(Transformation t, string blockName) { BlockName = blockName; Transformation = t; }

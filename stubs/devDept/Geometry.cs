@@ -7,7 +7,7 @@ namespace devDept.Geometry
     public enum linearUnitsType { Unitless, Inches, Feet, Miles, Millimeters, Centimeters, Meters, Kilometers, Microinches, Mils, Yards, Angstroms, Nanometers, Microns, Decimeters, Decameters, Hectometers, Gigameters, AstronomicalUnits, LightYears, Parsecs }
 
     /// <summary>Conversion factors between linear units.</summary>
-    public static class Units
+    internal static class UnitScale
     {
         static double Meters(linearUnitsType u)
         {
@@ -420,4 +420,27 @@ namespace devDept.Geometry
         }
         public void Flip() { AxisZ.Negate(); AxisY.Negate(); }
     }
+    public class Quaternion
+    {
+        public double X, Y, Z, W = 1;
+        public Quaternion() { }
+        public Quaternion(double x, double y, double z, double w) { X = x; Y = y; Z = z; W = w; }
+        /// <summary>Rotation by Euler angles in radians: about X, then Y, then Z.</summary>
+        public Quaternion(double angleX, double angleY, double angleZ)
+        {
+            double cx = Math.Cos(angleX / 2), sx = Math.Sin(angleX / 2), cy = Math.Cos(angleY / 2), sy = Math.Sin(angleY / 2), cz = Math.Cos(angleZ / 2), sz = Math.Sin(angleZ / 2);
+            W = cx * cy * cz + sx * sy * sz; X = sx * cy * cz - cx * sy * sz; Y = cx * sy * cz + sx * cy * sz; Z = cx * cy * sz - sx * sy * cz;
+        }
+        /// <summary>Pitch (X), yaw (Y) and roll (Z) in degrees.</summary>
+        public void ToEulerAngles(out double pitch, out double yaw, out double roll)
+        {
+            double sinr = 2 * (W * X + Y * Z), cosr = 1 - 2 * (X * X + Y * Y);
+            pitch = Math.Atan2(sinr, cosr) * 180 / Math.PI;
+            double sinp = 2 * (W * Y - Z * X);
+            yaw = (Math.Abs(sinp) >= 1 ? Math.Sign(sinp) * Math.PI / 2 : Math.Asin(sinp)) * 180 / Math.PI;
+            double siny = 2 * (W * Z + X * Y), cosy = 1 - 2 * (Y * Y + Z * Z);
+            roll = Math.Atan2(siny, cosy) * 180 / Math.PI;
+        }
+    }
+
 }
