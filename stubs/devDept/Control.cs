@@ -269,6 +269,20 @@ namespace devDept.Eyeshot.Control
     {
         public Design() { }
         /// <summary>Saves the model through the serializer (not available here: the native format has no writer).</summary>
+        /// <summary>Copies the entities (cloned), layers, blocks, text styles and line types into another workspace.</summary>
+        public void CopyTo(Workspace other, bool includeViews = false)
+        {
+            foreach (var l in Layers) if (!other.Layers.Contains(l.Name)) other.Layers.Add(l);
+            foreach (var b in Blocks) if (!other.Blocks.Contains(b.Name)) other.Blocks.Add((Block)b.Clone());
+            foreach (var s in TextStyles) if (!other.TextStyles.Contains(s.Name)) other.TextStyles.Add(s);
+            foreach (var t in LineTypes) if (!other.LineTypes.Contains(t.Name)) other.LineTypes.Add(t);
+            other.Entities.AddRange(Entities.Select(e => (Entity)e.Clone()));
+        }
+        /// <summary>Opens a file of the native format (not available here: the native format has no reader).</summary>
+        public void OpenFile(string fileName, object password = null, object serializer = null)
+        {
+            throw new NotSupportedException("The native CAD file format cannot be read here: " + fileName);
+        }
         public void SaveFile(string fileName, object tag, devDept.Serialization.contentType content, devDept.Serialization.FileSerializer serializer)
         {
             throw new NotSupportedException("The native CAD file format cannot be written here: " + fileName);

@@ -25,6 +25,8 @@ namespace devDept.Eyeshot.Entities
         public colorMethodType LineTypeMethod = colorMethodType.byLayer;
         public float LineTypeScale = 1;
         public int BlankId = -1;
+        /// <summary>What the next regeneration has to redo.</summary>
+        public regenType RegenMode { get; set; }
         public bool Selected { get; set; }
         public Point3D BoxMin { get; protected set; }
         public Point3D BoxMax { get; protected set; }
@@ -449,6 +451,7 @@ namespace devDept.Eyeshot.Entities
         double ParamAngle(Point3D p) { var q = Plane.Project(p); return Math.Atan2(q.Y, q.X); }
         public Interval Angle { get { return Domain; } }
         public double AngleInRadians { get { return EndAngle - StartAngle; } }
+        public double AngleInDegrees { get { return AngleInRadians * 180 / Math.PI; } }
         public Point3D MidPoint { get { return PointAt((StartAngle + EndAngle) / 2); } }
         public override Interval Domain { get { return new Interval(StartAngle, EndAngle); } }
         public override bool IsClosed { get { return false; } }

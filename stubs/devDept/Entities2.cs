@@ -24,6 +24,8 @@ namespace devDept.Eyeshot.Entities
         public natureType MeshNature { get; set; } = natureType.Plain;
         public edgeStyleType EdgeStyle { get; set; } = edgeStyleType.Sharp;
         public normalAveragingType NormalAveragingMode { get; set; } = normalAveragingType.None;
+        public selectionFilterType SelectionMode { get; set; } = selectionFilterType.Entity;
+        public bool LightWeight { get; set; }
 
         public Mesh() { }
         public Mesh(natureType nature) { MeshNature = nature; }
@@ -174,6 +176,39 @@ namespace devDept.Eyeshot.Entities
             return booleanFailureType.Success;
         }
         public override EntitySurrogate ConvertToSurrogate() { return new BrepSurrogate(this); }
+
+        static Brep Prism(IList<Point3D> bottom, Vector3D d)
+        {
+            var region = new Region(new LinearPath(bottom.Concat(new[] { (Point3D)bottom[0].Clone() }).ToArray()));
+            return region.ExtrudeAsBrep(d.X, d.Y, d.Z);
+        }
+        static List<Point3D> Ring(double r, double z, int n) { return Enumerable.Range(0, n).Select(i => new Point3D(r * Math.Cos(2 * Math.PI * i / n), r * Math.Sin(2 * Math.PI * i / n), z)).ToList(); }
+        /// <summary>Box from the origin to (width, depth, height).</summary>
+        public static Brep CreateBox(double width, double depth, double height)
+        {
+            return Prism(new[] { new Point3D(0, 0, 0), new Point3D(width, 0, 0), new Point3D(width, depth, 0), new Point3D(0, depth, 0) }, new Vector3D(0, 0, height));
+        }
+        /// <summary>Cylinder on the XY plane at the origin, up Z (sides as 32 flat faces).</summary>
+        public static Brep CreateCylinder(double radius, double height) { return Prism(Ring(radius, 0, 32), new Vector3D(0, 0, height)); }
+        /// <summary>Cone on the XY plane at the origin with its apex on Z.</summary>
+        public static Brep CreateCone(double radius, double height)
+        {
+            var ring = Ring(radius, 0, 32); var apex = new Point3D(0, 0, height);
+            var b = new Brep { Vertices = ring.Concat(new[] { apex }).ToArray() };
+            b.Edges = ring.Select((p, i) => new Edge { Curve = new Line((Point3D)p.Clone(), (Point3D)ring[(i + 1) % ring.Count].Clone()) })
+                .Concat(ring.Select(p => new Edge { Curve = new Line((Point3D)p.Clone(), (Point3D)apex.Clone()) })).ToArray();
+            b.UpdateBoundingBox();
+            return b;
+        }
+        /// <summary>Sphere at the origin (vertices on 16 x 32 parallels and meridians).</summary>
+        public static Brep CreateSphere(double radius)
+        {
+            var m = Mesh.CreateSphere(radius, 32, 16);
+            var b = new Brep { Vertices = m.Vertices };
+            b.Edges = new[] { new Edge { Curve = new Circle(Point3D.Origin, radius) } };
+            b.UpdateBoundingBox();
+            return b;
+        }
     }
 
     public class Solid : Brep { }
@@ -326,8 +361,11 @@ namespace devDept.Eyeshot.Entities
         public override string ToString() { return Value?.ToString(); }
     }
 
+    public enum drawingStyleType { Points, RoundNormalzed, Round }
+
     public class PointCloud : Entity
     {
+        public drawingStyleType DrawingStyle { get; set; }
         public PointCloud(IEnumerable<Point3D> points) { Vertices = points.Select(p => (Point3D)p.Clone()).ToArray(); UpdateBoundingBox(); }
         public PointCloud(PointCloud another) { CopyFrom(another); }
     }

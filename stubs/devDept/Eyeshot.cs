@@ -253,7 +253,7 @@ namespace devDept.Eyeshot
     public enum mouseButtonsZPR { None, Left, Middle, Right, XButton1, XButton2 }
     public enum modifierKeys { None, Shift, Ctrl, Alt }
     public enum fontStyle { Regular, Bold, Italic, BoldItalic }
-    public enum regenType { None, CompileOnly, TransformationTangentsColorsAndBoundary, RegenAndCompile }
+    [Flags] public enum regenType { None = 0, CompileOnly = 1, TransformationTangentsColorsAndBoundary = 2, RegenAndCompile = 4 }
 
     /// <summary>The view cube of a viewport: plain settings; its screen area is kept so hit tests work.</summary>
     public class ViewCubeIcon

@@ -13,6 +13,9 @@ namespace devDept.Serialization
         public FileSerializer() { }
         public FileSerializer(contentType content) { ContentType = content; }
         public contentType ContentType { get; set; } = contentType.GeometryAndTessellation;
+        /// <summary>The type model: which subtypes and fields each serialized type has.</summary>
+        public TypeModel Model { get; } = new TypeModel();
+        protected bool ModelIsCompiled() { return Model.IsCompiled; }
         /// <summary>Registers the surrogate types of the model (extended by subclasses).</summary>
         protected virtual void FillModel() { }
         /// <summary>The type to create for a serialized type name.</summary>
@@ -26,6 +29,45 @@ namespace devDept.Serialization
         protected abstract void CopyDataFromObject(T obj);
         protected abstract void CopyDataToObject(T obj);
         public T ToObject() { var o = ConvertToObject(); CopyDataToObject(o); return o; }
+    }
+
+    /// <summary>Registry of serialized types: subtypes by tag and fields by number.</summary>
+    public class TypeModel
+    {
+        readonly System.Collections.Generic.Dictionary<Type, MetaType> types = new System.Collections.Generic.Dictionary<Type, MetaType>();
+        public bool IsCompiled { get; private set; }
+        public void Compile() { IsCompiled = true; }
+        public MetaType this[Type type]
+        {
+            get
+            {
+                if (!types.TryGetValue(type, out var m)) types[type] = m = new MetaType(type);
+                return m;
+            }
+        }
+    }
+
+    public class MetaType
+    {
+        public MetaType(Type type) { Type = type; }
+        public Type Type { get; }
+        public System.Collections.Generic.Dictionary<int, Type> SubTypes { get; } = new System.Collections.Generic.Dictionary<int, Type>();
+        public System.Collections.Generic.Dictionary<int, string> Fields { get; } = new System.Collections.Generic.Dictionary<int, string>();
+        public bool UseConstructor { get; set; } = true;
+        /// <summary>Registers a subtype under a tag; fails when the tag is taken by another type.</summary>
+        public MetaType AddSubType(int tag, Type subType)
+        {
+            if (SubTypes.TryGetValue(tag, out var t) && t != subType) throw new ArgumentException("Tag " + tag + " of " + Type.Name + " is already used by " + t.Name);
+            SubTypes[tag] = subType;
+            return this;
+        }
+        /// <summary>Registers a member under a field number.</summary>
+        public MetaType Add(int fieldNumber, string memberName)
+        {
+            if (Fields.TryGetValue(fieldNumber, out var n) && n != memberName) throw new ArgumentException("Field " + fieldNumber + " of " + Type.Name + " is already used by " + n);
+            Fields[fieldNumber] = memberName;
+            return this;
+        }
     }
 
     public class EntitySurrogate : Surrogate<Entity>
