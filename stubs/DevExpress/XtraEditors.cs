@@ -231,6 +231,8 @@ namespace DevExpress.XtraEditors
         object editValue;
         RepositoryItem properties;
         internal bool updating;
+        /// <summary>True while a value the user typed is taken in (the input is then left as typed).</summary>
+        protected bool fromUser;
         public BaseEdit() { Size = new Size(100, 20); }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         public RepositoryItem Properties => properties ?? (properties = CreateProperties().Attach(this));
@@ -262,8 +264,8 @@ namespace DevExpress.XtraEditors
         protected void TakeUserValue(object value)
         {
             if (updating) return;
-            updating = true;
-            try { EditValue = value; } finally { updating = false; }
+            updating = fromUser = true;
+            try { EditValue = value; } finally { updating = fromUser = false; }
         }
         public virtual string EditorTypeName => GetType().Name;
         public bool IsModified { get; set; }
@@ -306,7 +308,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get => base.Text;
-            set { base.Text = value; if (Box.Text != value) TakeUserValue(ParseText(value)); }
+            set { if (Box.Text != value) Box.Text = value; else base.Text = value; }
         }
         /// <summary>Reads the typed text into a value: a number when the edit is masked or formatted as one.</summary>
         protected virtual object ParseText(string text)
@@ -323,6 +325,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValue()
         {
+            if (fromUser) { base.Text = Box.Text; return; }
             var text = EditValue == null || EditValue == DBNull.Value ? "" :
                 Box.Focused ? Convert.ToString(EditValue) : Properties.DisplayFormat.GetDisplayText(EditValue);
             var was = updating; updating = true;
