@@ -430,3 +430,9 @@ namespace DevExpress.Utils.Extensions
         }
     }
 }
+
+namespace DevExpress.Data.Filtering
+{
+    /// <summary>Filter criteria. Nothing is called on it: it keeps the namespace that a built file's using names.</summary>
+    public abstract class CriteriaOperator { }
+}

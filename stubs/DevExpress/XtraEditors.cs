@@ -267,6 +267,8 @@ namespace DevExpress.XtraEditors
             updating = fromUser = true;
             try { EditValue = value; } finally { updating = fromUser = false; }
         }
+        /// <summary>Sets the text the control shows (Control.Text), past any override of Text.</summary>
+        protected void SetControlText(string text) => base.Text = text;
         public virtual string EditorTypeName => GetType().Name;
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
@@ -460,7 +462,7 @@ namespace DevExpress.XtraEditors
                 int index = IndexOfValue(EditValue);
                 Combo.SelectedIndex = index;
                 if (index < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = EditValue?.ToString() ?? "";
-                base.Text = index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString();
+                SetControlText(index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString());
             }
             finally { updating = was; }
         }
@@ -563,7 +565,7 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem item in Properties.Items) item.CheckState = wanted.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
             var text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Description ?? Convert.ToString(i.Value)));
             var was = updating; updating = true;
-            try { base.Text = text; Box.Text = text; } finally { updating = was; }
+            try { SetControlText(text); Box.Text = text; } finally { updating = was; }
         }
         public void SetEditValue(object value) => EditValue = value;
     }
@@ -759,7 +761,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             var was = updating; updating = true;
-            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; base.Text = picker.Text; } finally { updating = was; }
+            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; SetControlText(picker.Text); } finally { updating = was; }
         }
     }
 
