@@ -729,9 +729,10 @@ namespace DevExpress.XtraEditors
         public Color Color { get => EditValue is Color c ? c : Color.Empty; set => EditValue = value; }
         protected override void ShowValue()
         {
-            base.ShowValue();
             Box.BackColor = Color.IsEmpty ? SystemColors.Window : Color;
-            Box.Text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var was = updating; updating = true;
+            try { Box.Text = text; SetControlText(text); } finally { updating = was; }
         }
         void PickColor()
         {
@@ -879,6 +880,35 @@ namespace DevExpress.XtraEditors
         public NavigatorCustomButtons CustomButtons { get; } = new NavigatorCustomButtons();
         public object ImageList { get; set; }
         public event NavigatorButtonClickEventHandler ButtonClick;
+        internal object Owner;
+        /// <summary>Does what a click on the button does: raises ButtonClick, then the default action unless handled.</summary>
+        internal void Press(NavigatorButtonBase button)
+        {
+            if (!button.Enabled) return;
+            var e = new NavigatorButtonClickEventArgs(button);
+            ButtonClick?.Invoke(Owner ?? this, e);
+            if (!e.Handled && button.ButtonType != NavigatorButtonType.Custom) defaultAction?.Invoke(button);
+        }
+        static readonly (NavigatorButtonType type, string text)[] standard =
+        {
+            (NavigatorButtonType.First, "|<"), (NavigatorButtonType.Prev, "<"), (NavigatorButtonType.Next, ">"), (NavigatorButtonType.Last, ">|"),
+            (NavigatorButtonType.Append, "+"), (NavigatorButtonType.Remove, "-"), (NavigatorButtonType.EndEdit, "OK"), (NavigatorButtonType.CancelEdit, "X"),
+        };
+        /// <summary>A tool strip with the visible buttons; a click presses the button.</summary>
+        internal ToolStrip CreateStrip()
+        {
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false };
+            foreach (var (type, text) in standard) Add(strip, Get(type), text);
+            foreach (var b in CustomButtons) Add(strip, b, b.Hint ?? Convert.ToString(b.Tag));
+            return strip;
+        }
+        void Add(ToolStrip strip, NavigatorButtonBase b, string text)
+        {
+            if (!b.Visible) return;
+            var item = new ToolStripButton(text) { ToolTipText = b.Hint, Enabled = b.Enabled };
+            item.Click += (s, e) => Press(b);
+            strip.Items.Add(item);
+        }
     }
     public class NavigatorButtons : NavigatorButtonsBase { internal NavigatorButtons(Action<NavigatorButtonBase> a) : base(a) { } }
 
@@ -910,7 +940,16 @@ namespace DevExpress.XtraEditors
                     case NavigatorButtonType.CancelEdit: source.CancelEdit(); break;
                 }
             });
+            Buttons.Owner = this;
+            Size = new Size(240, 25);
             source.PositionChanged += (s, e) => PositionChanged?.Invoke(this, e);
+        }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            var strip = Buttons.CreateStrip();
+            strip.Dock = DockStyle.Fill;
+            Controls.Add(strip);
         }
         public NavigatorButtons Buttons { get; }
         public NavigatorCustomButtons CustomButtons => Buttons.CustomButtons;

@@ -135,6 +135,14 @@ namespace DevExpress.XtraGrid
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public ControlNavigator EmbeddedNavigator { get; }
         public bool UseEmbeddedNavigator { get; set; }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (!UseEmbeddedNavigator) return;
+            var strip = EmbeddedNavigator.Buttons.CreateStrip();
+            strip.Dock = DockStyle.Bottom;
+            Controls.Add(strip);
+        }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public void BeginInit() { }
@@ -151,7 +159,7 @@ namespace DevExpress.XtraGrid
     /// <summary>Navigator under the grid; its buttons append, remove and end or cancel the edit of the focused row.</summary>
     public class ControlNavigator
     {
-        internal ControlNavigator(Action<NavigatorButtonBase> action) { Buttons = new NavigatorButtonsBase2(action); }
+        internal ControlNavigator(Action<NavigatorButtonBase> action) { Buttons = new NavigatorButtonsBase2(action) { Owner = this }; }
         public NavigatorButtonsBase2 Buttons { get; }
         public bool ShowToolTips { get; set; }
         public NavigatorButtonsTextLocation TextLocation { get; set; }

@@ -189,7 +189,7 @@ namespace DevExpress.XtraLayout
         }
         public LayoutControlGroup SelectedTabPage { get => selected < TabPages.Count ? TabPages[selected] : null; set => SelectedTabPageIndex = TabPages.IndexOf(value); }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
-        internal override IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat(TabPages.Where((p, i) => i == selected).SelectMany(i => i.All()));
+        internal override IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat(TabPages.SelectMany(i => i.All()));
     }
     public class LayoutTabPageChangedEventArgs : EventArgs
     {
@@ -228,6 +228,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
 
         readonly HashSet<Control> hiddenByLayout = new HashSet<Control>();
+        readonly List<BaseLayoutItem> placed = new List<BaseLayoutItem>();
         int TextWidth(BaseLayoutItem item)
         {
             if (!item.TextVisible || item is EmptySpaceItem && !(item is SimpleLabelItem)) return 0;
@@ -241,6 +242,7 @@ namespace DevExpress.XtraLayout
             base.OnLayout(e);
             if (root == null) return;
             var shown = new HashSet<Control>();
+            placed.Clear();
             int rowY = 0;
             Place(root, Point.Empty, shown, ref rowY);
             foreach (var item in root.All().OfType<LayoutControlItem>())
@@ -253,6 +255,7 @@ namespace DevExpress.XtraLayout
             foreach (var item in items.Where(i => i.Visible))
             {
                 var at = item.Size.IsEmpty ? new Point(0, rowY) : new Point(origin.X + item.Location.X, origin.Y + item.Location.Y);
+                placed.Add(item);
                 if (item is LayoutControlGroup sub) { Place(sub, at, shown, ref rowY); continue; }
                 if (!(item is LayoutControlItem li) || li.Control == null) continue;
                 int tw = TextWidth(li);
@@ -273,7 +276,7 @@ namespace DevExpress.XtraLayout
         {
             base.OnPaint(e);
             if (root == null) return;
-            foreach (var item in root.All().Where(i => i.Visible && i.TextVisible && !(i is LayoutControlGroup)))
+            foreach (var item in placed.Where(i => i.TextVisible && !(i is LayoutControlGroup)))
             {
                 if (item is EmptySpaceItem && !(item is SimpleLabelItem)) continue;
                 var origin = Origin(item);
