@@ -236,7 +236,8 @@ namespace DevExpress.XtraEditors
         public BaseEdit() { Size = new Size(100, 20); }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         public RepositoryItem Properties => properties ?? (properties = CreateProperties().Attach(this));
-        internal RepositoryItem PropertiesCore => Properties;
+        /// <summary>Edits with the given settings (a bar or grid item's repository item) instead of its own.</summary>
+        internal void UseProperties(RepositoryItem item) { properties = item.Attach(this); OnPropertiesChanged(); }
         public virtual object EditValue
         {
             get => editValue;

@@ -84,6 +84,7 @@ namespace DevExpress.XtraGrid
             EmbeddedNavigator = new ControlNavigator(b => (MainView as ColumnView)?.DoNavigatorAction(b));
             Table.CellValueNeeded += (s, e) => (MainView as ColumnView)?.TableValueNeeded(e);
             Table.CellValuePushed += (s, e) => (MainView as ColumnView)?.TablePushValue(e);
+            Table.DataError += (s, e) => e.ThrowException = false;
             Table.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.TableCurrentChanged();
             Table.CellClick += (s, e) => (MainView as ColumnView)?.TableCellClick(e);
             Table.CellBeginEdit += (s, e) => (MainView as ColumnView)?.TableBeginEdit(e);

@@ -448,7 +448,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Clear();
                 foreach (var c in ShownColumns)
                 {
-                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    var choices = Choices(c);
+                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn()
+                        : choices != null ? new DataGridViewComboBoxColumn { DataSource = choices.Select(x => x.text).Distinct().ToList(), DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.Caption; dc.Width = Math.Max(20, c.Width); dc.Tag = c;
                     dc.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                     g.Columns.Add(dc);
@@ -488,11 +491,27 @@ namespace DevExpress.XtraGrid.Views.Base
             var c = TableColumn(e.ColumnIndex);
             e.Value = c?.ColumnEdit is RepositoryItemCheckEdit ? GetRowCellValue(e.RowIndex, c) : GetRowCellDisplayText(e.RowIndex, c);
         }
+        /// <summary>The values a list editor in the column offers, with their display texts (null when the column's editor is no list).</summary>
+        static List<(object value, string text)> Choices(GridColumn c)
+        {
+            switch (c.ColumnEdit)
+            {
+                case RepositoryItemLookUpEditBase lookup:
+                    return lookup.Rows.Cast<object>().Select(r => (lookup.GetValue(r), lookup.GetDisplayTextByRow(r))).ToList();
+                case RepositoryItemImageComboBox images:
+                    return images.Items.OfType<ImageComboBoxItem>().Select(i => (i.Value, i.Description ?? "")).ToList();
+                case RepositoryItemComboBox combo:
+                    return combo.Items.Cast<object>().Select(i => (i, combo.DisplayFormat.GetDisplayText(i))).ToList();
+                default: return null;
+            }
+        }
         internal void TablePushValue(DataGridViewCellValueEventArgs e)
         {
             var c = TableColumn(e.ColumnIndex);
             if (c == null) return;
             object value = e.Value;
+            var choices = Choices(c);
+            if (choices != null && value is string picked) value = choices.FirstOrDefault(x => x.text == picked).value;
             var type = FieldType(c);
             if (value is string s && type != typeof(string) && type != typeof(object))
             {
