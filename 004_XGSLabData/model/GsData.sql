@@ -992,7 +992,8 @@ CREATE TABLE [Segments] (
   [source_type] bit NOT NULL,
   [Enabled] bit,
   [CMain] int,
-  [IDMain] int NOT NULL
+  [IDMain] int NOT NULL,
+  [Vertical] bit NOT NULL
 );
 CREATE TABLE [Shape3D] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1208,7 +1209,6 @@ CREATE TABLE [Version] (
   [DateVersion] datetime
 );
 CREATE TABLE [ZItems] (
-  [ZaddPhaseGrad] float NOT NULL,
   [IDConductor] int NOT NULL,
   [Z0] bit NOT NULL,
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1332,7 +1332,9 @@ CREATE TABLE [Conductors] (
   [el_Z0e] bit NOT NULL,
   [Rod] bit NOT NULL,
   [dv_Nref] int NOT NULL,
-  [dv_Ntemp] int NOT NULL
+  [IdLibrary] int NOT NULL,
+  [dv_Ntemp] int NOT NULL,
+  [Vertical] bit NOT NULL
 );
 CREATE TABLE [CadLayersOptions] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1381,7 +1383,9 @@ CREATE TABLE [CadViews] (
   [Zoom] float NOT NULL
 );
 CREATE TABLE [ProjectVariable] (
+  [DeltaX] float NOT NULL,
   [DeltaY] float NOT NULL,
+  [DeltaZ] float NOT NULL,
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [IDProject] int NOT NULL,
   [IdCondType] int NOT NULL,

@@ -28,6 +28,9 @@ namespace System.Data.SqlServerCe
                 if (ce.TryGetValue(key, out object source)) lite.DataSource = Convert.ToString(source);
             if (string.IsNullOrEmpty(lite.DataSource)) return "";
             lite.FailIfMissing = true;
+            // Committed rows go straight into the database file, so a copy of the file taken while
+            // the connection is open holds them (as a SQL CE file did).
+            lite.JournalMode = SQLiteJournalModeEnum.Delete;
             return lite.ConnectionString;
         }
 
