@@ -4,6 +4,7 @@ using System.Linq;
 using XGSLabData.db;
 using PRIROBEXLibrary;
 using XGSLabGlobals;
+using XGSLabGlobals.Enums;
 using System.Data.Entity;
 
 namespace XGSLabData
@@ -31,7 +32,7 @@ namespace XGSLabData
 
                     // SingleOrDefault throws if the collection holds more than one record for this
                     // cell. Each cell is expected to carry at most one component.
-                    NetsSource netsSource = netsCell.NetsSource.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsSource netsSource = netsCell.NetsSource.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsSource != null)
                     {
                         bool ok = netsCell.NetsSource.Remove(netsSource);
@@ -41,7 +42,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.VSI:
 
-                    NetsIVS netsIVS = netsCell.NetsIVS.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsIVS netsIVS = netsCell.NetsIVS.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsIVS != null)
                     {
                         bool ok = netsCell.NetsIVS.Remove(netsIVS);
@@ -51,7 +52,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.ICS:
 
-                    NetsICS netsICS = netsCell.NetsICS.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsICS netsICS = netsCell.NetsICS.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsICS != null)
                     {
                         bool ok = netsCell.NetsICS.Remove(netsICS);
@@ -61,7 +62,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.ABCD:
 
-                    NetsTransImp netsTrans = netsCell.NetsTransImp.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransImp netsTrans = netsCell.NetsTransImp.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsTrans != null)
                     {
                         bool ok = netsCell.NetsTransImp.Remove(netsTrans);
@@ -70,13 +71,13 @@ namespace XGSLabData
                     break;
 
                 case (int)NetsCellTypeMap.Linea:
-                    NetsLine nline = netsCell.NetsLine.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsLine nline = netsCell.NetsLine.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (nline is not null) netsCell.NetsLine.Remove(nline);
                     break;
 
                 case (int)NetsCellTypeMap.Cable:
 
-                    NetsCable netCable = netsCell.NetsCable.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsCable netCable = netsCell.NetsCable.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netCable != null)
                     {
                         bool ok = netsCell.NetsCable.Remove(netCable);
@@ -85,12 +86,12 @@ namespace XGSLabData
                     break;
 
                 case (int)NetsCellTypeMap.TR:
-                    NetsTransformer ntr = netsCell.NetsTransformer.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransformer ntr = netsCell.NetsTransformer.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (ntr is not null) netsCell.NetsTransformer.Remove(ntr);
                     break;
 
                 case (int)NetsCellTypeMap.TR3W:
-                    NetsTransformer3W ntr3w = netsCell.NetsTransformer3W.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransformer3W ntr3w = netsCell.NetsTransformer3W.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (ntr3w != null)
                     {
                         bool ok = netsCell.NetsTransformer3W.Remove(ntr3w);
@@ -100,7 +101,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.LongImp:
 
-                    NetsLongImp netsLongImp = netsCell.NetsLongImp.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsLongImp netsLongImp = netsCell.NetsLongImp.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsLongImp != null)
                     {
                         bool ok = netsCell.NetsLongImp.Remove(netsLongImp);
@@ -110,7 +111,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.Hybrid:
 
-                    NetsHybrid netsHyb = netsCell.NetsHybrid.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsHybrid netsHyb = netsCell.NetsHybrid.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsHyb != null)
                     {
                         bool ok = netsCell.NetsHybrid.Remove(netsHyb);
@@ -140,7 +141,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.Fuente:
 
-                    NetsSource netsSource = netsCell.NetsSource.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsSource netsSource = netsCell.NetsSource.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsSource != null)
                     {
                         // ToList copies the ports first, since removing them from the context also
@@ -156,7 +157,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.VSI:
 
-                    NetsIVS netsIVS = netsCell.NetsIVS.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsIVS netsIVS = netsCell.NetsIVS.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsIVS != null)
                     {
                         foreach (NetsIVSPorts item in netsIVS.NetsIVSPorts.ToList())
@@ -169,7 +170,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.ICS:
 
-                    NetsICS netsICS = netsCell.NetsICS.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsICS netsICS = netsCell.NetsICS.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsICS != null)
                     {
                         foreach (NetsICSPorts item in netsICS.NetsICSPorts.ToList())
@@ -182,7 +183,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.ABCD:
 
-                    NetsTransImp netsTrans = netsCell.NetsTransImp.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransImp netsTrans = netsCell.NetsTransImp.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsTrans != null)
                     {
                         foreach (NetsTransImpPorts item in netsTrans.NetsTransImpPorts.ToList())
@@ -195,7 +196,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.Linea:
                     
-                    NetsLine netsLine = netsCell.NetsLine.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsLine netsLine = netsCell.NetsLine.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsLine is not null)
                     {
                         foreach (NetsLinePorts item in netsLine.NetsLinePorts.ToList())
@@ -207,7 +208,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.Cable:
                     
-                    NetsCable netsCable = netsCell.NetsCable.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsCable netsCable = netsCell.NetsCable.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsCable != null)
                     {
                         foreach (NetsCablePorts item in netsCable.NetsCablePorts.ToList())
@@ -221,7 +222,7 @@ namespace XGSLabData
 
                     // Same rule as the other branches: more than one transformer for the cell
                     // makes SingleOrDefault throw.
-                    NetsTransformer netsTr = netsCell.NetsTransformer.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransformer netsTr = netsCell.NetsTransformer.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsTr is not null)
                     {
                         foreach (NetsTransformerPorts nPorts in netsTr.NetsTransformerPorts.ToList())
@@ -232,7 +233,7 @@ namespace XGSLabData
                     break;
 
                 case (int)NetsCellTypeMap.TR3W:
-                    NetsTransformer3W netsTr3W = netsCell.NetsTransformer3W.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsTransformer3W netsTr3W = netsCell.NetsTransformer3W.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsTr3W is not null)
                     {
                         foreach (NetsTransformerPorts3W item in netsTr3W.NetsTransformerPorts3W.ToList())
@@ -244,7 +245,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.LongImp:
 
-                    NetsLongImp netsLongImp = netsCell.NetsLongImp.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsLongImp netsLongImp = netsCell.NetsLongImp.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsLongImp != null)
                     {
                         foreach (NetsLongImpPorts item in netsLongImp.NetsLongImpPorts.ToList())
@@ -257,7 +258,7 @@ namespace XGSLabData
 
                 case (int)NetsCellTypeMap.Hybrid:
 
-                    NetsHybrid netsHyb = netsCell.NetsHybrid.SingleOrDefault(p => p.IDNetsCell == netsCell.ID);
+                    NetsHybrid netsHyb = netsCell.NetsHybrid.SingleOrDefault(p => p.IDCell == netsCell.ID);
                     if (netsHyb != null)
                     {
                         foreach (NetsHybridPorts item in netsHyb.NetsHybridPorts.ToList())
@@ -656,7 +657,7 @@ namespace XGSLabData
                     if ((itemSoil.CrcCode == "") || (itemSoil.CrcCode == null) || (force))
                     {
                         // Actualizar elemento 
-                        itemSoil.CrcCode = Utils.HashCode64(itemSoil);
+                        itemSoil.CrcCode = Utils.Crc.HashCode64(itemSoil);
                     }
                 }
             }

@@ -193,6 +193,15 @@ namespace XGSLabData.Extensions
         }
 
         /// <summary>
+        ///     True for a modified entry whose entity class (proxies unwrapped) comes from the named assembly.
+        /// </summary>
+        private static bool IsModifiedAndNotValue(DbEntityEntry entry, string assemblyName)
+        {
+            return entry.State == EntityState.Modified &&
+                   ObjectContext.GetObjectType(entry.Entity.GetType()).Assembly.GetName().Name == assemblyName;
+        }
+
+        /// <summary>
         ///     Determines whether the specified database is dirty.
         /// </summary>
         /// <param name="data">The database.</param>
