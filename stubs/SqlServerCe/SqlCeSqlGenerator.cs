@@ -330,7 +330,7 @@ namespace System.Data.SqlServerCe
                 case DbNotExpression not: return "(NOT " + Scalar(not.Argument) + ")";
                 case DbIsNullExpression isNull: return "(" + Scalar(isNull.Argument) + " IS NULL)";
                 case DbIsEmptyExpression empty: return "(NOT EXISTS (" + Query(empty.Argument) + "))";
-                case DbElementExpression el: return "(" + Query(el.Argument) + " LIMIT 1)";
+                case DbElementExpression el: return "(SELECT * FROM (" + Query(el.Argument) + ") LIMIT 1)";
                 case DbLikeExpression like:
                     return "(" + Scalar(like.Argument) + " LIKE " + Scalar(like.Pattern) +
                         (like.Escape is DbNullExpression ? "" : " ESCAPE " + Scalar(like.Escape)) + ")";
