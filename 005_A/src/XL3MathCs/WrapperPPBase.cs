@@ -9,10 +9,10 @@ namespace XL3MathCs
         public double B { get; set; }
         public double C { get; set; }
         public double D { get; set; }
-        public Complex Val { get; set; }
+        public Complex? Val { get; set; }
         public float[] Values { get; set; }
 
-        public WrapperPPBase(double a, double b, double c, double d, Complex val)
+        public WrapperPPBase(double a, double b, double c, double d, Complex? val)
         {
             A = a;
             B = b;
