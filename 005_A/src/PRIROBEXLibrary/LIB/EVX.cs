@@ -1,20 +1,13 @@
 using devDept.Eyeshot.Translators;
-using NgSMK.Module.Model;
 using PRIROBEXLibrary.Classes;
-using PRIROBEXLibrary.Commons;
-using PRIROBEXLibrary.Data;
-using PRIROBEXLibrary.Database;
-using PRIROBEXLibrary.Imports;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLabData.db;
-using XGSLabData.Module.BusinessObjects;
-using XGSLabGlobals.Common;
 using XGSLabGlobals.Enums;
 
-namespace PRIROBEXLibrary.LIB;
+namespace A;
 
 public static partial class EVX
 {
