@@ -17,7 +17,6 @@ using Globals;
 using System.Data.Entity;
 using VeldaVik;
 
-using BaseCadlLibrary;
 using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using DevExpress.Utils.Drawing.Helpers;
@@ -206,7 +205,7 @@ namespace A
 
 		private void planButton_Click(object sender, EventArgs e)
 		{
-			VL.ShowPlan(UO.App.Project.Plan);
+			VL.ShowPlan(ApplicationHost.App.Project.Plan);
 		}
 
 		private void btnGetName_Click(object sender, EventArgs e)
