@@ -8,14 +8,6 @@ using devDept.Geometry;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Translators;
 using devDept.Serialization;
-using xgs.Class;
-using DV;
-using SDI;
-using sdi.iso;
-using T3D;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using static sdi.sdix;
 
 namespace A
 {

@@ -8,7 +8,7 @@ namespace PRIROBEXLibrary.Classes
     public static class FormsHelper
     {
         /// <summary>Forms of type <typeparamref name="T"/> owned by <paramref name="owner"/> (owned or MDI children).</summary>
-        public static List<Form> GetForms<T>(Form owner) where T : Form
+        public static List<Form> GetForms<T>(Form owner)
         {
             if (owner == null)
                 return new List<Form>();
@@ -16,12 +16,12 @@ namespace PRIROBEXLibrary.Classes
                 .Where(f => f is T && !f.IsDisposed).ToList();
         }
 
-        public static bool Exists<T>(Form owner) where T : Form => GetForms<T>(owner).Count > 0;
+        public static bool Exists<T>(Form owner) => GetForms<T>(owner).Count > 0;
 
-        public static T GetForm<T>(Form owner) where T : Form => (T)GetForms<T>(owner).FirstOrDefault();
+        public static T GetForm<T>(Form owner) => (T)(object)GetForms<T>(owner).FirstOrDefault();
 
         /// <summary>Open forms of type <typeparamref name="T"/> in the whole application.</summary>
-        public static List<Form> ReturnAppForm<T>() where T : Form =>
+        public static List<Form> ReturnAppForm<T>() =>
             Application.OpenForms.Cast<Form>().Where(f => f is T).ToList();
     }
 }
