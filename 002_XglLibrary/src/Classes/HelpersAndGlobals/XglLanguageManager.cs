@@ -803,6 +803,52 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         }
 
         /// <summary>
+        /// Texts of the group and of its items from "&lt;prefix&gt;.&lt;name&gt;.Text"; nested groups
+        /// are handled the same way.
+        /// </summary>
+        public void ChangeResources(LayoutControlGroup aGroup, String sPrefix)
+        {
+            string sRes = _rm.GetString(sPrefix + "." + aGroup.Name + ".Text");
+            if (sRes != "" && sRes != null)
+                aGroup.Text = sRes;
+
+            foreach (BaseLayoutItem item in aGroup.Items)
+            {
+                if (item is LayoutControlGroup)
+                {
+                    ChangeResources((LayoutControlGroup)item, sPrefix);
+                    continue;
+                }
+                sRes = _rm.GetString(sPrefix + "." + item.Name + ".Text");
+                if (sRes != "" && sRes != null)
+                    item.Text = sRes;
+            }
+        }
+
+        /// <summary>
+        /// Tips of the controls held by the group's items from "&lt;prefix&gt;.&lt;name&gt;.Tip";
+        /// nested groups are handled the same way.
+        /// </summary>
+        public void ChangeTips(LayoutControlGroup aGroup, String sPrefix)
+        {
+            foreach (BaseLayoutItem item in aGroup.Items)
+            {
+                if (item is LayoutControlGroup)
+                {
+                    ChangeTips((LayoutControlGroup)item, sPrefix);
+                    continue;
+                }
+                if (item is LayoutControlItem && (item as LayoutControlItem).Control is BaseControl)
+                {
+                    BaseControl ctrl = (BaseControl)(item as LayoutControlItem).Control;
+                    string sRes = _rm.GetString(sPrefix + "." + ctrl.Name + ".Tip");
+                    if (sRes != "" && sRes != null)
+                        ctrl.ToolTip = sRes;
+                }
+            }
+        }
+
+        /// <summary>
         /// Only groups directly under Root are handled; other root items are ignored.
         /// </summary>
         public void ChangeResources(LayoutControl aContainer, String sPrefix)
