@@ -337,7 +337,7 @@ namespace XglCadLibrary.Controls
                         // with no prior selection takes the empty-list path.
                         if (idx != -1 && validPrevios)
                         {
-                            List<Entity> previousSelection = CADFrame.Model.Edit.Selection.SelectedEntities.Where(en => en is XglEntity).ToList();
+                            List<Entity> previousSelection = CADFrame.Model.Edit.Selection.SelectedEntities.Where(en => en is IXglEntity).ToList();
                             if (previousSelection.Count > 0)
                             {
                                 if (e.Clicks == 1)
