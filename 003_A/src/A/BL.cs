@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using ValvoZa.Classes.Support;
+using VeldaVik;
 using XGSLab;
 using XGSLab.Classes;
 using XGSLabGlobals.Enums;
@@ -46,7 +47,7 @@ namespace A
         public List<ElementEx> OffElements { get; set; } = new List<ElementEx>();
         public EnumSoilLayers SoilModelLayer { get; set; }
         public EnumSoilZones SoilModelZone { get; set; }
-        public Standard Standard { get; set; }
+        public XGSLabGlobals.Enums.Standard Standard { get; set; }
         public StandardShield StandardShield { get; set; }
         public CalculationType CurrentCalculation { get; set; }
         public JRX pf { get; set; }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ValvoZa.Classes.Support;
+using VeldaVik;
 using XGSLab;
 using XGSLab.Classes;
 using XGSLabGlobals.Enums;
@@ -44,7 +45,7 @@ namespace A
 
         EnumSoilZones SoilModelZone { get; set; }
 
-        Standard Standard { get; set; }
+        XGSLabGlobals.Enums.Standard Standard { get; set; }
 
         StandardShield StandardShield { get; set; }
 

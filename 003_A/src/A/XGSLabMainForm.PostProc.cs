@@ -28,7 +28,6 @@ namespace A
 {
 	public partial class XW : XtraForm
 	{
-		public BarEditItem EditItem { get ; }
 
 		/// <summary>
 		/// Prepares the line-calculation view for the result kind O (QUO, MF or EQU), then opens

@@ -14,7 +14,6 @@ namespace A
 {
     public partial class XW : XtraForm
     {
-        public DevExpress.XtraBars.BarEditItem EditItem { get; }
 
 		// Module
 		private void SelectModule(DevExpress.XtraBars.BarCheckItem checkItem)

@@ -27,7 +27,6 @@ namespace A {
 public partial class XW : XtraForm {
 
 
-    public DevExpress.XtraBars.BarEditItem EditItem { get; }
 
 
 

@@ -7,7 +7,6 @@ using Linq = System.Linq.Enumerable;
 
 namespace A {
     public partial class XW : DevExpress.XtraEditors.XtraForm {
-        public DevExpress.XtraBars.BarEditItem EditItem { get; }
 
         /// <summary>
         /// Computes current, voltage or electromotive force at each span boundary of one line,

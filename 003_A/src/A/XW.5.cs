@@ -18,7 +18,6 @@ namespace A
 {
     public partial class XW : DevExpress.XtraEditors.XtraForm
     {
-        public BarEditItem EditItem { get; }
 
         /// <summary>
         /// Calculates a result distribution and plots it in a graphics view.

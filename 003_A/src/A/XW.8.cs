@@ -12,7 +12,6 @@ namespace A
 {
     public partial class XW : DevExpress.XtraEditors.XtraForm
     {
-        public DevExpress.XtraBars.BarEditItem EditItem { get; }
 
         /// <summary>
         /// Inicializa el proyecto actual.

@@ -26,7 +26,6 @@ namespace A
 {
 	public partial class XW : XtraForm
 	{
-        public BarEditItem EditItem { get; }
 
         #region Public Methods
         public List<string> POL_CheckAndCalc(AcPicVariable NewValue = null)

@@ -18,10 +18,6 @@ namespace A
 {
 	public partial class XW : XtraForm
 	{
-		public BarEditItem EditItem
-		{
-			get { return lP; }
-		}
 		#region Prog Menu
 		public void LoadPostProcessingResults(EnumPPRes resultType, bool farField)
 		{

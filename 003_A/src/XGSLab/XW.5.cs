@@ -10,7 +10,6 @@ namespace A
     {
         #region Properties
 
-        public BarEditItem O { get; }
         #endregion
 
         private void ExportPointData(string marker, bool showFile)

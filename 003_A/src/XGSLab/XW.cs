@@ -23,7 +23,6 @@ namespace A
         /// Editor item on the ribbon bar, exposed read-only; its meaning is not evident from this
         /// file.
         /// </summary>
-        public BarEditItem O { get; }
 
         /// <summary>
         /// Switches the active soil model to multizone with single-layer zones. Nothing happens
