@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace A
+{
+    /// <summary>
+    /// Message boxes, questions, error texts, and the small shell helpers the windows share.
+    /// </summary>
+    public static class VL
+    {
+        /// <summary>Shows an information message.</summary>
+        public static void NN(string message)
+        {
+            MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows a warning.</summary>
+        public static void AN(string message)
+        {
+            MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>Shows an error.</summary>
+        public static void RN(string message)
+        {
+            MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Asks a yes/no question; true for yes.</summary>
+        public static bool O(string question)
+        {
+            return O(question, "");
+        }
+
+        /// <summary>Asks a yes/no question under the given caption (the program's name if empty).</summary>
+        public static bool O(string question, string caption)
+        {
+            return MessageBox.Show(question, caption == "" ? Application.ProductName : caption,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        /// <summary>The text of an error: the message followed by the exception's.</summary>
+        public static string O(string message, Exception ex)
+        {
+            return message + " " + ex.Message;
+        }
+
+        /// <summary>Writes an error to the trace log and returns its text.</summary>
+        public static string O(string message, Exception ex, object source)
+        {
+            string text = O(message, ex);
+            Trace.TraceError(source == null ? text : source + ": " + text);
+            return text;
+        }
+
+        /// <summary>Writes an exception to the trace log and returns its message.</summary>
+        public static string O(Exception ex)
+        {
+            Trace.TraceError(ex.ToString());
+            return ex.Message;
+        }
+
+        /// <summary>When the assembly was built: the time its file was written.</summary>
+        public static DateTime O(Assembly assembly, TimeZoneInfo zone)
+        {
+            DateTime written = File.GetLastWriteTimeUtc(assembly.Location);
+            return TimeZoneInfo.ConvertTimeFromUtc(written, zone ?? TimeZoneInfo.Local);
+        }
+
+        /// <summary>The handle of the open window with the given title, or zero.</summary>
+        public static IntPtr O(IntPtr parent, string title)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if ((parent == IntPtr.Zero || (form.Owner != null && form.Owner.Handle == parent)) && form.Text == title)
+                {
+                    return form.Handle;
+                }
+            }
+            return IntPtr.Zero;
+        }
+
+        /// <summary>Brings the window with the given handle to the front; false if there is none.</summary>
+        public static bool O(IntPtr handle)
+        {
+            Form form = Control.FromHandle(handle) as Form;
+            if (form == null)
+            {
+                return false;
+            }
+            form.Invoke(new MethodInvoker(form.Activate));
+            return true;
+        }
+
+        /// <summary>The folder the program runs from.</summary>
+        public static string FN()
+        {
+            return Application.StartupPath;
+        }
+
+        /// <summary>Opens a file or folder with the program the system associates with it.</summary>
+        public static void JN(string path)
+        {
+            Process.Start(path);
+        }
+
+        /// <summary>Opens a folder in the system's file browser.</summary>
+        public static void EN(string folder)
+        {
+            Process.Start(folder);
+        }
+
+        /// <summary>A line break.</summary>
+        public static string UN()
+        {
+            return Environment.NewLine;
+        }
+
+        /// <summary>The control of the given name among a control's children, at any depth, or null.</summary>
+        public static Control CN(string name, Control parent)
+        {
+            Control[] found = parent.Controls.Find(name, true);
+            return found.Length > 0 ? found[0] : null;
+        }
+    }
+}
