@@ -8,12 +8,7 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
-using ValvoZa.Classes.Context;
-using ValvoZa.Classes.Data;
 using ValvoZa.Classes.Graphic;
-using ValvoZa.Classes.Internal;
-using ValvoZa.Classes.Results;
-using ValvoZa.Classes.Selections;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 

@@ -6,17 +6,14 @@ using XGSLabData;
 using DevExpress.Utils;
 
 using XGSLabGlobals;
-using ValvoZa.Classes.Cable;
 using PRIROBEXLibrary;
 using ValvoZa.Classes.Graphic;
 using ValvoZa.Classes;
-using ValvoZa.Classes.XML;
 using System.Numerics;
 using DevExpress.XtraPrinting.Native;
 using System.Data;
 using System.Runtime.Remoting.Contexts;
 using DevExpress.XtraCharts;
-using ValvoZa.Classes.Neurtal;
 
 namespace A
 {

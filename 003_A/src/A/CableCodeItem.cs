@@ -1,4 +1,3 @@
-using XGSLabData.Class;
 using XGSLabData;
 using XGSLabGlobals.Enums;
 

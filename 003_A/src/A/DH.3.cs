@@ -13,7 +13,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using PRIROBEXLibrary.Enums;
 using XGSLabData.db;
-using XGSLabData.Properties;
 using static System.FormattableString;
 using OP = XGSLabData.Properties.Resources;
 using U3 = A.XL;

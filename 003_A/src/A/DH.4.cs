@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using XGSLabData.db;
 using XGSLabGlobals;
 using DevExpress.XtraGrid.Views.Grid;
-using ValvoZa.decl;
 using DevExpress.XtraEditors.Controls;
 using XGSLabData;
 using AN.INg;
@@ -10,14 +9,11 @@ using AN.KN;
 using DevExpress.XtraGrid.Columns;
 using AN.HEg;
 using XGSEarth.Models;
-using XGSLabData.Models.PlaneModels;
-using XGSLabData.Models.Loads;
 using AN;
 using System.Windows.Forms;
 using static AN.TN;
 using AN.XN;
 using AN.HN;
-using XGSLabData.Models.SectionModels;
 
 namespace A
 {

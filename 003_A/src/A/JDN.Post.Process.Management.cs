@@ -8,7 +8,6 @@ using XGSLab.Classes.Calculation;
 using XGSLab.Classes.Calculation.PostPro.NEW;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.PostPro;
 using ValvoZa.Classes.Support;
 using System.IO;
 

@@ -35,27 +35,16 @@ namespace A
 
     using XglCadLibrary;
 
-    using XglCadLibrary.AboutReport;
-    using XglCadLibrary.AboutReport.Classes;
 
     using XglCadLibrary.Classes;
-    using XglCadLibrary.Classes.Properties;
-    using XglCadLibrary.Classes.Results;
-    using XglCadLibrary.Enums;
     using XglCadLibrary.Entities;
-    using XglCadLibrary.Entities.Parts;
 
     using XglCadLibrary.Forms;
 
-    using XglCadLibrary.Helpers;
 
-    using XglCadLibrary.Managers;
 
-    using XglCadLibrary.Quantities;
 
-    using XglCadLibrary.Reports;
 
-    using static XglCadLibrary.Forms.frmLogin;
 
 
     using XGSLabGlobals.Enums;

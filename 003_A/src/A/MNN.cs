@@ -19,7 +19,6 @@ using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using ValvoZa.Diagrams.ProjectArea;
 
 using XGSLabData.db;
 using PRIROBEXLibrary.Classes;

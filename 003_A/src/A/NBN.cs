@@ -7,7 +7,6 @@ using XGSLab;
 using XGSLabData.db;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals.Enums;
-using ValvoZa.Tools;
 using EG = XGSLabGlobals.Enums.EnumerationGraph;
 
 namespace A

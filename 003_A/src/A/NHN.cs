@@ -7,7 +7,6 @@ using XGSLabGlobals.Enums;
 
 using XGSLab.Classes;
 using XGSLabData.db;
-using ValvoZa.Classes.OctInterface;
 using System.Numerics;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals;

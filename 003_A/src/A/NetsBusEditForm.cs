@@ -15,7 +15,6 @@ using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Graphic;
-using VeldaVik.Classes.Graph;
 
 namespace A
 {

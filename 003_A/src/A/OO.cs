@@ -6,9 +6,6 @@ using DevExpress.XtraReports.UI;
 using PRIROBEXLibrary.Enums;
 using XGSLabData.db;
 using VeldaVik;
-using VeldaVik.Constants;
-using VeldaVik.Extensions;
-using VeldaVik.KeMenu;
 
 namespace A
 {

@@ -22,12 +22,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Utils.Serializing;
-using ValvoZa.FunctionLibrary;
 using DevExpress.XtraPrinting.Control;
 using System.Runtime.Remoting.Activation;
 using PRIROBEXLibrary.Enums;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using ValvoZa.Models;
 
 namespace A {
   public class OW : RD {

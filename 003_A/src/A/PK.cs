@@ -15,7 +15,6 @@ using XGSLabData;
 using XGSLabData.Classes;
 using XGSLabData.Classes.Support;
 using XGSLabData.db;
-using XGSLabData.Functions;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes;
 

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabData.def;
 using XGSLabData.db;
-using XGSLabData.V;
 
 namespace A
 {

@@ -14,11 +14,8 @@ namespace A
 
     using PRIROBEXLibrary.Enums;
 
-    using XglCadLibrary.Extrusion;
     using XGSLab;
     using XGSLab.Classes.ItemsList;
-    using XGSLabData.DataDefinition;
-    using XGSLabData.DataDefinition.LBUsers;
 
 
 

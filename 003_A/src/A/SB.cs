@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using Newtonsoft.Json;
-using ValvoZa.Classes.Web;
 
 namespace A;
 

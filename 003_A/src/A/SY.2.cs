@@ -20,14 +20,11 @@ using devDept.Eyeshot.Translators;
 using devDept.Graphics;
 using devDept.Geometry;
 using XGSLabData.db;
-using XGSLabData.Color;
-using XGSLabData.Enums;
 using XGSLabGlobals;
 using System.Management;
 using ValvoZa;
 using System.Numerics;
 using DevExpress.XtraCharts;
-using XGSLabData.helpMetodF;
 
 namespace A
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using XGSLabData.Class;
-using XGSLabData.Model;
 
 namespace A
 {

@@ -22,7 +22,6 @@ using ValvoZa;
 using DevExpress.Utils.Drawing.Helpers;
 using System.Linq.Expressions;
 using PRIROBEXLibrary.Library;
-using static ValvoZa.CommonVariable;
 using System.Reflection.Emit;
 using DevExpress.Internal;
 

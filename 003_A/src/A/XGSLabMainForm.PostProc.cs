@@ -2,18 +2,13 @@ using DevExpress.Utils.Menu ;
 using DevExpress.XtraBars ;
 using DevExpress.XtraEditors ;
 using devDept.Geometry ;
-using XglCadLibrary.Classes.BaseClasses ;
-using XglCadLibrary.Enumerations ;
 using XGSLab.Classes ;
 using XGSLabData ;
 using XGSLabData.db ;
-using XGSLabData.Factories ;
 using XGSLabGlobals ;
 using XGSLabGlobals.Enums ;
-using ValvoZa.Classes.Database ;
 using ValvoZa.Classes.Graphic ;
 using ValvoZa.Classes.Support ;
-using ValvoZa.UCAll ;
 using PRIROBEXLibrary.Enums ;
 
 using System ;

@@ -18,7 +18,6 @@ using XGSLab.Classes.Support;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
-using ValvoZa.Windows;
 using DevExpress.Data;
 
 namespace A

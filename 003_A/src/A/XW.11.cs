@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary;
-using VeldaVik.Base;
 using System.Numerics;
 using DevExpress.XtraEditors;
 

@@ -11,8 +11,6 @@ using XGSLab;
 using XGSLab.Classes.ItemsList;
 using XGSLab.Controls;
 using XGSLab.Forms;
-using XGSLabData.Cls;
-using XGSLabData.Cls.Enum;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;

@@ -19,12 +19,6 @@ using XGSLab.Classes;
 using XGSLab.Classes.Support;
 using XGSLab.Controls;
 using XGSLabData.Extensions;
-using XGSLabData.Extensions.Data;
-using XGSLabData.Extensions.Excel;
-using XGSLabData.Extensions.Interfaces;
-using XGSLabData.Extensions.PostPro;
-using XGSLabData.Extensions.Visualization.Class;
-using XGSLabData.Extensions.Visualization.Interface;
 using ValvoZa.Classes.Support;
 using XGSLab.Properties;
 

@@ -20,7 +20,6 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using VeldaVik.Classes;
 
 namespace A
 {

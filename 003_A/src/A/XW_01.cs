@@ -10,9 +10,6 @@ using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa;
 using PRIROBEXLibrary;
-using VeldaVik.Documents;
-using VeldaVik.Documents.Results;
-using VeldaVik.Documents.Operations;
 
 namespace A
 {

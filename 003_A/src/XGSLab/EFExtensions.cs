@@ -14,7 +14,6 @@ using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabData.Utils;
 using ValvoZa.Classes.Graphic;
-using ValvoZa.Classes.Exports;
 using XGSLab.Classes;
 using BaseCadLibrary.CadParameters;
 

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Numerics;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using ValvoZa.tools;
 
 namespace XGSLab
 {

@@ -17,8 +17,6 @@ using System.Windows.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa;
-using VeldaVik.Graphs;
-using VeldaVik.SindeV2;
 
 namespace XGSLab
 {

@@ -19,7 +19,6 @@ using PRIROBEXLibrary.Enums;
 using XGSLab.Forms;
 using XGSLab.Controls;
 using XGSLabGlobals;
-using XglCadLibrary.Devexpress;
 using XGSLabData.db;
 using DevExpress.LookAndFeel;
 using XGSLab.Properties;

@@ -10,9 +10,7 @@ using XGSLabGlobals.Enums;
 
 using XGSLabData.Classes;
 
-using ValvoZa.Classes.Base;
 using ValvoZa.Classes.Support;
-using ValvoZa.Debug;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
@@ -20,7 +18,6 @@ using DevExpress.XtraCharts;
 using System.Collections.Generic;
 using System.Diagnostics;
 using XGSLabData.db;
-using XGSLabData.Classes.Repositories;
 using DevExpress.Utils;
 using XGSLab.Classes;
 using System.Globalization;
@@ -28,7 +25,6 @@ using System.Data.Entity.Validation;
 using XGSLab.Forms;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data.Entity;
-using ValvoZa.Forms;
 using A;
 
 namespace A

@@ -7,8 +7,6 @@ using XGSLabData.db;
 using PRIROBEXLibrary.Classes;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.Primitives.Cadl;
-using ValvoZa.Controllers.Cadl.Primitives;
 using ValvoZa.Classes.Graphic;
 
 namespace VeldaVik.Forms

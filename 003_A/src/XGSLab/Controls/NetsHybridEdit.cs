@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using XGSLabData.Controls;
 using DevExpress.XtraEditors.Controls;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;

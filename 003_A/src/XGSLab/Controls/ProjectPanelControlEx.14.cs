@@ -14,7 +14,6 @@ using PRIROBEXLibrary.Classes.IO.Csv;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ValvoZa.Classes.Cad;
 using A;
 
 namespace XGSLab.Controls

@@ -7,7 +7,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa;
-using ValvoZa.Interfaces;
 
 namespace XGSLab.Controls
 {

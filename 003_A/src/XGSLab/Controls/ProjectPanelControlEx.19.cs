@@ -15,7 +15,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using VeldaVik;
-using VeldaVik.Res;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace XGSLab.Controls

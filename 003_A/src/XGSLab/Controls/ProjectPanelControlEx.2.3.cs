@@ -15,13 +15,6 @@ using System.Windows.Forms;
 using PRIROBEXLibrary.Classes.Matrix;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using XglCadLibrary.Classes.Header;
-using XglCadLibrary.Static;
-using ValvoZa.Classes.Core;
-using ValvoZa.Classes.Header;
-using ValvoZa.Header;
-using ValvoZa.Classes.Panels;
-using ValvoZa.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 

@@ -13,7 +13,6 @@ using XGSLabData;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Enums;
 using DevExpress.XtraPrinting;
-using XGSLabData.Util;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.XglData;
 using DevExpress.XtraEditors.ViewInfo;

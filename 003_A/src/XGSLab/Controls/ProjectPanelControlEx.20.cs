@@ -10,13 +10,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using XGSLabData.db;
-using ValvoZa.Header;
-using ValvoZa.Utils;
 using PRIROBEXLibrary.Classes.Matrix;
-using XglCadLibrary.Classes.Header;
-using XglCadLibrary.Static;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.Panels;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Microsoft.Web.WebView2.WinForms;
@@ -25,9 +20,7 @@ using DevExpress.XtraGrid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Numerics;
-using static ValvoZa.Classes.Support.PostProLogSliderTrackBar;
 using ValvoZa.Classes.Support;
-using XGSLabData.Helper;
 
 namespace XGSLab.Controls
 {

@@ -14,11 +14,7 @@ using System;
 using System.Linq;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
-using VeldaVik.Utility;
-using ValvoZa._Argon;
-using ValvoZa.Mapping;
 using DevExpress.XtraGrid.Columns;
-using XGSLabData.Utility;
 using Eyeshot.Configurations;
 
 namespace XGSLab.Controls

@@ -14,7 +14,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
-using static XGSLabData.db.ConductorsHelper;
 using static ValvoZa.Classes.Graphic;
 
 namespace XGSLab.Controls

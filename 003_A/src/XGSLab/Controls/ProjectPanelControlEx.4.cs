@@ -22,19 +22,14 @@ using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using PRIROBEXLibrary.Logics.Number;
 using XGSLabData.db;
-using XglCadLibrary.Geometries;
-using XglCadLibrary.Geometries.Enums;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using ValvoZa.Logics.FileManager;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using Microsoft.Web.WebView2.Core;
 using System.IO.Compression;
 using System.Runtime.InteropServices.ComTypes;
-using ValvoZa.Utils;
 using DevExpress.XtraReports.UI;
-using ValvoZa.Drawing;
 using System.Runtime.Remoting.Contexts;
 
 namespace XGSLab.Controls

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using static ValvoZa.GsLibJson;
-using static ValvoZa.XGSCompLibrary;
 
 namespace XGSLab.Controls
 {

@@ -9,7 +9,6 @@ using XGSLab.Properties;
 
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabData.Xml.Xpo;
 using DevExpress.XtraLayout.Utils;
 using WinFormsLib;
 using System;

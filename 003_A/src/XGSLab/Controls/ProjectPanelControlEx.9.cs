@@ -22,18 +22,8 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using XglCadLibrary;
-using XglCadLibrary.Scene;
-using ValvoZa.pos.base0;
-using ValvoZa.smk;
-using ValvoZa.soil;
-using ValvoZa.tools;
-using ValvoZa.pcb;
-using ValvoZa.Properties;
-using ValvoZa.pos;
-using ValvoZa.cfg;
 using ValvoZa.pos.@base;
 using XGSLab.Controls;
-using ValvoZa.lemi;
 
 namespace XGSLab.Controls
 {

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 
 using DevExpress.XtraPrinting;
 using DevExpress.Drawing;
-using XGSLabData.io_classes;
 using XGSLabData.db;
 
 namespace XGSLab.Controls

@@ -13,8 +13,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa;
-using ValvoZa.K;
-using ValvoZa.T;
 
 namespace XGSLab.K
 {

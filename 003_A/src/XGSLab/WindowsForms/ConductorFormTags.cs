@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using VeldaVik;
-using VeldaVik.v3036;
 using XGSLabData.db;
 
 namespace XGSLab.WindowsForms

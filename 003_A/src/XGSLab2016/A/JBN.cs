@@ -20,7 +20,6 @@ using XglCadLibrary.Controls;
 using System.Xml.Linq;
 using ValvoZa;
 using DevExpress.XtraEditors;
-using ValvoZa.Dialogs;
 using DialogResult = System.Windows.Forms.DialogResult;
 using VeldaVik;
 using System.Numerics;

@@ -11,8 +11,6 @@ using PRIROBEXLibrary.Verification;
 using XGSLabData.db;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Rows;
-using XGSLabData.Documents;
-using XGSLabData.Documents.SaveAndLoadDocs;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -27,7 +25,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ValvoZa.Monitor;
 using DevExpress.LookAndFeel;
 using XglCadLibrary;
 

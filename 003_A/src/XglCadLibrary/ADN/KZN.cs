@@ -7,10 +7,8 @@ using devDept.Geometry;
 using XGSLabGlobals.Enums;
 using XGSLabData.db;
 using System.Security.Policy;
-using ValvoZa.Utility;
 using System.Data.Entity;
 using System.Windows.Forms;
-using VeldaVik.Mappers;
 using System.Drawing;
 using devDept.Serialization;
 using XglCadLibrary.Entities;
@@ -18,7 +16,6 @@ using XglCadLibrary.Classes.Layers;
 using Newtonsoft.Json;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Utility;
-using XglCadLibrary.Classes.Styles;
 using PRIROBEXLibrary.Rendering;
 
 namespace XglCadLibrary.ADN

@@ -21,13 +21,8 @@ using ValvoZa;
 
 using VeldaVik;
 
-using XGSLabData.Entity;
-using XGSLabData.TypeClass;
 
-using static XGSLabData.ConvergenceLib;
-using static XGSLabData.ADB;
 
-using XGSLabData.ObjectBase.Entity;
 
 namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
 {

@@ -8,9 +8,6 @@ using System.Xml.Serialization;
 using XGSLab.Classes.Support;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.BuildingContainer2;
-using ValvoZa.Classes.Dwg.BuildingDwgs.PlantDwgs;
-using ValvoZa.Classes.Graphic.Color_1;
 using ValvoZa.Classes.Support;
 
 namespace XGSLab.Classes.Calculation

@@ -4,8 +4,6 @@ using XGSLab.Classes.Support;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.Graphic.Color_1;
-using ValvoZa.Forms.Support;
 
 namespace XGSLab.Classes.Calculation
 {

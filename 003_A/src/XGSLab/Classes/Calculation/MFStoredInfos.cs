@@ -4,8 +4,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using XGSLab.Classes.Support;
-using ValvoZa.Classes.Graphic.Color_1;
-using ValvoZa.Forms.Support;
 
 
 namespace XGSLab.Classes.Calculation

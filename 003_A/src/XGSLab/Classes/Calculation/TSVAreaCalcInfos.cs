@@ -12,7 +12,6 @@ using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Graphic;
 using ValvoZa.Classes.Support;
-using ValvoZa.Forms.Support;
 
 namespace XGSLab.Classes.Calculation
 {

@@ -9,7 +9,6 @@ using XGSLab.Classes.Calculation.PostPro.NEW;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.Constants;
 using ValvoZa.Classes.Support;
 using static System.Math;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Numerics;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using ValvoZa.Classes.Projects;
 using ValvoZa.Classes.Support;
-using ValvoZa.Classes.Results;
 
 namespace XGSLab.Classes.Calculation.PostPro.NEW
 {
