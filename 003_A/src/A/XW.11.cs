@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary;
-using VeldaVik.Base;
 using System.Numerics;
 using DevExpress.XtraEditors;
 
@@ -14,7 +13,6 @@ namespace A
 {
     public partial class XW : XtraForm
     {
-        public DevExpress.XtraBars.BarEditItem EditItem { get; }
 
 		// Module
 		private void SelectModule(DevExpress.XtraBars.BarCheckItem checkItem)
