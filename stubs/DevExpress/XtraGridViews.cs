@@ -422,6 +422,21 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void ExpandGroupRow(int rowHandle) { }
         public void BestFitColumns() => GridControl?.Table.AutoResizeColumns();
+        /// <summary>Reads the columns' places and widths kept under the registry path (value per field: "visibleIndex,width").</summary>
+        public void RestoreLayoutFromRegistry(string path)
+        {
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path.StartsWith("HKEY_CURRENT_USER\\") ? path.Substring(18) : path))
+            {
+                if (key == null) return;
+                foreach (var c in Columns)
+                {
+                    var parts = (key.GetValue(c.FieldName) as string)?.Split(',');
+                    if (parts == null || parts.Length != 2 || !int.TryParse(parts[0], out var index) || !int.TryParse(parts[1], out var width)) continue;
+                    c.VisibleIndex = index; c.Width = width;
+                }
+            }
+            SyncTable();
+        }
         public override void RefreshData() { SyncRows(); }
         public void RefreshRow(int rowHandle) { var g = GridControl?.Table; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
