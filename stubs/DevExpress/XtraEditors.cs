@@ -146,9 +146,18 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>Panel with its caption painted on top.</summary>
     public class GroupControl : PanelControl
     {
+        public GroupControl() { Padding = new Padding(2, 20, 2, 2); }
         public bool ShowCaption { get; set; } = true;
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!ShowCaption) return;
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 2, Width - 8, 16), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+        }
     }
 
     public class SidePanel : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
@@ -165,6 +174,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraScrollableControl : ScrollableControl
     {
+        public XtraScrollableControl() { AutoScroll = true; }
         public bool FireScrollEventOnMouseWheel { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -397,6 +407,12 @@ namespace DevExpress.XtraEditors
         public bool IsPopupOpen { get; protected set; }
         protected virtual Popup.PopupBaseForm CreatePopupForm() => null;
         public override void ShowPopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
+        /// <summary>The drop-down button opens the popup; other buttons raise ButtonClick.</summary>
+        public override void PerformClick(EditorButton button)
+        {
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+            else base.PerformClick(button);
+        }
         public override void ClosePopup()
         {
             if (!IsPopupOpen) return;
@@ -571,10 +587,29 @@ namespace DevExpress.XtraEditors
         public void SetEditValue(object value) => EditValue = value;
     }
 
+    /// <summary>Editor whose popup shows Properties.PopupControl under it.</summary>
     public class PopupContainerEdit : PopupBaseEdit
     {
+        ToolStripDropDown drop;
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
+        public override void ShowPopup()
+        {
+            var control = Properties.PopupControl;
+            if (control == null) return;
+            base.ShowPopup();
+            control.OwnerEdit = this;
+            drop = new ToolStripDropDown();
+            drop.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size });
+            drop.Closed += (s, e) => ClosePopup();
+            drop.Show(this, 0, Height);
+        }
+        public override void ClosePopup()
+        {
+            var d = drop; drop = null;
+            base.ClosePopup();
+            d?.Close();
+        }
     }
 
     public class PopupContainerControl : PanelControl
