@@ -449,6 +449,17 @@ namespace DevExpress.XtraEditors
             Combo.Leave += (s, e) => Properties.RaiseLeave(this);
             Combo.Click += (s, e) => OnClick(e);
         }
+        public override void ShowPopup()
+        {
+            if (IsPopupOpen) return;
+            base.ShowPopup();
+            if (Combo.IsHandleCreated && !Combo.DroppedDown) Combo.DroppedDown = true;
+        }
+        public override void ClosePopup()
+        {
+            base.ClosePopup();
+            if (Combo.IsHandleCreated && Combo.DroppedDown) Combo.DroppedDown = false;
+        }
         protected abstract int ItemCount { get; }
         protected abstract object ItemValue(int index);
         protected abstract string ItemText(int index);
@@ -556,17 +567,18 @@ namespace DevExpress.XtraEditors
             drop.Items.Add(new ToolStripControlHost(list));
             drop.Closed += (s, e) => { TakeUserValue(JoinChecked()); ClosePopup(); };
             list.ItemCheck += (s, e) => BeginInvokeSafe(() => ReadChecks());
-            Box.Click += (s, e) => OpenList();
+            Box.Click += (s, e) => ShowPopup();
         }
         void BeginInvokeSafe(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        void OpenList()
+        /// <summary>Opens the list of check boxes under the editor.</summary>
+        public override void ShowPopup()
         {
-            if (Properties.ReadOnly) return;
+            if (Properties.ReadOnly || IsPopupOpen) return;
             list.Items.Clear();
             foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item.Description ?? item.Value?.ToString(), item.CheckState == CheckState.Checked);
-            ShowPopup();
+            base.ShowPopup();
             drop.Show(this, 0, Height);
         }
         void ReadChecks()
