@@ -100,8 +100,10 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageList.ImageCollection Images => list.Images;
@@ -251,8 +253,10 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
     }

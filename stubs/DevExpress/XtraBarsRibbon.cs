@@ -354,7 +354,7 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatVertical { get; set; }
         public string Hint { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
-        public void Show() => Visibility = DockVisibility.Visible;
+        public new void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
         public void Close() { var e = new CancelEventArgs(); ClosingPanel?.Invoke(this, e); if (!e.Cancel) { Hide(); ClosedPanel?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler VisibilityChanged;
@@ -417,8 +417,10 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public BaseDocument Document { get; }
     }
     public enum FloatingDocumentContainer { Default, SingleDocument, DocumentsHost }
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public FloatingDocumentContainer FloatingDocumentContainer { get; set; }
         public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
     }

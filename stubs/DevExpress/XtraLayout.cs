@@ -79,7 +79,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup Parent { get; internal set; }
         public LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.OwnerControl;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public LayoutAppearance AppearanceGroup => null;
         public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }

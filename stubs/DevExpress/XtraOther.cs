@@ -262,7 +262,7 @@ namespace DevExpress.XtraVerticalGrid
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public void BeginInit() { }
         public void EndInit() { }
-        public new event Events.CellValueChangedEventHandler CellValueChanged;
+        public event Events.CellValueChangedEventHandler CellValueChanged;
         public event Events.CellValueChangedEventHandler CellValueChanging;
     }
 
