@@ -122,11 +122,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public event ItemClickEventHandler ItemClick;
         public event EventHandler SelectedPageChanged;
-        public void BeginInit() { }
-        public void EndInit() => Build();
+        bool initializing;
+        public void BeginInit() => initializing = true;
+        public void EndInit() { initializing = false; Build(); }
         public void SetPopupContextMenu(Control control, PopupMenu menu) => manager.SetPopupContextMenu(control, menu);
         internal void Build()
         {
+            if (initializing) return;
             tabs.TabPages.Clear();
             foreach (var page in Pages.Where(p => p.Visible))
             {
