@@ -48,6 +48,7 @@ namespace devDept.Eyeshot.Control
         public Workspace()
         {
             Viewports = new ViewportList(this);
+            Entities.Owner = this; TempEntities.Owner = this;
             Viewports.Add(new Viewport(this));
             CurrentBlock = new Block("RootBlock");
         }
@@ -124,6 +125,60 @@ namespace devDept.Eyeshot.Control
             var item = new List<SelectedItem> { new SelectedItem(e) };
             OnSelectionChanged(selected ? new SelectionChangedEventArgs(item, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), item));
         }
+        // ---- selection by the mouse, as the action mode asks ----
+        Point? boxStart;
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && IsBoxAction(ActionMode)) boxStart = e.Location;
+            base.OnMouseDown(e);
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Left) return;
+            var mode = ActionMode;
+            if (IsBoxAction(mode) && boxStart.HasValue && boxStart.Value != e.Location)
+            {
+                var a = boxStart.Value; var b = e.Location;
+                var rect = Rectangle.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+                bool enclosed = mode == actionType.SelectionBoxEnclosed;
+                var ids = enclosed ? GetEnclosedEntities(rect) : GetCrossingIds(rect);
+                SelectIds(ids, mode != actionType.DeselectByBox);
+            }
+            else if (mode == actionType.SelectByPick || mode == actionType.SelectVisibleByPick || mode == actionType.DeselectByPick || IsBoxAction(mode))
+            {
+                int i = GetEntityUnderMouseCursor(e.Location);
+                if (i >= 0) SelectIds(new[] { i }, mode != actionType.DeselectByPick && mode != actionType.DeselectByBox);
+            }
+            boxStart = null;
+        }
+        static bool IsBoxAction(actionType m) { return m == actionType.SelectByBox || m == actionType.SelectVisibleByBox || m == actionType.DeselectByBox || m == actionType.SelectionBox || m == actionType.SelectionBoxEnclosed; }
+        int[] GetCrossingIds(Rectangle rect) { GetCrossingEntities(rect, true, out int[] ids, true); return ids; }
+        /// <summary>Visible entities lying wholly inside the screen rectangle.</summary>
+        public int[] GetEnclosedEntities(Rectangle rect)
+        {
+            var vp = ActiveViewport; var list = new List<int>();
+            for (int i = 0; i < Entities.Count; i++)
+            {
+                var e = Entities[i];
+                if (!e.Visible) continue;
+                var pts = ScreenPolyline(vp, e);
+                if (pts.Count > 0 && pts.All(p => p.X >= rect.Left && p.X <= rect.Right && p.Y >= rect.Top && p.Y <= rect.Bottom)) list.Add(i);
+            }
+            return list.ToArray();
+        }
+        void SelectIds(IEnumerable<int> ids, bool select)
+        {
+            var changed = new List<SelectedItem>();
+            foreach (var i in ids)
+            {
+                var e = Entities[i];
+                if (e.Selected == select || (select && !e.Selectable)) continue;
+                e.Selected = select; changed.Add(new SelectedItem(e));
+            }
+            if (changed.Count > 0) OnSelectionChanged(select ? new SelectionChangedEventArgs(changed, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), changed));
+        }
+
         public void ClearSelection()
         {
             var removed = Entities.Where(e => e.Selected).Select(e => new SelectedItem(e)).ToList();

@@ -321,6 +321,11 @@ namespace devDept.Eyeshot.Entities
             Transformation = (Transformation)b.Transformation.Clone();
         }
         public Point3D InsertionPoint { get { return Transformation * Point3D.Origin; } }
+        /// <summary>With the workspace known, the box covers the block's entities.</summary>
+        public override void Regen(RegenParams data)
+        {
+            if (data?.Design is devDept.Eyeshot.Control.Workspace w) UpdateBoundingBox(w.Blocks); else UpdateBoundingBox();
+        }
         public override void TransformBy(Transformation t) { Transformation = t * Transformation; UpdateBoundingBox(); }
         protected internal override IEnumerable<Point3D> ExtentPoints() { yield return InsertionPoint; }
         /// <summary>Bounding box from the block's entities placed by this reference.</summary>

@@ -212,7 +212,9 @@ namespace devDept.Eyeshot
         public void AddRange(IEnumerable<Entity> items, string layerName) { foreach (var e in items) Add(e, layerName); }
         public void ClearSelection() { foreach (var e in this) e.Selected = false; }
         public void SelectAll() { foreach (var e in this) e.Selected = true; }
-        public void Regen() { foreach (var e in this) e.Regen(new RegenParams(0.1)); }
+        /// <summary>The workspace the list belongs to (its blocks place block references).</summary>
+        public devDept.Eyeshot.Control.Workspace Owner { get; internal set; }
+        public void Regen() { foreach (var e in this) e.Regen(new RegenParams(Owner?.ChordalErr ?? 0.1, Owner)); }
         public IList<Entity> SelectedEntities() { return this.Where(e => e.Selected).ToList(); }
         public void DeleteSelected() { RemoveAll(e => e.Selected); }
         public void Regen(RegenOptions options) { Regen(); }
