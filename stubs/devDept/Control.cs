@@ -49,7 +49,6 @@ namespace devDept.Eyeshot.Control
         {
             Viewports = new ViewportList(this);
             Entities.Owner = this; TempEntities.Owner = this;
-            Viewports.Add(new Viewport(this));
             CurrentBlock = new Block("RootBlock");
         }
 
@@ -63,7 +62,15 @@ namespace devDept.Eyeshot.Control
         public Block CurrentBlock { get; set; }
         public ViewportList Viewports { get; }
         public int ActiveViewportIndex { get; set; }
-        public Viewport ActiveViewport { get { return Viewports[Math.Min(ActiveViewportIndex, Viewports.Count - 1)]; } }
+        /// <summary>The viewport worked in; a workspace with none gets a default one.</summary>
+        public Viewport ActiveViewport
+        {
+            get
+            {
+                if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+                return Viewports[Math.Max(0, Math.Min(ActiveViewportIndex, Viewports.Count - 1))];
+            }
+        }
         public actionType ActionMode { get; set; }
         public selectionFilterType SelectionFilterMode { get; set; }
         public assemblySelectionType AssemblySelectionMode { get; set; }
@@ -213,7 +220,7 @@ namespace devDept.Eyeshot.Control
         public virtual void UpdateViewportsSizeAndLocation()
         {
             // a single viewport fills the control; layouts of several are sized by their owner
-            if (Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
+            if (Viewports != null && Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Viewports != null) UpdateViewportsSizeAndLocation(); }
         public void PaintBackBuffer() { }
@@ -277,12 +284,11 @@ namespace devDept.Eyeshot.Control
         }
         static double Orient(PointF a, PointF b, PointF c) { return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X); }
 
-        /// <summary>Puts the viewports back to one default viewport.</summary>
+        /// <summary>Makes the viewports ready: a workspace with none gets a default one; the others are sized.</summary>
         public void InitializeViewports()
         {
-            Viewports.Clear();
-            Viewports.Add(new Viewport(this));
-            ActiveViewportIndex = 0;
+            if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+            UpdateViewportsSizeAndLocation();
         }
 
         /// <summary>Triangle of the mesh under the screen pixel (nearest to the viewer): the point hit and the triangle vertex
