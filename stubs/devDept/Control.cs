@@ -268,7 +268,7 @@ namespace devDept.Eyeshot.Control
         static List<PointF> ScreenPolyline(Viewport vp, Entity e)
         {
             IEnumerable<Point3D> pts = e is CurveEntity c ? (IEnumerable<Point3D>)c.ConvertToLinearPath(0.01).Vertices : e.ExtentPoints();
-            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.Size.Height - s.Y)); }).ToList();
+            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.ScreenHeight - s.Y)); }).ToList();
         }
         static bool SegmentCrossesRect(PointF a, PointF b, RectangleF r)
         {
@@ -298,7 +298,7 @@ namespace devDept.Eyeshot.Control
             point = null; vertex = -1;
             if (!(face is Mesh m)) return;
             var vp = ActiveViewport; double bestDepth = double.MinValue;
-            double mx = mousePos.X, my = vp.Size.Height - mousePos.Y;
+            double mx = mousePos.X, my = vp.ScreenHeight - mousePos.Y;
             foreach (var t in m.Triangles)
             {
                 int[] idx = { t.V1, t.V2, t.V3 };
@@ -406,18 +406,24 @@ namespace devDept.Eyeshot.Control
         protected virtual void PreDrawOverlay(DrawSceneParams myParams) { }
         protected virtual void DrawBackground(RenderContextBase context, bool reflection, float reflectionIntensity, Color parentColor, Transformation pickMatrix) { }
 
-        /// <summary>World point to screen: x right, y up from the viewport bottom, z toward the viewer.</summary>
+        /// <summary>Height of the workspace the screen coordinates refer to.</summary>
+        internal int ScreenHeight { get { return Owner != null && Owner.ClientSize.Height > 0 ? Owner.ClientSize.Height : Location.Y + Size.Height; } }
+
+        /// <summary>World point to screen (workspace pixels): x right, y up from the workspace bottom, z toward the viewer.</summary>
         public Point3D WorldToScreen(Point3D p)
         {
             var c = Camera; var d = p - c.Target; double s = c.ZoomFactor;
-            return new Point3D(s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0, Vector3D.Dot(d, c.ViewNormal));
+            double sx = s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, sy = s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0;
+            double yDown = Location.Y + (Size.Height - sy);
+            return new Point3D(Location.X + sx, ScreenHeight - yDown, Vector3D.Dot(d, c.ViewNormal));
         }
         public Point3D WorldToScreen(double x, double y, double z) { return WorldToScreen(new Point3D(x, y, z)); }
-        /// <summary>Screen pixel (y down) to the world point on the plane through the target facing the viewer.</summary>
+        /// <summary>Screen pixel (workspace, y down) to the world point on the plane through the target facing the viewer.</summary>
         public Point3D ScreenToWorld(Point p)
         {
             var c = Camera; double s = c.ZoomFactor;
-            double x = (p.X - Size.Width / 2.0) / s, y = ((Size.Height - p.Y) - Size.Height / 2.0) / s;
+            double lx = p.X - Location.X, ly = p.Y - Location.Y;
+            double x = (lx - Size.Width / 2.0) / s, y = ((Size.Height - ly) - Size.Height / 2.0) / s;
             return c.Target + x * c.Right + y * c.Up;
         }
         public Point3D[] ScreenToWorld(IList<Point> points) { return points.Select(ScreenToWorld).ToArray(); }
