@@ -1,6 +1,8 @@
 // Stand-in for devDept Eyeshot (devDept.Geometry): points, vectors, planes and transformations, real math.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using devDept.Eyeshot.Entities;
 
 namespace devDept.Geometry
 {
@@ -443,4 +445,90 @@ namespace devDept.Geometry
         }
     }
 
+
+    public static class Utility
+    {
+        public static double DegToRad(double deg) { return deg * Math.PI / 180; }
+        public static double RadToDeg(double rad) { return rad * 180 / Math.PI; }
+        public static void Swap<T>(ref T a, ref T b) { var t = a; a = b; b = t; }
+
+        public static Point3D[] Intersection(ICurve first, ICurve second) { return CurveMath.Intersect(first, second, 0, true); }
+        public static Point3D[] Intersection(ICurve first, ICurve second, double tol, bool sort) { return CurveMath.Intersect(first, second, tol, sort); }
+
+        /// <summary>Intersection of the infinite line through p0, p1 with the plane a x + b y + c z + d = 0.</summary>
+        public static bool LinePlaneIntersection(Point3D p0, Point3D p1, PlaneEquation plane, out Point3D intersection)
+        {
+            intersection = null;
+            var n = new Vector3D(plane.A, plane.B, plane.C);
+            var d = p1 - p0;
+            double den = Vector3D.Dot(n, d);
+            if (Math.Abs(den) < 1e-14) return false;
+            double t = -(Vector3D.Dot(n, p0.AsVector) + plane.D) / den;
+            intersection = p0 + t * d;
+            return true;
+        }
+
+        /// <summary>Lines from a point tangent to a circle (its plane), ending at the tangent points.</summary>
+        public static Line[] GetLinesTangentToCircleFromPoint(Circle circle, Point3D point)
+        {
+            var pl = circle.Plane; var p = pl.Project(point);
+            double d = Math.Sqrt(p.X * p.X + p.Y * p.Y), r = circle.Radius;
+            if (d <= r) return new Line[0];
+            double baseA = Math.Atan2(p.Y, p.X), da = Math.Acos(r / d);
+            return new[] { baseA + da, baseA - da }.Select(a => new Line(pl.PointAt(p), circle.PointAt(a))).ToArray();
+        }
+
+        /// <summary>Common tangent lines of two coplanar circles (outer ones first), from tangent point to tangent point.</summary>
+        public static Line[] GetLinesTangentToTwoCircles(Circle first, Circle second)
+        {
+            var pl = first.Plane; var c2 = pl.Project(second.Center);
+            double r1 = first.Radius, dx = c2.X, dy = c2.Y, d2 = dx * dx + dy * dy, d = Math.Sqrt(d2);
+            var res = new List<Line>();
+            if (d < 1e-12) return res.ToArray();
+            foreach (int s1 in new[] { 1, -1 })
+            {
+                double r2 = s1 * second.Radius, dr = r1 - r2;
+                double h2 = d2 - dr * dr;
+                if (h2 < 0) continue;
+                double h = Math.Sqrt(h2);
+                foreach (int s2 in new[] { 1, -1 })
+                {
+                    double nx = (dx * dr - s2 * dy * h) / d2, ny = (dy * dr + s2 * dx * h) / d2;
+                    var a = pl.PointAt(r1 * nx, r1 * ny);
+                    var b = pl.PointAt(c2.X + r2 * nx, c2.Y + r2 * ny);
+                    res.Add(new Line(a, b));
+                    if (h == 0) break;
+                }
+            }
+            return res.ToArray();
+        }
+
+        /// <summary>Chains curves that share end points (within tol) into connected paths, each joined as one linear path.</summary>
+        public static IEnumerable<ICurve> GetConnectedCurves(IList<ICurve> curves, double tol)
+        {
+            var left = curves.ToList(); var res = new List<ICurve>();
+            while (left.Count > 0)
+            {
+                var chain = new List<Point3D>(((CurveEntity)left[0]).ConvertToLinearPath(tol).Vertices);
+                left.RemoveAt(0);
+                bool grown = true;
+                while (grown)
+                {
+                    grown = false;
+                    for (int i = 0; i < left.Count; i++)
+                    {
+                        var pts = ((CurveEntity)left[i]).ConvertToLinearPath(tol).Vertices.ToList();
+                        if (Point3D.Distance(chain.Last(), pts.First()) <= tol) { chain.AddRange(pts.Skip(1)); }
+                        else if (Point3D.Distance(chain.Last(), pts.Last()) <= tol) { pts.Reverse(); chain.AddRange(pts.Skip(1)); }
+                        else if (Point3D.Distance(chain.First(), pts.Last()) <= tol) { chain.InsertRange(0, pts.Take(pts.Count - 1)); }
+                        else if (Point3D.Distance(chain.First(), pts.First()) <= tol) { pts.Reverse(); chain.InsertRange(0, pts.Take(pts.Count - 1)); }
+                        else continue;
+                        left.RemoveAt(i); grown = true; break;
+                    }
+                }
+                res.Add(new LinearPath(chain.ToArray()));
+            }
+            return res;
+        }
+    }
 }
