@@ -101,6 +101,16 @@ namespace devDept.Eyeshot.Control
         public event WorkUnit.WorkCancelledEventHandler WorkCancelled;
         public event WorkUnit.ProgressChangedEventHandler ProgressChanged;
 
+        /// <summary>Runs a camera change of the viewport between CameraMoveBegin and CameraMoveEnd (then CameraChanged).</summary>
+        internal void MoveCamera(Viewport vp, Action change)
+        {
+            var e = new CameraMoveEventArgs(vp);
+            OnCameraMoveBegin(this, e);
+            change();
+            OnCameraMoveEnd(this, e);
+            CameraChanged?.Invoke(this, e);
+            Invalidate();
+        }
         protected virtual void OnCameraMoveBegin(object sender, CameraMoveEventArgs e) { CameraMoveBegin?.Invoke(sender, e); }
         protected virtual void OnCameraMoveEnd(object sender, CameraMoveEventArgs e) { CameraMoveEnd?.Invoke(sender, e); }
         protected virtual void OnSelectionChanged(SelectionChangedEventArgs e) { SelectionChanged?.Invoke(this, e); }
@@ -198,7 +208,7 @@ namespace devDept.Eyeshot.Control
         public void ZoomFit(bool includeLabels) { ActiveViewport.ZoomFit(); }
         public void ZoomFit(IList<Entity> entities, bool selected, int marginPercent = 0) { ActiveViewport.ZoomFit(entities); }
         public virtual void ZoomWindow(Point p1, Point p2) { ActiveViewport.ZoomWindow(p1, p2); }
-        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { ActiveViewport.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0); }
+        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { var vp = ActiveViewport; MoveCamera(vp, () => vp.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0)); }
         public void SetView(viewType view) { ActiveViewport.SetView(view); }
         public void SetView(viewType view, bool zoomFit, bool animate) { ActiveViewport.SetView(view); if (zoomFit) ZoomFit(); }
         /// <summary>Looks along -direction (the direction points to the viewer).</summary>
@@ -206,15 +216,15 @@ namespace devDept.Eyeshot.Control
         {
             var n = (Vector3D)direction.Clone(); n.Normalize();
             if (n.IsZero) return;
-            var cam = ActiveViewport.Camera;
-            cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ; });
             if (zoomFit) ZoomFit();
         }
         public void SetView(Vector3D direction, bool zoomFit, bool keepTarget, double marginPercent, bool animate) { SetView(direction, zoomFit, marginPercent, animate); }
         public void SetView(Quaternion rotation, Point3D target, double distance, double zoomFactor, bool animate = false)
         {
-            var cam = ActiveViewport.Camera;
-            cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor; });
         }
         public void Invalidate(bool redraw) { Invalidate(); }
         public virtual void UpdateViewportsSizeAndLocation()
@@ -444,7 +454,9 @@ namespace devDept.Eyeshot.Control
         public Point ViewportToScreen(Point p) { return new Point(p.X + Location.X, p.Y + Location.Y); }
         public Rectangle GetBounds() { return new Rectangle(Location, Size); }
 
-        public void SetView(viewType view)
+        void Move(Action change) { if (Owner != null) Owner.MoveCamera(this, change); else change(); }
+        public void SetView(viewType view) { Move(() => SetViewCore(view)); }
+        void SetViewCore(viewType view)
         {
             var c = Camera;
             switch (view)
@@ -462,7 +474,7 @@ namespace devDept.Eyeshot.Control
         public void RotateCamera(Vector3D axis, double angleDegrees, bool animate)
         {
             var r = new Rotation(angleDegrees * Math.PI / 180, axis);
-            Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector;
+            Move(() => { Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector; });
         }
         public void ZoomFit() { ZoomFit(Owner?.Entities); }
         /// <summary>Centres the entities and scales them to fill the viewport.</summary>
@@ -471,12 +483,12 @@ namespace devDept.Eyeshot.Control
             if (entities == null || entities.Count == 0) return;
             new EntityList(entities).GetBoundingBox(out var min, out var max);
             if (min == null) return;
-            Camera.Target = Point3D.MidPoint(min, max);
+            var mid = Point3D.MidPoint(min, max);
             double w = 0, h = 0;
-            foreach (var p in Corners(min, max)) { var d = p - Camera.Target; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
+            foreach (var p in Corners(min, max)) { var d = p - mid; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
             double zw = w > 0 ? Size.Width / w : double.MaxValue, zh = h > 0 ? Size.Height / h : double.MaxValue;
             double z = Math.Min(zw, zh);
-            if (z < double.MaxValue) Camera.ZoomFactor = z;
+            Move(() => { Camera.Target = mid; if (z < double.MaxValue) Camera.ZoomFactor = z; });
         }
         static IEnumerable<Point3D> Corners(Point3D a, Point3D b)
         {
@@ -487,8 +499,7 @@ namespace devDept.Eyeshot.Control
         {
             var a = ScreenToWorld(p1); var b = ScreenToWorld(p2);
             double w = Math.Abs(p2.X - p1.X), h = Math.Abs(p2.Y - p1.Y);
-            Camera.Target = Point3D.MidPoint(a, b);
-            if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h);
+            Move(() => { Camera.Target = Point3D.MidPoint(a, b); if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h); });
         }
     }
 
