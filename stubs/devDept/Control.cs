@@ -171,14 +171,20 @@ namespace devDept.Eyeshot.Control
         }
         static bool IsBoxAction(actionType m) { return m == actionType.SelectByBox || m == actionType.SelectVisibleByBox || m == actionType.DeselectByBox || m == actionType.SelectionBox || m == actionType.SelectionBoxEnclosed; }
         int[] GetCrossingIds(Rectangle rect) { GetCrossingEntities(rect, true, out int[] ids, true); return ids; }
+        /// <summary>Entities lying wholly inside the screen rectangle (ids by reference).</summary>
+        public SelectedItem[] GetEnclosedEntities(Rectangle rect, bool visibleOnly, ref int[] ids, bool firstLevel)
+        {
+            ids = GetEnclosedEntities(rect, visibleOnly);
+            return ids.Select(i => new SelectedItem(Entities[i])).ToArray();
+        }
         /// <summary>Visible entities lying wholly inside the screen rectangle.</summary>
-        public int[] GetEnclosedEntities(Rectangle rect)
+        public int[] GetEnclosedEntities(Rectangle rect, bool visibleOnly = true)
         {
             var vp = ActiveViewport; var list = new List<int>();
             for (int i = 0; i < Entities.Count; i++)
             {
                 var e = Entities[i];
-                if (!e.Visible) continue;
+                if (visibleOnly && !e.Visible) continue;
                 var pts = ScreenPolyline(vp, e);
                 if (pts.Count > 0 && pts.All(p => p.X >= rect.Left && p.X <= rect.Right && p.Y >= rect.Top && p.Y <= rect.Bottom)) list.Add(i);
             }
