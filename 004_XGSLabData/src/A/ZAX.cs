@@ -4233,7 +4233,7 @@ namespace A
 					_ = gsDataEntities.SaveChanges();
 					sqlCeDataReader.Close();
 				}
-				source.O.Close();
+				source.Close();
 			}
 			catch (Exception)
 			{

@@ -1,0 +1,32 @@
+using System.Data.SqlServerCe;
+
+namespace A
+{
+    /// <summary>Reads from one SQL CE database file on its own connection (ZAX reads the old library through it).</summary>
+    internal class WU
+    {
+        private readonly SqlCeConnection connection;
+
+        public WU(string connectionString)
+        {
+            connection = new SqlCeConnection(connectionString);
+            connection.Open();
+        }
+
+        /// <summary>Connection string of a database file opened with a password.</summary>
+        public static string AN(string fileName, string password)
+        {
+            return "Data Source=" + fileName + ";Password=" + password;
+        }
+
+        public SqlCeDataReader O(string query)
+        {
+            return new SqlCeCommand(query, connection).ExecuteReader();
+        }
+
+        public void Close()
+        {
+            connection.Close();
+        }
+    }
+}
