@@ -26,6 +26,18 @@ namespace XGSLabData.db
         public static double FromExport(double value, bool imperial) => imperial ? value / FeetPerMetre : value;
     }
 
+    /// <summary>
+    /// Export factors to imperial units (1 when metric): XN lengths (m to ft), O its reverse, EN
+    /// weights per length (kg/m to lb/ft), JN stresses (MPa to psi).
+    /// </summary>
+    public static class Scaler
+    {
+        public static double XN(double value, bool imperial) => UnitScaler.ToExport(value, imperial);
+        public static double O(double value, bool imperial) => UnitScaler.FromExport(value, imperial);
+        public static double EN(double value, bool imperial) => imperial ? value * 2.2046226218 / UnitScaler.FeetPerMetre : value;
+        public static double JN(double value, bool imperial) => imperial ? value * 145.0377377 : value;
+    }
+
     public static class ScaleExtensions
     {
         public static double ApplyScale(this double value, bool imperial) => UnitScaler.ToExport(value, imperial);
