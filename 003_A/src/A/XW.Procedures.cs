@@ -20,13 +20,11 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using VeldaVik.Classes;
 
 namespace A
 {
 	public partial class XW : XtraForm
 	{
-        public BarEditItem EditItem { get; }
 
         #region Public Methods
         public List<string> POL_CheckAndCalc(AcPicVariable NewValue = null)
