@@ -32,8 +32,10 @@ namespace PRIROBEXLibrary.Classes
         {
             if (source == null)
                 return default(T);
-            var clone = (T)Activator.CreateInstance(source.GetType(), true);
-            foreach (var p in ReadWrite(source.GetType()).Where(p => IsScalar(p.PropertyType)))
+            // A change-tracking proxy is cloned as its entity type, so the clone can be added to a context.
+            Type type = System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(source.GetType());
+            var clone = (T)Activator.CreateInstance(type, true);
+            foreach (var p in ReadWrite(type).Where(p => IsScalar(p.PropertyType)))
                 p.SetValue(clone, p.GetValue(source));
             return clone;
         }
