@@ -1,4 +1,3 @@
-using DevExpress.Utils.Filtering;
 using System;
 using System.ComponentModel;
 using System.Drawing;

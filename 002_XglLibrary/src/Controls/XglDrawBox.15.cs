@@ -1,9 +1,7 @@
-using DevExpress.Utils.DirectXPaint;
 using DevExpress.XtraEditors;
 using GlmNet;
 using SharpGL;
 using PRIROBEXLibrary.Classes;
-using PRIROBEXLibrary.Data;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

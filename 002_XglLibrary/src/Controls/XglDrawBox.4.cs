@@ -9,7 +9,6 @@ using XglLibrary.Classes.HelpersAndGlobals;
 using System.IO;
 using SharpGL.SceneGraph;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Drawing.Helpers;
 using GlmNet;
 using DevExpress.XtraEditors;
 using XglLibrary.Classes;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Utils.MVVM.Services;
 using DevExpress.XtraEditors;
 
 

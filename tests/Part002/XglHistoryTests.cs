@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using XglLibrary.Classes;
+using Xunit;
+
+namespace Tests.Part002
+{
+    public class XglHistoryTests
+    {
+        [Fact]
+        public void UndoAndRedoOfAnAddedAndAMovedLine()
+        {
+            var elements = new List<XglDrawObject>();
+            var history = new XglHistory(ref elements);
+            var line = new XglLine(0, 0, 0, 1, 0, 0);
+            elements.Add(line);
+            history.Append(line, ObjectOperations.Added, "add");
+
+            history.Undo();
+            Assert.Empty(elements);
+            history.Redo();
+            Assert.Single(elements);
+
+            var live = (XglLine)elements[0];
+            history.Append(live, ObjectOperations.Modified, "move");
+            live.Pe = new XglVertex(5, 5, 0);
+            history.Undo();
+            Assert.Equal(1f, ((XglLine)elements[0]).Pe.X);
+            Assert.Equal(0f, ((XglLine)elements[0]).Pe.Y);
+        }
+    }
+}
