@@ -155,7 +155,14 @@ namespace XglCadLibrary
     {
         Cad,
 
-        Viewer
+        Viewer,
+
+        // The editing mode under the names the draw box also uses for it.
+        Editor = Cad,
+
+        Design = Cad,
+
+        Worker = Cad
     }
 
     public enum ArrowStyle
@@ -340,7 +347,22 @@ namespace XglCadLibrary
 
         Removed,
 
-        Modified
+        Modified,
+
+        New,
+
+        Added_onEditor,
+
+        // The same operations under the names the program's handlers use for them.
+        Add = Added,
+
+        Create = Added,
+
+        Delete = Removed,
+
+        Modify = Modified,
+
+        Update = Modified
     }
 
     public enum PostProcessType
