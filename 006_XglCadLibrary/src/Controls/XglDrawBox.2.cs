@@ -396,7 +396,7 @@ namespace XglCadLibrary.Controls
        /// <summary></summary>
        void OnButtonShape3DEdit( Object O, DevExpress.XtraBars.ItemClickEventArgs e )
        {
-          var shapes = Entities.XglShape.Shapes( this );
+          var shapes = XglCadLibrary.Entities.XglShape.Shapes( this );
 
           // With no shapes in the model, no dialog is shown, but OnButtonClick is still raised.
           if ( shapes.Count > 0 )
@@ -469,7 +469,7 @@ namespace XglCadLibrary.Controls
        /// <summary></summary>
        void OnButtonShape3DRemove( Object O, DevExpress.XtraBars.ItemClickEventArgs e )
        {
-          var shapes = Entities.XglShape.Shapes( this );
+          var shapes = XglCadLibrary.Entities.XglShape.Shapes( this );
 
           if ( shapes.Count > 0 )
           {

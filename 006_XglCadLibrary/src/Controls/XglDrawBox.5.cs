@@ -494,7 +494,7 @@ namespace XglCadLibrary.Controls
 
             Parameters.SetWorkLayer(CADFrame.Model, layer.Name);
 
-            OnSelectedWorkLayer(layer);
+            NotifyObject(layer);
         }
 
         private void LayersAvailable_Popup(object sender, ItemClickEventArgs e)
@@ -512,7 +512,7 @@ namespace XglCadLibrary.Controls
         {
             OnButtonClick?.Invoke(sender, e);
 
-            WorkLayer_Changed();
+            WorkLayer_Changed(sender, e);
 
             ShowSoilModelInfos(true);
         }

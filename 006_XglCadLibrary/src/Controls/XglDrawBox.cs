@@ -154,6 +154,9 @@ namespace XglCadLibrary.Controls
         private Point3D oi = Point3D.Origin;
         private bool om;
         private bool oo;
+        private Point3D op;
+        private float no = 1;
+        private bool isInMakingMode;
 
         #endregion
 
@@ -392,7 +395,7 @@ namespace XglCadLibrary.Controls
             // The layers grid fills the popup container. It is kept in LC so OnControlPopup can
             // size the popup from the grid's own width and height.
             LayersControl layersControl = new LayersControl(this) { Dock = DockStyle.Fill };
-            layersControl.OnWorkLayerChanged += this.OnWorkLayerChanged;
+            layersControl.OnWorkLayerChanged += this.OnControlChange;
             LC = layersControl;
             var pControl = new PopupContainerControl();
             pControl.Controls.Add(layersControl);
