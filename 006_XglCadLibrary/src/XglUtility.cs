@@ -12,7 +12,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using XglCadLibrary.Entities;
 using Point = System.Drawing.Point;
-using XglGlobals;
 using devDept.Geometry;
 
 namespace XglCadLibrary

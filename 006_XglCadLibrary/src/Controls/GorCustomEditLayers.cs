@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using devDept.Eyeshot.Entities;
-using XglCadLibrary.Layers;
+using XglCadLibrary.Properties;
 using devDept.Eyeshot;
 using XglCadLibrary.Controls;
 using DevExpress.Utils;

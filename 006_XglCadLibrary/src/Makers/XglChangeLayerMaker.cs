@@ -7,6 +7,7 @@ using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
 using XglCadLibrary.Controls;
+using XglCadLibrary.Entities;
 using XglCadLibrary.Utility;
 
 namespace XglCadLibrary.Makers
