@@ -50,5 +50,27 @@ namespace XglCadLibrary.Controls
 
         internal bool ChangeProperty(Layer layer, LayerProperty property)
             => Validating(layer, property);
+
+        internal bool Add(object sender, List<Entity> entities, ObjectOperations operation, Entity stringEntityId = null, Entity oldValue = null)
+            => Validating(sender, entities, operation, stringEntityId, oldValue);
+
+        internal void Add(Entity entity, ObjectOperations operation)
+            => ValueAdded(entity, operation);
+
+        internal void AN(List<Entity> entities, ObjectOperations operation, List<Entity> oldEntities)
+            => ValueAdded(entities, operation, oldEntities);
+
+        internal void Update(Layer layer)
+            => LayerChanged(layer);
+
+        internal void ZPlan(double z)
+            => ChangeWorkPlane(z);
+
+        /// <summary>
+        /// The new pieces get IDs and the parent of the one entity they replace, and both lists
+        /// are reported as added and removed.
+        /// </summary>
+        internal (List<Entity> old, List<Entity> new_) EntityAddedRemovedHandling((List<Entity> old, List<Entity> new_) entities)
+            => XglUtility.AssignParent(this, entities);
     }
 }
