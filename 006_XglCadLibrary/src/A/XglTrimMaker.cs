@@ -36,7 +36,7 @@ namespace A
                 var data = base.ModifyEntity(md, p);
                 // The old and new entities from the trim are passed on to be added to the
                 // drawing's data store.
-                return XglCadLibrary.XglUtility.AddXglEntity(_drawBox, data);
+                return XglCadLibrary.XglUtility.AssignParent(_drawBox, data);
             }
             else
             {

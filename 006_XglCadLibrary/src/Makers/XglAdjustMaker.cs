@@ -30,7 +30,7 @@ namespace XglCadLibrary.Makers
                                       null, null))
             {
                 (List<Entity>, List<Entity>) ents = base.ModifyEntity(md, p);
-                return XglUtility.NN(_drawBox, ents);
+                return XglUtility.AssignParentExtrude2(_drawBox, ents);
             }
 
             return (null, null);

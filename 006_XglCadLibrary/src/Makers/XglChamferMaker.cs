@@ -34,7 +34,7 @@ namespace XglCadLibrary.Makers
             if (drawBox.O(this, selEntities.ToList(), ObjectOperations.Modified, null, null))
             {
                 (List<Entity>, List<Entity>) tuple = base.ModifyEntity(md, p);
-                return XglCadLibrary.XglUtility.AN(drawBox, tuple);
+                return XglCadLibrary.XglUtility.AssignParentExtrude(drawBox, tuple);
             }
             return (null, null);
         }

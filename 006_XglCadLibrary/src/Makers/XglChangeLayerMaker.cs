@@ -57,7 +57,7 @@ namespace XglCadLibrary.Makers
             // An empty selection throws here.
             if (ents.Item1[0] is XglConnection)
                 return (null, null);
-            return XglUtility.XN(_drawBox, ents);
+            return XglUtility.AssignParentExtrude2(_drawBox, ents);
         }
 
         public override Entity Terminate(ModelDesign md, EntityProperties p, Entity e)

@@ -67,7 +67,7 @@ namespace XglCadLibrary.Makers
             // The original polylines are what get approved as modified.
             if (this.drawBox.O(this, tuple.Item1, ObjectOperations.Modified, null, null))
             {
-                return XglUtility.O(this.drawBox, tuple);
+                return XglUtility.AssignParent(this.drawBox, tuple);
             }
             return (null, null);
         }

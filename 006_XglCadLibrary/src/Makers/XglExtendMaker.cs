@@ -23,7 +23,7 @@ namespace XglCadLibrary.Makers
             if(drawBox.O(this, new List<Entity> {toExtendEntity}, ObjectOperations.Modified, null, null))
             {
                 (List<Entity>, List<Entity>) tuple = base.ModifyEntity(md, p);
-                return XglCadLibrary.XglUtility.O(drawBox, tuple);
+                return XglCadLibrary.XglUtility.AssignParent(drawBox, tuple);
             }
             return (null, null);
         }

@@ -30,11 +30,11 @@ namespace XglCadLibrary.Makers
         protected override (List<Entity>, List<Entity>) ModifyEntity(ModelDesign md, EntityProperties p)
         {
             // The whole selection must be approved before the base fillet runs; its result is then
-            // passed through XglUtility.AN.
+            // passed through XglUtility.AssignParentExtrude.
             if (drawBox.O(this, selEntities.ToList(), ObjectOperations.Modified, null, null))
             {
                 (List<Entity>, List<Entity>) tuple = base.ModifyEntity(md, p);
-                return XglCadLibrary.XglUtility.AN(drawBox, tuple);
+                return XglCadLibrary.XglUtility.AssignParentExtrude(drawBox, tuple);
             }
             return (null, null);
         }
