@@ -43,6 +43,7 @@ namespace XglCadLibrary
 
         public static readonly string LINESTYLE_REGION = "Must_Free_LineStyle_Region";
         public static readonly string LINESTYLE_CONNECTION = "Must_Free_LineStyle_Connection";
+        public static readonly string LINESTYLE_CONTINUOUS = "Continuous";
 
         public static System.Drawing.Color DisabledColor { get; private set; } = Color.Gray;
 

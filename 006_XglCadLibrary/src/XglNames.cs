@@ -45,4 +45,12 @@ namespace XglCadLibrary
     public interface IEntityReferenceBox
     {
     }
+
+    /// <summary>
+    /// Names of the standard views of the draw box.
+    /// </summary>
+    internal static class ViewType
+    {
+        public const string TopXY = nameof(TopXY);
+    }
 }
