@@ -26,20 +26,8 @@ namespace A
 
     using devDept.Eyeshot.Completion;
 
-    using BaseCadlLibrary.Entities;
 
-    using A1;
-    using A2;
-    using A3;
-    using A4;
-    using A5;
-    using A6;
-    using A7;
-    using A8;
-    using A9;
-    using A10;
 
-    using Common;
 
     using Color = System.Drawing.Color;
     using Point = System.Drawing.Point;
@@ -47,29 +35,17 @@ namespace A
 
     using XglCadLibrary;
 
-    using XglCadLibrary.AboutReport;
-    using XglCadLibrary.AboutReport.Classes;
 
     using XglCadLibrary.Classes;
-    using XglCadLibrary.Classes.Properties;
-    using XglCadLibrary.Classes.Results;
-    using XglCadLibrary.Enums;
     using XglCadLibrary.Entities;
-    using XglCadLibrary.Entities.Parts;
 
     using XglCadLibrary.Forms;
 
-    using XglCadLibrary.Helpers;
 
-    using XglCadLibrary.Managers;
 
-    using XglCadLibrary.Quantities;
 
-    using XglCadLibrary.Reports;
 
-    using static XglCadLibrary.Forms.frmLogin;
 
-    using XGSLab.Factory;
 
     using XGSLabGlobals.Enums;
 

@@ -18,9 +18,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals;
-using XGSLabGlobals.Classes;
 using XGSLabGlobals.Enums;
-using ValvoZa.Diagrams.ProjectArea;
 
 using XGSLabData.db;
 using PRIROBEXLibrary.Classes;

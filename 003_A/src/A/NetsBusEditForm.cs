@@ -10,13 +10,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLab.Controls;
-using XGSLab.Elements;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Graphic;
-using VeldaVik.Classes.Graph;
 
 namespace A
 {

@@ -17,13 +17,11 @@ using Globals;
 using System.Data.Entity;
 using VeldaVik;
 
-using BaseCadlLibrary;
 using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using DevExpress.Utils.Drawing.Helpers;
 using System.Linq.Expressions;
 using PRIROBEXLibrary.Library;
-using static ValvoZa.CommonVariable;
 using System.Reflection.Emit;
 using DevExpress.Internal;
 
@@ -206,7 +204,7 @@ namespace A
 
 		private void planButton_Click(object sender, EventArgs e)
 		{
-			VL.ShowPlan(UO.App.Project.Plan);
+			VL.ShowPlan(ApplicationHost.App.Project.Plan);
 		}
 
 		private void btnGetName_Click(object sender, EventArgs e)

@@ -18,18 +18,9 @@ using XGSLab;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
 using XGSLab.Controls;
-using XGSLab.Runtime.Win_Form;
 using XGSLabData.Extensions;
-using XGSLabData.Extensions.Data;
-using XGSLabData.Extensions.Excel;
-using XGSLabData.Extensions.Interfaces;
-using XGSLabData.Extensions.PostPro;
-using XGSLabData.Extensions.Visualization.Class;
-using XGSLabData.Extensions.Visualization.Interface;
 using ValvoZa.Classes.Support;
 using XGSLab.Properties;
-using XGSLab.Runtime;
-using XGSLab.Runtime.Win_Form.PostProcess;
 
 namespace A;
 

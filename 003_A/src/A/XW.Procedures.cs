@@ -17,17 +17,14 @@ using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Functions;
 using ValvoZa.Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using VeldaVik.Classes;
 
 namespace A
 {
 	public partial class XW : XtraForm
 	{
-        public BarEditItem EditItem { get; }
 
         #region Public Methods
         public List<string> POL_CheckAndCalc(AcPicVariable NewValue = null)

@@ -6,7 +6,6 @@ using System.Data.Entity.Infrastructure;
 using devDept.Geometry;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Utils;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Utils;
 using PRIROBEXLibrary.Enums;
@@ -15,7 +14,6 @@ using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabData.Utils;
 using ValvoZa.Classes.Graphic;
-using ValvoZa.Classes.Exports;
 using XGSLab.Classes;
 using BaseCadLibrary.CadParameters;
 

@@ -1,4 +1,3 @@
-using BaseCadlLibrary;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using DevExpress.XtraCharts.Native;
@@ -15,17 +14,9 @@ using System.Drawing;
 using System.Linq;
 using System.Numerics;
 using System.Windows.Forms;
-using XGSLab.BO.LibraryLists;
-using XGSLab.BO.PROJECT.Cells;
 using XGSLabData.db;
-using XGSLabGlobals.DTOs;
-using XGSLabGlobals.DTOs.Cells.NetObjDTOs;
-using XGSLabGlobals.DTOs.Cells.OusDTOs.ImpDTOs;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Structs;
 using ValvoZa;
-using VeldaVik.Graphs;
-using VeldaVik.SindeV2;
 
 namespace XGSLab
 {

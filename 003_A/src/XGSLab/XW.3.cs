@@ -10,28 +10,21 @@ using XGSLabGlobals.Enums;
 
 using XGSLabData.Classes;
 
-using ValvoZa.Classes.Base;
 using ValvoZa.Classes.Support;
-using ValvoZa.Debug;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using System.Collections.Generic;
-using BaseCadlLibrary;
 using System.Diagnostics;
 using XGSLabData.db;
-using XGSLabData.Classes.Repositories;
 using DevExpress.Utils;
 using XGSLab.Classes;
 using System.Globalization;
-using XGSLab.Classes.Obj3D;
 using System.Data.Entity.Validation;
-using XGSLab.Classes.Base;
 using XGSLab.Forms;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data.Entity;
-using ValvoZa.Forms;
 using A;
 
 namespace A

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using XGSLab.Globals;
 using XGSLab.Properties;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa;
-using ValvoZa.Interfaces;
 
 namespace XGSLab.Controls
 {

@@ -12,14 +12,9 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using System;
 using System.Linq;
-using XGSLabGlobals.Logger;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
-using VeldaVik.Utility;
-using ValvoZa._Argon;
-using ValvoZa.Mapping;
 using DevExpress.XtraGrid.Columns;
-using XGSLabData.Utility;
 using Eyeshot.Configurations;
 
 namespace XGSLab.Controls

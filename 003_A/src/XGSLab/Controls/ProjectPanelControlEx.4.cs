@@ -21,23 +21,15 @@ using DevExpress.XtraTab;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using PRIROBEXLibrary.Logics.Number;
-using XGSLab.Utils;
 using XGSLabData.db;
-using XglCadLibrary.Geometries;
-using XglCadLibrary.Geometries.Enums;
-using XGSLab.Logics;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using ValvoZa.Logics.FileManager;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using Microsoft.Web.WebView2.Core;
 using System.IO.Compression;
 using System.Runtime.InteropServices.ComTypes;
-using ValvoZa.Utils;
 using DevExpress.XtraReports.UI;
-using XGSLab.UI;
-using ValvoZa.Drawing;
 using System.Runtime.Remoting.Contexts;
 
 namespace XGSLab.Controls

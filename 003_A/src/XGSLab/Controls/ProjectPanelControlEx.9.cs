@@ -17,29 +17,13 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
-using XGSLab.Props;
-using XGSLab.Dialogs;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals;
-using XGSLabGlobals.E;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.qdb.smk;
-using XGSLabGlobals.smk;
 using XglCadLibrary;
-using XglCadLibrary.Scene;
-using ValvoZa.pos.base0;
-using ValvoZa.smk;
-using ValvoZa.soil;
-using ValvoZa.tools;
-using ValvoZa.pcb;
-using ValvoZa.Properties;
-using ValvoZa.pos;
-using ValvoZa.cfg;
 using ValvoZa.pos.@base;
 using XGSLab.Controls;
-using XGSLab.Core;
-using ValvoZa.lemi;
 
 namespace XGSLab.Controls
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Numerics;
 
-using BaseCadlLibrary;
 
 using devDept.Eyeshot;
 
@@ -17,22 +16,13 @@ using XGSLabData;
 
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using XGSLabGlobals.Keys;
 
 using ValvoZa;
 
 using VeldaVik;
 
-using XGSLabData.Entity;
-using XGSLabData.TypeClass;
 
-using static XGSLabGlobals.GlobalData;
-using static XGSLabGlobals.Languages;
-using static XGSLabGlobals.RawMatStrings;
-using static XGSLabData.ConvergenceLib;
-using static XGSLabData.ADB;
 
-using XGSLabData.ObjectBase.Entity;
 
 namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
 {
