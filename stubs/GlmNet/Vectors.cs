@@ -16,10 +16,8 @@ namespace GlmNet
             set { switch (i) { case 0: x = value; break; case 1: y = value; break; case 2: z = value; break; default: throw new IndexOutOfRangeException(); } }
         }
         public static vec3 operator +(vec3 a, vec3 b) => new vec3(a.x + b.x, a.y + b.y, a.z + b.z);
-        public static vec3 operator +(vec3 a, float s) => new vec3(a.x + s, a.y + s, a.z + s);
         public static vec3 operator -(vec3 a, vec3 b) => new vec3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static vec3 operator -(vec3 a, float s) => new vec3(a.x - s, a.y - s, a.z - s);
-        public static vec3 operator -(vec3 a) => new vec3(-a.x, -a.y, -a.z);
         public static vec3 operator *(vec3 a, vec3 b) => new vec3(a.x * b.x, a.y * b.y, a.z * b.z);
         public static vec3 operator *(vec3 a, float s) => new vec3(a.x * s, a.y * s, a.z * s);
         public static vec3 operator *(float s, vec3 a) => a * s;
@@ -33,9 +31,7 @@ namespace GlmNet
     public struct vec4
     {
         public float x, y, z, w;
-        public vec4(float s) { x = y = z = w = s; }
         public vec4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-        public vec4(vec4 v) { x = v.x; y = v.y; z = v.z; w = v.w; }
         public vec4(vec3 v, float w) { x = v.x; y = v.y; z = v.z; this.w = w; }
         public float this[int i]
         {
@@ -44,11 +40,8 @@ namespace GlmNet
         }
         public static vec4 operator +(vec4 a, vec4 b) => new vec4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w);
         public static vec4 operator +(vec4 a, float s) => new vec4(a.x + s, a.y + s, a.z + s, a.w + s);
-        public static vec4 operator -(vec4 a, vec4 b) => new vec4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w);
         public static vec4 operator -(vec4 a, float s) => new vec4(a.x - s, a.y - s, a.z - s, a.w - s);
-        public static vec4 operator *(vec4 a, vec4 b) => new vec4(a.x * b.x, a.y * b.y, a.z * b.z, a.w * b.w);
         public static vec4 operator *(vec4 a, float s) => new vec4(a.x * s, a.y * s, a.z * s, a.w * s);
-        public static vec4 operator *(float s, vec4 a) => a * s;
         public static vec4 operator /(vec4 a, float s) => new vec4(a.x / s, a.y / s, a.z / s, a.w / s);
     }
 }

@@ -8,10 +8,8 @@ namespace GlmNet
         public static float radians(float degrees) => degrees * (float)Math.PI / 180f;
 
         public static float dot(vec3 a, vec3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
-        public static float dot(vec4 a, vec4 b) => a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
         public static vec3 cross(vec3 a, vec3 b) => new vec3(a.y * b.z - b.y * a.z, a.z * b.x - b.z * a.x, a.x * b.y - b.x * a.y);
         public static vec3 normalize(vec3 v) => v / (float)Math.Sqrt(dot(v, v));
-        public static vec4 normalize(vec4 v) => v / (float)Math.Sqrt(dot(v, v));
 
         public static mat4 translate(mat4 m, vec3 v)
         {

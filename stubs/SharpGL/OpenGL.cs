@@ -17,7 +17,6 @@ namespace SharpGL
         public const uint GL_FRONT_AND_BACK = 0x0408;
         public const uint GL_DEPTH_TEST = 0x0B71;
         public const uint GL_MODELVIEW_MATRIX = 0x0BA6;
-        public const uint GL_PROJECTION_MATRIX = 0x0BA7;
         public const uint GL_BLEND = 0x0BE2;
         public const uint GL_UNSIGNED_BYTE = 0x1401;
         public const uint GL_UNSIGNED_INT = 0x1405;
@@ -27,7 +26,6 @@ namespace SharpGL
         public const uint GL_LINE = 0x1B01;
         public const uint GL_FILL = 0x1B02;
         public const uint GL_POLYGON_OFFSET_LINE = 0x2A02;
-        public const uint GL_ARRAY_BUFFER = 0x8892;
         public const uint GL_ELEMENT_ARRAY_BUFFER = 0x8893;
         public const uint GL_STATIC_DRAW = 0x88E4;
 
@@ -37,12 +35,9 @@ namespace SharpGL
         private float _depthBuffer = 1f;
         private uint _lastName;
 
-        public IntPtr RenderContextHandle { get; private set; }
-
         /// <summary>Creates the (drawing-less) context on the window handle given.</summary>
         public bool Create(OpenGLVersion openGLVersion, RenderContextType renderContextType, int width, int height, int bitDepth, object parameter)
         {
-            RenderContextHandle = parameter is IntPtr h ? h : IntPtr.Zero;
             return true;
         }
 
@@ -79,10 +74,10 @@ namespace SharpGL
                 Error(ErrorCode.InvalidEnum);
         }
 
-        /// <summary>The fixed-function matrices are never loaded by the project, so they stay identity.</summary>
+        /// <summary>The fixed-function modelview matrix is never loaded by the project, so it stays identity.</summary>
         public void GetDouble(uint pname, double[] parameters)
         {
-            if (pname == GL_MODELVIEW_MATRIX || pname == GL_PROJECTION_MATRIX)
+            if (pname == GL_MODELVIEW_MATRIX)
                 for (int i = 0; i < 16; i++) parameters[i] = i % 5 == 0 ? 1 : 0;
             else
                 Error(ErrorCode.InvalidEnum);

@@ -1,5 +1,5 @@
 // Stand-in for the outside library SharpGL (OpenGL binding): the Windows Forms control. Plain: it raises
-// OpenGLInitialized when initialised, OpenGLDraw on each paint and Resized on resize; nothing is rendered.
+// OpenGLInitialized when initialised and OpenGLDraw on each paint; nothing is rendered.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -18,7 +18,6 @@ namespace SharpGL
 
         public event EventHandler OpenGLInitialized;
         public event RenderEventHandler OpenGLDraw;
-        public event EventHandler Resized;
 
         public void BeginInit() { }
 
@@ -32,12 +31,6 @@ namespace SharpGL
         {
             OpenGLDraw?.Invoke(this, new RenderEventArgs(e.Graphics));
             base.OnPaint(e);
-        }
-
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            Resized?.Invoke(this, e);
         }
     }
 }
