@@ -40,7 +40,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -91,7 +90,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool AllowFocus { get; set; } = true;
         public PaintStyles PaintStyle { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -150,15 +148,12 @@ namespace DevExpress.XtraEditors
 
     public class GroupControl : PanelControl
     {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
     }
 
     public class SidePanel : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class SeparatorControl : BaseControl
     {
-        public int LineThickness { get; set; } = 1;
         public Color LineColor { get; set; }
         public Orientation LineOrientation { get; set; }
     }
@@ -194,7 +189,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BaseFormIconOptions IconOptions { get; } = new BaseFormIconOptions();
         public FormBorderEffect FormBorderEffect { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     public static class XtraMessageBox
@@ -237,10 +231,13 @@ namespace DevExpress.XtraEditors
         object editValue;
         RepositoryItem properties;
         internal bool updating;
+        /// <summary>True while a value the user typed is taken in (the input is then left as typed).</summary>
+        protected bool fromUser;
         public BaseEdit() { Size = new Size(100, 20); }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         public RepositoryItem Properties => properties ?? (properties = CreateProperties().Attach(this));
-        internal RepositoryItem PropertiesCore => Properties;
+        /// <summary>Edits with the given settings (a bar or grid item's repository item) instead of its own.</summary>
+        internal void UseProperties(RepositoryItem item) { properties = item.Attach(this); OnPropertiesChanged(); }
         public virtual object EditValue
         {
             get => editValue;
@@ -268,26 +265,17 @@ namespace DevExpress.XtraEditors
         protected void TakeUserValue(object value)
         {
             if (updating) return;
-            updating = true;
-            try { EditValue = value; } finally { updating = false; }
+            updating = fromUser = true;
+            try { EditValue = value; } finally { updating = fromUser = false; }
         }
+        /// <summary>Sets the text the control shows (Control.Text), past any override of Text.</summary>
+        protected void SetControlText(string text) => base.Text = text;
         public virtual string EditorTypeName => GetType().Name;
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
-        public bool InplaceType => false;
-        public virtual bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (e.Cancel) return false;
-            OnValidated(EventArgs.Empty);
-            return true;
-        }
         public virtual void Reset() => EditValue = null;
-        public void RefreshEditValue() => ShowValue();
         public virtual void SelectAll() { }
-        public virtual bool IsEditorActive => Focused;
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         internal protected virtual void OnPropertiesChanged() { }
@@ -313,7 +301,7 @@ namespace DevExpress.XtraEditors
             Box.KeyDown += (s, e) => { OnKeyDown(e); Properties.RaiseKeyDown(this, e); };
             Box.KeyPress += (s, e) => { OnKeyPress(e); Properties.RaiseKeyPress(this, e); };
             Box.KeyUp += (s, e) => { OnKeyUp(e); Properties.RaiseKeyUp(this, e); };
-            Box.Leave += (s, e) => { if (!updating) ShowValue(); };
+            Box.Leave += (s, e) => { if (!updating) ShowValue(); Properties.RaiseLeave(this); };
             Box.Click += (s, e) => OnClick(e);
             Box.DoubleClick += (s, e) => OnDoubleClick(e);
             Box.MouseDown += (s, e) => OnMouseDown(e);
@@ -323,7 +311,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get => base.Text;
-            set { base.Text = value; if (Box.Text != value) TakeUserValue(ParseText(value)); }
+            set { if (Box.Text != value) Box.Text = value; else base.Text = value; }
         }
         /// <summary>Reads the typed text into a value: a number when the edit is masked or formatted as one.</summary>
         protected virtual object ParseText(string text)
@@ -340,6 +328,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValue()
         {
+            if (fromUser) { base.Text = Box.Text; return; }
             var text = EditValue == null || EditValue == DBNull.Value ? "" :
                 Box.Focused ? Convert.ToString(EditValue) : Properties.DisplayFormat.GetDisplayText(EditValue);
             var was = updating; updating = true;
@@ -355,10 +344,7 @@ namespace DevExpress.XtraEditors
         public override void SelectAll() => Box.SelectAll();
         public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
         public int SelectionLength { get => Box.SelectionLength; set => Box.SelectionLength = value; }
-        public string SelectedText { get => Box.SelectedText; set => Box.SelectedText = value; }
-        public void DeselectAll() => Box.DeselectAll();
         public void Copy() => Box.Copy();
-        public void Paste() => Box.Paste();
         public void Cut() => Box.Cut();
     }
 
@@ -421,11 +407,9 @@ namespace DevExpress.XtraEditors
             if (e.AcceptValue) EditValue = e.Value;
             Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
         }
-        public void CancelPopup() { IsPopupOpen = false; }
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
     }
 
     /// <summary>List editor on a ComboBox: the picked item's value is the EditValue.</summary>
@@ -446,6 +430,7 @@ namespace DevExpress.XtraEditors
             Combo.DropDown += (s, e) => ShowPopup();
             Combo.DropDownClosed += (s, e) => ClosePopup();
             Combo.KeyDown += (s, e) => OnKeyDown(e);
+            Combo.Leave += (s, e) => Properties.RaiseLeave(this);
             Combo.Click += (s, e) => OnClick(e);
         }
         protected abstract int ItemCount { get; }
@@ -478,7 +463,7 @@ namespace DevExpress.XtraEditors
                 int index = IndexOfValue(EditValue);
                 Combo.SelectedIndex = index;
                 if (index < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = EditValue?.ToString() ?? "";
-                base.Text = index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString();
+                SetControlText(index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString());
             }
             finally { updating = was; }
         }
@@ -534,8 +519,6 @@ namespace DevExpress.XtraEditors
         protected override int ItemCount => Properties.Rows.Count;
         protected override object ItemValue(int index) => Properties.GetValue(Properties.Rows[index]);
         protected override string ItemText(int index) => Properties.GetDisplayTextByRow(Properties.Rows[index]);
-        public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i < 0 ? null : Properties.Rows[i]; }
-        public object GetColumnValue(string fieldName) { var row = GetSelectedDataRow(); return row == null ? null : RepositoryItemLookUpEditBase.Field(row, fieldName); }
         public int ItemIndex { get => IndexOfValue(EditValue); set => EditValue = value >= 0 && value < ItemCount ? ItemValue(value) : null; }
     }
 
@@ -583,11 +566,9 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem item in Properties.Items) item.CheckState = wanted.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
             var text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Description ?? Convert.ToString(i.Value)));
             var was = updating; updating = true;
-            try { base.Text = text; Box.Text = text; } finally { updating = was; }
+            try { SetControlText(text); Box.Text = text; } finally { updating = was; }
         }
         public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = JoinChecked(); }
-        public void RefreshEditValue() => EditValue = JoinChecked();
     }
 
     public class PopupContainerEdit : PopupBaseEdit
@@ -638,7 +619,6 @@ namespace DevExpress.XtraEditors
             if (e.KeyCode == Keys.Up) Value += Properties.Increment;
             if (e.KeyCode == Keys.Down) Value -= Properties.Increment;
         }
-        public event SpinEventHandler Spin;
     }
 
     public class TimeEdit : SpinEdit
@@ -732,14 +712,13 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => EditValue as Image; set => EditValue = value; }
-        public object MenuManager { get; set; }
+        public Utils.Menu.IDXMenuManager MenuManager { get; set; }
         protected override void ShowValue()
         {
             box.Image = EditValue as Image ?? (EditValue is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new System.IO.MemoryStream(bytes)) : null);
         }
         internal protected override void OnPropertiesChanged()
             => box.SizeMode = Properties.SizeMode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom : Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal;
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) Image = Image.FromFile(d.FileName); }
     }
 
     /// <summary>Color editor: EditValue is a Color; the button opens a ColorDialog.</summary>
@@ -751,9 +730,10 @@ namespace DevExpress.XtraEditors
         public Color Color { get => EditValue is Color c ? c : Color.Empty; set => EditValue = value; }
         protected override void ShowValue()
         {
-            base.ShowValue();
             Box.BackColor = Color.IsEmpty ? SystemColors.Window : Color;
-            Box.Text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var was = updating; updating = true;
+            try { Box.Text = text; SetControlText(text); } finally { updating = was; }
         }
         void PickColor()
         {
@@ -783,7 +763,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             var was = updating; updating = true;
-            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; base.Text = picker.Text; } finally { updating = was; }
+            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; SetControlText(picker.Text); } finally { updating = was; }
         }
     }
 
@@ -796,13 +776,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => Convert.ToInt32(EditValue ?? 0); set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
         public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
-        public void ResetPosition() => Position = Properties.Minimum;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         internal protected override void OnPropertiesChanged() { bar.Minimum = Properties.Minimum; bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); ShowValue(); }
         protected override void ShowValue() { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Position)); bar.Update(); }
     }
-    public class MarqueeProgressBarControl : ProgressBarControl { }
 
     /// <summary>Track bar on a TrackBar: EditValue is the int value.</summary>
     public class TrackBarControl : BaseEdit
@@ -846,9 +823,6 @@ namespace DevExpress.XtraEditors
         public object SelectedValue { get => List.SelectedValue; set => List.SelectedValue = value; }
         public SelectionMode SelectionMode { get => List.SelectionMode; set => List.SelectionMode = value; }
         public ListBox.SelectedObjectCollection SelectedItems => List.SelectedItems;
-        public ListBox.SelectedIndexCollection SelectedIndices => List.SelectedIndices;
-        public int ItemCount => List.Items.Count;
-        public int IndexFromPoint(Point p) => List.IndexFromPoint(p);
         public void BeginUpdate() => List.BeginUpdate();
         public void EndUpdate() => List.EndUpdate();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -858,15 +832,6 @@ namespace DevExpress.XtraEditors
     }
     public class ListBoxControl : BaseListBoxControl { }
     public class ImageListBoxControl : BaseListBoxControl { public object ImageList { get; set; } }
-
-    public class CheckedListBoxControl : BaseControl
-    {
-        readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
-        public CheckedListBoxControl() { Controls.Add(list); list.ItemCheck += (s, e) => ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue)); }
-        public CheckedListBox.ObjectCollection Items => list.Items;
-        public CheckedListBox.CheckedItemCollection CheckedItems => list.CheckedItems;
-        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-    }
 
     // ---------------------------------------------------------------- navigator
 
@@ -915,14 +880,36 @@ namespace DevExpress.XtraEditors
         public NavigatorButton CancelEdit => Get(NavigatorButtonType.CancelEdit);
         public NavigatorCustomButtons CustomButtons { get; } = new NavigatorCustomButtons();
         public object ImageList { get; set; }
-        /// <summary>Does what a click on the button does: raises ButtonClick, then the default move unless handled.</summary>
-        public void DoClick(NavigatorButtonBase button)
+        public event NavigatorButtonClickEventHandler ButtonClick;
+        internal object Owner;
+        /// <summary>Does what a click on the button does: raises ButtonClick, then the default action unless handled.</summary>
+        internal void Press(NavigatorButtonBase button)
         {
+            if (!button.Enabled) return;
             var e = new NavigatorButtonClickEventArgs(button);
-            ButtonClick?.Invoke(this, e);
+            ButtonClick?.Invoke(Owner ?? this, e);
             if (!e.Handled && button.ButtonType != NavigatorButtonType.Custom) defaultAction?.Invoke(button);
         }
-        public event NavigatorButtonClickEventHandler ButtonClick;
+        static readonly (NavigatorButtonType type, string text)[] standard =
+        {
+            (NavigatorButtonType.First, "|<"), (NavigatorButtonType.Prev, "<"), (NavigatorButtonType.Next, ">"), (NavigatorButtonType.Last, ">|"),
+            (NavigatorButtonType.Append, "+"), (NavigatorButtonType.Remove, "-"), (NavigatorButtonType.EndEdit, "OK"), (NavigatorButtonType.CancelEdit, "X"),
+        };
+        /// <summary>A tool strip with the visible buttons; a click presses the button.</summary>
+        internal ToolStrip CreateStrip()
+        {
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false };
+            foreach (var (type, text) in standard) Add(strip, Get(type), text);
+            foreach (var b in CustomButtons) Add(strip, b, b.Hint ?? Convert.ToString(b.Tag));
+            return strip;
+        }
+        void Add(ToolStrip strip, NavigatorButtonBase b, string text)
+        {
+            if (!b.Visible) return;
+            var item = new ToolStripButton(text) { ToolTipText = b.Hint, Enabled = b.Enabled };
+            item.Click += (s, e) => Press(b);
+            strip.Items.Add(item);
+        }
     }
     public class NavigatorButtons : NavigatorButtonsBase { internal NavigatorButtons(Action<NavigatorButtonBase> a) : base(a) { } }
 
@@ -954,7 +941,16 @@ namespace DevExpress.XtraEditors
                     case NavigatorButtonType.CancelEdit: source.CancelEdit(); break;
                 }
             });
+            Buttons.Owner = this;
+            Size = new Size(240, 25);
             source.PositionChanged += (s, e) => PositionChanged?.Invoke(this, e);
+        }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            var strip = Buttons.CreateStrip();
+            strip.Dock = DockStyle.Fill;
+            Controls.Add(strip);
         }
         public NavigatorButtons Buttons { get; }
         public NavigatorCustomButtons CustomButtons => Buttons.CustomButtons;
@@ -996,15 +992,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public void SetError(Control control, string text) => SetError(control, text, ErrorType.Default);
-        public void SetError(Control control, string text, ErrorType type)
-        {
-            if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
-            provider.SetError(control, text);
-        }
-        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
-        public bool HasErrors => errors.Count > 0;
         public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); }
     }
 }

@@ -11,13 +11,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders, InActiveTabPageHeader, InTabControlHeader }
 
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -26,11 +23,12 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         public PageAppearance Appearance { get; } = new PageAppearance();
-        public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
+        bool visible = true;
+        internal XtraTabControl OwnerTab;
+        /// <summary>Shows or hides the page's tab.</summary>
+        public bool PageVisible { get => visible; set { visible = value; OwnerTab?.ShowPages(); } }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string Tooltip { get; set; }
-        public DefaultBoolean ShowCloseButton { get; set; }
     }
 
     public class XtraTabPageCollection : Collection<XtraTabPage>
@@ -39,9 +37,9 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
         public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
-        protected override void InsertItem(int index, XtraTabPage item) { base.InsertItem(index, item); owner.BaseTabPages.Insert(index, item); }
-        protected override void RemoveItem(int index) { owner.BaseTabPages.Remove(this[index]); base.RemoveItem(index); }
-        protected override void ClearItems() { owner.BaseTabPages.Clear(); base.ClearItems(); }
+        protected override void InsertItem(int index, XtraTabPage item) { item.OwnerTab = owner; base.InsertItem(index, item); owner.ShowPages(); }
+        protected override void RemoveItem(int index) { this[index].OwnerTab = null; base.RemoveItem(index); owner.ShowPages(); }
+        protected override void ClearItems() { foreach (var p in this) p.OwnerTab = null; base.ClearItems(); owner.ShowPages(); }
         public XtraTabPage this[string name] => this.FirstOrDefault(p => p.Name == name);
     }
 
@@ -66,19 +64,25 @@ namespace DevExpress.XtraTab
         public XtraTabControl() { TabPages2 = new XtraTabPageCollection(this); }
         XtraTabPageCollection TabPages2 { get; }
         public new XtraTabPageCollection TabPages => TabPages2;
-        internal TabPageCollection BaseTabPages => base.TabPages;
+        /// <summary>Shows the tabs of the visible pages, in order, keeping the selected one.</summary>
+        internal void ShowPages()
+        {
+            var selected = SelectedTab;
+            var wanted = TabPages.Where(p => p.PageVisible).ToList();
+            if (base.TabPages.Cast<TabPage>().SequenceEqual(wanted)) return;
+            SuspendLayout();
+            base.TabPages.Clear();
+            foreach (var p in wanted) base.TabPages.Add(p);
+            if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
+            ResumeLayout();
+        }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnSelecting(TabControlCancelEventArgs e)
@@ -113,7 +117,6 @@ namespace DevExpress.XtraNavBar
         public object Tag { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
         public event NavBarLinkEventHandler LinkClicked;
@@ -129,7 +132,6 @@ namespace DevExpress.XtraNavBar
     {
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
     }
 
@@ -163,7 +165,6 @@ namespace DevExpress.XtraNavBar
         public bool Expanded { get; set; } = true;
         public bool Visible { get; set; } = true;
         public NavBarImage GroupCaptionUseImage { get; set; }
-        public NavBarGroupStyle GroupStyle { get; set; }
         public NavLinkCollection ItemLinks { get; }
         public NavBarControl NavBar { get; internal set; }
         /// <summary>Adds a new item to the bar and links it in this group.</summary>
@@ -174,7 +175,6 @@ namespace DevExpress.XtraNavBar
             return ItemLinks.Add(item);
         }
     }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
 
     public class NavBarGroupCollection : Collection<NavBarGroup>
     {
@@ -195,7 +195,7 @@ namespace DevExpress.XtraNavBar
     }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
-    public class OptionsNavPane { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } = true; }
+    public class OptionsNavPane { public int ExpandedWidth { get; set; } }
 
     /// <summary>Navigation bar: groups of item links shown as a list; a click on a link raises its item's LinkClicked.</summary>
     public class NavBarControl : Control, ISupportInitialize
@@ -213,7 +213,6 @@ namespace DevExpress.XtraNavBar
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public int LinkSelectionMode { get; set; }
         public void BeginInit() { }
         public void EndInit() => Rebuild();
         public void BeginUpdate() { }
@@ -239,18 +238,12 @@ namespace DevExpress.XtraVerticalGrid
     {
         public PropertySort PropertySort { get; set; } = PropertySort.Categorized;
         public bool Editable { get; set; } = true;
-        public bool ResizeRowHeaders { get; set; } = true;
-        public bool ResizeHeaderPanel { get; set; } = true;
-        public bool AllowSortOnClick { get; set; }
     }
     public class PGridOptionsView
     {
         public bool ShowRootCategories { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
-        public bool ShowFocusedFrame { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public int FixedLineWidth { get; set; }
     }
 
@@ -264,18 +257,11 @@ namespace DevExpress.XtraVerticalGrid
         public PGridOptionsBehavior OptionsBehavior { get; } = new PGridOptionsBehavior();
         public PGridOptionsView OptionsView { get; } = new PGridOptionsView();
         public Rows.VGridRows Rows { get; } = new Rows.VGridRows();
-        public int RecordWidth { get; set; }
-        public int RowHeaderWidth { get; set; }
-        public bool AutoGenerateRows { get; set; } = true;
         public object DataSource { get => SelectedObject; set => SelectedObject = value; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public void BeginInit() { }
         public void EndInit() { }
-        public void RetrieveFields() => Refresh();
-        public void UpdateRows() => Refresh();
-        public void ExpandAllRows() => ExpandAllGridItems();
-        public void CollapseAllRows() => CollapseAllGridItems();
         public new event Events.CellValueChangedEventHandler CellValueChanged;
         public event Events.CellValueChangedEventHandler CellValueChanging;
     }
@@ -309,7 +295,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public CellValueChangedEventArgs(string fieldName, object value) { FieldName = fieldName; Value = value; }
         public string FieldName { get; }
         public object Value { get; }
-        public int RecordIndex => 0;
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }

@@ -26,7 +26,10 @@ namespace devDept.Eyeshot.Control
     /// <summary>The viewports of a workspace; Add returns the new index.</summary>
     public class ViewportList : List<Viewport>
     {
-        public new int Add(Viewport v) { base.Add(v); return Count - 1; }
+        readonly Workspace owner;
+        public ViewportList(Workspace owner) { this.owner = owner; }
+        /// <summary>Adds the viewport to the workspace; returns its index.</summary>
+        public new int Add(Viewport v) { if (v.Owner == null) v.Owner = owner; base.Add(v); return Count - 1; }
     }
 
     public interface IWorkspace
@@ -44,7 +47,8 @@ namespace devDept.Eyeshot.Control
 
         public Workspace()
         {
-            Viewports.Add(new Viewport(this));
+            Viewports = new ViewportList(this);
+            Entities.Owner = this; TempEntities.Owner = this;
             CurrentBlock = new Block("RootBlock");
         }
 
@@ -56,14 +60,26 @@ namespace devDept.Eyeshot.Control
         public LineTypeKeyedCollection LineTypes { get; } = new LineTypeKeyedCollection();
         public MaterialKeyedCollection Materials { get; } = new MaterialKeyedCollection();
         public Block CurrentBlock { get; set; }
-        public ViewportList Viewports { get; } = new ViewportList();
+        public ViewportList Viewports { get; }
         public int ActiveViewportIndex { get; set; }
-        public Viewport ActiveViewport { get { return Viewports[Math.Min(ActiveViewportIndex, Viewports.Count - 1)]; } }
+        /// <summary>The viewport worked in; a workspace with none gets a default one.</summary>
+        public Viewport ActiveViewport
+        {
+            get
+            {
+                if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+                return Viewports[Math.Max(0, Math.Min(ActiveViewportIndex, Viewports.Count - 1))];
+            }
+        }
         public actionType ActionMode { get; set; }
         public selectionFilterType SelectionFilterMode { get; set; }
         public assemblySelectionType AssemblySelectionMode { get; set; }
         public viewportLayoutType LayoutMode { get; set; }
         public double ChordalErr { get; set; } = 0.1;
+        public bool ForceHardwareAcceleration { get; set; }
+        public bool AskForHardwareAcceleration { get; set; }
+        public int MinimumFramerate { get; set; }
+        public bool MultipleSelection { get; set; }
         public int PickBoxSize { get; set; } = 5;
         public int ViewportsGap { get; set; } = 4;
         public Point MouseLocation { get; set; }
@@ -77,6 +93,7 @@ namespace devDept.Eyeshot.Control
         public ProgressBarSettings ProgressBar { get; } = new ProgressBarSettings();
 
         public event CameraMoveEventHandler CameraMoveBegin;
+        public event CameraMoveEventHandler CameraChanged;
         public event CameraMoveEventHandler CameraMoveEnd;
         public event SelectionChangedEventHandler SelectionChanged;
         public event WorkUnit.WorkCompletedEventHandler WorkCompleted;
@@ -84,6 +101,16 @@ namespace devDept.Eyeshot.Control
         public event WorkUnit.WorkCancelledEventHandler WorkCancelled;
         public event WorkUnit.ProgressChangedEventHandler ProgressChanged;
 
+        /// <summary>Runs a camera change of the viewport between CameraMoveBegin and CameraMoveEnd (then CameraChanged).</summary>
+        internal void MoveCamera(Viewport vp, Action change)
+        {
+            var e = new CameraMoveEventArgs(vp);
+            OnCameraMoveBegin(this, e);
+            change();
+            OnCameraMoveEnd(this, e);
+            CameraChanged?.Invoke(this, e);
+            Invalidate();
+        }
         protected virtual void OnCameraMoveBegin(object sender, CameraMoveEventArgs e) { CameraMoveBegin?.Invoke(sender, e); }
         protected virtual void OnCameraMoveEnd(object sender, CameraMoveEventArgs e) { CameraMoveEnd?.Invoke(sender, e); }
         protected virtual void OnSelectionChanged(SelectionChangedEventArgs e) { SelectionChanged?.Invoke(this, e); }
@@ -115,6 +142,66 @@ namespace devDept.Eyeshot.Control
             var item = new List<SelectedItem> { new SelectedItem(e) };
             OnSelectionChanged(selected ? new SelectionChangedEventArgs(item, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), item));
         }
+        // ---- selection by the mouse, as the action mode asks ----
+        Point? boxStart;
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && IsBoxAction(ActionMode)) boxStart = e.Location;
+            base.OnMouseDown(e);
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Left) return;
+            var mode = ActionMode;
+            if (IsBoxAction(mode) && boxStart.HasValue && boxStart.Value != e.Location)
+            {
+                var a = boxStart.Value; var b = e.Location;
+                var rect = Rectangle.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+                bool enclosed = mode == actionType.SelectionBoxEnclosed;
+                var ids = enclosed ? GetEnclosedEntities(rect) : GetCrossingIds(rect);
+                SelectIds(ids, mode != actionType.DeselectByBox);
+            }
+            else if (mode == actionType.SelectByPick || mode == actionType.SelectVisibleByPick || mode == actionType.DeselectByPick || IsBoxAction(mode))
+            {
+                int i = GetEntityUnderMouseCursor(e.Location);
+                if (i >= 0) SelectIds(new[] { i }, mode != actionType.DeselectByPick && mode != actionType.DeselectByBox);
+            }
+            boxStart = null;
+        }
+        static bool IsBoxAction(actionType m) { return m == actionType.SelectByBox || m == actionType.SelectVisibleByBox || m == actionType.DeselectByBox || m == actionType.SelectionBox || m == actionType.SelectionBoxEnclosed; }
+        int[] GetCrossingIds(Rectangle rect) { GetCrossingEntities(rect, true, out int[] ids, true); return ids; }
+        /// <summary>Entities lying wholly inside the screen rectangle (ids by reference).</summary>
+        public SelectedItem[] GetEnclosedEntities(Rectangle rect, bool visibleOnly, ref int[] ids, bool firstLevel)
+        {
+            ids = GetEnclosedEntities(rect, visibleOnly);
+            return ids.Select(i => new SelectedItem(Entities[i])).ToArray();
+        }
+        /// <summary>Visible entities lying wholly inside the screen rectangle.</summary>
+        public int[] GetEnclosedEntities(Rectangle rect, bool visibleOnly = true)
+        {
+            var vp = ActiveViewport; var list = new List<int>();
+            for (int i = 0; i < Entities.Count; i++)
+            {
+                var e = Entities[i];
+                if (visibleOnly && !e.Visible) continue;
+                var pts = ScreenPolyline(vp, e);
+                if (pts.Count > 0 && pts.All(p => p.X >= rect.Left && p.X <= rect.Right && p.Y >= rect.Top && p.Y <= rect.Bottom)) list.Add(i);
+            }
+            return list.ToArray();
+        }
+        void SelectIds(IEnumerable<int> ids, bool select)
+        {
+            var changed = new List<SelectedItem>();
+            foreach (var i in ids)
+            {
+                var e = Entities[i];
+                if (e.Selected == select || (select && !e.Selectable)) continue;
+                e.Selected = select; changed.Add(new SelectedItem(e));
+            }
+            if (changed.Count > 0) OnSelectionChanged(select ? new SelectionChangedEventArgs(changed, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), changed));
+        }
+
         public void ClearSelection()
         {
             var removed = Entities.Where(e => e.Selected).Select(e => new SelectedItem(e)).ToList();
@@ -127,7 +214,7 @@ namespace devDept.Eyeshot.Control
         public void ZoomFit(bool includeLabels) { ActiveViewport.ZoomFit(); }
         public void ZoomFit(IList<Entity> entities, bool selected, int marginPercent = 0) { ActiveViewport.ZoomFit(entities); }
         public virtual void ZoomWindow(Point p1, Point p2) { ActiveViewport.ZoomWindow(p1, p2); }
-        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { ActiveViewport.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0); }
+        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { var vp = ActiveViewport; MoveCamera(vp, () => vp.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0)); }
         public void SetView(viewType view) { ActiveViewport.SetView(view); }
         public void SetView(viewType view, bool zoomFit, bool animate) { ActiveViewport.SetView(view); if (zoomFit) ZoomFit(); }
         /// <summary>Looks along -direction (the direction points to the viewer).</summary>
@@ -135,21 +222,23 @@ namespace devDept.Eyeshot.Control
         {
             var n = (Vector3D)direction.Clone(); n.Normalize();
             if (n.IsZero) return;
-            var cam = ActiveViewport.Camera;
-            cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ; });
             if (zoomFit) ZoomFit();
         }
         public void SetView(Vector3D direction, bool zoomFit, bool keepTarget, double marginPercent, bool animate) { SetView(direction, zoomFit, marginPercent, animate); }
         public void SetView(Quaternion rotation, Point3D target, double distance, double zoomFactor, bool animate = false)
         {
-            var cam = ActiveViewport.Camera;
-            cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor; });
         }
         public void Invalidate(bool redraw) { Invalidate(); }
         public virtual void UpdateViewportsSizeAndLocation()
         {
-            foreach (var vp in Viewports) { vp.Size = ClientSize; vp.Location = Point.Empty; }
+            // a single viewport fills the control; layouts of several are sized by their owner
+            if (Viewports != null && Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
         }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Viewports != null) UpdateViewportsSizeAndLocation(); }
         public void PaintBackBuffer() { }
         public void SwapBuffers() { }
         public void CopyToClipboardRaster() { }
@@ -195,7 +284,7 @@ namespace devDept.Eyeshot.Control
         static List<PointF> ScreenPolyline(Viewport vp, Entity e)
         {
             IEnumerable<Point3D> pts = e is CurveEntity c ? (IEnumerable<Point3D>)c.ConvertToLinearPath(0.01).Vertices : e.ExtentPoints();
-            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.Size.Height - s.Y)); }).ToList();
+            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.ScreenHeight - s.Y)); }).ToList();
         }
         static bool SegmentCrossesRect(PointF a, PointF b, RectangleF r)
         {
@@ -211,6 +300,41 @@ namespace devDept.Eyeshot.Control
         }
         static double Orient(PointF a, PointF b, PointF c) { return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X); }
 
+        /// <summary>Makes the viewports ready: a workspace with none gets a default one; the others are sized.</summary>
+        public void InitializeViewports()
+        {
+            if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+            UpdateViewportsSizeAndLocation();
+        }
+
+        /// <summary>Triangle of the mesh under the screen pixel (nearest to the viewer): the point hit and the triangle vertex
+        /// nearest to it; vertex -1 when no triangle is hit.</summary>
+        public void FindClosestTriangle(IFace face, Point mousePos, out Point3D point, out int vertex)
+        {
+            point = null; vertex = -1;
+            if (!(face is Mesh m)) return;
+            var vp = ActiveViewport; double bestDepth = double.MinValue;
+            double mx = mousePos.X, my = vp.ScreenHeight - mousePos.Y;
+            foreach (var t in m.Triangles)
+            {
+                int[] idx = { t.V1, t.V2, t.V3 };
+                var s = idx.Select(i => vp.WorldToScreen(m.Vertices[i])).ToArray();
+                double den = (s[1].Y - s[2].Y) * (s[0].X - s[2].X) + (s[2].X - s[1].X) * (s[0].Y - s[2].Y);
+                if (Math.Abs(den) < 1e-12) continue;
+                double a = ((s[1].Y - s[2].Y) * (mx - s[2].X) + (s[2].X - s[1].X) * (my - s[2].Y)) / den;
+                double b = ((s[2].Y - s[0].Y) * (mx - s[2].X) + (s[0].X - s[2].X) * (my - s[2].Y)) / den;
+                double c = 1 - a - b;
+                if (a < 0 || b < 0 || c < 0) continue;
+                double depth = a * s[0].Z + b * s[1].Z + c * s[2].Z;
+                if (depth <= bestDepth) continue;
+                bestDepth = depth;
+                var v = idx.Select(i => m.Vertices[i]).ToArray();
+                point = new Point3D(a * v[0].X + b * v[1].X + c * v[2].X, a * v[0].Y + b * v[1].Y + c * v[2].Y, a * v[0].Z + b * v[1].Z + c * v[2].Z);
+                double[] w = { a, b, c };
+                vertex = idx[Array.IndexOf(w, w.Max())];
+            }
+        }
+
         /// <summary>Recomputes the bounding boxes of the entities.</summary>
         public void UpdateBoundingBox() { foreach (var e in Entities) e.UpdateBoundingBox(); }
         /// <summary>Bounding box of the visible entities.</summary>
@@ -222,32 +346,23 @@ namespace devDept.Eyeshot.Control
     {
         public Design() { }
         /// <summary>Saves the model through the serializer (not available here: the native format has no writer).</summary>
+        /// <summary>Copies the entities (cloned), layers, blocks, text styles and line types into another workspace.</summary>
+        public void CopyTo(Workspace other, bool includeViews = false)
+        {
+            foreach (var l in Layers) if (!other.Layers.Contains(l.Name)) other.Layers.Add(l);
+            foreach (var b in Blocks) if (!other.Blocks.Contains(b.Name)) other.Blocks.Add((Block)b.Clone());
+            foreach (var s in TextStyles) if (!other.TextStyles.Contains(s.Name)) other.TextStyles.Add(s);
+            foreach (var t in LineTypes) if (!other.LineTypes.Contains(t.Name)) other.LineTypes.Add(t);
+            other.Entities.AddRange(Entities.Select(e => (Entity)e.Clone()));
+        }
+        /// <summary>Opens a file of the native format (not available here: the native format has no reader).</summary>
+        public void OpenFile(string fileName, object password = null, object serializer = null)
+        {
+            throw new NotSupportedException("The native CAD file format cannot be read here: " + fileName);
+        }
         public void SaveFile(string fileName, object tag, devDept.Serialization.contentType content, devDept.Serialization.FileSerializer serializer)
         {
             throw new NotSupportedException("The native CAD file format cannot be written here: " + fileName);
-        }
-    }
-
-    public class Quaternion
-    {
-        public double X, Y, Z, W = 1;
-        public Quaternion() { }
-        public Quaternion(double x, double y, double z, double w) { X = x; Y = y; Z = z; W = w; }
-        /// <summary>Rotation by Euler angles in radians: about X, then Y, then Z.</summary>
-        public Quaternion(double angleX, double angleY, double angleZ)
-        {
-            double cx = Math.Cos(angleX / 2), sx = Math.Sin(angleX / 2), cy = Math.Cos(angleY / 2), sy = Math.Sin(angleY / 2), cz = Math.Cos(angleZ / 2), sz = Math.Sin(angleZ / 2);
-            W = cx * cy * cz + sx * sy * sz; X = sx * cy * cz - cx * sy * sz; Y = cx * sy * cz + sx * cy * sz; Z = cx * cy * sz - sx * sy * cz;
-        }
-        /// <summary>Pitch (X), yaw (Y) and roll (Z) in degrees.</summary>
-        public void ToEulerAngles(out double pitch, out double yaw, out double roll)
-        {
-            double sinr = 2 * (W * X + Y * Z), cosr = 1 - 2 * (X * X + Y * Y);
-            pitch = Math.Atan2(sinr, cosr) * 180 / Math.PI;
-            double sinp = 2 * (W * Y - Z * X);
-            yaw = (Math.Abs(sinp) >= 1 ? Math.Sign(sinp) * Math.PI / 2 : Math.Asin(sinp)) * 180 / Math.PI;
-            double siny = 2 * (W * Z + X * Y), cosy = 1 - 2 * (Y * Y + Z * Z);
-            roll = Math.Atan2(siny, cosy) * 180 / Math.PI;
         }
     }
 
@@ -287,7 +402,8 @@ namespace devDept.Eyeshot.Control
         public Workspace Owner { get; internal set; }
         public Camera Camera { get; set; } = new Camera();
         Size size = new Size(800, 600);
-        public Size Size { get { return Owner != null && Owner.Width > 0 && Owner.Viewports.Count == 1 ? Owner.ClientSize : size; } set { size = value; } }
+        /// <summary>Pixel size (the owner's client area when it is the only viewport).</summary>
+        public Size Size { get { return Owner != null && Owner.Width > 0 && Owner.Viewports.Count == 1 && Owner.Viewports[0] == this ? Owner.ClientSize : size; } set { size = value; } }
         public Point Location { get; set; }
         public viewType InitialView { get; set; } = viewType.Top;
         public displayType DisplayMode { get; set; }
@@ -306,18 +422,24 @@ namespace devDept.Eyeshot.Control
         protected virtual void PreDrawOverlay(DrawSceneParams myParams) { }
         protected virtual void DrawBackground(RenderContextBase context, bool reflection, float reflectionIntensity, Color parentColor, Transformation pickMatrix) { }
 
-        /// <summary>World point to screen: x right, y up from the viewport bottom, z toward the viewer.</summary>
+        /// <summary>Height of the workspace the screen coordinates refer to.</summary>
+        internal int ScreenHeight { get { return Owner != null && Owner.ClientSize.Height > 0 ? Owner.ClientSize.Height : Location.Y + Size.Height; } }
+
+        /// <summary>World point to screen (workspace pixels): x right, y up from the workspace bottom, z toward the viewer.</summary>
         public Point3D WorldToScreen(Point3D p)
         {
             var c = Camera; var d = p - c.Target; double s = c.ZoomFactor;
-            return new Point3D(s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0, Vector3D.Dot(d, c.ViewNormal));
+            double sx = s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, sy = s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0;
+            double yDown = Location.Y + (Size.Height - sy);
+            return new Point3D(Location.X + sx, ScreenHeight - yDown, Vector3D.Dot(d, c.ViewNormal));
         }
         public Point3D WorldToScreen(double x, double y, double z) { return WorldToScreen(new Point3D(x, y, z)); }
-        /// <summary>Screen pixel (y down) to the world point on the plane through the target facing the viewer.</summary>
+        /// <summary>Screen pixel (workspace, y down) to the world point on the plane through the target facing the viewer.</summary>
         public Point3D ScreenToWorld(Point p)
         {
             var c = Camera; double s = c.ZoomFactor;
-            double x = (p.X - Size.Width / 2.0) / s, y = ((Size.Height - p.Y) - Size.Height / 2.0) / s;
+            double lx = p.X - Location.X, ly = p.Y - Location.Y;
+            double x = (lx - Size.Width / 2.0) / s, y = ((Size.Height - ly) - Size.Height / 2.0) / s;
             return c.Target + x * c.Right + y * c.Up;
         }
         public Point3D[] ScreenToWorld(IList<Point> points) { return points.Select(ScreenToWorld).ToArray(); }
@@ -338,7 +460,9 @@ namespace devDept.Eyeshot.Control
         public Point ViewportToScreen(Point p) { return new Point(p.X + Location.X, p.Y + Location.Y); }
         public Rectangle GetBounds() { return new Rectangle(Location, Size); }
 
-        public void SetView(viewType view)
+        void Move(Action change) { if (Owner != null) Owner.MoveCamera(this, change); else change(); }
+        public void SetView(viewType view) { Move(() => SetViewCore(view)); }
+        void SetViewCore(viewType view)
         {
             var c = Camera;
             switch (view)
@@ -356,7 +480,7 @@ namespace devDept.Eyeshot.Control
         public void RotateCamera(Vector3D axis, double angleDegrees, bool animate)
         {
             var r = new Rotation(angleDegrees * Math.PI / 180, axis);
-            Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector;
+            Move(() => { Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector; });
         }
         public void ZoomFit() { ZoomFit(Owner?.Entities); }
         /// <summary>Centres the entities and scales them to fill the viewport.</summary>
@@ -365,12 +489,12 @@ namespace devDept.Eyeshot.Control
             if (entities == null || entities.Count == 0) return;
             new EntityList(entities).GetBoundingBox(out var min, out var max);
             if (min == null) return;
-            Camera.Target = Point3D.MidPoint(min, max);
+            var mid = Point3D.MidPoint(min, max);
             double w = 0, h = 0;
-            foreach (var p in Corners(min, max)) { var d = p - Camera.Target; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
+            foreach (var p in Corners(min, max)) { var d = p - mid; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
             double zw = w > 0 ? Size.Width / w : double.MaxValue, zh = h > 0 ? Size.Height / h : double.MaxValue;
             double z = Math.Min(zw, zh);
-            if (z < double.MaxValue) Camera.ZoomFactor = z;
+            Move(() => { Camera.Target = mid; if (z < double.MaxValue) Camera.ZoomFactor = z; });
         }
         static IEnumerable<Point3D> Corners(Point3D a, Point3D b)
         {
@@ -381,8 +505,7 @@ namespace devDept.Eyeshot.Control
         {
             var a = ScreenToWorld(p1); var b = ScreenToWorld(p2);
             double w = Math.Abs(p2.X - p1.X), h = Math.Abs(p2.Y - p1.Y);
-            Camera.Target = Point3D.MidPoint(a, b);
-            if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h);
+            Move(() => { Camera.Target = Point3D.MidPoint(a, b); if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h); });
         }
     }
 

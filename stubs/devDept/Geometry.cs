@@ -1,13 +1,15 @@
 // Stand-in for devDept Eyeshot (devDept.Geometry): points, vectors, planes and transformations, real math.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using devDept.Eyeshot.Entities;
 
 namespace devDept.Geometry
 {
     public enum linearUnitsType { Unitless, Inches, Feet, Miles, Millimeters, Centimeters, Meters, Kilometers, Microinches, Mils, Yards, Angstroms, Nanometers, Microns, Decimeters, Decameters, Hectometers, Gigameters, AstronomicalUnits, LightYears, Parsecs }
 
     /// <summary>Conversion factors between linear units.</summary>
-    public static class Units
+    internal static class UnitScale
     {
         static double Meters(linearUnitsType u)
         {
@@ -419,5 +421,114 @@ namespace devDept.Geometry
             AxisY = Vector3D.Cross(AxisZ, AxisX);
         }
         public void Flip() { AxisZ.Negate(); AxisY.Negate(); }
+    }
+    public class Quaternion
+    {
+        public double X, Y, Z, W = 1;
+        public Quaternion() { }
+        public Quaternion(double x, double y, double z, double w) { X = x; Y = y; Z = z; W = w; }
+        /// <summary>Rotation by Euler angles in radians: about X, then Y, then Z.</summary>
+        public Quaternion(double angleX, double angleY, double angleZ)
+        {
+            double cx = Math.Cos(angleX / 2), sx = Math.Sin(angleX / 2), cy = Math.Cos(angleY / 2), sy = Math.Sin(angleY / 2), cz = Math.Cos(angleZ / 2), sz = Math.Sin(angleZ / 2);
+            W = cx * cy * cz + sx * sy * sz; X = sx * cy * cz - cx * sy * sz; Y = cx * sy * cz + sx * cy * sz; Z = cx * cy * sz - sx * sy * cz;
+        }
+        /// <summary>Pitch (X), yaw (Y) and roll (Z) in degrees.</summary>
+        public void ToEulerAngles(out double pitch, out double yaw, out double roll)
+        {
+            double sinr = 2 * (W * X + Y * Z), cosr = 1 - 2 * (X * X + Y * Y);
+            pitch = Math.Atan2(sinr, cosr) * 180 / Math.PI;
+            double sinp = 2 * (W * Y - Z * X);
+            yaw = (Math.Abs(sinp) >= 1 ? Math.Sign(sinp) * Math.PI / 2 : Math.Asin(sinp)) * 180 / Math.PI;
+            double siny = 2 * (W * Z + X * Y), cosy = 1 - 2 * (Y * Y + Z * Z);
+            roll = Math.Atan2(siny, cosy) * 180 / Math.PI;
+        }
+    }
+
+
+    public static class Utility
+    {
+        public static double DegToRad(double deg) { return deg * Math.PI / 180; }
+        public static double RadToDeg(double rad) { return rad * 180 / Math.PI; }
+        public static void Swap<T>(ref T a, ref T b) { var t = a; a = b; b = t; }
+
+        public static Point3D[] Intersection(ICurve first, ICurve second) { return CurveMath.Intersect(first, second, 0, true); }
+        public static Point3D[] Intersection(ICurve first, ICurve second, double tol, bool sort) { return CurveMath.Intersect(first, second, tol, sort); }
+
+        /// <summary>Intersection of the infinite line through p0, p1 with the plane a x + b y + c z + d = 0.</summary>
+        public static bool LinePlaneIntersection(Point3D p0, Point3D p1, PlaneEquation plane, out Point3D intersection)
+        {
+            intersection = null;
+            var n = new Vector3D(plane.A, plane.B, plane.C);
+            var d = p1 - p0;
+            double den = Vector3D.Dot(n, d);
+            if (Math.Abs(den) < 1e-14) return false;
+            double t = -(Vector3D.Dot(n, p0.AsVector) + plane.D) / den;
+            intersection = p0 + t * d;
+            return true;
+        }
+
+        /// <summary>Lines from a point tangent to a circle (its plane), ending at the tangent points.</summary>
+        public static Line[] GetLinesTangentToCircleFromPoint(Circle circle, Point3D point)
+        {
+            var pl = circle.Plane; var p = pl.Project(point);
+            double d = Math.Sqrt(p.X * p.X + p.Y * p.Y), r = circle.Radius;
+            if (d <= r) return new Line[0];
+            double baseA = Math.Atan2(p.Y, p.X), da = Math.Acos(r / d);
+            return new[] { baseA + da, baseA - da }.Select(a => new Line(pl.PointAt(p), circle.PointAt(a))).ToArray();
+        }
+
+        /// <summary>Common tangent lines of two coplanar circles (outer ones first), from tangent point to tangent point.</summary>
+        public static Line[] GetLinesTangentToTwoCircles(Circle first, Circle second)
+        {
+            var pl = first.Plane; var c2 = pl.Project(second.Center);
+            double r1 = first.Radius, dx = c2.X, dy = c2.Y, d2 = dx * dx + dy * dy, d = Math.Sqrt(d2);
+            var res = new List<Line>();
+            if (d < 1e-12) return res.ToArray();
+            foreach (int s1 in new[] { 1, -1 })
+            {
+                double r2 = s1 * second.Radius, dr = r1 - r2;
+                double h2 = d2 - dr * dr;
+                if (h2 < 0) continue;
+                double h = Math.Sqrt(h2);
+                foreach (int s2 in new[] { 1, -1 })
+                {
+                    double nx = (dx * dr - s2 * dy * h) / d2, ny = (dy * dr + s2 * dx * h) / d2;
+                    var a = pl.PointAt(r1 * nx, r1 * ny);
+                    var b = pl.PointAt(c2.X + r2 * nx, c2.Y + r2 * ny);
+                    res.Add(new Line(a, b));
+                    if (h == 0) break;
+                }
+            }
+            return res.ToArray();
+        }
+
+        /// <summary>Chains curves that share end points (within tol) into connected paths, each joined as one linear path.</summary>
+        public static IEnumerable<ICurve> GetConnectedCurves(IList<ICurve> curves, double tol)
+        {
+            var left = curves.ToList(); var res = new List<ICurve>();
+            while (left.Count > 0)
+            {
+                var chain = new List<Point3D>(((CurveEntity)left[0]).ConvertToLinearPath(tol).Vertices);
+                left.RemoveAt(0);
+                bool grown = true;
+                while (grown)
+                {
+                    grown = false;
+                    for (int i = 0; i < left.Count; i++)
+                    {
+                        var pts = ((CurveEntity)left[i]).ConvertToLinearPath(tol).Vertices.ToList();
+                        if (Point3D.Distance(chain.Last(), pts.First()) <= tol) { chain.AddRange(pts.Skip(1)); }
+                        else if (Point3D.Distance(chain.Last(), pts.Last()) <= tol) { pts.Reverse(); chain.AddRange(pts.Skip(1)); }
+                        else if (Point3D.Distance(chain.First(), pts.Last()) <= tol) { chain.InsertRange(0, pts.Take(pts.Count - 1)); }
+                        else if (Point3D.Distance(chain.First(), pts.First()) <= tol) { pts.Reverse(); chain.InsertRange(0, pts.Take(pts.Count - 1)); }
+                        else continue;
+                        left.RemoveAt(i); grown = true; break;
+                    }
+                }
+                res.Add(new LinearPath(chain.ToArray()));
+            }
+            return res;
+        }
     }
 }
