@@ -85,6 +85,7 @@ namespace DevExpress.XtraGrid
             Table.CellValueNeeded += (s, e) => (MainView as ColumnView)?.TableValueNeeded(e);
             Table.CellValuePushed += (s, e) => (MainView as ColumnView)?.TablePushValue(e);
             Table.DataError += (s, e) => e.ThrowException = false;
+            Table.CurrentCellDirtyStateChanged += (s, e) => { if (Table.CurrentCell is DataGridViewCheckBoxCell || Table.CurrentCell is DataGridViewComboBoxCell) Table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             Table.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.TableCurrentChanged();
             Table.CellClick += (s, e) => (MainView as ColumnView)?.TableCellClick(e);
             Table.CellBeginEdit += (s, e) => (MainView as ColumnView)?.TableBeginEdit(e);
