@@ -54,19 +54,31 @@ namespace DevExpress.XtraEditors
     public class LabelControl : BaseStyleControl
     {
         public LabelControl() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true); }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        LabelAutoSizeMode autoSizeMode;
+        /// <summary>Default and Horizontal size the label to its text; Vertical keeps the width and fits the height.</summary>
+        public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; FitText(); } }
         public bool AutoEllipsis { get; set; }
         public bool LineVisible { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool AllowHtmlString { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
-        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
+        void FitText()
+        {
+            var font = Appearance.Options.UseFont ? Appearance.Font : Font;
+            if (autoSizeMode == LabelAutoSizeMode.Default || autoSizeMode == LabelAutoSizeMode.Horizontal)
+                Size = TextRenderer.MeasureText(Text ?? "", font) + new Size(2, 2);
+            else if (autoSizeMode == LabelAutoSizeMode.Vertical && Width > 0)
+                Height = TextRenderer.MeasureText(Text ?? "", font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + 2;
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Appearance.Options.UseForeColor ? Appearance.ForeColor : ForeColor,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+            TextRenderer.DrawText(e.Graphics, Text, Appearance.Options.UseFont ? Appearance.Font : Font, ClientRectangle,
+                Appearance.Options.UseForeColor ? Appearance.ForeColor : ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | (AutoEllipsis ? TextFormatFlags.EndEllipsis : 0));
         }
     }
 
@@ -85,7 +97,7 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : BaseButton
     {
-        public SimpleButton() { SetStyle(ControlStyles.Selectable, true); }
+        public SimpleButton() { SetStyle(ControlStyles.Selectable, true); Size = new Size(75, 23); }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool AllowFocus { get; set; } = true;
