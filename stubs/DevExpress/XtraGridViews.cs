@@ -607,13 +607,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 case NavigatorButtonType.Prev: MovePrev(); break;
             }
         }
-        /// <summary>Writes the shown columns' captions and display texts to the file.</summary>
-        internal void ExportText(string path, string separator)
+        /// <summary>The shown columns' captions, then each row's display texts, one line each.</summary>
+        internal List<string> TextLines(string separator)
         {
             var cols = ShownColumns.ToList();
             var lines = new List<string> { string.Join(separator, cols.Select(c => c.Caption)) };
             for (int r = 0; r < RowCount; r++) lines.Add(string.Join(separator, cols.Select(c => GetRowCellDisplayText(r, c))));
-            File.WriteAllLines(path, lines);
+            return lines;
         }
 
         public event CellValueChangedEventHandler CellValueChanged;
