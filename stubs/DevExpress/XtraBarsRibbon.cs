@@ -424,7 +424,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public void BeginInit() { }
         public void EndInit() { }
         public FloatingDocumentContainer FloatingDocumentContainer { get; set; }
-        public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
     }
 }
 
