@@ -304,6 +304,16 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event InvalidValueExceptionEventHandler InvalidValue;
+        /// <summary>A Validating handler that cancels makes the value invalid: InvalidValue is raised; Ignore lets the focus go and shows the value again.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel) return;
+            var text = string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText;
+            var ie = new InvalidValueExceptionEventArgs(text, new Exception(text), EditValue);
+            InvalidValue?.Invoke(this, ie);
+            if (ie.ExceptionMode == ExceptionMode.Ignore) { e.Cancel = false; ShowValue(); }
+        }
         internal bool RaiseInvalidValue(Exception ex, object value)
         {
             var e = new InvalidValueExceptionEventArgs(ex.Message, ex, value);
