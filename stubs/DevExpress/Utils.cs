@@ -173,14 +173,15 @@ namespace DevExpress.Utils
         {
             var e = new ToolTipControllerShowEventArgs { ToolTip = text, SelectedControl = control };
             BeforeShow?.Invoke(this, e);
-            if (e.Show) tip.Show(e.ToolTip, control);
+            if (e.Show) { tip.Show(e.ToolTip, control); shownOn = control; }
         }
         public void ShowHint(ToolTipControllerShowEventArgs e)
         {
             BeforeShow?.Invoke(this, e);
-            if (e.Show && e.SelectedControl != null) tip.Show(e.ToolTip, e.SelectedControl);
+            if (e.Show && e.SelectedControl != null) { tip.Show(e.ToolTip, e.SelectedControl); shownOn = e.SelectedControl; }
         }
-        public void HideHint() { foreach (Control c in new List<Control>()) tip.Hide(c); }
+        Control shownOn;
+        public void HideHint() { if (shownOn != null) tip.Hide(shownOn); shownOn = null; }
     }
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
