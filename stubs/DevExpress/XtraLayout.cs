@@ -50,7 +50,8 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public virtual string Text { get => text ?? Name; set { text = value; Changed(); } }
         public string CustomizationFormText { get; set; }
-        public bool TextVisible { get; set; } = true;
+        bool textVisible = true;
+        public bool TextVisible { get => textVisible; set { textVisible = value; Changed(); } }
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
         public int TextToControlDistance { get; set; } = 5;
