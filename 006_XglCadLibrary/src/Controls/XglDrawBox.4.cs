@@ -238,7 +238,7 @@ namespace XglCadLibrary.Controls
                         {
                             Parameters.RestoreWorkLayer(CADFrame.Model);
 
-                            Layer wkLayer = CADFrame.Model.Layers.FirstOrDefault(l => l.Name == Parameters.LayerName);
+                            Layer wkLayer = CADFrame.Model.Layers.FirstOrDefault(l => l.Name == Parameters.WorkLayer);
                             SetLayerInControl(wkLayer);
                         }
                     }

@@ -43,7 +43,7 @@ namespace XglCadLibrary.Controls
 
             foreach ( var layer in layers.ToList() )
             {
-                var options = layerOptions.FirstOrDefault(option => option.LayerName == layer.Name);
+                var options = layerOptions.FirstOrDefault(option => option.Name == layer.Name);
                 // A layer with no stored options gets Level.Maximum.
                 layer.FragmLevel = options == null ? Level.Maximum : options.FragmLevel;
             }

@@ -349,7 +349,7 @@ namespace XglCadLibrary.Forms
             // customViewDataSourceBinding
             //
             this.customViewDataSourceBinding.AllowNew = false;
-            this.customViewDataSourceBinding.DataSource = typeof(XglCadLibrary.XglShapeTypesMapItem);
+            this.customViewDataSourceBinding.DataSource = typeof(XglCadLibrary.Forms.XglShapeTypesMapItem);
             //
             // XglCustomViewForm
             //

@@ -37,6 +37,11 @@ namespace XglCadLibrary.Classes.Layers
         {
         }
 
+        /// <summary>A copy of a model layer for the layer manager.</summary>
+        public LayerEx(Layer layer) : this(layer.Name, layer.Visible, layer.Color, layer.Locked, layer.LineTypeName, layer.LineWeight)
+        {
+        }
+
         public int ID
         {
             get
