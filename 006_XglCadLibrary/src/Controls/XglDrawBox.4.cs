@@ -199,7 +199,7 @@ namespace XglCadLibrary.Controls
         {
             if (entity is IXglEntity && attachment is IXglEntity)
             {
-                Regen(entity, attachment);
+                FixingEntityCopy(entity, attachment);
             }
         }
 
@@ -383,7 +383,7 @@ namespace XglCadLibrary.Controls
             if (e.Button == MouseButtons.Right)
             {
                 if (e.Clicks == 1)
-                    ShowContextMenu(e);
+                    BoxRightButtonRelease(e);
             }
             else if (e.Button == MouseButtons.Left)
             {
@@ -514,7 +514,7 @@ namespace XglCadLibrary.Controls
         public void EnableInfos(bool enable = true)
         {
             vb.EditValue = enable;
-            OnControlEditValueChanged(null, EventArgs.Empty);
+            Infos_EditValueChanged(null, EventArgs.Empty);
         }
         public bool LoadEntitiesToBox(XglCadVariables cadvars, bool fit, bool clear = true)
         {
@@ -556,7 +556,7 @@ namespace XglCadLibrary.Controls
                     AddNewLayers(CADFrame.Model.Layers);
                 //Carrega entidades.
 
-                if (!UpdateEntities(cadvars, out string warning))
+                if (!CreateCAD(cadvars, out string warning))
                 {
                     Errors.Add(warning);
                     success = false;

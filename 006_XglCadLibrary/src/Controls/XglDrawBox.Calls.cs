@@ -72,5 +72,13 @@ namespace XglCadLibrary.Controls
         /// </summary>
         internal (List<Entity> old, List<Entity> new_) EntityAddedRemovedHandling((List<Entity> old, List<Entity> new_) entities)
             => XglUtility.AssignParent(this, entities);
+
+        /// <summary>A single click on entities.</summary>
+        private void UpdateSelection(List<Entity> entities, System.Windows.Forms.MouseEventArgs e)
+            => BoxLeftEntityClick(entities, e);
+
+        /// <summary>A double click on entities.</summary>
+        private void OnSelectionChanged(List<Entity> entities, System.Windows.Forms.MouseEventArgs e)
+            => BoxLeftEntityDoubleClick(entities, e);
     }
 }
