@@ -6,9 +6,9 @@ using XglCadLibrary.Classes.Layers;
 namespace XglCadLibrary.Controls
 {
     /// <summary>
-    /// The names under which makers, editors and forms call the draw box's validation and
-    /// notification: a list with its sender is validated, a single entity or a list without
-    /// sender is reported as done.
+    /// The names under which the draw box's makers, editors, forms and its own parts call its
+    /// methods. For validation and notification: a list with its sender is validated, a single
+    /// entity or a list without sender is reported as done.
     /// </summary>
     public partial class XglDrawBox
     {
