@@ -288,6 +288,7 @@ namespace A
 
             // Controls must exist before the icon is set and before O(projectFile) uses them.
             CJ();
+            this.DocumentsHelper = new OJX(this);
 
 
 

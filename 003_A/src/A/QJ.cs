@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace A
+{
+    /// <summary>
+    /// The Messages panel of the main window: lists the entries (time, kind, code, text) the
+    /// program reports, newest last.
+    /// </summary>
+    public class QJ : UserControl
+    {
+        private readonly ListView list;
+        private IG application;
+
+        public QJ()
+        {
+            list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
+            list.Columns.Add("", 120);
+            list.Columns.Add("", 80);
+            list.Columns.Add("", 120);
+            list.Columns.Add("", 600);
+            Controls.Add(list);
+        }
+
+        /// <summary>The entries listed so far.</summary>
+        public List<VE> Entries { get; } = new List<VE>();
+
+        /// <summary>Ties the panel to the application object, whose translator names the columns.</summary>
+        public void O(IG app)
+        {
+            application = app;
+            if (app is BL bl)
+            {
+                list.Columns[0].Text = bl.O.O("Time");
+                list.Columns[1].Text = bl.O.O("Type");
+                list.Columns[2].Text = bl.O.O("Code");
+                list.Columns[3].Text = bl.O.O("Message");
+            }
+        }
+
+        /// <summary>Lists an entry. With CloseItAfter set, an entry equal to one already listed is not added again.</summary>
+        public void O(OF type, string code, string message, bool CloseItAfter)
+        {
+            O(new VE(type, code, message) { AddOnlyIfNew = CloseItAfter });
+        }
+
+        public void O(VE entry)
+        {
+            if (entry == null)
+            {
+                return;
+            }
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<VE>(O), entry);
+                return;
+            }
+            if (entry.AddOnlyIfNew && Entries.Any(e => e.Type == entry.Type && e.Code == entry.Code && e.Message == entry.Message))
+            {
+                return;
+            }
+            Entries.Add(entry);
+            ListViewItem item = new ListViewItem(new[] { entry.Time.ToString("G"), KindName(entry.Type), entry.Code ?? "", entry.Message ?? "" });
+            list.Items.Add(item);
+            item.EnsureVisible();
+        }
+
+        private static string KindName(OF type)
+        {
+            switch (type)
+            {
+                case OF.Warning: return "Warning";
+                case OF.Error: return "Error";
+                case OF.Question: return "Question";
+                case OF.Success: return "Success";
+                default: return "Info";
+            }
+        }
+
+        /// <summary>Lists an entry another list handed on.</summary>
+        public void NN(VE entry)
+        {
+            O(entry);
+        }
+    }
+}

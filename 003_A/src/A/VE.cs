@@ -1,0 +1,54 @@
+using System;
+
+namespace A
+{
+    /// <summary>
+    /// One entry of the Messages panel: its kind, code and text, when it was made, and whether
+    /// it is listed only when no equal entry is there yet.
+    /// </summary>
+    public class VE
+    {
+        public VE(OF type, string code, string message)
+        {
+            Type = type;
+            Code = code;
+            Message = message;
+            Time = DateTime.Now;
+        }
+
+        public OF Type { get; set; }
+
+        public string Code { get; set; }
+
+        public string Message { get; set; }
+
+        public DateTime Time { get; set; }
+
+        public bool AddOnlyIfNew { get; set; }
+
+        public bool IsError => Type == OF.Error;
+
+        public bool IsWarning => Type == OF.Warning;
+
+        /// <summary>True for a warning: the job went through, with something to look at.</summary>
+        public bool CF => IsWarning;
+
+        /// <summary>An information entry.</summary>
+        public static VE O(string message, string code)
+        {
+            return new VE(OF.Info, code, message);
+        }
+
+        /// <summary>An error entry.</summary>
+        public static VE NN(string message, string code)
+        {
+            return new VE(OF.Error, code, message);
+        }
+
+        /// <summary>A warning entry.</summary>
+        public static VE AN(string message, string code)
+        {
+            return new VE(OF.Warning, code, message);
+        }
+    }
+}
