@@ -10,14 +10,14 @@ namespace A
     {
         public AppSettings(SL owner)
         {
-            // GraphicsSettings and PJN keep the same owner for their translation lookups. The
+            // GraphicsSettings and Mapping keep the same owner for their translation lookups. The
             // graph titles still need InitGraphTitles before use.
             Graphics = new GraphicsSettings(owner);
             Standards = new ZJN();
             Counters = new CounterSet();
-            Scheduler = new OJN();
-            Gui = new GJN();
-            Lang = new PJN(owner);
+            Scheduler = new XGSLab.Calculator.CalcState();
+            Gui = new XGSLab.Calculator.CalcSettings();
+            Lang = new XGSLab.BaseClasses.Mapping(owner);
         }
 
 
@@ -41,8 +41,8 @@ namespace A
             }
         }
 
-        private OJN _scheduler;
-        public OJN Scheduler
+        private XGSLab.Calculator.CalcState _scheduler;
+        public XGSLab.Calculator.CalcState Scheduler
         {
             get { return _scheduler; }
             set
@@ -61,8 +61,8 @@ namespace A
             }
         }
 
-        private PJN _lang;
-        public PJN Lang
+        private XGSLab.BaseClasses.Mapping _lang;
+        public XGSLab.BaseClasses.Mapping Lang
         {
             get { return _lang; }
             set
@@ -71,8 +71,8 @@ namespace A
             }
         }
 
-        private GJN _gui;
-        public GJN Gui
+        private XGSLab.Calculator.CalcSettings _gui;
+        public XGSLab.Calculator.CalcSettings Gui
         {
             get { return _gui; }
             set

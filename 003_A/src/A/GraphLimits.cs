@@ -367,7 +367,7 @@ namespace A
         /// object. Returns true only if the filter range is ordered and lies inside the field
         /// range, within a 0.1% tolerance.
         /// </summary>
-        public bool LoadLimits (EnumerationGraph graph, GJN results)
+        public bool LoadLimits (EnumerationGraph graph, XGSLab.Calculator.CalcSettings results)
         {
             WRX valueLimits = null;
             switch (graph)
