@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+        protected override void InsertItem(int index, BaseView item) { if (!Contains(item)) base.InsertItem(index, item); }
     }
 
     /// <summary>Grid control: holds the data source and the views; shows the main view's rows in a DataGridView.</summary>
@@ -83,6 +84,7 @@ namespace DevExpress.XtraGrid
             EmbeddedNavigator = new ControlNavigator(b => (MainView as ColumnView)?.DoNavigatorAction(b));
             Table.CellValueNeeded += (s, e) => (MainView as ColumnView)?.TableValueNeeded(e);
             Table.CellValuePushed += (s, e) => (MainView as ColumnView)?.TablePushValue(e);
+            Table.DataError += (s, e) => e.ThrowException = false;
             Table.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.TableCurrentChanged();
             Table.CellClick += (s, e) => (MainView as ColumnView)?.TableCellClick(e);
             Table.CellBeginEdit += (s, e) => (MainView as ColumnView)?.TableBeginEdit(e);
@@ -134,6 +136,14 @@ namespace DevExpress.XtraGrid
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public ControlNavigator EmbeddedNavigator { get; }
         public bool UseEmbeddedNavigator { get; set; }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (!UseEmbeddedNavigator) return;
+            var strip = EmbeddedNavigator.Buttons.CreateStrip();
+            strip.Dock = DockStyle.Bottom;
+            Controls.Add(strip);
+        }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public void BeginInit() { }
@@ -150,7 +160,7 @@ namespace DevExpress.XtraGrid
     /// <summary>Navigator under the grid; its buttons append, remove and end or cancel the edit of the focused row.</summary>
     public class ControlNavigator
     {
-        internal ControlNavigator(Action<NavigatorButtonBase> action) { Buttons = new NavigatorButtonsBase2(action); }
+        internal ControlNavigator(Action<NavigatorButtonBase> action) { Buttons = new NavigatorButtonsBase2(action) { Owner = this }; }
         public NavigatorButtonsBase2 Buttons { get; }
         public bool ShowToolTips { get; set; }
         public NavigatorButtonsTextLocation TextLocation { get; set; }

@@ -189,7 +189,7 @@ namespace DevExpress.XtraLayout
         }
         public LayoutControlGroup SelectedTabPage { get => selected < TabPages.Count ? TabPages[selected] : null; set => SelectedTabPageIndex = TabPages.IndexOf(value); }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
-        internal override IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat(TabPages.Where((p, i) => i == selected).SelectMany(i => i.All()));
+        internal override IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat(TabPages.SelectMany(i => i.All()));
     }
     public class LayoutTabPageChangedEventArgs : EventArgs
     {
@@ -227,6 +227,8 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
 
+        readonly HashSet<Control> hiddenByLayout = new HashSet<Control>();
+        readonly List<BaseLayoutItem> placed = new List<BaseLayoutItem>();
         int TextWidth(BaseLayoutItem item)
         {
             if (!item.TextVisible || item is EmptySpaceItem && !(item is SimpleLabelItem)) return 0;
@@ -240,10 +242,11 @@ namespace DevExpress.XtraLayout
             base.OnLayout(e);
             if (root == null) return;
             var shown = new HashSet<Control>();
+            placed.Clear();
             int rowY = 0;
             Place(root, Point.Empty, shown, ref rowY);
             foreach (var item in root.All().OfType<LayoutControlItem>())
-                if (item.Control != null && !shown.Contains(item.Control)) item.Control.Visible = false;
+                if (item.Control != null && !shown.Contains(item.Control) && item.Control.Visible) { item.Control.Visible = false; hiddenByLayout.Add(item.Control); }
             Invalidate();
         }
         void Place(LayoutControlGroup group, Point origin, HashSet<Control> shown, ref int rowY)
@@ -252,6 +255,7 @@ namespace DevExpress.XtraLayout
             foreach (var item in items.Where(i => i.Visible))
             {
                 var at = item.Size.IsEmpty ? new Point(0, rowY) : new Point(origin.X + item.Location.X, origin.Y + item.Location.Y);
+                placed.Add(item);
                 if (item is LayoutControlGroup sub) { Place(sub, at, shown, ref rowY); continue; }
                 if (!(item is LayoutControlItem li) || li.Control == null) continue;
                 int tw = TextWidth(li);
@@ -260,7 +264,8 @@ namespace DevExpress.XtraLayout
                     ? new Rectangle(at.X, at.Y + Font.Height + 2, size.Width, Math.Max(1, size.Height - Font.Height - 2))
                     : new Rectangle(at.X + tw, at.Y, Math.Max(1, size.Width - tw), size.Height);
                 li.Control.Bounds = new Rectangle(bounds.X + 2, bounds.Y + 2, Math.Max(1, bounds.Width - 4), Math.Max(1, Math.Min(bounds.Height - 4, li.Control.Height > 0 && !(li.Control is ContainerControl || li.Control is Panel || li.Control is XtraGrid.GridControl) ? Math.Max(li.Control.Height, 1) : bounds.Height - 4)));
-                li.Control.Visible = li.ContentVisible;
+                if (!li.ContentVisible) { if (li.Control.Visible) hiddenByLayout.Add(li.Control); li.Control.Visible = false; }
+                else if (hiddenByLayout.Remove(li.Control)) li.Control.Visible = true;
                 shown.Add(li.Control);
                 if (li.Size.IsEmpty) { li.Location = at; li.Size = size; }
                 rowY = Math.Max(rowY, at.Y + size.Height);
@@ -271,7 +276,7 @@ namespace DevExpress.XtraLayout
         {
             base.OnPaint(e);
             if (root == null) return;
-            foreach (var item in root.All().Where(i => i.Visible && i.TextVisible && !(i is LayoutControlGroup)))
+            foreach (var item in placed.Where(i => i.TextVisible && !(i is LayoutControlGroup)))
             {
                 if (item is EmptySpaceItem && !(item is SimpleLabelItem)) continue;
                 var origin = Origin(item);
