@@ -201,12 +201,12 @@ namespace A {
 			}
 			// A template project only continues if this check passes. Any other project is marked
 			// saved at this point.
-			if (this.diy.Status.O == XGSLabStatusEnum._template) {
+			if (this.diy.Status.Value == XGSLabStatusEnum._template) {
 				if (!BVN.kwu(this.diy)) {
 					return;
 				}
 			} else {
-				this.diy.Status.O = XGSLabStatusEnum.saved;
+				this.diy.Status.Value = XGSLabStatusEnum.saved;
 			}
 			XW.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O(GDN.O(71259)), true);
 			List<LibMaterials> materialsLibrary = this.diy.Project.ctx.LibMaterials.Local.ToList<LibMaterials>();
@@ -401,7 +401,7 @@ namespace A {
 				// clears CalcSaved.
 				if (this.diy.Storage.XN()) {
 					if (VL.O(((BL)this.diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)this.diy).O.O(GDN.O(71213)), "")) {
-						this.diy.Status.O = XGSLabStatusEnum.saved;
+						this.diy.Status.Value = XGSLabStatusEnum.saved;
 						this.diy.Storage.FN(false, true);
 						XW.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O(GDN.O(105280)), false);
 						this.diy.Calc.CalcSaved = false;

@@ -29,12 +29,18 @@ namespace A
             PrLic = new AQX();
             PostPro = new AcResultsCache();
             GResults = new ResultsQueryClass();
+            Status = new GVN();
+            Storage = new FLN(this);
+            DebugPrj = new DebugProject(this);
         }
 
         public XW MainWindow { get; set; }
         public QAX Project { get; set; }
         public AQX PrLic { get; set; }
         public AppSettings Properties { get; private set; }
+        public GVN Status { get; private set; }
+        public FLN Storage { get; set; }
+        public DebugProject DebugPrj { get; set; }
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
         public AcResultsCache PostPro { get; set; }

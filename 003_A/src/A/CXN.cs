@@ -322,13 +322,13 @@ namespace A
             }
             // A project already at STR_STATUS_PROCESSED saves only if BVN.kwu agrees. Any other
             // status is moved to STR_STATUS_CONFIGURED before saving.
-            if (this.diy.Status.O == XGSLabStatusEnum.STR_STATUS_PROCESSED)
+            if (this.diy.Status.Value == XGSLabStatusEnum.STR_STATUS_PROCESSED)
             {
                 if (!BVN.kwu(this.diy))
                     return;
             }
             else
-                this.diy.Status.O = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
+                this.diy.Status.Value = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
             // eoi is set before the base save, so that leaving the form afterwards does not ask
             // again about changes already saved.
             this.eoi = true;
@@ -353,7 +353,7 @@ namespace A
                     if ((bool)VL.O(((BL)this.diy).O.O("UD_1997") + " " + ((BL)this.diy).O.O("UD_2796"), ""))
                     {
                         this.CN();
-                        this.diy.Status.O = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
+                        this.diy.Status.Value = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
                         // Once changes to conductors in use are accepted, the project returns to
                         // the configured state and CalcSaved is cleared. This marks the previous
                         // results as no longer matching the library.

@@ -724,7 +724,7 @@ namespace A {
                 // A calculated project reuses the node results already present. Otherwise segments
                 // and node conditions are built only for the selection, keeping only connections
                 // whose two ends are both selected conductors.
-                if (diy.Status.O >= XGSLabStatusEnum.Calculated)
+                if (diy.Status.Value >= XGSLabStatusEnum.Calculated)
                 {
                     diy.Nodes.XN(conn, null, null);
 
@@ -910,7 +910,7 @@ namespace A {
         {
             FW portal = sender as FW;
 
-            if (diy.Status.O == XGSLabStatusEnum.Notifying)
+            if (diy.Status.Value == XGSLabStatusEnum.Notifying)
             {
                 if (!BVN.kwu(diy)) return;
             }
@@ -994,7 +994,7 @@ namespace A {
                 bool isValidDraw = diy.CadManager.XN(true, out marshalled);
                 if (marshalled)
                 {
-                    diy.Status.O = XGSLabStatusEnum.Marshalled;
+                    diy.Status.Value = XGSLabStatusEnum.Marshalled;
                 }
                 if (!isValidDraw)
                 {
@@ -1992,7 +1992,7 @@ namespace A {
             {
                 // At Notifying status or later, every symbol except Lec needs confirmation first.
                 // Below that status, the project is switched to Editing without asking.
-                if (diy.Status.O >= XGSLabStatusEnum.Notifying)
+                if (diy.Status.Value >= XGSLabStatusEnum.Notifying)
                 {
                     if (symbol.SymbolType != SymbolType.Lec && !BVN.kwu(diy))
                     {
@@ -2001,7 +2001,7 @@ namespace A {
                 }
                 else
                 {
-                    diy.Status.O = XGSLabStatusEnum.Editing;
+                    diy.Status.Value = XGSLabStatusEnum.Editing;
                 }
 
                 ConductorSymbols cndSymbol = diy.CadManager.XN(symbol, 0);
@@ -2148,13 +2148,13 @@ namespace A {
             {
                 // At Notifying status or later, the user must confirm, and the project then moves
                 // to Editing. Below that status, the status is left unchanged.
-                if (diy.Status.O >= XGSLabStatusEnum.Notifying)
+                if (diy.Status.Value >= XGSLabStatusEnum.Notifying)
                 {
                     if (!BVN.kwu(diy))
                     {
                         return false;
                     }
-                    diy.Status.O = XGSLabStatusEnum.Editing;
+                    diy.Status.Value = XGSLabStatusEnum.Editing;
                 }
                 // Delete and other operations return false without validating.
                 if (operation == ObjectOperations.Add || operation == ObjectOperations.Modify)

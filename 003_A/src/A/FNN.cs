@@ -302,7 +302,7 @@ namespace A
                 // While segments are being edited, a full edit needs BVN.kwu to agree, and
                 // otherwise nothing is applied. In every other case the status moves to
                 // PlacingConductors.
-                if (diy.Status.O == XGSLabStatusEnum.EditingSegments && !partialEdit && !segmentEdit)
+                if (diy.Status.Value == XGSLabStatusEnum.EditingSegments && !partialEdit && !segmentEdit)
                 {
                     if (!BVN.kwu(diy))
                     {
@@ -311,7 +311,7 @@ namespace A
                 }
                 else if (!partialEdit && !segmentEdit)
                 {
-                    diy.Status.O = XGSLabStatusEnum.PlacingConductors;
+                    diy.Status.Value = XGSLabStatusEnum.PlacingConductors;
                 }
 
                 ProjectVariable projectVariable = null;
@@ -319,7 +319,7 @@ namespace A
 
                 if (!partialEdit & !segmentEdit)
                 {
-                    diy.Status.O = XGSLabStatusEnum.PlacingConductors;
+                    diy.Status.Value = XGSLabStatusEnum.PlacingConductors;
                 }
 
                 if (!segmentEdit)

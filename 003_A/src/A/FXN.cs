@@ -207,13 +207,13 @@ namespace A
 
             // Entries pulled from the server need the check in BVN.kwu to pass before they can be
             // saved. Otherwise the library is marked as created locally before saving.
-            if (diy.Status.O == XGSLabGlobals.Enums.XGSLabStatusEnum.UploadedFromServer)
+            if (diy.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.UploadedFromServer)
             {
                 if (!BVN.kwu(diy))
                     return;
             }
             else
-                diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
+                diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
 
             base.SaveRecord(e);
 
@@ -562,7 +562,7 @@ namespace A
                     if (VL.O(((BL)diy).O.O(GDN.O(71190))
                         + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), ""))
                     {
-                        diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
+                        diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
                         diy.Storage.FN(false, true);
                         XW.Messages.O(OF.Info, HFX.CF,
                            ((BL)diy).O.O(GDN.O(105280)), false);

@@ -21,6 +21,15 @@ namespace A
 
         AppSettings Properties { get; }
 
+        /// <summary>State of the session (loaded, edited, calculated ...).</summary>
+        GVN Status { get; }
+
+        /// <summary>The results stored in the project database.</summary>
+        FLN Storage { get; set; }
+
+        /// <summary>The project check: its errors and warnings.</summary>
+        DebugProject DebugPrj { get; set; }
+
         XGSLab.Properties.Settings Settings { get; }
 
         XGSLabModule Module { get; set; }

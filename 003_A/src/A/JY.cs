@@ -134,7 +134,7 @@ namespace A
             {
 
                 base.RN();
-                if (diy.Status.O == XGSLabStatusEnum.AuraCalculated)
+                if (diy.Status.Value == XGSLabStatusEnum.AuraCalculated)
                 {
                     if (!BVN.kwu(diy))
                     {
@@ -143,7 +143,7 @@ namespace A
                 }
                 else
                 {
-                    diy.Status.O = XGSLabStatusEnum.CreateAuraConnections;
+                    diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
                 }
 
                 // delete all lines
@@ -162,7 +162,7 @@ namespace A
 
                 // The status is set again after saving so that the calculated path also ends at
                 // CreateAuraConnections.
-                diy.Status.O = XGSLabStatusEnum.CreateAuraConnections;
+                diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
                 XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
 
             }
@@ -225,12 +225,12 @@ namespace A
             // Takes a copy with ToList so the later loop does not walk Local while it may change.
             List<XGSLabData.db.Connections> tmp = diy.Project.ctx.Connections.Local.ToList();
 
-            if (diy.Status.O >= XGSLabStatusEnum.AuraConductors)
+            if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
                 bool delete = VL.O(((BL)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), "");
                 if (delete)
                 {
-                    diy.Status.O = XGSLabStatusEnum.CreateAuraConnections;
+                    diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
 
                     // Expand study groupbox
                     XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
@@ -462,7 +462,7 @@ namespace A
 
         private void CheckStatusOnChange(object sender, CellValueChangedEventArgs e)
         {
-            if (diy.Status.O >= XGSLabStatusEnum.AuraConductors)
+            if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
                 this.XW.DetailPanel.EnableAndSetDebug(0, 0, false);
                 bool c = CheckChangedData(sender);

@@ -167,7 +167,7 @@ namespace A
 			// This uses the same Building gate as the clone action. The selected cells then flip
 			// one by one, so a mixed selection swaps each cell's state rather than setting them
 			// all the same.
-			if (diy.Status.O == XGSLabStatusEnum.Building)
+			if (diy.Status.Value == XGSLabStatusEnum.Building)
 			{
 				if (!BVN.kwu(diy))
 				{
@@ -176,7 +176,7 @@ namespace A
 			}
 			else
 			{
-				diy.Status.O = XGSLabStatusEnum.ModelPrepared;
+				diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 			}
 			diy.Lines.O();
 			BandedGridView bandedGridView = cellsView;
@@ -191,7 +191,7 @@ namespace A
 			dji.DataSource = null;
 			dji.DataSource = djd;
 			djj.RefreshData();
-			diy.Status.O = XGSLabStatusEnum.ModelPrepared;
+			diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 			XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
 		}
 
@@ -267,7 +267,7 @@ namespace A
 			List<NetsCell> list = diy.Project.ctx.NetsCell.Local.ToList();
 			// Only a loaded model asks for confirmation. When nothing is loaded yet, the method
 			// returns true, so callers go ahead without a prompt.
-			if (diy.Status.O >= XGSLabStatusEnum.Loading)
+			if (diy.Status.Value >= XGSLabStatusEnum.Loading)
 			{
 				bool flag = VL.O(((BL)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), "");
 				// Accepting drops the model back to ModelPrepared, clears stored results, marks
@@ -275,7 +275,7 @@ namespace A
 				// caller whether to continue.
 				if (flag)
 				{
-					diy.Status.O = XGSLabStatusEnum.ModelPrepared;
+					diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 					XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
 					XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
 					diy.Storage.FN(false, true);
@@ -349,7 +349,7 @@ namespace A
 			// Deleting the last cell drops the model status to ModelCreated.
 			if (!diy.Project.ctx.NetsCell.Local.Any())
 			{
-				diy.Status.O = XGSLabStatusEnum.ModelCreated;
+				diy.Status.Value = XGSLabStatusEnum.ModelCreated;
 				XW.DetailPanel.EnableAndSetDebug(0, 0, false);
 			}
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -359,7 +359,7 @@ namespace A
 		{
 			AN();
 			// The status is set to ModelPrepared after AN even when AN returned early.
-			diy.Status.O = XGSLabStatusEnum.ModelPrepared;
+			diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 			XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
 			e.Handled = true;
 		}
@@ -442,7 +442,7 @@ namespace A
 
 			// While the model is in the Building state, BVN.kwu must return true before the change
 			// goes ahead. In any other state, the status simply drops to ModelPrepared.
-			if (diy.Status.O == XGSLabStatusEnum.Building)
+			if (diy.Status.Value == XGSLabStatusEnum.Building)
 			{
 				if (!BVN.kwu(diy))
 				{
@@ -451,7 +451,7 @@ namespace A
 			}
 			else
 			{
-				diy.Status.O = XGSLabStatusEnum.ModelPrepared;
+				diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 			}
 			NetsCell netsCell = EntityHelper.CloneEx<NetsCell>((NetsCell)djd.Current);
 			// A clone goes to the end of its own group. For example, with 4 enabled cells, a clone
@@ -574,7 +574,7 @@ namespace A
 		{
 			// A Tag edit only marks the calculation unsaved and keeps the model state. Edits in
 			// any other column go through RN, which can discard the results.
-			if (diy.Status.O >= XGSLabStatusEnum.Loading && e.Column == colTag)
+			if (diy.Status.Value >= XGSLabStatusEnum.Loading && e.Column == colTag)
 			{
 				diy.Calc.CalcSaved = false;
 				diy.qk = true;
@@ -586,7 +586,7 @@ namespace A
 				XW.DetailPanel.PopulateComboTag();
 				XW.DetailPanel.PopulateComboChck();
 			}
-			if (diy.Status.O >= XGSLabStatusEnum.Loading && e.Column != colTag)
+			if (diy.Status.Value >= XGSLabStatusEnum.Loading && e.Column != colTag)
 			{
 				XW.DetailPanel.EnableAndSetDebug(0, 0, false);
 				diy.qk = false;

@@ -277,14 +277,14 @@ namespace A
             }
             // In PrjObjBr status, BVN.kwu must approve, or the save is abandoned before anything
             // is written.
-            if (diy.Status.O == XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr)
+            if (diy.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr)
             {
                 var flag = BVN.kwu(diy);
                 if (!flag) return;
             }
             else
             {
-                diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.LibModalDialog;
+                diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.LibModalDialog;
             }
             // The library is marked as saved before base.SaveRecord runs, so the Leave prompt is
             // suppressed afterwards.
@@ -312,7 +312,7 @@ namespace A
                                 if (VL.O(((BL)diy).O.O(126805) + "	" + ((BL)diy).O.O(126828)))
                                 {
                                     CN();
-                                    diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr;
+                                    diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr;
                                     diy.Storage.FN(false);
                                     XW.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
                                     diy.Calc.CalcSaved = false;

@@ -322,13 +322,13 @@ namespace A
                         // Induced and lightning runs mark the calculation as unsaved and clear ON
                         // after storage FN is called. The two cases are identical.
                         simulator.Storage.FN(false, true);
-                        simulator.Status.O = XGSLabStatusEnum.RV;
+                        simulator.Status.Value = XGSLabStatusEnum.RV;
                         simulator.ON = false;
                         break;
                     case CalculationType.calcOfvLHEMP:  // Calc LIGHT
                         CalcSaved = false;
                         simulator.Storage.FN(false, true);
-                        simulator.Status.O = XGSLabStatusEnum.RV;
+                        simulator.Status.Value = XGSLabStatusEnum.RV;
                         simulator.ON = false;
                         break;
 
@@ -358,11 +358,11 @@ namespace A
                         break;
                     case CalculationType.calcOfv3DFIELD:
                         CalcSaved = false;
-                        simulator.Status.O = XGSLabStatusEnum.RV;                        
+                        simulator.Status.Value = XGSLabStatusEnum.RV;                        
                         break;
                     case CalculationType.calcOfv2DMAXCP:
                         CalcSaved = false;
-                        simulator.Status.O = XGSLabStatusEnum.RV;
+                        simulator.Status.Value = XGSLabStatusEnum.RV;
                         break;
                     case CalculationType.calcOfv2DFIELD:
                         break;

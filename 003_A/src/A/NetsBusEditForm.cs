@@ -227,14 +227,14 @@ namespace A
                 }
                 // In the PlacingComponents status a structural edit needs BVN.kwu to succeed
                 // first. If it returns false the dialog stays open and nothing is written.
-                if (diy.Status.O == XGSLabStatusEnum.PlacingComponents && !TagOnly)
+                if (diy.Status.Value == XGSLabStatusEnum.PlacingComponents && !TagOnly)
                 {
                     if (!BVN.kwu(diy))
                         return;
                 }
                 else
                 {
-                    diy.Status.O = XGSLabStatusEnum.Modifying;
+                    diy.Status.Value = XGSLabStatusEnum.Modifying;
                 }
 
                 ProjectVariable variables = null;
@@ -243,7 +243,7 @@ namespace A
 
                 if (!TagOnly)
                 {
-                    diy.Status.O = XGSLabStatusEnum.Modifying;
+                    diy.Status.Value = XGSLabStatusEnum.Modifying;
                     XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
                     XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     XW.DetailPanel.EnableAndSetDebug(0, 0, false);

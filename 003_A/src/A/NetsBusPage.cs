@@ -149,7 +149,7 @@ namespace A
                 // calculation marked as unsaved.
                 if (diy.Storage.XN() && VL.O(((BL)diy).O.O("Study_DB_Object") + " '" + ((BL)diy).O.O("Study_DB_LabelExitNoSave"), ""))
                 {
-                    diy.Status.O = XGSLabStatusEnum.EditLoaded;
+                    diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                     diy.Storage.FN(SaveLine: false, AskAgain: true);
                     XW.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
                     diy.Calc.CalcSaved = false;
@@ -221,7 +221,7 @@ namespace A
                 // Renaming a bus after an edit invalidates the saved calculation. The name combos
                 // in the detail panel are refreshed whatever the status, so they list the new
                 // name.
-                if (diy.Status.O >= XGSLabStatusEnum.Edited)
+                if (diy.Status.Value >= XGSLabStatusEnum.Edited)
                 {
                     if (e.Column == colName)
                     {
@@ -236,7 +236,7 @@ namespace A
                 }
                 // Edits to any other column after an edit go through HandleCellEdit, which may
                 // reload the project and discard the edit.
-                if ((diy.Status.O >= XGSLabStatusEnum.Edited) && (e.Column != colName))
+                if ((diy.Status.Value >= XGSLabStatusEnum.Edited) && (e.Column != colName))
                 {
                     XW.DetailPanel.EnableAndSetDebug(0, 0, false);
                     diy.qk = false;
@@ -264,12 +264,12 @@ namespace A
                 // existed when the edit happened.
                 List<NetsBus> list = (from i in diy.Project.ctx.NetsBus.Local
                                       select i).ToList();
-                if (diy.Status.O >= XGSLabStatusEnum.Edited)
+                if (diy.Status.Value >= XGSLabStatusEnum.Edited)
                 {
                     bool flag = VL.O(((BL)diy).O.O("Study_DB_Object") + " '" + ((BL)diy).O.O("Study_DB_LabelExitNoSave"), "");
                     if (flag)
                     {
-                        diy.Status.O = XGSLabStatusEnum.EditLoaded;
+                        diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                         XW.DetailPanel.ExpandGrpBox(state: true, XGSLab.Controls.PanelPages.Study, 0);
                         XW.DetailPanel.ExpandGrpBox(state: true, XGSLab.Controls.PanelPages.Study, 1);
                         diy.Storage.FN(SaveLine: false, AskAgain: true);
@@ -353,7 +353,7 @@ namespace A
         {
             // When a save is already pending, BVN.kwu decides whether the toggle may go ahead, and
             // returning false cancels it.
-            if (diy.Status.O == XGSLabStatusEnum.EditedSaveNeeded)
+            if (diy.Status.Value == XGSLabStatusEnum.EditedSaveNeeded)
             {
                 if (!BVN.kwu(diy))
                 {
@@ -362,7 +362,7 @@ namespace A
             }
             else
             {
-                diy.Status.O = XGSLabStatusEnum.EditLoaded;
+                diy.Status.Value = XGSLabStatusEnum.EditLoaded;
             }
             diy.Lines.O();
             GridView gridView = djj;
@@ -381,7 +381,7 @@ namespace A
             dji.DataSource = null;
             dji.DataSource = djd;
             djj.RefreshData();
-            diy.Status.O = XGSLabStatusEnum.EditLoaded;
+            diy.Status.Value = XGSLabStatusEnum.EditLoaded;
             XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, newStatus: false, ReplaceAllChkBox: true);
         }
 

@@ -352,13 +352,13 @@ namespace A {
         private void btnTransfer_Click(object sender, EventArgs e) {
             // Changing a calculated project goes through BVN.kwu first; if it returns false the
             // transfer is cancelled and nothing is written.
-            if (diy.Status.O == XGSLabGlobals.Enums.XGSLabStatusEnum.Project_Calculated) {
+            if (diy.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.Project_Calculated) {
                 if (!BVN.kwu(diy)) {
                     return;
                 }
             }
             else {
-                diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.Project_Changed;
+                diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Project_Changed;
             }
 
             List<XGSLabData.db.NetsCell> cells = YB.ksu(diy);

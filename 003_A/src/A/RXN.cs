@@ -274,7 +274,7 @@ namespace A
             }
 
             // A prepared project must pass the edit check; otherwise the project goes to editing
-            if (diy.Status.O == XGSLabGlobals.Enums.XGSLabStatusEnum.Prepared)
+            if (diy.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.Prepared)
             {
                 // In a prepared project, the save stops here unless the edit check passes. Any
                 // other status is moved to editing before saving.
@@ -282,7 +282,7 @@ namespace A
             }
             else
             {
-                diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
+                diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
             }
             
             // Marking the library as saved before the base save stops the leave prompt from asking
@@ -317,7 +317,7 @@ namespace A
                         if (VL.O(string.Concat(((BL)diy).O.O(GDN.O(71190)), GDN.O(5807), ((BL)diy).O.O(GDN.O(71213))), ""))
                         {
                             CN();
-                            diy.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
+                            diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
                             diy.Storage.FN(false, true);
                             XW.Messages.O(OF.ConsoleWrite, HFX.CF, ((BL)diy).O.O(GDN.O(105280)), false);
                             diy.Calc.CalcSaved = false;

@@ -227,7 +227,7 @@ namespace A
             List<Segments> list = Enumerable.ToList<Segments>(Enumerable.Where<Segments>(Enumerable.Concat<Segments>(YB.ksr(this.diy), YB.ktb(this.diy)), new Func<Segments, bool>(ctx.O)));
             // Once cable types are saved, changing column HN invalidates the saved calculation and
             // applies the new value to this conductor.
-            if (this.diy.Status.O >= XGSLabStatusEnum.CableTypesSaved)
+            if (this.diy.Status.Value >= XGSLabStatusEnum.CableTypesSaved)
             {
                 if (NN.Column == this.HN)
                 {
@@ -271,14 +271,14 @@ namespace A
                 }
                 // Any other edit moves the status back to PropertiesSaved, which is below
                 // CableTypesSaved.
-                this.diy.Status.O = XGSLabStatusEnum.PropertiesSaved;
+                this.diy.Status.Value = XGSLabStatusEnum.PropertiesSaved;
                 XW.DetailPanel.RefreshDataElements();
                 this.VN();
             }
             // Status was lowered above unless O was true or the column was HN. So this block runs
             // only in those cases and only for columns other than MN, TN and HN, and it resets the
             // debug panel and both diy flags.
-            if (this.diy.Status.O >= XGSLabStatusEnum.CableTypesSaved)
+            if (this.diy.Status.Value >= XGSLabStatusEnum.CableTypesSaved)
             {
                 if (NN.Column != this.MN)
                 {

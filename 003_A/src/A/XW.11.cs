@@ -58,7 +58,7 @@ namespace A
             // Once a project is initialized, changing module needs the user to confirm the prompt.
             // If the user declines, the check marks are reset to the module the project already
             // has and nothing else changes.
-            if (moApp.Status.O >= XGSLabStatusEnum.Initialized)
+            if (moApp.Status.Value >= XGSLabStatusEnum.Initialized)
             {
                 if (!A.VL.O(((BL)moApp).O.O("PROF_2026"), ""))
                 {
@@ -92,7 +92,7 @@ namespace A
             kur(ayyModule);
 
             //set it in in the whole project
-            moApp.Status.O = XGSLabStatusEnum.Initialized;
+            moApp.Status.Value = XGSLabStatusEnum.Initialized;
 
             this.O(typeof(WT));
 
@@ -162,7 +162,7 @@ namespace A
 
                         DetailPanel.PopulateLibCombo();
 
-                        moApp.Status.O = XGSLabStatusEnum.Ready;
+                        moApp.Status.Value = XGSLabStatusEnum.Ready;
 
                         this.O(XGSLab.Controls.PanelPages.Soil);
 
@@ -305,7 +305,7 @@ namespace A
 
                         DetailPanel.PopulateLibCombo();
 
-                        moApp.Status.O = XGSLabStatusEnum.Ready;
+                        moApp.Status.Value = XGSLabStatusEnum.Ready;
 
                         this.O(XGSLab.Controls.PanelPages.Soil);
 
@@ -367,7 +367,7 @@ namespace A
 
                         DetailPanel.PopulateLibCombo();
 
-                        moApp.Status.O = XGSLabStatusEnum.Ready;
+                        moApp.Status.Value = XGSLabStatusEnum.Ready;
 
                         this.O(XGSLab.Controls.PanelPages.Soil);
 

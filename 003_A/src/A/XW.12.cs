@@ -30,7 +30,7 @@ namespace A
 					// handles them.
 					if (gwk.moApp.Calc.CalcType == CalculationType.CPPUCalc || gwk.moApp.Calc.CalcType == CalculationType.CPCRCalc || gwk.moApp.Calc.CalcType == CalculationType.CPPUCalcResidual)
 					{
-						gwk.moApp.Status.O = XGSLabStatusEnum.WithResults;
+						gwk.moApp.Status.Value = XGSLabStatusEnum.WithResults;
 					}
 					if (gwk.moApp.Calc.CalcType == CalculationType.TSVLineInduced || gwk.moApp.Calc.CalcType == CalculationType.TSVLinePoints || gwk.moApp.Calc.CalcType == CalculationType.TSVArea || gwk.moApp.Calc.CalcType == CalculationType.TSVLpLp)
 					{
@@ -249,7 +249,7 @@ namespace A
 				case CalculationType.DebugProteccion:
 					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
 					gwk.O(PanelPages.Results);
-					gwk.moApp.Status.O = XGSLabStatusEnum.WithResults;
+					gwk.moApp.Status.Value = XGSLabStatusEnum.WithResults;
 					gwk.XN(EnumPPRes.DebugShield, true, true, false, false);
 					break;
 				case CalculationType.CTAMDCalc:

@@ -205,7 +205,7 @@ public partial class XW : XtraForm {
         string limitedMessage = ((BL)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
         // The size and time checks only run when a network is already designed. Declining the
         // first question keeps the design and sets PN without redoing the soil model.
-        if (moApp.Status.O == XGSLabStatusEnum.NetworkDesigned)
+        if (moApp.Status.Value == XGSLabStatusEnum.NetworkDesigned)
         {
             if (!A.VL.O(question, ""))
             {
@@ -224,16 +224,16 @@ public partial class XW : XtraForm {
                 {
                     return;
                 }
-                moApp.Status.O = XGSLabStatusEnum.ItCanBeCalculated;
+                moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
             }
             else if (moApp.Project.ctx.NetsCell.Local.ToList<NetsCell>().Count <= moApp.PrLic.NN)
             {
-                moApp.Status.O = XGSLabStatusEnum.ItCanBeCalculated;
+                moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
             }
             else
             {
                 A.VL.AN(timeMessage);
-                moApp.Status.O = XGSLabStatusEnum.ItCanBeCalculated;
+                moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
                 return;
             }
         }
@@ -249,7 +249,7 @@ public partial class XW : XtraForm {
         {
             this.YF();
             BN();
-            moApp.Status.O = XGSLabStatusEnum.ItCanBeCalculated;
+            moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
             int layer = 1;
             double num = 0.0;
             // Each thickness row becomes one finite layer, with h as its own thickness and z as
@@ -317,7 +317,7 @@ public partial class XW : XtraForm {
         Messages.O(0, HFX.CF, ((BL)moApp).O.O("str_finished_process"), false);
         // The status moves from ItCanBeCalculated to PermittedCalculation only after the panels
         // and units window are refreshed.
-        moApp.Status.O = XGSLabStatusEnum.PermittedCalculation;
+        moApp.Status.Value = XGSLabStatusEnum.PermittedCalculation;
 
         // The layer kind shown by the app follows the number of resistivity rows, not the layer
         // count chosen on the analysis form.
@@ -349,7 +349,7 @@ public partial class XW : XtraForm {
             {
                 element.Enabled = true;
             }
-            moApp.Status.O = XGSLabStatusEnum.NetworkDesigned;
+            moApp.Status.Value = XGSLabStatusEnum.NetworkDesigned;
             List<Limits> limits = YB.ksl(moApp);
             SoilParameter soilParam = YB.ksg(moApp);
             // Limits count as applied only when the first row has both touch and step values
@@ -370,24 +370,24 @@ public partial class XW : XtraForm {
             moApp.Calc.CalcSaved = moApp.Storage.kwq(false);
             if (!moApp.Calc.CalcSaved)
             {
-                moApp.Status.O = XGSLabStatusEnum.Warning_2nd_7;
+                moApp.Status.Value = XGSLabStatusEnum.Warning_2nd_7;
                 return false;
             }
             this.O(EnumPPRes.Common, false);
             // The result depends on whether the call above left the status at NetworkDesigned.
-            return moApp.Status.O == XGSLabStatusEnum.NetworkDesigned;
+            return moApp.Status.Value == XGSLabStatusEnum.NetworkDesigned;
         }
         else if (moApp.Module == XGSLabModule.Ground83)
         {
             // Without conductors, nothing is loaded and the warning status is set instead.
             if (!moApp.Project.ctx.Conductors.Any<Conductors>())
             {
-                moApp.Status.O = XGSLabStatusEnum.Warning_2nd_7;
+                moApp.Status.Value = XGSLabStatusEnum.Warning_2nd_7;
                 return false;
             }
             moApp.Calc.CalcSaved = moApp.Storage.kwq(false);
             this.O(EnumPPRes.Grounding83, false);
-            if (moApp.Status.O == XGSLabStatusEnum.NetworkDesigned)
+            if (moApp.Status.Value == XGSLabStatusEnum.NetworkDesigned)
             {
                 return true;
             }
@@ -410,7 +410,7 @@ public partial class XW : XtraForm {
             }
             if (moApp.Calc.CalcSaved)
             {
-                moApp.Status.O = XGSLabStatusEnum.NetworkDesigned;
+                moApp.Status.Value = XGSLabStatusEnum.NetworkDesigned;
             }
         }
         return moApp.Calc.CalcSaved;
@@ -420,7 +420,7 @@ public partial class XW : XtraForm {
     {
         // Only a designed, unsaved calculation is written. Results3D gets extra handling when
         // nothing is designed.
-        if (moApp.Status.O != XGSLabStatusEnum.NetworkDesigned)
+        if (moApp.Status.Value != XGSLabStatusEnum.NetworkDesigned)
         {
             if (moApp.Module == XGSLabModule.Results3D)
             {

@@ -442,7 +442,7 @@ namespace A
                     if (moApp.Project.XN != "") // Imported projects
                     {
                         Messages.O(OF.SUCCESS, HFX.UF, GDN.O(29337) + moApp.Project.XN, false);
-                        moApp.Status.O = XGSLabStatusEnum.GRID_NOT_CALCULATED;
+                        moApp.Status.Value = XGSLabStatusEnum.GRID_NOT_CALCULATED;
                         XGSLabData.db.SoilParameter soilpar = YB.ksg(moApp);
                         soilpar.rhoe_lf = 0;
                         soilpar.epsre_hf = 0;

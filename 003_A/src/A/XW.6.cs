@@ -156,7 +156,7 @@ namespace A
 				{
 					// In the Workflow status the command goes ahead only if BVN.kwu allows it; in
 					// any other status the status is forced to Loads first.
-					if (this.moApp.Status.O == XGSLabStatusEnum.Workflow)
+					if (this.moApp.Status.Value == XGSLabStatusEnum.Workflow)
 					{
 						if (!BVN.kwu(this.moApp))
 						{
@@ -166,7 +166,7 @@ namespace A
 					else
 					{
 						XW mainWindow = this.moApp.MainWindow;
-						mainWindow.moApp.Status.O = XGSLabStatusEnum.Loads;
+						mainWindow.moApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					// An open debug list is closed before the network view is rebuilt.
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
@@ -181,7 +181,7 @@ namespace A
 				}
 				else if (O == GDN.O(30072))
 				{
-					if (this.moApp.Status.O == XGSLabStatusEnum.Workflow)
+					if (this.moApp.Status.Value == XGSLabStatusEnum.Workflow)
 					{
 						if (!BVN.kwu(this.moApp))
 						{
@@ -190,7 +190,7 @@ namespace A
 					}
 					else
 					{
-						this.moApp.MainWindow.moApp.Status.O = XGSLabStatusEnum.Loads;
+						this.moApp.MainWindow.moApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
 					if (debugForm != null)
@@ -202,7 +202,7 @@ namespace A
 				}
 				else if (O == GDN.O(30103))
 				{
-					if (this.moApp.Status.O == XGSLabStatusEnum.Workflow)
+					if (this.moApp.Status.Value == XGSLabStatusEnum.Workflow)
 					{
 						if (!BVN.kwu(this.moApp))
 						{
@@ -212,7 +212,7 @@ namespace A
 					else
 					{
 						IG mainApp = this.moApp.MainWindow.moApp;
-						mainApp.Status.O = XGSLabStatusEnum.Loads;
+						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
 					if (debugForm != null)
@@ -224,7 +224,7 @@ namespace A
 				}
 				else if (O == GDN.O(30134) || O == GDN.O(30159) || O == GDN.O(30178) || O == GDN.O(30197) || O == GDN.O(30214) || O == GDN.O(30231) || O == GDN.O(30254) || O == GDN.O(30283) || O == GDN.O(30300) || O == GDN.O(30333))
 				{
-					if (this.moApp.Status.O == XGSLabStatusEnum.Workflow)
+					if (this.moApp.Status.Value == XGSLabStatusEnum.Workflow)
 					{
 						if (!BVN.kwu(this.moApp))
 						{
@@ -234,7 +234,7 @@ namespace A
 					else
 					{
 						IG mainApp = this.moApp.MainWindow.moApp;
-						mainApp.Status.O = XGSLabStatusEnum.Loads;
+						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
 					if (debugForm != null)
@@ -1002,7 +1002,7 @@ namespace A
 					}
 					else if (O == GDN.O(32999))
 					{
-						if (this.moApp.Status.O == XGSLabStatusEnum.Workflow)
+						if (this.moApp.Status.Value == XGSLabStatusEnum.Workflow)
 						{
 							if (!BVN.kwu(this.moApp))
 							{
@@ -1012,7 +1012,7 @@ namespace A
 						else
 						{
 							IG mainApp = this.moApp.MainWindow.moApp;
-							mainApp.Status.O = XGSLabStatusEnum.Loads;
+							mainApp.Status.Value = XGSLabStatusEnum.Loads;
 						}
 						// The gate and status rule match the network commands above, then JJ,
 						// BVN.EN and LJ run in this order.

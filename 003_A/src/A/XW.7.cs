@@ -141,7 +141,7 @@ namespace A
                     CN(step++, steps, "");
                     meshBuilder.XN(conductors, moApp.OnElements, BVN.O(moApp.OnElements, conductors), moApp.VN);
                     // Change the state
-                    moApp.MainWindow.moApp.Status.O = XGSLabStatusEnum.MESH_CREATED;
+                    moApp.MainWindow.moApp.Status.Value = XGSLabStatusEnum.MESH_CREATED;
 
                     // The detail panel is refreshed only when conductors are present in the local
                     // context.
@@ -199,7 +199,7 @@ namespace A
                 moApp.Properties.Graphics.ClickingSoilMZ = true;
                 // If a mesh already exists, the user is asked before it is rebuilt; without a
                 // mesh, it is built without asking.
-                if (moApp.Status.O >= XGSLabStatusEnum.MESH_CREATED)
+                if (moApp.Status.Value >= XGSLabStatusEnum.MESH_CREATED)
                 {
                     if (A.VL.O(((A.BL)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
                     {
@@ -216,7 +216,7 @@ namespace A
             {
                 // The status moves to FEM_RESISTANCE_ASSC before the import dialog opens, whatever
                 // its outcome.
-                moApp.Status.O = XGSLabStatusEnum.FEM_RESISTANCE_ASSC;
+                moApp.Status.Value = XGSLabStatusEnum.FEM_RESISTANCE_ASSC;
                 MX();
             }
             else
@@ -271,7 +271,7 @@ namespace A
                         // The status is set only after a successful import.
                         if (imported)
                         {
-                            moApp.Status.O = XGSLabStatusEnum.FEM_RESISTANCE_ASSC;
+                            moApp.Status.Value = XGSLabStatusEnum.FEM_RESISTANCE_ASSC;
                         }
                     }
                 }
@@ -323,7 +323,7 @@ namespace A
             // The user may decline meshing, but the capacitive potential graph is still returned.
             if (caption == Resources.Menu_Results_TSV)
             {
-                if (moApp.Status.O < XGSLabStatusEnum.MESH_CREATED)
+                if (moApp.Status.Value < XGSLabStatusEnum.MESH_CREATED)
                 {
                     if (A.VL.O(((A.BL)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
                     {

@@ -179,7 +179,7 @@ namespace A
                     }
                     else
                     {
-                        moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
+                        moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
                     }
                 }
 
@@ -263,7 +263,7 @@ namespace A
 
                         if (Convert.ToBoolean(f) == true)
                         {
-                            moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
+                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
 
                             if (moApp.Module == XGSLabGlobals.Enums.XGSLabModule.TSVArea)
                             {
@@ -305,11 +305,11 @@ namespace A
 
                             if (a == false)
                             {
-                                moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
+                                moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
                             }
                             else
                             {
-                                moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.ModuleSet;
+                                moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.ModuleSet;
                             }
 
                             // This repeats the clamp applied in the scheduler branch. Any stored
@@ -342,7 +342,7 @@ namespace A
                                     if (!moApp.ot.Any())
                                     {
                                         c = false;
-                                        moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.ModuleSet;
+                                        moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.ModuleSet;
                                     }
                                     else
                                     {
@@ -437,7 +437,7 @@ namespace A
                                 // ShieldApplied is set before the calculations run. The later
                                 // steps raise the status from this point: first to
                                 // SolutionsFound1, then to Segmentized.
-                                moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.ShieldApplied;
+                                moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.ShieldApplied;
 
                                 // Verify if Conductors-Segments should be defined
                                 if (moApp.Module != XGSLabGlobals.Enums.XGSLabModule.ShieldA)
@@ -450,7 +450,7 @@ namespace A
                                             // Distribute Injected Current
                                             EN();
 
-                                            moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound1;
+                                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound1;
 
                                             // Verify whether Soil Series Impedance has been applied
                                             if (oSoilPar.hs > 0)
@@ -474,7 +474,7 @@ namespace A
                                             // stays at SolutionsFound1.
                                             if (condsList.Any())
                                             {
-                                                moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized;
+                                                moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized;
 
                                                 DetailPanel.PopulateComboTag();
                                                 DetailPanel.PopulateComboChck();
@@ -533,7 +533,7 @@ namespace A
                                         // Check if Isolated Nodes Were Solved
                                         if (busList.Any())
                                         {
-                                            moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized;
+                                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized;
 
                                             e = kuf();
                                             if (e == true)
@@ -546,7 +546,7 @@ namespace A
                                 }
 
                                 // Calculations were performed
-                                if (moApp.Status.O >= XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized)
+                                if (moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized)
                                 {
                                     // Nodes is created only the first time, so a reload reuses the
                                     // existing instance and rebuilds it from the connections.
@@ -561,7 +561,7 @@ namespace A
                         }
                         else
                         {
-                            moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
+                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.WaveformFilled;
                         }
                     }
 
@@ -577,7 +577,7 @@ namespace A
                     {
                         // Activate Data Tab if Segments are present
                         if (moApp.Project.ctx.Conductors.Local.Any() &&
-                            moApp.Status.O >= XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound1)
+                            moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound1)
                         {
                             this.O(XGSLab.Controls.PanelPages.Data);
                             var frm = this.O(0);
@@ -660,7 +660,7 @@ namespace A
                     }
 
                     // Verify if Calculations were performed
-                    if (moApp.Status.O >= XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized)
+                    if (moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.Segmentized)
                     {
                         // Run and Display
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.StudyBoxes.Debug, true, true);
@@ -728,7 +728,7 @@ namespace A
                     DetailPanel.Initializing = false;
 
                     // Adjust Views
-                    if (moApp.Status.O < XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound2)
+                    if (moApp.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound2)
                     {
                         if (moApp.Module != XGSLabGlobals.Enums.XGSLabModule.EF &&
                             moApp.Module != XGSLabGlobals.Enums.XGSLabModule.Forces)
@@ -767,7 +767,7 @@ namespace A
                     // the status before h is applied.
                     if (h)
                     {
-                        moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound2;
+                        moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.SolutionsFound2;
                     }
 
                     // Activate Data Elements on DetailPanel.dbTools List

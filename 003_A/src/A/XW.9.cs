@@ -223,7 +223,7 @@ namespace A
                 // Runs O on WT, the same type that JF passes before saving a copy.
                 O(typeof(WT));
 
-                moApp.Status.O = XGSLabStatusEnum.NotDefined;
+                moApp.Status.Value = XGSLabStatusEnum.NotDefined;
 
                 moApp.ZN = false;
 
@@ -444,7 +444,7 @@ namespace A
                     // file already exists.
                     if (moApp.Module == XGSLabModule.ShieldPro)
                     {
-                        if (moApp.Status.O == XGSLabStatusEnum.Resultado)
+                        if (moApp.Status.Value == XGSLabStatusEnum.Resultado)
                         {
                             string sourceFile = "";
                             string targetFile = "";
@@ -921,7 +921,7 @@ namespace A
                 // and nothing starts.
                 if (!BVN.kxm(moApp, layers.Count))
                 {
-                    moApp.MainWindow.moApp.Status.O = XGSLabStatusEnum.ReticularData;
+                    moApp.MainWindow.moApp.Status.Value = XGSLabStatusEnum.ReticularData;
                     return;
                 }
 

@@ -96,7 +96,7 @@ namespace A
 
                 // Reads the status the application now holds, which may differ from args.NewValue.
                 // The replay follows that value, not the event.
-                XGSLabStatusEnum status = moApp.Status.O;
+                XGSLabStatusEnum status = moApp.Status.Value;
                 // Inactive is handled alone. The checks below are cumulative, so each level up to
                 // the current one is applied in order. For example, Study applies Model,
                 // Segmented, Connected and Study. The order matters, because later levels rely on
@@ -422,7 +422,7 @@ namespace A
         }
         private void NN(object sender, EventArgs e)
         {
-            moApp.Status.O = XGSLabStatusEnum.Study;
+            moApp.Status.Value = XGSLabStatusEnum.Study;
         }
         /// <summary>
         /// Turns off the limits and data group boxes in response to an event. ShieldingA is not

@@ -738,7 +738,7 @@ namespace A
         {
             // Uploading and any unlisted status show the same caption. Only the other listed
             // states use translated texts.
-            switch (moApp.Status.O)
+            switch (moApp.Status.Value)
             {
                 case XGSLabStatusEnum.Uploading:
                     this.aeb.Caption = GDN.O(7398);
@@ -774,7 +774,7 @@ namespace A
         {
             // The status is only stored here. Any caption refresh depends on the Status object
             // reacting to the change.
-            moApp.Status.O = status;
+            moApp.Status.Value = status;
         }
     }
 }
