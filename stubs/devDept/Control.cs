@@ -48,7 +48,7 @@ namespace devDept.Eyeshot.Control
         public Workspace()
         {
             Viewports = new ViewportList(this);
-            Viewports.Add(new Viewport(this));
+            Entities.Owner = this; TempEntities.Owner = this;
             CurrentBlock = new Block("RootBlock");
         }
 
@@ -62,7 +62,15 @@ namespace devDept.Eyeshot.Control
         public Block CurrentBlock { get; set; }
         public ViewportList Viewports { get; }
         public int ActiveViewportIndex { get; set; }
-        public Viewport ActiveViewport { get { return Viewports[Math.Min(ActiveViewportIndex, Viewports.Count - 1)]; } }
+        /// <summary>The viewport worked in; a workspace with none gets a default one.</summary>
+        public Viewport ActiveViewport
+        {
+            get
+            {
+                if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+                return Viewports[Math.Max(0, Math.Min(ActiveViewportIndex, Viewports.Count - 1))];
+            }
+        }
         public actionType ActionMode { get; set; }
         public selectionFilterType SelectionFilterMode { get; set; }
         public assemblySelectionType AssemblySelectionMode { get; set; }
@@ -93,6 +101,16 @@ namespace devDept.Eyeshot.Control
         public event WorkUnit.WorkCancelledEventHandler WorkCancelled;
         public event WorkUnit.ProgressChangedEventHandler ProgressChanged;
 
+        /// <summary>Runs a camera change of the viewport between CameraMoveBegin and CameraMoveEnd (then CameraChanged).</summary>
+        internal void MoveCamera(Viewport vp, Action change)
+        {
+            var e = new CameraMoveEventArgs(vp);
+            OnCameraMoveBegin(this, e);
+            change();
+            OnCameraMoveEnd(this, e);
+            CameraChanged?.Invoke(this, e);
+            Invalidate();
+        }
         protected virtual void OnCameraMoveBegin(object sender, CameraMoveEventArgs e) { CameraMoveBegin?.Invoke(sender, e); }
         protected virtual void OnCameraMoveEnd(object sender, CameraMoveEventArgs e) { CameraMoveEnd?.Invoke(sender, e); }
         protected virtual void OnSelectionChanged(SelectionChangedEventArgs e) { SelectionChanged?.Invoke(this, e); }
@@ -124,6 +142,66 @@ namespace devDept.Eyeshot.Control
             var item = new List<SelectedItem> { new SelectedItem(e) };
             OnSelectionChanged(selected ? new SelectionChangedEventArgs(item, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), item));
         }
+        // ---- selection by the mouse, as the action mode asks ----
+        Point? boxStart;
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && IsBoxAction(ActionMode)) boxStart = e.Location;
+            base.OnMouseDown(e);
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Left) return;
+            var mode = ActionMode;
+            if (IsBoxAction(mode) && boxStart.HasValue && boxStart.Value != e.Location)
+            {
+                var a = boxStart.Value; var b = e.Location;
+                var rect = Rectangle.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+                bool enclosed = mode == actionType.SelectionBoxEnclosed;
+                var ids = enclosed ? GetEnclosedEntities(rect) : GetCrossingIds(rect);
+                SelectIds(ids, mode != actionType.DeselectByBox);
+            }
+            else if (mode == actionType.SelectByPick || mode == actionType.SelectVisibleByPick || mode == actionType.DeselectByPick || IsBoxAction(mode))
+            {
+                int i = GetEntityUnderMouseCursor(e.Location);
+                if (i >= 0) SelectIds(new[] { i }, mode != actionType.DeselectByPick && mode != actionType.DeselectByBox);
+            }
+            boxStart = null;
+        }
+        static bool IsBoxAction(actionType m) { return m == actionType.SelectByBox || m == actionType.SelectVisibleByBox || m == actionType.DeselectByBox || m == actionType.SelectionBox || m == actionType.SelectionBoxEnclosed; }
+        int[] GetCrossingIds(Rectangle rect) { GetCrossingEntities(rect, true, out int[] ids, true); return ids; }
+        /// <summary>Entities lying wholly inside the screen rectangle (ids by reference).</summary>
+        public SelectedItem[] GetEnclosedEntities(Rectangle rect, bool visibleOnly, ref int[] ids, bool firstLevel)
+        {
+            ids = GetEnclosedEntities(rect, visibleOnly);
+            return ids.Select(i => new SelectedItem(Entities[i])).ToArray();
+        }
+        /// <summary>Visible entities lying wholly inside the screen rectangle.</summary>
+        public int[] GetEnclosedEntities(Rectangle rect, bool visibleOnly = true)
+        {
+            var vp = ActiveViewport; var list = new List<int>();
+            for (int i = 0; i < Entities.Count; i++)
+            {
+                var e = Entities[i];
+                if (visibleOnly && !e.Visible) continue;
+                var pts = ScreenPolyline(vp, e);
+                if (pts.Count > 0 && pts.All(p => p.X >= rect.Left && p.X <= rect.Right && p.Y >= rect.Top && p.Y <= rect.Bottom)) list.Add(i);
+            }
+            return list.ToArray();
+        }
+        void SelectIds(IEnumerable<int> ids, bool select)
+        {
+            var changed = new List<SelectedItem>();
+            foreach (var i in ids)
+            {
+                var e = Entities[i];
+                if (e.Selected == select || (select && !e.Selectable)) continue;
+                e.Selected = select; changed.Add(new SelectedItem(e));
+            }
+            if (changed.Count > 0) OnSelectionChanged(select ? new SelectionChangedEventArgs(changed, new List<SelectedItem>()) : new SelectionChangedEventArgs(new List<SelectedItem>(), changed));
+        }
+
         public void ClearSelection()
         {
             var removed = Entities.Where(e => e.Selected).Select(e => new SelectedItem(e)).ToList();
@@ -136,7 +214,7 @@ namespace devDept.Eyeshot.Control
         public void ZoomFit(bool includeLabels) { ActiveViewport.ZoomFit(); }
         public void ZoomFit(IList<Entity> entities, bool selected, int marginPercent = 0) { ActiveViewport.ZoomFit(entities); }
         public virtual void ZoomWindow(Point p1, Point p2) { ActiveViewport.ZoomWindow(p1, p2); }
-        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { ActiveViewport.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0); }
+        public virtual void ZoomCamera(Point mousePos, int dy, bool animate) { var vp = ActiveViewport; MoveCamera(vp, () => vp.Camera.ZoomFactor *= Math.Pow(1.1, dy / 120.0)); }
         public void SetView(viewType view) { ActiveViewport.SetView(view); }
         public void SetView(viewType view, bool zoomFit, bool animate) { ActiveViewport.SetView(view); if (zoomFit) ZoomFit(); }
         /// <summary>Looks along -direction (the direction points to the viewer).</summary>
@@ -144,21 +222,21 @@ namespace devDept.Eyeshot.Control
         {
             var n = (Vector3D)direction.Clone(); n.Normalize();
             if (n.IsZero) return;
-            var cam = ActiveViewport.Camera;
-            cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.ViewNormal = n; cam.UpVector = Math.Abs(n.Z) > 0.99 ? Vector3D.AxisY : Vector3D.AxisZ; });
             if (zoomFit) ZoomFit();
         }
         public void SetView(Vector3D direction, bool zoomFit, bool keepTarget, double marginPercent, bool animate) { SetView(direction, zoomFit, marginPercent, animate); }
         public void SetView(Quaternion rotation, Point3D target, double distance, double zoomFactor, bool animate = false)
         {
-            var cam = ActiveViewport.Camera;
-            cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor;
+            var vp = ActiveViewport; var cam = vp.Camera;
+            MoveCamera(vp, () => { cam.Rotation = rotation; cam.Target = (Point3D)target.Clone(); cam.Distance = distance; cam.ZoomFactor = zoomFactor; });
         }
         public void Invalidate(bool redraw) { Invalidate(); }
         public virtual void UpdateViewportsSizeAndLocation()
         {
             // a single viewport fills the control; layouts of several are sized by their owner
-            if (Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
+            if (Viewports != null && Viewports.Count == 1) { Viewports[0].Size = ClientSize; Viewports[0].Location = Point.Empty; }
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Viewports != null) UpdateViewportsSizeAndLocation(); }
         public void PaintBackBuffer() { }
@@ -206,7 +284,7 @@ namespace devDept.Eyeshot.Control
         static List<PointF> ScreenPolyline(Viewport vp, Entity e)
         {
             IEnumerable<Point3D> pts = e is CurveEntity c ? (IEnumerable<Point3D>)c.ConvertToLinearPath(0.01).Vertices : e.ExtentPoints();
-            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.Size.Height - s.Y)); }).ToList();
+            return pts.Where(p => p != null).Select(p => { var s = vp.WorldToScreen(p); return new PointF((float)s.X, (float)(vp.ScreenHeight - s.Y)); }).ToList();
         }
         static bool SegmentCrossesRect(PointF a, PointF b, RectangleF r)
         {
@@ -222,12 +300,11 @@ namespace devDept.Eyeshot.Control
         }
         static double Orient(PointF a, PointF b, PointF c) { return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X); }
 
-        /// <summary>Puts the viewports back to one default viewport.</summary>
+        /// <summary>Makes the viewports ready: a workspace with none gets a default one; the others are sized.</summary>
         public void InitializeViewports()
         {
-            Viewports.Clear();
-            Viewports.Add(new Viewport(this));
-            ActiveViewportIndex = 0;
+            if (Viewports.Count == 0) Viewports.Add(new Viewport(this));
+            UpdateViewportsSizeAndLocation();
         }
 
         /// <summary>Triangle of the mesh under the screen pixel (nearest to the viewer): the point hit and the triangle vertex
@@ -237,7 +314,7 @@ namespace devDept.Eyeshot.Control
             point = null; vertex = -1;
             if (!(face is Mesh m)) return;
             var vp = ActiveViewport; double bestDepth = double.MinValue;
-            double mx = mousePos.X, my = vp.Size.Height - mousePos.Y;
+            double mx = mousePos.X, my = vp.ScreenHeight - mousePos.Y;
             foreach (var t in m.Triangles)
             {
                 int[] idx = { t.V1, t.V2, t.V3 };
@@ -345,18 +422,24 @@ namespace devDept.Eyeshot.Control
         protected virtual void PreDrawOverlay(DrawSceneParams myParams) { }
         protected virtual void DrawBackground(RenderContextBase context, bool reflection, float reflectionIntensity, Color parentColor, Transformation pickMatrix) { }
 
-        /// <summary>World point to screen: x right, y up from the viewport bottom, z toward the viewer.</summary>
+        /// <summary>Height of the workspace the screen coordinates refer to.</summary>
+        internal int ScreenHeight { get { return Owner != null && Owner.ClientSize.Height > 0 ? Owner.ClientSize.Height : Location.Y + Size.Height; } }
+
+        /// <summary>World point to screen (workspace pixels): x right, y up from the workspace bottom, z toward the viewer.</summary>
         public Point3D WorldToScreen(Point3D p)
         {
             var c = Camera; var d = p - c.Target; double s = c.ZoomFactor;
-            return new Point3D(s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0, Vector3D.Dot(d, c.ViewNormal));
+            double sx = s * Vector3D.Dot(d, c.Right) + Size.Width / 2.0, sy = s * Vector3D.Dot(d, c.Up) + Size.Height / 2.0;
+            double yDown = Location.Y + (Size.Height - sy);
+            return new Point3D(Location.X + sx, ScreenHeight - yDown, Vector3D.Dot(d, c.ViewNormal));
         }
         public Point3D WorldToScreen(double x, double y, double z) { return WorldToScreen(new Point3D(x, y, z)); }
-        /// <summary>Screen pixel (y down) to the world point on the plane through the target facing the viewer.</summary>
+        /// <summary>Screen pixel (workspace, y down) to the world point on the plane through the target facing the viewer.</summary>
         public Point3D ScreenToWorld(Point p)
         {
             var c = Camera; double s = c.ZoomFactor;
-            double x = (p.X - Size.Width / 2.0) / s, y = ((Size.Height - p.Y) - Size.Height / 2.0) / s;
+            double lx = p.X - Location.X, ly = p.Y - Location.Y;
+            double x = (lx - Size.Width / 2.0) / s, y = ((Size.Height - ly) - Size.Height / 2.0) / s;
             return c.Target + x * c.Right + y * c.Up;
         }
         public Point3D[] ScreenToWorld(IList<Point> points) { return points.Select(ScreenToWorld).ToArray(); }
@@ -377,7 +460,9 @@ namespace devDept.Eyeshot.Control
         public Point ViewportToScreen(Point p) { return new Point(p.X + Location.X, p.Y + Location.Y); }
         public Rectangle GetBounds() { return new Rectangle(Location, Size); }
 
-        public void SetView(viewType view)
+        void Move(Action change) { if (Owner != null) Owner.MoveCamera(this, change); else change(); }
+        public void SetView(viewType view) { Move(() => SetViewCore(view)); }
+        void SetViewCore(viewType view)
         {
             var c = Camera;
             switch (view)
@@ -395,7 +480,7 @@ namespace devDept.Eyeshot.Control
         public void RotateCamera(Vector3D axis, double angleDegrees, bool animate)
         {
             var r = new Rotation(angleDegrees * Math.PI / 180, axis);
-            Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector;
+            Move(() => { Camera.ViewNormal = r * Camera.ViewNormal; Camera.UpVector = r * Camera.UpVector; });
         }
         public void ZoomFit() { ZoomFit(Owner?.Entities); }
         /// <summary>Centres the entities and scales them to fill the viewport.</summary>
@@ -404,12 +489,12 @@ namespace devDept.Eyeshot.Control
             if (entities == null || entities.Count == 0) return;
             new EntityList(entities).GetBoundingBox(out var min, out var max);
             if (min == null) return;
-            Camera.Target = Point3D.MidPoint(min, max);
+            var mid = Point3D.MidPoint(min, max);
             double w = 0, h = 0;
-            foreach (var p in Corners(min, max)) { var d = p - Camera.Target; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
+            foreach (var p in Corners(min, max)) { var d = p - mid; w = Math.Max(w, 2 * Math.Abs(Vector3D.Dot(d, Camera.Right))); h = Math.Max(h, 2 * Math.Abs(Vector3D.Dot(d, Camera.Up))); }
             double zw = w > 0 ? Size.Width / w : double.MaxValue, zh = h > 0 ? Size.Height / h : double.MaxValue;
             double z = Math.Min(zw, zh);
-            if (z < double.MaxValue) Camera.ZoomFactor = z;
+            Move(() => { Camera.Target = mid; if (z < double.MaxValue) Camera.ZoomFactor = z; });
         }
         static IEnumerable<Point3D> Corners(Point3D a, Point3D b)
         {
@@ -420,8 +505,7 @@ namespace devDept.Eyeshot.Control
         {
             var a = ScreenToWorld(p1); var b = ScreenToWorld(p2);
             double w = Math.Abs(p2.X - p1.X), h = Math.Abs(p2.Y - p1.Y);
-            Camera.Target = Point3D.MidPoint(a, b);
-            if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h);
+            Move(() => { Camera.Target = Point3D.MidPoint(a, b); if (w > 0 && h > 0) Camera.ZoomFactor *= Math.Min(Size.Width / w, Size.Height / h); });
         }
     }
 
