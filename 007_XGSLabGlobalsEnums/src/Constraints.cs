@@ -7,7 +7,9 @@ namespace XGSLabGlobals.Enums
     {
         Default,
         Narrow,
-        Wide
+        Wide,
+        FIXED,
+        VARIABLE
     }
 
 }

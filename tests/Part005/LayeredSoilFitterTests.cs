@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using A;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part005
+{
+    public class LayeredSoilFitterTests
+    {
+        [Fact]
+        public void FitsTwoLayerSoilFromMeasurements()
+        {
+            var lr = new List<double> { 100, 400 }; var lt = new List<double> { 3.0 }; var data = new List<NRX>(); int id = 1;
+            foreach (double a in new[] { 0.5, 1, 2, 3, 5, 7, 10, 15, 20, 30, 50 })
+                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, CJX.NN, CJX.O, CJX.AN), true));
+            var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
+            Assert.True(fit.Fit(data, 2, Constraints.FIXED));
+            Assert.Equal(100, fit.Solution[0], 0); Assert.Equal(400, fit.Solution[1], 0); Assert.Equal(3.0, fit.Solution[2], 1);
+        }
+    }
+}
