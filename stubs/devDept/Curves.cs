@@ -284,7 +284,7 @@ namespace devDept.Eyeshot.Entities
         protected override void CopyGeometryFrom(Entity source) { var c = (Curve)source; Degree = c.Degree; ControlPoints = c.ControlPoints.Select(p => (Point4D)p.Clone()).ToArray(); }
         public int Degree { get; private set; }
         public Point4D[] ControlPoints { get; private set; }
-        public override Point3D[] Vertices { get { return ControlPoints?.Cast<Point3D>().ToArray() ?? new Point3D[0]; } set { } }
+        protected override void RefreshTessellation() { if (ControlPoints != null) Vertices = CurveMath.Tessellate(this, 0.01).ToArray(); }
         protected internal override IEnumerable<Point3D> ExtentPoints() { return CurveMath.PolylineParts(this).SelectMany(p => new[] { p.A, p.B }); }
         public override Interval Domain { get { return new Interval(0, 1); } }
         double Knot(int i)
@@ -421,7 +421,7 @@ namespace devDept.Eyeshot.Entities
         public CompositeCurve(CompositeCurve another) : base(another) { }
         protected override void CopyGeometryFrom(Entity source) { CurveList = ((CompositeCurve)source).CurveList.Select(c => (ICurve)((Entity)c).Clone()).ToList(); }
         public List<ICurve> CurveList { get; private set; }
-        public override Point3D[] Vertices { get { return CurveList == null ? new Point3D[0] : CurveMath.Tessellate(this, 0.01).ToArray(); } set { } }
+        protected override void RefreshTessellation() { if (CurveList != null) Vertices = CurveMath.Tessellate(this, 0.01).ToArray(); }
         protected internal override IEnumerable<Point3D> ExtentPoints() { return CurveList.OfType<Entity>().SelectMany(c => c.ExtentPoints()); }
         public Entity[] Explode() { return CurveList.Select(c => (Entity)((Entity)c).Clone()).ToArray(); }
         public override Interval Domain { get { return new Interval(0, CurveList.Sum(c => c.Domain.Length)); } }

@@ -82,7 +82,13 @@ namespace devDept.Eyeshot.Entities
         public virtual void Compile(CompileParams data) { }
         public virtual void Dispose() { }
 
-        public void UpdateBoundingBox()
+        /// <summary>Refreshes derived geometry (curve tessellation) and the bounding box.</summary>
+        public void UpdateBoundingBox() { RefreshTessellation(); ComputeBox(); }
+        /// <summary>The bounding box only (derived geometry is left as it is).</summary>
+        protected void UpdateBoundingBox(RegenParams data) { ComputeBox(); }
+        /// <summary>Recomputes points derived from the exact geometry (curves keep their tessellation in Vertices).</summary>
+        protected virtual void RefreshTessellation() { }
+        void ComputeBox()
         {
             double[] min = { double.MaxValue, double.MaxValue, double.MaxValue }, max = { double.MinValue, double.MinValue, double.MinValue };
             bool any = false;
@@ -374,7 +380,7 @@ namespace devDept.Eyeshot.Entities
             Plane = plane; Radius = r;
             UpdateBoundingBox();
         }
-        public override Point3D[] Vertices { get { return CurveMath.Tessellate(this, Radius / 50).ToArray(); } set { } }
+        protected override void RefreshTessellation() { if (Plane != null) Vertices = CurveMath.Tessellate(this, Radius * 0.002).ToArray(); }
         protected internal override IEnumerable<Point3D> ExtentPoints() { return CurveMath.ArcExtremes(this); }
         public override double Length() { return Radius * Domain.Length; }
         /// <summary>The parameter is the angle (radians) in the circle's plane.</summary>
@@ -481,7 +487,7 @@ namespace devDept.Eyeshot.Entities
             Plane = new Plane(center, plane.AxisX, plane.AxisY); RadiusX = radiusX; RadiusY = radiusY;
             UpdateBoundingBox();
         }
-        public override Point3D[] Vertices { get { return CurveMath.Tessellate(this, Math.Max(RadiusX, RadiusY) / 50).ToArray(); } set { } }
+        protected override void RefreshTessellation() { if (Plane != null) Vertices = CurveMath.Tessellate(this, Math.Max(RadiusX, RadiusY) * 0.002).ToArray(); }
         public override Interval Domain { get { return new Interval(0, 2 * Math.PI); } }
         public override Point3D PointAt(double t) { return Plane.Origin + RadiusX * Math.Cos(t) * Plane.AxisX + RadiusY * Math.Sin(t) * Plane.AxisY; }
         public override Vector3D TangentAt(double t) { var v = -RadiusX * Math.Sin(t) * Plane.AxisX + RadiusY * Math.Cos(t) * Plane.AxisY; v.Normalize(); return v; }
@@ -528,9 +534,16 @@ namespace devDept.Eyeshot.Entities
         public override void Reverse() { Plane.Flip(); double s = -EndParam, e = -StartParam; StartParam = s; EndParam = e; }
     }
 
-    public struct IndexTriangle
+    public class IndexTriangle
     {
         public int V1, V2, V3;
         public IndexTriangle(int v1, int v2, int v3) { V1 = v1; V2 = v2; V3 = v3; }
+    }
+
+    /// <summary>A triangle with its own normal indices.</summary>
+    public class RichTriangle : IndexTriangle
+    {
+        public int N1, N2, N3;
+        public RichTriangle(int v1, int v2, int v3, int n1, int n2, int n3) : base(v1, v2, v3) { N1 = n1; N2 = n2; N3 = n3; }
     }
 }

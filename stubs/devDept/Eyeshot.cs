@@ -234,6 +234,25 @@ namespace devDept.Eyeshot
     public class SelectedEdge : SelectedItem { public SelectedEdge(Entity item, int index) : base(item) { Index = index; } }
     public class SelectedVertex : SelectedItem { public SelectedVertex(Entity item, int index) : base(item) { Index = index; } }
 
+    /// <summary>Colours for dimension previews.</summary>
+    public class DimensionPreviewDrawParams
+    {
+        public DimensionPreviewDrawParams(Color color) { Color = color; }
+        public Color Color { get; set; }
+    }
+
+    public static class UtilityEx
+    {
+        /// <summary>The linear dimension that a preview between two points shows (nothing is drawn): its line passes through the
+        /// plane point under the mouse, or sits at the mid point when the mouse gives none.</summary>
+        public static LinearDim DrawLinearDimPreview(devDept.Eyeshot.Control.Workspace workspace, Plane plane, Point3D first, Point3D second, Point mouse, DimensionPreviewDrawParams parameters)
+        {
+            Point3D pos = null;
+            if (workspace != null && !mouse.IsEmpty) workspace.ScreenToPlane(mouse, plane, out pos);
+            return new LinearDim(plane, first, second, pos ?? Point3D.MidPoint(first, second), 10);
+        }
+    }
+
     /// <summary>Settings of the progress bar shown while work runs (not drawn here).</summary>
     public class ProgressBarSettings
     {

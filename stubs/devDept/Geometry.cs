@@ -55,6 +55,15 @@ namespace devDept.Geometry
         public override object Clone() { return new Point4D(X, Y, Z, W); }
     }
 
+    /// <summary>A point with the curve tangent there.</summary>
+    public class PointTangent : Point3D
+    {
+        public Vector3D Tangent;
+        public PointTangent(double x, double y, double z, double tx, double ty, double tz) : base(x, y, z) { Tangent = new Vector3D(tx, ty, tz); }
+        public override object Clone() { return new PointTangent(X, Y, Z, Tangent.X, Tangent.Y, Tangent.Z); }
+        public override void TransformBy(Transformation t) { base.TransformBy(t); Tangent = t * Tangent; }
+    }
+
     /// <summary>A point with a colour.</summary>
     public class PointRGB : Point3D
     {
