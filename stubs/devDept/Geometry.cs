@@ -302,15 +302,18 @@ namespace devDept.Geometry
             }
             M = inv;
         }
-        /// <summary>Projection onto the plane's 2D frame: world point -> (u, v, distance) in plane coordinates.</summary>
+        /// <summary>Projection of points onto the plane along its normal (world coordinates): p - n (n . (p - origin)).</summary>
         public void PlanarProjection(Plane plane)
         {
             Identity();
-            Vector3D ax = plane.AxisX, ay = plane.AxisY, az = plane.AxisZ;
-            Point3D o = plane.Origin;
-            M[0, 0] = ax.X; M[0, 1] = ax.Y; M[0, 2] = ax.Z; M[0, 3] = -(ax.X * o.X + ax.Y * o.Y + ax.Z * o.Z);
-            M[1, 0] = ay.X; M[1, 1] = ay.Y; M[1, 2] = ay.Z; M[1, 3] = -(ay.X * o.X + ay.Y * o.Y + ay.Z * o.Z);
-            M[2, 0] = az.X; M[2, 1] = az.Y; M[2, 2] = az.Z; M[2, 3] = -(az.X * o.X + az.Y * o.Y + az.Z * o.Z);
+            var n = (Vector3D)plane.AxisZ.Clone(); n.Normalize();
+            double[] v = { n.X, n.Y, n.Z };
+            double d = n.X * plane.Origin.X + n.Y * plane.Origin.Y + n.Z * plane.Origin.Z;
+            for (int r = 0; r < 3; r++)
+            {
+                for (int c = 0; c < 3; c++) M[r, c] = (r == c ? 1 : 0) - v[r] * v[c];
+                M[r, 3] = v[r] * d;
+            }
         }
         public static Transformation operator *(Transformation a, Transformation b)
         {
