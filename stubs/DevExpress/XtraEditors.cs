@@ -231,10 +231,13 @@ namespace DevExpress.XtraEditors
         object editValue;
         RepositoryItem properties;
         internal bool updating;
+        /// <summary>True while a value the user typed is taken in (the input is then left as typed).</summary>
+        protected bool fromUser;
         public BaseEdit() { Size = new Size(100, 20); }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         public RepositoryItem Properties => properties ?? (properties = CreateProperties().Attach(this));
-        internal RepositoryItem PropertiesCore => Properties;
+        /// <summary>Edits with the given settings (a bar or grid item's repository item) instead of its own.</summary>
+        internal void UseProperties(RepositoryItem item) { properties = item.Attach(this); OnPropertiesChanged(); }
         public virtual object EditValue
         {
             get => editValue;
@@ -262,9 +265,11 @@ namespace DevExpress.XtraEditors
         protected void TakeUserValue(object value)
         {
             if (updating) return;
-            updating = true;
-            try { EditValue = value; } finally { updating = false; }
+            updating = fromUser = true;
+            try { EditValue = value; } finally { updating = fromUser = false; }
         }
+        /// <summary>Sets the text the control shows (Control.Text), past any override of Text.</summary>
+        protected void SetControlText(string text) => base.Text = text;
         public virtual string EditorTypeName => GetType().Name;
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
@@ -306,7 +311,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get => base.Text;
-            set { base.Text = value; if (Box.Text != value) TakeUserValue(ParseText(value)); }
+            set { if (Box.Text != value) Box.Text = value; else base.Text = value; }
         }
         /// <summary>Reads the typed text into a value: a number when the edit is masked or formatted as one.</summary>
         protected virtual object ParseText(string text)
@@ -323,6 +328,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValue()
         {
+            if (fromUser) { base.Text = Box.Text; return; }
             var text = EditValue == null || EditValue == DBNull.Value ? "" :
                 Box.Focused ? Convert.ToString(EditValue) : Properties.DisplayFormat.GetDisplayText(EditValue);
             var was = updating; updating = true;
@@ -457,7 +463,7 @@ namespace DevExpress.XtraEditors
                 int index = IndexOfValue(EditValue);
                 Combo.SelectedIndex = index;
                 if (index < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = EditValue?.ToString() ?? "";
-                base.Text = index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString();
+                SetControlText(index >= 0 ? Combo.Text : EditValue == null ? Properties.NullText ?? "" : EditValue.ToString());
             }
             finally { updating = was; }
         }
@@ -560,7 +566,7 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem item in Properties.Items) item.CheckState = wanted.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
             var text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Description ?? Convert.ToString(i.Value)));
             var was = updating; updating = true;
-            try { base.Text = text; Box.Text = text; } finally { updating = was; }
+            try { SetControlText(text); Box.Text = text; } finally { updating = was; }
         }
         public void SetEditValue(object value) => EditValue = value;
     }
@@ -724,9 +730,10 @@ namespace DevExpress.XtraEditors
         public Color Color { get => EditValue is Color c ? c : Color.Empty; set => EditValue = value; }
         protected override void ShowValue()
         {
-            base.ShowValue();
             Box.BackColor = Color.IsEmpty ? SystemColors.Window : Color;
-            Box.Text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var text = Color.IsEmpty ? "" : Color.IsNamedColor ? Color.Name : $"{Color.R}, {Color.G}, {Color.B}";
+            var was = updating; updating = true;
+            try { Box.Text = text; SetControlText(text); } finally { updating = was; }
         }
         void PickColor()
         {
@@ -756,7 +763,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             var was = updating; updating = true;
-            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; base.Text = picker.Text; } finally { updating = was; }
+            try { if (EditValue is DateTime d && d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d; SetControlText(picker.Text); } finally { updating = was; }
         }
     }
 
@@ -874,6 +881,35 @@ namespace DevExpress.XtraEditors
         public NavigatorCustomButtons CustomButtons { get; } = new NavigatorCustomButtons();
         public object ImageList { get; set; }
         public event NavigatorButtonClickEventHandler ButtonClick;
+        internal object Owner;
+        /// <summary>Does what a click on the button does: raises ButtonClick, then the default action unless handled.</summary>
+        internal void Press(NavigatorButtonBase button)
+        {
+            if (!button.Enabled) return;
+            var e = new NavigatorButtonClickEventArgs(button);
+            ButtonClick?.Invoke(Owner ?? this, e);
+            if (!e.Handled && button.ButtonType != NavigatorButtonType.Custom) defaultAction?.Invoke(button);
+        }
+        static readonly (NavigatorButtonType type, string text)[] standard =
+        {
+            (NavigatorButtonType.First, "|<"), (NavigatorButtonType.Prev, "<"), (NavigatorButtonType.Next, ">"), (NavigatorButtonType.Last, ">|"),
+            (NavigatorButtonType.Append, "+"), (NavigatorButtonType.Remove, "-"), (NavigatorButtonType.EndEdit, "OK"), (NavigatorButtonType.CancelEdit, "X"),
+        };
+        /// <summary>A tool strip with the visible buttons; a click presses the button.</summary>
+        internal ToolStrip CreateStrip()
+        {
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false };
+            foreach (var (type, text) in standard) Add(strip, Get(type), text);
+            foreach (var b in CustomButtons) Add(strip, b, b.Hint ?? Convert.ToString(b.Tag));
+            return strip;
+        }
+        void Add(ToolStrip strip, NavigatorButtonBase b, string text)
+        {
+            if (!b.Visible) return;
+            var item = new ToolStripButton(text) { ToolTipText = b.Hint, Enabled = b.Enabled };
+            item.Click += (s, e) => Press(b);
+            strip.Items.Add(item);
+        }
     }
     public class NavigatorButtons : NavigatorButtonsBase { internal NavigatorButtons(Action<NavigatorButtonBase> a) : base(a) { } }
 
@@ -905,7 +941,16 @@ namespace DevExpress.XtraEditors
                     case NavigatorButtonType.CancelEdit: source.CancelEdit(); break;
                 }
             });
+            Buttons.Owner = this;
+            Size = new Size(240, 25);
             source.PositionChanged += (s, e) => PositionChanged?.Invoke(this, e);
+        }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            var strip = Buttons.CreateStrip();
+            strip.Dock = DockStyle.Fill;
+            Controls.Add(strip);
         }
         public NavigatorButtons Buttons { get; }
         public NavigatorCustomButtons CustomButtons => Buttons.CustomButtons;
