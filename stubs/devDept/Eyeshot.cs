@@ -187,9 +187,6 @@ namespace devDept.Eyeshot
 
 namespace devDept.Eyeshot
 {
-    /// <summary>The job base as seen from the devDept.Eyeshot namespace (same nested types).</summary>
-    public abstract class WorkUnit : devDept.WorkUnit { }
-
     public enum viewType { Top, Bottom, Front, Rear, Left, Right, Isometric, Trimetric, Dimetric, Other }
     public enum displayType { Wireframe, Shaded, Rendered, Flat, HiddenLines }
     public enum rendererType { Native, OpenGL, Direct3D }
