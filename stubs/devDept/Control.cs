@@ -79,7 +79,6 @@ namespace devDept.Eyeshot.Control
         public bool ForceHardwareAcceleration { get; set; }
         public bool AskForHardwareAcceleration { get; set; }
         public int MinimumFramerate { get; set; }
-        public bool MultipleSelection { get; set; }
         public int PickBoxSize { get; set; } = 5;
         public int ViewportsGap { get; set; } = 4;
         public Point MouseLocation { get; set; }
