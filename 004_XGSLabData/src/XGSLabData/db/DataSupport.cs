@@ -38,6 +38,13 @@ namespace XGSLabData.db
         public static double JN(double value, bool imperial) => imperial ? value * 145.0377377 : value;
     }
 
+    /// <summary>Length parameters between metric and the export's local units.</summary>
+    public static class ParameterFactory
+    {
+        public static double ConvertMetricUnitParameterFromMetricToLocal(double value, bool imperial) => UnitScaler.ToExport(value, imperial);
+        public static double ConvertMetricUnitParameterToMetricFromLocal(double value, bool imperial) => UnitScaler.FromExport(value, imperial);
+    }
+
     public static class ScaleExtensions
     {
         public static double ApplyScale(this double value, bool imperial) => UnitScaler.ToExport(value, imperial);

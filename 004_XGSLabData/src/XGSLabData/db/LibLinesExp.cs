@@ -1,3 +1,4 @@
+using A;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Elaboration;
 using PRIROBEXLibrary.Enums;
