@@ -7,6 +7,7 @@ using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
 using XglCadLibrary.Controls;
+using XglCadLibrary.Entities;
 using XglCadLibrary.Utility;
 
 namespace XglCadLibrary.Makers
@@ -56,7 +57,7 @@ namespace XglCadLibrary.Makers
             // An empty selection throws here.
             if (ents.Item1[0] is XglConnection)
                 return (null, null);
-            return XglUtility.XN(_drawBox, ents);
+            return XglUtility.AssignParentExtrude2(_drawBox, ents);
         }
 
         public override Entity Terminate(ModelDesign md, EntityProperties p, Entity e)
