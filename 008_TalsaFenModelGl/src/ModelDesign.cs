@@ -1853,10 +1853,10 @@ namespace TalsaFen.ModelGl
                 rasterizerStateType saveRCstate = RenderContext.SetState(rasterizerStateType.FillFront, false);
                 
                 // VERTICALE
-                RenderContext.DrawQuad(new System.Drawing.RectangleF(vp.Location.X, reverseY(vp.Location.Y, vp) + RulerThickness, RulerThickness, h - RulerThickness));
+                RenderContext.DrawQuad(new System.Drawing.RectangleF(vp.Location.X, reverseY(vp.Location.Y, vp) + RulerThickness, RulerThickness, (float)(h - RulerThickness)));
 
                 // ORIZZONTALE
-                RenderContext.DrawQuad(new System.Drawing.RectangleF(vp.Location.X + RulerThickness, reverseY(vp.Location.Y, vp), w - RulerThickness, RulerThickness));
+                RenderContext.DrawQuad(new System.Drawing.RectangleF(vp.Location.X + RulerThickness, reverseY(vp.Location.Y, vp), (float)(w - RulerThickness), RulerThickness));
 
                 RenderContext.SetState(blendStateType.SumWhitAlpha, false);
 

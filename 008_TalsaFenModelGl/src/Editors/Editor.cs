@@ -77,7 +77,7 @@ namespace TalsaFen.ModelGl.Editors
         public virtual void Terminate(ModelDesign md, Entity entity)
         {
             entity.LayerName = EditedEntity.LayerName;
-            md.callOnEditEntity(EditedEntity, entity);
+            md.callOnEditEntity(entity, EditedEntity);
             md.Edit.Selection.SetSelection(new List<Entity> { entity }, new List<Entity> { EditedEntity });
             md.UndoRedo.EntitiesModify(new List<Entity> { EditedEntity }, new List<Entity> { entity });
             md.Entities.Remove(EditedEntity);

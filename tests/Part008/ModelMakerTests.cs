@@ -1,0 +1,122 @@
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
+using TalsaFen.ModelGl;
+using TalsaFen.ModelGl.Converters;
+using TalsaFen.ModelGl.Makers;
+using Xunit;
+
+namespace Tests.Part008
+{
+    public class ModelMakerTests
+    {
+        static ModelMakerTests()
+        {
+            // The makers' texts come from BaseNames.resx; when the build does not embed it yet,
+            // the test reads it from the source tree.
+            Assembly app = typeof(ModelDesign).Assembly;
+            if (app.GetManifestResourceInfo("A.BaseNames.resources") != null)
+                return;
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "App.csproj")))
+                dir = Path.GetDirectoryName(dir);
+            string tmp = Path.Combine(Path.GetTempPath(), "part008-res");
+            Directory.CreateDirectory(tmp);
+            using (var reader = new ResXResourceReader(Path.Combine(dir, "008_TalsaFenModelGl/src/BaseNames.resx")))
+            using (var writer = new ResourceWriter(Path.Combine(tmp, "A.BaseNames.resources")))
+                foreach (DictionaryEntry e in reader)
+                    writer.AddResource((string)e.Key, (string)e.Value);
+            app.GetType("TalsaFen.ModelGl.BaseNames").GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, ResourceManager.CreateFileBasedResourceManager("A.BaseNames", tmp, null));
+        }
+
+        // A model without the maker controller: its construction aid needs a font name from the
+        // part's hidden string table. The makers get their points as MakerController hands them on.
+        static ModelDesign NewModel()
+        {
+            return new ModelDesign(false);
+        }
+
+        static Entity Draw(ModelDesign md, Maker maker, params Point3D[] pts)
+        {
+            foreach (var pt in pts)
+                maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, pt));
+            return maker.Terminate(md, new EntityProperties(), null);
+        }
+
+        static Line DrawLine(ModelDesign md)
+        {
+            return (Line)Draw(md, new LineMaker(false), new Point3D(0, 0, 0), new Point3D(10, 0, 0));
+        }
+
+        [Fact]
+        public void MakersDrawLinePolylineAndCircle()
+        {
+            var md = NewModel();
+            DrawLine(md);
+            Draw(md, new LineMaker(false, false, true), new Point3D(0, 5, 0), new Point3D(5, 5, 0), new Point3D(5, 10, 0));
+            Draw(md, new CircleMaker(false), new Point3D(20, 20, 0), new Point3D(23, 24, 0));
+
+            Assert.Equal(3, md.Entities.Count);
+            var line = Assert.IsType<Line>(md.Entities[0]);
+            Assert.Equal(new Point3D(0, 0, 0), line.StartPoint);
+            Assert.Equal(new Point3D(10, 0, 0), line.EndPoint);
+            var path = Assert.IsType<LinearPath>(md.Entities[1]);
+            Assert.Equal(new[] { new Point3D(0, 5, 0), new Point3D(5, 5, 0), new Point3D(5, 10, 0) }, path.Vertices);
+            var circle = Assert.IsType<Circle>(md.Entities[2]);
+            Assert.Equal(new Point3D(20, 20, 0), circle.Center);
+            Assert.Equal(5, circle.Radius, 9);
+        }
+
+        [Fact]
+        public void MoveOfSelectionAndItsUndo()
+        {
+            var md = NewModel();
+            var line = DrawLine(md);
+            line.Selected = true;
+            Draw(md, new TranslationMaker(false, false, true), new Point3D(1, 1, 0), new Point3D(4, 5, 0));
+
+            Assert.Same(line, Assert.Single(md.Entities));
+            Assert.Equal(new Point3D(3, 4, 0), line.StartPoint);
+            Assert.Equal(new Point3D(13, 4, 0), line.EndPoint);
+
+            Assert.True(md.UndoRedo.Undo());
+            var back = (Line)Assert.Single(md.Entities);
+            Assert.Equal(new Point3D(0, 0, 0), back.StartPoint);
+            Assert.Equal(new Point3D(10, 0, 0), back.EndPoint);
+        }
+
+        [Fact]
+        public void SnapFindsTheEndPointNearTheCursor()
+        {
+            var md = NewModel();
+            var line = DrawLine(md);
+            var vp = md.GetViewport();
+            var snap = new SnapController(md) { AutoIntersect = false };
+            Point3D end = vp.WorldToScreen(line.EndPoint);
+            snap.MousePositionCheck(vp, new System.Drawing.Point((int)end.X + 3, vp.Size.Height - (int)end.Y - 2));
+
+            Assert.Equal(new Point3D(10, 0, 0), snap.SnapNode);
+        }
+
+        [Fact]
+        public void ObjConverterWritesTheModel()
+        {
+            var md = NewModel();
+            DrawLine(md);
+            string file = Path.Combine(Path.GetTempPath(), "part008-model.obj");
+            var export = new ExportController(md, file);
+            export.Execute(typeof(ExportOBJ));
+
+            Assert.Equal((int)MessageLabel.Correct, export.Result.Code);
+            Assert.Equal(new[] { "v 0 0 0", "v 10 0 0", "l 1 2" }, File.ReadAllLines(file));
+
+            var failed = new ExportController(md, Path.Combine(Path.GetTempPath(), "part008-missing", "model.obj"));
+            failed.Execute(typeof(ExportOBJ));
+            Assert.Equal((int)MessageLabel.ErrWriteFile, failed.Result.Code);
+        }
+    }
+}
