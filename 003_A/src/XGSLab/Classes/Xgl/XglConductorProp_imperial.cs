@@ -1,4 +1,5 @@
 using System;
+using A;
 using System.ComponentModel;
 using System.Numerics;
 using DevExpress.XtraReports.UserDesigner;
