@@ -15,7 +15,7 @@ using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 
-namespace XGSLab.A.replicas
+namespace XGSLab.replicas
 {
     /// <summary>
     /// 饱和度测算表
