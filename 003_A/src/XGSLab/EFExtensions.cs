@@ -15,7 +15,6 @@ using XGSLabData.db;
 using XGSLabData.Utils;
 using ValvoZa.Classes.Graphic;
 using XGSLab.Classes;
-using BaseCadLibrary.CadParameters;
 
 namespace XGSLab
 {

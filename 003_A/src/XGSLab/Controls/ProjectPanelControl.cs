@@ -1,4 +1,3 @@
-using BaseCadNetV1;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;

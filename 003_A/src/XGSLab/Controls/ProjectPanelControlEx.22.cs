@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using XGSLabData.db;
 using System.Reflection;
-using SharedFunctions;
 using XGSLabGlobals.Enums;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;

@@ -17,7 +17,6 @@ using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes.Globals;
 
 using A = XGSLab.Globals;
-using FP = XGSLab.Globals.FunctionsPPV;
 using PRIROBEXLibrary.Classes.Matrix;
 
 

@@ -10,7 +10,6 @@ using XGSLab.Properties;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using DevExpress.XtraLayout.Utils;
-using WinFormsLib;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

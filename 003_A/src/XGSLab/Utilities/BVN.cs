@@ -15,7 +15,6 @@ using System.Reflection;
 using XGSLab.Properties;
 using XGSLabData;
 using XGSLab.Controls;
-using rpt = XGSLab.Report.Rpt;
 using devDept.Eyeshot.Control;
 using static devDept.Graphics.Rendering.Shader;
 

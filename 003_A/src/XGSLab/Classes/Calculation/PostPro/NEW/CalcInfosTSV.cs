@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Numerics;
-using W = ValvoZa.Classes.Options;
 using XGSLabData.db;
 using XGSLabGlobals;
 using V = PRIROBEXLibrary.Classes.Matrix;
