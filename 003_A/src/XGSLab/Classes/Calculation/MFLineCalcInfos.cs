@@ -1,3 +1,4 @@
+using PRIROBEXLibrary.Classes.Matrix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
