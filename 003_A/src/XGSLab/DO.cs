@@ -1,3 +1,4 @@
+using A;
 namespace XGSLab;
 
 using DevExpress.Drawing;

@@ -1,4 +1,5 @@
 #nullable disable
+using A;
 using PRIROBEXLibrary.Enums;
 using System.Collections.Generic;
 using System;

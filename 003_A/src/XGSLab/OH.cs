@@ -1,3 +1,4 @@
+using A;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using DevExpress.XtraCharts.Native;

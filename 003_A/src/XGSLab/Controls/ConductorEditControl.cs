@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Linq;
 using System.Windows.Forms;

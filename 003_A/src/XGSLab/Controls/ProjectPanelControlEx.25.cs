@@ -16,7 +16,6 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes.Globals;
 
-using A = XGSLab.Globals;
 using PRIROBEXLibrary.Classes.Matrix;
 
 

@@ -1,3 +1,4 @@
+using A;
 using DevExpress.Utils.Extensions;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;

@@ -1,3 +1,4 @@
+using A;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;

@@ -1,3 +1,4 @@
+using A;
 namespace XGSLab.Classes.ItemsList
 {
 	using A;

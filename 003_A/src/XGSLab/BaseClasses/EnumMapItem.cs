@@ -1,0 +1,17 @@
+using System;
+
+namespace XGSLab.BaseClasses
+{
+    /// <summary>One entry of a selection combo: the shown label and the enum value it stands for.</summary>
+    public class EnumMapItem
+    {
+        public EnumMapItem(string description, Enum value)
+        {
+            Description = description;
+            Value = value;
+        }
+
+        public string Description { get; set; }
+        public Enum Value { get; set; }
+    }
+}
