@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +20,7 @@ using XGSLab.Classes;
 namespace XGSLab
 {
     /// <summary>
-    /// Extension helpers on XglCadImport that read, shift, save and clear project data in the
+    /// Extension helpers on IG that read, shift, save and clear project data in the
     /// project's Entity Framework context. Most of them return null, or do nothing, when the
     /// import, its Project or the context is missing.
     /// </summary>
@@ -30,7 +31,7 @@ namespace XGSLab
         /// there are no rows, the value is not a DBVersions name or number, or any exception is
         /// thrown.
         /// </summary>
-        public static DBVersions CDBVersion(this XGSLab.XglCadImport @this)
+        public static DBVersions CDBVersion(this IG @this)
         {
             DBVersions CurVersion = DBVersions.Unknown;
             try
@@ -68,7 +69,7 @@ namespace XGSLab
         /// WorkingDBChanged. Otherwise it first asks the change checks what is pending, then saves,
         /// then ORs those results into the flags so an earlier true is never cleared.
         /// </summary>
-        public static void CSaveAll(this XglCadImport @this, bool setIsLocalUpdate = false)
+        public static void CSaveAll(this IG @this, bool setIsLocalUpdate = false)
         {
             try
             {
@@ -125,7 +126,7 @@ namespace XGSLab
         /// An empty PropertyName asks about any change in the context. Otherwise it asks about the
         /// named property only.
         /// </summary>
-        public static bool CheckChanges(this XglCadImport @this, string PropertyName = "")
+        public static bool CheckChanges(this IG @this, string PropertyName = "")
         {
             if (@this == null)
                 return false;
@@ -144,7 +145,7 @@ namespace XGSLab
         /// Moves every soil zone by (-X, -Y). For example, a zone at (120, 50) with X = 20 and Y =
         /// 10 ends up at (100, 40). A zero offset returns without loading or saving anything.
         /// </summary>
-        public static void CUpdateDataBase(this XglCadImport @this, double X, double Y, bool updateLocal = true)
+        public static void CUpdateDataBase(this IG @this, double X, double Y, bool updateLocal = true)
         {
             if (X == 0 && Y == 0)
                 return;
@@ -166,7 +167,7 @@ namespace XGSLab
                 CSaveAll(@this);
         }
 
-        public static VolumeVisualization CVVDefault(this XglCadImport @this)
+        public static VolumeVisualization CVVDefault(this IG @this)
         {
             var res = DataQueries.GetVariables(@this.Project.ctx, @this.Project.IDProject);
 
@@ -180,7 +181,7 @@ namespace XGSLab
         /// Conversion flags are passed as !conversionCM, so the values are converted only when the
         /// CAD unit is not centimetres.
         /// </summary>
-        public static void CVVLimit(this XglCadImport @this, out Point2D p1, out Point2D p2, out double minZ, out double scale)
+        public static void CVVLimit(this IG @this, out Point2D p1, out Point2D p2, out double minZ, out double scale)
         {
             // Enum.Parse throws when Settings.UnitsCad is not a ProjectUnits name or number.
             var unitcad = (ProjectUnits)(Enum.Parse(typeof(ProjectUnits), @this.Settings.UnitsCad));
@@ -202,7 +203,7 @@ namespace XGSLab
             return;
         }
 
-        public static AreaVisualization AVGetVVArea(this XglCadImport @this)
+        public static AreaVisualization AVGetVVArea(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -238,7 +239,7 @@ namespace XGSLab
         /// Builds a CAD_Helper from the DB version and the project translation. Missing project
         /// info gives a translation of 0.
         /// </summary>
-        public static CAD_Helper CCADHelper(this XglCadImport @this)
+        public static CAD_Helper CCADHelper(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -254,7 +255,7 @@ namespace XGSLab
             return cadHelper;
         }
 
-        public static XGSLabData.db.ProjectInfo CProjectInfo(this XglCadImport @this)
+        public static XGSLabData.db.ProjectInfo CProjectInfo(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -269,7 +270,7 @@ namespace XGSLab
             return project;
         }
 
-        public static XGSLabData.db.TDParameter CTDParameter(this XglCadImport @this)
+        public static XGSLabData.db.TDParameter CTDParameter(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -284,7 +285,7 @@ namespace XGSLab
             return project;
         }
 
-        public static XGSLabData.db.ProjectVariable CProjectVariable(this XglCadImport @this)
+        public static XGSLabData.db.ProjectVariable CProjectVariable(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -299,7 +300,7 @@ namespace XGSLab
             return variables;
         }
 
-        public static XGSLabData.db.SeasonalAnalysisParam CSeasonalAnalysisParam(this XglCadImport @this)
+        public static XGSLabData.db.SeasonalAnalysisParam CSeasonalAnalysisParam(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -314,7 +315,7 @@ namespace XGSLab
             return varsealsonal;
         }
 
-        public static XGSLabData.db.RefSelection CRefSelection(this XglCadImport @this)
+        public static XGSLabData.db.RefSelection CRefSelection(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -330,7 +331,7 @@ namespace XGSLab
             return variables;
         }
 
-        public static XGSLabData.db.CalcRegion CCalcRegion(this XglCadImport @this, string OverLayer = "", int Case = -1)
+        public static XGSLabData.db.CalcRegion CCalcRegion(this IG @this, string OverLayer = "", int Case = -1)
         {
             if (@this == null)
                 return null;
@@ -345,7 +346,7 @@ namespace XGSLab
             return calcReg;
         }
 
-        public static PpvAc CPpvAcLimit(this XglCadImport @this, string OverLayer = "", int Case = -1)
+        public static PpvAc CPpvAcLimit(this IG @this, string OverLayer = "", int Case = -1)
         {
             if (@this == null)
                 return null;
@@ -365,7 +366,7 @@ namespace XGSLab
         /// Never returns null. A null result from the query becomes an empty list. Only a null
         /// import is checked, so a null Project throws.
         /// </summary>
-        public static List<PpvAc> CPpvAcLimits(this XglCadImport @this, string OverLayer = "", int Case = -1)
+        public static List<PpvAc> CPpvAcLimits(this IG @this, string OverLayer = "", int Case = -1)
         {
             var limit = new List<PpvAc>();
 
@@ -380,7 +381,7 @@ namespace XGSLab
             return limit;
         }
 
-        public static XGSLabData.db.ShieldParams CShieldParams(this XglCadImport @this)
+        public static XGSLabData.db.ShieldParams CShieldParams(this IG @this)
         {
             if (@this == null)
                 return null;
@@ -399,7 +400,7 @@ namespace XGSLab
         /// Only the import is checked for null from here on, so a null Project or ctx throws
         /// instead of returning null.
         /// </summary>
-        public static XGSLabData.db.CSResults CCSResults(this XglCadImport @this)
+        public static XGSLabData.db.CSResults CCSResults(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetCSResults(@this.Project.ctx, @this.Project.IDProject);
@@ -407,7 +408,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.ECCData_IEC CECCData_IEC(this XglCadImport @this)
+        public static XGSLabData.db.ECCData_IEC CECCData_IEC(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetECCData_IEC(@this.Project.ctx, @this.Project.IDProject);
@@ -415,7 +416,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.ECCData_IEE CECCData_IEE(this XglCadImport @this)
+        public static XGSLabData.db.ECCData_IEE CECCData_IEE(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetECCData_IEE(@this.Project.ctx, @this.Project.IDProject);
@@ -423,7 +424,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.PpvLc CPpvLcLimit(this XglCadImport @this)
+        public static XGSLabData.db.PpvLc CPpvLcLimit(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetPpvLcLimit(@this.Project.ctx, @this.Project.IDProject);
@@ -431,7 +432,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilZoneItems CSoilZoneItems(this XglCadImport @this)
+        public static XGSLabData.db.SoilZoneItems CSoilZoneItems(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilZoneItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -439,7 +440,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilParameter CSoilParameters(this XglCadImport @this)
+        public static XGSLabData.db.SoilParameter CSoilParameters(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilParametersOrCreated(@this.Project.ctx, @this.Project.IDProject);
@@ -447,7 +448,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItems> CSoilLayerItem(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilLayerItems> CSoilLayerItem(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -455,7 +456,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.CadLayers> CCadLayersItem(this XglCadImport @this)
+        public static List<XGSLabData.db.CadLayers> CCadLayersItem(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetCadLayersItems(@this.Project.ctx, @this.Project.IDProject);
@@ -463,7 +464,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItemInit> CSoilLayerItems(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilLayerItemInit> CSoilLayerItems(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItemsInit(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -471,7 +472,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilLayerItems CSoilLayerItemColor(this XglCadImport @this)
+        public static XGSLabData.db.SoilLayerItems CSoilLayerItemColor(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItemColor(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -479,13 +480,13 @@ namespace XGSLab
                 return null;
         }
 
-        public static void CNewSoilLayerItemColor(this XglCadImport @this)
+        public static void CNewSoilLayerItemColor(this IG @this)
         {
             if (@this != null)
                 DataQueries.AddNewSoilLayerItemColor(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
         }
 
-        public static List<XGSLabData.db.Limits> CLimits(this XglCadImport @this)
+        public static List<XGSLabData.db.Limits> CLimits(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetLimits(@this.Project.ctx, @this.Project.IDProject);
@@ -493,7 +494,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilZoneItems> CEachSoilZoneItems(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilZoneItems> CEachSoilZoneItems(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachSoilZoneItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -501,7 +502,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItems> CEachSoilLayerItems(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilLayerItems> CEachSoilLayerItems(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachSoilLayerItems(@this.Project.ctx, @this.Project.IDProject);
@@ -509,7 +510,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Background> CBackgrounds(this XglCadImport @this)
+        public static List<XGSLabData.db.Background> CBackgrounds(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetBackgrounds(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -521,7 +522,7 @@ namespace XGSLab
         /// Unlike its neighbours, this returns an empty list rather than null when anything along
         /// the chain is missing.
         /// </summary>
-        public static List<XGSLabData.db.GPRItems> CEachGPRItems(this XglCadImport @this)
+        public static List<XGSLabData.db.GPRItems> CEachGPRItems(this IG @this)
         {
             if (@this != null)
                 if (@this.Project != null)
@@ -531,7 +532,7 @@ namespace XGSLab
             return new List<XGSLabData.db.GPRItems>();
         }
 
-        public static List<XGSLabData.db.ZItems> CEachZItems(this XglCadImport @this)
+        public static List<XGSLabData.db.ZItems> CEachZItems(this IG @this)
         {
             if (@this != null)
                 if (@this.Project != null)
@@ -541,7 +542,7 @@ namespace XGSLab
             return new List<XGSLabData.db.ZItems>();
         }
 
-        public static List<XGSLabData.db.Conductors> CConductors(this XglCadImport @this)
+        public static List<XGSLabData.db.Conductors> CConductors(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetConductors(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -549,7 +550,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Segments> CSegments(this XglCadImport @this)
+        public static List<XGSLabData.db.Segments> CSegments(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSegments(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -557,7 +558,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Connections> CConnectors(this XglCadImport @this)
+        public static List<XGSLabData.db.Connections> CConnectors(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetConnections(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -565,7 +566,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Conductors> CConductorsNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.Conductors> CConductorsNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetConductorsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -573,7 +574,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Segments> CSegmentsNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.Segments> CSegmentsNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSegmentsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -581,7 +582,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Connections> CConnectorsNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.Connections> CConnectorsNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetConnectionsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -589,7 +590,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilResistivity(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -597,7 +598,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilResistivityNoenabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -605,7 +606,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsCell> CEachCells(this XglCadImport @this)
+        public static List<XGSLabData.db.NetsCell> CEachCells(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachCells(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -613,7 +614,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPoints(this XglCadImport @this)
+        public static List<XGSLabData.db.NetsBus> CEachPoints(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPoints(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -621,7 +622,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsCell> CEachCellsNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.NetsCell> CEachCellsNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachCellsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -629,7 +630,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPointsNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.NetsBus> CEachPointsNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPointsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -637,7 +638,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPointsInNoEnabled(this XglCadImport @this)
+        public static List<XGSLabData.db.NetsBus> CEachPointsInNoEnabled(this IG @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPointsInNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -649,7 +650,7 @@ namespace XGSLab
         /// Returns a 2x3 bounding box of the enabled conductors: row 0 holds min X, Y, Z and row 1
         /// holds max X, Y, Z. It returns null when there are no conductors.
         /// </summary>
-        public static double[,] CLimitsEnabled(this XglCadImport @this)
+        public static double[,] CLimitsEnabled(this IG @this)
         {
             double[,] limits = null;
 
@@ -689,7 +690,7 @@ namespace XGSLab
             return limits;
         }
 
-        public static void ClearSoilZoneItems(this XglCadImport @this)
+        public static void ClearSoilZoneItems(this IG @this)
         {
             if (@this == null)
                 return;
@@ -697,7 +698,7 @@ namespace XGSLab
             DataQueries.ClearSoilZoneItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearSoilLayerItems(this XglCadImport @this)
+        public static void ClearSoilLayerItems(this IG @this)
         {
             if (@this == null)
                 return;
@@ -705,7 +706,7 @@ namespace XGSLab
             DataQueries.ClearSoilLayerItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearGPRItems(this XglCadImport @this)
+        public static void ClearGPRItems(this IG @this)
         {
             if (@this == null)
                 return;
@@ -713,7 +714,7 @@ namespace XGSLab
             DataQueries.ClearGPRItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearLimits(this XglCadImport @this)
+        public static void ClearLimits(this IG @this)
         {
             if (@this == null)
                 return;
@@ -721,7 +722,7 @@ namespace XGSLab
             DataQueries.ClearLimits(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearNetsCell(this XglCadImport @this)
+        public static void ClearNetsCell(this IG @this)
         {
             if (@this == null)
                 return;
@@ -729,7 +730,7 @@ namespace XGSLab
             DataQueries.ClearNetsCell(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearNetsBus(this XglCadImport @this)
+        public static void ClearNetsBus(this IG @this)
         {
             if (@this == null)
                 return;
@@ -741,7 +742,7 @@ namespace XGSLab
         /// Clears the cells, buses and GPR items before filling them again from storage, then saves
         /// and refreshes the context so the new rows are read back.
         /// </summary>
-        public static void ImportDataIntoDB(this XglCadImport @this)
+        public static void ImportDataIntoDB(this IG @this)
         {
             string missingparam;
             // The validity result and the missing parameter are not used. The import goes ahead
@@ -756,7 +757,7 @@ namespace XGSLab
             DataQueries.RefreshData(@this.Project.ctx);
         }
 
-        public static void ClearConductors(this XglCadImport @this)
+        public static void ClearConductors(this IG @this)
         {
             if (@this == null)
                 return;
@@ -764,7 +765,7 @@ namespace XGSLab
             DataQueries.ClearConductors(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearSegments(this XglCadImport @this)
+        public static void CClearSegments(this IG @this)
         {
             if (@this == null)
                 return;
@@ -772,7 +773,7 @@ namespace XGSLab
             DataQueries.ClearSegments(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearConnections(this XglCadImport @this)
+        public static void CClearConnections(this IG @this)
         {
             if (@this == null)
                 return;
@@ -780,7 +781,7 @@ namespace XGSLab
             DataQueries.ClearConnections(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearSoilResistivity(this XglCadImport @this)
+        public static void CClearSoilResistivity(this IG @this)
         {
             if (@this == null)
                 return;
@@ -788,7 +789,7 @@ namespace XGSLab
             DataQueries.ClearSoilResistivity(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CSetByDefaultSelectItemDepth(this XglCadImport @this)
+        public static void CSetByDefaultSelectItemDepth(this IG @this)
         {
             if (@this != null)
             {
@@ -802,7 +803,7 @@ namespace XGSLab
         /// Copies a library from the library database when no library items have changed. Otherwise
         /// it lists the changed items. It returns false only for ElecUnits when changes are found.
         /// </summary>
-        public static bool CAddLibrary(this XglCadImport @this, LibFormsType Type)
+        public static bool CAddLibrary(this IG @this, LibFormsType Type)
         {
             bool @continue = true;
 
@@ -905,7 +906,7 @@ namespace XGSLab
         /// Works like CAddLibrary but copies references and uses the reference message. Note that
         /// GetStartedLibrary takes the two contexts in the opposite order.
         /// </summary>
-        public static bool CAddReferences(this XglCadImport @this, LibFormsType Type)
+        public static bool CAddReferences(this IG @this, LibFormsType Type)
         {
             bool @continue = true;
 
@@ -1000,7 +1001,7 @@ namespace XGSLab
         /// <summary>
         /// Adds the layer to the context without saving, so it is stored only by a later save.
         /// </summary>
-        public static void CAddCadLayer(this XglCadImport @this, CADLayers layer)
+        public static void CAddCadLayer(this IG @this, CADLayers layer)
         {
             var color = Colors.BoxFromArray((short)layer.Color);
 
@@ -1012,7 +1013,7 @@ namespace XGSLab
         /// Returns the localized module name for a library type. Conductors, XSplit and SCs have no
         /// case here and give an empty string.
         /// </summary>
-        private static string GetMessageForkBs(LibFormsType kb, XglCadImport e)
+        private static string GetMessageForkBs(LibFormsType kb, IG e)
         {
             string modulo = "";
 
@@ -1059,7 +1060,7 @@ namespace XGSLab
         /// For each distinct type it writes a header, then the names separated by commas and ended
         /// with a period.
         /// </summary>
-        public static string CShowName(List<KeyValuePair<string, int>> list, XglCadImport ctx)
+        public static string CShowName(List<KeyValuePair<string, int>> list, IG ctx)
         {
             try
             {

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ namespace XGSLab.Controls
 {
     public partial class NetsCableEdit : DevExpress.XtraEditors.XtraUserControl
     {
-        IApplication moApp;
+        IG moApp;
 
         public List<Model.CablePort> mlCablePorts = new List<Model.CablePort>();
 
@@ -78,7 +79,7 @@ namespace XGSLab.Controls
         /// DataSource must already hold a List of NetsCableItemStruct. It is cached here for the
         /// remove and duplicate actions.
         /// </summary>
-        public void Initialize(IApplication aoApp, bool bCableDescrFav = false)
+        public void Initialize(IG aoApp, bool bCableDescrFav = false)
         {
             mUnit = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), aoApp.Settings.Units);
 

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -521,7 +522,7 @@ namespace XGSLab.Controls
 
 
 
-        public CondLib EnableDrawingFeatures(XGSLab.Classes.XGSApplication aoApp)
+        public CondLib EnableDrawingFeatures(IG aoApp)
         {
             CondLib CondLibrary = CondAccessHelper.ConvertToCondLibEnum(aoApp, cmbLibrary.Text);
 

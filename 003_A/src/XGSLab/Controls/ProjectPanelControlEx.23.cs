@@ -1,3 +1,4 @@
+using A;
 using System.ComponentModel;
 using XGSLab.Classes;
 using DevExpress.XtraEditors;
@@ -22,7 +23,7 @@ namespace XGSLab.Controls
     public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserControl
     {
 		#region Members
-		private IMainApp _app;
+		private IG _app;
         private LayoutControlGroup grpACTSV;
         private SimpleButton btnAreaTSVResView;
         private LabelControl lblInjrif;

@@ -1,5 +1,6 @@
 #region
 
+using A;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,10 +21,10 @@ namespace XGSLab.Controls
 	{
         #region Variables
         /// <summary>
-        /// The panel depends only on the members that IMainApp declares. Like every reference-typed
+        /// The panel depends only on the members that IG declares. Like every reference-typed
         /// field below without an initializer, it is null until something assigns it.
         /// </summary>
-        private IMainApp _app;
+        private IG _app;
         private RefSelection _selectedStandard;
 
         /// <summary>

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,7 +35,7 @@ namespace XGSLab.Forms
             InitializeComponent();
         }
 
-        public ConductorsSummaryForm(IApplicationHost aoApp) : base(aoApp)
+        public ConductorsSummaryForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
 

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -31,7 +32,7 @@ namespace XGSLab.Forms
         /// </summary>
         private bool bApplied = true;
 
-        public ElectrodesForm(IAppNamespace aoApp) : base(aoApp)
+        public ElectrodesForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
 

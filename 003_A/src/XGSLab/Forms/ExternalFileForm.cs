@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -49,7 +50,7 @@ namespace XGSLab.Forms
         /// The colour passed in replaces the designer default of white. Altitude items are rebuilt
         /// from AltitudeModeEnum so the names match what SetAltitudeMode selects.
         /// </summary>
-        public ExternalFileForm(IAppInstance application, Color color) : base(application)
+        public ExternalFileForm(IG application, Color color) : base(application)
         {
             InitializeComponent();
             ((AppInstance)appInstance).MainForm.SetupChildForm((Form)this);

@@ -128,7 +128,7 @@ namespace XGSLab.Forms
         #endregion ------------------------------
 
         #region constructor ------------------------------
-        public ImportForm(IAppContext aoApp) : base(aoApp)
+        public ImportForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
 

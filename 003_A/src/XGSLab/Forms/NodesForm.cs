@@ -1,3 +1,4 @@
+using A;
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,7 +17,7 @@ namespace XGSLab.Forms
         /// Saves and restores the navigator's layout under the "NodesManager" key, so other forms
         /// must not reuse that key.
         /// </summary>
-        public NodesForm(IApplication aoApp) : base(aoApp)
+        public NodesForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
             ((MainApplication)App).NavigatorLayouts.Register(dataNavigator, "NodesManager");

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace XGSLab.Forms
         public CadEntitiesForm moCadEntitiesForm;
         public CondSymbolsForm moCondSymbolsForm;
 
-        public NumericalInputForm(IApplication aoApp) : base(aoApp)
+        public NumericalInputForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
         }
@@ -40,7 +41,7 @@ namespace XGSLab.Forms
         /// Gives the same application to this form and to every child page form already created;
         /// pages not yet created are skipped.
         /// </summary>
-        public void RestoreDB(IApplication aoApp)
+        public void RestoreDB(IG aoApp)
         {
             SetApplication(aoApp);
             moConductorForm?.SetApplication(aoApp);

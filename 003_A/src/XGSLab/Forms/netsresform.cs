@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,7 +38,7 @@ namespace XGSLab.Forms
         /// Constructor extendido con aplicación Globals.
         /// </summary>
         /// <param name="aoApp">Contexto Globals de la aplicación.</param>
-        public NetsResForm(IApplication aoApp) : base(aoApp)
+        public NetsResForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
         }

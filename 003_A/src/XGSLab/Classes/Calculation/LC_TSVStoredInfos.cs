@@ -1,3 +1,4 @@
+using A;
 using XGSLab.Classes.Solver;
 using XGSLabData.db;
 
@@ -74,7 +75,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="deltaX"></param>
         /// <param name="deltaY"></param>
-        public void Load(ClsModule module, double deltaX = 0, double deltaY = 0)
+        public void Load(IG module, double deltaX = 0, double deltaY = 0)
         {
             // Volume
             ProjectVariable ppv = ClsDataBaseUtilsStatic.GetProjectVariable(module);

@@ -1,3 +1,4 @@
+using A;
 using PRIROBEXLibrary.Classes.Matrix;
 using System;
 using System.Collections.Generic;
@@ -103,7 +104,7 @@ namespace XGSLab.Classes.Calculation
         /// </summary>
         /// <param name="Module"></param>
         [Obsolete("This method is deprecated and should not be used.")]
-        public void Load(ClsModule Module, EnumPPRes calculationType)
+        public void Load(IG Module, EnumPPRes calculationType)
         {
             throw new NotSupportedException();
         }
@@ -114,7 +115,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="translationX"></param>
         /// <param name="translationY"></param>
-        public void Load(ClsModule module, double translationX = 0, double translationY = 0)
+        public void Load(IG module, double translationX = 0, double translationY = 0)
         {
             // Offsets map points saved under the stored translation onto the current project
             // origin.

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -100,7 +101,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of SetData: 3D Calculation
         /// </summary>
-        public void Set(CalcContext xc, EnumPPRes typ)
+        public void Set(IG xc, EnumPPRes typ)
         {
             // Common data
             var TP = ProjectDataHelper.GetProjectParameters(xc);
@@ -224,7 +225,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of Get: new with CalcParameters
         /// </summary>
-        public void Get(CalcContext xc)
+        public void Get(IG xc)
         {
             // Original Scale
             var pDb = ProjectDataHelper.GetProjectData(xc);
