@@ -381,7 +381,7 @@ public class FLN : YIN
 			resultVariables.Value = ffh.qs.ToString();
 			return;
 		}
-		ResultVariables item = CreateResultVariable(XGSLab.Classes.VariableNames.CalcType, ffh.qs, MJN.INT);
+		ResultVariables item = CreateResultVariable(XGSLab.Classes.VariableNames.CalcType, ffh.qs, XGSLab.ValueTypeEnum.INT);
 		ffh.Project.ctx.ResultVariables.Add(item);
 	}
 
@@ -416,7 +416,7 @@ public class FLN : YIN
 		};
 	}
 
-	private ResultVariables CreateResultVariable(XGSLab.Classes.VariableNames name, object value, MJN type)
+	private ResultVariables CreateResultVariable(XGSLab.Classes.VariableNames name, object value, XGSLab.ValueTypeEnum type)
 	{
 		return new ResultVariables
 		{

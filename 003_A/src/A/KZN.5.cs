@@ -11,7 +11,6 @@ namespace A
     using System.Xml.Serialization;
     using System.Runtime.CompilerServices;
 
-    using DevExpress.Xpo;
     using DevExpress.Utils.Extensions;
 
     using devDept.Graphics;
@@ -53,7 +52,6 @@ namespace A
 
     using db = XGSLabData.db;
 
-    using XflCadlLibrary;
     public partial class KZN : KL
     {
         #region Özellikler
@@ -62,9 +60,7 @@ namespace A
 
         public List<Entity> VerticalGroundEntities { get; set; }
 
-        public List<Entity> SymbolEntities => GroundedEntities.Where(o => o as XglSymbol != null).ToList();
 
-        public List<Entity> ShapeEntities => GroundedEntities.Where(o => o as XglShape != null).ToList();
 
         public List<Block> ErrorBlocks { get; set; }
 

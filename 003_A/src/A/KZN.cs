@@ -100,9 +100,7 @@ namespace A
 
 		public XSN Settings;
 
-		public List<Entity> Entities { get; set; }
 
-		public List<Block> Blocks { get; set; }
 
 		public KZN(IG owner, bool editable)
 		{

@@ -15,12 +15,12 @@ namespace A
     {
         private string baseFilePath = VL.FN() + KFX.O(531);
         private string templateFilePath = VL.FN() + KFX.O(540);
-        private string documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFX.CX;
-        private string settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.RX;
-        private string userFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFX.UX;
-        private string configFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.EX;
-        private string sharedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.VX;
-        private string workingRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.CX;
+        private string documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.CX;
+        private string settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.RX;
+        private string userFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.UX;
+        private string configFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.EX;
+        private string sharedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.VX;
+        private string workingRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.CX;
         private string databasePath = "";
         private string projectName = "";
         private string projectFolder = "";
@@ -44,14 +44,14 @@ namespace A
         public QAX(string fileName)
         {
             baseFilePath = VL.FN() + KFX.O(531); templateFilePath = VL.FN() + KFX.O(540);
-            documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFX.CX;
-            settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.RX;
+            documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.CX;
+            settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.RX;
             
-            userFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFX.UX;
-            configFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.EX;
-            sharedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.VX;
+            userFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.UX;
+            configFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.EX;
+            sharedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.VX;
 
-            workingRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.CX;
+            workingRoot = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.CX;
 
 
             databasePath = "";
@@ -253,10 +253,10 @@ namespace A
                 folder = Path.Combine(folder, name);
                 if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
 
-                string targetDataFolder = folder + KFX.O(419) + HFX.PX;
+                string targetDataFolder = folder + KFX.O(419) + HFXData.PX;
                 if (!Directory.Exists(targetDataFolder)) Directory.CreateDirectory(targetDataFolder);
 
-                string  targetDataFile = Path.Combine(targetDataFolder, name + KFX.O(422) +  HFX.RN);
+                string  targetDataFile = Path.Combine(targetDataFolder, name + KFX.O(422) +  HFXData.RN);
                 // The data file is copied only if it exists, so a project without one still
                 // exports without error.
                 if (File.Exists(dataFile)) File.Copy(dataFile, targetDataFile, true);
@@ -292,21 +292,21 @@ namespace A
 
         public void ClearWorkingFiles()
         {
-            VL.NN(workingFolder, KFX.O(425) + HFX.CN);
+            VL.NN(workingFolder, KFX.O(425) + HFXData.CN);
         }
 
         public void ReleaseProject(string fileName)
         {
             try
             {
-                string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFX.CN, "");
+                string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "");
                 string folder = AddSeparator(Path.GetDirectoryName(fileName));
                 // The working paths are rebuilt from the file name alone, so a stale lock and
                 // working copy can be released without loading the project. Failures are recorded
                 // in Errors rather than thrown.
-                string tempFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.CX + name + KFX.O(419);
-                string tempFile = tempFolder + name + KFX.O(425) + HFX.CN;
-                string lockFile = folder + name + KFX.O(422) + HFX.GX;
+                string tempFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.CX + name + KFX.O(419);
+                string tempFile = tempFolder + name + KFX.O(425) + HFXData.CN;
+                string lockFile = folder + name + KFX.O(422) + HFXData.GX;
 
                 DeleteFile(lockFile);
                 if (File.Exists(tempFile)) File.Delete(tempFile);
@@ -421,15 +421,15 @@ namespace A
             databasePath = fileName;
             // The project name is the file name with its extension suffix removed. Both lower- and
             // upper-case forms of both extensions are stripped.
-            projectName = Path.GetFileName(fileName).Replace(KFX.O(422) + HFX.CN, "");
-            projectName = projectName.Replace(KFX.O(422) + HFX.CN.ToUpper(), "");
-            projectName = projectName.Replace(KFX.O(422) + HFX.UN, "");
-            projectName = projectName.Replace(KFX.O(422) + HFX.UN.ToUpper(), "");
+            projectName = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "");
+            projectName = projectName.Replace(KFX.O(422) + HFXData.CN.ToUpper(), "");
+            projectName = projectName.Replace(KFX.O(422) + HFXData.UN, "");
+            projectName = projectName.Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
 
 
 
 
-            workingFileName = projectName + KFX.O(425) + HFX.CN;
+            workingFileName = projectName + KFX.O(425) + HFXData.CN;
             auxiliaryPath = null;
         }
 
@@ -446,14 +446,14 @@ namespace A
             // The working folder is per project, under the application data folder, with trailing
             // spaces trimmed from the name. Two projects with the same name in different folders
             // share it.
-            workingFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFX.CX + projectName.TrimEnd() + KFX.O(419);
+            workingFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.CX + projectName.TrimEnd() + KFX.O(419);
             // All output, document, drawing and data folders sit in a subfolder named after the
             // project, beside the database file.
-            outputFolder = projectFolder + projectName + KFX.O(419) + HFX.QX;
-            documentFolder = projectFolder + projectName + KFX.O(419) + HFX.IX;
-            drawingFolder = projectFolder + projectName + KFX.O(419) + HFX.BX;
-            dataFolder = projectFolder + projectName + KFX.O(419) + HFX.PX;
-            dataFile = Path.Combine(dataFolder, projectName + KFX.O(422) + HFX.RN);
+            outputFolder = projectFolder + projectName + KFX.O(419) + HFXData.QX;
+            documentFolder = projectFolder + projectName + KFX.O(419) + HFXData.IX;
+            drawingFolder = projectFolder + projectName + KFX.O(419) + HFXData.BX;
+            dataFolder = projectFolder + projectName + KFX.O(419) + HFXData.PX;
+            dataFile = Path.Combine(dataFolder, projectName + KFX.O(422) + HFXData.RN);
 
             if (!Directory.Exists(workingFolder)) { Directory.CreateDirectory(workingFolder); }
             if (!Directory.Exists(documentFolder)) { Directory.CreateDirectory(documentFolder); }
@@ -563,7 +563,7 @@ namespace A
         {
             try
             {
-                string lockFile = projectFolder + projectName + KFX.O(422) + HFX.GX;
+                string lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX;
                 string dt; DateTime pT = DateTime.Now; dt = pT.ToString(KFX.O(487));
                 string info = VL.JN();
                 // An existing lock file is never overwritten, so the first holder's timestamp and
@@ -585,16 +585,16 @@ namespace A
         private bool IsLocked(string fileName = "")
         {
             string lockFile;
-            string name = fileName.Replace(KFX.O(422) + HFX.CN, "");
+            string name = fileName.Replace(KFX.O(422) + HFXData.CN, "");
             // With no name given, the current project's lock is checked. Otherwise the lock sits
             // beside the given file, named after it with the extension removed.
-            if (fileName == "") lockFile = projectFolder + projectName + KFX.O(422) + HFX.GX; else lockFile = name + KFX.O(422) + HFX.GX;
+            if (fileName == "") lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX; else lockFile = name + KFX.O(422) + HFXData.GX;
             return File.Exists(lockFile);
         }
 
         private void DeleteLockFile()
         {
-            string lockFile = projectFolder + projectName + KFX.O(422) + HFX.GX;
+            string lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX;
             if (File.Exists(lockFile))
                 File.Delete(lockFile);
         }

@@ -1,0 +1,17 @@
+using System;
+
+namespace A
+{
+    /// <summary>
+    /// Input form opened by the main window's third input opener (XW.kui); the main window
+    /// listens to RN to learn that the project data changed.
+    /// </summary>
+    public class CT : CD
+    {
+        public new event EventHandler RN;
+
+        public CT(IG owner) : base(owner)
+        {
+        }
+    }
+}
