@@ -41,6 +41,13 @@ namespace A
         public GVN Status { get; private set; }
         public FLN Storage { get; set; }
         public DebugProject DebugPrj { get; set; }
+        public PrjResults Results { get; set; } = new PrjResults();
+        public PrjRegistry Registry { get; } = new PrjRegistry();
+        public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();
+        public SL Translator => O;
+        public SL Language => O;
+        public SL Lang => O;
+        public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
         public AcResultsCache PostPro { get; set; }

@@ -30,6 +30,24 @@ namespace A
         /// <summary>The project check: its errors and warnings.</summary>
         DebugProject DebugPrj { get; set; }
 
+        /// <summary>Results of the last calculation held in memory.</summary>
+        PrjResults Results { get; set; }
+
+        /// <summary>Values kept between sessions (last project folder).</summary>
+        PrjRegistry Registry { get; }
+
+        /// <summary>The recently opened projects.</summary>
+        PrjHistoryFiles HistoryFiles { get; }
+
+        /// <summary>The translator under the other names callers use (BL.O).</summary>
+        SL Translator { get; }
+
+        SL Language { get; }
+
+        SL Lang { get; }
+
+        SL lenguaje { get; }
+
         XGSLab.Properties.Settings Settings { get; }
 
         XGSLabModule Module { get; set; }

@@ -69,6 +69,12 @@ namespace A
             return string.Format(O(key), args);
         }
 
+        // Other names the callers use for the same lookups.
+        public string Translate(string key) => O(key);
+        public string Get(string key) => O(key);
+        public string GetValue(string key) => O(key);
+        public void Translate(Control control) => O(control);
+
         /// <summary>Translates the texts of a control and of every control it holds.</summary>
         public void O(Control control)
         {

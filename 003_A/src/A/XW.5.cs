@@ -423,10 +423,10 @@ namespace A
                     moApp.Project.O(true);
 
                     // Add to history files
-                    moApp.HistoryFiles.O(moApp.Project.FN + GDN.O(29334) + moApp.Project.XN);
+                    moApp.HistoryFiles.Add(moApp.Project.FN + GDN.O(29334) + moApp.Project.XN);
 					// The history entry is built from two project fields joined by a resource
 					// separator before the list is refreshed.
-					moApp.HistoryFiles.O();
+					moApp.HistoryFiles.Save();
 					TX();
 					
                     // Save the path after the save op

@@ -59,10 +59,10 @@ namespace A
                 if (!fullLoad) JJ();
 
                 // History File
-                moApp.HistoryFiles.O(String.Concat(moApp.Project.FN, "|", moApp.Project.XN));
+                moApp.HistoryFiles.Add(String.Concat(moApp.Project.FN, "|", moApp.Project.XN));
                 // The current file is recorded in the history as the file name and XN joined by a
                 // pipe character.
-                moApp.HistoryFiles.O();
+                moApp.HistoryFiles.Save();
 
                 // Save Path for next open file dialog
                 TX();

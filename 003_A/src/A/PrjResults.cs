@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using XGSLab.Classes;
+using XGSLabData.db;
+
+namespace A
+{
+    /// <summary>
+    /// Results of the last calculation held in memory (IG.Results): GPR items (gef), impedance
+    /// items (geg), time-domain items (geh) and network items (gei). FLN fills them from the
+    /// project database.
+    /// </summary>
+    public class PrjResults
+    {
+        public List<GPRItems> gef = new List<GPRItems>();
+
+        public List<ZItems> geg = new List<ZItems>();
+
+        public List<TDResItem> geh = new List<TDResItem>();
+
+        public List<NETSResItem> gei = new List<NETSResItem>();
+    }
+}
