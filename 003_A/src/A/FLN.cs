@@ -84,7 +84,7 @@ public class FLN : YIN
 			// asks for it.
 			if ((ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Perdidas_06 || ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Ferroresonance) && deleteFiles)
 			{
-				Directory.GetFiles(ffh.Project.WN, "*.14").ForEach(delegate(string file)
+				Directory.GetFiles(ffh.Project.WorkingFolder, "*.14").ForEach(delegate(string file)
 				{
 					File.Delete(file);
 				});

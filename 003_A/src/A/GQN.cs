@@ -848,7 +848,7 @@ namespace A
             try
             {
                 // FAILED set here can still be overwritten by the module call below.
-                if (app.Project.O == false)
+                if (app.Project.IsOpen == false)
                 { result = SchedParamStatus.FAILED; }
                 if (O != "")
                 {

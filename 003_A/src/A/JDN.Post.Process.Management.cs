@@ -55,7 +55,7 @@ namespace A
             {
                 calcNames.AddRange(ffh.Project.ctx.PpvLc.Select((PpvLc calc) => calc.Name).ToList());
             }
-            string tempDir = Path.Combine(ffh.Project.WN, "TEMP");
+            string tempDir = Path.Combine(ffh.Project.WorkingFolder, "TEMP");
             // When a target zip is given, the TEMP folder is built beside it rather than in the
             // project folder.
             if( !string.IsNullOrEmpty(saveFile))
@@ -159,7 +159,7 @@ namespace A
             // results, followed by the calc type.
             string zipPrefix = maxRes ? "PostProAc_" : "PostProLc_";
             string zipName = prefix + zipPrefix + calcType + ".zip";
-            string zipPath = Path.Combine(ffh.Project.WN, zipName);
+            string zipPath = Path.Combine(ffh.Project.WorkingFolder, zipName);
             // An explicit save path overrides the generated name and location completely.
             if (!string.IsNullOrEmpty(saveFile))
                 zipPath = saveFile;
@@ -194,7 +194,7 @@ namespace A
             if (ext == ".zip")
             {
                 // Extraction du zip dans le dossier TEMP
-                string tempDirX = Path.Combine(ffh.Project.WN, "TEMP");
+                string tempDirX = Path.Combine(ffh.Project.WorkingFolder, "TEMP");
                 // This folder is the same TEMP path the default export uses, and it is wiped
                 // before extraction. The fresh empty folder lets ExtractToDirectory write without
                 // hitting existing files.

@@ -509,7 +509,7 @@ namespace A
             {
                 // Importing needs an open project, because the data goes into the project database
                 // at moApp.Project.GN.
-                if (!moApp.Project.O)
+                if (!moApp.Project.IsOpen)
                 {
                     A.VL.O("PROF_2789");
                     return;

@@ -215,8 +215,8 @@ public partial class XW : XtraForm {
             moApp.Storage.FN(false, true);
             // The sphere and grid element counts are compared against the licence limit
             // separately, so either one alone exceeding it triggers the warning.
-            if (moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Sph).ToList().Count > moApp.PrLic.AN
-                || moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Grd).ToList().Count > moApp.PrLic.AN)
+            if (moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Sph).ToList().Count > moApp.PrLic.SizeLimit
+                || moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Grd).ToList().Count > moApp.PrLic.SizeLimit)
             {
                 // Cancelling here leaves the status as NetworkDesigned and the soil model
                 // untouched.
@@ -226,7 +226,7 @@ public partial class XW : XtraForm {
                 }
                 moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
             }
-            else if (moApp.Project.ctx.NetsCell.Local.ToList<NetsCell>().Count <= moApp.PrLic.NN)
+            else if (moApp.Project.ctx.NetsCell.Local.ToList<NetsCell>().Count <= moApp.PrLic.CountLimit)
             {
                 moApp.Status.Value = XGSLabStatusEnum.ItCanBeCalculated;
             }
@@ -491,7 +491,7 @@ public partial class XW : XtraForm {
             IZ report = new IZ(moApp);
             report.O(reportOptions.cnj);
             ReportPrintTool reportPrintTool = new ReportPrintTool(report, false);
-            reportPrintTool.PreviewForm.Text = moApp.Project.XN;
+            reportPrintTool.PreviewForm.Text = moApp.Project.ProjectName;
             this.LJ();
             reportPrintTool.ShowRibbonPreviewDialog();
             // Disposal is skipped if the preview throws, because these calls sit inside the try.
@@ -514,7 +514,7 @@ public partial class XW : XtraForm {
             VZ report = new VZ(moApp);
             report.O();
             ReportPrintTool reportPrintTool = new ReportPrintTool(report, false);
-            reportPrintTool.PreviewForm.Text = moApp.Project.XN;
+            reportPrintTool.PreviewForm.Text = moApp.Project.ProjectName;
             reportPrintTool.ShowRibbonPreviewDialog();
             report.Dispose();
             reportPrintTool.Dispose();
@@ -535,7 +535,7 @@ public partial class XW : XtraForm {
             PZ report = new PZ(moApp);
             report.O();
             ReportPrintTool reportPrintTool = new ReportPrintTool(report, false);
-            reportPrintTool.PreviewForm.Text = moApp.Project.XN;
+            reportPrintTool.PreviewForm.Text = moApp.Project.ProjectName;
             reportPrintTool.ShowRibbonPreviewDialog();
             report.Dispose();
             reportPrintTool.Dispose();

@@ -402,7 +402,7 @@ namespace A
                 // The dialog opens in the last used project folder. When that folder no longer
                 // exists, it falls back to the current project folder.
                 if (!Directory.Exists(path))
-                    dialog.InitialDirectory = moApp.Project.O;
+                    dialog.InitialDirectory = moApp.Project.DocumentsFolder;
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
@@ -414,23 +414,23 @@ namespace A
 
                     // The project folder is switched to the chosen folder before the save call. A
                     // failed save returns early and skips the history, title and panel updates.
-                    moApp.Project.O = Path.GetDirectoryName(dialog.FileName);
+                    moApp.Project.DocumentsFolder = Path.GetDirectoryName(dialog.FileName);
                     bool bolMenssageLanguageWasChanged = moApp.Project.AN(dialog.FileName);
 
-                    if (!moApp.Project.O(dialog.FileName, false, true))
+                    if (!moApp.Project.LoadProject(dialog.FileName, false, true))
                         return;
 
-                    moApp.Project.O(true);
+                    moApp.Project.OpenProject(true);
 
                     // Add to history files
-                    moApp.HistoryFiles.Add(moApp.Project.FN + GDN.O(29334) + moApp.Project.XN);
+                    moApp.HistoryFiles.Add(moApp.Project.DatabasePath + GDN.O(29334) + moApp.Project.ProjectName);
 					// The history entry is built from two project fields joined by a resource
 					// separator before the list is refreshed.
 					moApp.HistoryFiles.Save();
 					TX();
 					
                     // Save the path after the save op
-                    moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.FN);
+                    moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.DatabasePath);
                     moApp.Registry.Save();
 
                     // Update the title
@@ -439,9 +439,9 @@ namespace A
                     // Their soil resistivity and permittivity values are set to zero so the
                     // imported soil data is not reused, and the gap and insulated connection flags
                     // are reset.
-                    if (moApp.Project.XN != "") // Imported projects
+                    if (moApp.Project.ProjectName != "") // Imported projects
                     {
-                        Messages.O(OF.SUCCESS, HFX.UF, GDN.O(29337) + moApp.Project.XN, false);
+                        Messages.O(OF.SUCCESS, HFX.UF, GDN.O(29337) + moApp.Project.ProjectName, false);
                         moApp.Status.Value = XGSLabStatusEnum.GRID_NOT_CALCULATED;
                         XGSLabData.db.SoilParameter soilpar = YB.ksg(moApp);
                         soilpar.rhoe_lf = 0;

@@ -238,7 +238,7 @@ namespace A
         {
             try
             {
-                string text = moApp.Registry.LastPrjPath + "\\" + moApp.Project.XN + "\\";
+                string text = moApp.Registry.LastPrjPath + "\\" + moApp.Project.ProjectName + "\\";
                 OpenFileDialog openFileDialog = new OpenFileDialog
                 {
                     InitialDirectory = text,
@@ -446,7 +446,7 @@ namespace A
             int lockInfo = 0;
             // Reopening the project that is already open only shows a message, so the current
             // session and its unsaved state are kept.
-            if (moApp.Project.O && moApp.Project.FN == array[0] && moApp.Project.XN == array[1])
+            if (moApp.Project.IsOpen && moApp.Project.DatabasePath == array[0] && moApp.Project.ProjectName == array[1])
             {
                 A.VL.AN(((A.BL)moApp).O.O(Resources.Project_unmodified));
                 LJ();
@@ -459,7 +459,7 @@ namespace A
             }
             if (Debugger.IsAttached)
             {
-                moApp.Project.KN(array[0]);
+                moApp.Project.ReleaseProject(array[0]);
             }
             JJ();
             try
@@ -469,7 +469,7 @@ namespace A
                 {
                     return;
                 }
-                moApp.Project.O = ((A.BL)moApp).O;
+                moApp.Project.Translator = ((A.BL)moApp).O;
                 this.O(lockInfo, true);
                 FN(false);
                 LJ();
@@ -493,9 +493,9 @@ namespace A
             moApp.Project.Errors.Clear();
             // On a failed open the project is reset with AN(false, false) before returning, so no
             // half-opened project stays active.
-            if (!moApp.Project.O(filePath, firstOption, secondOption))
+            if (!moApp.Project.LoadProject(filePath, firstOption, secondOption))
             {
-                moApp.Project.AN(false, false);
+                moApp.Project.CloseProject(false, false);
                 return false;
             }
             if (checkConcurrency)
@@ -506,7 +506,7 @@ namespace A
                 if (zAX.AN())
                 {
                     zAX.AN();
-                    moApp.Project.AN(false, false);
+                    moApp.Project.CloseProject(false, false);
                     A.VL.AN(((A.BL)moApp).O.O(Resources.Projectmodifiedbyanotheruser2_p));
                     return false;
                 }
@@ -525,13 +525,13 @@ namespace A
             }
             // A failure at this stage throws instead of returning false, so callers must be ready
             // for an exception as well as a false result.
-            if (!moApp.Project.O(true))
+            if (!moApp.Project.OpenProject(true))
             {
                 throw new Exception(Resources.Cantopenproject);
             }
             // The folder is saved only after a successful open, so the next file dialog starts in
             // the folder of the last project that opened.
-            moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.FN);
+            moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.DatabasePath);
             moApp.Registry.Save();
             moApp.CadManager?.XN(moApp);
             moApp.Project.Errors.Clear();

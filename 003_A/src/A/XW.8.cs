@@ -41,7 +41,7 @@ namespace A
                 // ZX() runs before the open check on O. If O is false, the method returns without
                 // touching the history or the registry.
                 ZX();
-                if (!moApp.Project.O)
+                if (!moApp.Project.IsOpen)
                 {
                     return;
                 }
@@ -59,7 +59,7 @@ namespace A
                 if (!fullLoad) JJ();
 
                 // History File
-                moApp.HistoryFiles.Add(String.Concat(moApp.Project.FN, "|", moApp.Project.XN));
+                moApp.HistoryFiles.Add(String.Concat(moApp.Project.DatabasePath, "|", moApp.Project.ProjectName));
                 // The current file is recorded in the history as the file name and XN joined by a
                 // pipe character.
                 moApp.HistoryFiles.Save();
@@ -69,7 +69,7 @@ namespace A
 
                 // The folder of the opened project becomes the starting folder of the next open
                 // dialog.
-                moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.FN);
+                moApp.Registry.LastPrjPath = Path.GetDirectoryName(moApp.Project.DatabasePath);
                 moApp.Registry.Save();
 
                 // Read Project Info
@@ -253,11 +253,11 @@ namespace A
                     }
 
                     // Additional Messages
-                    if (moApp.Project.XN != "")
+                    if (moApp.Project.ProjectName != "")
                     {
                         Messages.O(OF.Info,
                             HFX.RF,
-                            String.Concat("Proyecto cargado con éxito.", moApp.Project.XN),
+                            String.Concat("Proyecto cargado con éxito.", moApp.Project.ProjectName),
                             false
                             );
 
@@ -813,7 +813,7 @@ namespace A
                 return;
 
             // Start Database
-            moApp.Project.KN(c.FileName);
+            moApp.Project.ReleaseProject(c.FileName);
 
             // Additional Messages
             Messages.O(OF.Info,
@@ -832,7 +832,7 @@ namespace A
 
                 // The language object is passed to the project before initialization, so that
                 // messages shown during the load use it.
-                moApp.Project.O = ((A.BL)moApp).O;
+                moApp.Project.Translator = ((A.BL)moApp).O;
 
                 InitializeProject(mode, true);
 

@@ -253,10 +253,10 @@ namespace A
         /// </summary>
         private void EnableRootsButton(bool enabled)
         {
-            if (moApp.PrLic.O == XGSLabVersion.Forest ||
-                moApp.PrLic.O == XGSLabVersion.Junior ||
-                moApp.PrLic.O == XGSLabVersion.Senior ||
-                moApp.PrLic.O == XGSLabVersion.Profesional
+            if (moApp.PrLic.Version == XGSLabVersion.Forest ||
+                moApp.PrLic.Version == XGSLabVersion.Junior ||
+                moApp.PrLic.Version == XGSLabVersion.Senior ||
+                moApp.PrLic.Version == XGSLabVersion.Profesional
                 )
             {
                 if (moApp.PrLic.O ||
@@ -285,7 +285,7 @@ namespace A
         {
             try
             {
-                if (moApp.Project.XN == "")
+                if (moApp.Project.ProjectName == "")
                 {
                     string text;
 
@@ -299,7 +299,7 @@ namespace A
                     return;
                 }
 
-                if (moApp.Project.O == false)
+                if (moApp.Project.IsOpen == false)
                 {
                     return;
                 }
@@ -309,7 +309,7 @@ namespace A
 
                 VQN.NN(moApp);
 
-                moApp.Project.AN(true);
+                moApp.Project.SaveProject(true);
 
                 Messages.O(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(34633)), false);
             }
@@ -330,7 +330,7 @@ namespace A
         {
             try
             {
-                if (moApp.Project.XN == "")
+                if (moApp.Project.ProjectName == "")
                 {
                     var text = ((BL)moApp).O.O(GDN.O(34610));
 
@@ -342,7 +342,7 @@ namespace A
                     return;
                 }
 
-                if (moApp.Project.O == false)
+                if (moApp.Project.IsOpen == false)
                 {
                     return;
                 }
@@ -351,9 +351,9 @@ namespace A
 
                 YB.O(moApp,false);
 
-                moApp.Project.AN(path, true);
+                moApp.Project.SaveProjectAs(path, true);
 
-                moApp.Project.AN(false,false);
+                moApp.Project.CloseProject(false, false);
 
                 Messages.O(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(34633)), false);
             }
@@ -405,15 +405,15 @@ namespace A
                 o.Filter = GDN.O(29228);
                 o.FilterIndex = 1;
                 o.RestoreDirectory = true;
-                o.FileName = moApp.Project.XN;
+                o.FileName = moApp.Project.ProjectName;
 
                 //Path del último proyecto abierto
                 var path = moApp.Registry.LastPrjPath;
                 o.InitialDirectory = path;
 
-                if (!File.Exists(moApp.Project.FN))
+                if (!File.Exists(moApp.Project.DatabasePath))
                 {
-                    o.InitialDirectory = moApp.Project.O;
+                    o.InitialDirectory = moApp.Project.DocumentsFolder;
                 }
 
                 if (o.ShowDialog() == DialogResult.OK)
@@ -432,11 +432,11 @@ namespace A
                     moApp.Registry.LastPrjPath = Path.GetDirectoryName(o.FileName);
                     moApp.Registry.Save();
 
-                    moApp.Project.O = Path.GetDirectoryName(o.FileName);
+                    moApp.Project.DocumentsFolder = Path.GetDirectoryName(o.FileName);
 
                     kuh();
 
-                    moApp.Project.AN(o.FileName, true);
+                    moApp.Project.SaveProjectAs(o.FileName, true);
 
                     // A ShieldPro study that already has results also has its result file copied
                     // next to the new project. The target folder is created when needed, and the
@@ -450,7 +450,7 @@ namespace A
                             string targetFile = "";
                             string targetFolder = "";
 
-                            sourceFile = moApp.Project.WN + GDN.O(34730);
+                            sourceFile = moApp.Project.WorkingFolder + GDN.O(34730);
                             targetFolder = o.FileName.Replace(GDN.O(34336), "") + GDN.O(33501);
                             targetFile = targetFolder + GDN.O(34761);
 
@@ -469,8 +469,8 @@ namespace A
 
                     O(typeof(WT));
 
-                    moApp.Project.O = ((BL)moApp).O;
-                    var saved = moApp.Project.AN(false, false);
+                    moApp.Project.Translator = ((BL)moApp).O;
+                    var saved = moApp.Project.CloseProject(false, false);
 
                     // FF clears everything before the saved file is reopened. Because of this, the
                     // reopen below starts from an empty state rather than from the study as it was
@@ -638,7 +638,7 @@ namespace A
 
                 // When the licence date is empty, WCX is run on the licence and on the value
                 // PrLic.XN() returns, before the date is read.
-                if (moApp.PrLic.FN == "")
+                if (moApp.PrLic.ExpiryDate == "")
                 {
                     string __;
 
@@ -652,9 +652,9 @@ namespace A
                 var culture= new System.Globalization.CultureInfo(GDN.O(27147));
 
                 DateTime DataLicense = DateTime.MinValue;
-                if (moApp.PrLic.FN != "")
+                if (moApp.PrLic.ExpiryDate != "")
                 {
-                    DataLicense = DateTime.Parse( moApp.PrLic.FN,culture);
+                    DataLicense = DateTime.Parse( moApp.PrLic.ExpiryDate,culture);
                 }
 
                 // The entry assembly's build time, obtained from A.VL.O, is the reference point. A
@@ -670,9 +670,9 @@ namespace A
                     WCX.O(moApp.PrLic.XN(),"");
                 }
                 
-                if (moApp.PrLic.FN != "")
+                if (moApp.PrLic.ExpiryDate != "")
                 {
-                    DataLicense = DateTime.Parse(moApp.PrLic.FN,culture);
+                    DataLicense = DateTime.Parse(moApp.PrLic.ExpiryDate,culture);
                 }                  
 
                 if (CompileDateHour > DataLicense)
@@ -711,7 +711,7 @@ namespace A
         /// </summary>
         private bool CheckSpecificLicenses()
         {
-            if (moApp.PrLic.O == XGSLabVersion.Free || moApp.PrLic.O == XGSLabVersion.Free2)
+            if (moApp.PrLic.Version == XGSLabVersion.Free || moApp.PrLic.Version == XGSLabVersion.Free2)
                 return true;
 
             if (moApp.PrLic.VN)
@@ -881,10 +881,10 @@ namespace A
             A.VL.RN(GDN.O(34960));
 
             // The run is refused when the number of elements with aok == false is greater than the
-            // element limit in PrLic.AN.
-            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.AN || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.AN)
+            // element limit in PrLic.SizeLimit.
+            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.O, moApp.PrLic.AN });
+                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);
@@ -1005,9 +1005,9 @@ namespace A
         {
             A.VL.RN(GDN.O(34960));
 
-            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.AN || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.AN)
+            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.O, moApp.PrLic.AN });
+                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);
@@ -1067,9 +1067,9 @@ namespace A
         {
             A.VL.RN(GDN.O(34960));
 
-            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.AN || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.AN)
+            if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.O, moApp.PrLic.AN });
+                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);

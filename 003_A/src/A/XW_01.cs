@@ -488,7 +488,7 @@ namespace A
                 }
                 // The shared object from the application is attached to the project before the
                 // status messages and the progress step that follow.
-                moApp.Project.O = ((BL)moApp).O;
+                moApp.Project.Translator = ((BL)moApp).O;
                 moApp.O(GDN.O(27059), false);
                 this.O(progress, true);
                 moApp.O(GDN.O(27100), false);
@@ -531,11 +531,11 @@ namespace A
             // When FN is empty the date stays at DateTime.MinValue. The difference from now is
             // then hugely negative, so the reminder condition is met.
             expiryDate = System.DateTime.MinValue;
-            if (moApp.PrLic.FN != "")
+            if (moApp.PrLic.ExpiryDate != "")
             {
                 // DateTime.Parse throws FormatException if FN does not match the culture's date
                 // format. Nothing here catches it.
-                expiryDate = System.DateTime.Parse(moApp.PrLic.FN, culture);
+                expiryDate = System.DateTime.Parse(moApp.PrLic.ExpiryDate, culture);
             }
 
             // TimeSpan.Days truncates toward zero. For example, 29 days and 23 hours gives 29 and
@@ -726,11 +726,11 @@ namespace A
             string appName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
             this.adz.Caption = ((BL)moApp).O.O(GDN.O(27631), new object[]
             {
-                moApp.Project.XN
+                moApp.Project.ProjectName
             });
             // The window title is built from the entry assembly name and the project name, each
             // with surrounding text.
-            this.Text = appName + GDN.O(27654) + moApp.Project.XN + GDN.O(27659);
+            this.Text = appName + GDN.O(27654) + moApp.Project.ProjectName + GDN.O(27659);
         }
 
 
