@@ -84,7 +84,7 @@ public class FLN : YIN
 			// asks for it.
 			if ((ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Perdidas_06 || ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Ferroresonance) && deleteFiles)
 			{
-				Directory.GetFiles(ffh.Project.WN, "*.14").ForEach(delegate(string file)
+				Directory.GetFiles(ffh.Project.WorkingFolder, "*.14").ForEach(delegate(string file)
 				{
 					File.Delete(file);
 				});
@@ -381,7 +381,7 @@ public class FLN : YIN
 			resultVariables.Value = ffh.qs.ToString();
 			return;
 		}
-		ResultVariables item = CreateResultVariable(XGSLab.Classes.VariableNames.CalcType, ffh.qs, MJN.INT);
+		ResultVariables item = CreateResultVariable(XGSLab.Classes.VariableNames.CalcType, ffh.qs, XGSLab.ValueTypeEnum.INT);
 		ffh.Project.ctx.ResultVariables.Add(item);
 	}
 
@@ -416,7 +416,7 @@ public class FLN : YIN
 		};
 	}
 
-	private ResultVariables CreateResultVariable(XGSLab.Classes.VariableNames name, object value, MJN type)
+	private ResultVariables CreateResultVariable(XGSLab.Classes.VariableNames name, object value, XGSLab.ValueTypeEnum type)
 	{
 		return new ResultVariables
 		{
