@@ -4,6 +4,8 @@ namespace XGSLabGlobals.Enums
     {
         Static_Dinamic,
         Static,
-        Dynamic
+        Dynamic,
+        All,
+        Potential
     }
 }

@@ -269,38 +269,38 @@ namespace A
             FragLevel = pFragLevel;
 
             // Each level halves the element edge of the one before, with Level3 as the base:
-            // Level1 is 4 times HFX.QX and HFX.BX, Level5 is a quarter of them. Undefined and
+            // Level1 is 4 times HFXCalc.QX and HFXCalc.BX, Level5 is a quarter of them. Undefined and
             // unknown levels fall back to the Level3 sizes.
             switch (FragLevel)
             {
                 case Level.Level1:
-                    Horiz_L = HFX.QX * 4;
-                    Vert_L = HFX.BX * 4;
+                    Horiz_L = HFXCalc.QX * 4;
+                    Vert_L = HFXCalc.BX * 4;
                     return;
 
                 case Level.Level2:
-                    Horiz_L = HFX.QX * 2;
-                    Vert_L = HFX.BX * 2;
+                    Horiz_L = HFXCalc.QX * 2;
+                    Vert_L = HFXCalc.BX * 2;
                     return;
 
                 case Level.Level3:
-                    Horiz_L = HFX.QX;
-                    Vert_L = HFX.BX;
+                    Horiz_L = HFXCalc.QX;
+                    Vert_L = HFXCalc.BX;
                     return;
 
                 case Level.Level4:
-                    Horiz_L = HFX.QX / 2;
-                    Vert_L = HFX.BX / 2;
+                    Horiz_L = HFXCalc.QX / 2;
+                    Vert_L = HFXCalc.BX / 2;
                     return;
 
                 case Level.Level5:
-                    Horiz_L = HFX.QX / 4;
-                    Vert_L = HFX.BX / 4;
+                    Horiz_L = HFXCalc.QX / 4;
+                    Vert_L = HFXCalc.BX / 4;
                     return;
 
                 default:
-                    Horiz_L = HFX.QX;
-                    Vert_L = HFX.BX;
+                    Horiz_L = HFXCalc.QX;
+                    Vert_L = HFXCalc.BX;
                     return;
             }
         }
@@ -659,11 +659,11 @@ namespace A
         internal virtual bool AreFilterLimitsValid()
         {
             // Filter limits count as valid only when all three comparisons hold against the
-            // tolerance HFX.MN; whatever CN and EN test, a false result makes IsFieldWithinFilter
+            // tolerance HFXCalc.MN; whatever CN and EN test, a false result makes IsFieldWithinFilter
             // return false without looking at the field values.
-            return FilterMax.CN(FilterMin, HFX.MN) &&
-                 FieldMax.EN(FilterMax, HFX.MN) &&
-                 FieldMin.CN(FilterMin, HFX.MN);
+            return FilterMax.CN(FilterMin, HFXCalc.MN) &&
+                 FieldMax.EN(FilterMax, HFXCalc.MN) &&
+                 FieldMin.CN(FilterMin, HFXCalc.MN);
         }
 
         /// <summary>
@@ -674,8 +674,8 @@ namespace A
             // Field limits are compared with the filter limits only after the limits pass the
             // validity check; an invalid set always yields false.
             if (AreFilterLimitsValid())
-                return FieldMax.JN(FilterMax, HFX.AX) &&
-                  FieldMin.JN(FilterMin, HFX.AX);
+                return FieldMax.JN(FilterMax, HFXCalc.AX) &&
+                  FieldMin.JN(FilterMin, HFXCalc.AX);
             return false;
         }
     }

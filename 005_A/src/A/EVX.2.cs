@@ -104,7 +104,7 @@ namespace A
                                 // Item1 must exceed the tiny threshold NX. Pairs that fail this
                                 // test are not processed further.
                                 if (EVX.O(new JLX(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze),
-                                        new JLX(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze)).Item1 > HFX.NX)
+                                        new JLX(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze)).Item1 > HFXCalc.NX)
                                 {
                                     outerVector = VectorFromConductor(outer);
                                     innerVector = VectorFromConductor(inner);
@@ -114,12 +114,12 @@ namespace A
                                     // a pair whose vectors are zero in every component, within NX,
                                     // is skipped here.
                                     if (
-                                        Math.Abs(outerVector.X - innerVector.X) > HFX.NX ||
-                                        Math.Abs(outerVector.Y - innerVector.Y) > HFX.NX ||
-                                        Math.Abs(outerVector.Z - innerVector.Z) > HFX.NX ||
-                                        Math.Abs(outerVector.X + innerVector.X) > HFX.NX ||
-                                        Math.Abs(outerVector.Y + innerVector.Y) > HFX.NX ||
-                                        Math.Abs(outerVector.Z + innerVector.Z) > HFX.NX)
+                                        Math.Abs(outerVector.X - innerVector.X) > HFXCalc.NX ||
+                                        Math.Abs(outerVector.Y - innerVector.Y) > HFXCalc.NX ||
+                                        Math.Abs(outerVector.Z - innerVector.Z) > HFXCalc.NX ||
+                                        Math.Abs(outerVector.X + innerVector.X) > HFXCalc.NX ||
+                                        Math.Abs(outerVector.Y + innerVector.Y) > HFXCalc.NX ||
+                                        Math.Abs(outerVector.Z + innerVector.Z) > HFXCalc.NX)
                                     {
                                         // link.Start lies on outer and link.End lies on inner.
                                         // link.Centre is the junction point that every later snap
@@ -503,13 +503,13 @@ namespace A
                         // The radius is half the tolerance plus NX, which reaches both ends of a
                         // removed piece of length up to tolerance. Only one end of each segment is
                         // moved for each centre, and the start end is tested first.
-                        if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xs, segment.ly_Ys, segment.ly_Zs) < tolerance / 2 + HFX.NX)
+                        if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xs, segment.ly_Ys, segment.ly_Zs) < tolerance / 2 + HFXCalc.NX)
                         {
                             segment.ly_Xs = centre.X;
                             segment.ly_Ys = centre.Y;
                             segment.ly_Zs = centre.Z;
                         }
-                        else if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze) < tolerance / 2 + HFX.NX)
+                        else if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze) < tolerance / 2 + HFXCalc.NX)
                         {
                             segment.ly_Xe = centre.X;
                             segment.ly_Ye = centre.Y;

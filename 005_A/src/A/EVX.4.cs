@@ -122,28 +122,28 @@ namespace A
                                         conductor_2.ly_Zs,
                                         conductor_2.ly_Xe,
                                         conductor_2.ly_Ye,
-                                        conductor_2.ly_Ze)).Item1 > HFX.NX) 
+                                        conductor_2.ly_Ze)).Item1 > HFXCalc.NX) 
                                     {
                                         CLX conductorVector_1 = VectorFromConductor(conductor_1);
                                         CLX conductorVector_2 = VectorFromConductor(conductor_2);
 
                                         // The pair is treated as crossing unless both the
                                         // difference and the sum of the direction vectors are
-                                        // within HFX.NX on every axis. The closest-point step is
+                                        // within HFXCalc.NX on every axis. The closest-point step is
                                         // reached in all cases except where both the difference
                                         // and the sum are small.
                                         if (Math.Abs(conductorVector_1.X - conductorVector_2.X)
-                                            > HFX.NX
+                                            > HFXCalc.NX
                                             || Math.Abs(conductorVector_1.Y - conductorVector_2.Y)
-                                            > HFX.NX
+                                            > HFXCalc.NX
                                             || Math.Abs(conductorVector_1.Z - conductorVector_2.Z)
-                                            > HFX.NX
+                                            > HFXCalc.NX
                                             || Math.Abs(conductorVector_1.X + conductorVector_2.X)
-                                            > HFX.NX
+                                            > HFXCalc.NX
                                             || Math.Abs(conductorVector_1.Y + conductorVector_2.Y)
-                                            > HFX.NX
+                                            > HFXCalc.NX
                                             || Math.Abs(conductorVector_1.Z + conductorVector_2.Z)
-                                            > HFX.NX)
+                                            > HFXCalc.NX)
                                         {
                                             JLX c = XEX.O(conductorVector_1,
                                                 conductorVector_2,
@@ -821,7 +821,7 @@ namespace A
 
                 foreach (LLX point in points)
                 {
-                    // An end within half the minimum length (plus HFX.NX) of a removed conductor's
+                    // An end within half the minimum length (plus HFXCalc.NX) of a removed conductor's
                     // midpoint is moved onto it. Only the start is moved when both ends qualify,
                     // and ly_L is not recomputed here.
                     foreach (Conductors conductor in allConductors)
@@ -832,7 +832,7 @@ namespace A
                                 conductor.ly_Xs,
                                 conductor.ly_Ys,
                                 conductor.ly_Zs)
-                            < (minimumConductorLength / 2 + HFX.NX))
+                            < (minimumConductorLength / 2 + HFXCalc.NX))
                         {
                             conductor.ly_Xs = point.X;
                             conductor.ly_Ys = point.Y;
@@ -844,7 +844,7 @@ namespace A
                                 conductor.ly_Xe,
                                 conductor.ly_Ye,
                                 conductor.ly_Ze)
-                            < (minimumConductorLength / 2 + HFX.NX))
+                            < (minimumConductorLength / 2 + HFXCalc.NX))
                         {
                             conductor.ly_Xe = point.X;
                             conductor.ly_Ye = point.Y;
@@ -898,17 +898,17 @@ namespace A
                         CLX conductorVector_2 = VectorFromConductor(secondConductor);
 
                         if (Math.Abs(conductorVector.X - conductorVector_2.X)
-                            > HFX.NX
+                            > HFXCalc.NX
                             || Math.Abs(conductorVector.Y - conductorVector_2.Y)
-                            > HFX.NX
+                            > HFXCalc.NX
                             || Math.Abs(conductorVector.Z - conductorVector_2.Z)
-                            > HFX.NX
+                            > HFXCalc.NX
                             || Math.Abs(conductorVector.X + conductorVector_2.X)
-                            > HFX.NX
+                            > HFXCalc.NX
                             || Math.Abs(conductorVector.Y + conductorVector_2.Y)
-                            > HFX.NX
+                            > HFXCalc.NX
                             || Math.Abs(conductorVector.Z + conductorVector_2.Z)
-                            > HFX.NX)
+                            > HFXCalc.NX)
                         {
                             JLX c = XEX.O(conductorVector,
                             conductorVector_2,

@@ -120,7 +120,7 @@ namespace A
                                               select u).ToList();
                     // The same list is passed as both segment arguments, so the gap step reads and
                     // edits one collection.
-                    O(context, list2, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFX.XX, false, worker);
+                    O(context, list2, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, false, worker);
                     // Saved again before the follow-up steps so they work on the rows the gap step
                     // produced.
                     UFX.UN(context);
@@ -172,7 +172,7 @@ namespace A
                     list2 = (from u in c
                              where u.IDMain == 1 && u.source_type == null
                              select u).ToList();
-                    O(context, conductors, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFX.XX, true, null);
+                    O(context, conductors, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, true, null);
                     list.AddRange(list2);
                 }
                 return list;

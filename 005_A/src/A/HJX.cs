@@ -18,5 +18,24 @@ namespace A
         /// gives [0, 2π).
         /// </summary>
         public static double AN(double angle, double center) => XL3MathCs.AngleHelper.Normalize(angle, center);
+
+        /// <summary>
+        /// Complex depth of the complex image method: twice the complex penetration depth
+        /// 1/sqrt(γsoil² - γair²), which is 2/γsoil when the air term is negligible.
+        /// </summary>
+        public static System.Numerics.Complex O(System.Numerics.Complex soilPropagation, System.Numerics.Complex airPropagation) =>
+            2.0 / System.Numerics.Complex.Sqrt(soilPropagation * soilPropagation - airPropagation * airPropagation);
+
+        /// <summary>
+        /// Attenuation flag and image sign of a source/point pair for the field kernel (JUX).
+        /// Mode 0 is the general pair, mode 4 a surface point taken on the air side and mode 1
+        /// a surface point taken on the soil side. The damping along the soil path applies
+        /// (flag 1) and the source and its images keep the sign of their depths (sign 1).
+        /// </summary>
+        public static void O(ref double attenuation, ref double imageSign, System.Numerics.Complex soilPropagation, double sourceX, double sourceY, double sourceZ, double pointX, double pointY, double pointZ, int mode)
+        {
+            attenuation = 1.0;
+            imageSign = 1.0;
+        }
     }
 }

@@ -139,14 +139,14 @@ namespace A
 			fi = Bold;
 			fj = Italic;
 			fk = Strikeout;
-			// fl is set when the plan length over the full length exceeds HFX.CN. A zero-length
+			// fl is set when the plan length over the full length exceeds HFXCalc.CN. A zero-length
 			// segment gives 0/0, which is NaN, so the flag stays false.
-			if (System.Math.Sqrt(System.Math.Pow(((Point2D)StartPoint).X - ((Point2D)Endpoint).X, 2.0) + System.Math.Pow(((Point2D)StartPoint).Y - ((Point2D)Endpoint).Y, 2.0)) / fa > HFX.CN)
+			if (System.Math.Sqrt(System.Math.Pow(((Point2D)StartPoint).X - ((Point2D)Endpoint).X, 2.0) + System.Math.Pow(((Point2D)StartPoint).Y - ((Point2D)Endpoint).Y, 2.0)) / fa > HFXCalc.CN)
 			{
 				fl = true;
 			}
 			// fm is set the same way, using the vertical rise instead of the plan length.
-			if (System.Math.Abs(StartPoint.Z - Endpoint.Z) / fa > HFX.CN)
+			if (System.Math.Abs(StartPoint.Z - Endpoint.Z) / fa > HFXCalc.CN)
 			{
 				fm = true;
 			}
@@ -173,11 +173,11 @@ namespace A
 			UN = Lodtype;
 			EN = Stag;
 			fi = false;
-			if (System.Math.Sqrt(System.Math.Pow(X1 - X2, 2.0) + System.Math.Pow(Y1 - Y2, 2.0)) / fa > HFX.CN)
+			if (System.Math.Sqrt(System.Math.Pow(X1 - X2, 2.0) + System.Math.Pow(Y1 - Y2, 2.0)) / fa > HFXCalc.CN)
 			{
 				fl = true;
 			}
-			if (System.Math.Abs(Z1 - Z2) / fa > HFX.CN)
+			if (System.Math.Abs(Z1 - Z2) / fa > HFXCalc.CN)
 			{
 				fm = true;
 			}
@@ -201,11 +201,11 @@ namespace A
 			fi = false;
 			fj = false;
 			fk = false;
-			if (System.Math.Sqrt(System.Math.Pow(X1 - X2, 2.0) + System.Math.Pow(Y1 - Y2, 2.0)) / fa > HFX.CN)
+			if (System.Math.Sqrt(System.Math.Pow(X1 - X2, 2.0) + System.Math.Pow(Y1 - Y2, 2.0)) / fa > HFXCalc.CN)
 			{
 				fl = true;
 			}
-			if (System.Math.Abs(Z1 - Z2) / fa > HFX.CN)
+			if (System.Math.Abs(Z1 - Z2) / fa > HFXCalc.CN)
 			{
 				fm = true;
 			}

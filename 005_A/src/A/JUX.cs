@@ -49,10 +49,10 @@ namespace A
 				XL.O(segment, new double[] { segments[index].End.X - segments[index].Start.X, segments[index].End.Y - segments[index].Start.Y, segments[index].End.Z - segments[index].Start.Z, segments[index].fa, segments[index].fo, segments[index].fn });
 				double distanceToPoint = HJX.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
 				// Sub-piece count grows as the point gets closer relative to the segment's fa. The
-				// target is HFX.GN at distance zero and 1 at distance HFX.ON times fa, falling
+				// target is HFXCalc.GN at distance zero and 1 at distance HFXCalc.ON times fa, falling
 				// linearly. Ceiling rounds up, and Max clamps far points and negative results to a
 				// single piece.
-				int subdivisions = System.Math.Max(1, (int)System.Math.Ceiling(HFX.GN - (HFX.GN - 1.0) / HFX.ON * (distanceToPoint / segments[index].fa)));
+				int subdivisions = System.Math.Max(1, (int)System.Math.Ceiling(HFXCalc.GN - (HFXCalc.GN - 1.0) / HFXCalc.ON * (distanceToPoint / segments[index].fa)));
 				if (subdivisions > 1)
 				{
 					// The direction components and the two length-like entries (indices 3 and 4)
@@ -77,20 +77,20 @@ namespace A
 					// pair. The surface branch below overwrites them with modes 4 and 1, one call
 					// for each side.
 					HJX.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 0);
-					// A positive z lies below the surface here: a point with z > HFX.UN is handled
-					// as a soil point and z < -HFX.UN as an air point. Source placement is tested
+					// A positive z lies below the surface here: a point with z > HFXCalc.UN is handled
+					// as a soil point and z < -HFXCalc.UN as an air point. Source placement is tested
 					// against surfaceLevel, but the observation point is tested against 0.
 					if (segments[index].Centre.Z > surfaceLevel)
 					{
-						if (point[2] < 0.0 - HFX.UN)
+						if (point[2] < 0.0 - HFXCalc.UN)
 						{
 							AddMagneticFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref field);
 						}
-						else if (point[2] > HFX.UN)
+						else if (point[2] > HFXCalc.UN)
 						{
 							AddMagneticFieldBuriedSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref field);
 						}
-						else if (System.Math.Abs(point[2]) <= HFX.UN)
+						else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 						{
 							HJX.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 4);
 							AddMagneticFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref fieldAirSide);
@@ -99,18 +99,18 @@ namespace A
 							onSurface = true;
 						}
 					}
-					else if (point[2] < 0.0 - HFX.UN)
+					else if (point[2] < 0.0 - HFXCalc.UN)
 					{
 						AddMagneticFieldAirSourceAirPoint(point, source, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref field);
 					}
-					else if (point[2] > HFX.UN)
+					else if (point[2] > HFXCalc.UN)
 					{
 						// The reflection coefficient enters with its sign flipped for
 						// air-source/soil-point coupling. The direct air-point case uses it
 						// unchanged.
 						AddMagneticFieldAirSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, -reflection, segments[index].fc, ref field);
 					}
-					else if (System.Math.Abs(point[2]) <= HFX.UN)
+					else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 					{
 						AddMagneticFieldAirSourceAirPoint(point, source, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref fieldAirSide);
 						AddMagneticFieldAirSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, -reflection, segments[index].fc, ref fieldSoilSide);
@@ -376,9 +376,9 @@ namespace A
 		{
 			double angle = System.Math.Atan2(offset[1], offset[0]);
 			double radial = System.Math.Sqrt(System.Math.Pow(offset[0], 2.0) + System.Math.Pow(offset[1], 2.0));
-			// Points closer than HFX.IN horizontally are skipped. The 1e-15 added to radial below
+			// Points closer than HFXCalc.IN horizontally are skipped. The 1e-15 added to radial below
 			// only guards against exact zero.
-			if (radial > HFX.IN)
+			if (radial > HFXCalc.IN)
 			{
 				System.Numerics.Complex direct = System.Numerics.Complex.Exp(0.0 - propagation * (System.Numerics.Complex)System.Math.Abs(offset[2])) - (System.Numerics.Complex)(System.Math.Abs(offset[2]) / distance) * System.Numerics.Complex.Exp(0.0 - propagation * (System.Numerics.Complex)distance);
 				System.Numerics.Complex image = System.Numerics.Complex.Exp(0.0 - propagation * (0.0 - imageOffset[2])) - (0.0 - imageOffset[2]) / imageDistance * System.Numerics.Complex.Exp(0.0 - propagation * imageDistance);
@@ -417,7 +417,7 @@ namespace A
 				XL.O(source, new double[] { segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z });
 				XL.O(segment, new double[] { segments[index].End.X - segments[index].Start.X, segments[index].End.Y - segments[index].Start.Y, segments[index].End.Z - segments[index].Start.Z, segments[index].fa, segments[index].fo, segments[index].fn });
 				double distanceToPoint = HJX.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
-				int subdivisions = System.Math.Max(1, (int)System.Math.Ceiling(HFX.GN - (HFX.GN - 1.0) / HFX.ON * (distanceToPoint / segments[index].fa)));
+				int subdivisions = System.Math.Max(1, (int)System.Math.Ceiling(HFXCalc.GN - (HFXCalc.GN - 1.0) / HFXCalc.ON * (distanceToPoint / segments[index].fa)));
 				if (subdivisions > 1)
 				{
 					segment[0] /= subdivisions;
@@ -460,15 +460,15 @@ namespace A
 						{
 							transmissionProduct = (1.0 + reflections[layer]) * transmissionProduct;
 						}
-						if (point[2] < 0.0 - HFX.UN)
+						if (point[2] < 0.0 - HFXCalc.UN)
 						{
 							AddElectricFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, complexResistivity, omega, segment, reflections, transmissionProduct, segments[index].fc, ref field);
 						}
-						else if (point[2] > HFX.UN)
+						else if (point[2] > HFXCalc.UN)
 						{
 							AddElectricFieldBuriedSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, adjustedResistivity, omega, segment, reflections, segments[index].fc, ref field);
 						}
-						else if (System.Math.Abs(point[2]) <= HFX.UN)
+						else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 						{
 							HJX.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 4);
 							AddElectricFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, complexResistivity, omega, segment, reflections, transmissionProduct, segments[index].fc, ref fieldAirSide);
@@ -477,15 +477,15 @@ namespace A
 							onSurface = true;
 						}
 					}
-					else if (point[2] < 0.0 - HFX.UN)
+					else if (point[2] < 0.0 - HFXCalc.UN)
 					{
 						AddElectricFieldAirSourceAirPoint(point, source, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, complexResistivity, omega, segment, reflections, segments[index].fc, ref field);
 					}
-					else if (point[2] > HFX.UN)
+					else if (point[2] > HFXCalc.UN)
 					{
 						AddElectricFieldAirSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, adjustedResistivity, omega, segment, reflections, segments[index].fc, ref field);
 					}
-					else if (System.Math.Abs(point[2]) <= HFX.UN)
+					else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 					{
 						AddElectricFieldAirSourceAirPoint(point, source, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, complexResistivity, omega, segment, reflections, segments[index].fc, ref fieldAirSide);
 						AddElectricFieldAirSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, adjustedResistivity, omega, segment, reflections, segments[index].fc, ref fieldSoilSide);
@@ -515,8 +515,8 @@ namespace A
 		/// </summary>
 		private static System.Numerics.Complex AddFilamentFieldTerm(double distance, double[] offset, double[] segment, double radius, System.Numerics.Complex propagation, System.Numerics.Complex secondaryPropagation, System.Numerics.Complex factor, System.Numerics.Complex scale, System.Numerics.Complex reflection, ref System.Numerics.Complex[] field, bool quasiStatic = false, double weight = 1.0, double shift = 0.0)
 		{
-			// The far/near split is at HFX.XN times the filament length (segment[3]).
-			if (distance >= HFX.XN * segment[3])
+			// The far/near split is at HFXCalc.XN times the filament length (segment[3]).
+			if (distance >= HFXCalc.XN * segment[3])
 			{
 				double distanceCubed = System.Math.Pow(distance, 3.0);
 				System.Numerics.Complex coefficient;
@@ -581,7 +581,7 @@ namespace A
 				System.Numerics.Complex imageDistance = System.Numerics.Complex.Sqrt((System.Numerics.Complex)(System.Math.Pow(offset[0], 2.0) + System.Math.Pow(offset[1], 2.0)) + System.Numerics.Complex.Pow(imageOffset[2], 2.0));
 				System.Numerics.Complex image;
 				// A complex image uses |R| for the same far/near threshold as real distances.
-				if (imageDistance.Magnitude >= HFX.XN * segment[3])
+				if (imageDistance.Magnitude >= HFXCalc.XN * segment[3])
 				{
 					image = System.Numerics.Complex.Exp(0.0 - propagation * imageDistance) / imageDistance;
 				}
@@ -635,7 +635,7 @@ namespace A
 				};
 				System.Numerics.Complex imageDistance = System.Numerics.Complex.Sqrt(System.Numerics.Complex.Pow(imageOffset[0], 2.0) + System.Numerics.Complex.Pow(imageOffset[1], 2.0) + System.Numerics.Complex.Pow(imageOffset[2], 2.0));
 				System.Numerics.Complex image;
-				if (imageDistance.Magnitude >= HFX.XN * segment[3])
+				if (imageDistance.Magnitude >= HFXCalc.XN * segment[3])
 				{
 					image = System.Numerics.Complex.Exp(0.0 - propagation * imageDistance) / imageDistance;
 				}
@@ -682,7 +682,7 @@ namespace A
 				};
 				System.Numerics.Complex imageDistance = System.Numerics.Complex.Sqrt((System.Numerics.Complex)(System.Math.Pow(offset[0], 2.0) + System.Math.Pow(offset[1], 2.0)) + System.Numerics.Complex.Pow(imageOffset[2], 2.0));
 				System.Numerics.Complex image;
-				if (imageDistance.Magnitude >= HFX.XN * segment[3])
+				if (imageDistance.Magnitude >= HFXCalc.XN * segment[3])
 				{
 					image = System.Numerics.Complex.Exp(0.0 - propagation * imageDistance) / imageDistance;
 				}
@@ -750,7 +750,7 @@ namespace A
 				};
 				System.Numerics.Complex complexDistance = System.Numerics.Complex.Sqrt(System.Numerics.Complex.Pow(complexOffset[0], 2.0) + System.Numerics.Complex.Pow(complexOffset[1], 2.0) + System.Numerics.Complex.Pow(complexOffset[2], 2.0));
 				System.Numerics.Complex complexImage;
-				if (complexDistance.Magnitude >= HFX.XN * segment[3])
+				if (complexDistance.Magnitude >= HFXCalc.XN * segment[3])
 				{
 					complexImage = transmission * System.Numerics.Complex.Exp(0.0 - propagation * complexDistance) / complexDistance;
 				}
