@@ -16,6 +16,7 @@ using devDept.Serialization;
 
 using Entity = devDept.Eyeshot.Entities.Entity;
 using ToolBar = devDept.Eyeshot.Control.ToolBar;
+using WorkUnit = devDept.WorkUnit;
 
 
 namespace TalsaFen.ModelGl
