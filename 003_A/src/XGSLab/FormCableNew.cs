@@ -1,6 +1,4 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon.Internal;
-using DevExpress.XtraGrid.Views.Tile;
 using System.Windows.Forms;
 
 namespace XGSLab

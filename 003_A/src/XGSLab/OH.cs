@@ -1,7 +1,6 @@
 using A;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;

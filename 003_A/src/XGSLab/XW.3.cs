@@ -14,7 +14,6 @@ using ValvoZa.Classes.Support;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraCharts;
 using System.Collections.Generic;
 using System.Diagnostics;
 using XGSLabData.db;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Linq;
 using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;

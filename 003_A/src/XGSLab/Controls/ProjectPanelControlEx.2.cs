@@ -17,8 +17,6 @@ using PRIROBEXLibrary;
 using PRIROBEXLibrary.XglData;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Localization;
-
 namespace XGSLab.Controls
 {
     public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserControl

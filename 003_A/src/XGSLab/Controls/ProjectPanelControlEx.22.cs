@@ -9,13 +9,9 @@ using DevExpress.XtraEditors.Controls;
 using XGSLabData.db;
 using System.Reflection;
 using XGSLabGlobals.Enums;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using devDept.Graphics;
 using XglCadLibrary.Classes.Layers;
 using System.IO.Ports;
-using DevExpress.XtraCharts.Modules;
-using DevExpress.Pdf.Native;
 
 namespace XGSLab.Controls
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraEditors.Repository;
 
 using XGSLabData.db;

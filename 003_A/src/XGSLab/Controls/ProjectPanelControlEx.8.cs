@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using System.Linq;
 using devDept.Geometry;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
 
 

@@ -25,7 +25,6 @@ using DialogResult = System.Windows.Forms.DialogResult;
 using VeldaVik;
 using System.Numerics;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode.Native;
 using PRIROBEXLibrary.Shield.Model;
 
 namespace XGSLab2016.A

@@ -12,7 +12,6 @@ using PRIROBEXLibrary.Verification;
 using XGSLabData.db;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
