@@ -18,85 +18,85 @@ namespace A
 {
 	public partial class KZN : KL
 	{
-		private IG host;
+		private new IG O;
 
-		private GsDataEntities context;
+		private GsDataEntities fjs;
 
-		private bool simplified;
+		private bool fjt;
 
 		private bool editable;
 
 		private bool refreshNeeded;
 
-		private bool changed;
+		private bool fju;
 
-		private int counter;
+		private int fjv;
 
-		private XGSLabGlobals.Enums.ShieldReference shieldReference;
+		private XGSLabGlobals.Enums.ShieldReference fjw;
 
-		private XGSLabGlobals.Enums.CondType conductorType;
+		private XGSLabGlobals.Enums.CondType fjx;
 
-		private int selectedIndex;
+		private int fjy;
 
-		private string currentLayer;
+		private string fjz;
 
-		private int entityCount;
+		private int fka;
 
-		private bool busy;
+		private bool fkb;
 
 		private const string SourceIdKey = "SourceID";
 
-		private List<Entity> drawingEntities;
+		private List<Entity> fkd;
 
-		private List<Entity> backgroundEntities;
+		private List<Entity> fke;
 
-		private List<Block> blocks;
+		private List<Block> fkf;
 
-		private List<Entity> blockReferences;
+		private List<Entity> fkg;
 
-		private List<Entity> conductorEntities;
+		private List<Entity> fkh;
 
-		private List<Entity> symbolEntities;
+		private List<Entity> fki;
 
-		private List<Entity> soilEntities;
+		private List<Entity> fkj;
 
-		private List<Entity> connectionEntities;
+		private List<Entity> fkk;
 
-		private List<Entity> extraEntities;
+		private List<Entity> fkl;
 
-		private List<LayerEx> layers;
+		private List<LayerEx> fkm;
 
-		private List<LayerEx> hiddenLayers;
+		private List<LayerEx> fkn;
 
-		private TZN soilZonesBuilder;
+		private TZN fko;
 
-		private HZN soilLayersBuilder;
+		private HZN fkp;
 
-		private List<string> errors;
+		private List<string> fkq;
 
-		private List<XglCustomView> customViews;
+		private List<XglCustomView> fkr;
 
-		private TextStyleKeyedCollection textStyles;
+		private TextStyleKeyedCollection fks;
 
-		private LineTypeKeyedCollection lineTypes;
+		private LineTypeKeyedCollection fkt;
 
-		private YZN cache;
+		private YZN fku;
 
-		private List<CadEntities> cadEntitiesList;
+		private List<CadEntities> fkv;
 
-		private ObservableCollection<CadEntities> cadEntities;
+		private ObservableCollection<CadEntities> fkw;
 
-		private ObservableCollection<Conductors> conductors;
+		private ObservableCollection<Conductors> fkx;
 
-		private ObservableCollection<Connections> connections;
+		private ObservableCollection<Connections> fky;
 
-		private ObservableCollection<ConductorSymbols> conductorSymbols;
+		private ObservableCollection<ConductorSymbols> fkz;
 
-		private ObservableCollection<CadLayers> cadLayers;
+		private ObservableCollection<CadLayers> fla;
 
-		private OperationStatus status;
+		private OperationStatus flb;
 
-		private bool firstLoad;
+		private bool flc;
 
 		public XSN Settings;
 
@@ -108,30 +108,30 @@ namespace A
 			// down, so only the parameter value takes effect.
 			this.editable = true;
 			refreshNeeded = true;
-			drawingEntities = new List<Entity>();
-			backgroundEntities = new List<Entity>();
-			blocks = new List<Block>();
-			blockReferences = new List<Entity>();
-			conductorEntities = new List<Entity>();
-			symbolEntities = new List<Entity>();
-			soilEntities = new List<Entity>();
-			connectionEntities = new List<Entity>();
-			extraEntities = new List<Entity>();
-			layers = new List<LayerEx>();
-			hiddenLayers = new List<LayerEx>();
-			errors = new List<string>();
-			customViews = new List<XglCustomView>();
-			textStyles = new TextStyleKeyedCollection();
-			lineTypes = new LineTypeKeyedCollection();
-			cache = new YZN();
-			firstLoad = true;
+			fkd = new List<Entity>();
+			fke = new List<Entity>();
+			fkf = new List<Block>();
+			fkg = new List<Entity>();
+			fkh = new List<Entity>();
+			fki = new List<Entity>();
+			fkj = new List<Entity>();
+			fkk = new List<Entity>();
+			fkl = new List<Entity>();
+			fkm = new List<LayerEx>();
+			fkn = new List<LayerEx>();
+			fkq = new List<string>();
+			fkr = new List<XglCustomView>();
+			fks = new TextStyleKeyedCollection();
+			fkt = new LineTypeKeyedCollection();
+			fku = new YZN();
+			flc = true;
 			this.editable = editable;
-			// XN must run before the loads below, because the context they use is read after this
+			// Initialize must run before the loads below, because the context they use is read after this
 			// call.
-			XN(owner);
-			context.CadEntities.Load();
-			context.ConductorSymbols.Load();
-			context.CadLayers.Load();
+			Initialize(owner);
+			fjs.CadEntities.Load();
+			fjs.ConductorSymbols.Load();
+			fjs.CadLayers.Load();
 		}
 
 		private Line CreateBackgroundLine(Background background, string layerName)
@@ -155,11 +155,11 @@ namespace A
 			// enabled. Any other type counts as enabled.
 			if (entity.Type == 11)
 			{
-				Connections connection = connections.FirstOrDefault(c => c.IdCad == entity.IdCad);
+				Connections connection = fky.FirstOrDefault(c => c.IdCad == entity.IdCad);
 				if (connection != null)
 				{
-					Conductors from = context.Conductors.Local.FirstOrDefault(c => c.Id == connection.from_id);
-					Conductors to = context.Conductors.Local.FirstOrDefault(c => c.Id == connection.to_id);
+					Conductors from = fjs.Conductors.Local.FirstOrDefault(c => c.Id == connection.from_id);
+					Conductors to = fjs.Conductors.Local.FirstOrDefault(c => c.Id == connection.to_id);
 					// Both end conductors are expected to be in the local context. A missing one
 					// makes this line throw.
 					if (from.Enabled)
@@ -210,11 +210,11 @@ namespace A
 				return null;
 			}
 			List<CadEntities> result = new List<CadEntities>();
-			IEnumerable<ConductorSymbols> symbols = context.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.Id);
+			IEnumerable<ConductorSymbols> symbols = fjs.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.Id);
 			List<int> ids = symbols?.Select(s => s.Conductors.IdCad.GetValueOrDefault()).ToList();
 			ids?.ForEach(id =>
 			{
-				CadEntities entity = cadEntities.FirstOrDefault(e => e.IdCad == id);
+				CadEntities entity = fkw.FirstOrDefault(e => e.IdCad == id);
 				if (entity != null)
 				{
 					result.Add(entity);
@@ -238,12 +238,12 @@ namespace A
 			// Connections touching the conductor at either end are collected into the first list.
 			// The second list gets only those whose two ends are both in others. It stays empty
 			// when others is null.
-			IEnumerable<Connections> enumerable = connections.Where(c => c.from_id == conductor.Id || c.to_id == conductor.Id);
+			IEnumerable<Connections> enumerable = fky.Where(c => c.from_id == conductor.Id || c.to_id == conductor.Id);
 			List<Connections> linked = enumerable?.ToList();
 			List<int> ids = others?.Select(c => c.Id).ToList();
 			foreach (Connections item in linked)
 			{
-				CadEntities entity = cadEntities.FirstOrDefault(e => e.IdCad == item.IdCad);
+				CadEntities entity = fkw.FirstOrDefault(e => e.IdCad == item.IdCad);
 				list.Add(entity);
 				if (ids != null && ids.Contains(item.from_id) && ids.Contains(item.to_id))
 				{
@@ -261,7 +261,7 @@ namespace A
 		private void ConvertEntities(ref List<Entity> entities, ASN mode)
 		{
 			// In simplified mode the entities are left unconverted.
-			if (simplified)
+			if (fjt)
 			{
 				return;
 			}
@@ -295,11 +295,11 @@ namespace A
 			// Each reference is replaced in place by a fresh exploded copy, so the count stays the
 			// same. A block name that is not in blocks gives index -1, and reading blocks at that
 			// index throws.
-			while (num < blockReferences.Count)
+			while (num < fkg.Count)
 			{
-				BlockReference reference = (BlockReference)blockReferences[num];
-				int index = blocks.FindIndex(b => b.Name == reference.BlockName);
-				Block block = blocks[index];
+				BlockReference reference = (BlockReference)fkg[num];
+				int index = fkf.FindIndex(b => b.Name == reference.BlockName);
+				Block block = fkf[index];
 				BlockKeyedCollection collection = new BlockKeyedCollection();
 				collection.Add(block);
 				BlockReference exploded = new BlockReference(reference.InsertionPoint.X, reference.InsertionPoint.Y, reference.InsertionPoint.Z, reference.BlockName, units, collection, 0.0);
@@ -307,8 +307,8 @@ namespace A
 				exploded.LayerName = reference.LayerName;
 				// The block is set to metres so that its units match those used for the exploded
 				// copy.
-				blocks[index].Units = units;
-				blockReferences[num] = exploded;
+				fkf[index].Units = units;
+				fkg[num] = exploded;
 				num++;
 			}
 		}
@@ -345,24 +345,24 @@ namespace A
 		{
 			// Creating either builder forces a reload, so the first call always builds both sets
 			// of soil entities.
-			if (soilZonesBuilder == null)
+			if (fko == null)
 			{
-				soilZonesBuilder = new TZN(host, simplified);
+				fko = new TZN(O, fjt);
 				reload = true;
 			}
-			if (soilLayersBuilder == null)
+			if (fkp == null)
 			{
-				soilLayersBuilder = new HZN(host, simplified);
+				fkp = new HZN(O, fjt);
 				reload = true;
 			}
 			if (reload)
 			{
-				soilZonesBuilder.O();
+				fko.O();
 				// Soil zones and layers are made unselectable so that picking in the view only
 				// reaches model entities.
-				soilZonesBuilder.SoilZones?.ForEach(zone => zone.Selectable = false);
-				soilLayersBuilder.O();
-				soilLayersBuilder.SoilLayers?.ForEach(layer => layer.Selectable = false);
+				fko.SoilZones?.ForEach(zone => zone.Selectable = false);
+				fkp.O();
+				fkp.SoilLayers?.ForEach(layer => layer.Selectable = false);
 			}
 		}
 
@@ -370,7 +370,7 @@ namespace A
 		{
 			try
 			{
-				Conductors main = conductors.SingleOrDefault(c => c.Id == id);
+				Conductors main = fkx.SingleOrDefault(c => c.Id == id);
 				if (main == null)
 				{
 					throw new Exception(GDN.O(304895));
@@ -382,7 +382,7 @@ namespace A
 				}
 				// The deletion walks every conductor whose IDMain is this id. A main that is not
 				// its own IDMain has its own entity left in place.
-				foreach (Conductors item in conductors.Where(c => c.IDMain == main.Id).ToList())
+				foreach (Conductors item in fkx.Where(c => c.IDMain == main.Id).ToList())
 				{
 					if (!skipSymbols)
 					{
@@ -396,11 +396,11 @@ namespace A
 					// always removed from cadEntities. SingleOrDefault throws on duplicate IdCad
 					// values, and that error is caught and logged below.
 					CadEntities entity = fromList
-						? cadEntitiesList.SingleOrDefault(e => e.IdCad == item.IdCad)
-						: cadEntities.SingleOrDefault(e => e.IdCad == item.IdCad);
+						? fkv.SingleOrDefault(e => e.IdCad == item.IdCad)
+						: fkw.SingleOrDefault(e => e.IdCad == item.IdCad);
 					if (entity != null)
 					{
-						cadEntities.Remove(entity);
+						fkw.Remove(entity);
 						CN(entity, true);
 					}
 					// An IdCad reset to 0 marks the item as undrawn, which the check above relies
@@ -409,14 +409,14 @@ namespace A
 				}
 				if (refresh)
 				{
-					VQN.NN(host);
+					VQN.NN(O);
 				}
 				return true;
 			}
 			catch (Exception ex)
 			{
 				// Failures are collected in errors rather than thrown, and the caller sees false.
-				errors.Add(ex.Message);
+				fkq.Add(ex.Message);
 				return false;
 			}
 		}
@@ -425,31 +425,31 @@ namespace A
 		{
 			try
 			{
-				ObservableCollection<CadEntities> local = context.CadEntities.Local;
-				Connections main = connections.SingleOrDefault(c => c.Id == id);
+				ObservableCollection<CadEntities> local = fjs.CadEntities.Local;
+				Connections main = fky.SingleOrDefault(c => c.Id == id);
 				if (main == null)
 				{
 					throw new Exception(GDN.O(313249));
 				}
-				foreach (Connections item in connections.Where(c => c.IDMain == main.Id).ToList())
+				foreach (Connections item in fky.Where(c => c.IDMain == main.Id).ToList())
 				{
-					CadEntities entity = cadEntities.SingleOrDefault(e => e.IdCad == item.IdCad);
+					CadEntities entity = fkw.SingleOrDefault(e => e.IdCad == item.IdCad);
 					if (entity != null)
 					{
-						cadEntities.Remove(entity);
+						fkw.Remove(entity);
 						CN(entity, true);
 					}
 					item.IdCad = 0;
 				}
 				if (refresh)
 				{
-					VQN.NN(host);
+					VQN.NN(O);
 				}
 				return true;
 			}
 			catch (Exception ex)
 			{
-				errors.Add(ex.Message);
+				fkq.Add(ex.Message);
 				return false;
 			}
 		}
@@ -459,20 +459,20 @@ namespace A
 			try
 			{
 				List<Entity> list = new List<Entity>();
-				if (connectionEntities.Count == 0)
+				if (fkk.Count == 0)
 				{
 					return list;
 				}
 				string layerName = XglCadLayers.Connections.ToString();
 				// This throws when there is no Connections layer, and the catch then returns an
 				// empty list, so no spheres are drawn.
-				Color color = layers.FirstOrDefault(l => l.Name == layerName).Color;
+				Color color = fkm.FirstOrDefault(l => l.Name == layerName).Color;
 				// Sphere radius is 1.5 times half the largest collapsed-connection screen
 				// diameter, scaled by the sphere scale setting. Example: scrn_d 20 and scrn_c 4
 				// give 0.024 m, so the radius is 0.018 m before scaling.
 				double radius = 1.5 * GetMaxScreenDiameter() / 2.0;
-				radius *= PE.FN(YB.krx(host).SphereScale, !RN);
-				foreach (XglConnection item in connectionEntities.Cast<XglConnection>())
+				radius *= PE.FN(YB.krx(O).SphereScale, !RN);
+				foreach (XglConnection item in fkk.Cast<XglConnection>())
 				{
 					if (item.IsCollapsed)
 					{
@@ -500,8 +500,8 @@ namespace A
 			// collapsed connections still yields a value.
 			List<double> list = new List<double> { 1.0 };
 			List<Conductors> list2 = new List<Conductors>();
-			ObservableCollection<Conductors> local = context.Conductors.Local;
-			foreach (XglConnection item in connectionEntities.Cast<XglConnection>())
+			ObservableCollection<Conductors> local = fjs.Conductors.Local;
+			foreach (XglConnection item in fkk.Cast<XglConnection>())
 			{
 				if (item.IsCollapsed)
 				{
@@ -517,7 +517,7 @@ namespace A
 					}
 				}
 			}
-			List<LibSC> list3 = host.Project.ctx.LibSC.Local.ToList();
+			List<LibSC> list3 = O.Project.ctx.LibSC.Local.ToList();
 			foreach (Conductors item2 in list2)
 			{
 				LibSC cable = list3.FirstOrDefault(l => l.Id == item2.IdCond);
