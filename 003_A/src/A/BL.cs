@@ -44,6 +44,8 @@ namespace A
         public PrjResults Results { get; set; } = new PrjResults();
         public PrjRegistry Registry { get; } = new PrjRegistry();
         public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();
+        public NETSResultsQuery NETSResults { get; set; } = new NETSResultsQuery();
+        public ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; } = new ResultsEMagnForcesQueryClass();
         public SL Translator => O;
         public SL Language => O;
         public SL Lang => O;

@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLabData.db;
-using static XGSLabGlobals.Enums;
+using XGSLabGlobals.Enums;
 
 namespace A
 {

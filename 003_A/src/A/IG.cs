@@ -39,6 +39,12 @@ namespace A
         /// <summary>The recently opened projects.</summary>
         PrjHistoryFiles HistoryFiles { get; }
 
+        /// <summary>Query settings of the network results.</summary>
+        NETSResultsQuery NETSResults { get; set; }
+
+        /// <summary>Query settings of the electromagnetic forces results.</summary>
+        ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; }
+
         /// <summary>The translator under the other names callers use (BL.O).</summary>
         SL Translator { get; }
 

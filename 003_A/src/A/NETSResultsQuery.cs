@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using XGSLab.Classes;
+
+namespace A
+{
+    /// <summary>
+    /// The network results query (IG.NETSResults): the common query settings plus the port chosen
+    /// (by tag or number), the value range of the curves and their manual scale, and the lines,
+    /// cables or hybrids shown.
+    /// </summary>
+    public class NETSResultsQuery : ResultsQueryClass
+    {
+        public string PortTag { get; set; }
+
+        public int PortNum { get; set; }
+
+        public double MaxNets { get; set; }
+
+        public double MinNets { get; set; }
+
+        public double MaxRNets { get; set; }
+
+        public double MinRNets { get; set; }
+
+        public List<string> lLineOrCableOrHybrid { get; set; } = new List<string>();
+    }
+}
