@@ -1,5 +1,3 @@
-using DevExpress.Data.Linq;
-using DevExpress.Internal;
 using DevExpress.Utils;
 using PRIROBEXLibrary;
 using System;

@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Utils.Helpers;
 using XGSLabGlobals;
 using XglCadLibrary.Controls;
 using XglCadLibrary.Helper;

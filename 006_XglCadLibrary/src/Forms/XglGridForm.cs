@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.Utils.Extensions;
 using System.Linq;
 using XglCadLibrary.Controls;

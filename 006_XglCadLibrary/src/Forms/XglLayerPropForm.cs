@@ -18,9 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Classes.Layers;
-using XglCadLibrary.Classes.XglBlocks;
 using XglCadLibrary.Controls;
-using XGSLabGlobals.Classes.Ecads;
 using XGSLabGlobals.Classes.Extensions;
 using XGSLabGlobals.Enums;
 
