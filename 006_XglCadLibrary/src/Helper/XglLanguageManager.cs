@@ -443,6 +443,60 @@ namespace XglCadLibrary.Helper
       }
     }
 
+    // Texts of the container's controls from "<owner>.<name>.Text", nested controls alike.
+    public void ChangeControls(Control aContainer)
+    {
+      foreach (Control co in aContainer.Controls)
+      {
+        try
+        {
+          string text = _mReM.GetString(_m_objName + "." + co.Name + ".Text");
+          if (!string.IsNullOrEmpty(text)) co.Text = text;
+        }
+        catch (Exception E)
+        {
+        }
+        if (co.Controls.Count > 0)
+        {
+          ChangeControls(co);
+        }
+      }
+    }
+
+    // Texts of the group and its items from "<prefix>.<name>.Text", nested groups alike.
+    public void ChangeResources(LayoutControlGroup aGroup, string sPrefix)
+    {
+      string text = _mReM.GetString(sPrefix + "." + aGroup.Name + ".Text");
+      if (!string.IsNullOrEmpty(text)) aGroup.Text = text;
+      foreach (BaseLayoutItem item in aGroup.Items)
+      {
+        if (item is LayoutControlGroup)
+        {
+          ChangeResources((LayoutControlGroup)item, sPrefix);
+          continue;
+        }
+        text = _mReM.GetString(sPrefix + "." + item.Name + ".Text");
+        if (!string.IsNullOrEmpty(text)) item.Text = text;
+      }
+    }
+
+    // Tips of the editors the group's items hold from "<prefix>.<name>.ToolTip", nested groups alike.
+    public void ChangeTips(LayoutControlGroup aGroup, string sPrefix)
+    {
+      foreach (BaseLayoutItem item in aGroup.Items)
+      {
+        if (item is LayoutControlGroup)
+        {
+          ChangeTips((LayoutControlGroup)item, sPrefix);
+          continue;
+        }
+        BaseControl co = (item as LayoutControlItem)?.Control as BaseControl;
+        if (co == null) continue;
+        string text = _mReM.GetString(sPrefix + "." + co.Name + ".ToolTip");
+        if (!string.IsNullOrEmpty(text)) co.ToolTip = text;
+      }
+    }
+
     public void ChangeResources(DevExpress.XtraTab.XtraTabControl aContainer)
     {
       foreach (DevExpress.XtraTab.XtraTabPage tbPage in aContainer.TabPages)
