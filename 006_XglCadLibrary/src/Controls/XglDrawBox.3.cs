@@ -125,7 +125,7 @@ namespace XglCadLibrary.Controls
         /// Occurs when the undo-redo system is executed.
         /// </summary>
         /// <param name="sender">Object generating the event.</param>
-        private void OnModelUndoRedoAfterAction(object sender)
+        private void OnModelUndoRedoAfterAction(UndoRedoManager sender, UndoRedoAction action, UndoRedoManager.UndoRedoType type)
         {
             var max = this.CADFrame?.Model?.ActiveViewport?.Grid?.ActualMax ?? Point2D.Origin;
             var min = this.CADFrame?.Model?.ActiveViewport?.Grid?.ActualMin ?? Point2D.Origin;

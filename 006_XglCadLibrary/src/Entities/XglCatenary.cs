@@ -80,6 +80,11 @@ namespace XglCadLibrary.Entities
         }
 
         /// <summary>
+        /// The catenary parameter under the name the editor reads it by.
+        /// </summary>
+        public double CatenaryParameter => A;
+
+        /// <summary>
         /// CAD Object Dump
         /// </summary>
         public string CustomDataDescription

@@ -878,6 +878,14 @@ namespace XglCadLibrary.Entities
         }
 
         /// <summary>
+        /// The four identifiers, one a line, in the order Load reads them.
+        /// </summary>
+        public string Dump()
+        {
+            return string.Join(Environment.NewLine, ID, SourceID, ParentID, GroupID) + Environment.NewLine;
+        }
+
+        /// <summary>
         /// Load an Xglsphere from a CustomDataDescription file
         /// </summary>
         /// <param name="str">The string to load</param>
