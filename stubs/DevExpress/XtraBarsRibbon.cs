@@ -122,11 +122,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public event ItemClickEventHandler ItemClick;
         public event EventHandler SelectedPageChanged;
-        public void BeginInit() { }
-        public void EndInit() => Build();
+        bool initializing;
+        public void BeginInit() => initializing = true;
+        public void EndInit() { initializing = false; Build(); }
         public void SetPopupContextMenu(Control control, PopupMenu menu) => manager.SetPopupContextMenu(control, menu);
         internal void Build()
         {
+            if (initializing) return;
             tabs.TabPages.Clear();
             foreach (var page in Pages.Where(p => p.Visible))
             {
@@ -354,7 +356,7 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatVertical { get; set; }
         public string Hint { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
-        public void Show() => Visibility = DockVisibility.Visible;
+        public new void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
         public void Close() { var e = new CancelEventArgs(); ClosingPanel?.Invoke(this, e); if (!e.Cancel) { Hide(); ClosedPanel?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler VisibilityChanged;
@@ -417,10 +419,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public BaseDocument Document { get; }
     }
     public enum FloatingDocumentContainer { Default, SingleDocument, DocumentsHost }
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public FloatingDocumentContainer FloatingDocumentContainer { get; set; }
-        public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
     }
 }
 

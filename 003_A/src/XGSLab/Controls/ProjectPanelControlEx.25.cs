@@ -9,15 +9,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraEditors.Repository;
 
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes.Globals;
 
-using A = XGSLab.Globals;
-using FP = XGSLab.Globals.FunctionsPPV;
 using PRIROBEXLibrary.Classes.Matrix;
 
 

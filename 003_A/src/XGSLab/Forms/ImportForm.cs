@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -127,7 +128,7 @@ namespace XGSLab.Forms
         #endregion ------------------------------
 
         #region constructor ------------------------------
-        public ImportForm(IAppContext aoApp) : base(aoApp)
+        public ImportForm(IG aoApp) : base(aoApp)
         {
             InitializeComponent();
 

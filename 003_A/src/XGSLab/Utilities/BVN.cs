@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,6 @@ using System.Reflection;
 using XGSLab.Properties;
 using XGSLabData;
 using XGSLab.Controls;
-using rpt = XGSLab.Report.Rpt;
 using devDept.Eyeshot.Control;
 using static devDept.Graphics.Rendering.Shader;
 

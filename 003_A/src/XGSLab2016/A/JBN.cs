@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +25,6 @@ using DialogResult = System.Windows.Forms.DialogResult;
 using VeldaVik;
 using System.Numerics;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode.Native;
 using PRIROBEXLibrary.Shield.Model;
 
 namespace XGSLab2016.A

@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +12,6 @@ using PRIROBEXLibrary.Verification;
 using XGSLabData.db;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
