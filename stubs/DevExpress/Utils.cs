@@ -131,9 +131,16 @@ namespace DevExpress.Utils
     }
     public class ToolTipTitleItem : ToolTipItem { }
 
+    /// <summary>The items of a super tip; adding returns the item's index.</summary>
+    public class ToolTipItemCollection : System.Collections.ObjectModel.Collection<ToolTipItem>
+    {
+        public new int Add(ToolTipItem item) { base.Add(item); return Count - 1; }
+        public ToolTipItem Add(string text) { var item = new ToolTipItem { Text = text }; base.Add(item); return item; }
+    }
+
     public class SuperToolTip
     {
-        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public void Setup(SuperToolTipSetupArgs args)
         {
             Items.Clear();
