@@ -5,6 +5,9 @@ namespace XGSLabGlobals.Enums
         Pivot,
         Arbitrary,
         AllElements,
-        AllPoints
+        AllPoints,
+        All_Elems = AllElements,
+        All_Points = AllPoints,
+        Select_Points = Arbitrary
     }
 }

@@ -7,6 +7,12 @@ namespace XGSLabGlobals.Enums
         Low = 2,
         Medium = 3,
         High = 4,
-        VeryHigh = 5
+        VeryHigh = 5,
+        Undefined = 0,
+        Level1 = 1,
+        Level2 = 2,
+        Level3 = 3,
+        Level4 = 4,
+        Level5 = 5
     }
 }

@@ -1,0 +1,24 @@
+namespace A
+{
+    /// <summary>
+    /// Part of a complex result to show or read (PRX.ComplexPart, chart view modes, legend
+    /// source lines, cell interpolation). Magnitude, Real and Imaginary come first, in the order
+    /// of the selection index the callers cast.
+    /// </summary>
+    public enum VF
+    {
+        Magnitude,
+        Real,
+        Imaginary,
+        NN,
+        mi,
+        MI,
+        VF,
+        DF,
+        UF,
+        WF,
+        IN,
+        I,
+        CN
+    }
+}
