@@ -54,19 +54,31 @@ namespace DevExpress.XtraEditors
     public class LabelControl : BaseStyleControl
     {
         public LabelControl() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true); }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        LabelAutoSizeMode autoSizeMode;
+        /// <summary>Default and Horizontal size the label to its text; Vertical keeps the width and fits the height.</summary>
+        public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; FitText(); } }
         public bool AutoEllipsis { get; set; }
         public bool LineVisible { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool AllowHtmlString { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
-        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
+        void FitText()
+        {
+            var font = Appearance.Options.UseFont ? Appearance.Font : Font;
+            if (autoSizeMode == LabelAutoSizeMode.Default || autoSizeMode == LabelAutoSizeMode.Horizontal)
+                Size = TextRenderer.MeasureText(Text ?? "", font) + new Size(2, 2);
+            else if (autoSizeMode == LabelAutoSizeMode.Vertical && Width > 0)
+                Height = TextRenderer.MeasureText(Text ?? "", font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + 2;
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Appearance.Options.UseForeColor ? Appearance.ForeColor : ForeColor,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+            TextRenderer.DrawText(e.Graphics, Text, Appearance.Options.UseFont ? Appearance.Font : Font, ClientRectangle,
+                Appearance.Options.UseForeColor ? Appearance.ForeColor : ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | (AutoEllipsis ? TextFormatFlags.EndEllipsis : 0));
         }
     }
 
@@ -85,7 +97,7 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : BaseButton
     {
-        public SimpleButton() { SetStyle(ControlStyles.Selectable, true); }
+        public SimpleButton() { SetStyle(ControlStyles.Selectable, true); Size = new Size(75, 23); }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool AllowFocus { get; set; } = true;
@@ -146,9 +158,18 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>Panel with its caption painted on top.</summary>
     public class GroupControl : PanelControl
     {
+        public GroupControl() { Padding = new Padding(2, 20, 2, 2); }
         public bool ShowCaption { get; set; } = true;
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!ShowCaption) return;
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 2, Width - 8, 16), ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+        }
     }
 
     public class SidePanel : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
@@ -165,6 +186,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraScrollableControl : ScrollableControl
     {
+        public XtraScrollableControl() { AutoScroll = true; }
         public bool FireScrollEventOnMouseWheel { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -282,6 +304,16 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event InvalidValueExceptionEventHandler InvalidValue;
+        /// <summary>A Validating handler that cancels makes the value invalid: InvalidValue is raised; Ignore lets the focus go and shows the value again.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel) return;
+            var text = string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText;
+            var ie = new InvalidValueExceptionEventArgs(text, new Exception(text), EditValue);
+            InvalidValue?.Invoke(this, ie);
+            if (ie.ExceptionMode == ExceptionMode.Ignore) { e.Cancel = false; ShowValue(); }
+        }
         internal bool RaiseInvalidValue(Exception ex, object value)
         {
             var e = new InvalidValueExceptionEventArgs(ex.Message, ex, value);
@@ -397,6 +429,12 @@ namespace DevExpress.XtraEditors
         public bool IsPopupOpen { get; protected set; }
         protected virtual Popup.PopupBaseForm CreatePopupForm() => null;
         public override void ShowPopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
+        /// <summary>The drop-down button opens the popup; other buttons raise ButtonClick.</summary>
+        public override void PerformClick(EditorButton button)
+        {
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+            else base.PerformClick(button);
+        }
         public override void ClosePopup()
         {
             if (!IsPopupOpen) return;
@@ -432,6 +470,17 @@ namespace DevExpress.XtraEditors
             Combo.KeyDown += (s, e) => OnKeyDown(e);
             Combo.Leave += (s, e) => Properties.RaiseLeave(this);
             Combo.Click += (s, e) => OnClick(e);
+        }
+        public override void ShowPopup()
+        {
+            if (IsPopupOpen) return;
+            base.ShowPopup();
+            if (Combo.IsHandleCreated && !Combo.DroppedDown) Combo.DroppedDown = true;
+        }
+        public override void ClosePopup()
+        {
+            base.ClosePopup();
+            if (Combo.IsHandleCreated && Combo.DroppedDown) Combo.DroppedDown = false;
         }
         protected abstract int ItemCount { get; }
         protected abstract object ItemValue(int index);
@@ -540,17 +589,18 @@ namespace DevExpress.XtraEditors
             drop.Items.Add(new ToolStripControlHost(list));
             drop.Closed += (s, e) => { TakeUserValue(JoinChecked()); ClosePopup(); };
             list.ItemCheck += (s, e) => BeginInvokeSafe(() => ReadChecks());
-            Box.Click += (s, e) => OpenList();
+            Box.Click += (s, e) => ShowPopup();
         }
         void BeginInvokeSafe(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        void OpenList()
+        /// <summary>Opens the list of check boxes under the editor.</summary>
+        public override void ShowPopup()
         {
-            if (Properties.ReadOnly) return;
+            if (Properties.ReadOnly || IsPopupOpen) return;
             list.Items.Clear();
             foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item.Description ?? item.Value?.ToString(), item.CheckState == CheckState.Checked);
-            ShowPopup();
+            base.ShowPopup();
             drop.Show(this, 0, Height);
         }
         void ReadChecks()
@@ -571,10 +621,29 @@ namespace DevExpress.XtraEditors
         public void SetEditValue(object value) => EditValue = value;
     }
 
+    /// <summary>Editor whose popup shows Properties.PopupControl under it.</summary>
     public class PopupContainerEdit : PopupBaseEdit
     {
+        ToolStripDropDown drop;
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
+        public override void ShowPopup()
+        {
+            var control = Properties.PopupControl;
+            if (control == null) return;
+            base.ShowPopup();
+            control.OwnerEdit = this;
+            drop = new ToolStripDropDown();
+            drop.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size });
+            drop.Closed += (s, e) => ClosePopup();
+            drop.Show(this, 0, Height);
+        }
+        public override void ClosePopup()
+        {
+            var d = drop; drop = null;
+            base.ClosePopup();
+            d?.Close();
+        }
     }
 
     public class PopupContainerControl : PanelControl

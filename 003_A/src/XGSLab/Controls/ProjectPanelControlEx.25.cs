@@ -16,8 +16,6 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes.Globals;
 
-using A = XGSLab.Globals;
-using FP = XGSLab.Globals.FunctionsPPV;
 using PRIROBEXLibrary.Classes.Matrix;
 
 
