@@ -23,5 +23,14 @@ namespace PRIROBEXLibrary.Classes.Messages
     public class MessageEventArgsEx : EventArgs
     {
         public MessageEventArgs Item { get; set; }
+
+        // The message as the program's message list takes it (kind, code, text, add only if new).
+        public A.OF Type { get; set; }
+
+        public string Code { get; set; }
+
+        public string Message { get; set; }
+
+        public bool AddOnlyIfNew { get; set; }
     }
 }
