@@ -9,6 +9,10 @@ namespace XGSLabGlobals.Enums
         LibCond,
         LibCables,
         LibLines,
-        LibScrnCond
+        LibScrnCond,
+        WIRE,
+        MINILOOP,
+        OHPOWERWIRE,
+        RING
     }
 }

@@ -11,7 +11,14 @@ namespace XGSLabGlobals.Enums
         Cable,
         Line,
         ScPipe,
-        ScStranded
+        ScStranded,
+        Humpling,
+        GroundWire,
+        OHPowerWire,
+        MetallicLine,
+        Conductor,
+        SoilWire,
+        Open
 
     }
 }

@@ -8,6 +8,15 @@ namespace XGSLabGlobals.Enums
             EF,
             SC,
             SHIELD,
-            SHIELD_A            
+            SHIELD_A,
+            EH,
+            EV,
+            J,
+            T = TSV,
+            M = MF,
+            E = EF,
+            TypePP = TSV,
+            TypeMF = MF,
+            TypeEF = EF
         }
 }

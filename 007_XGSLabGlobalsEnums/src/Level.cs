@@ -7,6 +7,8 @@ namespace XGSLabGlobals.Enums
         Low = 2,
         Medium = 3,
         High = 4,
-        VeryHigh = 5
+        VeryHigh = 5,
+        None = Null,
+        Normal = Medium
     }
 }

@@ -15,6 +15,14 @@ namespace XGSLabGlobals.Enums
         Transformer,
         LongImp,
         Transformer3W,
-        Hybrid
+        Hybrid,
+        Calculadora,
+        Fuente = Source,
+        VSI = IdealVoltSrc,
+        ICS = IdealCurrSrc,
+        ABCD = TransImp,
+        Linea = Line,
+        TR = Transformer,
+        TR3W = Transformer3W
     }
 }

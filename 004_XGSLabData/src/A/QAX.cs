@@ -292,7 +292,7 @@ namespace A
 
         public void ClearWorkingFiles()
         {
-            VL.NN(workingFolder, KFX.O(425) + HFXData.CN);
+            VLData.NN(workingFolder, KFX.O(425) + HFXData.CN);
         }
 
         public void ReleaseProject(string fileName)
@@ -494,9 +494,9 @@ namespace A
 
             try
             {
-                // The working folder is removed only when VL.O returns 0 for it. Other files there
+                // The working folder is removed only when VLData.O returns 0 for it. Other files there
                 // keep the folder alive.
-                if (VL.O(workingFolder) == 0f) { Directory.Delete(workingFolder, true); }
+                if (VLData.O(workingFolder) == 0f) { Directory.Delete(workingFolder, true); }
             }
             catch (Exception ex) { Errors.Add(ex.Message); }
 
@@ -521,10 +521,10 @@ namespace A
                     }
                     catch (Exception ex)
                     {
-                        // A failed delete is passed to VL.NN with the file name, and it is
+                        // A failed delete is passed to VLData.NN with the file name, and it is
                         // rethrown only when that call returns false. The outer catch then turns
                         // it into an entry in Errors.
-                        if (!VL.NN(fileName)) throw ex;
+                        if (!VLData.NN(fileName)) throw ex;
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace A
             {
                 string lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX;
                 string dt; DateTime pT = DateTime.Now; dt = pT.ToString(KFX.O(487));
-                string info = VL.JN();
+                string info = VLData.JN();
                 // An existing lock file is never overwritten, so the first holder's timestamp and
                 // info stay.
                 if (!File.Exists(lockFile))

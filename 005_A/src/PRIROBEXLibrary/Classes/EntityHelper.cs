@@ -55,7 +55,7 @@ namespace PRIROBEXLibrary.Classes
         }
 
         /// <summary>Copies every public read/write property of <paramref name="source"/> onto <paramref name="target"/>.</summary>
-        public static void CopyPropertiesTo<T>(T source, T target)
+        public static void CopyPropertiesTo<T>(this T source, T target)
         {
             var targetType = target.GetType();
             foreach (var p in ReadWrite(source.GetType()))
@@ -66,7 +66,7 @@ namespace PRIROBEXLibrary.Classes
             }
         }
 
-        public static object GetPropValue(object source, string propertyName) =>
+        public static object GetPropValue(this object source, string propertyName) =>
             source.GetType().GetProperty(propertyName).GetValue(source, null);
 
         public static void SetPropValue(object target, string propertyName, object value) =>
