@@ -18,7 +18,13 @@ namespace XGSLabGlobals.Enums
         MetallicLine,
         Conductor,
         SoilWire,
-        Open
+        Open,
+        NA,
+        Ground,
+        Line_GndWires,
+        SubConductors,
+        SubCables,
+        Cables = Cable
 
     }
 }

@@ -6,6 +6,7 @@ namespace XGSLabGlobals.Enums
     public enum EnumSoilZones
     {
         OneZone = 1,
-        MultiZone
+        MultiZone,
+        SoilSurface
     }
 }

@@ -12,6 +12,27 @@ namespace XGSLabGlobals.Enums
         LibConductors,
         LibTransformers3W,
         LibSC,
-        LibMechanicalData
+        LibMechanicalData,
+        Lightning_Scenario,
+        Lightning_Conductors_1,
+        Lightning_Conductors_2,
+        UE_MaterTechn,
+        UE_RDUE,
+        Lightning_Scenario_Extended,
+        frmGSMatsFlut,
+        frmGSMatsFTAir,
+        System_Conductors = LibConductors,
+        System_Constant = LibConstantsEN,
+        System_Materials = LibMaterials,
+        System_Soils = LibSoils,
+        System_Constant_IEEE = LibConstantsIEEE,
+        frmGSMats = LibMaterials,
+        frmGSWires = LibCables,
+        frmGSLine = LibLines,
+        frmGSTransformer2W = LibTransformers2W,
+        frmGSCond = LibConductors,
+        frmGSTransformer3W = LibTransformers3W,
+        frmGSSec = LibSC,
+        frmGSMach = LibMechanicalData
     }
 }

@@ -5,6 +5,7 @@ namespace XGSLabGlobals.Enums
         Null,
         Info,
         Warning,
-        Error
+        Error,
+        LogMessage
     }
 }

@@ -12,6 +12,8 @@ namespace XGSLabGlobals.Enums
         XGSA_TD,
         NETS,
         SHIELD,
-        SHIELD_A
+        SHIELD_A,
+        ModuleOrCell,
+        XGSLab5D
     }
 }
