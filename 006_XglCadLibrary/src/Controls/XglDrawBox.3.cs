@@ -1,5 +1,3 @@
-using DevExpress.Data.Linq;
-using DevExpress.Internal;
 using DevExpress.Utils;
 using PRIROBEXLibrary;
 using System;
@@ -127,7 +125,7 @@ namespace XglCadLibrary.Controls
         /// Occurs when the undo-redo system is executed.
         /// </summary>
         /// <param name="sender">Object generating the event.</param>
-        private void OnModelUndoRedoAfterAction(object sender)
+        private void OnModelUndoRedoAfterAction(UndoRedoManager sender, UndoRedoAction action, UndoRedoManager.UndoRedoType type)
         {
             var max = this.CADFrame?.Model?.ActiveViewport?.Grid?.ActualMax ?? Point2D.Origin;
             var min = this.CADFrame?.Model?.ActiveViewport?.Grid?.ActualMin ?? Point2D.Origin;
