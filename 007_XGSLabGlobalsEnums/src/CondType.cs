@@ -11,7 +11,20 @@ namespace XGSLabGlobals.Enums
         Cable,
         Line,
         ScPipe,
-        ScStranded
+        ScStranded,
+        Humpling,
+        GroundWire,
+        OHPowerWire,
+        MetallicLine,
+        Conductor,
+        SoilWire,
+        Open,
+        NA,
+        Ground,
+        Line_GndWires,
+        SubConductors,
+        SubCables,
+        Cables = Cable
 
     }
 }

@@ -13,6 +13,8 @@ namespace XGSLabGlobals.Enums
         Level2 = 2,
         Level3 = 3,
         Level4 = 4,
-        Level5 = 5
+        Level5 = 5,
+        None = Null,
+        Normal = Medium
     }
 }
