@@ -1,7 +1,4 @@
-using System.Collections;
 using System.IO;
-using System.Reflection;
-using System.Resources;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using TalsaFen.ModelGl;
@@ -13,26 +10,6 @@ namespace Tests.Part008
 {
     public class ModelMakerTests
     {
-        static ModelMakerTests()
-        {
-            // The makers' texts come from BaseNames.resx; when the build does not embed it yet,
-            // the test reads it from the source tree.
-            Assembly app = typeof(ModelDesign).Assembly;
-            if (app.GetManifestResourceInfo("A.BaseNames.resources") != null)
-                return;
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "App.csproj")))
-                dir = Path.GetDirectoryName(dir);
-            string tmp = Path.Combine(Path.GetTempPath(), "part008-res");
-            Directory.CreateDirectory(tmp);
-            using (var reader = new ResXResourceReader(Path.Combine(dir, "008_TalsaFenModelGl/src/BaseNames.resx")))
-            using (var writer = new ResourceWriter(Path.Combine(tmp, "A.BaseNames.resources")))
-                foreach (DictionaryEntry e in reader)
-                    writer.AddResource((string)e.Key, (string)e.Value);
-            app.GetType("TalsaFen.ModelGl.BaseNames").GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, ResourceManager.CreateFileBasedResourceManager("A.BaseNames", tmp, null));
-        }
-
         // A model without the maker controller: its construction aid needs a font name from the
         // part's hidden string table. The makers get their points as MakerController hands them on.
         static ModelDesign NewModel()
