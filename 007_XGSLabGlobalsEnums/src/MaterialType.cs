@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
         Conductor = 0,
         Semi_Conductor,
         Insulator,
-        Conductor_Covering
+        Conductor_Covering,
+        Air,
+        IRON
     }
 }

@@ -14,6 +14,8 @@ namespace XGSLabGlobals.Enums
         SHIELD,
         SHIELD_A,
         ModuleOrCell,
-        XGSLab5D
+        XGSLab5D,
+        WindScan,
+        WindUI
     }
 }

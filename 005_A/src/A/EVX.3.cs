@@ -3,13 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XGSLabData;
-using XGSLabData.AttributeClasses;
 using XGSLabData.db;
-using XGSLabData.DevEx;
-using XGSLabData.Enums;
-using XGSLabData.Interfaces;
-using XGSLabData.Report;
-using XGSLabData.SubsetDBs;
 
 namespace A
 {

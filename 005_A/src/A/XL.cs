@@ -8,5 +8,11 @@ namespace A
         {
             System.Array.Copy(source, target, source.Length);
         }
+
+        /// <summary>Degrees to radians (callers pass phases and bearings in degrees to Math.Cos/Sin).</summary>
+        public static double AN(double degrees)
+        {
+            return degrees * System.Math.PI / 180.0;
+        }
     }
 }
