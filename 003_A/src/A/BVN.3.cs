@@ -365,7 +365,7 @@ namespace A
       /// <param name="Project">La referencia al <paramref name="Project">proyecto</paramref>.</param>
       /// <param name="Type">Especifica el tipo de gráfica sobre el que se solicitará la referencia.</param>
       /// <returns>La referencia del formulario de acuerdo al <paramref name="Type">tipo de gráfica</paramref> especificado.</returns>
-      public static T GetGraphForm<T>(IG Project, EnumerationGraph Type)
+      public static T O<T>(IG Project, EnumerationGraph Type)
       {
          Form Result = null;
          foreach (var F in FormsHelper.GetForms<T>(Project.MainWindow))

@@ -7,7 +7,6 @@ using PRIROBEXLibrary.Classes;
 using XGSLab.Controls;
 using XGSLabGlobals.Enums;
 using XGSLabData.db;
-using PRIROBEXLibrary.Win32;
 using XglCadLibrary.Entities;
 using devDept.Eyeshot.Control;
 using System.IO;

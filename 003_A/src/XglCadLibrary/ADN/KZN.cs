@@ -17,7 +17,6 @@ using XglCadLibrary.Classes.Layers;
 using Newtonsoft.Json;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Utility;
-using PRIROBEXLibrary.Rendering;
 
 namespace XglCadLibrary.ADN
 {

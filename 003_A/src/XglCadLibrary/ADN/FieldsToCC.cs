@@ -1,0 +1,11 @@
+namespace XglCadLibrary.ADN
+{
+    /// <summary>Which complement fields KZN.SaveCC formats.</summary>
+    public enum FieldsToCC
+    {
+        CC_Elements,
+        CC_LBSystem,
+        CC_GroundingAreas,
+        CC_Complements
+    }
+}
