@@ -104,7 +104,7 @@ namespace A
 
     /// <summary>
     /// Tints every open ZAN graph window: the one whose dwx.AN equals the
-    /// CounterSelectedMaterialGraph counter gets a transparent RN, every other ZAN gets red. Other
+    /// CounterSelectedMaterialGraph counter gets a transparent StatusColor, every other ZAN gets red. Other
     /// child window types are left alone.
     /// </summary>
     private void HighlightSelectedFieldGraphs()
@@ -115,9 +115,9 @@ namespace A
         {
           ZAN graphForm = (ZAN) mdiChild;
           if (graphForm.dwx.AN == this.moApp.Properties.Counters[CounterEnum.CounterSelectedMaterialGraph])
-            graphForm.RN = Color.Transparent;
+            graphForm.StatusColor = Color.Transparent;
           else
-            graphForm.RN = Color.Red;
+            graphForm.StatusColor = Color.Red;
         }
       }
     }
@@ -133,9 +133,9 @@ namespace A
         {
           LT lt = (LT) mdiChild;
           if (lt.coz.AN == this.moApp.Properties.Counters[CounterEnum.CounterSelectedMaterialGraph])
-            lt.RN = Color.Transparent;
+            lt.StatusColor = Color.Transparent;
           else
-            lt.RN = Color.Red;
+            lt.StatusColor = Color.Red;
         }
       }
     }
@@ -321,7 +321,7 @@ namespace A
 
     /// <summary>
     /// Stamps the selected-graph counter on the form, gives each graph type its own running number
-    /// taken from a counter and then incremented, and sets RN for the types listed. Types not
+    /// taken from a counter and then incremented, and sets the caption for the types listed. Types not
     /// listed keep their defaults.
     /// </summary>
     private void ShowGraph(
@@ -364,7 +364,7 @@ namespace A
         dwx.XN = graphNumber;
       }
       if (graphType == EnumerationGraph.BMPG_Scenario2Gpr || (graphType == EnumerationGraph.BMPG_Scenario4Touchvolt || graphType == EnumerationGraph.BMPG_ATS || graphType == EnumerationGraph.BMPG_US || graphType == EnumerationGraph.BMPG_SUS || graphType == EnumerationGraph.BMPG_S || graphType == EnumerationGraph.BMPG_UST || graphType == EnumerationGraph.BMPG_DAF))
-        os.gxc.RN = this.moApp.rd + this.moApp.re;
+        os.gxc.Text = this.moApp.rd + this.moApp.re;
       if (graphType == EnumerationGraph.Prx)
       {
         LKN dwx = os.gxc.dwx;
@@ -374,7 +374,7 @@ namespace A
         dwx.XN = graphNumber;
       }
       if (graphType == EnumerationGraph.DJ || graphType == EnumerationGraph.CE || graphType == EnumerationGraph.Analysis)
-        os.gxc.RN = this.moApp.rd + this.moApp.re;
+        os.gxc.Text = this.moApp.rd + this.moApp.re;
       if (graphType == EnumerationGraph.AER)
       {
         LKN dwx = os.gxc.dwx;
@@ -718,7 +718,7 @@ namespace A
         dwx.FN = graphNumber;
       }
       if (graphType == EnumerationGraph.ActiveCurrent || graphType == EnumerationGraph.Impedance || graphType == EnumerationGraph.BMPG_EF)
-        os.gxc.RN = this.moApp.rd + this.moApp.re;
+        os.gxc.Text = this.moApp.rd + this.moApp.re;
       // When invokeRefresh is false, os.O is not run at all before the form is shown.
       if (invokeRefresh)
       {

@@ -573,7 +573,7 @@ public partial class XW : XtraForm {
             abk = new LT(moApp, area, EnumerationGraph.IDs3DSummarizedStatisticsArea);
             abk.RN += new EventHandler(MN);
             abk.FormClosed += new FormClosedEventHandler(CN);
-            abk.RN = DateTime.Now.ToString("dd-MM-yyyy_HH_mm_ss xxxxxx");
+            abk.Text = DateTime.Now.ToString("dd-MM-yyyy_HH_mm_ss xxxxxx");
             DocumentsHelper.O(abk);
             abk.Show();
             return;

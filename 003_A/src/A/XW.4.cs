@@ -100,8 +100,8 @@ public partial class XW : XtraForm
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Impedance);
                 // The timestamp goes down to ten-thousandths of a second, so windows opened in
-                // quick succession get distinct RN values.
-                ff.RN = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
+                // quick succession get distinct captions.
+                ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.Impedance, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Impedance);
             }
@@ -109,7 +109,7 @@ public partial class XW : XtraForm
             {
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Current);
-                ff.RN = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
+                ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Current);
             }
@@ -117,7 +117,7 @@ public partial class XW : XtraForm
             {
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.CurrentLong);
-                ff.RN = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
+                ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 // This call is the same as the Current one except for the trailing true, and it
                 // uses the CurrentLong graph enumeration.
                 new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage, true);
@@ -130,7 +130,7 @@ public partial class XW : XtraForm
                     return;
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Electromotive_E);
-                ff.RN = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
+                ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.ElectromotiveE, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Electromotive_E);
             }
@@ -168,7 +168,7 @@ public partial class XW : XtraForm
             VolumeVisualization ayv = BVN.kxd(moApp);
             GEX adx = new GEX(0, 0, moApp.Settings.FN, moApp.Settings.XN);
             ZAN zan = new ZAN(moApp, graph);
-            zan.RN = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
+            zan.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
             CEX cex = new CEX(zan.dwx.ftu);
             Bitmap originalImage = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
             Bitmap illustrationImage = new Bitmap(HFX.UN, HFX.CN + 1);

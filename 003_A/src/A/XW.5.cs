@@ -159,7 +159,7 @@ namespace A
                                 UN = new ZAN(moApp, EnumerationGraph.CAbsorptionCurrent);
                                 // The view caption is the current time, formatted with a format
                                 // string from the resource table.
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -182,7 +182,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.IflGroundingSystem);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -204,7 +204,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceTouch);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -226,7 +226,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceStep);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -248,7 +248,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGridStep);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -270,7 +270,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGridTouch);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
@@ -295,7 +295,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.EMagnForces);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 double zero = 0;
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.EMagnForcesResults.Limit1, moApp.EMagnForcesResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, zero, zero, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f, false, RN);
 
@@ -317,7 +317,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.Potential);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
                                 if (null == FN)
@@ -340,7 +340,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGround);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
                                 if (null == FN)
@@ -364,7 +364,7 @@ namespace A
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.Ep);
-                                UN.RN = DateTime.Now.ToString(GDN.O(5105));
+                                UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
