@@ -73,6 +73,7 @@ namespace A
         public string Translate(string key) => O(key);
         public string Get(string key) => O(key);
         public string GetValue(string key) => O(key);
+        public string GetLabel(string key) => O(key);
         public void Translate(Control control) => O(control);
 
         /// <summary>Translates the texts of a control and of every control it holds.</summary>

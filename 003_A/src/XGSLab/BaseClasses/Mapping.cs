@@ -11,7 +11,7 @@ namespace XGSLab.BaseClasses
   /// </summary>
   public class Mapping
 	{
-		private Localizer _localizer;
+		private A.SL _localizer;
     
     List<ConductorTypeItem> _conTypeMap = new List<ConductorTypeItem>();
     
@@ -27,7 +27,7 @@ namespace XGSLab.BaseClasses
     /// The lists are filled at construction with labels from the given localizer. The order of Add
     /// calls is the order the combos show.
     /// </summary>
-    public Mapping(Localizer localizer)
+    public Mapping(A.SL localizer)
     {
       _localizer = localizer;
       ConductorTypeMapInit();
