@@ -106,11 +106,18 @@ namespace DevExpress.Utils
         public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public ImageList.ImageCollection Images => list.Images;
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         readonly ImageList list = new ImageList();
         public ImageCollectionStreamer ImageStream { get; set; }
         public Color TransparentColor { get => list.TransparentColor; set => list.TransparentColor = value; }
         public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
+    }
+
+    /// <summary>The key names of a collection's images by index; a name may be set before its image comes from the stream.</summary>
+    public class ImageCollectionImages
+    {
+        readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { keys[index] = name; }
     }
 
     public class ImageOptions

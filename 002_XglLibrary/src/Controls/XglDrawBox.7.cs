@@ -257,12 +257,14 @@ namespace XglLibrary.Controls
 		private void openGLControl1_Resize(object sender, EventArgs e)
 		{
 			// When the control handle has changed since the last one recorded, the OpenGL state is
-			// restored before the axes are rebuilt.
+			// restored before the axes are rebuilt. A resize from the layout's scaling before the
+			// scene exists (at a screen DPI other than the designer's) has no axes to rebuild.
 			if (_prevHandle != IntPtr.Zero && _prevHandle != _gclCurrent.Handle)
 			{
 				RestoreOpenGL();
 			}
-			InitAxes(true);
+			if (_scene != null)
+				InitAxes(true);
 			if (_scene != null && _scene.ViewPorts[ViewPortNames.ViewerLegend] != null)
 			{
 				_scene.ViewPorts[ViewPortNames.ViewerLegend].Fixed = false;
