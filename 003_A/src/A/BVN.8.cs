@@ -10,10 +10,8 @@ using PRIROBEXLibrary;
 using ValvoZa.Classes.Graphic;
 using ValvoZa.Classes;
 using System.Numerics;
-using DevExpress.XtraPrinting.Native;
 using System.Data;
 using System.Runtime.Remoting.Contexts;
-using DevExpress.XtraCharts;
 
 namespace A
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -20,7 +19,6 @@ using XGSLabGlobals;
 using XGSLabData.db;
 using ValvoZa;
 using System.Data.Entity;
-using DevExpress.CodeParser;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting.Native;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;

@@ -9,7 +9,6 @@ using System.Linq;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

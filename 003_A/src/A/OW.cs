@@ -20,12 +20,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Utils.Serializing;
-using DevExpress.XtraPrinting.Control;
 using System.Runtime.Remoting.Activation;
 using PRIROBEXLibrary.Enums;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 
 namespace A {
   public class OW : RD {

@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Controls;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Control;
@@ -24,7 +23,6 @@ using XGSLabGlobals;
 using System.Management;
 using ValvoZa;
 using System.Numerics;
-using DevExpress.XtraCharts;
 
 namespace A
 {

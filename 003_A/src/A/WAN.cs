@@ -19,11 +19,9 @@ using VeldaVik;
 
 using System.Data.Entity.Infrastructure;
 using ValvoZa;
-using DevExpress.Utils.Drawing.Helpers;
 using System.Linq.Expressions;
 using PRIROBEXLibrary.Library;
 using System.Reflection.Emit;
-using DevExpress.Internal;
 
 
 namespace A
