@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using XGSLabData;
 using XGSLabData.db;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Linq.Helpers;
 using XGSLab;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
