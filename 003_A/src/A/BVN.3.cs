@@ -17,8 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using XGSLab.Classes;
 using Atp;
 using XGSLabData.Classes;
-using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.API.Native;
 using C = XGSLabData.Classes.Support.ComputationVariables;
 using Newtonsoft.Json;
 using XGSLab.Classes.Support;
@@ -27,18 +25,13 @@ using DevExpress.XtraReports.UI;
 using RectangleF = System.Drawing.RectangleF;
 using Rectangle = System.Drawing.Rectangle;
 using System.Collections.Concurrent;
-using DevExpress.XtraRichEdit.Layout;
 using System.Drawing;
 using DevExpress.XtraNavBar;
 using XGSLab.Forms;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.Utils;
 using DevExpress.XtraLayout;
 using Microsoft.Web.WebView2.WinForms;
 using System.CodeDom.Compiler;
-using DevExpress.XtraGrid.Layout;
-using DevExpress.XtraCharts.Native;
 using System.Reflection;
 using CXReg = XGSLabData.Classes.TDp.Export.CommontGeneratorCX;
 
@@ -365,7 +358,7 @@ namespace A
       /// <param name="Project">La referencia al <paramref name="Project">proyecto</paramref>.</param>
       /// <param name="Type">Especifica el tipo de gráfica sobre el que se solicitará la referencia.</param>
       /// <returns>La referencia del formulario de acuerdo al <paramref name="Type">tipo de gráfica</paramref> especificado.</returns>
-      public static T GetGraphForm<T>(IG Project, EnumerationGraph Type)
+      public static T O<T>(IG Project, EnumerationGraph Type)
       {
          Form Result = null;
          foreach (var F in FormsHelper.GetForms<T>(Project.MainWindow))

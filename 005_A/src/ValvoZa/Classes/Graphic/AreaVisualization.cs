@@ -1,15 +1,23 @@
+#region Using directives
 using System;
-
+#endregion
 namespace ValvoZa.Classes.Graphic
 {
     /// <summary>
-    /// Plan area given by two corners (x1, y1) and (x2, y2), the 2D counterpart of VolumeVisualization.
+    /// Axis-aligned plan area given by two corners (the flat counterpart of VolumeVisualization).
     /// </summary>
     [Serializable()]
     public class AreaVisualization
     {
+        /// <summary>
+        /// Coordinates of the first corner
+        /// </summary>
         public double xd1;
         public double yd1;
+
+        /// <summary>
+        /// Coordinates of the second corner
+        /// </summary>
         public double xd2;
         public double yd2;
 
@@ -17,6 +25,9 @@ namespace ValvoZa.Classes.Graphic
         {
         }
 
+        /// <summary>
+        /// Area visualization rectangle, corners in m or ft.
+        /// </summary>
         public AreaVisualization(double p1X, double p1Y, double p2X, double p2Y)
         {
             this.xd1 = p1X;
