@@ -15,6 +15,9 @@ namespace XGSLabGlobals.Enums
         Level4 = 4,
         Level5 = 5,
         None = Null,
-        Normal = Medium
+        Normal = Medium,
+        Nulo = Null,
+        AreaLevel3 = Level3,
+        Maximum = VeryHigh
     }
 }

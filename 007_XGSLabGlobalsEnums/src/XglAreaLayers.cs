@@ -15,6 +15,8 @@ namespace XGSLabGlobals.Enums
         LevelContours,
         Shapes,
         AsArrows,
-        VectorField
+        VectorField,
+        Area,
+        CadArea
     }
 }

@@ -11,6 +11,12 @@ namespace XGSLabGlobals.Enums
         Connections,
         Region,
         AsArrows,
-        SoilModel
+        SoilModel,
+        BaseLayer,
+        CadArea,
+        InicidentalD,
+        Dimensions,
+        SymbolsLabels,
+        AABB
     }
 }

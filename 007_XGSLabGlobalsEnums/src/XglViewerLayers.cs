@@ -13,6 +13,8 @@ namespace XGSLabGlobals.Enums
         Region,
         SoilSurface,
         SoilModel,
-        SystemProjection
+        SystemProjection,
+        ScriptPreviewLayer,
+        Selection
     }
 }

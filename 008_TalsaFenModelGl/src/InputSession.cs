@@ -278,7 +278,15 @@ namespace TalsaFen.ModelGl
             Text,
             DoubleValue,
             IntValue,
-            EditedEntities
+            EditedEntities,
+            Null = None,
+            Entity,
+            Point,
+            Point3,
+            ScreenPoint,
+            PointXYorDouble,
+            IsReversed,
+            IsFixed
         }
 
         #endregion

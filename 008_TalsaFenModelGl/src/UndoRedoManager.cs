@@ -21,7 +21,8 @@ namespace TalsaFen.ModelGl
             New,
             Undo,
             Redo,
-            Reset
+            Reset,
+            Push = New
         };
 
         #region Gestione pila Undo-Redo

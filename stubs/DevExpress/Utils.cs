@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Linq;
 
 namespace DevExpress.Utils
 {
@@ -163,6 +164,14 @@ namespace DevExpress.Utils
         public Control SelectedControl { get; set; }
         public bool Show { get; set; } = true;
     }
+    /// <summary>What a tool tip shows and where.</summary>
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+        public object Object { get; set; }
+        public string Text { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
     public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
 
     public class ToolTipController : Component
@@ -186,6 +195,14 @@ namespace DevExpress.Utils
         {
             BeforeShow?.Invoke(this, e);
             if (e.Show && e.SelectedControl != null) { tip.Show(e.ToolTip, e.SelectedControl); shownOn = e.SelectedControl; }
+        }
+        /// <summary>Shows the info's text (or its super tip's text) at its point on the screen.</summary>
+        public void ShowHint(ToolTipControlInfo info)
+        {
+            var text = info.SuperTip != null ? string.Join("\n", info.SuperTip.Items.OfType<ToolTipItem>().Select(i => i.Text)) : info.Text;
+            var e = new ToolTipControllerShowEventArgs { ToolTip = text, SuperTip = info.SuperTip, SelectedObject = info.Object, SelectedControl = Form.ActiveForm };
+            BeforeShow?.Invoke(this, e);
+            if (e.Show && e.SelectedControl != null) { var at = info.Object is Point p ? e.SelectedControl.PointToClient(p) : Point.Empty; tip.Show(e.ToolTip, e.SelectedControl, at); shownOn = e.SelectedControl; }
         }
         Control shownOn;
         public void HideHint() { if (shownOn != null) tip.Hide(shownOn); shownOn = null; }
@@ -439,6 +456,11 @@ namespace DevExpress.Utils.Extensions
         public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
         {
             foreach (var item in source) action(item);
+        }
+        /// <summary>Removes every item that matches the predicate.</summary>
+        public static void Remove<T>(this ICollection<T> source, Func<T, bool> predicate)
+        {
+            foreach (var item in source.Where(predicate).ToList()) source.Remove(item);
         }
     }
 }

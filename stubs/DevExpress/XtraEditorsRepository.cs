@@ -174,6 +174,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public LookUpColumnInfo this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
         public void Add(string fieldName) => Add(new LookUpColumnInfo(fieldName));
+        /// <summary>Adds the column and returns its index.</summary>
+        public new int Add(LookUpColumnInfo column) { base.Add(column); return Count - 1; }
     }
 
     public class ChangingEventArgs : CancelEventArgs

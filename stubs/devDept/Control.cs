@@ -383,12 +383,19 @@ namespace devDept.Eyeshot.Control
         internal Camera Copy() { return new Camera { Target = (Point3D)Target.Clone(), Distance = Distance, ViewNormal = (Vector3D)ViewNormal.Clone(), UpVector = (Vector3D)UpVector.Clone(), ZoomFactor = ZoomFactor, ProjectionMode = ProjectionMode }; }
     }
 
+    public class ToolBarButton
+    {
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
     public class ToolBar
     {
         public enum positionType { Left, Right, HorizontalTopLeft, HorizontalTopCenter, HorizontalTopRight, VerticalMiddleLeft, VerticalMiddleRight }
         public positionType Position { get; set; }
         public bool Visible { get; set; } = true;
-        public List<object> Buttons { get; } = new List<object>();
+        public List<ToolBarButton> Buttons { get; } = new List<ToolBarButton>();
         internal Rectangle Bounds { get; set; }
         public bool Contains(Point p) { return Visible && Bounds.Contains(p); }
     }

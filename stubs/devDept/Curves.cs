@@ -295,7 +295,7 @@ namespace devDept.Eyeshot.Entities
             return (double)(i - p) / (inner + 1);
         }
         /// <summary>De Boor evaluation.</summary>
-        public override Point3D PointAt(double t)
+        protected internal override Point3D PointAt(double t)
         {
             int n = ControlPoints.Length - 1, p = Degree;
             t = Math.Max(0, Math.Min(1, t));
@@ -436,7 +436,7 @@ namespace devDept.Eyeshot.Entities
             }
             local = 0; return 0;
         }
-        public override Point3D PointAt(double t) { int i = Piece(t, out var l); return CurveList[i].PointAt(l); }
+        protected internal override Point3D PointAt(double t) { int i = Piece(t, out var l); return CurveList[i].PointAt(l); }
         public override Vector3D TangentAt(double t) { int i = Piece(t, out var l); return CurveList[i].TangentAt(l); }
         public override double Length() { return CurveList.Sum(c => c.Length()); }
         public override void Reverse() { CurveList.Reverse(); foreach (var c in CurveList) c.Reverse(); }

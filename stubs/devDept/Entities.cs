@@ -123,6 +123,12 @@ namespace devDept.Eyeshot.Entities
         public double Length { get { return Max - Min; } }
     }
 
+    public static class CurveExtensions
+    {
+        /// <summary>Point at a parameter of the curve's domain.</summary>
+        public static Point3D PointAt(this ICurve curve, double t) { return curve.PointAt(t); }
+    }
+
     public interface ICurve
     {
         Point3D StartPoint { get; }
@@ -153,7 +159,12 @@ namespace devDept.Eyeshot.Entities
         protected CurveEntity() { }
         protected CurveEntity(Entity another) : base(another) { }
         public abstract Interval Domain { get; }
-        public abstract Point3D PointAt(double t);
+        /// <summary>Point at a parameter of the domain; outside the assembly it is reached through
+        /// ICurve or the PointAt extension, so that the one public PointAt is the factor form.</summary>
+        protected internal abstract Point3D PointAt(double t);
+        Point3D ICurve.PointAt(double t) { return PointAt(t); }
+        /// <summary>Point at a factor t from 0 (start) to 1 (end) along the whole curve.</summary>
+        public bool PointAt(double t, out Point3D point) { point = PointAt(Domain.Min + t * Domain.Length); return point != null; }
         public abstract Vector3D TangentAt(double t);
         public abstract double Length();
         public abstract void Reverse();
@@ -248,7 +259,7 @@ namespace devDept.Eyeshot.Entities
         public override double Length() { return Point3D.Distance(StartPoint, EndPoint); }
         /// <summary>The parameter is the distance from the start point.</summary>
         public override Interval Domain { get { return new Interval(0, Length()); } }
-        public override Point3D PointAt(double t) { double l = Length(); return l == 0 ? (Point3D)StartPoint.Clone() : StartPoint + (t / l) * (EndPoint - StartPoint); }
+        protected internal override Point3D PointAt(double t) { double l = Length(); return l == 0 ? (Point3D)StartPoint.Clone() : StartPoint + (t / l) * (EndPoint - StartPoint); }
         public override Vector3D TangentAt(double t) { return Direction; }
         public override bool IsClosed { get { return false; } }
         public override void Reverse() { Array.Reverse(Vertices); }
@@ -300,7 +311,7 @@ namespace devDept.Eyeshot.Entities
             }
             local = 0; return 0;
         }
-        public override Point3D PointAt(double t)
+        protected internal override Point3D PointAt(double t)
         {
             if (Vertices.Length < 2) return Vertices.Length == 1 ? (Point3D)Vertices[0].Clone() : null;
             int i = SegmentAt(t, out double local);
@@ -385,7 +396,7 @@ namespace devDept.Eyeshot.Entities
         public override double Length() { return Radius * Domain.Length; }
         /// <summary>The parameter is the angle (radians) in the circle's plane.</summary>
         public override Interval Domain { get { return new Interval(0, 2 * Math.PI); } }
-        public override Point3D PointAt(double t) { return Plane.Origin + Radius * Math.Cos(t) * Plane.AxisX + Radius * Math.Sin(t) * Plane.AxisY; }
+        protected internal override Point3D PointAt(double t) { return Plane.Origin + Radius * Math.Cos(t) * Plane.AxisX + Radius * Math.Sin(t) * Plane.AxisY; }
         public override Vector3D TangentAt(double t) { var v = -Math.Sin(t) * Plane.AxisX + Math.Cos(t) * Plane.AxisY; v.Normalize(); return v; }
         public override bool IsClosed { get { return true; } }
         public bool IsPointInside(Point3D p) { return Point3D.Distance(Plane.ProjectPoint(p), Center) < Radius; }
@@ -489,7 +500,7 @@ namespace devDept.Eyeshot.Entities
         }
         protected override void RefreshTessellation() { if (Plane != null) Vertices = CurveMath.Tessellate(this, Math.Max(RadiusX, RadiusY) * 0.002).ToArray(); }
         public override Interval Domain { get { return new Interval(0, 2 * Math.PI); } }
-        public override Point3D PointAt(double t) { return Plane.Origin + RadiusX * Math.Cos(t) * Plane.AxisX + RadiusY * Math.Sin(t) * Plane.AxisY; }
+        protected internal override Point3D PointAt(double t) { return Plane.Origin + RadiusX * Math.Cos(t) * Plane.AxisX + RadiusY * Math.Sin(t) * Plane.AxisY; }
         public override Vector3D TangentAt(double t) { var v = -RadiusX * Math.Sin(t) * Plane.AxisX + RadiusY * Math.Cos(t) * Plane.AxisY; v.Normalize(); return v; }
         public override double Length() { return CurveMath.NumericLength(this); }
         public override void Reverse() { Plane.Flip(); }

@@ -63,6 +63,7 @@ namespace devDept.Eyeshot
         public Layer(string name) { Name = name; }
         public Layer(string name, Color color) : this(name) { Color = color; }
         public Layer(string name, Color color, string lineTypeName) : this(name, color) { LineTypeName = lineTypeName; }
+        public Layer(string name, Color color, bool visible) : this(name, color) { Visible = visible; }
         public string Name { get; set; }
         public Color Color { get; set; } = Color.Black;
         public bool Visible { get; set; } = true;
@@ -75,6 +76,8 @@ namespace devDept.Eyeshot
         public bool IsHidden { get { return !Visible; } }
         public bool IsHiddenOf3DView { get; set; }
         public object EntityData { get; set; }
+        /// <summary>A shallow copy of the layer.</summary>
+        public virtual object Clone() { return MemberwiseClone(); }
     }
 
     /// <summary>A list of items whose keys are their names (case-insensitive).</summary>
@@ -98,8 +101,9 @@ namespace devDept.Eyeshot
     public class LayerKeyedCollection : NamedCollection<Layer>
     {
         public LayerKeyedCollection() : base(l => l.Name) { }
-        public void Add(string name) { Add(new Layer(name)); }
-        public void Add(string name, Color color) { Add(new Layer(name, color)); }
+        /// <summary>Adds a layer of that name and returns its index.</summary>
+        public int Add(string name) { return Add(new Layer(name)); }
+        public int Add(string name, Color color) { return Add(new Layer(name, color)); }
     }
 
     public class Block

@@ -46,10 +46,12 @@ namespace devDept.Graphics
         public void EnableLineStipple(bool enable) { }
         public void SetLineStipple(int factor, short pattern, object camera) { }
         public void SetLineStipple(int factor, ushort pattern, object camera) { }
-        public void SetShader(shaderType shader, object parameters = null, bool force = false) { }
+        shaderType shaderNow; readonly Stack<shaderType> shaderStack = new Stack<shaderType>();
+        /// <summary>Sets the shader; returns whether it changed.</summary>
+        public bool SetShader(shaderType shader, object parameters = null, bool force = false) { var changed = force || shader != shaderNow; shaderNow = shader; return changed; }
         public void MakeCurrent() { }
-        public void PushShader() { }
-        public void PopShader() { }
+        public void PushShader() { shaderStack.Push(shaderNow); }
+        public void PopShader() { if (shaderStack.Count > 0) shaderNow = shaderStack.Pop(); }
         float lineSize = 1;
         /// <summary>Sets the line width; returns the previous one.</summary>
         public float SetLineSize(float size, bool force = false, bool scale = false) { var old = lineSize; lineSize = size; return old; }

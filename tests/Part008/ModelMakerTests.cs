@@ -72,9 +72,7 @@ namespace Tests.Part008
             var md = NewModel();
             var line = DrawLine(md);
             var vp = md.GetViewport();
-            // Intersection snaps stay off: they call the curves' PointAt(t, out point), which the
-            // stand-in does not have yet.
-            var snap = new SnapController(md) { AutoIntersect = false };
+            var snap = new SnapController(md);
             Point3D end = vp.WorldToScreen(line.EndPoint);
             snap.MousePositionCheck(vp, new System.Drawing.Point((int)end.X + 3, vp.Size.Height - (int)end.Y - 2));
 

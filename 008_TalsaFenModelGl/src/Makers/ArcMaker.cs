@@ -40,7 +40,12 @@ namespace TalsaFen.ModelGl.Makers
             /// <summary>
             /// The first click is the centre, and the other two clicks set the radius and the span.
             /// </summary>
-            CenterTwoPTs        = 2
+            CenterTwoPTs        = 2,
+            ThreePointsArc      = ThreePTsConsecutive,
+            StartEndRadius      = 3,
+            StartEndCenter      = 4,
+            ArcCenter           = 5,
+            ArcEnd              = 6
         }
 
         #endregion Proprietà ed Eventi

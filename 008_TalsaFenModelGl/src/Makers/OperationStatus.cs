@@ -169,6 +169,22 @@ namespace TalsaFen.ModelGl.Makers
     /// <summary>
     /// Operazione di riassunto delle informazioni di un'entita' senza crearne una nuova.
     /// </summary>
-    MatchProp = 32
+    MatchProp = 32,
+
+    OpIdle = Idle,
+    SplitHalt = SplitHalf,
+    SelectEntity = 33,
+    BasePoint = 34,
+    CopyArray = 35,
+    ExplodePolyline = 36,
+    ExtendSameAsBreak = 37,
+    ViewerTranslation = 38,
+    IN_PROGRESS_ADD = 39,
+    IN_PROGRESS_ADD_END = 40,
+    IN_PROGRESS_INFO_ONLY = 41,
+    IN_PROGRESS_MODIFY = 42,
+    IN_PROGRESS_PASTE = 43,
+    IN_PROGRESS_REGION = 44,
+    IN_PROGRESS_VERTICALLINE = 45
   }
 }
