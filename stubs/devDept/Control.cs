@@ -45,6 +45,13 @@ namespace devDept.Eyeshot.Control
         public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
         public enum assemblySelectionType { Leaf, Branch, PickDeep }
 
+        /// <summary>The CAD library's licence unlock (its trial and expiry). No licence is present
+        /// here, so it always refuses.</summary>
+        public static void UnLock(string serial = null, bool force = false)
+        {
+            throw new InvalidOperationException("No licence for the CAD library is present.");
+        }
+
         public Workspace()
         {
             Viewports = new ViewportList(this);
