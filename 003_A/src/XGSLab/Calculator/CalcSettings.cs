@@ -1,3 +1,4 @@
+using A;
 using XGSLabGlobals.Enums;
 
 using System;
@@ -25,27 +26,27 @@ namespace XGSLab.Calculator
     /// <summary>
     /// Potential Fragmentation Settings 
     /// </summary>
-    private FragmentationSettings _fragmentation;
+    private SRX _fragmentation;
     /// <summary>
     /// Potential Colour Map 
     /// </summary>
-    private PotColourMap _acPot;
+    private PRX _acPot;
     /// <summary>
     /// TV Colour Map 
     /// </summary>
-    private TVColourMap _acTV;
+    private ORX _acTV;
     /// <summary>
     /// SV Colour Map 
     /// </summary>
-    private SVColourMap _acSV;
+    private GRX _acSV;
     /// <summary>
     /// Magnetic Field Colour Map 
     /// </summary>
-    private MFColourMap _acMF;
+    private BRX _acMF;
     /// <summary>
     /// Electric Field Colour Map 
     /// </summary>
-    private EFColourMap _acEF;
+    private QRX _acEF;
     /// <summary>
     /// Subset of Calculated Guard ring points used for AC TV and both SC and Just
     /// in case Rogowiski electrode used
@@ -59,7 +60,7 @@ namespace XGSLab.Calculator
     /// Subset of Calculated shield points used for  SC and Just
     /// 
     /// </summary>
-    private ShieldLayers _shield;
+    private ZRX _shield;
 
     /// <summary>
     /// Every colour map, the fragmentation settings and the shield are created here, so they start
@@ -67,13 +68,13 @@ namespace XGSLab.Calculator
     /// </summary>
     public CalcSettings()
     {
-      _fragmentation = new FragmentationSettings();
-      _acPot = new PotColourMap();
-       _acTV = new TVColourMap();
-      _acSV = new SVColourMap();
-       _acMF = new MFColourMap();
-       _acEF = new EFColourMap();
-       _shield = new ShieldLayers();
+      _fragmentation = new SRX();
+      _acPot = new PRX();
+       _acTV = new ORX();
+      _acSV = new GRX();
+       _acMF = new BRX();
+       _acEF = new QRX();
+       _shield = new ZRX();
 
        // This subscription keeps the SV colour code following the TV one. It is attached only to
        // the TV map created here, not to one assigned later through AcTV.
@@ -97,7 +98,7 @@ namespace XGSLab.Calculator
         _systColBy = value;
       }
     }
-    public FragmentationSettings Fragmentation
+    public SRX Fragmentation
     {
       get
       {
@@ -108,7 +109,7 @@ namespace XGSLab.Calculator
         _fragmentation = value;
       }
     }
-    public PotColourMap AcPot
+    public PRX AcPot
     {
       get
       {
@@ -119,7 +120,7 @@ namespace XGSLab.Calculator
         _acPot = value;
       }
     }
-    public TVColourMap AcTV
+    public ORX AcTV
     {
       get
       {
@@ -130,7 +131,7 @@ namespace XGSLab.Calculator
         _acTV = value;
       }
     }
-    public SVColourMap AcSV
+    public GRX AcSV
     {
       get
       {
@@ -141,7 +142,7 @@ namespace XGSLab.Calculator
         _acSV = value;
       }
     }
-    public MFColourMap AcMF
+    public BRX AcMF
     {
       get
       {
@@ -152,7 +153,7 @@ namespace XGSLab.Calculator
         _acMF = value;
       }
     }
-    public EFColourMap AcEF
+    public QRX AcEF
     {
       get
       {
@@ -180,7 +181,7 @@ namespace XGSLab.Calculator
       }
     }
    
-    public ShieldLayers Shield
+    public ZRX Shield
     {
       get
       {
@@ -207,7 +208,7 @@ namespace XGSLab.Calculator
       Multiply(AcEF, mult);
 
     }
-    private void Multiply(ColourMap cl, double mult)
+    private void Multiply(WRX cl, double mult)
     {
       cl.FilterMax *=mult;
       cl.FilterMin *= mult;
@@ -228,7 +229,7 @@ namespace XGSLab.Calculator
       
         // Only a ColCode change is passed on to the SV map. Other TV property changes are ignored.
         if (e.PropertyName == "ColCode")
-            AcSV.InitCode(AcTV.ColCode);
+            AcSV.SetColCode(AcTV.ColCode);
      }
  
     /// <summary>
