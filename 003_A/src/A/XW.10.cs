@@ -132,7 +132,7 @@ namespace A
         if (mdiChild is LT)
         {
           LT lt = (LT) mdiChild;
-          if (lt.coz.AN == this.moApp.Properties.Counters[CounterEnum.CounterSelectedMaterialGraph])
+          if ((int)lt.coz.AN == this.moApp.Properties.Counters[CounterEnum.CounterSelectedMaterialGraph])
             lt.StatusColor = Color.Transparent;
           else
             lt.StatusColor = Color.Red;

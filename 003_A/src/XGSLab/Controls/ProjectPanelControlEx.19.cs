@@ -610,7 +610,7 @@ namespace XGSLab.Controls
 			base.Dispose(disposing);
 		}
 
-		private PanelBindsAcEF _panelBindsAcEF
+		private A.QRX _panelBindsAcEF
 		{
 			get
 			{

@@ -382,9 +382,9 @@ namespace XGSLab.Controls
         }
 #endregion
         #region AC
-        private PanelBindsAcXY _panelBindsAcPot => _app?.Properties?.Gui?.AcPot;
-        private PanelBindsAcXY _panelBindsAcTV => _app?.Properties?.Gui?.AcTV;
-        private PanelBindsAcXY _panelBindsAcSV => _app?.Properties?.Gui?.AcSV;
+        private A.PRX _panelBindsAcPot => _app?.Properties?.Gui?.AcPot;
+        private A.ORX _panelBindsAcTV => _app?.Properties?.Gui?.AcTV;
+        private A.GRX _panelBindsAcSV => _app?.Properties?.Gui?.AcSV;
 
         public PpvAc CurrPpvAc => _currPpvAc;
         public PpvLc PpvLc => _currPpvLc;
