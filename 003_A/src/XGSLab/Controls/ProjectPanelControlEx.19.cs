@@ -653,7 +653,7 @@ namespace XGSLab.Controls
 			btnXglAreaEF.Enabled = bEnable;
 		}
 
-		private void lkpNameAcEF_OnButtonClick(object sender, OnButtonClickAction action, object item)
+		private void lkpNameAcEF_OnButtonClick(object sender, AcRecordAction action, object item)
 		{
 			lkpNameAcXYZ_OnButtonClick(sender, action, item, EnumPPRes.pprEF);
 		}

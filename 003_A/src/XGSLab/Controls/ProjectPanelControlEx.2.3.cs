@@ -1,4 +1,3 @@
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
@@ -32,7 +31,7 @@ namespace XGSLab.Controls
 
         #region Evento lkp
 
-        private void lkpNameAcMF_OnButtonClick(object sender, A.DF action, object item)
+        private void lkpNameAcMF_OnButtonClick(object sender, AcRecordAction action, object item)
         {
             lkpNameAcXYZ_OnButtonClick(sender, action, item, EnumPPRes.AcMagField);
         }

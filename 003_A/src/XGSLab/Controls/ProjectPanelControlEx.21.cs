@@ -302,11 +302,11 @@ namespace XGSLab.Controls {
 
         #region Fragmentation
 
-        private FragmBindsRP _panelBindsFragm {
+        private A.SRX _panelBindsFragm {
             get => _app?.Properties?.Gui?.Fragmentation;
         }
 
-        private ShieldBinds _panelBindsShield {
+        private A.ZRX _panelBindsShield {
             get => _app?.Properties?.Gui?.Shield;
         }
 

@@ -556,7 +556,7 @@ namespace XGSLab.Controls
             e.ErrorText = _app.Language["Msg_Warning"] + LangTrans.Translate("msgCheckMaxAcSpacing");
         }
 
-        private void lkpNameAcTsv_OnButtonClick(object sender, ClickAction action, object item)
+        private void lkpNameAcTsv_OnButtonClick(object sender, AcRecordAction action, object item)
         {
             // All three result types share one handler, and the type argument selects the area.
             lkpNameAcXYZ_OnButtonClick(sender, action, item, EnumPPRes.TSV);
