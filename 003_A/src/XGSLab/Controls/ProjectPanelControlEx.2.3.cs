@@ -31,7 +31,7 @@ namespace XGSLab.Controls
 
         #region Evento lkp
 
-        private void lkpNameAcMF_OnButtonClick(object sender, A.DF action, object item)
+        private void lkpNameAcMF_OnButtonClick(object sender, AcRecordAction action, object item)
         {
             lkpNameAcXYZ_OnButtonClick(sender, action, item, EnumPPRes.AcMagField);
         }

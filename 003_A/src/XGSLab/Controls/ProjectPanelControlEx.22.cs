@@ -382,9 +382,9 @@ namespace XGSLab.Controls
         }
 #endregion
         #region AC
-        private PanelBindsAcXY _panelBindsAcPot => _app?.Properties?.Gui?.AcPot;
-        private PanelBindsAcXY _panelBindsAcTV => _app?.Properties?.Gui?.AcTV;
-        private PanelBindsAcXY _panelBindsAcSV => _app?.Properties?.Gui?.AcSV;
+        private A.PRX _panelBindsAcPot => _app?.Properties?.Gui?.AcPot;
+        private A.ORX _panelBindsAcTV => _app?.Properties?.Gui?.AcTV;
+        private A.GRX _panelBindsAcSV => _app?.Properties?.Gui?.AcSV;
 
         public PpvAc CurrPpvAc => _currPpvAc;
         public PpvLc PpvLc => _currPpvLc;
@@ -556,7 +556,7 @@ namespace XGSLab.Controls
             e.ErrorText = _app.Language["Msg_Warning"] + LangTrans.Translate("msgCheckMaxAcSpacing");
         }
 
-        private void lkpNameAcTsv_OnButtonClick(object sender, ClickAction action, object item)
+        private void lkpNameAcTsv_OnButtonClick(object sender, AcRecordAction action, object item)
         {
             // All three result types share one handler, and the type argument selects the area.
             lkpNameAcXYZ_OnButtonClick(sender, action, item, EnumPPRes.TSV);
