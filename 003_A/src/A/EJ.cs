@@ -1,0 +1,41 @@
+namespace A
+{
+    /// <summary>Kinds the numeric edits (UJ) and their entries (QWN) are given: input units, checks, formats, unit systems.</summary>
+    public enum EJ
+    {
+        None,
+        none,
+        Default,
+        O,
+        X,
+        Length,
+        SmallLength,
+        Depth,
+        Dimension,
+        Area,
+        PerLength,
+        Force,
+        Stress,
+        Mass,
+        Inch_,
+        Inch_2,
+        inches,
+        meters,
+        Required,
+        Modification,
+        Number,
+        Integer,
+        Decimal,
+        Decimal0,
+        Decimal1,
+        Decimal2,
+        Decimal3,
+        Decimal4,
+        Decimal5,
+        Metric,
+        MetricSI,
+        English,
+        Imperial,
+        ImperialUSA
+    }
+}
