@@ -649,17 +649,17 @@ namespace A
         {
             if (startXEdit.Modified)
             {
-                if (startXEdit.NN != GDN.O(2))
+                if (startXEdit.Text != GDN.O(2))
                 {
-                    if (!(startXEdit.O == null))
+                    if (!(startXEdit.Value == null))
                     {
-                        if (startXEdit.O)
+                        if (startXEdit.Flag)
                         {
-                            conductor.ly_Xs += double.Parse(startXEdit.O.ToString()) + startXEdit.O;
+                            conductor.ly_Xs += double.Parse(startXEdit.Value.ToString()) + startXEdit.Translation;
                         }
                         else
                         {
-                            conductor.ly_Xs = double.Parse(startXEdit.O.ToString());
+                            conductor.ly_Xs = double.Parse(startXEdit.Value.ToString());
                         }
                     }
                 }
@@ -667,17 +667,17 @@ namespace A
 
             if (startYEdit.Modified)
             {
-                if (startYEdit.NN != GDN.O(2))
+                if (startYEdit.Text != GDN.O(2))
                 {
-                    if (!(startYEdit.O == null))
+                    if (!(startYEdit.Value == null))
                     {
-                        if (startYEdit.O)
+                        if (startYEdit.Flag)
                         {
-                            conductor.ly_Ys += double.Parse(startYEdit.O.ToString()) + startYEdit.O;
+                            conductor.ly_Ys += double.Parse(startYEdit.Value.ToString()) + startYEdit.Translation;
                         }
                         else
                         {
-                            conductor.ly_Ys = double.Parse(startYEdit.O.ToString());
+                            conductor.ly_Ys = double.Parse(startYEdit.Value.ToString());
                         }
                     }
                 }
@@ -685,17 +685,17 @@ namespace A
 
             if (startZEdit.Modified)
             {
-                if (startZEdit.NN != GDN.O(2))
+                if (startZEdit.Text != GDN.O(2))
                 {
-                    if (!(startZEdit.O == null))
+                    if (!(startZEdit.Value == null))
                     {
-                        if (startZEdit.O)
+                        if (startZEdit.Flag)
                         {
-                            conductor.ly_Zs += double.Parse(startZEdit.O.ToString());
+                            conductor.ly_Zs += double.Parse(startZEdit.Value.ToString());
                         }
                         else
                         {
-                            conductor.ly_Zs = double.Parse(startZEdit.O.ToString());
+                            conductor.ly_Zs = double.Parse(startZEdit.Value.ToString());
                         }
                     }
                 }
@@ -703,17 +703,17 @@ namespace A
 
             if (endXEdit.Modified)
             {
-                if (endXEdit.NN != GDN.O(2))
+                if (endXEdit.Text != GDN.O(2))
                 {
-                    if (!(endXEdit.O == null))
+                    if (!(endXEdit.Value == null))
                     {
-                        if (endXEdit.O)
+                        if (endXEdit.Flag)
                         {
-                            conductor.ly_Xe += double.Parse(endXEdit.O.ToString()) + endXEdit.O;
+                            conductor.ly_Xe += double.Parse(endXEdit.Value.ToString()) + endXEdit.Translation;
                         }
                         else
                         {
-                            conductor.ly_Xe = double.Parse(endXEdit.O.ToString());
+                            conductor.ly_Xe = double.Parse(endXEdit.Value.ToString());
                         }
                     }
                 }
@@ -721,17 +721,17 @@ namespace A
 
             if (endYEdit.Modified)
             {
-                if (endYEdit.NN != GDN.O(2))
+                if (endYEdit.Text != GDN.O(2))
                 {
-                    if (!(endYEdit.O == null))
+                    if (!(endYEdit.Value == null))
                     {
-                        if (endYEdit.O)
+                        if (endYEdit.Flag)
                         {
-                            conductor.ly_Ye += double.Parse(endYEdit.O.ToString()) + endYEdit.O;
+                            conductor.ly_Ye += double.Parse(endYEdit.Value.ToString()) + endYEdit.Translation;
                         }
                         else
                         {
-                            conductor.ly_Ye = double.Parse(endYEdit.O.ToString());
+                            conductor.ly_Ye = double.Parse(endYEdit.Value.ToString());
                         }
                     }
                 }
@@ -739,17 +739,17 @@ namespace A
 
             if (endZEdit.Modified)
             {
-                if (endZEdit.NN != GDN.O(2))
+                if (endZEdit.Text != GDN.O(2))
                 {
-                    if (!(endZEdit.O == null))
+                    if (!(endZEdit.Value == null))
                     {
-                        if (endZEdit.O)
+                        if (endZEdit.Flag)
                         {
-                            conductor.ly_Ze += double.Parse(endZEdit.O.ToString());
+                            conductor.ly_Ze += double.Parse(endZEdit.Value.ToString());
                         }
                         else
                         {
-                            conductor.ly_Ze = double.Parse(endZEdit.O.ToString());
+                            conductor.ly_Ze = double.Parse(endZEdit.Value.ToString());
                         }
                     }
                 }
@@ -757,11 +757,11 @@ namespace A
 
             if (radiusEdit.Modified)
             {
-                if (radiusEdit.NN != GDN.O(2))
+                if (radiusEdit.Text != GDN.O(2))
                 {
-                    if (!(radiusEdit.O == null))
+                    if (!(radiusEdit.Value == null))
                     {
-                        conductor.ly_a = double.Parse(radiusEdit.O.ToString());
+                        conductor.ly_a = double.Parse(radiusEdit.Value.ToString());
                     }
                 }
             }
@@ -1149,7 +1149,7 @@ namespace A
 
         private void OnModeChanged(object sender, string text)
         {
-            UpdateTerminationMode(terminationModeCombo.O);
+            UpdateTerminationMode(terminationModeCombo.SelectedIndex);
         }
 
         /// <summary>

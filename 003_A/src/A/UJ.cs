@@ -38,6 +38,9 @@ namespace A
 
         public bool Flag { get; set; }
 
+        /// <summary>The offset set through O.</summary>
+        public double Translation => translation;
+
         /// <summary>Factor stored values are multiplied by (not 0).</summary>
         public double AN { get => multiply; set => multiply = value; }
 
