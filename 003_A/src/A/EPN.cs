@@ -776,7 +776,7 @@ namespace A
 				bool flag = normalize;
 				if (flag)
 				{
-					list.Add(parameters.NN(point3D.Z));
+					list.Add(parameters.HeightToValue(point3D.Z));
 				}
 				else
 				{
@@ -1720,7 +1720,7 @@ namespace A
 
 		private void XN(IBN parameters, VUX areaSize)
 		{
-			List<Tuple<double, string>> list = parameters.O();
+			List<Tuple<double, string>> list = parameters.GetLegendValues();
 			int num = (int)(areaSize.Length / areaSize.StepLength);
 			int num2 = (int)(areaSize.Width / areaSize.StepWidth);
 			Point3D point3D = areaSize.OriginAsAbsRef;
@@ -1793,7 +1793,7 @@ namespace A
 				Dictionary<double, double> dictionary2 = new Dictionary<double, double>();
 				for (int j = 0; j < scale.Ranges.Count; j++)
 				{
-					double key = parameters.AN(scale.Ranges[j].Min);
+					double key = parameters.ValueToHeight(scale.Ranges[j].Min);
 					bool flag2 = !dictionary.ContainsKey(key);
 					if (flag2)
 					{
@@ -2301,7 +2301,7 @@ namespace A
 								}
 								mesh = new XglMesh(list2, list5, 0)
 								{
-									Transparency = (double)this.Params.O,
+									Transparency = (double)this.Params.Transparency,
 									LayerName = XGSLabGlobals.Enums.XglShieldLayers.DataShield.ToString(),
 									ColorMethod = colorMethodType.byEntity
 								};
@@ -2364,7 +2364,7 @@ namespace A
 							}
 							XglMesh xglMesh = new XglMesh(list10, list11, list12, 0)
 							{
-								Transparency = (double)this.Params.O,
+								Transparency = (double)this.Params.Transparency,
 								LayerName = XGSLabGlobals.Enums.XglShieldLayers.Excavation.ToString(),
 								ColorMethod = colorMethodType.byLayer,
 								LightWeight = false

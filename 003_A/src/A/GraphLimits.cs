@@ -9,7 +9,7 @@ namespace A
     /// <summary>
     /// Limits used to display graphs
     /// </summary>
-    public class GraphLimits
+    public class IBN
     {
         //Control values
         private string _caption;
@@ -51,13 +51,13 @@ namespace A
         /// <summary>
         /// Constructor
         /// </summary>
-        public GraphLimits() { }
+        public IBN() { }
 
         /// <summary>
         /// Constructor 
         /// </summary>
         /// <param name="caption"></param>
-        public GraphLimits(string caption) { Caption = caption; }
+        public IBN(string caption) { Caption = caption; }
 
         /// <summary>
         /// Title
