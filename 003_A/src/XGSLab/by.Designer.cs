@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
