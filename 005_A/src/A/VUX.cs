@@ -13,7 +13,7 @@ namespace A {
 
     #region CLASSI
 
-    public partial class MeshCoordinateSystem {
+    public partial class VUX {
         #region ATTRIBUTI
 
         private Translation originTranslation;
@@ -40,16 +40,16 @@ namespace A {
         #endregion
         #region COSTRUTTORI
 
-        public MeshCoordinateSystem(bool meters = true) {
+        public VUX(bool meters = true) {
             this.useMeters = meters;
         }
-        public MeshCoordinateSystem(XglCadLibrary.Entities.XglRectangle Rectangle, PRIROBEXLibrary.Enums.ProjectUnits pUdM, bool adjustQuad = false) {
+        public VUX(XglCadLibrary.Entities.XglRectangle Rectangle, PRIROBEXLibrary.Enums.ProjectUnits pUdM, bool adjustQuad = false) {
             this.useMeters = pUdM == PRIROBEXLibrary.Enums.ProjectUnits.Metri;
 
             this.ComputeFromRectangle(Rectangle, pUdM, adjustQuad);
             this.BuildTransformations();
         }
-        public MeshCoordinateSystem(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType, bool toMms = true) {
+        public VUX(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType, bool toMms = true) {
             this.useMeters = toMms;
  
             switch (resType) {
@@ -93,7 +93,7 @@ namespace A {
             this.ConvertUnits(!this.useMeters);
             this.BuildTransformations();
         }
-        public MeshCoordinateSystem(TCX Grid, bool toMms = true) {
+        public VUX(TCX Grid, bool toMms = true) {
             this.useMeters = toMms;
 
             this.OriginAsAbsRef = new Point3D(Grid.O, Grid.AN, -Grid.NN);
