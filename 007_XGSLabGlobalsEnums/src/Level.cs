@@ -18,6 +18,7 @@ namespace XGSLabGlobals.Enums
         Normal = Medium,
         Nulo = Null,
         AreaLevel3 = Level3,
-        Maximum = VeryHigh
+        Maximum = VeryHigh,
+        Level = Level3
     }
 }

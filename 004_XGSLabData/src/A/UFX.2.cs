@@ -25,11 +25,11 @@ namespace A
                 case LibFormsType.System_Materials: { UFX.NN(source, target); break; }
                 case LibFormsType.System_Soils: { UFX.XN(source, target); break; }
                 case LibFormsType.Lightning_Scenario: { UFX.XN(source, target, idMap); break; }
-                case LibFormsType.Lightning_Conductors_1: { UFX.AN(source, target, idMap); break; }
-                case LibFormsType.Lightning_Conductors_2: { UFX.O(source, target, idMap); break; }
-                case LibFormsType.UE_MaterTechn: { FN(source, target); break; }
-                case LibFormsType.UE_RDUE: { JN(source, target); break; }
-                case LibFormsType.Lightning_Scenario_Extended: { UFX.NN(source, target, idMap); break; }
+                case LibFormsType.Lightning_Conductors_1: { UpdateLibCables(source, target, idMap); break; }
+                case LibFormsType.Lightning_Conductors_2: { UpdateLibLines(source, target, idMap); break; }
+                case LibFormsType.UE_MaterTechn: { UpdateLibTransformers2W(source, target); break; }
+                case LibFormsType.UE_RDUE: { UpdateLibTransformers3W(source, target); break; }
+                case LibFormsType.Lightning_Scenario_Extended: { UpdateLibSC(source, target, idMap); break; }
                 case LibFormsType.System_Constant_IEEE: { EN(source, target); break; }
             }
             target.Dispose();
@@ -48,12 +48,12 @@ namespace A
                 case LibFormsType.System_Constant: { UFX.AN(target, source); break; }
                 case LibFormsType.System_Materials: { UFX.NN(target, source); break; }
                 case LibFormsType.System_Soils: { UFX.XN(target, source); break; }
-                case LibFormsType.Lightning_Conductors_2: { UFX.O(target, source, idMap); break; }
-                case LibFormsType.Lightning_Conductors_1: { UFX.AN(target, source, idMap); break; }
-                case LibFormsType.UE_MaterTechn: { FN(target, source); break; }
+                case LibFormsType.Lightning_Conductors_2: { UpdateLibLines(target, source, idMap); break; }
+                case LibFormsType.Lightning_Conductors_1: { UpdateLibCables(target, source, idMap); break; }
+                case LibFormsType.UE_MaterTechn: { UpdateLibTransformers2W(target, source); break; }
                 case LibFormsType.Lightning_Scenario: { UFX.XN(target, source, idMap); break; }
-                case LibFormsType.UE_RDUE: { JN(target, source); break; }
-                case LibFormsType.Lightning_Scenario_Extended: { UFX.NN(target, source, idMap); break; }
+                case LibFormsType.UE_RDUE: { UpdateLibTransformers3W(target, source); break; }
+                case LibFormsType.Lightning_Scenario_Extended: { UpdateLibSC(target, source, idMap); break; }
                 case LibFormsType.System_Constant_IEEE: { EN(target, source); break; }
             }
             // Disposes the parameter named target even though it was the read side of the copy

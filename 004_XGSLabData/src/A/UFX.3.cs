@@ -5,8 +5,8 @@ using System.Linq;
 using System.Reflection;
 using XGSLabData.db;
 using XglCadLibrary.Classes.Layers;
-using KFX = XGSLabGlobals.Own.Texts.Resources;
-using VL = XGSLabGlobals.TimeManager;
+using KFX = A.KFX;
+using VL = A.VL;
 
 namespace A
 {

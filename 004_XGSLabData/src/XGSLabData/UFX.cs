@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using XGSLabData.db;
 
-namespace XGSLabData
+namespace A
 {
     public static partial class UFX
     {

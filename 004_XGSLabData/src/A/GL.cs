@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace A
+{
+    /// <summary>
+    /// Colour of a stored colour text (a colour name, "#RRGGBB", or an ARGB number), as the
+    /// layers and materials keep it in the project database.
+    /// </summary>
+    public static class GL
+    {
+        public static Color AN(string color)
+        {
+            if (string.IsNullOrEmpty(color)) return Color.Empty;
+            return int.TryParse(color, out int argb) ? Color.FromArgb(argb) : ColorTranslator.FromHtml(color);
+        }
+    }
+}
