@@ -7,6 +7,9 @@ namespace XGSLabGlobals.Enums
     {
         C,
         S,
-        A
+        A,
+        O = C,
+        AN = S,
+        NN = A
     }
 }

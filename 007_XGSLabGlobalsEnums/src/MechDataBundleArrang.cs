@@ -6,6 +6,7 @@ namespace XGSLabGlobals.Enums
     public enum MechDataBundleArrang
     {
         Side = 0,
-        Stack
+        Stack,
+        AN = Stack
     }
 }

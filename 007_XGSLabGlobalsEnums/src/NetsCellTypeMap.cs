@@ -23,6 +23,14 @@ namespace XGSLabGlobals.Enums
         ABCD = TransImp,
         Linea = Line,
         TR = Transformer,
-        TR3W = Transformer3W
+        TR3W = Transformer3W,
+        Undefined = Null,
+        IVS = IdealVoltSrc,
+        NetsLine = Line,
+        NetsCable = Cable,
+        NetsTransformer = Transformer,
+        NetsTransformer3W = Transformer3W,
+        NetsLongImp = LongImp,
+        NetsHybrid = Hybrid
     }
 }

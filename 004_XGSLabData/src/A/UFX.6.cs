@@ -18,7 +18,7 @@ namespace A
         /// <param name="O"></param>
         public static void UN(GsDataEntities O, int AN = 1)
         {
-            // Removes every ZItem whose IDZBase equals AN (1 by default) so a second load of the
+            // Removes every ZItem whose IDProject equals AN (1 by default) so a second load of the
             // same set does not leave duplicates; errors are caught and do not reach the caller.
             try
             {
@@ -27,14 +27,14 @@ namespace A
                 O.Configuration.AutoDetectChangesEnabled = false;
                 // Only entities already tracked in memory are searched first, so a set loaded
                 // earlier is removed without another trip to the database.
-                var zs = O.ZItems.Local.Where(h => h.IDZBase == AN).ToList();
+                var zs = O.ZItems.Local.Where(h => h.IDProject == AN).ToList();
                 // An empty local view means nothing has been loaded yet, so the whole ZItems table
                 // is loaded once and the filter is run again; if it is still empty the loop below
                 // does nothing.
                 if (zs.Count == 0)
                 {
                     O.ZItems.Load();
-                    zs = O.ZItems.Local.Where(h => h.IDZBase == AN).ToList();
+                    zs = O.ZItems.Local.Where(h => h.IDProject == AN).ToList();
                 }
                 // The matches were copied to a list first, because removing from Local while
                 // enumerating it would change the collection under the loop.

@@ -1,3 +1,6 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Reflection;
@@ -27,6 +30,29 @@ namespace A
         public static void O<T>(DbSet<T> set) where T : class
         {
             set.RemoveRange(set.ToList());
+        }
+
+        /// <summary>
+        /// Key and text of one field of every row of the entity set named source, e.g. ("LibCables",
+        /// "Description") gives (ID, description) pairs.
+        /// </summary>
+        public static List<KeyValuePair<int, string>> O(GsDataEntities context, string source, string field)
+        {
+            var items = new List<KeyValuePair<int, string>>();
+            foreach (object row in (IEnumerable)context.GetType().GetProperty(source).GetValue(context))
+            {
+                System.Type type = row.GetType();
+                items.Add(new KeyValuePair<int, string>((int)type.GetProperty("ID").GetValue(row), Convert.ToString(type.GetProperty(field).GetValue(row))));
+            }
+            return items;
+        }
+        /// <summary>
+        /// Deletes the rows of the named table (all of them when filter is empty, else those the
+        /// filter condition selects); the callers name their tables in constants.
+        /// </summary>
+        public static void XN(GsDataEntities context, string table, string filter)
+        {
+            context.Database.ExecuteSqlCommand("DELETE FROM [" + table + "]" + (string.IsNullOrEmpty(filter) ? "" : " WHERE " + filter));
         }
     }
 }
