@@ -27,7 +27,7 @@ namespace Tests.Part004
         }
 
         [Fact]
-        public void ConductorsAreCopiedWithTheirMaterialsMappedAndMergedOnTheSecondCopy()
+        public void LinesAreCopiedWithTheirMaterialsMappedAndMergedOnTheSecondCopy()
         {
             string source = NewDb("source"), target = NewDb("target");
             int targetCopper;
@@ -41,22 +41,22 @@ namespace Tests.Part004
             var from = new GsDataEntities(source);
             var sourceCopper = from.LibMaterials.Add(new LibMaterials { Description = "Copper" });
             from.SaveChanges();
-            from.LibConductors.Add(new LibConductors { IdCondType = 1, Description = "Wire 50", cndr_material = sourceCopper.ID, cndr_covering = null, cndr_d = 0.008, CrcCode = "w50" });
+            from.LibLines.Add(new LibLines { IdCondType = 1, Description = "Line 50", cndr_material1 = sourceCopper.ID, cndr_d1 = 0.008, CrcCode = "l50" });
             from.SaveChanges();
             var map = new Dictionary<int, int> { { sourceCopper.ID, targetCopper } };
             Assert.NotEqual(sourceCopper.ID, targetCopper);
 
-            UFX.O(from, new GsDataEntities(target), LibFormsType.Lightning_Scenario, map);
-            from.LibConductors.Local.Single().Manufacturer = "Maker";
-            UFX.O(from, new GsDataEntities(target), LibFormsType.Lightning_Scenario, map);
+            UFX.O(from, new GsDataEntities(target), LibFormsType.Lightning_Conductors_2, map);
+            from.LibLines.Local.Single().Manufacturer = "Maker";
+            UFX.O(from, new GsDataEntities(target), LibFormsType.Lightning_Conductors_2, map);
 
             using (var db = new GsDataEntities(target))
             {
-                var wire = Assert.Single(db.LibConductors.ToList());
-                Assert.Equal("Wire 50", wire.Description);
-                Assert.Equal(targetCopper, wire.cndr_material);
-                Assert.Equal(0.008, wire.cndr_d);
-                Assert.Equal("Maker", wire.Manufacturer);
+                var line = Assert.Single(db.LibLines.ToList());
+                Assert.Equal("Line 50", line.Description);
+                Assert.Equal(targetCopper, line.cndr_material1);
+                Assert.Equal(0.008, line.cndr_d1);
+                Assert.Equal("Maker", line.Manufacturer);
             }
             from.Dispose();
         }
