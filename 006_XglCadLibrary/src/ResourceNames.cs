@@ -17,4 +17,9 @@ namespace XglCadLibrary
     internal class XglFileFilters : Properties.Resources
     {
     }
+
+    /// <summary>Messages of the 3D shape form.</summary>
+    internal class XglMessages : Properties.Resources
+    {
+    }
 }

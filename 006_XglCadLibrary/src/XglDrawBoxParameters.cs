@@ -46,6 +46,12 @@ namespace XglCadLibrary
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.Category("Appearance")]
         [System.ComponentModel.Description("Background color")]
+        /// <summary>
+        /// Colour map of the soil model's sources: a soil label coloured by its layer is shown
+        /// only when its colour is a key. Null (nothing set) shows every label.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<Color, double> SoilModelSourceSquared { get; set; }
+
         public Color BackColor
         {
             get { return _backgroundColor; }

@@ -166,6 +166,12 @@ namespace XglCadLibrary
 
         public int Order { get; set; }
 
+        /// <summary>
+        /// True (the default) when the overlay is drawn in full on top of the legend; false draws
+        /// only its background boxes, beneath the legend.
+        /// </summary>
+        public bool ProcessUI { get; set; } = true;
+
         public Font Font
         {
             get { return _font; }

@@ -101,7 +101,7 @@ namespace XglCadLibrary
         public override bool InputDoubleControl(TalsaFen.ModelGl.Makers.Maker maker, out double dValue, double defaultValue = 0)
         {
             bool result = false;
-            if (XglGlobalVars.CurrentInput != ModelParameters.Inputs.Disabled)
+            if (XglGlobalVars.CurrentInput != InputBoxValues.Null)
             {
                 defaultValue = XglGlobalVars.DefaultsInput[XglGlobalVars.CurrentInput];
             }

@@ -47,7 +47,7 @@ namespace A
             // The list holds the second argument before the first; callers pass (second, first),
             // so the first piece of the split ends up first in the list.
             splitedEntities = new List<Entity>() { (Entity)second, (Entity)first };
-            XglUtility.UpdateEntityIds(splitedEntities);
+            XglUtility.ReplaceWithXglEntities(splitedEntities);
             // Without an original entity the new pieces get ids but no ParentID.
             if(originalEntity != null)
             {

@@ -92,7 +92,7 @@ namespace A
                         for (int j = 0; j < newEntity.Length; j++)
                             entityList.Add((Entity)newEntity[j]);
 
-                        XglUtility.UpdateEntityIds(entityList);
+                        XglUtility.ReplaceWithXglEntities(entityList);
                         if(curves[i] is IXglEntity)
                         {
                             for (int j = 0; j < entityList.Count; j++)

@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using TalsaFen.ModelGl.Makers;
+using XglCadLibrary.Controls.MakerImpl;
+using XglCadLibrary.Makers;
 
 namespace XglCadLibrary.Controls
 {
@@ -41,5 +44,42 @@ namespace XglCadLibrary.Controls
 
         /// <summary>A rectangle in the given color and line type.</summary>
         public void DrawWall(Color color, string lineType) => XLine(color, lineType);
+
+        /// <summary>A rod: a vertical line from a point and its height.</summary>
+        public void DrawRod() => model.Maker.SetMaker(new XglRodMaker(box, true));
+
+        /// <summary>A catenary between two points, with the last catenary parameter entered.</summary>
+        public void DrawCatenary()
+        {
+            XglGlobalVars.DefaultsInput.TryGetValue(InputBoxValues.CatenaryA, out double a);
+            model.Maker.SetMaker(new XglCatenaryMaker(box, true, a, false));
+        }
+
+        /// <summary>A connection between two entities.</summary>
+        public void DrawConnection() => model.Maker.SetMaker(new XglConnectionMaker(box));
+
+        /// <summary>Splits the selected curves in half.</summary>
+        public void SplitHalf() => model.Maker.SetMaker(new A.MI(box, model.GetSelected().Count > 0));
+
+        /// <summary>Splits the selected curves at their intersections.</summary>
+        public void SplitIntersection() => model.Maker.SetMaker(new A.TI(box, model.GetSelected().Count > 0));
+
+        /// <summary>Reverses the direction of the selected curves.</summary>
+        public void Reverse() => model.Maker.SetMaker(new XglReverseMaker(box, model.GetSelected().Count > 0));
+
+        /// <summary>Ends the running command without keeping what it made.</summary>
+        public void Cancel()
+        {
+            model.Maker.EndData(true);
+            model.Invalidate();
+        }
+
+        // What these three commands draw is nowhere in the files (no maker, form or caller
+        // says); they refuse rather than guess.
+        public void DrawLayer() => throw new NotSupportedException(nameof(DrawLayer));
+
+        public void DrawShape() => throw new NotSupportedException(nameof(DrawShape));
+
+        public void DrawLimitShape() => throw new NotSupportedException(nameof(DrawLimitShape));
     }
 }

@@ -62,8 +62,8 @@ namespace XglCadLibrary.Controls
             Parameters = new XglDrawBoxParameters(this)
             { RotationStep = rotationStep };
             var modeldesign = new XglModelDesign(this);
-            modeldesign.OnNotifyInfos += this.ShowInfos;
-            this.ShowInfos();
+            modeldesign.OnNotifyInfos += this.UpdateModeCaption;
+            this.UpdateModeCaption();
 
             this.CADFrame = new ModelDesignControl(modeldesign, false);
             Markers = new XglDynamicMarkers(this);
@@ -419,14 +419,14 @@ namespace XglCadLibrary.Controls
             {
                 case CadProperty.ShowGrid:
                     this.un.EditValue = turnOn;
-                    this.showGrid_ItemClick(this, EventArgs.Empty);
+                    this.Grid_EditValueChanged(this, EventArgs.Empty);
                     break;
                 case CadProperty.ShowArrows:
                     this.uk.EditValue = turnOn;
                     break;
                 case CadProperty.ShowInfos:
                     this.vb.EditValue = turnOn;
-                    this.showInfos_ItemClick(this, EventArgs.Empty);
+                    this.Infos_EditValueChanged(this, EventArgs.Empty);
                     break;
             }
         }
@@ -452,12 +452,12 @@ namespace XglCadLibrary.Controls
                     this.ShowSoilModelInfos();
                     break;
                 case CadProperty.LayerColor:
-                    this.HandleInfosVisibility();
+                    this.HandleLegendVisibility();
                     break;
                 case CadProperty.SelectedView:
                     if (this.ph.Items.Any())
                         this.pg.EditValue = this.Parameters.SelectedView;
-                    this.SelectedViewHasChanged(this.Parameters.SelectedView);
+                    this.ChangeSelectedView(this.Parameters.SelectedView);
                     this.OnCadPropertyChanged?.Invoke(this, property);
                     break;
                 case CadProperty.ArrowScale:
@@ -474,11 +474,11 @@ namespace XglCadLibrary.Controls
                     if (property == CadProperty.TextScale)
                         this.TextScaleHasChanged();
                     this.OnCadPropertyChanged?.Invoke(this, property);
-                    this.ShowInfos();
+                    this.UpdateModeCaption();
                     break;
                 case CadProperty.SnapToGrid:
                 case CadProperty.AutoOrtho:
-                    this.ShowInfos(this, EventArgs.Empty);
+                    this.UpdateModeCaption(this, EventArgs.Empty);
                     this.OnCadPropertyChanged?.Invoke(this, property);
                     break;
                 default:
@@ -705,10 +705,10 @@ namespace XglCadLibrary.Controls
             if (this.Legend == null || !this.Legend.Visible) return;
             // Order matters: infos without UI processing are drawn first, the dynamic buffers are
             // cleared, then the legend and the UI infos are drawn on top.
-            this.Infos.Where(w => !w.ProcessUI).ToList().ForEach(f => f.Draw(renderContext, true));
+            this.Infos.Where(w => !w.ProcessUI).ToList().ForEach(f => f.OpenGlDrawing(renderContext, true));
             renderContext.ClearDynamicBuffers();
             this.Legend.Drawing(renderContext);
-            this.Infos.Where(w => w.ProcessUI).ToList().ForEach(f => f.Draw(renderContext));
+            this.Infos.Where(w => w.ProcessUI).ToList().ForEach(f => f.OpenGlDrawing(renderContext));
         }
 
         #endregion

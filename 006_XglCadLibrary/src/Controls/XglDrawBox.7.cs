@@ -321,7 +321,7 @@ namespace XglCadLibrary.Controls {
 			oy.Name = A.LB.O(10544);
 			// Event handlers are attached last, after the item is fully configured, so no handler
 			// runs against a half-set item.
-			oy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(O);
+			oy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnUndoActionClick);
 			//
 			// oz
 			//
@@ -332,7 +332,7 @@ namespace XglCadLibrary.Controls {
 			oz.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(10641));
 			oz.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(10694));
 			oz.Name = A.LB.O(10757);
-			oz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(AN);
+			oz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnRedoActionClick);
 			//
 			// pa
 			//
@@ -433,7 +433,7 @@ namespace XglCadLibrary.Controls {
 			// appear in the customisation window, although customisation is switched off on the
 			// manager.
 			YF.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
-			YF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(GX);
+			YF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// pg
 			//
@@ -545,7 +545,7 @@ namespace XglCadLibrary.Controls {
 			KF.Id = 176;
 			KF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12148));
 			KF.Name = A.LB.O(12213);
-			KF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(UF);
+			KF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(LayerManagerButton_ItemClick);
 			//
 			// SF
 			//
@@ -553,7 +553,7 @@ namespace XglCadLibrary.Controls {
 			SF.Id = 171;
 			SF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12251));
 			SF.Name = A.LB.O(12316);
-			SF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(BX);
+			SF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// barView
 			//
@@ -581,7 +581,7 @@ namespace XglCadLibrary.Controls {
 			pm.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12352));
 			pm.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(12405));
 			pm.Name = A.LB.O(12468);
-			pm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(HN);
+			pm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonZoomAll);
 			//
 			// pp
 			//
@@ -592,7 +592,7 @@ namespace XglCadLibrary.Controls {
 			pp.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12500));
 			pp.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(12561));
 			pp.Name = A.LB.O(12632);
-			pp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(XX);
+			pp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonGenAndPrint1);
 			//
 			// pn
 			//
@@ -603,7 +603,7 @@ namespace XglCadLibrary.Controls {
 			pn.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12707));
 			pn.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(12780));
 			pn.Name = A.LB.O(12863);
-			pn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(YN);
+			pn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// pl
 			//
@@ -613,7 +613,7 @@ namespace XglCadLibrary.Controls {
 			pl.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(12919));
 			pl.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(12982));
 			pl.Name = A.LB.O(13055);
-			pl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(AX);
+			pl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// ui
 			//
@@ -622,7 +622,7 @@ namespace XglCadLibrary.Controls {
 			ui.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(13107));
 			ui.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(13176));
 			ui.Name = A.LB.O(13255);
-			ui.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(NX);
+			ui.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// po
 			//
@@ -891,7 +891,7 @@ namespace XglCadLibrary.Controls {
 			qw.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(14903));
 			qw.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(14962));
 			qw.Name = A.LB.O(15031);
-			qw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(SX);
+			qw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonOK);
 			//
 			// qx
 			//
@@ -900,7 +900,7 @@ namespace XglCadLibrary.Controls {
 			qx.Id = 93;
 			qx.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15079));
 			qx.Name = A.LB.O(15146);
-			qx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(WX);
+			qx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonCancel);
 			//
 			// qy
 			//
@@ -909,7 +909,7 @@ namespace XglCadLibrary.Controls {
 			qy.Id = 95;
 			qy.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15206));
 			qy.Name = A.LB.O(15277);
-			qy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(KX);
+			qy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonRedo);
 			//
 			// qz
 			//
@@ -938,7 +938,7 @@ namespace XglCadLibrary.Controls {
 			tf.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15434));
 			tf.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(15487));
 			tf.Name = A.LB.O(15550);
-			tf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(MN);
+			tf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnOpenActionClick);
 			//
 			// tg
 			//
@@ -947,7 +947,7 @@ namespace XglCadLibrary.Controls {
 			tg.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15584));
 			tg.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(15637));
 			tg.Name = A.LB.O(15700);
-			tg.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(TN);
+			tg.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSaveActionClick);
 			//
 			// ua
 			//
@@ -955,7 +955,7 @@ namespace XglCadLibrary.Controls {
 			ua.Id = 145;
 			ua.ImageOptions.Image = A.II.kml_globe_24;
 			ua.Name = A.LB.O(15758);
-			ua.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(DN);
+			ua.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// WF
 			//
@@ -963,7 +963,7 @@ namespace XglCadLibrary.Controls {
 			WF.ImageOptions.Image = A.II.ExpCsv_32x32;
 			WF.Name = A.LB.O(15787);
 			WF.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
-			WF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(PX);
+			WF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// IF
 			//
@@ -972,7 +972,7 @@ namespace XglCadLibrary.Controls {
 			IF.Id = 157;
 			IF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15834));
 			IF.Name = A.LB.O(15891);
-			IF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(QX);
+			IF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// OF
 			//
@@ -981,7 +981,7 @@ namespace XglCadLibrary.Controls {
 			OF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(15910));
 			OF.ImageOptions.LargeImage = (Image)resources.GetObject(A.LB.O(15969));
 			OF.Name = A.LB.O(16038);
-			OF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(LF);
+			OF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// ZF
 			//
@@ -990,7 +990,7 @@ namespace XglCadLibrary.Controls {
 			ZF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(16064));
 			ZF.Name = A.LB.O(16133);
 			ZF.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
-			ZF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(CF);
+			ZF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// th
 			//
@@ -1067,7 +1067,7 @@ namespace XglCadLibrary.Controls {
 			// Size 20 by 0 fixes only the width. Size 0 by 30 elsewhere fixes only the height, so
 			// the width follows the caption.
 			to.Size = new Size(20, 0);
-			to.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(QN);
+			to.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tp
 			//
@@ -1082,7 +1082,7 @@ namespace XglCadLibrary.Controls {
 			tp.ItemAppearance.Normal.Options.UseTextOptions = true;
 			tp.Name = A.LB.O(16274);
 			tp.Size = new Size(30, 0);
-			tp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(BN);
+			tp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tq
 			//
@@ -1095,7 +1095,7 @@ namespace XglCadLibrary.Controls {
 			tq.ItemAppearance.Normal.Options.UseForeColor = true;
 			tq.Name = A.LB.O(16305);
 			tq.Size = new Size(0, 30);
-			tq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(PN);
+			tq.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tr
 			//
@@ -1107,7 +1107,7 @@ namespace XglCadLibrary.Controls {
 			tr.ItemAppearance.Normal.Options.UseForeColor = true;
 			tr.Name = A.LB.O(16324);
 			tr.Size = new Size(0, 30);
-			tr.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(GN);
+			tr.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// ts
 			//
@@ -1118,7 +1118,7 @@ namespace XglCadLibrary.Controls {
 			ts.ItemAppearance.Normal.Options.UseFont = true;
 			ts.ItemAppearance.Normal.Options.UseForeColor = true;
 			ts.Name = A.LB.O(16341);
-			ts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ON);
+			ts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tt
 			//
@@ -1131,7 +1131,7 @@ namespace XglCadLibrary.Controls {
 			tt.ItemAppearance.Normal.Options.UseForeColor = true;
 			tt.Name = A.LB.O(16358);
 			tt.Size = new Size(0, 30);
-			tt.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ZN);
+			tt.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tu
 			//
@@ -1144,7 +1144,7 @@ namespace XglCadLibrary.Controls {
 			tu.ItemAppearance.Normal.Options.UseForeColor = true;
 			tu.Name = A.LB.O(16379);
 			tu.Size = new Size(0, 30);
-			tu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(WN);
+			tu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tv
 			//
@@ -1156,7 +1156,7 @@ namespace XglCadLibrary.Controls {
 			tv.ItemAppearance.Normal.Options.UseFont = true;
 			tv.ItemAppearance.Normal.Options.UseForeColor = true;
 			tv.Name = A.LB.O(16400);
-			tv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(KN);
+			tv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// tx
 			//
@@ -1178,7 +1178,7 @@ namespace XglCadLibrary.Controls {
 			tz.ImageOptions.Image = A.II.cut_16x16;
 			tz.ImageOptions.LargeImage = A.II.cut_32x32;
 			tz.Name = A.LB.O(16438);
-			tz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(EX);
+			tz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonTrimPart);
 			//
 			// ty
 			//
@@ -1186,7 +1186,7 @@ namespace XglCadLibrary.Controls {
 			ty.Id = 143;
 			ty.ImageOptions.Image = A.II.xgl_chamfer;
 			ty.Name = A.LB.O(16466);
-			ty.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(LX);
+			ty.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonAdjust);
 			//
 			// uc
 			//
@@ -1250,7 +1250,7 @@ namespace XglCadLibrary.Controls {
 			QF.Id = 158;
 			QF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(16818));
 			QF.Name = A.LB.O(16893);
-			QF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ZX);
+			QF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// uj
 			//
@@ -1276,7 +1276,7 @@ namespace XglCadLibrary.Controls {
 			// Add returns the index of the tooltip item; the value is stored in a local.
 			int baz = superToolTipPF.Items.Add(toolTipItemPF);
 			PF.SuperTip = superToolTipPF;
-			PF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(CN);
+			PF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonShape3DAdd);
 			//
 			// BF
 			//
@@ -1288,14 +1288,14 @@ namespace XglCadLibrary.Controls {
 			toolTipItemBF.Text = A.LB.O(17295);
 			int bbk = superToolTipBF.Items.Add(toolTipItemBF);
 			BF.SuperTip = superToolTipBF;
-			BF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(EN);
+			BF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonShape3DEdit);
 			//
 			// HF
 			//
 			HF.Id = 188;
 			HF.ImageOptions.Image = A.II.MoveCol_16x16;
 			HF.Name = A.LB.O(17314);
-			HF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(FN);
+			HF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnCopyMoveClick);
 			//
 			// up
 			//
@@ -2086,7 +2086,7 @@ namespace XglCadLibrary.Controls {
 			TF.Id = 189;
 			TF.ImageOptions.Image = (Image)resources.GetObject(A.LB.O(24353));
 			TF.Name = A.LB.O(24416);
-			TF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(NF);
+			TF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// XglDrawBox
 			//
@@ -2106,7 +2106,7 @@ namespace XglCadLibrary.Controls {
 			Size = new Size(1418, 554);
 			// Load fires once, when the control is first shown, after everything here has been
 			// built.
-			Load += new EventHandler(FN);
+			Load += new EventHandler(UpdateModeCaption);
 			((ISupportInitialize)(ph)).EndInit();
 			((ISupportInitialize)(sy)).EndInit();
 			((ISupportInitialize)(ta)).EndInit();

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using TalsaFen.ModelGl.Makers.Modify;
+using TalsaFen.ModelGl.Makers;
 using TalsaFen.ModelGl;
 using devDept.Eyeshot.Entities;
 using XglCadLibrary.Controls;

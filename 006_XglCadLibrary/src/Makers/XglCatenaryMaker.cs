@@ -19,6 +19,20 @@ namespace XglCadLibrary.Makers
         private double catenaryParameter;
         private bool reversed;
 
+        /// <summary>
+        /// The editor starts it with the catenary's parameter and whether the dragged grip is its
+        /// start, so the rebuilt catenary keeps its direction.
+        /// </summary>
+        public XglCatenaryMaker(XglDrawBox drawBox, bool fixstart, double catenaryParameter, bool reversed)
+            : base(fixstart, false, true, new InputSession(new InputSession.InputParamsType[] { InputSession.InputParamsType.Point3, InputSession.InputParamsType.Point3 }))
+        {
+            this.drawBox = drawBox;
+            this.points = new List<Point3D>();
+            this.catenaryParameter = catenaryParameter;
+            this.reversed = reversed;
+            XglGlobalVars.CurrentInput = InputBoxValues.CatenaryA;
+        }
+
         public override void Reset()
         {
             base.Reset();

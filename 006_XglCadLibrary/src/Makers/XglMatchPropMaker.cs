@@ -1,4 +1,5 @@
 using TalsaFen.ModelGl.Makers.Modify;
+using TalsaFen.ModelGl.Makers;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using System.Collections.Generic;

@@ -17,6 +17,17 @@ namespace XglCadLibrary.Makers
     /// </summary>
     public class XglScaleMaker : TransformMaker
     {
+        /// <summary>
+        /// With a selection it asks for the base point and the factor, otherwise for the
+        /// entities first.
+        /// </summary>
+        public XglScaleMaker(bool repeat, bool copy, bool onSelected) : base(repeat, copy, true)
+        {
+            InSession = onSelected
+                ? new InputSession(new InputParamsType[] { InputParamsType.SingleClickPoint, InputParamsType.DoubleValue })
+                : new InputSession(new InputParamsType[] { InputParamsType.SingleOrMultipleSelectionEntity, InputParamsType.SingleClickPoint, InputParamsType.DoubleValue });
+        }
+
         protected override Transformation GetTransformation(ModelDesign md)
         {
             Transformation stransformation = transformation;
