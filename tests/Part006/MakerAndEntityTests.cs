@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using devDept.Geometry;
+using TalsaFen.ModelGl;
+using XglCadLibrary;
+using XglCadLibrary.Entities;
+using XglCadLibrary.Makers;
+using Xunit;
+
+namespace Tests.Part006
+{
+    // The draw box itself can't be built: its designer reads the bar categories' GUIDs from the
+    // hidden string table (LB.O(10355) ...). These jobs run on a model without it.
+    public class MakerAndEntityTests
+    {
+        [Fact]
+        public void ScaleMakerScalesTheSelectionAboutThePickedPoint()
+        {
+            var md = new ModelDesign(false);
+            var line = new XglLine(new Point3D(1, 1, 0), new Point3D(3, 1, 0), 1);
+            md.Entities.Add(line);
+            line.Selected = true;
+
+            var maker = new XglScaleMaker(false, false, true);
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, new Point3D(1, 1, 0)));
+            maker.InSession.InputParametersList[0].Executed = true;
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, 3.0));
+            maker.Terminate(md, new EntityProperties(), null);
+
+            var scaled = (XglLine)Assert.Single(md.Entities);
+            Assert.Equal(new Point3D(1, 1, 0), scaled.StartPoint);
+            Assert.Equal(new Point3D(7, 1, 0), scaled.EndPoint);
+        }
+
+        [Fact]
+        public void LongitudinalSymbolFollowsItsLineAndOthersStayUpright()
+        {
+            var line = new XglLine(new Point3D(0, 0, 0), new Point3D(0, 5, 0), 2) { SourceID = 9 };
+
+            var atStart = new XglSymbol(SymbolType.LongitudinalImpedance, new Point3D(0, 0, 0), line, 1);
+            var atEnd = new XglSymbol(SymbolType.LongitudinalImpedance, new Point3D(0, 5, 0), line, 1);
+            var injection = new XglSymbol(SymbolType.InjectionPoint, new Point3D(0, 0, 0), line, 1);
+
+            Assert.Equal(9, atStart.LinkedIdCad);
+            Assert.Equal(Math.PI / 2, atStart.RotationAngleXY, 9);
+            Assert.Equal(-Math.PI / 2, atEnd.RotationAngleXY, 9);
+            Assert.Equal(0, injection.RotationAngleXY);
+        }
+
+        [Fact]
+        public void BoxShapeIsTurnedByGammaThenPlacedAtItsLocation()
+        {
+            var infos = new XglShapeInfos { ShapeType = ShapeTypes.Box, Length = 4, Width = 2, Height = 3, Gamma = 90, Location = new Point3D(10, 0, 0) };
+
+            var shape = new XglShape(infos, 5);
+            shape.Regen(0.01);
+
+            Assert.Equal(5, shape.ID);
+            Assert.Equal(new Point3D(8, 0, 0), new Point3D(Math.Round(shape.BoxMin.X, 9), Math.Round(shape.BoxMin.Y, 9), Math.Round(shape.BoxMin.Z, 9)));
+            Assert.Equal(new Point3D(10, 4, 3), new Point3D(Math.Round(shape.BoxMax.X, 9), Math.Round(shape.BoxMax.Y, 9), Math.Round(shape.BoxMax.Z, 9)));
+        }
+    }
+}
