@@ -41,7 +41,7 @@ namespace XglCadLibrary.Makers
         protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
         {
             var removed = new List<Entity>();
-            var added = new List<Entity>();
+            var pieceLists = new List<List<Entity>>();
             foreach (var entity in md.GetSelected().Where(s => s is ICurve))
             {
                 var curve = (ICurve)entity;
@@ -49,12 +49,14 @@ namespace XglCadLibrary.Makers
                 if (step <= 0 || step >= curve.Length()) continue;
                 var cuts = curve.GetPointsByLength(step).Where(pt => pt.DistanceTo(curve.StartPoint) > 1e-9 && pt.DistanceTo(curve.EndPoint) > 1e-9).ToList();
                 if (cuts.Count == 0 || !curve.SplitBy(cuts, out ICurve[] pieces)) continue;
-                var pair = XglUtility.AssignParent(drawBox, (new List<Entity> { entity }, pieces.Cast<Entity>().ToList()));
                 removed.Add(entity);
-                added.AddRange(pair.new_);
+                pieceLists.Add(pieces.Cast<Entity>().ToList());
             }
             if (removed.Count == 0 || !drawBox.O(this, removed, ObjectOperations.Modified, null, null))
                 return (null, null);
+            var added = new List<Entity>();
+            for (int i = 0; i < removed.Count; i++)
+                added.AddRange(XglUtility.AssignParent(drawBox, (new List<Entity> { removed[i] }, pieceLists[i])).new_);
             return (removed, added);
         }
     }
