@@ -194,7 +194,7 @@ namespace A
                                                     // two-way split below needs it, and the one-sided
                                                     // splits accept it as an alternative to a
                                                     // non-insulator material.
-                                                    canSplit = EVX.O(compareMaterials, outerMaterialType, innerMaterialType);
+                                                    canSplit = EVX.CheckDifferentEarthGrid(compareMaterials, outerMaterialType, innerMaterialType);
 
                                                     // 대상도체, 내부도체 둘 다 거리가 FN보다 클 때
                                                     if (outerStartDist > tolerance && outerEndDist > tolerance && innerStartDist > tolerance && innerEndDist > tolerance && canSplit)
@@ -463,7 +463,7 @@ namespace A
 
                 for (int i = 0; i < shortSegments.Count; i++)
                 {
-                    EVX.O(shortSegments[i], targetSegments);
+                    EVX.SplitSegment(shortSegments[i], targetSegments);
                 }
 
                 if (!inMemoryOnly)
@@ -574,7 +574,7 @@ namespace A
                         conductor = conductors.SingleOrDefault(c => c.id == id);
 
                         existingSegments.Clear();
-                        existingSegments = EVX.O(orderedSegments, conductor);
+                        existingSegments = EVX.SortSegmentsAlongConductor(orderedSegments, conductor);
 
                         foreach (XGSLabData.db.Segments segment in existingSegments)
                         {
@@ -590,9 +590,9 @@ namespace A
 
                         // targetSegments is passed by ref, so this call can replace the list that
                         // the next line filters for this conductor.
-                        EVX.O(ref targetSegments, conductor);
+                        EVX.ReduceSegmentDivisions(ref targetSegments, conductor);
                         newSegments.Clear();
-                        newSegments = EVX.O(targetSegments, conductor);
+                        newSegments = EVX.SortSegmentsAlongConductor(targetSegments, conductor);
 
                         foreach (XGSLabData.db.Segments segment in newSegments)
                         {

@@ -30,7 +30,7 @@ namespace A
                 return conductorSegments;
             }
 
-            conductorSegments = segments.Where(x => x.sg_ConductorSerial == conductor.c_serial).ToList();
+            conductorSegments = segments.Where(x => x.C == conductor.ID).ToList();
             total = conductorSegments.Sum(x => x.dv_N);
             sorted = conductorSegments.OrderBy(x => x.dv_L).ToList();
 
@@ -79,7 +79,7 @@ namespace A
             y = conductor.ly_Ye - conductor.ly_Ys;
             z = conductor.ly_Ze - conductor.ly_Zs;            
 
-            conductorSegments = segments.Where(a => a.sg_ConductorSerial == conductor.c_serial).ToList();
+            conductorSegments = segments.Where(a => a.C == conductor.ID).ToList();
 
             // Ties in extent, including a zero-length conductor, fall through to the Z axis.
             if (Math.Abs(x) > Math.Abs(y) && Math.Abs(x) > Math.Abs(z))

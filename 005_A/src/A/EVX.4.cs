@@ -268,7 +268,7 @@ namespace A
                                                         // and both material types; when it is false, this
                                                         // both-split branch is skipped even if the geometry
                                                         // allows it.
-                                                        isExtractable = O(onlySelfExtractability,
+                                                        isExtractable = CheckDifferentEarthGrid(onlySelfExtractability,
                                                             type1,
                                                             type2);
 

@@ -41,7 +41,7 @@ namespace A
         //-------------------------------------------------------------------------------------------------------
 		// Присвоение координат начала или конца проводника
 		//-------------------------------------------------------------------------------------------------------
-		public static void AssignConductorCoords(dynamic cd, double x, double y, double z, bool bStart)
+		public static void AssignConductorCoords(dynamic cd, double x, double y, double z, bool bStart = false)
         {
             // The argument is dynamic, so anything that is not a ConductorLine, including null, is
             // ignored without an error.

@@ -11,7 +11,7 @@ namespace A
         /// Resets settings on a dynamically typed conductor. bSource takes priority over bStart,
         /// and nothing changes when CheckConductorEl returns false.
         /// </summary>
-        public static void ResetConductorEl(dynamic cd, bool bStart, bool bSource = false)
+        public static void ResetConductorEl(dynamic cd, bool bStart = false, bool bSource = false)
         {
             // The qualifying check runs through the DLR, so a member that does not exist, or a
             // result that cannot be tested as true, throws a RuntimeBinderException.

@@ -124,12 +124,12 @@ namespace A
                     // Saved again before the follow-up steps so they work on the rows the gap step
                     // produced.
                     UFX.UN(context);
-                    O(context, (from z in list2
+                    EqualizeSplitConductorDivisions(context, (from z in list2
                           where z.el_refStart
                           select z).ToList());
                     // Reloads the segments from the context so the last step sees the rows added
                     // by the gap step.
-                    O(context, UFX.O(context, XGSLabModule.WindUI, 1), list2);
+                    ApplyPartialResultsToConductors(context, UFX.O(context, XGSLabModule.WindUI, 1), list2);
                 }
                 UFX.NN(context);
                 return UFX.O(context, XGSLabModule.WindUI, 1);

@@ -14,6 +14,7 @@ namespace A
         public double thick;
         
         public List<XRX> laysL = new List<XRX>();
+        public List<XRX> ni { get => laysL; set => laysL = value; }
 
         /// <summary>
         /// Both depths start at -1e9 to mark them as not yet set.

@@ -31,6 +31,20 @@ namespace A
         public bool ewe;
         public bool aplicarscl;
         public string nombre;
+        // The callers read the grid under the names O..IN, jw, jx, jy: origin, angles, sizes,
+        // steps and the three option flags.
+        public double O { get => ux3d; set => ux3d = value; }
+        public double AN { get => uy3d; set => uy3d = value; }
+        public double NN { get => uz3d; set => uz3d = value; }
+        public double EN { get => alfa; set => alfa = value; }
+        public double CN { get => beta; set => beta = value; }
+        public double UN { get => len; set => len = value; }
+        public double RN { get => width; set => width = value; }
+        public double VN { get => stepL; set => stepL = value; }
+        public double IN { get => stepW; set => stepW = value; }
+        public bool jw { get => ewt; set => ewt = value; }
+        public bool jx { get => ewe; set => ewe = value; }
+        public bool jy { get => aplicarscl; set => aplicarscl = value; }
 
         public TCX(PpvAc pv, EnumPPRes res, ORX ppp = null, string refE = "", Complex? v = null)
         {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using devDept.Geometry;
-using PRIROBEXLibrary.Graphics;
 using PRIROBEXLibrary;
 using XGSLabGlobals.Enums;
 

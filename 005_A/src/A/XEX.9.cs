@@ -2,28 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.Common;
-using XGSLabData.BLL;
-using XGSLabData.DAL;
 using XGSLabData.db;
 using PRIROBEXLibrary.Classes;
 using ValvoZa.Classes.Graphic;
 using PRIROBEXLibrary.Classes.Matrix;
-using PRIROBEXLibrary.Classes.Support;
-using PRIROBEXLibrary.systems;
-using XGSLabGlobals.ProjectVariables;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals.Enums;
-using ValvoZa.Classes.FEX;
-using PRIROBEXLibrary.Classes.Ileg;
-using XGSLabGlobals.ILEG_IPRO;
-using PRIROBEXLibrary.Classes.InlineDebugger;
 using devDept.Eyeshot;
 using devDept.Geometry;
-using ValvoZa.Classes.MeshUtilities;
 using DevExpress.XtraEditors;
-using PRIROBEXLibrary.Classes.Gvg.Datatype;
-using ValvoZa.Classes.Dynamics;
-using ValvoZa.Classes.Geotechnical;
 
 namespace A
 {
@@ -355,6 +342,11 @@ namespace A
         {
             get { return sl; }
         }
+
+        // Read by the charts as O (texts), AN and NN (colour tables).
+        public SL O => sl;
+        public Color[] AN => KColor;
+        public Color[] NN => MsColor;
 
         public Color[] KColors
         {

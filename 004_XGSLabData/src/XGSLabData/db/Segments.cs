@@ -159,6 +159,13 @@ namespace XGSLabData.db
         public int IDMain { set { SetProperty(ref _IDMain, value); } get => _IDMain; }
         #endregion
 
+        // Read by the fragmentation (EVX): midpoint of the segment and length of one division.
+        // Computed, not stored.
+        public double sg_Xm => (ly_Xs + ly_Xe) / 2;
+        public double sg_Ym => (ly_Ys + ly_Ye) / 2;
+        public double sg_Zm => (ly_Zs + ly_Ze) / 2;
+        public double dv_L => ly_L / dv_N;
+
         bool mbVert = false;
 
 
