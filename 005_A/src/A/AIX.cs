@@ -8,19 +8,19 @@ namespace A
     /// </summary>
     public class AIX
     {
-        private SoilModelType soilType;
-        private LayerOrientation orientation;
+        private BVX soilType;
+        private GVX orientation;
         /// <summary>
         /// Starts as an empty list, so a new SoilModel has no layers rather than null; assigning
         /// Layers replaces the list itself, and a null assignment is stored as given.
         /// </summary>
         private List<TVX> layers = new List<TVX>();
-        public SoilModelType SoilType
+        public BVX SoilType
         {
             get { return soilType; }
             set { soilType = value; }
         }
-        public LayerOrientation Orientation
+        public GVX Orientation
         {
             get { return orientation; }
             set { orientation = value; }
@@ -31,15 +31,19 @@ namespace A
             set { layers = value; }
         }
     }
-    public enum SoilModelType
+    public enum BVX
     {
         Uniform,
-        MultiLayer
+        MultiLayer,
+        O = Uniform,
+        AN = MultiLayer
     }
-    public enum LayerOrientation
+    public enum GVX
     {
         Horizontal,
-        Vertical
+        Vertical,
+        O = Horizontal,
+        AN = Vertical
     }
     public enum CalculationMode
     {

@@ -1,9 +1,9 @@
-namespace ValvoZa.Conductors {
+namespace A {
     /// <summary>
     /// Material record with no validation. Zero or negative resistivity, permeability or radius is
     /// stored as given, and Name may be null.
     /// </summary>
-    public class ConductorMaterial {
+    public class UVX {
         private int id;
 
         private double relResistivity;
@@ -18,7 +18,7 @@ namespace ValvoZa.Conductors {
         /// Parameterless constructor. All numeric fields start at 0 and strings at null until they
         /// are set.
         /// </summary>
-        public ConductorMaterial() {
+        public UVX() {
         }
 
         public int Id {
@@ -67,13 +67,13 @@ namespace ValvoZa.Conductors {
         }
     }
 }
-namespace ValvoZa.Conductors {
+namespace A {
     /// <summary>
     /// Result record for one element. The real and imaginary parts of each complex quantity are
     /// kept as separate float fields. Values computed in double need an explicit cast to be stored
     /// here and keep only about seven significant digits.
     /// </summary>
-    public class ElementResult {
+    public class RVX {
         private string type;
 
         private int id;
@@ -92,7 +92,7 @@ namespace ValvoZa.Conductors {
 
         private string tag;
 
-        public ElementResult() {
+        public RVX() {
         }
 
         public string Type {
@@ -181,25 +181,25 @@ namespace ValvoZa.Conductors {
         }
     }
 }
-namespace ValvoZa.Conductors {
+namespace A {
     /// <summary>
     /// Holds the segments and the property records as two separate lists. Nothing here links a
-    /// segment's IdCondProp to a ConductorProperty.Id, so any lookup between them must handle a
+    /// segment's IdCondProp to a ZVX.Id, so any lookup between them must handle a
     /// missing or duplicate id itself.
     /// </summary>
-    public class ConductorNetwork {
+    public class OVX {
         /// <summary>
         /// Both lists start empty rather than null, so a new network can be enumerated or added to
         /// at once. The setters, however, accept null and store the caller's list reference as is.
         /// </summary>
-        private System.Collections.Generic.List<ConductorSegment> conductors = new System.Collections.Generic.List<ConductorSegment>();
+        private System.Collections.Generic.List<SVX> conductors = new System.Collections.Generic.List<SVX>();
 
-        private System.Collections.Generic.List<ConductorProperty> condProperties = new System.Collections.Generic.List<ConductorProperty>();
+        private System.Collections.Generic.List<ZVX> condProperties = new System.Collections.Generic.List<ZVX>();
 
-        public ConductorNetwork() {
+        public OVX() {
         }
 
-        public System.Collections.Generic.List<ConductorSegment> Conductors {
+        public System.Collections.Generic.List<SVX> Conductors {
             get {
                 return conductors;
             }
@@ -208,7 +208,7 @@ namespace ValvoZa.Conductors {
             }
         }
 
-        public System.Collections.Generic.List<ConductorProperty> CondProperties {
+        public System.Collections.Generic.List<ZVX> CondProperties {
             get {
                 return condProperties;
             }
@@ -218,13 +218,13 @@ namespace ValvoZa.Conductors {
         }
     }
 }
-namespace ValvoZa.Conductors {
+namespace A {
     /// <summary>
     /// Property record for a conductor. The material and coating are each stored twice, as an id
     /// and as a name string. Nothing keeps the pair consistent, so code that changes one must also
     /// update the other.
     /// </summary>
-    public class ConductorProperty {
+    public class ZVX {
         private int id;
 
         private string description;
@@ -247,7 +247,7 @@ namespace ValvoZa.Conductors {
 
         private string covMat;
 
-        public ConductorProperty() {
+        public ZVX() {
         }
 
         public int Id {
@@ -354,13 +354,13 @@ namespace ValvoZa.Conductors {
         }
     }
 }
-namespace ValvoZa.Conductors {
+namespace A {
     /// <summary>
     /// Geometry and bookkeeping for one segment. All members are plain fields with no validation,
     /// so a segment from the default constructor has every coordinate, radius and id at zero and
     /// Tag at null.
     /// </summary>
-    public class ConductorSegment {
+    public class SVX {
         private int id;
 
         private int idCondProp;
@@ -412,7 +412,7 @@ namespace ValvoZa.Conductors {
 
         private string tag;
 
-        public ConductorSegment() {
+        public SVX() {
         }
 
         public int Id {
