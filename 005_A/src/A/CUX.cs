@@ -573,7 +573,7 @@ namespace A
 
             // The step comes from a box that is only Length long in one direction, then is scaled
             // by the SI factor when not in mm mode.
-            Step = PECommons.GetStep(new VolumeVisualization(0, 0, 0, 0, Length, 0, 0), PrjUnits, false, true);
+            Step = XEX.O(new VolumeVisualization(0, 0, 0, 0, Length, 0, 0), PrjUnits, false, true);
             Step *=PECommons.To_SI_Units(1, !_mmMode);
 
         }

@@ -14,5 +14,11 @@ namespace A
         {
             return degrees * System.Math.PI / 180.0;
         }
+
+        /// <summary>Radians to degrees (the inverse of AN; callers turn grid angles and phases back into degrees).</summary>
+        public static double O(double radians)
+        {
+            return radians * 180.0 / System.Math.PI;
+        }
     }
 }
