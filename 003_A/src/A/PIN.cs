@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Numerics;
 using System.Threading.Tasks;
-using XGlCadLibrary;
 using XGSLab;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;

@@ -330,10 +330,10 @@ namespace A
                 this.drawBox.CADFrame.Model.Invalidate();
                 (EnumerationGraph, int, Point3D) selectedPoint = (this.graph, xglSphere.ParentID, YSN.CN(xglSphere.Center, !this.IsMeters));
                 // Spheres with a negative ParentID are selected but never reported to
-                // PointsSelected listeners.
+                // O listeners.
                 if (xglSphere.ParentID >= 0)
                 {
-                    this.PointsSelected?.Invoke(this, new List<(EnumerationGraph, int, Point3D)>
+                    this.O?.Invoke(this, new List<(EnumerationGraph, int, Point3D)>
                     {
                         selectedPoint
                     });

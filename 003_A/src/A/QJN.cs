@@ -26,7 +26,7 @@ namespace A
 		/// Raised with one tuple per picked sample sphere: the graph of this window, the sphere's
 		/// ParentID and its centre in project units.
 		/// </summary>
-		public TFX<(EnumerationGraph, int, Point3D)> PointsSelected;
+		public TFX<(EnumerationGraph, int, Point3D)> O;
 		protected string title = "";
 		private readonly XglDrawBox drawBox;
 		private readonly bool isRegion;

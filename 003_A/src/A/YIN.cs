@@ -14,9 +14,11 @@ using System.Xml.XPath;
 
 namespace A
 {
-  public class YIN : KL, REN
+  public class YIN : KL, XGSLab.IMessagesOwner
   {
     protected IG _oApp;
+    /// <summary>The application object under the name the calculation classes read it by.</summary>
+    protected IG ffh => _oApp;
     public KIN Validators;
     private List<VE> mlsMessages = new List<VE>();
 

@@ -16,7 +16,6 @@ using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 using XGSLab.Classes;
 using XGSLab.Controls;
-using p;
 using XGSLab;
 
 namespace A
@@ -35,6 +34,9 @@ namespace A
 
 		
 		public LKN graph;
+
+		/// <summary>The graph under the name the main window and BVN read it by.</summary>
+		public LKN dwx { get => this.graph; set => this.graph = value; }
 
 		private CKN lineGraph;
 
@@ -295,7 +297,7 @@ namespace A
 			// on the graph for the tooltip and animation dispatch.
 			if (this.graph != null)
 			{
-				this.graph.AN = graphType;
+				this.graph.fsb = graphType;
 			}
 		}
 		

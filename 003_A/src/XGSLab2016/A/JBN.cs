@@ -15,7 +15,6 @@ using devDept.Graphics;
 using XGSLabData;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using PRIROBEXLibrary.Shield;
 using XglCadLibrary;
 using XglCadLibrary.Controls;
 using System.Xml.Linq;
@@ -25,9 +24,9 @@ using DialogResult = System.Windows.Forms.DialogResult;
 using VeldaVik;
 using System.Numerics;
 using DevExpress.XtraReports.UI;
-using PRIROBEXLibrary.Shield.Model;
+using db = XGSLabData.db;
 
-namespace XGSLab2016.A
+namespace A
 {    
     public partial class JBN
     {
@@ -93,7 +92,7 @@ namespace XGSLab2016.A
         /// <summary>
         /// Shows the legend in the given box
         /// </summary>
-        public void ShowLegendInBox(FBN DBox = null)
+        public void O(FBN DBox = null)
         {
 
             //************************
