@@ -196,9 +196,9 @@ namespace A
                     for (int col = 0; col < fineNodes.GetLength(1) - 1; col++)
                     {
                         XWN node00 = fineNodes[row, col];
-                        // The vertex Z is the value mapped through settings.AN, while the raw
+                        // The vertex Z is the value mapped through settings.ValueToHeight, while the raw
                         // value travels with the vertex.
-                        double height = settings.AN(node00.Scalar);
+                        double height = settings.ValueToHeight(node00.Scalar);
 
                         VBN vertex00;
                         if (HasFlags)
@@ -207,7 +207,7 @@ namespace A
                             vertex00 = new VBN(node00.X, node00.Y, height, node00.Scalar);
 
                         XWN node10 = fineNodes[row + 1, col];
-                        height = settings.AN(node10.Scalar);
+                        height = settings.ValueToHeight(node10.Scalar);
 
                         VBN vertex10 = null;
                         if (HasFlags)
@@ -216,7 +216,7 @@ namespace A
                             vertex10 = new VBN(node10.X, node10.Y, (float)height, node10.Scalar);
 
                         XWN node11 = fineNodes[row + 1, col + 1];
-                        height = settings.AN(node11.Scalar);
+                        height = settings.ValueToHeight(node11.Scalar);
 
                         VBN vertex11 = null;
                         if (HasFlags)
@@ -225,7 +225,7 @@ namespace A
                             vertex11 = new VBN(node11.X, node11.Y, (float)height, node11.Scalar);
 
                         XWN node01 = fineNodes[row, col + 1];
-                        height = settings.AN(node01.Scalar);
+                        height = settings.ValueToHeight(node01.Scalar);
 
                         VBN vertex01 = null;
                         if (HasFlags)
@@ -233,13 +233,13 @@ namespace A
                         else
                             vertex01 = new VBN(node01.X, node01.Y, (float)height, node01.Scalar);
 
-                        float centerX = (node00.X + node10.X + node11.X + node01.X) / 4.0f;
-                        float centerY = (node00.Y + node10.Y + node11.Y + node01.Y) / 4.0f;
+                        float centerX = (float)((node00.X + node10.X + node11.X + node01.X) / 4.0f);
+                        float centerY = (float)((node00.Y + node10.Y + node11.Y + node01.Y) / 4.0f);
                         // The centre takes the mean of the four corners, which matches the
                         // bilinear value at the cell middle: (0+2+4+10)/4 = 4. The centre's flag
                         // is taken from node01.
-                        float centerValue = (node00.Scalar + node10.Scalar + node11.Scalar + node01.Scalar) / 4.0f;
-                        height = settings.AN(centerValue);
+                        float centerValue = (float)((node00.Scalar + node10.Scalar + node11.Scalar + node01.Scalar) / 4.0f);
+                        height = settings.ValueToHeight(centerValue);
 
                         VBN center = null;
                         if (HasFlags)

@@ -1,4 +1,4 @@
-namespace XglCadLibrary.ADN
+namespace A
 {
     /// <summary>Which complement fields KZN.SaveCC formats.</summary>
     public enum FieldsToCC

@@ -18,15 +18,13 @@ using Newtonsoft.Json;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Utility;
 
-namespace XglCadLibrary.ADN
+namespace A
 {
     public partial class KZN : KL
     {
         #region Properties
         //Layers
-        public List<Entity> AllLayers { get; set; }
         public List<Entity> HideLayer { get; }
-        public List<Block> Blocks { get; set; }
         #endregion
 
         #region Save/Load
