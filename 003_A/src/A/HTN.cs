@@ -399,7 +399,7 @@ namespace A
 							// asks for the real or imaginary part.
 							if (itemObj is System.Numerics.Complex complex)
 							{
-								VF part = VF.Modules;
+								VF part = VF.Magnitude;
 
 								if (!string.IsNullOrEmpty(rule.IndexedPropertyName))
 								{
@@ -523,7 +523,7 @@ namespace A
 		{
 			switch (part)
 			{
-				case VF.Modules:
+				case VF.Magnitude:
 					return System.Numerics.Complex.Abs(value);
 
 				case VF.Real:

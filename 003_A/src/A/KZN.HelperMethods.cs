@@ -265,7 +265,7 @@ namespace A
 
         #region Create CAD Entity from CadEntities
 
-        public devDept.Eyeshot.Entities.Entity CreateEntity(CadEntities entity)
+        public devDept.Eyeshot.Entities.Entity kyi(CadEntities entity)
         {
             try
             {

@@ -203,7 +203,7 @@ namespace A
 			}
 		}
 
-		private List<CadEntities> GetSymbolEntities(Conductors conductor)
+		private List<CadEntities> kys(Conductors conductor)
 		{
 			if (conductor == null)
 			{
@@ -227,7 +227,7 @@ namespace A
 			return result;
 		}
 
-		private (List<CadEntities>, List<CadEntities>) GetConnectionEntities(Conductors conductor, List<Conductors> others = null)
+		private (List<CadEntities>, List<CadEntities>) XN(Conductors conductor, List<Conductors> others = null)
 		{
 			if (conductor == null)
 			{

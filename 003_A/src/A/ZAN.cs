@@ -2020,17 +2020,17 @@ namespace A
 			this.frameIndex += (int)Math.Round(1.0 * this.animationStep, 0);
 			// Only the three monitor line types animate. Other graph types let the timer tick
 			// without drawing.
-			if (this.graph.AN == EnumerationGraph.LineProfileLineMonit)
+			if (this.graph.fsb == EnumerationGraph.LineProfileLineMonit)
 			{
 				this.DrawTsvFrame(this.frameIndex);
 				return;
 			}
-			if (this.graph.AN == EnumerationGraph.MFLineProfileMonit)
+			if (this.graph.fsb == EnumerationGraph.MFLineProfileMonit)
 			{
 				this.DrawMfFrame(this.frameIndex);
 				return;
 			}
-			if (this.graph.AN == EnumerationGraph.EFLineProfileMonit)
+			if (this.graph.fsb == EnumerationGraph.EFLineProfileMonit)
 			{
 				this.DrawEfFrame(this.frameIndex);
 			}
