@@ -249,7 +249,7 @@ namespace A
                 double zIm = 0;
                 Complex z = new Complex(0,0);
 
-                var o = new List<RWN>();
+                var o = new List<ChainConductor>();
 
                 List<ElementEx> ordered;
                 var bl = new List<Segments>();
@@ -1114,7 +1114,7 @@ namespace A
 
                 Double d = 0;
 
-                var o = new List<RWN>();
+                var o = new List<ChainConductor>();
 
                 List<ElementEx> ordered;
                 var orderedConduct = new List<ElementEx>();

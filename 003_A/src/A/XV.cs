@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+
+namespace A
+{
+    /// <summary>
+    /// A text log file: O writes one line. With append false the file is started anew at the
+    /// first line this log writes; with append true earlier lines are kept.
+    /// </summary>
+    public class XV
+    {
+        private readonly string path;
+        private bool append;
+
+        public XV(string path, bool append)
+        {
+            this.path = path;
+            this.append = append;
+        }
+
+        public void O(string text)
+        {
+            using (StreamWriter writer = new StreamWriter(path, append))
+                writer.WriteLine(text);
+            append = true;
+        }
+    }
+}
