@@ -98,6 +98,15 @@ namespace A
 
 		private bool flc;
 
+		/// <summary>Raised after the CAD records are saved (EJN attaches and clears it).</summary>
+		public EventHandler fld;
+
+		/// <summary>Set by the editor before its first load, so that load is a full reload.</summary>
+		public bool IN;
+
+		/// <summary>Whether saving reports its progress steps; JN turns it off while it works.</summary>
+		public bool NN = true;
+
 		public XSN Settings;
 
 

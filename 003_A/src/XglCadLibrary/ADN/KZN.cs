@@ -75,7 +75,7 @@ namespace A
                 if (NN)
                 {
                     // Resets the progress display before the real total is known.
-                    Conclusion(0, 0, "");
+                    base.XN(0, 0, "");
                 }
 
                 // True when conductors exist but no CAD entities yet. In that case the conductor
@@ -96,7 +96,7 @@ namespace A
                 int total = lista.Count + background.Count + conections.Count + shapesSelected.Count;
                 if (NN)
                 {
-                    Conclusion(total, 0, "");
+                    base.XN(total, 0, "");
                 }
 
                 /*************************************** Conductors ***********************************************/
@@ -281,7 +281,7 @@ namespace A
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
@@ -327,7 +327,7 @@ namespace A
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
@@ -345,7 +345,7 @@ namespace A
 
                         if (NN)
                         {
-                            Conclusion(total, pasos++, "");
+                            base.XN(total, pasos++, "");
                         }
 
                     }
@@ -370,7 +370,7 @@ namespace A
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
