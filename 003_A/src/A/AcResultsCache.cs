@@ -529,6 +529,19 @@ namespace A
             }
         }
 
+        /// <summary>LoadAcResult under the names its callers use.</summary>
+        public bool ktw(EnumPPRes resType, string acName) => LoadAcResult(resType, acName);
+
+        public bool PrepareResults(EnumPPRes resType, string acName) => LoadAcResult(resType, acName);
+
+        /// <summary>StoreAcResult under the names its callers use.</summary>
+        public void O(EnumPPRes resType, string acName) => StoreAcResult(resType, acName);
+
+        public void AddResult(EnumPPRes resType, string acName) => StoreAcResult(resType, acName);
+
+        /// <summary>ClearAll under the name its callers use.</summary>
+        public void O() => ClearAll();
+
         /// <summary>
         /// True when at least one area of the requested type has a stored result of that type.
         /// Areas are matched on TypeAc, so an area whose stored result is under a different type

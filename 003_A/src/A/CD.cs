@@ -70,6 +70,11 @@ namespace A
             XW.Messages.O(OF.MF, HFX.ZF, text, false);
         }
 
+        /// <summary>RN(Exception) under the names some forms call it by.</summary>
+        public void ExMessage(Exception exception) => RN(exception);
+
+        public void CatchException(Exception exception) => RN(exception);
+
         public void RN(XtraTabPage page)
         {
             // A form must stop being top-level before it can be added to another control's

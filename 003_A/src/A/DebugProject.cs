@@ -210,6 +210,11 @@ namespace A
 			errorF = true;
 		}
 
+		/// <summary>IsValid and IndexGroups under the names their callers use.</summary>
+		public bool kwr() => IsValid();
+
+		public List<List<int>> fcr => IndexGroups;
+
 		public bool IsValid()
 		{
 			// The model is valid only when all six error flags are clear. Reset clears all of

@@ -957,6 +957,21 @@ namespace A
             this.BusCellOutput = new sbyte[0, 0];
         }
 
+        /// <summary>The incidence calls and tables under the names their callers use.</summary>
+        public void XN(List<Connections> connections, List<Segments> segments = null, BackgroundWorker worker = null) => BuildIncidence(connections, segments, worker);
+
+        public new void XN() => ClearIncidence();
+
+        public void FN() => ClearNetworkIncidence();
+
+        public List<GIN> ffr => StartEntries;
+
+        public List<GIN> ffs => EndEntries;
+
+        public int[,] AN => StartIncidence;
+
+        public int[,] NN => EndIncidence;
+
         public int[,] Incidence = new int[0, 0];
 
         public int[,] StartIncidence = new int[0, 0];

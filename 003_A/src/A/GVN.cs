@@ -34,5 +34,12 @@ namespace A
 				}
 			}
 		}
+
+		/// <summary>The status under the name the XGSLab folders read and set it by.</summary>
+		public XGSLabStatusEnum O
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
 	}
 }

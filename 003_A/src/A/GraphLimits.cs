@@ -367,6 +367,15 @@ namespace A
         /// object. Returns true only if the filter range is ordered and lies inside the field
         /// range, within a 0.1% tolerance.
         /// </summary>
+        /// <summary>LoadLimits, SetZNormMax, SetMeshExtrusion and UpdateLabelLimits under the names their callers use.</summary>
+        public bool O(EnumerationGraph graph, XGSLab.Calculator.CalcSettings results) => LoadLimits(graph, results);
+
+        public void O(VUX vufTerrains) => SetZNormMax(vufTerrains);
+
+        public void O(EnumerationGraph selection, IG eyeshotGraphics) => SetMeshExtrusion(selection, eyeshotGraphics);
+
+        public void kyc() => UpdateLabelLimits();
+
         public bool LoadLimits (EnumerationGraph graph, XGSLab.Calculator.CalcSettings results)
         {
             WRX valueLimits = null;

@@ -265,7 +265,7 @@ namespace A
 
             // Soil zones take precedence; soil layers are added only when zones are not active,
             // and each only when its target layer exists, which is then locked.
-            if (fko.O)
+            if (fko.IsActive)
             {
                 var _lay = O.Layers.FirstOrDefault(o => o.Name == "WALLS");
                 if (_lay != null)
@@ -274,7 +274,7 @@ namespace A
                     O.Entities.AddRange(fko.SoilZones);
                 }
             }
-            else if (fkp.O)
+            else if (fkp.IsActive)
             {
                 var _lay = O.Layers.FirstOrDefault(o => o.Name == "SOIL_LAYERS");
                 if (_lay != null)

@@ -366,11 +366,11 @@ namespace A
 			}
 			if (reload)
 			{
-				fko.O();
+				fko.Refresh();
 				// Soil zones and layers are made unselectable so that picking in the view only
 				// reaches model entities.
 				fko.SoilZones?.ForEach(zone => zone.Selectable = false);
-				fkp.O();
+				fkp.Refresh();
 				fkp.SoilLayers?.ForEach(layer => layer.Selectable = false);
 			}
 		}

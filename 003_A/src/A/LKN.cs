@@ -11,8 +11,8 @@ namespace A
     /// <summary>
     /// The graph behind a ZAN window (ZAN.dwx): its type (fsb), the selected-material counter it
     /// was opened under (AN), its window numbers (XN, FN), the images, cursors and tooltip the
-    /// window shows, the cursor position in pixels (fru, frv) and in graph units (WN, KN), and the
-    /// drawing helpers (ftu, ftt, ftv). Subclasses (UKN, CKN, EKN, JKN, NKN, RKN) add their data.
+    /// window shows, the cursor position in pixels (fru, frv) and in graph units (WN, KN), the drawing
+    /// scale (fsf, fse), offsets (frw, frx) and surface (ftw), and the drawing helpers (ftu, ftt, ftv). Subclasses (UKN, CKN, EKN, JKN, NKN, RKN) add their data.
     /// </summary>
     public class LKN
     {
@@ -36,6 +36,9 @@ namespace A
         public double frv;
         public double fsf = 1.0;
         public double fse = 1.0;
+        public double frw;
+        public double frx;
+        public Graphics ftw;
         public double WN;
         public double KN;
         public VolumeVisualization fts;

@@ -46,6 +46,9 @@ namespace A
             O(new VE(type, code, message) { AddOnlyIfNew = CloseItAfter });
         }
 
+        /// <summary>O under the name the XGSLab main window uses.</summary>
+        public void Add(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
+
         public void O(VE entry)
         {
             if (entry == null)
