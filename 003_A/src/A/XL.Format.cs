@@ -1,0 +1,21 @@
+using System;
+using System.Globalization;
+
+namespace A
+{
+    /// <summary>Number texts for labels, legends and tooltips.</summary>
+    public static partial class XL
+    {
+        /// <summary>The value rounded to the given number of decimals, as text.</summary>
+        public static string O<T>(T value, int decimals) where T : IConvertible
+        {
+            return Math.Round(value.ToDouble(CultureInfo.CurrentCulture), decimals).ToString(CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>The value written with a .NET number format.</summary>
+        public static string O<T>(T value, string format) where T : IFormattable
+        {
+            return value.ToString(format, CultureInfo.CurrentCulture);
+        }
+    }
+}
