@@ -168,7 +168,7 @@ namespace XGSLab.Controls
     public class XGsLabPropertiesBaseControl : BaseOF.PropertiesControl
     {
         protected A.IG fbe;
-        protected XGSLabData.db.SimpleProject _project;
+        protected A.QAX _project;
         #region - dispose & init code -
         #region - constructors - 
         public XGsLabPropertiesBaseControl()

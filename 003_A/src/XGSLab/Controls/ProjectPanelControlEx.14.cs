@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using XGSLabGlobals.Enums;
 using XGSLabData.db;
 using PRIROBEXLibrary.Classes;
-using PRIROBEXLibrary.Classes.EncodingPack;
-using PRIROBEXLibrary.Classes.IO.Csv;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

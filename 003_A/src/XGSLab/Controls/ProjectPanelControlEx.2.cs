@@ -6,7 +6,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PRIROBEXLibrary.Extension;
 using DevExpress.XtraLayout;
 using XGSLabData.db;
 using XGSLabData;
@@ -14,7 +13,6 @@ using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Enums;
 using DevExpress.XtraPrinting;
 using PRIROBEXLibrary;
-using PRIROBEXLibrary.XglData;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Utils;
 namespace XGSLab.Controls
@@ -29,7 +27,7 @@ namespace XGSLab.Controls
         private List<bool> _plotModulePot = new List<bool>() { true, false, false };
 
         // UM control and groups
-        private List<XgControls> _UMctrlsMaps = new List<XgControls>();
+        private List<UMControlMap> _UMctrlsMaps = new List<UMControlMap>();
         private List<LayoutControlGroup> _UMgrpContainers = new List<LayoutControlGroup>();
 
         // LC section

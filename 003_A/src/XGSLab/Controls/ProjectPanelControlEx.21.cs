@@ -12,7 +12,6 @@ using PRIROBEXLibrary.Classes.Matrix;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
-using Message = XGSLabGlobals.Message;
 
 namespace XGSLab.Controls {
 
@@ -274,7 +273,7 @@ namespace XGSLab.Controls {
             // Local colouring shows the custom level controls and locks the scale combo; every
             // other scheme hides them and unlocks it.
             if (_panelBindsAcMF.ColCode == ColSchema.LOCAL) {
-                Message.Messages.AddWarning(Message.MessageType.STANDARD, "LVL_YET", _app.Lang.Translate(150257), false);
+                A.XW.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.Translate(150257), false);
                 eslblLevelsMF.Visibility = LayoutVisibility.Always;
                 lycAddLevelMF.Visibility = LayoutVisibility.Always;
                 espLevelMF1.Visibility = LayoutVisibility.Always;

@@ -16,46 +16,12 @@ using System.Linq;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
 using DevExpress.XtraGrid.Columns;
-using Eyeshot.Configurations;
 
 namespace XGSLab.Controls
 {
     public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserControl
     {
 		#region Members
-		private IG _app;
-        private LayoutControlGroup grpACTSV;
-        private SimpleButton btnAreaTSVResView;
-        private LabelControl lblInjrif;
-        private LabelControl lblInjrif1;
-        private LookUpEdit numInjRifAc;
-        private LookUpEdit numInjRifLc;
-        private LayoutControlItem lciNumInjRif1;
-        private EmptySpaceItem eslblReachDistAc;
-        private EmptySpaceItem eslblLcRefPt;
-        private EmptySpaceItem eslblAcRefPt;
-        private EmptySpaceItem eslblAcAllElTagFilter;
-        private LayoutControlItem lciAllElTagRefAc;
-        private UpDown txtRefValMod;
-        private UpDown txtRefValPhi;
-        private LayoutControlItem lciCmbReachDistAc;
-        private SimpleButton btnXglAreaPt;
-        private CheckedComboBoxEdit chkCmbMultRefAc;
-        private LayoutControlItem lciMultRefCmbAc;
-        private EmptySpaceItem eslblAcMultRef;
-        private SimpleButton btnXglAreaStep;
-        private SimpleButton btnXglAreaTouch;
-        private NameList lkpNameAcTsv;      
-        private LayoutControlGroup grpPlotFilterTSV;      
-        private NameList lkpNameAcMF;
-        private NameList lkpNameAcEF;
-        private PpvAc _currPpvAc;
-        private List<PpvAc> _acRecordsEF;
-        private List<PpvAc> _acRecordsMF;
-        private List<PpvAc> _acRecordsTSV;
-        private PanelBindsAcPot _panelBindsAcPot { get; }
-        private PanelBindsAcTV _panelBindsAcTV { get; }
-        private PanelBindsAcSV _panelBindsAcSV { get; }
         #endregion
 
         /// <summary>

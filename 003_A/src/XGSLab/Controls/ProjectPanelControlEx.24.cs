@@ -14,7 +14,7 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
-using static ValvoZa.Classes.Graphic;
+using ValvoZa.Classes.Graphic;
 
 namespace XGSLab.Controls
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using PRIROBEXLibrary.Classes.Globals;
 
 using PRIROBEXLibrary.Classes.Matrix;
 

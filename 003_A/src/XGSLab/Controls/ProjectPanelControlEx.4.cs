@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
-using PRIROBEXLibrary.Logics.Number;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;

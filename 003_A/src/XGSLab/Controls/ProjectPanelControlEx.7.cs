@@ -18,7 +18,6 @@ using GridLookUpEdit = DevExpress.XtraEditors.GridLookUpEdit;
 
 namespace XGSLab.Controls
 {
-    using Properties = Entities.Properties;
     public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserControl
     {
         #region Methods

@@ -22,7 +22,6 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using XglCadLibrary;
-using ValvoZa.pos.@base;
 using XGSLab.Controls;
 
 namespace XGSLab.Controls

@@ -8,10 +8,23 @@ namespace XGSLab.Controls
     /// </summary>
     public class StepComboEdit : ComboBoxEdit
     {
+        double unitFactor = 1d, unitTranslation, unitMultiply = 1d;
+
+        /// <summary>The value in project units; shown converted by the unit set with SetUnit.</summary>
         public object Value
         {
-            get => EditValue;
-            set => EditValue = value;
+            get => UMConverter.Store(EditValue, unitFactor, unitTranslation, unitMultiply);
+            set => EditValue = UMConverter.Show(value, unitFactor, unitTranslation, unitMultiply);
+        }
+
+        /// <summary>Sets the shown unit (project units per shown unit), offset and multiplier; the value is kept.</summary>
+        public void SetUnit(double factor, double translation, double multiply)
+        {
+            object stored = Value;
+            unitFactor = factor;
+            unitTranslation = translation;
+            unitMultiply = multiply;
+            Value = stored;
         }
 
         /// <summary>Replaces the offered values.</summary>

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data.Entity;
 using DevExpress.XtraEditors.DXErrorProvider;
 using XGSLabGlobals.Enums;
-using Message = PRIROBEXLibrary.Message;
 using DevExpress.XtraEditors.Controls;
 using System.Data.Entity.Core.Objects.DataClasses;
 

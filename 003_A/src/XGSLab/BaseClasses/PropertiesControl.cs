@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+
+namespace BaseOF
+{
+    /// <summary>
+    /// Base of the property panels: a vertical grid over one record. A panel builds its rows in
+    /// RefreshGrid, is filled in Initialize and writes its record back in SaveChanges.
+    /// </summary>
+    public class PropertiesControl : XtraUserControl
+    {
+        protected PropertyGridControl vGridControl1;
+
+        public PropertiesControl()
+        {
+            vGridControl1 = new PropertyGridControl { Dock = DockStyle.Fill, Name = "vGridControl1" };
+            Controls.Add(vGridControl1);
+        }
+
+        /// <summary>Fills the panel from the project; the base panel shows no record.</summary>
+        public virtual void Initialize()
+        {
+        }
+
+        /// <summary>Builds the grid's rows; the base panel has none.</summary>
+        protected virtual void RefreshGrid()
+        {
+            vGridControl1.Rows.Clear();
+        }
+
+        /// <summary>Writes the edited record back; the base panel holds none.</summary>
+        protected virtual void SaveChanges()
+        {
+        }
+    }
+}

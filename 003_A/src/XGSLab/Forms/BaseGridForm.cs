@@ -1,0 +1,79 @@
+using System.Windows.Forms;
+using A;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace XGSLab.Forms
+{
+    /// <summary>
+    /// Base of the grid forms: a title, a navigator tool bar and a grid over the binding source
+    /// dsData. The navigator's end-edit button saves the record.
+    /// </summary>
+    public class BaseGridForm : BaseForm
+    {
+        protected System.ComponentModel.IContainer baseComponents = new System.ComponentModel.Container();
+        protected BindingSource dsData;
+        protected GridControl gcData;
+        protected GridView gvData;
+        protected PanelControl pnlToolBar;
+        protected DevExpress.Utils.ImageCollection imgToolBar;
+        protected DataNavigator nvToolBar;
+        protected LabelControl lblTitle;
+
+        public BaseGridForm()
+            : this(null)
+        {
+        }
+
+        public BaseGridForm(IG app)
+            : base(app)
+        {
+            dsData = new BindingSource(baseComponents);
+            imgToolBar = new DevExpress.Utils.ImageCollection(baseComponents);
+            gcData = new GridControl { Dock = DockStyle.Fill, Name = "gcData" };
+            gvData = new GridView(gcData) { Name = "gvData" };
+            gcData.MainView = gvData;
+            gcData.DataSource = dsData;
+            pnlToolBar = new PanelControl { Dock = DockStyle.Top, Name = "pnlToolBar" };
+            lblTitle = new LabelControl { Dock = DockStyle.Left, Name = "lblTitle" };
+            nvToolBar = new DataNavigator { Dock = DockStyle.Fill, Name = "nvToolBar", DataSource = dsData };
+            pnlToolBar.Controls.Add(nvToolBar);
+            pnlToolBar.Controls.Add(lblTitle);
+            Controls.Add(gcData);
+            Controls.Add(pnlToolBar);
+            nvToolBar.Buttons.ButtonClick += NvToolBar_ButtonClick;
+        }
+
+        /// <summary>The application object under the name the grid forms use.</summary>
+        protected IG NamespaceX => App;
+
+        /// <summary>Shows the grid's rows again from its data source.</summary>
+        public virtual void RefreshData(NavigatorButtonClickEventArgs e)
+        {
+            gvData.RefreshData();
+        }
+
+        /// <summary>Ends the edit of the current row.</summary>
+        public virtual void SaveRecord(NavigatorButtonClickEventArgs e)
+        {
+            dsData.EndEdit();
+        }
+
+        private void NvToolBar_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
+        {
+            if (e.Button.ButtonType == NavigatorButtonType.EndEdit)
+            {
+                SaveRecord(e);
+                e.Handled = true;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                baseComponents?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
