@@ -28,7 +28,7 @@ namespace XGSLab.Classes
         {
             // The region type is cast to EnumPPRes before conversion, so its integer value must
             // match that enum.
-            msKey = EnumConverter.ToACParamsType((EnumPPRes)region.Type);
+            msKey = XGSLabGlobals.Enums.EnumConverter.ToACParamsType((EnumPPRes)region.Type);
             Name = region.Name;
             ac_x = region.X;
             ac_y = region.Y;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data.Entity;
 using A;
 using DevExpress.XtraEditors;
@@ -65,7 +67,26 @@ namespace XGSLab.Forms
 
     public class ConductorsForm : NumericalInputPage<XGSLabData.db.Conductors>
     {
-        public ConductorsForm(IG app) : base(app) { }
+        public ConductorsForm(IG app) : base(app)
+        {
+            gvData.FocusedRowChanged += (s, e) =>
+            {
+                if (gvData.GetFocusedRow() is XGSLabData.db.Conductors conductor)
+                    OnFocusConductors?.Invoke(this, new List<int> { conductor.ID });
+            };
+        }
+
+        /// <summary>Raised with the IDs of the conductors the user moved to.</summary>
+        public event ListEventHandler<int> OnFocusConductors;
+
+        /// <summary>Raised after the conductors were saved.</summary>
+        public event EventHandler OnNotifyChanges;
+
+        public override void SaveRecord(NavigatorButtonClickEventArgs e)
+        {
+            base.SaveRecord(e);
+            OnNotifyChanges?.Invoke(this, EventArgs.Empty);
+        }
         protected override DbSet<XGSLabData.db.Conductors> Table(GsDataEntities ctx) => ctx.Conductors;
 
         /// <summary>Reads the conductors from the project again.</summary>
