@@ -15,7 +15,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 
-namespace XGSLab.Popup
+namespace A
 {
     public partial class KZN : KL
     {
