@@ -13,5 +13,8 @@ namespace XGSLab.BaseClasses
 
         public string Description { get; set; }
         public Enum Value { get; set; }
+
+        /// <summary>The enum value as its number (the key lookups bind to).</summary>
+        public int MyEnum2Int => Convert.ToInt32(Value);
     }
 }

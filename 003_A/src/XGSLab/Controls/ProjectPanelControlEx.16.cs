@@ -28,6 +28,7 @@ using DevExpress.XtraBars.Docking2010.Views;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Drawing;
+using XglLibrary.Classes.HelpersAndGlobals;
 using System.Numerics;
 using System.Runtime;
 

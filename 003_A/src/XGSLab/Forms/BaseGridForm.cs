@@ -54,6 +54,12 @@ namespace XGSLab.Forms
             gvData.RefreshData();
         }
 
+        /// <summary>Writes the project's pending changes to its database.</summary>
+        protected int SaveChanges()
+        {
+            return App.Project.ctx.SaveChanges();
+        }
+
         /// <summary>Ends the edit of the current row.</summary>
         public virtual void SaveRecord(NavigatorButtonClickEventArgs e)
         {

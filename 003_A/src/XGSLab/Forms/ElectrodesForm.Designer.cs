@@ -149,7 +149,7 @@ namespace XGSLab.Forms
             // 
             // bsGSAForcedValue
             // 
-            this.bsGSAForcedValue.DataSource = typeof(ForcedElectMapItem);
+            this.bsGSAForcedValue.DataSource = typeof(XGSLab.BaseClasses.EnumMapItem);
             // 
             // colJ
             // 
