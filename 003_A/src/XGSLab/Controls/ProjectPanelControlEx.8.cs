@@ -503,7 +503,7 @@ public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserCont
     }
 
 
-    private void ActivateTextBoxWhite(TextEdit tx, LabelControl lb, bool bEnable)
+    private void ActivateTextBoxWhite(TextEdit tx, LabelControl lb, bool bEnable = true)
     {
         if (lb != null) lb.Enabled = bEnable;
         tx.Enabled = bEnable;
