@@ -94,6 +94,36 @@ namespace A
         public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
         public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();
         public List<TD_LC_EF> pa { get; set; } = new List<TD_LC_EF>();
+        public bool KN { get; set; }
+        public bool WN { get; set; }
+        public bool PN { get; set; }
+        public bool qf { get; set; }
+        public bool qh { get; set; }
+        public bool qi { get; set; }
+        public bool qj { get; set; }
+        public bool qq { get; set; }
+        public System.Numerics.Complex pv { get; set; }
+        public List<string> og { get; set; } = new List<string>();
+        public List<string> of { get; set; } = new List<string>();
+        public List<string> UN { get; set; } = new List<string>();
+        public XGSLabData.db.GPRItems pl { get; set; }
+        public XGSLabData.db.GPRItems pm { get; set; }
+        public VF pw { get; set; }
+        public OrderType px { get; set; }
+        public int py { get; set; } = 1;
+        public bool[,] qc { get; set; }
+        public int qt { get; set; }
+        public int pr { get; set; }
+        public int qr { get; set; }
+        public int pz { get; set; }
+        public int qa { get; set; }
+        public int qb { get; set; }
+        public List<ElementEx> oj { get; set; } = new List<ElementEx>();
+        public GEX ow { get; set; }
+        public double ov { get; set; }
+        public devDept.Geometry.Point3D ph { get; set; }
+        public devDept.Geometry.Point3D pi { get; set; }
+        public devDept.Geometry.Point3D pj { get; set; }
 
         /// <summary>Reads the licence from the key.</summary>
         void IG.O()

@@ -142,6 +142,85 @@ namespace A
 
         List<TD_LC_EF> pa { get; set; }
 
+        /// <summary>Whether the GPR results of a line cover all its points.</summary>
+        bool KN { get; set; }
+
+        /// <summary>Whether the GPR results of a line cover all its elements.</summary>
+        bool WN { get; set; }
+
+        /// <summary>Set when a nets scheme is opened or reset.</summary>
+        bool PN { get; set; }
+
+        bool qf { get; set; }
+
+        bool qh { get; set; }
+
+        bool qi { get; set; }
+
+        bool qj { get; set; }
+
+        bool qq { get; set; }
+
+        /// <summary>The reference value of the GPR results (the panel sets 1e9 when none is chosen).</summary>
+        System.Numerics.Complex pv { get; set; }
+
+        /// <summary>The sides chosen for the nets diagrams.</summary>
+        List<string> og { get; set; }
+
+        /// <summary>The magnitudes chosen for the nets diagrams.</summary>
+        List<string> of { get; set; }
+
+        /// <summary>The ports chosen for the nets diagrams.</summary>
+        List<string> UN { get; set; }
+
+        /// <summary>The GPR item of the point chosen for the time-domain graphs.</summary>
+        XGSLabData.db.GPRItems pl { get; set; }
+
+        /// <summary>The GPR item of the foot chosen for the time-domain graphs.</summary>
+        XGSLabData.db.GPRItems pm { get; set; }
+
+        /// <summary>The component the time-domain line graphs show.</summary>
+        VF pw { get; set; }
+
+        /// <summary>The order of the conductors along a distribution.</summary>
+        OrderType px { get; set; }
+
+        /// <summary>The direction of a distribution: 1 as drawn, -1 inverted.</summary>
+        int py { get; set; }
+
+        /// <summary>The field components (rows) and parts (columns) the line graphs show.</summary>
+        bool[,] qc { get; set; }
+
+        /// <summary>The soil zone chosen in the project panel.</summary>
+        int qt { get; set; }
+
+        int pr { get; set; }
+
+        int qr { get; set; }
+
+        int pz { get; set; }
+
+        int qa { get; set; }
+
+        int qb { get; set; }
+
+        /// <summary>The elements of the last time-domain graphs.</summary>
+        List<ElementEx> oj { get; set; }
+
+        /// <summary>The base mesh of the area results.</summary>
+        GEX ow { get; set; }
+
+        double ov { get; set; }
+
+        /// <summary>The point of the touch and step voltage line results.</summary>
+        devDept.Geometry.Point3D ph { get; set; }
+
+        /// <summary>The point of the magnetic field line results.</summary>
+        devDept.Geometry.Point3D pi { get; set; }
+
+        /// <summary>The point of the electric field line results.</summary>
+        devDept.Geometry.Point3D pj { get; set; }
+
         /// <summary>Reads the licence from the key.</summary>
         void O();
 

@@ -15,6 +15,10 @@ namespace A
 	{
 		private sealed partial class LS
 		{
+			public XW gwk;
+
+			public bool gwm;
+
 			internal void O()
 			{
 				YB.ksx(gwk.moApp, "", -1);

@@ -128,14 +128,14 @@ namespace A
 
         private void AJ(object sender, ItemClickEventArgs e)
         {
-            string text = XGSLab.VL.FN() + GDN.O(33498) + HFX.NF;
+            string text = VL.FN() + GDN.O(33498) + HFX.NF;
             if (!File.Exists(text))
             {
-                XGSLab.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                VL.AN(((BL)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                XGSLab.VL.JN(text);
+                VL.JN(text);
             }
         }
 
@@ -391,7 +391,7 @@ namespace A
                 {
                     // When the model has entries in oc, the user must confirm before continuing;
                     // declining ends the check but still returns true.
-                    if (moApp.DebugPrj.XN && !XGSLab.VL.O(((BL)moApp).O.O(GDN.O(39198))))
+                    if (moApp.DebugPrj.XN && !VL.O(((BL)moApp).O.O(GDN.O(39198))))
                     {
                         LJ();
                         return true;
@@ -404,7 +404,7 @@ namespace A
                 {
                     if (!silent)
                     {
-                        XGSLab.VL.AN(((BL)moApp).O.O(GDN.O(39221)));
+                        VL.AN(((BL)moApp).O.O(GDN.O(39221)));
                     }
 
                     Messages.O(OF.Warning, HFX.CF, ((BL)moApp).O.O(GDN.O(39221)), false);
@@ -706,7 +706,7 @@ namespace A
             catch (Exception ex)
             {
                 LJ();
-                XGSLab.VL.O(GDN.O(39244), ex, null);
+                VL.O(GDN.O(39244), ex, null);
                 // The error is logged and then rethrown, so the caller's handler still sees it.
                 throw;
             }
@@ -738,21 +738,21 @@ namespace A
             catch (Exception ex)
             {
                 LJ();
-                XGSLab.VL.O(GDN.O(39293), ex, null);
+                VL.O(GDN.O(39293), ex, null);
                 throw;
             }
         }
 
         private void RJ(object sender, ItemClickEventArgs e)
         {
-            string text = XGSLab.VL.FN() + GDN.O(33498) + HFX.DX;
+            string text = VL.FN() + GDN.O(33498) + HFX.DX;
             if (!File.Exists(text))
             {
-                XGSLab.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                VL.AN(((BL)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                XGSLab.VL.JN(text);
+                VL.JN(text);
             }
         }
 
@@ -792,7 +792,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                XGSLab.VL.NN(GDN.O(39365) + ex.Message);
+                VL.NN(GDN.O(39365) + ex.Message);
             }
         }
 
@@ -807,7 +807,7 @@ namespace A
             }
             else
             {
-                XGSLab.VL.O(((BL)moApp).O.O(GDN.O(36263)));
+                VL.O(((BL)moApp).O.O(GDN.O(36263)));
             }
         }
 
@@ -829,7 +829,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                XGSLab.VL.NN(GDN.O(39402) + ex.Message);
+                VL.NN(GDN.O(39402) + ex.Message);
             }
         }
 
