@@ -128,7 +128,7 @@ namespace A
             }
             catch(Exception ex)
             {
-                VL.NN(GDN.O(27823) + ex.Message);
+                A.VL.NN(GDN.O(27823) + ex.Message);
             }
         }
         /// <summary>
@@ -251,7 +251,7 @@ namespace A
                 message = GDN.O(27893);
             else
                 message = moApp.Project.ctx.ShowErrorDb(exception);
-            VL.NN(message);
+            A.VL.NN(message);
             Messages.O(OF.Error, HFX.ZF, message, false);
         }
         private void BN()
@@ -299,7 +299,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(27938) + ex.Message);
+                A.VL.NN(GDN.O(27938) + ex.Message);
             }
         }
         /// <summary>
@@ -321,7 +321,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(27938) + ex.Message);
+                A.VL.NN(GDN.O(27938) + ex.Message);
             }
         }
         /// <summary>
@@ -354,7 +354,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28000) + ex.Message);
+                A.VL.NN(GDN.O(28000) + ex.Message);
                 return null;
             }
         }
@@ -386,7 +386,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28043) + ex.Message);
+                A.VL.NN(GDN.O(28043) + ex.Message);
                 return null;
             }
         }
@@ -416,7 +416,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28000) + ex.Message);
+                A.VL.NN(GDN.O(28000) + ex.Message);
                 return null;
             }
         }
@@ -467,7 +467,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28098) + ex.Message);
+                A.VL.NN(GDN.O(28098) + ex.Message);
             }
         }
         /// <summary>
@@ -496,7 +496,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28149) + ex);
+                A.VL.NN(GDN.O(28149) + ex);
             }
         }
         /// <summary>
@@ -524,7 +524,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28180) + ex.Message);
+                A.VL.NN(GDN.O(28180) + ex.Message);
             }
         }
         private void WN()
@@ -548,7 +548,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28221) + ex.Message);
+                A.VL.NN(GDN.O(28221) + ex.Message);
             }
         }
         /// <summary>
@@ -572,7 +572,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28149) + ex.Message);
+                A.VL.NN(GDN.O(28149) + ex.Message);
             }
         }
 
@@ -621,7 +621,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(28264) + ex.Message);
+                A.VL.NN(GDN.O(28264) + ex.Message);
             }
             finally
             {
@@ -647,7 +647,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.O(ex);
+                A.VL.O(ex);
             }
             finally
             {
@@ -706,7 +706,7 @@ namespace A
             }
             catch (Exception ex)
             {   
-                VL.NN(GDN.O(28330) + ex.Message);
+                A.VL.NN(GDN.O(28330) + ex.Message);
                 WJ.AN();
                 return null;
             }
@@ -735,7 +735,7 @@ namespace A
             }
             catch(Exception ex)
             {
-                VL.NN(GDN.O(28361) + ex.Message);
+                A.VL.NN(GDN.O(28361) + ex.Message);
             }
         }
         private void FN(object sender, EventArgs e)
@@ -771,7 +771,7 @@ namespace A
             }
             catch(Exception ex)
             {
-                VL.NN(GDN.O(28402) + ex.Message);
+                A.VL.NN(GDN.O(28402) + ex.Message);
             }
         }
     }

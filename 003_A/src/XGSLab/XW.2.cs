@@ -128,14 +128,14 @@ namespace A
 
         private void AJ(object sender, ItemClickEventArgs e)
         {
-            string text = VL.FN() + GDN.O(33498) + HFX.NF;
+            string text = A.VL.FN() + GDN.O(33498) + HFX.NF;
             if (!File.Exists(text))
             {
-                VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                A.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                VL.JN(text);
+                A.VL.JN(text);
             }
         }
 
@@ -275,7 +275,7 @@ namespace A
             // unscaled after a new computation.
             moApp.IN = 1.0;
             BVN.O(moApp, moApp.IN);
-            moApp.Status.O = XGSLabStatusEnum.ComputeDone;
+            moApp.Status.Value = XGSLabStatusEnum.ComputeDone;
             if (showResults)
             {
                 // The result view is chosen by moApp.Module, not by the module read from the
@@ -349,11 +349,11 @@ namespace A
                     if (!moApp.DebugNets.JN)
                     {
                         Messages.O(new VE(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(39175))));
-                        moApp.Status.O = XGSLabStatusEnum.BuildEquationsSystem;
+                        moApp.Status.Value = XGSLabStatusEnum.BuildEquationsSystem;
                     }
                     else
                     {
-                        moApp.Status.O = XGSLabStatusEnum.ComputeDone;
+                        moApp.Status.Value = XGSLabStatusEnum.ComputeDone;
                     }
 
                     if (!silent)
@@ -391,7 +391,7 @@ namespace A
                 {
                     // When the model has entries in oc, the user must confirm before continuing;
                     // declining ends the check but still returns true.
-                    if (moApp.DebugPrj.XN && !VL.O(((BL)moApp).O.O(GDN.O(39198))))
+                    if (moApp.DebugPrj.XN && !A.VL.O(((BL)moApp).O.O(GDN.O(39198))))
                     {
                         LJ();
                         return true;
@@ -404,11 +404,11 @@ namespace A
                 {
                     if (!silent)
                     {
-                        VL.AN(((BL)moApp).O.O(GDN.O(39221)));
+                        A.VL.AN(((BL)moApp).O.O(GDN.O(39221)));
                     }
 
                     Messages.O(OF.Warning, HFX.CF, ((BL)moApp).O.O(GDN.O(39221)), false);
-                    moApp.Status.O = XGSLabStatusEnum.NetworkModelObtained;
+                    moApp.Status.Value = XGSLabStatusEnum.NetworkModelObtained;
                     LJ();
                     return true;
                 }
@@ -461,11 +461,11 @@ namespace A
                     // filtered check marks it ComputeDone.
                     if (moApp.DebugPrj.kwr() && filter == DebugFilter.None)
                     {
-                        moApp.Status.O = XGSLabStatusEnum.BuildEquationsSystem;
+                        moApp.Status.Value = XGSLabStatusEnum.BuildEquationsSystem;
                     }
                     else
                     {
-                        moApp.Status.O = XGSLabStatusEnum.ComputeDone;
+                        moApp.Status.Value = XGSLabStatusEnum.ComputeDone;
                     }
                 }
 
@@ -523,7 +523,7 @@ namespace A
             // The uniform soil resistivity text box is committed only between the network model
             // and compute-done states, and only when both the layer model and the zone model are
             // uniform ground.
-            if (moApp.Status.O > XGSLabStatusEnum.NetworkModelObtained && moApp.Status.O < XGSLabStatusEnum.ComputedDone)
+            if (moApp.Status.Value > XGSLabStatusEnum.NetworkModelObtained && moApp.Status.Value < XGSLabStatusEnum.ComputedDone)
             {
                 if (moApp.SoilModelLayer == EnumSoilLayers.Ground && moApp.SoilModelZone == EnumSoilZones.Ground)
                 {
@@ -706,7 +706,7 @@ namespace A
             catch (Exception ex)
             {
                 LJ();
-                VL.O(GDN.O(39244), ex, null);
+                A.VL.O(GDN.O(39244), ex, null);
                 // The error is logged and then rethrown, so the caller's handler still sees it.
                 throw;
             }
@@ -738,21 +738,21 @@ namespace A
             catch (Exception ex)
             {
                 LJ();
-                VL.O(GDN.O(39293), ex, null);
+                A.VL.O(GDN.O(39293), ex, null);
                 throw;
             }
         }
 
         private void RJ(object sender, ItemClickEventArgs e)
         {
-            string text = VL.FN() + GDN.O(33498) + HFX.DX;
+            string text = A.VL.FN() + GDN.O(33498) + HFX.DX;
             if (!File.Exists(text))
             {
-                VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                A.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                VL.JN(text);
+                A.VL.JN(text);
             }
         }
 
@@ -792,7 +792,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(39365) + ex.Message);
+                A.VL.NN(GDN.O(39365) + ex.Message);
             }
         }
 
@@ -807,7 +807,7 @@ namespace A
             }
             else
             {
-                VL.O(((BL)moApp).O.O(GDN.O(36263)));
+                A.VL.O(((BL)moApp).O.O(GDN.O(36263)));
             }
         }
 
@@ -829,7 +829,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(39402) + ex.Message);
+                A.VL.NN(GDN.O(39402) + ex.Message);
             }
         }
 

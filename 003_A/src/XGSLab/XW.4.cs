@@ -102,7 +102,7 @@ namespace A
 					}
 					if (loaded)
 					{
-						moApp.Status.O = XGSLabStatusEnum.Running;
+						moApp.Status.Value = XGSLabStatusEnum.Running;
 						if (resultType == EnumPPRes.ACResonantModesRes || resultType == EnumPPRes.LCResonantModesRes)
 						{
 
@@ -154,7 +154,7 @@ namespace A
 			}
 			catch (Exception e1)
 			{
-				VL.O(GDN.O(33645), e1, (XV)null);
+				A.VL.O(GDN.O(33645), e1, (XV)null);
 			}
 			finally
 			{
@@ -196,12 +196,12 @@ namespace A
 				XW.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)
 				{
-					VL.EN(moApp.Project.WN);
+					A.VL.EN(moApp.Project.WN);
 				}
 			}
 			catch (Exception e1)
 			{
-				VL.O(GDN.O(60924), e1, (XV)null);
+				A.VL.O(GDN.O(60924), e1, (XV)null);
 				// LJ runs only when the save fails. A successful save leaves it alone.
 				this.LJ();
 			}
@@ -245,7 +245,7 @@ namespace A
 			}
 			catch (Exception ex)
 			{
-				VL.NN(GDN.O(60949) + ex.Message);
+				A.VL.NN(GDN.O(60949) + ex.Message);
 			}
 			finally
 			{
@@ -529,7 +529,7 @@ namespace A
 			if (open)
 			{
 
-				VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport1(string fileName, bool open, bool silent)
@@ -621,7 +621,7 @@ namespace A
 			if (open)
 			{
 
-				VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport2(string fileName, bool open)
@@ -752,7 +752,7 @@ namespace A
 			if (!noOpen)
 			{
 
-				VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ExportResponsesNets(string fileName, bool open)
@@ -821,7 +821,7 @@ namespace A
 			if (open)
 			{
 
-				VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport3(string fileName, bool open)
@@ -947,7 +947,7 @@ namespace A
 			if (!noOpen)
 			{
 
-				VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		#endregion

@@ -58,7 +58,7 @@ namespace A
             PR.O(data, pointHeader, coordinateHeader, pointValues, valueHeader, marker, true);
 
             // The file is shown only after PR.O returns, so it is opened once writing is done.
-            if (showFile){ VL.JN(marker);}            
+            if (showFile){ A.VL.JN(marker);}            
         }
 
         private void SkipExport(string marker, bool showFile)

@@ -650,7 +650,7 @@ namespace A
                 BVN.O(moApp, XGSLabGlobals.Enums.EnumerationGraph.GridCoreCalculation);
                 // Only projects still below the standards-and-report stage get this extra step
                 // before the data page opens.
-                if (moApp.Status.O < XGSLabGlobals.Enums.XGSLabStatusEnum.CalculationStandardsAndReport)
+                if (moApp.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.CalculationStandardsAndReport)
                 {
                     BVN.kwt(moApp);
                 }
@@ -721,7 +721,7 @@ namespace A
                 var p = YB.ksg(moApp);
                 if (!(moApp.ON))
                 {
-                    if (moApp.Status.O >= XGSLabGlobals.Enums.XGSLabStatusEnum.CalculationDataEntry)
+                    if (moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.CalculationDataEntry)
                     {
                         // A layer or zone value of 2 means a non-uniform model is in use. Once
                         // data entry has reached the calculation stage, switching asks first, then
@@ -734,7 +734,7 @@ namespace A
 
                             moApp.AreTSVLimitsApplied = false;
                             BVN.JN(moApp);
-                            moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.SoilMeasurementDataEntry;
+                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.SoilMeasurementDataEntry;
                             moApp.ON = true;
                             moApp.Storage.FN(false, true);
                             moApp.Calc.CalcSaved = false;
@@ -790,10 +790,10 @@ namespace A
                 RefreshSoilView();
 
                 // Activate status if neccesary
-                if (moApp.Status.O < XGSLabGlobals.Enums.XGSLabStatusEnum.GridDefinitionAndReportLayout)
+                if (moApp.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.GridDefinitionAndReportLayout)
                 {
                     if (p.rhoe_eff > 0)
-                        moApp.Status.O = XGSLabGlobals.Enums.XGSLabStatusEnum.GridDefinitionAndReportLayout;
+                        moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.GridDefinitionAndReportLayout;
                     DetailPanel.RefreshSoilEffectiveValues();
                 }
             }

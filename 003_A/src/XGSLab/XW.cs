@@ -49,7 +49,7 @@ namespace A
                         {
                             // Declining the confirmation leaves project, status and panels
                             // untouched.
-                            if (!VL.O(moApp.Language.TranslateKey(GDN.O(35685)), ""))
+                            if (!A.VL.O(moApp.Language.TranslateKey(GDN.O(35685)), ""))
                             {
                                 return;
                             }
@@ -86,7 +86,7 @@ namespace A
                 // still goes ahead.
                 if (moApp.ZonesCount > HFX.ON)
                 {
-                    VL.AN(moApp.Language.TranslateKey(GDN.O(35737)));
+                    A.VL.AN(moApp.Language.TranslateKey(GDN.O(35737)));
                 }
                 // The soil page is shown before the model fields change, so the group box
                 // activations below apply to the visible page.
@@ -159,7 +159,7 @@ namespace A
                             // multilayer, meaning it is either single-layer or multizone.
                             if (paramsoil.SoilModelLayer == (byte)XGSLabGlobals.Enums.EnumSoilLayers.Single || paramsoil.SoilModelZone == (byte)XGSLabGlobals.Enums.EnumSoilZones.Multi)
                             {
-                                if (!VL.O(moApp.Language.TranslateKey(GDN.O(35685)), ""))
+                                if (!A.VL.O(moApp.Language.TranslateKey(GDN.O(35685)), ""))
                                 {
                                     return;
                                 }
@@ -236,7 +236,7 @@ namespace A
             {
                 // The localized prefix plus the exception text is the only trace of a failure
                 // here, and the partial state changes made before the throw are not rolled back.
-                VL.NN(GDN.O(35760) + ex.Message);
+                A.VL.NN(GDN.O(35760) + ex.Message);
             }
         }
 
@@ -296,7 +296,7 @@ namespace A
             if (calculation == XGSLabGlobals.Enums.CalculationType.Computing || calculation == XGSLabGlobals.Enums.CalculationType.ComputingSave)
             {
                 // The user's answer decides, so declining cancels the calculation.
-                return VL.O(moApp.Language.TranslateKey(GDN.O(35809)), "");
+                return A.VL.O(moApp.Language.TranslateKey(GDN.O(35809)), "");
             }
             return true;
         }
@@ -404,7 +404,7 @@ namespace A
                     errorms = moApp.Language.TranslateKey(GDN.O(35182));
                     moApp.O(GDN.O(36058) + errorms, false);
 
-                    VL.O(errorms); ManageMessages(errorms);
+                    A.VL.O(errorms); ManageMessages(errorms);
                 }
                 else
                 {
@@ -436,7 +436,7 @@ namespace A
                 {
                     Console.WriteLine(GDN.O(36182) + ex.Message);
                 }
-                VL.O(GDN.O(36205), ex, null);
+                A.VL.O(GDN.O(36205), ex, null);
             }
             finally
             {
@@ -713,7 +713,7 @@ namespace A
         {
             if (moApp.Standard == XGSLabGlobals.Enums.Standard.noneCurrent)
             {
-                VL.AN(moApp.Language.TranslateKey(GDN.O(36240)));
+                A.VL.AN(moApp.Language.TranslateKey(GDN.O(36240)));
                 return;
             }
             // A TSV value of 0 selects the frequency-only waveform view, and any other value
@@ -792,7 +792,7 @@ namespace A
             }
             else
             {
-                VL.O(moApp.Language.TranslateKey(GDN.O(36263)));
+                A.VL.O(moApp.Language.TranslateKey(GDN.O(36263)));
             }
         }
 
@@ -868,7 +868,7 @@ namespace A
             }
             else
             {
-                VL.O(moApp.Language.TranslateKey(GDN.O(36263)));
+                A.VL.O(moApp.Language.TranslateKey(GDN.O(36263)));
             }
         }
 
@@ -1016,7 +1016,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(GDN.O(36286) + ex.Message);
+                A.VL.NN(GDN.O(36286) + ex.Message);
             }
         }
     }

@@ -1,0 +1,174 @@
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Linq;
+using XGSLabData.db;
+
+namespace A
+{
+    /// <summary>
+    /// Reads the rows of the open project (the context of <see cref="IG.Project"/>) and saves it.
+    /// Lists of elements come in pairs: the enabled rows, and the switched-off ones.
+    /// </summary>
+    public static class YB
+    {
+        private static GsDataEntities Ctx(IG app)
+        {
+            return app.Project.ctx;
+        }
+
+        /// <summary>The project's header row.</summary>
+        public static ProjectInfo krv(IG app)
+        {
+            return Ctx(app).ProjectInfo.FirstOrDefault();
+        }
+
+        /// <summary>The project's variables (calculation settings) row.</summary>
+        public static ProjectVariable krx(IG app)
+        {
+            return Ctx(app).ProjectVariable.FirstOrDefault();
+        }
+
+        /// <summary>The volume shown in the 3D results, from the corners in the project's variables.</summary>
+        public static ValvoZa.Classes.Graphic.VolumeVisualization krs(IG app)
+        {
+            return new ValvoZa.Classes.Graphic.VolumeVisualization(krx(app));
+        }
+
+        /// <summary>The soil parameters row.</summary>
+        public static SoilParameter ksg(IG app)
+        {
+            return Ctx(app).SoilParameter.FirstOrDefault();
+        }
+
+        /// <summary>The line calculation settings row.</summary>
+        public static PpvLc kse(IG app)
+        {
+            return Ctx(app).PpvLc.FirstOrDefault();
+        }
+
+        /// <summary>The reference points chosen for the results.</summary>
+        public static RefSelection krz(IG app)
+        {
+            return Ctx(app).RefSelection.FirstOrDefault();
+        }
+
+        /// <summary>The time-domain settings row.</summary>
+        public static TDParameter krw(IG app)
+        {
+            return Ctx(app).TDParameter.FirstOrDefault();
+        }
+
+        /// <summary>The enabled conductors.</summary>
+        public static List<Conductors> ksq(IG app)
+        {
+            return Ctx(app).Conductors.Where(c => c.Enabled).ToList();
+        }
+
+        /// <summary>The switched-off conductors.</summary>
+        public static List<Conductors> kta(IG app)
+        {
+            return Ctx(app).Conductors.Where(c => !c.Enabled).ToList();
+        }
+
+        /// <summary>The enabled segments.</summary>
+        public static List<Segments> ksr(IG app)
+        {
+            return Ctx(app).Segments.Where(s => s.Enabled == true).ToList();
+        }
+
+        /// <summary>The switched-off segments.</summary>
+        public static List<Segments> ktb(IG app)
+        {
+            return Ctx(app).Segments.Where(s => s.Enabled != true).ToList();
+        }
+
+        /// <summary>The enabled connections.</summary>
+        public static List<Connections> kss(IG app)
+        {
+            return Ctx(app).Connections.Where(c => c.Enabled == true).ToList();
+        }
+
+        /// <summary>The connections of switched-off lines.</summary>
+        public static List<Connections> ktc(IG app)
+        {
+            return Ctx(app).Connections.Where(c => c.Enabled != true).ToList();
+        }
+
+        /// <summary>The enabled cells of the network.</summary>
+        public static List<NetsCell> ksu(IG app)
+        {
+            return Ctx(app).NetsCell.Where(c => c.Enabled).ToList();
+        }
+
+        /// <summary>The switched-off cells of the network.</summary>
+        public static List<NetsCell> kte(IG app)
+        {
+            return Ctx(app).NetsCell.Where(c => !c.Enabled).ToList();
+        }
+
+        /// <summary>The enabled buses of the network.</summary>
+        public static List<NetsBus> ktf(IG app)
+        {
+            return Ctx(app).NetsBus.Where(b => b.Enabled).ToList();
+        }
+
+        /// <summary>The switched-off buses of the network.</summary>
+        public static List<NetsBus> NN(IG app)
+        {
+            return Ctx(app).NetsBus.Where(b => !b.Enabled).ToList();
+        }
+
+        /// <summary>The soil zones.</summary>
+        public static List<SoilZoneItems> ksm(IG app)
+        {
+            return Ctx(app).SoilZoneItems.ToList();
+        }
+
+        /// <summary>The soil layers.</summary>
+        public static List<SoilLayerItems> ksh(IG app)
+        {
+            return Ctx(app).SoilLayerItems.ToList();
+        }
+
+        /// <summary>The safety limits.</summary>
+        public static List<Limits> ksl(IG app)
+        {
+            return Ctx(app).Limits.ToList();
+        }
+
+        /// <summary>The area calculation records of one kind (TypeAc), all of them when name is
+        /// empty, else those of that name.</summary>
+        public static List<PpvAc> ksy(IG app, string name, int type)
+        {
+            return Ctx(app).PpvAc.Where(p => p.TypeAc == type && (name == "" || p.Name == name)).ToList();
+        }
+
+        /// <summary>The first area calculation record of that name (any when empty) and kind (any
+        /// when negative); null when the project has none.</summary>
+        public static PpvAc ksx(IG app, string name = "", int type = -1)
+        {
+            return Ctx(app).PpvAc.FirstOrDefault(p => (type < 0 || p.TypeAc == type) && (name == "" || p.Name == name));
+        }
+
+        /// <summary>Writes the pending changes of the project to its database.</summary>
+        public static void O(IG app)
+        {
+            Ctx(app).SaveChanges();
+        }
+
+        /// <summary>Writes the pending changes of the project to its database. The flag (false at
+        /// all callers but one) is not read: what it chose is not known from its callers.</summary>
+        public static void O(IG app, bool flag)
+        {
+            O(app);
+        }
+
+        /// <summary>Whether the project holds unsaved changes: of any row when entity is empty,
+        /// else of the rows of that class.</summary>
+        public static bool O(IG app, string entity)
+        {
+            return Ctx(app).ChangeTracker.Entries().Any(e => e.State != EntityState.Unchanged
+                && (entity == "" || e.Entity.GetType().Name == entity));
+        }
+    }
+}
