@@ -125,6 +125,17 @@ namespace A
         public devDept.Geometry.Point3D pi { get; set; }
         public devDept.Geometry.Point3D pj { get; set; }
 
+        // The project rows under the other names callers use.
+        public List<XGSLabData.db.SoilLayerItems> GetProjectLayers() => YB.ksh(this);
+        public List<XGSLabData.db.SoilLayerItems> GetSoilLayers() => YB.ksh(this);
+        public List<XGSLabData.db.SoilZoneItems> GetProjectZones() => YB.ksm(this);
+        public List<XGSLabData.db.SoilZoneItems> GetSoilZones() => YB.ksm(this);
+        public XGSLabData.db.SoilParameter GetSoilParameter() => YB.ksg(this);
+        public XGSLabData.db.SoilParameter GetActiveSoilParameter() => YB.ksg(this);
+        public List<XGSLabData.db.Conductors> GetConductors() => YB.ksq(this);
+        public XGSLabData.db.PpvLc GetPpvLc() => YB.kse(this);
+        public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);
+
         /// <summary>Reads the licence from the key.</summary>
         void IG.O()
         {

@@ -221,6 +221,25 @@ namespace A
         /// <summary>The point of the electric field line results.</summary>
         devDept.Geometry.Point3D pj { get; set; }
 
+        // The project rows under the names the panels and the XGSLab-side window use (see YB).
+        List<XGSLabData.db.SoilLayerItems> GetProjectLayers();
+
+        List<XGSLabData.db.SoilLayerItems> GetSoilLayers();
+
+        List<XGSLabData.db.SoilZoneItems> GetProjectZones();
+
+        List<XGSLabData.db.SoilZoneItems> GetSoilZones();
+
+        XGSLabData.db.SoilParameter GetSoilParameter();
+
+        XGSLabData.db.SoilParameter GetActiveSoilParameter();
+
+        List<XGSLabData.db.Conductors> GetConductors();
+
+        XGSLabData.db.PpvLc GetPpvLc();
+
+        XGSLabData.db.PpvAc GetIOType(string name, int type);
+
         /// <summary>Reads the licence from the key.</summary>
         void O();
 

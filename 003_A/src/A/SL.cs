@@ -74,6 +74,8 @@ namespace A
         public string Get(string key) => O(key);
         public string GetValue(string key) => O(key);
         public string GetLabel(string key) => O(key);
+        public string TranslateKey(string key) => O(key);
+        public string GetString(string key) => O(key);
         public void Translate(Control control) => O(control);
 
         /// <summary>Translates the texts of a control and of every control it holds.</summary>

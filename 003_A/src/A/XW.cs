@@ -599,6 +599,12 @@ namespace A
                 if (locked) startForm.Close();
             }
         }
+        /// <summary>Brings the given page of the detail panel to the front.</summary>
+        public void O(PanelPages page)
+        {
+            DetailPanel?.ShowPage(page);
+        }
+
         /// <summary>
         /// JJ and LJ bracket the work, and LJ runs in finally so it is always called even after an
         /// error. The camera is only focused when a view is given.

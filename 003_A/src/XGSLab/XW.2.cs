@@ -165,7 +165,7 @@ namespace A
 
             // The caption is a label, a separator and the factor formatted with 4 decimals, so a
             // factor of 1.25 gives the label followed by 1.2500.
-            aiu.Caption = ((BL)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + XGSLab.XL.O(factor, 4);
+            aiu.Caption = ((BL)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + XL.O(factor, 4);
         }
 
         /// <summary>
