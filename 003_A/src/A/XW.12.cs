@@ -633,7 +633,7 @@ namespace A
 				gxp.XN(gxr, gxs, gxt);
 				// An empty target path falls back to the project's EN value; otherwise the folder
 				// of the exported file is used.
-				A.VL.EN(string.IsNullOrEmpty(gxr) ? gxq.moApp.Project.EN : Path.GetDirectoryName(gxr));
+				A.VL.EN(string.IsNullOrEmpty(gxr) ? gxq.moApp.Project.OutputFolder : Path.GetDirectoryName(gxr));
 			}
 		}
 

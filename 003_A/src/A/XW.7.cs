@@ -635,7 +635,7 @@ namespace A
 
                 Complex[,] matric;
                 double maxVal;
-                string TargetPath = moApp.Project.EN;
+                string TargetPath = moApp.Project.OutputFolder;
 
 
                 // Only elements of type TOWER_FOOT are exported; with none, no file is written.

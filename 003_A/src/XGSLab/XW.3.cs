@@ -181,7 +181,7 @@ namespace A
             ProjectInfo curPrj = YB.krv(moApp);
             // An empty argument falls back to the project's XN value for the name.
             if (O == "")
-                curPrj.Name = moApp.Project.XN;
+                curPrj.Name = moApp.Project.ProjectName;
             else
                 curPrj.Name = O;
             YB.O(moApp, false);
@@ -297,7 +297,7 @@ namespace A
             // The compile result and message are captured now and reported only after the delivery
             // prompt.
             goodCompile = moApp.CadManager.XN(out msgCompile, NSN.NN);
-            moApp.Project.NN(true);
+            moApp.Project.SaveProject(true);
             moApp.CadManager.XN(moApp);
 
             // The file at RN is removed after compiling, so a stale copy never stays beside the
@@ -340,7 +340,7 @@ namespace A
                 if (!A.VL.O(GDN.O(39841), ""))
                     return;
 
-                moApp.Project.NN(true);
+                moApp.Project.SaveProject(true);
                 moApp.CadManager.XN(moApp);
 
                 NumericalInputForm forms = FormsHelper.GetForm<NumericalInputForm>(this);

@@ -23,7 +23,7 @@ namespace A
 		{
 			try
 			{
-				string resultsPath = moApp.Registry.LastPrjPath + GDN.O(33498) + moApp.Project.XN + GDN.O(33501);
+				string resultsPath = moApp.Registry.LastPrjPath + GDN.O(33498) + moApp.Project.ProjectName + GDN.O(33501);
 				bool found = true;
 				string fileName = "";
 				if (resultType == EnumPPRes.ACResonantModesRes || resultType == EnumPPRes.LCResonantModesRes)
@@ -196,7 +196,7 @@ namespace A
 				XW.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)
 				{
-					A.VL.EN(moApp.Project.WN);
+					A.VL.EN(moApp.Project.WorkingFolder);
 				}
 			}
 			catch (Exception e1)
@@ -217,7 +217,7 @@ namespace A
 				FileFormat fileFormat = FileFormat.CSV;
 				// Trailing slashes are removed so the dialog and the handler get a clean
 				// directory.
-				string directory = moApp.Project.EN.TrimEnd(new char[]
+				string directory = moApp.Project.OutputFolder.TrimEnd(new char[]
 				{
 					'\\',
 					'/'
@@ -330,17 +330,17 @@ namespace A
 				// The path is built by plain concatenation, so Project.EN is expected to end with
 				// a separator. The directory passed to the dialog has its trailing separators
 				// removed.
-				result = moApp.Project.EN + resultType.ToString() + GDN.O(5434) + XL.O<int>(index, GDN.O(4300)) + extension;
+				result = moApp.Project.OutputFolder + resultType.ToString() + GDN.O(5434) + XL.O<int>(index, GDN.O(4300)) + extension;
 			}
 			else
 			{
 				if (!string.IsNullOrEmpty(name))
 				{
-					result = moApp.Project.EN + name + extension;
+					result = moApp.Project.OutputFolder + name + extension;
 				}
 				else
 				{
-					result = moApp.Project.EN + resultType.ToString() + extension;
+					result = moApp.Project.OutputFolder + resultType.ToString() + extension;
 				}
 			}
 			return result;

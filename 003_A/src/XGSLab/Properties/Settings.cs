@@ -225,5 +225,23 @@ namespace XGSLab.Properties
             get { return (int)this["FEM_MaxLevels"]; }
             set { this["FEM_MaxLevels"] = value; }
         }
+
+        /// <summary>The background colour of the drawing windows, as a colour text (GL).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("White")]
+        public string BackColorCAD
+        {
+            get { return (string)this["BackColorCAD"]; }
+            set { this["BackColorCAD"] = value; }
+        }
+
+        /// <summary>The background colour the result views keep, as a colour text (GL).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("White")]
+        public string BackColor
+        {
+            get { return (string)this["BackColor"]; }
+            set { this["BackColor"] = value; }
+        }
     }
 }
