@@ -7,7 +7,7 @@ namespace A
     /// One conductor position inside a cable, keyed by cell, cable and item ids, with coordinates X
     /// and Z and radius Rc.
     /// </summary>
-    public class CableCodeItem
+    public class VWN
     {
         private int idCell;
         private int idCable;
@@ -22,11 +22,11 @@ namespace A
         /// The parameterless constructor leaves Zshown at 0 rather than -Z, so callers using it
         /// must set both Z and Zshown.
         /// </summary>
-        public CableCodeItem()
+        public VWN()
         {
         }
 
-        public CableCodeItem(int idCell, int idCable, int idItem, string code, double x, double z, double rc)
+        public VWN(int idCell, int idCable, int idItem, string code, double x, double z, double rc)
         {
             IDCell = idCell;
             IDCable = idCable;

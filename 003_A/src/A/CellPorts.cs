@@ -3,13 +3,13 @@ namespace A
     /// <summary>
     /// Port names for one cell. IDcell and InOut are kept as given with no range check.
     /// </summary>
-    public class CellPorts
+    public class YJN
     {
         /// <summary>
         /// Ports stay at their empty-string defaults here, so unset ports read as "" rather than
         /// null.
         /// </summary>
-        public CellPorts(int idCell, int inOut, string name)
+        public YJN(int idCell, int inOut, string name)
         {
             IDcell = idCell;
             InOut = inOut;
@@ -19,7 +19,7 @@ namespace A
         /// Arguments map in alphabetical order, portA to PortA through portZ to PortZ. Swapping two
         /// strings at a call site compiles without error and silently moves names between ports.
         /// </summary>
-        public CellPorts(int idCell, int inOut, string name, string portA, string portB, string portC, string portD, string portE, string portF, string portG, string portH, string portI, string portJ, string portK, string portL, string portM, string portN, string portO, string portP, string portQ, string portR, string portS, string portT, string portU, string portV, string portW, string portX, string portY, string portZ)
+        public YJN(int idCell, int inOut, string name, string portA, string portB, string portC, string portD, string portE, string portF, string portG, string portH, string portI, string portJ, string portK, string portL, string portM, string portN, string portO, string portP, string portQ, string portR, string portS, string portT, string portU, string portV, string portW, string portX, string portY, string portZ)
         {
             IDcell = idCell;
             InOut = inOut;

@@ -35,7 +35,7 @@ namespace A
         private DevExpress.XtraEditors.PictureEdit previewPictureEdit;
         private DevExpress.XtraBars.Docking.DockPanel filterDockPanel;
         private DevExpress.XtraBars.Docking.ControlContainer filterContainer;
-        private NG dateFilterPanel;
+        private DateRangeControl dateFilterPanel;
         private DevExpress.XtraBars.BarButtonItem printButton;
         private ImageList ribbonImages;
         private DevExpress.XtraNavBar.NavBarControl navBarControl;
@@ -649,7 +649,7 @@ namespace A
                 foreach (DevExpress.XtraBars.Ribbon.GalleryItem gi in galleryControl.Gallery.GetAllItems())
                 {
                     System.DateTime sdt = File.GetCreationTime((string)(gi.Tag));
-                    gi.Visible = dateFilterPanel.O ? sdt >= dateFilterPanel.AN && sdt <= dateFilterPanel.NN :
+                    gi.Visible = dateFilterPanel.DateFilterEnabled ? sdt >= dateFilterPanel.StartDate && sdt <= dateFilterPanel.EndDate :
                                             true;
                 }
             }
@@ -690,7 +690,7 @@ namespace A
         private void Form_Load(object sender, EventArgs e)
         {
             Text = ((BL)diy).O.O("22738");
-            navBarGroup.Caption = ((BL)diy).O.O("22739"); previewDockPanel.Text = ((BL)diy).O.O("22740"); filterDockPanel.Text = ((BL)diy).O.O("22741"); dateFilterPanel.mh.Text = ((BL)diy).O.O("22742");
+            navBarGroup.Caption = ((BL)diy).O.O("22739"); previewDockPanel.Text = ((BL)diy).O.O("22740"); filterDockPanel.Text = ((BL)diy).O.O("22741"); dateFilterPanel.limitByDateCheckEdit.Text = ((BL)diy).O.O("22742");
         }
 
         private void NavBarItemAll_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
@@ -757,7 +757,7 @@ namespace A
             previewPictureEdit = new DevExpress.XtraEditors.PictureEdit();
             filterDockPanel = new DevExpress.XtraBars.Docking.DockPanel();
             filterContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            dateFilterPanel = new NG();
+            dateFilterPanel = new DateRangeControl();
             behaviorManager = new DevExpress.Utils.Behaviors.BehaviorManager(components);
             ((System.ComponentModel.ISupportInitialize)(ribbonControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(zoomTrackBarRepositoryItem)).BeginInit();
@@ -1122,7 +1122,7 @@ namespace A
             this.dateFilterPanel.Name = "apanel1";
             this.dateFilterPanel.Size = new System.Drawing.Size(284, 274);
             this.dateFilterPanel.TabIndex = 34;
-            this.dateFilterPanel.AN += new System.EventHandler(this.DateFilterPanel_Changed);
+            this.dateFilterPanel.DateFilterChanged += new System.EventHandler(this.DateFilterPanel_Changed);
             // 
             // EAN
             // 

@@ -94,11 +94,11 @@ namespace A
         /// All eight products are independent and written to separate fields. They must all be
         /// complete before the pairwise folding.
         /// </summary>
-        public void O(CalcMode mode=CalcMode.MODE_MULTITHREADING)
+        public void O(CalcMode mode=CalcMode.Parallel)
         {
             switch (mode)
             {
-                case CalcMode.MODE_MULTITHREADING:
+                case CalcMode.Parallel:
                     this.threads.Clear();
                     this.threads.Add(this.CreateThread(() => this.ComputeProduct1()));
                     this.threads.Add(this.CreateThread(() => ComputeProduct2()));

@@ -41,9 +41,9 @@ namespace A
         public System.Numerics.Complex[,] D { get { return transferMatrix; } set { transferMatrix = value; } }
         public System.Numerics.Complex[,] N2 { get { return excitationMatrix; } set { excitationMatrix = value; } }
 
-        public void O(CalcMode O = CalcMode.Cpu)
+        public void O(CalcMode O = CalcMode.Parallel)
         {
-            if (O == CalcMode.Cpu)
+            if (O == CalcMode.Parallel)
             {
                 // Clearing drops threads from any earlier call so the Join loop below waits only
                 // on this run's four workers.

@@ -75,11 +75,11 @@ namespace A
         /// Every product method writes only its own field, so the four can run at once. The later
         /// steps use two or more products, so they run only after all threads have joined.
         /// </summary>
-        public void O(CalcMode mode=CalcMode.MODE_MULTITHREADING)
+        public void O(CalcMode mode=CalcMode.Parallel)
         {
             switch (mode)
             {
-                case CalcMode.MODE_MULTITHREADING:
+                case CalcMode.Parallel:
                     this.threads.Clear();
                     this.threads.Add(this.CreateThread(() => this.ComputeProduct1()));
                     this.threads.Add(this.CreateThread(() => ComputeProduct2()));

@@ -8,7 +8,7 @@ namespace A
   /// Editable copy of a trans-impedance port that also holds the derived reactances and the
   /// impedance magnitude and phase.
   /// </summary>
-  public class TransImpPortItem : NetsTransImpPorts
+  public class AG : NetsTransImpPorts
   {
     /// <summary>
     /// Call this after any change to L, C, Z_Re or settings.VN, because Xl, Xc, Z_Mod and Z_Phi are

@@ -2,7 +2,7 @@ using XGSLabData.db;
 
 namespace A
 {
-  public class Transformer3WPortItem : NetsTransformerPorts3W
+  public class TP : NetsTransformerPorts3W
   {
     /// <summary>
     /// Copies the three-winding port fields, which have one input phase and two output phases.

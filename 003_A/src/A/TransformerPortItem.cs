@@ -2,7 +2,7 @@ using XGSLabData.db;
 
 namespace A
 {
-  public class TransformerPortItem : NetsTransformerPorts
+  public class DP : NetsTransformerPorts
   {
     /// <summary>
     /// Copies the two-winding port fields. No values are derived.

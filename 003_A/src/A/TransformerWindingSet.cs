@@ -10,9 +10,9 @@ namespace A
 	/// The four lists run in parallel: index i in Windings, Groups, KWind and bReverse_Windings
 	/// describes the same winding.
 	/// </summary>
-	public class TransformerWindingSet
+	public class DWN
 	{
-		public TransformerWindingSet()
+		public DWN()
 		{
 			Windings = new List<TransfWindings>();
 			KWind = new List<double>();
@@ -34,7 +34,7 @@ namespace A
 		/// into iDimConnectionMatrix, while PhasesNumber keeps the largest count seen (adding 3
 		/// then 1 leaves 3).
 		/// </summary>
-		public void AddWinding(TransfWindings winding, int group, int dimension, double kWind, int phases, bool reverse = false)
+		public void O(TransfWindings winding, int group, int dimension, double kWind, int phases, bool reverse = false)
 		{
 			Windings.Add(winding);
 			Groups.Add(group);

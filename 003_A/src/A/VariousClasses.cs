@@ -7,14 +7,14 @@ namespace A
     /// One entry in the undo history, holding the affected object, the kind of operation and an
     /// optional mark.
     /// </summary>
-    public class DataOperationRecord
+    public class IWN
     {
         private object item;
         private XGSLabGlobals.Enums.DataOperation operation;
         private string mark;
         private DateTime time;
 
-        public DataOperationRecord()
+        public IWN()
         {
         }
 
@@ -22,7 +22,7 @@ namespace A
         /// Mark defaults to an empty string rather than null, so readers can compare it without a
         /// null check; the parameterless constructor leaves it null.
         /// </summary>
-        public DataOperationRecord(object item, XGSLabGlobals.Enums.DataOperation operation, string mark = "")
+        public IWN(object item, XGSLabGlobals.Enums.DataOperation operation, string mark = "")
         {
             Item = item;
             Operation = operation;

@@ -553,14 +553,14 @@ public class ImportExport
 /// <summary>
 /// Until CopyFrom runs, Xlt and Zt_Mod are +infinity and Xct is -infinity.
 /// </summary>
-public class NetsHybridPortsEx : NetsHybridPorts
+public class ZP : NetsHybridPorts
 {
     private double _zt_Phi;
     private double _xlt = double.PositiveInfinity;
     private double _xct = double.NegativeInfinity;
     private double _zt_Mod = double.PositiveInfinity;
 
-    public NetsHybridPortsEx()
+    public ZP()
     {
     }
     public double Xlt
@@ -684,9 +684,9 @@ internal class DictionaryEventArgs : EventArgs
 
 
 
-public class NetsCablePortsEx : NetsCablePorts
+public class SP : NetsCablePorts
 {
-    public NetsCablePortsEx()
+    public SP()
     {
     }
 
@@ -737,11 +737,11 @@ public class NetsCablePortsEx : NetsCablePorts
 /// <summary>
 /// I_Mod and I_Phi are left unchanged by CopyFrom, so on a new instance they stay 0.
 /// </summary>
-public class NetsICSPortsEx : NetsICSPorts
+public class WP : NetsICSPorts
 {
     private double _i_Mod;
     private double _i_Phi;
-    public NetsICSPortsEx()
+    public WP()
     {
     }
     public double I_Mod
