@@ -15,9 +15,7 @@ using ValvoZa;
 using ValvoZa.Classes.Support;
 using DevExpress.XtraGrid.Views.Grid;
 using XGSLab.Classes;
-using Atp;
 using XGSLabData.Classes;
-using C = XGSLabData.Classes.Support.ComputationVariables;
 using Newtonsoft.Json;
 using XGSLab.Classes.Support;
 using DevExpress.XtraRichEdit;
@@ -33,7 +31,6 @@ using DevExpress.XtraLayout;
 using Microsoft.Web.WebView2.WinForms;
 using System.CodeDom.Compiler;
 using System.Reflection;
-using CXReg = XGSLabData.Classes.TDp.Export.CommontGeneratorCX;
 
 namespace A
 {

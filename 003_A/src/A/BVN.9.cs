@@ -239,10 +239,10 @@ namespace A
 			return (impedance + earthImpedance) * length / spans;
 		}
 
-		public static List<CableChain> O(IG Context, List<NetsCablePorts> Ports)
+		public static List<VWN> O(IG Context, List<NetsCablePorts> Ports)
 		{
 			int lastCable = 0;
-			List<CableChain> list = new List<CableChain>();
+			List<VWN> list = new List<VWN>();
 			List<LibCables> listLibCables = Context.Project.ctx.LibCables.Local.ToList();
 
 			foreach (NetsCablePorts port in Ports)
@@ -255,7 +255,7 @@ namespace A
 					LibCables libCables = listLibCables.SingleOrDefault((LibCables c) => c.ID == port.Cable);
 					if (libCables != null)
 					{
-						list.Add(new CableChain(port.NetsCable.IDCell, port.Cable, port.IDItem, port.Code, port.x, port.z, libCables.cndr_rc));
+						list.Add(new VWN(port.NetsCable.IDCell, port.Cable, port.IDItem, port.Code, port.x, port.z, libCables.cndr_rc));
 					}
 				}
 				lastCable = port.Cable;
@@ -263,17 +263,17 @@ namespace A
 			return list;
 		}
 
-		public static List<HybridChain> O(List<NetsHybridPorts> Ports)
+		public static List<EWN> O(List<NetsHybridPorts> Ports)
 		{
 			int lastLink = 0;
-			List<HybridChain> list = new List<HybridChain>();
+			List<EWN> list = new List<EWN>();
 			foreach (NetsHybridPorts port in Ports)
 			{
 				// The same run grouping applies as for cables. A first port with Link 0 is
 				// skipped.
 				if (port.Link != lastLink)
 				{
-					list.Add(new HybridChain(port.NetsHybrid.IDCell, port.Link, port.Type, port.IDItem, port.Code, port.x, port.z));
+					list.Add(new EWN(port.NetsHybrid.IDCell, port.Link, port.Type, port.IDItem, port.Code, port.x, port.z));
 				}
 				lastLink = port.Link;
 			}

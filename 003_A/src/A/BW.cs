@@ -2,7 +2,6 @@
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PRIROBEXLibrary.ManagementClasses.Calculos.Procesamiento_Fisico;
 using System;
 using System.ComponentModel;
 using System.Drawing;

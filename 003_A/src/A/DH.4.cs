@@ -4,16 +4,8 @@ using XGSLabGlobals;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using XGSLabData;
-using AN.INg;
-using AN.KN;
 using DevExpress.XtraGrid.Columns;
-using AN.HEg;
-using XGSEarth.Models;
-using AN;
 using System.Windows.Forms;
-using static AN.TN;
-using AN.XN;
-using AN.HN;
 
 namespace A
 {

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using PRIROBEXLibrary.Forms;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLab;

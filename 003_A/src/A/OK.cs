@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using XGSLabData.db;
-using PRIROBEXLibrary.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 

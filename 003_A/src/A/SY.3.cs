@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DraveVio;
-using DraveVioGlobals;
 
 namespace A
 {

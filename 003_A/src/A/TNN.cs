@@ -8,11 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Eyu;
-using HKC.B;
-using S;
 using PRIROBEXLibrary.Classes;
-using S.SS.TT;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,12 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using HFX = XVT;
-using VR = XF;
 using DLL = A.B.DLL;
-using IG = XF.FX;
-using KNN = JIS.KIN;
-using BL = NaN.RWE.IGX;
 
 #endregion
 

@@ -20,7 +20,6 @@ using VeldaVik;
 using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using System.Linq.Expressions;
-using PRIROBEXLibrary.Library;
 using System.Reflection.Emit;
 
 

@@ -1,5 +1,4 @@
 using PRIROBEXLibrary.Enums;
-using PRIROBEXLibrary.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using XGSLabGlobals;
 using System.IO;
 using XGSLabData.db;
-using XGSLabDataModel;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using XGSLabGlobals.Enums;

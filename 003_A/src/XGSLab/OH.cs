@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
 using PRIROBEXLibrary;
-using PRIROBEXLibrary.DataTablesToFill;
 using PRIROBEXLibrary.Enums;
 using System;
 using System.ComponentModel.Design;

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using PRIROBEXLibrary.Enums;
-using PRIROBEXLibrary.PanelOptions;
 using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;

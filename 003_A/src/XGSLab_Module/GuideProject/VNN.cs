@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
-using PRIROBEXLibrary.Verification;
 using XGSLabData.db;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Rows;

@@ -1,4 +1,3 @@
-using PRIROBEXLibrary.Classes.Math;
 using PRIROBEXLibrary.Classes.Matrix;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using A;
-using PRIROBEXLibrary.Classes.General;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
