@@ -23,8 +23,8 @@ namespace A
         
         
         /// <summary>
-        /// The parameterless constructor leaves _iMainGlobal unset, so LoadData must receive an
-        /// IGlobeSin before it reads any project values.
+        /// The parameterless constructor leaves _iMainGlobal unset, so O must receive an
+        /// IG before it reads any project values.
         /// </summary>
         public BZ()
         {
@@ -36,7 +36,7 @@ namespace A
         
         
         
-        public BZ(IGlobeSin objProject)
+        public BZ(IG objProject)
             : base(objProject)
         {
             this.InitializeComponent();
@@ -46,9 +46,9 @@ namespace A
         
         
         
-        public override void LoadData(object objProject)
+        public override void O(object objProject)
         {
-            base.LoadData(objProject);
+            base.O(objProject);
             
             
             // The top margin band holds the logo and the print-date handler; hiding it leaves this

@@ -159,7 +159,7 @@ namespace A
         /// </summary>
         private void XL_Grid_cJs_AfterDataLoaded(object sender, EventArgs e)
         {
-            Delete_Click();
+            AN();
             z_Shell.Status.Value = XGSLabStatusEnum.Validado;
         }
 
@@ -194,7 +194,7 @@ namespace A
             base.Inicia_Vars();
         }
 
-        public override void gridViewNavigator_ButtonClick_Cancel(NavigatorButtonClickEventArgs e)
+        public override void NN(NavigatorButtonClickEventArgs e)
         {
             // Undoes pending edits on every tracked Background entry: a deleted row is reloaded
             // from the store so it returns to the grid, a modified row is marked Unchanged, and an
@@ -272,13 +272,13 @@ namespace A
             return true;
         }
 
-        public override void gridViewNavigator_ButtonClick_Delete(NavigatorButtonClickEventArgs e)
+        public override void O(NavigatorButtonClickEventArgs e)
         {
-            Delete_Click();
+            AN();
             e.Handled = true;
         }
 
-        public override void Delete_Click()
+        public override void AN()
         {
             GridView gridV = gridView;
 

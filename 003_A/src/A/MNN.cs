@@ -459,7 +459,7 @@ namespace A
                 throw;
             }
         }
-        public override void DeleteRecord()
+        public override void AN()
         {
             GridView gridView1 = libSCDGV;
             int[] fromIndex = gridView1.GetSelectedRows();
@@ -489,7 +489,7 @@ namespace A
             gridView1.RefreshData();
             IG.MainWindow.EndWait();
         }
-        public override void AddRecord(NavigatorButtonClickEventArgs e)
+        public override void FN(NavigatorButtonClickEventArgs e)
         {
             int count = 0;
             List<string> names = IG.Project.ctx.LibSC.Local.Select(p => p.Description).Distinct().ToList();

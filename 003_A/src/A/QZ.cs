@@ -34,10 +34,10 @@ namespace A
         
         
         /// <summary>
-        /// Set by the project constructor or by LoadData; every unit and help lookup reads through
+        /// Set by the project constructor or by O; every unit and help lookup reads through
         /// it.
         /// </summary>
-        protected IGlobeSin _iMainGlobal;
+        protected IG _iMainGlobal;
 
         
         /// <summary>
@@ -70,7 +70,7 @@ namespace A
         }
 
         //Metodo Contstructor
-        public QZ(IGlobeSin objProject)
+        public QZ(IG objProject)
         {
             //Iniciamos las varibales a base de datos
             ReportsMargins = Declare.ReportsMargins;
@@ -100,15 +100,15 @@ namespace A
         #region Metodos Publicos
 
         //Metodo principal de llamada de impresion
-        public virtual void LoadData(object objProject)
+        public virtual void O(object objProject)
         {
-            // A null or non-IGlobeSin argument keeps the current _iMainGlobal; the unit parse
+            // A null or non-IG argument keeps the current _iMainGlobal; the unit parse
             // below then needs one to have been set earlier, or it fails.
             if (objProject != null)
             {               
-                if (objProject is IGlobeSin)
+                if (objProject is IG)
                 {
-                    _iMainGlobal = (IGlobeSin)objProject;
+                    _iMainGlobal = (IG)objProject;
                 }
             }
 

@@ -65,12 +65,12 @@ namespace A
         public RO(IG net) : base(net) => InitializeComponent();
 
         /// <summary>
-        /// base.OnInitialize runs first, and everything below reads Global, which this class never
+        /// base.O runs first, and everything below reads Global, which this class never
         /// sets itself.
         /// </summary>
-        public override void OnInitialize(object o)
+        public override void O(object o)
         {
-            base.OnInitialize(o);
+            base.O(o);
             // Any exception, for example from a missing project, stops the remaining assignments.
             // Labels already filled keep their new text, and the rest keep their designer text.
             try

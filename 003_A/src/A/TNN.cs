@@ -181,10 +181,10 @@ namespace A
 
         private void LibSoilsLibraryForm_cliclLibrary(object sender, EventArgs e)
         {
-            cargarLibreriaClickStripMenuItem();
+            AN();
         }
 
-        public override void cargarLibreriaClickStripMenuItem()
+        public override void AN()
         {
             var gview = grdSoils;
             int[] selRows = gview.GetSelectedRows();
@@ -220,7 +220,7 @@ namespace A
             Owner.MainWindow.EndWait();
         }
 
-        public override void AddRecord(NavigatorButtonClickEventArgs e)
+        public override void FN(NavigatorButtonClickEventArgs e)
         {
             var gview = grdSoils;
             // New rows start with Epsr and Mur at 1, empty text fields and type Sandy, so only the

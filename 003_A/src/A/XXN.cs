@@ -234,13 +234,13 @@ namespace A
 
         private void DeleteRecords_Click(object sender, EventArgs e)
         {
-            this.v_DeleteRecords();
+            this.AN();
         }
 
         /// <summary>
         /// Metodo para eliminar registros en el GridView
         /// </summary>
-        public override void v_DeleteRecords()
+        public override void AN()
         {
             GridView currentGridViewU3WData = gvALlLine;
             int[] selectedrows = currentGridViewU3WData.GetSelectedRows();
@@ -279,7 +279,7 @@ namespace A
         /// Metodo para añadir un nuevo registro y empezar su edición
         /// </summary>
         /// <param name="e"></param>
-        public override void SetDefaultRecord(NavigatorButtonClickEventArgs e)
+        public override void FN(NavigatorButtonClickEventArgs e)
         {
             var view = (GridView)gcALlLine.MainView;
             GridView gridViewFocused = view;

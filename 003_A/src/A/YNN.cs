@@ -425,7 +425,7 @@ e)
             }
         }
         // Deletes the selected rows from the grid and from the DB
-        public override void DeleteRow()
+        public override void AN()
         {
             var gridView = gridView1 as GridView;
             int[] _rowHandles = gridView.GetSelectedRows();

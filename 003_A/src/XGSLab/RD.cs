@@ -26,19 +26,19 @@ namespace A
     public class RD : CD
     {
         private IContainer components;
-        public BindingSource bs;
-        public ContextMenuStrip contextMenuStrip1;
-        public ToolStripMenuItem menuItem2;
-        public System.Windows.Forms.ToolTip toolTip1;
-        public ToolStripMenuItem menuItem1;
-        public GridControl gc;
-        public GridView gv;
-        public PanelControl panelControl1;
-        private ToolStripMenuItem menuItemCopy;
-        private PrintingSystem printingSystem1;
-        public ImageCollection imageCollection1;
-        private RepositoryItemButtonEdit repositoryItemButtonEdit1;
-        public DataNavigator nv;
+        public BindingSource djd;
+        public ContextMenuStrip dje;
+        public ToolStripMenuItem djf;
+        public System.Windows.Forms.ToolTip djg;
+        public ToolStripMenuItem djh;
+        public GridControl dji;
+        public GridView djj;
+        public PanelControl djk;
+        private ToolStripMenuItem djl;
+        private PrintingSystem djm;
+        public ImageCollection djn;
+        private RepositoryItemButtonEdit djo;
+        public DataNavigator djp;
 
         private string _name = "";
 
@@ -56,19 +56,19 @@ namespace A
             if (xbp.Project.ctx == null)
                 return;
 
-            gv.OptionsBehavior.AutoPopulateColumns = true;
+            djj.OptionsBehavior.AutoPopulateColumns = true;
             form_init(P);
             // Change detection is switched on for the shared context, so edits made through the
             // grid are picked up when the data is saved.
             xbp.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
-            nv.Appearance.Options.UseBackColor = false;
+            djp.Appearance.Options.UseBackColor = false;
         }
 
         public string Name { get => _name; set => _name = value; }
 
-        public GridView MainGridView { get => gv; }
+        public GridView MainGridView { get => djj; }
 
-        public GridControl MainGridControl { get => gc; }
+        public GridControl MainGridControl { get => dji; }
 
         private void form_init(IG P)
         {
@@ -76,19 +76,19 @@ namespace A
             {
                 // Each custom button is matched by its Tag, so a button added with a null Tag
                 // throws here; the catch logs it and the remaining hints are left unset.
-                for (int i = 0; i < nv.Buttons.CustomButtons.Count; i++)
+                for (int i = 0; i < djp.Buttons.CustomButtons.Count; i++)
                 {
-                    if (nv.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139233])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139233])
                     {
-                        nv.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("Print")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("Print")!;
                     }
-                    if (nv.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[74158])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[74158])
                     {
-                        nv.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("SaveData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("SaveData")!;
                     }
-                    if (nv.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139244])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139244])
                     {
-                        nv.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("RefreshData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("RefreshData")!;
                     }
                 }
             }
@@ -108,7 +108,7 @@ namespace A
             {
                 if (e.Control)
                 {
-                    ((GridView)gc.MainView).SelectAll();
+                    ((GridView)dji.MainView).SelectAll();
                 }
             }
         }
@@ -152,16 +152,16 @@ namespace A
 
         public void nav_goto(bool visible = true)
         {
-            nv.Buttons.First.Visible = visible;
-            nv.Buttons.Last.Visible = visible;
-            nv.Buttons.Next.Visible = visible;
-            nv.Buttons.Prev.Visible = visible;
+            djp.Buttons.First.Visible = visible;
+            djp.Buttons.Last.Visible = visible;
+            djp.Buttons.Next.Visible = visible;
+            djp.Buttons.Prev.Visible = visible;
         }
 
         public void nav_edit(bool visible = true)
         {
-            nv.Buttons.Append.Visible = visible;
-            nv.Buttons.EndEdit.Visible = visible;
+            djp.Buttons.Append.Visible = visible;
+            djp.Buttons.EndEdit.Visible = visible;
         }
 
         /// <summary>
@@ -170,19 +170,19 @@ namespace A
         /// </summary>
         public void nav_custom(bool visible = true)
         {
-            for (int i = 0; i < nv.Buttons.CustomButtons.Count; i++)
+            for (int i = 0; i < djp.Buttons.CustomButtons.Count; i++)
             {
-                nv.Buttons.CustomButtons[i].Visible = visible;
+                djp.Buttons.CustomButtons[i].Visible = visible;
             }
         }
 
         public void nav_custom(string tag, bool visible = true)
         {
-            for (int i = 0; i < nv.Buttons.CustomButtons.Count; i++)
+            for (int i = 0; i < djp.Buttons.CustomButtons.Count; i++)
             {
-                if (nv.Buttons.CustomButtons[i].Tag.ToString() == tag)
+                if (djp.Buttons.CustomButtons[i].Tag.ToString() == tag)
                 {
-                    nv.Buttons.CustomButtons[i].Visible = visible;
+                    djp.Buttons.CustomButtons[i].Visible = visible;
                 }
             }
         }
@@ -193,14 +193,14 @@ namespace A
         /// </summary>
         public void nav_custom_button(bool visible = true)
         {
-            nv.Buttons.Append.Enabled = visible;
-            nv.Buttons.EndEdit.Enabled = visible;
-            nv.Buttons.Remove.Enabled = visible;
+            djp.Buttons.Append.Enabled = visible;
+            djp.Buttons.EndEdit.Enabled = visible;
+            djp.Buttons.Remove.Enabled = visible;
         }
 
         public void visible(bool visible = true)
         {
-            gc.Visible = visible;
+            dji.Visible = visible;
         }
 
         /// <summary>
@@ -211,17 +211,17 @@ namespace A
         {
             if (e.Button.ButtonType == NavigatorButtonType.Remove)
             {
-                RemoveRecord(e);
+                O(e);
                 return;
             }
             if (e.Button.ButtonType == NavigatorButtonType.Append)
             {
-                AppendRecord(e);
+                FN(e);
                 return;
             }
             if (e.Button.ButtonType == NavigatorButtonType.CancelEdit)
             {
-                CancelRecord(e);
+                NN(e);
                 return;
             }
             if (e.Button.ButtonType == NavigatorButtonType.EndEdit)
@@ -246,11 +246,11 @@ namespace A
             {
                 // With auto width off, columns print at their own widths instead of being squeezed
                 // to fit the page width.
-                gv.OptionsPrint.AutoWidth = false;
+                djj.OptionsPrint.AutoWidth = false;
 
                 QZ r = new();
                 WinControlContainer wc = new();
-                wc.WinControl = gc;
+                wc.WinControl = dji;
 
                 // The live grid control is wrapped and placed in the named band of the report, so
                 // the preview shows the grid's current rows and layout.
@@ -279,7 +279,7 @@ namespace A
         {
         }
 
-        public virtual void AppendRecord(NavigatorButtonClickEventArgs? e)
+        public virtual void FN(NavigatorButtonClickEventArgs? e)
         {
         }
 
@@ -287,12 +287,12 @@ namespace A
         /// By default Remove does not delete anything here; it only saves the context. Descendants
         /// override this to delete the record first.
         /// </summary>
-        public virtual void RemoveRecord(NavigatorButtonClickEventArgs? e)
+        public virtual void O(NavigatorButtonClickEventArgs? e)
         {
             SaveRecord_database();
         }
 
-        public virtual void CancelRecord(NavigatorButtonClickEventArgs? e)
+        public virtual void NN(NavigatorButtonClickEventArgs? e)
         {
         }
 
@@ -315,44 +315,44 @@ namespace A
             if (e.Control)
                 if (e.KeyCode == Keys.S)
                 {
-                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(nv.Buttons.EndEdit));
+                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(djp.Buttons.EndEdit));
                 }
 
             if (e.Control)
                 if (e.KeyCode == Keys.N)
                 {
-                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(nv.Buttons.Append));
+                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(djp.Buttons.Append));
                 }
 
             if (e.Control)
                 if (e.KeyCode == Keys.D)
                 {
-                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(nv.Buttons.Remove));
+                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(djp.Buttons.Remove));
                 }
 
             if (e.Control)
                 if (e.KeyCode == Keys.Z)
                 {
-                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(nv.Buttons.CancelEdit));
+                    nv_ButtonClick(sender, new NavigatorButtonClickEventArgs(djp.Buttons.CancelEdit));
                 }
 
             if (e.Control)
                 if (e.KeyCode == Keys.A)
                 {
-                    gv!.SelectAll();
+                    djj!.SelectAll();
                 }
 
             GridKeyDown(sender, e);
         }
 
-        public virtual void search()
+        public virtual void AN()
         {
             // Rows are deleted only when the looked-up resource value equals the empty string;
             // otherwise the click does nothing.
             if (!LJN.str_equal(((BL)xbp).UPM(MHUC_Res.MHUC_Res.HXJV[71236]), ""))
                 return;
 
-            RecycleBin(gv);
+            RecycleBin(djj);
         }
 
         private void RecycleBin(GridView gv)
@@ -400,47 +400,47 @@ namespace A
 
         private void grid_Click(object? sender, EventArgs? e)
         {
-            search();
+            AN();
         }
 
         private void bbiCopy_Click(object? sender, EventArgs? e)
         {
-            ((GridView)gc.MainView).CopyToClipboard();
+            ((GridView)dji.MainView).CopyToClipboard();
         }
 
         public void select_all()
         {
-            LJN.select_all((GridView)gc.MainView);
+            LJN.select_all((GridView)dji.MainView);
         }
 
         public void show_column_chooser()
         {
-            LJN.show_column_chooser((GridView)gc.MainView);
+            LJN.show_column_chooser((GridView)dji.MainView);
         }
 
         public void show_find_panel(string text)
         {
-            LJN.show_find_panel((GridView)gc.MainView, text);
+            LJN.show_find_panel((GridView)dji.MainView, text);
         }
 
         public void show_filter(string text, string text1 = "", int col = -1)
         {
-            LJN.show_filter((GridView)gc.MainView, text, text1, col);
+            LJN.show_filter((GridView)dji.MainView, text, text1, col);
         }
 
         public GridColumn? column(string field_name)
         {
-            return LJN.column((GridView)gc.MainView, field_name);
+            return LJN.column((GridView)dji.MainView, field_name);
         }
 
         public void use_search_filter_panel(string text, string text1 = "", int col = -1)
         {
-            LJN.use_filter_panel((GridView)gc.MainView, text, text1, col);
+            LJN.use_filter_panel((GridView)dji.MainView, text, text1, col);
         }
 
         public void show_filter_panel(bool visible = true)
         {
-            LJN.show_filter_panel((GridView)gc.MainView, visible);
+            LJN.show_filter_panel((GridView)dji.MainView, visible);
         }
 
         private void gv_PrintInitialize(object? sender, DevExpress.XtraGrid.Views.Base.PrintInitializeEventArgs? e)
@@ -448,7 +448,7 @@ namespace A
         }
 
         /// <summary>
-        /// Components created with the container, such as bs, the tooltip, the image collection and
+        /// Components created with the container, such as djd, the tooltip, the image collection and
         /// the printing system, are released here.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -468,201 +468,201 @@ namespace A
             components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(RD));
             GridLevelNode gridLevelNode1 = new GridLevelNode();
-            bs = new BindingSource(components);
-            contextMenuStrip1 = new ContextMenuStrip(components);
-            menuItem1 = new ToolStripMenuItem();
-            menuItem2 = new ToolStripMenuItem();
-            menuItemCopy = new ToolStripMenuItem();
-            toolTip1 = new System.Windows.Forms.ToolTip(components);
-            panelControl1 = new PanelControl();
-            nv = new DataNavigator();
-            imageCollection1 = new ImageCollection(components);
-            gc = new GridControl();
-            gv = new GridView();
-            repositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
-            printingSystem1 = new PrintingSystem(components);
-            ((ISupportInitialize)bs).BeginInit();
-            contextMenuStrip1.SuspendLayout();
-            ((ISupportInitialize)panelControl1).BeginInit();
-            panelControl1.SuspendLayout();
-            ((ISupportInitialize)imageCollection1).BeginInit();
-            ((ISupportInitialize)gc).BeginInit();
-            ((ISupportInitialize)gv).BeginInit();
-            ((ISupportInitialize)repositoryItemButtonEdit1).BeginInit();
-            ((ISupportInitialize)printingSystem1).BeginInit();
+            djd = new BindingSource(components);
+            dje = new ContextMenuStrip(components);
+            djh = new ToolStripMenuItem();
+            djf = new ToolStripMenuItem();
+            djl = new ToolStripMenuItem();
+            djg = new System.Windows.Forms.ToolTip(components);
+            djk = new PanelControl();
+            djp = new DataNavigator();
+            djn = new ImageCollection(components);
+            dji = new GridControl();
+            djj = new GridView();
+            djo = new RepositoryItemButtonEdit();
+            djm = new PrintingSystem(components);
+            ((ISupportInitialize)djd).BeginInit();
+            dje.SuspendLayout();
+            ((ISupportInitialize)djk).BeginInit();
+            djk.SuspendLayout();
+            ((ISupportInitialize)djn).BeginInit();
+            ((ISupportInitialize)dji).BeginInit();
+            ((ISupportInitialize)djj).BeginInit();
+            ((ISupportInitialize)djo).BeginInit();
+            ((ISupportInitialize)djm).BeginInit();
             SuspendLayout();
             // 
-            // contextMenuStrip1
+            // dje
             // 
-            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { menuItem1, menuItem2, menuItemCopy });
-            contextMenuStrip1.Name = MHUC_Res.MHUC_Res.HXJV[163537];
-            contextMenuStrip1.Size = new Size(155, 70);
-            contextMenuStrip1.Opening += contextMenuStrip1_Opening;
+            dje.Items.AddRange(new ToolStripItem[] { djh, djf, djl });
+            dje.Name = MHUC_Res.MHUC_Res.HXJV[163537];
+            dje.Size = new Size(155, 70);
+            dje.Opening += contextMenuStrip1_Opening;
             // 
-            // menuItem1
+            // djh
             // 
-            menuItem1.Name = MHUC_Res.MHUC_Res.HXJV[163560];
-            menuItem1.Size = new Size(154, 22);
-            menuItem1.Text = MHUC_Res.MHUC_Res.HXJV[163587];
-            menuItem1.Click += grid_Click;
+            djh.Name = MHUC_Res.MHUC_Res.HXJV[163560];
+            djh.Size = new Size(154, 22);
+            djh.Text = MHUC_Res.MHUC_Res.HXJV[163587];
+            djh.Click += grid_Click;
             // 
-            // menuItem2
+            // djf
             // 
-            menuItem2.Name = MHUC_Res.MHUC_Res.HXJV[163618];
-            menuItem2.Size = new Size(154, 22);
-            menuItem2.Text = MHUC_Res.MHUC_Res.HXJV[163651];
-            menuItem2.ToolTipText = MHUC_Res.MHUC_Res.HXJV[163664];
-            menuItem2.Visible = false;
+            djf.Name = MHUC_Res.MHUC_Res.HXJV[163618];
+            djf.Size = new Size(154, 22);
+            djf.Text = MHUC_Res.MHUC_Res.HXJV[163651];
+            djf.ToolTipText = MHUC_Res.MHUC_Res.HXJV[163664];
+            djf.Visible = false;
             // 
-            // menuItemCopy
+            // djl
             // 
-            menuItemCopy.Name = MHUC_Res.MHUC_Res.HXJV[1399];
-            menuItemCopy.Size = new Size(154, 22);
-            menuItemCopy.Text = MHUC_Res.MHUC_Res.HXJV[1414];
-            menuItemCopy.Visible = false;
-            menuItemCopy.Click += bbiCopy_Click;
+            djl.Name = MHUC_Res.MHUC_Res.HXJV[1399];
+            djl.Size = new Size(154, 22);
+            djl.Text = MHUC_Res.MHUC_Res.HXJV[1414];
+            djl.Visible = false;
+            djl.Click += bbiCopy_Click;
             // 
-            // panelControl1
+            // djk
             // 
-            panelControl1.BorderStyle = BorderStyles.NoBorder;
-            panelControl1.Controls.Add(nv);
-            panelControl1.Dock = DockStyle.Top;
-            panelControl1.Location = new Point(0, 0);
-            panelControl1.Name = MHUC_Res.MHUC_Res.HXJV[1497];
-            panelControl1.Size = new Size(513, 28);
-            panelControl1.TabIndex = 10;
+            djk.BorderStyle = BorderStyles.NoBorder;
+            djk.Controls.Add(djp);
+            djk.Dock = DockStyle.Top;
+            djk.Location = new Point(0, 0);
+            djk.Name = MHUC_Res.MHUC_Res.HXJV[1497];
+            djk.Size = new Size(513, 28);
+            djk.TabIndex = 10;
             // 
-            // nv
+            // djp
             // 
-            nv.BorderStyle = BorderStyles.NoBorder;
-            nv.Buttons.Append.ImageIndex = 4;
-            nv.Buttons.CancelEdit.ImageIndex = 8;
-            nv.Buttons.CancelEdit.Visible = false;
-            nv.Buttons.EndEdit.ImageIndex = 11;
-            nv.Buttons.First.ImageIndex = 0;
-            nv.Buttons.ImageList = imageCollection1;
-            nv.Buttons.Last.ImageIndex = 3;
-            nv.Buttons.Next.ImageIndex = 1;
-            nv.Buttons.NextPage.Visible = false;
-            nv.Buttons.Prev.ImageIndex = 2;
-            nv.Buttons.PrevPage.Visible = false;
-            nv.Buttons.Remove.ImageIndex = 5;
-            nv.CustomButtons.AddRange(new NavigatorCustomButton[] {
+            djp.BorderStyle = BorderStyles.NoBorder;
+            djp.Buttons.Append.ImageIndex = 4;
+            djp.Buttons.CancelEdit.ImageIndex = 8;
+            djp.Buttons.CancelEdit.Visible = false;
+            djp.Buttons.EndEdit.ImageIndex = 11;
+            djp.Buttons.First.ImageIndex = 0;
+            djp.Buttons.ImageList = djn;
+            djp.Buttons.Last.ImageIndex = 3;
+            djp.Buttons.Next.ImageIndex = 1;
+            djp.Buttons.NextPage.Visible = false;
+            djp.Buttons.Prev.ImageIndex = 2;
+            djp.Buttons.PrevPage.Visible = false;
+            djp.Buttons.Remove.ImageIndex = 5;
+            djp.CustomButtons.AddRange(new NavigatorCustomButton[] {
                 new NavigatorCustomButton(-1, 7, true, true, "", MHUC_Res.MHUC_Res.HXJV[139244]),
                 new NavigatorCustomButton(-1, 6, true, false, "", MHUC_Res.MHUC_Res.HXJV[74158]),
                 new NavigatorCustomButton(-1, 9, true, true, "", MHUC_Res.MHUC_Res.HXJV[139233])});
-            nv.DataSource = bs;
-            nv.Dock = DockStyle.Left;
-            nv.Location = new Point(0, 0);
-            nv.Name = MHUC_Res.MHUC_Res.HXJV[80116];
-            nv.ShowToolTips = true;
-            nv.Size = new Size(276, 28);
-            nv.TabIndex = 10;
-            nv.Text = MHUC_Res.MHUC_Res.HXJV[80116];
-            nv.TextLocation = NavigatorButtonsTextLocation.Center;
-            nv.TextStringFormat = "";
-            nv.ButtonClick += nv_ButtonClick;
+            djp.DataSource = djd;
+            djp.Dock = DockStyle.Left;
+            djp.Location = new Point(0, 0);
+            djp.Name = MHUC_Res.MHUC_Res.HXJV[80116];
+            djp.ShowToolTips = true;
+            djp.Size = new Size(276, 28);
+            djp.TabIndex = 10;
+            djp.Text = MHUC_Res.MHUC_Res.HXJV[80116];
+            djp.TextLocation = NavigatorButtonsTextLocation.Center;
+            djp.TextStringFormat = "";
+            djp.ButtonClick += nv_ButtonClick;
             // 
-            // imageCollection1
+            // djn
             // 
-            imageCollection1.ImageStream = (ImageCollectionStreamer)resources.GetObject(MHUC_Res.MHUC_Res.HXJV[69280]);
-            imageCollection1.TransparentColor = SystemColors.Control;
-            imageCollection1.Images.SetKeyName(0, MHUC_Res.MHUC_Res.HXJV[69337]);
-            imageCollection1.Images.SetKeyName(1, MHUC_Res.MHUC_Res.HXJV[69368]);
-            imageCollection1.Images.SetKeyName(2, MHUC_Res.MHUC_Res.HXJV[69397]);
-            imageCollection1.Images.SetKeyName(3, MHUC_Res.MHUC_Res.HXJV[69426]);
-            imageCollection1.Images.SetKeyName(4, MHUC_Res.MHUC_Res.HXJV[69455]);
-            imageCollection1.Images.SetKeyName(5, MHUC_Res.MHUC_Res.HXJV[69482]);
-            imageCollection1.Images.SetKeyName(6, MHUC_Res.MHUC_Res.HXJV[69515]);
-            imageCollection1.Images.SetKeyName(7, MHUC_Res.MHUC_Res.HXJV[69544]);
-            imageCollection1.Images.SetKeyName(8, MHUC_Res.MHUC_Res.HXJV[69579]);
-            imageCollection1.Images.SetKeyName(9, MHUC_Res.MHUC_Res.HXJV[69608]);
-            imageCollection1.Images.SetKeyName(10, MHUC_Res.MHUC_Res.HXJV[69643]);
-            imageCollection1.Images.SetKeyName(11, MHUC_Res.MHUC_Res.HXJV[69708]);
-            imageCollection1.Images.SetKeyName(12, MHUC_Res.MHUC_Res.HXJV[69739]);
-            imageCollection1.Images.SetKeyName(13, MHUC_Res.MHUC_Res.HXJV[69784]);
-            imageCollection1.Images.SetKeyName(14, MHUC_Res.MHUC_Res.HXJV[69813]);
-            imageCollection1.Images.SetKeyName(15, MHUC_Res.MHUC_Res.HXJV[69866]);
-            imageCollection1.Images.SetKeyName(16, MHUC_Res.MHUC_Res.HXJV[69915]);
-            imageCollection1.Images.SetKeyName(17, MHUC_Res.MHUC_Res.HXJV[69950]);
-            imageCollection1.Images.SetKeyName(18, MHUC_Res.MHUC_Res.HXJV[69981]);
-            imageCollection1.Images.SetKeyName(19, MHUC_Res.MHUC_Res.HXJV[70014]);
-            imageCollection1.Images.SetKeyName(20, MHUC_Res.MHUC_Res.HXJV[41903]);
-            imageCollection1.Images.SetKeyName(21, MHUC_Res.MHUC_Res.HXJV[70047]);
+            djn.ImageStream = (ImageCollectionStreamer)resources.GetObject(MHUC_Res.MHUC_Res.HXJV[69280]);
+            djn.TransparentColor = SystemColors.Control;
+            djn.Images.SetKeyName(0, MHUC_Res.MHUC_Res.HXJV[69337]);
+            djn.Images.SetKeyName(1, MHUC_Res.MHUC_Res.HXJV[69368]);
+            djn.Images.SetKeyName(2, MHUC_Res.MHUC_Res.HXJV[69397]);
+            djn.Images.SetKeyName(3, MHUC_Res.MHUC_Res.HXJV[69426]);
+            djn.Images.SetKeyName(4, MHUC_Res.MHUC_Res.HXJV[69455]);
+            djn.Images.SetKeyName(5, MHUC_Res.MHUC_Res.HXJV[69482]);
+            djn.Images.SetKeyName(6, MHUC_Res.MHUC_Res.HXJV[69515]);
+            djn.Images.SetKeyName(7, MHUC_Res.MHUC_Res.HXJV[69544]);
+            djn.Images.SetKeyName(8, MHUC_Res.MHUC_Res.HXJV[69579]);
+            djn.Images.SetKeyName(9, MHUC_Res.MHUC_Res.HXJV[69608]);
+            djn.Images.SetKeyName(10, MHUC_Res.MHUC_Res.HXJV[69643]);
+            djn.Images.SetKeyName(11, MHUC_Res.MHUC_Res.HXJV[69708]);
+            djn.Images.SetKeyName(12, MHUC_Res.MHUC_Res.HXJV[69739]);
+            djn.Images.SetKeyName(13, MHUC_Res.MHUC_Res.HXJV[69784]);
+            djn.Images.SetKeyName(14, MHUC_Res.MHUC_Res.HXJV[69813]);
+            djn.Images.SetKeyName(15, MHUC_Res.MHUC_Res.HXJV[69866]);
+            djn.Images.SetKeyName(16, MHUC_Res.MHUC_Res.HXJV[69915]);
+            djn.Images.SetKeyName(17, MHUC_Res.MHUC_Res.HXJV[69950]);
+            djn.Images.SetKeyName(18, MHUC_Res.MHUC_Res.HXJV[69981]);
+            djn.Images.SetKeyName(19, MHUC_Res.MHUC_Res.HXJV[70014]);
+            djn.Images.SetKeyName(20, MHUC_Res.MHUC_Res.HXJV[41903]);
+            djn.Images.SetKeyName(21, MHUC_Res.MHUC_Res.HXJV[70047]);
             // 
-            // gc
+            // dji
             // 
-            gc.ContextMenuStrip = contextMenuStrip1;
-            gc.Cursor = Cursors.Default;
-            gc.DataSource = bs;
-            gc.Dock = DockStyle.Fill;
-            gc.EmbeddedNavigator.Buttons.Append.Visible = false;
-            gc.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
-            gc.EmbeddedNavigator.Buttons.Edit.Visible = false;
-            gc.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
-            gc.EmbeddedNavigator.Buttons.First.Visible = false;
-            gc.EmbeddedNavigator.Buttons.Last.Visible = false;
-            gc.EmbeddedNavigator.Buttons.Next.Visible = false;
-            gc.EmbeddedNavigator.Buttons.NextPage.Visible = false;
-            gc.EmbeddedNavigator.Buttons.Prev.Visible = false;
-            gc.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
-            gc.EmbeddedNavigator.Buttons.Remove.Visible = false;
+            dji.ContextMenuStrip = dje;
+            dji.Cursor = Cursors.Default;
+            dji.DataSource = djd;
+            dji.Dock = DockStyle.Fill;
+            dji.EmbeddedNavigator.Buttons.Append.Visible = false;
+            dji.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
+            dji.EmbeddedNavigator.Buttons.Edit.Visible = false;
+            dji.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
+            dji.EmbeddedNavigator.Buttons.First.Visible = false;
+            dji.EmbeddedNavigator.Buttons.Last.Visible = false;
+            dji.EmbeddedNavigator.Buttons.Next.Visible = false;
+            dji.EmbeddedNavigator.Buttons.NextPage.Visible = false;
+            dji.EmbeddedNavigator.Buttons.Prev.Visible = false;
+            dji.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
+            dji.EmbeddedNavigator.Buttons.Remove.Visible = false;
             gridLevelNode1.RelationName = MHUC_Res.MHUC_Res.HXJV[69214];
-            gc.LevelTree.Nodes.AddRange(new GridLevelNode[] { gridLevelNode1 });
-            gc.Location = new Point(0, 28);
-            gc.MainView = gv;
-            gc.Name = MHUC_Res.MHUC_Res.HXJV[163783];
-            gc.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemButtonEdit1 });
-            gc.Size = new Size(513, 362);
-            gc.TabIndex = 11;
-            gc.UseEmbeddedNavigator = true;
-            gc.ViewCollection.AddRange(new BaseView[] { gv });
-            gc.KeyDown += gv_KeyDown;
+            dji.LevelTree.Nodes.AddRange(new GridLevelNode[] { gridLevelNode1 });
+            dji.Location = new Point(0, 28);
+            dji.MainView = djj;
+            dji.Name = MHUC_Res.MHUC_Res.HXJV[163783];
+            dji.RepositoryItems.AddRange(new RepositoryItem[] { djo });
+            dji.Size = new Size(513, 362);
+            dji.TabIndex = 11;
+            dji.UseEmbeddedNavigator = true;
+            dji.ViewCollection.AddRange(new BaseView[] { djj });
+            dji.KeyDown += gv_KeyDown;
             // 
-            // gv
+            // djj
             // 
-            gv.Appearance.EvenRow.BackColor = Color.FromArgb(255, 255, 192);
-            gv.Appearance.EvenRow.Options.UseBackColor = true;
-            gv.Appearance.OddRow.BackColor = Color.LemonChiffon;
-            gv.Appearance.OddRow.Options.UseBackColor = true;
-            gv.Appearance.Row.ForeColor = SystemColors.ControlText;
-            gv.Appearance.Row.Options.UseForeColor = true;
-            gv.GridControl = gc;
-            gv.Name = MHUC_Res.MHUC_Res.HXJV[163796];
-            gv.OptionsBehavior.AllowAddRows = DefaultBoolean.True;
-            gv.OptionsBehavior.AllowDeleteRows = DefaultBoolean.True;
-            gv.OptionsNavigation.AutoFocusNewRow = true;
-            gv.OptionsSelection.EnableAppearanceFocusedCell = false;
-            gv.OptionsSelection.MultiSelect = true;
-            gv.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
-            gv.OptionsView.ShowGroupPanel = false;
-            gv.PrintInitialize += gv_PrintInitialize;
-            gv.KeyDown += gv_KeyDown;
+            djj.Appearance.EvenRow.BackColor = Color.FromArgb(255, 255, 192);
+            djj.Appearance.EvenRow.Options.UseBackColor = true;
+            djj.Appearance.OddRow.BackColor = Color.LemonChiffon;
+            djj.Appearance.OddRow.Options.UseBackColor = true;
+            djj.Appearance.Row.ForeColor = SystemColors.ControlText;
+            djj.Appearance.Row.Options.UseForeColor = true;
+            djj.GridControl = dji;
+            djj.Name = MHUC_Res.MHUC_Res.HXJV[163796];
+            djj.OptionsBehavior.AllowAddRows = DefaultBoolean.True;
+            djj.OptionsBehavior.AllowDeleteRows = DefaultBoolean.True;
+            djj.OptionsNavigation.AutoFocusNewRow = true;
+            djj.OptionsSelection.EnableAppearanceFocusedCell = false;
+            djj.OptionsSelection.MultiSelect = true;
+            djj.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
+            djj.OptionsView.ShowGroupPanel = false;
+            djj.PrintInitialize += gv_PrintInitialize;
+            djj.KeyDown += gv_KeyDown;
             // 
-            // repositoryItemButtonEdit1
+            // djo
             // 
-            repositoryItemButtonEdit1.AutoHeight = false;
-            repositoryItemButtonEdit1.Buttons.AddRange(new EditorButton[] { new EditorButton() });
-            repositoryItemButtonEdit1.Name = MHUC_Res.MHUC_Res.HXJV[70339];
+            djo.AutoHeight = false;
+            djo.Buttons.AddRange(new EditorButton[] { new EditorButton() });
+            djo.Name = MHUC_Res.MHUC_Res.HXJV[70339];
             // 
             // RD
             // 
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(513, 390);
-            Controls.Add(gc);
-            Controls.Add(panelControl1);
+            Controls.Add(dji);
+            Controls.Add(djk);
             IconOptions.Icon = (Icon)resources.GetObject(MHUC_Res.MHUC_Res.HXJV[163809]);
             this.Name = MHUC_Res.MHUC_Res.HXJV[163870];
             Text = MHUC_Res.MHUC_Res.HXJV[163870];
-            ((ISupportInitialize)bs).EndInit();
-            contextMenuStrip1.ResumeLayout(false);
-            ((ISupportInitialize)panelControl1).EndInit();
-            panelControl1.ResumeLayout(false);
-            ((ISupportInitialize)imageCollection1).EndInit();
-            ((ISupportInitialize)gc).EndInit();
-            ((ISupportInitialize)gv).EndInit();
-            ((ISupportInitialize)repositoryItemButtonEdit1).EndInit();
-            ((ISupportInitialize)printingSystem1).EndInit();
+            ((ISupportInitialize)djd).EndInit();
+            dje.ResumeLayout(false);
+            ((ISupportInitialize)djk).EndInit();
+            djk.ResumeLayout(false);
+            ((ISupportInitialize)djn).EndInit();
+            ((ISupportInitialize)dji).EndInit();
+            ((ISupportInitialize)djj).EndInit();
+            ((ISupportInitialize)djo).EndInit();
+            ((ISupportInitialize)djm).EndInit();
             ResumeLayout(false);
         }
     }

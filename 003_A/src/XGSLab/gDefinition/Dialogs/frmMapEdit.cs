@@ -267,7 +267,7 @@ namespace XGSLab.gDefinition.Dialogs
         /// <summary>
         /// This method removes the selected 'GroundMap' database entries.
         /// </summary>
-        public override void RemoveRecord(NavigatorButtonClickEventArgs e)
+        public override void O(NavigatorButtonClickEventArgs e)
         {
             AN();
             e.Handled = true;
