@@ -798,7 +798,7 @@ namespace A
 			}
 		}
 
-		public event EventHandler RN;
+		public event EventHandler DataChanged;
 
 		/// <summary>
 		/// Each QWN ties a unit label to the layout group that contains it and to the kind of

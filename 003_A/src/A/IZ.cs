@@ -322,7 +322,7 @@ namespace A
 		/// detail band at the given point. The type must derive from QZ. On any failure it reports
 		/// the error and returns null.
 		/// </summary>
-		public XRSubreport O(Type reportType, Point location)
+		public XRSubreport O(System.Type reportType, Point location)
 		{
 			XRSubreport result;
 			try

@@ -150,7 +150,7 @@ namespace A
 				int focusedRowHandle = cellsView.FocusedRowHandle;
 				OH oH = new OH(diy, cellsView, null, 0, detailView, subDetailView);
 				// Data changes in the editor reload the whole grid through RefreshData.
-				oH.RN += OnEditorDataChanged;
+				oH.DataChanged += OnEditorDataChanged;
 				oH.ShowDialog();
 				cellsView.FocusedRowHandle = focusedRowHandle;
 				int[] array = selectedRows;

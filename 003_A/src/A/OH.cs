@@ -302,7 +302,7 @@ namespace A
             set { elNewRef = value; }
         }
 
-        public event EventHandler RN;
+        public event EventHandler DataChanged;
 
         /// <summary>
         /// Marks the transformer field and the four cable fields as required. Both groups are also

@@ -4,7 +4,7 @@ using System.Linq;
 using XGSLabGlobals.Enums;
 
 namespace A {
-    public class OH : CD {
+    public partial class OH : CD {
         /// <summary>
         /// Fills the port table, or the cable or link table, of the element type being edited. It
         /// takes the type from cellType, or from buh.O when no type is passed. Then it sets up the

@@ -548,6 +548,10 @@ public class ImportExport
 
 
 }
+}
+
+namespace A
+{
 
 
 /// <summary>

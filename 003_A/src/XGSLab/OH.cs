@@ -585,7 +585,7 @@ namespace XGSLab
 
         }
 
-        private void SetInfinityValue(DevExpress.XtraGrid.Columns.GridColumn column, SFX row)
+        private void SetInfinityValue(DevExpress.XtraGrid.Columns.GridColumn column, XGSLabData.Classes.Support.MutualRLC row)
         {
             if (column.FieldName == GDN.O(115881) && row != null)
             {
@@ -811,9 +811,9 @@ namespace XGSLab
 
         private void HandleFirstGridKeyDown(object sender, KeyEventArgs e)
         {
-            SFX focusedRow = null;
+            XGSLabData.Classes.Support.MutualRLC focusedRow = null;
 
-            focusedRow = (SFX)byg.GetFocusedRow();
+            focusedRow = (XGSLabData.Classes.Support.MutualRLC)byg.GetFocusedRow();
             var _selectedColum = byg.FocusedColumn;
 
             if (e.KeyCode == Keys.I && (e.Modifiers == Keys.Control))
@@ -826,8 +826,8 @@ namespace XGSLab
 
         private void HandleSecondGridKeyDown(object sender, KeyEventArgs e)
         {
-            SFX focusedRow = null;
-            focusedRow = (SFX)bye.GetFocusedRow();
+            XGSLabData.Classes.Support.MutualRLC focusedRow = null;
+            focusedRow = (XGSLabData.Classes.Support.MutualRLC)bye.GetFocusedRow();
             var _selectedColum = bye.FocusedColumn;
             if (e.KeyCode == Keys.I && (e.Modifiers == Keys.Control))
             {
@@ -839,8 +839,8 @@ namespace XGSLab
 
         private void HandleThirdGridKeyDown(object sender, KeyEventArgs e)
         {
-            SFX focusedRow = null;
-            focusedRow = (SFX)byc.GetFocusedRow();
+            XGSLabData.Classes.Support.MutualRLC focusedRow = null;
+            focusedRow = (XGSLabData.Classes.Support.MutualRLC)byc.GetFocusedRow();
             var _selectedColum = byc.FocusedColumn;
             if (e.KeyCode == Keys.I && (e.Modifiers == Keys.Control))
             {

@@ -18,7 +18,7 @@ namespace XGSLab.Controls
     {
         IG moApp;
 
-        public List<Model.CablePort> mlCablePorts = new List<Model.CablePort>();
+        public List<SP> mlCablePorts = new List<SP>();
 
         public NavigatorButtonClickEventHandler OnCustomButton;
         
@@ -51,7 +51,7 @@ namespace XGSLab.Controls
 
         [System.ComponentModel.Browsable(true)]
         public EventHandler OnClickGrid;
-        private List<Model.NetsCableItemStruct> mlCableConfig = new List<Model.NetsCableItemStruct>();
+        private List<VWN> mlCableConfig = new List<VWN>();
 
         #region INotifyPropertyChanged Members
 
@@ -107,7 +107,7 @@ namespace XGSLab.Controls
                     column.ColumnEdit = getRepositoryLookupCombo<LibCables>(
                         aoApp.Project.ctx.LibCables.ToList(), "Description", "ID", moApp);
             }
-            mlCableConfig = (List<Model.NetsCableItemStruct>)DataSource;
+            mlCableConfig = (List<VWN>)DataSource;
 
             // The flag is reset so that setup itself does not count as a user change.
             bValueChanged = false;
@@ -118,7 +118,7 @@ namespace XGSLab.Controls
             // The flag is set before the port update, so an edit counts as a change even if the
             // update fails.
             bValueChanged = true;
-            Model.NetsCableItemStruct row = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetRow(e.RowHandle) as Model.NetsCableItemStruct;
+            VWN row = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetRow(e.RowHandle) as VWN;
             if (row == null) return;
             
             UpdatePorts(row, e.Column.FieldName);
@@ -134,7 +134,7 @@ namespace XGSLab.Controls
         /// Rebuilds or adjusts the port list after a cell edit. A change of IDItem rebuilds the
         /// ports of every row. A change of X or Z only moves the ports already in the list.
         /// </summary>
-        private void UpdatePorts(Model.NetsCableItemStruct row, string sFieldname)
+        private void UpdatePorts(VWN row, string sFieldname)
         {
             try
             {
@@ -152,7 +152,7 @@ namespace XGSLab.Controls
                         // each, with a screen, get ports 1 and 2, then 3 and 4.
                         mlCablePorts.Clear();
 
-                        foreach (var item in DataSource as List<Model.NetsCableItemStruct>)
+                        foreach (var item in DataSource as List<VWN>)
                         {
                             bFoundCable = false;
                             //find the library cable for the row
@@ -178,7 +178,7 @@ namespace XGSLab.Controls
                                 foreach (var port in mlCablePort)
                                 {
                                     iPort++;
-                                    Model.CablePort cableport = new Model.CablePort();
+                                    SP cableport = new SP();
                                     cableport.CopyFrom(port, iPort);
 
                                     mlCablePorts.Add(cableport);
@@ -197,7 +197,7 @@ namespace XGSLab.Controls
                                     //Add Cable port
                                     iPort++;
 
-                                    Model.CablePort port = new Model.CablePort()
+                                    SP port = new SP()
                                     {
                                         Code = sCode,
                                         Cable = item.IDCable,
@@ -231,7 +231,7 @@ namespace XGSLab.Controls
                                         //Add Screen
                                         iPort++;
 
-                                        port = new Model.CablePort()
+                                        port = new SP()
                                         {
                                             Code = sCode,
                                             Cable = item.IDCable,
@@ -264,7 +264,7 @@ namespace XGSLab.Controls
                                 {
                                     //Add Armour
                                     iPort++;
-                                    Model.CablePort port = new Model.CablePort()
+                                    SP port = new SP()
                                     {
                                         Code = sCode,
                                         Cable = item.IDCable,
@@ -363,7 +363,7 @@ namespace XGSLab.Controls
             int iHandle = gvCables.FocusedRowHandle;
             if (iHandle >= 0)
             {
-                Model.NetsCableItemStruct row = new Model.NetsCableItemStruct();
+                VWN row = new VWN();
                 row = mlCableConfig[iHandle];
                 if (row != null)
                 {
@@ -392,8 +392,8 @@ namespace XGSLab.Controls
             int iHandle = gvCables.FocusedRowHandle;
             if (iHandle >= 0)
             {
-                Model.NetsCableItemStruct row = new Model.NetsCableItemStruct();
-                Model.NetsCableItemStruct dupl = new Model.NetsCableItemStruct();
+                VWN row = new VWN();
+                VWN dupl = new VWN();
                 row = mlCableConfig[iHandle];
                 if (row != null)
                 {

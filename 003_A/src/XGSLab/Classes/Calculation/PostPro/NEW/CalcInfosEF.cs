@@ -18,7 +18,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     [DesignerCategory("code")]
     [XmlType(AnonymousType = true)]
     [XmlInclude(typeof(ExportVector))]
-    public class CalcInfosEF : ExportVector, ICalcInfos, IExport
+    public class CalcInfosEF : ExportVector, MTN, IExport
     {
         #region Properties
         public string Name { get; set; }

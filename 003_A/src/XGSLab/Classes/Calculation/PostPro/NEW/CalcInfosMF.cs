@@ -72,7 +72,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             }
         }
 
-        public void FromProject(Project prj, EnumPPRes typ)
+        public void FromProject(A.IG prj, EnumPPRes typ)
         {
             var prirobex = prj.GetPrirobexActive();
             this.TranslationX = prirobex.TranslationX;
@@ -192,7 +192,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             this.CalcRegion.Set(prj.Project.ctx, IsArea, CalcTyp);
         }
 
-        public void ToProject(Project prj)
+        public void ToProject(A.IG prj)
 		{
             ProjectInfo stored = prj.StoredProjectInfo();
             double currProjTraslX = stored.TranslationX;
