@@ -10,17 +10,17 @@ namespace A
 	/// Per-plot cache of computed results, keyed by PpvAc name. Area surfaces, E-field surfaces,
 	/// plane maps and polylines are kept separately.
 	/// </summary>
-	public class PpvMeshCache
+	public class TQN
 	{
-		private Dictionary<string, PpvAreaMesh> _areaMesh = new Dictionary<string, PpvAreaMesh>();
+		private Dictionary<string, ScalarMesh> _areaMesh = new Dictionary<string, ScalarMesh>();
 
-		private Dictionary<string, PpvAreaMesh> _areaMeshEfield = new Dictionary<string, PpvAreaMesh>();
+		private Dictionary<string, ScalarMesh> _areaMeshEfield = new Dictionary<string, ScalarMesh>();
 
-		internal Dictionary<string, PpvPlaneMap> PlaneMaps = new Dictionary<string, PpvPlaneMap>();
+		internal Dictionary<string, VUX> PlaneMaps = new Dictionary<string, VUX>();
 
 		internal Dictionary<string, List<Point3D[]>> Polylines = new Dictionary<string, List<Point3D[]>>();
 
-		internal PpvMeshCache()
+		internal TQN()
 		{
 		}
 
@@ -31,12 +31,12 @@ namespace A
 		{
 			get
 			{
-				PpvAreaMesh mesh = AreaMesh.FirstOrDefault().Value;
+				ScalarMesh mesh = AreaMesh.FirstOrDefault().Value;
 				return mesh?.IsGridded ?? false;
 			}
 		}
 
-		internal Dictionary<string, PpvAreaMesh> AreaMesh
+		internal Dictionary<string, ScalarMesh> AreaMesh
 		{
 			get
 			{
@@ -48,7 +48,7 @@ namespace A
 			}
 		}
 
-		internal Dictionary<string, PpvAreaMesh> AreaMeshEfield
+		internal Dictionary<string, ScalarMesh> AreaMeshEfield
 		{
 			get
 			{
@@ -60,7 +60,7 @@ namespace A
 			}
 		}
 
-		internal void Clear()
+		internal void O()
 		{
 			AreaMesh.Clear();
 			AreaMeshEfield.Clear();
@@ -72,7 +72,7 @@ namespace A
 		/// True when any area mesh or plane map exists. Polylines and E-field meshes alone do not
 		/// count as results.
 		/// </summary>
-		public bool HasResults()
+		public bool AN()
 		{
 			if (!AreaMesh.Any())
 			{
@@ -85,14 +85,14 @@ namespace A
 		/// Dispatches on the runtime type of result. An existing entry with the same name is
 		/// replaced. Any other type, including null, is ignored.
 		/// </summary>
-		internal void Store(XGSLabData.db.PpvAc ppv, object result, bool efield = false)
+		internal void O(XGSLabData.db.PpvAc ppv, object result, bool efield = false)
 		{
-			PpvAreaMesh mesh = result as PpvAreaMesh;
+			ScalarMesh mesh = result as ScalarMesh;
 			if (mesh != null)
 			{
 				// The efield flag matters only for area meshes. Plane maps and polylines have a
 				// single store each.
-				Dictionary<string, PpvAreaMesh> obj = (efield ? AreaMeshEfield : AreaMesh);
+				Dictionary<string, ScalarMesh> obj = (efield ? AreaMeshEfield : AreaMesh);
 				if (obj.ContainsKey(ppv.Name))
 				{
 					obj[ppv.Name] = mesh;
@@ -103,7 +103,7 @@ namespace A
 				}
 				return;
 			}
-			PpvPlaneMap planeMap = result as PpvPlaneMap;
+			VUX planeMap = result as VUX;
 			if (planeMap != null)
 			{
 				if (PlaneMaps.ContainsKey(ppv.Name))
@@ -216,7 +216,7 @@ namespace A
 			z = firstZ;
 			// Both the Z and angle comparisons are exact, so a floating-point difference makes the
 			// check fail.
-			return PlaneMaps.Values.All((PpvPlaneMap i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
+			return PlaneMaps.Values.All((VUX i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
 		}
 	}
 	/// <summary>
@@ -224,7 +224,7 @@ namespace A
 	/// </summary>
 	internal static class PpvMeshCacheExtensions
 	{
-		internal static object Find(this Dictionary<string, PpvAreaMesh> source, XGSLabData.db.PpvAc ppv)
+		internal static object Find(this Dictionary<string, ScalarMesh> source, XGSLabData.db.PpvAc ppv)
 		{
 			if (source.ContainsKey(ppv.Name))
 			{
@@ -233,7 +233,7 @@ namespace A
 			return null;
 		}
 
-		internal static object Find(this Dictionary<string, PpvGridValue[,]> source, XGSLabData.db.PpvAc ppv)
+		internal static object Find(this Dictionary<string, XWN[,]> source, XGSLabData.db.PpvAc ppv)
 		{
 			if (source.ContainsKey(ppv.Name))
 			{
@@ -242,7 +242,7 @@ namespace A
 			return null;
 		}
 
-		internal static object Find(this Dictionary<string, PpvPlaneMap> source, XGSLabData.db.PpvAc ppv)
+		internal static object Find(this Dictionary<string, VUX> source, XGSLabData.db.PpvAc ppv)
 		{
 			if (source.ContainsKey(ppv.Name))
 			{

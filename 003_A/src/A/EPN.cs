@@ -228,7 +228,7 @@ namespace A
 			}
 		}
 
-		internal LBN moXGSAreaMesh
+		internal ScalarMesh moXGSAreaMesh
 		{
 			get
 			{
@@ -1797,7 +1797,7 @@ namespace A
 					bool flag2 = !dictionary.ContainsKey(key);
 					if (flag2)
 					{
-						dictionary.Add(key, LBN.XN(list2, key, scale.Ranges[j].Color));
+						dictionary.Add(key, ScalarMesh.GetContourLines(list2, key, scale.Ranges[j].Color));
 						dictionary2.Add(key, scale.Ranges[j].Min);
 					}
 				}
@@ -2024,7 +2024,7 @@ namespace A
 					O = this.fiw
 				};
 				SR sr2 = sr;
-				bool flag4 = this.moXGSAreaMesh.XN("");
+				bool flag4 = this.moXGSAreaMesh.Build("");
 				if (flag4)
 				{
 					List<Point3D> list4 = this.moXGSAreaMesh.Mesh.Vertices.ToList<Point3D>();
@@ -2686,7 +2686,7 @@ namespace A
 
 		private Color fjd = Color.Aquamarine;
 
-		private LBN fje;
+		private ScalarMesh fje;
 
 		private VUX fjf;
 

@@ -323,7 +323,7 @@ namespace A
 
                 this.Params = areaParams;
 
-                this.moXGSAreaMesh = new LBN(
+                this.moXGSAreaMesh = new ScalarMesh(
                     this.Params,
                     this.moAreaSize,
                     this.moAreaGriddedVals);
@@ -338,7 +338,7 @@ namespace A
         }
         /// <summary>
         /// Builds the combined shield plot. The grid array is allocated but never filled, so every
-        /// cell reaches LBN as null. The min and max stay at their double sentinels, and the area
+        /// cell reaches ScalarMesh as null. The min and max stay at their double sentinels, and the area
         /// size is set to double.MinValue.
         /// </summary>
         private void DrawShieldCombined()
@@ -389,7 +389,7 @@ namespace A
 
                 this.Params = areaParams;
 
-                this.moXGSAreaMesh = new LBN(
+                this.moXGSAreaMesh = new ScalarMesh(
                     this.Params,
                     this.moAreaSize,
                     this.moAreaGriddedVals);
@@ -928,12 +928,12 @@ namespace A
                             this.Legend.O = accessParams;
                             Params.Caption = this.FormCaption;
                             this.Params = Params;
-                            LBN gridTileMesh = new LBN(Params, mAreaSize, gridValues);
+                            ScalarMesh gridTileMesh = new ScalarMesh(Params, mAreaSize, gridValues);
                             this.MultiAC.O(point, mAreaSize, false);
                             this.MultiAC.O(point, gridTileMesh, false);
                             if (interfaceValues != null)
                             {
-                                LBN interfaceMesh = new LBN(Params, mAreaSize, interfaceValues);
+                                ScalarMesh interfaceMesh = new ScalarMesh(Params, mAreaSize, interfaceValues);
                                 this.MultiAC.O(point, interfaceMesh, true);
                                 this.MultiAC.O(point, interfaceValues, true);
                             }
@@ -1085,7 +1085,7 @@ namespace A
                                               && fio.Module != XGSLabGlobals.Enums.XGSLabModule.SideBik2D
                                               && fio.Module != XGSLabGlobals.Enums.XGSLabModule.SideBik3D;
                             this.Params = Params;
-                            LBN gridTileMesh = new LBN(Params, ppap);
+                            ScalarMesh gridTileMesh = new ScalarMesh(Params, ppap);
                             this.MultiAC.O(point, mAreaSize, false);
                             this.MultiAC.O(point, gridTileMesh, false);
 
