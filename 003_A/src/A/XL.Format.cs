@@ -12,6 +12,12 @@ namespace A
             return Math.Round(value.ToDouble(CultureInfo.CurrentCulture), decimals).ToString(CultureInfo.CurrentCulture);
         }
 
+        /// <summary>A label padded to the given width, so the values after it line up.</summary>
+        public static string O(string text, int width)
+        {
+            return text.PadRight(width);
+        }
+
         /// <summary>The value written with a .NET number format.</summary>
         public static string O<T>(T value, string format) where T : IFormattable
         {
