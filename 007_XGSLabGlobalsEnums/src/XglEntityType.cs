@@ -17,6 +17,26 @@ namespace XGSLabGlobals.Enums
         XglCustom,
         XglSymbol,
         XglRod,
-        XglConnection
+        XglConnection,
+
+        // Kinds the CAD manager (KZN) stores that have no value above.
+        Image,
+        Mesh,
+        NotSupported,
+        XglWall,
+        XglDoor,
+        XglOpening,
+        XglPipe,
+        XglPump,
+        XglRailway,
+        XglConveyorPipe,
+
+        // The names the CAD manager uses for the kinds above. A conductor is stored as a line
+        // (a rod conductor as XglRod), a cable as a catenary, a 3D shape as a shape and a
+        // conductor join as a connection, which is how the loader reads them back.
+        Line = XglLine, LinearPath = XglLinearPath, Rectangle = XglRectangle, Circle = XglCircle,
+        Arc = XglArc, Shape = XglShape, Catenary = XglCatenary, Symbol = XglSymbol, Rod = XglRod,
+        Connection = XglConnection, Conductor = XglLine, Cable = XglCatenary, Shape3D = XglShape,
+        JoinConductors = XglConnection
     }
 }

@@ -715,7 +715,7 @@ namespace A
 
         }
 
-        private string SerializeConductorLine(Conductors conductor)
+        private string kyt(Conductors conductor)
         {
             LineInfos infos = new LineInfos()
             {
@@ -729,7 +729,7 @@ namespace A
                 return JsonConvert.SerializeObject(infos);
         }
 
-        private string SerializeConductorCatenary(Conductors conductor)
+        private string FN(Conductors conductor)
         {
             CatenaryInfos infos = new CatenaryInfos()
             {

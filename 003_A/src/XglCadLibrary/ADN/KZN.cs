@@ -309,7 +309,7 @@ namespace A
                         {
                             Type = (int)XglEntityType.JoinConductors,
                             LayerName = XglCadLayers.Join_Conductors.ToString(),
-                            Infos = _dh_joinconductorsInfo(conection),
+                            Infos = GetConnectionInfo(conection),
                             IdCad = fka++,
                             Enabled = enabled
 
@@ -338,7 +338,7 @@ namespace A
                     // original list.
                     foreach (var fondo in background.ToList())
                     {
-                        fkd.Add(_bh_background(fondo, XglCadLayers.Conductors.ToString()));
+                        fkd.Add(CreateBackgroundLine(fondo, XglCadLayers.Conductors.ToString()));
 
                         //Elimina fondo despues de procesado
                         background.Remove(fondo);
@@ -360,7 +360,7 @@ namespace A
                     {
                         Type = (int)XglEntityType.Shape3D,
                         LayerName = XglCadLayers.Shapes.ToString(),
-                        Infos = _ShapeInfo(shape),
+                        Infos = SerializeShape(shape),
                         IdCad = fka++,
                         Enabled = true
                     };
