@@ -1,0 +1,134 @@
+using System.Diagnostics;
+using System.Windows.Forms;
+using A;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+
+namespace XGSLab.Controls
+{
+    /// <summary>Kind of a message box.</summary>
+    public enum MessageTypeEnum
+    {
+        Message,
+        Information,
+        Question
+    }
+
+    /// <summary>Buttons of a message box.</summary>
+    public enum ButtonsTypeEnum
+    {
+        Ok,
+        YesNo
+    }
+
+    /// <summary>Kind of an entry of the Messages panel.</summary>
+    public enum MessageType
+    {
+        Error
+    }
+
+    /// <summary>Kind of a notice.</summary>
+    public enum EnumMessageType
+    {
+        Info,
+        Error
+    }
+
+    /// <summary>Icon of a notice.</summary>
+    public enum EnumMessageIcon
+    {
+        Information
+    }
+
+    /// <summary>Message boxes and the trace log.</summary>
+    internal static class XHelpers
+    {
+        internal static class XMessage
+        {
+            /// <summary>Shows a message box of the kind with the buttons; returns the button chosen. (What the
+            /// callers' fourth argument selects is not seen in their code; it changes nothing here.)</summary>
+            public static DialogResult Messages(MessageTypeEnum type, ButtonsTypeEnum buttons, string text, bool option = false)
+            {
+                var icon = type == MessageTypeEnum.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
+                return MessageBox.Show(text, Application.ProductName,
+                    buttons == ButtonsTypeEnum.YesNo ? MessageBoxButtons.YesNo : MessageBoxButtons.OK, icon);
+            }
+        }
+
+        internal static class XF
+        {
+            /// <summary>Writes a line to the trace log.</summary>
+            public static void LogSW(string text) => Trace.WriteLine(text);
+        }
+    }
+
+    /// <summary>The main window's Messages panel.</summary>
+    internal static class AppGlobals
+    {
+        public static readonly PanelMessages Messages = new PanelMessages();
+
+        internal class PanelMessages
+        {
+            /// <summary>Lists an error; with onlyIfNew an equal entry already listed is not added again.</summary>
+            public void Show(MessageType type, string code, string text, bool onlyIfNew)
+            {
+                A.XW.Messages?.O(A.OF.Error, code, text, onlyIfNew);
+            }
+        }
+    }
+
+    /// <summary>Notices shown as message boxes.</summary>
+    internal static class BoxHelper
+    {
+        public static readonly Notices Messages = new Notices();
+
+        internal class Notices
+        {
+            /// <summary>Shows the notice in a message box (an error as an error).</summary>
+            public void Show(EnumMessageType type, EnumMessageIcon icon, string text, bool onlyIfNew)
+            {
+                if (type == EnumMessageType.Error)
+                    VL.RN(text);
+                else
+                    VL.NN(text);
+            }
+        }
+    }
+
+    /// <summary>Questions and warnings.</summary>
+    internal static class MessageHelper
+    {
+        public static bool Question(string question, string caption) => VL.O(question, caption);
+
+        public static void ShowWarning(string text) => VL.AN(text);
+    }
+
+    internal static class MsgBox
+    {
+        public static void Show(string text) => VL.NN(text);
+    }
+
+    internal static class MessageBoxUtility
+    {
+        public static bool ShowYesNoQuestion(string question, string caption) => VL.O(question, caption);
+    }
+
+    /// <summary>The program's numbered texts.</summary>
+    internal static class LangHelper
+    {
+        public static string GetText(int n) => GDN.O(n);
+    }
+
+    /// <summary>Enables the panel's boxes with the layout labels that name them.</summary>
+    internal static class LayoutHelper
+    {
+        /// <summary>Enables or disables a text box and its layout label; a disabled box is read only.</summary>
+        public static void ActivateTextBox(TextEdit textBox, BaseLayoutItem label, bool enabled)
+        {
+            textBox.Enabled = enabled;
+            textBox.Properties.ReadOnly = !enabled;
+            if (label != null)
+                label.Enabled = enabled;
+        }
+    }
+}
