@@ -129,6 +129,7 @@ namespace XGSLab.Controls
     public enum StandardBoxes
     {
         Standard,
+        RefStd = Standard,
     }
 
     public enum StudyBoxes

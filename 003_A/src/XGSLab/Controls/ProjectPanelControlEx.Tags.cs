@@ -25,6 +25,29 @@ namespace XGSLab.Controls
             }
         }
 
+        /// <summary>Lists the conductor numbers 1..N of the project in both combos of a conductor range.</summary>
+        public void PopulateComboConductorList(DevExpress.XtraEditors.ComboBoxEdit from, DevExpress.XtraEditors.ComboBoxEdit to)
+        {
+            int count = _app?.Project?.ctx?.Conductors.Count() ?? 0;
+            foreach (var combo in new[] { from, to })
+            {
+                combo.Properties.Items.Clear();
+                for (int i = 1; i <= count; i++)
+                    combo.Properties.Items.Add(i);
+            }
+        }
+
+        /// <summary>
+        /// Validating handler of the number boxes: a box whose text is not empty and not a number
+        /// keeps the focus (the edit is cancelled).
+        /// </summary>
+        private void CustomValidating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            var text = (sender as System.Windows.Forms.Control)?.Text;
+            if (!string.IsNullOrEmpty(text) && !double.TryParse(text, out _))
+                e.Cancel = true;
+        }
+
         /// <summary>The distinct non-empty tags of the project's conductors, in order.</summary>
         private List<string> ProjectTags()
         {
