@@ -464,9 +464,9 @@ namespace XGSLab.Controls
         /// </summary>
         private void LineStep_TextChanged(object sender, EventArgs e)
         {
-            // Only ComboCalcEditor senders with a value are handled. A cleared editor does not
+            // Only StepComboEdit senders with a value are handled. A cleared editor does not
             // mark results stale.
-            ComboCalcEditor numEditor = sender as ComboCalcEditor;
+            StepComboEdit numEditor = sender as StepComboEdit;
 
             if (numEditor == null) return;
             if (numEditor.Value == null) return;
@@ -555,9 +555,9 @@ namespace XGSLab.Controls
 
                 // The editor name decides which field is updated. Renaming a control in the
                 // designer silently stops its value from being stored.
-                if (sender is CalcEditor)
+                if (sender is NumericEdit)
                 {
-                    var dEditor = (CalcEditor)sender;
+                    var dEditor = (NumericEdit)sender;
                     if (dEditor.Name == "txtlengthtsv")
                         txtLcLengthTsv(tc);
                     else if (dEditor.Name == "txtx2d")
@@ -578,9 +578,9 @@ namespace XGSLab.Controls
                         if (Double.TryParse((txtalfa.Value ?? 0).ToString(), out var tryalfa2d)) tc.lc_p_alfa = tryalfa2d;
                     }
                 }
-                else if (sender is ComboCalcEditor)
+                else if (sender is StepComboEdit)
                 {
-                    var dCombo = sender as ComboCalcEditor;
+                    var dCombo = sender as StepComboEdit;
                     if (dCombo != null)
                         if (dCombo.Name == "cmbstepTsv")
                             ChangeLcStepTsv(tc);
@@ -616,9 +616,9 @@ namespace XGSLab.Controls
             {
                 ActivateGroupBox(LineBoxesM.Results, false);
 
-                if (sender is CalcEditor)
+                if (sender is NumericEdit)
                 {
-                    var dEditor = (CalcEditor)sender;
+                    var dEditor = (NumericEdit)sender;
                     if (dEditor.Name == "txtlengthmf")
                         txtLcLengthMf(tc);
                     else if (dEditor.Name == "txtx2dmf")
@@ -642,9 +642,9 @@ namespace XGSLab.Controls
                         if (Double.TryParse((txtbetamf.Value ?? 0).ToString(), out var trybeta2dmf)) tc.lc_mf_beta = trybeta2dmf;
                     }
                 }
-                else if (sender is ComboCalcEditor)
+                else if (sender is StepComboEdit)
                 {
-                    var dCombo = sender as ComboCalcEditor;
+                    var dCombo = sender as StepComboEdit;
                     if (dCombo != null)
                         if (dCombo.Name == "cmbstepmf")
                             ChangeLcStepMf(tc);
@@ -683,9 +683,9 @@ namespace XGSLab.Controls
             {
                 ActivateGroupBox(LineBoxesE.Results, false);
 
-                if (sender is CalcEditor)
+                if (sender is NumericEdit)
                 {
-                    var dEditor = (CalcEditor)sender;
+                    var dEditor = (NumericEdit)sender;
                     if (dEditor.Name == "txtlengthef")
                         txtLcLengthEf(tc);
                     else if (dEditor.Name == "txtx2def")
@@ -709,9 +709,9 @@ namespace XGSLab.Controls
                         if (Double.TryParse((txtbetaef.Value ?? 0).ToString(), out var trybeta2def)) tc.lc_ef_beta = trybeta2def;
                     }
                 }
-                else if (sender is ComboCalcEditor)
+                else if (sender is StepComboEdit)
                 {
-                    var dCombo = sender as ComboCalcEditor;
+                    var dCombo = sender as StepComboEdit;
                     if (dCombo != null)
                         if (dCombo.Name == "cmbstepef")
                             ChangeLcStepEf(tc);

@@ -484,9 +484,9 @@ namespace XGSLab.Controls
 			// The snap distance is converted when the settings do not use metric units.
 			var snapVal = UnitConverter.ConvertLength(PrjVar.Snap, !_app.Settings.UseMetric);
 
-			// The Add branch writes to this editor, so it must be an AcLookUpEdit; the Remove path
+			// The Add branch writes to this editor, so it must be a NameLookUpEdit; the Remove path
 			// called from RemoveAcFromPanel passes a null sender.
-			var lkpEdit = sender as AcLookUpEdit;
+			var lkpEdit = sender as NameLookUpEdit;
 			XGSLabGlobals.Enums.EnumPPRes currEnumSel = currEnum;
 
 			PanelPages selType = PanelPages.AreaTSV;

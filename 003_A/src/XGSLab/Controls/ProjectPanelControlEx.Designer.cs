@@ -164,7 +164,7 @@ namespace XGSLab.Controls
         public void SetLinLogAc(EnumPPRes ppRes, PlotScaleType? plotType = null)
         {
             PlotDistribution distribution = _app.PostPro.FD_AC_TSV;
-            PanelBindsAcBase binds = _panelBindsAcPot;
+            A.WRX binds = _panelBindsAcPot;
             RadioGroup radioGroup = rdGrpPotAc;
             List<bool> plotModule = _plotModulePot;
             List<PpvAc> ppvs = PpvHelper.GetPpvAc(_app, ppRes);
