@@ -95,7 +95,7 @@ namespace XGSLab.Controls
         /// every item must parse as a double in the current culture. The combo is then refilled in
         /// ascending order. For example, items 5 and 1 plus new text 3 give 1, 3, 5.
         /// </summary>
-        List<double> AddLevel(List<double> lLevels, ComboBoxEdit cmbLevels, TextBox NewLevel)
+        List<double> AddLevel(List<double> lLevels, ComboBoxEdit cmbLevels, Control NewLevel)
         {
             List<double> oLevelsOrdered = lLevels;
        

@@ -32,9 +32,9 @@ namespace XGSLab.Controls
 
         // LC section
         private List<PpvAc> _acRecordsEF = new List<PpvAc>();
-        private List<LayoutControlItem> _changeColControlsEF = new List<LayoutControlItem>();
+        private List<BaseLayoutItem> _changeColControlsEF = new List<BaseLayoutItem>();
         private List<PpvAc> _acRecordsMF = new List<PpvAc>();
-        private List<LayoutControlItem> _changeColControlsMF = new List<LayoutControlItem>();
+        private List<BaseLayoutItem> _changeColControlsMF = new List<BaseLayoutItem>();
         private List<PpvAc> _acRecordsTSV = new List<PpvAc>();
         private List<LayoutControlItem> _changeColControlsPot = new List<LayoutControlItem>();
 

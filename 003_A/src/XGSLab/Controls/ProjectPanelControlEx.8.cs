@@ -484,7 +484,7 @@ public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserCont
 
     }
 
-    private void ActivateComboBox(LookUpEdit tx, LabelControl lb, bool bEnable)
+    private void ActivateComboBox(LookUpEdit tx, LabelControl lb, bool bEnable = true)
     {
         if (lb != null) lb.Enabled = bEnable;
         tx.Enabled = bEnable;
@@ -494,7 +494,7 @@ public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserCont
 
     }
 
-    private void ActivateComboBox(ComboBoxEdit tx, LabelControl lb, bool bEnable)
+    private void ActivateComboBox(ComboBoxEdit tx, LabelControl lb, bool bEnable = true)
     {
         if (lb != null) lb.Enabled = bEnable;
         tx.Enabled = bEnable;
