@@ -16,7 +16,6 @@ using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 using XGSLab.Classes;
 using XGSLab.Controls;
-using p;
 using XGSLab;
 
 namespace A
@@ -35,6 +34,9 @@ namespace A
 
 		
 		public LKN graph;
+
+		/// <summary>The graph under the name the main window and BVN read it by.</summary>
+		public LKN dwx { get => this.graph; set => this.graph = value; }
 
 		private CKN lineGraph;
 
@@ -295,7 +297,7 @@ namespace A
 			// on the graph for the tooltip and animation dispatch.
 			if (this.graph != null)
 			{
-				this.graph.AN = graphType;
+				this.graph.fsb = graphType;
 			}
 		}
 		
@@ -2018,17 +2020,17 @@ namespace A
 			this.frameIndex += (int)Math.Round(1.0 * this.animationStep, 0);
 			// Only the three monitor line types animate. Other graph types let the timer tick
 			// without drawing.
-			if (this.graph.AN == EnumerationGraph.LineProfileLineMonit)
+			if (this.graph.fsb == EnumerationGraph.LineProfileLineMonit)
 			{
 				this.DrawTsvFrame(this.frameIndex);
 				return;
 			}
-			if (this.graph.AN == EnumerationGraph.MFLineProfileMonit)
+			if (this.graph.fsb == EnumerationGraph.MFLineProfileMonit)
 			{
 				this.DrawMfFrame(this.frameIndex);
 				return;
 			}
-			if (this.graph.AN == EnumerationGraph.EFLineProfileMonit)
+			if (this.graph.fsb == EnumerationGraph.EFLineProfileMonit)
 			{
 				this.DrawEfFrame(this.frameIndex);
 			}

@@ -23,7 +23,7 @@ namespace A
 		{
 			try
 			{
-				string resultsPath = moApp.Registry.LastPrjPath + GDN.O(33498) + moApp.Project.XN + GDN.O(33501);
+				string resultsPath = moApp.Registry.LastPrjPath + GDN.O(33498) + moApp.Project.ProjectName + GDN.O(33501);
 				bool found = true;
 				string fileName = "";
 				if (resultType == EnumPPRes.ACResonantModesRes || resultType == EnumPPRes.LCResonantModesRes)
@@ -102,7 +102,7 @@ namespace A
 					}
 					if (loaded)
 					{
-						moApp.Status.O = XGSLabStatusEnum.Running;
+						moApp.Status.Value = XGSLabStatusEnum.Running;
 						if (resultType == EnumPPRes.ACResonantModesRes || resultType == EnumPPRes.LCResonantModesRes)
 						{
 
@@ -154,7 +154,7 @@ namespace A
 			}
 			catch (Exception e1)
 			{
-				XGSLab.VL.O(GDN.O(33645), e1, (XV)null);
+				A.VL.O(GDN.O(33645), e1, (XV)null);
 			}
 			finally
 			{
@@ -196,12 +196,12 @@ namespace A
 				XW.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)
 				{
-					XGSLab.VL.EN(moApp.Project.WN);
+					A.VL.EN(moApp.Project.WorkingFolder);
 				}
 			}
 			catch (Exception e1)
 			{
-				XGSLab.VL.O(GDN.O(60924), e1, (XV)null);
+				A.VL.O(GDN.O(60924), e1, (XV)null);
 				// LJ runs only when the save fails. A successful save leaves it alone.
 				this.LJ();
 			}
@@ -217,7 +217,7 @@ namespace A
 				FileFormat fileFormat = FileFormat.CSV;
 				// Trailing slashes are removed so the dialog and the handler get a clean
 				// directory.
-				string directory = moApp.Project.EN.TrimEnd(new char[]
+				string directory = moApp.Project.OutputFolder.TrimEnd(new char[]
 				{
 					'\\',
 					'/'
@@ -245,7 +245,7 @@ namespace A
 			}
 			catch (Exception ex)
 			{
-				XGSLab.VL.NN(GDN.O(60949) + ex.Message);
+				A.VL.NN(GDN.O(60949) + ex.Message);
 			}
 			finally
 			{
@@ -330,17 +330,17 @@ namespace A
 				// The path is built by plain concatenation, so Project.EN is expected to end with
 				// a separator. The directory passed to the dialog has its trailing separators
 				// removed.
-				result = moApp.Project.EN + resultType.ToString() + GDN.O(5434) + XGSLab.XL.O<int>(index, GDN.O(4300)) + extension;
+				result = moApp.Project.OutputFolder + resultType.ToString() + GDN.O(5434) + XL.O<int>(index, GDN.O(4300)) + extension;
 			}
 			else
 			{
 				if (!string.IsNullOrEmpty(name))
 				{
-					result = moApp.Project.EN + name + extension;
+					result = moApp.Project.OutputFolder + name + extension;
 				}
 				else
 				{
-					result = moApp.Project.EN + resultType.ToString() + extension;
+					result = moApp.Project.OutputFolder + resultType.ToString() + extension;
 				}
 			}
 			return result;
@@ -529,7 +529,7 @@ namespace A
 			if (open)
 			{
 
-				XGSLab.VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport1(string fileName, bool open, bool silent)
@@ -621,7 +621,7 @@ namespace A
 			if (open)
 			{
 
-				XGSLab.VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport2(string fileName, bool open)
@@ -752,7 +752,7 @@ namespace A
 			if (!noOpen)
 			{
 
-				XGSLab.VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ExportResponsesNets(string fileName, bool open)
@@ -821,7 +821,7 @@ namespace A
 			if (open)
 			{
 
-				XGSLab.VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		private void ReservedExport3(string fileName, bool open)
@@ -947,7 +947,7 @@ namespace A
 			if (!noOpen)
 			{
 
-				XGSLab.VL.JN(fileName);
+				A.VL.JN(fileName);
 			}
 		}
 		#endregion
