@@ -26,6 +26,9 @@ namespace XGSLabGlobals.Enums
         cNets,
         cShield,
         cShield_A,
-        cEMagnForces
+        cEMagnForces,
+
+        // The names the main window's calculation switch uses.
+        MFLine = cLineMF, MFArea = cAreaMF, EFLine = cLineEF, EFArea = cAreaEF
     }
 }

@@ -21,6 +21,8 @@ namespace XGSLabGlobals.Enums
         Transformer2W,
         LongImp,
         Transformer3W,
-        Hybrid
+        Hybrid,
+
+        NULL = Null, CABLE = Cable, HYBRID = Hybrid
     }
 }

@@ -6,6 +6,11 @@ namespace XGSLabGlobals.Enums
     public enum EnumSoilLayers
     {
         OneLayer = 1,
-        MultiLayer
+        MultiLayer,
+
+        // The names the windows use for the same two models.
+        Single = OneLayer, SingleLayer = OneLayer, Uniform = OneLayer, UniformM = OneLayer,
+        UniformModel = OneLayer, Homogeneous = OneLayer,
+        Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer
     }
 }

@@ -7,6 +7,10 @@ namespace XGSLabGlobals.Enums
     {
         OneZone = 1,
         MultiZone,
-        SoilSurface
+        SoilSurface,
+
+        // The names the windows use for the same models.
+        Single = OneZone, SingleZone = OneZone, Uniform = OneZone, UniformModel = OneZone,
+        Multi = MultiZone, Multizone = MultiZone, SoilMultiZone = MultiZone
     }
 }

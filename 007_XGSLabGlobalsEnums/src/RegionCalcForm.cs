@@ -7,6 +7,9 @@ namespace XGSLabGlobals.Enums
         AreaMF,
         LineMF,
         AreaEF,
-        LineEF
+        LineEF,
+
+        // Short names the main window uses.
+        TSVA = AreaTSV, TSVL = LineTSV, EMFA = AreaMF, EMFL = LineMF, EFA = AreaEF, EFL = LineEF
     }
 }

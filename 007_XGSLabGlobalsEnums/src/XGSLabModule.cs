@@ -16,6 +16,8 @@ namespace XGSLabGlobals.Enums
         ModuleOrCell,
         XGSLab5D,
         WindScan,
-        WindUI
+        WindUI,
+
+        None = Null, Shield = SHIELD, ShieldA = SHIELD_A
     }
 }
