@@ -11,6 +11,7 @@ using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
+using VeldaVik;
 
 namespace A
 {

@@ -132,8 +132,8 @@ namespace A
             DateTime HoyEnDias = DateTime.MinValue;
             // With an empty date the value stays at DateTime.MinValue, so the check below always
             // blocks the dialog unless a debugger is attached.
-            if (moApp.PrLic.FN != "")
-                HoyEnDias = DateTime.Parse(moApp.PrLic.FN, ci);
+            if (moApp.PrLic.ExpiryDate != "")
+                HoyEnDias = DateTime.Parse(moApp.PrLic.ExpiryDate, ci);
             // The dialog is refused once the current time passes the licence date. An attached
             // debugger always bypasses the check.
             if (DateTime.Now > HoyEnDias && !Debugger.IsAttached)
@@ -361,8 +361,8 @@ namespace A
         {
             CultureInfo ci = new CultureInfo("en-us");
             DateTime HoyEnDias = DateTime.MinValue;
-            if (moApp.PrLic.FN != "")
-                HoyEnDias = DateTime.Parse(moApp.PrLic.FN, ci);
+            if (moApp.PrLic.ExpiryDate != "")
+                HoyEnDias = DateTime.Parse(moApp.PrLic.ExpiryDate, ci);
             // This uses the same licence date gate as the about dialog.
             if (DateTime.Now > HoyEnDias && !Debugger.IsAttached)
             {

@@ -25,9 +25,9 @@ namespace A
 
           // Count elements dimensioned
             if (moApp.OnElements.Where(d => d.ItemDim_ < 0).ToList().Count >
-                moApp.PrLic.AN || moApp.OnElements.Where(d => d.ItemDim_DM < 0).ToList().Count > moApp.PrLic.AN)
+                moApp.PrLic.SizeLimit || moApp.OnElements.Where(d => d.ItemDim_DM < 0).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string sUneje= moApp.Language.O(XGSLabGlobals.Enums.EnglishMessages.UnelelicenseXGSLabX9X, moApp.PrLic.O, moApp.PrLic.AN);
+                string sUneje= moApp.Language.O(XGSLabGlobals.Enums.EnglishMessages.UnelelicenseXGSLabX9X, moApp.PrLic.Version, moApp.PrLic.SizeLimit);
                 // In silent mode the refusal returns without any message, so callers must not
                 // assume the calculation ran.
                 if (!withoutDialogs) WM.NN(sUneje);
