@@ -240,7 +240,7 @@ namespace A
                 // one. A run over N points therefore moves the counter by N, and Ust is the only
                 // mode that does this.
                 IEX icp = new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
-                SJN properties = this.moApp.Properties.Counters;
+                CounterSet properties = this.moApp.Properties.Counters;
                 double[,] pps;
                 int index = properties[CounterEnum.CounterAC_Results];
                 properties[CounterEnum.CounterAC_Results] = index + 1;
@@ -355,7 +355,7 @@ namespace A
         jkn.NN = flagB;
         jkn.XN = flagC;
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         // The AC graph types share MaxAcGraphNumber, so windows get numbers 0, 1, 2 and so on in
         // opening order. That number goes to dwx.XN, while the counters further down write to
         // dwx.FN.
@@ -368,7 +368,7 @@ namespace A
       if (graphType == EnumerationGraph.Prx)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[CounterEnum.MaxDcGraphNumber];
         properties[CounterEnum.MaxDcGraphNumber] = graphNumber + 1;
         dwx.XN = graphNumber;
@@ -378,7 +378,7 @@ namespace A
       if (graphType == EnumerationGraph.AER)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[CounterEnum.MaxAeGraphNumber];
         properties[CounterEnum.MaxAeGraphNumber] = graphNumber + 1;
         dwx.XN = graphNumber;
@@ -388,7 +388,7 @@ namespace A
       if (graphType == EnumerationGraph.BMPG_DEF)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38056)];
         properties[GDN.O(38056)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -396,7 +396,7 @@ namespace A
       if (graphType == EnumerationGraph.BMPG_DEVBD)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38065)];
         properties[GDN.O(38065)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -404,7 +404,7 @@ namespace A
       if (graphType == EnumerationGraph.BMPG_RESISTANCEEPR)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38074)];
         properties[GDN.O(38074)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -412,7 +412,7 @@ namespace A
       if (graphType == EnumerationGraph.BMPG_BD_MAT)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38083)];
         properties[GDN.O(38083)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -420,7 +420,7 @@ namespace A
       if (graphType == EnumerationGraph.BMPG_LDAF)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38092)];
         properties[GDN.O(38092)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -428,7 +428,7 @@ namespace A
       if (graphType == EnumerationGraph.DB)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38101)];
         properties[GDN.O(38101)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -436,7 +436,7 @@ namespace A
       if (graphType == EnumerationGraph.TISER)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         // TISER shares its counter key with BMPG_BD_MAT, so the two types draw numbers from one
         // sequence.
         graphNumber = properties[GDN.O(38083)];
@@ -446,7 +446,7 @@ namespace A
       if (graphType == EnumerationGraph.SR)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38110)];
         properties[GDN.O(38110)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -454,7 +454,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario1)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38119)];
         properties[GDN.O(38119)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -462,7 +462,7 @@ namespace A
       if (graphType == EnumerationGraph.AEFG)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38128)];
         properties[GDN.O(38128)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -470,7 +470,7 @@ namespace A
       if (graphType == EnumerationGraph.CEFG)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38137)];
         properties[GDN.O(38137)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -478,7 +478,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario2)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38146)];
         properties[GDN.O(38146)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -486,7 +486,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario3)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38155)];
         properties[GDN.O(38155)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -494,7 +494,7 @@ namespace A
       if (graphType == EnumerationGraph.AEF)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38164)];
         properties[GDN.O(38164)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -502,7 +502,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario5)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38173)];
         properties[GDN.O(38173)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -510,7 +510,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario6)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38182)];
         properties[GDN.O(38182)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -518,7 +518,7 @@ namespace A
       if (graphType == EnumerationGraph.EquiProtSmr)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38191)];
         properties[GDN.O(38191)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -526,7 +526,7 @@ namespace A
       if (graphType == EnumerationGraph.ScenRho)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38200)];
         properties[GDN.O(38200)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -534,7 +534,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario8h)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38209)];
         properties[GDN.O(38209)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -542,7 +542,7 @@ namespace A
       if (graphType == EnumerationGraph.GPRI)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38218)];
         properties[GDN.O(38218)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -550,7 +550,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario9)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38227)];
         properties[GDN.O(38227)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -558,7 +558,7 @@ namespace A
       if (graphType == EnumerationGraph.G2DCS)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38236)];
         properties[GDN.O(38236)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -566,7 +566,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario10)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38245)];
         properties[GDN.O(38245)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -574,7 +574,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario11)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38254)];
         properties[GDN.O(38254)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -582,7 +582,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario12)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38263)];
         properties[GDN.O(38263)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -590,7 +590,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario13)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38272)];
         properties[GDN.O(38272)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -598,7 +598,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario14)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38281)];
         properties[GDN.O(38281)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -606,7 +606,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario15)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38290)];
         properties[GDN.O(38290)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -614,7 +614,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario16)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38299)];
         properties[GDN.O(38299)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -622,7 +622,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario17)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38308)];
         properties[GDN.O(38308)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -630,7 +630,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario18)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38317)];
         properties[GDN.O(38317)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -638,7 +638,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario19)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38326)];
         properties[GDN.O(38326)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -646,7 +646,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario20)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38335)];
         properties[GDN.O(38335)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -654,7 +654,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario21)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38344)];
         properties[GDN.O(38344)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -662,7 +662,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario22)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38353)];
         properties[GDN.O(38353)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -670,7 +670,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario23)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38362)];
         properties[GDN.O(38362)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -678,7 +678,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario24)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38371)];
         properties[GDN.O(38371)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -686,7 +686,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario25)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38380)];
         properties[GDN.O(38380)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -694,7 +694,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario26)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         // Scenario26 shares its counter key with Scenario25, so the two types draw numbers from
         // one sequence.
         graphNumber = properties[GDN.O(38380)];
@@ -704,7 +704,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario27)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38389)];
         properties[GDN.O(38389)] = graphNumber + 1;
         dwx.FN = graphNumber;
@@ -712,7 +712,7 @@ namespace A
       if (graphType == EnumerationGraph.Scenario28)
       {
         LKN dwx = os.gxc.dwx;
-        SJN properties = this.moApp.Properties.Counters;
+        CounterSet properties = this.moApp.Properties.Counters;
         graphNumber = properties[GDN.O(38398)];
         properties[GDN.O(38398)] = graphNumber + 1;
         dwx.FN = graphNumber;

@@ -907,7 +907,7 @@ namespace A
                     moApp.CurrentCalculation = CalculationType.LayeredGriddingMethod;
                 }
 
-                SJN counters = moApp.Properties.Counters;
+                CounterSet counters = moApp.Properties.Counters;
                 // The invocation counter is incremented before the layer check below, so a run
                 // that is refused there still counts.
                 counters[CounterEnum.COUNTER_INVOCATIONS]++;
@@ -1022,7 +1022,7 @@ namespace A
             try
             {
 
-                SJN counters = moApp.Properties.Counters;
+                CounterSet counters = moApp.Properties.Counters;
                 counters[CounterEnum.COUNTER_INVOCATIONS]++;
 
                 ZF();
@@ -1084,7 +1084,7 @@ namespace A
             try
             {
 
-                SJN counters = moApp.Properties.Counters;
+                CounterSet counters = moApp.Properties.Counters;
                 counters[CounterEnum.COUNTER_INVOCATIONS]++;
 
                 ZF();
