@@ -599,6 +599,35 @@ namespace A
                 if (locked) startForm.Close();
             }
         }
+        /// <summary>Whether this window owns an open window of type T.</summary>
+        public bool Exists<T>()
+        {
+            return FormsHelper.Exists<T>(this);
+        }
+
+        /// <summary>The open window of type T this window owns, or null.</summary>
+        public T GetForm<T>()
+        {
+            return FormsHelper.GetForm<T>(this);
+        }
+
+        /// <summary>Closes the open windows of type T this window owns.</summary>
+        public void CloseForm<T>()
+        {
+            foreach (Form form in FormsHelper.GetForms<T>(this))
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>Brings the open window of type T to the front; false when none is open.</summary>
+        public bool BringToFront<T>()
+        {
+            Form form = FormsHelper.GetForms<T>(this).FirstOrDefault();
+            form?.BringToFront();
+            return form != null;
+        }
+
         /// <summary>Brings the given page of the detail panel to the front.</summary>
         public void O(PanelPages page)
         {
