@@ -98,6 +98,15 @@ namespace A
 
 		private bool flc;
 
+		/// <summary>Raised after the CAD records are saved (EJN attaches and clears it).</summary>
+		public EventHandler fld;
+
+		/// <summary>Set by the editor before its first load, so that load is a full reload.</summary>
+		public bool IN;
+
+		/// <summary>Whether saving reports its progress steps; JN turns it off while it works.</summary>
+		public bool NN = true;
+
 		public XSN Settings;
 
 
@@ -203,7 +212,7 @@ namespace A
 			}
 		}
 
-		private List<CadEntities> GetSymbolEntities(Conductors conductor)
+		private List<CadEntities> kys(Conductors conductor)
 		{
 			if (conductor == null)
 			{
@@ -227,7 +236,7 @@ namespace A
 			return result;
 		}
 
-		private (List<CadEntities>, List<CadEntities>) GetConnectionEntities(Conductors conductor, List<Conductors> others = null)
+		private (List<CadEntities>, List<CadEntities>) XN(Conductors conductor, List<Conductors> others = null)
 		{
 			if (conductor == null)
 			{
@@ -357,11 +366,11 @@ namespace A
 			}
 			if (reload)
 			{
-				fko.O();
+				fko.Refresh();
 				// Soil zones and layers are made unselectable so that picking in the view only
 				// reaches model entities.
 				fko.SoilZones?.ForEach(zone => zone.Selectable = false);
-				fkp.O();
+				fkp.Refresh();
 				fkp.SoilLayers?.ForEach(layer => layer.Selectable = false);
 			}
 		}

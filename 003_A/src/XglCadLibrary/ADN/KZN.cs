@@ -18,15 +18,13 @@ using Newtonsoft.Json;
 using XglCadLibrary.Classes;
 using XglCadLibrary.Utility;
 
-namespace XglCadLibrary.ADN
+namespace A
 {
     public partial class KZN : KL
     {
         #region Properties
         //Layers
-        public List<Entity> AllLayers { get; set; }
         public List<Entity> HideLayer { get; }
-        public List<Block> Blocks { get; set; }
         #endregion
 
         #region Save/Load
@@ -77,7 +75,7 @@ namespace XglCadLibrary.ADN
                 if (NN)
                 {
                     // Resets the progress display before the real total is known.
-                    Conclusion(0, 0, "");
+                    base.XN(0, 0, "");
                 }
 
                 // True when conductors exist but no CAD entities yet. In that case the conductor
@@ -98,7 +96,7 @@ namespace XglCadLibrary.ADN
                 int total = lista.Count + background.Count + conections.Count + shapesSelected.Count;
                 if (NN)
                 {
-                    Conclusion(total, 0, "");
+                    base.XN(total, 0, "");
                 }
 
                 /*************************************** Conductors ***********************************************/
@@ -283,7 +281,7 @@ namespace XglCadLibrary.ADN
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
@@ -329,7 +327,7 @@ namespace XglCadLibrary.ADN
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
@@ -347,7 +345,7 @@ namespace XglCadLibrary.ADN
 
                         if (NN)
                         {
-                            Conclusion(total, pasos++, "");
+                            base.XN(total, pasos++, "");
                         }
 
                     }
@@ -372,7 +370,7 @@ namespace XglCadLibrary.ADN
 
                     if (NN)
                     {
-                        Conclusion(total, pasos++, "");
+                        base.XN(total, pasos++, "");
                     }
                 }
 
