@@ -135,6 +135,9 @@ namespace A
         public List<XGSLabData.db.Conductors> GetConductors() => YB.ksq(this);
         public XGSLabData.db.PpvLc GetPpvLc() => YB.kse(this);
         public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);
+        public XGSLabData.db.ProjectInfo GetProjectInfo() => YB.krv(this);
+        public XGSLabData.db.ProjectVariable GetProjectVariable() => YB.krx(this);
+        public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>
         void IG.O()

@@ -240,6 +240,13 @@ namespace A
 
         XGSLabData.db.PpvAc GetIOType(string name, int type);
 
+        XGSLabData.db.ProjectInfo GetProjectInfo();
+
+        XGSLabData.db.ProjectVariable GetProjectVariable();
+
+        /// <summary>The segments of the open project (its context's set).</summary>
+        System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments { get; }
+
         /// <summary>Reads the licence from the key.</summary>
         void O();
 

@@ -28,6 +28,12 @@ namespace A
             return Ctx(app).ProjectVariable.FirstOrDefault();
         }
 
+        // The same rows under the readable names some callers use.
+        public static ProjectInfo GetProjectInfo(IG app) => krv(app);
+        public static ProjectVariable GetProjectVariable(IG app) => krx(app);
+        public static List<Conductors> GetConductors(IG app) => ksq(app);
+        public static List<Connections> GetConnections(IG app) => kss(app);
+
         /// <summary>The volume shown in the 3D results, from the corners in the project's variables.</summary>
         public static ValvoZa.Classes.Graphic.VolumeVisualization krs(IG app)
         {
