@@ -250,8 +250,8 @@ namespace A
             int labelOffset;
             double width, height, thickness;
             if (MechDataDbSelected.CrossSecTypeSelected ==
-                QFX.IFX.xgsHSFlat ||
-                MechDataDbSelected.CrossSecTypeSelected == QFX.IFX.xgsHSTube)
+                XGSLabMech.CableMechSection.CrossSectionType.HollowRectangular ||
+                MechDataDbSelected.CrossSecTypeSelected == XGSLabMech.CableMechSection.CrossSectionType.Tubular)
             {
                 labelOffset = (int)(2 * scaleY);
                 if (MechDataDbSelected.Thickn != null)

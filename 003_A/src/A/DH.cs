@@ -26,7 +26,7 @@ namespace A
 
 		private TW selectedFstructEMEff;
 
-		private QFX mechDataDbSelected;
+		private XGSLabMech.CableMechSection mechDataDbSelected;
 
 		private List<QWN> unitControls;
 
@@ -601,11 +601,11 @@ namespace A
 		/// </summary>
 		private const double Gravity = 9.81;
 
-		private WH selectedMode;
+		private CalculationMode selectedMode;
 
-		private KH selectedSpanType;
+		private SpanSupport selectedSpanType;
 
-		private YH selectedOption;
+		private InputMode selectedOption;
 
 		private Vector3 vector;
 
@@ -726,19 +726,19 @@ namespace A
 			Table3IEC.Columns.Add(GDN.O(132438), typeof(double));
 			Table3IEC.Columns.Add(GDN.O(132416), typeof(double));
 			Table3IEC.Columns.Add(GDN.O(132405), typeof(double));
-			// The row key is the enum member's name as text, not its numeric value. Renaming a KH
+			// The row key is the enum member's name as text, not its numeric value. Renaming a SpanSupport
 			// member changes the key stored here.
-			Table3IEC.Rows.Add(KH.ABsimple.ToString(), 0.5, 0.5, 1.0, 1.57);
+			Table3IEC.Rows.Add(SpanSupport.ABsimple.ToString(), 0.5, 0.5, 1.0, 1.57);
 			// 0.7272727272727273 is 8/11 written out to double precision. The same value appears
 			// in the TwoSpans and MoreSpans rows.
-			Table3IEC.Rows.Add(KH.AsimpleBfixed.ToString(),0.625, 0.375, 0.7272727272727273, 2.45);
-			Table3IEC.Rows.Add(KH.ABfixed.ToString(), 0.5, 0.5, 0.5, 3.56);
+			Table3IEC.Rows.Add(SpanSupport.AsimpleBfixed.ToString(),0.625, 0.375, 0.7272727272727273, 2.45);
+			Table3IEC.Rows.Add(SpanSupport.ABfixed.ToString(), 0.5, 0.5, 0.5, 3.56);
 			// Here the second factor is above 1 (1.25), unlike the single-span rows, where both of
 			// the first two factors add up to 1.0 (0.5 + 0.5 or 0.625 + 0.375).
-			Table3IEC.Rows.Add(KH.TwoSpans.ToString(), 0.375, 1.25, 0.7272727272727273, 2.45);
+			Table3IEC.Rows.Add(SpanSupport.TwoSpans.ToString(), 0.375, 1.25, 0.7272727272727273, 2.45);
 			// The second factor is 1.1 for this row. Together with the first factor of 0.4, the
 			// pair totals 1.5.
-			Table3IEC.Rows.Add(KH.MoreSpans.ToString(), 0.4, 1.1, 0.7272727272727273 ,3.56);
+			Table3IEC.Rows.Add(SpanSupport.MoreSpans.ToString(), 0.4, 1.1, 0.7272727272727273 ,3.56);
 			ZN();
 			// The flag is true only when post-processing already holds a result object for this
 			// calculation.
@@ -786,7 +786,7 @@ namespace A
 			}
 		}
 
-		private QFX MechDataDbSelected
+		private XGSLabMech.CableMechSection MechDataDbSelected
 		{
 			get
 			{

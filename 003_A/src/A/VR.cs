@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// Grid column helpers of the library windows: a column found by its field name, and a numeric
+    /// column shown with a number of decimals or in the input unit. A stored value v is shown as
+    /// (v / multiply + translation) / unit factor, as the unit edit UJ shows it.
+    /// </summary>
+    public static class VR
+    {
+        // Project unit per input unit, as in UJ.
+        static readonly Dictionary<EJ, double> factors = new Dictionary<EJ, double>
+        {
+            { EJ.Length, 0.3048 }, { EJ.Inch_, 25.4 }, { EJ.inches, 25.4 }, { EJ.Inch_2, 645.16 }, { EJ.Area, 645.16 },
+            { EJ.Force, 4.448222 }, { EJ.Stress, 6.894757 }, { EJ.Mass, 0.45359237 }
+        };
+
+        static readonly Dictionary<EJ, int> decimals = new Dictionary<EJ, int>
+        {
+            { EJ.Decimal0, 0 }, { EJ.Decimal1, 1 }, { EJ.Decimal2, 2 }, { EJ.Decimal3, 3 }, { EJ.Decimal4, 4 }, { EJ.Decimal5, 5 }
+        };
+
+        class Shown
+        {
+            public double Translation, Multiply = 1, Factor = 1;
+            public string Format;
+        }
+
+        static readonly ConditionalWeakTable<GridColumn, Shown> shown = new ConditionalWeakTable<GridColumn, Shown>();
+        static readonly ConditionalWeakTable<ColumnView, object> hooked = new ConditionalWeakTable<ColumnView, object>();
+
+        public static GridColumn O(GridView view, string fieldName) => view.Columns.ColumnByFieldName(fieldName);
+
+        public static GridColumn ColumnByFieldName(GridView view, string fieldName) => O(view, fieldName);
+
+        public static void O(GridColumn column, DecimalPlaces places, double translation, double multiply)
+        {
+            int n = places == DecimalPlaces.TwoDecimals ? 2 : places == DecimalPlaces.FourDecimals ? 4 : 0;
+            Set(column, "F" + n, 1, translation, multiply);
+        }
+
+        public static void O(GridColumn column, EJ unit, double translation, double multiply)
+        {
+            int n;
+            string format = decimals.TryGetValue(unit, out n) ? "F" + n : null;
+            double factor;
+            Set(column, format, factors.TryGetValue(unit, out factor) ? factor : 1, translation, multiply);
+        }
+
+        public static void SetColumnFormat(GridColumn column, EJ unit, double translation, double multiply) => O(column, unit, translation, multiply);
+
+        static void Set(GridColumn column, string format, double factor, double translation, double multiply)
+        {
+            if (column == null)
+                return;
+            Shown s = shown.GetValue(column, c => new Shown());
+            s.Translation = translation;
+            s.Multiply = multiply;
+            s.Factor = factor;
+            s.Format = format ?? s.Format;
+            if (format != null)
+            {
+                column.DisplayFormat.FormatType = FormatType.Numeric;
+                column.DisplayFormat.FormatString = format;
+            }
+            if (column.View != null && !hooked.TryGetValue(column.View, out _))
+            {
+                hooked.Add(column.View, null);
+                column.View.CustomColumnDisplayText += OnDisplayText;
+            }
+        }
+
+        static void OnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+            Shown s;
+            if (e.Column == null || e.Value == null || !shown.TryGetValue(e.Column, out s))
+                return;
+            double v;
+            try { v = Convert.ToDouble(e.Value, CultureInfo.CurrentCulture); }
+            catch (Exception) { return; }
+            double d = (v / s.Multiply + s.Translation) / s.Factor;
+            e.DisplayText = s.Format != null ? d.ToString(s.Format, CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
+        }
+    }
+}
