@@ -23,7 +23,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 
 
 namespace A {
-	public class DNN : LibFrm_Base
+	public class DNN : KNN
 	{
 		IContainer components;
 
@@ -154,9 +154,9 @@ namespace A {
 		#region Deleting Data
 		void BtnDelete_Click(object sender, EventArgs e)
 		{
-			this.DeleteRecords();
+			this.AN();
 		}
-		public override void DeleteRecords()
+		public override void AN()
 		{
 			GridView view = grvMain;
 			int[] selectedRows = view.GetSelectedRows();
