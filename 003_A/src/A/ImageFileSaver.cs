@@ -3,13 +3,13 @@ using System.Drawing.Imaging;
 
 namespace A
 {
-	public class ImageFileSaver
+	public class EU
 	{
 		/// <summary>
 		/// Draws image onto a new bitmap of the same size, which Bitmap(int, int) creates as 32bpp
 		/// ARGB, and saves that copy. Any existing file at fileName is deleted before the save.
 		/// </summary>
-		private static void SaveImage(string fileName, Image image, ImageFormat format)
+		public static void O(string fileName, Image image, ImageFormat format)
 		{
 			Bitmap bitmap = new Bitmap(image.Width, image.Height);
 			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
