@@ -64,7 +64,7 @@ namespace A
             InitializeComponent();
         }
 
-        public DK(ShellWin o_Shell)
+        public DK(IG o_Shell)
             : base(o_Shell)
         {
             InitializeComponent();

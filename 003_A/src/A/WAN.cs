@@ -103,7 +103,7 @@ namespace A
 		}
 
 		//******************************************<< FORM >>******************************************//
-		public WAN(XGSMainWindow MainWindow) : base(MainWindow)
+		public WAN(IG MainWindow) : base(MainWindow)
 		{
 			InitializeComponent();
 		}
