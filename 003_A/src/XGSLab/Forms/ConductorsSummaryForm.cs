@@ -26,7 +26,7 @@ namespace XGSLab.Forms
     /// <remarks>
     /// Resumen de conductores, suma la longitud de cada tipo de conductor.
     /// </remarks>
-    public partial class ConductorsSummaryForm : GridFormBase
+    public partial class ConductorsSummaryForm : BaseGridForm
     {
         ProjectUnits mUnit;
 

@@ -6,7 +6,7 @@ using XGSLab;
 
 namespace XGSLab.Forms
 {
-    public partial class NodesForm : EntityGridForm
+    public partial class NodesForm : BaseGridForm
     {
         public NodesForm()
         {

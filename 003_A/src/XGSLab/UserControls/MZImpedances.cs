@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using PRIROBEXLibrary.Enums;
 using XGSLab.Classes;
 using XGSLabData.db;
+using XGSLab.Forms;
 
 
 namespace XGSLab.UserControls
