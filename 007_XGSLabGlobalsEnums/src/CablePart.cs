@@ -10,6 +10,7 @@ namespace XGSLabGlobals.Enums
         A,
         O = C,
         AN = S,
-        NN = A
+        NN = A,
+        Core = C
     }
 }

@@ -9,6 +9,7 @@ namespace XGSLabGlobals.Enums
         Out1 = -2,
         Out = -1,
         Null = 0,
-        In = 1
+        In = 1,
+        None = Null
     }
 }

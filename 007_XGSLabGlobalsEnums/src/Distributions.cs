@@ -18,6 +18,9 @@ namespace XGSLabGlobals.Enums
         Csv,
         Cp,
         LcdSH,      // Leakage current for shielding
-        Pdiff
+        Pdiff,
+        // Distribution shapes and result kinds the charts (005 XEX, CEX) name.
+        LINEAR, PARABOLIC, SCALLOP_SINE_ZERO, SCALLOP_SINE_CENTER, RECTANGULAR, SENOIDAL, TRIANGLE, ACTUAL, Gaussian, Twin_Triangle,
+        AC_FD_RMS, AC_FD_PL, AC_FD_EIG, AC_FD_IMP, AC_TS_RMS, AC_TD_RMS, DC_TS, DC_TD, DC_FD
     }
 }

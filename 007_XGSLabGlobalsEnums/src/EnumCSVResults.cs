@@ -17,5 +17,9 @@ namespace XGSLabGlobals.Enums
         ELEMENTS,
         NETS_Dist,
         HarmImp,
+        // Line-current result files (005 PostProBaseLC).
+        LineCurrent_Point_MagneticField, LineCurrent_Point_Current, LineCurrent_MagneticField, LineCurrent_MagneticVectorPotential,
+        LineCurrent_ElectricField, LineCurrent_ElectricFieldIntensity, LineCurrent_FortescuePathImpulsiveAttenuation,
+        LineCurrent_PathImpulsiveAttenuation, LineCurrent_PathContinousAttenuation, LineCurrent_FortescuePathContinousAttenuation,
     }
 }

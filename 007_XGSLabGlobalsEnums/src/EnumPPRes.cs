@@ -20,6 +20,11 @@ namespace XGSLabGlobals.Enums
             E = EF,
             TypePP = TSV,
             TypeMF = MF,
-            TypeEF = EF
+            TypeEF = EF,
+            // Names 005 uses for the same kinds: the potential (p), magnetic field (mf) and
+            // electric field (ef) records of PpvLc/PpvAc, then the three kinds that follow.
+            PROFILE = TSV, MIRROR = MF, ENTRANCE_FRAME = EF, EXIT_FRAME = SC, SECOND_MIRROR = SHIELD, SATURN_PROBE = SHIELD_A,
+            PHMax = TSV, FLMax = MF, ELMax = EF,
+            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF
         }
 }

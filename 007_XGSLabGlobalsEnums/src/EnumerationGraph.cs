@@ -105,7 +105,8 @@ namespace XGSLabGlobals.Enums
             ZeroPMGraph, ZfRGrdn_ACM, _NOT_UIDraw_ShieldGraph, egByClientCivilDevi, egByClientCivilDeviFach, egByClientCivilDeviSlice, egByClientCivilDeviSplitFach, egByClientCivilDeviSplitSurf,
             egByClientCivilDeviSurfacesFach, egByClientCivilDeviSurfacesSlice, egFachada1, none, t2DHighestEfield, t2DUst, t2DUthst, t2DUtot,
             t2DUtss, tConductorCurrents, tElectricField, tElectricFieldFoot, tElectricFieldKm, tElectricFieldMetre, tElectricFieldMile, tIsoCorona,
-            tLightening, tLighteningDepLoc, tMagneticFluxDensity, tShieldings, tTotalElectricAndMagneticFields, tTotalElectricField2DHeight, tTotalElectricField2DLateralProfile, t_VT_V_UTM
+            tLightening, tLighteningDepLoc, tMagneticFluxDensity, tShieldings, tTotalElectricAndMagneticFields, tTotalElectricField2DHeight, tTotalElectricField2DLateralProfile, t_VT_V_UTM,
+            CurvaMn, CurvaMp
     }
 
     #endregion
