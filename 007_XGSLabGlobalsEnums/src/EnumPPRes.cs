@@ -25,6 +25,8 @@ namespace XGSLabGlobals.Enums
             // electric field (ef) records of PpvLc/PpvAc, then the three kinds that follow.
             PROFILE = TSV, MIRROR = MF, ENTRANCE_FRAME = EF, EXIT_FRAME = SC, SECOND_MIRROR = SHIELD, SATURN_PROBE = SHIELD_A,
             PHMax = TSV, FLMax = MF, ELMax = EF,
-            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF
+            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF,
+            // The main window's line/surface handlers number the three kinds (touch/step, magnetic, electric).
+            First = TSV, Second = MF, Third = EF
         }
 }

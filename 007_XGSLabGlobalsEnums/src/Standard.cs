@@ -12,6 +12,9 @@ namespace XGSLabGlobals.Enums
         IEC2018,
         EN2022,
         IEC60865,
-        EN60865
+        EN60865,
+        // "No standard" as the main window's handlers name it.
+        None = Null,
+        noneCurrent = Null
     }
 }

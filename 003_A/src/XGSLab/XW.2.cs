@@ -586,7 +586,7 @@ namespace A
             NumericalInputForm NumericalInputForm2 = new NumericalInputForm(moApp);
             NumericalInputForm2.OnNotifyChanges += NN;
             NumericalInputForm2.OnFocusConductors += this.O;
-            ((HU)DocumentsHelper).O(NumericalInputForm2);
+            ((OJX)DocumentsHelper).O(NumericalInputForm2);
             NumericalInputForm2.Show();
             NumericalInputForm2.BringToFront();
             NumericalInputForm2.PageBringToFront(page);
@@ -603,8 +603,8 @@ namespace A
         public SW kut(int page = 0)
         {
             SW SW2 = new SW(moApp);
-            SW2.RN += NN;
-            ((HU)DocumentsHelper).O(SW2);
+            SW2.Changed += NN;
+            ((OJX)DocumentsHelper).O(SW2);
             SW2.Show();
             SW2.BringToFront();
             SW2.RN(page);
@@ -624,7 +624,7 @@ namespace A
         {
             CT CT2 = new CT(moApp);
             CT2.RN += NN;
-            ((HU)DocumentsHelper).O(CT2);
+            ((OJX)DocumentsHelper).O(CT2);
             CT2.Show();
             CT2.BringToFront();
             this.O(XGSLab.Controls.PanelPages.Data);
@@ -787,7 +787,7 @@ namespace A
 
                 SY newForm = new SY(moApp);
                 newForm.VN();
-                ((HU)DocumentsHelper).O(newForm);
+                ((OJX)DocumentsHelper).O(newForm);
                 newForm.Show();
             }
             catch (Exception ex)
@@ -824,7 +824,7 @@ namespace A
 
                 DH newForm = new DH(moApp);
                 newForm.RN += VN;
-                ((HU)DocumentsHelper).O(newForm);
+                ((OJX)DocumentsHelper).O(newForm);
                 newForm.Show();
             }
             catch (Exception ex)

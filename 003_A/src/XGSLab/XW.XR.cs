@@ -654,7 +654,7 @@ namespace A
                 {
                     BVN.kwt(moApp);
                 }
-                this.ShowPanelPage(PanelPages.Data);
+                this.O(PanelPages.Data);
                 DetailPanel.ActivateGroupBox(DataBoxes.ElectrodeDataReport, false);
                 DetailPanel.RefreshBinds(PanelPages.Data);
                 DetailPanel.ActivateGroupBox(DataBoxes.Draw, false);
@@ -702,7 +702,7 @@ namespace A
 
         private void BdProGeneral_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ShowPanelPage(PanelPages.General);
+            this.O(PanelPages.General);
             DetailPanel.ActivateGroupBox(StandardBoxes.Standard);
         }
 
@@ -756,7 +756,7 @@ namespace A
                     }
                 }
                 DetailPanel.RefreshSoilBoxes();
-                this.ShowPanelPage(PanelPages.Soil);
+                this.O(PanelPages.Soil);
 
                 if (moApp.Module == XGSLabModule.GSA)
                     DetailPanel.ActivateGroupBox(SoilBoxes.Model, false);

@@ -41,7 +41,7 @@ namespace A
                 {
                     // Results already exist (status at or past Realized), so changing the model
                     // invalidates them. The user must confirm before anything is discarded.
-                    if (moApp.Status >= XGSLabGlobals.Enums.XGSLabStatusEnum.Realized)
+                    if (moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.Realized)
                     {
                         // Already multizone means no model change and nothing to invalidate, so no
                         // confirmation is asked.
@@ -61,7 +61,7 @@ namespace A
                             BVN.JN(moApp);
                             moApp.Storage.SaveXGSLabProject(false, true);
                             moApp.Calc.CalcSaved = false;
-                            moApp.Status = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
+                            moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                             moApp.OnlyZoom = true;
                         }
                     }
@@ -90,7 +90,7 @@ namespace A
                 }
                 // The soil page is shown before the model fields change, so the group box
                 // activations below apply to the visible page.
-                MapPoints(XGSLab.Controls.PanelPages.Soil);
+                O(XGSLab.Controls.PanelPages.Soil);
                 // The project-level soil parameter and the application-level model are set to the
                 // same values. Both pairs must stay in step, because later checks read the
                 // parameter.
@@ -127,9 +127,9 @@ namespace A
                 // Status is only raised to Edited, never lowered. A project already at Edited or
                 // beyond, such as NotSaved or Realized, keeps its status and effective values are
                 // not refreshed.
-                if (moApp.Status < XGSLabGlobals.Enums.XGSLabStatusEnum.Edited)
+                if (moApp.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.Edited)
                 {
-                    moApp.Status = XGSLabGlobals.Enums.XGSLabStatusEnum.Edited;
+                    moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Edited;
                     DetailPanel.RefreshSoilEffectiveValues();
                 }
             }
@@ -153,7 +153,7 @@ namespace A
                     var paramsoil = moApp.GetActiveSoilParameter();
                     if (!moApp.OnlyZoom)
                     {
-                        if (moApp.Status >= XGSLabGlobals.Enums.XGSLabStatusEnum.Realized)
+                        if (moApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.Realized)
                         {
                             // Confirmation is needed when the current model differs from
                             // multilayer, meaning it is either single-layer or multizone.
@@ -167,7 +167,7 @@ namespace A
                                 BVN.JN(moApp);
                                 moApp.Storage.SaveXGSLabProject(false, true);
                                 moApp.Calc.CalcSaved = false;
-                                moApp.Status = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
+                                moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                                 moApp.OnlyZoom = true;
                             }
                         }
@@ -189,7 +189,7 @@ namespace A
                     // Layers are read once and reused for both the model choice and the Results
                     // box check.
                     List<SoilLayerItems> layers = moApp.GetProjectLayers();
-                    MapPoints(XGSLab.Controls.PanelPages.Soil);
+                    O(XGSLab.Controls.PanelPages.Soil);
                     // With no layers defined, the layer model is left as it was and only the zone
                     // model becomes single. An empty layer list therefore does not force
                     // multilayer.
@@ -225,9 +225,9 @@ namespace A
                     EN();
                     NX();
                     BN();
-                    if (moApp.Status < XGSLabGlobals.Enums.XGSLabStatusEnum.Edited)
+                    if (moApp.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.Edited)
                     {
-                        moApp.Status = XGSLabGlobals.Enums.XGSLabStatusEnum.Edited;
+                        moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Edited;
                         DetailPanel.RefreshSoilEffectiveValues();
                     }
                 }
@@ -691,7 +691,7 @@ namespace A
         /// </summary>
         private void JX(object sender, ItemClickEventArgs e)
         {
-            MapPoints(XGSLab.Controls.PanelPages.Waveform);
+            O(XGSLab.Controls.PanelPages.Waveform);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Frequency, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Transient, false);
         }
@@ -700,7 +700,7 @@ namespace A
         /// </summary>
         private void LX(object sender, ItemClickEventArgs e)
         {
-            MapPoints(XGSLab.Controls.PanelPages.Waveform);
+            O(XGSLab.Controls.PanelPages.Waveform);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Frequency, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Transient, true);
         }
@@ -726,7 +726,7 @@ namespace A
             {
                 LX();
             }
-            MapPoints(XGSLab.Controls.PanelPages.Limits);
+            O(XGSLab.Controls.PanelPages.Limits);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.TouchAndStep, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.MagneticField, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.ElectricField, true);
@@ -818,7 +818,7 @@ namespace A
 
         private void OX(object sender, ItemClickEventArgs e)
         {
-            MapPoints(XGSLab.Controls.PanelPages.Results);
+            O(XGSLab.Controls.PanelPages.Results);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.DBoxes.Scale, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.DBoxes.Distributions, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.DBoxes.HarmImpedance, true);
@@ -826,7 +826,7 @@ namespace A
 
         private void ZX(object sender, ItemClickEventArgs e)
         {
-            MapPoints(XGSLab.Controls.PanelPages.EMagnForce);
+            O(XGSLab.Controls.PanelPages.EMagnForce);
             if (moApp.Module == XGSLabGlobals.Enums.XGSLabModule.EMagnDamage)
             {
                 DetailPanel.ActivateGroupBox(XGSLab.Controls.EMForcesBoxes.Calculation, true);
@@ -844,7 +844,7 @@ namespace A
 
         private void SX(object sender, ItemClickEventArgs e)
         {
-            MapPoints(XGSLab.Controls.PanelPages.Results);
+            O(XGSLab.Controls.PanelPages.Results);
         }
 
 
@@ -888,10 +888,10 @@ namespace A
             // line calculation first. The page opens either way.
             if (kuo(RegionCalcForm.TSVL) == false)
             {
-                kl(EnumPPRes.First, false, false);
+                AN(EnumPPRes.First, false, false);
             }
 
-            MapPoints(XGSLab.Controls.PanelPages.LineTSV);
+            O(XGSLab.Controls.PanelPages.LineTSV);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LineBoxesTSV.LineCalculation, true);
         }
 
@@ -909,10 +909,10 @@ namespace A
 
             if (kuo(RegionCalcForm.TSVA) == false)
             {
-                kk(EnumPPRes.First);
+                NN(EnumPPRes.First);
             }
 
-            MapPoints(XGSLab.Controls.PanelPages.AreaTSV);
+            O(XGSLab.Controls.PanelPages.AreaTSV);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.AreaBoxesTSV.AreaCalculation, true);
         }
 
@@ -929,10 +929,10 @@ namespace A
 
             if (kuo(RegionCalcForm.EMFL) == false)
             {
-                kl(EnumPPRes.Second, false, false);
+                AN(EnumPPRes.Second, false, false);
             }
 
-            MapPoints(XGSLab.Controls.PanelPages.LineMF);
+            O(XGSLab.Controls.PanelPages.LineMF);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LineBoxesM.LineCalculation, true);
         }
 
@@ -949,9 +949,9 @@ namespace A
 
             if (kuo(RegionCalcForm.EMFA) == false)
             {
-                kk(EnumPPRes.Second);
+                NN(EnumPPRes.Second);
             }
-            MapPoints(XGSLab.Controls.PanelPages.AreaMF);
+            O(XGSLab.Controls.PanelPages.AreaMF);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.AreaBoxesMF.AreaCalculation, true, false);
         }
 
@@ -968,9 +968,9 @@ namespace A
 
             if (kuo(RegionCalcForm.EFL) == false)
             {
-                kl(EnumPPRes.Third, false, false);
+                AN(EnumPPRes.Third, false, false);
             }
-            MapPoints(XGSLab.Controls.PanelPages.LineEF);
+            O(XGSLab.Controls.PanelPages.LineEF);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LineBoxesE.LineCalculation, true);
         }
 
@@ -984,10 +984,10 @@ namespace A
 
             if (kuo(RegionCalcForm.EFA) == false)
             {
-                kk(EnumPPRes.Third);
+                NN(EnumPPRes.Third);
             }
 
-            MapPoints(XGSLab.Controls.PanelPages.AreaEF);
+            O(XGSLab.Controls.PanelPages.AreaEF);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.AreaBoxesEF.AreaCalculation, true, false);
         }
 
