@@ -9,6 +9,9 @@ namespace XGSLabGlobals.Enums
         AdjacentConductors,
         DoubtfullSeparation,
         MissingConnection,
-        SingleConductor
+        SingleConductor,
+        // The unfiltered check, as the main window and the scheduler name it.
+        None = All,
+        noFilter = All
     }
 }

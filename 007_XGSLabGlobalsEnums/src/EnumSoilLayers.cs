@@ -10,7 +10,7 @@ namespace XGSLabGlobals.Enums
 
         // The names the windows use for the same two models.
         Single = OneLayer, SingleLayer = OneLayer, Uniform = OneLayer, UniformM = OneLayer,
-        UniformModel = OneLayer, Homogeneous = OneLayer,
+        UniformModel = OneLayer, Homogeneous = OneLayer, Ground = OneLayer,
         Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer
     }
 }

@@ -10,7 +10,7 @@ namespace XGSLabGlobals.Enums
         SoilSurface,
 
         // The names the windows use for the same models.
-        Single = OneZone, SingleZone = OneZone, Uniform = OneZone, UniformModel = OneZone,
+        Single = OneZone, SingleZone = OneZone, Uniform = OneZone, UniformModel = OneZone, Ground = OneZone,
         Multi = MultiZone, Multizone = MultiZone, SoilMultiZone = MultiZone
     }
 }

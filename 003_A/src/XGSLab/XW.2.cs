@@ -28,7 +28,7 @@ namespace A
                 moApp.Project.ctx.Configuration.ValidateOnSaveEnabled = false;
                 // The filter result is copied to a list before any removal, because removing from
                 // the Local collection while enumerating it would invalidate the enumerator.
-                List<SoilZoneItems> list = Enumerable.ToList<SoilZoneItems>(Enumerable.Where<SoilZoneItems>(moApp.Project.ctx.SoilZoneItems.Local, AN));
+                List<SoilZoneItems> list = Enumerable.ToList<SoilZoneItems>(Enumerable.Where<SoilZoneItems>(moApp.Project.ctx.SoilZoneItems.Local, BelongsToProject));
                 foreach (SoilZoneItems item in list)
                 {
                     moApp.Project.ctx.SoilZoneItems.Local.Remove(item);
@@ -70,7 +70,7 @@ namespace A
                 moApp.Project.ctx.Configuration.ValidateOnSaveEnabled = false;
                 // Same pattern as the soil zone clear: the list is built before removal so the
                 // Local collection is not changed while it is being enumerated.
-                List<Limits> list = Enumerable.ToList(Enumerable.Where(moApp.Project.ctx.Limits.Local, O));
+                List<Limits> list = Enumerable.ToList(Enumerable.Where(moApp.Project.ctx.Limits.Local, BelongsToProject));
                 foreach (Limits item in list)
                 {
                     moApp.Project.ctx.Limits.Local.Remove(item);
@@ -105,7 +105,7 @@ namespace A
                 // Only change detection is suspended here, and there is no finally block, so if
                 // ToList or Remove throws, AutoDetectChangesEnabled stays false after the error
                 // message is shown.
-                List<SoilLayerItems> list = Enumerable.ToList(Enumerable.Where(moApp.Project.ctx.SoilLayerItems.Local, O));
+                List<SoilLayerItems> list = Enumerable.ToList(Enumerable.Where(moApp.Project.ctx.SoilLayerItems.Local, BelongsToProject));
                 foreach (SoilLayerItems item in list)
                 {
                     moApp.Project.ctx.SoilLayerItems.Local.Remove(item);
@@ -165,7 +165,7 @@ namespace A
 
             // The caption is a label, a separator and the factor formatted with 4 decimals, so a
             // factor of 1.25 gives the label followed by 1.2500.
-            aiu.Caption = ((BL)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + XL.O(factor, 4);
+            aiu.Caption = ((BL)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + A.XL.O(factor, 4);
         }
 
         /// <summary>

@@ -330,7 +330,7 @@ namespace A
 				// The path is built by plain concatenation, so Project.EN is expected to end with
 				// a separator. The directory passed to the dialog has its trailing separators
 				// removed.
-				result = moApp.Project.OutputFolder + resultType.ToString() + GDN.O(5434) + XL.O<int>(index, GDN.O(4300)) + extension;
+				result = moApp.Project.OutputFolder + resultType.ToString() + GDN.O(5434) + A.XL.O<int>(index, GDN.O(4300)) + extension;
 			}
 			else
 			{

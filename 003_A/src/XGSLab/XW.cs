@@ -255,7 +255,7 @@ namespace A
                 GroundingTypeViewParameters parview = GetGroundingTypeViewParameters();
                 return;
             }
-            NumericalInputForm inputForm = DetailTable(0);
+            NumericalInputForm inputForm = O(0);
         }
 
         /// <summary>
