@@ -12,6 +12,11 @@ namespace A
         SF,
         TF,
         Horizontal,
-        Vertical
+        Vertical,
+
+        // Plot scale names of the legends and graph limits. The scale is chosen by its index
+        // (WRX.PlotScaleType casts the index), linear first and logarithmic second, as in the
+        // panels' PlotScaleType.
+        Linear = NN, LINEAR = NN, LOGARITHMIC = MI
     }
 }
