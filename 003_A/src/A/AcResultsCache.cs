@@ -534,6 +534,11 @@ namespace A
 
         public bool PrepareResults(EnumPPRes resType, string acName) => LoadAcResult(resType, acName);
 
+        public bool MaterializePPV(EnumPPRes resType, string acName) => LoadAcResult(resType, acName);
+
+        /// <summary>HasAcResults under the name the project panel uses.</summary>
+        public bool HasResults(EnumPPRes resType, List<PpvAc> acList) => HasAcResults(resType, acList);
+
         /// <summary>StoreAcResult under the names its callers use.</summary>
         public void O(EnumPPRes resType, string acName) => StoreAcResult(resType, acName);
 

@@ -35,11 +35,22 @@ namespace A
 			}
 		}
 
-		/// <summary>The status under the name the XGSLab folders read and set it by.</summary>
+		/// <summary>The status under the names the XGSLab folders read and set it by.</summary>
 		public XGSLabStatusEnum O
 		{
 			get { return Value; }
 			set { Value = value; }
+		}
+
+		public XGSLabStatusEnum Status
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
+
+		public void SetChanged(XGSLabStatusEnum status)
+		{
+			Value = status;
 		}
 	}
 }
