@@ -6,6 +6,14 @@ namespace XGSLabGlobals.Enums
         Info,
         Warning,
         Error,
-        LogMessage
+        LogMessage,
+
+        // Entry kinds the calculation logs use that have no value above.
+        Ok,
+        Traceability,
+        cdvLogs,
+
+        // The names the calculation classes use for the kinds above.
+        None = Null, Text = Info, message = LogMessage
     }
 }

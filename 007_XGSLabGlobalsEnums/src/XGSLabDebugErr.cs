@@ -71,6 +71,11 @@ namespace XGSLabGlobals.Enums
         NotAllowedLyrName,
         VictimConn2Source,
         NoStructure,
-        NoShielding
+        NoShielding,
+
+        // The names the project check (DebugProject) uses: no conductor geometry, and an element
+        // longer than its step allows.
+        _CE_NO_GEOMET_COND = NoConductor,
+        _CE_CONDUCTOR_STEP_TOO_FAR = TooLong
     }
 }

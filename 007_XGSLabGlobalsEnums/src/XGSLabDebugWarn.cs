@@ -24,6 +24,10 @@ namespace XGSLabGlobals.Enums
 	        LongConnection,
             TooCloseNotIncident,
             Coincident,
+
+            // The name the project check (DebugProject) uses for an element longer than its step
+            // advises.
+            _CW_CONDUCTOR_STEP_FAR = TooLong,
         }
 
 }
