@@ -17,6 +17,26 @@ namespace XGSLabGlobals.Enums
         InicidentalD,
         Dimensions,
         SymbolsLabels,
-        AABB
+        AABB,
+
+        // Layers the CAD manager and the drawing windows name that have no value above (layers
+        // are matched by name, so each keeps its own).
+        Null,
+        Conductors,
+        Join_Conductors,
+        XglPPV,
+        Calculation,
+        Geometry,
+        ParametricGeometry,
+        ParametricGeometryBase,
+        Implicants,
+        ImplicantsBase,
+        Textual,
+        Arrows,
+        AnaHat,
+        SoilProfileZone,
+        Other,
+        OtherEntities,
+        Yeni
     }
 }

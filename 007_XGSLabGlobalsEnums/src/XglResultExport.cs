@@ -14,6 +14,18 @@ namespace XGSLabGlobals.Enums
         Distribuz,
         Shield,
         Shield_Erik,
-        ShieldA
+        ShieldA,
+
+        // Viewer kinds the legend (JBN) draws for, and the CSV save of the region check.
+        XGR_Average,
+        XGR_BiotSavartIntegral,
+        XGR_Frecuency,
+        XGR_HotSpot,
+        XGR_Magnetic,
+        XGR_ShieldingAA,
+        XGR_ShieldingAPA,
+        XGR_VectorialOperations,
+        XGR_XglAcTv,
+        CsvSave
     }
 }
