@@ -17,5 +17,17 @@ namespace XGSLabGlobals.Enums
         ELEMENTS,
         NETS_Dist,
         HarmImp,
+
+        // Result files HTN writes: line and area results and the shell results.
+        FD_LC,
+        FD_AC,
+        FD_SHELL_E_LC,
+        FD_SHELL_E_AC,
+        FD_SHELL_M_LC,
+        FD_SHELL_M_AC,
+        FD_SHELL_S_LC,
+        FD_SHELL_S_AC,
+        FD_SHELL_SUMMARY_LC,
+        FD_SHELL_SUMMARY_AC,
     }
 }

@@ -7,6 +7,12 @@ namespace XGSLabGlobals.Enums
     {
         _1D,
         _2D,
-        _3D
+        _3D,
+
+        // Axis views and the 3D object view of the profile graphs.
+        X,
+        Y,
+        Z,
+        g3Object
     }
 }

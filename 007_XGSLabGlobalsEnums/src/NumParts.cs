@@ -5,6 +5,19 @@ namespace XGSLabGlobals.Enums
         Value,
         Modulus,
         Real,
-        Imaginary
+        Imaginary,
+
+        // Parts the legends and panels name that have no value above.
+        No,
+        GPR,
+        Integrity,
+        MarkP15,
+        MarkN15,
+        Part1,
+        Part2,
+        Part3,
+
+        // Spelling some callers use.
+        Immaginary = Imaginary
     }
 }

@@ -3,6 +3,11 @@ namespace XGSLabGlobals.Enums
     public enum OrderType
     {
         Idx,
-        Branches
+        Branches,
+
+        // Orderings the conductor profile (MMN) uses.
+        Consecutive,
+        Physics,
+        Prof
     }
 }
