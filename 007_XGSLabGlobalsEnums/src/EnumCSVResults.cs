@@ -29,5 +29,10 @@ namespace XGSLabGlobals.Enums
         FD_SHELL_S_AC,
         FD_SHELL_SUMMARY_LC,
         FD_SHELL_SUMMARY_AC,
+
+        // Line-current result files (005 PostProBaseLC).
+        LineCurrent_Point_MagneticField, LineCurrent_Point_Current, LineCurrent_MagneticField, LineCurrent_MagneticVectorPotential,
+        LineCurrent_ElectricField, LineCurrent_ElectricFieldIntensity, LineCurrent_FortescuePathImpulsiveAttenuation,
+        LineCurrent_PathImpulsiveAttenuation, LineCurrent_PathContinousAttenuation, LineCurrent_FortescuePathContinousAttenuation,
     }
 }
