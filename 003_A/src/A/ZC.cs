@@ -9,8 +9,8 @@ namespace A
     /// </summary>
     public static class ZC
     {
-        /// <summary>A zero matrix for rows and columns counted from firstIndex.</summary>
-        public static T[,] AN<T>(int rows, int columns, int firstIndex)
+        /// <summary>A zero matrix for rows and columns counted from firstIndex (1 unless given).</summary>
+        public static T[,] AN<T>(int rows, int columns, int firstIndex = 1)
         {
             return new T[rows + firstIndex, columns + firstIndex];
         }
