@@ -402,7 +402,7 @@ namespace A {
                 }
             }
 
-            this.O<Point3D>(ret, true);
+            ret.ForEach(point => this.ToAbsolute<Point3D>(point, true));
 
             // This applies only to the output list; the object's own sizes are not touched.
             if (toMms) {

@@ -202,7 +202,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new VUX(settings, true).ago(false);
+            List<devDept.Geometry.Point3D> list = new VUX(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;
@@ -353,7 +353,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new VUX(settings, true).ago(false);
+            List<devDept.Geometry.Point3D> list = new VUX(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;
