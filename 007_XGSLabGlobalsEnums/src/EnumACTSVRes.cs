@@ -5,5 +5,7 @@ namespace XGSLabGlobals.Enums
         SafeHaz,
         TV,
         SV,
+        // The names 005's ForcesData uses for the touch and step voltage maps.
+        touch = TV, step = SV,
     }
 }

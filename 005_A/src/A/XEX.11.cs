@@ -16,5 +16,21 @@ namespace A
         {
             return y + along * System.Math.Sin(heading) + across * System.Math.Cos(heading);
         }
+
+        /// <summary>
+        /// Writes text turned by angle degrees about (x, y), aligned there as asked (XEX.2 writes
+        /// the vertical axis titles and labels with -90).
+        /// </summary>
+        public static void O(System.Drawing.Graphics graphics, int angle, string text, int x, int y, System.Drawing.Font font, System.Drawing.Brush brush, System.Drawing.StringAlignment alignment)
+        {
+            System.Drawing.Drawing2D.GraphicsState state = graphics.Save();
+            graphics.TranslateTransform(x, y);
+            graphics.RotateTransform(angle);
+            using (System.Drawing.StringFormat format = new System.Drawing.StringFormat { Alignment = alignment })
+            {
+                graphics.DrawString(text, font, brush, 0, 0, format);
+            }
+            graphics.Restore(state);
+        }
     }
 }
