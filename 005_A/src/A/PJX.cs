@@ -10,6 +10,7 @@ using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using System.Reflection;
+using VeldaVik;
 
 namespace A
 {
