@@ -8,7 +8,7 @@ namespace XGSLab.Forms
 {
     /// <summary>
     /// Base of the grid forms: a title, a navigator tool bar and a grid over the binding source
-    /// dsData. The navigator's end-edit button saves the record.
+    /// dsData. The navigator's end-edit button saves the record, its custom buttons run CustomAction.
     /// </summary>
     public class BaseGridForm : BaseForm
     {
@@ -66,11 +66,21 @@ namespace XGSLab.Forms
             dsData.EndEdit();
         }
 
+        /// <summary>Does what a custom navigator button (named by its Tag) stands for; the base form has none.</summary>
+        public virtual void CustomAction(NavigatorButtonClickEventArgs e)
+        {
+        }
+
         private void NvToolBar_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
         {
             if (e.Button.ButtonType == NavigatorButtonType.EndEdit)
             {
                 SaveRecord(e);
+                e.Handled = true;
+            }
+            else if (e.Button.ButtonType == NavigatorButtonType.Custom)
+            {
+                CustomAction(e);
                 e.Handled = true;
             }
         }
