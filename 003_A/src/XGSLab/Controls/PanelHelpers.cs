@@ -30,6 +30,13 @@ namespace XGSLab.Controls
         public static void FillItems(ComboBoxEdit combo, string[] items) => Fill(combo, items);
     }
 
+    /// <summary>Fills combo boxes of the panel.</summary>
+    internal static class WindowsFormsHelper
+    {
+        /// <summary>Replaces the combo's entries with the given texts.</summary>
+        public static void FillLookUpCombo(ComboBoxEdit combo, string[] items) => ComboHelper.Fill(combo, items);
+    }
+
     /// <summary>Enables the panel's input boxes together with their labels.</summary>
     internal static class ControlHelper
     {

@@ -286,7 +286,7 @@ namespace XGSLab.Controls
             grpACTSV.Enabled = false;
 
             // Area TSV results are plotted on a linear Y scale after every run.
-            _panelBindsAcTV.PlotScaleType = PolyPlotScaleType.LinearY;
+            _panelBindsAcTV.PlotScaleType = PlotScaleType.Linear;
 
             NotifyButtonClick(sender);
         }

@@ -63,7 +63,7 @@ namespace XGSLab.Controls
         {
             // The plot scale is reset to linear before the load is announced, so the loaded area
             // results are first shown on a linear scale.
-            _panelBindsAcTV.PlotScaleType = eScaleType.eLinear;
+            _panelBindsAcTV.PlotScaleType = PlotScaleType.Linear;
             NotifyButtonClick(sender);
         }
 

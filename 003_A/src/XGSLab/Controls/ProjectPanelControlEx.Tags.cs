@@ -48,6 +48,26 @@ namespace XGSLab.Controls
                 e.Cancel = true;
         }
 
+        /// <summary>
+        /// Undoes InitLcBinds/InitAcBinds: the handlers attached to the current area record and to
+        /// the colour maps are removed and the binding sources let go of them.
+        /// </summary>
+        private void DetachPpvsAndCombos()
+        {
+            if (_currPpvAc != null)
+                _currPpvAc.PropertyChanged -= currPpvAc_PropertyChanged;
+            if (_app?.Properties?.Gui != null)
+            {
+                _panelBindsAcPot.PropertyChanged -= PanelBindsPot_PropertyChanged;
+                _panelBindsAcTV.PropertyChanged -= PanelBindsTV_PropertyChanged;
+                _panelBindsAcSV.PropertyChanged -= PanelBindsSV_PropertyChanged;
+                _panelBindsAcMF.PropertyChanged -= PanelBindsAcMF_PropertyChanged;
+                _panelBindsAcEF.PropertyChanged -= PanelBindsAcEF_PropertyChanged;
+            }
+            foreach (var source in new[] { bsPpvLc, bsPpvAc, bsAcPot, bsAcTV, bsAcSV, bsAcMF, bsAcEF })
+                source.DataSource = null;
+        }
+
         /// <summary>The distinct non-empty tags of the project's conductors, in order.</summary>
         private List<string> ProjectTags()
         {

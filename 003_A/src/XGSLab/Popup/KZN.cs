@@ -23,7 +23,7 @@ namespace A
 
         public List<Entity> TargetEntities { get; set; }
 
-        public List<devDept.Eyeshot.Block> Views { get; set; }
+        public List<XglCustomView> Views { get; set; }
 
         #region CMD
         #region CONFIRM CMDS
