@@ -181,14 +181,14 @@ namespace XGSLab.Classes
         {
         }
 
-        public double GetBaseX()
+        public double X()
         {
             // Undoes the offset from Xo, so this returns the stored base X. For example, Xo 110
             // with offset 100 gives 10.
             return Xo - _translationX;
         }
 
-        public double GetBaseY()
+        public double Y()
         {
             return Yo - _translationY;
         }

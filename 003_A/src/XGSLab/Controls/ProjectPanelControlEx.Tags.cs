@@ -68,6 +68,13 @@ namespace XGSLab.Controls
                 source.DataSource = null;
         }
 
+        /// <summary>The GPR reference items checked in the combo (FillCheckedItems lists them).</summary>
+        private List<XGSLabData.db.GPRItems> GetMultipleGprRefs(DevExpress.XtraEditors.CheckedComboBoxEdit combo)
+        {
+            return combo.Properties.Items.Where(i => i.CheckState == System.Windows.Forms.CheckState.Checked)
+                .Select(i => i.Value).OfType<XGSLabData.db.GPRItems>().ToList();
+        }
+
         /// <summary>The distinct non-empty tags of the project's conductors, in order.</summary>
         private List<string> ProjectTags()
         {
