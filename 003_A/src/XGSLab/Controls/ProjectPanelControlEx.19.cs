@@ -470,7 +470,7 @@ namespace XGSLab.Controls
 						// example, 100 gives 110.
 						SoilParams.rhomax = SoilParams.rhoe_lf * 1.1;
 						SoilParams.amax = 10.0;
-						ActivateGroupBox(SoilBoxes.Results, flag: true);
+						ActivateGroupBox(SoilBoxes.Results, true);
 						if (_app.Status.Value < XGSLabGlobals.Enums.XGSLabStatusEnum.Processed)
 						{
 							_app.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Processed;

@@ -437,7 +437,7 @@ namespace XGSLab.Controls
         }
 
         // Study
-        public void ActivateGroupBox(StudyBoxes oBox, bool bEnable, bool bExpanded = true)
+        public void ActivateGroupBox(StudyBoxes oBox, bool bEnable = true, bool bExpanded = true)
         {
             // Study overload. bExpanded sets the expansion separately from Enabled, so a group can
             // be shown collapsed.
