@@ -75,6 +75,12 @@ namespace XGSLab.Controls
                 .Select(i => i.Value).OfType<XGSLabData.db.GPRItems>().ToList();
         }
 
+        /// <summary>Shows the point cloud view's scale (set by the calculation) in its box; the box's handlers write it back.</summary>
+        public void UpdateScalePCloud()
+        {
+            txtScalePCloud.Text = _app.PostPro.AC_Shield.ScalePointCloudView.ToString();
+        }
+
         /// <summary>The distinct non-empty tags of the project's conductors, in order.</summary>
         private List<string> ProjectTags()
         {
