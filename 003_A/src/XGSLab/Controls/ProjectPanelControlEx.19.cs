@@ -263,7 +263,7 @@ namespace XGSLab.Controls
 				{
 					ChangedSCLReminder();
 					_app.CoveringEnabled = false;
-					EnableLimitsCovBoxes(flag: false);
+					EnableLimitsCovBoxes(false);
 					eslblAcScl.Enabled = false;
 					chAcovering.Enabled = false;
 					chAcovering.Checked = false;
@@ -294,7 +294,7 @@ namespace XGSLab.Controls
 				{
 					ChangedSCLReminder();
 					_app.CoveringEnabled = false;
-					EnableLimitsCovBoxes(flag: false);
+					EnableLimitsCovBoxes(false);
 					eslblAcScl.Enabled = false;
 					chAcovering.Enabled = false;
 					chAcovering.Checked = false;
@@ -419,7 +419,7 @@ namespace XGSLab.Controls
 			}
 			SaveChanges();
 			RefreshBinds(PanelPages.Limits);
-			RestoreLimits(change3Types: true, flag);
+			RestoreLimits(true, flag);
 			// Clearing the flag stops the Leave handlers from warning again until the covering
 			// changes once more.
 			_coveringChanged = false;

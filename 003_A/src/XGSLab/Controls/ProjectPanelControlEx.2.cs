@@ -36,12 +36,12 @@ namespace XGSLab.Controls
         private List<PpvAc> _acRecordsMF = new List<PpvAc>();
         private List<BaseLayoutItem> _changeColControlsMF = new List<BaseLayoutItem>();
         private List<PpvAc> _acRecordsTSV = new List<PpvAc>();
-        private List<LayoutControlItem> _changeColControlsPot = new List<LayoutControlItem>();
+        private List<BaseLayoutItem> _changeColControlsPot = new List<BaseLayoutItem>();
 
 
         // TSV section
-        private List<LayoutControlItem> _changeColControlsTv = new List<LayoutControlItem>();
-        private List<LayoutControlItem> _changeColControlsSv = new List<LayoutControlItem>();
+        private List<BaseLayoutItem> _changeColControlsTv = new List<BaseLayoutItem>();
+        private List<BaseLayoutItem> _changeColControlsSv = new List<BaseLayoutItem>();
 
         public ProjectPanelControlEx()
         {

@@ -513,16 +513,16 @@ namespace XGSLab.Controls
         {
             // Common option
             RefTypeChoiceTSV(
-                pRefType: _panelBindsAcTV.SafeAcType,
-                eslblTarget: eslblAcRefPt,
-                lciNbling: lciNumInjRif1,
-                eslblTagfilter: eslblAcAllElTagFilter,
-                lciTagFilter: lciAllElTagRefAc,
-                eslblReachDist: eslblReachDistAc,
-                lciReachDist: lciCmbReachDistAc,
-                eslblMultRefs: eslblAcMultRef,
-                lciMultRefs: lciMultRefCmbAc,
-                isAC: true);
+                _panelBindsAcTV.SafeAcType,
+                eslblAcRefPt,
+                lciNumInjRif1,
+                eslblAcAllElTagFilter,
+                lciAllElTagRefAc,
+                eslblReachDistAc,
+                lciCmbReachDistAc,
+                eslblAcMultRef,
+                lciMultRefCmbAc,
+                true);
 
             // Only the Multiple_Gpr type stores the subset of checked GPR references in the GUI
             // properties. The other types leave the stored subset as it is.

@@ -83,7 +83,7 @@ namespace XGSLab.Controls
                         ActivateGroupBox(LineBoxesTSV.Results, true);
                         // The line case passes false and the area case passes true, so only the
                         // area refresh rebuilds the points.
-                        RefreshInjPointsLcAcTSV(blRefresPoints: false);
+                        RefreshInjPointsLcAcTSV(false);
                         _app.Calc.LineCalcTSVOK = true;
                         break;
 
@@ -99,7 +99,7 @@ namespace XGSLab.Controls
 
                         ActivateGroupBox(AreaBoxesTSV.TouchAndStepVoltages, blpp && _app.AreTSVLimitsApplied);
 
-                        RefreshInjPointsLcAcTSV(blRefresPoints: true);
+                        RefreshInjPointsLcAcTSV(true);
 
                         // Area names and filters are refreshed before the single-plane handler
                         // call and the lin/log scale, which read the filtered state.
@@ -107,7 +107,7 @@ namespace XGSLab.Controls
                         RefreshAcPotFilters();
                         // Limits are not re-pushed here. Only a change of AreTSVLimitsApplied
                         // reaches the limits path.
-                        RefreshAcTSVFilters(blRefreshTsvAppliedLimits:false);
+                        RefreshAcTSVFilters(false);
 
                         // The bind handler is reused with a null sender, so it must not rely on
                         // the sender. Only the property name drives it.
@@ -172,7 +172,7 @@ namespace XGSLab.Controls
                     case "AreTSVLimitsApplied":
 
                         RefreshAcPotFilters();
-                        RefreshAcTSVFilters(blRefreshTsvAppliedLimits: false);
+                        RefreshAcTSVFilters(false);
                         RefreshAcMFFilters();
                         RefreshAcEFFilters();
                         RefreshBinds(PanelPages.Null);
@@ -607,7 +607,7 @@ namespace XGSLab.Controls
 
                 // Distribution parameters are refreshed only after both selections are set, so
                 // they read the chosen port.
-                RefreshDistribParams(bl:true);
+                RefreshDistribParams(true);
             }
             catch (Exception)
             {
