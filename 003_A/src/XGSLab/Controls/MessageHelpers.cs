@@ -40,6 +40,19 @@ namespace XGSLab.Controls
         Information
     }
 
+    /// <summary>Icon of a logged message box.</summary>
+    public enum MessageBoxIconEnum
+    {
+        Exclamation
+    }
+
+    /// <summary>Where a message is shown.</summary>
+    public enum EnumDestinationUi
+    {
+        StatusBar,
+        MsgBox
+    }
+
     /// <summary>Message boxes and the trace log.</summary>
     internal static class XHelpers
     {
