@@ -101,6 +101,46 @@ namespace XGSLab.Controls
         public static void ReportFileWritten(string fileName) => VL.NN(fileName);
     }
 
+    /// <summary>Files the panel exports.</summary>
+    internal static class FileUtils
+    {
+        /// <summary>Writes the matrix as text, one row a line, values separated by tabs (invariant culture).</summary>
+        public static void WriteMatrix<T>(T[,] matrix, string fileName) where T : IFormattable
+        {
+            using (var writer = new System.IO.StreamWriter(fileName))
+            {
+                for (int r = 0; r < matrix.GetLength(0); r++)
+                {
+                    var cells = new string[matrix.GetLength(1)];
+                    for (int c = 0; c < cells.Length; c++)
+                        cells[c] = matrix[r, c].ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+                    writer.WriteLine(string.Join("\t", cells));
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the file exists and cannot be opened (for writing when forWriting is set); the
+        /// message is then written to the trace log (the caller tells the user).
+        /// </summary>
+        public static bool IsFileLocked(string fileName, string message, bool forWriting)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return false;
+            try
+            {
+                var access = forWriting ? System.IO.FileAccess.ReadWrite : System.IO.FileAccess.Read;
+                using (new System.IO.FileStream(fileName, System.IO.FileMode.Open, access, System.IO.FileShare.None)) { }
+                return false;
+            }
+            catch (System.IO.IOException)
+            {
+                Trace.TraceWarning(message + ": " + fileName);
+                return true;
+            }
+        }
+    }
+
     /// <summary>The program's trace log.</summary>
     internal static class AppLog
     {
