@@ -53,14 +53,14 @@ namespace A
             InitializeComponent();
             // Without a context the constructor stops after building the controls, so columns are
             // not auto-populated, hints are not set and change detection is left as it was.
-            if (xbp.Project.ctx == null)
+            if (diy.Project.ctx == null)
                 return;
 
             djj.OptionsBehavior.AutoPopulateColumns = true;
             form_init(P);
             // Change detection is switched on for the shared context, so edits made through the
             // grid are picked up when the data is saved.
-            xbp.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
+            diy.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
             djp.Appearance.Options.UseBackColor = false;
         }
 
@@ -78,23 +78,23 @@ namespace A
                 // throws here; the catch logs it and the remaining hints are left unset.
                 for (int i = 0; i < djp.Buttons.CustomButtons.Count; i++)
                 {
-                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139233])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(139233))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("Print")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("Print")!;
                     }
-                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[74158])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(74158))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("SaveData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("SaveData")!;
                     }
-                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139244])
+                    if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(139244))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).UPM("RefreshData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("RefreshData")!;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LJN.write(MHUC_Res.MHUC_Res.HXJV[163494], ex);
+                LJN.write(GDN.O(163494), ex);
             }
         }
 
@@ -134,7 +134,7 @@ namespace A
                 // nullable double and other numeric types keep the default format.
                 if (col.PropertyType == typeof(double))
                 {
-                    c.DisplayFormat.FormatString = MHUC_Res.MHUC_Res.HXJV[91032];
+                    c.DisplayFormat.FormatString = GDN.O(91032);
                     c.DisplayFormat.FormatType = FormatType.Numeric;
                     c.AppearanceCell.Options.UseBackColor = false;
                 }
@@ -242,7 +242,7 @@ namespace A
         /// </summary>
         public virtual void CustomAction(NavigatorButtonClickEventArgs? e)
         {
-            if (e!.Button.Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139233])
+            if (e!.Button.Tag.ToString() == GDN.O(139233))
             {
                 // With auto width off, columns print at their own widths instead of being squeezed
                 // to fit the page width.
@@ -254,17 +254,17 @@ namespace A
 
                 // The live grid control is wrapped and placed in the named band of the report, so
                 // the preview shows the grid's current rows and layout.
-                r.Bands[MHUC_Res.MHUC_Res.HXJV[14002]].Controls.Add(wc);
+                r.Bands[GDN.O(14002)].Controls.Add(wc);
 
                 ReportPrintTool printTool = new(r, false);
                 printTool.ShowRibbonPreviewDialog();
             }
-            if (e!.Button.Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[139244])
+            if (e!.Button.Tag.ToString() == GDN.O(139244))
             {
                 RefreshData(e);
                 return;
             }
-            if (e!.Button.Tag.ToString() == MHUC_Res.MHUC_Res.HXJV[74158])
+            if (e!.Button.Tag.ToString() == GDN.O(74158))
             {
                 SaveRecord(e);
                 return;
@@ -289,7 +289,7 @@ namespace A
         /// </summary>
         public virtual void O(NavigatorButtonClickEventArgs? e)
         {
-            SaveRecord_database();
+            CN();
         }
 
         public virtual void NN(NavigatorButtonClickEventArgs? e)
@@ -298,7 +298,7 @@ namespace A
 
         public virtual void SaveRecord(NavigatorButtonClickEventArgs? e)
         {
-            SaveRecord_database();
+            CN();
         }
 
         public virtual void Save(NavigatorButtonClickEventArgs? e)
@@ -347,9 +347,8 @@ namespace A
 
         public virtual void AN()
         {
-            // Rows are deleted only when the looked-up resource value equals the empty string;
-            // otherwise the click does nothing.
-            if (!LJN.str_equal(((BL)xbp).UPM(MHUC_Res.MHUC_Res.HXJV[71236]), ""))
+            // Rows are deleted only after the user confirms; otherwise the click does nothing.
+            if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
                 return;
 
             RecycleBin(djj);
@@ -382,7 +381,7 @@ namespace A
                     r?.Delete();
                 }
 
-                FUD.save(xbp, false);
+                CN();
             }
             finally
             {
@@ -495,30 +494,30 @@ namespace A
             // dje
             // 
             dje.Items.AddRange(new ToolStripItem[] { djh, djf, djl });
-            dje.Name = MHUC_Res.MHUC_Res.HXJV[163537];
+            dje.Name = GDN.O(163537);
             dje.Size = new Size(155, 70);
             dje.Opening += contextMenuStrip1_Opening;
             // 
             // djh
             // 
-            djh.Name = MHUC_Res.MHUC_Res.HXJV[163560];
+            djh.Name = GDN.O(163560);
             djh.Size = new Size(154, 22);
-            djh.Text = MHUC_Res.MHUC_Res.HXJV[163587];
+            djh.Text = GDN.O(163587);
             djh.Click += grid_Click;
             // 
             // djf
             // 
-            djf.Name = MHUC_Res.MHUC_Res.HXJV[163618];
+            djf.Name = GDN.O(163618);
             djf.Size = new Size(154, 22);
-            djf.Text = MHUC_Res.MHUC_Res.HXJV[163651];
-            djf.ToolTipText = MHUC_Res.MHUC_Res.HXJV[163664];
+            djf.Text = GDN.O(163651);
+            djf.ToolTipText = GDN.O(163664);
             djf.Visible = false;
             // 
             // djl
             // 
-            djl.Name = MHUC_Res.MHUC_Res.HXJV[1399];
+            djl.Name = GDN.O(1399);
             djl.Size = new Size(154, 22);
-            djl.Text = MHUC_Res.MHUC_Res.HXJV[1414];
+            djl.Text = GDN.O(1414);
             djl.Visible = false;
             djl.Click += bbiCopy_Click;
             // 
@@ -528,7 +527,7 @@ namespace A
             djk.Controls.Add(djp);
             djk.Dock = DockStyle.Top;
             djk.Location = new Point(0, 0);
-            djk.Name = MHUC_Res.MHUC_Res.HXJV[1497];
+            djk.Name = GDN.O(1497);
             djk.Size = new Size(513, 28);
             djk.TabIndex = 10;
             // 
@@ -548,47 +547,47 @@ namespace A
             djp.Buttons.PrevPage.Visible = false;
             djp.Buttons.Remove.ImageIndex = 5;
             djp.CustomButtons.AddRange(new NavigatorCustomButton[] {
-                new NavigatorCustomButton(-1, 7, true, true, "", MHUC_Res.MHUC_Res.HXJV[139244]),
-                new NavigatorCustomButton(-1, 6, true, false, "", MHUC_Res.MHUC_Res.HXJV[74158]),
-                new NavigatorCustomButton(-1, 9, true, true, "", MHUC_Res.MHUC_Res.HXJV[139233])});
+                new NavigatorCustomButton(-1, 7, true, true, "", GDN.O(139244)),
+                new NavigatorCustomButton(-1, 6, true, false, "", GDN.O(74158)),
+                new NavigatorCustomButton(-1, 9, true, true, "", GDN.O(139233))});
             djp.DataSource = djd;
             djp.Dock = DockStyle.Left;
             djp.Location = new Point(0, 0);
-            djp.Name = MHUC_Res.MHUC_Res.HXJV[80116];
+            djp.Name = GDN.O(80116);
             djp.ShowToolTips = true;
             djp.Size = new Size(276, 28);
             djp.TabIndex = 10;
-            djp.Text = MHUC_Res.MHUC_Res.HXJV[80116];
+            djp.Text = GDN.O(80116);
             djp.TextLocation = NavigatorButtonsTextLocation.Center;
             djp.TextStringFormat = "";
             djp.ButtonClick += nv_ButtonClick;
             // 
             // djn
             // 
-            djn.ImageStream = (ImageCollectionStreamer)resources.GetObject(MHUC_Res.MHUC_Res.HXJV[69280]);
+            djn.ImageStream = (ImageCollectionStreamer)resources.GetObject(GDN.O(69280));
             djn.TransparentColor = SystemColors.Control;
-            djn.Images.SetKeyName(0, MHUC_Res.MHUC_Res.HXJV[69337]);
-            djn.Images.SetKeyName(1, MHUC_Res.MHUC_Res.HXJV[69368]);
-            djn.Images.SetKeyName(2, MHUC_Res.MHUC_Res.HXJV[69397]);
-            djn.Images.SetKeyName(3, MHUC_Res.MHUC_Res.HXJV[69426]);
-            djn.Images.SetKeyName(4, MHUC_Res.MHUC_Res.HXJV[69455]);
-            djn.Images.SetKeyName(5, MHUC_Res.MHUC_Res.HXJV[69482]);
-            djn.Images.SetKeyName(6, MHUC_Res.MHUC_Res.HXJV[69515]);
-            djn.Images.SetKeyName(7, MHUC_Res.MHUC_Res.HXJV[69544]);
-            djn.Images.SetKeyName(8, MHUC_Res.MHUC_Res.HXJV[69579]);
-            djn.Images.SetKeyName(9, MHUC_Res.MHUC_Res.HXJV[69608]);
-            djn.Images.SetKeyName(10, MHUC_Res.MHUC_Res.HXJV[69643]);
-            djn.Images.SetKeyName(11, MHUC_Res.MHUC_Res.HXJV[69708]);
-            djn.Images.SetKeyName(12, MHUC_Res.MHUC_Res.HXJV[69739]);
-            djn.Images.SetKeyName(13, MHUC_Res.MHUC_Res.HXJV[69784]);
-            djn.Images.SetKeyName(14, MHUC_Res.MHUC_Res.HXJV[69813]);
-            djn.Images.SetKeyName(15, MHUC_Res.MHUC_Res.HXJV[69866]);
-            djn.Images.SetKeyName(16, MHUC_Res.MHUC_Res.HXJV[69915]);
-            djn.Images.SetKeyName(17, MHUC_Res.MHUC_Res.HXJV[69950]);
-            djn.Images.SetKeyName(18, MHUC_Res.MHUC_Res.HXJV[69981]);
-            djn.Images.SetKeyName(19, MHUC_Res.MHUC_Res.HXJV[70014]);
-            djn.Images.SetKeyName(20, MHUC_Res.MHUC_Res.HXJV[41903]);
-            djn.Images.SetKeyName(21, MHUC_Res.MHUC_Res.HXJV[70047]);
+            djn.Images.SetKeyName(0, GDN.O(69337));
+            djn.Images.SetKeyName(1, GDN.O(69368));
+            djn.Images.SetKeyName(2, GDN.O(69397));
+            djn.Images.SetKeyName(3, GDN.O(69426));
+            djn.Images.SetKeyName(4, GDN.O(69455));
+            djn.Images.SetKeyName(5, GDN.O(69482));
+            djn.Images.SetKeyName(6, GDN.O(69515));
+            djn.Images.SetKeyName(7, GDN.O(69544));
+            djn.Images.SetKeyName(8, GDN.O(69579));
+            djn.Images.SetKeyName(9, GDN.O(69608));
+            djn.Images.SetKeyName(10, GDN.O(69643));
+            djn.Images.SetKeyName(11, GDN.O(69708));
+            djn.Images.SetKeyName(12, GDN.O(69739));
+            djn.Images.SetKeyName(13, GDN.O(69784));
+            djn.Images.SetKeyName(14, GDN.O(69813));
+            djn.Images.SetKeyName(15, GDN.O(69866));
+            djn.Images.SetKeyName(16, GDN.O(69915));
+            djn.Images.SetKeyName(17, GDN.O(69950));
+            djn.Images.SetKeyName(18, GDN.O(69981));
+            djn.Images.SetKeyName(19, GDN.O(70014));
+            djn.Images.SetKeyName(20, GDN.O(41903));
+            djn.Images.SetKeyName(21, GDN.O(70047));
             // 
             // dji
             // 
@@ -607,11 +606,11 @@ namespace A
             dji.EmbeddedNavigator.Buttons.Prev.Visible = false;
             dji.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
             dji.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            gridLevelNode1.RelationName = MHUC_Res.MHUC_Res.HXJV[69214];
+            gridLevelNode1.RelationName = GDN.O(69214);
             dji.LevelTree.Nodes.AddRange(new GridLevelNode[] { gridLevelNode1 });
             dji.Location = new Point(0, 28);
             dji.MainView = djj;
-            dji.Name = MHUC_Res.MHUC_Res.HXJV[163783];
+            dji.Name = GDN.O(163783);
             dji.RepositoryItems.AddRange(new RepositoryItem[] { djo });
             dji.Size = new Size(513, 362);
             dji.TabIndex = 11;
@@ -628,7 +627,7 @@ namespace A
             djj.Appearance.Row.ForeColor = SystemColors.ControlText;
             djj.Appearance.Row.Options.UseForeColor = true;
             djj.GridControl = dji;
-            djj.Name = MHUC_Res.MHUC_Res.HXJV[163796];
+            djj.Name = GDN.O(163796);
             djj.OptionsBehavior.AllowAddRows = DefaultBoolean.True;
             djj.OptionsBehavior.AllowDeleteRows = DefaultBoolean.True;
             djj.OptionsNavigation.AutoFocusNewRow = true;
@@ -643,7 +642,7 @@ namespace A
             // 
             djo.AutoHeight = false;
             djo.Buttons.AddRange(new EditorButton[] { new EditorButton() });
-            djo.Name = MHUC_Res.MHUC_Res.HXJV[70339];
+            djo.Name = GDN.O(70339);
             // 
             // RD
             // 
@@ -651,9 +650,9 @@ namespace A
             ClientSize = new Size(513, 390);
             Controls.Add(dji);
             Controls.Add(djk);
-            IconOptions.Icon = (Icon)resources.GetObject(MHUC_Res.MHUC_Res.HXJV[163809]);
-            this.Name = MHUC_Res.MHUC_Res.HXJV[163870];
-            Text = MHUC_Res.MHUC_Res.HXJV[163870];
+            IconOptions.Icon = (Icon)resources.GetObject(GDN.O(163809));
+            this.Name = GDN.O(163870);
+            Text = GDN.O(163870);
             ((ISupportInitialize)djd).EndInit();
             dje.ResumeLayout(false);
             ((ISupportInitialize)djk).EndInit();
