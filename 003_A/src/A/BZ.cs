@@ -23,7 +23,7 @@ namespace A
         
         
         /// <summary>
-        /// The parameterless constructor leaves _iMainGlobal unset, so O must receive an
+        /// The parameterless constructor leaves yt unset, so O must receive an
         /// IG before it reads any project values.
         /// </summary>
         public BZ()
@@ -56,29 +56,29 @@ namespace A
             this.topMarginBand1.Visible = false;           
             // The same text goes into Text and Bookmark so the document map shows the label's
             // printed words.
-            this.unitsLabel.Text = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("units.TitleBlock.DefaultUnits");
-            this.unitsLabel.Bookmark = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("units.TitleBlock.DefaultUnits");
+            this.unitsLabel.Text = yt.O.O("units.TitleBlock.DefaultUnits");
+            this.unitsLabel.Bookmark = yt.O.O("units.TitleBlock.DefaultUnits");
 
             // Only an explicit true counts as protected; any other value takes the red
             // not-protected branch.
-            if (this._iMainGlobal.PostPro.AC_Shield.Protected == true)
+            if (this.yt.PostPro.AC_Shield.Protected == true)
             {
                 this.shieldLabel.ForeColor = System.Drawing.Color.Lime;
-                this.shieldLabel.Text = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("units.TitleBlock.Protected");
+                this.shieldLabel.Text = yt.O.O("units.TitleBlock.Protected");
             }
             else
             {
                 this.shieldLabel.ForeColor = System.Drawing.Color.Red;
-                this.shieldLabel.Text = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("units.TitleBlock.NotProtected");
+                this.shieldLabel.Text = yt.O.O("units.TitleBlock.NotProtected");
             }
 
-            this.modelLabel.Text = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("ModelName");
-            this.modelLabel.Bookmark = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("ModelName");
+            this.modelLabel.Text = yt.O.O("ModelName");
+            this.modelLabel.Bookmark = yt.O.O("ModelName");
 
             // The title is looked up with an empty key, so its text depends entirely on what famU
             // returns for that key.
-            this.titleLabel.Text = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("");
-            this.titleLabel.Bookmark = ((GlobeSin)_iMainGlobal).IMIGlobal.famU("");
+            this.titleLabel.Text = yt.O.O("");
+            this.titleLabel.Bookmark = yt.O.O("");
 
             // Help images start just below the title label, at its top plus its height, and use
             // the base report's width and usable height; intNodeSelected sets the vertical gap
@@ -98,7 +98,7 @@ namespace A
         {
             // Only image nodes (HTML, JPG, PNG) are kept, in list order, so every drawn entry
             // begins with an image.
-            List<HelpInformationNode> lstNode = this._iMainGlobal.ListHelpCoreProNode.Where(w => w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImageHTML || w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImageJPG || w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImagePNG).ToList();
+            List<HelpInformationNode> lstNode = this.yt.ListHelpCoreProNode.Where(w => w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImageHTML || w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImageJPG || w.Type == XGSLabGlobals.Enums.EnumerationGraph.ImagePNG).ToList();
 
             this.DrawEachImageAndText(lstNode, location, imageSize, intDistance);
 

@@ -37,14 +37,14 @@ namespace A
         /// Set by the project constructor or by O; every unit and help lookup reads through
         /// it.
         /// </summary>
-        protected IG _iMainGlobal;
+        protected BL yt;
 
         
         /// <summary>
         /// Units are parsed from the project settings, and in Metric the conversion helpers return
         /// values unchanged.
         /// </summary>
-        protected ProjectUnits XMNUnit;//Unidad en que se despliega
+        protected ProjectUnits yu;//Unidad en que se despliega
 
         public int intNodeSelected = 0;
 
@@ -83,10 +83,10 @@ namespace A
             NGInicioVariablesGraficos();
 
             //Instanciamos las variables globales
-            _iMainGlobal = objProject;
+            yt = (BL)objProject;
 
             //Sacamos la unidad por defecto
-            XMNUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), _iMainGlobal.Settings.FN);
+            yu = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), yt.Settings.FN);
 
             //Inicializamos las unidades del documento
             this.ReportUnit = ReportUnit.Pixels;
@@ -102,18 +102,18 @@ namespace A
         //Metodo principal de llamada de impresion
         public virtual void O(object objProject)
         {
-            // A null or non-IG argument keeps the current _iMainGlobal; the unit parse
+            // A null or non-IG argument keeps the current yt; the unit parse
             // below then needs one to have been set earlier, or it fails.
             if (objProject != null)
             {               
                 if (objProject is IG)
                 {
-                    _iMainGlobal = (IG)objProject;
+                    yt = (BL)objProject;
                 }
             }
 
             //Sacamos la unidad por defecto
-            XMNUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), _iMainGlobal.Settings.FN);
+            yu = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), yt.Settings.FN);
 
         }
 
@@ -122,7 +122,7 @@ namespace A
         {
             // In Metric the value passes through unchanged; any other unit goes to the shared
             // converter with rounding up enabled.
-            if (XMNUnit == ProjectUnits.Metric)
+            if (yu == ProjectUnits.Metric)
             {
                 //En metrico devolvemos el mismo valor
                 return Value;
@@ -134,7 +134,7 @@ namespace A
         //Control de unidades
         public double FromMilimitersEnglish(double Value)
         {
-            if (XMNUnit == ProjectUnits.Metric)
+            if (yu == ProjectUnits.Metric)
             {
                 //En metrico devolvemos el mismo valor
                 return Value;
@@ -145,7 +145,7 @@ namespace A
 
         public double ToMiliters_US(double Value)
         {
-            if (XMNUnit == ProjectUnits.Metric)
+            if (yu == ProjectUnits.Metric)
             {
                 //En metrico se devuelve el mismo valor
                 return Value;

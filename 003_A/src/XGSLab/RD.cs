@@ -94,7 +94,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                LJN.write(GDN.O(163494), ex);
+                VL.O(GDN.O(163494), ex);
             }
         }
 
@@ -202,6 +202,32 @@ namespace A
         {
             dji.Visible = visible;
         }
+
+        /// <summary>Shows the column of the field, with the caption if one is given and at the visible index if it is not negative.</summary>
+        public void RN(string fieldName, string caption, int visibleIndex)
+        {
+            GridColumn column = djj.Columns.ColumnByFieldName(fieldName);
+            if (column == null)
+                return;
+            if (caption != "")
+                column.Caption = caption;
+            column.Visible = true;
+            if (visibleIndex >= 0)
+                column.VisibleIndex = visibleIndex;
+        }
+
+        /// <summary>Hides the column of the field.</summary>
+        public void RN(string fieldName)
+        {
+            GridColumn column = djj.Columns.ColumnByFieldName(fieldName);
+            if (column != null)
+                column.Visible = false;
+        }
+
+        /// <summary>The wait cursor while records load or save; VN puts the normal cursor back.</summary>
+        public void RN() => WJ.O();
+
+        public void VN() => WJ.AN();
 
         /// <summary>
         /// Each button type is sent to its own virtual handler. Types with no branch here, such as
