@@ -15,11 +15,11 @@ namespace A
     {
         protected LibFormsType formType;
 
-        protected bool isActive = true;
-        protected List<Int32> idList = new List<Int32>();
+        protected bool eoi = true;
+        protected List<Int32> eok = new List<Int32>();
         private string formKey = "";
-        protected PRIROBEXLibrary.Enums.ProjectUnits projectUnits;
-        protected bool isChanged;
+        protected PRIROBEXLibrary.Enums.ProjectUnits eoh;
+        protected bool eoj;
 
 
         #region Construction
@@ -33,12 +33,12 @@ namespace A
         }
         /// <summary>
         /// Base for library grid forms; use this constructor, since the parameterless one leaves
-        /// formType, projectUnits and formKey unset.
+        /// formType, eoh and formKey unset.
         /// </summary>
         public KNN(IG context, LibFormsType type) : base(context)
         {
-            this.isActive = true;
-            this.idList = new List<Int32>();
+            this.eoi = true;
+            this.eok = new List<Int32>();
             this.formKey = "";
 
             // InitializeComponent runs before the navigator setup below, which works on djp.
@@ -51,7 +51,7 @@ namespace A
 
             // Enum.Parse throws if the project's unit setting is not a ProjectUnits name, so a bad
             // value stops construction.
-            this.projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.diy.Settings.FN);
+            this.eoh = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.diy.Settings.FN);
 
             this.formKey = GDN.O(214365);
         }
