@@ -375,7 +375,7 @@ namespace A {
 			((System.ComponentModel.ISupportInitialize)(this.gvMain)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.navRcrd)).BeginInit();
 			this.navRcrd.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.djn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.grvMain)).BeginInit();
 			this.SuspendLayout();
@@ -431,29 +431,29 @@ namespace A {
 			// 
 			// imageCollection1
 			// 
-			this.imageCollection1.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imageCollection1.ImageStream")));
-			this.imageCollection1.Images.SetKeyName(0, "Image00");
-			this.imageCollection1.Images.SetKeyName(1, "Image01");
-			this.imageCollection1.Images.SetKeyName(2, "Image02");
-			this.imageCollection1.Images.SetKeyName(3, "Image03");
-			this.imageCollection1.Images.SetKeyName(4, "Image04");
-			this.imageCollection1.Images.SetKeyName(5, "Image05");
-			this.imageCollection1.Images.SetKeyName(6, "Image06");
-			this.imageCollection1.Images.SetKeyName(7, "Image07");
-			this.imageCollection1.Images.SetKeyName(8, "Image08");
-			this.imageCollection1.Images.SetKeyName(9, "Image09");
-			this.imageCollection1.Images.SetKeyName(10, "Image10");
-			this.imageCollection1.Images.SetKeyName(11, "Image11");
-			this.imageCollection1.Images.SetKeyName(12, "Image12");
-			this.imageCollection1.Images.SetKeyName(13, "Image13");
-			this.imageCollection1.Images.SetKeyName(14, "Image14");
-			this.imageCollection1.Images.SetKeyName(15, "Image15");
-			this.imageCollection1.Images.SetKeyName(16, "Image16");
-			this.imageCollection1.Images.SetKeyName(17, "Image17");
-			this.imageCollection1.Images.SetKeyName(18, "Image18");
-			this.imageCollection1.Images.SetKeyName(19, "Image19");
-			this.imageCollection1.Images.SetKeyName(20, "Image20");
-			this.imageCollection1.Images.SetKeyName(21, "Image21");
+			this.djn.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imageCollection1.ImageStream")));
+			this.djn.Images.SetKeyName(0, "Image00");
+			this.djn.Images.SetKeyName(1, "Image01");
+			this.djn.Images.SetKeyName(2, "Image02");
+			this.djn.Images.SetKeyName(3, "Image03");
+			this.djn.Images.SetKeyName(4, "Image04");
+			this.djn.Images.SetKeyName(5, "Image05");
+			this.djn.Images.SetKeyName(6, "Image06");
+			this.djn.Images.SetKeyName(7, "Image07");
+			this.djn.Images.SetKeyName(8, "Image08");
+			this.djn.Images.SetKeyName(9, "Image09");
+			this.djn.Images.SetKeyName(10, "Image10");
+			this.djn.Images.SetKeyName(11, "Image11");
+			this.djn.Images.SetKeyName(12, "Image12");
+			this.djn.Images.SetKeyName(13, "Image13");
+			this.djn.Images.SetKeyName(14, "Image14");
+			this.djn.Images.SetKeyName(15, "Image15");
+			this.djn.Images.SetKeyName(16, "Image16");
+			this.djn.Images.SetKeyName(17, "Image17");
+			this.djn.Images.SetKeyName(18, "Image18");
+			this.djn.Images.SetKeyName(19, "Image19");
+			this.djn.Images.SetKeyName(20, "Image20");
+			this.djn.Images.SetKeyName(21, "Image21");
 			// 
 			// navLib
 			// 
@@ -462,7 +462,7 @@ namespace A {
 			this.navLib.Buttons.CancelEdit.Visible = false;
 			this.navLib.Buttons.EndEdit.ImageIndex = 11;
 			this.navLib.Buttons.First.ImageIndex = 0;
-			this.navLib.Buttons.ImageList = this.imageCollection1;
+			this.navLib.Buttons.ImageList = this.djn;
 			this.navLib.Buttons.Last.ImageIndex = 3;
 			this.navLib.Buttons.Next.ImageIndex = 1;
 			this.navLib.Buttons.NextPage.Visible = false;
@@ -811,7 +811,7 @@ namespace A {
 			((System.ComponentModel.ISupportInitialize)(this.gvMain)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.navRcrd)).EndInit();
 			this.navRcrd.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.djn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.grvMain)).EndInit();
 			this.ResumeLayout(false);
