@@ -227,9 +227,9 @@ namespace A
             Complex[,] neutralMask = JN(transformer);
             stabilization = EN(transformer);
 
-            if (transformer.Windings.Contains(TransfWindings.Zigzag))
+            if (transformer.Windings.Contains(TransfWindings.Z))
             {
-                if (transformer.Windings[0] == TransfWindings.Delta)
+                if (transformer.Windings[0] == TransfWindings.D)
                 {
                     // Clone so that the delta correction on the matrix to be inverted does not
                     // leak into the transposed path, which starts again from the uncorrected
@@ -254,7 +254,7 @@ namespace A
                 result = NC.AN(result, inverseTransposed, 1);
 
                 result = GC.EN(result, 8, 8, 1);
-                if (transformer.Windings[0] == TransfWindings.Delta)
+                if (transformer.Windings[0] == TransfWindings.D)
                 {
                     result = NC.AN(neutralMask, result, 1);
                 }
@@ -348,20 +348,20 @@ namespace A
                     case 'n':
                         break;
                     case 'Y':
-                        winding1 = TransfWindings.Star;
+                        winding1 = TransfWindings.Y;
                         ratio1 = 1;
                         break;
                     case 'D':
-                        winding1 = TransfWindings.Delta;
+                        winding1 = TransfWindings.D;
                         ratio1 = 1 / Math.Sqrt(3);
                         break;
                     case 'Z':
-                        winding1 = TransfWindings.Zigzag;
+                        winding1 = TransfWindings.Z;
                         size1 = 8;
                         ratio1 = 1;
                         break;
                     case 'S':
-                        winding1 = TransfWindings.Screen;
+                        winding1 = TransfWindings.SinglePhase;
                         size1 = 2;
                         ratio1 = 1;
                         break;
@@ -369,7 +369,7 @@ namespace A
                         if (winding2 == NoWinding)
                         {
                             ratio2 = 1;
-                            winding2 = TransfWindings.Star;
+                            winding2 = TransfWindings.Y;
                         }
 
                         else
@@ -379,7 +379,7 @@ namespace A
                             // before it.
                             group2 = Int32.Parse(digits);
                             digits = String.Empty;
-                            winding3 = TransfWindings.Star;
+                            winding3 = TransfWindings.Y;
                             ratio3 = 1;
                         }
                         break;
@@ -387,7 +387,7 @@ namespace A
                         if (winding2 == NoWinding)
                         {
                             ratio2 = Math.Sqrt(3);
-                            winding2 = TransfWindings.Delta;
+                            winding2 = TransfWindings.D;
                         }
 
                         else
@@ -395,21 +395,21 @@ namespace A
                             ratio3 = Math.Sqrt(3);
                             group2 = Int32.Parse(digits);
                             digits = String.Empty;
-                            winding3 = TransfWindings.Delta;
+                            winding3 = TransfWindings.D;
                         }
                         break;
                     case 'z':
                         if (winding2 == NoWinding)
                         {
                             ratio2 = 1;
-                            winding2 = TransfWindings.Zigzag;
+                            winding2 = TransfWindings.Z;
                             size2 = 8;
                         }
 
                         else
                         {
                             ratio3 = 1;
-                            winding3 = TransfWindings.Zigzag;
+                            winding3 = TransfWindings.Z;
                             size3 = 8;
                         }
                         break;
@@ -417,14 +417,14 @@ namespace A
                         if (winding2 == NoWinding)
                         {
                             ratio2 = 1;
-                            winding2 = TransfWindings.Screen;
+                            winding2 = TransfWindings.SinglePhase;
                             size2 = 2;
                         }
 
                         else
                         {
                             ratio3 = 1;
-                            winding3 = TransfWindings.Screen;
+                            winding3 = TransfWindings.SinglePhase;
                             size3 = 2;
                         }
                         break;
@@ -478,34 +478,34 @@ namespace A
                 winding = transformer.Windings[w - 1];
                 switch (winding)
                 {
-                    case TransfWindings.Delta:
+                    case TransfWindings.D:
                         result[offset + 1, offset + 2] = 1;
                         result[offset + 1, offset + 3] = 1;
                         offset += phases;
                         break;
-                    case TransfWindings.Star:
+                    case TransfWindings.Y:
                         result[offset + phases, offset + 1] = 1;
                         result[offset + phases, offset + 2] = 1;
                         result[offset + phases, offset + 3] = 1;
                         result[offset + phases, offset + 4] = 1;
                         offset += phases;
                         break;
-                    case TransfWindings.Screen:
+                    case TransfWindings.SinglePhase:
                         result[offset + phases, offset + 1] = 1;
                         offset += phases;
                         break;
-                    case TransfWindings.Zigzag:
+                    case TransfWindings.Z:
                         result = ZC.AN<Complex>(count * phases, count * phases, 1);
                         for (Int32 k = 1; k <= phases; k++)
                         {
                             result[8, 4 + k] = 1;
                             result[4, 4] = 1;
-                            if (transformer.Windings[0] == TransfWindings.Star)
+                            if (transformer.Windings[0] == TransfWindings.Y)
                             {
                                 result[4, k] = 1;
                             }
 
-                            else if (transformer.Windings[0] == TransfWindings.Delta && k < 4)
+                            else if (transformer.Windings[0] == TransfWindings.D && k < 4)
                             {
                                 result[1, k] = 1;
                             }
@@ -534,19 +534,19 @@ namespace A
             {
                 switch (transformer.Windings[w - 1])
                 {
-                    case TransfWindings.Delta:
+                    case TransfWindings.D:
                         result[offset + 1, offset + 1] = 0;
                         result[offset + phases, offset + phases] = 0;
                         offset += phases;
                         break;
-                    case TransfWindings.Star:
-                    case TransfWindings.Screen:
+                    case TransfWindings.Y:
+                    case TransfWindings.SinglePhase:
                         result[offset + phases, offset + phases] = 0;
                         offset += phases;
 
                         break;
-                    case TransfWindings.Zigzag:
-                        if (transformer.Windings[0] == TransfWindings.Delta)
+                    case TransfWindings.Z:
+                        if (transformer.Windings[0] == TransfWindings.D)
                         {
                             result = ZC.NN<Complex>(count * phases, count * phases, 1);
                             result[1, 1] = 0;
@@ -581,7 +581,7 @@ namespace A
                 winding = transformer.Windings[w - 1];
                 switch (winding)
                 {
-                    case TransfWindings.Delta:
+                    case TransfWindings.D:
                         for (Int32 i = 1; i < phases; i++)
                         {
                             result[offset + 1, offset + i] = tolerance;
@@ -589,8 +589,8 @@ namespace A
                         result[offset + phases, offset + phases] = tolerance;
                         offset += phases;
                         break;
-                    case TransfWindings.Star:
-                    case TransfWindings.Screen:
+                    case TransfWindings.Y:
+                    case TransfWindings.SinglePhase:
                         for (Int32 k = 1; k < phases; k++)
                         {
                             result[offset + phases, offset + k] = tolerance;
@@ -598,8 +598,8 @@ namespace A
                         result[offset + phases, offset + phases] = tolerance;
                         offset += phases;
                         break;
-                    case TransfWindings.Zigzag:
-                        if (transformer.Windings[0] == TransfWindings.Star)
+                    case TransfWindings.Z:
+                        if (transformer.Windings[0] == TransfWindings.Y)
                         {
                             for (Int32 i = 1; i < phases; i++)
                             {
@@ -607,7 +607,7 @@ namespace A
                             }
                         }
 
-                        if (transformer.Windings[0] == TransfWindings.Delta)
+                        if (transformer.Windings[0] == TransfWindings.D)
                         {
                             for (Int32 i = 2; i < phases; i++)
                             {
@@ -630,6 +630,11 @@ namespace A
             }
             return result;
         }
+
+        /// <summary>
+        /// Stamps value into the sparse matrix at (row, column).
+        /// </summary>
+        public void XN(UC values, Int32 row, Int32 column, Complex value) => values.O(row, column, value);
 
         /// <summary>
         /// Opens count empty rows after row position. Stored row indices greater than position move
@@ -1038,13 +1043,13 @@ namespace A
             Int32 offset = 0;
             Int32 size = 4;
 
-            if (!transformer.Windings.Contains(TransfWindings.Delta) || !transformer.Windings.Contains(TransfWindings.Zigzag)) return;
+            if (!transformer.Windings.Contains(TransfWindings.D) || !transformer.Windings.Contains(TransfWindings.Z)) return;
 
             foreach (TransfWindings winding in transformer.Windings)
             {
                 switch (winding)
                 {
-                    case TransfWindings.Delta:
+                    case TransfWindings.D:
                         // Indexes bReverse_Windings by the enum value minus one, not by the
                         // winding's position. It relies on the flags written by
                         // BuildWindingMatrix.
@@ -1077,7 +1082,7 @@ namespace A
                         }
 
                         break;
-                    case TransfWindings.Zigzag:
+                    case TransfWindings.Z:
                         // A zigzag spans 8 terminals, so it advances by an extra 4 on top of the
                         // common step below.
                         offset = offset + size;
@@ -1137,7 +1142,7 @@ namespace A
                     if (remainder == 0)
                     {
                         shift = (group - 3) / 4;
-                        if (first == TransfWindings.Delta)
+                        if (first == TransfWindings.D)
                         {
                             reverse = true;
                         }
@@ -1151,7 +1156,7 @@ namespace A
                     else
                     {
                         shift = (group + 3) / 4;
-                        if (first == TransfWindings.Delta)
+                        if (first == TransfWindings.D)
                         {
                             reverse = false;
                         }
@@ -1168,17 +1173,17 @@ namespace A
 
                 switch (winding)
                 {
-                    case TransfWindings.Star:
+                    case TransfWindings.Y:
                         block = StarWinding(shift, reverse);
                         break;
-                    case TransfWindings.Delta:
+                    case TransfWindings.D:
                         block = DeltaWinding(shift, reverse);
                         break;
-                    case TransfWindings.Zigzag:
+                    case TransfWindings.Z:
                         block = ZigzagWinding(shift, reverse);
                         extra = phases;
                         break;
-                    case TransfWindings.Screen:
+                    case TransfWindings.SinglePhase:
                         block = ScreenWinding(reverse);
                         break;
                     default:
