@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Numerics;
-using System.Windows;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

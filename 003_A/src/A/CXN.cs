@@ -260,39 +260,39 @@ namespace A
             gridColumn3.ToolTip = ((BL)this.diy).O.O("UD_888");
             // The number of decimals depends on the unit system. For example, SYSTEM units show no
             // decimals, and the other units show two for this column.
-            this.VR.O(gridColumn3, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
+            VR.O(gridColumn3, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn gridColumn4 = this.bandedGridView.Columns.ColumnByFieldName("cndr_material2");
             gridColumn4.ToolTip = ((BL)this.diy).O.O("UD_889");
-            this.VR.O(gridColumn4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
+            VR.O(gridColumn4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
             GridColumn gridColumn5 = this.bandedGridView.Columns.ColumnByFieldName("cndr_s1");
             gridColumn5.Caption = ((BL)this.diy).O.O("UD_1385") + " " + ((BL)this.diy).O.O("UD_614");
             gridColumn5.ToolTip = ((BL)this.diy).O.O("UD_1403");
             GridColumn index1 = this.bandedGridView.Columns.ColumnByFieldName("cndr_d2");
             index1.ToolTip = ((BL)this.diy).O.O("UD_1452");
-            this.VR.O(index1, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
+            VR.O(index1, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn index2 = this.bandedGridView.Columns.ColumnByFieldName("cndr_s2");
             index2.ToolTip = ((BL)this.diy).O.O("UD_325");
-            this.VR.O(index2, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
+            VR.O(index2, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
             this.bandedGridView.Columns.ColumnByFieldName("StdStranding").ToolTip = ((BL)this.diy).O.O("UD_325");
             GridColumn index4 = this.bandedGridView.Columns.ColumnByFieldName("CoreGapLay");
             index4.ToolTip = ((BL)this.diy).O.O("UD_325");
-            this.VR.O(index4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
+            VR.O(index4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn index5 = this.bandedGridView.Columns.ColumnByFieldName("MantleLay");
             index5.ToolTip = ((BL)this.diy).O.O("UD_1553");
-            this.VR.O(index5, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
+            VR.O(index5, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index6 = this.bandedGridView.Columns.ColumnByFieldName("Stpitch");
             index6.ToolTip = ((BL)this.diy).O.O("UD_1552");
-            this.VR.O(index6, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
+            VR.O(index6, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index7 = this.bandedGridView.Columns.ColumnByFieldName("WireDs");
             index7.ToolTip = ((BL)this.diy).O.O("UD_1657");
-            this.VR.O(index7, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
+            VR.O(index7, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index8 = this.bandedGridView.Columns.ColumnByFieldName("crc");
             index8.ToolTip = ((BL)this.diy).O.O("UD_1663");
-            this.VR.O(index8, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal1, 0.0, 1.0);
+            VR.O(index8, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal1, 0.0, 1.0);
             GridColumn index12 = this.bandedGridView.Columns.ColumnByFieldName("bndl_d");
             // The tooltip carries the unit text for the active unit system.
             index12.ToolTip = ((BL)this.diy).O.O("UD_1381") + (this.eoh == ProjectUnits.SYSTEM ? " [•C/W/m]" : " [•C/W/mil]");
-            this.VR.O(index12, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal5, 0.0, 1.0);
+            VR.O(index12, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal5, 0.0, 1.0);
             this.bandedGridView.Columns.ColumnByFieldName("bndl_n").Caption = ((BL)this.diy).O.O("UD_289");
             this.bandedGridView.Columns.ColumnByFieldName("bndl_D").Caption = ((BL)this.diy).O.O("UD_287");
             this.djj.Invalidate();
@@ -474,7 +474,7 @@ namespace A
             XGSLabData.db.LibLines libLines = new XGSLabData.db.LibLines();
             // The Description column gets focus before the editor opens, so the user starts on the
             // required field.
-            mainView.FocusedColumn = this.VR.O(mainView, "Description");
+            mainView.FocusedColumn = VR.O(mainView, "Description");
             mainView.ShowEditForm();
             mainView.ShowEditor();
             for (int index = 0; index < list.Count<string>(); ++index)
@@ -522,19 +522,19 @@ namespace A
             if (line == null)
                 return true;
             gridView.ClearColumnErrors();
-            GridColumn gridColumn1 = this.VR.O(gridView, "MatName");
-            GridColumn gridColumn2 = this.VR.O(gridView, "cndr_d1");
-            GridColumn gridColumn3 = this.VR.O(gridView, "cndr_d2");
-            GridColumn gridColumn4 = this.VR.O(gridView, "cndr_material2");
-            GridColumn gridColumn5 = this.VR.O(gridView, "cndr_material1");
-            GridColumn gridColumn6 = this.VR.O(gridView, "cndr_s2");
-            GridColumn gridColumn7 = this.VR.O(gridView, "cndr_s1");
-            GridColumn gridColumn8 = this.VR.O(gridView, "StdStranding");
-            GridColumn gridColumn9 = this.VR.O(gridView, "CoreGapLay");
-            GridColumn gridColumn10 = this.VR.O(gridView, "MantleLay");
-            GridColumn gridColumn11 = this.VR.O(gridView, "Stpitch");
-            GridColumn gridColumn12 = this.VR.O(gridView, "WireDs");
-            GridColumn gridColumn13 = this.VR.O(gridView, "ElectricResistance");
+            GridColumn gridColumn1 = VR.O(gridView, "MatName");
+            GridColumn gridColumn2 = VR.O(gridView, "cndr_d1");
+            GridColumn gridColumn3 = VR.O(gridView, "cndr_d2");
+            GridColumn gridColumn4 = VR.O(gridView, "cndr_material2");
+            GridColumn gridColumn5 = VR.O(gridView, "cndr_material1");
+            GridColumn gridColumn6 = VR.O(gridView, "cndr_s2");
+            GridColumn gridColumn7 = VR.O(gridView, "cndr_s1");
+            GridColumn gridColumn8 = VR.O(gridView, "StdStranding");
+            GridColumn gridColumn9 = VR.O(gridView, "CoreGapLay");
+            GridColumn gridColumn10 = VR.O(gridView, "MantleLay");
+            GridColumn gridColumn11 = VR.O(gridView, "Stpitch");
+            GridColumn gridColumn12 = VR.O(gridView, "WireDs");
+            GridColumn gridColumn13 = VR.O(gridView, "ElectricResistance");
             BVN.O(ref flag, this.diy, gridView, gridColumn2, line.cndr_d1, Comparisons.IsGreaterThan, 0.0, 0.0, "UD_2851", "UD_706", "UD_707 " + str1);
             // This is the upper limit for the inner section: the full disc of diameter cndr_d1
             // scaled by (1 + HFX.NX). For cndr_d1 = 10, π·10²/4 = 78.54, so the limit is 78.54·(1
