@@ -25,6 +25,8 @@ namespace XGSLabGlobals.Enums
             // electric field (ef) records of PpvLc/PpvAc, then the three kinds that follow.
             PROFILE = TSV, MIRROR = MF, ENTRANCE_FRAME = EF, EXIT_FRAME = SC, SECOND_MIRROR = SHIELD, SATURN_PROBE = SHIELD_A,
             PHMax = TSV, FLMax = MF, ELMax = EF,
-            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF
+            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF,
+            // Names the main window uses beside the TSV/MF/EF line pages.
+            TSVRes = TSV, TSVAN = MF, DamageTSVAls = EF, Conducted = TSV, Radiated = MF
         }
 }

@@ -10,6 +10,12 @@ namespace XGSLabGlobals.Enums
         LineEF,
 
         // Short names the main window uses.
-        TSVA = AreaTSV, TSVL = LineTSV, EMFA = AreaMF, EMFL = LineMF, EFA = AreaEF, EFL = LineEF
+        TSVA = AreaTSV, TSVL = LineTSV, EMFA = AreaMF, EMFL = LineMF, EFA = AreaEF, EFL = LineEF,
+
+        // The statistics windows: the main window closes them by value 0..5 in this order.
+        Touch = AreaTSV, Step = LineTSV, MTouch = AreaMF, MStep = LineMF, Ground83 = AreaEF, SafetyTables = LineEF,
+        // Names the main window passes beside the line/area page of the same kind.
+        TD_RLUS = LineTSV, TD_RLUS_AREA = AreaTSV, TD_RLUS_SUP = LineMF, TD_REE = LineEF,
+        TSV = LineTSV, Microshock = LineMF, ELF = LineEF
     }
 }

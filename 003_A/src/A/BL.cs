@@ -90,6 +90,8 @@ namespace A
         public List<string> od { get; set; } = new List<string>();
         public List<string> oe { get; set; } = new List<string>();
         public List<double[,]> ok { get; set; } = new List<double[,]>();
+
+        public List<List<System.Numerics.Complex[,]>> pk { get; set; } = new List<List<System.Numerics.Complex[,]>>();
         public List<TransientData> ot { get; set; } = new List<TransientData>();
         public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
         public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();

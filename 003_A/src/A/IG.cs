@@ -134,6 +134,9 @@ namespace A
 
         List<double[,]> ok { get; set; }
 
+        /// <summary>The time-domain curves of the element in hand, one list per quantity.</summary>
+        List<List<System.Numerics.Complex[,]>> pk { get; set; }
+
         List<TransientData> ot { get; set; }
 
         List<TD_LC_TSV> oy { get; set; }

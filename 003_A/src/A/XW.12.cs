@@ -691,5 +691,39 @@ namespace A
 				return layer.Idx == gxz.Idx;
 			}
 		}
+
+		private sealed class AS
+		{
+			public XW gwc;
+
+			public int gwd;
+
+			public Func<NetsCell, bool> gwe;
+
+			internal bool O(NetsCell cell)
+			{
+				return cell.Name == gwc.moApp.NETSResults.lLineOrCableOrHybrid[gwd];
+			}
+		}
+
+		private sealed class NS
+		{
+			public string gwf;
+
+			internal bool O(NetsCell cell)
+			{
+				return cell.Name == gwf;
+			}
+		}
+
+		private sealed class XS
+		{
+			public ElementEx gwg;
+
+			internal bool O(TDResItem item)
+			{
+				return item.IDElement == gwg.idx;
+			}
+		}
 	}
 }
