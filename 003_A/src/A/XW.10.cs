@@ -330,7 +330,7 @@ namespace A
       ref Bitmap trendBitmap,
       ZAN form,
       EnumerationGraph graphType,
-      bool invokeRefresh,
+      bool invokeRefresh = true,
       bool option = false,
       List<LRX> nodes = null,
       List<GUX> conductors = null,

@@ -96,7 +96,7 @@ namespace A
 					}
 					else
 					{
-						gwk.XN(EnumPPRes.Conducted, false, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Conducted, false, true, false, false);
 					}
 					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
@@ -116,7 +116,7 @@ namespace A
 					}
 					else
 					{
-						gwk.XN(EnumPPRes.Conducted, false, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Conducted, false, true, false, false);
 					}
 					// Unlike the TSVLineInduced case, this dereferences DetailPanel directly and
 					// also runs when the scheduler is on.
@@ -142,7 +142,7 @@ namespace A
 						gwk.moApp.Properties.Gui.O(PanelPages.AreaTSV);
 						// Area cases pass true as the second argument to XN, while line cases pass
 						// false.
-						gwk.XN(EnumPPRes.Conducted, true, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Conducted, true, true, false, false);
 					}
 					break;
 				case CalculationType.TSVLpLp:
@@ -154,7 +154,7 @@ namespace A
 					if (gwk.moApp.PostPro.IsEndSweep)
 					{
 						gwk.moApp.Properties.Gui.O(PanelPages.AreaTSV);
-						gwk.XN(EnumPPRes.Conducted, true, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Conducted, true, true, false, false);
 					}
 					break;
 				case CalculationType.MFArea:
@@ -166,7 +166,7 @@ namespace A
 					if (gwk.moApp.PostPro.IsEndSweep)
 					{
 						gwk.moApp.Properties.Gui.O(PanelPages.AreaMF);
-						gwk.XN(EnumPPRes.Radiated, true, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Radiated, true, true, false, false);
 					}
 					break;
 				case CalculationType.MFLine:
@@ -177,7 +177,7 @@ namespace A
 					}
 					else
 					{
-						gwk.XN(EnumPPRes.Radiated, false, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.Radiated, false, true, false, false);
 					}
 					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
@@ -203,7 +203,7 @@ namespace A
 					{
 						// Here XN runs before the page switch, the reverse of the TSV and MF area
 						// cases.
-						gwk.XN(EnumPPRes.EF, true, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.EF, true, true, false, false);
 						gwk.moApp.Properties.Gui.O(PanelPages.AreaEF);
 					}
 					break;
@@ -215,7 +215,7 @@ namespace A
 					}
 					else
 					{
-						gwk.XN(EnumPPRes.EF, false, true, false, false);
+						gwk.SavePostProcessingResults(EnumPPRes.EF, false, true, false, false);
 					}
 					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
@@ -248,13 +248,13 @@ namespace A
 				case CalculationType.DebugAncho:
 					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 					gwk.O(PanelPages.Results);
-					gwk.XN(EnumPPRes.DebugAnchor, true, true, false, false);
+					gwk.SavePostProcessingResults(EnumPPRes.DebugAnchor, true, true, false, false);
 					break;
 				case CalculationType.DebugProteccion:
 					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
 					gwk.O(PanelPages.Results);
 					gwk.moApp.Status.Value = XGSLabStatusEnum.WithResults;
-					gwk.XN(EnumPPRes.DebugShield, true, true, false, false);
+					gwk.SavePostProcessingResults(EnumPPRes.DebugShield, true, true, false, false);
 					break;
 				case CalculationType.CTAMDCalc:
 					XW.DetailPanel?.ActivateGroupBox(EMForcesBoxes.Results, true);

@@ -60,7 +60,7 @@ public partial class XW : XtraForm
                 // A false result from any cell stops the whole plot with nothing drawn; the values
                 // lists and the num1, num2, num3 and distribs arguments are filled across all
                 // cells before the range is taken.
-                if (!O(netsCell, netsType, false, ref num1, ref num2, ref values1, ref values2, ref values3, ref num3, ref distribs))
+                if (!LoadPortDistribution(netsCell, netsType, false, ref num1, ref num2, ref values1, ref values2, ref values3, ref num3, ref distribs))
                     return;
             }
             // Only the enabled components widen the range. If a component is enabled but its list
@@ -103,7 +103,7 @@ public partial class XW : XtraForm
                 // quick succession get distinct captions.
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.Impedance, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
-                O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Impedance);
+                ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Impedance);
             }
             else if (netsType == ResultsNetsType.Current)
             {
@@ -111,7 +111,7 @@ public partial class XW : XtraForm
                 LT ff = new LT(moApp, plot, EnumerationGraph.Current);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
-                O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Current);
+                ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Current);
             }
             else if (netsType == ResultsNetsType.Current_Long)
             {
@@ -121,7 +121,7 @@ public partial class XW : XtraForm
                 // This call is the same as the Current one except for the trailing true, and it
                 // uses the CurrentLong graph enumeration.
                 new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage, true);
-                O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.CurrentLong);
+                ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.CurrentLong);
             }
             else
             {
@@ -132,7 +132,7 @@ public partial class XW : XtraForm
                 LT ff = new LT(moApp, plot, EnumerationGraph.Electromotive_E);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.ElectromotiveE, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
-                O(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Electromotive_E);
+                ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Electromotive_E);
             }
         }
         catch (Exception ex)
@@ -193,7 +193,7 @@ public partial class XW : XtraForm
                     }
                     break;
             }
-            O(num1, ref originalImage, ref illustrationImage, zan, graph, true);
+            ShowGraph(num1, ref originalImage, ref illustrationImage, zan, graph, true);
             DetailPanel.ActivateTD(true);
             zan.BringToFront();
         }
@@ -253,7 +253,7 @@ public partial class XW : XtraForm
                 }
                 // The counter is read before the increment below, so this export is tagged with
                 // the current index and the following run with the next one.
-                O(EnumCSVResults.MatrixC, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VHACAN], acPic.Name);
+                ExportCsvResults(EnumCSVResults.MatrixC, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VHACAN], acPic.Name);
             }
             // The counter advances even when the export was skipped because post-processing
             // failed, so the next scalar export gets a fresh index either way.
@@ -268,7 +268,7 @@ public partial class XW : XtraForm
                     if (cancel)
                         return;
                 }
-                O(EnumCSVResults.MatrixD, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.NCHACAN], acPic.Name);
+                ExportCsvResults(EnumCSVResults.MatrixD, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.NCHACAN], acPic.Name);
             }
             ++moApp.Properties.Counters[CounterEnum.NCHACAN];
         }
@@ -283,7 +283,7 @@ public partial class XW : XtraForm
                 if (cancel)
                     return;
             }
-            O(EnumCSVResults.VoltageAssignment, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VRHACAN], acPic.Name);
+            ExportCsvResults(EnumCSVResults.VoltageAssignment, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VRHACAN], acPic.Name);
         }
         ++moApp.Properties.Counters[CounterEnum.VRHACAN];
     }
@@ -299,7 +299,7 @@ public partial class XW : XtraForm
                     if (cancel)
                         return;
                 }
-                O(EnumCSVResults.LcMatrixC, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VHACAN]);
+                ExportCsvResults(EnumCSVResults.LcMatrixC, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VHACAN]);
             }
             ++moApp.Properties.Counters[CounterEnum.VHACAN];
         }
@@ -312,7 +312,7 @@ public partial class XW : XtraForm
                     if (cancel)
                         return;
                 }
-                O(EnumCSVResults.LcMatrixD, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.NCHACAN]);
+                ExportCsvResults(EnumCSVResults.LcMatrixD, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.NCHACAN]);
             }
             ++moApp.Properties.Counters[CounterEnum.NCHACAN];
         }
@@ -325,7 +325,7 @@ public partial class XW : XtraForm
                 if (cancel)
                     return;
             }
-            O(EnumCSVResults.LcVoltageAssignment, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VRHACAN]);
+            ExportCsvResults(EnumCSVResults.LcVoltageAssignment, moApp.Module == XGSLabModule.FQSTAC, false, true, moApp.Properties.Counters[CounterEnum.VRHACAN]);
         }
         ++moApp.Properties.Counters[CounterEnum.VRHACAN];
     }

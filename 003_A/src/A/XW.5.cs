@@ -163,7 +163,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.CAbsorptionCurrent);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.CAbsorptionCurrent);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -186,7 +186,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.IflGroundingSystem);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.IflGroundingSystem);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -208,7 +208,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceTouch);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceTouch);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -230,7 +230,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceStep);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceStep);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -252,7 +252,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.PotentialGridStep);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridStep);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -274,7 +274,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.PotentialGridTouch);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridTouch);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -301,7 +301,7 @@ namespace A
 
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.EMagnForces);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.EMagnForces);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, ltc, moApp.EMagnForcesResults, k, moApp.Settings.QN, NN, moApp.Settings.O);
                                 }
@@ -322,7 +322,7 @@ namespace A
 
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.Potential);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.Potential);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -345,7 +345,7 @@ namespace A
 
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.PotentialGround);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGround);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
@@ -368,7 +368,7 @@ namespace A
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
-                                    this.O(i, ref e, ref f, UN, EnumerationGraph.Ep);
+                                    this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.Ep);
                                     UKN panel = UN.dwx as UKN;
                                     UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList,
                                         ltc.ConductorIdx, ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues,

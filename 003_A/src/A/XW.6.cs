@@ -704,51 +704,51 @@ namespace A
 					}
 					else if (O == GDN.O(31587))
 					{
-						this.O(EnumCSVResults.GeoRep, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.GeoRep, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(31616))
 					{
-						this.O(EnumCSVResults.GeoRep, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.GeoRep, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31651))
 					{
-						this.O(EnumCSVResults.TsvRepPG, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.TsvRepPG, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31686))
 					{
-						this.O(EnumCSVResults.TsvRepAll, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.TsvRepAll, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(31715))
 					{
-						this.O(EnumCSVResults.AreaTsvRepAll, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaTsvRepAll, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(31748))
 					{
-						this.O(EnumCSVResults.AreaTsvRepAll, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaTsvRepAll, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31787))
 					{
-						this.O(EnumCSVResults.AreaTsvRepPG, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaTsvRepPG, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31826))
 					{
-						this.O(EnumCSVResults.LineRepMF, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.LineRepMF, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(31859))
 					{
-						this.O(EnumCSVResults.AreaRepMF, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaRepMF, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(31892))
 					{
-						this.O(EnumCSVResults.AreaRepMF, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaRepMF, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31931))
 					{
-						this.O(EnumCSVResults.AreaRepMFPG, true, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.AreaRepMFPG, true, false, false, -1, "");
 					}
 					else if (O == GDN.O(31970))
 					{
-						this.O(EnumCSVResults.LineRepEF, false, false, false, -1, "");
+						this.ExportCsvResults(EnumCSVResults.LineRepEF, false, false, false, -1, "");
 					}
 					else if (O == GDN.O(32003))
 					{
@@ -760,11 +760,11 @@ namespace A
 						// otherwise.
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							this.O(EnumCSVResults.AreaVals, true, false, false, -1, "");
+							this.ExportCsvResults(EnumCSVResults.AreaVals, true, false, false, -1, "");
 						}
 						else
 						{
-							this.O(EnumCSVResults.AreaVals, false, false, false, -1, "");
+							this.ExportCsvResults(EnumCSVResults.AreaVals, false, false, false, -1, "");
 						}
 					}
 					else if (O == GDN.O(32079))
@@ -772,60 +772,60 @@ namespace A
 						// Outside the VISUAL module this command does nothing.
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							this.O(EnumCSVResults.AreaVals, true, true, false, -1, "");
+							this.ExportCsvResults(EnumCSVResults.AreaVals, true, true, false, -1, "");
 						}
 					}
 					else if (O == GDN.O(32108))
 					{
-						this.O(EnumPPRes.DamageTSVPGA, false);
+						this.LoadPostProcessingResults(EnumPPRes.DamageTSVPGA, false);
 					}
 					else if (O == GDN.O(32135))
 					{
-						this.O(EnumPPRes.TSVRes, true);
+						this.LoadPostProcessingResults(EnumPPRes.TSVRes, true);
 					}
 					else if (O == GDN.O(32164))
 					{
-						this.XN(EnumPPRes.TSVRes, true, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.TSVRes, true, false, true, false);
 					}
 					else if (O == GDN.O(32193))
 					{
-						this.O(EnumPPRes.TSVAN, true);
+						this.LoadPostProcessingResults(EnumPPRes.TSVAN, true);
 					}
 					else if (O == GDN.O(32220))
 					{
-						this.XN(EnumPPRes.TSVAN, true, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.TSVAN, true, false, true, false);
 					}
 					else if (O == GDN.O(32247))
 					{
-						this.O(EnumPPRes.DamageTSVAls, true);
+						this.LoadPostProcessingResults(EnumPPRes.DamageTSVAls, true);
 					}
 					else if (O == GDN.O(32274))
 					{
-						this.XN(EnumPPRes.DamageTSVAls, true, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.DamageTSVAls, true, false, true, false);
 					}
 					else if (O == GDN.O(32301))
 					{
-						this.O(EnumPPRes.TSVRes, false);
+						this.LoadPostProcessingResults(EnumPPRes.TSVRes, false);
 					}
 					else if (O == GDN.O(32330))
 					{
-						this.XN(EnumPPRes.TSVRes, false, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.TSVRes, false, false, true, false);
 					}
 					else if (O == GDN.O(32359))
 					{
-						this.O(EnumPPRes.TSVAN, false);
+						this.LoadPostProcessingResults(EnumPPRes.TSVAN, false);
 					}
 					else if (O == GDN.O(32386))
 					{
-						this.XN(EnumPPRes.TSVAN, false, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.TSVAN, false, false, true, false);
 					}
 					else if (O == GDN.O(32413))
 					{
-						this.O(EnumPPRes.DamageTSVAls, false);
+						this.LoadPostProcessingResults(EnumPPRes.DamageTSVAls, false);
 					}
 					else if (O == GDN.O(32440))
 					{
-						this.XN(EnumPPRes.DamageTSVAls, false, false, true, false);
+						this.SavePostProcessingResults(EnumPPRes.DamageTSVAls, false, false, true, false);
 					}
 					else if (O == GDN.O(32467))
 					{
@@ -834,19 +834,19 @@ namespace A
 						switch (this.moApp.GResults.Type)
 						{
 						case ResultsGraphType.LineTSV:
-							this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineTSV, (CRX)null);
+							this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineTSV, (CRX)null);
 							break;
 						case ResultsGraphType.AreaTSV:
-							this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_AreaTSV, (CRX)null);
+							this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_AreaTSV, (CRX)null);
 							break;
 						case ResultsGraphType.LineMF:
-							this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineMF, (CRX)null);
+							this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineMF, (CRX)null);
 							break;
 						case ResultsGraphType.AreaMF:
-							this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_AreaMF, (CRX)null);
+							this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_AreaMF, (CRX)null);
 							break;
 						case ResultsGraphType.LineEF:
-							this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineEF, (CRX)null);
+							this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.TD_LineEF, (CRX)null);
 							break;
 						}
 					}
@@ -859,7 +859,7 @@ namespace A
 						this.moApp.PostPro.ResEMaF_TD.PlotFlags.ComponentPlotFlag[2] = this.moApp.EMagnForcesResults.Fy2Plot;
 						this.moApp.PostPro.ResEMaF_TD.PlotFlags.ComponentPlotFlag[3] = this.moApp.EMagnForcesResults.Fz2Plot;
 						UYN.JN(this.moApp);
-						this.O(this.moApp.oj, this.moApp.ok, EnumerationGraph.LineEFmod2, this.moApp.PostPro.ResEMaF_TD.PlotFlags);
+						this.ShowElementResults(this.moApp.oj, this.moApp.ok, EnumerationGraph.LineEFmod2, this.moApp.PostPro.ResEMaF_TD.PlotFlags);
 					}
 					else if (O == GDN.O(32537))
 					{
@@ -958,7 +958,7 @@ namespace A
 							// name list is empty, not when no cell was found.
 							if (selected.Count<NetsCell>() > 0)
 							{
-								this.O(selected, this.moApp.NETSResults.Type);
+								this.ShowNetsResults(selected, this.moApp.NETSResults.Type);
 							}
 							else
 							{
@@ -998,7 +998,7 @@ namespace A
 							{
 								return;
 							}
-							this.O(fileName, this.moApp.NETSResults.Type, selected, true);
+							this.ExportNetsResults(fileName, this.moApp.NETSResults.Type, selected, true);
 						}
 					}
 					else if (O == GDN.O(32999))
