@@ -48,6 +48,39 @@ namespace XGSLab.Controls
                 e.Cancel = true;
         }
 
+        /// <summary>
+        /// Undoes InitLcBinds/InitAcBinds: the handlers attached to the current area record and to
+        /// the colour maps are removed and the binding sources let go of them.
+        /// </summary>
+        private void DetachPpvsAndCombos()
+        {
+            if (_currPpvAc != null)
+                _currPpvAc.PropertyChanged -= currPpvAc_PropertyChanged;
+            if (_app?.Properties?.Gui != null)
+            {
+                _panelBindsAcPot.PropertyChanged -= PanelBindsPot_PropertyChanged;
+                _panelBindsAcTV.PropertyChanged -= PanelBindsTV_PropertyChanged;
+                _panelBindsAcSV.PropertyChanged -= PanelBindsSV_PropertyChanged;
+                _panelBindsAcMF.PropertyChanged -= PanelBindsAcMF_PropertyChanged;
+                _panelBindsAcEF.PropertyChanged -= PanelBindsAcEF_PropertyChanged;
+            }
+            foreach (var source in new[] { bsPpvLc, bsPpvAc, bsAcPot, bsAcTV, bsAcSV, bsAcMF, bsAcEF })
+                source.DataSource = null;
+        }
+
+        /// <summary>The GPR reference items checked in the combo (FillCheckedItems lists them).</summary>
+        private List<XGSLabData.db.GPRItems> GetMultipleGprRefs(DevExpress.XtraEditors.CheckedComboBoxEdit combo)
+        {
+            return combo.Properties.Items.Where(i => i.CheckState == System.Windows.Forms.CheckState.Checked)
+                .Select(i => i.Value).OfType<XGSLabData.db.GPRItems>().ToList();
+        }
+
+        /// <summary>Shows the point cloud view's scale (set by the calculation) in its box; the box's handlers write it back.</summary>
+        public void UpdateScalePCloud()
+        {
+            txtScalePCloud.Text = _app.PostPro.AC_Shield.ScalePointCloudView.ToString();
+        }
+
         /// <summary>The distinct non-empty tags of the project's conductors, in order.</summary>
         private List<string> ProjectTags()
         {
