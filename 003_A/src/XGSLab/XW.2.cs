@@ -419,7 +419,7 @@ namespace A
                 if (moApp.DebugPrj.ffj == null)
                 {
                     moApp.DebugPrj.ffj += this.O;
-                    TLN moDebugPrj = moApp.DebugPrj;
+                    DebugProject moDebugPrj = moApp.DebugPrj;
                     ((KL)moDebugPrj).O = (WL)Delegate.Combine(((KL)moDebugPrj).O, new WL(this.O));
                 }
 

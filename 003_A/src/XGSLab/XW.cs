@@ -734,7 +734,7 @@ namespace A
 
         private void CX(object sender, ItemClickEventArgs e)
         {
-            XFI(typeof(ChillDebugInfo));
+            O(typeof(ChillDebugInfo));
         }
 
         private void UX(object sender, ItemClickEventArgs e)
@@ -788,7 +788,7 @@ namespace A
             }
             if (standard != Standard.noneCurrent)
             {
-                OpenStandard(standard);
+                O(standard);
             }
             else
             {
