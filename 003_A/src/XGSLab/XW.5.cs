@@ -128,8 +128,8 @@ namespace A
             aee.PercentView = false;
             aee.Minimum = 0;
             aee.Maximum = 100;
-            O.EditValue = 0;
-            O.Refresh();
+            aed.EditValue = 0;
+            aed.Refresh();
         }
        
         private bool MatchesSettingsFilter(string text)

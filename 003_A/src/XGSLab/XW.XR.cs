@@ -30,7 +30,7 @@ namespace A
                 string sUneje= moApp.Language.O(XGSLabGlobals.Enums.EnglishMessages.UnelelicenseXGSLabX9X, moApp.PrLic.Version, moApp.PrLic.SizeLimit);
                 // In silent mode the refusal returns without any message, so callers must not
                 // assume the calculation ran.
-                if (!withoutDialogs) WM.NN(sUneje);
+                if (!withoutDialogs) A.VL.NN(sUneje);
                 return;
             }
             // Start calculations
@@ -66,7 +66,7 @@ namespace A
             catch (Exception ex)
             {
                 // Silent runs swallow the exception entirely, leaving no message.
-                if (!withoutDialogs) WM.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredThisMessage) + ex.Message);
+                if (!withoutDialogs) A.VL.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredThisMessage) + ex.Message);
             }
         }
 
@@ -221,9 +221,9 @@ namespace A
 
                 // Image.FromFile keeps the file open until the bitmap is disposed.
                 if (File.Exists(imgPath1)) bmp1 = (Bitmap)Image.FromFile(imgPath1);
-                else WM.NN($"{geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredPassThisMessage)} " + imgPath1?.ToString() + $" {geti18n_Form(XGSLabGlobals.Enums.FormsTexts.FileWasNotFound)}");
+                else A.VL.NN($"{geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredPassThisMessage)} " + imgPath1?.ToString() + $" {geti18n_Form(XGSLabGlobals.Enums.FormsTexts.FileWasNotFound)}");
                 if (File.Exists(imgPath2)) bmp2 = (Bitmap)Image.FromFile(imgPath2);
-                else WM.NN($"{geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredPassThisMessage)} " + imgPath2?.ToString() + $" {geti18n_Form(XGSLabGlobals.Enums.FormsTexts.FileWasNotFound)}");
+                else A.VL.NN($"{geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredPassThisMessage)} " + imgPath2?.ToString() + $" {geti18n_Form(XGSLabGlobals.Enums.FormsTexts.FileWasNotFound)}");
 
                 EnumerationGraph entity_1_en = FindingEnumerationGraph(e.Value.ToString());
 
@@ -234,7 +234,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                WM.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredCloseUp) + ex.Message);
+                A.VL.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredCloseUp) + ex.Message);
             }
         }
 
@@ -585,7 +585,7 @@ namespace A
 
         private void BdProNew_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (WM.O(geti18n_DomPrj(XGSLabGlobals.Enums.PrjTexts.WantCloseProjectAndStartNew), ""))
+            if (A.VL.O(geti18n_DomPrj(XGSLabGlobals.Enums.PrjTexts.WantCloseProjectAndStartNew), ""))
             {
                 SwitchProjectWith1stSelected(false, false);
             }
@@ -677,7 +677,7 @@ namespace A
 
         private void FormPower_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (WM.O(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.WantClosePowerWindow), ""))
+            if (A.VL.O(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.WantClosePowerWindow), ""))
             {
                 // Set before saving so code run by the saves below can tell the window is closing.
                 moApp.ZN = true;
@@ -730,7 +730,7 @@ namespace A
                         if (p.SoilModelLayer == 2 || p.SoilModelZone == 2)
                         {
                             // Declining leaves the soil model untouched.
-                            if (!WM.O(geti18n_MenuItem(XGSLabGlobals.Enums.MessageText.SwitchSoilModel), "")) return;
+                            if (!A.VL.O(geti18n_MenuItem(XGSLabGlobals.Enums.MessageText.SwitchSoilModel), "")) return;
 
                             moApp.AreTSVLimitsApplied = false;
                             BVN.JN(moApp);
@@ -799,7 +799,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                WM.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredSoilModel) + ex.Message);
+                A.VL.NN(geti18n_Form(XGSLabGlobals.Enums.FormsTexts.AnErrorOccurredSoilModel) + ex.Message);
             }
         }
 

@@ -628,7 +628,7 @@ namespace A
         {
             Invoke(new MethodInvoker(delegate
             {
-                ProgressBarsSX(position, maximum, message);
+                new IS { gws = this, AN = position, gwu = maximum, gwt = message }.O();
             }));
         }
 
