@@ -595,21 +595,21 @@ namespace A
 
         private void BdProSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SaveProject(true);
+            JN(true);
 
             InitializeYAxisView();
         }
 
         private void BdProSaveAs_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowFormExportImportData();
+            JF();
 
             InitializeYAxisView();
         }
 
         private void BdProClose_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CloseProject();
+            FF();
 
             InitializeYAxisView();
         }
@@ -634,7 +634,7 @@ namespace A
                 string option = moApp.Language.O("");
                 new JJX(XGSLab.Properties.Settings.Default, title, text, option, settingName).ShowDialog();
             }
-            this.ImportProject();
+            this.ShowImportForm();
 
             InitializeYAxisView();
         }
