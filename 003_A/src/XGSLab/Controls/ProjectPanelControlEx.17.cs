@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
+using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using VeldaVik;

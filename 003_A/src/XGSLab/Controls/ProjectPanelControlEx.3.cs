@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using XGSLab.Properties;
+using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 namespace XGSLab.Controls
