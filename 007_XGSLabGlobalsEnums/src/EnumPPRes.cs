@@ -20,6 +20,15 @@ namespace XGSLabGlobals.Enums
             E = EF,
             TypePP = TSV,
             TypeMF = MF,
-            TypeEF = EF
+            TypeEF = EF,
+            // Names 005 uses for the same kinds: the potential (p), magnetic field (mf) and
+            // electric field (ef) records of PpvLc/PpvAc, then the three kinds that follow.
+            PROFILE = TSV, MIRROR = MF, ENTRANCE_FRAME = EF, EXIT_FRAME = SC, SECOND_MIRROR = SHIELD, SATURN_PROBE = SHIELD_A,
+            PHMax = TSV, FLMax = MF, ELMax = EF,
+            enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF,
+            // Names the main window uses beside the TSV/MF/EF line pages.
+            TSVRes = TSV, TSVAN = MF, DamageTSVAls = EF, Conducted = TSV, Radiated = MF,
+            // The main window's line/surface handlers number the three kinds (touch/step, magnetic, electric).
+            First = TSV, Second = MF, Third = EF
         }
 }

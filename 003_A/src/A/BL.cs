@@ -90,6 +90,8 @@ namespace A
         public List<string> od { get; set; } = new List<string>();
         public List<string> oe { get; set; } = new List<string>();
         public List<double[,]> ok { get; set; } = new List<double[,]>();
+
+        public List<List<System.Numerics.Complex[,]>> pk { get; set; } = new List<List<System.Numerics.Complex[,]>>();
         public List<TransientData> ot { get; set; } = new List<TransientData>();
         public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
         public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();
@@ -135,6 +137,9 @@ namespace A
         public List<XGSLabData.db.Conductors> GetConductors() => YB.ksq(this);
         public XGSLabData.db.PpvLc GetPpvLc() => YB.kse(this);
         public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);
+        public XGSLabData.db.ProjectInfo GetProjectInfo() => YB.krv(this);
+        public XGSLabData.db.ProjectVariable GetProjectVariable() => YB.krx(this);
+        public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>
         void IG.O()

@@ -134,6 +134,9 @@ namespace A
 
         List<double[,]> ok { get; set; }
 
+        /// <summary>The time-domain curves of the element in hand, one list per quantity.</summary>
+        List<List<System.Numerics.Complex[,]>> pk { get; set; }
+
         List<TransientData> ot { get; set; }
 
         List<TD_LC_TSV> oy { get; set; }
@@ -239,6 +242,13 @@ namespace A
         XGSLabData.db.PpvLc GetPpvLc();
 
         XGSLabData.db.PpvAc GetIOType(string name, int type);
+
+        XGSLabData.db.ProjectInfo GetProjectInfo();
+
+        XGSLabData.db.ProjectVariable GetProjectVariable();
+
+        /// <summary>The segments of the open project (its context's set).</summary>
+        System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments { get; }
 
         /// <summary>Reads the licence from the key.</summary>
         void O();

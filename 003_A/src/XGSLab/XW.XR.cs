@@ -25,9 +25,9 @@ namespace A
 
           // Count elements dimensioned
             if (moApp.OnElements.Where(d => d.ItemDim_ < 0).ToList().Count >
-                moApp.PrLic.AN || moApp.OnElements.Where(d => d.ItemDim_DM < 0).ToList().Count > moApp.PrLic.AN)
+                moApp.PrLic.SizeLimit || moApp.OnElements.Where(d => d.ItemDim_DM < 0).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string sUneje= moApp.Language.O(XGSLabGlobals.Enums.EnglishMessages.UnelelicenseXGSLabX9X, moApp.PrLic.O, moApp.PrLic.AN);
+                string sUneje= moApp.Language.O(XGSLabGlobals.Enums.EnglishMessages.UnelelicenseXGSLabX9X, moApp.PrLic.Version, moApp.PrLic.SizeLimit);
                 // In silent mode the refusal returns without any message, so callers must not
                 // assume the calculation ran.
                 if (!withoutDialogs) WM.NN(sUneje);
@@ -654,7 +654,7 @@ namespace A
                 {
                     BVN.kwt(moApp);
                 }
-                this.ShowPanelPage(PanelPages.Data);
+                this.O(PanelPages.Data);
                 DetailPanel.ActivateGroupBox(DataBoxes.ElectrodeDataReport, false);
                 DetailPanel.RefreshBinds(PanelPages.Data);
                 DetailPanel.ActivateGroupBox(DataBoxes.Draw, false);
@@ -702,7 +702,7 @@ namespace A
 
         private void BdProGeneral_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ShowPanelPage(PanelPages.General);
+            this.O(PanelPages.General);
             DetailPanel.ActivateGroupBox(StandardBoxes.Standard);
         }
 
@@ -756,7 +756,7 @@ namespace A
                     }
                 }
                 DetailPanel.RefreshSoilBoxes();
-                this.ShowPanelPage(PanelPages.Soil);
+                this.O(PanelPages.Soil);
 
                 if (moApp.Module == XGSLabModule.GSA)
                     DetailPanel.ActivateGroupBox(SoilBoxes.Model, false);
