@@ -10,6 +10,9 @@ namespace XGSLabGlobals.Enums
         stImportOK,
         stLayoutOk,
         stDebugOk,
-        stCalculateOk
+        stCalculateOk,
+
+        // The name the status holder (GVN) starts from.
+        None = stNull
     }
 }
