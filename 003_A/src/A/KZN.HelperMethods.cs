@@ -192,7 +192,7 @@ namespace A
                     return;
                 }
 
-                vs = project.OnElements.Where(x => x.Id == conductor.IdCond).ToList();
+                vs = project.OnElements.Where(x => x.ID == conductor.IdCond).ToList();
                 if (vs.Count == 0)
                     return;
 
@@ -216,9 +216,9 @@ namespace A
                             ts.el_refStart = element.se == +1 || element.se == +2;
                             ts.el_refEnd = element.se == -1;
 
-                            item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.Id &&
+                            item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID &&
                                                                 x.SegmentID == element.El.IDSegment);
-                            if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.Id && x.ConductorTag == conductor.Tag);
+                            if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID && x.ConductorTag == conductor.Tag);
                             if (item != null)
                             {
                                 project.Results.gef.Remove(item);
@@ -240,9 +240,9 @@ namespace A
                                 else if (element.se == -1)
                                     ts.el_refEnd = false;
 
-                                item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.Id &&
+                                item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID &&
                                                                     x.SegmentID == element.El.IDSegment);
-                                if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.Id && x.ConductorTag == conductor.Tag);
+                                if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID && x.ConductorTag == conductor.Tag);
                                 if (item != null)
                                 {
                                     project.Results.gef.Remove(item);

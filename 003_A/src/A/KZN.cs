@@ -167,8 +167,8 @@ namespace A
 				Connections connection = fky.FirstOrDefault(c => c.IdCad == entity.IdCad);
 				if (connection != null)
 				{
-					Conductors from = fjs.Conductors.Local.FirstOrDefault(c => c.Id == connection.from_id);
-					Conductors to = fjs.Conductors.Local.FirstOrDefault(c => c.Id == connection.to_id);
+					Conductors from = fjs.Conductors.Local.FirstOrDefault(c => c.ID == connection.from_id);
+					Conductors to = fjs.Conductors.Local.FirstOrDefault(c => c.ID == connection.to_id);
 					// Both end conductors are expected to be in the local context. A missing one
 					// makes this line throw.
 					if (from.Enabled)
@@ -219,7 +219,7 @@ namespace A
 				return null;
 			}
 			List<CadEntities> result = new List<CadEntities>();
-			IEnumerable<ConductorSymbols> symbols = fjs.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.Id);
+			IEnumerable<ConductorSymbols> symbols = fjs.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.ID);
 			List<int> ids = symbols?.Select(s => s.Conductors.IdCad.GetValueOrDefault()).ToList();
 			ids?.ForEach(id =>
 			{
@@ -247,9 +247,9 @@ namespace A
 			// Connections touching the conductor at either end are collected into the first list.
 			// The second list gets only those whose two ends are both in others. It stays empty
 			// when others is null.
-			IEnumerable<Connections> enumerable = fky.Where(c => c.from_id == conductor.Id || c.to_id == conductor.Id);
+			IEnumerable<Connections> enumerable = fky.Where(c => c.from_id == conductor.ID || c.to_id == conductor.ID);
 			List<Connections> linked = enumerable?.ToList();
-			List<int> ids = others?.Select(c => c.Id).ToList();
+			List<int> ids = others?.Select(c => c.ID).ToList();
 			foreach (Connections item in linked)
 			{
 				CadEntities entity = fkw.FirstOrDefault(e => e.IdCad == item.IdCad);
@@ -379,7 +379,7 @@ namespace A
 		{
 			try
 			{
-				Conductors main = fkx.SingleOrDefault(c => c.Id == id);
+				Conductors main = fkx.SingleOrDefault(c => c.ID == id);
 				if (main == null)
 				{
 					throw new Exception(GDN.O(304895));
@@ -391,7 +391,7 @@ namespace A
 				}
 				// The deletion walks every conductor whose IDMain is this id. A main that is not
 				// its own IDMain has its own entity left in place.
-				foreach (Conductors item in fkx.Where(c => c.IDMain == main.Id).ToList())
+				foreach (Conductors item in fkx.Where(c => c.IDMain == main.ID).ToList())
 				{
 					if (!skipSymbols)
 					{
@@ -435,12 +435,12 @@ namespace A
 			try
 			{
 				ObservableCollection<CadEntities> local = fjs.CadEntities.Local;
-				Connections main = fky.SingleOrDefault(c => c.Id == id);
+				Connections main = fky.SingleOrDefault(c => c.ID == id);
 				if (main == null)
 				{
 					throw new Exception(GDN.O(313249));
 				}
-				foreach (Connections item in fky.Where(c => c.IDMain == main.Id).ToList())
+				foreach (Connections item in fky.Where(c => c.IDMain == main.ID).ToList())
 				{
 					CadEntities entity = fkw.SingleOrDefault(e => e.IdCad == item.IdCad);
 					if (entity != null)
@@ -514,8 +514,8 @@ namespace A
 			{
 				if (item.IsCollapsed)
 				{
-					Conductors from = local.FirstOrDefault(c => c.Id == item.FromID);
-					Conductors to = local.FirstOrDefault(c => c.Id == item.ToID);
+					Conductors from = local.FirstOrDefault(c => c.ID == item.FromID);
+					Conductors to = local.FirstOrDefault(c => c.ID == item.ToID);
 					if (from != null)
 					{
 						list2.Add(from);
@@ -556,15 +556,15 @@ namespace A
 				if (item.IDMain == 0)
 				{
 					list.Add(new List<Conductors> { item });
-					list2.RemoveAll(c => c.Id == item.Id);
+					list2.RemoveAll(c => c.ID == item.ID);
 				}
 				else
 				{
-					List<Conductors> main = list2.Where(c => c.Id == item.IDMain).ToList();
+					List<Conductors> main = list2.Where(c => c.ID == item.IDMain).ToList();
 					if (main.Any())
 					{
 						list.Add(main);
-						list2.RemoveAll(c => c.Id == item.IDMain);
+						list2.RemoveAll(c => c.ID == item.IDMain);
 					}
 				}
 			}
