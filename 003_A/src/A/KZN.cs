@@ -529,7 +529,7 @@ namespace A
 			List<LibSC> list3 = O.Project.ctx.LibSC.Local.ToList();
 			foreach (Conductors item2 in list2)
 			{
-				LibSC cable = list3.FirstOrDefault(l => l.Id == item2.IdCond);
+				LibSC cable = list3.FirstOrDefault(l => l.ID == item2.IdCond);
 				// scrn_d and scrn_c are summed and divided by 1000, so values stored in
 				// millimetres come out in metres. Example: 30 + 6 gives 0.036.
 				list.Add((cable.scrn_d + cable.scrn_c) / 1000.0);
