@@ -193,7 +193,7 @@ namespace A
                         // FirstOrDefault is dereferenced directly, so every conductor entity
                         // returned here must already have a matching entry in fky by ID, or this
                         // throws and aborts the whole pass.
-                        fky.FirstOrDefault(o => o.ID == _ctx.ID).Enabled = _ctx.Enabled;
+                        fky.FirstOrDefault(o => o.ID == _ctx.Id).Enabled = _ctx.Enabled;
 
                         EN(_ctx, true);
                     }
