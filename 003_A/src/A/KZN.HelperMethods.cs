@@ -216,9 +216,9 @@ namespace A
                             ts.el_refStart = element.se == +1 || element.se == +2;
                             ts.el_refEnd = element.se == -1;
 
-                            item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID &&
+                            item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID &&
                                                                 x.SegmentID == element.El.IDSegment);
-                            if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID && x.ConductorTag == conductor.Tag);
+                            if (item == null) item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID && x.ConductorTag == conductor.Tag);
                             if (item != null)
                             {
                                 project.Results.gef.Remove(item);
@@ -240,9 +240,9 @@ namespace A
                                 else if (element.se == -1)
                                     ts.el_refEnd = false;
 
-                                item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID &&
+                                item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID &&
                                                                     x.SegmentID == element.El.IDSegment);
-                                if (item == null) item = project.Results.gef.SingleOrDefault(x => x.ConductorId == element.ID && x.ConductorTag == conductor.Tag);
+                                if (item == null) item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID && x.ConductorTag == conductor.Tag);
                                 if (item != null)
                                 {
                                     project.Results.gef.Remove(item);

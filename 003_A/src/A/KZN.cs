@@ -219,7 +219,7 @@ namespace A
 				return null;
 			}
 			List<CadEntities> result = new List<CadEntities>();
-			IEnumerable<ConductorSymbols> symbols = fjs.ConductorSymbols.Local.Where(s => s.IdConductor == conductor.ID);
+			IEnumerable<ConductorSymbols> symbols = fjs.ConductorSymbols.Local.Where(s => s.IdCond == conductor.ID);
 			List<int> ids = symbols?.Select(s => s.Conductors.IdCad.GetValueOrDefault()).ToList();
 			ids?.ForEach(id =>
 			{
