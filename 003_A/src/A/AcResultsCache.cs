@@ -544,6 +544,21 @@ namespace A
 
         public void AddResult(EnumPPRes resType, string acName) => StoreAcResult(resType, acName);
 
+        /// <summary>RemoveAcResult under the name the project panel uses.</summary>
+        public void delAcRecordName(EnumPPRes resType, string acName) => RemoveAcResult(resType, acName);
+
+        /// <summary>True when a result of the type is stored for the named area.</summary>
+        public bool HasResult(EnumPPRes resType, string acName)
+        {
+            switch (resType)
+            {
+                case EnumPPRes.TSV: return ResMultiAcTSV.ContainsKey(acName);
+                case EnumPPRes.MF: return ResMultiAcMF.ContainsKey(acName);
+                case EnumPPRes.EF: return ResMultiAcEF.ContainsKey(acName);
+                default: return false;
+            }
+        }
+
         /// <summary>ClearAll under the name its callers use.</summary>
         public void O() => ClearAll();
 

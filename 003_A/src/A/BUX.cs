@@ -19,6 +19,8 @@ namespace A
         public int CType { get; set; }
         public CondLib Lib { get; set; }
         public int Key => this.CType;
+        /// <summary>The type code, under the name the project panel matches category links with.</summary>
+        public int ID => this.CType;
         public string Value => this.Description;
     }
 }

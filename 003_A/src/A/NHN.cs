@@ -215,6 +215,11 @@ namespace A
 
         }
 
+        /// <summary>XN under the name the XGSLab main window calls (worker set-up, then a run).</summary>
+        public void SetxParams() => XN();
+
+        public void SetxParams(CalculationType type, bool activateWorkingForm) => XN(type, activateWorkingForm);
+
         public void Dispose()
         {
             BckWorker?.Dispose();

@@ -18,5 +18,25 @@ namespace A
         public List<TDResItem> geh = new List<TDResItem>();
 
         public List<NETSResItem> gei = new List<NETSResItem>();
+
+        /// <summary>Empties every result list (the windows' "reset arrays").</summary>
+        public void O()
+        {
+            gef.Clear();
+            geg.Clear();
+            geh.Clear();
+            gei.Clear();
+        }
+
+        /// <summary>The lists under the names the XGSLab panel reads.</summary>
+        public void ClearAll() => O();
+
+        public List<GPRItems> GprItems => gef;
+
+        public List<GPRItems> GprList => gef;
+
+        public List<GPRItems> GprResults => gef;
+
+        public List<ZItems> ZList => geg;
     }
 }

@@ -82,6 +82,18 @@ namespace A
             }
         }
 
+        /// <summary>Clears the list (the main window does so before each model check).</summary>
+        public void O()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(O));
+                return;
+            }
+            Entries.Clear();
+            list.Items.Clear();
+        }
+
         /// <summary>Lists an entry another list handed on.</summary>
         public void NN(VE entry)
         {

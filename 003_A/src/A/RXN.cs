@@ -149,6 +149,9 @@ namespace A
             bsMaterialIsolation.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == isolationType).ToList();
         }
 
+        /// <summary>Reloads the material lookups, as LXN.VN and CXN.VN do (the main window calls it after a library reload).</summary>
+        public new void VN() => LookUpRefresh();
+
         /// <summary>
         /// All action to read the database and refresh grid
         /// </summary>

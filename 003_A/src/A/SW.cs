@@ -78,6 +78,9 @@ namespace A
             }
         }
 
+        /// <summary>SelectTab under the name the XGSLab main window calls.</summary>
+        public void RN(int page) => SelectTab(page);
+
         private void tabCenter_Click(object sender, EventArgs e)
         {
             if (tabCenter.SelectedTabPageIndex == 0 && electrodesForm != null)
