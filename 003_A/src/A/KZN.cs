@@ -109,7 +109,11 @@ namespace A
 
 		public XSN Settings;
 
+		/// <summary>Initialize under the name the main window calls after opening or saving a project.</summary>
+		public bool XN(IG host) => Initialize(host);
 
+		/// <summary>SaveJson under the name the main window calls.</summary>
+		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
 
 		public KZN(IG owner, bool editable)
 		{

@@ -77,6 +77,8 @@ namespace A
         public string TranslateKey(string key) => O(key);
         public string GetString(string key) => O(key);
         public void Translate(Control control) => O(control);
+        public void TranslateForm(Control control) => O(control);
+        public string this[string key] => O(key);
 
         /// <summary>Translates the texts of a control and of every control it holds.</summary>
         public void O(Control control)

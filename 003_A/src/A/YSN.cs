@@ -1,6 +1,9 @@
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
+using System;
+using System.Collections.Generic;
 using XGSLabData;
+using XGSLabData.db;
 
 namespace A
 {
@@ -24,6 +27,34 @@ namespace A
         public static Point3D UN(Point3D point, bool toFeet)
         {
             return FN(point, toFeet);
+        }
+
+        /// <summary>The conductor as a line from its start to its end point, shown in feet when toFeet is set.</summary>
+        public static Line O(Conductors conductor, bool toFeet)
+        {
+            return new Line(FN(new Point3D(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs), toFeet), FN(new Point3D(conductor.ly_Xe, conductor.ly_Ye, conductor.ly_Ze), toFeet));
+        }
+
+        /// <summary>The conductor whose segment passes nearest the point (null for an empty list).</summary>
+        public static Conductors O(List<Conductors> conductors, Point3D point)
+        {
+            Conductors nearest = null;
+            double best = double.MaxValue;
+            foreach (Conductors c in conductors)
+            {
+                double dx = c.ly_Xe - c.ly_Xs, dy = c.ly_Ye - c.ly_Ys, dz = c.ly_Ze - c.ly_Zs;
+                double len2 = dx * dx + dy * dy + dz * dz;
+                double t = len2 > 0 ? ((point.X - c.ly_Xs) * dx + (point.Y - c.ly_Ys) * dy + (point.Z - c.ly_Zs) * dz) / len2 : 0;
+                t = Math.Max(0, Math.Min(1, t));
+                double ex = c.ly_Xs + t * dx - point.X, ey = c.ly_Ys + t * dy - point.Y, ez = c.ly_Zs + t * dz - point.Z;
+                double d = ex * ex + ey * ey + ez * ez;
+                if (d < best)
+                {
+                    best = d;
+                    nearest = c;
+                }
+            }
+            return nearest;
         }
 
         /// <summary>Scales the entity itself (about the origin) and returns it.</summary>
