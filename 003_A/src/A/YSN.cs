@@ -29,10 +29,22 @@ namespace A
             return FN(point, toFeet);
         }
 
-        /// <summary>The conductor as a line from its start to its end point, shown in feet when toFeet is set.</summary>
-        public static Line O(Conductors conductor, bool toFeet)
+        /// <summary>
+        /// The conductor as a line in stored units, from its start to its end point, or from the end
+        /// to the start when reversed is set (a symbol is anchored at its line's start point, so the
+        /// end site's symbol is built on the reversed line).
+        /// </summary>
+        public static Line O(Conductors conductor, bool reversed)
         {
-            return new Line(FN(new Point3D(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs), toFeet), FN(new Point3D(conductor.ly_Xe, conductor.ly_Ye, conductor.ly_Ze), toFeet));
+            Point3D start = new Point3D(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs);
+            Point3D end = new Point3D(conductor.ly_Xe, conductor.ly_Ye, conductor.ly_Ze);
+            return reversed ? new Line(end, start) : new Line(start, end);
+        }
+
+        /// <summary>True when the two points lie within the tolerance of each other.</summary>
+        public static bool O(Point3D a, Point3D b, double tolerance)
+        {
+            return a.DistanceTo(b) <= tolerance;
         }
 
         /// <summary>The conductor whose segment passes nearest the point (null for an empty list).</summary>
