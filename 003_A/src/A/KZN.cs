@@ -112,6 +112,11 @@ namespace A
 		/// <summary>Initialize under the name the main window calls after opening or saving a project.</summary>
 		public bool XN(IG host) => Initialize(host);
 
+		/// <summary>LoadFromDatabase and Load under the name their callers (and Load itself) use.</summary>
+		public bool XN(ASN kind) => LoadFromDatabase(kind);
+
+		public bool XN(List<ASN> items) => Load(items);
+
 		/// <summary>SaveJson under the name the main window calls.</summary>
 		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
 

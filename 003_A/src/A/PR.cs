@@ -1,4 +1,7 @@
+using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace A
 {
@@ -11,6 +14,22 @@ namespace A
         public static void O(string fileName, string text)
         {
             File.WriteAllText(fileName, text);
+        }
+
+        /// <summary>
+        /// Writes the table as delimited text: a line of column captions, then one line per row,
+        /// the cells joined by the separator.
+        /// </summary>
+        public static void O(DataTable table, string fileName, char separator)
+        {
+            using (StreamWriter writer = new StreamWriter(fileName))
+            {
+                writer.WriteLine(string.Join(separator.ToString(), table.Columns.Cast<DataColumn>().Select(c => c.Caption)));
+                foreach (DataRow row in table.Rows)
+                {
+                    writer.WriteLine(string.Join(separator.ToString(), row.ItemArray.Select(v => Convert.ToString(v))));
+                }
+            }
         }
 
         /// <summary>
