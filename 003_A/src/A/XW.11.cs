@@ -82,14 +82,14 @@ namespace A
 
             //we assign to the project
             projectInfo.Module = (short)ayyModule;
-            // The project record and the app keep the same module. Both must be set before kur and
+            // The project record and the app keep the same module. Both must be set before modeLaunc and
             // the panel setup below, which run against the new module.
             moApp.Module = (XGSLabModule)projectInfo.Module;
 
             projectVariable = YB.krx(moApp);
             soilParameter = YB.ksg(moApp);
 
-            kur(ayyModule);
+            modeLaunc(ayyModule);
 
             //set it in in the whole project
             moApp.Status.Value = XGSLabStatusEnum.Initialized;

@@ -434,7 +434,7 @@ namespace A
                     moApp.Registry.Save();
 
                     // Update the title
-                    RN();
+                    UpdateProjectCaption();
                     // Imported projects show a success message and are marked as not calculated.
                     // Their soil resistivity and permittivity values are set to zero so the
                     // imported soil data is not reused, and the gap and insulated connection flags

@@ -431,7 +431,7 @@ namespace A
                                 }
                                 else
                                 {
-                                    aec.Caption = this.O(moApp.VN, GDN.O(28668));
+                                    aec.Caption = this.FormatWithPrefix(moApp.VN, GDN.O(28668));
                                 }
 
                                 // ShieldApplied is set before the calculations run. The later
@@ -705,7 +705,7 @@ namespace A
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.LineBoxesE.LineCalculation, true);
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.EMForcesBoxes.Calculation, true);
 
-                        aec.Caption = this.O(moApp.VN, GDN.O(28668));
+                        aec.Caption = this.FormatWithPrefix(moApp.VN, GDN.O(28668));
                     }
                     else
                     {
