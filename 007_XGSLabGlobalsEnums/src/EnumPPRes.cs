@@ -27,6 +27,8 @@ namespace XGSLabGlobals.Enums
             PHMax = TSV, FLMax = MF, ELMax = EF,
             enumPPRes_plot = TSV, enumPPRes_mag = MF, enumPPRes_el = EF,
             // Names the main window uses beside the TSV/MF/EF line pages.
-            TSVRes = TSV, TSVAN = MF, DamageTSVAls = EF, Conducted = TSV, Radiated = MF
+            TSVRes = TSV, TSVAN = MF, DamageTSVAls = EF, Conducted = TSV, Radiated = MF,
+            // The main window's line/surface handlers number the three kinds (touch/step, magnetic, electric).
+            First = TSV, Second = MF, Third = EF
         }
 }
