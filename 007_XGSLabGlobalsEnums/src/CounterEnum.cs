@@ -34,7 +34,12 @@ namespace XGSLabGlobals.Enums
         COUNT_EM_FORCES,
 
         // SHIELD DEBUG COUNTERS
-        AS_0, AS_1, AS_2
+        AS_0, AS_1, AS_2,
+
+        // Counters the main window keeps: runs started, the selected graph, the graph numbers per
+        // kind and the running numbers of the AC/LC matrix exports.
+        COUNTER_INVOCATIONS, CounterSelectedMaterialGraph, CounterAC_Results, MaxAcGraphNumber, MaxDcGraphNumber,
+        MaxAeGraphNumber, VHACAN, NCHACAN, VRHACAN
     };
 
     /// <summary>

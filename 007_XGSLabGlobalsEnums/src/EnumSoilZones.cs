@@ -11,6 +11,7 @@ namespace XGSLabGlobals.Enums
 
         // The names the windows use for the same models.
         Single = OneZone, SingleZone = OneZone, Uniform = OneZone, UniformModel = OneZone,
-        Multi = MultiZone, Multizone = MultiZone, SoilMultiZone = MultiZone
+        Multi = MultiZone, Multizone = MultiZone, SoilMultiZone = MultiZone,
+        z1 = OneZone, z2 = MultiZone
     }
 }

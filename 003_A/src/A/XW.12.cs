@@ -365,8 +365,8 @@ namespace A
 					gwp.aee.Maximum = 100;
 					if (gwq != null)
 					{
-						gwp.O.EditValue = gwq.ProgressPercentage;
-						gwp.O.Refresh();
+						gwp.aed.EditValue = gwq.ProgressPercentage;
+						gwp.aed.Refresh();
 						// The user state text reaches FF.MyForm only when both the form and the
 						// state are present.
 						if ((object)FF.MyForm != null && gwq.UserState != null)
@@ -416,8 +416,8 @@ namespace A
 				gws.aee.Minimum = 0;
 				gws.aee.Maximum = gwu;
 				gws.aee.Tag = gwt;
-				gws.O.EditValue = AN;
-				gws.O.Refresh();
+				gws.aed.EditValue = AN;
+				gws.aed.Refresh();
 			}
 		}
 

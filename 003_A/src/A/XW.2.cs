@@ -456,7 +456,7 @@ public partial class XW : XtraForm {
         {
             ((NumericalInputForm)this.GetForm<NumericalInputForm>()).Close();
         }
-        aec.Caption = this.O(moApp.VN, "STR_POINT");
+        aec.Caption = this.FormatWithPrefix(moApp.VN, "STR_POINT");
         aec.Enabled = true;
     }
 

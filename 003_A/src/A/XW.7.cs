@@ -431,7 +431,7 @@ namespace A
                     FormsHelper.GetForm<NumericalInputForm>(this).Close();
                 }
                 GF();
-                aec.Caption = this.O(moApp.VN, Resources.TextEditGalleryWidth);
+                aec.Caption = this.FormatWithPrefix(moApp.VN, Resources.TextEditGalleryWidth);
             }
         }
         /// <summary>
