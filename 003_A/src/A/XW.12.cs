@@ -724,6 +724,11 @@ namespace A
 			{
 				return item.IDElement == gwg.idx;
 			}
+
+			internal bool O(GPRItems item)
+			{
+				return item.IDElement == gwg.idx;
+			}
 		}
 	}
 }

@@ -478,7 +478,7 @@ namespace A
             try
             {
                 // progress is filled in by the open call through ref and then handed on to
-                // O(progress, true).
+                // InitializeProject(progress, true).
                 int progress = 0;
                 // A false result means the project was not opened. The method returns early, but
                 // LJ in the finally block still runs.
@@ -490,7 +490,7 @@ namespace A
                 // status messages and the progress step that follow.
                 moApp.Project.Translator = ((BL)moApp).O;
                 moApp.O(GDN.O(27059), false);
-                this.O(progress, true);
+                this.InitializeProject(progress, true);
                 moApp.O(GDN.O(27100), false);
                 LJ();
             }
