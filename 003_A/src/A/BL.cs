@@ -78,6 +78,8 @@ namespace A
         public double IN { get; set; }
         public double qd { get; set; }
         public int pu { get; set; }
+
+        public int rj { get; set; }
         public int pn { get; set; }
         public int ol { get; set; }
         public int qs { get; set; }
@@ -139,6 +141,7 @@ namespace A
         public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);
         public XGSLabData.db.ProjectInfo GetProjectInfo() => YB.krv(this);
         public XGSLabData.db.ProjectVariable GetProjectVariable() => YB.krx(this);
+        public XGSLabData.db.RefSelection GetRefSelection() => YB.krz(this);
         public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>

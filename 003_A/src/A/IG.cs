@@ -110,6 +110,9 @@ namespace A
 
         int pu { get; set; }
 
+        /// <summary>The highest element index of the model, set when elements are numbered.</summary>
+        int rj { get; set; }
+
         int pn { get; set; }
 
         int ol { get; set; }
@@ -246,6 +249,8 @@ namespace A
         XGSLabData.db.ProjectInfo GetProjectInfo();
 
         XGSLabData.db.ProjectVariable GetProjectVariable();
+
+        XGSLabData.db.RefSelection GetRefSelection();
 
         /// <summary>The segments of the open project (its context's set).</summary>
         System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments { get; }
