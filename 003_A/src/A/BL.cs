@@ -114,6 +114,12 @@ namespace A
         public XGSLabData.db.GPRItems pm { get; set; }
         public VF pw { get; set; }
         public OrderType px { get; set; }
+
+        public OrderType OrderType { get => px; set => px = value; }
+
+        public double Frequency => VN;
+
+        public bool OnlyZoom { get; set; }
         public int py { get; set; } = 1;
         public bool[,] qc { get; set; }
         public int qt { get; set; }

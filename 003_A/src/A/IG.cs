@@ -191,6 +191,15 @@ namespace A
         /// <summary>The order of the conductors along a distribution.</summary>
         OrderType px { get; set; }
 
+        /// <summary>The same order under the name the project panel uses.</summary>
+        OrderType OrderType { get; set; }
+
+        /// <summary>The frequency (VN) under the name the project panel uses.</summary>
+        double Frequency { get; }
+
+        /// <summary>Set once a soil model change that discards the results was confirmed, so the next change does not ask again.</summary>
+        bool OnlyZoom { get; set; }
+
         /// <summary>The direction of a distribution: 1 as drawn, -1 inverted.</summary>
         int py { get; set; }
 
