@@ -49,6 +49,9 @@ namespace A
         public SL Translator => O;
         public SL Language => O;
         public SL Lang => O;
+        public SL Localizer => O;
+        public SL RMan => O;
+        public SL Rm => O;
         public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }

@@ -54,6 +54,12 @@ namespace A
 
         SL lenguaje { get; }
 
+        SL Localizer { get; }
+
+        SL RMan { get; }
+
+        SL Rm { get; }
+
         XGSLab.Properties.Settings Settings { get; }
 
         XGSLabModule Module { get; set; }
