@@ -52,6 +52,7 @@ namespace A
         public SL Localizer => O;
         public SL RMan => O;
         public SL Rm => O;
+        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => XW.DetailPanel;
         public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
@@ -81,6 +82,8 @@ namespace A
         public double IN { get; set; }
         public double qd { get; set; }
         public int pu { get; set; }
+
+        public int pt { get; set; }
 
         public int rj { get; set; }
         public int pn { get; set; }
@@ -172,6 +175,8 @@ namespace A
         {
             ((IG)this).O(message, LogType.Info, show);
         }
+
+        public void ShowMessage(string message, bool show) => ((IG)this).O(message, show);
 
         void IG.O(string message, LogType type, bool show)
         {

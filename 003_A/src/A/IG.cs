@@ -60,6 +60,9 @@ namespace A
 
         SL Rm { get; }
 
+        /// <summary>The main window's detail panel (XW.DetailPanel).</summary>
+        XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
+
         XGSLab.Properties.Settings Settings { get; }
 
         XGSLabModule Module { get; set; }
@@ -115,6 +118,9 @@ namespace A
         double qd { get; set; }
 
         int pu { get; set; }
+
+        /// <summary>The element number the next electrode or line starts from.</summary>
+        int pt { get; set; }
 
         /// <summary>The highest element index of the model, set when elements are numbered.</summary>
         int rj { get; set; }
@@ -278,6 +284,9 @@ namespace A
 
         /// <summary>Adds a line to the session log.</summary>
         void O(string message, bool show);
+
+        /// <summary>The same, under the name the project panel uses.</summary>
+        void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
     }
