@@ -448,7 +448,7 @@ namespace A
 			/// </summary>
 			internal bool O(ElementEx element)
 			{
-				if (element.SiteName == XL.FN(gwx.Alias))
+				if (element.SiteName == A.XL.FN(gwx.Alias))
 				{
 					return element.idx == gwx.IDElement;
 				}
@@ -626,10 +626,10 @@ namespace A
 			internal void O()
 			{
 				HTN exporter = gxp;
-				// AN is added to the exporter's callback before the export runs so it receives
+				// O is added to the exporter's callback before the export runs so it receives
 				// progress during XN. It is never removed, so reusing the same exporter adds it
 				// again.
-				exporter.O = (WL)System.Delegate.Combine(exporter.O, new WL(gxq.AN));
+				exporter.O = (WL)System.Delegate.Combine(exporter.O, new WL(gxq.O));
 				gxp.XN(gxr, gxs, gxt);
 				// An empty target path falls back to the project's EN value; otherwise the folder
 				// of the exported file is used.
