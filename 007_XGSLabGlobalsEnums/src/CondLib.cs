@@ -13,6 +13,8 @@ namespace XGSLabGlobals.Enums
         WIRE,
         MINILOOP,
         OHPOWERWIRE,
-        RING
+        RING,
+        // The names BVN's library lookups use for the first five (none, conductors, cables, lines, screened conductors).
+        NONE = Null, CondLib_COND = LibCond, CondLib_CABLE = LibCables, CondLib_LINE = LibLines, CondLib_SC = LibScrnCond,
     }
 }

@@ -842,7 +842,7 @@ namespace A
 
             try
             {
-                Type enumType = typeof(ProjectUnits);
+                System.Type enumType = typeof(ProjectUnits);
                 // units must be the exact name of a ProjectUnits member. Anything else throws, is
                 // logged, and returns an empty title.
                 object value = Enum.Parse(enumType, units);

@@ -221,6 +221,11 @@ namespace A
         /// The four library lists are snapshots of the local cache and must be reloaded after the
         /// libraries change.
         /// </summary>
+        internal static List<XGSLabData.db.LibMaterials> fdm;
+        internal static List<XGSLabData.db.LibConductors> fdn;
+        internal static List<XGSLabData.db.LibLines> fdo;
+        internal static List<XGSLabData.db.LibCables> fdp;
+
         public static void UN(IG model)
         {
             fdm = model.Project.ctx.LibMaterials.Local.ToList();

@@ -11,6 +11,7 @@ using ValvoZa.Classes;
 using ValvoZa.Classes.Graphic;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
+using PUX = A.KUX; // the result rows these lists are filled with
 
 namespace A
 {

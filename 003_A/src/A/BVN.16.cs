@@ -83,6 +83,8 @@ namespace A
 
 		private sealed partial class KUN
 		{
+			public XGSLabDB.Elements jkw;
+
 			internal bool O(XGSLabDB.Conductors conductor)
 			{
 				// Matches on idx, which is compared separately from ID; several predicates here

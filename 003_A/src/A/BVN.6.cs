@@ -4,6 +4,7 @@ using System.Linq;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
+using KJN = A.AppSettings; // the type of IG.Properties, under the name this file uses
 
 namespace A
 {
