@@ -255,7 +255,7 @@ namespace A
                 GroundingTypeViewParameters parview = GetGroundingTypeViewParameters();
                 return;
             }
-            NumericalInputForm inputForm = DetailTable(0);
+            NumericalInputForm inputForm = O(0);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace A
         {
             Invoke(new MethodInvoker(delegate
             {
-                ProgressBarsSX(position, maximum, message);
+                new IS { gws = this, AN = position, gwu = maximum, gwt = message }.O();
             }));
         }
 
@@ -734,7 +734,7 @@ namespace A
 
         private void CX(object sender, ItemClickEventArgs e)
         {
-            XFI(typeof(ChillDebugInfo));
+            O(typeof(ChillDebugInfo));
         }
 
         private void UX(object sender, ItemClickEventArgs e)
@@ -788,7 +788,7 @@ namespace A
             }
             if (standard != Standard.noneCurrent)
             {
-                OpenStandard(standard);
+                O(standard);
             }
             else
             {
