@@ -146,7 +146,7 @@ namespace A
 			double num7 = double.MaxValue;
 			foreach (string key in AreaMesh.Keys)
 			{
-				PpvMeshRange range = AreaMesh[key].Range;
+				IBN range = AreaMesh[key].Settings;
 				if (range.QuantityMax > num2)
 				{
 					num2 = range.QuantityMax;
@@ -180,7 +180,7 @@ namespace A
 			// mesh has been visited.
 			AreaMesh.Keys.ForEach(delegate(string name)
 			{
-				AreaMesh[name].Range.ZNormMax = num;
+				AreaMesh[name].Settings.ZNormMax = num;
 			});
 			return IsFilterWithinRange(num4, num5, num2, num3);
 		}
