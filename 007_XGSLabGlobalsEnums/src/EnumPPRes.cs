@@ -29,6 +29,10 @@ namespace XGSLabGlobals.Enums
             // Names the main window uses beside the TSV/MF/EF line pages.
             TSVRes = TSV, TSVAN = MF, DamageTSVAls = EF, Conducted = TSV, Radiated = MF,
             // The main window's line/surface handlers number the three kinds (touch/step, magnetic, electric).
-            First = TSV, Second = MF, Third = EF
+            First = TSV, Second = MF, Third = EF,
+            // BVN's result lists: Transferred reads the TSV results, Magnetic the MF, Electric the EF;
+            // the other three have no result set of their own.
+            Transferred = TSV, Magnetic = MF, Electric = EF,
+            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant
         }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
     public enum EnumZTyp
     {
         Transverse,
-        Longitudinal
+        Longitudinal,
+        // BVN's impedance rows (Zs, Zts) and surge device labels (Electrodo, Torre).
+        Zs, Zts, Electrodo, Torre
     }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
         NotFound,
         Found,
         InvalidValue,
-        ValueOk
+        ValueOk,
+        // BVN's tag check: every tag of the schedule found (_True) or some missing (_False).
+        _True, _False
     }
 }
