@@ -609,11 +609,11 @@ namespace A
 
 		private Vector3 vector;
 
-		private DataTable dataTable;
+		private DataTable Table3IEC;
 
 		private bool flag1;
 
-		private Vector2? point;
+		private Vector2? SectionForce;
 
 		private bool flag2;
 
@@ -621,7 +621,7 @@ namespace A
 
 		private double? nullableValue;
 
-		private double?[] nullableValues;
+		private double?[] XGSA_FD_Force;
 
 		private double value2;
 
