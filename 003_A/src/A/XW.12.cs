@@ -365,8 +365,8 @@ namespace A
 					gwp.aee.Maximum = 100;
 					if (gwq != null)
 					{
-						gwp.O.EditValue = gwq.ProgressPercentage;
-						gwp.O.Refresh();
+						gwp.aed.EditValue = gwq.ProgressPercentage;
+						gwp.aed.Refresh();
 						// The user state text reaches FF.MyForm only when both the form and the
 						// state are present.
 						if ((object)FF.MyForm != null && gwq.UserState != null)
@@ -416,8 +416,8 @@ namespace A
 				gws.aee.Minimum = 0;
 				gws.aee.Maximum = gwu;
 				gws.aee.Tag = gwt;
-				gws.O.EditValue = AN;
-				gws.O.Refresh();
+				gws.aed.EditValue = AN;
+				gws.aed.Refresh();
 			}
 		}
 
@@ -448,7 +448,7 @@ namespace A
 			/// </summary>
 			internal bool O(ElementEx element)
 			{
-				if (element.SiteName == XL.FN(gwx.Alias))
+				if (element.SiteName == A.XL.FN(gwx.Alias))
 				{
 					return element.idx == gwx.IDElement;
 				}
@@ -626,10 +626,10 @@ namespace A
 			internal void O()
 			{
 				HTN exporter = gxp;
-				// AN is added to the exporter's callback before the export runs so it receives
+				// O is added to the exporter's callback before the export runs so it receives
 				// progress during XN. It is never removed, so reusing the same exporter adds it
 				// again.
-				exporter.O = (WL)System.Delegate.Combine(exporter.O, new WL(gxq.AN));
+				exporter.O = (WL)System.Delegate.Combine(exporter.O, new WL(gxq.O));
 				gxp.XN(gxr, gxs, gxt);
 				// An empty target path falls back to the project's EN value; otherwise the folder
 				// of the exported file is used.
@@ -721,6 +721,11 @@ namespace A
 			public ElementEx gwg;
 
 			internal bool O(TDResItem item)
+			{
+				return item.IDElement == gwg.idx;
+			}
+
+			internal bool O(GPRItems item)
 			{
 				return item.IDElement == gwg.idx;
 			}
