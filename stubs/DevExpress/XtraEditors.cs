@@ -900,7 +900,35 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedValueChanged;
     }
     public class ListBoxControl : BaseListBoxControl { }
-    public class ImageListBoxControl : BaseListBoxControl { public object ImageList { get; set; } }
+    public class ImageListBoxControl : BaseListBoxControl
+    {
+        public ImageListBoxControl() { Items = new ImageListBoxItemCollection(base.Items); }
+        public object ImageList { get; set; }
+        public new ImageListBoxItemCollection Items { get; }
+    }
+    public class ImageListBoxItemImageOptions : DevExpress.Utils.ImageOptions { }
+    /// <summary>An item of an image list box: value, shown text (Description), image options and tag.</summary>
+    public class ImageListBoxItem
+    {
+        public ImageListBoxItem(object value, string description, ImageListBoxItemImageOptions imageOptions, object tag)
+        { Value = value; Description = description; ImageOptions = imageOptions ?? new ImageListBoxItemImageOptions(); Tag = tag; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public ImageListBoxItemImageOptions ImageOptions { get; }
+        public object Tag { get; set; }
+        public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
+    }
+    /// <summary>The items of an ImageListBoxControl, held in its list box.</summary>
+    public class ImageListBoxItemCollection
+    {
+        readonly ListBox.ObjectCollection items;
+        internal ImageListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
+        public int Count => items.Count;
+        public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
+        public int Add(ImageListBoxItem item) => items.Add(item);
+        public void AddRange(ImageListBoxItem[] newItems) { foreach (var i in newItems) items.Add(i); }
+        public void Clear() => items.Clear();
+    }
 
     // ---------------------------------------------------------------- navigator
 

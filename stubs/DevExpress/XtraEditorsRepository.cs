@@ -92,7 +92,11 @@ namespace DevExpress.XtraEditors.Controls
         void Notify() { if (lockCount == 0) Changed?.Invoke(); }
     }
 
-    public class ComboBoxItemCollection : ListItemCollection<object> { }
+    public class ComboBoxItemCollection : ListItemCollection<object>
+    {
+        /// <summary>Adds an item and returns its index.</summary>
+        public new int Add(object item) { base.Add(item); return Count - 1; }
+    }
 
     public class ImageComboBoxItem
     {
@@ -530,7 +534,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; Changed(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public int ZoomPercent { get; set; } = 100;
+        public double ZoomPercent { get; set; } = 100;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public Color NullColor { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();

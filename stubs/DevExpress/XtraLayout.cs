@@ -92,8 +92,10 @@ namespace DevExpress.XtraLayout
 
     public class LayoutItemContainer : BaseLayoutItem { }
 
+    public class LayoutItem : BaseLayoutItem { }
+
     /// <summary>Caption plus control.</summary>
-    public class LayoutControlItem : LayoutItemContainer
+    public class LayoutControlItem : LayoutItem
     {
         Control control;
         public LayoutControlItem() { }
@@ -113,8 +115,6 @@ namespace DevExpress.XtraLayout
         public Size MaxSize { get; set; }
         public bool ContentVisible { get; set; } = true;
     }
-
-    public class LayoutItem : LayoutControlItem { }
 
     /// <summary>Blank space; its Text is kept (some forms use it as a caption).</summary>
     public class EmptySpaceItem : BaseLayoutItem

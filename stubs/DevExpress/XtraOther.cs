@@ -281,6 +281,29 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public bool Visible { get; set; } = true;
         public bool Expanded { get; set; }
     }
+    /// <summary>What a row shows: the record's field it edits, its caption and its editor.</summary>
+    public class RowProperties
+    {
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public XtraEditors.Repository.RepositoryItem RowEdit { get; set; }
+    }
+    /// <summary>A row with a caption that groups child rows.</summary>
+    public class CategoryRow : BaseRow
+    {
+        public CategoryRow() { }
+        public CategoryRow(string caption) { Properties.Caption = caption; }
+        public RowProperties Properties { get; } = new RowProperties();
+        public VGridRows ChildRows { get; } = new VGridRows();
+    }
+    /// <summary>A row that edits one field of the grid's record.</summary>
+    public class EditorRow : BaseRow
+    {
+        public EditorRow() { }
+        public EditorRow(string fieldName) { Properties.FieldName = fieldName; }
+        public RowProperties Properties { get; } = new RowProperties();
+        public VGridRows ChildRows { get; } = new VGridRows();
+    }
     public class VGridRows : Collection<BaseRow>
     {
         public void AddRange(BaseRow[] rows) { foreach (var r in rows) Add(r); }

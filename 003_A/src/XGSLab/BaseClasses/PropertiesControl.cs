@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
 
 namespace BaseOF
 {
@@ -27,6 +28,23 @@ namespace BaseOF
         protected virtual void RefreshGrid()
         {
             vGridControl1.Rows.Clear();
+        }
+
+        /// <summary>Adds a top-level category row with the caption given.</summary>
+        protected CategoryRow CreateCategoryRow(string caption)
+        {
+            var row = new CategoryRow(caption);
+            vGridControl1.Rows.Add(row);
+            return row;
+        }
+
+        /// <summary>Adds under the category a row that edits the record's field fieldName.</summary>
+        protected EditorRow AddEditorRow(string fieldName, string caption, CategoryRow category)
+        {
+            var row = new EditorRow(fieldName);
+            row.Properties.Caption = caption;
+            category.ChildRows.Add(row);
+            return row;
         }
 
         /// <summary>Writes the edited record back; the base panel holds none.</summary>

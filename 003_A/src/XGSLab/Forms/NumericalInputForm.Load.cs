@@ -42,5 +42,8 @@ namespace XGSLab.Forms
     {
         /// <summary>True for the left mouse button.</summary>
         public static bool IsLeft(this MouseButtons button) => button == MouseButtons.Left;
+
+        /// <summary>True for the right mouse button.</summary>
+        public static bool IsRight(this MouseButtons button) => button == MouseButtons.Right;
     }
 }
