@@ -13,6 +13,7 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
 using XGSLab.Classes;
 using XGSLab.Classes.Support;
+using PlotScaleType = A.UF;
 
 namespace XGSLab.Controls
 {

@@ -7,6 +7,7 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
 using XGSLabGlobals;
+using PlotScaleType = A.UF;
 
 namespace XGSLab.Controls
 {

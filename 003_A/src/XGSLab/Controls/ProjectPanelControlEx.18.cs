@@ -12,6 +12,7 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Support;
 using File = System.IO.File;
+using PlotScaleType = A.UF;
 
 
 

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
+using PlotScaleType = A.UF;
 
 namespace XGSLab.Controls
 {
