@@ -32,7 +32,7 @@ namespace XGSLab.Controls
             {
                 // In PLSimulation status, a declined confirmation leaves the frequency and every
                 // result untouched.
-                if (_app.Status.Value == XGSLabStatusEnum.PLSimulation && Localization.Confirm(_app.Localize.TranslateText("115883"), "") == false) { return;}
+                if (_app.Status.Value == XGSLabStatusEnum.PLSimulation && Localization.Confirm(_app.Translator.Translate("115883"), "") == false) { return;}
                 // The value is parsed from its string form. If it fails to parse, the method
                 // returns before anything is saved or reset, so PrjVar.od_Fq keeps its previous
                 // value.
@@ -146,7 +146,7 @@ namespace XGSLab.Controls
 
         private void cmbLCD1fromConductor_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.Localize.TranslateText("msgInvalidValue");
+            e.ErrorText = _app.Translator.Translate("msgInvalidValue");
         }
 
         protected void GraphLineOnClose(object sender, EventArgs e)
@@ -382,7 +382,7 @@ namespace XGSLab.Controls
         {
             // In the designer or without an application, nothing is localized or registered.
             if (_app == null) return;
-            _app.Localize.SetLanguage(this);
+            _app.Translator.Translate(this);
 
             // Groups the level-editing controls per result type so their visibility can be toggled
             // together.

@@ -231,8 +231,8 @@ namespace XGSLab.Controls
             // their current text.
             if (_app == null) { return; }
 
-            _app.TransSvc.Translate(this);
-            _app.TransSvc.Translate(tabCtrl);
+            _app.Translator.Translate(this);
+            _app.Translator.Translate(tabCtrl);
             _app.TransSvc.TranslatePages(tabCtrl);
 
             // The connection type list is rebound after translation so its entries appear in the
@@ -245,13 +245,13 @@ namespace XGSLab.Controls
             // than for every other module.
             if (_app.Module != XGSLabModule.CSLab && _app.Module != XGSLabModule.CSLabSmk)
             {
-                eslblElemVictim.Text = _app.TransSvc.Translate(GDN.O(232840));
-                eslblElemSource.Text = _app.TransSvc.Translate(GDN.O(232863));
+                eslblElemVictim.Text = _app.Translator.Translate(GDN.O(232840));
+                eslblElemSource.Text = _app.Translator.Translate(GDN.O(232863));
             }
             else
             {
-                eslblElemVictim.Text = _app.TransSvc.Translate(GDN.O(232886));
-                eslblElemSource.Text = _app.TransSvc.Translate(GDN.O(232909));
+                eslblElemVictim.Text = _app.Translator.Translate(GDN.O(232886));
+                eslblElemSource.Text = _app.Translator.Translate(GDN.O(232909));
             }
         }
         #region support methods

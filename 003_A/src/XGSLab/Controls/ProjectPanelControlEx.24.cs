@@ -94,7 +94,7 @@ namespace XGSLab.Controls
          // mode, forces the linear scale index, and locks the lin/log choice.
          if (_panelBindsAcPot.ColCode == ColCode.Direct)
          {
-            BoxHelper.Messages.Show(EnumMessageType.Info, EnumMessageIcon.Information, _app.Localizer.Translate(LangHelper.GetText(291081)), false);
+            BoxHelper.Messages.Show(EnumMessageType.Info, EnumMessageIcon.Information, _app.Translator.Translate(LangHelper.GetText(291081)), false);
             _changeColControlsPot.ForEach(x => x.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always);
             SetLinearAreaCalcTSVIndex();
             cmbLinLogTSVArea.Enabled = false;

@@ -136,7 +136,7 @@ namespace XGSLab.Controls
 				}
 				SaveChanges();
 			}
-			_app.Messages.SM(EnumMessageType.Info, EnumDestinationUi.StatusBar, _app.LangResx.Format(514512), fUseLineString: false);
+			_app.Messages.SM(EnumMessageType.Info, EnumDestinationUi.StatusBar, _app.Translator.O(514512), fUseLineString: false);
 		}
 
 		/// <summary>
@@ -197,7 +197,7 @@ namespace XGSLab.Controls
 				}
 				SaveChanges();
 			}
-			_app.Messages.SM(EnumMessageType.Info, EnumDestinationUi.StatusBar, _app.LangResx.Format(514535), fUseLineString: false);
+			_app.Messages.SM(EnumMessageType.Info, EnumDestinationUi.StatusBar, _app.Translator.O(514535), fUseLineString: false);
 		}
 
 		private void txt_Validating(object sender, CancelEventArgs e)
@@ -212,140 +212,140 @@ namespace XGSLab.Controls
 
 		private void txtFq_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(417421);
+			e.ErrorText = _app.Translator.O(417421);
 		}
 
 		private void txtGap_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(238387);
+			e.ErrorText = _app.Translator.O(238387);
 		}
 
 		private void txtBwrn_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(151664);
+			e.ErrorText = _app.Translator.O(151664);
 		}
 
 		private void txttf_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(268069);
+			e.ErrorText = _app.Translator.O(268069);
 		}
 
 		private void txtro_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(268106);
+			e.ErrorText = _app.Translator.O(268106);
 		}
 
 		private void txteps_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
 			// The message ends with the permitted range as two localized bounds in brackets.
-			e.ErrorText = _app.LangResx.Format(216091) + " [" + _app.LangResx.Format(185686) + ", " + _app.LangResx.Format(416761) + "]";
+			e.ErrorText = _app.Translator.O(216091) + " [" + _app.Translator.O(185686) + ", " + _app.Translator.O(416761) + "]";
 		}
 
 		private void txtSMmom_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(59761);
+			e.ErrorText = _app.Translator.O(59761);
 		}
 
 		private void txtrsh_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(262576);
+			e.ErrorText = _app.Translator.O(262576);
 		}
 
 		private void txths_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(216092) + " [" + _app.LangResx.Format(440177) + ", " + _app.LangResx.Format(440229) + "]";
+			e.ErrorText = _app.Translator.O(216092) + " [" + _app.Translator.O(440177) + ", " + _app.Translator.O(440229) + "]";
 		}
 
 		private void cmbReachDistAc_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(524953);
+			e.ErrorText = _app.Translator.O(524953);
 		}
 
 		private void txtReachDistLc_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(238387);
+			e.ErrorText = _app.Translator.O(238387);
 		}
 
 		private void txtz3d_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			string text = _app.LangResx.Format(238387);
+			string text = _app.Translator.O(238387);
 			// Zone 3 soil models accept a second kind of input, so their message lists both forms.
 			if (_app.SoilModelZone == EnumSoilZones.Zone3)
 			{
-				text = text + " OR " + _app.LangResx.Format(216247);
+				text = text + " OR " + _app.Translator.O(216247);
 			}
 			e.ErrorText = text;
 		}
 
 		private void txtzd_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393172);
+			e.ErrorText = _app.Translator.O(393172);
 		}
 
 		private void txtxl_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393172);
+			e.ErrorText = _app.Translator.O(393172);
 		}
 
 		private void txtyl_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393172);
+			e.ErrorText = _app.Translator.O(393172);
 		}
 
 		private void txtlen_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393214);
+			e.ErrorText = _app.Translator.O(393214);
 		}
 
 		private void cmbstep_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
 			// The project scale is appended so the step limit reads in project units.
-			e.ErrorText = _app.LangResx.Format(417008) + ShowProjectScale();
+			e.ErrorText = _app.Translator.O(417008) + ShowProjectScale();
 		}
 
 		private void txtLen_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393258);
+			e.ErrorText = _app.Translator.O(393258);
 		}
 
 		private void txtWidth_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(393299);
+			e.ErrorText = _app.Translator.O(393299);
 		}
 
 		private void cmbstepA_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(417021) + ShowProjectScale();
+			e.ErrorText = _app.Translator.O(417021) + ShowProjectScale();
 		}
 
 		private void txtDSR_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(514025);
+			e.ErrorText = _app.Translator.O(514025);
 		}
 
 		private void txtz2d_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(527909);
+			e.ErrorText = _app.Translator.O(527909);
 		}
 
 		private void MessageInvalidGenericNotValidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(514025);
+			e.ErrorText = _app.Translator.O(514025);
 		}
 
 		private void MessageInvalidGreaterThan(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(502733);
+			e.ErrorText = _app.Translator.O(502733);
 		}
 
 		private void MessageInvalidAngleRange(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(185686) + " [-360, 360]";
+			e.ErrorText = _app.Translator.O(185686) + " [-360, 360]";
 		}
 
 		private void MessageInvalidDouble(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = _app.LangResx.Format(238387);
+			e.ErrorText = _app.Translator.O(238387);
 		}
 
 		private void ShowErrorDb(Exception ex)
