@@ -175,13 +175,13 @@ namespace XGSLab.Controls
                     case Standard.DIN_VDE_0141_N2:
                     case Standard.User:
                     case Standard.UNE_20448_2011:
-                        eslblUstpSCL.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(156232)) + _app.O.O(A.GDN.O(156278));
-                        eslblUsspSCL.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(156255)) + _app.O.O(A.GDN.O(156278));
+                        eslblUstpSCL.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(156232)) + _app.Translator.O(A.GDN.O(156278));
+                        eslblUsspSCL.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(156255)) + _app.Translator.O(A.GDN.O(156278));
                         break;
                     case Standard.UNE_EN_50522_2011:
                     case Standard.ITU_T_61936_2_2021:
-                        eslblUstpSCL.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(156186)) + _app.O.O(A.GDN.O(156278));
-                        eslblUsspSCL.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(156209)) + _app.O.O(A.GDN.O(156278));
+                        eslblUstpSCL.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(156186)) + _app.Translator.O(A.GDN.O(156278));
+                        eslblUsspSCL.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(156209)) + _app.Translator.O(A.GDN.O(156278));
                         break;
                     default:
                         break;

@@ -37,14 +37,14 @@ namespace XGSLab.Controls
         /// <param name="e"></param>
         private void btnDrawQuest_Click(object sender, EventArgs e)
         {
-            string p1 = _app.O.O(A.GDN.O(238877));
-            string p2 = _app.O.O(A.GDN.O(238900));
-            string p3 = _app.O.O(A.GDN.O(238923));
-            string p4 = _app.O.O(A.GDN.O(238946));
-            string p5 = _app.O.O(A.GDN.O(238969));
-            string p6 = _app.O.O(A.GDN.O(238992));
-            string p7 = _app.O.O(A.GDN.O(239015));
-            string p8 = _app.O.O(A.GDN.O(239038));
+            string p1 = _app.Translator.O(A.GDN.O(238877));
+            string p2 = _app.Translator.O(A.GDN.O(238900));
+            string p3 = _app.Translator.O(A.GDN.O(238923));
+            string p4 = _app.Translator.O(A.GDN.O(238946));
+            string p5 = _app.Translator.O(A.GDN.O(238969));
+            string p6 = _app.Translator.O(A.GDN.O(238992));
+            string p7 = _app.Translator.O(A.GDN.O(239015));
+            string p8 = _app.Translator.O(A.GDN.O(239038));
             string pc = string.Join(A.GDN.O(239061), p1, p2, p3, p4, p5, p6, p7, p8);
             A.VL.O(pc);
         }
@@ -83,7 +83,7 @@ namespace XGSLab.Controls
         /// <param name="e"></param>
         private void cmbLYEl_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.O.O(A.GDN.O(84616), new object[] { A.GDN.O(80804), A.GDN.O(458) });
+            e.ErrorText = _app.Translator.O(A.GDN.O(84616), new object[] { A.GDN.O(80804), A.GDN.O(458) });
         }
 
         /// <summary>
@@ -139,17 +139,17 @@ namespace XGSLab.Controls
             {
                 if (Info.Module != 1)
                 {
-                    eslblLcRefPt.Text = _app.O.O(A.GDN.O(232989));
-                    eslblLcRefPt.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(239072));
-                    eslblAcRefPt.Text = _app.O.O(A.GDN.O(232989));
-                    eslblAcRefPt.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(239072));
+                    eslblLcRefPt.Text = _app.Translator.O(A.GDN.O(232989));
+                    eslblLcRefPt.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(239072));
+                    eslblAcRefPt.Text = _app.Translator.O(A.GDN.O(232989));
+                    eslblAcRefPt.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(239072));
                 }
                 else
                 {
-                    eslblLcRefPt.Text = _app.O.O(A.GDN.O(235697));
-                    eslblLcRefPt.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(239149));
-                    eslblAcRefPt.Text = _app.O.O(A.GDN.O(235697));
-                    eslblAcRefPt.OptionsToolTip.ToolTip = _app.O.O(A.GDN.O(239149));
+                    eslblLcRefPt.Text = _app.Translator.O(A.GDN.O(235697));
+                    eslblLcRefPt.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(239149));
+                    eslblAcRefPt.Text = _app.Translator.O(A.GDN.O(235697));
+                    eslblAcRefPt.OptionsToolTip.ToolTip = _app.Translator.O(A.GDN.O(239149));
                 }
             }
         }
@@ -462,22 +462,22 @@ namespace XGSLab.Controls
         #region RefLimits - works
         private void txtRefValMod_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.O.O(A.GDN.O(62640));
+            e.ErrorText = _app.Translator.O(A.GDN.O(62640));
         }
 
         private void txtRefValModLc_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.O.O(A.GDN.O(62640));
+            e.ErrorText = _app.Translator.O(A.GDN.O(62640));
         }
 
         private void txtRefValPhi_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.O.O(A.GDN.O(62640));
+            e.ErrorText = _app.Translator.O(A.GDN.O(62640));
         }
 
         private void txtRefValPhiLc_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.O.O(A.GDN.O(62640));
+            e.ErrorText = _app.Translator.O(A.GDN.O(62640));
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace XGSLab.Controls
             // the typed text would parse.
             if (A.BVN.O(_app.OnElements, A.YB.ksq(_app)).Count > 0)
             {
-                A.VL.NN(_app.O.O(A.GDN.O(239218)));
+                A.VL.NN(_app.Translator.O(A.GDN.O(239218)));
                 txtScaleF.Text = A.XL.O(1.0, A.GDN.O(4300));
                 return;
             }
@@ -728,7 +728,7 @@ namespace XGSLab.Controls
             double ndist = _panelBindsAcTV.ReachDistAc;
             if (ndist > A.HFX.YN && ndist < double.PositiveInfinity)
             {
-                var resetStr = _app.O.O(A.GDN.O(239323));
+                var resetStr = _app.Translator.O(A.GDN.O(239323));
             }
         }
         #endregion

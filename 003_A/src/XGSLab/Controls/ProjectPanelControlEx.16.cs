@@ -132,7 +132,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                _app.AcXgsLsMag(_app.RMan.GetString("lokProjPanelMaxlev"));
+                _app.AcXgsLsMag(_app.Translator.GetString("lokProjPanelMaxlev"));
             }
 
             return oLevelsOrdered;
@@ -319,7 +319,7 @@ namespace XGSLab.Controls
                 // The shift is logged only when the top actually moved.
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
-                    string sLog = _app.RMan.GetString("lokProjPanelAcFilterShiftZMF");
+                    string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
                     Messages.Log(CoreX.HFX.CF, sLog);
                 }
             }
@@ -339,7 +339,7 @@ namespace XGSLab.Controls
 
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
-                    string sLog = _app.RMan.GetString("lokProjPanelAcFilterShiftZMF");
+                    string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
                     Messages.Log(CoreX.HFX.CF, sLog);
                 }
             }
@@ -363,7 +363,7 @@ namespace XGSLab.Controls
 
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
-                    string sLog = _app.RMan.GetString("lokProjPanelLcFilterShiftZMF");
+                    string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
                     Messages.Log(CoreX.HFX.CF, sLog);
                 }
             }
@@ -381,7 +381,7 @@ namespace XGSLab.Controls
 
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
-                    string sLog = _app.RMan.GetString("lokProjPanelLcFilterShiftZMF");
+                    string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
                     Messages.Log(CoreX.HFX.CF, sLog);
                 }
             }
@@ -666,7 +666,7 @@ namespace XGSLab.Controls
 
         private void txtRamSavT_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            string sInit = _app.RMan.GetString("lokProjPanelMaxSavStep");
+            string sInit = _app.Translator.GetString("lokProjPanelMaxSavStep");
             // The error text shows half of FBSVBS as the limit.
             e.ErrorText = string.Format(sInit, Constants.FBSVBS / 2);
         }

@@ -65,7 +65,7 @@ namespace XGSLab.Controls
                         // confirmation, because accepting it discards the saved results.
                         if (_app.Status.Value == XGSLabStatusEnum.OnMGFastAnalysisResults && !_initializing)
                         {
-                            if (!_app.Log.DialogStack.DialogQuestion(_app.Rm.GetString("MsgConfirmSoilChange"), ""))
+                            if (!_app.Log.DialogStack.DialogQuestion(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
                             {
                                 // Declining puts the boxes back to their stored state before the
                                 // name list is rebuilt, so the list matches the unchanged model.
@@ -316,7 +316,7 @@ namespace XGSLab.Controls
             {
                 _app.Log.Messages.Show(MessageTypeEnum.Information,
                     MessageBoxIconEnum.Exclamation,
-                    _app.Rm.GetString("MsgWarnResetGraphType")
+                    _app.Translator.GetString("MsgWarnResetGraphType")
                 );
 
                 // In MGFastElectric both export buttons are disabled after the plot type changes.
@@ -397,7 +397,7 @@ namespace XGSLab.Controls
             {
                 _app.Log.Messages.Show(MessageTypeEnum.Information,
                     MessageBoxIconEnum.Exclamation,
-                    _app.Rm.GetString("MsgWarnResetGraphType")
+                    _app.Translator.GetString("MsgWarnResetGraphType")
                 );
 
                 btnExportElements.Enabled = false;
@@ -680,7 +680,7 @@ namespace XGSLab.Controls
             if (double.TryParse((txtSmallestZ.Value ?? 0.0).ToString(), out ssz))
                 _app.SmallestZ = ssz;
             else
-                _app.Log.DialogStack.DialogMessage(_app.Rm.GetString("MsgZSmallWrong"));
+                _app.Log.DialogStack.DialogMessage(_app.Translator.GetString("MsgZSmallWrong"));
         }
 
         #region PointCloud Viewer Eventos
