@@ -49,6 +49,10 @@ namespace A
         public SL Translator => O;
         public SL Language => O;
         public SL Lang => O;
+        public SL Localizer => O;
+        public SL RMan => O;
+        public SL Rm => O;
+        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => XW.DetailPanel;
         public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
@@ -78,6 +82,10 @@ namespace A
         public double IN { get; set; }
         public double qd { get; set; }
         public int pu { get; set; }
+
+        public int pt { get; set; }
+
+        public int rj { get; set; }
         public int pn { get; set; }
         public int ol { get; set; }
         public int qs { get; set; }
@@ -112,6 +120,12 @@ namespace A
         public XGSLabData.db.GPRItems pm { get; set; }
         public VF pw { get; set; }
         public OrderType px { get; set; }
+
+        public OrderType OrderType { get => px; set => px = value; }
+
+        public double Frequency => VN;
+
+        public bool OnlyZoom { get; set; }
         public int py { get; set; } = 1;
         public bool[,] qc { get; set; }
         public int qt { get; set; }
@@ -139,6 +153,7 @@ namespace A
         public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);
         public XGSLabData.db.ProjectInfo GetProjectInfo() => YB.krv(this);
         public XGSLabData.db.ProjectVariable GetProjectVariable() => YB.krx(this);
+        public XGSLabData.db.RefSelection GetRefSelection() => YB.krz(this);
         public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>
@@ -160,6 +175,8 @@ namespace A
         {
             ((IG)this).O(message, LogType.Info, show);
         }
+
+        public void ShowMessage(string message, bool show) => ((IG)this).O(message, show);
 
         void IG.O(string message, LogType type, bool show)
         {

@@ -54,6 +54,15 @@ namespace A
 
         SL lenguaje { get; }
 
+        SL Localizer { get; }
+
+        SL RMan { get; }
+
+        SL Rm { get; }
+
+        /// <summary>The main window's detail panel (XW.DetailPanel).</summary>
+        XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
+
         XGSLab.Properties.Settings Settings { get; }
 
         XGSLabModule Module { get; set; }
@@ -109,6 +118,12 @@ namespace A
         double qd { get; set; }
 
         int pu { get; set; }
+
+        /// <summary>The element number the next electrode or line starts from.</summary>
+        int pt { get; set; }
+
+        /// <summary>The highest element index of the model, set when elements are numbered.</summary>
+        int rj { get; set; }
 
         int pn { get; set; }
 
@@ -188,6 +203,15 @@ namespace A
         /// <summary>The order of the conductors along a distribution.</summary>
         OrderType px { get; set; }
 
+        /// <summary>The same order under the name the project panel uses.</summary>
+        OrderType OrderType { get; set; }
+
+        /// <summary>The frequency (VN) under the name the project panel uses.</summary>
+        double Frequency { get; }
+
+        /// <summary>Set once a soil model change that discards the results was confirmed, so the next change does not ask again.</summary>
+        bool OnlyZoom { get; set; }
+
         /// <summary>The direction of a distribution: 1 as drawn, -1 inverted.</summary>
         int py { get; set; }
 
@@ -247,6 +271,8 @@ namespace A
 
         XGSLabData.db.ProjectVariable GetProjectVariable();
 
+        XGSLabData.db.RefSelection GetRefSelection();
+
         /// <summary>The segments of the open project (its context's set).</summary>
         System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments { get; }
 
@@ -258,6 +284,9 @@ namespace A
 
         /// <summary>Adds a line to the session log.</summary>
         void O(string message, bool show);
+
+        /// <summary>The same, under the name the project panel uses.</summary>
+        void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
     }
