@@ -59,11 +59,11 @@ namespace XGSLab.Controls
             // Clearing before adding keeps exactly five entries when InitData runs again.
             _fragmLevels?.Clear();
 
-            _fragmLevels.Add(new KeyValuePair<int, string>(1, _app?.LBL?.Get("FRAGM_LEVEL_1")));
-            _fragmLevels.Add(new KeyValuePair<int, string>(2, _app?.LBL?.Get("FRAGM_LEVEL_2")));
-            _fragmLevels.Add(new KeyValuePair<int, string>(3, _app?.LBL?.Get("FRAGM_LEVEL_3")));
-            _fragmLevels.Add(new KeyValuePair<int, string>(4, _app?.LBL?.Get("FRAGM_LEVEL_4")));
-            _fragmLevels.Add(new KeyValuePair<int, string>(5, _app?.LBL?.Get("FRAGM_LEVEL_5")));
+            _fragmLevels.Add(new KeyValuePair<int, string>(1, _app?.Translator?.Get("FRAGM_LEVEL_1")));
+            _fragmLevels.Add(new KeyValuePair<int, string>(2, _app?.Translator?.Get("FRAGM_LEVEL_2")));
+            _fragmLevels.Add(new KeyValuePair<int, string>(3, _app?.Translator?.Get("FRAGM_LEVEL_3")));
+            _fragmLevels.Add(new KeyValuePair<int, string>(4, _app?.Translator?.Get("FRAGM_LEVEL_4")));
+            _fragmLevels.Add(new KeyValuePair<int, string>(5, _app?.Translator?.Get("FRAGM_LEVEL_5")));
 
             RefreshData();
             }
