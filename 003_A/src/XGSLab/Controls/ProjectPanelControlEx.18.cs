@@ -12,6 +12,7 @@ using XGSLabGlobals.Enums;
 using ValvoZa.Classes;
 using ValvoZa.Classes.Support;
 using File = System.IO.File;
+using PlotScaleType = A.UF;
 
 
 
@@ -64,7 +65,7 @@ namespace XGSLab.Controls
                         // confirmation, because accepting it discards the saved results.
                         if (_app.Status.Value == XGSLabStatusEnum.OnMGFastAnalysisResults && !_initializing)
                         {
-                            if (!_app.Log.DialogStack.DialogQuestion(_app.Rm.GetString("MsgConfirmSoilChange"), ""))
+                            if (!_app.Log.DialogStack.DialogQuestion(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
                             {
                                 // Declining puts the boxes back to their stored state before the
                                 // name list is rebuilt, so the list matches the unchanged model.
@@ -315,7 +316,7 @@ namespace XGSLab.Controls
             {
                 _app.Log.Messages.Show(MessageTypeEnum.Information,
                     MessageBoxIconEnum.Exclamation,
-                    _app.Rm.GetString("MsgWarnResetGraphType")
+                    _app.Translator.GetString("MsgWarnResetGraphType")
                 );
 
                 // In MGFastElectric both export buttons are disabled after the plot type changes.
@@ -396,7 +397,7 @@ namespace XGSLab.Controls
             {
                 _app.Log.Messages.Show(MessageTypeEnum.Information,
                     MessageBoxIconEnum.Exclamation,
-                    _app.Rm.GetString("MsgWarnResetGraphType")
+                    _app.Translator.GetString("MsgWarnResetGraphType")
                 );
 
                 btnExportElements.Enabled = false;
@@ -679,7 +680,7 @@ namespace XGSLab.Controls
             if (double.TryParse((txtSmallestZ.Value ?? 0.0).ToString(), out ssz))
                 _app.SmallestZ = ssz;
             else
-                _app.Log.DialogStack.DialogMessage(_app.Rm.GetString("MsgZSmallWrong"));
+                _app.Log.DialogStack.DialogMessage(_app.Translator.GetString("MsgZSmallWrong"));
         }
 
         #region PointCloud Viewer Eventos
