@@ -17,6 +17,6 @@ namespace A
         // Plot scale names of the legends and graph limits. The scale is chosen by its index
         // (WRX.PlotScaleType casts the index), linear first and logarithmic second, as in the
         // panels' PlotScaleType.
-        Linear = NN, LINEAR = NN, LOGARITHMIC = MI
+        Linear = NN, LINEAR = NN, LOGARITHMIC = MI, Logarithmic = MI
     }
 }
