@@ -32,6 +32,7 @@ namespace A
             Status = new GVN();
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
+            NetsSchemeHistory = new YQN(this);
         }
 
         public XW MainWindow { get; set; }
@@ -41,6 +42,7 @@ namespace A
         public GVN Status { get; private set; }
         public FLN Storage { get; set; }
         public DebugProject DebugPrj { get; set; }
+        public YQN NetsSchemeHistory { get; private set; }
         public PrjResults Results { get; set; } = new PrjResults();
         public PrjRegistry Registry { get; } = new PrjRegistry();
         public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();
@@ -148,6 +150,8 @@ namespace A
         public List<XGSLabData.db.SoilZoneItems> GetSoilZones() => YB.ksm(this);
         public XGSLabData.db.SoilParameter GetSoilParameter() => YB.ksg(this);
         public XGSLabData.db.SoilParameter GetActiveSoilParameter() => YB.ksg(this);
+        public XGSLabData.db.SoilParameter GetSoilParameters() => YB.ksg(this);
+        public int ZonesCount => YB.ksm(this).Count;
         public List<XGSLabData.db.Conductors> GetConductors() => YB.ksq(this);
         public XGSLabData.db.PpvLc GetPpvLc() => YB.kse(this);
         public XGSLabData.db.PpvAc GetIOType(string name, int type) => YB.ksx(this, name, type);

@@ -29,6 +29,8 @@ namespace A
 
         /// <summary>The project check: its errors and warnings.</summary>
         DebugProject DebugPrj { get; set; }
+        /// <summary>The undo history of the NETS scheme edits.</summary>
+        YQN NetsSchemeHistory { get; }
 
         /// <summary>Results of the last calculation held in memory.</summary>
         PrjResults Results { get; set; }
@@ -258,6 +260,9 @@ namespace A
         List<XGSLabData.db.SoilZoneItems> GetSoilZones();
 
         XGSLabData.db.SoilParameter GetSoilParameter();
+        XGSLabData.db.SoilParameter GetSoilParameters();
+        /// <summary>The number of soil zones of the project.</summary>
+        int ZonesCount { get; }
 
         XGSLabData.db.SoilParameter GetActiveSoilParameter();
 

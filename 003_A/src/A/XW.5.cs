@@ -553,7 +553,7 @@ namespace A
         private void AN(string O)
         {
             EnumerationGraph graphType = kub(O);
-            List<XglDrawBox> list = ((HU)DocumentsHelper).O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[graphType]);
+            List<XglDrawBox> list = ((OJX)DocumentsHelper).O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[graphType]);
             if (list?.Any() != true) return;
 
             XglDrawBox graph = list.Last();

@@ -756,7 +756,7 @@ namespace A
             else
             {
                 f = new WAN(moApp);
-                ((HU)DocumentsHelper).O(f);
+                ((OJX)DocumentsHelper).O(f);
                 f.Show();
             }
 
@@ -789,7 +789,7 @@ namespace A
 
                 if (createdwindow)
                 {
-                    ((HU)DocumentsHelper).O(resultWindow);
+                    ((OJX)DocumentsHelper).O(resultWindow);
                 }
 
                 resultWindow.Show();
@@ -837,7 +837,7 @@ namespace A
 
                 LJ();
 
-                ((HU)DocumentsHelper).O(f);
+                ((OJX)DocumentsHelper).O(f);
 
                 // Muestra los cuadros de texto en el panel de detalles para la selección necesaria
                 f.ShowBoxes(true);
