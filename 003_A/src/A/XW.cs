@@ -809,5 +809,17 @@ namespace A
                 A.VL.NN(GDN.O(28402) + ex.Message);
             }
         }
+
+        /// <summary>Shows the wait cursor on the main window while a long operation runs.</summary>
+        public void BeginWait()
+        {
+            Cursor = Cursors.WaitCursor;
+        }
+
+        /// <summary>Puts the main window's cursor back after BeginWait.</summary>
+        public void EndWait()
+        {
+            Cursor = Cursors.Default;
+        }
     }
 }
