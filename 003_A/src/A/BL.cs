@@ -54,6 +54,7 @@ namespace A
         public SL Localizer => O;
         public SL RMan => O;
         public SL Rm => O;
+        public SL LH => O;
         public XGSLab.Controls.ProjectPanelControlEx DetailPanel => XW.DetailPanel;
         public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }

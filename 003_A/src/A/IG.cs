@@ -61,6 +61,7 @@ namespace A
         SL RMan { get; }
 
         SL Rm { get; }
+        SL LH { get; }
 
         /// <summary>The main window's detail panel (XW.DetailPanel).</summary>
         XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
