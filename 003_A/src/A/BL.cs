@@ -89,6 +89,7 @@ namespace A
         public int pt { get; set; }
 
         public int rj { get; set; }
+        public int m_iTimeIndex { get; set; }
         public int pn { get; set; }
         public int ol { get; set; }
         public int qs { get; set; }

@@ -127,6 +127,8 @@ namespace A
 
         /// <summary>The highest element index of the model, set when elements are numbered.</summary>
         int rj { get; set; }
+        /// <summary>The time step chosen for the line-calculation field loads.</summary>
+        int m_iTimeIndex { get; set; }
 
         int pn { get; set; }
 
