@@ -51,7 +51,10 @@ namespace A
             set { this.value = value; Show(); }
         }
 
-        double Factor => factors.TryGetValue(unit, out var f) ? f : 1;
+        double Factor => FactorOf(unit);
+
+        /// <summary>Project unit per input unit (1 for a unit with no conversion).</summary>
+        internal static double FactorOf(EJ unit) => factors.TryGetValue(unit, out var f) ? f : 1;
 
         void Show()
         {

@@ -17,13 +17,6 @@ namespace A
     /// </summary>
     public static class VR
     {
-        // Project unit per input unit, as in UJ.
-        static readonly Dictionary<EJ, double> factors = new Dictionary<EJ, double>
-        {
-            { EJ.Length, 0.3048 }, { EJ.Inch_, 25.4 }, { EJ.inches, 25.4 }, { EJ.Inch_2, 645.16 }, { EJ.Area, 645.16 },
-            { EJ.Force, 4.448222 }, { EJ.Stress, 6.894757 }, { EJ.Mass, 0.45359237 }
-        };
-
         static readonly Dictionary<EJ, int> decimals = new Dictionary<EJ, int>
         {
             { EJ.Decimal0, 0 }, { EJ.Decimal1, 1 }, { EJ.Decimal2, 2 }, { EJ.Decimal3, 3 }, { EJ.Decimal4, 4 }, { EJ.Decimal5, 5 }
@@ -52,8 +45,7 @@ namespace A
         {
             int n;
             string format = decimals.TryGetValue(unit, out n) ? "F" + n : null;
-            double factor;
-            Set(column, format, factors.TryGetValue(unit, out factor) ? factor : 1, translation, multiply);
+            Set(column, format, UJ.FactorOf(unit), translation, multiply);
         }
 
         public static void SetColumnFormat(GridColumn column, EJ unit, double translation, double multiply) => O(column, unit, translation, multiply);
