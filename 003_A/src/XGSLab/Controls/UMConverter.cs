@@ -41,7 +41,7 @@ namespace XGSLab.Controls
     /// <summary>Shows registered input boxes in the project's unit system.</summary>
     public static class UMConverter
     {
-        const double Foot = 0.3048;
+        const double Foot = XGSLabData.UnitConverter.MetersPerFoot;
 
         /// <summary>Project (SI) units per shown unit of a quantity in a unit system.</summary>
         public static double Factor(ProjectUnits units, EnumUnitMeasures measure)

@@ -6,7 +6,7 @@ namespace XGSLabData
     /// </summary>
     public static partial class UnitConverter
     {
-        private const double MetersPerFoot = 0.3048;
+        public const double MetersPerFoot = 0.3048;
 
         public static double FeetToMeters(double value, bool keep)
         {

@@ -20,7 +20,7 @@ namespace XGSLabData.db
     /// <summary>Metres to feet for exports in imperial units, and back.</summary>
     public static class UnitScaler
     {
-        public const double FeetPerMetre = 1.0 / 0.3048;
+        public const double FeetPerMetre = 1.0 / UnitConverter.MetersPerFoot;
 
         public static double ToExport(double value, bool imperial) => imperial ? value * FeetPerMetre : value;
         public static double FromExport(double value, bool imperial) => imperial ? value / FeetPerMetre : value;

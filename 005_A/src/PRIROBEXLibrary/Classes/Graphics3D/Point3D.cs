@@ -12,7 +12,7 @@ namespace PRIROBEXLibrary.Classes.Graphics3D
     [TypeConverter(typeof(Point3DConverter))]
     public class Point3D
     {
-        const double FeetPerMeter = 1 / 0.3048;
+        const double FeetPerMeter = 1 / XGSLabData.UnitConverter.MetersPerFoot;
 
         public double X { get; set; }
         public double Y { get; set; }
