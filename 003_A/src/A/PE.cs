@@ -15,7 +15,7 @@ namespace A
 
         public static double O(double value, bool displayInImperial = true)
         {
-            return UnitConverter.MetersToFeet(value, !displayInImperial);
+            return XN(value, displayInImperial);
         }
     }
 }
