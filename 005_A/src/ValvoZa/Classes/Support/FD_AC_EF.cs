@@ -24,14 +24,14 @@ namespace ValvoZa.Classes.Support
     public class FD_AC_EF : PostProVectorAC
     {
         /// <summary>
-        /// Per-column complex values at the air interface; sized nCols by InitArrays and resized to
-        /// the list count by Complete_e3d_arrays.
+        /// Per-column complex values at the air interface; sized nCols by AN and resized to
+        /// the list count by NN().
         /// </summary>
         public Complex[]? e3d_zInterfaceAir ;
         public Complex[]? e3d_zInterfaceAirMod ;
 
         /// <summary>
-        /// Accumulation lists that Complete_e3d_arrays or SetPlaneStuff turn into the arrays above.
+        /// Accumulation lists that NN() or SetPlaneStuff turn into the arrays above.
         /// </summary>
         public List<Complex> lE3d_zInterfaceAir = [];
         public List<Complex> lE3d_zInterfaceAirMod = [];
@@ -45,7 +45,7 @@ namespace ValvoZa.Classes.Support
         /// Clears every compact list and reallocates all grids at nRows x nCols, so data from an
         /// earlier run never survives a call.
         /// </summary>
-        public override void InitArrays(int nRows, int nCols, double NormalAmplitude = 0, double NormalPhase = 0)
+        public override void AN(int nRows, int nCols, double NormalAmplitude = 0, double NormalPhase = 0)
         {
             try
             {
@@ -77,14 +77,14 @@ namespace ValvoZa.Classes.Support
                 Zarray = new double[nRows, nCols];
 
             }
-            catch (Exception ex) { util.ManageError(SK._06_errore_indefinito, ex, null); throw; }
+            catch (Exception ex) { VL.O(SK._06_errore_indefinito, ex, null); throw; }
         }
 
         /// <summary>
         /// Both arrays take their length from lE3d_zInterfaceAirMod, so lE3d_zInterfaceAir must
         /// hold at least as many items or the copy throws.
         /// </summary>
-        public void Complete_e3d_arrays()
+        public void NN()
         {
             e3d_zInterfaceAirMod = new Complex[ lE3d_zInterfaceAirMod.Count];
             e3d_zInterfaceAir = new Complex[ lE3d_zInterfaceAirMod.Count];
@@ -99,13 +99,13 @@ namespace ValvoZa.Classes.Support
         /// Rebuilds the compact coordinate lists in row-major order, one entry per grid cell with
         /// zero-based row and column indices.
         /// </summary>
-        public void Complete_Points(CalcRegionGrid calcRegion)
+        public void NN(TCX calcRegion)
         {
 
             // Cell count includes both ends of the side: a side of 10 with step 2.5 gives 10/2.5 =
             // 4, plus 1 = 5 rows.
-            int nRows = (int)Math.Round((calcRegion.Lato / calcRegion.StepL), 0) + 1;
-            int nCols = (int)Math.Round((calcRegion.Largo / calcRegion.StepS), 0) + 1;
+            int nRows = (int)Math.Round((calcRegion.UN / calcRegion.VN), 0) + 1;
+            int nCols = (int)Math.Round((calcRegion.RN / calcRegion.IN), 0) + 1;
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
@@ -113,7 +113,7 @@ namespace ValvoZa.Classes.Support
 
             // The point list must hold at least nRows * nCols points in row-major order, since it
             // is read with one running index pp.
-            List<Point3D>? calc_pointsCartesian = new CalcPoints(calcRegion, true).BuildPointsOnCalcStructure(false);
+            List<Point3D>? calc_pointsCartesian = new VUX(calcRegion, true).GetGridPoints(false);
             int pp = 0;
 
             for (int nn = 1; nn <= nRows; nn++)
@@ -122,7 +122,7 @@ namespace ValvoZa.Classes.Support
                     var x = calc_pointsCartesian[pp].X;
                     var y = calc_pointsCartesian[pp].Y;
                     // Z is stored with its sign flipped, the same convention used for segment Z in
-                    // DefSafeShieldProtected.
+                    // O(double, List<JLX>).
                     var z = -1 * (calc_pointsCartesian[pp++].Z);
 
 
@@ -138,11 +138,11 @@ namespace ValvoZa.Classes.Support
         /// Sizes every field compact list to match the coordinate list, so entry pp of each list
         /// refers to the same cell.
         /// </summary>
-        public void Fill_Compact_Arrays()
+        public void XN()
         {
             // An empty or null coordinate list leaves the field lists unchanged and only shows a
             // message.
-            if (Xcompact?.Any() != true) { util.Message(SK._02_valori_non_settati); return; }
+            if (Xcompact?.Any() != true) { VL.NN(SK._02_valori_non_settati); return; }
 
             Field = GridUtils.InitCompactMatrix(Xcompact.Count);
             FieldX = GridUtils.InitCompactMatrix(Xcompact.Count);
@@ -155,7 +155,7 @@ namespace ValvoZa.Classes.Support
         /// Grid size comes from the largest row and column index in Field, so Field must be
         /// non-empty or Max throws.
         /// </summary>
-        public void Fill_Point_Coordinates_Arrays()
+        public void FN()
         {
 
             int nRows = Field.Max(x => x.Row) + 1;
@@ -196,7 +196,7 @@ namespace ValvoZa.Classes.Support
 
         /// <summary>
         /// The interface arrays are rebuilt only when values were collected; otherwise the arrays
-        /// from InitArrays are kept.
+        /// from AN are kept.
         /// </summary>
         public override void SetPlaneStuff(CalcPlane calcPlaneElevation)
         {
@@ -255,14 +255,14 @@ namespace ValvoZa.Classes.Support
 
         public AC_SHIELD(int nRows, int nCols)
         {
-            InitArrays(nRows, nCols);
+            O(nRows, nCols);
         }
 
         /// <summary>
         /// Allocates the per-cell grids; SetGrid must run next to fill them with their starting
         /// values.
         /// </summary>
-        public void InitArrays(int nRows, int nCols)
+        public void O(int nRows, int nCols)
         {
             try
             {
@@ -276,37 +276,37 @@ namespace ValvoZa.Classes.Support
                 SafeMap = new int[nRows, nCols];
 
             }
-            catch (Exception ex) { util.ManageError(SK._0E_errore_interno, ex, null); throw; }
+            catch (Exception ex) { VL.O(SK._0E_errore_interno, ex, null); throw; }
         }
 
-        public void InitArray_PtShield(int Rows, int Cols)
+        public void AN(int Rows, int Cols)
         {
             try
             {
 
                 PtShield = new float[Rows, Cols];
             }
-            catch (Exception ex) { util.ManageError(SK._0E_errore_interno, ex, null); throw; }
+            catch (Exception ex) { VL.O(SK._0E_errore_interno, ex, null); throw; }
         }
 
-        public void InitArray_PtStructure(int Rows, int Cols)
+        public void NN(int Rows, int Cols)
         {
             try
             {
 
                 PtStructure = new float[Rows, Cols];
             }
-            catch (Exception ex) { util.ManageError(SK._0E_errore_interno, ex, null); throw; }
+            catch (Exception ex) { VL.O(SK._0E_errore_interno, ex, null); throw; }
         }
 
-        public void InitArray_StructureTot(int Rows, int Cols)
+        public void XN(int Rows, int Cols)
         {
             try
             {
 
                 PtStructureTot = new float[Rows, Cols];
             }
-            catch (Exception ex) { util.ManageError(SK._0E_errore_interno, ex, null); throw; }
+            catch (Exception ex) { VL.O(SK._0E_errore_interno, ex, null); throw; }
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace ValvoZa.Classes.Support
         {
             int nRows, nCols;
             // Row count comes from X and column count from Y; both are allocated with the same
-            // shape in InitArrays.
+            // shape in O(int, int).
             nRows = X.GetLength(0);
             nCols = Y.GetLength(1);
 
@@ -416,7 +416,7 @@ namespace ValvoZa.Classes.Support
         /// Classifies each cell: positive DiffH marks it not protected; a segment closer than
         /// DistanceFromStructAZ marks it in_Wss; otherwise it is in the protected slope zone.
         /// </summary>
-        public void DefSafeShieldProtected(double DistanceFromStructAZ, List<StructureSegment> wssProCab_Structure)
+        public void O(double DistanceFromStructAZ, List<JLX> wssProCab_Structure)
         {
             int nRows, nCols;
             nRows = H1.GetLength(0);
@@ -449,7 +449,7 @@ namespace ValvoZa.Classes.Support
                             var aa = new devDept.Geometry.Point3D(((devDept.Geometry.Point2D)segment.Start).X, ((devDept.Geometry.Point2D)segment.Start).Y, -segment.Start.Z);
                             var bb = new Point3D(((devDept.Geometry.Point2D)segment.End).X, ((devDept.Geometry.Point2D)segment.End).Y, -segment.End.Z);
                             var point = new Point3D(X[RR, cc], Y[RR, cc], H1[RR, cc]);
-                            var distanceFromSegment = GeometryUtils.C_Distance_From_Segment(new Line(aa, bb), point);
+                            var distanceFromSegment = point.DistanceTo(new Segment3D(aa, bb));
                             DiffMin = Math.Min(DiffMin, distanceFromSegment);
                         }
                         // A cell that passes the per-axis filter but is still at least the set

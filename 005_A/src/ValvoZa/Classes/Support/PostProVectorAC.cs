@@ -18,5 +18,15 @@ namespace ValvoZa.Classes.Support
         public Complex[,] FieldYArray { get; set; }
         public Complex[,] FieldZArray { get; set; }
         public Complex[,] FieldNormalArray { get; set; }
+
+        /// <summary>
+        /// Fills the grid from a calculation plane (FD_AC_EF's override calls it first). Nothing
+        /// calls it and what the base takes from the plane is nowhere to be read, so it is not
+        /// supported.
+        /// </summary>
+        public virtual void SetPlaneStuff(CalcPlane calcPlane)
+        {
+            throw new NotSupportedException();
+        }
     }
 }
