@@ -125,5 +125,14 @@ namespace A
             Control[] found = parent.Controls.Find(name, true);
             return found.Length > 0 ? found[0] : null;
         }
+
+        /// <summary>
+        /// A number text with its decimal separator made the current culture's, so it parses here
+        /// ("1.5" becomes "1,5" under a comma culture): XglUtility.RetOSNumber.
+        /// </summary>
+        public static string XN(string value)
+        {
+            return XglLibrary.Classes.XglUtility.RetOSNumber(value);
+        }
     }
 }
