@@ -599,8 +599,8 @@ namespace A
             if ( along < 0.0 || along > line.fa )
             {
                 projection = null;
-                double toStart = WR.O ( line.Start.X , line.Start.Y , line.Start.Z , point.X , point.Y , point.Z );
-                double toEnd = WR.O ( line.End.X , line.End.Y , line.End.Z , point.X , point.Y , point.Z );
+                double toStart = HJX.O ( line.Start.X , line.Start.Y , line.Start.Z , point.X , point.Y , point.Z );
+                double toEnd = HJX.O ( line.End.X , line.End.Y , line.End.Z , point.X , point.Y , point.Z );
 
                 if ( toStart < toEnd )
                 {
@@ -611,7 +611,7 @@ namespace A
                     toEnd;
             }
 
-            return WR.O ( toPoint.X , toPoint.Y , toPoint.Z , offset.X , offset.Y , offset.Z );
+            return HJX.O ( toPoint.X , toPoint.Y , toPoint.Z , offset.X , offset.Y , offset.Z );
         }
 
         /// <summary>

@@ -48,6 +48,37 @@ namespace ValvoZa.Classes.Support
         {
             return values.ToArray();
         }
+
+        /// <summary>InitCompactMatrix under the name ForcesData calls it by (its GC).</summary>
+        public static List<CompactMatrix> O(int count)
+        {
+            return InitCompactMatrix(count);
+        }
+
+        /// <summary>
+        /// The compact list as a grid: sized by the largest row and column index plus one, each
+        /// entry at its row and column (as FD_AC_EF.FN fills its arrays); cells without an entry stay
+        /// zero.
+        /// </summary>
+        public static Complex[,] O(List<CompactMatrix> values)
+        {
+            Complex[,] grid = new Complex[values.Max(m => m.Row) + 1, values.Max(m => m.Column) + 1];
+            foreach (CompactMatrix m in values)
+            {
+                grid[m.Row, m.Column] = m.Value;
+            }
+            return grid;
+        }
+
+        /// <summary>
+        /// Applies a plot scale choice to a field grid in place (FD_AC_TSV.O(UF), which nothing
+        /// calls); what the scale does to the complex values can't be read from the code, so it is
+        /// not supported.
+        /// </summary>
+        public static void O(Complex[,] field, UF selection)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
+using GC = ValvoZa.Classes.Support.GridUtils;
 
 namespace ValvoZa.Classes.Support
 {
