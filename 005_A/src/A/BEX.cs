@@ -179,7 +179,7 @@ namespace A
             }
             // The infinity check runs on XL.XN(NN), not on NN itself, so both checks are needed
             // before NN can be used.
-            if (XL.XN(NN) == double.PositiveInfinity)
+            if (A.XL.XN(NN) == double.PositiveInfinity)
             {
                 NN = 1d;
             }
@@ -415,8 +415,8 @@ namespace A
         /// </summary>
         public static void O(double O, double AN, ref double NN, ref double XN, ref double FN)
         {
-            O -= Math.Max(XL.XN(AN), XL.XN(O)) * 0.01;
-            AN += Math.Max(XL.XN(AN), XL.XN(O)) * 0.01;
+            O -= Math.Max(A.XL.XN(AN), A.XL.XN(O)) * 0.01;
+            AN += Math.Max(A.XL.XN(AN), A.XL.XN(O)) * 0.01;
             // The bands follow the 1-2-5 pattern. The step is one hundredth of the band's upper
             // edge.
             if (Math.Abs(AN - O) <= 1e-08)
@@ -1187,7 +1187,7 @@ namespace A
             }
             catch (System.Exception exc)
             {
-                VL.NN(SIX.O(12346) + exc.Message);
+                A.VL.NN(SIX.O(12346) + exc.Message);
             }
 
         }
@@ -1311,31 +1311,31 @@ namespace A
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             switch (AN)
             {
-                case VF.VF:
+                case A.VF.VF:
                     description += ha.O.O(SIX.O(12454));
                     break;
-                case VF.DF:
+                case A.VF.DF:
                     description += ha.O.O(SIX.O(12477));
                     break;
-                case VF.UF:
+                case A.VF.UF:
                     description += ha.O.O(SIX.O(12500));
                     break;
-                case VF.WF:
+                case A.VF.WF:
                     break;
             }
-            if (AN != VF.WF)
+            if (AN != A.VF.WF)
             {
                 description += SIX.O(7753);
             }
             switch (NN)
             {
-                case UF.UF:
+                case A.UF.UF:
                     description += ha.O.O(SIX.O(12523));
                     break;
-                case UF.SF:
+                case A.UF.SF:
                     description += ha.O.O(SIX.O(12546));
                     break;
-                case UF.TF:
+                case A.UF.TF:
                     break;
             }
             textBrush.Color = ha.NN[5];
@@ -1560,19 +1560,19 @@ namespace A
             VF sourceType;
             if ((FN == true && JN == false && EN == false))
             {
-                sourceType = VF.VF;
+                sourceType = A.VF.VF;
             }
             else if ((FN == false && JN == true && EN == false))
             {
-                sourceType = VF.DF;
+                sourceType = A.VF.DF;
             }
             else if ((FN == false && JN == false && EN == true))
             {
-                sourceType = VF.UF;
+                sourceType = A.VF.UF;
             }
             else
             {
-                sourceType = VF.WF;
+                sourceType = A.VF.WF;
             }
             // The order of these calls sets the order of the lines, and each call moves RN down
             // itself.

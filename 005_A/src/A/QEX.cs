@@ -251,8 +251,8 @@ namespace A
 			JLX copy = new JLX(first, last, conductor.fb, conductor.fc, "", conductor.fd, conductor.fg, conductor.fh, conductor.FN, conductor.JN, conductor.EN, false, false, false, false);
 			try
 			{
-				double[] start = XEX.O(copy.Start, visualization, scale, area);
-				double[] end = XEX.O(copy.End, visualization, scale, area);
+				double[] start = XEX.ProjectToSection(copy.Start, visualization, scale, area);
+				double[] end = XEX.ProjectToSection(copy.End, visualization, scale, area);
 				// The plan view uses projected indices 0 and 2, and the side views use 0 with 3
 				// and 1 with 2. Math.Round rounds halves to even, so 2.5 becomes 2 and 3.5 becomes
 				// 4.
@@ -336,7 +336,7 @@ namespace A
 					for (int index = 0; index <= count; index++)
 					{
 						double ratio = count > 0 ? (double)index / count : 0d;
-						point = XEX.O(new LLX(startPlan.X + (endPlan.X - startPlan.X) * ratio, startPlan.Y + (endPlan.Y - startPlan.Y) * ratio, clipped.Start.Z + (clipped.End.Z - clipped.Start.Z) * ratio), visualization, scale, area);
+						point = XEX.ProjectToSection(new LLX(startPlan.X + (endPlan.X - startPlan.X) * ratio, startPlan.Y + (endPlan.Y - startPlan.Y) * ratio, clipped.Start.Z + (clipped.End.Z - clipped.Start.Z) * ratio), visualization, scale, area);
 						// With limitSideViews set, the plan dots are drawn even when hidden is
 						// true. Only the side views then depend on hidden and on the mean Z.
 						if (!hidden | limitSideViews)

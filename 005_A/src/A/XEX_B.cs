@@ -198,7 +198,7 @@ public static partial class XEX
                     continue;
                 }
 
-                screen = XEX.O(new LLX(current.Centre.X, current.Centre.Y, current.Centre.Z), UN, NN, RN);
+                screen = XEX.ProjectToSection(new LLX(current.Centre.X, current.Centre.Y, current.Centre.Z), UN, NN, RN);
                 VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
                 VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[3] - markerSize), 2 * markerSize, 2 * markerSize));
                 VN.DrawEllipse(color, new RectangleF((float) (screen[1] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
@@ -216,7 +216,7 @@ public static partial class XEX
                         continue;
                     }
 
-                    screen = XEX.O(new LLX(current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ)), UN, NN, RN);
+                    screen = XEX.ProjectToSection(new LLX(current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ)), UN, NN, RN);
                     VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
                     VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[3] - markerSize), 2 * markerSize, 2 * markerSize));
                     VN.DrawEllipse(color, new RectangleF((float) (screen[1] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));

@@ -20,5 +20,14 @@ namespace A
         {
             return radians * 180.0 / System.Math.PI;
         }
+
+        /// <summary>
+        /// The size of a value (its absolute value): callers take peaks of values by it, widen a
+        /// range by 1% of the larger size of its ends, and add height spans with it.
+        /// </summary>
+        public static double XN(double value)
+        {
+            return System.Math.Abs(value);
+        }
     }
 }
