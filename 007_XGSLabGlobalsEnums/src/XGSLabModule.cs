@@ -17,6 +17,8 @@ namespace XGSLabGlobals.Enums
         XGSLab5D,
         WindScan,
         WindUI,
+        // Modules XEX.5 draws lines for (values of their own, clear of the list above).
+        TEM = WindUI + 101, AMP,
 
         None = Null, Shield = SHIELD, ShieldA = SHIELD_A
     }

@@ -10,6 +10,48 @@ namespace A
     public static partial class XEX
     {
         /// <summary>
+        /// The touch-voltage map, as ZALVINOR's readable ProfileValues writes it: each point's value
+        /// is the one-cell rating XEX.O(zones, curve, field, covered, ...) of the reference less the
+        /// point's potential; every point is stored in map, the extremes and the position of the
+        /// maximum are taken over the inner points only. Returns [max, min]; a null field returns null.
+        /// </summary>
+        public static double[] O(ref double[,] map, ref double[] maxPosition, int[,] zones, SortedList<double, double> curve, Complex[,] field, double[,] xCoords, double[,] yCoords, TCX settings, Complex reference, Standard standard, List<Limits> limits, List<URX> phases)
+        {
+            double maxValue = 0.000000001;
+            double minValue = 1000000000;
+            if (field == null)
+            {
+                return null;
+            }
+
+            int rows = field.GetLength(0);
+            int columns = field.GetLength(1);
+            for (int row = 0; row < rows; row++)
+            {
+                for (int column = 0; column < columns; column++)
+                {
+                    double value = O(zones, curve, reference - field[row, column], settings.jy, standard, limits, phases, row, column);
+                    if (row > 0 && column > 0 && row < rows - 1 && column < columns - 1)
+                    {
+                        if (maxValue <= value)
+                        {
+                            maxValue = value;
+                            maxPosition[0] = xCoords[row, column];
+                            maxPosition[1] = yCoords[row, column];
+                        }
+                        if (minValue >= value)
+                        {
+                            minValue = value;
+                        }
+                    }
+                    map[row, column] = value;
+                }
+            }
+
+            return new double[] { maxValue, minValue };
+        }
+
+        /// <summary>
         /// The point (x, y) turned about (centreX, centreY) by angle (radians), as BEX's symbols
         /// are turned: BEX.UN sets its side shapes off the bar at (sin(a ± 90°), cos(a ± 90°)), so
         /// an offset (1, 0) goes to (cos a, -sin a) and the bar's (0, 1) to (sin a, cos a).
