@@ -48,6 +48,16 @@ namespace A
 
         public int intNodeSelected = 0;
 
+        /// <summary>
+        /// The bands under the names the report pages use (their designers name them Top, Bottom,
+        /// Detail and RPT): zg the content band (report header), zh the bottom margin, zi the
+        /// detail band, zj the top margin with the logo (its style priorities are the ones set here).
+        /// </summary>
+        protected ReportHeaderBand zg => ReportHeader;
+        protected BottomMarginBand zh => bottomMarginBand1;
+        protected DetailBand zi => Detail;
+        protected TopMarginBand zj => topMarginBand1;
+
         #region Propiedades Publicas
 
         //Espacio de la Pagina disponible
