@@ -15,7 +15,7 @@ namespace XGSLabGlobals.Enums
         OHPOWERWIRE,
         RING,
         // The names BVN's library lookups use for the first five (none, conductors, cables, lines, screened conductors).
-        NONE = Null, CondLib_COND = LibCond, CondLib_CABLE = LibCables, CondLib_LINE = LibLines, CondLib_SC = LibScrnCond,
+        NONE = Null, None = Null, CondLib_COND = LibCond, CondLib_CABLE = LibCables, CondLib_LINE = LibLines, CondLib_SC = LibScrnCond,
         // BVN's library combo (same texts, same LibConductors/LibCables/LibLines/LibSC tables) and WK's switch.
         Conductors = LibCond, Cables = LibCables, Lines = LibLines, Supports = LibScrnCond, SC = LibScrnCond,
     }

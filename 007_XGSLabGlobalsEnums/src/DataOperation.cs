@@ -7,6 +7,8 @@ namespace XGSLabGlobals.Enums
     {
         Add,
         Remove,
-        Modify
+        Modify,
+        // The names the nets scheme history's callers and its undo (YQN) use.
+        Create = Add, Insert = Add, Delete = Remove, Update = Modify, Modified = Modify
     }
 }

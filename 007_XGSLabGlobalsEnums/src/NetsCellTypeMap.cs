@@ -31,6 +31,8 @@ namespace XGSLabGlobals.Enums
         NetsTransformer = Transformer,
         NetsTransformer3W = Transformer3W,
         NetsLongImp = LongImp,
-        NetsHybrid = Hybrid
+        NetsHybrid = Hybrid,
+        // The nets table's name for a cell of no type (TWN).
+        None = Null
     }
 }

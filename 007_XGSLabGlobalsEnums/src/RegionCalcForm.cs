@@ -9,6 +9,9 @@ namespace XGSLabGlobals.Enums
         AreaEF,
         LineEF,
 
+        // The region calculation window's names (QJN: line and area pages of each kind).
+        LinearCalcTSV = LineTSV, LinearCalcMF = LineMF, LinearCalcEF = LineEF, RegionCalcTSV = AreaTSV, RegionCalcMF = AreaMF, RegionCalcEF = AreaEF,
+
         // Short names the main window uses.
         TSVA = AreaTSV, TSVL = LineTSV, EMFA = AreaMF, EMFL = LineMF, EFA = AreaEF, EFL = LineEF,
 

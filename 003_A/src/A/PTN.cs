@@ -61,11 +61,11 @@ namespace A
 
             percent = ((FE)sender).XN * 100 / total;
             if (percent > 100) percent = 100;
-            if (calculation.gjs != null)
-                calculation.gjs.ReportProgress(percent, string.Format(GDN.O(317507), percent.ToString()));
-            if (calculation.gjs.CancellationPending)
+            if (calculation.Worker != null)
+                calculation.Worker.ReportProgress(percent, string.Format(GDN.O(317507), percent.ToString()));
+            if (calculation.Worker.CancellationPending)
             {
-                calculation.gjs = null;
+                calculation.Worker = null;
                 throw (new ApplicationException(((BL)ffh).O.O(GDN.O(317540))));
             }
         }
@@ -85,7 +85,7 @@ namespace A
                 while (step <= range.Max)
                 {
                     range.Step++;
-                    if ((calculation.gjs == null) || calculation.gjs.CancellationPending) return;
+                    if ((calculation.Worker == null) || calculation.Worker.CancellationPending) return;
                     step++;
                 }
             }

@@ -225,5 +225,11 @@ namespace A
 			fa = System.Math.Sqrt(System.Math.Pow(((Point2D)StartPoint).X - ((Point2D)Endpoint).X, 2.0) + System.Math.Pow(((Point2D)StartPoint).Y - ((Point2D)Endpoint).Y, 2.0) + System.Math.Pow(StartPoint.Z - Endpoint.Z, 2.0));
 			UN = PColour;
 		}
+
+		/// <summary>
+		/// The segment's length (fa), as the profiles and force sums read it: ZAN places a profile
+		/// point half a length before the segment's midpoint distance, TW weights directions by it.
+		/// </summary>
+		public double O => fa;
 	}
 }
