@@ -93,6 +93,26 @@ namespace A
             }
         }
 
+        /// <summary>Translates the captions of a layout group and of every item and group it holds.</summary>
+        public void O(DevExpress.XtraLayout.LayoutControlGroup group)
+        {
+            if (!string.IsNullOrEmpty(group.Text))
+            {
+                group.Text = O(group.Text);
+            }
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in group.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlGroup inner)
+                {
+                    O(inner);
+                }
+                else if (!string.IsNullOrEmpty(item.Text))
+                {
+                    item.Text = O(item.Text);
+                }
+            }
+        }
+
         /// <summary>Translates the tool tips the given ToolTip holds for a control and its children.</summary>
         public void O(Control control, ToolTip toolTip)
         {

@@ -1,0 +1,18 @@
+using DevExpress.XtraEditors;
+
+namespace A
+{
+    /// <summary>
+    /// Bound checks of the edit forms' Validating handlers: true (cancel the edit) when the edit's
+    /// text is not a number or lies beyond the bound. The message comes from the form's
+    /// InvalidValue handler.
+    /// </summary>
+    public static class IL
+    {
+        /// <summary>The value is below the lower bound (the bound itself is allowed).</summary>
+        public static bool XN(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value < min;
+
+        /// <summary>The value is above the upper bound (the bound itself is allowed).</summary>
+        public static bool NN(TextEdit edit, double max) => !double.TryParse(edit.Text, out double value) || value > max;
+    }
+}
