@@ -58,9 +58,9 @@ namespace A
             // 
             // GroupHeader1
             // 
-            this.GroupHeader1.HeightF = 123F;
-            this.GroupHeader1.StylePriority.UseBackColor = false;
-            this.GroupHeader1.StylePriority.UseBorderColor = false;
+            this.zj.HeightF = 123F;
+            this.zj.StylePriority.UseBackColor = false;
+            this.zj.StylePriority.UseBorderColor = false;
             // 
             // lbXbc
             // 
@@ -142,7 +142,7 @@ namespace A
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
-            this.GroupHeader1,
+            this.zj,
             this.PageFooter,
             this.scDataCalibracao});
             this.Margins = new DevExpress.Drawing.DXMargins(35F, 22F, 123F, 15F);

@@ -37,7 +37,7 @@ namespace A
             {
                 
                     // corpo de painel de cabeçalho de reports
-                    GroupHeader1.Visible = false;
+                    zj.Visible = false;
 
                     // título
                     lbXbc.Text = yt.O.O(GDN.O(8380));
