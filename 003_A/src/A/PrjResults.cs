@@ -38,5 +38,11 @@ namespace A
         public List<GPRItems> GprResults => gef;
 
         public List<ZItems> ZList => geg;
+
+        public List<GPRItems> GPRItems => gef;
+
+        public List<ZItems> ZItems => geg;
+
+        public List<NETSResItem> NetsResults => gei;
     }
 }

@@ -76,5 +76,33 @@ namespace A
         internal static string VFS_Connections => ResourceManager.GetString("VFS_Connections", Culture);
 
         internal static string VFS_Errorcreatingthefragmentation => ResourceManager.GetString("VFS_Errorcreatingthefragmentation", Culture);
+
+        /// <summary>
+        /// The CAD loader's texts (KZN's messages and the CAD-code field names), read by name from
+        /// the resources "A.Resources.CadLibraryStrings", which are not in the sources either.
+        /// </summary>
+        internal static class CadLibraryStrings
+        {
+            private static ResourceManager resourceMan;
+
+            internal static ResourceManager ResourceManager =>
+                resourceMan ?? (resourceMan = new ResourceManager("A.Resources.CadLibraryStrings", typeof(CadLibraryStrings).Assembly));
+
+            internal static string CREATINGLAYER => ResourceManager.GetString("CREATINGLAYER", Culture);
+
+            internal static string SAVINGCAD => ResourceManager.GetString("SAVINGCAD", Culture);
+
+            internal static string CC_Codes => ResourceManager.GetString("CC_Codes", Culture);
+
+            internal static string CC_LBSystem => ResourceManager.GetString("CC_LBSystem", Culture);
+
+            internal static string CC_GroundingAreas => ResourceManager.GetString("CC_GroundingAreas", Culture);
+
+            internal static string CC_RodsWires => ResourceManager.GetString("CC_RodsWires", Culture);
+
+            internal static string CC_Connections => ResourceManager.GetString("CC_Connections", Culture);
+
+            internal static string CC_Voronoi => ResourceManager.GetString("CC_Voronoi", Culture);
+        }
     }
 }

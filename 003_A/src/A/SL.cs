@@ -79,6 +79,11 @@ namespace A
         public void Translate(Control control) => O(control);
         public void TranslateForm(Control control) => O(control);
         public string this[string key] => O(key);
+        public string M(string key) => O(key);
+        public string GetText(string key) => O(key);
+        public void MControl(Control control) => O(control);
+        /// <summary>The language chosen last (NN()).</summary>
+        public string Code => NN();
 
         /// <summary>Translates the texts of a control and of every control it holds.</summary>
         public void O(Control control)

@@ -20,5 +20,8 @@ namespace A
         {
             return radians * 180.0 / System.Math.PI;
         }
+
+        /// <summary>AN under the name MNN calls it by.</summary>
+        public static double DegToRad(double degrees) => AN(degrees);
     }
 }
