@@ -192,8 +192,5 @@ namespace A
                 VL.NN(message);
             }
         }
-
-        /// <summary>The result graphs of the report (see IG.ri).</summary>
-        public List<HIN> ri { get; } = new List<HIN>();
     }
 }

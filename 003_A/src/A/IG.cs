@@ -297,8 +297,5 @@ namespace A
         void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
-
-        /// <summary>The result graphs of the report (VZ.AN fills it from the project's folder, the report pages pick theirs by kind).</summary>
-        List<HIN> ri { get; }
     }
 }
