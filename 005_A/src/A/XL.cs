@@ -15,13 +15,13 @@ namespace A
             return degrees * System.Math.PI / 180.0;
         }
 
+        /// <summary>AN under the name MNN calls it by.</summary>
+        public static double DegToRad(double degrees) => AN(degrees);
+
         /// <summary>Radians to degrees (the inverse of AN; callers turn grid angles and phases back into degrees).</summary>
         public static double O(double radians)
         {
             return radians * 180.0 / System.Math.PI;
         }
-
-        /// <summary>AN under the name MNN calls it by.</summary>
-        public static double DegToRad(double degrees) => AN(degrees);
     }
 }
