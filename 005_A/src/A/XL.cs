@@ -20,5 +20,11 @@ namespace A
         {
             return radians * 180.0 / System.Math.PI;
         }
+
+        /// <summary>Absolute value (peaks compare magnitudes; drawing extents add height differences).</summary>
+        public static double XN(double value)
+        {
+            return System.Math.Abs(value);
+        }
     }
 }

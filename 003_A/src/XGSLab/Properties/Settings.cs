@@ -243,5 +243,15 @@ namespace XGSLab.Properties
             get { return (string)this["BackColor"]; }
             set { this["BackColor"] = value; }
         }
+
+        /// <summary>How the forms show and read complex values: 0 as real and imaginary parts, 1 as
+        /// magnitude and angle (the impedance and source dialogs convert with BVN.O/BVN.AN when 1).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int BN
+        {
+            get { return (int)this["BN"]; }
+            set { this["BN"] = value; }
+        }
     }
 }
