@@ -306,7 +306,7 @@ namespace A {
 			GridColumn gridColumn5 = VR.O(gridView, GDN.O(81560));
 			// Rho, Epsr and Mur must not be zero. AlphaRho may be zero but not negative.
 			BVN.O(ref flag, this.diy, gridView, gridColumn2, material.Rho, Comparisons.Different, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(80804), GDN.O(80807) + value });
-			BVN.O(ref flag, this.diy, gridView, gridColumn3, material.AlphaRho, Comparisons.EqualGreaterThan, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(65916), GDN.O(458) });
+			BVN.O(ref flag, this.diy, gridView, gridColumn3, material.AlphaRho, Comparisons.UpperEqual, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(65916), GDN.O(458) });
 			BVN.O(ref flag, this.diy, gridView, gridColumn4, material.Epsr, Comparisons.Different, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(80804), GDN.O(458) });
 			BVN.O(ref flag, this.diy, gridView, gridColumn5, material.Mur, Comparisons.Different, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(80804), GDN.O(458) });
 			foreach (LibMaterials libMaterials in list) {

@@ -28,7 +28,7 @@ namespace A
                     return;
 
 
-                // Position of the description in ConTypeMap, used as the cond_type code. This
+                // Position of the description in ConTypeMap, used as the IdCondType code. This
                 // assumes the map's order matches the stored codes. An unknown description gives
                 // -1, which matches no entry.
                 int tmpSel = main.Properties.Lang.ConTypeMap.Select(xx => xx.Description).ToList().IndexOf(conType);
@@ -44,7 +44,7 @@ namespace A
                 // so these keys must match the ones used to fill libCombo.
                 if (libCombo.Text == ((BL)main).O.O(GDN.O(95074))) //CONDUCTORS
                 {
-                    Con_lib = main.Project.ctx.LibConductors.Local.Where(xx => xx.cond_type == tmpSel).ToList();
+                    Con_lib = main.Project.ctx.LibConductors.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
           
                     if (filter)
@@ -54,13 +54,13 @@ namespace A
                     }
             
                     if (Con_lib.Count > 0)
-                    item = Con_lib.Select(xx => xx.cond_name).ToList();
+                    item = Con_lib.Select(xx => xx.Description).ToList();
 
 
                 }
                 else if (libCombo.Text == ((BL)main).O.O(GDN.O(95097))) //CABLES
                 {
-                    Cab_lib= main.Project.ctx.LibCables.Local.Where(xx => xx.cond_type == tmpSel).ToList();
+                    Cab_lib= main.Project.ctx.LibCables.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
                     if (filter)
                     {
@@ -69,14 +69,14 @@ namespace A
                     }
 
                     if (Cab_lib.Count > 0)
-                    item = Cab_lib.Select(xx => xx.line_name).ToList();
+                    item = Cab_lib.Select(xx => xx.Description).ToList();
 
 
                 }
 
                 else if (libCombo.Text == ((BL)main).O.O(GDN.O(95120))) //LINES
                 {
-                    Lines_lib = main.Project.ctx.LibLines.Local.Where(xx => xx.cond_type == tmpSel).ToList();
+                    Lines_lib = main.Project.ctx.LibLines.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
                     if (filter)
                     {
@@ -84,14 +84,14 @@ namespace A
                     }
                     
                     if (Lines_lib.Count > 0)
-                    item = Lines_lib.Select(xx => xx.line_name).ToList();
+                    item = Lines_lib.Select(xx => xx.Description).ToList();
 
 
                 }
 
                 else if (libCombo.Text == ((BL)main).O.O(GDN.O(17442))) //SUPPORTS
                 {
-                    SC_lib = main.Project.ctx.LibSC.Local.Where(xx => xx.cond_type == tmpSel).ToList();
+                    SC_lib = main.Project.ctx.LibSC.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
                     if (filter)
                     {
                         SC_lib = SC_lib.Where(xx => xx.grd_idtype == (int)T5).ToList();
@@ -99,7 +99,7 @@ namespace A
                     }
 
                     if (SC_lib.Count > 0)
-                    item = SC_lib.Select(xx => xx.line_name).ToList();
+                    item = SC_lib.Select(xx => xx.Description).ToList();
 
 
                 }
@@ -191,13 +191,13 @@ namespace A
                     // Only the type codes actually present in the library are listed. A code with
                     // no entry in ConTypeMap makes SingleOrDefault return null, and the
                     // Description access then throws.
-                    tmpSection1 = main.Project.ctx.LibConductors.Local.Select(x => x.cond_type).Distinct().ToList();
+                    tmpSection1 = main.Project.ctx.LibConductors.Local.Select(x => x.IdCondType).Distinct().ToList();
 
 
 
 
                     foreach (int i in tmpSection1)
-                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.Idx == i).SingleOrDefault().Description);
+                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.CType == i).SingleOrDefault().Description);
 
 
 
@@ -206,29 +206,29 @@ namespace A
                 else if (lib == CondLib.Cables)
                 {
 
-                    tmpSection1 = main.Project.ctx.LibCables.Local.Select(x => x.cond_type).Distinct().ToList();
+                    tmpSection1 = main.Project.ctx.LibCables.Local.Select(x => x.IdCondType).Distinct().ToList();
 
 
                     foreach (int i in tmpSection1)
-                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.Idx == i).SingleOrDefault().Description);
+                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.CType == i).SingleOrDefault().Description);
                 }
                 else if (lib == CondLib.Lines)
                 {
 
-                    tmpSection1 = main.Project.ctx.LibLines.Local.Select(x => x.cond_type).Distinct().ToList();
+                    tmpSection1 = main.Project.ctx.LibLines.Local.Select(x => x.IdCondType).Distinct().ToList();
 
 
                     foreach (int i in tmpSection1)
-                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.Idx == i).SingleOrDefault().Description);
+                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.CType == i).SingleOrDefault().Description);
                 }
                 else if (lib == CondLib.Supports)
                 {
 
-                    tmpSection1 = main.Project.ctx.LibSC.Local.Select(x => x.cond_type).Distinct().ToList();
+                    tmpSection1 = main.Project.ctx.LibSC.Local.Select(x => x.IdCondType).Distinct().ToList();
 
 
                     foreach (int i in tmpSection1)
-                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.Idx == i).SingleOrDefault().Description);
+                        item.Add(main.Properties.Lang.ConTypeMap.Where(x => x.CType == i).SingleOrDefault().Description);
 
                 }
 

@@ -396,22 +396,22 @@ namespace A
                 switch (condLib1 == CondLib.NONE || libraryId <= 0 ? CondLib.NONE : condLib1)
                 {
                     case CondLib.CondLib_COND:
-                        LibConductors libConductors = Enumerable.SingleOrDefault<LibConductors>((IEnumerable<LibConductors>)conductorLibs, (Func<LibConductors, bool>)(lib => lib.jlib == libraryId));
+                        LibConductors libConductors = Enumerable.SingleOrDefault<LibConductors>((IEnumerable<LibConductors>)conductorLibs, (Func<LibConductors, bool>)(lib => lib.ID == libraryId));
                         if (libConductors != null)
                             return libConductors.Description;
                         break;
                     case CondLib.CondLib_CABLE:
-                        LibCables libCables = Enumerable.SingleOrDefault<LibCables>((IEnumerable<LibCables>)cableLibs, (Func<LibCables, bool>)(lib => lib.jlib == libraryId));
+                        LibCables libCables = Enumerable.SingleOrDefault<LibCables>((IEnumerable<LibCables>)cableLibs, (Func<LibCables, bool>)(lib => lib.ID == libraryId));
                         if (libCables != null)
                             return libCables.Description;
                         break;
                     case CondLib.CondLib_LINE:
-                        LibLines libLines = Enumerable.SingleOrDefault<LibLines>((IEnumerable<LibLines>)lineLibs, (Func<LibLines, bool>)(lib => lib.jlib == libraryId));
+                        LibLines libLines = Enumerable.SingleOrDefault<LibLines>((IEnumerable<LibLines>)lineLibs, (Func<LibLines, bool>)(lib => lib.ID == libraryId));
                         if (libLines != null)
                             return libLines.Description;
                         break;
                     case CondLib.CondLib_SC:
-                        LibSC libSc = Enumerable.SingleOrDefault<LibSC>((IEnumerable<LibSC>)scLibs, (Func<LibSC, bool>)(lib => lib.jlib == libraryId));
+                        LibSC libSc = Enumerable.SingleOrDefault<LibSC>((IEnumerable<LibSC>)scLibs, (Func<LibSC, bool>)(lib => lib.ID == libraryId));
                         if (libSc != null)
                             return libSc.Description;
                         break;
@@ -499,7 +499,7 @@ namespace A
                 int num3 = (int)EntityHelper.GetPropValue((object)ports[index1 - 1], GDN.O(231779));
                 if (!((object)ports[index1 - 1] is NetsHybridPorts) || (int)EntityHelper.GetPropValue((object)ports[index1 - 1], GDN.O(4939)) == 3)
                 {
-                    LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.jlib == num3));
+                    LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.ID == num3));
                     if (libLines1 != null)
                     {
                         Complex complex1;
@@ -542,7 +542,7 @@ namespace A
                     if (!((object)ports[index2 - 1] is NetsHybridPorts) || (int)EntityHelper.GetPropValue((object)ports[index2 - 1], GDN.O(4939)) == 3)
                     {
                         int num3 = (int)EntityHelper.GetPropValue((object)ports[index2 - 1], GDN.O(231779));
-                        LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.jlib == num3));
+                        LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.ID == num3));
                         if (libLines1 != null)
                         {
                             double num4 = (double)EntityHelper.GetPropValue((object)ports[index2 - 1], GDN.O(232469));
@@ -571,7 +571,7 @@ namespace A
                     if (!((object)ports[index3 - 1] is NetsHybridPorts) || (int)EntityHelper.GetPropValue((object)ports[index3 - 1], GDN.O(4939)) == 3)
                     {
                         int num3 = (int)EntityHelper.GetPropValue((object)ports[index3 - 1], GDN.O(231779));
-                        LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.jlib == num3));
+                        LibLines libLines1 = A.BVN.fdo.SingleOrDefault<LibLines>((Func<LibLines, bool>)(lib => lib.ID == num3));
                         if (libLines1 != null)
                         {
                             double num4 = (double)EntityHelper.GetPropValue((object)ports[index3 - 1], GDN.O(232469));

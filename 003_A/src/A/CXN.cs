@@ -535,7 +535,7 @@ namespace A
             GridColumn gridColumn11 = VR.O(gridView, "Stpitch");
             GridColumn gridColumn12 = VR.O(gridView, "WireDs");
             GridColumn gridColumn13 = VR.O(gridView, "ElectricResistance");
-            BVN.O(ref flag, this.diy, gridView, gridColumn2, line.cndr_d1, Comparisons.IsGreaterThan, 0.0, 0.0, "UD_2851", "UD_706", "UD_707 " + str1);
+            BVN.O(ref flag, this.diy, gridView, gridColumn2, line.cndr_d1, Comparisons.Upper, 0.0, 0.0, "UD_2851", "UD_706", "UD_707 " + str1);
             // This is the upper limit for the inner section: the full disc of diameter cndr_d1
             // scaled by (1 + HFX.NX). For cndr_d1 = 10, π·10²/4 = 78.54, so the limit is 78.54·(1
             // + HFX.NX). The defaults from CreateNewLine (d1 10, s1 60) stay under this limit
@@ -556,8 +556,8 @@ namespace A
             {
                 // The first check requires d2 > 0. The second requires d2 > d1, because the outer
                 // diameter must enclose the inner one.
-                BVN.O(ref flag, this.diy, gridView, gridColumn3, line.cndr_d2, Comparisons.IsGreaterThan, 0.0, 0.0, "UD_2851", "UD_706", "UD_707 " + str1);
-                BVN.O(ref flag, this.diy, gridView, gridColumn3, line.cndr_d2, Comparisons.IsGreaterThan, line.cndr_d1, 0.0, "UD_2851", "UD_706", line.cndr_d1.ToString("0.00###") + " " + str1);
+                BVN.O(ref flag, this.diy, gridView, gridColumn3, line.cndr_d2, Comparisons.Upper, 0.0, 0.0, "UD_2851", "UD_706", "UD_707 " + str1);
+                BVN.O(ref flag, this.diy, gridView, gridColumn3, line.cndr_d2, Comparisons.Upper, line.cndr_d1, 0.0, "UD_2851", "UD_706", line.cndr_d1.ToString("0.00###") + " " + str1);
                 // The outer layer is an annulus, so its limit is the ring area between d1 and d2,
                 // scaled by the same factor. For d1 = 10 and d2 = 20, π·(400 − 100)/4 = 235.62,
                 // times (1 + HFX.NX).
@@ -571,14 +571,14 @@ namespace A
             }
             if (gridColumn8 != null && gridColumn9 != null)
             {
-                BVN.O(ref flag, this.diy, gridView, gridColumn8, line.bndl_n, Comparisons.IsGreaterThan, 0.0, 0.0, "UD_2851", "UD_706", "UD_329");
+                BVN.O(ref flag, this.diy, gridView, gridColumn8, line.bndl_n, Comparisons.Upper, 0.0, 0.0, "UD_2851", "UD_706", "UD_329");
                 // The outer bundle diameter matters only when the bundle holds more than one
                 // conductor. It must exceed the larger of the two diameters, so that it is not
                 // limited by which layer is present.
                 if (line.bndl_n > 1.0)
                 {
                     double maxDiameter = Math.Max(line.cndr_d2, line.cndr_d1);
-                    BVN.O(ref flag, this.diy, gridView, gridColumn9, line.bndl_D, Comparisons.IsGreaterThan, maxDiameter, 0.0, "UD_2851", "UD_706", maxDiameter.ToString("0.00###") + " " + str2);
+                    BVN.O(ref flag, this.diy, gridView, gridColumn9, line.bndl_D, Comparisons.Upper, maxDiameter, 0.0, "UD_2851", "UD_706", maxDiameter.ToString("0.00###") + " " + str2);
                 }
             }
             // The four electrical values may be zero or positive, but never negative.

@@ -42,12 +42,13 @@ namespace A
         }
         else
         {
-          // Each case name gives the condition that fails the value, not the one that passes it.
+          // Each case names the rule the value must meet (Upper: above minValue, UpperEqual: at
+          // least minValue ...); the test inside is the condition that fails it.
           // The single-bound cases use only minValue; maxValue matters only for the two range
           // cases.
           switch (comparison)
           {
-            case XGSLabGlobals.Enums.Comparisons.LessEqual:
+            case XGSLabGlobals.Enums.Comparisons.Upper:
               if (doubleValue <= minValue)
               {
                 bRes = false;
@@ -55,7 +56,7 @@ namespace A
               }
               break;
 
-            case XGSLabGlobals.Enums.Comparisons.Less:
+            case XGSLabGlobals.Enums.Comparisons.UpperEqual:
               if (doubleValue < minValue)
               {
                 bRes = false;
@@ -63,7 +64,7 @@ namespace A
               }
               break;
 
-            case XGSLabGlobals.Enums.Comparisons.GreaterEqual:
+            case XGSLabGlobals.Enums.Comparisons.Lower:
               if (doubleValue >= minValue)
               {
                 bRes = false;
@@ -71,7 +72,7 @@ namespace A
               }
               break;
 
-            case XGSLabGlobals.Enums.Comparisons.Greater:
+            case XGSLabGlobals.Enums.Comparisons.LowerEqual:
               if (doubleValue > minValue)
               {
                 bRes = false;
@@ -79,7 +80,7 @@ namespace A
               }
               break;
 
-            case XGSLabGlobals.Enums.Comparisons.LessEqual_Or_GreaterEqual:
+            case XGSLabGlobals.Enums.Comparisons.InRange:
               if (doubleValue <= minValue || doubleValue >= maxValue)
               {
                 bRes = false;
@@ -87,7 +88,7 @@ namespace A
               }
               break;
 
-            case XGSLabGlobals.Enums.Comparisons.Less_Or_Greater:
+            case XGSLabGlobals.Enums.Comparisons.InRangeWithEnds:
               if (doubleValue < minValue || doubleValue > maxValue)
               {
                 bRes = false;
@@ -95,9 +96,9 @@ namespace A
               }
               break;
 
-            // NotEqual fails any value that is not exactly minValue. This is an exact double
+            // Equal fails any value that is not exactly minValue. This is an exact double
             // comparison, so a computed value differing in the last bit fails.
-            case XGSLabGlobals.Enums.Comparisons.NotEqual:
+            case XGSLabGlobals.Enums.Comparisons.Equal:
               if (doubleValue != minValue)
               {
                 bRes = false;
@@ -124,7 +125,7 @@ namespace A
       // return true.
       switch (comparison)
       {
-        case XGSLabGlobals.Enums.Comparisons.LessEqual:
+        case XGSLabGlobals.Enums.Comparisons.Upper:
           if (doubleValue <= minValue)
           {
             result = false;
@@ -132,7 +133,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.Less:
+        case XGSLabGlobals.Enums.Comparisons.UpperEqual:
           if (doubleValue < minValue)
           {
             result = false;
@@ -140,7 +141,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.GreaterEqual:
+        case XGSLabGlobals.Enums.Comparisons.Lower:
           if (doubleValue >= minValue)
           {
             result = false;
@@ -148,7 +149,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.Greater:
+        case XGSLabGlobals.Enums.Comparisons.LowerEqual:
           if (doubleValue > minValue)
           {
             result = false;
@@ -156,7 +157,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.LessEqual_Or_GreaterEqual:
+        case XGSLabGlobals.Enums.Comparisons.InRange:
           if (doubleValue <= minValue || doubleValue >= maxValue)
           {
             result = false;
@@ -164,7 +165,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.Less_Or_Greater:
+        case XGSLabGlobals.Enums.Comparisons.InRangeWithEnds:
           if (doubleValue < minValue || doubleValue > maxValue)
           {
             result = false;
@@ -172,7 +173,7 @@ namespace A
           }
           break;
 
-        case XGSLabGlobals.Enums.Comparisons.NotEqual:
+        case XGSLabGlobals.Enums.Comparisons.Equal:
           if (doubleValue != minValue)
           {
             result = false;

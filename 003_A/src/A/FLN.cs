@@ -289,7 +289,7 @@ public class FLN : YIN
 			// always turned back on in finally, even when the write throws.
 			ffh.Project.ctx.Configuration.AutoDetectChangesEnabled = false;
 			ffh.Project.ctx.Configuration.ValidateOnSaveEnabled = false;
-			UFX.O(ffh.Project.ctx, "Elements", list);
+			XGSLabData.Extensions.DataExtensions.BulkInsert(ffh.Project.ctx, "Elements", list);
 		}
 		catch (Exception ex)
 		{
@@ -323,7 +323,7 @@ public class FLN : YIN
 				list.Add(item2);
 			}
 		}
-		UFX.O(ffh.Project.ctx, "TDResults", list);
+		XGSLabData.Extensions.DataExtensions.BulkInsert(ffh.Project.ctx, "TDResults", list);
 	}
 
 	private void SaveSampleTDResults(int count = 3000)
@@ -347,7 +347,7 @@ public class FLN : YIN
 			};
 			list.Add(item);
 		}
-		UFX.O(ffh.Project.ctx, "TDResults", list);
+		XGSLabData.Extensions.DataExtensions.BulkInsert(ffh.Project.ctx, "TDResults", list);
 	}
 
 	private void SaveGprItems()
@@ -390,7 +390,7 @@ public class FLN : YIN
 		List<NetsResults> list = ffh.Project.ctx.NetsResults.Local.ToList();
 		try
 		{
-			UFX.O(ffh.Project.ctx, "NetsResults", list);
+			XGSLabData.Extensions.DataExtensions.BulkInsert(ffh.Project.ctx, "NetsResults", list);
 		}
 		catch (Exception ex)
 		{

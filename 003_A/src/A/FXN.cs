@@ -325,17 +325,17 @@ namespace A
             GridColumn connGroupCol = VR.O(view, GDN.O(223729));
 
             #region Data Validation Section
-            BVN.O(ref valid, diy, view, ratedPowerCol, transformer.RatedPower, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223852));
+            BVN.O(ref valid, diy, view, ratedPowerCol, transformer.RatedPower, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223852));
 
-            BVN.O(ref valid, diy, view, ratedFrequencyCol, transformer.RatedFrequency, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223865));
+            BVN.O(ref valid, diy, view, ratedFrequencyCol, transformer.RatedFrequency, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223865));
 
-            BVN.O(ref valid, diy, view, vinCol, transformer.Vin, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223878));
+            BVN.O(ref valid, diy, view, vinCol, transformer.Vin, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223878));
 
-            BVN.O(ref valid, diy, view, voutCol, transformer.Vout, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223878));
+            BVN.O(ref valid, diy, view, voutCol, transformer.Vout, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(223878));
 
-            BVN.O(ref valid, diy, view, vscCol, transformer.vsc, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
+            BVN.O(ref valid, diy, view, vscCol, transformer.vsc, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
 
-            BVN.O(ref valid, diy, view, pscCol, transformer.psc, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
+            BVN.O(ref valid, diy, view, pscCol, transformer.psc, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
 
             if (valid)
             {
@@ -349,9 +349,9 @@ namespace A
                 }
             }
 
-            BVN.O(ref valid, diy, view, i0Col, transformer.i0, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
+            BVN.O(ref valid, diy, view, i0Col, transformer.i0, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
 
-            BVN.O(ref valid, diy, view, p0Col, transformer.p0, XGSLabGlobals.Enums.Comparisons.Greater, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
+            BVN.O(ref valid, diy, view, p0Col, transformer.p0, XGSLabGlobals.Enums.Comparisons.Upper, 0d, 0d, GDN.O(84616), GDN.O(80804), GDN.O(458));
 
             if (valid)
             {
