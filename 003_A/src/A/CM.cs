@@ -10,7 +10,7 @@ namespace A
         /// <summary>
         /// Tipo de Imagem
         /// </summary>
-        private XGSLabGlobals.Enums.ImageType imageType = XGSLabGlobals.Enums.ImageType.None;
+        private XGSLabGlobals.Enums.ImageType imageType = XGSLabGlobals.Enums.ImageType.Null;
 
         private System.ComponentModel.IContainer components;
 
@@ -19,7 +19,7 @@ namespace A
         /// </summary>
         public CM()
         {
-            // imageType stays None here, so Form_Load shows an empty picture.
+            // imageType stays Null here, so Form_Load shows an empty picture.
             InitializeComponent();
         }
 
@@ -62,11 +62,11 @@ namespace A
             switch (this.imageType)
             {
                 // Não definido
-                case XGSLabGlobals.Enums.ImageType.None:
+                case XGSLabGlobals.Enums.ImageType.Null:
                     {
                         // remove a imagem
                         this.imageImage.Image = null;
-                        // None and the default branch both clear the picture, so an unknown type
+                        // Null and the default branch both clear the picture, so an unknown type
                         // opens an empty window rather than failing.
                         break;
                     }
@@ -78,28 +78,28 @@ namespace A
                         break;
                     }                
                 // Fonte de tensão de sequencia objetiva
-                case XGSLabGlobals.Enums.ImageType.IdealVoltageSource:
+                case XGSLabGlobals.Enums.ImageType.IdealVoltSrc:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.nets_diag_ideal_voltage_source;
                         break;
                     }
                 // Fonte de corrente de sequencia objetiva
-                case XGSLabGlobals.Enums.ImageType.IdealCurrentSource:
+                case XGSLabGlobals.Enums.ImageType.IdealCurrSrc:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.nets_diag_ideal_current_source;
                         break;
                     }
                 // Impedância shunt
-                case XGSLabGlobals.Enums.ImageType.ShuntImpedance:
+                case XGSLabGlobals.Enums.ImageType.TransvImp:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.nets_diag_transverce_impedance;
                         break;
                     }
                 // Linha Aérea
-                case XGSLabGlobals.Enums.ImageType.OverHeadLine:
+                case XGSLabGlobals.Enums.ImageType.Line:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.nets_diag_overhead_line;
@@ -127,7 +127,7 @@ namespace A
                         break;
                     }
                 // Impedâncias série
-                case XGSLabGlobals.Enums.ImageType.SeriesImpedance:
+                case XGSLabGlobals.Enums.ImageType.LongImp:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.nets_diag_longitudinal_impedance;
@@ -145,14 +145,14 @@ namespace A
                         break;
                     }
                 // SRA Schlumberger
-                case XGSLabGlobals.Enums.ImageType.SRASchlumberger:
+                case XGSLabGlobals.Enums.ImageType.Schlumbergers:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.sra_schlumberger;
                         break;
                     }
                 // Legenda da Flutuação Anual
-                case XGSLabGlobals.Enums.ImageType.AnnualFluctuationLegend:
+                case XGSLabGlobals.Enums.ImageType.AnnualFluctLeg:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.AnnualFluctLeg;
@@ -164,7 +164,7 @@ namespace A
                         break;
                     }
                 // Legenda da Temperatura do Solo
-                case XGSLabGlobals.Enums.ImageType.GroundTempLegend:
+                case XGSLabGlobals.Enums.ImageType.GrndTempLeg:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.GrndTempLeg;
@@ -175,7 +175,7 @@ namespace A
                         break;
                     }
                 // Legenda de Modelagem do Solo
-                case XGSLabGlobals.Enums.ImageType.SoilModelLegend:
+                case XGSLabGlobals.Enums.ImageType.SoilModelLeg:
                     {
                         // carrega imagem qualquer
                         this.imageImage.Image = OZ.SoilModelLeg;

@@ -968,7 +968,7 @@ namespace A {
                     Parent = this,
                     ContextMenuStrip = this.contextMenu,
                     GeorefTranslation = new Point3D(zvalue[0], zvalue[1], 0),
-                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.O, XglGlobalVars.DEF_NAMESPACE),
+                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), XglGlobalVars.DEF_NAMESPACE),
                     Units = dinU
                 };
 
@@ -986,7 +986,7 @@ namespace A {
                 this.drawBox.Units = diy.Settings.NN ? linearUnitsType.Meters : linearUnitsType.Feet;
                 this.drawBox.CADFrame.Model.CurrentBlock.Units = dinU;
 
-                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.O, HFX.NN);
+                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), HFX.NN);
                 this.TranslateParameters(this.drawBox.Language);
                 bool marshalled;
                 // A marshalled drawing moves the project status to Marshalled, even if the drawing

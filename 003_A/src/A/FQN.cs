@@ -962,6 +962,8 @@ namespace A
 
         public new void XN() => ClearIncidence();
 
+        public List<Segments> XN(List<Segments> sourceSegments, ref List<GIN> startEntries, ref List<GIN> endEntries, List<Connections> connections, ref List<UWN> originalIndices) => BuildSegmentIncidence(sourceSegments, ref startEntries, ref endEntries, connections, ref originalIndices);
+
         public void FN() => ClearNetworkIncidence();
 
         public List<GIN> ffr => StartEntries;

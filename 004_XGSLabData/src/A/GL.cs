@@ -13,5 +13,12 @@ namespace A
             if (string.IsNullOrEmpty(color)) return Color.Empty;
             return int.TryParse(color, out int argb) ? Color.FromArgb(argb) : ColorTranslator.FromHtml(color);
         }
+
+        /// <summary>Colour text of a colour in HTML form (a colour name or "#RRGGBB"), the reverse of AN:
+        /// layers, shapes and the drawing background colours are stored this way.</summary>
+        public static string O(Color color)
+        {
+            return ColorTranslator.ToHtml(color);
+        }
     }
 }
