@@ -23,6 +23,9 @@ namespace XGSLabGlobals.Enums
         Transformer3W,
         Hybrid,
 
-        NULL = Null, CABLE = Cable, HYBRID = Hybrid
+        NULL = Null, CABLE = Cable, HYBRID = Hybrid,
+
+        // The names the network element forms (OH, NetsPartialobs) use for the same types.
+        IVS = IdealVoltSrc, ICS = IdealCurrSrc, Impedance = TransImp, Transformer = Transformer2W, LongImpedance = LongImp
     }
 }

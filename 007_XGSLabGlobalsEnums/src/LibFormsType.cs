@@ -33,6 +33,13 @@ namespace XGSLabGlobals.Enums
         frmGSCond = LibConductors,
         frmGSTransformer3W = LibTransformers3W,
         frmGSSec = LibSC,
-        frmGSMach = LibMechanicalData
+        frmGSMach = LibMechanicalData,
+        // The names the library forms pass to their base (AXN materials, FXN two-winding and XXN
+        // three-winding transformers, LXN conductors, RXN cables).
+        materials = LibMaterials,
+        Transformer = LibTransformers2W,
+        U3WLib = LibTransformers3W,
+        Conductors = LibConductors,
+        Cables = LibCables
     }
 }
