@@ -915,12 +915,12 @@ namespace A {
                 if (!BVN.kwu(diy)) return;
             }
 
-            foreach (Conductors co in portal.RN)
+            foreach (Conductors co in portal.ConductorList)
             {
                 EntityHelper.Clone<Conductors>(co);
             }
 
-            diy.MainWindow.O(portal.NumElements, portal.RN);
+            diy.MainWindow.O(portal.NumElements, portal.ConductorList);
 
             if (diy.Project.ctx.Conductors.Local.Any())
             {
@@ -1846,7 +1846,7 @@ namespace A {
             this.cadGrid.Rows[GDN.O(228674)].Expanded = true;
             this.elementGrid.Visible = true;
             this.elementGrid.Text = ((BL)diy).O.O(GDN.O(229453));
-            this.elementGrid.OptionsBehavior.PropertySort = PropertySort.NoSort;
+            this.elementGrid.OptionsBehavior.PropertySort = DevExpress.XtraVerticalGrid.PropertySort.NoSort;
             this.cadDockPanel.Text = this.cadGrid.Text;
             this.propDockPanel.Text = this.elementGrid.Text;
         }

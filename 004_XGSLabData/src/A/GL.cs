@@ -20,5 +20,12 @@ namespace A
         {
             return ColorTranslator.ToHtml(color);
         }
+
+        /// <summary>Colour of the labels drawn on a background given as colour text (the drawing's
+        /// BackColorCAD): white on a dark background, black (the labels' default) on a light one.</summary>
+        public static Color NN(string background)
+        {
+            return AN(background).GetBrightness() < 0.5f ? Color.White : Color.Black;
+        }
     }
 }
