@@ -569,7 +569,7 @@ namespace A
 
         private void PreviewPictureEdit_DoubleClick(object sender, EventArgs e)
         {
-            ValvoZa.VL.JN(this.projectFolder);
+            VL.JN(this.projectFolder);
         }
 
         private void ZoomBarEditItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -594,7 +594,7 @@ namespace A
                     DeleteItem(clickedItem);
                     break;
                 case "copyContextButton":
-                    ValvoZa.VL.JN((string)clickedItem.Tag);
+                    VL.JN((string)clickedItem.Tag);
                     break;
                 case "excelContextButton":
                     Clipboard.SetImage(Image.FromFile((string)clickedItem.Tag));
@@ -608,7 +608,7 @@ namespace A
         /// </summary>
         private void DeleteItem(DevExpress.XtraBars.Ribbon.GalleryItem item)
         {
-            if (ValvoZa.VL.O("22801", "") == false)
+            if (VL.O("22801", "") == false)
             {
                 return;
             }
@@ -627,7 +627,7 @@ namespace A
             }
             catch (System.Exception ex)
             {
-                ValvoZa.VL.O(ex);
+                VL.O(ex);
             }
         }
 
