@@ -141,7 +141,7 @@ namespace A
                 {
                     // Collects the Cint numbers of elements whose tag is selected. They are added
                     // to Linei, and Consti is overwritten on each pass.
-                    Consti = owner.OnElements.Where(s => s._Tag == item).Select(t => t.Cint).Distinct().OrderBy(y => y).ToList();
+                    Consti = owner.OnElements.Where(s => s.Tag == item).Select(t => t.Cint).Distinct().OrderBy(y => y).ToList();
                     Linei.AddRange(Consti);
                 }
 
