@@ -13,6 +13,13 @@ namespace XGSLabGlobals.Enums
         StrikingDist,
         UniformSoilParams,
         AdditionalImpedance,
-        MultiLayerSoilParams
+        MultiLayerSoilParams,
+
+        // The names the schedule expansion (GQN) gives the same parameters.
+        Energisation = Energization,
+        StrikingDistance = StrikingDist,
+        UniformSoilRho = UniformSoilParams,
+        Impedance = AdditionalImpedance,
+        Multilayer = MultiLayerSoilParams
     }
 }

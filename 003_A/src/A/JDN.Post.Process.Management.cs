@@ -232,7 +232,7 @@ namespace A
             errorMessage = "";
             if (!File.Exists(filePath))
             {
-                errorMessage = ffh.O.O(ULK.tbp);
+                errorMessage = ffh.Lang.O(ULK.tbp);
                 return false;
             }
 
@@ -282,7 +282,7 @@ namespace A
             errorMessage = "";
             if (!File.Exists(filePath))
             {
-                errorMessage = ffh.O.O(ULK.tbp);
+                errorMessage = ffh.Lang.O(ULK.tbp);
                 return null;
             }
             List<string> list = ExtractFiles(filePath);
@@ -466,7 +466,7 @@ namespace A
 
                 // On aurait un false si le fichier ne permettait pas un retour à cause d'une mauvaise lecture
                 if (res == false)
-                    ErrorMessage = ffh.O.O(ULK.tbn);
+                    ErrorMessage = ffh.Lang.O(ULK.tbn);
                 return res;
             }
             catch (Exception)
@@ -561,7 +561,7 @@ namespace A
 
                                     // An area file that cannot be read in either form stops the
                                     // whole import with the read-error message.
-                                    errorMessage = ffh.O.O(ULK.tbn);
+                                    errorMessage = ffh.Lang.O(ULK.tbn);
                                     return false;
                                 }
 
@@ -578,10 +578,10 @@ namespace A
                                     if (IsSameCalcTime(calcDate, calcName3.CalculationTime))
                                         break;
                                     ffh.PostPro.FD_LC_TSV = new FD_LC_TSV(); // For Line Calc we had to remove old one
-                                    errorMessage = ffh.O.O(ULK.tbd);
+                                    errorMessage = ffh.Lang.O(ULK.tbd);
                                     return false;
                                 }
-                                errorMessage = ffh.O.O(ULK.tbn);
+                                errorMessage = ffh.Lang.O(ULK.tbn);
                                 return false;
                             }
 
@@ -628,7 +628,7 @@ namespace A
                                         break;
                                     }
                                     
-                                    errorMessage = ffh.O.O(ULK.tbn);
+                                    errorMessage = ffh.Lang.O(ULK.tbn);
                                     return false;
                                 }
                                 res = ReadCalc(path, maxRes, typRes, out MFLineCalcInfos calcName6, out errorMessage);
@@ -643,10 +643,10 @@ namespace A
                                     if (IsSameCalcTime(calcDate, calcName6.CalculationTime))
                                         break;
                                     ffh.PostPro.FD_LC_MF = new FD_LC_MF(); // For Line Calc we had to remove old one
-                                    errorMessage = ffh.O.O(ULK.tbd);
+                                    errorMessage = ffh.Lang.O(ULK.tbd);
                                     return false;
                                 }
-                                errorMessage = ffh.O.O(ULK.tbn);
+                                errorMessage = ffh.Lang.O(ULK.tbn);
                                 return false;
                             }
                         case EnumPPRes.EF:
@@ -693,7 +693,7 @@ namespace A
                                         list.Add(name);
                                     }
                                     else {
-                                        errorMessage = ffh.O.O(ULK.tbn);
+                                        errorMessage = ffh.Lang.O(ULK.tbn);
                                         return false;
                                     }
                                 }
@@ -710,10 +710,10 @@ namespace A
                                         if (IsSameCalcTime(calcDate, calcName9.CalculationTime))
                                             break;
                                         ffh.PostPro.FD_LC_EF = new FD_LC_EF(); // For Line Calc we had to remove old one
-                                        errorMessage = ffh.O.O(ULK.tbd);
+                                        errorMessage = ffh.Lang.O(ULK.tbd);
                                         return false;
                                     }
-                                    errorMessage = ffh.O.O(ULK.tbn);
+                                    errorMessage = ffh.Lang.O(ULK.tbn);
                                     return false;
                                 }
                                 break;
@@ -732,7 +732,7 @@ namespace A
                                     // stops before anything is applied.
                                     if (calcName10 == null || !IsSameCalcTime(calcDate, calcName10.CalculationTime))
                                     {
-                                        errorMessage = ffh.O.O(ULK.tbd);
+                                        errorMessage = ffh.Lang.O(ULK.tbd);
                                         return false;
                                     }
                                     calcName10.AN(ffh);
@@ -753,10 +753,10 @@ namespace A
                                     // compared.
                                     if (calcInfosArea != null && IsSameCalcTime(calcDate, calcInfosArea.CalculationTime))
                                         break;
-                                    errorMessage = ffh.O.O(ULK.tbd);
+                                    errorMessage = ffh.Lang.O(ULK.tbd);
                                     return false;
                                 }
-                                errorMessage = ffh.O.O(ULK.tbn);
+                                errorMessage = ffh.Lang.O(ULK.tbn);
                                 return false;
                             }
 
@@ -771,14 +771,14 @@ namespace A
                 // message.
                 if (!AtLeastOneCalcIsValid)
                 {
-                    errorMessage = ffh.O.O(ULK.tbw);
+                    errorMessage = ffh.Lang.O(ULK.tbw);
                     return false;
                 }
                 // The read-error message is set here, but the summary is still built and res is
                 // returned.
                 if (!res)
                 {
-                    errorMessage = ffh.O.O(ULK.tbn);
+                    errorMessage = ffh.Lang.O(ULK.tbn);
                 }
 
 
@@ -793,7 +793,7 @@ namespace A
                         newCalcSummary = newCalcSummary + calcName + ", ";
                     });
                     newCalcSummary = newCalcSummary.Substring(0, newCalcSummary.Length - 2);
-                    newCalcSummary = newCalcSummary + " " + ffh.O.O(ULK.tbd);
+                    newCalcSummary = newCalcSummary + " " + ffh.Lang.O(ULK.tbd);
                     Messages.Add(VE.AN(newCalcSummary, HFX.HF));
                 }
                 return res;

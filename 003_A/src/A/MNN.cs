@@ -96,6 +96,21 @@ namespace A
             InitializeComponent();
             InitButtonCustomEventHandler();
         }
+
+        // This form's code and designer name the base form's members (CD/RD) as follows.
+        private IG IG => diy;
+        private IG IgRef => diy;
+        private DevExpress.XtraGrid.GridControl dataGrid => dji;
+        private GridView gridView => djj;
+        private BindingSource dataBindingSource => djd;
+        private PanelControl navigatorControl => djk;
+        private DevExpress.Utils.ImageCollection imgListButtonsNavigatorEmbed => djn;
+        private DataNavigator dataGridEmbededNavigator => djp;
+        private ContextMenuStrip ctx_universal => dje;
+        private ProjectUnits Units => eoh;
+        private bool AllowEdits { get => eoi; set => eoi = value; }
+        private bool ConfirmSave { get => eoj; set => eoj = value; }
+        private void SaveChanges() => CN();
         private void MNN_Load(object sender, EventArgs e)
         {
             gridView.OptionsView.ShowGroupPanel = true;
@@ -111,18 +126,18 @@ namespace A
             // Only condition types 5 and 6 are offered. These are the same types the in-use checks
             // in CellValueChanging look for.
             condTypesBindingSource.DataSource = IG.Properties.Lang.ConTypeMap.Where(p => p.CType == 5 || p.CType == 6).ToList();
-            barStaticItemThisLayout.Text = (IgRef as IG).Lang(GDN.O(69087));
+            barStaticItemThisLayout.Text = (IgRef as IG).Lang.O(GDN.O(69087));
             barStaticItemThisLayout.Image = OZ.Clear_16x16;
 
-            ToolStripMenuItem ct2 = new ToolStripMenuItem((IgRef as IG).Lang(GDN.O(216371)), null, new EventHandler(CopyConductor));
+            ToolStripMenuItem ct2 = new ToolStripMenuItem((IgRef as IG).Lang.O(GDN.O(216371)), null, new EventHandler(CopyConductor));
             ct2.Image = OZ.SetRec_16x16;
             int index = ctx_universal.Items.Add(ct2);
 
-            ToolStripMenuItem ct1 = new ToolStripMenuItem((IgRef as IG).Lang(GDN.O(183468)), null, new EventHandler(ModifyConductor));
+            ToolStripMenuItem ct1 = new ToolStripMenuItem((IgRef as IG).Lang.O(GDN.O(183468)), null, new EventHandler(ModifyConductor));
             ct1.Image = OZ.Edit_16x16;
             int index1 = ctx_universal.Items.Add(ct1);
 
-            this.Text = (IgRef as IG).Lang(GDN.O(17442));
+            this.Text = (IgRef as IG).Lang.O(GDN.O(17442));
         }
         private void ChangeTypeDisplayMemberAndValueMember()
         {
@@ -145,7 +160,7 @@ namespace A
             if (selRow.Length > 1)
                 return;
             LibSC record = gv.GetRow(selRow[0]) as LibSC;
-            XW.DetailPanel.SetConductorFromLib((IgRef as IG).Lang(GDN.O(17442)), record.ID);
+            XW.DetailPanel.SetConductorFromLib((IgRef as IG).Lang.O(GDN.O(17442)), record.ID);
         }
         public void LanguageRefresh()
         {
@@ -166,7 +181,7 @@ namespace A
                 IG.Project.ctx.LibSC
                     .Load();
 
-                UFX.FillComboConductors(IG.Project.ctx, true);
+                UFX.XN(IG.Project.ctx, true);
 
                 // The data source is cleared before rebinding, so the grid drops its old row list.
                 // The Local binding list keeps grid edits tied to the context.
@@ -185,7 +200,7 @@ namespace A
         {
             NavigatorCustomButton copyRecord = dataGridEmbededNavigator.Buttons.CustomButtons.Add();
             copyRecord.ImageIndex = 13;
-            copyRecord.Hint = (IgRef as IG).Lang(GDN.O(147769));
+            copyRecord.Hint = (IgRef as IG).Lang.O(GDN.O(147769));
             copyRecord.Tag = (object)"cpR";
         }
         private void MNN_Enter(object sender, EventArgs e)
@@ -204,9 +219,9 @@ namespace A
                 LibSC newLibSC = EntityHelper.Clone<LibSC>((LibSC)this.dataBindingSource.Current);
                 // The suffix keeps the copy from breaking the unique-description rule in
                 // ValidateRow.
-                newLibSC.Description += (IgRef as IG).Lang(GDN.O(115781));
+                newLibSC.Description += (IgRef as IG).Lang.O(GDN.O(115781));
                 IG.Project.ctx.LibSC.Add(newLibSC);
-                YB.RetainCurrentChanges(IG, false);
+                YB.O(IG, false);
                 // The copy is added at the end, so moving last focuses it.
                 dataBindingSource.MoveLast();
             }
@@ -214,117 +229,117 @@ namespace A
         private void SetColumnCaptions()
         {
             BandedGridView view = libSCDGV;
-            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Errors").Caption = (IgRef as IG).Lang(GDN.O(80906));
-            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Conductor").Caption = (IgRef as IG).Lang(GDN.O(83608));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217754)).Caption = (IgRef as IG).Lang(GDN.O(216394));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217950)).Caption = (IgRef as IG).Lang(GDN.O(216417));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218233)).Caption = (IgRef as IG).Lang(GDN.O(65202));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218535)).Caption = (IgRef as IG).Lang(GDN.O(216440));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = (IgRef as IG).Lang(GDN.O(96829));
+            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Errors").Caption = (IgRef as IG).Lang.O(GDN.O(80906));
+            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Conductor").Caption = (IgRef as IG).Lang.O(GDN.O(83608));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217754)).Caption = (IgRef as IG).Lang.O(GDN.O(216394));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217950)).Caption = (IgRef as IG).Lang.O(GDN.O(216417));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218233)).Caption = (IgRef as IG).Lang.O(GDN.O(65202));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218535)).Caption = (IgRef as IG).Lang.O(GDN.O(216440));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = (IgRef as IG).Lang.O(GDN.O(96829));
 
-            view.Columns.ColumnByFieldName(GDN.O(90674)).Caption = (IgRef as IG).Lang(GDN.O(8431)) + GDN.O(27005);
-            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = (IgRef as IG).Lang(GDN.O(214644));
-            view.Columns.ColumnByFieldName("Description").Caption = (IgRef as IG).Lang(GDN.O(13359)) + GDN.O(27005);
-            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = (IgRef as IG).Lang(GDN.O(214692));
+            view.Columns.ColumnByFieldName(GDN.O(90674)).Caption = (IgRef as IG).Lang.O(GDN.O(8431)) + GDN.O(27005);
+            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = (IgRef as IG).Lang.O(GDN.O(214644));
+            view.Columns.ColumnByFieldName("Description").Caption = (IgRef as IG).Lang.O(GDN.O(13359)) + GDN.O(27005);
+            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = (IgRef as IG).Lang.O(GDN.O(214692));
 
             GridColumn column = view.Columns.ColumnByFieldName(GDN.O(216463));
-            column.Caption = (IgRef as IG).Lang(GDN.O(216488));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216511));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(216488));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216511));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216534));
-            column.Caption = (IgRef as IG).Lang(GDN.O(216559));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216582)) + "." + (IgRef as IG).Lang(GDN.O(216605));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(216559));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216582)) + "." + (IgRef as IG).Lang.O(GDN.O(216605));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216628));
-            column.Caption = (IgRef as IG).Lang(GDN.O(13405)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216655));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(13405)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216655));
 
-            view.Columns.ColumnByFieldName(GDN.O(216678)).ToolTip = (IgRef as IG).Lang(GDN.O(84685));
+            view.Columns.ColumnByFieldName(GDN.O(216678)).ToolTip = (IgRef as IG).Lang.O(GDN.O(84685));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216691));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(80952));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(80952));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216704));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(13451));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(13451));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Area, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216717));
-            column.Caption = (IgRef as IG).Lang(GDN.O(84839)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216748));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(84839)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216748));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216771));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(86752));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(86752));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216786));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88511));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88511));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216799));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88667));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88667));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216812));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88745));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88745));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216825));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(84708)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65248);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65248);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216840)).ToolTip = (IgRef as IG).Lang(GDN.O(86775)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65248);
+            view.Columns.ColumnByFieldName(GDN.O(216840)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65248);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216855));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(84708)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65253);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65253);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216870)).ToolTip = (IgRef as IG).Lang(GDN.O(86775)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65253);
+            view.Columns.ColumnByFieldName(GDN.O(216870)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65253);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216885));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(84708)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65258);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65258);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216900)).ToolTip = (IgRef as IG).Lang(GDN.O(86775)) + " " + (IgRef as IG).Lang(GDN.O(83608)) + GDN.O(65258);
+            view.Columns.ColumnByFieldName(GDN.O(216900)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65258);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216915));
-            column.Caption = (IgRef as IG).Lang(GDN.O(13405)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216942));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(13405)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216942));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216965));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(80952));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(80952));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216978));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(13451));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(13451));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Area, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216991));
-            column.Caption = (IgRef as IG).Lang(GDN.O(84839));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(216748));
+            column.Caption = (IgRef as IG).Lang.O(GDN.O(84839));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216748));
 
             column = view.Columns.ColumnByFieldName(GDN.O(217022));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(84816));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84816));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217035));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88511));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88511));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217048));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88667));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88667));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217061));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(88745));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88745));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(81482));
-            column.ToolTip = (IgRef as IG).Lang(GDN.O(165629)) + (Units == ProjectUnits.Metric ? GDN.O(215100) : GDN.O(215087));
+            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(165629)) + (Units == ProjectUnits.Metric ? GDN.O(215100) : GDN.O(215087));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Depth, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = (IgRef as IG).Lang(GDN.O(215041));
-            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = (IgRef as IG).Lang(GDN.O(215064));
+            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = (IgRef as IG).Lang.O(GDN.O(215041));
+            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = (IgRef as IG).Lang.O(GDN.O(215064));
 
             gridView.Invalidate();
         }
@@ -336,27 +351,27 @@ namespace A
             {
                 if (item.CrcCode == "" || item.CrcCode == null)
                 {
-                    item.CrcCode = UFX.ComputeCrcCode(item, IG.Project.ctx.LibMaterials.Local.ToList());
+                    item.CrcCode = UFX.O(item, IG.Project.ctx.LibMaterials.Local.ToList());
                 }
             }
             // A calculated project asks for confirmation before its library changes. Otherwise the
             // status is simply marked Edited.
             if (IG.Status.Value == XGSLabStatusEnum.Calculated)
             {
-                if (!BVN.ConfirmEditCalculated(IG))
+                if (!BVN.kwu(IG))
                     return;
             }
             else
             {
                 IG.Status.Value = XGSLabStatusEnum.Edited;
             }
-            XW.Messages.Show(OF.Info, HFX.InfoColor, (IgRef as IG).Lang(GDN.O(71259)), true);
+            XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
             // AllowEdits is reset before saving, so the later Leave event does not ask to save
             // again.
             AllowEdits = true;
             base.SaveRecord(e);
             RefreshData(null);
-            XW.Messages.Show(OF.Info, HFX.InfoColor, (IgRef as IG).Lang(GDN.O(71259)), true);
+            XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
             XW.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void ModifyConductor(object sender, EventArgs e)
@@ -368,7 +383,7 @@ namespace A
             // message instead.
             if (index.Length > 1)
             {
-                VL.ShowMessage((IgRef as IG).Lang(GDN.O(145843), new object[] { 1 }));
+                VL.NN((IgRef as IG).Lang.O(GDN.O(145843), new object[] { 1 }));
                 this.Cursor = Cursors.Default;
                 return;
             }
@@ -396,14 +411,14 @@ namespace A
                             // Confirmation is asked only when an in-use record had a relevant
                             // field changed (ConfirmSave). Declining reloads every entity from
                             // storage.
-                            if (IG.Storage.CheckDBConnection() && ConfirmSave)
+                            if (IG.Storage.XN() && ConfirmSave)
                             {
-                                if (VL.ShowMessageBox((IgRef as IG).Lang(GDN.O(71190)) + " " + (IgRef as IG).Lang(GDN.O(71213)), ""))
+                                if (VL.O((IgRef as IG).Lang.O(GDN.O(71190)) + " " + (IgRef as IG).Lang.O(GDN.O(71213)), ""))
                                 {
                                     SaveChanges();
                                     IG.Status.Value = XGSLabStatusEnum.Edited;
-                                    IG.Storage.SaveProject(false, true);
-                                    XW.Messages.Show(OF.Info, HFX.InfoColor, (IgRef as IG).Lang(GDN.O(105280)), false);
+                                    IG.Storage.FN(false);
+                                    XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
                                     IG.Calc.CalcSaved = false;
                                 }
                                 else
@@ -414,7 +429,7 @@ namespace A
                             else
                             {
                                 SaveChanges();
-                                XW.Messages.Show(OF.Info, HFX.InfoColor, (IgRef as IG).Lang(GDN.O(105280)), false);
+                                XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
                             }
 
                             dataBindingSource.EndEdit();
@@ -423,7 +438,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.ShowMessage("Error saving catalog: " + ex.Message);
+                VL.NN("Error saving catalog: " + ex.Message);
                 throw;
             }
         }
@@ -439,11 +454,11 @@ namespace A
         {
             try
             {
-                string header = (IgRef as IG).Lang(GDN.O(72760));
-                if (!AllowEdits && !IG.CalcInProcess)
+                string header = (IgRef as IG).Lang.O(GDN.O(72760));
+                if (!AllowEdits && !IG.ZN)
                 {
-                    XW.Messages.Show(OF.Warning, HFX.WarningColor, header, false);
-                    if (!VL.ShowMessageBox(header, ""))
+                    XW.Messages.O(OF.Warning, HFX.WarningColor, header, false);
+                    if (!VL.O(header, ""))
                     {
                         UndoChanges();
                     }
@@ -455,7 +470,7 @@ namespace A
             }
             catch (Exception e)
             {
-                VL.ShowMessage("Error updating data: " + e.Message);
+                VL.NN("Error updating data: " + e.Message);
                 throw;
             }
         }
@@ -464,8 +479,8 @@ namespace A
             GridView gridView1 = libSCDGV;
             int[] fromIndex = gridView1.GetSelectedRows();
             if (fromIndex.Length == 0) return;
-            if (!VL.ShowMessageBox((IgRef as IG).Lang(GDN.O(71236)), "")) return;
-            ProjectInfo projectInfo = YB.GetProjectInfoRegister(IG);
+            if (!VL.O((IgRef as IG).Lang.O(GDN.O(71236)), "")) return;
+            ProjectInfo projectInfo = YB.krv(IG);
             IG.MainWindow.BeginWait();
 
             // The rows are collected before any removal, because removing entities changes the
@@ -560,7 +575,7 @@ namespace A
             // values.
             foreach (LibSC item in IG.Project.ctx.LibSC.ToList())
             {
-                UFX.ReloadEntity(IG.Project.ctx, item);
+                UFX.O(IG.Project.ctx, item);
             }
             RefreshDataLibSC();
             Cursor.Current = Cursors.Default;
@@ -1576,20 +1591,20 @@ namespace A
             var colscrc = VR.ColumnByFieldName(view, GDN.O(217061));
             string noMaterial = GDN.O(217074);
 
-            BVN.CheckRuleForRow(ref Valid, IG, view, coldcordapp, item.cndr_d, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, coldcordapp, item.cndr_d, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(80804), GDN.O(80807) + Fcs });
             // The cross-section limit is the full disc area of the conductor, raised by the skin
             // coefficient: sup = π·d²/4·(1 + HFX.KSkinCoef). With the new-record default d = 100
             // the disc area is about 7854, so the default cndr_s of 4000 passes for any
             // coefficient of zero or more.
             sup = Math.PI * Math.Pow(item.cndr_d, 2) * 0.25 * (1 + HFX.KSkinCoef);
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscordapp, item.cndr_s, Comparisons.LessOrEqual, 0d, sup, GDN.O(65893),
+            BVN.O(ref Valid, IG, view, colscordapp, item.cndr_s, Comparisons.LessOrEqual, 0d, sup, GDN.O(65893),
                                 new object[] { GDN.O(80804), GDN.O(80807) + Fss, GDN.O(80846), sup.ToString(GDN.O(9039)) + " " + Fss });
             if (colmaterialc != null)
             {
                 if (!item.cndr_material.HasValue)
                 {
-                    view.SetColumnError(colmaterialc, ig.Lang(GDN.O(84429)));
+                    view.SetColumnError(colmaterialc, ig.Lang.O(GDN.O(84429)));
                     Valid = false;
                 }
             }
@@ -1599,10 +1614,10 @@ namespace A
                 if (item.cndr_insulation == 0 ||
                     item.cndr_insulation == IG.Project.ctx.LibMaterials.SingleOrDefault(p => p.Description == noMaterial).ID)
                 {
-                    view.SetColumnError(colmcalori, ig.Lang(GDN.O(84429)));
+                    view.SetColumnError(colmcalori, ig.Lang.O(GDN.O(84429)));
                     Valid = false;
                 }
-                BVN.CheckRuleForRow(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
+                BVN.O(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
                                     new object[] { GDN.O(80804), GDN.O(80807) + Fcs });
             }
             // The minimum insulation radius depends on how many sub-conductors are placed. Any
@@ -1614,50 +1629,50 @@ namespace A
                     // cores, d·(√3+1)/2. With d = 100 and smaller circuit radii: 50 + 136.6 =
                     // 186.6, which the default cndr_ir of 230 exceeds.
                     ird = item.cndr_d / 2 + Math.Max(item.cndr_d * (Math.Sqrt(3) + 1) / 2, Math.Max(item.cndr_r1, Math.Max(item.cndr_r2, item.cndr_r3)));
-                    BVN.CheckRuleForRow(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
+                    BVN.O(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
                                         new object[] { GDN.O(80804), ird.ToString(GDN.O(9039)) + " " + Fcs });
                     break;
                 case 2:
                     // With two cores, the radius must reach the farther core's centre plus half a
                     // core diameter.
                     ird = item.cndr_d / 2 + Math.Max(item.cndr_r1, item.cndr_r2);
-                    BVN.CheckRuleForRow(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
+                    BVN.O(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
                                         new object[] { GDN.O(80804), ird.ToString(GDN.O(9039)) + " " + Fcs });
                     break;
                 case 1:
                     ird = item.cndr_d / 2 + item.cndr_r1;
-                    BVN.CheckRuleForRow(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
+                    BVN.O(ref Valid, IG, view, colirdiam, item.cndr_ir, Comparisons.GreaterOrEqual, ird, 0d, GDN.O(84616),
                                         new object[] { GDN.O(80804), ird.ToString(GDN.O(9039)) + " " + Fcs });
                     break;
             }
             // Every position and angle cell, plus the conductor diameter, is flagged, because the
             // placement check cannot say which value causes the overlap.
-            if (!BVN.CheckValidateCircPosition(item.cndr_d, item.cndr_r1, XL.DegToRad(item.cndr_a1), item.cndr_r2,
-                                               XL.DegToRad(item.cndr_a2), item.cndr_r3, XL.DegToRad(item.cndr_a3), item.cndr_n))
+            if (!BVN.O(item.cndr_d, item.cndr_r1, XL.AN(item.cndr_a1), item.cndr_r2,
+                                               XL.AN(item.cndr_a2), item.cndr_r3, XL.AN(item.cndr_a3), item.cndr_n))
             {
-                view.SetColumnError(colr1, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(cola1, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(colr2, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(cola2, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(colr3, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(cola3, ig.Lang(GDN.O(84465)));
-                view.SetColumnError(coldcordapp, ig.Lang(GDN.O(84465)));
+                view.SetColumnError(colr1, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(cola1, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(colr2, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(cola2, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(colr3, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(cola3, ig.Lang.O(GDN.O(84465)));
+                view.SetColumnError(coldcordapp, ig.Lang.O(GDN.O(84465)));
                 Valid = false;
             }
             // The screen must enclose the insulation, so scrn_d ≥ 2·cndr_ir. The defaults give 500
             // ≥ 460.
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscdiam, item.scrn_d, Comparisons.GreaterOrEqual, 2 * item.cndr_ir, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colscdiam, item.scrn_d, Comparisons.GreaterOrEqual, 2 * item.cndr_ir, 0d, GDN.O(84616),
                                 new object[] { GDN.O(80804), (2 * item.cndr_ir).ToString(GDN.O(9039)) + " " + Fcs });
             // The screen cross-section limit is the ring between the screen diameter and the
             // insulation diameter (twice cndr_ir), raised by the same skin coefficient. With the
             // defaults scrn_d = 500 and cndr_ir = 230: (250000 − 211600)·π/4 ≈ 30159. That is the
             // default scrn_s before the coefficient is applied.
             scs = Math.PI * (Math.Pow(item.scrn_d, 2) - Math.Pow(2 * item.cndr_ir, 2)) * 0.25 * (1 + HFX.KSkinCoef);
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscsup, item.scrn_s, Comparisons.LessOrEqual, 0d, scs, GDN.O(65893),
+            BVN.O(ref Valid, IG, view, colscsup, item.scrn_s, Comparisons.LessOrEqual, 0d, scs, GDN.O(65893),
                                 new object[] { GDN.O(80804), GDN.O(80807) + Fss, GDN.O(80846), scs.ToString(GDN.O(9039)) + " " + Fss });
             if (!item.scrn_material.HasValue)
             {
-                view.SetColumnError(colscmat, ig.Lang(GDN.O(84429)));
+                view.SetColumnError(colscmat, ig.Lang.O(GDN.O(84429)));
                 Valid = false;
             }
             // A missing jacket material is an error only when a jacket thickness is set. A zero
@@ -1667,7 +1682,7 @@ namespace A
             {
                 if (item.scrn_t > 0)
                 {
-                    view.SetColumnError(coljmat, ig.Lang(GDN.O(84429)));
+                    view.SetColumnError(coljmat, ig.Lang.O(GDN.O(84429)));
                     Valid = false;
                 }
             }
@@ -1678,23 +1693,23 @@ namespace A
                 if (item.scrn_insulation == 0 ||
                     item.scrn_insulation == IG.Project.ctx.LibMaterials.SingleOrDefault(p => p.Description == noMaterial).ID)
                 {
-                    BVN.CheckRuleForRow(ref Valid, IG, view, colsthickjac, item.scrn_t, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
+                    BVN.O(ref Valid, IG, view, colsthickjac, item.scrn_t, Comparisons.GreaterOrEqual, 0d, 0d, GDN.O(84616),
                                         new object[] { GDN.O(80804), GDN.O(80807) + Fcs });
                 }
             }
             // All per-unit-length electrical constants for core and screen must be strictly
             // positive.
-            BVN.CheckRuleForRow(ref Valid, IG, view, colccrad, item.cndr_r, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colccrad, item.cndr_r, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217091) });
-            BVN.CheckRuleForRow(ref Valid, IG, view, colccrl, item.cndr_l, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colccrl, item.cndr_l, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217108) });
-            BVN.CheckRuleForRow(ref Valid, IG, view, colccrc, item.cndr_c, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colccrc, item.cndr_c, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217127) });
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscrad, item.scrn_r, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colscrad, item.scrn_r, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217091) });
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscrl, item.scrn_l, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colscrl, item.scrn_l, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217108) });
-            BVN.CheckRuleForRow(ref Valid, IG, view, colscrc, item.scrn_c, Comparisons.Greater, 0d, 0d, GDN.O(84616),
+            BVN.O(ref Valid, IG, view, colscrc, item.scrn_c, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217127) });
             // Descriptions must be unique across the LibSC set in the context. A row is skipped
             // only when it has the same ID, so two unsaved rows that both have ID 0 are never
@@ -1702,14 +1717,14 @@ namespace A
             foreach (LibSC cm in ct) {
                 if (item.ID != cm.ID) {
                     if (item.Description == cm.Description) {
-                        view.SetColumnError(colname, ig.Lang(GDN.O(80747)));
+                        view.SetColumnError(colname, ig.Lang.O(GDN.O(80747)));
                         Valid = false;
                         break;
                     }
                 }
             }
             if (item.Description == "" || item.Description == null) {
-                view.SetColumnError(colname, ig.Lang(GDN.O(106600)));
+                view.SetColumnError(colname, ig.Lang.O(GDN.O(106600)));
                 Valid = false;
             }
             return Valid;
@@ -1766,16 +1781,16 @@ namespace A
                     field == GDN.O(216900) || field == GDN.O(216885) || field == GDN.O(216628) ||
                     field == GDN.O(216717) || field == GDN.O(216915) || field == GDN.O(216991)) {
                     List<XGSLabData.db.LibMaterials> materials = IG.Project.ctx.LibMaterials.Local.ToList();
-                    Conductor.CrcCode = UFX.ComputeCrcCode(Conductor, materials);
+                    Conductor.CrcCode = UFX.O(Conductor, materials);
                 }
             }
             catch (Exception ex) {
-                VL.ShowError("Error in CellValurChanged", ex, null);
+                VL.O("Error in CellValurChanged", ex, null);
                 throw;
             }
         }
         private void libSCDGV_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e) {
-            BVN.DrawRowIndicator(sender, e);
+            BVN.O(sender, e);
         }
         private void libSCDGV_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) {
             if (IG?.Project?.ctx == null)
@@ -1791,7 +1806,7 @@ namespace A
                 // this record. The data is reloaded to discard the pending value.
                 if (e.Column.FieldName == GDN.O(216678)) {
                     if (IG.Project.ctx.Conductors.Local.Where(p => p.IdCondType == 5 || p.IdCondType == 6).Select(o => o.IdCond).ToList().Contains(record.ID)) {
-                        VL.ShowMessage((IgRef as IG).Lang(GDN.O(217207)));
+                        VL.NN((IgRef as IG).Lang.O(GDN.O(217207)));
                         RefreshData(null);
                         return;
                     }
@@ -1818,7 +1833,7 @@ namespace A
                 }
             }
             catch (Exception ex) {
-                VL.ShowError("Error in CellValueChanging", ex, null);
+                VL.O("Error in CellValueChanging", ex, null);
                 throw;
             }
         }
