@@ -531,14 +531,14 @@ namespace A
                 fjz = O.pp;
                 fkw = fjs.CadEntities.Local;
                 // Only entities whose layer key matches one of the layers in fkm are kept in fkv.
-                fkv = fkw.Join<XGSLabData.db.CadEntities, LayerEx, string, XGSLabData.db.CadEntities>(fkm, gp.juv.lhj, gp.juv.O, gp.juv.O).ToList();
+                fkv = fkw.Join<XGSLabData.db.CadEntities, LayerEx, string, XGSLabData.db.CadEntities>(fkm, o => o.LayerName, n => n.Name, (o, n) => o).ToList();
                 fkx = fjs.Conductors.Local;
                 fky = fjs.Connections.Local;
                 fkz = fjs.ConductorSymbols.Local;
                 fla = fjs.CadLayers.Local;
                 // The next free id is one past the largest existing one, or 1 when there are none.
                 // For example, ids 3, 7 and 9 give 10.
-                fka = fkw.Any() ? fkw.Max(gp.juv.lhk) + 1 : 1;
+                fka = fkw.Any() ? fkw.Max(o => o.IdCad) + 1 : 1;
                 return true;
             }
             catch (Exception ex)
@@ -600,7 +600,7 @@ namespace A
                 if (loadLocal)
                 {
                     fkw = fjs.CadEntities.Local;
-                    fkv = fkw.Join<XGSLabData.db.CadEntities, LayerEx, string, XGSLabData.db.CadEntities>(fkm, gp.juv.lhl, gp.juv.AN, gp.juv.AN).ToList();
+                    fkv = fkw.Join<XGSLabData.db.CadEntities, LayerEx, string, XGSLabData.db.CadEntities>(fkm, o => o.LayerName, n => n.Name, (o, n) => o).ToList();
                     fkx = fjs.Conductors.Local;
                     fky = fjs.Connections.Local;
                     fkz = fjs.ConductorSymbols.Local;
@@ -608,7 +608,7 @@ namespace A
                 }
                 // As in the other overload, this is one past the highest existing id, or 1 when
                 // the set is empty.
-                fka = fkw.Any() ? fkw.Max(gp.juv.lhm) + 1 : 1;
+                fka = fkw.Any() ? fkw.Max(o => o.IdCad) + 1 : 1;
                 return true;
             }
             catch (Exception ex)

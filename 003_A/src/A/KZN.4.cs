@@ -112,7 +112,7 @@ namespace A
 
             // Only entities whose layer name matches a background layer are exported to the design
             // file.
-            var _CadEnts = fkw.Join(fkn, o => o.Layer, n => n.Name, (o, n) => o).ToList();
+            var _CadEnts = fkw.Join(fkn, o => o.LayerName, n => n.Name, (o, n) => o).ToList();
 
             bool _origenabled = fjt;
             foreach (var _entxgsl in _CadEnts)
@@ -140,7 +140,7 @@ namespace A
             if (O == null)
                 return;
 
-            // Only Xgl entities carry an XGSLabRef that can be matched to a CAD record; other
+            // Only Xgl entities carry a SourceID that can be matched to a CAD record; other
             // entities are ignored.
             var _EntXglEntities = O.Where(o => o is IXglEntity).OfType<IXglEntity>().ToList();
 
@@ -151,9 +151,9 @@ namespace A
                 if (entxglb == null)
                     continue;
 
-                // SingleOrDefault throws if two CAD records share the same ID_Ent, so ID_Ent is
+                // SingleOrDefault throws if two CAD records share the same IdCad, so IdCad is
                 // expected to be unique in fkw.
-                var _ent = fkw.SingleOrDefault(o => o.ID_Ent == entxglb.XGSLabRef);
+                var _ent = fkw.SingleOrDefault(o => o.IdCad == entxglb.SourceID);
                 if (_ent != null)
                 {
                     _CadEntities.Add(_ent);
@@ -166,7 +166,7 @@ namespace A
             {
                 // Conductors reference their entities as pipe-delimited IDs, e.g. "|12|"; the
                 // pipes keep ID 1 from matching 12 or 21.
-                _cond = fkx.Where(o => o.IDs.Contains($"|{entCad.ID_Ent}|")).ToList();
+                _cond = fkx.Where(o => o.IDs.Contains($"|{entCad.IdCad}|")).ToList();
                 if (_cond.Any())
                 {
                     entCad.Enabled = AN;
@@ -209,13 +209,13 @@ namespace A
 
             foreach (var _esb in _esbase)
             {
-                var _cads = fkw.FirstOrDefault(o => o.ID_Ent == _esb.XGSLabRef);
+                var _cads = fkw.FirstOrDefault(o => o.IdCad == _esb.SourceID);
                 if (_cads != null)
                 {
                     // A connection or sphere is enabled only if AN is true and XN reports it can
                     // be enabled.
                     _cads.Enabled = AN && XN(_cads);
-                    var _cne = fky.SingleOrDefault(o => o.ID == _cads.ID_Ent);
+                    var _cne = fky.SingleOrDefault(o => o.ID == _cads.IdCad);
                     if (_cne != null)
                     {
                         _cne.Enabled = _cads.Enabled;
@@ -316,7 +316,7 @@ namespace A
                     var _xglent = _ent as IXglEntity;
                     if (_xglent != null)
                     {
-                        var _entcad = fkw.FirstOrDefault(o => o.ID_Ent == _xglent.XGSLabRef);
+                        var _entcad = fkw.FirstOrDefault(o => o.IdCad == _xglent.SourceID);
                         if (_entcad != null && _entcad.Enabled)
                         {
                             _ents.Add(_ent);
@@ -344,7 +344,7 @@ namespace A
                         var _xglent = _ent as IXglEntity;
                         if (_xglent != null)
                         {
-                            var _entcad = fkw.FirstOrDefault(o => o.ID_Ent == _xglent.XGSLabRef);
+                            var _entcad = fkw.FirstOrDefault(o => o.IdCad == _xglent.SourceID);
                             if (_entcad != null && _entcad.Enabled)
                             {
                                 _dimss.Add(_ent);
@@ -383,9 +383,9 @@ namespace A
 
             try
             {
-                fkw.Where(o => XN(o.Layer, O)).ForEach(o =>
+                fkw.Where(o => XN(o.LayerName, O)).ForEach(o =>
                 {
-                    o.Layer = SN(o.Layer, O, AN);
+                    o.LayerName = SN(o.LayerName, O, AN);
                 });
 
                 // Database records are saved before the drawing lists are updated; if a later

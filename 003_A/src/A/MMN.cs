@@ -150,7 +150,7 @@ namespace A
             get
             {
                 // Missing lab data or results give an empty list instead of null.
-                return sintcadLab?.Results?.GPRItems ?? new List<GPRItems>();
+                return sintcadLab?.Results?.gef ?? new List<GPRItems>();
             }
         }
 
@@ -160,7 +160,7 @@ namespace A
             {
                 // This module never exposes Z items, so it always gets an empty list.
                 if (sintcadLab.Module == XGSLabGlobals.Enums.XGSLabModule.SGhtR15aC180Re17Pl23) { return new List<ZItems>(); }
-                return sintcadLab?.Results?.ZItems ?? new List<ZItems>();
+                return sintcadLab?.Results?.geg ?? new List<ZItems>();
             }
         }
 
@@ -323,7 +323,7 @@ namespace A
                             { 
                                 for(int i=0; i < o.Count; i++)
                                 {
-                                    if (o[i].Orientation == 1)
+                                    if (o[i].Direction == 1)
                                     {
                                         foreach (var el in ordered.Where(x => x.S == o[i].Segment.idx).ToList())
                                         {
@@ -354,7 +354,7 @@ namespace A
                                 // orientation 1 are reversed but keep their sign.
                                 for (int i = o.Count-1; i >= 0; i--)
                                 {
-                                    if (o[i].Orientation == -1)
+                                    if (o[i].Direction == -1)
                                     {
                                         foreach (var el in ordered.Where(x => x.S == o[i].Segment.idx).ToList())
                                         {
@@ -897,9 +897,9 @@ namespace A
                                     // The product is -1 when the segment's orientation and the
                                     // walk direction disagree, and then its elements are taken in
                                     // descending idx. If o has no entry for memberS.idx,
-                                    // SingleOrDefault returns null and reading Orientation throws.
+                                    // SingleOrDefault returns null and reading Direction throws.
                                     // The catch block then reports that.
-                                    if (o.SingleOrDefault(x => x.Segment.idx == memberS.idx).Orientation * sintcadLab.py == -1)
+                                    if (o.SingleOrDefault(x => x.Segment.idx == memberS.idx).Direction * sintcadLab.py == -1)
                                     {
                                         fullorderedConduct = sintcadLab.OnElements.OrderByDescending(x => x.idx).Where(x => x.S == memberS.idx).ToList();
                                     }
@@ -1178,7 +1178,7 @@ namespace A
                             {
                                 for (int i = 0; i < o.Count; i++)
                                 {
-                                    if (o[i].Orientation == 1)
+                                    if (o[i].Direction == 1)
                                     {
                                         foreach (var el in ordered.Where(x => x.S == o[i].Segment.idx).ToList())
                                         {
@@ -1207,7 +1207,7 @@ namespace A
                                 // order with the sign kept.
                                 for (int i = o.Count - 1; i >= 0; i--)
                                 {
-                                    if (o[i].Orientation == -1)
+                                    if (o[i].Direction == -1)
                                     {
                                         foreach (var el in ordered.Where(x => x.S == o[i].Segment.idx).ToList())
                                         {

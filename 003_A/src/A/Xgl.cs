@@ -644,6 +644,9 @@ namespace XGSLab.Classes.Xgl
         public double Z { get; set; }
 
         public Point3D ToPoint3D() => new Point3D(X, Y, Z);
+
+        /// <summary>ToPoint3D under the name KZN's loaders call it by.</summary>
+        public Point3D O() => ToPoint3D();
     }
 
     [Serializable]
