@@ -605,7 +605,7 @@ namespace A
       this.spacingEdit.O = 0D;
       this.spacingEdit.Value = "";
       this.spacingEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnSpacingInvalidValue);
-      this.spacingEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.spacingEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // coronaRadiusEdit
       // 
@@ -640,7 +640,7 @@ namespace A
       this.diameterEdit.O = 0D;
       this.diameterEdit.Value = "";
       this.diameterEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnDiameterInvalidValue);
-      this.diameterEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.diameterEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // heightEdit
       // 
@@ -658,7 +658,7 @@ namespace A
       this.heightEdit.O = 0D;
       this.heightEdit.Value = "";
       this.heightEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnHeightInvalidValue);
-      this.heightEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.heightEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // probabilityEdit
       // 
@@ -704,7 +704,7 @@ namespace A
       this.cfoEdit.TabIndex = 8;
       this.cfoEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnCfoInvalidValue);
       this.cfoEdit.TextChanged += new System.EventHandler(this.OnCfoTextChanged);
-      this.cfoEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.cfoEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // bilEdit
       // 
@@ -721,7 +721,7 @@ namespace A
       this.bilEdit.TabIndex = 7;
       this.bilEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnBilInvalidValue);
       this.bilEdit.TextChanged += new System.EventHandler(this.OnBilTextChanged);
-      this.bilEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.bilEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // conductorCountEdit
       // 
@@ -737,7 +737,7 @@ namespace A
       this.conductorCountEdit.Size = new System.Drawing.Size(80, 22);
       this.conductorCountEdit.TabIndex = 5;
       this.conductorCountEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnConductorCountInvalidValue);
-      this.conductorCountEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.conductorCountEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // gradientEdit
       // 
@@ -753,7 +753,7 @@ namespace A
       this.gradientEdit.Size = new System.Drawing.Size(80, 22);
       this.gradientEdit.TabIndex = 4;
       this.gradientEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnGradientInvalidValue);
-      this.gradientEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.gradientEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // criticalCurrentEdit
       // 
@@ -918,7 +918,7 @@ namespace A
       this.voltageEdit.Size = new System.Drawing.Size(80, 22);
       this.voltageEdit.TabIndex = 3;
       this.voltageEdit.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.OnVoltageInvalidValue);
-      this.voltageEdit.Validating += new System.ComponentModel.CancelEventHandler(this.BN);
+      this.voltageEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
       // 
       // voltageLabel
       // 
