@@ -5,6 +5,9 @@ namespace XGSLabGlobals.Enums
         TXT,
         CSV,
         XML,
-        BIN
+        BIN,
+        // The two formats of the stored calculation files (JDN): OLD is ".tsv", NEW ".json".
+        OLD,
+        NEW
     }
 }

@@ -33,6 +33,8 @@ namespace XGSLabGlobals.Enums
         frmGSCond = LibConductors,
         frmGSTransformer3W = LibTransformers3W,
         frmGSSec = LibSC,
-        frmGSMach = LibMechanicalData
+        frmGSMach = LibMechanicalData,
+        // The conductor library window (LXN) opens under this name.
+        Conductors = LibConductors
     }
 }

@@ -464,7 +464,7 @@ namespace A
         {
             if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
-                this.XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                XW.DetailPanel.EnableAndSetDebug(0, 0, false);
                 bool c = CheckChangedData(sender);
             }
             XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
@@ -509,7 +509,7 @@ namespace A
             this.CheckStatusOnChange(sender, e);
             // After any edit, pu is reset and undo is disabled.
             diy.pu = 0;
-            this.XW.DetailPanel.EnablebtnUndo(false);
+            XW.DetailPanel.EnablebtnUndo(false);
         }
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace A
                     this.CheckStatusOnChange(sender, e);
                     this.SaveRecord(null);
                     diy.pu = 0;
-                    this.XW.DetailPanel.EnablebtnUndo(false);
+                    XW.DetailPanel.EnablebtnUndo(false);
                 }
             }
             finally
