@@ -181,7 +181,7 @@ namespace A
                 IG.Project.ctx.LibSC
                     .Load();
 
-                UFX.XN(IG.Project.ctx, true);
+                UFX.FillComboConductors(IG.Project.ctx, true);
 
                 // The data source is cleared before rebinding, so the grid drops its old row list.
                 // The Local binding list keeps grid edits tied to the context.

@@ -133,5 +133,14 @@ namespace A
             // the main db are never returned by this method.
             return lValues;
         }
+
+        /// <summary>
+        /// Reloads an entity from the database, so its unsaved edits are dropped (MNN calls it
+        /// ReloadEntity; the library, zone and nets windows revert their rows with it).
+        /// </summary>
+        public static void O(System.Data.Entity.DbContext context, object entity)
+        {
+            context.Entry(entity).Reload();
+        }
     }
 }
