@@ -110,8 +110,8 @@ namespace A
                 {
                     lblCaption.Text = GDN.O(149996);
                     lblValue.Text = editedBuses[0].Idx.ToString(HFX.JJ);
-                    busData.O(buses[0]);
-                    busBindingSource.DataSource = busData.O;
+                    busData.Load(buses[0]);
+                    busBindingSource.DataSource = busData.Rows;
                     gridBus.RefreshDataSource();
                 }
             }
@@ -130,8 +130,8 @@ namespace A
                 {
                     lblCaption.Text = GDN.O(149996);
                     lblValue.Text = buses[0].Name;
-                    busData.O(buses[0]);
-                    busBindingSource.DataSource = busData.O;
+                    busData.Load(buses[0]);
+                    busBindingSource.DataSource = busData.Rows;
                     gridBus.RefreshDataSource();
                 }
 
