@@ -33,9 +33,6 @@ namespace XGSLabGlobals.Enums
             // BVN's result lists: Transferred reads the TSV results, Magnetic the MF, Electric the EF;
             // the other three have no result set of their own.
             Transferred = TSV, Magnetic = MF, Electric = EF,
-            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant,
-            // The stored-calculation manager (JDN): Shield is the shielding kind; kA and EF_Dyna are
-            // kinds of its own for which no calculation file is read.
-            Shield = SHIELD, kA = InductiveResultant + 1, EF_Dyna
+            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant
         }
 }

@@ -5,9 +5,6 @@ namespace XGSLabGlobals.Enums
         TXT,
         CSV,
         XML,
-        BIN,
-        // The two formats of the stored calculation files (JDN): OLD is ".tsv", NEW ".json".
-        OLD,
-        NEW
+        BIN
     }
 }

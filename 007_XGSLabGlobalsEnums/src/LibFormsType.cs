@@ -33,8 +33,6 @@ namespace XGSLabGlobals.Enums
         frmGSCond = LibConductors,
         frmGSTransformer3W = LibTransformers3W,
         frmGSSec = LibSC,
-        frmGSMach = LibMechanicalData,
-        // The conductor library window (LXN) opens under this name.
-        Conductors = LibConductors
+        frmGSMach = LibMechanicalData
     }
 }

@@ -180,7 +180,7 @@ namespace A
 							return false;
 						}))
 					{
-						xrsubreport = this.O(typeof(DO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
+						xrsubreport = this.O(typeof(XGSLab.DO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 					}
 				}
 				// IEC standards take conductor data from the IEC set and every other standard from
