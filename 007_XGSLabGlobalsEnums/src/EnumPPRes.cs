@@ -33,6 +33,8 @@ namespace XGSLabGlobals.Enums
             // BVN's result lists: Transferred reads the TSV results, Magnetic the MF, Electric the EF;
             // the other three have no result set of their own.
             Transferred = TSV, Magnetic = MF, Electric = EF,
-            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant
+            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant,
+            // The post-processing half of the main window: QUO is the potential line (lc_p_ fields), EQU the electric one (lc_ef_).
+            QUO = TSV, EQU = EF
         }
 }

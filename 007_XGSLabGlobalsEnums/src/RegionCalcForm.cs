@@ -16,6 +16,8 @@ namespace XGSLabGlobals.Enums
         Touch = AreaTSV, Step = LineTSV, MTouch = AreaMF, MStep = LineMF, Ground83 = AreaEF, SafetyTables = LineEF,
         // Names the main window passes beside the line/area page of the same kind.
         TD_RLUS = LineTSV, TD_RLUS_AREA = AreaTSV, TD_RLUS_SUP = LineMF, TD_REE = LineEF,
-        TSV = LineTSV, Microshock = LineMF, ELF = LineEF
+        TSV = LineTSV, Microshock = LineMF, ELF = LineEF,
+        // The post-processing half's line windows (lc_p_, lc_mf_, lc_ef_ fields).
+        LINE_CALC_TSE = LineTSV, MF_MOD = LineMF, LINE_CALC_EQU = LineEF
     }
 }

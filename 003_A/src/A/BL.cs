@@ -83,7 +83,7 @@ namespace A
         public bool ql { get; set; }
         public double VN { get; set; }
         public double IN { get; set; }
-        public double qd { get; set; }
+        public bool[,] qd { get; set; }
         public int pu { get; set; }
 
         public int pt { get; set; }

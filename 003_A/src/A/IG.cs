@@ -118,7 +118,8 @@ namespace A
 
         double IN { get; set; }
 
-        double qd { get; set; }
+        /// <summary>The electric field's components (rows) and parts (columns) the line graphs show, laid out as qc.</summary>
+        bool[,] qd { get; set; }
 
         int pu { get; set; }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
@@ -90,6 +91,32 @@ namespace A
                 panel.Controls.SetChildIndex(control, index);
             }
             panel.Visible = true;
+        }
+
+        /// <summary>
+        /// The open documents of type T under the caption given (an empty caption: under any
+        /// caption), oldest first: the document forms themselves, or the controls of type T they
+        /// host (see O(Control, string)).
+        /// </summary>
+        public List<T> O<T>(string caption) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Form form in owner.MdiChildren)
+            {
+                if (!string.IsNullOrEmpty(caption) && form.Text != caption)
+                {
+                    continue;
+                }
+                if (form is T document)
+                {
+                    found.Add(document);
+                }
+                else
+                {
+                    found.AddRange(form.Controls.OfType<T>());
+                }
+            }
+            return found;
         }
 
         private static DockStyle ToDockStyle(DockingStyle dock)

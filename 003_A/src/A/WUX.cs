@@ -14,7 +14,7 @@ namespace A
         public bool O;
 
         public WUX(double x, double y, double z, double alfa, double beta, double length, double step,
-            int numInj, string name, Complex reference, bool scl, double kn, double wn)
+            int numInj, string name, Complex reference, bool scl, bool kn, bool wn)
         {
             JN = length;
             EN = step;

@@ -519,7 +519,7 @@ namespace A
 						this.O(moApp.Calc.BckWorker) ;
 
 					// Eseguo il postprocessing
-					this.PF(true , true) ;
+					this.PostproResults(true , true) ;
 				}
 
 				// Aggiorno il counter
@@ -643,7 +643,7 @@ namespace A
 					this.O(moApp.Calc.BckWorker) ;
 
 				// Eseguo il postprocessing
-				this.PF(true , true) ;
+				this.PostproResults(true , true) ;
 
 				// Aggiorno il counter
 				moApp.Properties.Counters[CounterEnum.POSTPROC_C3]++ ;
@@ -799,7 +799,7 @@ namespace A
 					this.O(moApp.Calc.BckWorker) ;
 
 				// Eseguo il postprocessing
-				this.PF(true , true) ;
+				this.PostproResults(true , true) ;
 
 				// Aggiorno il counter
 				moApp.Properties.Counters[CounterEnum.POSTPROC_C5]++ ;

@@ -76,7 +76,7 @@ namespace A
         var rj = this.moApp.rj;
         var dismaxIl = this.moApp.Module;
         double dssps = this.moApp.IN;
-        double dCorrFactor = this.moApp.qd;
+        bool[,] dCorrFactor = this.moApp.qd;
         double dErrorSlice = this.moApp.Settings.JN;
         double sliceCount = (double) this.moApp.Settings.EN;
         Bitmap bmpep = potentialBitmap;
@@ -85,13 +85,13 @@ namespace A
         if (value != 0.0)
         {
           this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
-          form.RN(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
+          form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
           form.QN(value);
         }
         else
         {
           this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
-          form.RN(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
+          form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
         }
       }
       catch (Exception ex)

@@ -957,7 +957,7 @@ namespace A
                         O(moApp.Calc.BckWorker);
                     }
 
-                    PF(true, true);
+                    PostproResults(true, true);
 
                     DetailPanel?.EnableAndSetDebug(0, 0, false);
                 }
@@ -1046,7 +1046,7 @@ namespace A
                     O(moApp.Calc.BckWorker);
                 }
 
-                PF(true, true);
+                PostproResults(true, true);
                 DetailPanel?.EnableAndSetDebug(0, 0, false);
             }
             catch (Exception e)
@@ -1108,7 +1108,7 @@ namespace A
                     O(moApp.Calc.BckWorker);
                 }
 
-                PF(true, true);
+                PostproResults(true, true);
                 DetailPanel?.EnableAndSetDebug(0, 0, false);
             }
             catch (Exception e)
