@@ -7,6 +7,9 @@ namespace XGSLabGlobals.Enums
     {
         Aligned,
         Update,
-        Close
+        Close,
+        // The concurrency check on opening a project (XW.7): the lock table answered, or not.
+        OK,
+        NO_CONNECTION
     }
 }

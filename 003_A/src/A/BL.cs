@@ -105,6 +105,7 @@ namespace A
 
         public List<List<System.Numerics.Complex[,]>> pk { get; set; } = new List<List<System.Numerics.Complex[,]>>();
         public List<TransientData> ot { get; set; } = new List<TransientData>();
+        public List<HIN> ri { get; } = new List<HIN>();
         public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
         public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();
         public List<TD_LC_EF> pa { get; set; } = new List<TD_LC_EF>();

@@ -298,5 +298,8 @@ namespace A
         void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
+
+        /// <summary>The project's result graphs (read from its result files) the reports list and print.</summary>
+        List<HIN> ri { get; }
     }
 }
