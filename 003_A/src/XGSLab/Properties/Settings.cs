@@ -243,5 +243,14 @@ namespace XGSLab.Properties
             get { return (string)this["BackColor"]; }
             set { this["BackColor"] = value; }
         }
+
+        /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string HiddenNotices
+        {
+            get { return (string)this["HiddenNotices"]; }
+            set { this["HiddenNotices"] = value; }
+        }
     }
 }
