@@ -821,5 +821,22 @@ namespace A
         {
             Cursor = Cursors.Default;
         }
+
+        /// <summary>The wait indication around a long operation (JJ), under the names the library and panel code use.</summary>
+        public void ShowWaitForm() => JJ();
+
+        /// <summary>Ends the wait indication (LJ).</summary>
+        public void CloseWaitForm() => LJ();
+
+        public void ShowWaitDialog() => JJ();
+
+        public void HideWaitDialog() => LJ();
+
+        /// <summary>The busy cursor around a panel command: BeginWait and EndWait under the panel's names.</summary>
+        public void ActivateSemaphoreCursor() => BeginWait();
+
+        public void DeactivateSemaphoreCursor() => EndWait();
+
+        public void RestoreCursor() => EndWait();
     }
 }

@@ -40,6 +40,13 @@ namespace A
             return new ValvoZa.Classes.Graphic.VolumeVisualization(krx(app));
         }
 
+        /// <summary>The plan area of the view, from the variables' visualization corners (as AVGetVVArea).</summary>
+        public static ValvoZa.Classes.Graphic.AreaVisualization krt(IG app)
+        {
+            ProjectVariable variables = krx(app);
+            return new ValvoZa.Classes.Graphic.AreaVisualization(variables.ly_vv_x1, variables.ly_vv_y1, variables.ly_vv_x2, variables.ly_vv_y2);
+        }
+
         /// <summary>The soil parameters row.</summary>
         public static SoilParameter ksg(IG app)
         {
