@@ -165,7 +165,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.CAbsorptionCurrent);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29138), moApp.Settings.O);
                                 }
@@ -188,7 +188,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.IflGroundingSystem);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29149), moApp.Settings.O);
                                 }
@@ -210,7 +210,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceTouch);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29162), moApp.Settings.O);
                                 }
@@ -232,7 +232,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceStep);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29169), moApp.Settings.O);
                                 }
@@ -254,7 +254,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridStep);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29176), moApp.Settings.O);
                                 }
@@ -276,7 +276,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridTouch);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29162), moApp.Settings.O);
                                 }
@@ -303,7 +303,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.EMagnForces);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, ltc, moApp.EMagnForcesResults, k, moApp.Settings.QN, NN, moApp.Settings.O);
+                                    UN.SetForcesData(panel, ltc, moApp.EMagnForcesResults, k, moApp.Settings.QN, NN, moApp.Settings.O);
                                 }
                                 else
                                     this.O(e, f, EnumerationGraph.EMagnForces);
@@ -324,7 +324,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.Potential);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29149), moApp.Settings.O);
                                 }
@@ -347,7 +347,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGround);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList, ltc.ConductorIdx,
                                         ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues, ltc.ImaginaryValues, NN, ltc.ZoneNames,
                                         GDN.O(29162), moApp.Settings.O);
                                 }
@@ -370,7 +370,7 @@ namespace A
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.Ep);
                                     UKN panel = UN.dwx as UKN;
-                                    UN.RN(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList,
+                                    UN.SetProfileData(panel, k, JN, EN, CN, moApp.GResults, moApp.Settings.QN, ltc.Ltot, ltc.TagList,
                                         ltc.ConductorIdx, ltc.Lines, ltc.DistanceList, ltc.Values, ltc.RealValues,
                                         ltc.ImaginaryValues, NN, ltc.ZoneNames, s, moApp.Settings.O);
                                 }
