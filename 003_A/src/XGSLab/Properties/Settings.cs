@@ -253,5 +253,14 @@ namespace XGSLab.Properties
             get { return (int)this["BN"]; }
             set { this["BN"] = value; }
         }
+
+        /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string HiddenNotices
+        {
+            get { return (string)this["HiddenNotices"]; }
+            set { this["HiddenNotices"] = value; }
+        }
     }
 }
