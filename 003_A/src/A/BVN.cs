@@ -10,7 +10,6 @@ using devDept.Geometry;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using XGSLab;
 using XGSLab.Classes;
-using XGSLab.Views;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;

@@ -22,10 +22,23 @@ using XGSLabGlobals.Enums;
 using DevExpress.XtraGrid.Views.Base;
 using ValvoZa;
 
-namespace XGSLab.Views
+namespace A
 {
     public partial class VNN : RD
 	{
+		// This file is part of A.VNN (its designer is A/VNN.3.cs); the fields it uses, typed from their uses.
+		private List<OVN> eka = new List<OVN>();
+		private List<KeyValuePair<string, int>> ekb = new List<KeyValuePair<string, int>>();
+		private ProjectUnits ekc;
+		private List<Conductors> ekd = new List<Conductors>();
+		private bool eke;
+		private List<LibConductors> ekg;
+		private List<LibCables> ekh;
+		private List<LibLines> eki;
+		private List<LibSC> ekj;
+		private GridColumn ejy;
+		/// <summary>Raised when the user agrees to drop the results before an edit (see RN(object)).</summary>
+		public event EventHandler ejw;
 		private void btnSaveSelected_Click(object sender, EventArgs e)
 		{
 			this.GN();
@@ -402,7 +415,7 @@ namespace XGSLab.Views
                 VN();
             }
 		}
-		private void VirtuaGridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+		private void RN(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
 			try
 			{
@@ -425,12 +438,12 @@ namespace XGSLab.Views
 				VN();
 			}
 		}
-		private void VirtuaGridView_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+		private void VN(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
             this.RN(true, sender, e);
             diy.pu = 0;
 		}
-		private void VirtuaGridView_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)
+		private void RN(object sender, FocusedColumnChangedEventArgs e)
 		{
 			this.ejy = e.FocusedColumn;
 		}
@@ -569,7 +582,7 @@ namespace XGSLab.Views
 				}
 			}
 		}
-        private void VirtuaGridView_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
+        private void RN(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
         {
             RowEventArgs rowEventArgs = e as RowEventArgs;
             Conductors conductors = (sender as GridView).GetRow(rowEventArgs.RowHandle) as Conductors;
@@ -591,7 +604,7 @@ namespace XGSLab.Views
             e.Appearance.Options.UseForeColor = true;
             e.Appearance.ForeColor = Color.Black;
         }
-        private void VirtuaGridView_CustomDrawCell(object sender, RowCellStyleEventArgs e)
+        private void RN(object sender, RowCellStyleEventArgs e)
 		{
             Conductors conductors = (sender as GridView).GetRow(e.RowHandle) as Conductors;
             GridColumn column = e.Column;
