@@ -174,12 +174,12 @@ namespace A
         /// </summary>
         public void HF()
         {
-            object obj = this.Invoke((MethodInvoker)BJ);
+            object obj = this.Invoke((MethodInvoker)(() => BJ(null, null)));
         }
 
         public void TF()
         {
-            object obj = this.Invoke((MethodInvoker)PJ);
+            object obj = this.Invoke((MethodInvoker)(() => PJ(null, null)));
         }
 
         public void DF()
@@ -195,7 +195,7 @@ namespace A
                 }
 
                 moApp.NetsSchemeHistory.AN();
-                if (!Enumerable.Any(moApp.NetsSchemeHistory.O))
+                if (!Enumerable.Any(moApp.NetsSchemeHistory.UndoStack))
                 {
                     DetailPanel.EnablebtnUndo(false);
                 }

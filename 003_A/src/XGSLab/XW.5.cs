@@ -156,7 +156,7 @@ namespace A
         {
             // Undo is enabled only while the history holds at least one entry; with no detail
             // panel nothing happens.
-            DetailPanel?.EnablebtnUndo(moApp.NetsSchemeHistory.O.Count > 0);
+            DetailPanel?.EnablebtnUndo(moApp.NetsSchemeHistory.UndoStack.Count > 0);
         }
 
         private void UpdateLineResultsPanel()
