@@ -29,6 +29,9 @@ namespace XGSLabGlobals.Enums
         cEMagnForces,
 
         // The names the main window's calculation switch uses.
-        MFLine = cLineMF, MFArea = cAreaMF, EFLine = cLineEF, EFArea = cAreaEF
+        MFLine = cLineMF, MFArea = cAreaMF, EFLine = cLineEF, EFArea = cAreaEF,
+        // The XGSLab half of the main window's own runs (set and tested only there).
+        Computing = cEMagnForces + 1, ComputingSave, ComputingGEC, ComputingGFM, Preview,
+        ResistancesFuturePlusGraphics, ResistanceBetween2PointsPlusGraphics, Tt_compute
     }
 }

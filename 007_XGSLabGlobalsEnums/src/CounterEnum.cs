@@ -39,7 +39,10 @@ namespace XGSLabGlobals.Enums
         // Counters the main window keeps: runs started, the selected graph, the graph numbers per
         // kind and the running numbers of the AC/LC matrix exports.
         COUNTER_INVOCATIONS, CounterSelectedMaterialGraph, CounterAC_Results, MaxAcGraphNumber, MaxDcGraphNumber,
-        MaxAeGraphNumber, VHACAN, NCHACAN, VRHACAN
+        MaxAeGraphNumber, VHACAN, NCHACAN, VRHACAN,
+
+        // Counted by the XGSLab half of the main window and the conductors window (runs, saves).
+        CalcPrjNEI, ConductorsSaved, ProjectSaved
     };
 
     /// <summary>

@@ -5,6 +5,8 @@ namespace XGSLabGlobals.Enums
         TXT,
         CSV,
         XML,
-        BIN
+        BIN,
+        // The post-process export of the main window (JDN) writes JSON too.
+        JSON
     }
 }
