@@ -10,13 +10,14 @@ using XGSLab.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 
-namespace XGSLab
+namespace A
 {
-    public partial class MainForm : XtraForm
+    // Part of the main window XW: its handlers of the statistics windows (A/XW.2 hooks UN and O), under XW's names.
+    public partial class XW : XtraForm
     {
-        public BarEditItem EditItem { get; }
+        // EditItem is declared once, in A/XW.10.cs.
 
-        private void OnGraphPointsPicked(object sender, List<(EnumerationGraph, int, Point3D)> picks)
+        private void O(object sender, List<(EnumerationGraph, int, Point3D)> picks)
         {
             if (picks == null || !picks.Any())
             {
@@ -26,90 +27,90 @@ namespace XGSLab
             EnumerationGraph graph = picks.Last().Item1;
             // The profile index is stored before the graph type is checked, so it changes even
             // when the graph type is none of the three profile graphs.
-            moApp.SelectedProfileIndex = picks.Last().Item2;
+            moApp.pg = picks.Last().Item2;
             Point3D point = picks.Last().Item3;
-            PpvLc ppvLc = ProjectData.GetPpvLc(moApp);
+            PpvLc ppvLc = YB.kse(moApp);
             BusyIndicator.Start();
             if (graph == EnumerationGraph.ProfileTouchStepVoltage)
             {
-                if (moApp.SelectedProfileIndex != -1)
+                if (moApp.pg != -1)
                 {
                     // GraphData is replaced, not appended to. The first series is the voltage and
                     // the second is the converted secondary value.
-                    moApp.GraphData = new List<double[,]>();
+                    moApp.ok = new List<double[,]>();
                     // The point count comes from profile 0, so every profile and ProfileAbscissa
                     // must have at least that many entries.
-                    int count = moApp.VoltageProfiles[0].VoltageValues.GetLength(0);
+                    int count = moApp.oy[0].v2d.GetLength(0);
                     double[,] values = new double[count, 2];
                     for (int i = 0; i < count; i++)
                     {
-                        values[i, 1] = moApp.VoltageProfiles[moApp.SelectedProfileIndex].VoltageValues[i];
-                        values[i, 0] = moApp.ProfileAbscissa[i];
+                        values[i, 1] = moApp.oy[moApp.pg].v2d[i];
+                        values[i, 0] = moApp.ox[i];
                     }
-                    moApp.GraphData.Add(values);
+                    moApp.ok.Add(values);
                     values = new double[count, 2];
                     for (int i = 0; i < count; i++)
                     {
-                        values[i, 1] = ValueConverter.ToValue(moApp.VoltageProfiles[moApp.SelectedProfileIndex].SecondaryValues[i]);
-                        values[i, 0] = moApp.ProfileAbscissa[i];
+                        values[i, 1] = ValueConverter.ToValue(moApp.oy[moApp.pg].uss[i]);
+                        values[i, 0] = moApp.ox[i];
                     }
-                    moApp.GraphData.Add(values);
+                    moApp.ok.Add(values);
                     // Z is stored negated in the pick point.
-                    moApp.VoltagePickPoint = new GraphPoint(point.X, point.Y, -point.Z);
-                    if (moApp.SelectedProfileIndex != -1)
+                    moApp.ph = new Point3D(point.X, point.Y, -point.Z);
+                    if (moApp.pg != -1)
                     {
                         ResultsHelper.PrepareGraph(moApp, graph);
                         ShowProfileResults(EnumPPRes.TouchStepVoltage, false, true);
                     }
                     // The graph is shown after PrepareGraph, so it reads the prepared state
                     // together with the new GraphData.
-                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.VoltagePickPoint, ppvLc, true);
+                    O(moApp.ok, graph, moApp.pg, moApp.ph, ppvLc, true);
                     DetailPanel.ActivateBtnViewP_TSV();
                 }
             }
             else if (graph == EnumerationGraph.ProfileMagneticField)
             {
-                if (moApp.SelectedProfileIndex != -1)
+                if (moApp.pg != -1)
                 {
-                    moApp.GraphData = new List<double[,]>();
-                    int count = moApp.MagneticProfiles[0].MagneticValues.GetLength(0);
+                    moApp.ok = new List<double[,]>();
+                    int count = moApp.oz[0].b2d.GetLength(0);
                     double[,] values = new double[count, 2];
                     for (int i = 0; i < count; i++)
                     {
-                        values[i, 1] = moApp.MagneticProfiles[moApp.SelectedProfileIndex].MagneticValues[i];
-                        values[i, 0] = moApp.ProfileAbscissa[i];
+                        values[i, 1] = moApp.oz[moApp.pg].b2d[i];
+                        values[i, 0] = moApp.ox[i];
                     }
-                    moApp.GraphData.Add(values);
-                    moApp.MagneticPickPoint = new GraphPoint(point.X, point.Y, -point.Z);
-                    if (moApp.SelectedProfileIndex != -1)
+                    moApp.ok.Add(values);
+                    moApp.pi = new Point3D(point.X, point.Y, -point.Z);
+                    if (moApp.pg != -1)
                     {
                         ResultsHelper.PrepareGraph(moApp, graph);
                         ShowProfileResults(EnumPPRes.MagneticField, false, true);
                     }
-                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.MagneticPickPoint, ppvLc, true);
+                    O(moApp.ok, graph, moApp.pg, moApp.pi, ppvLc, true);
                     DetailPanel.ActivateBtnViewP_MF();
                 }
             }
             else if (graph == EnumerationGraph.ProfileElectricField)
             {
-                if (moApp.SelectedProfileIndex != -1)
+                if (moApp.pg != -1)
                 {
-                    moApp.GraphData = new List<double[,]>();
-                    int count = moApp.ElectricProfiles[0].ElectricValues.GetLength(0);
+                    moApp.ok = new List<double[,]>();
+                    int count = moApp.pa[0].e2d.GetLength(0);
                     double[,] values = new double[count, 2];
                     for (int i = 0; i < count; i++)
                     {
-                        values[i, 1] = moApp.ElectricProfiles[moApp.SelectedProfileIndex].ElectricValues[i];
-                        values[i, 0] = moApp.ProfileAbscissa[i];
+                        values[i, 1] = moApp.pa[moApp.pg].e2d[i];
+                        values[i, 0] = moApp.ox[i];
                     }
-                    moApp.GraphData.Add(values);
-                    moApp.ElectricPickPoint = new GraphPoint(point.X, point.Y, -point.Z);
-                    if (moApp.SelectedProfileIndex != -1)
+                    moApp.ok.Add(values);
+                    moApp.pj = new Point3D(point.X, point.Y, -point.Z);
+                    if (moApp.pg != -1)
                     {
                         ResultsHelper.PrepareGraph(moApp, graph);
                         ShowProfileResults(EnumPPRes.ElectricField, false, true);
                     }
-                    ShowGraph(moApp.GraphData, graph, moApp.SelectedProfileIndex, moApp.ElectricPickPoint, ppvLc, true);
+                    O(moApp.ok, graph, moApp.pg, moApp.pj, ppvLc, true);
                     DetailPanel.ActivateBtnViewP_EF();
                 }
             }
@@ -118,11 +119,11 @@ namespace XGSLab
             BusyIndicator.Stop();
         }
 
-        protected void OnRegionWindowClosed(object sender, EventArgs e)
+        protected void UN(object sender, EventArgs e)
         {
             // Only RegionCalcWindow senders are handled. Any other sender leaves the collection
             // unchanged.
-            RegionCalcWindow window = sender as RegionCalcWindow;
+            QJN window = sender as QJN;
             if (window != null)
             {
                 abj[window.CalcForm] = null;

@@ -37,7 +37,7 @@ namespace XGSLab.UserControls
             InitializeComponent();
         }
 
-        public MZImpedances(MainForm owner)
+        public MZImpedances(global::A.XW owner)
             : base(owner)
         {
             this.ImpedanceList = new List<ImpedanceType>();
