@@ -17,12 +17,13 @@ using XGSLabGlobals.Enums;
 using XGSLab;
 using XGSLab.Controls;
 
-namespace XGSLab
+namespace A
 {
     /// <summary>
     /// Main form for this application
     /// </summary>
-    public partial class HomeForm : XtraForm
+    // Part of the main window XW (it reads XW's dock manager ajr, moApp, DocumentsHelper, DetailPanel).
+    public partial class XW : XtraForm
     {
         /// <summary>
         /// Exposes the bar editor that drives the common-fit resize of the linear graph, so other
@@ -171,7 +172,7 @@ namespace XGSLab
                 DetailPanel?.ShowPage(page);
                 DetailPanel.Visible = true;
                 string strPanelText = moApp.Localization.GetLocaleItem("ProjFolders");
-                DocumentsHelper.AddToDocumentTabs(DetailPanel, 0, strPanelText, "PanelProjectExplorer", DockingStyle.Left, 0, 0);
+                DocumentsHelper.O(DetailPanel, 0, strPanelText, "PanelProjectExplorer", DockingStyle.Left, 0, 0);
             }
             catch (Exception ex)
             {
@@ -261,20 +262,20 @@ namespace XGSLab
                 newForm = (T)Activator.CreateInstance(typeof(T), moApp);
                 (newForm as Form).Text = title;
                 (newForm as Form).Show();
-                DocumentsHelper.AddToDockList(newForm as Form);
+                DocumentsHelper.O(newForm as Form);
             }
             return newForm;
         }
 
         private void ShowGraph_Click(object sender, EventArgs e)
         {
-            if (moApp.Calc.CalcStatus == EnumerationCalcStatus.Running) return;
+            if (moApp.Calc.CalcStatus == KYN.AN) return;
             ShowGraph((sender as SimpleButton)?.Name ?? "");
         }
 
         private void ShowTable_Click(object sender, EventArgs e)
         {
-            if (moApp.Calc.CalcStatus == EnumerationCalcStatus.Running) return;
+            if (moApp.Calc.CalcStatus == KYN.AN) return;
             var button = sender as SimpleButton;
             if (button != null)
             {

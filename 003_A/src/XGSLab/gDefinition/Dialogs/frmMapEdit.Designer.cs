@@ -22,35 +22,35 @@ namespace XGSLab.gDefinition.Dialogs
             this.XN = new DevExpress.XtraGrid.Columns.GridColumn();
             this.FN = new DevExpress.XtraGrid.Columns.GridColumn();
             this.JN = new DevExpress.XtraGrid.Columns.GridColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.grdGroundMaps)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.djd)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dji)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.mapDataView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.djj)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.djk)).BeginInit();
             this.djk.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.djn)).BeginInit();
             this.SuspendLayout();
             // 
-            // grdGroundMaps
+            // djd
             // 
-            this.grdGroundMaps.DataSource = typeof(XGSLabData.db.GroundMap);
+            this.djd.DataSource = typeof(XGSLabData.db.GroundMap);
             // 
-            // dgrdNavigator
+            // djp
             // 
-            this.dgrdNavigator.Appearance.BackColor = System.Drawing.SystemColors.Control;
-            this.dgrdNavigator.Appearance.Options.UseBackColor = true;
-            this.dgrdNavigator.Buttons.Append.Enabled = false;
-            this.dgrdNavigator.Buttons.Append.ImageIndex = 4;
-            this.dgrdNavigator.Buttons.CancelEdit.ImageIndex = 8;
-            this.dgrdNavigator.Buttons.CancelEdit.Visible = false;
-            this.dgrdNavigator.Buttons.EndEdit.ImageIndex = 11;
-            this.dgrdNavigator.Buttons.First.ImageIndex = 0;
-            this.dgrdNavigator.Buttons.ImageList = this.djn;
-            this.dgrdNavigator.Buttons.Last.ImageIndex = 3;
-            this.dgrdNavigator.Buttons.Next.ImageIndex = 1;
-            this.dgrdNavigator.Buttons.NextPage.Visible = false;
-            this.dgrdNavigator.Buttons.Prev.ImageIndex = 2;
-            this.dgrdNavigator.Buttons.PrevPage.Visible = false;
-            this.dgrdNavigator.Buttons.Remove.ImageIndex = 5;
+            this.djp.Appearance.BackColor = System.Drawing.SystemColors.Control;
+            this.djp.Appearance.Options.UseBackColor = true;
+            this.djp.Buttons.Append.Enabled = false;
+            this.djp.Buttons.Append.ImageIndex = 4;
+            this.djp.Buttons.CancelEdit.ImageIndex = 8;
+            this.djp.Buttons.CancelEdit.Visible = false;
+            this.djp.Buttons.EndEdit.ImageIndex = 11;
+            this.djp.Buttons.First.ImageIndex = 0;
+            this.djp.Buttons.ImageList = this.djn;
+            this.djp.Buttons.Last.ImageIndex = 3;
+            this.djp.Buttons.Next.ImageIndex = 1;
+            this.djp.Buttons.NextPage.Visible = false;
+            this.djp.Buttons.Prev.ImageIndex = 2;
+            this.djp.Buttons.PrevPage.Visible = false;
+            this.djp.Buttons.Remove.ImageIndex = 5;
             // 
             // dji
             // 
@@ -70,34 +70,34 @@ namespace XGSLab.gDefinition.Dialogs
             gridLevelNode1});
             this.dji.Size = new System.Drawing.Size(853, 362);
             // 
-            // mapDataView
+            // djj
             // 
-            this.mapDataView.Appearance.EvenRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.mapDataView.Appearance.EvenRow.Options.UseBackColor = true;
-            this.mapDataView.Appearance.FocusedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.mapDataView.Appearance.FocusedRow.Options.UseFont = true;
-            this.mapDataView.Appearance.OddRow.BackColor = System.Drawing.Color.LemonChiffon;
-            this.mapDataView.Appearance.OddRow.Options.UseBackColor = true;
-            this.mapDataView.Appearance.Row.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.mapDataView.Appearance.Row.Options.UseForeColor = true;
-            this.mapDataView.Appearance.SelectedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.mapDataView.Appearance.SelectedRow.Options.UseFont = true;
-            this.mapDataView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.djj.Appearance.EvenRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.djj.Appearance.EvenRow.Options.UseBackColor = true;
+            this.djj.Appearance.FocusedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.djj.Appearance.FocusedRow.Options.UseFont = true;
+            this.djj.Appearance.OddRow.BackColor = System.Drawing.Color.LemonChiffon;
+            this.djj.Appearance.OddRow.Options.UseBackColor = true;
+            this.djj.Appearance.Row.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.djj.Appearance.Row.Options.UseForeColor = true;
+            this.djj.Appearance.SelectedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.djj.Appearance.SelectedRow.Options.UseFont = true;
+            this.djj.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colID,
             this.colIDProject,
             this.XN,
             this.FN,
             this.JN});
-            this.mapDataView.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
-            this.mapDataView.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.True;
-            this.mapDataView.OptionsNavigation.AutoFocusNewRow = true;
-            this.mapDataView.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.mapDataView.OptionsSelection.MultiSelect = true;
-            this.mapDataView.OptionsView.ColumnAutoWidth = false;
-            this.mapDataView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            this.mapDataView.OptionsView.ShowGroupPanel = false;
-            this.mapDataView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.XGridMapView_CustomDrawRowIndicator);
-            this.mapDataView.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.XGridMapView_MouseWheel);
+            this.djj.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.True;
+            this.djj.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.True;
+            this.djj.OptionsNavigation.AutoFocusNewRow = true;
+            this.djj.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.djj.OptionsSelection.MultiSelect = true;
+            this.djj.OptionsView.ColumnAutoWidth = false;
+            this.djj.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.djj.OptionsView.ShowGroupPanel = false;
+            this.djj.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.XGridMapView_CustomDrawRowIndicator);
+            this.djj.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.XGridMapView_MouseWheel);
             // 
             // djk
             // 
@@ -199,9 +199,9 @@ namespace XGSLab.gDefinition.Dialogs
             this.Load += new System.EventHandler(this.frmMapEdit_Load);
             this.Controls.SetChildIndex(this.djk, 0);
             this.Controls.SetChildIndex(this.dji, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.grdGroundMaps)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.djd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dji)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.mapDataView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.djj)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.djk)).EndInit();
             this.djk.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.djn)).EndInit();

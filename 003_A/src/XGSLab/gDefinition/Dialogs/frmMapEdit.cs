@@ -28,15 +28,15 @@ namespace XGSLab.gDefinition.Dialogs
         {
             InitializeComponent();
 
-            mainForm.Core.Language.GUI_ManageControl(this);
-            mainForm.Core.Language.GUI_ManageDataGridView(dgrdNavigator, "strGridDef_GroundMap");
+            diy.Core.Language.GUI_ManageControl(this);
+            diy.Core.Language.GUI_ManageDataGridView(djp, "strGridDef_GroundMap");
 
-            ProjectInfo pinfo = ProjectSL.GetProjectInfo(mainForm);
+            ProjectInfo pinfo = ProjectSL.GetProjectInfo(diy);
             iModule = (XGSLabModule)pinfo.Module;
 
             // The setting must hold an exact ProjectUnits name, otherwise Enum.Parse throws inside
             // the constructor.
-            this.PrUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.mainForm.Settings.FN);
+            this.PrUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
         }
 
         #region PUBLIC EVENTS
@@ -49,16 +49,16 @@ namespace XGSLab.gDefinition.Dialogs
         {
             RefreshData(null);
             // Set search options and Filter bar content in DockPanel
-            djh.Text = mainForm.Core.Language.GS(GStrings.strFormFilter);
+            djh.Text = diy.Core.Language.GS(GStrings.strFormFilter);
             djh.Image = XGSLabGlobals.Resources.Res.Clear_16x16;
-            ToolStripMenuItem infoMessages = new ToolStripMenuItem(mainForm.Core.Language.GS(GStrings.strFormRecover), null, this.mapDataView_GotFocus);
+            ToolStripMenuItem infoMessages = new ToolStripMenuItem(diy.Core.Language.GS(GStrings.strFormRecover), null, this.mapDataView_GotFocus);
             infoMessages.Image = XGSLabGlobals.Resources.Res.Select_all_16x16;
             int lineCopy = dje.Items.Add(infoMessages);
 
-            this.dgrdNavigator.Buttons.CancelEdit.Enabled = false;
+            this.djp.Buttons.CancelEdit.Enabled = false;
 
             this.OnCopyValuesAction();
-            this.OnCopyValuesAction(mapDataView);
+            this.OnCopyValuesAction(djj);
         }
         #endregion
 
@@ -77,13 +77,13 @@ namespace XGSLab.gDefinition.Dialogs
             string numStr = "";
             if (gc_current.FieldName == fName)
             {
-                if (mapDataView.ActiveEditor == null) 
+                if (djj.ActiveEditor == null) 
                     return 0;
-                numStr = mapDataView.ActiveEditor.Text;
+                numStr = djj.ActiveEditor.Text;
             }
             else
             {
-                numStr = mapDataView.GetFocusedRowCellValue(fName).ToString();
+                numStr = djj.GetFocusedRowCellValue(fName).ToString();
             }
             try
             {
@@ -100,7 +100,7 @@ namespace XGSLab.gDefinition.Dialogs
 
         private void mapDataView_GotFocus(object sender, EventArgs e)
         {
-            mapDataView.SelectAll();
+            djj.SelectAll();
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace XGSLab.gDefinition.Dialogs
         private void frmMapEdit_Load(object sender, EventArgs e)
         {
             RefreshData(null);
-            mainForm.Status.O = XGSLabStatusEnum.Editing;
+            diy.Status.O = XGSLabStatusEnum.Editing;
         }
 
         /// <summary>
@@ -123,22 +123,22 @@ namespace XGSLab.gDefinition.Dialogs
         {
             try
             {
-                if (mainForm.Project == null)
+                if (diy.Project == null)
                     return;
-                if (mainForm.Project.ctx == null)
+                if (diy.Project.ctx == null)
                     return;
-                this.Text = mainForm.Core.Language.GS(GStrings.strMapEdit);
+                this.Text = diy.Core.Language.GS(GStrings.strMapEdit);
 
-                mainForm.Project.ctx.GroundMap.Load();
+                diy.Project.ctx.GroundMap.Load();
                 // Loads only this project's points into the context. Local still holds any entries
                 // tracked before, including those from the unfiltered load above.
-                mainForm.Project.ctx.GroundMap.Where(t => t.IDProject == this.mainForm.Project.IDProject).Load();
+                diy.Project.ctx.GroundMap.Where(t => t.IDProject == this.diy.Project.IDProject).Load();
                 // Setting DataSource to null first makes the grid rebind to the new binding list
                 // instead of keeping its old column state.
-                grdGroundMaps.DataSource = null;
-                grdGroundMaps.DataSource = mainForm.Project.ctx.GroundMap.Local.ToBindingList();
+                djd.DataSource = null;
+                djd.DataSource = diy.Project.ctx.GroundMap.Local.ToBindingList();
 
-                mapDataView.RefreshData();
+                djj.RefreshData();
             }
             catch (Exception ex)
             {
@@ -154,7 +154,7 @@ namespace XGSLab.gDefinition.Dialogs
             // Each pending state is reverted differently. Added entries are detached because they
             // have no database row, deleted ones are reloaded to restore their values, and
             // modified ones are only marked Unchanged.
-            foreach (var entry in mainForm.Project.ctx.ChangeTracker.Entries<GroundMap>())
+            foreach (var entry in diy.Project.ctx.ChangeTracker.Entries<GroundMap>())
             {
                 switch (entry.State)
                 {
@@ -172,7 +172,7 @@ namespace XGSLab.gDefinition.Dialogs
             e.Handled = true;
             // Rebinds the grid after the change tracker was edited directly, because the binding
             // list gets no notice of those changes.
-            grdGroundMaps.ResetBindings(false);
+            djd.ResetBindings(false);
         }
 
         /// <summary>
@@ -184,26 +184,26 @@ namespace XGSLab.gDefinition.Dialogs
         {
             // The snapshot is taken before any prompt, so that on refusal every locally tracked
             // GroundMap is reverted, not only the selected rows.
-            List<GroundMap> erased_maps = mainForm.Project.ctx.GroundMap.Local.ToList();
+            List<GroundMap> erased_maps = diy.Project.ctx.GroundMap.Local.ToList();
 
-            if ((int)mainForm.Status.O >= (int)XGSLabStatusEnum.HasMeshData)
+            if ((int)diy.Status.O >= (int)XGSLabStatusEnum.HasMeshData)
             {
-                bool mapChanged = VSXMsg.Question(mainForm.Core.Language.GS(GStrings.strMapArraySelectChangeQ)
-                                + " " + mainForm.Core.Language.GS(GStrings.strStudyCondsMapRemoveQ), "");
+                bool mapChanged = VSXMsg.Question(diy.Core.Language.GS(GStrings.strMapArraySelectChangeQ)
+                                + " " + diy.Core.Language.GS(GStrings.strStudyCondsMapRemoveQ), "");
 
                 if (mapChanged)
                 {
                     // Accepting the prompt drops the status back to Editing, so mesh-based results
                     // count as discarded and later calls skip the prompt.
-                    mainForm.Status.O = XGSLabStatusEnum.Editing;
+                    diy.Status.O = XGSLabStatusEnum.Editing;
 
                     XGSLab.GI.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
                     XGSLab.GI.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
 
-                    mainForm.Storage.ElementGroup(false, true);
+                    diy.Storage.ElementGroup(false, true);
                     // Marks the calculation as unsaved, so the results it held must be produced
                     // again.
-                    mainForm.Calc.CalcSaved = false;
+                    diy.Calc.CalcSaved = false;
 
                     if (GMapChanged != null)
                         GMapChanged(sender, EventArgs.Empty);
@@ -214,7 +214,7 @@ namespace XGSLab.gDefinition.Dialogs
                     Cursor.Current = Cursors.WaitCursor;
                     foreach (GroundMap erased in erased_maps)
                     {
-                        UProjectEF.DiscardChanges(mainForm.Project.ctx, erased);
+                        UProjectEF.DiscardChanges(diy.Project.ctx, erased);
                     }
                     Cursor.Current = Cursors.Default;
 
@@ -231,7 +231,7 @@ namespace XGSLab.gDefinition.Dialogs
         /// </summary>
         public override void AN()
         {
-            GridView view = mapDataView;
+            GridView view = djj;
             // The mesh-data check runs before the selection is read, so declining it cancels the
             // removal even when rows are selected.
             if (!OnMapChange(view)) return;
@@ -239,7 +239,7 @@ namespace XGSLab.gDefinition.Dialogs
             int[] selectedRows = view.GetSelectedRows();
             if (selectedRows.Length == 0) return;
 
-            if (!VSXMsg.Question(mainForm.Core.Language.GS(GStrings.strMapDelQ), "")) return;
+            if (!VSXMsg.Question(diy.Core.Language.GS(GStrings.strMapDelQ), "")) return;
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -255,9 +255,9 @@ namespace XGSLab.gDefinition.Dialogs
             // Change detection is turned off while removing from Local, so a large selection does
             // not trigger a scan of the context for each item. It is turned back on afterwards. An
             // exception during removal would leave it off.
-            mainForm.Project.ctx.Configuration.AutoDetectChangesEnabled = false;
-            gMaps.ForEach(grid => mainForm.Project.ctx.GroundMap.Local.Remove(grid));
-            mainForm.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
+            diy.Project.ctx.Configuration.AutoDetectChangesEnabled = false;
+            gMaps.ForEach(grid => diy.Project.ctx.GroundMap.Local.Remove(grid));
+            diy.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
 
             CN();
             view.RefreshData();
@@ -278,16 +278,16 @@ namespace XGSLab.gDefinition.Dialogs
             base.SaveRecord(e);
             // The counters are raised even when base.SaveRecord changed nothing. They count save
             // actions, not saved rows.
-            mainForm.Properties.Counters[CounterEnum.GroundMapSave]++;
-            mainForm.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            XGSLab.GI.Messages.SetMessage(MessageType.Info, HFX.CF, mainForm.Core.Language.GS("strMapSaved"), true);
+            diy.Properties.Counters[CounterEnum.GroundMapSave]++;
+            diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
+            XGSLab.GI.Messages.SetMessage(MessageType.Info, HFX.CF, diy.Core.Language.GS("strMapSaved"), true);
         }
 
         public void SaveData()
         {
             // Passes the EndEdit button so a save started in code follows the same path as the
             // navigator button.
-            SaveRecord(new NavigatorButtonClickEventArgs(dgrdNavigator.Buttons.EndEdit));
+            SaveRecord(new NavigatorButtonClickEventArgs(djp.Buttons.EndEdit));
         }
 
         /// <summary>
@@ -344,13 +344,13 @@ namespace XGSLab.gDefinition.Dialogs
 
         private void OnCopyValuesAction()
         {
-            GridColumn FACX = mapDataView.Columns.ColumnByFieldName("X");
+            GridColumn FACX = djj.Columns.ColumnByFieldName("X");
             // Metric projects use the length type and all others lengthIS. The X, Y and dz columns
             // are all converted the same way.
             GridColumn _XN = VResUnits.SetUnitColumn(FACX, PrUnit == ProjectUnits.Metric ? EDataType.length : EDataType.lengthIS, 0, 1.00);
-            GridColumn _FN = VResUnits.SetUnitColumn(mapDataView.Columns.ColumnByFieldName("Y"), PrUnit == ProjectUnits.Metric ? EDataType.length : EDataType.lengthIS, 0, 1.00);
-            GridColumn _JN = VResUnits.SetUnitColumn(mapDataView.Columns.ColumnByFieldName("dz"), PrUnit == ProjectUnits.Metric ? EDataType.length : EDataType.lengthIS, 0, 1.00);
-            mapDataView.Invalidate();
+            GridColumn _FN = VResUnits.SetUnitColumn(djj.Columns.ColumnByFieldName("Y"), PrUnit == ProjectUnits.Metric ? EDataType.length : EDataType.lengthIS, 0, 1.00);
+            GridColumn _JN = VResUnits.SetUnitColumn(djj.Columns.ColumnByFieldName("dz"), PrUnit == ProjectUnits.Metric ? EDataType.length : EDataType.lengthIS, 0, 1.00);
+            djj.Invalidate();
         }
 
         #endregion
