@@ -11,6 +11,13 @@ namespace XGSLabGlobals.Enums
         O = C,
         AN = S,
         NN = A,
-        Core = C
+        Core = C,
+        // Part names the nets cable/hybrid edits store (as text).
+        Cable = A + 1,
+        Screen,
+        Armour,
+        ConductorBraid,
+        LongitudinalScreen,
+        TransversalScreen
     }
 }

@@ -24,7 +24,14 @@ namespace XGSLabGlobals.Enums
         Line_GndWires,
         SubConductors,
         SubCables,
-        Cables = Cable
-
+        Cables = Cable,
+        // Conductor arrangements of the project panel's type combo (Mapping.ConductorTypeMapInit).
+        SingleConductor = SubCables + 1,
+        TwinConductor,
+        HorizBundleConductor,
+        TwinBundleConductor,
+        BundleConductor,
+        RectBundleConductor,
+        UnParBundleConductor
     }
 }

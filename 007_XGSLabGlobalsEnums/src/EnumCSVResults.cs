@@ -34,5 +34,8 @@ namespace XGSLabGlobals.Enums
         LineCurrent_Point_MagneticField, LineCurrent_Point_Current, LineCurrent_MagneticField, LineCurrent_MagneticVectorPotential,
         LineCurrent_ElectricField, LineCurrent_ElectricFieldIntensity, LineCurrent_FortescuePathImpulsiveAttenuation,
         LineCurrent_PathImpulsiveAttenuation, LineCurrent_PathContinousAttenuation, LineCurrent_FortescuePathContinousAttenuation,
+        // Result files the project panel reads the line currents from.
+        WeCalculateRyI,
+        WeCalculateRyB
     }
 }

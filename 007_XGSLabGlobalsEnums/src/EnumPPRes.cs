@@ -33,6 +33,24 @@ namespace XGSLabGlobals.Enums
             // BVN's result lists: Transferred reads the TSV results, Magnetic the MF, Electric the EF;
             // the other three have no result set of their own.
             Transferred = TSV, Magnetic = MF, Electric = EF,
-            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant
+            Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant,
+            // The project panel's names: its area/line pages and lookups of the touch-step (TSV), magnetic (MF) and electric (EF) records, then kinds of their own.
+            AreaTSV = TSV,
+            LineTSV = TSV,
+            EarthSurfacePotential = TSV,
+            Area = TSV,
+            AreaMF = MF,
+            LineMF = MF,
+            AcMagField = MF,
+            MagneticField = MF,
+            AreaEF = EF,
+            LineEF = EF,
+            AcElecField = EF,
+            ElectricField = EF,
+            pprEF = EF,
+            VSV = InductiveResultant + 1,
+            WKD,
+            pR,
+            Local
         }
 }

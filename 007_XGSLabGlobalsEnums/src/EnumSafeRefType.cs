@@ -8,6 +8,12 @@ namespace XGSLabGlobals.Enums
         AllPoints,
         All_Elems = AllElements,
         All_Points = AllPoints,
-        Select_Points = Arbitrary
+        Select_Points = Arbitrary,
+        // The project panel's reference kinds (espAllElTagFilter shows for Elements).
+        Elements = AllElements,
+        Fix = AllPoints + 1,
+        Point,
+        GroundMulti,
+        Multiple_Gpr
     }
 }

@@ -12,6 +12,11 @@ namespace XGSLabGlobals.Enums
         // The names the windows use for the same models.
         Single = OneZone, SingleZone = OneZone, Uniform = OneZone, UniformModel = OneZone, Ground = OneZone,
         Multi = MultiZone, Multizone = MultiZone, SoilMultiZone = MultiZone,
-        z1 = OneZone, z2 = MultiZone
+        z1 = OneZone, z2 = MultiZone,
+        // Soil models the project panel tests for (their own values).
+        BothSoils = SoilSurface + 1,
+        Ground2,
+        Mutual,
+        Zone3
     }
 }

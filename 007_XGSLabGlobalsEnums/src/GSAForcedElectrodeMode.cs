@@ -7,7 +7,11 @@ namespace XGSLabGlobals.Enums
     {
         Current,
         Potential,
-        Floating
+        Floating,
+        // The forced-electrode combo's names (Mapping.GSAForcedElecMapInit).
+        Conductor_Insulator,
+        JustConductor,
+        JustInsulator
     }
 
 }

@@ -19,6 +19,10 @@ namespace XGSLabGlobals.Enums
         Nulo = Null,
         AreaLevel3 = Level3,
         Maximum = VeryHigh,
-        Level = Level3
+        Level = Level3,
+        // The fragmentation level the layer options start from (NiveauNormal), and levels of their own.
+        NiveauNormal = Normal,
+        ByWire = VeryHigh + 1,
+        NoCalcolo
     }
 }

@@ -10,6 +10,11 @@ namespace XGSLabGlobals.Enums
         Insulator,
         Conductor_Covering,
         Air,
-        IRON
+        IRON,
+        // Material types ConductorEditControl filters the library by (LibMaterials.Type holds the name).
+        SUour,
+        ACSR,
+        Copper,
+        Alu
     }
 }

@@ -7,6 +7,9 @@ namespace XGSLabGlobals.Enums
     {
         Side = 0,
         Stack,
-        AN = Stack
+        AN = Stack,
+        // The bundle arrangement combo's names.
+        Triangle = Stack + 1,
+        Square
     }
 }

@@ -7,5 +7,8 @@ namespace XGSLabGlobals.Enums
     {
         Rigid = 0,
         Flexible,
+        // The mechanical bundle-type combo's names.
+        NormalBundle = Flexible + 1,
+        OptimalBundle
     }
 }

@@ -7,5 +7,8 @@ namespace XGSLabGlobals.Enums
     {
         Circular = 0,
         Rectangular,
+        // The mechanical shape combo's names.
+        RoundType = Circular,
+        RectangularType = Rectangular
     }
 }

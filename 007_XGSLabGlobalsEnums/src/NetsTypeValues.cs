@@ -7,6 +7,10 @@ namespace XGSLabGlobals.Enums
     {
         Potential = 0,
         Current,
-        Complex_Power
+        Complex_Power,
+        // Result kinds of the project panel's nets type list (compared by name).
+        TSV,
+        EF,
+        MF
     }
 }

@@ -12,6 +12,10 @@ namespace XGSLabGlobals.Enums
         CoatingStressVoltage = 5,
         ComplexPower = 6,
         LeakageCurrentSmallHolidays = 7,
-        PotentialDifference = 8
+        PotentialDifference = 8,
+        // Graph kinds the project panel tests for.
+        Forces = 9,
+        Acumulative,
+        Void
     }
 }

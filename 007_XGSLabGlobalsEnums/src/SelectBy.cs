@@ -8,5 +8,9 @@ namespace XGSLabGlobals.Enums
         Null = -1,
         Layer,
         Tag,
+        // Selections of the project panel.
+        Elements,
+        Name,
+        SubStations
     }
 }

@@ -6,6 +6,12 @@ namespace XGSLabGlobals.Enums
         Messier,
         Visacro_Portela,
         Visacro_Alipio,
-        CIGRE_TB_781
+        CIGRE_TB_781,
+        // Soil models the project panel lists by name.
+        HomogeneousDependent,
+        HomogeneousIndependent,
+        LayeredTHdepIHe,
+        LayeredTHdepIHeStochL,
+        HomogeneousStochL
     }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
     public enum SoilType
     {
         Soil = 0,
-        Soil_Covering
+        Soil_Covering,
+        // The soil library kind the project panel lists (LibSoils.Type holds the name).
+        Cable
     }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
     public enum TDType
     {
         Function,
-        Samples
+        Samples,
+        // The time-domain kind the project panel tests for.
+        Frequency
     }
 }

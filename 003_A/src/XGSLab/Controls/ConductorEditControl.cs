@@ -40,7 +40,7 @@ namespace XGSLab.Controls
 
                 // The grid is bound only after RefreshGrid has created the rows and their lookup
                 // editors, so the conductor's values are shown with those editors.
-                O.SelectedObject = moCurrentConductor;
+                vGridControl1.SelectedObject = moCurrentConductor;
 
             }
             catch (Exception exception)
@@ -54,29 +54,29 @@ namespace XGSLab.Controls
             CategoryRow arow = null;
             // Rows are cleared first so that calling RefreshGrid again rebuilds the categories
             // instead of appending a second copy of them.
-            O.Rows.Clear();
+            vGridControl1.Rows.Clear();
 
-            arow = base.O(GDN.O(8234));
-            var dset = base.O(GDN.O(67649), GDN.O(90885), arow);
+            arow = CreateCategoryRow(GDN.O(8234));
+            var dset = AddEditorRow(GDN.O(67649), GDN.O(90885), arow);
             // The conductor-type lookup lists every Type row in the project context, unfiltered
             // and in query order; its values are read once, when the grid is built.
-            base.O(GDN.O(132928), GDN.O(292150), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.Type.ToList(), GDN.O(14406), GDN.O(10890));
-            var item = base.O(GDN.O(14442), GDN.O(14442), arow);
-            arow = base.O(GDN.O(292167));
-            var item9 = base.O(GDN.O(292194), GDN.O(82106), arow);
-            base.O(GDN.O(292203), GDN.O(84086), arow);
+            AddEditorRow(GDN.O(132928), GDN.O(292150), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.Type.ToList(), GDN.O(14406), GDN.O(10890));
+            var item = AddEditorRow(GDN.O(14442), GDN.O(14442), arow);
+            arow = CreateCategoryRow(GDN.O(292167));
+            var item9 = AddEditorRow(GDN.O(292194), GDN.O(82106), arow);
+            AddEditorRow(GDN.O(292203), GDN.O(84086), arow);
 
-            arow = base.O(GDN.O(91327));
-            var item1 = base.O(GDN.O(91372), GDN.O(195877), arow);
+            arow = CreateCategoryRow(GDN.O(91327));
+            var item1 = AddEditorRow(GDN.O(91372), GDN.O(195877), arow);
 
-            arow = base.O(GDN.O(292214));
+            arow = CreateCategoryRow(GDN.O(292214));
             string sTypeCond = MaterialType.SUour.ToString();
             // sTypeCond is copied into a local before the query so the Where clause compares
             // against a plain string value rather than calling ToString inside the expression.
-            base.O(GDN.O(292231), GDN.O(80887), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.LibMaterials.Where((XGSLabData.db.LibMaterials mt) => mt.Type == sTypeCond).OrderBy((XGSLabData.db.LibMaterials mt) => mt.Description).ToList(), GDN.O(14406), GDN.O(10890));
+            AddEditorRow(GDN.O(292231), GDN.O(80887), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.LibMaterials.Where((XGSLabData.db.LibMaterials mt) => mt.Type == sTypeCond).OrderBy((XGSLabData.db.LibMaterials mt) => mt.Description).ToList(), GDN.O(14406), GDN.O(10890));
             // Conductor materials are limited to ACSR, Copper and Alu library entries and sorted
             // by Description, so the list order does not depend on insertion order.
-            base.O(GDN.O(292254), GDN.O(84246), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.LibMaterials.Where((XGSLabData.db.LibMaterials mt) => (mt.Type == MaterialType.ACSR.ToString() || mt.Type == MaterialType.Copper.ToString() || mt.Type == MaterialType.Alu.ToString())).OrderBy((XGSLabData.db.LibMaterials mt) => mt.Description).ToList(), GDN.O(14406), GDN.O(10890));
+            AddEditorRow(GDN.O(292254), GDN.O(84246), arow).Properties.RowEdit = NewLookup(fbe.Project.ctx.LibMaterials.Where((XGSLabData.db.LibMaterials mt) => (mt.Type == MaterialType.ACSR.ToString() || mt.Type == MaterialType.Copper.ToString() || mt.Type == MaterialType.Alu.ToString())).OrderBy((XGSLabData.db.LibMaterials mt) => mt.Description).ToList(), GDN.O(14406), GDN.O(10890));
         }
 
         /// <summary>

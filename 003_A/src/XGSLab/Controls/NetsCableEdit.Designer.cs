@@ -145,7 +145,7 @@ namespace XGSLab.Controls
             // 
             // bsCableConfig
             // 
-            this.bsCableConfig.DataSource = typeof(XGSLab.Model.NetsCableItemStruct);
+            this.bsCableConfig.DataSource = typeof(A.VWN);
             // 
             // gvCables
             // 

@@ -76,7 +76,7 @@ namespace XGSLab.Controls
         }
         
         /// <summary>
-        /// DataSource must already hold a List of NetsCableItemStruct. It is cached here for the
+        /// DataSource must already hold a List of VWN. It is cached here for the
         /// remove and duplicate actions.
         /// </summary>
         public void Initialize(IG aoApp, bool bCableDescrFav = false)
@@ -85,7 +85,7 @@ namespace XGSLab.Controls
 
             moApp = aoApp;
             if (moApp == null) return;
-            moApp.Language.MControl(this);
+            moApp.Translator.Translate(this);
             // The libraries are loaded into the context so the later Local lookups in UpdatePorts
             // find them without a query.
             moApp.Project.ctx.LibConductors.Load();
@@ -95,7 +95,7 @@ namespace XGSLab.Controls
             RefreshColumn();
           
             DevExpress.XtraGrid.Columns.GridColumn column = null;
-            column = gvCables.CustomizeColumnByFieldName("IDItem", aoApp);
+            column = A.VR.O(gvCables, "IDItem");
             if (column != null)
             {
                 // With the favourites flag set, only favourite cables can be picked. Rows that
@@ -313,7 +313,7 @@ namespace XGSLab.Controls
             {
                 // Any failure is reported and swallowed. mlCablePorts may then be only partly
                 // rebuilt.
-                App.ShowError("Cannot update ports changing cable", ex, null);
+                A.VL.O("Cannot update ports changing cable", ex, null);
             }
         }
 
@@ -432,7 +432,7 @@ namespace XGSLab.Controls
             try
             {
                 // Errors from the database update are swallowed, and the user is not told.
-                ProjectDb.updateProjectInDb(moApp, false);
+                A.YB.O(moApp, false);
             }
             catch (Exception ex)
             {
@@ -493,20 +493,34 @@ namespace XGSLab.Controls
         {
             miNCables = iNCables;
         }
+        /// <summary>
+        /// A drop-down editor over the given rows: shows their displayMember column and stores their
+        /// valueMember in the cell.
+        /// </summary>
+        private static DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit getRepositoryLookupCombo<T>(List<T> rows, string displayMember, string valueMember, IG app)
+        {
+            var editor = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            editor.DataSource = rows;
+            editor.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(displayMember, app.Translator.Translate(displayMember)));
+            editor.DisplayMember = displayMember;
+            editor.ValueMember = valueMember;
+            return editor;
+        }
+
         private void RefreshColumn()
         {
-            gvCables.Columns.ColumnByFieldName("Code").Caption = moApp.Language.M("Cell");
-            gvCables.Columns.ColumnByFieldName("IDItem").Caption = moApp.Language.M("Description");
+            gvCables.Columns.ColumnByFieldName("Code").Caption = moApp.Language.GetValue("Cell");
+            gvCables.Columns.ColumnByFieldName("IDItem").Caption = moApp.Language.GetValue("Description");
 
             DevExpress.XtraGrid.Columns.GridColumn colX = gvCables.Columns.ColumnByFieldName("X");
             // Shown in metres when the project uses mm, otherwise in feet.
-            colX.CustomizeColumn(mUnit == PRIROBEXLibrary.Enums.ProjectUnits.mm ? Unit.m : Unit.ft, 0d, 1d);
-            colX.ToolTip = moApp.Language.M("Distance from parent line");
+            A.VR.O(colX, mUnit == PRIROBEXLibrary.Enums.ProjectUnits.mm ? A.EJ.meters : A.EJ.Length, 0d, 1d);
+            colX.ToolTip = moApp.Language.GetValue("Distance from parent line");
 
             DevExpress.XtraGrid.Columns.GridColumn colZ = gvCables.Columns.ColumnByFieldName("Z");
             // Z differs from X only in the sign of the last argument.
-            colZ.CustomizeColumn(mUnit == PRIROBEXLibrary.Enums.ProjectUnits.mm ? Unit.m : Unit.ft, 0d, -1d);
-            colZ.ToolTip = moApp.Language.M("Distance from parent to the left");
+            A.VR.O(colZ, mUnit == PRIROBEXLibrary.Enums.ProjectUnits.mm ? A.EJ.meters : A.EJ.Length, 0d, -1d);
+            colZ.ToolTip = moApp.Language.GetValue("Distance from parent to the left");
 
             gvCables.InvalidateColumnHeaders();
 

@@ -179,7 +179,7 @@ namespace XGSLab.Controls
                                     {
                                         iiCode++;
                                         var Code = new A.ZP();
-                                        Code.JN(NHport, moApp.VN, iiCode);
+                                        Code.CopyFrom(NHport, moApp.VN, iiCode);
                                         mlHybridPorts.Add(Code);
                                     }
                                 }
@@ -307,7 +307,7 @@ namespace XGSLab.Controls
                                 if ((lNHPort.Count() > 0) & (bExist))
                                 {
                                     var Code = new A.ZP();
-                                    Code.JN(lNHPort.First(), moApp.VN, iiCode);
+                                    Code.CopyFrom(lNHPort.First(), moApp.VN, iiCode);
                                     mlHybridPorts.Add(Code);
                                 }
                                 else
@@ -352,7 +352,7 @@ namespace XGSLab.Controls
                                 if ((lNHPort.Count() > 0) & (bExist))
                                 {
                                     var Code = new A.ZP();
-                                    Code.JN(lNHPort.First(), moApp.VN, iiCode);
+                                    Code.CopyFrom(lNHPort.First(), moApp.VN, iiCode);
                                     mlHybridPorts.Add(Code);
                                 }
                                 else
@@ -577,7 +577,7 @@ namespace XGSLab.Controls
             {
                 if (row.Z >= 0)
                 {
-                    View.SetColumnError(col, moApp.Translator.GetValue("Introduza o(a) {0} com valor negativo", "z"));
+                    View.SetColumnError(col, moApp.Translator.O("Introduza o(a) {0} com valor negativo", "z"));
                     e.Valid = false;
                 }
             }
@@ -587,7 +587,7 @@ namespace XGSLab.Controls
                 {
                     if (row.Z >= 0)
                     {
-                        View.SetColumnError(col, moApp.Translator.GetValue("Introduza o(a) {0} com valor negativo", "z"));
+                        View.SetColumnError(col, moApp.Translator.O("Introduza o(a) {0} com valor negativo", "z"));
                         e.Valid = false;
                     }
 
@@ -614,8 +614,8 @@ namespace XGSLab.Controls
             // The dialog is opened with the library type of the current row, so it lists only
             // items of the matching kind.
             var frm = new A.WK(moApp, mbHybridDescrFav, mLibType);
-            frm.RN += new EventHandler(f_OnApplyLibEdit);
-            frm.ShowDialog(moApp.MainForm);
+            frm.ItemSelected += new EventHandler(f_OnApplyLibEdit);
+            frm.ShowDialog(moApp.MainWindow);
         }
         private void gvHybrid_RowClick(object sender, RowClickEventArgs e)
         {

@@ -138,7 +138,7 @@ namespace XGSLab.Controls
             }
             finally
             {
-                _app.MainWindow.RestoreCursor();
+                _app.MainWindow.EndWait();
             }
         }
 

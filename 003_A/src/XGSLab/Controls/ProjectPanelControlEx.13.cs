@@ -158,13 +158,13 @@ namespace XGSLab.Controls
                 // The third argument is two less than the number of result rows, e.g. 10 rows
                 // gives 8; the loop below still writes all 10 entries, so FieldArray and Uss must
                 // be sized for the full row count by this call.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.m_dbTSV.Count() - 2);
+                frLoads.ReadComplexFieldsForVoltage(0, read, _app.oy.Count() - 2);
                 // Each row contributes the sample at the chosen time index; every row's v2d and
                 // uss must hold at least m_iTimeIndex + 1 entries.
-                for (var i = 0; i < _app.m_dbTSV.Count(); i++)
+                for (var i = 0; i < _app.oy.Count(); i++)
                 {
-                    frLoads.FieldArray[i] = _app.m_dbTSV[i].v2d[_app.m_iTimeIndex];
-                    frLoads.Uss[i] = _app.m_dbTSV[i].uss[_app.m_iTimeIndex];
+                    frLoads.FieldArray[i] = _app.oy[i].v2d[_app.m_iTimeIndex];
+                    frLoads.Uss[i] = _app.oy[i].uss[_app.m_iTimeIndex];
                 }
 
                 // Coordinates are carried over from the current FD_LC_TSV before it is replaced,
@@ -188,7 +188,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages(59884));
+                AppLog.Warning(_app.Translator.O(59884));
             }
         }
 
@@ -212,10 +212,10 @@ namespace XGSLab.Controls
 
                 // Same sizing rule as the TSV case: the read uses the count minus two while the
                 // loop fills every row from b2d.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.m_dbMF.Count() - 2);
-                for (var i = 0; i < _app.m_dbMF.Count(); i++)
+                frLoads.ReadComplexFieldsForVoltage(0, read, _app.oz.Count() - 2);
+                for (var i = 0; i < _app.oz.Count(); i++)
                 {
-                    frLoads.FieldArray[i] = _app.m_dbMF[i].b2d[_app.m_iTimeIndex];
+                    frLoads.FieldArray[i] = _app.oz[i].b2d[_app.m_iTimeIndex];
                 }
 
                 frLoads.Xarray = _app.PostPro.FD_LC_MF.Xarray;
@@ -234,7 +234,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages(59884));
+                AppLog.Warning(_app.Translator.O(59884));
             }
         }
 
@@ -257,10 +257,10 @@ namespace XGSLab.Controls
                 var frLoads = new FD_LC_EF();
 
                 // Same sizing rule as the TSV case, filled from e2d.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.m_dbEF.Count() - 2);
-                for (var i = 0; i < _app.m_dbEF.Count(); i++)
+                frLoads.ReadComplexFieldsForVoltage(0, read, _app.pa.Count() - 2);
+                for (var i = 0; i < _app.pa.Count(); i++)
                 {
-                    frLoads.FieldArray[i] = _app.m_dbEF[i].e2d[_app.m_iTimeIndex];
+                    frLoads.FieldArray[i] = _app.pa[i].e2d[_app.m_iTimeIndex];
                 }
 
                 frLoads.Xarray = _app.PostPro.FD_LC_EF.Xarray;
@@ -279,7 +279,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages(59884));
+                AppLog.Warning(_app.Translator.O(59884));
             }
         }
 
@@ -338,7 +338,7 @@ namespace XGSLab.Controls
 
             if (_app.Module == XGSLabModule.eDeepBore)
             {
-                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.DBQ78), false);
+                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.DBQ78), false);
             }
             btnSaveAsLCRes.Enabled = false;
         }
@@ -427,7 +427,7 @@ namespace XGSLab.Controls
 
             if (_app.Module == XGSLabModule.eDeepBore)
             {
-                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.DBQ78), false);
+                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.DBQ78), false);
             }
         }
 
@@ -489,7 +489,7 @@ namespace XGSLab.Controls
 
             if (_app.Module == XGSLabModule.eDeepBore)
             {
-                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.DBQ78), false);
+                AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.DBQ78), false);
             }
         }
 
@@ -528,7 +528,7 @@ namespace XGSLab.Controls
             // The message is a list split on '|'; the eighth token marks the result type that
             // shows the small holidays diameter field, and a list shorter than eight tokens throws
             // here.
-            var strTokenArray = _app.Km.Messages(85346)?.Split('|');
+            var strTokenArray = _app.Translator.O(85346)?.Split('|');
             if (strTokenArray == null)
             {
                 return;
@@ -623,7 +623,7 @@ namespace XGSLab.Controls
                 // any other type leaves the combos as they were.
                 if (conType.CType == 0 || conType.CType == 1 || conType.CType == 2)
                 {
-                    cmbLibrary.Text   = _app.Km.Messages((int)eMessagesBase.LABEL372);
+                    cmbLibrary.Text   = _app.Translator.O((int)eMessagesBase.LABEL372);
                     // A missing entry leaves the description unchanged; a null project context
                     // throws here because only Project is null-checked.
                     var ddbb = _app.Project?.ctx.LibConductors.Local.ToList().SingleOrDefault(x => x.ID == PrjVar.IdCond);
@@ -634,7 +634,7 @@ namespace XGSLab.Controls
                 }
                 else if (conType.CType == 3)
                 {
-                    cmbLibrary.Text   = _app.Km.Messages((int)eMessagesBase.LABEL374);
+                    cmbLibrary.Text   = _app.Translator.O((int)eMessagesBase.LABEL374);
                     var ddbb = _app.Project?.ctx.LibCables.Local.ToList().SingleOrDefault(x => x.ID == PrjVar.IdCond);
                     if (ddbb != null)
                     {
@@ -643,7 +643,7 @@ namespace XGSLab.Controls
                 }
                 else if (conType.CType == 4)
                 {
-                    cmbLibrary.Text   = _app.Km.Messages((int)eMessagesBase.LABEL375);
+                    cmbLibrary.Text   = _app.Translator.O((int)eMessagesBase.LABEL375);
                     var ddbb = _app.Project?.ctx.LibLines       .Local.ToList().SingleOrDefault(x => x.ID == PrjVar.IdCond);
                     if (ddbb != null)
                     {
@@ -652,7 +652,7 @@ namespace XGSLab.Controls
                 }
                 else if (conType.CType == 5 || conType.CType == 6)
                 {
-                    cmbLibrary.Text   = _app.Km.Messages((int)eMessagesBase.LABEL376);
+                    cmbLibrary.Text   = _app.Translator.O((int)eMessagesBase.LABEL376);
                     var ddbb = _app.Project?.ctx.LibSC          .Local.ToList().SingleOrDefault(x => x.ID == PrjVar.IdCond);
                     if (ddbb != null)
                     {
@@ -662,7 +662,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages((int)eMessagesBase.MSGR3750));
+                AppLog.Warning(_app.Translator.O((int)eMessagesBase.MSGR3750));
             }
         }
 
@@ -688,19 +688,19 @@ namespace XGSLab.Controls
                 PrjVar.IdCondType = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.Description == cmbCondType.Text).CType;
                 // Only one library label can match; if none does, IdCond keeps its previous value
                 // but the type is still saved.
-                if (cmbLibrary.Text == _app.Km.Messages((int)eMessagesBase.LABEL372))
+                if (cmbLibrary.Text == _app.Translator.O((int)eMessagesBase.LABEL372))
                 {
                     PrjVar.IdCond = SetDescription(cmbDescription.Text, CondLib.eMaterialConductores);
                 }
-                if (cmbLibrary.Text == _app.Km.Messages((int)eMessagesBase.LABEL374))
+                if (cmbLibrary.Text == _app.Translator.O((int)eMessagesBase.LABEL374))
                 {
                     PrjVar.IdCond = SetDescription(cmbDescription.Text, CondLib.eCables);
                 }
-                if (cmbLibrary.Text == _app.Km.Messages((int)eMessagesBase.LABEL375))
+                if (cmbLibrary.Text == _app.Translator.O((int)eMessagesBase.LABEL375))
                 {
                     PrjVar.IdCond = SetDescription(cmbDescription.Text, CondLib.eLines);
                 }
-                if (cmbLibrary.Text == _app.Km.Messages((int)eMessagesBase.LABEL376))
+                if (cmbLibrary.Text == _app.Translator.O((int)eMessagesBase.LABEL376))
                 {
                     PrjVar.IdCond = SetDescription(cmbDescription.Text, CondLib.eSoilCores);
                 }
@@ -708,7 +708,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages((int)eMessagesBase.MSGR3750));
+                AppLog.Warning(_app.Translator.O((int)eMessagesBase.MSGR3750));
             }
         }
 
@@ -717,7 +717,7 @@ namespace XGSLab.Controls
         /// </summary>
         public void SetDefaultTypAndDescr()
         {
-            cmbLibrary.Text = _app.Km.Messages((int)eMessagesBase.LABEL372);
+            cmbLibrary.Text = _app.Translator.O((int)eMessagesBase.LABEL372);
             cmbLibrary.Refresh();
 
             PrjVar.IdCondType = 0;
@@ -730,7 +730,7 @@ namespace XGSLab.Controls
             }
             else
             {
-                AppLog.Warning(_app.Km.Messages((int)eMessagesBase.MSGR3780));
+                AppLog.Warning(_app.Translator.O((int)eMessagesBase.MSGR3780));
                 return;
             }
             // The ID is looked up in a different library category from the one SetTypAndDescr uses
@@ -743,84 +743,84 @@ namespace XGSLab.Controls
         {
             // The hint is shown before notifying, so it appears before any drawing mode the
             // listeners start.
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL544), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL544), false);
             NotifyButtonClick(sender);
         }
 
         private void btnDrawNewCell2_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
         private void btnDrawNewCell1_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnSourceAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnIVSAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnICSAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnTIAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnOLAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnBusAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnCableAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnTransformer_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnLIAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnTransformer3W_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
 
         private void btnHyAdd_Click(object sender, EventArgs e)
         {
-            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Km.Messages((int)eMessagesBase.LABEL547), false);
+            AppNotifier.Messages.Show(eMessageType.XT3D, eNotifLVL.Info, _app.Translator.O((int)eMessagesBase.LABEL547), false);
             NotifyButtonClick(sender);
         }
     }

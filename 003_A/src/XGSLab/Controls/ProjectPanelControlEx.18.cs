@@ -243,7 +243,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMForces_3D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             if (_app.Module != XGSLabModule.MGFastElectric)
             {
@@ -324,7 +324,7 @@ namespace XGSLab.Controls
                 btnTDExpAllPts.Enabled = false;
             }
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMForces_2D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             if (_app.Module != XGSLabModule.MGFastElectric)
             {
@@ -404,7 +404,7 @@ namespace XGSLab.Controls
                 btnTDExpAllPts.Enabled = false;
             }
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         /// <summary>
@@ -413,14 +413,14 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMagnForces_1D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             Properties.Settings.Default.ShowDistribMaxMin = chkShowMaxMinEMForce.Checked;
             chkShowArrowsEMForce.Checked = false;
 
             NotifyButtonClick(sender);
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         #endregion
