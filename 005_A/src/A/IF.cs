@@ -9,6 +9,13 @@ namespace A
         Imaginary,
         MagnitudeX,
         MagnitudeY,
-        MagnitudeZ
+        MagnitudeZ,
+        // The real and imaginary parts of the X, Y and Z components (the field panels' other choices).
+        RealX,
+        RealY,
+        RealZ,
+        ImaginaryX,
+        ImaginaryY,
+        ImaginaryZ
     }
 }

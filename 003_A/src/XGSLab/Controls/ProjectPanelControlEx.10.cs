@@ -83,7 +83,7 @@ namespace XGSLab.Controls
                 }
 
                 // Must be set before the GetEffective calls below, which all read _app.Frequency.
-                _app.Frequency = PrjVar.od_Fq;
+                _app.VN = PrjVar.od_Fq;
 
                 if (_app.Module != XGSLabModule.SoundZone)
                 {

@@ -105,7 +105,7 @@ namespace XGSLab.Controls
             try
             {
                 if (_app?.Project?.ctx == null) return;
-                this.UpdateSelectedMag(ref _app.of, cmbNetsTypeValues);
+                this.UpdateSelectedMag(_app.of, cmbNetsTypeValues);
             }
             catch (Exception)
             {
@@ -117,7 +117,7 @@ namespace XGSLab.Controls
             try
             {
                 if (_app?.Project?.ctx == null) return;
-                this.UpdateSelectedSide(ref _app.og, cmbNetsSidePhDiag);
+                this.UpdateSelectedSide(_app.og, cmbNetsSidePhDiag);
             }
             catch (Exception)
             {
@@ -328,7 +328,7 @@ namespace XGSLab.Controls
             try
             {
                 if (_app?.Project?.ctx == null) return;
-                this.UpdateSelectedMag(ref _app.UN, cmbNetsPortFilter);
+                this.UpdateSelectedMag(_app.UN, cmbNetsPortFilter);
             }
             catch (Exception)
             {

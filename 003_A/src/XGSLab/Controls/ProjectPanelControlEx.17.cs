@@ -37,7 +37,7 @@ namespace XGSLab.Controls
             // goes ahead.
             if (txtmaxUs.Text == "" && txtminUs.Text == "")
             {
-                UserMessages.ShowWarning(_app.Language.Translate(StringTable.Get(239492)));
+                UserMessages.ShowWarning(_app.Language.Translate(A.GDN.O(239492)));
                 return;
             }
 
@@ -59,7 +59,7 @@ namespace XGSLab.Controls
         {
             if (txtmaxUt.Text == "" && txtminUt.Text == "")
             {
-                UserMessages.ShowWarning(_app.Language.Translate(StringTable.Get(239492)));
+                UserMessages.ShowWarning(_app.Language.Translate(A.GDN.O(239492)));
                 return;
             }
             //Show contour lines when displaying the result
@@ -159,25 +159,25 @@ namespace XGSLab.Controls
             }
 
             sCond = cmbLibrary.Text;
-            if (sCond == _app.Language.Translate(StringTable.Get(95074))) //Conductors
+            if (sCond == _app.Language.Translate(A.GDN.O(95074))) //Conductors
             {
                 _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibConductors);
                 return;
             }
 
-            if (sCond == _app.Language.Translate(StringTable.Get(95097))) //Cables
+            if (sCond == _app.Language.Translate(A.GDN.O(95097))) //Cables
             {
                 _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibCables);
                 return;
             }
 
-            if (sCond == _app.Language.Translate(StringTable.Get(95120))) //Lines
+            if (sCond == _app.Language.Translate(A.GDN.O(95120))) //Lines
             {
                 _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibLines);
                 return;
             }
 
-            if (sCond == _app.Language.Translate(StringTable.Get(17442))) //L.S.C.Cables
+            if (sCond == _app.Language.Translate(A.GDN.O(17442))) //L.S.C.Cables
             {
                 _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibSC);
                 return;
@@ -243,7 +243,7 @@ namespace XGSLab.Controls
             }
             if (nZone == 0)
             {
-                UserMessages.ShowInfo(_app.Language.Translate(StringTable.Get(239556))); 
+                UserMessages.ShowInfo(_app.Language.Translate(A.GDN.O(239556))); 
             } 
         }
 
@@ -251,12 +251,12 @@ namespace XGSLab.Controls
 
         private void txtIs_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.Language.Translate(StringTable.Get(65893), StringTable.Get(65916), StringTable.Get(239579), StringTable.Get(65919), StringTable.Get(239588));
+            e.ErrorText = _app.Language.Translate(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(239579), A.GDN.O(65919), A.GDN.O(239588));
         }
 
         private void txtStrikeDist_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = _app.Language.Translate(StringTable.Get(65893), StringTable.Get(65916), StringTable.Get(134162), StringTable.Get(65919), StringTable.Get(134169));
+            e.ErrorText = _app.Language.Translate(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(134162), A.GDN.O(65919), A.GDN.O(134169));
         }
 
         #region Parameter Studies
@@ -288,7 +288,7 @@ namespace XGSLab.Controls
             }
             catch (Exception ex)
             {
-                AppGlobals.Messages.Show(MessageType.Error, StringTable.Get(239601), ex.Message, false);
+                AppGlobals.Messages.Show(MessageType.Error, A.GDN.O(239601), ex.Message, false);
             }
         }
 
@@ -303,16 +303,16 @@ namespace XGSLab.Controls
             ProjectUnits u = (ProjectUnits) Enum.Parse(typeof(ProjectUnits), _app.Settings.Units);
 
             string initialPath = _app.Project.ResultsFolder;
-            initialPath = initialPath + _app.Project.Name + StringTable.Get(33501);
+            initialPath = initialPath + _app.Project.Name + A.GDN.O(33501);
             SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = StringTable.Get(32879);
+            dlg.Filter = A.GDN.O(32879);
             dlg.InitialDirectory = initialPath;
-            dlg.FileName = StringTable.Get(239636); 
+            dlg.FileName = A.GDN.O(239636); 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 // The check uses only the first file name; the second and third target files are
                 // not checked for locks.
-                if (FileUtils.IsFileLocked(dlg.FileName, _app.Language.Translate(StringTable.Get(32976)), true))
+                if (FileUtils.IsFileLocked(dlg.FileName, _app.Language.Translate(A.GDN.O(32976)), true))
                 {
                     _app.MainWindow.ShowFileInUseWarning();
                     return;
@@ -351,10 +351,10 @@ namespace XGSLab.Controls
                 int[,] mS = _app.PostPro.AC_Shield.SafeMap;
                 FileUtils.WriteMatrix(m2, dlg.FileName);
                 UserMessages.ReportFileWritten(dlg.FileName);
-                FileUtils.WriteMatrix(m3, dlg.FileName.Replace(StringTable.Get(239636), StringTable.Get(239641)));
-                UserMessages.ReportFileWritten(dlg.FileName.Replace(StringTable.Get(239636), StringTable.Get(239641)));
-                FileUtils.WriteMatrix(mS, dlg.FileName.Replace(StringTable.Get(239636), StringTable.Get(239652)));
-                UserMessages.ReportFileWritten(dlg.FileName.Replace(StringTable.Get(239636), StringTable.Get(239652)));
+                FileUtils.WriteMatrix(m3, dlg.FileName.Replace(A.GDN.O(239636), A.GDN.O(239641)));
+                UserMessages.ReportFileWritten(dlg.FileName.Replace(A.GDN.O(239636), A.GDN.O(239641)));
+                FileUtils.WriteMatrix(mS, dlg.FileName.Replace(A.GDN.O(239636), A.GDN.O(239652)));
+                UserMessages.ReportFileWritten(dlg.FileName.Replace(A.GDN.O(239636), A.GDN.O(239652)));
             }
         }
 
@@ -386,7 +386,7 @@ namespace XGSLab.Controls
             // user.
             if (_app.Status.Value == XGSLabStatusEnum.Completed && !_initializing)
             {
-                if (!UserMessages.Confirm(_app.Language.Translate(StringTable.Get(150727)), ""))
+                if (!UserMessages.Confirm(_app.Language.Translate(A.GDN.O(150727)), ""))
                     return;
 
                 _app.Status.Value = XGSLabStatusEnum.Dirty;
@@ -409,7 +409,7 @@ namespace XGSLab.Controls
 
             if (_app.Status.Value == XGSLabStatusEnum.Completed && !_initializing && !_transReSet)
             {
-                if (!UserMessages.Confirm(_app.Language.Translate(StringTable.Get(150727)), ""))
+                if (!UserMessages.Confirm(_app.Language.Translate(A.GDN.O(150727)), ""))
                 {
                     // Must be set before SelectedIndex is assigned, because the assignment raises
                     // SelectedIndexChanged synchronously and would show the confirmation a second
@@ -478,38 +478,38 @@ namespace XGSLab.Controls
             
             cmbLibrary.Text = sLib;
 
-            if (sLib == _app.Language.Translate(StringTable.Get(95074)))
+            if (sLib == _app.Language.Translate(A.GDN.O(95074)))
             {
                 //Conductors
-                LibConductors oCond = _app.Project.ctx.LibConductors.Local.ToList().Single(x => x.Id == ID);
+                LibConductors oCond = _app.Project.ctx.LibConductors.Local.ToList().Single(x => x.ID == ID);
 
-                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oCond.ConductorCategoryLink).Description;
+                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oCond.IdCondType).Description;
                 chkFav.Checked = oCond.Favorite;
                 cmbDescription.Text = oCond.Description;
             }
-            else if (sLib == _app.Language.Translate(StringTable.Get(95097)))
+            else if (sLib == _app.Language.Translate(A.GDN.O(95097)))
             {
                 //Cables
-                LibCables oCab = _app.Project.ctx.LibCables.Local.ToList().Single(x => x.Id == ID);
+                LibCables oCab = _app.Project.ctx.LibCables.Local.ToList().Single(x => x.ID == ID);
 
-                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oCab.CableCategoryLink).Description;
+                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oCab.IdCondType).Description;
                 chkFav.Checked = oCab.Favorite;
                 cmbDescription.Text = oCab.Description;
             }
-            else if (sLib == _app.Language.Translate(StringTable.Get(95120)))
+            else if (sLib == _app.Language.Translate(A.GDN.O(95120)))
             {
                 //Lines
-                LibLines oLin = _app.Project.ctx.LibLines.Local.ToList().Single(x => x.Id == ID);
+                LibLines oLin = _app.Project.ctx.LibLines.Local.ToList().Single(x => x.ID == ID);
 
-                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oLin.LineCategoryLinkId).Description;
+                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oLin.IdCondType).Description;
                 chkFav.Checked = oLin.Favorite;
                 cmbDescription.Text = oLin.Description;
             }
-            else if (sLib == _app.Language.Translate(StringTable.Get(17442)))
+            else if (sLib == _app.Language.Translate(A.GDN.O(17442)))
             {
                 //L.S.C.Cables
-                LibSC oScreenedCond = _app.Project.ctx.LibSC.Local.ToList().Single(x => x.Id == ID);
-                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oScreenedCond.ScCondCategoryLink).Description;
+                LibSC oScreenedCond = _app.Project.ctx.LibSC.Local.ToList().Single(x => x.ID == ID);
+                cmbCondType.Text = _app.Properties.Lang.ConTypeMap.SingleOrDefault(x => x.ID == oScreenedCond.IdCondType).Description;
                 chkFav.Checked = oScreenedCond.Favorite;
                 cmbDescription.Text = oScreenedCond.Description;
             }
@@ -527,10 +527,10 @@ namespace XGSLab.Controls
             List<string> fllibs = new List<string>();
 
             //Conductors
-            fllibs.Add(_app.Language.Translate(StringTable.Get(95074)));
+            fllibs.Add(_app.Language.Translate(A.GDN.O(95074)));
 
             if (_app.Module == XGSLabModule.DbgTVA2 || _app.Module == XGSLabModule.DbgRublin)
-                fllibs.Add(_app.Language.Translate(StringTable.Get(95120)));     //Add lines if in TVA mode
+                fllibs.Add(_app.Language.Translate(A.GDN.O(95120)));     //Add lines if in TVA mode
 
             // Screened-conductor libraries are added only for the listed license versions and only
             // in the TRS1, DbgTVA2 or DbgRublin modules.
@@ -546,7 +546,7 @@ namespace XGSLab.Controls
                     || _app.Module == XGSLabModule.DbgTVA2
                     || _app.Module == XGSLabModule.DbgRublin)
                 {
-                    fllibs.Add(_app.Language.Translate(StringTable.Get(17442)));   //L.S.C.Cables if transient or TVA mode
+                    fllibs.Add(_app.Language.Translate(A.GDN.O(17442)));   //L.S.C.Cables if transient or TVA mode
                 }
             }
  
@@ -585,7 +585,7 @@ namespace XGSLab.Controls
             }
             catch (Exception ex)
             {
-                AppGlobals.Messages.Show(MessageType.Error, StringTable.Get(239601), ex.Message, false);
+                AppGlobals.Messages.Show(MessageType.Error, A.GDN.O(239601), ex.Message, false);
             }
         }
 
@@ -598,7 +598,7 @@ namespace XGSLab.Controls
             }
             catch (Exception ex)
             {
-                AppGlobals.Messages.Show(MessageType.Error, StringTable.Get(239601), ex.Message, false);
+                AppGlobals.Messages.Show(MessageType.Error, A.GDN.O(239601), ex.Message, false);
             }
         }
 
@@ -657,7 +657,7 @@ namespace XGSLab.Controls
             // deleted and the status is dropped to ShieldGeomCreated.
             if (_app.Status.Value == XGSLabStatusEnum.Completed && !_initializing)
             {
-                if (!UserMessages.Confirm(_app.Language.Translate(StringTable.Get(150727)), ""))
+                if (!UserMessages.Confirm(_app.Language.Translate(A.GDN.O(150727)), ""))
                 {
                     // This assignment re-enters the handler, but the equality check above returns
                     // at once because the index now matches ShieldParams.
@@ -670,7 +670,7 @@ namespace XGSLab.Controls
 
 
                 //Delete solution files 
-                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, StringTable.Get(3877));
+                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, A.GDN.O(3877));
                 foreach (string filePath in filePaths)
                     File.Delete(filePath);
                 // The new value is stored only after the files are deleted. If File.Delete throws,
@@ -701,7 +701,7 @@ namespace XGSLab.Controls
 
             if (_app.Status.Value == XGSLabStatusEnum.Completed && !_initializing)
             {
-                if (!UserMessages.Confirm(_app.Language.Translate(StringTable.Get(150727)), ""))
+                if (!UserMessages.Confirm(_app.Language.Translate(A.GDN.O(150727)), ""))
                 {
                     cmbShieldAFragm.SelectedIndex = ShieldParams.FragmShieldA;
                     AppHelper.RefreshProjectBrowser(_app, false);
@@ -710,7 +710,7 @@ namespace XGSLab.Controls
                 }
 
                 //Delete solution files 
-                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, StringTable.Get(3877));
+                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, A.GDN.O(3877));
                 foreach (string filePath in filePaths)
                     File.Delete(filePath);
                 ShieldParams.FragmShieldA = this.cmbShieldAFragm.SelectedIndex;

@@ -65,7 +65,7 @@ namespace XGSLab.Controls
                         // confirmation, because accepting it discards the saved results.
                         if (_app.Status.Value == XGSLabStatusEnum.OnMGFastAnalysisResults && !_initializing)
                         {
-                            if (!_app.Log.DialogStack.DialogQuestion(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
+                            if (!A.VL.O(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
                             {
                                 // Declining puts the boxes back to their stored state before the
                                 // name list is rebuilt, so the list matches the unchanged model.
@@ -312,12 +312,9 @@ namespace XGSLab.Controls
             NotifyButtonClick(sender);
 
 
-            if (_app.Module == MGFastElectric)
+            if (_app.Module == XGSLabModule.MGFastElectric)
             {
-                _app.Log.Messages.Show(MessageTypeEnum.Information,
-                    MessageBoxIconEnum.Exclamation,
-                    _app.Translator.GetString("MsgWarnResetGraphType")
-                );
+                A.VL.AN(_app.Translator.GetString("MsgWarnResetGraphType"));
 
                 // In MGFastElectric both export buttons are disabled after the plot type changes.
                 btnExportElements.Enabled = false;
@@ -393,12 +390,9 @@ namespace XGSLab.Controls
 
             NotifyButtonClick(sender);
 
-            if (_app.Module == MGFastElectric)
+            if (_app.Module == XGSLabModule.MGFastElectric)
             {
-                _app.Log.Messages.Show(MessageTypeEnum.Information,
-                    MessageBoxIconEnum.Exclamation,
-                    _app.Translator.GetString("MsgWarnResetGraphType")
-                );
+                A.VL.AN(_app.Translator.GetString("MsgWarnResetGraphType"));
 
                 btnExportElements.Enabled = false;
                 btnTDExpAllPts.Enabled = false;
@@ -680,7 +674,7 @@ namespace XGSLab.Controls
             if (double.TryParse((txtSmallestZ.Value ?? 0.0).ToString(), out ssz))
                 _app.SmallestZ = ssz;
             else
-                _app.Log.DialogStack.DialogMessage(_app.Translator.GetString("MsgZSmallWrong"));
+                A.VL.NN(_app.Translator.GetString("MsgZSmallWrong"));
         }
 
         #region PointCloud Viewer Eventos

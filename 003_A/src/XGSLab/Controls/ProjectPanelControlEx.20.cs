@@ -86,7 +86,7 @@ namespace XGSLab.Controls
                     }
                     else
                     {
-                        switch (((A.WRX)_panelBindsAcEF).PhasorPart)
+                        switch (_panelBindsAcEF.PhasorPart)
                         {
                             case A.IF.Undefined: break;
                             // The plain Magnitude, Real and Imaginary cases also fold in

@@ -49,10 +49,10 @@ namespace XGSLab.Controls {
                     // than real or imaginary falls back to the magnitude.
                     if (_panelBindsAcMF.NormalOnly) {
                         switch (_panelBindsAcMF.PhasorPart) {
-                            case MECH_RE.RE_L:
+                            case A.IF.Real:
                                 fieldTotals.AddRange(item1.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case MECH_RE.IMAG_L:
+                            case A.IF.Imaginary:
                                 fieldTotals.AddRange(item1.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
                             default:
@@ -64,45 +64,45 @@ namespace XGSLab.Controls {
                             // This part has no value to collect here, so the loop moves to the
                             // next name; any other unmatched part adds nothing through the default
                             // branch.
-                            case MECH_RE.DREDGE: continue;
-                            case MECH_RE.ANGLES:
+                            case A.IF.Undefined: continue;
+                            case A.IF.Magnitude:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case MECH_RE.RE_X:
+                            case A.IF.MagnitudeX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case MECH_RE.RE_Y:
+                            case A.IF.MagnitudeY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case MECH_RE.RE_Z:
+                            case A.IF.MagnitudeZ:
                                 // The Z magnitude is stored negated, unlike X and Y, so its
                                 // minimum and maximum come out with flipped sign.
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Magnitude)));
                                 break;
-                            case MECH_RE.RE_L:
+                            case A.IF.Real:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case MECH_RE.RE_XL:
+                            case A.IF.RealX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case MECH_RE.RE_YL:
+                            case A.IF.RealY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case MECH_RE.RE_ZL:
+                            case A.IF.RealZ:
                                 // The Z real and imaginary parts are also negated, matching the Z
                                 // magnitude above.
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Real)));
                                 break;
-                            case MECH_RE.IMAG_L:
+                            case A.IF.Imaginary:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case MECH_RE.IMAG_XL:
+                            case A.IF.ImaginaryX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case MECH_RE.IMAG_YL:
+                            case A.IF.ImaginaryY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case MECH_RE.IMAG_ZL:
+                            case A.IF.ImaginaryZ:
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Imaginary)));
                                 break;
                             default:

@@ -114,7 +114,7 @@ namespace XGSLab.Controls
         {
             try
             {
-                _app.MainWindow.ShowWaitDialog();
+                _app.MainWindow.BeginWait();
                 // Index 0 means global settings and index 1 means per-layer settings. The
                 // visibility lines below follow the same mapping.
                 _panelBindsFragm.UseGlobalSet = (cmbUseGlobalFragm.SelectedIndex == 0) ? true : false;
@@ -141,7 +141,7 @@ namespace XGSLab.Controls
             finally
             {
                 // The wait dialog is hidden on every path, including failures.
-                _app.MainWindow.HideWaitDialog();
+                _app.MainWindow.EndWait();
             }
         }
 #endregion

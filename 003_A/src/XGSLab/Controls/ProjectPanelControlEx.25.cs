@@ -44,7 +44,7 @@ namespace XGSLab.Controls
 
                     // Only layers already loaded in the local context are matched; a conductor
                     // whose layer is not loaded adds no entry.
-                    _app.Project.ctx.CadLayers.Local.ToList().Where(x => layersIds.Contains(x.IDLayer)).Select(x => x.Name).ToList()
+                    _app.Project.ctx.CadLayers.Local.ToList().Where(x => layersIds.Contains(x.ID)).Select(x => x.Name).ToList()
                         .ForEach(x =>
                         {
                             _stripAcTsvSelection.Add(new KeyValuePair<string, bool>(x, true));

@@ -405,10 +405,10 @@ namespace XGSLab.Controls
 
                 // All three net types are checked again on every call, so earlier choices are
                 // lost.
-                _app.CheckedNetsTypes.Clear();
-                _app.CheckedNetsTypes.Add((NetsTypeValues.TSV).ToString());
-                _app.CheckedNetsTypes.Add((NetsTypeValues.EF).ToString());
-                _app.CheckedNetsTypes.Add((NetsTypeValues.MF).ToString());
+                _app.of.Clear();
+                _app.of.Add((NetsTypeValues.TSV).ToString());
+                _app.of.Add((NetsTypeValues.EF).ToString());
+                _app.of.Add((NetsTypeValues.MF).ToString());
 
                 // The list is cleared and index 0 is selected before it is filled again further
                 // down.

@@ -221,7 +221,7 @@ namespace XGSLab.Controls
             }
             catch (Exception exc)
             {
-                MsgBox.Show(StringTable.Get(235381) + exc.Message);
+                MsgBox.Show(A.GDN.O(235381) + exc.Message);
             }
         }
 
@@ -329,13 +329,13 @@ namespace XGSLab.Controls
                                     txtStd.Refresh();
 
                                     ActivateTextBox(txtutp, lblUtp, _app.AreTSVLimitsApplied);
-                                    lblUtp.ToolTip = _app.Translator.Translate(StringTable.Get(156186));
+                                    lblUtp.ToolTip = _app.Translator.Translate(A.GDN.O(156186));
                                     ActivateTextBox(txtusp, lblUsp, _app.AreTSVLimitsApplied);
-                                    lblUsp.ToolTip = _app.Translator.Translate(StringTable.Get(156209));
+                                    lblUsp.ToolTip = _app.Translator.Translate(A.GDN.O(156209));
                                     ActivateTextBox(txtustp, lblUstp, _app.AreTSVLimitsApplied);
-                                    lblUstp.ToolTip = _app.Translator.Translate(StringTable.Get(156232));
+                                    lblUstp.ToolTip = _app.Translator.Translate(A.GDN.O(156232));
                                     ActivateTextBox(txtussp, lblUssp, _app.AreTSVLimitsApplied);
-                                    lblUssp.ToolTip = _app.Translator.Translate(StringTable.Get(156255));
+                                    lblUssp.ToolTip = _app.Translator.Translate(A.GDN.O(156255));
                                 }
                                 else if ((std == Standard.NT_BT_RT_RT) || (std == Standard.CNE))
                                 {
@@ -354,11 +354,11 @@ namespace XGSLab.Controls
                                     txtutp.Enabled = false;
                                     lblUtp.Enabled = false;
                                     lblUtp.ToolTip = "";
-                                    lblUstp.ToolTip = _app.Translator.Translate(StringTable.Get(156186));
+                                    lblUstp.ToolTip = _app.Translator.Translate(A.GDN.O(156186));
                                     txtusp.Enabled = false;
                                     lblUsp.Enabled = false;
                                     lblUsp.ToolTip = "";
-                                    lblUssp.ToolTip = _app.Translator.Translate(StringTable.Get(156209));
+                                    lblUssp.ToolTip = _app.Translator.Translate(A.GDN.O(156209));
                                     ActivateTextBox(txtustp, lblUstp, _app.AreTSVLimitsApplied);
                                     ActivateTextBox(txtussp, lblUssp, _app.AreTSVLimitsApplied);
                                 }
@@ -395,13 +395,13 @@ namespace XGSLab.Controls
                                 txtStd.Text = StandardTexts.Unknown;
 
                                 ActivateTextBox(txtutp, lblUtp, _app.AreTSVLimitsApplied);
-                                lblUtp.ToolTip = _app.Translator.Translate(StringTable.Get(156186));
+                                lblUtp.ToolTip = _app.Translator.Translate(A.GDN.O(156186));
                                 ActivateTextBox(txtusp, lblUsp, _app.AreTSVLimitsApplied);
-                                lblUsp.ToolTip = _app.Translator.Translate(StringTable.Get(156209));
+                                lblUsp.ToolTip = _app.Translator.Translate(A.GDN.O(156209));
                                 ActivateTextBox(txtustp, lblUstp, _app.AreTSVLimitsApplied);
-                                lblUstp.ToolTip = _app.Translator.Translate(StringTable.Get(156232));
+                                lblUstp.ToolTip = _app.Translator.Translate(A.GDN.O(156232));
                                 ActivateTextBox(txtussp, lblUssp, _app.AreTSVLimitsApplied);
-                                lblUssp.ToolTip = _app.Translator.Translate(StringTable.Get(156255));
+                                lblUssp.ToolTip = _app.Translator.Translate(A.GDN.O(156255));
 
                                 EnableLimitsCovBoxes(false);
 

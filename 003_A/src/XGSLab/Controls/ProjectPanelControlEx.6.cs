@@ -372,8 +372,8 @@ namespace XGSLab.Controls
                             // is shown elsewhere.
                             if (_panelBindsShield.ColCode != AXGL.Default.Xgs2DShield_BaseSectionAreaID)
                             {
-                                eslblSafetyMarg.Text = this._app.Lang.GetText(XLib.sCoil_Safety);
-                                eslblSafetyMarg.OptionsToolTip.ToolTip = this._app.Lang.GetText(XLib.sSafetyMargHelp);
+                                eslblSafetyMarg.Text = this._app.Lang.GetString(XLib.sCoil_Safety);
+                                eslblSafetyMarg.OptionsToolTip.ToolTip = this._app.Lang.GetString(XLib.sSafetyMargHelp);
                                 eslblSafetyMarg.Visibility =
                                   lciSafetyMarg.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                             }

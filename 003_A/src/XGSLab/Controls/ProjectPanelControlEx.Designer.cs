@@ -254,7 +254,7 @@ namespace XGSLab.Controls
             }
         }
 
-        private void UpdateSelectedMag(ref List<string> stored_list, CheckedComboBoxEdit c)
+        private void UpdateSelectedMag(List<string> stored_list, CheckedComboBoxEdit c)
         {
             try
             {
@@ -277,7 +277,7 @@ namespace XGSLab.Controls
             }
         }
 
-        private void UpdateSelectedSide(ref List<string> stored_list, CheckedComboBoxEdit c)
+        private void UpdateSelectedSide(List<string> stored_list, CheckedComboBoxEdit c)
         {
             try
             {
