@@ -135,19 +135,19 @@ namespace XGSLab.Controls
             moApp.Language.O(this);
             FormatColumns(sFields);
             mnuUnselectAll.Text = aoApp.Language.O(292387);// Unselect All";
-            mnuUnselectAll.Image = (Image)Helper.Select_all_16x16;
+            mnuUnselectAll.Image = (Image)A.OZ.Select_all_16x16;
             mnuSelectAll.Text = aoApp.Language.O(69152);// Select All";
-            mnuSelectAll.Image = (Image)Helper.Select_all_16x16;
+            mnuSelectAll.Image = (Image)A.OZ.Select_all_16x16;
             
 
             mnuDeleteItem.Text = aoApp.Language.O(69087);//Delete";
-            mnuDeleteItem.Image = (Image)Helper.Clear_16x16;
+            mnuDeleteItem.Image = (Image)A.OZ.Clear_16x16;
 
             mnuCheckSelected.Text = aoApp.Language.O(96594);//Check/Uncheck Selected";
-            mnuCheckSelected.Image = (Image)Helper.Light_bulb_16x16;
+            mnuCheckSelected.Image = (Image)A.OZ.Light_bulb_16x16;
 
             mnuCopy.Text = aoApp.Language.O(147769);//Copy";
-            mnuCopy.Image = (Image)Helper.Copy_16x16;
+            mnuCopy.Image = (Image)A.OZ.Copy_16x16;
         }
 
         private void gcData_KeyDown(object sender, KeyEventArgs e)
@@ -315,12 +315,12 @@ namespace XGSLab.Controls
         {
             // When the confirmation is declined, nothing is deleted or saved, and
             // OnDeleteSelection is not raised.
-            if (!Helper.ShowMessage(moApp.Language.O(71236), ""))
+            if (!A.VL.O(moApp.Language.O(71236), ""))
                 return;
             // The rows are removed from the view first, then saved to the database, and only then
             // are listeners notified.
             gvData.DeleteSelectedRows();
-            DataModule.SaveChanges(moApp);
+            A.YB.O(moApp);
 
             if ((OnDeleteSelection != null))
             {
@@ -337,9 +337,9 @@ namespace XGSLab.Controls
             try
             {
                 // Any failure while saving is swallowed here. The toolbar and Save buttons use
-                // this path, but DeleteSelection and the check toggle call DataModule.SaveChanges
+                // this path, but DeleteSelection and the check toggle call YB.O
                 // directly, so their failures propagate.
-                DataModule.SaveChanges(moApp);
+                A.YB.O(moApp);
             }
             catch (Exception)
             {
@@ -383,7 +383,7 @@ namespace XGSLab.Controls
 
             // The toggles are saved before OnSelectedChanged fires, so listeners that recompute
             // averages read the stored state.
-            DataModule.SaveChanges(moApp);
+            A.YB.O(moApp);
 
             if ((OnSelectedChanged != null))
             {
