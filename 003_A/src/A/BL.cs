@@ -192,5 +192,11 @@ namespace A
                 VL.NN(message);
             }
         }
+
+        public bool RecalcRequested { get; set; }
+
+        public bool CoveringEnabled { get; set; }
+
+        public List<string> checkedSoilSolidFullNames { get; } = new List<string>();
     }
 }

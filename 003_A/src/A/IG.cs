@@ -297,5 +297,14 @@ namespace A
         void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
+
+        /// <summary>Set by the project panel once a change made after the calculation was confirmed to need a new one.</summary>
+        bool RecalcRequested { get; set; }
+
+        /// <summary>Whether the soil allows a surface covering layer (the project panel sets it as it enables the covering boxes).</summary>
+        bool CoveringEnabled { get; set; }
+
+        /// <summary>The soil solids the project panel lists as checked.</summary>
+        List<string> checkedSoilSolidFullNames { get; }
     }
 }

@@ -164,7 +164,7 @@ namespace XGSLab.Controls
 
         public void SetLinLogAc(EnumPPRes ppRes, PlotScaleType? plotType = null)
         {
-            PlotDistribution distribution = _app.PostPro.FD_AC_TSV;
+            A.YCX distribution = _app.PostPro.FD_AC_TSV;
             A.WRX binds = _panelBindsAcPot;
             RadioGroup radioGroup = rdGrpPotAc;
             List<bool> plotModule = _plotModulePot;
