@@ -35,6 +35,24 @@ namespace XGSLabGlobals.Enums
             Transferred = TSV, Magnetic = MF, Electric = EF,
             Potential = FortescuePathImpulsiveAttenuation + 1, ResistiveResultant, InductiveResultant,
             // The post-processing half of the main window: QUO is the potential line (lc_p_ fields), EQU the electric one (lc_ef_).
-            QUO = TSV, EQU = EF
+            QUO = TSV, EQU = EF,
+            // The project panel's names: its area/line pages and lookups of the touch-step (TSV), magnetic (MF) and electric (EF) records, then kinds of their own.
+            AreaTSV = TSV,
+            LineTSV = TSV,
+            EarthSurfacePotential = TSV,
+            Area = TSV,
+            AreaMF = MF,
+            LineMF = MF,
+            AcMagField = MF,
+            MagneticField = MF,
+            AreaEF = EF,
+            LineEF = EF,
+            AcElecField = EF,
+            ElectricField = EF,
+            pprEF = EF,
+            VSV = InductiveResultant + 1,
+            WKD,
+            pR,
+            Local
         }
 }

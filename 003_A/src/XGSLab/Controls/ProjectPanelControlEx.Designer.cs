@@ -164,7 +164,7 @@ namespace XGSLab.Controls
 
         public void SetLinLogAc(EnumPPRes ppRes, PlotScaleType? plotType = null)
         {
-            PlotDistribution distribution = _app.PostPro.FD_AC_TSV;
+            A.YCX distribution = _app.PostPro.FD_AC_TSV;
             A.WRX binds = _panelBindsAcPot;
             RadioGroup radioGroup = rdGrpPotAc;
             List<bool> plotModule = _plotModulePot;
@@ -254,7 +254,7 @@ namespace XGSLab.Controls
             }
         }
 
-        private void UpdateSelectedMag(ref List<string> stored_list, CheckedComboBoxEdit c)
+        private void UpdateSelectedMag(List<string> stored_list, CheckedComboBoxEdit c)
         {
             try
             {
@@ -277,7 +277,7 @@ namespace XGSLab.Controls
             }
         }
 
-        private void UpdateSelectedSide(ref List<string> stored_list, CheckedComboBoxEdit c)
+        private void UpdateSelectedSide(List<string> stored_list, CheckedComboBoxEdit c)
         {
             try
             {
