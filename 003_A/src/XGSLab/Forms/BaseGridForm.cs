@@ -48,6 +48,19 @@ namespace XGSLab.Forms
         /// <summary>The application object under the name the grid forms use.</summary>
         protected IG NamespaceX => App;
 
+        /// <summary>
+        /// The same base controls under the names other grid forms' designers give them: binding
+        /// source, tool bar panel, navigator images and navigator (ConductorsSummaryForm, NetsResForm).
+        /// </summary>
+        protected BindingSource bsData => dsData;
+        protected BindingSource dataSource => dsData;
+        protected PanelControl pnlNavigator => pnlToolBar;
+        protected PanelControl layoutControl1 => pnlToolBar;
+        protected DevExpress.Utils.ImageCollection imgNavigator => imgToolBar;
+        protected DevExpress.Utils.ImageCollection dataImages => imgToolBar;
+        protected DataNavigator navData => nvToolBar;
+        protected DataNavigator dataNavigator => nvToolBar;
+
         /// <summary>Shows the grid's rows again from its data source.</summary>
         public virtual void RefreshData(NavigatorButtonClickEventArgs e)
         {

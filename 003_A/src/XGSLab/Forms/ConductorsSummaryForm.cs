@@ -42,7 +42,7 @@ namespace XGSLab.Forms
             // Enum.Parse matches the setting text to a ProjectUnits name with case counted, and
             // throws if it is not one; the parameterless constructor never sets mUnit, so it keeps
             // the enum's default.
-            mUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), App.Settings.UnitSystem);
+            mUnit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), App.Settings.FN);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace XGSLab.Forms
             gvData.OptionsView.ShowFooter = true;
 
             bsData.DataSource = lMiqa;
-            this.Text = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165386));
+            this.Text = App.Language.Translate(EncryptedStrings.Get(165386));
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace XGSLab.Forms
                gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(80887));
             if (colSummaryTLenght != null)
             {
-                summaryFormat = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165409)) + EncryptedStrings.Get(165432);
+                summaryFormat = App.Language.Translate(EncryptedStrings.Get(165409)) + EncryptedStrings.Get(165432);
                 // A Count on the conductor column gives the number of rows in the footer and in
                 // each group.
                 colSummaryTLenght.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
@@ -94,16 +94,16 @@ namespace XGSLab.Forms
                     gvData.GroupSummary.Add(DevExpress.Data.SummaryItemType.Count, EncryptedStrings.Get(80887), colSummaryTLenght, summaryFormat);
             }
 
-            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(90885)).Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165443));
-            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14442)).Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165516));
-            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14314)).Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(13336));
-            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(4939)).Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(8431));
+            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(90885)).Caption = App.Language.Translate(EncryptedStrings.Get(165443));
+            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14442)).Caption = App.Language.Translate(EncryptedStrings.Get(165516));
+            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14314)).Caption = App.Language.Translate(EncryptedStrings.Get(13336));
+            gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(4939)).Caption = App.Language.Translate(EncryptedStrings.Get(8431));
             DevExpress.XtraGrid.Columns.GridColumn colGridDescription =
                 gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14406));
-            colGridDescription.Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(13359));
+            colGridDescription.Caption = App.Language.Translate(EncryptedStrings.Get(13359));
 
             var colGridLength = gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14613));
-            summaryFormat = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(13548)) + EncryptedStrings.Get(165577);
+            summaryFormat = App.Language.Translate(EncryptedStrings.Get(13548)) + EncryptedStrings.Get(165577);
             // With FreedomUnits the stored length column is summed as it is; otherwise a converted
             // column is added and both its footer and group totals are taken from it.
             if (bFreedom)
@@ -134,10 +134,10 @@ namespace XGSLab.Forms
             }
 
             var colGridPrice = gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(81482));
-            colGridPrice.Caption = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165629)) + EncryptedStrings.Get(165652);
+            colGridPrice.Caption = App.Language.Translate(EncryptedStrings.Get(165629)) + EncryptedStrings.Get(165652);
             if (colGridPrice != null)
             {
-                summaryFormat = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165629)) + EncryptedStrings.Get(165661);
+                summaryFormat = App.Language.Translate(EncryptedStrings.Get(165629)) + EncryptedStrings.Get(165661);
                 colGridPrice.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
                 colGridPrice.SummaryItem.DisplayFormat = summaryFormat;
                 DevExpress.XtraGrid.GridGroupSummaryItem groupItems =
@@ -148,7 +148,7 @@ namespace XGSLab.Forms
                 gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(14556));
             if (colDiameter != null)
             {
-                var s = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(165688));
+                var s = App.Language.Translate(EncryptedStrings.Get(165688));
                 colDiameter.Caption = s;
 
                 // Diameter is shown in feet for FreedomUnits, otherwise in millimetres; the column
@@ -163,7 +163,7 @@ namespace XGSLab.Forms
                 gvData.Columns.ColumnByFieldName(EncryptedStrings.Get(165711));
             if (colSection != null)
             {
-                var s = ((ApplicationBase)App).Language.Translate(EncryptedStrings.Get(13451)) + EncryptedStrings.Get(165726);
+                var s = App.Language.Translate(EncryptedStrings.Get(13451)) + EncryptedStrings.Get(165726);
                 colSection.Caption = s;
 
                 // Section is shown in feet for FreedomUnits, otherwise in square millimetres.
@@ -198,9 +198,9 @@ namespace XGSLab.Forms
         {
             if (e.Button.Tag.ToString() == EncryptedStrings.Get(139233))
             {
-                ConductorsSummaryReport pReport = new ConductorsSummaryReport(App);
+                JZ pReport = new JZ(App);
                 // The report reads the grid's data source, which is the cloned list.
-                pReport.SetDataSource(gvData.DataSource);
+                pReport.O(gvData.DataSource);
 
                 new ReportPrintTool(pReport, false).ShowRibbonPreviewDialog();
             }

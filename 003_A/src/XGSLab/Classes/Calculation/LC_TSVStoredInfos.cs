@@ -1,5 +1,4 @@
 using A;
-using XGSLab.Classes.Solver;
 using XGSLabData.db;
 
 namespace XGSLab.Classes.Calculation

@@ -291,5 +291,14 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         }
 
         #endregion |   EXTRACT DATA   |
+
+        /// <summary>IExport: as in CalcInfosEF/MF/TSV, the stored record is left as it is.</summary>
+        public void ApplyScaleAndGeoref()
+        {
+        }
+
+        public void RemoveScaleAndGeoref(double currProjTraslX = 0, double currProjTraslY = 0)
+        {
+        }
     }
 }

@@ -1,0 +1,10 @@
+using A;
+
+namespace XGSLab.Forms
+{
+    /// <summary>The conductors summary's string table: the same numbered texts as GDN (its field names 4939, 14406, 14613 ... are GDN's).</summary>
+    internal static class EncryptedStrings
+    {
+        public static string Get(int n) => GDN.O(n);
+    }
+}
