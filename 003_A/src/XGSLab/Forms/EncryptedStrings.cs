@@ -7,4 +7,10 @@ namespace XGSLab.Forms
     {
         public static string Get(int n) => GDN.O(n);
     }
+
+    /// <summary>The external file form's string table: the same numbered texts as GDN (1054, 122034, 133295 are GDN's).</summary>
+    internal static class StringTable
+    {
+        public static string Get(int n) => GDN.O(n);
+    }
 }

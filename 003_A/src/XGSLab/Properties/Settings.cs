@@ -55,6 +55,15 @@ namespace XGSLab.Properties
             set { FN = value; }
         }
 
+        /// <summary>How complex values are shown and typed: 0 as real and imaginary parts, 1 as magnitude and phase (JW, LW, CW, EW).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int BN
+        {
+            get { return (int)this["BN"]; }
+            set { this["BN"] = value; }
+        }
+
         /// <summary>Whether distribution graphs mark their points with symbols.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("True")]

@@ -28,7 +28,7 @@ using DevExpress.LookAndFeel;
 using XglCadLibrary;
 
 //專案設定-guide-Conductors
-namespace XGSLab_Module.GuideProject
+namespace A
 {
     public partial class VNN : RD
     {
