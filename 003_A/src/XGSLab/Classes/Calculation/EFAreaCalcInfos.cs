@@ -134,7 +134,7 @@ namespace XGSLab.Classes.Calculation
 
         /// <summary>
         /// Kept only so existing callers and serialization still compile; any call throws
-        /// NotSupportedException. Use RestoreAreaScaled instead.
+        /// NotSupportedException. Use AN instead.
         /// </summary>
         [Obsolete("This method is deprecated and should not be used.")]
         public void RestoreArea(IG parent, XGSLabGlobals.Enums.EnumPPRes calcType) { throw new NotSupportedException(); }
@@ -143,7 +143,7 @@ namespace XGSLab.Classes.Calculation
         /// New version forcing a restore area scale for EF restored.
         /// Output dispCalcID.
         /// </summary>
-        public string RestoreAreaScaled(IG Parent, string name = "")
+        public string AN(IG Parent, string name = "")
         {
 
             // Forcing a restore area scale for EF restored.

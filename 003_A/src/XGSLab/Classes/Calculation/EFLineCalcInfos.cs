@@ -53,7 +53,7 @@ namespace XGSLab.Classes.Calculation
 			throw new NotSupportedException();
 		}
 
-		public void Apply(A.IG currProject, double currProjTraslX = 0.0, double currProjTraslY = 0.0)
+		public void AN(A.IG currProject, double currProjTraslX = 0.0, double currProjTraslY = 0.0)
 		{
 			// Works out the X and Y shift to remove from the line coordinates, from calculation
 			// time, database version and both translations.

@@ -130,7 +130,7 @@ namespace XGSLab.Classes.Calculation
         /// <summary>
         /// New version forcing a restore area scale for MF restored.
         /// </summary>
-        public string RestoreAreaScaled(IG Parent)
+        public string AN(IG Parent)
         {
             // Forcing a restore area scale for MF restored.
             ProjectInfo ProjInfo = YB.krv(Parent);

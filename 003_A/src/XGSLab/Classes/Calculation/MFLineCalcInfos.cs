@@ -122,7 +122,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="translationX"></param>
         /// <param name="translationY"></param>
-        public void Load(IG module, double translationX = 0, double translationY = 0)
+        public void AN(IG module, double translationX = 0, double translationY = 0)
         {
             // Offsets are taken from the stored and current translations, so points saved in one
             // project origin land in the current one.

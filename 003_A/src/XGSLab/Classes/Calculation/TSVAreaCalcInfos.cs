@@ -54,7 +54,7 @@ namespace XGSLab.Classes.Calculation
 			throw new NotSupportedException();
 		}
 
-		public string Apply(A.IG currProject)
+		public string AN(A.IG currProject)
 		{
 			ProjectInfo projInfo = MyGlobal.GetProjectInfo(currProject);
 			double currProjTraslX = projInfo.TranslationX;

@@ -115,7 +115,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="translationX"></param>
         /// <param name="translationY"></param>
-        public void Load(IG module, double translationX = 0, double translationY = 0)
+        public void AN(IG module, double translationX = 0, double translationY = 0)
         {
             // Offsets map points saved under the stored translation onto the current project
             // origin.

@@ -18,7 +18,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     [DesignerCategory("code")]
     [XmlType(AnonymousType = true)]
     [XmlInclude(typeof(ExportVector))]
-    public class CalcInfosEF : ExportVector, MTN, IExport
+    public class CalcInfosEF : ExportVector, MTN, IExport, CalcInfosBase
     {
         #region Properties
         public string Name { get; set; }
@@ -101,7 +101,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of SetData: 3D Calculation
         /// </summary>
-        public void Set(IG xc, EnumPPRes typ)
+        public void O(IG xc, EnumPPRes typ)
         {
             // Common data
             var TP = ProjectDataHelper.GetProjectParameters(xc);
@@ -225,7 +225,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of Get: new with CalcParameters
         /// </summary>
-        public void Get(IG xc)
+        public void AN(IG xc)
         {
             // Original Scale
             var pDb = ProjectDataHelper.GetProjectData(xc);

@@ -18,7 +18,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     [System.Xml.Serialization.XmlInclude(typeof(ExportVector))]
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
     [System.ComponentModel.DesignerCategory("code")]
-    public class CalcInfosMF : ExportVector, IExport
+    public class CalcInfosMF : ExportVector, IExport, CalcInfosBase
 	{        
 		public CalcInfosMF() { }
 		public CalcInfosMF(string name, bool isAc)
@@ -72,7 +72,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             }
         }
 
-        public void FromProject(A.IG prj, EnumPPRes typ)
+        public void O(A.IG prj, EnumPPRes typ)
         {
             var prirobex = prj.GetPrirobexActive();
             this.TranslationX = prirobex.TranslationX;
@@ -138,7 +138,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         foreach (var item in areaF)
                         {
                             // Values are stored divided by prj.IN and multiplied by it again in
-                            // ToProject, so the stored field is per unit of that project quantity.
+                            // AN, so the stored field is per unit of that project quantity.
                             // For example, a field of 50 with IN = 1000 is stored as 0.05. Reading
                             // it back into a project where IN = 2000 gives 100.
                             this.Val[i].Add(new MyComplex(item.Value / (System.Numerics.Complex)prj.IN));
@@ -192,7 +192,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             this.CalcRegion.Set(prj.Project.ctx, IsArea, CalcTyp);
         }
 
-        public void ToProject(A.IG prj)
+        public void AN(A.IG prj)
 		{
             ProjectInfo stored = prj.StoredProjectInfo();
             double currProjTraslX = stored.TranslationX;

@@ -18,7 +18,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     /// </summary>
     [DesignerCategory("code")]
     [Serializable]
-    public class CalcInfosShield : MTN, IExport {
+    public class CalcInfosShield : MTN, IExport, CalcInfosBase {
         /// <summary>
         /// The region is copied so later edits to the caller's region do not change the saved one;
         /// a null name falls back to HFX.IL.
@@ -62,7 +62,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
         #region |   CALC INFO   |
 
-        public void ReadFromProject(IG project, EnumPPRes calcTyp)
+        public void O(IG project, EnumPPRes calcTyp)
         {
             VFX projectSettings = YB.kru(project);
 
@@ -177,7 +177,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         #region |   EXTRACT DATA   |
 
 
-        public void WriteToProject(IG project)
+        public void AN(IG project)
         {
             try
             {

@@ -15,7 +15,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 {
     [Serializable]
     [DesignerCategory("code")]
-    public class CalcInfosTSV : ExportScalar, A.MTN, XGSLabData.db.IExport
+    public class CalcInfosTSV : ExportScalar, A.MTN, XGSLabData.db.IExport, CalcInfosBase
     {
         public bool IsArea { get; set; } = true;
 
