@@ -181,6 +181,19 @@ namespace XGSLab.Calculator
       }
     }
    
+    /// <summary>
+    /// Subset of calculated GPR points used as multiple references by the line calculations (LC), as
+    /// GprsAcSubset is for the area ones; the panel sets it from its LC list. Starts null.
+    /// </summary>
+    public List<XGSLabData.db.GPRItems> GprsLcSubset { get; set; }
+
+    /// <summary>The LC subset under the name XW clears it by (next to GprsAcSubset).</summary>
+    public List<XGSLabData.db.GPRItems> AN
+    {
+      get { return GprsLcSubset; }
+      set { GprsLcSubset = value; }
+    }
+
     public ZRX Shield
     {
       get
@@ -197,7 +210,7 @@ namespace XGSLab.Calculator
     /// when going from meters  to millimiters
     /// </summary>
     /// <param name="mult"></param>
-    public void Multiply(double mult)
+    public void O(double mult)
     {
       // Only the five colour maps are scaled. SystColBy, Fragmentation and Shield are left
       // unchanged. For example, with mult 1000 a FieldMax of 0.5 becomes 500.
@@ -237,7 +250,7 @@ namespace XGSLab.Calculator
     /// and set it to visible (true)
     /// </summary>
     /// <param name="group"></param>
-    public void OnPanelGroupChanged(XGSLab.Controls.PanelGroups group)
+    public void O(XGSLab.Controls.PanelGroups group)
     {
       
       
@@ -251,7 +264,7 @@ namespace XGSLab.Calculator
     /// and set it to visible (true)
     /// </summary>
     /// <param name="page"></param>
-    public void OnPanelPageChanged(XGSLab.Controls.PanelPages page)
+    public void O(XGSLab.Controls.PanelPages page)
     {
 
 

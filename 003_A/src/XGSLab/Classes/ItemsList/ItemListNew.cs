@@ -265,6 +265,17 @@ namespace XGSLab.Classes.ItemsList
 			this.mConductor = value.Conductor;
 		}
 
+		/// <summary>
+		/// A new item holding this item's data (as Clone copies it), so the copy can be changed
+		/// without touching this one (FZ sums lengths into such copies).
+		/// </summary>
+		public ItemListNew CloneEx()
+		{
+			ItemListNew copy = new ItemListNew();
+			copy.Clone(this);
+			return copy;
+		}
+
 		#endregion Public Routine
 	}
 }
