@@ -253,16 +253,6 @@ namespace XGSLab.Properties
             set { this["BackColor"] = value; }
         }
 
-        /// <summary>How the forms show and read complex values: 0 as real and imaginary parts, 1 as
-        /// magnitude and angle (the impedance and source dialogs convert with BVN.O/BVN.AN when 1).</summary>
-        [UserScopedSetting]
-        [DefaultSettingValue("0")]
-        public int BN
-        {
-            get { return (int)this["BN"]; }
-            set { this["BN"] = value; }
-        }
-
         /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
