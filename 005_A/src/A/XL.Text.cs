@@ -13,5 +13,14 @@ namespace A
         {
             return value.ToString("F" + Math.Max(0, decimals), CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// A text cut to the given length with a mark appended when it is longer, as the start page
+        /// shortens its entries (text.Length &lt; 50 ? text : text.Substring(0, 50) + mark).
+        /// </summary>
+        public static string AN(string text, int length, string mark)
+        {
+            return text.Length < length ? text : text.Substring(0, length) + mark;
+        }
     }
 }
