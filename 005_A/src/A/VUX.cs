@@ -520,6 +520,21 @@ namespace A {
             this.ToRelative<T>(Entity);
         }
         #endregion
+
+        /// <summary>SetFromRectangle under the name the area drawing (QJN) calls it by.</summary>
+        public void O(XglCadLibrary.Entities.XglRectangle Rectangle, PRIROBEXLibrary.Enums.ProjectUnits pUdM, bool adjustQuad = false) => SetFromRectangle(Rectangle, pUdM, adjustQuad);
+
+        /// <summary>ReadFrom under the name QJN calls it by (a selected area's record is read in).</summary>
+        public void O(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType) => ReadFrom(PAc, resType);
+
+        /// <summary>WriteTo under the name QJN calls it by (the drawn area is written to its record).</summary>
+        public void AN(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType) => WriteTo(PAc, resType);
+
+        /// <summary>ToRectangle under the name QJN calls it by.</summary>
+        public XglCadLibrary.Entities.XglRectangle O() => ToRectangle();
+
+        /// <summary>GetGridPoints under the name QJN calls it by.</summary>
+        public System.Collections.Generic.List<Point3D> O(bool toMms) => GetGridPoints(toMms);
     }//COORDINATE ASSOLUTE <-> COORDINATE RELATIVE ALLA MESH
     /// <summary>
     /// This is a plain record with public fields and no validation.

@@ -623,7 +623,7 @@ namespace A
 
             // The returned segment joins the closest point on the first line to the one on the
             // second. Its length comes from WR.O.
-            return new JLX(new LLX(Id, W, Mh), new LLX(Gra, Hor, Ver), WR.O(Id, W, Mh, Gra, Hor, Ver), 0, "", "", 0, 0, 0, 0, 0, false, false, false, false);
+            return new JLX(new LLX(Id, W, Mh), new LLX(Gra, Hor, Ver), HJX.O(Id, W, Mh, Gra, Hor, Ver), 0, "", "", 0, 0, 0, 0, 0, false, false, false, false);
         }
 
         public static double CN(LLX D, LLX AA)
