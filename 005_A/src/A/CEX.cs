@@ -3137,9 +3137,9 @@ namespace A
                 copy = XEX.O(copy, view);
                 // A hidden line draws nothing, not even its label.
                 bool hidden = XEX.O(view, copy.Start.X, copy.Start.Y, tolerance, true, copy.End.X, copy.End.Y);
-                startPos = XEX.O(copy.Start, view, zoom, area);
-                endPos = XEX.O(copy.End, view, zoom, area);
-                textPos = XEX.O(copy.Text, view, zoom, area);
+                startPos = XEX.ProjectToArea(copy.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(copy.End, view, zoom, area);
+                textPos = XEX.ProjectToArea(copy.Text, view, zoom, area);
 
                 if (!hidden)
                 {
@@ -3212,7 +3212,7 @@ namespace A
 
             try
             {
-                textPos = XEX.O(text, view, zoom, area);
+                textPos = XEX.ProjectToArea(text, view, zoom, area);
 
                 // The three inner ends lie on a circle of radius cell.eq around the centre, 120°
                 // apart. Example: with ek 0 they sit at (0, +eq), (-0.866 eq, -0.5 eq) and (+0.866
@@ -3227,8 +3227,8 @@ namespace A
 
                 first = XEX.O(first, view);
                 bool firstHidden = XEX.O(view, first.Start.X, first.Start.Y, tolerance, true, first.End.X, first.End.Y);
-                startPos = XEX.O(first.Start, view, zoom, area);
-                endPos = XEX.O(first.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(first.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(first.End, view, zoom, area);
 
                 if (!firstHidden)
                 {
@@ -3277,8 +3277,8 @@ namespace A
 
                 second = XEX.O(second, view);
                 bool secondHidden = XEX.O(view, second.Start.X, second.Start.Y, tolerance, true, second.End.X, second.End.Y);
-                startPos = XEX.O(second.Start, view, zoom, area);
-                endPos = XEX.O(second.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(second.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(second.End, view, zoom, area);
 
                 if (!secondHidden)
                 {
@@ -3305,8 +3305,8 @@ namespace A
 
                 third = XEX.O(third, view);
                 bool thirdHidden = XEX.O(view, third.Start.X, third.Start.Y, tolerance, true, third.End.X, third.End.Y);
-                startPos = XEX.O(third.Start, view, zoom, area);
-                endPos = XEX.O(third.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(third.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(third.End, view, zoom, area);
 
                 if (!thirdHidden)
                 {
@@ -3330,7 +3330,7 @@ namespace A
                     }
                 }
 
-                centrePos = XEX.O(centre, view, zoom, area);
+                centrePos = XEX.ProjectToArea(centre, view, zoom, area);
                 // The offset is zoom × size pixels (5 × zoom × size / 5). Example: zoom 2 and size
                 // 10 put the symbol origin 20 px left of and above the centre.
                 symbolX = (int)Math.Round(Math.Round(centrePos[0], 0) - 5 * zoom * (size / 5.0), 0);
@@ -3390,7 +3390,7 @@ namespace A
 
             try
             {
-                textPos = XEX.O(text, view, zoom, area);
+                textPos = XEX.ProjectToArea(text, view, zoom, area);
                 FLX firstEnd = new FLX(centre.X - cell.eq * Math.Sin(cell.ek), centre.Y + cell.eq * Math.Cos(cell.ek));
                 // The second inner end mirrors the first through the centre.
                 FLX secondStart = new FLX(centre.X + cell.eq * Math.Sin(cell.ek), centre.Y - cell.eq * Math.Cos(cell.ek));
@@ -3400,8 +3400,8 @@ namespace A
 
                 first = XEX.O(first, view);
                 bool firstHidden = XEX.O(view, first.Start.X, first.Start.Y, tolerance, true, first.End.X, first.End.Y);
-                startPos = XEX.O(first.Start, view, zoom, area);
-                endPos = XEX.O(first.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(first.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(first.End, view, zoom, area);
 
                 if (!firstHidden)
                 {
@@ -3443,8 +3443,8 @@ namespace A
 
                 second = XEX.O(second, view);
                 bool secondHidden = XEX.O(view, second.Start.X, second.Start.Y, tolerance, true, second.End.X, second.End.Y);
-                startPos = XEX.O(second.Start, view, zoom, area);
-                endPos = XEX.O(second.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(second.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(second.End, view, zoom, area);
 
                 if (!secondHidden)
                 {
@@ -3468,7 +3468,7 @@ namespace A
                     }
                 }
 
-                centrePos = XEX.O(centre, view, zoom, area);
+                centrePos = XEX.ProjectToArea(centre, view, zoom, area);
                 symbolX = (int)Math.Round(Math.Round(centrePos[0], 0) - 5 * zoom * (size / 5.0), 0);
                 symbolY = (int)Math.Round(Math.Round(centrePos[1], 0) - 5 * zoom * (size / 5.0), 0);
 
@@ -3519,7 +3519,7 @@ namespace A
 
             try
             {
-                textPos = XEX.O(text, view, zoom, area);
+                textPos = XEX.ProjectToArea(text, view, zoom, area);
                 FLX lineEnd = new FLX(end.X - cell.eq * Math.Sin(cell.ek), end.Y + cell.eq * Math.Cos(cell.ek));
                 int symbolX, symbolY;
                 string label;
@@ -3528,8 +3528,8 @@ namespace A
 
                 line = XEX.O(line, view);
                 bool hidden = XEX.O(view, line.Start.X, line.Start.Y, tolerance, true, line.End.X, line.End.Y);
-                startPos = XEX.O(line.Start, view, zoom, area);
-                endPos = XEX.O(line.End, view, zoom, area);
+                startPos = XEX.ProjectToArea(line.Start, view, zoom, area);
+                endPos = XEX.ProjectToArea(line.End, view, zoom, area);
 
                 if (!hidden)
                 {
@@ -3553,7 +3553,7 @@ namespace A
                     }
                 }
 
-                symbolPos = XEX.O(end, view, zoom, area);
+                symbolPos = XEX.ProjectToArea(end, view, zoom, area);
                 symbolX = (int)Math.Round(Math.Round(symbolPos[0], 0) - 5 * zoom * (size / 5.0), 0);
                 symbolY = (int)Math.Round(Math.Round(symbolPos[1], 0) - 5 * zoom * (size / 5.0), 0);
 

@@ -380,15 +380,5 @@ namespace A
             NNN[1] = Math.Max(origin.NN + scale * (point.Z - visualization.zd1), 0);
             return NNN;
         }
-
-        public static double[] ProjectToArea(FLX point, AreaVisualization area, double scale, GEX origin)
-        {
-            double[] NNN = new double[2];
-            // Area projection is not clamped, so points off the area may give negative screen
-            // coordinates.
-            NNN[0] = origin.AN + (double)scale * (point.X - area.xd1);
-            NNN[1] = origin.NN - scale * (point.Y - area.yd1);
-            return NNN;
-        }
     }
 }
