@@ -88,5 +88,134 @@ namespace A
             NNN[1] = origin.NN - scale * (point.Y - area.yd1);
             return NNN;
         }
+
+        public static double CN(LLX D, LLX AA)
+        {
+            return D.X * AA.X + D.Y * AA.Y + D.Z * AA.Z;
+        }
+
+        public static LLX O(LLX N1, LLX AA)
+        {
+            return new LLX(N1.X - AA.X, N1.Y - AA.Y, N1.Z - AA.Z);
+        }
+
+        /// <summary>
+        /// Shortest distance between two 3D segments, each taken as start and end point. u and v
+        /// are the direction vectors and w joins the two end points, so the parameters sc and tc
+        /// run from the end points towards the starts. Clamping keeps both in [0,1], so the result
+        /// is a distance between the segments and not between the infinite lines.
+        /// </summary>
+        public static double UN(LLX firstStart, LLX firstEnd, LLX secondStart, LLX secondEnd)
+        {
+            LLX u = XEX.O(firstStart, firstEnd);
+            LLX v = XEX.O(secondStart, secondEnd);
+            LLX w = XEX.O(firstEnd, secondEnd);
+
+            double a = XEX.CN(u, u);
+            double b = XEX.CN(u, v);
+            double c = XEX.CN(v, v);
+            double d = XEX.CN(u, w);
+            double e = XEX.CN(v, w);
+            double D = a * c - b * b;
+            double sD = D;
+            double tD = D;
+            double sN, tN;
+
+            // When D is near zero the segments are parallel or one has zero length. The first
+            // parameter is then fixed at 0 and only the second is solved, which avoids dividing by
+            // a vanishing determinant.
+            if (D < double.Epsilon)
+            {
+                sN = 0;
+                sD = 1;
+                tN = e;
+                tD = c;
+            }
+            else
+            {
+                sN = b * e - c * d;
+                tN = a * e - b * d;
+                // Clamp the first parameter to 0 or 1 and re-solve the second for that edge. tD
+                // becomes c because the second parameter then depends only on v.
+                if (sN < 0)
+                {
+                    sN = 0;
+                    tN = e;
+                    tD = c;
+                }
+                else if (sN > sD)
+                {
+                    sN = sD;
+                    tN = e + b;
+                    tD = c;
+                }
+            }
+
+            // The second parameter left [0,1], so it is fixed at its bound and the first is
+            // recomputed and clamped against that point. With tN at 0 the first is -d/a, and with
+            // tN at tD it is (b-d)/a.
+            if (tN < 0)
+            {
+                tN = 0;
+                if (-d < 0)
+                {
+                    sN = 0;
+                }
+                else if (-d > a)
+                {
+                    sN = sD;
+                }
+                else
+                {
+                    sN = -d;
+                    sD = a;
+                }
+            }
+            else if (tN > tD)
+            {
+                tN = tD;
+                if (-d + b < 0)
+                {
+                    sN = 0;
+                }
+                else if (-d + b > a)
+                {
+                    sN = sD;
+                }
+                else
+                {
+                    sN = -d + b;
+                    sD = a;
+                }
+            }
+
+            double sc;
+            // Numerators below double.Epsilon are taken as zero, so a zero denominator (for
+            // example c = 0 on a degenerate segment) is never divided into.
+            if (Math.Abs(sN) < double.Epsilon)
+            {
+                sc = 0;
+            }
+            else
+            {
+                sc = sN / sD;
+            }
+
+            double tc;
+            if (Math.Abs(tN) < double.Epsilon)
+            {
+                tc = 0;
+            }
+            else
+            {
+                tc = tN / tD;
+            }
+
+            // Vector between the two closest points. Worked example: parallel unit segments one
+            // unit apart give a length of 1.
+            LLX tu = new LLX(w.X + sc * u.X - tc * v.X, w.Y + sc * u.Y - tc * v.Y, w.Z + sc * u.Z - tc * v.Z);
+
+            return Math.Sqrt(XEX.CN(tu, tu));
+        }
     }
 }
