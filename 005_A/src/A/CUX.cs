@@ -577,5 +577,20 @@ namespace A
             Step *=PECommons.To_SI_Units(1, !_mmMode);
 
         }
+
+        /// <summary>AdaptToPPLineRes under the name the line drawing (QJN) calls it by.</summary>
+        public void O(XglLine pLine, PRIROBEXLibrary.Enums.ProjectUnits PrjUnits) => AdaptToPPLineRes(pLine, PrjUnits);
+
+        /// <summary>AdaptToPPVLC under the name QJN calls it by (a selected line's record is read in).</summary>
+        public void O(PpvLc ppvLc, EnumPPRes ppRes) => AdaptToPPVLC(ppvLc, ppRes);
+
+        /// <summary>ConfigToPPVLC under the name QJN calls it by (the drawn line is written to its record).</summary>
+        public void AN(PpvLc ppvLc, EnumPPRes ppRes) => ConfigToPPVLC(ppvLc, ppRes);
+
+        /// <summary>ToLocalSystemBent under the name QJN calls it by.</summary>
+        public XglLine O() => ToLocalSystemBent();
+
+        /// <summary>ComputeAxisLocs under the name QJN calls it by.</summary>
+        public List<Point3D> O(Boolean SIMode) => ComputeAxisLocs(SIMode);
     }
 }

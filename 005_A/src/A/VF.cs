@@ -19,6 +19,8 @@ namespace A
         WF,
         IN,
         I,
-        CN
+        CN,
+        // The main window's reset of the potential map's part (XW.9) names the real part so.
+        RealPart = Real
     }
 }
