@@ -858,5 +858,11 @@ namespace A
 		protected string IR;
 
 		protected ProjectUnits ht;
+
+		/// <summary>
+		/// The font of the distribution text boxes' lines (XEX.4 draws them with he); BVN.9 measures
+		/// a box's lines with it to size the box.
+		/// </summary>
+		public static Font XN => he;
 	}
 }
