@@ -404,7 +404,7 @@ namespace A
                 {
                     Point3D start = segment[0];
                     Point3D end = segment[1];
-                    XglLine line = new XglLine(start, end) { LayerName = XglAreaLayers.ContourLines.ToString(), ColorMethod = devDept.Eyeshot.Entities.colorMethodType.byLayer, Color = color };
+                    XglLine line = new XglLine(start, end) { LayerName = XglAreaLayers.LevelContours.ToString(), ColorMethod = devDept.Eyeshot.Entities.colorMethodType.byLayer, Color = color };
                     lines.Add(line);
                 }
             }
