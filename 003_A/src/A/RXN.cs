@@ -484,7 +484,7 @@ namespace A
             // Create the new form where the user specifies the properties of the conductor
             UK f = new UK(diy, newRecord, true);
             // The grid reloads when the detail form raises its event.
-            f.RN += Refresh;
+            f.CloseFunction += Refresh;
 
             // Open the form
             var result = f.ShowDialog();
@@ -848,7 +848,7 @@ namespace A
 
             // Set the detail and show the form
             UK coForm = new UK(diy, cle, false);
-            coForm.RN += Refresh;
+            coForm.CloseFunction += Refresh;
             coForm.ShowDialog();
         }
 

@@ -271,9 +271,9 @@ namespace A
       ayb.armr_t = r0;
       ayb.armr_insulation = bad.EditValue is null ? 0 : (int)bad.EditValue;
       // Subscribers are notified before Close, so they still see the dialog's state.
-      if (this.O != null)
+      if (this.CloseFunction != null)
       {
-        this.O(this, EventArgs.Empty);
+        this.CloseFunction(this, EventArgs.Empty);
       }
 
       Close();
