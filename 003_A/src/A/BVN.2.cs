@@ -597,11 +597,11 @@ namespace A
 
         public static void O(IG Ig, EnumerationGraph graphType)
         {
-            // Chart windows of both kinds whose AN equals graphType are closed.
+            // Chart windows of both kinds whose graph type (fsb) equals graphType are closed.
             List<Form> forms = FormsHelper.GetForms<ZAN>(Ig.MainWindow);
             foreach (Form form in forms)
             {
-                if (((ZAN)form).dwx.AN == graphType)
+                if (((ZAN)form).dwx.fsb == graphType)
                 {
                     form.Close();
                 }

@@ -65,7 +65,7 @@ namespace A
 					{
 						underground = true;
 					}
-					int groupIndex = groups.FindIndex((BVN.IEN cableGroup) => cableGroup.O == ports[portIndex - 1].Cable);
+					int groupIndex = groups.FindIndex((BVN.IEN cableGroup) => cableGroup.jar == ports[portIndex - 1].Cable);
 					groups[groupIndex].O<XGSLabData.db.NetsCablePorts>(project, cell, ports[portIndex - 1]);
 				}
 				foreach (BVN.IEN cableGroup in groups)
