@@ -2080,42 +2080,42 @@ namespace A {
                         EW el = new EW(diy, conductor, anchor, true);
                         el.ShowDialog();
                         accepted = el.DialogResult == DialogResult.OK;
-                        if ((el.RN == !anchor) & accepted)
+                        if ((el.IsStart == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.Gm:
                         EW gm = new EW(diy, conductor, anchor, false);
                         gm.ShowDialog();
                         accepted = gm.DialogResult == DialogResult.OK;
-                        if ((gm.RN == !anchor) & accepted)
+                        if ((gm.IsStart == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.Cpc:
                         JW cpc = new JW(diy, conductor, anchor);
                         cpc.ShowDialog();
                         accepted = cpc.DialogResult == DialogResult.OK;
-                        if ((cpc.RN == !anchor) & accepted)
+                        if ((cpc.IsStart == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.Yaps:
                         CW yaps = new CW(diy, conductor, anchor, true);
                         yaps.ShowDialog();
                         accepted = yaps.DialogResult == DialogResult.OK;
-                        if ((yaps.RN == !anchor) & accepted)
+                        if ((yaps.IsSendingEnd == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.Yap:
                         CW yap = new CW(diy, conductor, anchor, false);
                         yap.ShowDialog();
                         accepted = yap.DialogResult == DialogResult.OK;
-                        if ((yap.RN == !anchor) & accepted)
+                        if ((yap.IsSendingEnd == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.Merge:
                         OK merge = new OK(diy, conductor, anchor);
                         merge.Dispose();
                         accepted = merge.DialogResult == DialogResult.OK;
-                        if ((merge.RN == !anchor) & accepted)
+                        if ((merge.IsStart == !anchor) & accepted)
                             this.pendingSymbolUpdate = true;
                         break;
                     case SymbolType.ConfiCC:
