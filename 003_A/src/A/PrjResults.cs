@@ -44,5 +44,15 @@ namespace A
         public List<ZItems> ZItems => geg;
 
         public List<NETSResItem> NetsResults => gei;
+
+        /// <summary>
+        /// Takes a finished run's GPR items and impedances as the results in memory (NHN, after
+        /// O() emptied them before the run); FLN saves them from here.
+        /// </summary>
+        public void O(List<GPRItems> gprItems, List<ZItems> zItems)
+        {
+            gef = gprItems;
+            geg = zItems;
+        }
     }
 }
