@@ -11,6 +11,11 @@ namespace XGSLabGlobals.Enums
         LowerEqual,
         InRange,
         InRangeWithEnds,
-        Equal
+        Equal,
+
+        // The names the library windows and the tower dialog give the two lower-bound rules
+        // (MNN, RXN, UK.2: Greater with minValue, GreaterOrEqual with minValue).
+        Greater = Upper,
+        GreaterOrEqual = UpperEqual
     }
 }

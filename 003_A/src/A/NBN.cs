@@ -74,8 +74,8 @@ namespace A
             string elemMod = XL.O("Element = ", 20) + s;
             string elemRe = XL.O("Element Real = ", 20) + s;
             string elemIm = XL.O("Element Imag. = ", 20) + s;
-            double t = PE.O(AN.dv_l, FN);
-            double yy = PE.O(AN.cs_d_m, FN);
+            double t = PE.O(AN.dv_l, FN == ProjectUnits.English);
+            double yy = PE.O(AN.cs_d_m, FN == ProjectUnits.English);
             // SmallHoli is scaled by 0.001 before it enters the impedance ratio below.
             double vo = O.GResults.SmallHoli * 0.001;
             SoilParameter materialSV = YB.ksg(O);
@@ -144,9 +144,9 @@ namespace A
             Complex complex15 = NBN.O(JN, complex7, complex8, complex1, complex2, complex3, complex9, complex12, complex11);
 
             b = d + AN.C.ToString() + co +
-                PE.AN(e, FN) + XL.O(PE.O(num1, FN), 4) + co +
-                PE.AN(f, FN) + XL.O(PE.O(num2, FN), 4) + co +
-                PE.AN(i, FN) + XL.O(PE.O(num3, FN), 4) + co +
+                PE.AN(e, FN) + XL.O(PE.O(num1, FN == ProjectUnits.English), 4) + co +
+                PE.AN(f, FN) + XL.O(PE.O(num2, FN == ProjectUnits.English), 4) + co +
+                PE.AN(i, FN) + XL.O(PE.O(num3, FN == ProjectUnits.English), 4) + co +
                 k + AN.Tag;
             // Marine obstruction results show only the element, coordinates and tag.
             if (O.Module != XGSLabModule.MarineObstruction)
