@@ -543,7 +543,7 @@ namespace A
                 symbol.LinkedIdCad = infos.LinkedIdCad;
                 symbol.LinkedIdCond = infos.LinkedIdCond;
 
-                Color labelColor = GL.NN(Settings.Default.BackColorCAD);
+                Color labelColor = GL.NN(XGSLab.Properties.Settings.Default.BackColorCAD);
 
                 string label = GetSymbolLabel(infos, entity.IdCad);
 

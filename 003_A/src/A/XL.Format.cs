@@ -23,5 +23,14 @@ namespace A
         {
             return value.ToString(format, CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// The enum member named by the text (KZN reads a symbol's type back from the name its
+        /// infos were saved with).
+        /// </summary>
+        public static T O<T>(string name) where T : struct
+        {
+            return (T)Enum.Parse(typeof(T), name);
+        }
     }
 }
