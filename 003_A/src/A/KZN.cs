@@ -523,8 +523,8 @@ namespace A
 			{
 				if (item.IsCollapsed)
 				{
-					Conductors from = local.FirstOrDefault(c => c.ID == item.FromID);
-					Conductors to = local.FirstOrDefault(c => c.ID == item.ToID);
+					Conductors from = local.FirstOrDefault(c => c.ID == item.FromRef?.Item1);
+					Conductors to = local.FirstOrDefault(c => c.ID == item.ToRef?.Item1);
 					if (from != null)
 					{
 						list2.Add(from);
