@@ -1391,11 +1391,11 @@ namespace A
                 {
                     myUnit = (Pu == 0) ? GDN.O(129700) : GDN.O(182562);
                     this.LabelUnit = myUnit;
-                    // The force series are handled by EMaF.O() and the MAX and MIN calls before
+                    // The force series are handled by EMaF.Clear() and the MAX and MIN calls before
                     // the loop. The plain result lists above are not touched here.
-                    EMaF.O();
-                    EMagnF2Arrows_MAX.O();
-                    EMagnF2Arrows_MIN.O();
+                    EMaF.Clear();
+                    EMagnF2Arrows_MAX.Clear();
+                    EMagnF2Arrows_MIN.Clear();
                     this.Ltot = 0;
 
                     foreach (var memberF in orderedConduct)
