@@ -5,6 +5,10 @@ namespace XGSLabGlobals.Enums
         TXT,
         CSV,
         XML,
-        BIN
+        BIN,
+        // The result files of PostProcessManagement (JDN): OLD is the .tsv text form, NEW the .json one.
+        OLD,
+        NEW,
+        JSON = NEW
     }
 }

@@ -256,10 +256,10 @@ namespace A
                     else
                     {
                         string error;
-                        bool imported = new JDN(moApp)
+                        bool imported = new PostProcessManagement(moApp)
                         {
                             FormatType = FileFormat.AC_ADVANCED
-                        }.XN(openFileDialog.FileName, false, EnumPPRes.INPUT_DATA, out error);
+                        }.ImportCalcFile(openFileDialog.FileName, false, EnumPPRes.INPUT_DATA, out error);
                         if (imported)
                         {
                             Messages.O(OF.INFORMATION, HFX.CF, ((A.BL)moApp).O.O(Resources.GridMakerAdvancedimportingsucceeded), false);
