@@ -6,9 +6,10 @@ namespace XGSLabGlobals.Enums
         CSV,
         XML,
         BIN,
+        // The post-process export of the main window (JDN) writes JSON too.
+        JSON,
         // The result files of PostProcessManagement (JDN): OLD is the .tsv text form, NEW the .json one.
         OLD,
-        NEW,
-        JSON = NEW
+        NEW = JSON
     }
 }

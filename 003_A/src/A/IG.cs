@@ -301,5 +301,14 @@ namespace A
 
         /// <summary>The project's result graphs (read from its result files) the reports list and print.</summary>
         List<HIN> ri { get; }
+
+        /// <summary>Set by the project panel once a change made after the calculation was confirmed to need a new one.</summary>
+        bool RecalcRequested { get; set; }
+
+        /// <summary>Whether the soil allows a surface covering layer (the project panel sets it as it enables the covering boxes).</summary>
+        bool CoveringEnabled { get; set; }
+
+        /// <summary>The soil solids the project panel lists as checked.</summary>
+        List<string> checkedSoilSolidFullNames { get; }
     }
 }
