@@ -42,7 +42,10 @@ namespace XGSLabGlobals.Enums
         MaxAeGraphNumber, VHACAN, NCHACAN, VRHACAN,
 
         // Counted by the XGSLab half of the main window and the conductors window (runs, saves).
-        CalcPrjNEI, ConductorsSaved, ProjectSaved
+        CalcPrjNEI, ConductorsSaved, ProjectSaved,
+
+        // The post-processing half's line runs (TSV, MF, EF): the numbers are the values of LC_TSV, LC_MF and LC_EF.
+        POSTPROC_C1 = LC_TSV, POSTPROC_C3 = LC_MF, POSTPROC_C5 = LC_EF
     };
 
     /// <summary>
