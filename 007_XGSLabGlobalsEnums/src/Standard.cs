@@ -58,6 +58,8 @@ namespace XGSLabGlobals.Enums
         ITU_T_61936_2_2021,
         UNE_20448_2011,
         DIN_VDE_0141_N2,
-        BS_7671_2018_Amd2_2022
+        BS_7671_2018_Amd2_2022,
+        // The main window's reset names "no standard" so too.
+        NotDefined = Null
     }
 }

@@ -69,6 +69,8 @@ namespace XGSLabGlobals.Enums
         xgsEGS1,
         xgsEGS2A,
         xgsEGS3A,
-        xgsEGS3C
+        xgsEGS3C,
+        // The main window's reset names "no module" so (as None).
+        NotDefined = Null
     }
 }
