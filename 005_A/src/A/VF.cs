@@ -19,6 +19,8 @@ namespace A
         WF,
         IN,
         I,
-        CN
+        CN,
+        // The main window's reset names the real part so.
+        RealPart = Real
     }
 }
