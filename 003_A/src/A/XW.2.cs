@@ -637,16 +637,6 @@ public partial class XW : XtraForm {
         }
     }
 
-    /// <summary>
-    /// A statistics window that closes leaves the cache abj, so O(region) builds a new one and
-    /// kuo no longer shows the closed one.
-    /// </summary>
-    private void UN(object sender, FormClosedEventArgs e)
-    {
-        foreach (RegionCalcForm key in abj.Where(pair => pair.Value == sender).Select(pair => pair.Key).ToList())
-            abj.Remove(key);
-    }
-
     private void BX()
     {
         try
