@@ -7,6 +7,9 @@ namespace XGSLabGlobals.Enums
         XML,
         BIN,
         // The post-process export of the main window (JDN) writes JSON too.
-        JSON
+        JSON,
+        // The result files of PostProcessManagement (JDN): OLD is the .tsv text form, NEW the .json one.
+        OLD,
+        NEW = JSON
     }
 }
