@@ -30,7 +30,7 @@ namespace A
             moApp.pg = picks.Last().Item2;
             Point3D point = picks.Last().Item3;
             PpvLc ppvLc = YB.kse(moApp);
-            BusyIndicator.Start();
+            JJ();
             if (graph == EnumerationGraph.ProfileTouchStepVoltage)
             {
                 if (moApp.pg != -1)
@@ -116,7 +116,7 @@ namespace A
             }
             // Stop is reached for every graph type once Start has run, including types that draw
             // nothing.
-            BusyIndicator.Stop();
+            LJ();
         }
 
         protected void UN(object sender, EventArgs e)
@@ -149,8 +149,8 @@ namespace A
                 // edge coordinates stays inside the image.
                 Bitmap graphImage = new Bitmap(moApp.Settings.GraphWidth + 1, moApp.Settings.GraphHeight + 1);
                 Bitmap legendImage = new Bitmap(LegendSize.Width, LegendSize.Height + 1);
-                GraphWindow window = new GraphWindow(moApp, null, EnumerationGraph.NetsCellsGraph);
-                window.Title = DateTime.Now.ToString(Strings.Get(5105));
+                LT window = new LT(moApp, null, EnumerationGraph.NetsCellsGraph);
+                window.Title = DateTime.Now.ToString(GDN.O(5105));
                 CellsGraphBuilder builder = new CellsGraphBuilder(window.Chart.Surface);
                 foreach (string key in cellKeys)
                 {
@@ -161,7 +161,7 @@ namespace A
                     cellName = parts[0];
                     for (int j = 1; j < parts.Length - 1; j++)
                     {
-                        cellName = string.Concat(cellName, Strings.Get(5434), parts[j]);
+                        cellName = string.Concat(cellName, GDN.O(5434), parts[j]);
                     }
                     // When the name is not numeric, TryParse leaves cellNumber at 0 and no error
                     // is raised.
@@ -174,19 +174,19 @@ namespace A
                     {
                         if (io.InOut == -3)
                         {
-                            label = string.Concat(((AppBase)moApp).Localizer.Translate(Strings.Get(15686)), Strings.Get(28907));
+                            label = string.Concat(((BL)moApp).O.O(GDN.O(15686)), GDN.O(28907));
                         }
                         if (io.InOut == -2)
                         {
-                            label = string.Concat(((AppBase)moApp).Localizer.Translate(Strings.Get(15686)), Strings.Get(5929));
+                            label = string.Concat(((BL)moApp).O.O(GDN.O(15686)), GDN.O(5929));
                         }
                         if (io.InOut == -1)
                         {
-                            label = ((AppBase)moApp).Localizer.Translate(Strings.Get(15686));
+                            label = ((BL)moApp).O.O(GDN.O(15686));
                         }
                         else if (io.InOut == 1)
                         {
-                            label = ((AppBase)moApp).Localizer.Translate(Strings.Get(15663));
+                            label = ((BL)moApp).O.O(GDN.O(15663));
                         }
                         // An IO that matches several keys is added once for each of those keys.
                         if (io.CellName == cellName && label == direction)
@@ -196,7 +196,7 @@ namespace A
                     }
                 }
                 builder.Build(selected, bounds, moApp.Module, primaryItems, secondaryItems, graphImage, legendImage);
-                ShowGraph(offset, ref graphImage, ref legendImage, window, EnumerationGraph.NetsCellsGraph, false, (List<GraphLine>)null, (List<GraphLabel>)null, false, false, false);
+                ShowGraph(offset, ref graphImage, ref legendImage, window, EnumerationGraph.NetsCellsGraph, false, (List<LRX>)null, (List<GUX>)null, false, false, false);
             }
             catch (Exception ex)
             {
@@ -205,7 +205,7 @@ namespace A
                 CloseProgress();
                 if (Messages != null)
                 {
-                    Messages.Show(MessageKind.Error, Strings.Get(28876), ex.Message, false);
+                    Messages.O(OF.Error, GDN.O(28876), ex.Message, false);
                 }
             }
         }
@@ -317,8 +317,8 @@ namespace A
             {
                 return;
             }
-            firstResults = moApp.Results.NetsResults.Where(r => IsFirstResultOf(r, cell)).Where(r => IsFirstResult(r)).ToList();
-            secondResults = moApp.Results.NetsResults.Where(r => IsSecondResultOf(r, cell)).Where(r => IsSecondResult(r)).ToList();
+            firstResults = moApp.Results.gei.Where(r => IsFirstResultOf(r, cell)).Where(r => IsFirstResult(r)).ToList();
+            secondResults = moApp.Results.gei.Where(r => IsSecondResultOf(r, cell)).Where(r => IsSecondResult(r)).ToList();
         }
     }
 }
