@@ -33,6 +33,10 @@ namespace XGSLabGlobals.Enums
         frmGSCond = LibConductors,
         frmGSTransformer3W = LibTransformers3W,
         frmGSSec = LibSC,
-        frmGSMach = LibMechanicalData
+        frmGSMach = LibMechanicalData,
+        // The main window's library openers (XW's OpenNewForm and the buttons that call it) name
+        // these kinds; they are their own values.
+        Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
+        ProjectData, TrolleyData, FormBuilder, LoadG_F, ComPositions, CalculationRequests, ElementTable, Graph, FastInsertString, Dgn, GraphN
     }
 }

@@ -221,7 +221,7 @@ namespace A
 
         private void OpenLoads_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            O(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Loads);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Loads);
         }
 
         private void Propriedades_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -638,52 +638,52 @@ namespace A
         /// </summary>
         private void KN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Grounding);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Grounding);
         }
 
         private void YN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Cable);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Cable);
         }
 
         private void HN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.SoilZone);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.SoilZone);
         }
 
         private void MN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Bed);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Bed);
         }
 
         private void TN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Conductor);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Conductor);
         }
 
         private void DN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Rod);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Rod);
         }
 
         private void AX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Fence);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Fence);
         }
 
         private void NX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Substation);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Substation);
         }
 
         private void XX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Equipment);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Equipment);
         }
 
         private void FX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Tower);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Tower);
         }
 
         /// <summary>
