@@ -34,9 +34,28 @@ namespace XGSLabGlobals.Enums
         frmGSTransformer3W = LibTransformers3W,
         frmGSSec = LibSC,
         frmGSMach = LibMechanicalData,
-        // The main window's library openers (XW's OpenNewForm and the buttons that call it) name
-        // these kinds; they are their own values.
+        // The names the library forms pass to their base (AXN materials, FXN two-winding and XXN
+        // three-winding transformers, LXN conductors, RXN cables).
+        materials = LibMaterials,
+        Transformer = LibTransformers2W,
+        U3WLib = LibTransformers3W,
+        Conductors = LibConductors,
+        Cables = LibCables,
+        // The kinds the main window's library openers name. OpenNewForm (HomeForm.cs) opens, for each
+        // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
+        // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable LXN
+        // (conductors), Graph FXN (two-winding), FastInsertString XXN (three-winding transformers),
+        // Dgn MNN (LibSC), GraphN YNN (mechanical data); the other kinds are their own values.
+        ProjectData = LibMaterials,
+        FormBuilder = LibConstantsIEEE,
+        LoadG_F = LibSoils,
+        ComPositions = LibCables,
+        ElementTable = LibConductors,
+        Graph = LibTransformers2W,
+        FastInsertString = LibTransformers3W,
+        Dgn = LibSC,
+        GraphN = LibMechanicalData,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
-        ProjectData, TrolleyData, FormBuilder, LoadG_F, ComPositions, CalculationRequests, ElementTable, Graph, FastInsertString, Dgn, GraphN
+        TrolleyData, CalculationRequests
     }
 }

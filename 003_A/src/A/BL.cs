@@ -83,7 +83,7 @@ namespace A
         public bool ql { get; set; }
         public double VN { get; set; }
         public double IN { get; set; }
-        public double qd { get; set; }
+        public bool[,] qd { get; set; }
         public int pu { get; set; }
 
         public int pt { get; set; }
@@ -105,6 +105,7 @@ namespace A
 
         public List<List<System.Numerics.Complex[,]>> pk { get; set; } = new List<List<System.Numerics.Complex[,]>>();
         public List<TransientData> ot { get; set; } = new List<TransientData>();
+        public List<HIN> ri { get; } = new List<HIN>();
         public List<TD_LC_TSV> oy { get; set; } = new List<TD_LC_TSV>();
         public List<TD_LC_MF> oz { get; set; } = new List<TD_LC_MF>();
         public List<TD_LC_EF> pa { get; set; } = new List<TD_LC_EF>();
@@ -192,5 +193,11 @@ namespace A
                 VL.NN(message);
             }
         }
+
+        public bool RecalcRequested { get; set; }
+
+        public bool CoveringEnabled { get; set; }
+
+        public List<string> checkedSoilSolidFullNames { get; } = new List<string>();
     }
 }

@@ -915,12 +915,12 @@ namespace A {
                 if (!BVN.kwu(diy)) return;
             }
 
-            foreach (Conductors co in portal.RN)
+            foreach (Conductors co in portal.ConductorList)
             {
                 EntityHelper.Clone<Conductors>(co);
             }
 
-            diy.MainWindow.O(portal.NumElements, portal.RN);
+            diy.MainWindow.O(portal.NumElements, portal.ConductorList);
 
             if (diy.Project.ctx.Conductors.Local.Any())
             {
@@ -968,7 +968,7 @@ namespace A {
                     Parent = this,
                     ContextMenuStrip = this.contextMenu,
                     GeorefTranslation = new Point3D(zvalue[0], zvalue[1], 0),
-                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.O, XglGlobalVars.DEF_NAMESPACE),
+                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), XglGlobalVars.DEF_NAMESPACE),
                     Units = dinU
                 };
 
@@ -986,7 +986,7 @@ namespace A {
                 this.drawBox.Units = diy.Settings.NN ? linearUnitsType.Meters : linearUnitsType.Feet;
                 this.drawBox.CADFrame.Model.CurrentBlock.Units = dinU;
 
-                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.O, HFX.NN);
+                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), HFX.NN);
                 this.TranslateParameters(this.drawBox.Language);
                 bool marshalled;
                 // A marshalled drawing moves the project status to Marshalled, even if the drawing
@@ -1846,7 +1846,7 @@ namespace A {
             this.cadGrid.Rows[GDN.O(228674)].Expanded = true;
             this.elementGrid.Visible = true;
             this.elementGrid.Text = ((BL)diy).O.O(GDN.O(229453));
-            this.elementGrid.OptionsBehavior.PropertySort = PropertySort.NoSort;
+            this.elementGrid.OptionsBehavior.PropertySort = DevExpress.XtraVerticalGrid.PropertySort.NoSort;
             this.cadDockPanel.Text = this.cadGrid.Text;
             this.propDockPanel.Text = this.elementGrid.Text;
         }

@@ -118,7 +118,8 @@ namespace A
 
         double IN { get; set; }
 
-        double qd { get; set; }
+        /// <summary>The electric field's components (rows) and parts (columns) the line graphs show, laid out as qc.</summary>
+        bool[,] qd { get; set; }
 
         int pu { get; set; }
 
@@ -297,5 +298,17 @@ namespace A
         void ShowMessage(string message, bool show);
 
         void O(string message, LogType type, bool show);
+
+        /// <summary>The project's result graphs (read from its result files) the reports list and print.</summary>
+        List<HIN> ri { get; }
+
+        /// <summary>Set by the project panel once a change made after the calculation was confirmed to need a new one.</summary>
+        bool RecalcRequested { get; set; }
+
+        /// <summary>Whether the soil allows a surface covering layer (the project panel sets it as it enables the covering boxes).</summary>
+        bool CoveringEnabled { get; set; }
+
+        /// <summary>The soil solids the project panel lists as checked.</summary>
+        List<string> checkedSoilSolidFullNames { get; }
     }
 }

@@ -79,6 +79,11 @@ namespace A
         public void Translate(Control control) => O(control);
         public void TranslateForm(Control control) => O(control);
         public string this[string key] => O(key);
+        public string M(string key) => O(key);
+        public string GetText(string key) => O(key);
+        public void MControl(Control control) => O(control);
+        /// <summary>The language chosen last (NN()).</summary>
+        public string Code => NN();
 
         /// <summary>Translates the texts of a control and of every control it holds.</summary>
         public void O(Control control)
@@ -90,6 +95,26 @@ namespace A
             foreach (Control child in control.Controls)
             {
                 O(child);
+            }
+        }
+
+        /// <summary>Translates the captions of a layout group and of every item and group it holds.</summary>
+        public void O(DevExpress.XtraLayout.LayoutControlGroup group)
+        {
+            if (!string.IsNullOrEmpty(group.Text))
+            {
+                group.Text = O(group.Text);
+            }
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in group.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlGroup inner)
+                {
+                    O(inner);
+                }
+                else if (!string.IsNullOrEmpty(item.Text))
+                {
+                    item.Text = O(item.Text);
+                }
             }
         }
 

@@ -15,10 +15,22 @@ namespace A
             return degrees * System.Math.PI / 180.0;
         }
 
+        /// <summary>AN under the name MNN calls it by.</summary>
+        public static double DegToRad(double degrees) => AN(degrees);
+
         /// <summary>Radians to degrees (the inverse of AN; callers turn grid angles and phases back into degrees).</summary>
         public static double O(double radians)
         {
             return radians * 180.0 / System.Math.PI;
+        }
+
+        /// <summary>
+        /// The size of a value (its absolute value): callers take peaks of values by it, widen a
+        /// range by 1% of the larger size of its ends, and add height spans with it.
+        /// </summary>
+        public static double XN(double value)
+        {
+            return System.Math.Abs(value);
         }
     }
 }

@@ -55,6 +55,15 @@ namespace XGSLab.Properties
             set { FN = value; }
         }
 
+        /// <summary>How complex values are shown and typed: 0 as real and imaginary parts, 1 as magnitude and phase (JW, LW, CW, EW).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int BN
+        {
+            get { return (int)this["BN"]; }
+            set { this["BN"] = value; }
+        }
+
         /// <summary>Whether distribution graphs mark their points with symbols.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("True")]
@@ -242,6 +251,15 @@ namespace XGSLab.Properties
         {
             get { return (string)this["BackColor"]; }
             set { this["BackColor"] = value; }
+        }
+
+        /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string HiddenNotices
+        {
+            get { return (string)this["HiddenNotices"]; }
+            set { this["HiddenNotices"] = value; }
         }
     }
 }
