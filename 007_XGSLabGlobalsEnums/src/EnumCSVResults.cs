@@ -36,6 +36,9 @@ namespace XGSLabGlobals.Enums
         LineCurrent_PathImpulsiveAttenuation, LineCurrent_PathContinousAttenuation, LineCurrent_FortescuePathContinousAttenuation,
         // Result files the project panel reads the line currents from.
         WeCalculateRyI,
-        WeCalculateRyB
+        WeCalculateRyB,
+        // The main window's matrix and point exports (XW.4's export switch), own values.
+        SegmentsPanelModel, CorrespondenceTable, XMatrix, ZMatrixControlPoins, ZMatrixRealControlPoins, SMatrix,
+        Points, ResponsesNets, GreenFunctionValues, PlotDataFile
     }
 }

@@ -53,6 +53,10 @@ namespace XGSLabGlobals.Enums
             VSV = InductiveResultant + 1,
             WKD,
             pR,
-            Local
+            Local,
+            // The XGSLab half of the main window: its profile results (touch/step voltage is TSV) and
+            // result kinds of its own (resonant modes, near/far field statics and conduction).
+            TouchStepVoltage = TSV,
+            ACResonantModesRes = Local + 1, LCResonantModesRes, Electrostatics, Magnetostatics, ACConduction
         }
 }

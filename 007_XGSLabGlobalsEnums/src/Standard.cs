@@ -58,6 +58,8 @@ namespace XGSLabGlobals.Enums
         ITU_T_61936_2_2021,
         UNE_20448_2011,
         DIN_VDE_0141_N2,
-        BS_7671_2018_Amd2_2022
+        BS_7671_2018_Amd2_2022,
+        // The conductor report's standard families (DO: DIN and ABNT with IEC, ANSI and JIS with IEEE), own values.
+        ANSI, JIS, ABNT, ABNT_NBR_5410, ABNT_IEC
     }
 }

@@ -69,6 +69,9 @@ namespace XGSLabGlobals.Enums
         xgsEGS1,
         xgsEGS2A,
         xgsEGS3A,
-        xgsEGS3C
+        xgsEGS3C,
+        // Modules the XGSLab half of the main window and the conductors window test for (their own values).
+        Antifraud, Trains, Substation, HazardUHVDC, Grounds, Impedances, Hazard, Interference, HSVwires,
+        EarthingSystems, Calculations, EMagnDamage, ElMagInteraction, WorstCase, AlwaysCase, GearingProtectionScheme
     }
 }

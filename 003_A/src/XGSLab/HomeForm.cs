@@ -46,7 +46,7 @@ namespace A
         {
             try
             {
-                var drawBoxes = DocumentsHelper.GetOpenDocuments<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
+                var drawBoxes = DocumentsHelper.O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
                 // Treats a null result the same as an empty list.
                 if (!(drawBoxes?.Any() == true))
                 {
@@ -54,7 +54,7 @@ namespace A
                     // The lookup is repeated because ShowGraph does not hand back the box it
                     // opened. If the graph still cannot be found, the method returns without
                     // marking anything.
-                    drawBoxes = DocumentsHelper.GetOpenDocuments<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
+                    drawBoxes = DocumentsHelper.O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
                     if (!(drawBoxes?.Any() == true)) return;
                 }
                 var xglDrawBox = drawBoxes.First();
@@ -90,7 +90,7 @@ namespace A
             {
                 FormEGraphN? fEGraphN;
                 // The empty title matches detail graph windows of any title.
-                var graphNs = DocumentsHelper.GetOpenDocuments<FormEGraphN>("");
+                var graphNs = DocumentsHelper.O<FormEGraphN>("");
                 if (graphNs?.Any() == true)
                 {
                     fEGraphN = graphNs.First();
@@ -111,7 +111,7 @@ namespace A
         private void HomeForm_LinearGraphPointsDoubleClicked(object sender, List<XglCadLibrary.XglCustomView> lViews)
         {
             FormEGraphN? fEGraphN;
-            var graphNs = DocumentsHelper.GetOpenDocuments<FormEGraphN>("");
+            var graphNs = DocumentsHelper.O<FormEGraphN>("");
             if (graphNs?.Any() == true)
             {
                 fEGraphN = graphNs.First();
@@ -132,12 +132,12 @@ namespace A
         {
             try
             {
-                var drawBoxes = DocumentsHelper.GetOpenDocuments<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
+                var drawBoxes = DocumentsHelper.O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
                 // Unlike LinearGridCommonFit, this check does not guard against a null list.
                 if (drawBoxes.Count <= 0)
                 {
                     ShowGraph(EnumerationGraph.Linear, null, true);
-                    drawBoxes = DocumentsHelper.GetOpenDocuments<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
+                    drawBoxes = DocumentsHelper.O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
                     if (drawBoxes.Count <= 0) return;
                 }
                 var cv = drawBoxes.First().GetCurrentCustomView();
