@@ -39,6 +39,18 @@ namespace A
 		private GridColumn ejy;
 		/// <summary>Raised when the user agrees to drop the results before an edit (see RN(object)).</summary>
 		public event EventHandler ejw;
+
+		/// <summary>
+		/// The conductors window on a given set of conductors (the conductor editor EJN opens it on
+		/// a screened selection): the grid shows that list (eke stays false, see QN), in the
+		/// project's unit setting as the other library windows read it.
+		/// </summary>
+		public VNN(IG P, List<Conductors> conductors) : base(P)
+		{
+			YN();
+			ekd = conductors;
+			ekc = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
+		}
 		private void btnSaveSelected_Click(object sender, EventArgs e)
 		{
 			this.GN();
