@@ -42,7 +42,9 @@ namespace XGSLabGlobals.Enums
         MaxAeGraphNumber, VHACAN, NCHACAN, VRHACAN,
 
         // Counted by the XGSLab half of the main window and the conductors window (runs, saves).
-        CalcPrjNEI, ConductorsSaved, ProjectSaved
+        CalcPrjNEI, ConductorsSaved, ProjectSaved,
+        // Saves and edits of the ground map window (frmMapEdit).
+        GroundMapSave, GroundMapEdit
     };
 
     /// <summary>

@@ -31,7 +31,7 @@ namespace XGSLab.gDefinition.Dialogs
             diy.Core.Language.GUI_ManageControl(this);
             diy.Core.Language.GUI_ManageDataGridView(djp, "strGridDef_GroundMap");
 
-            ProjectInfo pinfo = ProjectSL.GetProjectInfo(diy);
+            ProjectInfo pinfo = YB.GetProjectInfo(diy);
             iModule = (XGSLabModule)pinfo.Module;
 
             // The setting must hold an exact ProjectUnits name, otherwise Enum.Parse throws inside
@@ -142,7 +142,7 @@ namespace XGSLab.gDefinition.Dialogs
             }
             catch (Exception ex)
             {
-                ExceptionControl(ex);
+                RN(ex);
             }
         }
 
@@ -188,7 +188,7 @@ namespace XGSLab.gDefinition.Dialogs
 
             if ((int)diy.Status.O >= (int)XGSLabStatusEnum.HasMeshData)
             {
-                bool mapChanged = VSXMsg.Question(diy.Core.Language.GS(GStrings.strMapArraySelectChangeQ)
+                bool mapChanged = VL.O(diy.Core.Language.GS(GStrings.strMapArraySelectChangeQ)
                                 + " " + diy.Core.Language.GS(GStrings.strStudyCondsMapRemoveQ), "");
 
                 if (mapChanged)
@@ -197,10 +197,10 @@ namespace XGSLab.gDefinition.Dialogs
                     // count as discarded and later calls skip the prompt.
                     diy.Status.O = XGSLabStatusEnum.Editing;
 
-                    XGSLab.GI.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
-                    XGSLab.GI.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
+                    XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
+                    XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
 
-                    diy.Storage.ElementGroup(false, true);
+                    diy.Storage.FN(false, true);
                     // Marks the calculation as unsaved, so the results it held must be produced
                     // again.
                     diy.Calc.CalcSaved = false;
@@ -239,7 +239,7 @@ namespace XGSLab.gDefinition.Dialogs
             int[] selectedRows = view.GetSelectedRows();
             if (selectedRows.Length == 0) return;
 
-            if (!VSXMsg.Question(diy.Core.Language.GS(GStrings.strMapDelQ), "")) return;
+            if (!VL.O(diy.Core.Language.GS(GStrings.strMapDelQ), "")) return;
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            XGSLab.GI.Messages.SetMessage(MessageType.Info, HFX.CF, diy.Core.Language.GS("strMapSaved"), true);
+            XW.Messages.O(OF.Info, HFX.CF, diy.Core.Language.GS("strMapSaved"), true);
         }
 
         public void SaveData()
