@@ -54,12 +54,12 @@ namespace A
                                 return;
                             }
                             // Invalidation runs in this order: clear applied touch/step limits,
-                            // reset through BVN.JN, save the project, mark the calculation
+                            // reset through BVN.JN, clear the stored results (Storage.FN), mark the calculation
                             // unsaved, then drop status to NotSaved. OnlyZoom is set last, so a
                             // later switch in this session skips the confirmation.
                             moApp.AreTSVLimitsApplied = false;
                             BVN.JN(moApp);
-                            moApp.Storage.SaveXGSLabProject(false, true);
+                            moApp.Storage.FN(false, true);
                             moApp.Calc.CalcSaved = false;
                             moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                             moApp.OnlyZoom = true;
@@ -165,7 +165,7 @@ namespace A
                                 }
                                 moApp.AreTSVLimitsApplied = false;
                                 BVN.JN(moApp);
-                                moApp.Storage.SaveXGSLabProject(false, true);
+                                moApp.Storage.FN(false, true);
                                 moApp.Calc.CalcSaved = false;
                                 moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                                 moApp.OnlyZoom = true;
