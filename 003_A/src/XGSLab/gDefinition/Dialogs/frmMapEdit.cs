@@ -28,8 +28,8 @@ namespace XGSLab.gDefinition.Dialogs
         {
             InitializeComponent();
 
-            diy.Core.Language.GUI_ManageControl(this);
-            diy.Core.Language.GUI_ManageDataGridView(djp, "strGridDef_GroundMap");
+            ((BL)diy).O.O(this);
+            ((BL)diy).O.O(djp, "strGridDef_GroundMap");
 
             ProjectInfo pinfo = YB.GetProjectInfo(diy);
             iModule = (XGSLabModule)pinfo.Module;
@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            XW.Messages.O(OF.Info, HFX.CF, diy.Core.Language.GS("strMapSaved"), true);
+            XW.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O("strMapSaved"), true);
         }
 
         public void SaveData()
