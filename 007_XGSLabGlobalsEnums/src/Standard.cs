@@ -59,6 +59,8 @@ namespace XGSLabGlobals.Enums
         UNE_20448_2011,
         DIN_VDE_0141_N2,
         BS_7671_2018_Amd2_2022,
+        // The conductor report's standard families (DO: DIN and ABNT with IEC, ANSI and JIS with IEEE), own values.
+        ANSI, JIS, ABNT, ABNT_NBR_5410, ABNT_IEC,
         // The main window's reset names "no standard" so too.
         NotDefined = Null
     }

@@ -54,12 +54,12 @@ namespace A
                                 return;
                             }
                             // Invalidation runs in this order: clear applied touch/step limits,
-                            // reset through BVN.JN, save the project, mark the calculation
+                            // reset through BVN.JN, clear the stored results (Storage.FN), mark the calculation
                             // unsaved, then drop status to NotSaved. OnlyZoom is set last, so a
                             // later switch in this session skips the confirmation.
                             moApp.AreTSVLimitsApplied = false;
                             BVN.JN(moApp);
-                            moApp.Storage.SaveXGSLabProject(false, true);
+                            moApp.Storage.FN(false, true);
                             moApp.Calc.CalcSaved = false;
                             moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                             moApp.OnlyZoom = true;
@@ -165,7 +165,7 @@ namespace A
                                 }
                                 moApp.AreTSVLimitsApplied = false;
                                 BVN.JN(moApp);
-                                moApp.Storage.SaveXGSLabProject(false, true);
+                                moApp.Storage.FN(false, true);
                                 moApp.Calc.CalcSaved = false;
                                 moApp.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.NotSaved;
                                 moApp.OnlyZoom = true;
@@ -638,52 +638,52 @@ namespace A
         /// </summary>
         private void KN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Grounding);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Grounding);
         }
 
         private void YN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Cable);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Cable);
         }
 
         private void HN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.SoilZone);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.SoilZone);
         }
 
         private void MN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Bed);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Bed);
         }
 
         private void TN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Conductor);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Conductor);
         }
 
         private void DN(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Rod);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Rod);
         }
 
         private void AX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Fence);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Fence);
         }
 
         private void NX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Substation);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Substation);
         }
 
         private void XX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Equipment);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Equipment);
         }
 
         private void FX(object sender, ItemClickEventArgs e)
         {
-            addedlib(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Tower);
+            OpenNewForm(((BarItem)(e.Item as BarButtonItem)).Caption, LibFormsType.Tower);
         }
 
         /// <summary>
