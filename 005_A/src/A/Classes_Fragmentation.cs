@@ -678,5 +678,12 @@ namespace A
                   FieldMin.JN(FilterMin, HFXCalc.AX);
             return false;
         }
+
+        /// <summary>Tells the listeners that all of the binding's values may have changed (the
+        /// project panel calls it once it has written a new field range).</summary>
+        public void NotifyPropertyChanged()
+        {
+            OnPropertyChanged(string.Empty);
+        }
     }
 }

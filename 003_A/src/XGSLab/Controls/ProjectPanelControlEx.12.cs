@@ -416,14 +416,14 @@ namespace XGSLab.Controls
             {
                 // The CloseUp value is cast to int, so the lookup must be bound to integer ids.
                 // SingleOrDefault throws if two limits share an id.
-                var selectedRecord = _app.Project.ctx.Limits.Local.SingleOrDefault(c => c.IDLimits == (int)e.Value);
+                var selectedRecord = _app.Project.ctx.Limits.Local.SingleOrDefault(c => c.ID == (int)e.Value);
                 LimitValueAssign(selectedRecord);
             }
         }
 
         private void lkpZoneRes_CloseUp(object sender, CloseUpEventArgs e)
         {
-            List<SoilResistivity> activeZonesForCombo = _app.Project.ctx.SoilResistivity.Local.Where(i => i.Enabled).Where(i => i.SoilParameter.IDProject == _app.Project.IDProject).ToList();
+            List<SoilResistivity> activeZonesForCombo = _app.Project.ctx.SoilResistivity.Local.Where(i => i.Enabled).Where(i => i.IDProject == _app.Project.IDProject).ToList();
 
             SoilParameter oPrj = _app.Project.ctx.SoilParameter.SingleOrDefault(c => c.IDProject == _app.Project.IDProject);
 

@@ -650,7 +650,7 @@ namespace XGSLab.Controls
         {
             // The value is saved at once. int.Parse throws if the editor text is not an integer.
             _app.Settings.FEM_NumCpusToUse = int.Parse((numCPU.EditValue).ToString());
-            _app.Settings.Save("");
+            _app.Settings.Save();
         }
 
         private void txtRamSavT_TextChanged(object sender, EventArgs e)
@@ -660,7 +660,7 @@ namespace XGSLab.Controls
             if (int.TryParse((txtRamSavT.Text), out tmp))
             {
                 _app.Settings.FEM_RecalculationStep = tmp;
-                _app.Settings.Save("");
+                _app.Settings.Save();
             }
         }
 

@@ -302,8 +302,8 @@ namespace XGSLab.Controls
             // Throws if the Units setting does not name a ProjectUnits value.
             ProjectUnits u = (ProjectUnits) Enum.Parse(typeof(ProjectUnits), _app.Settings.Units);
 
-            string initialPath = _app.Project.ResultsFolder;
-            initialPath = initialPath + _app.Project.Name + A.GDN.O(33501);
+            string initialPath = _app.Project.OutputFolder;
+            initialPath = initialPath + _app.Project.ProjectName + A.GDN.O(33501);
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = A.GDN.O(32879);
             dlg.InitialDirectory = initialPath;
@@ -670,7 +670,7 @@ namespace XGSLab.Controls
 
 
                 //Delete solution files 
-                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, A.GDN.O(3877));
+                string[] filePaths = Directory.GetFiles(_app.Project.WorkingFolder, A.GDN.O(3877));
                 foreach (string filePath in filePaths)
                     File.Delete(filePath);
                 // The new value is stored only after the files are deleted. If File.Delete throws,
@@ -710,7 +710,7 @@ namespace XGSLab.Controls
                 }
 
                 //Delete solution files 
-                string[] filePaths = Directory.GetFiles(_app.Project.WorkFolder, A.GDN.O(3877));
+                string[] filePaths = Directory.GetFiles(_app.Project.WorkingFolder, A.GDN.O(3877));
                 foreach (string filePath in filePaths)
                     File.Delete(filePath);
                 ShieldParams.FragmShieldA = this.cmbShieldAFragm.SelectedIndex;

@@ -90,7 +90,7 @@ namespace XGSLab.Controls
                             }
                             else
                             {
-                                string pasta = _app.Project.WN;
+                                string pasta = _app.Project.WorkingFolder;
 
                                 // Accepting deletes every .sbin file in the project work folder,
                                 // so the cached solution is rebuilt from the new soil set.

@@ -331,7 +331,7 @@ namespace XGSLab.Controls
 				// reload from the project and discards unsaved edits on the cached object.
 				if (_soilParams == null)
 				{
-					_soilParams = _app?.GetSoilParams();
+					_soilParams = _app?.GetSoilParameter();
 					if (_soilParams != null)
 					{
 						// Removing the handler before adding it keeps a record fetched again from

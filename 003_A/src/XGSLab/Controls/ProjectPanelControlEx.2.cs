@@ -56,7 +56,7 @@ namespace XGSLab.Controls
                 // cached, so every later read retries the fetch and shows the message again.
                 if (_selectedStandard == null)
                 {
-                    _selectedStandard = _app?.GetSelectedStandard();
+                    _selectedStandard = _app?.GetRefSelection();
                     if (_selectedStandard != null)
                     {
                         // Removing before adding keeps exactly one subscription if the same

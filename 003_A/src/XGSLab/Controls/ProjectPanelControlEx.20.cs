@@ -222,7 +222,7 @@ namespace XGSLab.Controls
             ((A.WRX)_panelBindsAcEF).FieldMin = minAcEF == double.MaxValue ? double.NaN : minAcEF;
             // The binding is notified only after both limits are written, so listeners never see a
             // new maximum paired with an old minimum.
-            _panelBindsAcEF.JN();
+            _panelBindsAcEF.NotifyPropertyChanged();
         }
         #endregion
 

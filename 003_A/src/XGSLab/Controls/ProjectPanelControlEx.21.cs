@@ -131,7 +131,7 @@ namespace XGSLab.Controls {
             _panelBindsAcMF.FieldMax = (maxValue == double.MinValue ? double.NaN : (double)maxValue) * UnitHelper.SiToWu;
             _panelBindsAcMF.FieldMin = (minValue == double.MaxValue ? double.NaN : (double)minValue) * UnitHelper.SiToWu;
 
-            _panelBindsAcMF.OnPropertyChanged();
+            _panelBindsAcMF.NotifyPropertyChanged();
 
         }
 

@@ -27,7 +27,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void chkcmbFilterStripAcTSV_Fill(SelectBy selectBy)
         {
-            List<Conductors> listStripAc = _app.ksq().ToList();
+            List<Conductors> listStripAc = A.YB.ksq(_app).ToList();
             // With no strip conductors the method returns before touching the selection list or
             // the control.
             if (!listStripAc.Any())
@@ -101,7 +101,7 @@ namespace XGSLab.Controls
             // The maximum is set before the value so the stored count is checked against the
             // machine limit.
             numCPU.Properties.MaxValue = _app.MaxThreadNumber;
-            numCPU.EditValue = _app.Settings.O.ToString();
+            numCPU.EditValue = _app.Settings.FEM_NumCpusToUse.ToString();
         }
     }
 }

@@ -317,7 +317,7 @@ namespace XGSLab.Controls
 
             // Enum.Parse is case-sensitive and throws if the setting text is not a ProjectUnits
             // name.
-            _unit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), _app.Settings.unitMeasure);
+            _unit = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), _app.Settings.Units);
             UMConverter.Apply(_unit, _UMctrlsMaps, _UMgrpContainers);
         }
 

@@ -501,7 +501,7 @@ namespace XGSLab.Controls
                         if (_app.Module != XGSLabModule.MultiFreq)
                         {
                             GetCPUProcNum();
-                            txtRamSavT.Text = _app.Settings.RamSaveThreshold.ToString();
+                            txtRamSavT.Text = _app.Settings.FEM_RecalculationStep.ToString();
                             grpCompute.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                             eslblCores.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                             eslblRamSavT.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

@@ -331,7 +331,7 @@ namespace XGSLab.Controls
             try
             {
                 // Limits are loaded before the switch, even for boxes that do not use them.
-                var limits = _app.GetLimitParameters();
+                var limits = A.YB.ksl(_app);
 
                 _currStandard = (Standard)SelectedStd.TSV;
 

@@ -355,7 +355,7 @@ public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserCont
     {
         // A null _app or a running scheduler skips all changes to the box.
         if (_app?.Properties.Scheduler.On ?? true) return;
-        if (_app.SoilModelZone ==  Enums.EnumSoilZones.BothSoils) { enable = false; }
+        if (_app.SoilModelZone ==  XGSLabGlobals.Enums.EnumSoilZones.BothSoils) { enable = false; }
 
         switch (box)
         {
