@@ -29,6 +29,14 @@ namespace A
             MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>NN, O(question, caption) and RN under the names some windows call them by (MNN).</summary>
+        public static void ShowMessage(string message) => NN(message);
+
+        public static bool ShowMessageBox(string question, string caption) => O(question, caption);
+
+        /// <summary>Logs the error (see O(message, ex, source)) and shows its text.</summary>
+        public static void ShowError(string message, Exception ex, object source) => RN(O(message, ex, source));
+
         /// <summary>Asks a yes/no question; true for yes.</summary>
         public static bool O(string question)
         {
@@ -124,6 +132,15 @@ namespace A
         {
             Control[] found = parent.Controls.Find(name, true);
             return found.Length > 0 ? found[0] : null;
+        }
+
+        /// <summary>
+        /// A number text with its decimal separator made the current culture's, so it parses here
+        /// ("1.5" becomes "1,5" under a comma culture): XglUtility.RetOSNumber.
+        /// </summary>
+        public static string XN(string value)
+        {
+            return XglLibrary.Classes.XglUtility.RetOSNumber(value);
         }
     }
 }
