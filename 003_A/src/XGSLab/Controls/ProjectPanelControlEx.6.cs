@@ -157,20 +157,20 @@ namespace XGSLab.Controls
                                     cmbOrderTyp.Enabled =
                                     lblInvert.Enabled =
                                     chkInvertSort.Enabled = false;
-                                // When TimeResults exists but holds no series, neither branch runs
+                                // When the time series list (ok) exists but holds no series, neither branch runs
                                 // and the resize controls keep their previous enabled state. They
-                                // are forced off only when TimeResults is null.
-                                if (_app.TimeResults != null)
+                                // are forced off only when that list is null.
+                                if (_app.ok != null)
                                 {
-                                    if (_app.TimeResults.Count > 0)
+                                    if (_app.ok.Count > 0)
                                     {
                                         // The time-window resize controls are usable only if the
                                         // first time series has at least one sample. For example,
                                         // a first series of length 0 disables min, max and the
                                         // resize button together.
-                                        AU.SetEnableCtrl(txtResizeTDmax, eslblTDMaxT, (_app.TimeResults[0].Length > 0));
-                                        AU.SetEnableCtrl(txtResizeTDmin, eslblTDMinT, (_app.TimeResults[0].Length > 0));
-                                        btnResizeTD.Enabled = (_app.TimeResults[0].Length > 0);
+                                        AU.SetEnableCtrl(txtResizeTDmax, eslblTDMaxT, (_app.ok[0].Length > 0));
+                                        AU.SetEnableCtrl(txtResizeTDmin, eslblTDMinT, (_app.ok[0].Length > 0));
+                                        btnResizeTD.Enabled = (_app.ok[0].Length > 0);
                                     }
                                 }
                                 else
@@ -217,11 +217,11 @@ namespace XGSLab.Controls
                                 // Same rule as for the distribution resize controls, but only the
                                 // max-time box and its button are switched here. The EMagnF
                                 // min-time row is shown but its enabled state is not touched.
-                                if (_app.TimeResults != null)
+                                if (_app.ok != null)
                                 {
-                                    if (_app.TimeResults.Count > 0)
+                                    if (_app.ok.Count > 0)
                                     {
-                                        if (_app.TimeResults[0].Length != 0)
+                                        if (_app.ok[0].Length != 0)
                                         {
                                             AU.SetEnableCtrl(txtResizeTD_EMagnForces, eslblTDMaxT_EMagnForces, true);
                                             btnResizeTD_EMagnForces.Enabled = true;
