@@ -320,7 +320,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    Messages.Log(CoreX.HFX.CF, sLog);
+                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    Messages.Log(CoreX.HFX.CF, sLog);
+                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -364,7 +364,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    Messages.Log(CoreX.HFX.CF, sLog);
+                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -382,7 +382,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    Messages.Log(CoreX.HFX.CF, sLog);
+                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }

@@ -343,7 +343,7 @@ namespace XGSLab.Controls
 					}
 					else
 					{
-						_app?.Log("EMPTY SOIL TABLE", false);
+						_app?.O("EMPTY SOIL TABLE", false);
 					}
 				}
 				return _soilParams;

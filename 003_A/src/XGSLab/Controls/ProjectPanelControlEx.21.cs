@@ -325,7 +325,7 @@ namespace XGSLab.Controls {
                         bsShieldParams.DataSource = _shieldParams;
                         bsShieldParams.ResetBindings(false);
                     } else {
-                        _app?.AddInfoMessage("No Shield Data", false);
+                        _app?.O("No Shield Data", false);
                     }
                 }
                 return _shieldParams;
@@ -346,7 +346,7 @@ namespace XGSLab.Controls {
                         bsCalcRegionShield.DataSource = _shieldRegion;
                         bsCalcRegionShield.ResetBindings(false);
                     } else {
-                        _app?.AddInfoMessage("No Shield Calc Region", false);
+                        _app?.O("No Shield Calc Region", false);
                     }
                 }
                 return _shieldRegion;

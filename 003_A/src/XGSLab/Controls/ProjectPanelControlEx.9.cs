@@ -35,8 +35,8 @@ namespace XGSLab.Controls
 			{
 				return;
 			}
-			List<SoilLayerItems> layerItems = _app.smkGetLayerItems();
-			SoilParameter soilParameter = _app.smkGetParameters();
+			List<SoilLayerItems> layerItems = _app.GetSoilLayers();
+			SoilParameter soilParameter = _app.GetSoilParameter();
 			// The data source is reset to null first so the combo rebuilds even when the same list
 			// comes back.
 			cmbLayerML.Properties.DataSource = null;
@@ -351,7 +351,7 @@ namespace XGSLab.Controls
 		private void ShowErrorDb(Exception ex)
 		{
 			string pMess = _app.Project.ctx.ShowErrorDb(ex);
-			_app.GenerateError(pMess);
+			_app.O(pMess, XGSLabGlobals.Enums.LogType.Error, false);
 			// Line breaks become " OR " so a multi-line database error fits on one message line.
 			_app.Messages.SM(EnumMessageType.Error, EnumDestinationUi.MsgBox, pMess.Replace("\r", " OR "), fUseLineString: false);
 		}
