@@ -570,9 +570,9 @@ namespace XGSLab.Controls
                 return;
             }
 
-            // SingleOrDefault throws if two soil layers share the same No; a missing layer leaves
+            // SingleOrDefault throws if two soil layers share the same idx; a missing layer leaves
             // the five fields showing the previous layer's values.
-            var soilLayerItem = _app.Project.ctx.SoilLayerItems.Local.SingleOrDefault(x => (int)x.No == (int)e.Value);
+            var soilLayerItem = _app.Project.ctx.SoilLayerItems.Local.SingleOrDefault(x => (int)x.idx == (int)e.Value);
 
             if (soilLayerItem != null)
             {

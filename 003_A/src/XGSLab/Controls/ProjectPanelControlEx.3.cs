@@ -180,8 +180,8 @@ namespace XGSLab.Controls
                 // CalcModel is used as a list index further down, so 0, the first model, is the
                 // fallback when there are no soil settings.
                 var Dgn = 0;
-                if (ProjectDataHelper.GetSoilSettings(_app) != null)
-                    Dgn = ProjectDataHelper.GetSoilSettings(_app).CalcModel;
+                if (_app.GetSoilParameter() != null)
+                    Dgn = _app.GetSoilParameter().CalcModel;
 
                 // The model list is only filled and selected while it holds fewer than five
                 // entries, which keeps an earlier selection on later calls.
@@ -537,7 +537,7 @@ namespace XGSLab.Controls
 					PpvAc addRecord = PpvAcFactory.Create(_app.Project.ctx, 1, nameAdd, (int)currEnum, true);
 
 					if (PrjVar.CondsDiag == null)
-						PrjVar.CondsDiag = ProjectDataHelper.CreateCondsDiag(_app);
+						PrjVar.CondsDiag = _app.CLimitsEnabled();
 
 					addRecord.CheckAndInitRecord(currEnum, PrjVar, snapVal, _currPpvAc);                    
 
@@ -571,7 +571,7 @@ namespace XGSLab.Controls
 					{
 						PpvAc addRecordEmpty = PpvAcFactory.Create(_app.Project.ctx, 1, "", (int)currEnum, true);
 						if (PrjVar.CondsDiag == null)
-							PrjVar.CondsDiag = ProjectDataHelper.CreateCondsDiag(_app);
+							PrjVar.CondsDiag = _app.CLimitsEnabled();
 						addRecordEmpty.CheckAndInitRecord(currEnum, PrjVar, snapVal, null);
 					}
 
@@ -592,7 +592,7 @@ namespace XGSLab.Controls
 					// records.
 					PpvAc addRecordEmpty_2 = PpvAcFactory.Create(_app.Project.ctx, 1, "", (int)currEnum, true);
 					if (PrjVar.CondsDiag == null)
-						PrjVar.CondsDiag = ProjectDataHelper.CreateCondsDiag(_app);
+						PrjVar.CondsDiag = _app.CLimitsEnabled();
 					addRecordEmpty_2.CheckAndInitRecord(currEnum, PrjVar, snapVal, null);
 
 					break;
