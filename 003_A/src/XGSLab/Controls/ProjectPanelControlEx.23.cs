@@ -537,12 +537,12 @@ namespace XGSLab.Controls
             if (isAC)
             {
                 eslblAcRefPt.Enabled = enable;
-                numInjRifAc.EnableEx(lblInjrif1, enable);
+                ActivateComboBox(numInjRifAc, lblInjrif1, enable);
             }
             else
             {
                 eslblLcRefPt.Enabled = enable;
-                numInjRifLc.EnableEx(lblInjrif, enable);
+                ActivateComboBox(numInjRifLc, lblInjrif, enable);
             }
         }       
         private void ActivatePlotButtonAcSafe(bool bEnable = true)

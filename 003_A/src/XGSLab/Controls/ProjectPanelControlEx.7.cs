@@ -156,7 +156,7 @@ namespace XGSLab.Controls
                                     };
 
                                     /* Line Calc string */
-                                    cmbRefTypLc.BindWithPar(items);
+                                    ComboHelper.FillItems(cmbRefTypLc, items);
                                     ActivateComboBox(numInjRifLc, lblInjrif, true);
                                     RefreshInjPointsLcAcTSV(false, true);
                                     cmbRefTypLc.SelectedIndex = 0;
@@ -172,7 +172,7 @@ namespace XGSLab.Controls
                                     };
 
                                     /* Line Calc string */
-                                    cmbRefTypLc.BindWithPar(items);
+                                    ComboHelper.FillItems(cmbRefTypLc, items);
 
                                     // For transient and frequency modules, the injection-point
                                     // combo is filled only when neither KN nor WN is set. When
@@ -453,7 +453,7 @@ namespace XGSLab.Controls
                                                 _app.BL.PagesMng.Traduci(StringID.PuntoCorrente,Info.Module, _currStandard),
                                                 _app.BL.PagesMng.Traduci(StringID.RettaCorrente,Info.Module, _currStandard)
                                             };
-                                            cmbRefTypAc.BindWithPar(items);
+                                            ComboHelper.FillItems(cmbRefTypAc, items);
                                             ActivateComboBox(numInjRifAc, lblInjrif1, true);
                                             RefreshInjPointsLcAcTSV(false, true);
 
@@ -470,7 +470,7 @@ namespace XGSLab.Controls
                                                 _app.BL.PagesMng.Traduci(StringID.RettaCorrente,Info.Module, _currStandard),
                                                 _app.BL.PagesMng.Traduci(StringID.PuntoCorrente_e_Retta,Info.Module, _currStandard)
                                             };
-                                            cmbRefTypAc.BindWithPar(items);
+                                            ComboHelper.FillItems(cmbRefTypAc, items);
 
                                             lblallrif1.Enabled = true;
                                             lblallElAsRif1.Enabled = true;
