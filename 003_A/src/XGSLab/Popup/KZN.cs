@@ -64,7 +64,7 @@ namespace A
                     }
                 }
 
-                symbols.AddRange(fkz.Where(c => c.Conductors == conductor).ToList());
+                symbols.AddRange(fkz.Where(c => c.IdCond == conductor.ID).ToList());
             }
 
             if (connections.Any())
