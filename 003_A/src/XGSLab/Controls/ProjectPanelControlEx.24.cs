@@ -36,7 +36,7 @@ namespace XGSLab.Controls
          else
          {
             EnableRefValueTSV(isFix, txtRefValModLc, txtRefValPhiLc, eslblLcRefVal, eslblLcRefValMod, eslblLcRefValPhi, lciTxtRefValModLc, lciTxtRefValPhiLc, out val);
-            _app.RefValLcTV = val;
+            _app.pv = val;
          }
 
          espRefPt.Visibility = safeRefType == EnumSafeRefType.Point ? LayoutVisibility.Always : LayoutVisibility.Never;
