@@ -50,8 +50,8 @@ namespace XGSLab.Controls
 
          // These two flags are set whatever isArea is, so an area-side change also updates the LC
          // flags.
-         _app.IsMultiRefLc = safeRefType == EnumSafeRefType.GroundMulti;
-         _app.IsElementsRefLc = safeRefType == EnumSafeRefType.Elements;
+         _app.KN = safeRefType == EnumSafeRefType.GroundMulti;
+         _app.WN = safeRefType == EnumSafeRefType.Elements;
 
          // For areas, the pivot reference list stays enabled only when neither all-points nor
          // all-elements is active. For LC, it stays enabled only when neither the elements
@@ -59,7 +59,7 @@ namespace XGSLab.Controls
          if (isArea)
             EnablePivotRefListTSV(!_panelBindsAcTV.IsAllPoints && !_panelBindsAcTV.IsAllElements, isArea);
          else
-            EnablePivotRefListTSV(!_app.IsElementsRefLc && !_app.IsMultiRefLc, isArea);
+            EnablePivotRefListTSV(!_app.WN && !_app.KN, isArea);
 
          // A filter bound counts as set only when it is not NaN, and the touch and step plot
          // buttons need both bounds to be set.
