@@ -29,8 +29,8 @@ namespace XGSLab.Controls
 			{
 				// SingleOrDefault throws if two GEF items share the alias shown in the combo, and
 				// gives null when none matches, which clears the reference point.
-				this._app.RefPointPotential = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
-				this._app.RefPointCurrent = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
+				this._app.pl = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
+				this._app.pm = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
 				NotifyButtonClick(sender);
 			}
 		}
@@ -41,8 +41,8 @@ namespace XGSLab.Controls
 			GsDataEntities ctx = ((app != null) ? app.Project?.ctx : null);
 			if (!(ctx == null))
 			{
-				this._app.RefPointPotential = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
-				this._app.RefPointCurrent = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
+				this._app.pl = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
+				this._app.pm = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
 				NotifyButtonClick(sender);
 			}
 		}
