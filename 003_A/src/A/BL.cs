@@ -199,5 +199,7 @@ namespace A
         public bool CoveringEnabled { get; set; }
 
         public List<string> checkedSoilSolidFullNames { get; } = new List<string>();
+
+        public double Dsr { get; set; }
     }
 }

@@ -310,5 +310,8 @@ namespace A
 
         /// <summary>The soil solids the project panel lists as checked.</summary>
         List<string> checkedSoilSolidFullNames { get; }
+
+        /// <summary>The value of the project panel's DSR box (txtDSR): written when the box changes, shown again when it is created.</summary>
+        double Dsr { get; set; }
     }
 }

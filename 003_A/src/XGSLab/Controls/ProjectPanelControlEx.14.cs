@@ -21,12 +21,15 @@ namespace XGSLab.Controls
         #region DataDS - EVENTS
         private void txtDSR_TextChanged(object sender, EventArgs e)
         {
-            // TryParse writes straight into _app.rc. On failure rc is forced to 0, the box shows
-            // 0, and debug output is turned off so it never runs with an unparsed value.
-            if (!double.TryParse((txtDSR.Value ?? 0).ToString(), out _app.rc))
+            // The parsed value goes to _app.Dsr (the value the box shows again when created). On
+            // failure it is forced to 0, the box shows 0, and debug output is turned off so it
+            // never runs with an unparsed value.
+            bool parsed = double.TryParse((txtDSR.Value ?? 0).ToString(), out double dsr);
+            _app.Dsr = dsr;
+            if (!parsed)
             {
-                _app.rc = 0;
-                txtDSR.Value = _app.rc;
+                _app.Dsr = 0;
+                txtDSR.Value = _app.Dsr;
                 EnableAndSetDebug(0, 0, false);
             }
         }
