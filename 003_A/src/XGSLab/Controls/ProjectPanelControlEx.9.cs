@@ -413,7 +413,7 @@ namespace XGSLab.Controls
 		{
 			// Line colours are rebuilt only when the colour-by choice differs from the stored
 			// setting.
-			if (_app.Properties.Gui.SystColBy != (EnumSystColBy)cmbColBy.SelectedIndex)
+			if (_app.Properties.Gui.SystColBy != (EnumLYColBy)cmbColBy.SelectedIndex)
 			{
 				_app.Lines.RefreshColors();
 			}
