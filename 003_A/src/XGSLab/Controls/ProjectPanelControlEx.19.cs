@@ -29,8 +29,8 @@ namespace XGSLab.Controls
 			{
 				// SingleOrDefault throws if two GEF items share the alias shown in the combo, and
 				// gives null when none matches, which clears the reference point.
-				this._app.RefPointPotential = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
-				this._app.RefPointCurrent = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
+				this._app.pl = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
+				this._app.pm = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
 				NotifyButtonClick(sender);
 			}
 		}
@@ -41,8 +41,8 @@ namespace XGSLab.Controls
 			GsDataEntities ctx = ((app != null) ? app.Project?.ctx : null);
 			if (!(ctx == null))
 			{
-				this._app.RefPointPotential = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
-				this._app.RefPointCurrent = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
+				this._app.pl = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtPot.Text);
+				this._app.pm = this._app.Results.gef.SingleOrDefault((GPRItems x) => x.Alias == this.cmbRefPtCurr.Text);
 				NotifyButtonClick(sender);
 			}
 		}
@@ -331,7 +331,7 @@ namespace XGSLab.Controls
 				// reload from the project and discards unsaved edits on the cached object.
 				if (_soilParams == null)
 				{
-					_soilParams = _app?.GetSoilParams();
+					_soilParams = _app?.GetSoilParameter();
 					if (_soilParams != null)
 					{
 						// Removing the handler before adding it keeps a record fetched again from
@@ -343,7 +343,7 @@ namespace XGSLab.Controls
 					}
 					else
 					{
-						_app?.Log("EMPTY SOIL TABLE", false);
+						_app?.O("EMPTY SOIL TABLE", false);
 					}
 				}
 				return _soilParams;
