@@ -57,7 +57,7 @@ namespace XGSLab.Classes.Calculation
 		{
 			// Works out the X and Y shift to remove from the line coordinates, from calculation
 			// time, database version and both translations.
-			double[] calcTransl = MyCalculationProject.getTranslationCorrection(CalculationTime, DbVersion, currProjTraslX, currProjTraslY, TranslationX, TranslationY);
+			double[] calcTransl = A.BVN.O(CalculationTime, DbVersion, currProjTraslX, currProjTraslY, TranslationX, TranslationY);
 			var calcTranslX = calcTransl[0];
 			var calcTranslY = calcTransl[1];
 			TDParameter tDParameter = null;
@@ -85,7 +85,7 @@ namespace XGSLab.Classes.Calculation
 
 			
 
-			tDParameter = MyGlobal.GetTdParameter(currProject);
+			tDParameter = A.YB.krw(currProject);
 
 			timeSamples = currProject.Project.ctx.TimeSample.ToList();
 
@@ -139,7 +139,7 @@ namespace XGSLab.Classes.Calculation
 					fdLcEf.Xarray = Xarray;
 					fdLcEf.Yarray = Yarray;
 					fdLcEf.Zarray = Zarray;
-					PpvLc ppvLc = MyGlobal.GetPpvLc(currProject);
+					PpvLc ppvLc = A.YB.kse(currProject);
 					fdLcEf.Initialize(ppvLc, EnumCSVResults.Computed);
 					currProject.PostPro.LC_EF_FDtoTD.Add(fdLcEf);
 				}
@@ -163,7 +163,7 @@ namespace XGSLab.Classes.Calculation
 					fdLcEf.Xarray = Xarray;
 					fdLcEf.Yarray = Yarray;
 					fdLcEf.Zarray = Zarray;
-					PpvLc ppvLc = MyGlobal.GetPpvLc(currProject);
+					PpvLc ppvLc = A.YB.kse(currProject);
 					fdLcEf.Initialize(ppvLc, EnumCSVResults.Computed);
 					currProject.PostPro.LC_EF_FDtoTD.Add(fdLcEf);
 

@@ -55,7 +55,7 @@ namespace XGSLab.Classes.Calculation
 		public void Apply(A.IG currProject,  double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
-			ProjectVariable ly = MyGlobal.GetVariableInfo(currProject);
+			ProjectVariable ly = A.YB.GetProjectVariable(currProject);
 			ly.ly_vv_BackGround = ly_vv_BackGround;
 			ly.ly_vv_x1 = ly_vv_x1 - currProjTraslX;
 			ly.ly_vv_x2 = ly_vv_x2 - currProjTraslX;
@@ -64,7 +64,7 @@ namespace XGSLab.Classes.Calculation
 			ly.ly_vv_z1 = ly_vv_z1;
 			ly.ly_vv_z2 = ly_vv_z2;
 
-			PpvLc _05_EF_LC_AC_Mat = MyGlobal.GetPpvLc(currProject);
+			PpvLc _05_EF_LC_AC_Mat = A.YB.kse(currProject);
 			_05_EF_LC_AC_Mat.lc_mf_x2d = lc_mf_x2d - currProjTraslX;
 			_05_EF_LC_AC_Mat.lc_mf_y2d = lc_mf_y2d - currProjTraslY;
 			_05_EF_LC_AC_Mat.lc_mf_z2d = lc_mf_z2d;

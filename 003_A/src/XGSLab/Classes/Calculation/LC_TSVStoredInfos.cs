@@ -77,7 +77,7 @@ namespace XGSLab.Classes.Calculation
         public void Load(IG module, double deltaX = 0, double deltaY = 0)
         {
             // Volume
-            ProjectVariable ppv = ClsDataBaseUtilsStatic.GetProjectVariable(module);
+            ProjectVariable ppv = YB.GetProjectVariable(module);
             // X and Y are shifted by the offsets; Z, angle, length and step are copied unchanged.
             ppv.ly_vv_BackGround = ly_vv_BackGround;
             ppv.ly_vv_x1 = ly_vv_x1 - deltaX;
@@ -88,7 +88,7 @@ namespace XGSLab.Classes.Calculation
             ppv.ly_vv_z2 = ly_vv_z2;
 
             // Linea TSV
-            var ppvli = ClsDataBaseUtilsStatic.GetPpvLc(module);
+            var ppvli = YB.kse(module);
             // Only the start point moves with the offset; direction and length hold under a pure
             // translation.
             ppvli.lc_p_x2d = lc_p_x2d - deltaX;
@@ -101,7 +101,7 @@ namespace XGSLab.Classes.Calculation
             ppvli.lc_p_Vmin = lc_p_Vmin;
 
             // Update teh DB
-            ClsDataBaseUtils.NonQuery(module);
+            YB.O(module);
         }
     }
 }

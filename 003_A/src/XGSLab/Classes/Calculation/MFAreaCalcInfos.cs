@@ -145,7 +145,7 @@ namespace XGSLab.Classes.Calculation
 
             // Writes the view settings and creates the new database entry first; the returned name
             // keys the rebuilt result.
-            string strCalcName = this.StoredInfos.O(Parent, trdX, trdY);
+            string strCalcName = this.StoredInfos.Apply(Parent, trdX, trdY);
             int field1Rows = moM3D.Count();
             // Reads row 0 for the column count, so an empty moM3D throws. Every value and
             // coordinate grid must cover field1Rows by field1Cols.

@@ -126,7 +126,7 @@ namespace XGSLab.Classes.Calculation
         {
             // Offsets are taken from the stored and current translations, so points saved in one
             // project origin land in the current one.
-            var translations = ClsCalcs.CalcOriginTranslation(CalculationTime, DbVersion, translationX, translationY, TranslationX, TranslationY);
+            var translations = BVN.O(CalculationTime, DbVersion, translationX, translationY, TranslationX, TranslationY);
             double dTX = translations[0];
             double dTY = translations[1];
             TDParameter inputTDParameter = null;
@@ -153,7 +153,7 @@ namespace XGSLab.Classes.Calculation
             // Calculate Fs
             List<TimeSample> TSL = new List<TimeSample>();
             TSL = module.Project.ctx.TimeSample.ToList();
-            inputTDParameter = ClsDataBaseUtilsStatic.GetTDParameter(module);
+            inputTDParameter = YB.krw(module);
 
             // Only the Safety module rebuilds the time axis and recomputes the line below; other
             // modules just get the frequency data.
@@ -214,7 +214,7 @@ namespace XGSLab.Classes.Calculation
 
                     // Line parameters are read after StoredInfos.Load has written the restored
                     // line settings.
-                    var diN = ClsDataBaseUtilsStatic.GetPpvLc(module);
+                    var diN = YB.kse(module);
                     FD.CalcFDtoTD(diN, EnumCSVResults.LCData);
                     module.PostPro.LC_MF_FDtoTD.Add(FD);
                 }
@@ -237,7 +237,7 @@ namespace XGSLab.Classes.Calculation
                     FD.Xarray = xArray;
                     FD.Yarray = yArray;
                     FD.Zarray = zArray;
-                    var diN = ClsDataBaseUtilsStatic.GetPpvLc(module);
+                    var diN = YB.kse(module);
                     FD.CalcFDtoTD(diN, EnumCSVResults.LCData);
                     module.PostPro.LC_MF_FDtoTD.Add(FD);
                 }

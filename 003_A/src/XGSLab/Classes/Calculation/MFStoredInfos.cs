@@ -62,7 +62,7 @@ namespace XGSLab.Classes.Calculation
 		public string Apply(A.IG currProject, double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
-			ProjectVariable ly = MyGlobal.GetVariableInfo(currProject);
+			ProjectVariable ly = A.YB.GetProjectVariable(currProject);
 			ly.ly_vv_BackGround = ly_vv_BackGround;
 			ly.ly_vv_x1 = ly_vv_x1 - currProjTraslX;
 			ly.ly_vv_x2 = ly_vv_x2 - currProjTraslX;
@@ -72,7 +72,7 @@ namespace XGSLab.Classes.Calculation
 			ly.ly_vv_z2 = ly_vv_z2;
 
 
-			PpvAc ppvAc = MyDbOp.CreateListPpvAc(currProject.Project.ctx, ly.IDProject, "", 1, false);
+			PpvAc ppvAc = A.UFX.O(currProject.Project.ctx, ly.IDProject, "", 1, false);
 			ppvAc.ac_mf_x3d = ac_mf_x3d - currProjTraslX;
 			ppvAc.ac_mf_y3d = ac_mf_y3d - currProjTraslY;
 			ppvAc.ac_mf_z3d = ac_mf_z3d;
@@ -90,10 +90,10 @@ namespace XGSLab.Classes.Calculation
 
 
 
-			((WrpXCloseBar)currProject.Properties.Gui.AcMF).FilterMax = ac_mf_Bmaxr * currProject.IN;
-			((WrpXCloseBar)currProject.Properties.Gui.AcMF).FilterMin = ac_mf_Bminr * currProject.IN;
-			((WrpXCloseBar)currProject.Properties.Gui.AcMF).FieldMax = ac_mf_Bmax * currProject.IN;
-			((WrpXCloseBar)currProject.Properties.Gui.AcMF).FieldMin = ac_mf_Bmin * currProject.IN;
+			((A.WRX)currProject.Properties.Gui.AcMF).FilterMax = ac_mf_Bmaxr * currProject.IN;
+			((A.WRX)currProject.Properties.Gui.AcMF).FilterMin = ac_mf_Bminr * currProject.IN;
+			((A.WRX)currProject.Properties.Gui.AcMF).FieldMax = ac_mf_Bmax * currProject.IN;
+			((A.WRX)currProject.Properties.Gui.AcMF).FieldMin = ac_mf_Bmin * currProject.IN;
 
 			// Added to the context only, with no save here; the created entry's name is what
 			// callers use to find it again.

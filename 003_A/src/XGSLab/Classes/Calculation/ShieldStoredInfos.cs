@@ -76,7 +76,7 @@ namespace XGSLab.Classes.Calculation
         public void Load(IG module, double deltaX = 0, double deltaY = 0)
         {
             // Volume
-            ProjectVariable ppv = ClsDataBaseUtilsStatic.GetProjectVariable(module);
+            ProjectVariable ppv = YB.GetProjectVariable(module);
             // X and Y bounds shift by the offsets; Z bounds are copied unchanged.
             ppv.ly_vv_BackGround = ly_vv_BackGround;
             ppv.ly_vv_x1 = ly_vv_x1 - deltaX;
@@ -99,7 +99,7 @@ namespace XGSLab.Classes.Calculation
             calcRegion.StepW = ac_sh_step;
 
             // Update teh DB
-            ClsDataBaseUtils.NonQuery(module);
+            YB.O(module);
         }
     }
 }

@@ -56,21 +56,21 @@ namespace XGSLab.Classes.Calculation
 
 		public string AN(A.IG currProject)
 		{
-			ProjectInfo projInfo = MyGlobal.GetProjectInfo(currProject);
+			ProjectInfo projInfo = A.YB.GetProjectInfo(currProject);
 			double currProjTraslX = projInfo.TranslationX;
 			double currProjTraslY = projInfo.TranslationY;
 
 			// Works out the X and Y shift to remove from stored coordinates, based on calculation
 			// time, database version, the current project translation and the one saved with the
 			// result.
-			double[] calcTransl = MyCalculationProject.getTranslationCorrection(CalculationTime, DbVersion, currProjTraslX, currProjTraslY, TranslationX, TranslationY);
+			double[] calcTransl = A.BVN.O(CalculationTime, DbVersion, currProjTraslX, currProjTraslY, TranslationX, TranslationY);
 			var calcTranslX = calcTransl[0];
 			var calcTranslY = calcTransl[1];
 			int marginCandidate = 0;
 			// Settings are applied before the grid is read, because the margin test below reads
 			// the area entry this call creates.
 			string name = StoredInfos.Apply(currProject, calcTranslX, calcTranslY);
-			PpvAc activeAc = MyGlobal.GetListPpvAc(currProject, name).FirstOrDefault();
+			PpvAc activeAc = A.YB.ksx(currProject, name);
 			// If the first grid point lies more than one and a half diagonal steps from the area
 			// origin, the grid has an extra ring of points. Example: steps 1 and 1 give a limit of
 			// about 2.12. The ring is dropped only when both steps are at least 0.5.
@@ -174,7 +174,7 @@ namespace XGSLab.Classes.Calculation
 		public string Apply(A.IG currProject, double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
-			ProjectVariable ly = MyGlobal.GetVariableInfo(currProject);
+			ProjectVariable ly = A.YB.GetProjectVariable(currProject);
 			ly.ly_vv_BackGround = ly_vv_BackGround;
 			ly.ly_vv_x1 = ly_vv_x1 - currProjTraslX;
 			ly.ly_vv_x2 = ly_vv_x2 - currProjTraslX;
@@ -185,7 +185,7 @@ namespace XGSLab.Classes.Calculation
 
 
 
-			PpvAc ppvAc = MyDbOp.CreateListPpvAc(currProject.Project.ctx, ly.IDProject, "", 0, false);
+			PpvAc ppvAc = A.UFX.O(currProject.Project.ctx, ly.IDProject, "", 0, false);
 			ppvAc.ac_p_x3d = ac_p_x3d - currProjTraslX;
 			ppvAc.ac_p_y3d = ac_p_y3d - currProjTraslY;
 			ppvAc.ac_p_z3d = ac_p_z3d;
@@ -202,7 +202,7 @@ namespace XGSLab.Classes.Calculation
 
 
 
-			WrpXCloseBar GuiAcPot = (WrpXCloseBar)currProject.Properties.Gui.AcPot;
+			A.WRX GuiAcPot = (A.WRX)currProject.Properties.Gui.AcPot;
 			GuiAcPot.FilterMax = ac_p_Vmaxr * currProject.IN;
 			GuiAcPot.FilterMin = ac_p_Vminr * currProject.IN;
 			GuiAcPot.FieldMax = ac_p_Vmax * currProject.IN;

@@ -119,7 +119,7 @@ namespace XGSLab.Classes.Calculation
         {
             // Offsets map points saved under the stored translation onto the current project
             // origin.
-            var translations = ClsCalcs.CalcOriginTranslation(CalculationTime, DbVersion, translationX, translationY, TranslationX, TranslationY);
+            var translations = BVN.O(CalculationTime, DbVersion, translationX, translationY, TranslationX, TranslationY);
             double dTX = translations[0];
             double dTY = translations[1];
             TDParameter inputTDParameter = null;
@@ -147,7 +147,7 @@ namespace XGSLab.Classes.Calculation
             // Calculate Fs
             List<TimeSample> TSL = new List<TimeSample>();
             TSL = module.Project.ctx.TimeSample.ToList();
-            inputTDParameter = ClsDataBaseUtilsStatic.GetTDParameter(module);
+            inputTDParameter = YB.krw(module);
 
             if (module.Module == XGSLabModule.XGSLabSafety)
             {

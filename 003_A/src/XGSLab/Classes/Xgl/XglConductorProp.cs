@@ -85,16 +85,16 @@ namespace XGSLab.Classes.Xgl
             // IdCondType is cast straight to the enum, so a value outside CondType passes through
             // unchecked.
             var type = (CondType)cond.IdCondType;
-            var lib = type.Lib();
-            CondType = type.ToStr(_lang);
-            Library = lib.ToStr(_lang);
-            Description = _ctx.CondDescription(cond.IdCondType, cond.IdCond);
+            var lib = BVN.O(type);
+            CondType = BVN.O(type, _lang);
+            Library = BVN.O(lib, _lang);
+            Description = _ctx.O(cond.IdCondType, cond.IdCond);
             // Only entities already loaded in the context are searched, with no database query. An
             // unloaded or missing layer leaves _layer null, and LayerName then shows empty.
             _layer = _ctx.CadLayers.Local.FirstOrDefault(i => i.ID == cond.IDLayer);
             // Start and End add the translation from this object, so it must not be null when they
             // are read.
-            _projectInfo = _ctx.ProjectInfo("", 1);
+            _projectInfo = _ctx.O("", 1);
         }
 
         #region General

@@ -43,10 +43,10 @@ namespace XGSLab.Classes.Xgl
             // rather than an error.
             CondType ct = (CondType)cond.IdCondType;
 
-            Library = ct.GetCondLib().GetDescriptionByEN(_lang);
-            CondType = ct.GetDescriptionByEN(_lang);
+            Library = BVN.O(BVN.O(ct), _lang);
+            CondType = BVN.O(ct, _lang);
 
-            Description = _ctx.GetCondDescription(cond.IdCondType, cond.IdCond);
+            Description = _ctx.O(cond.IdCondType, cond.IdCond);
 
             // Searches only entities already loaded in the context. A layer that isn't loaded
             // leaves _layer null, and LayerName shows an empty string.
@@ -54,7 +54,7 @@ namespace XGSLab.Classes.Xgl
 
             // The project translation read here offsets Start and End, so the grid shows
             // translated coordinates.
-            _projectInfo = _ctx.GetProjectInfo("", 1);
+            _projectInfo = _ctx.O("", 1);
         }
 
         [Browsable(false), ReadOnly(true), Category("General")]
