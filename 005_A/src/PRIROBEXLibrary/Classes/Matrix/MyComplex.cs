@@ -22,5 +22,8 @@ namespace PRIROBEXLibrary.Classes.Matrix
 
         /// <summary>The value as a <see cref="Complex"/> (the name some callers use).</summary>
         public Complex O() => ToComplex();
+
+        /// <summary>The value times a real factor, as a new MyComplex (CalcInfosEF stores field values per unit current with it).</summary>
+        public MyComplex Scale(double factor) => new MyComplex(ToComplex() * factor);
     }
 }

@@ -73,7 +73,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             TranslationY = cpAc.TranslationY;
             IsMetric = cpAc.IsMetric;
             DbVersion = cpAc.DbVersion;
-            CalcRegion.Set(cpAc.StoredInfos);
+            CalcRegion.SetFrom(cpAc.StoredInfos);
             // X, Y, Z and Val for 3D graph
             for (var i = 0; i < cpAc.moE3D.Count; i++)
             {
@@ -109,10 +109,10 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             TranslationY = TP.TranslationY;
             DbVersion = TP.DbVersion;
             IsMetric = TP.IsMetric;
-            var pDb = ProjectDataHelper.GetProjectData(xc);
+            var pDb = YB.GetProjectInfo(xc);
             // LastCalcSaved must have a value. Reading Value on an empty one throws.
             CalculationTime = pDb.LastCalcSaved.Value;
-            ProjectName = xc.Project.Name;
+            ProjectName = xc.Project.ProjectName;
             CalcTyp = typ;
             if (IsArea)
             {
@@ -161,12 +161,12 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                             // Field values are stored per unit of injected current so they can be
                             // rescaled on restore. For example, 50 V/m at 10 A is stored as 5, and
                             // restoring with 20 A gives 100. Get multiplies by the current again.
-                            Val[row].Add(new MyComplex(t.Value / xc.InjectedCurrent));
+                            Val[row].Add(new MyComplex(t.Value / xc.IN));
                             // SingleOrDefault expects at most one entry per row and column in each
                             // component list. A duplicate throws.
-                            ValX[row].Add(new MyComplex(FVX_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.InjectedCurrent));
-                            ValY[row].Add(new MyComplex(FVY_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.InjectedCurrent));
-                            ValZ[row].Add(new MyComplex(FVZ_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.InjectedCurrent));
+                            ValX[row].Add(new MyComplex(FVX_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.IN));
+                            ValY[row].Add(new MyComplex(FVY_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.IN));
+                            ValZ[row].Add(new MyComplex(FVZ_3D_AC.SingleOrDefault(x => x.Column == t.Column).Value / xc.IN));
                             // Coordinates are narrowed to float for storage. Get later subtracts
                             // the translation origin from X and Y.
                             X[row].Add((float)Xcompact_tmp.SingleOrDefault(x => x.Column == t.Column).Value);
@@ -177,9 +177,9 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
                     // Z Interface
                     ResMultiAC.lE3d_zInterfaceAirMod.ForEach(
-                        x => ZInterfaceAirMod.Add(new MyComplex(x).Scale(1 / xc.InjectedCurrent)));
+                        x => ZInterfaceAirMod.Add(new MyComplex(x).Scale(1 / xc.IN)));
                     ResMultiAC.lE3d_zInterfaceAir.ForEach(
-                        x => ZInterfaceAir.Add(new MyComplex(x).Scale(1 / xc.InjectedCurrent)));
+                        x => ZInterfaceAir.Add(new MyComplex(x).Scale(1 / xc.IN)));
                 }
             }
             else
@@ -202,13 +202,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     for (var b = 0; b < tempNumBpP; b++)
                     {
                         Val[p].Add
-                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldArray[b] / xc.InjectedCurrent));
+                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldArray[b] / xc.IN));
                         ValX[p].Add
-                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldXArray[b] / xc.InjectedCurrent));
+                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldXArray[b] / xc.IN));
                         ValY[p].Add
-                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldYArray[b] / xc.InjectedCurrent));
+                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldYArray[b] / xc.IN));
                         ValZ[p].Add
-                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldZArray[b] / xc.InjectedCurrent));
+                            (new MyComplex(xc.PostPro.LC_EF_FDtoTD[p].FieldZArray[b] / xc.IN));
                     }
                 }
 
@@ -228,13 +228,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         public void AN(IG xc)
         {
             // Original Scale
-            var pDb = ProjectDataHelper.GetProjectData(xc);
+            var pDb = YB.GetProjectInfo(xc);
             double cPTranslX = pDb.TranslationX;
             double cPTranslY = pDb.TranslationY;
             // The origin shift depends on the stored calculation time, DbVersion and translations,
             // and on the current project translation. It re-aligns exported X and Y with the
             // project that is loading them. Z is never shifted.
-            var translOrigin = PostProHelper.GetTranslationOrigin(CalculationTime, DbVersion, cPTranslX, cPTranslY, TranslationX, TranslationY);
+            var translOrigin = BVN.O(CalculationTime, DbVersion, cPTranslX, cPTranslY, TranslationX, TranslationY);
             var xNew = translOrigin[0];
             var yNew = translOrigin[1];
             // The region is restored before the empty-data check, so it is loaded even when the
@@ -270,8 +270,8 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 xc.PostPro.FD_AC_EF.Ycompact.Clear();
                 xc.PostPro.FD_AC_EF.Zcompact.Clear();
 
-                ZInterfaceAirMod.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAirMod.Add(x.ToComplex() * xc.InjectedCurrent));
-                ZInterfaceAir.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAir.Add(x.ToComplex() * xc.InjectedCurrent));
+                ZInterfaceAirMod.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAirMod.Add(x.ToComplex() * xc.IN));
+                ZInterfaceAir.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAir.Add(x.ToComplex() * xc.IN));
 
                 xc.PostPro.FD_AC_EF.Max();
                 for (var row = 0; row < rows; row++)
@@ -279,13 +279,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     for (var col = 0; col < cols; col++)
                     {
                         xc.PostPro.FD_AC_EF.Field.Add(new CompactMatrix(row, col,
-                            new Complex(Val[row][col].Real, Val[row][col].Imaginary) * xc.InjectedCurrent));
+                            new Complex(Val[row][col].Real, Val[row][col].Imaginary) * xc.IN));
                         xc.PostPro.FD_AC_EF.FieldX.Add(new CompactMatrix(row, col,
-                            new Complex(ValX[row][col].Real, ValX[row][col].Imaginary) * xc.InjectedCurrent));
+                            new Complex(ValX[row][col].Real, ValX[row][col].Imaginary) * xc.IN));
                         xc.PostPro.FD_AC_EF.FieldY.Add(new CompactMatrix(row, col,
-                            new Complex(ValY[row][col].Real, ValY[row][col].Imaginary) * xc.InjectedCurrent));
+                            new Complex(ValY[row][col].Real, ValY[row][col].Imaginary) * xc.IN));
                         xc.PostPro.FD_AC_EF.FieldZ.Add(new CompactMatrix(row, col,
-                            new Complex(ValZ[row][col].Real, ValZ[row][col].Imaginary) * xc.InjectedCurrent));
+                            new Complex(ValZ[row][col].Real, ValZ[row][col].Imaginary) * xc.IN));
                         xc.PostPro.FD_AC_EF.Xcompact.Add(new CompactMatrixD(row, col, X[row][col] - xNew));
                         xc.PostPro.FD_AC_EF.Ycompact.Add(new CompactMatrixD(row, col, Y[row][col] - yNew));
                         xc.PostPro.FD_AC_EF.Zcompact.Add(new CompactMatrixD(row, col, Z[row][col]));
@@ -315,7 +315,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 var newYarray_d = new double[cols];
                 var newZarray_d = new double[cols];
                 var CES = new List<TimeSample>();
-                PPI = ProjectDataHelper.GetTDParameter(xc);
+                PPI = YB.krw(xc);
                 CES = xc.Project.ctx.TimeSample.ToList();
                 // The time axis is rebuilt only for the filter module. That is also the only
                 // module that later calls EA_OI_EF.
@@ -351,10 +351,10 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         RIS_EF_FDtoTD.Init(xc.WaveType, xc.Omega, cols - 2);
                         for (int p = 0; p < cols; p++)
                         {
-                            newFieldArray_f[p] = new Complex(Val[row][p].Real, Val[row][p].Imaginary) * xc.InjectedCurrent;
-                            newFieldXArray_f[p] = new Complex(ValX[row][p].Real, ValX[row][p].Imaginary) * xc.InjectedCurrent;
-                            newFieldYArray_f[p] = new Complex(ValY[row][p].Real, ValY[row][p].Imaginary) * xc.InjectedCurrent;
-                            newFieldZArray_f[p] = new Complex(ValZ[row][p].Real, ValZ[row][p].Imaginary) * xc.InjectedCurrent;
+                            newFieldArray_f[p] = new Complex(Val[row][p].Real, Val[row][p].Imaginary) * xc.IN;
+                            newFieldXArray_f[p] = new Complex(ValX[row][p].Real, ValX[row][p].Imaginary) * xc.IN;
+                            newFieldYArray_f[p] = new Complex(ValY[row][p].Real, ValY[row][p].Imaginary) * xc.IN;
+                            newFieldZArray_f[p] = new Complex(ValZ[row][p].Real, ValZ[row][p].Imaginary) * xc.IN;
                             // The first stored coordinate row is used for every point, shifted by
                             // the same origin as the area case.
                             newXarray_d[p] = X[0][p] - xNew;
@@ -371,7 +371,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         RIS_EF_FDtoTD.Zarray = newZarray_d;
                         // Line parameters are read again for each point and applied with the 3D
                         // electric-field result type.
-                        PpvLc ctTms = ProjectDataHelper.GetParTransLine(xc);
+                        PpvLc ctTms = YB.kse(xc);
                         RIS_EF_FDtoTD.SetLineParameters(ctTms, EnumCSVResults.Electric_Field_3D);
                         xc.PostPro.LC_EF_FDtoTD.Add(RIS_EF_FDtoTD);
                     }
@@ -382,13 +382,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         for (int p = 0; p < cols; p++)
                         {
                             newFieldArray_f[p] =
-                                new Complex(Val[row][p].Real, Val[row][p].Imaginary) * xc.InjectedCurrent;
+                                new Complex(Val[row][p].Real, Val[row][p].Imaginary) * xc.IN;
                             newFieldXArray_f[p] =
-                                new Complex(ValX[row][p].Real, ValX[row][p].Imaginary) * xc.InjectedCurrent;
+                                new Complex(ValX[row][p].Real, ValX[row][p].Imaginary) * xc.IN;
                             newFieldYArray_f[p] =
-                                new Complex(ValY[row][p].Real, ValY[row][p].Imaginary) * xc.InjectedCurrent;
+                                new Complex(ValY[row][p].Real, ValY[row][p].Imaginary) * xc.IN;
                             newFieldZArray_f[p] =
-                                new Complex(ValZ[row][p].Real, ValZ[row][p].Imaginary) * xc.InjectedCurrent;
+                                new Complex(ValZ[row][p].Real, ValZ[row][p].Imaginary) * xc.IN;
                         }
 
                         RIS_EF_FDtoTD.FieldArray = newFieldArray_f;
@@ -398,7 +398,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         RIS_EF_FDtoTD.Xarray = newXarray_d;
                         RIS_EF_FDtoTD.Yarray = newYarray_d;
                         RIS_EF_FDtoTD.Zarray = newZarray_d;
-                        PpvLc ctTms = ProjectDataHelper.GetParTransLine(xc);
+                        PpvLc ctTms = YB.kse(xc);
                         RIS_EF_FDtoTD.SetLineParameters(ctTms, EnumCSVResults.Electric_Field_3D);
                         xc.PostPro.LC_EF_FDtoTD.Add(RIS_EF_FDtoTD);
                     }

@@ -51,7 +51,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             this.TranslationY = obj.TranslationY;
             this.IsMetric = obj.IsMetric;
             this.DbVersion = obj.DbVersion;
-            this.CalcRegion.LoadFromOldObj(obj.StoredInfos);
+            this.CalcRegion.SetFrom(obj.StoredInfos);
 
             // In the old format each point has a single complex value. It is copied into the total
             // and into all three component lists, so Val, ValX, ValY and ValZ hold the same
@@ -80,13 +80,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             this.DbVersion = prirobex.DbVersion;
             this.IsMetric = prirobex.IsMetric;
 
-            ProjectInfo stored = prj.StoredProjectInfo();
+            ProjectInfo stored = A.YB.GetProjectInfo(prj);
 
             // LastCalcSaved is a nullable value. Reading .Value throws when no calculation time
             // has been stored.
             this.CalculationTime = stored.LastCalcSaved.Value;
             
-            this.ProjectName = prj.Project.XN;
+            this.ProjectName = prj.Project.ProjectName;
             this.CalcTyp = typ;
                         
             // In the area case each result row becomes one inner list. Val/ValX/ValY/ValZ and
@@ -194,13 +194,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
         public void AN(A.IG prj)
 		{
-            ProjectInfo stored = prj.StoredProjectInfo();
+            ProjectInfo stored = A.YB.GetProjectInfo(prj);
             double currProjTraslX = stored.TranslationX;
             double currProjTraslY = stored.TranslationY;
             // to_add holds the shift computed from the calculation time, the database version and
             // both pairs of offsets. Index 0 is subtracted from every X and index 1 from every Y
             // that is written back.
-            double[] to_add = Utils.GetTranslOldStored(CalculationTime, this.DbVersion, currProjTraslX, currProjTraslY, this.TranslationX, this.TranslationY);
+            double[] to_add = A.BVN.O(CalculationTime, this.DbVersion, currProjTraslX, currProjTraslY, this.TranslationX, this.TranslationY);
             double deltaX = to_add[0]; double deltaY = to_add[1];
 
             this.CalcRegion.Get(prj.Project.ctx, IsArea, CalcTyp);
@@ -282,7 +282,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 List<TimeSample> timeSteps = new List<TimeSample>();
                 timeSteps = prj.Project.ctx.TimeSample.ToList();
 
-                tdPar = prj.GetTDParameters();
+                tdPar = A.YB.krw(prj);
                 if (prj.Module == XGSLabModule.Substation)
                 {
                     Utils.GetNumOfNewSamples(prj, timeSteps, tdPar,

@@ -75,7 +75,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             CalculationTime = projectInfo.LastCalcSaved.Value;
 
             CalcTyp = calcTyp;
-            ProjectName = project.Project.XN;
+            ProjectName = project.Project.ProjectName;
 
             // Without a height grid there is nothing to copy, and the region box is not rebuilt
             // either.

@@ -99,10 +99,10 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             DbVersion = vfxInfo.DbVersion;
             IsMetric = vfxInfo.IsMetric;
 
-            ProjectInfo projInfo = A.ProjectInfoService.GetCurrentCalculationProjectInfo(igCtx);
+            ProjectInfo projInfo = A.YB.GetProjectInfo(igCtx);
             CalculationTime = projInfo.LastCalcSaved.Value;
             CalcTyp = resType;
-            ProjectName = igCtx.Project.XN;
+            ProjectName = igCtx.Project.ProjectName;
 
             // salvataggio dei risultati in CalcInfosTSV        
             if (IsArea)
@@ -211,13 +211,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 string localTmpState = "";
 
 
-                ProjectInfo projInfo = A.ProjectInfoService.GetCurrentCalculationProjectInfo(projCtx);
+                ProjectInfo projInfo = A.YB.GetProjectInfo(projCtx);
                 double translX = projInfo.TranslationX;
                 double translY = projInfo.TranslationY;
                 // This yields the X and Y shift between the saved translation and the current
                 // project translation. The shift is subtracted from every stored coordinate so
                 // points line up with the current project.
-                double[] translResult = A.CalculationComputingUtils.AreCalculationAndProjectTraslationEquals(CalculationTime, DbVersion, translX,
+                double[] translResult = A.BVN.O(CalculationTime, DbVersion, translX,
                     translY, TranslationX, TranslationY);
                 double translDx = translResult[0];
                 double translDy = translResult[1];
@@ -323,7 +323,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
                     var samples = new System.Collections.Generic.List<TimeSample>();
                     samples = projCtx.Project.ctx.TimeSample.ToList();
-                    tdPar = A.ProjectInfoService.GetTDParameter(projCtx);
+                    tdPar = A.YB.krw(projCtx);
 
                     int sampleCount = 0;
                     double maxTime = 0, timeStep;
@@ -374,7 +374,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                             lc.Yarray = vy;
                             lc.Zarray = vz;
                             lc.IdZone = vIdZone;
-                            pp = A.ProjectInfoService.GetPointPatch(projCtx);
+                            pp = A.YB.kse(projCtx);
                             lc.AN(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
                             projCtx.PostPro.LC_TSV_FDtoTD.Add(lc);
                         }
@@ -396,7 +396,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                             lc.Yarray = vy;
                             lc.Zarray = vz;
                             lc.IdZone = vIdZone;
-                            pp = A.ProjectInfoService.GetPointPatch(projCtx);
+                            pp = A.YB.kse(projCtx);
                             lc.AN(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
                             projCtx.PostPro.LC_TSV_FDtoTD.Add(lc);
                         }
