@@ -65,7 +65,7 @@ namespace XGSLab.Controls
                         // confirmation, because accepting it discards the saved results.
                         if (_app.Status.Value == XGSLabStatusEnum.OnMGFastAnalysisResults && !_initializing)
                         {
-                            if (!_app.Log.DialogStack.DialogQuestion(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
+                            if (!A.VL.O(_app.Translator.GetString("MsgConfirmSoilChange"), ""))
                             {
                                 // Declining puts the boxes back to their stored state before the
                                 // name list is rebuilt, so the list matches the unchanged model.
@@ -243,7 +243,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMForces_3D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             if (_app.Module != XGSLabModule.MGFastElectric)
             {
@@ -312,19 +312,16 @@ namespace XGSLab.Controls
             NotifyButtonClick(sender);
 
 
-            if (_app.Module == MGFastElectric)
+            if (_app.Module == XGSLabModule.MGFastElectric)
             {
-                _app.Log.Messages.Show(MessageTypeEnum.Information,
-                    MessageBoxIconEnum.Exclamation,
-                    _app.Translator.GetString("MsgWarnResetGraphType")
-                );
+                A.VL.AN(_app.Translator.GetString("MsgWarnResetGraphType"));
 
                 // In MGFastElectric both export buttons are disabled after the plot type changes.
                 btnExportElements.Enabled = false;
                 btnTDExpAllPts.Enabled = false;
             }
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         /// <summary>
@@ -332,7 +329,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMForces_2D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             if (_app.Module != XGSLabModule.MGFastElectric)
             {
@@ -393,18 +390,15 @@ namespace XGSLab.Controls
 
             NotifyButtonClick(sender);
 
-            if (_app.Module == MGFastElectric)
+            if (_app.Module == XGSLabModule.MGFastElectric)
             {
-                _app.Log.Messages.Show(MessageTypeEnum.Information,
-                    MessageBoxIconEnum.Exclamation,
-                    _app.Translator.GetString("MsgWarnResetGraphType")
-                );
+                A.VL.AN(_app.Translator.GetString("MsgWarnResetGraphType"));
 
                 btnExportElements.Enabled = false;
                 btnTDExpAllPts.Enabled = false;
             }
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         /// <summary>
@@ -413,14 +407,14 @@ namespace XGSLab.Controls
         /// </summary>
         private void btnResEMagnForces_1D_Click(object sender, EventArgs e)
         {
-            _app.MainWindow.ActivateSemaphoreCursor();
+            _app.MainWindow.BeginWait();
 
             Properties.Settings.Default.ShowDistribMaxMin = chkShowMaxMinEMForce.Checked;
             chkShowArrowsEMForce.Checked = false;
 
             NotifyButtonClick(sender);
 
-            _app.MainWindow.DeactivateSemaphoreCursor();
+            _app.MainWindow.EndWait();
         }
 
         #endregion
@@ -680,7 +674,7 @@ namespace XGSLab.Controls
             if (double.TryParse((txtSmallestZ.Value ?? 0.0).ToString(), out ssz))
                 _app.SmallestZ = ssz;
             else
-                _app.Log.DialogStack.DialogMessage(_app.Translator.GetString("MsgZSmallWrong"));
+                A.VL.NN(_app.Translator.GetString("MsgZSmallWrong"));
         }
 
         #region PointCloud Viewer Eventos
