@@ -69,6 +69,12 @@ namespace XGSLabGlobals.Enums
         xgsEGS1,
         xgsEGS2A,
         xgsEGS3A,
-        xgsEGS3C
+        xgsEGS3C,
+        // Modules the conductors summary, results grid and electrode forms test for (their own values).
+        FreedomCAD = WindUI + 201,
+        Enlace,
+        Engineering,
+        Cylindrical,
+        SOIL_S2_FEM_XT
     }
 }
