@@ -3,9 +3,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace XGSLab.Forms
+namespace A
 {
-    public class ExternalFileForm : BaseForm
+    using XGSLab.Forms;
+
+    /// <summary>
+    /// The Google Earth export dialog VKN opens (KML/KMZ file, geographic placement, colour, opacity,
+    /// altitude mode); the chosen placement is written back to the project.
+    /// </summary>
+    public class AM : BaseForm
     {
         private double latitude;
         private double longitude;
@@ -14,7 +20,7 @@ namespace XGSLab.Forms
         private double rotation;
         private double opacity;
         private Color color;
-        private string altitudeMode;
+        private AltitudeModeEnum altitudeMode;
         private string fileName;
         private string description;
         private bool kmz;
@@ -50,11 +56,11 @@ namespace XGSLab.Forms
         /// The colour passed in replaces the designer default of white. Altitude items are rebuilt
         /// from AltitudeModeEnum so the names match what SetAltitudeMode selects.
         /// </summary>
-        public ExternalFileForm(IG application, Color color) : base(application)
+        public AM(IG application, Color color) : base(application)
         {
             InitializeComponent();
-            ((AppInstance)appInstance).MainForm.SetupChildForm((Form)this);
-            XGSLabData.db.ProjectInfo projectInfo = ProjectInfoEngine.GetProjectInfo(appInstance);
+            App.Language.TranslateForm(this);
+            XGSLabData.db.ProjectInfo projectInfo = YB.GetProjectInfo(App);
             textEditName.Text = projectInfo.SiteAddress;
             memoEditLatitude.Text = projectInfo.GeoLatitude.ToString();
             memoEditLongitude.Text = projectInfo.GeoLongitude.ToString();
@@ -147,7 +153,7 @@ namespace XGSLab.Forms
                 color = value;
             }
         }
-        public string AltitudeMode
+        public AltitudeModeEnum AltitudeMode
         {
             get
             {
@@ -267,11 +273,11 @@ namespace XGSLab.Forms
             {
                 // Stops before any property or project value is touched when the chosen file is
                 // reported as open, so a failed export leaves the project unchanged.
-                if (Utilities.IsFileOpen(saveFileDialog.FileName, ((AppInstance)appInstance).MainForm.Translate(StringTable.Get(32976)), true))
+                if (XGSLab.Controls.FileUtils.IsFileLocked(saveFileDialog.FileName, App.Language.Translate(StringTable.Get(32976)), true))
                 {
                     return;
                 }
-                XGSLabData.db.ProjectInfo projectInfo = ProjectInfoEngine.GetProjectInfo(appInstance);
+                XGSLabData.db.ProjectInfo projectInfo = YB.GetProjectInfo(App);
                 Description = textEditName.Text;
                 // Every unparsable field falls back to 0.0 rather than stopping the export, so bad
                 // text turns into a zero latitude, longitude, origin, rotation or opacity that is
@@ -292,7 +298,7 @@ namespace XGSLab.Forms
                 Background = checkEditDrapeForce.Checked;
                 // With no item selected, the first entry the designer put in the list is used as
                 // the mode instead of an empty string.
-                AltitudeMode = ((comboBoxEditAltitudeMode.SelectedIndex != -1) ? comboBoxEditAltitudeMode.Text : StringTable.Get(133054));
+                AltitudeMode = (AltitudeModeEnum)Enum.Parse(typeof(AltitudeModeEnum), (comboBoxEditAltitudeMode.SelectedIndex != -1) ? comboBoxEditAltitudeMode.Text : StringTable.Get(133054));
                 FileName = saveFileDialog.FileName;
                 Kmz = (radioGroupHref.SelectedIndex == 1);
                 // DialogResult is set before the project save, so a caller reading the result sees
@@ -307,7 +313,7 @@ namespace XGSLab.Forms
                 projectInfo.GeoRelX =  Xorigin;
                 projectInfo.GeoRelY = Yorigin;
 
-                SaveProject();
+                YB.O(App);
 
             }
         }
@@ -322,14 +328,14 @@ namespace XGSLab.Forms
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            XGSLabData.db.ProjectInfo projectInfo = ProjectInfoEngine.GetProjectInfo(appInstance);
+            XGSLabData.db.ProjectInfo projectInfo = YB.GetProjectInfo(App);
             Longitude = ((!double.TryParse(memoEditLongitude.Text, out var result2)) ? 0.0 : result2);
             Latitude = ((!double.TryParse(memoEditLatitude.Text, out result2)) ? 0.0 : result2);
             projectInfo.GeoLatitude = Latitude;
             projectInfo.GeoLongitude = Longitude;
 
-            SaveProject();
-            // Raised after SaveProject so listeners read the already stored location.
+            YB.O(App);
+            // Raised after the project is saved so listeners read the already stored location.
             LocationUpdated?.Invoke(this, System.EventArgs.Empty);
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
             Close();
@@ -344,7 +350,7 @@ namespace XGSLab.Forms
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExternalFileForm));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(AM));
             labelControl1 = new DevExpress.XtraEditors.LabelControl();
             memoEditLatitude = new DevExpress.XtraEditors.TextEdit();
             memoEditLongitude = new DevExpress.XtraEditors.TextEdit();
