@@ -140,7 +140,7 @@ namespace XGSLab.Forms
         public void RefreshGridData()
         {
             dataSource.DataSource = null;
-            dataSource.DataSource = App.Results.NetsResults;
+            dataSource.DataSource = App.Results.gei;
 
 
             gvData.RefreshData();
