@@ -790,5 +790,18 @@ namespace A
             return result;
         }
         #endregion
+
+        /// <summary>
+        /// Colours a results column by its scale code (GPRForm passes the injected current IN): light
+        /// green unless the code is exactly 1, white then. As Expressions.SetColor (another build's
+        /// copy, not built) does.
+        /// </summary>
+        public static void O(DevExpress.XtraGrid.Columns.GridColumn gcol, double code)
+        {
+            if (code != 1)
+                gcol.AppearanceCell.BackColor = Color.LightGreen;
+            else
+                gcol.AppearanceCell.BackColor = Color.White;
+        }
     }
 }
