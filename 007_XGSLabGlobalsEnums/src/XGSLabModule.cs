@@ -74,6 +74,12 @@ namespace XGSLabGlobals.Enums
         Antifraud, Trains, Substation, HazardUHVDC, Grounds, Impedances, Hazard, Interference, HSVwires,
         EarthingSystems, Calculations, EMagnDamage, ElMagInteraction, WorstCase, AlwaysCase, GearingProtectionScheme,
         // The main window's reset names "no module" so (as None).
-        NotDefined = Null
+        NotDefined = Null,
+        // Modules the conductors summary, results grid and electrode forms test for (their own values).
+        FreedomCAD = WindUI + 201,
+        Enlace,
+        Engineering,
+        Cylindrical,
+        SOIL_S2_FEM_XT
     }
 }
