@@ -316,7 +316,9 @@ namespace XglCadLibrary
     public enum XglUnitsStandard
     {
         Metric,
-        Imperial
+        Imperial,
+        /// <summary>Callers' other name for Imperial.</summary>
+        Inch = Imperial
     }
 
     /// <summary>

@@ -220,7 +220,7 @@ namespace DevExpress.XtraBars.Ribbon
         public Size ImageSize { get; set; }
         public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
         public bool ShowItemText { get; set; }
-        public int ScrollSpeed { get; set; }
+        public float ScrollSpeed { get; set; }
         public Gallery.GalleryScrollMode ScrollMode { get; set; }
         public Gallery.ItemCheckMode ItemCheckMode { get; set; }
         public bool AllowMarqueeSelection { get; set; }
@@ -352,7 +352,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public DockPanel ActiveChild { get; set; }
         public bool Tabbed { get; set; }
-        public SizeF SavedSizeFactor { get; set; }
+        public double SavedSizeFactor { get; set; }
         public bool FloatVertical { get; set; }
         public string Hint { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();

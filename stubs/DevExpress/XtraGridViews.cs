@@ -667,10 +667,15 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
-    public class RowObjectEventArgs : EventArgs
+    /// <summary>Base of the grid's row events: the handle of the row.</summary>
+    public class RowEventArgs : EventArgs
     {
-        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
+    }
+    public class RowObjectEventArgs : RowEventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) : base(rowHandle) { Row = row; }
         public object Row { get; }
     }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
@@ -787,6 +792,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
         public event CustomMasterRowEventHandler MasterRowExpanded;
+        public int FixedLineWidth { get; set; } = 2;
     }
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs
@@ -817,19 +823,17 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
     [Flags] public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, GridFocused = 8, Dirty = 16 }
 
-    public class RowStyleEventArgs : EventArgs
+    public class RowStyleEventArgs : RowEventArgs
     {
-        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
-        public int RowHandle { get; }
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) : base(rowHandle) { Appearance = appearance; }
         public AppearanceObject Appearance { get; }
         public GridRowCellState State { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
-    public class InitNewRowEventArgs : EventArgs
+    public class InitNewRowEventArgs : RowEventArgs
     {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
+        public InitNewRowEventArgs(int rowHandle) : base(rowHandle) { }
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 

@@ -7,6 +7,9 @@ namespace devDept.Eyeshot.Triangulation
     public class BallPivoting : WorkUnit
     {
         public BallPivoting(devDept.Eyeshot.Entities.PointCloud cloud, double radius = 0) { Cloud = cloud; Radius = radius; }
+        /// <summary>Pivots balls of each of the given radii in turn.</summary>
+        public BallPivoting(devDept.Eyeshot.Entities.PointCloud cloud, double[] radii) { Cloud = cloud; Radii = radii; }
+        public double[] Radii { get; }
         public devDept.Eyeshot.Entities.PointCloud Cloud { get; }
         public double Radius { get; set; }
         public double MinAngle { get; set; }
