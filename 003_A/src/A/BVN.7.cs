@@ -54,9 +54,9 @@ public static partial class BVN
             {
                 foreach (var element in O.OnElements) 
                 {
-                    // Only result rows whose ElementID matches the current element are scaled, so
+                    // Only result rows whose IDElement matches the current element are scaled, so
                     // each row is multiplied once per matching element.
-                    var results = O.Results.geh.Where(x => x.ElementID == element.IDElement);
+                    var results = O.Results.geh.Where(x => x.IDElement == element.IDElement);
                     foreach (var item in results)
                     {
                         item.J *= (Complex)(AN / O.IN);

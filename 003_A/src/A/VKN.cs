@@ -32,8 +32,8 @@ namespace A
         /// </summary>
         public void O(string O, List<Entity> AN, XglLegend NN, Image XN = null)
         {
-            var dialog = new AM(owner, Color.White) { RN = true };
-            dialog.RN += OnDialogEvent;
+            var dialog = new AM(owner, Color.White) { LocationButtonVisible = true };
+            dialog.LocationUpdated += OnDialogEvent;
             dialog.ShowDialog();
 
             if (dialog.DialogResult == DialogResult.Cancel)
@@ -53,8 +53,8 @@ namespace A
         /// </summary>
         public void O(string O, Image AN, Image NN, Rectangle XN)
         {
-            var dialog = new AM(owner, Color.White) { RN = true };
-            dialog.RN += OnDialogEvent;
+            var dialog = new AM(owner, Color.White) { LocationButtonVisible = true };
+            dialog.LocationUpdated += OnDialogEvent;
             dialog.ShowDialog();
 
             if (dialog.DialogResult == DialogResult.Cancel)

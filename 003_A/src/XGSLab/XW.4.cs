@@ -68,12 +68,12 @@ namespace A
 					// Any file name containing this text, anywhere in the name, is read as XML.
 					// Every other file is read as JSON.
 					bool isXml = fileName.ToLower().Contains(GDN.O(301));
-					JDN projectHandler = new JDN(moApp)
+					PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 					{
 						FormatType = (isXml ? FileFormat.XML : FileFormat.JSON)
 					};
 					string message;
-					bool loaded = projectHandler.XN(fileName, farField, resultType, out message);
+					bool loaded = projectHandler.ImportCalcFile(fileName, farField, resultType, out message);
 					if (projectHandler.Messages.Any<VE>())
 					{
 						// Handler messages are forwarded before the success check, so warnings
@@ -185,13 +185,13 @@ namespace A
 				}
 				string caption = ((BL)moApp).O.O(GDN.O(60878)) ?? "";
 				XW.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
-				JDN projectHandler = new JDN(moApp)
+				PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 				{
 					FormatType = FileFormat.JSON
 				};
 				// An empty path is passed on when no file was chosen, and the handler then decides
 				// where to write. Saving always uses JSON, whatever format was loaded.
-				projectHandler.XN(farField, resultType, option, path);
+				projectHandler.ExportResults(farField, resultType, option, path);
 				string text = caption + GDN.O(3360) + ((BL)moApp).O.O(GDN.O(60901));
 				XW.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)

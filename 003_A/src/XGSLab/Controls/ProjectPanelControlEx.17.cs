@@ -161,25 +161,25 @@ namespace XGSLab.Controls
             sCond = cmbLibrary.Text;
             if (sCond == _app.Language.Translate(A.GDN.O(95074))) //Conductors
             {
-                _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibConductors);
+                _app.MainWindow.OpenNewForm(cmbLibrary.Text, LibFormsType.LibConductors);
                 return;
             }
 
             if (sCond == _app.Language.Translate(A.GDN.O(95097))) //Cables
             {
-                _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibCables);
+                _app.MainWindow.OpenNewForm(cmbLibrary.Text, LibFormsType.LibCables);
                 return;
             }
 
             if (sCond == _app.Language.Translate(A.GDN.O(95120))) //Lines
             {
-                _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibLines);
+                _app.MainWindow.OpenNewForm(cmbLibrary.Text, LibFormsType.LibLines);
                 return;
             }
 
             if (sCond == _app.Language.Translate(A.GDN.O(17442))) //L.S.C.Cables
             {
-                _app.MainWindow.OpenLibrary(cmbLibrary.Text, LibFormsType.LibSC);
+                _app.MainWindow.OpenNewForm(cmbLibrary.Text, LibFormsType.LibSC);
                 return;
             }
         }
