@@ -69,7 +69,7 @@ namespace A {
                                 // gives a definite port, and Contains matches the tag as a
                                 // substring, so one tag can hit several ports.
                                 linePorts = Linq.ToList(Linq.OrderBy(Linq.First(cell.NetsLine).NetsLinePorts, c => c.Port));
-                                linePorts = Linq.ToList(Linq.Where(linePorts, c => c.PortTag.Contains(moApp.NETSResults.PortTag)));
+                                linePorts = Linq.ToList(Linq.Where(linePorts, c => c.Tag.Contains(moApp.NETSResults.PortTag)));
                                 if (Linq.Count(linePorts) == 1) {
                                     port = linePorts[0].Port;
                                 } else if (Linq.Count(linePorts) == 0) {
@@ -83,7 +83,7 @@ namespace A {
                         case CellType.Cable: {
                                 List<NetsCablePorts> cablePorts = new List<NetsCablePorts>();
                                 cablePorts = Linq.ToList(Linq.OrderBy(Linq.First(cell.NetsCable).NetsCablePorts, c => c.Port));
-                                cablePorts = Linq.ToList(Linq.Where(cablePorts, c => c.PortTag.Contains(moApp.NETSResults.PortTag)));
+                                cablePorts = Linq.ToList(Linq.Where(cablePorts, c => c.Tag.Contains(moApp.NETSResults.PortTag)));
                                 if (Linq.Count(cablePorts) == 1) {
                                     port = cablePorts[0].Port;
                                 } else if (Linq.Count(cablePorts) == 0) {
@@ -97,7 +97,7 @@ namespace A {
                         case CellType.Hybrid: {
                                 List<NetsHybridPorts> hybridPorts = new List<NetsHybridPorts>();
                                 hybridPorts = Linq.ToList(Linq.OrderBy(Linq.First(cell.NetsHybrid).NetsHybridPorts, c => c.Port));
-                                hybridPorts = Linq.ToList(Linq.Where(hybridPorts, c => c.PortTag.Contains(moApp.NETSResults.PortTag)));
+                                hybridPorts = Linq.ToList(Linq.Where(hybridPorts, c => c.Tag.Contains(moApp.NETSResults.PortTag)));
                                 if (Linq.Count(hybridPorts) == 1) {
                                     port = hybridPorts[0].Port;
                                 } else if (Linq.Count(hybridPorts) == 0) {
@@ -296,7 +296,7 @@ namespace A {
                             }
                         }
 
-                        if (resultType == XGSLab.Classes.ResultsNetsType.Voltage) {
+                        if (resultType == XGSLab.Classes.ResultsNetsType.Potential) {
                             for (int row = 1; row <= voltages.GetLength(0); row++) {
                                 voltages[row, 1] = sectionState[row + conductorCount, 1];
                             }
