@@ -458,7 +458,7 @@ namespace A
                 else
                 {
                     nextForm = new GD(moApp);
-                    nextForm.RN(standard);
+                    nextForm.ShowPanel(standard);
                     DocumentsHelper.O(nextForm);
                     nextForm.Show();
                     nextForm.VN();
