@@ -36,5 +36,9 @@ namespace A
 		{
 			return item.name == this.des.Text;
 		}
+		/// <summary>
+		/// Opens the form on the project context (XW.2 calls new AD(moApp)), as the other CD forms do; GN builds the controls.
+		/// </summary>
+		public AD(IG parent) : base(parent) { GN(); }
 	}
 }
