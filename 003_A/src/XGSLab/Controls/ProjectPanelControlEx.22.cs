@@ -9,6 +9,8 @@ using DevExpress.XtraEditors.Controls;
 using XGSLabData.db;
 using System.Reflection;
 using XGSLabGlobals.Enums;
+using XGSLab.Utilities;
+using A;
 using devDept.Graphics;
 using XglCadLibrary.Classes.Layers;
 using System.IO.Ports;
@@ -30,7 +32,7 @@ namespace XGSLab.Controls
             {
                 // The reference module ignores layers and user settings and always counts elements
                 // at wire level.
-                _panelBindsFragm.DesiredElems = _app.GetConductors().GetSliceNoYByLevel(Level.ByWire);
+                _panelBindsFragm.DesiredElems = _app.GetConductors().GetMeshSeg(Level.ByWire);
                 return;
             }
             #endregion
@@ -40,9 +42,9 @@ namespace XGSLab.Controls
             if (_panelBindsFragm.UseGlobalSet)
             {
                 // Layer ID -1 is the entry that holds the global fragmentation level.
-                Level fragLevel = _panelBindsFragm.Levels.GetByIDLayer(-1).FragLevel;
+                Level fragLevel = _panelBindsFragm.Levels.GetLevel(-1).FragLevel;
                 var lstLayerCond = _app.GetConductors();
-                _panelBindsFragm.DesiredElems = lstLayerCond.GetSliceNoYByLevel(fragLevel);
+                _panelBindsFragm.DesiredElems = lstLayerCond.GetMeshSeg(fragLevel);
                 return;
             }
             #endregion
@@ -64,9 +66,9 @@ namespace XGSLab.Controls
                 // Iterating a copy leaves the caller's list untouched.
                 foreach (int idLayer in idLayers.ToList())
                 {
-                    Level fragLevel = _panelBindsFragm.Levels.GetByIDLayer(idLayer).FragLevel;
+                    Level fragLevel = _panelBindsFragm.Levels.GetLevel(idLayer).FragLevel;
                     var lstResult = lstLayerCond.Where(x => x.IDLayer == idLayer).ToList();
-                    desiredElems += lstResult.GetSliceNoYByLevel(fragLevel);
+                    desiredElems += lstResult.GetMeshSeg(fragLevel);
                     // Every occurrence is removed, so a duplicate ID in the request cannot put the
                     // layer back into the second loop.
                     int removidos = lstIDLayers0AndCableBars.RemoveAll(x => x == idLayer);
@@ -76,9 +78,9 @@ namespace XGSLab.Controls
                 // example, two conductors giving 4 and 6 add 10.
                 foreach (int idLayer in lstIDLayers0AndCableBars)
                 {
-                    Level fragLevel = _panelBindsFragm.Levels.GetByIDLayer(idLayer).FragLevel;
+                    Level fragLevel = _panelBindsFragm.Levels.GetLevel(idLayer).FragLevel;
                     var lstResult = lstLayerCond.Where(x => x.IDLayer == idLayer).ToList();
-                    lstResult.ForEach(cond => desiredElems += cond.GetSliceNoYByLevel(fragLevel));
+                    desiredElems += lstResult.GetMeshSeg(fragLevel);
                 }
                 // The total is only published after both loops, so bindings never see a partial
                 // sum.
@@ -95,9 +97,9 @@ namespace XGSLab.Controls
             {
                 var layers = ctLayersOptions.LayersOptions;
                 var allRelevantLayers = layers.Where(x => x.Apply).Select(x => (x.ID, x.FragmLevel)).ToList();
-                // Each applied layer's chosen level is passed to GetByIDLayer before the recount,
-                // which reads levels back through GetByIDLayer.
-                allRelevantLayers.ForEach(x => _panelBindsFragm.Levels.GetByIDLayer(x.ID, x.FragmLevel));
+                // Each applied layer's chosen level is stored with SetLevel before the recount,
+                // which reads levels back through GetLevel.
+                allRelevantLayers.ForEach(x => _panelBindsFragm.Levels.SetLevel(x.ID, x.FragmLevel));
                 // Per-layer mode must be set first, or SetFragmentationLevel would take the global
                 // branch and ignore these layers.
                 _panelBindsFragm.UseGlobalSet = false;
