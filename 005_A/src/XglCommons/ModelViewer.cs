@@ -1,7 +1,15 @@
 namespace XglCommons.Classes
 {
-    /// <summary>Viewer settings of a shield model; the callers only create it.</summary>
+    /// <summary>Viewer settings of a shield model, set from the project panel.</summary>
     public class ModelViewer
     {
+        /// <summary>Which solid the shield result shows: the index of the project panel's
+        /// solids combo, which sets it; the results drawing reads 1 and 2 as its two feasibility
+        /// plots.</summary>
+        public int SolidsPlotType { get; set; }
+
+        /// <summary>Whether the results drawing builds the triangulated sheet; set from the
+        /// project panel's sheet check box.</summary>
+        public bool ComputeSheet { get; set; }
     }
 }
