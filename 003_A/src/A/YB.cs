@@ -183,5 +183,12 @@ namespace A
             return Ctx(app).ChangeTracker.Entries().Any(e => e.State != EntityState.Unchanged
                 && (entity == "" || e.Entity.GetType().Name == entity));
         }
+
+        /// <summary>The stored calculation region of that name and kind (Type, an EnumPPRes value;
+        /// the shield's is HFX.IL with 4); null when the project has none.</summary>
+        public static CalcRegion O(IG app, string name, int type)
+        {
+            return Ctx(app).CalcRegion.FirstOrDefault(r => r.Name == name && r.Type == type);
+        }
     }
 }

@@ -87,7 +87,7 @@ namespace XGSLab.Classes.Calculation
             ppv.ly_vv_z2 = ly_vv_z2;
 
             // Shield
-            var calcRegion = ClsDataBaseUtilsStatic.GetCalcRegion(module, ClsGlobVar.calcID, 4);
+            var calcRegion = YB.O(module, HFX.IL, 4);
             calcRegion.X = ac_sh_x3d - deltaX;
             calcRegion.Y = ac_sh_y3d - deltaY;
             calcRegion.Z = ac_sh_z3d;

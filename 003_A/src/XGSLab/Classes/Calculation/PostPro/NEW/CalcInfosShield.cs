@@ -183,7 +183,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             {
                 // The target region must already exist in the project; the stored region's values
                 // are then copied onto it rather than replacing the object.
-                CalcRegion region = YB.O(project, HFX.IL, TabPageCalcData.IL);
+                CalcRegion region = YB.O(project, HFX.IL, 4);
 
                 if (region == null)
                 {
