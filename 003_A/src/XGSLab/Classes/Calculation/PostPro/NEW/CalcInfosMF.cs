@@ -222,7 +222,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 rows_tot = this.Val.Count();
                 cols_tot = this.Val[0].Count();
 
-                // Any stored result with this name is removed first. OrderResults_AC is given the
+                // Any stored result with this name is removed first. StoreAcResult is given the
                 // name and works on the freshly built FD_AC_MF.
                 if (prj.PostPro.ResMultiAcMF.ContainsKey(Name) == true)
                 {
@@ -256,7 +256,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 }
 
                 prj.PostPro.FD_AC_MF.Set_res();
-                prj.PostPro.OrderResults_AC(CalcTyp, Name);
+                prj.PostPro.StoreAcResult(CalcTyp, Name);
             }
             else
             {
