@@ -412,8 +412,8 @@ namespace A
 		{
 			base.SaveRecord(e);
 			// Each save advances both building counters.
-			diy.Properties.Counters[CounterEnum.BuildingModel]++;
-			diy.Properties.Counters[CounterEnum.BuildingCheck]++;
+			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT2D]++;
+			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT3D]++;
 			XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 		}
 
