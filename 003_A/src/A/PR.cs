@@ -46,5 +46,32 @@ namespace A
             }
             return invalid;
         }
+
+        /// <summary>
+        /// Writes a table of values as delimited text (added for XW's point and matrix exports):
+        /// the title, the coordinates header, the coordinates and the values header, each on its
+        /// own line as the callers build them (already ending in the list separator), then one
+        /// line per table row, each cell followed by the current culture's list separator. The
+        /// last flag (true at every caller) is not read: what it chose is not known from its callers.
+        /// </summary>
+        public static void O(double[,] table, string title, string coordinatesHeader, string coordinates, string valuesHeader, string fileName, bool flag)
+        {
+            string separator = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
+            using (StreamWriter writer = new StreamWriter(fileName))
+            {
+                writer.WriteLine(title);
+                writer.WriteLine(coordinatesHeader);
+                writer.WriteLine(coordinates);
+                writer.WriteLine(valuesHeader);
+                for (int i = 0; i < table.GetLength(0); i++)
+                {
+                    for (int j = 0; j < table.GetLength(1); j++)
+                    {
+                        writer.Write(table[i, j].ToString() + separator);
+                    }
+                    writer.WriteLine();
+                }
+            }
+        }
     }
 }
