@@ -58,7 +58,7 @@ namespace A
                     if (!(drawBoxes?.Any() == true)) return;
                 }
                 var xglDrawBox = drawBoxes.First();
-                DocumentsHelper.BringFormToFront(xglDrawBox);
+                DocumentsHelper.O(moApp.Properties.Graphics.GraphTitles[EnumerationGraph.Linear]);
                 // Old markers are cleared first so that repeated selections replace the highlight
                 // rather than add to it.
                 xglDrawBox.Markers.Clear();
