@@ -391,7 +391,7 @@ namespace A
                 {
                     // When the model has entries in oc, the user must confirm before continuing;
                     // declining ends the check but still returns true.
-                    if (moApp.DebugPrj.XN && !A.VL.O(((BL)moApp).O.O(GDN.O(39198))))
+                    if (moApp.DebugPrj.ShowDialogs && !A.VL.O(((BL)moApp).O.O(GDN.O(39198))))
                     {
                         LJ();
                         return true;
@@ -413,7 +413,7 @@ namespace A
                     return true;
                 }
 
-                moApp.DebugPrj.XN = !silent;
+                moApp.DebugPrj.ShowDialogs = !silent;
                 // Handlers are attached only while ffj has none, so repeated checks do not
                 // subscribe the window several times.
                 if (moApp.DebugPrj.ffj == null)
@@ -445,7 +445,7 @@ namespace A
                     DetailPanel.PopulateComboChck();
                 }
 
-                if (moApp.DebugPrj.XN)
+                if (moApp.DebugPrj.ShowDialogs)
                 {
                     foreach (VE message3 in moApp.DebugPrj.Messages)
                     {
