@@ -79,9 +79,6 @@ namespace A
         public void Translate(Control control) => O(control);
         public void TranslateForm(Control control) => O(control);
         public string this[string key] => O(key);
-        public string M(string key) => O(key);
-        public string GetText(string key) => O(key);
-        public void MControl(Control control) => O(control);
         /// <summary>The language chosen last (NN()).</summary>
         public string Code => NN();
 

@@ -29,14 +29,6 @@ namespace A
             MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        /// <summary>NN, O(question, caption) and RN under the names some windows call them by (MNN).</summary>
-        public static void ShowMessage(string message) => NN(message);
-
-        public static bool ShowMessageBox(string question, string caption) => O(question, caption);
-
-        /// <summary>Logs the error (see O(message, ex, source)) and shows its text.</summary>
-        public static void ShowError(string message, Exception ex, object source) => RN(O(message, ex, source));
-
         /// <summary>Asks a yes/no question; true for yes.</summary>
         public static bool O(string question)
         {

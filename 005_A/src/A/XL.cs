@@ -15,9 +15,6 @@ namespace A
             return degrees * System.Math.PI / 180.0;
         }
 
-        /// <summary>AN under the name MNN calls it by.</summary>
-        public static double DegToRad(double degrees) => AN(degrees);
-
         /// <summary>Radians to degrees (the inverse of AN; callers turn grid angles and phases back into degrees).</summary>
         public static double O(double radians)
         {
