@@ -39,10 +39,6 @@ namespace A
 
         public List<ZItems> ZList => geg;
 
-        public List<GPRItems> GPRItems => gef;
-
-        public List<ZItems> ZItems => geg;
-
         public List<NETSResItem> NetsResults => gei;
 
         /// <summary>
