@@ -98,6 +98,8 @@ namespace DevExpress.XtraTab
             var prev = last; last = SelectedTabPage;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, last));
         }
+        /// <summary>The tab control's own appearance (colours the designers set; painting is a renderer: kept, not drawn).</summary>
+        public new Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
     }
 }
 

@@ -22,8 +22,8 @@ namespace A
       double ang1, ang2, ang3;
       double dst1, dst2, dst3;
 
-      string r = aya == PRIROBEXLibrary.Enums.ProjectUnits.Imperial ? GDN.O(8890) : GDN.O(8899);
-      string k = aya == PRIROBEXLibrary.Enums.ProjectUnits.Imperial ? GDN.O(13571) : GDN.O(13582);
+      string r = units == PRIROBEXLibrary.Enums.ProjectUnits.Imperial ? GDN.O(8890) : GDN.O(8899);
+      string k = units == PRIROBEXLibrary.Enums.ProjectUnits.Imperial ? GDN.O(13571) : GDN.O(13582);
 
       bool t5 = true;
       bool t6 = true;
@@ -31,38 +31,38 @@ namespace A
 
       // int.Parse throws on non-numeric text. Any count other than 1 or 2 is laid out as three
       // conductors.
-      int f_trs = int.Parse(bbd.Text);
+      int f_trs = int.Parse(spnConductors.Text);
 
       // A value that cannot be parsed ends the method without a message. A null value is read as
       // 0.
-      if (!double.TryParse((baz.Value ?? 0).ToString(), out double d)) return;
+      if (!double.TryParse((spnConductorResistance.Value ?? 0).ToString(), out double d)) return;
 
-      if (!double.TryParse((ayh.Value ?? 0).ToString(), out double a)) return;
+      if (!double.TryParse((spnConductorDiameter.Value ?? 0).ToString(), out double a)) return;
 
-      if (!double.TryParse((ayi.Value ?? 0).ToString(), out double s0)) return;
+      if (!double.TryParse((spnConductorArea.Value ?? 0).ToString(), out double s0)) return;
 
-      if (!double.TryParse((NN.Value ?? 0).ToString(), out double x0)) return;
+      if (!double.TryParse((spnConductorThickness.Value ?? 0).ToString(), out double x0)) return;
 
-      if (!double.TryParse((XN.Value ?? 0).ToString(), out double j0)) return;
+      if (!double.TryParse((spnScreenDiameter.Value ?? 0).ToString(), out double j0)) return;
 
-      if (!double.TryParse((FN.Value ?? 0).ToString(), out double n0)) return;
+      if (!double.TryParse((spnScreenArea.Value ?? 0).ToString(), out double n0)) return;
 
-      if (!double.TryParse((JN.Value ?? 0).ToString(), out double l0)) return;
+      if (!double.TryParse((spnScreenThickness.Value ?? 0).ToString(), out double l0)) return;
 
-      if (!double.TryParse((azn.Value ?? 0).ToString(), out double y0)) return;
+      if (!double.TryParse((spnArmorDiameter.Value ?? 0).ToString(), out double y0)) return;
 
-      if (!double.TryParse((azm.Value ?? 0).ToString(), out double h0)) return;
+      if (!double.TryParse((spnArmorArea.Value ?? 0).ToString(), out double h0)) return;
 
-      if (!double.TryParse((azl.Value ?? 0).ToString(), out double r0)) return;
+      if (!double.TryParse((spnArmorThickness.Value ?? 0).ToString(), out double r0)) return;
 
       // A description that is already in the library is accepted only when it belongs to the entry
       // with the highest Id. Any other duplicate is rejected.
-      if (ayd)
+      if (viewOnly)
       {
         var db_c = diy.Project.ctx.LibCables.Local.Select(x => x.Description).ToList();
-        if (db_c.Contains(azh.Text))
+        if (db_c.Contains(txtDescription.Text))
         {
-          if (diy.Project.ctx.LibCables.Local.OrderBy(x => x.Id).Last().Description != azh.Text)
+          if (diy.Project.ctx.LibCables.Local.OrderBy(x => x.ID).Last().Description != txtDescription.Text)
           {
             VL.NN(((BL)diy).O.O(GDN.O(80747)));
             return;
@@ -81,13 +81,13 @@ namespace A
         return;
 
       //Material Conductor
-      if (!BVN.O(diy, azy.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
+      if (!BVN.O(diy, lkpConductorsMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
 
       if (!BVN.O(diy, x0, Comparisons.Greater, 0, 0, GDN.O(80770),
         new object[] {GDN.O(84452), GDN.O(80804), GDN.O(80807) + r}))
         return;
 
-      if (!BVN.O(diy, azx.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, azx.EditValue is null ? 0 : (int)azx.EditValue)) return;
+      if (!BVN.O(diy, lkpConductorsTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpConductorsTempInfo.EditValue is null ? 0 : (int)lkpConductorsTempInfo.EditValue)) return;
 
       // Conductors sit at radius d. One conductor uses a single position, two are placed opposite
       // each other at 0° and 180°, and three are spaced 120° apart. Unused slots get distance 0.
@@ -132,7 +132,7 @@ namespace A
 
       // When the layout check fails, the flags t5–t7 mark which conductor position failed. Only
       // those positions get a message.
-      if (!BVN.O(a, a / 2 + x0 + dst1, dst1, dst2, dst3, (CondType)ayb.IdCondType, ref t5, ref t6, ref t7))
+      if (!BVN.O(a, a / 2 + x0 + dst1, dst1, dst2, dst3, (CondType)selectedItem.IdCondType, ref t5, ref t6, ref t7))
       {
         if (!t5)
           if (!BVN.O(diy, dst1 + a / 2d, Comparisons.GreaterOrEqual, a / 2 + x0, 0, GDN.O(84488),
@@ -152,9 +152,9 @@ namespace A
 
       // The screen block runs if any screen field is set. Once it runs, every screen field becomes
       // mandatory.
-      if (bag.EditValue != null &&
-          (int)bag.EditValue != 0 ||
-          n0 != 0 || j0 != 0 || l0 != 0 || baf.EditValue != null && (int)baf.EditValue != 0)
+      if (lkpScreenMaterial.EditValue != null &&
+          (int)lkpScreenMaterial.EditValue != 0 ||
+          n0 != 0 || j0 != 0 || l0 != 0 || lkpScreenTempInfo.EditValue != null && (int)lkpScreenTempInfo.EditValue != 0)
       {
         // t2 is the outer diameter of one insulated conductor. The screen diameter j0 must be
         // larger than it.
@@ -170,7 +170,7 @@ namespace A
           return;
         }
 
-        if (!BVN.O(j0, j0 / 2 + l0 + dst1, dst1, dst2, dst3, (CondType)ayb.IdCondType, ref t5, ref t6, ref t7))
+        if (!BVN.O(j0, j0 / 2 + l0 + dst1, dst1, dst2, dst3, (CondType)selectedItem.IdCondType, ref t5, ref t6, ref t7))
         {
           if (!t5)
             if (!BVN.O(diy, dst1 + a / 2d, Comparisons.GreaterOrEqual, a / 2 + x0, 0, GDN.O(84488),
@@ -196,14 +196,14 @@ namespace A
           new object[] {GDN.O(84590), GDN.O(80804), GDN.O(80807) + k, GDN.O(80846), t3.ToString(GDN.O(9039)) + GDN.O(5807) + k}))
           return;
 
-        if (!BVN.O(diy, bag.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
+        if (!BVN.O(diy, lkpScreenMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
 
         //Espesor de Pantalla
 
         if (!BVN.O(diy, l0, Comparisons.Greater, 0, 0, GDN.O(80770),
           new object[] {GDN.O(84603), GDN.O(80804), GDN.O(80807) + r}))
           return;
-        if (!BVN.O(diy, baf.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, baf.EditValue is null ? 0 : (int)baf.EditValue))
+        if (!BVN.O(diy, lkpScreenTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpScreenTempInfo.EditValue is null ? 0 : (int)lkpScreenTempInfo.EditValue))
           return;
 
         // t2 is reused here as the outer diameter of the whole screened bundle around the centre.
@@ -219,8 +219,8 @@ namespace A
 
 
       // As with the screen, setting any armour field makes all armour fields mandatory.
-      if (bae.EditValue != null && (int)bae.EditValue != 0 ||
-          h0 != 0 || y0 != 0 || r0 != 0 || bad.EditValue != null && (int)bad.EditValue != 0)
+      if (lkpArmorMaterial.EditValue != null && (int)lkpArmorMaterial.EditValue != 0 ||
+          h0 != 0 || y0 != 0 || r0 != 0 || lkpArmorTempInfo.EditValue != null && (int)lkpArmorTempInfo.EditValue != 0)
       {
         //Aramadura
         if (!BVN.O(diy, y0, Comparisons.Greater, 0, 0, GDN.O(84616),
@@ -239,37 +239,37 @@ namespace A
           return;
 
         //Material Aramadura
-        if (!BVN.O(diy, bae.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0))
+        if (!BVN.O(diy, lkpArmorMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0))
           return;
 
         //Espesor de Aramadura
         if (!BVN.O(diy, r0, Comparisons.Greater, 0, 0, GDN.O(84616),
           new object[] {GDN.O(84672), GDN.O(80804), GDN.O(80807) + r}))
           return;
-        if (!BVN.O(diy, bad.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, bad.EditValue is null ? 0 : (int)bad.EditValue))
+        if (!BVN.O(diy, lkpArmorTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpArmorTempInfo.EditValue is null ? 0 : (int)lkpArmorTempInfo.EditValue))
           return;
       }
 
       // Fields of the selected type are set only after all validation has passed. A missing combo
       // value is stored as 0.
-      ayb.Description = azh.Text;
-      ayb.cndr_n = f_trs;
-      ayb.cndr_rc = d;
-      ayb.cndr_d = a;
-      ayb.cndr_s = s0;
-      ayb.cndr_material = azy.EditValue is null ? 0 : (int)azy.EditValue;
-      ayb.cndr_t = x0;
-      ayb.cndr_insulation = azx.EditValue is null ? 0 : (int)azx.EditValue;
-      ayb.scrn_d = j0;
-      ayb.scrn_s = n0;
-      ayb.scrn_material = bag.EditValue is null ? 0 : (int)bag.EditValue;
-      ayb.scrn_t = l0;
-      ayb.scrn_insulation = baf.EditValue is null ? 0 : (int)baf.EditValue;
-      ayb.armr_d = y0;
-      ayb.armr_s = h0;
-      ayb.armr_material = bae.EditValue is null ? 0 : (int)bae.EditValue;
-      ayb.armr_t = r0;
-      ayb.armr_insulation = bad.EditValue is null ? 0 : (int)bad.EditValue;
+      selectedItem.Description = txtDescription.Text;
+      selectedItem.cndr_n = f_trs;
+      selectedItem.cndr_rc = d;
+      selectedItem.cndr_d = a;
+      selectedItem.cndr_s = s0;
+      selectedItem.cndr_material = lkpConductorsMaterial.EditValue is null ? 0 : (int)lkpConductorsMaterial.EditValue;
+      selectedItem.cndr_t = x0;
+      selectedItem.cndr_insulation = lkpConductorsTempInfo.EditValue is null ? 0 : (int)lkpConductorsTempInfo.EditValue;
+      selectedItem.scrn_d = j0;
+      selectedItem.scrn_s = n0;
+      selectedItem.scrn_material = lkpScreenMaterial.EditValue is null ? 0 : (int)lkpScreenMaterial.EditValue;
+      selectedItem.scrn_t = l0;
+      selectedItem.scrn_insulation = lkpScreenTempInfo.EditValue is null ? 0 : (int)lkpScreenTempInfo.EditValue;
+      selectedItem.armr_d = y0;
+      selectedItem.armr_s = h0;
+      selectedItem.armr_material = lkpArmorMaterial.EditValue is null ? 0 : (int)lkpArmorMaterial.EditValue;
+      selectedItem.armr_t = r0;
+      selectedItem.armr_insulation = lkpArmorTempInfo.EditValue is null ? 0 : (int)lkpArmorTempInfo.EditValue;
       // Subscribers are notified before Close, so they still see the dialog's state.
       if (this.CloseFunction != null)
       {
@@ -295,37 +295,37 @@ namespace A
       if (diy.Project.ctx == null)
         return;
       string conductorType = GDN.O(80887);
-      azv.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == conductorType).ToList();
+      bindingSource1.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == conductorType).ToList();
       string screenType = GDN.O(83523);
       string armorType = GDN.O(83542);
       // Screen and armour share one list that holds both material types.
-      azw.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == screenType || x.Type == armorType).ToList();
+      bindingSource2.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == screenType || x.Type == armorType).ToList();
     }
 
     private void LocalizeTexts()
     {
-      azj.Text = ((BL)diy).O.O(GDN.O(80906));
+      layoutControlGroup2.Text = ((BL)diy).O.O(GDN.O(80906));
       UN.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13359));
-      bbb.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84685));
-      bbc.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(65225));
-      ayu.Text = ((BL)diy).O.O(GDN.O(84731));
-      ayx.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      azz.Text = ((BL)diy).O.O(GDN.O(83631));
-      ayy.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      ayz.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      baa.Text = ((BL)diy).O.O(GDN.O(84839));
-      aza.Text = ((BL)diy).O.O(GDN.O(65202));
-      azb.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      bal.Text = ((BL)diy).O.O(GDN.O(83631));
-      azc.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      azd.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      bam.Text = ((BL)diy).O.O(GDN.O(84839));
-      azo.Text = ((BL)diy).O.O(GDN.O(84862));
-      azp.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      ban.Text = ((BL)diy).O.O(GDN.O(83631));
-      azq.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      azr.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      bao.Text = ((BL)diy).O.O(GDN.O(84839));
+      emptySpaceItem21.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84685));
+      emptySpaceItem22.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(65225));
+      layoutControlGroup1.Text = ((BL)diy).O.O(GDN.O(84731));
+      emptySpaceItem1.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
+      emptySpaceItem13.Text = ((BL)diy).O.O(GDN.O(83631));
+      emptySpaceItem2.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
+      emptySpaceItem3.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
+      emptySpaceItem14.Text = ((BL)diy).O.O(GDN.O(84839));
+      lcgScreen.Text = ((BL)diy).O.O(GDN.O(65202));
+      emptySpaceItem4.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
+      emptySpaceItem15.Text = ((BL)diy).O.O(GDN.O(83631));
+      emptySpaceItem5.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
+      emptySpaceItem6.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
+      emptySpaceItem16.Text = ((BL)diy).O.O(GDN.O(84839));
+      lcgArmor.Text = ((BL)diy).O.O(GDN.O(84862));
+      emptySpaceItem10.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
+      emptySpaceItem17.Text = ((BL)diy).O.O(GDN.O(83631));
+      emptySpaceItem11.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
+      emptySpaceItem12.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
+      emptySpaceItem18.Text = ((BL)diy).O.O(GDN.O(84839));
       CN.Text = ((BL)diy).O.O(GDN.O(81159));
     }
 
@@ -341,7 +341,7 @@ namespace A
       int scl = 0;
       double sfc = 0;
 
-      axy = Graphics.FromImage(bmp);
+      graphics = Graphics.FromImage(bmp);
 
       Font ftfl = new Font(GDN.O(14329), 20f, FontStyle.Bold);
       SolidBrush axz = new SolidBrush(Color.Black);
@@ -379,22 +379,22 @@ namespace A
 
         pnrw.Color = Color.Black;
 
-        axy.DrawLine(pnrw, new Point(dst - (int)Math.Round(sfc * itw / 2), scl), new Point(dst + (int)Math.Round(sfc * itw / 2), scl));
-        axy.DrawLine(pnl, new Point(dst - (int)Math.Round(sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)), new Point(dst - (int)Math.Round(sfc * itw / 2), scl));
-        axy.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)), new Point(dst + (int)Math.Round(sfc * itw / 2), scl));
+        graphics.DrawLine(pnrw, new Point(dst - (int)Math.Round(sfc * itw / 2), scl), new Point(dst + (int)Math.Round(sfc * itw / 2), scl));
+        graphics.DrawLine(pnl, new Point(dst - (int)Math.Round(sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)), new Point(dst - (int)Math.Round(sfc * itw / 2), scl));
+        graphics.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)), new Point(dst + (int)Math.Round(sfc * itw / 2), scl));
 
         axz = new SolidBrush(Color.Black);
-        axy.DrawString(GDN.O(84885), ftfl, axz, new Point(dst, scl));
+        graphics.DrawString(GDN.O(84885), ftfl, axz, new Point(dst, scl));
 
         if (otw > 0)
         {
-          axy.DrawLine(pnrw, new Point((int)Math.Round(dst + sfc * itw / 2), scl), new Point((int)Math.Round(dst + sfc * (otw + itw / 2)), scl));
-          axy.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnrw, new Point((int)Math.Round(dst + sfc * itw / 2), scl), new Point((int)Math.Round(dst + sfc * (otw + itw / 2)), scl));
+          graphics.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * itw / 2), (int)Math.Round(bmp.Width / 2d)),
             new Point((int)Math.Round(dst + sfc * itw / 2), scl));
-          axy.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * (otw + itw / 2)), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * (otw + itw / 2)), (int)Math.Round(bmp.Width / 2d)),
             new Point((int)Math.Round(dst + sfc * (otw + itw / 2)), scl));
           // The label x position is clamped to Width − 80 so the text stays inside the bitmap.
-          axy.DrawString(GDN.O(84896), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (itw / 2))),
+          graphics.DrawString(GDN.O(84896), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (itw / 2))),
             scl);
         }
       }
@@ -403,24 +403,24 @@ namespace A
       prvOt = scl + 50;
       if (crx_dia > 0)
       {
-        axy.DrawLine(pnrw, new Point(dst - (int)Math.Round(sfc * crx_dia / 2), prvOt), new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt));
-        axy.DrawLine(pnl, new Point(dst - (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
+        graphics.DrawLine(pnrw, new Point(dst - (int)Math.Round(sfc * crx_dia / 2), prvOt), new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt));
+        graphics.DrawLine(pnl, new Point(dst - (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
           new Point(dst - (int)Math.Round(sfc * crx_dia / 2), prvOt));
-        axy.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
+        graphics.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
           new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt));
         axz = new SolidBrush(Color.Black);
-        axy.DrawString(GDN.O(84907), ftfl, axz, (PointF)new Point(dst, prvOt));
+        graphics.DrawString(GDN.O(84907), ftfl, axz, (PointF)new Point(dst, prvOt));
 
         if (crx_dst > 0)
         {
-          axy.DrawLine(pnrw, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt),
+          graphics.DrawLine(pnrw, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt),
             new Point(dst + (int)Math.Round(sfc * (crx_dia / 2 + crx_dst)), prvOt));
-          axy.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * crx_dia / 2), (int)Math.Round(bmp.Width / 2d)),
             new Point(dst + (int)Math.Round(sfc * crx_dia / 2), prvOt));
-          axy.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * (crx_dia / 2 + crx_dst)), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnl, new Point(dst + (int)Math.Round(sfc * (crx_dia / 2 + crx_dst)), (int)Math.Round(bmp.Width / 2d)),
             new Point(dst + (int)Math.Round(sfc * (crx_dia / 2 + crx_dst)), prvOt));
 
-          axy.DrawString(GDN.O(84918), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (crx_dia / 2 + 0.4 * crx_dst))), (float)prvOt
+          graphics.DrawString(GDN.O(84918), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (crx_dia / 2 + 0.4 * crx_dst))), (float)prvOt
           );
         }
       }
@@ -432,24 +432,24 @@ namespace A
         // The panel row is always centred on the bitmap, whatever offset the rows above used.
         dst = (int)Math.Round(bmp.Width / 2d);
 
-        axy.DrawLine(pnrw, new Point((int)Math.Round(dst - sfc * pnl_h / 2), prvJt),
+        graphics.DrawLine(pnrw, new Point((int)Math.Round(dst - sfc * pnl_h / 2), prvJt),
           new Point((int)Math.Round(dst + sfc * pnl_h / 2), prvJt));
-        axy.DrawLine(pnl, new Point((int)Math.Round(dst - sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
+        graphics.DrawLine(pnl, new Point((int)Math.Round(dst - sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
           new Point((int)Math.Round(dst - sfc * pnl_h / 2), prvJt));
-        axy.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
+        graphics.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
           new Point((int)Math.Round(dst + sfc * pnl_h / 2), prvJt));
-        axy.DrawString(GDN.O(84929), ftfl, axz, (float)dst, (float)prvJt);
+        graphics.DrawString(GDN.O(84929), ftfl, axz, (float)dst, (float)prvJt);
 
         if (pnl_w > 0)
         {
-          axy.DrawLine(pnrw, new Point((int)Math.Round(dst + sfc * pnl_h / 2), prvJt),
+          graphics.DrawLine(pnrw, new Point((int)Math.Round(dst + sfc * pnl_h / 2), prvJt),
             new Point((int)Math.Round(dst + sfc * (pnl_h / 2 + pnl_w)), prvJt));
-          axy.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * pnl_h / 2), (int)Math.Round(bmp.Width / 2d)),
             new Point((int)Math.Round(dst + sfc * pnl_h / 2), prvJt));
-          axy.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * (pnl_h / 2 + pnl_w)), (int)Math.Round(bmp.Width / 2d)),
+          graphics.DrawLine(pnl, new Point((int)Math.Round(dst + sfc * (pnl_h / 2 + pnl_w)), (int)Math.Round(bmp.Width / 2d)),
             new Point((int)Math.Round(dst + sfc * (pnl_h / 2 + pnl_w)), prvJt));
 
-          axy.DrawString(GDN.O(84940), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (pnl_h / 2 + 0.4 * pnl_w))), (float)prvJt
+          graphics.DrawString(GDN.O(84940), ftfl, axz, (float)Math.Min(bmp.Width - 80, (int)Math.Round(dst + sfc * (pnl_h / 2 + 0.4 * pnl_w))), (float)prvJt
           );
         }
       }
@@ -461,11 +461,11 @@ namespace A
     /// </summary>
     private void ClearScreen_Click(object sender, EventArgs e)
     {
-      bag.EditValue = null;
-      baf.EditValue = null;
-      XN.Value = 0;
-      FN.Value = 0;
-      JN.Value = 0;
+      lkpScreenMaterial.EditValue = null;
+      lkpScreenTempInfo.EditValue = null;
+      spnScreenDiameter.Value = 0;
+      spnScreenArea.Value = 0;
+      spnScreenThickness.Value = 0;
       IN();
     }
 
@@ -474,22 +474,22 @@ namespace A
     /// </summary>
     private void ClearArmor_Click(object sender, EventArgs e)
     {
-      bae.EditValue = null;
-      bad.EditValue = null;
-      azn.Value = 0;
-      azm.Value = 0;
-      azl.Value = 0;
+      lkpArmorMaterial.EditValue = null;
+      lkpArmorTempInfo.EditValue = null;
+      spnArmorDiameter.Value = 0;
+      spnArmorArea.Value = 0;
+      spnArmorThickness.Value = 0;
       IN();
     }
 
     private void CalcScreenSection_Click(object sender, EventArgs e)
     {
-      if (!double.TryParse((XN.Value ?? 0).ToString(), out double a)) return;
-      if (!double.TryParse((ayh.Value ?? 0).ToString(), out double s)) return;
+      if (!double.TryParse((spnScreenDiameter.Value ?? 0).ToString(), out double a)) return;
+      if (!double.TryParse((spnConductorDiameter.Value ?? 0).ToString(), out double s)) return;
       // The conductor section is not used here. A value that cannot be parsed still blocks the
       // calculation.
-      if (!double.TryParse((ayi.Value ?? 0).ToString(), out _)) return;
-      if (!double.TryParse((NN.Value ?? 0).ToString(), out double x)) return;
+      if (!double.TryParse((spnConductorArea.Value ?? 0).ToString(), out _)) return;
+      if (!double.TryParse((spnConductorThickness.Value ?? 0).ToString(), out double x)) return;
 
       // This is the outer diameter of one insulated conductor: the conductor diameter plus
       // insulation on both sides.
@@ -500,19 +500,19 @@ namespace A
 
       // The result is clamped at 0 for when the screen diameter is not larger than the insulated
       // conductor.
-      FN.Value = Math.Max(z, 0);
+      spnScreenArea.Value = Math.Max(z, 0);
       IN();
     }
 
     private void CalcArmorSection_Click(object sender, EventArgs e)
     {
-      if (!double.TryParse((baz.Value ?? 0).ToString(), out double d)) return;
-      if (!double.TryParse((azn.Value ?? 0).ToString(), out double j)) return;
-      if (!double.TryParse((XN.Value ?? 0).ToString(), out double a)) return;
-      if (!double.TryParse((JN.Value ?? 0).ToString(), out double l)) return;
+      if (!double.TryParse((spnConductorResistance.Value ?? 0).ToString(), out double d)) return;
+      if (!double.TryParse((spnArmorDiameter.Value ?? 0).ToString(), out double j)) return;
+      if (!double.TryParse((spnScreenDiameter.Value ?? 0).ToString(), out double a)) return;
+      if (!double.TryParse((spnScreenThickness.Value ?? 0).ToString(), out double l)) return;
 
-      if (!double.TryParse((ayh.Value ?? 0).ToString(), out double x)) return;
-      if (!double.TryParse((NN.Value ?? 0).ToString(), out double h)) return;
+      if (!double.TryParse((spnConductorDiameter.Value ?? 0).ToString(), out double x)) return;
+      if (!double.TryParse((spnConductorThickness.Value ?? 0).ToString(), out double h)) return;
 
       // The armour's inner diameter follows whichever reaches farther from the centre, the
       // insulated conductor or the screen. For example, d = 10, x = 8, h = 2 gives 16, and a = 12,
@@ -521,7 +521,7 @@ namespace A
 
       double n = Math.PI * (Math.Pow(j, 2) - Math.Pow(t4, 2)) / 4 * (1 - HFX.TN);
       // Clamped at 0 when the armour diameter does not exceed t4.
-      azm.Value = Math.Max(n, 0);
+      spnArmorArea.Value = Math.Max(n, 0);
       IN();
     }
   }

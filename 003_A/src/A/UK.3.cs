@@ -6,30 +6,30 @@ namespace A {
         private void HN(object O, EventArgs AN) {
             // When the selected drop-down text matches this option, the dependent field is hidden,
             // given a fixed value and locked; any other choice restores it.
-            if ((bbd.Text == GDN.O(5929))) {
-                BVN.O(baz, bbc, false);
-                baz.Text = GDN.O(458);
-                baz.Enabled = false;
+            if ((spnConductors.Text == GDN.O(5929))) {
+                BVN.O(spnConductorResistance, emptySpaceItem22, false);
+                spnConductorResistance.Text = GDN.O(458);
+                spnConductorResistance.Enabled = false;
                 // Return early so the unlock below never runs for the matched option.
                 return;
             }
-            BVN.O(baz, bbc, true);
-            baz.Enabled = true;
+            BVN.O(spnConductorResistance, emptySpaceItem22, true);
+            spnConductorResistance.Enabled = true;
         }
         
         private void PN() {
-            aye.Add(new QWN(ayu, ayh, EJ.O));
-            aye.Add(new QWN(ayu, ayi, EJ.X));
-            aye.Add(new QWN(ayu, NN, EJ.O));
-            ayf.Add(ayu);
-            aye.Add(new QWN(aza, XN, EJ.O));
-            aye.Add(new QWN(aza, FN, EJ.X));
-            aye.Add(new QWN(aza, JN, EJ.O));
-            ayf.Add(aza);
-            aye.Add(new QWN(azo, azn, EJ.O));
-            aye.Add(new QWN(azo, azm, EJ.X));
-            aye.Add(new QWN(azo, azl, EJ.O));
-            ayf.Add(azo);
+            Layers.Add(new QWN(layoutControlGroup1, spnConductorDiameter, EJ.O));
+            Layers.Add(new QWN(layoutControlGroup1, spnConductorArea, EJ.X));
+            Layers.Add(new QWN(layoutControlGroup1, spnConductorThickness, EJ.O));
+            lcgLayers.Add(layoutControlGroup1);
+            Layers.Add(new QWN(lcgScreen, spnScreenDiameter, EJ.O));
+            Layers.Add(new QWN(lcgScreen, spnScreenArea, EJ.X));
+            Layers.Add(new QWN(lcgScreen, spnScreenThickness, EJ.O));
+            lcgLayers.Add(lcgScreen);
+            Layers.Add(new QWN(lcgArmor, spnArmorDiameter, EJ.O));
+            Layers.Add(new QWN(lcgArmor, spnArmorArea, EJ.X));
+            Layers.Add(new QWN(lcgArmor, spnArmorThickness, EJ.O));
+            lcgLayers.Add(lcgArmor);
         }
         
         /// <summary>
@@ -42,16 +42,16 @@ namespace A {
                         || (diy.Project.ctx == null))) {
                 return;
             }
-            BVN.O(aya, aye, ayf);
+            BVN.O(units, Layers, lcgLayers);
         }
         
         /// <summary>
-        /// Disposes ayg only on an explicit dispose, not from the finalizer.
+        /// Disposes components only on an explicit dispose, not from the finalizer.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                if ((ayg != null)) {
-                    ayg.Dispose();
+                if ((components != null)) {
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -121,8 +121,8 @@ namespace A
             lcgLayers = new List<DevExpress.XtraLayout.LayoutControlGroup>();
             ON();
             PN();
-            BN();
-            QN();
+            LocalizeTexts();
+            LoadMaterials();
             // Enum.Parse throws if the settings value is not a ProjectUnits name.
             units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
             EnableControls();
@@ -487,7 +487,7 @@ namespace A
         {
             // Invoke runs ZN synchronously on the thread that owns the form, so this handler can
             // also be raised from another thread.
-            var result = this.Invoke((MethodInvoker)delegate { ZN(); });
+            var result = this.Invoke((MethodInvoker)delegate { GenerateUpdate(); });
         }
 
         private void Control_Changed(object sender, EventArgs e)
@@ -644,7 +644,7 @@ namespace A
                 // is included in the final picture.
                 if (chkPhaseDrawing.Checked)
                 {
-                    RN(cndrDiameter, cndrArea, cndrT, cndrResistence, scrnDiameter, 
+                    DrawDimensions(cndrDiameter, cndrArea, cndrT, cndrResistence, scrnDiameter, 
                         scrinArea, scrnT, armrD, armrS, armrT, bm);
                 }
 
