@@ -281,12 +281,12 @@ namespace A
 
     private void Input_EditValueChanged(object sender, EventArgs e)
     {
-      IN();
+      GenerateUpdate();
     }
 
     private void Input_TextChanged(object sender, EventArgs e)
     {
-      IN();
+      GenerateUpdate();
     }
 
     private void LoadMaterials()
@@ -466,7 +466,7 @@ namespace A
       spnScreenDiameter.Value = 0;
       spnScreenArea.Value = 0;
       spnScreenThickness.Value = 0;
-      IN();
+      GenerateUpdate();
     }
 
     /// <summary>
@@ -479,7 +479,7 @@ namespace A
       spnArmorDiameter.Value = 0;
       spnArmorArea.Value = 0;
       spnArmorThickness.Value = 0;
-      IN();
+      GenerateUpdate();
     }
 
     private void CalcScreenSection_Click(object sender, EventArgs e)
@@ -501,7 +501,7 @@ namespace A
       // The result is clamped at 0 for when the screen diameter is not larger than the insulated
       // conductor.
       spnScreenArea.Value = Math.Max(z, 0);
-      IN();
+      GenerateUpdate();
     }
 
     private void CalcArmorSection_Click(object sender, EventArgs e)
@@ -522,7 +522,7 @@ namespace A
       double n = Math.PI * (Math.Pow(j, 2) - Math.Pow(t4, 2)) / 4 * (1 - HFX.TN);
       // Clamped at 0 when the armour diameter does not exceed t4.
       spnArmorArea.Value = Math.Max(n, 0);
-      IN();
+      GenerateUpdate();
     }
   }
 }

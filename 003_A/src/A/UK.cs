@@ -487,7 +487,7 @@ namespace A
         {
             // Invoke runs ZN synchronously on the thread that owns the form, so this handler can
             // also be raised from another thread.
-            var result = this.Invoke((MethodInvoker)delegate { GenerateUpdate(); });
+            var result = this.Invoke((MethodInvoker)delegate { ZN(); });
         }
 
         private void Control_Changed(object sender, EventArgs e)
@@ -651,6 +651,26 @@ namespace A
                 // bm is passed by ref, so RN may replace the bitmap instance.
                 RN(ref bm, 1.0, this);
                 XEX.O(pbCover, pnlPicture, imgCable);
+            }
+        }
+
+        /// <summary>
+        /// Makes the drawn bitmap the picture (imgCable, shown in pbCover) and prepares the drawing
+        /// area, as the preview forms' ObjPanel does (XglEditMeshForm: _my_draw, _area_draw, _graph).
+        /// The bitmap is kept, not copied; the scale and the owner are not used.
+        /// </summary>
+        public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)
+        {
+            try
+            {
+                imgCable = myBitmap;
+                pbCover.Image = imgCable;
+                imgSection = new Bitmap(imgCable.Width, imgCable.Height);
+                graphics = Graphics.FromImage(imgCable);
+            }
+            catch (Exception ex)
+            {
+                VL.O(ex);
             }
         }
     }
