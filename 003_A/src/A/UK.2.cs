@@ -298,7 +298,7 @@ namespace A
       bindingSource1.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == conductorType).ToList();
       string screenType = GDN.O(83523);
       string armorType = GDN.O(83542);
-      // Screen and armour share one list that holds both material types.
+      // The insulation lookups (conductor, screen, armour) share one list that holds both insulation types, as in VK.
       bindingSource2.DataSource = diy.Project.ctx.LibMaterials.Where(x => x.Type == screenType || x.Type == armorType).ToList();
     }
 
