@@ -66,6 +66,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
     }
+    /// <summary>When the filter panel under the rows is shown.</summary>
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
     public class ColumnViewOptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
@@ -410,6 +413,29 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         internal void RaiseSelectionChanged() { if (!syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); }
 
+        // ---- find panel
+        string findText = "";
+        public bool IsFindPanelVisible { get; private set; }
+        public void ShowFindPanel() => IsFindPanelVisible = true;
+        /// <summary>Hides the find panel and clears its text, so every row shows again.</summary>
+        public void HideFindPanel() { IsFindPanelVisible = false; ApplyFindFilter(""); }
+        public string FindFilterText { get => findText; set => ApplyFindFilter(value); }
+        /// <summary>Shows only the rows one of whose shown cells holds the text (in any case); an empty text shows every row.</summary>
+        public void ApplyFindFilter(string text) { findText = text ?? ""; ShowFoundRows(); }
+        void ShowFoundRows()
+        {
+            var g = GridControl?.Table;
+            if (g == null || GridControl.MainView != this) return;
+            var cols = ShownColumns.ToList();
+            for (int r = 0; r < g.RowCount && r < RowCount; r++)
+            {
+                bool show = findText.Length == 0 || cols.Any(c => (GetRowCellDisplayText(r, c) ?? "").IndexOf(findText, StringComparison.OrdinalIgnoreCase) >= 0);
+                if (g.Rows[r].Visible == show) continue;
+                if (!show && g.CurrentCell?.RowIndex == r) g.CurrentCell = null;
+                g.Rows[r].Visible = show;
+            }
+        }
+
         // ---- columns and refresh
         public void PopulateColumns()
         {
@@ -474,6 +500,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.RowCount = 0;
                 if (g.ColumnCount > 0) g.RowCount = RowCount;
+                if (findText.Length > 0) ShowFoundRows();
             }
             finally { syncing = false; }
         }
@@ -486,6 +513,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (g.ColumnCount != ShownColumns.Count()) SyncTable();
                 if (g.ColumnCount > 0 && g.RowCount != RowCount) { g.RowCount = 0; g.RowCount = RowCount; }
+                if (findText.Length > 0) ShowFoundRows();
                 g.Invalidate();
             }
             finally { syncing = false; }
@@ -766,7 +794,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 
-    public class GridOptionsView : ColumnViewOptionsView { }
+    /// <summary>The table view's display options; the auto filter row and the filter panel are kept as set.</summary>
+    public class GridOptionsView : ColumnViewOptionsView
+    {
+        public bool ShowAutoFilterRow { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+    }
 
     /// <summary>Table view of the rows.</summary>
     public class GridView : ColumnView
@@ -793,6 +826,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
         public event CustomMasterRowEventHandler MasterRowExpanded;
         public int FixedLineWidth { get; set; } = 2;
+
+        /// <summary>The column chooser: a window listing the hidden columns; double-clicking one shows it again.</summary>
+        public Form CustomizationForm { get; private set; }
+        public void ShowCustomization()
+        {
+            if (CustomizationForm != null) { CustomizationForm.Activate(); return; }
+            var list = new ListBox { Dock = DockStyle.Fill };
+            foreach (var c in Columns.Where(c => !c.Visible)) list.Items.Add(c);
+            list.DoubleClick += (s, e) => { if (list.SelectedItem is GridColumn c) { c.Visible = true; list.Items.Remove(c); } };
+            var form = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(200, 250) };
+            if (!CustomizationFormBounds.IsEmpty) { form.StartPosition = FormStartPosition.Manual; form.Bounds = CustomizationFormBounds; }
+            form.Controls.Add(list);
+            form.FormClosed += (s, e) => { CustomizationFormBounds = form.Bounds; CustomizationForm = null; };
+            CustomizationForm = form;
+            form.Show(GridControl?.FindForm());
+        }
+        public void HideCustomization() => CustomizationForm?.Close();
     }
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs

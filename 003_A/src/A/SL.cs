@@ -128,5 +128,43 @@ namespace A
                 O(child, toolTip);
             }
         }
+
+        /// <summary>
+        /// Sets the hints of a navigator's buttons from the texts under "prefix.Button.Tip" (a custom
+        /// button by its Tag), as XglLanguageManager.ChangeTips does; a button with no text keeps its hint.
+        /// </summary>
+        public void O(DevExpress.XtraEditors.DataNavigator navigator, string prefix)
+        {
+            var buttons = navigator.Buttons;
+            var standard = new (DevExpress.XtraEditors.NavigatorButtonBase, string)[]
+            {
+                (buttons.Append, "Append"), (buttons.EndEdit, "EndEdit"), (buttons.CancelEdit, "CancelEdit"), (buttons.Remove, "Remove"),
+                (buttons.First, "First"), (buttons.Last, "Last"), (buttons.Prev, "Prev"), (buttons.Next, "Next"),
+            };
+            foreach (var (button, name) in standard)
+            {
+                SetHint(button, prefix + "." + name + ".Tip");
+            }
+            foreach (DevExpress.XtraEditors.NavigatorCustomButton button in buttons.CustomButtons)
+            {
+                SetHint(button, prefix + "." + button.Tag + ".Tip");
+            }
+        }
+
+        private void SetHint(DevExpress.XtraEditors.NavigatorButtonBase button, string key)
+        {
+            string text = null;
+            try
+            {
+                text = this.resources.GetString(key, this.culture);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            if (!string.IsNullOrEmpty(text))
+            {
+                button.Hint = text;
+            }
+        }
     }
 }
