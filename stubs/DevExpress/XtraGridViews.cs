@@ -132,6 +132,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PostEditor() { grid?.Table.EndEdit(); return true; }
         public void CloseEditor() => grid?.Table.EndEdit();
         public virtual void ShowEditor() => grid?.Table.BeginEdit(true);
+        /// <summary>Shows the cell's value again in an open editor (its typed text is dropped when updateEditorValue is true).</summary>
+        public void RefreshEditor(bool updateEditorValue) { if (updateEditorValue) grid?.Table.RefreshEdit(); }
         public BaseEdit ActiveEditor => null;
         public void Focus() => grid?.Focus();
         public void ShowPrintPreview() { }

@@ -453,7 +453,7 @@ namespace A
 			{
 				diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
 			}
-			NetsCell netsCell = EntityHelper.CloneEx<NetsCell>((NetsCell)djd.Current);
+			NetsCell netsCell = EntityHelper.Clone<NetsCell>((NetsCell)djd.Current);
 			// A clone goes to the end of its own group. For example, with 4 enabled cells, a clone
 			// of an enabled cell gets Idx 5. A disabled clone counts the other group instead.
 			netsCell.Idx = ((!netsCell.Enabled) ? (YB.kte(diy).Count() + 1) : (YB.ksu(diy).Count() + 1));

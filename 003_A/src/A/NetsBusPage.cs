@@ -150,7 +150,7 @@ namespace A
                 if (diy.Storage.XN() && VL.O(((BL)diy).O.O("Study_DB_Object") + " '" + ((BL)diy).O.O("Study_DB_LabelExitNoSave"), ""))
                 {
                     diy.Status.Value = XGSLabStatusEnum.EditLoaded;
-                    diy.Storage.FN(SaveLine: false, AskAgain: true);
+                    diy.Storage.FN(false, true);
                     XW.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
                     diy.Calc.CalcSaved = false;
                 }
@@ -270,9 +270,9 @@ namespace A
                     if (flag)
                     {
                         diy.Status.Value = XGSLabStatusEnum.EditLoaded;
-                        XW.DetailPanel.ExpandGrpBox(state: true, XGSLab.Controls.PanelPages.Study, 0);
-                        XW.DetailPanel.ExpandGrpBox(state: true, XGSLab.Controls.PanelPages.Study, 1);
-                        diy.Storage.FN(SaveLine: false, AskAgain: true);
+                        XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
+                        XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
+                        diy.Storage.FN(false, true);
                         diy.Calc.CalcSaved = false;
                         // Only subscribers present at this point are notified. The event is raised
                         // just on the reload path.

@@ -576,7 +576,7 @@ namespace A
                 // The path is reduced and suffixed before being handed to JY together with the
                 // old-to-new ID map, so related data can be remapped to the new conductor IDs.
                 O = O.Replace(GDN.O(301), "");
-                new JY(this.diy, null).RN(O + GDN.O(208708), dictionary);
+                new JY(this.diy, null).ImportConnections(O + GDN.O(208708), dictionary);
                 XW.DetailPanel.PopulateComboTag();
                 XW.DetailPanel.PopulateComboChck();
                 XW.Messages.O(global::A.OF.Hours, HFX.CF, ((BL)this.diy).O.O(GDN.O(208741)), true);

@@ -132,7 +132,7 @@ namespace A
                 if (connections.Any())
                 {
                     O = O.Replace(".SD_GUIDE", "");
-                    new JY(diy).RN(O + ".SD_CONNECT", connections);
+                    new JY(diy).ExportConnections(O + ".SD_CONNECT", connections);
                 }
             }
             catch (Exception ex)
