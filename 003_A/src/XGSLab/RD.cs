@@ -141,7 +141,11 @@ namespace A
             }
         }
 
-        public void grid_column_font_color(GridView gv)
+        /// <summary>
+        /// Black cell text in every column (grid_column_font_color). The windows call it as VN(view) at the
+        /// end of their load; it is RD's only method that takes a bare GridView.
+        /// </summary>
+        public void VN(GridView gv)
         {
             foreach (GridColumn c in gv.Columns)
             {
@@ -158,7 +162,11 @@ namespace A
             djp.Buttons.Prev.Visible = visible;
         }
 
-        public void nav_edit(bool visible = true)
+        /// <summary>
+        /// Shows or hides the Append and EndEdit buttons (nav_edit). The windows call it as VN(bool): QNN
+        /// shows EndEdit again right after VN(false), and this is RD's only bool method that hides EndEdit.
+        /// </summary>
+        public void VN(bool visible)
         {
             djp.Buttons.Append.Visible = visible;
             djp.Buttons.EndEdit.Visible = visible;
