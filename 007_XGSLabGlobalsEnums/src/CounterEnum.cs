@@ -46,7 +46,9 @@ namespace XGSLabGlobals.Enums
         // Saves and edits of the ground map window (frmMapEdit).
         GroundMapSave, GroundMapEdit,
         // The post-processing half's line runs (TSV, MF, EF): the numbers are the values of LC_TSV, LC_MF and LC_EF.
-        POSTPROC_C1 = LC_TSV, POSTPROC_C3 = LC_MF, POSTPROC_C5 = LC_EF
+        POSTPROC_C1 = LC_TSV, POSTPROC_C3 = LC_MF, POSTPROC_C5 = LC_EF,
+        // Saves and created links of the connections window (JY); values of their own after GroundMapEdit.
+        save = GroundMapEdit + 1, LinksCreated = GroundMapEdit + 2
     };
 
     /// <summary>
