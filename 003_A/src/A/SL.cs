@@ -153,6 +153,16 @@ namespace A
 
         private void SetHint(DevExpress.XtraEditors.NavigatorButtonBase button, string key)
         {
+            string text = Found(key);
+            if (text != null)
+            {
+                button.Hint = text;
+            }
+        }
+
+        /// <summary>The text under the key, or null when there is none (O(key) gives the key back instead).</summary>
+        private string Found(string key)
+        {
             string text = null;
             try
             {
@@ -161,9 +171,53 @@ namespace A
             catch (MissingManifestResourceException)
             {
             }
-            if (!string.IsNullOrEmpty(text))
+            return string.IsNullOrEmpty(text) ? null : text;
+        }
+
+        /// <summary>
+        /// Translates the groups directly under the layout's root, as XglLanguageManager.ChangeResources does:
+        /// the captions of each group and of its items from "prefix.Name.Text", and the tool tips of the
+        /// editors the items hold from "prefix.ControlName.Tip"; nested groups likewise. Where no text is
+        /// found, the caption or tip stays.
+        /// </summary>
+        public void O(DevExpress.XtraLayout.LayoutControl layout, string prefix)
+        {
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in layout.Root.Items)
             {
-                button.Hint = text;
+                if (item is DevExpress.XtraLayout.LayoutControlGroup group)
+                {
+                    Translate(group, prefix);
+                }
+            }
+        }
+
+        private void Translate(DevExpress.XtraLayout.LayoutControlGroup group, string prefix)
+        {
+            string text = Found(prefix + "." + group.Name + ".Text");
+            if (text != null)
+            {
+                group.Text = text;
+            }
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in group.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlGroup inner)
+                {
+                    Translate(inner, prefix);
+                    continue;
+                }
+                text = Found(prefix + "." + item.Name + ".Text");
+                if (text != null)
+                {
+                    item.Text = text;
+                }
+                if (item is DevExpress.XtraLayout.LayoutControlItem controlItem && controlItem.Control is DevExpress.XtraEditors.BaseControl editor)
+                {
+                    string tip = Found(prefix + "." + editor.Name + ".Tip");
+                    if (tip != null)
+                    {
+                        editor.ToolTip = tip;
+                    }
+                }
             }
         }
     }
