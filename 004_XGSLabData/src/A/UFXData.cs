@@ -54,5 +54,44 @@ namespace A
         {
             context.Database.ExecuteSqlCommand("DELETE FROM [" + table + "]" + (string.IsNullOrEmpty(filter) ? "" : " WHERE " + filter));
         }
+
+        /// <summary>
+        /// Called by the fragmentation (EVX.O) with project 1 before it builds the segments anew.
+        /// Its name and arguments match UFX.6's per-project clear-outs (UN: ZItems, RN: NetsResults),
+        /// but nothing tells which table it clears, or whether it clears at all: it stops here.
+        /// </summary>
+        public static void JN(GsDataEntities context, int project)
+        {
+            throw new NotSupportedException("UFX.JN(context, " + project + "): which rows it removes before the fragmentation is not known.");
+        }
+
+        /// <summary>
+        /// Stores the segments the fragmentation built in the entity set named table (a set of the
+        /// context, as in O(context, source, field) above) and saves them.
+        /// </summary>
+        public static void O(GsDataEntities context, string table, List<Segments> rows)
+        {
+            PropertyInfo set = context.GetType().GetProperty(table);
+            if (set == null)
+            {
+                throw new ArgumentException("No entity set named " + table + ".", nameof(table));
+            }
+            ((DbSet<Segments>)set.GetValue(context)).AddRange(rows);
+            NN(context);
+        }
+
+        /// <summary>
+        /// The segments of a project, ordered by conductor and along it (XGSEntitiesBase.LoadSegments
+        /// of another schema, which orders by IDConductor and Order: C and idx here). The table is read
+        /// when nothing of it is loaded yet, except for the XGSLab5D module.
+        /// </summary>
+        public static List<Segments> O(GsDataEntities context, XGSLabGlobals.Enums.XGSLabModule module, int project)
+        {
+            if (context.Segments.Local.Count == 0 && module != XGSLabGlobals.Enums.XGSLabModule.XGSLab5D)
+            {
+                context.Segments.Load();
+            }
+            return context.Segments.Local.Where(s => s.IDProject == project).OrderBy(s => s.C).ThenBy(s => s.idx).ToList();
+        }
     }
 }

@@ -154,9 +154,9 @@ namespace A
 
                                         // 원본 파일에서 도체 타입을 가져오는게 목적
                                         XGSLabData.db.LibMaterials material =
-                                            libraryMaterials.SingleOrDefault(m => m.Name == outerLink.IdCoreMaterial) ??
-                                            libraryMaterials.SingleOrDefault(m => m.Name == outerLink.IdSteelCoreMaterial) ??
-                                            libraryMaterials.SingleOrDefault(m => m.Name == FX.gN.GN);
+                                            libraryMaterials.SingleOrDefault(m => m.Description == outerLink.Cond1) ??
+                                            libraryMaterials.SingleOrDefault(m => m.Description == outerLink.Cond2) ??
+                                            libraryMaterials.SingleOrDefault(m => m.Description == FX.gN.GN);
 
                                         if (material != null)
                                         {
@@ -164,9 +164,9 @@ namespace A
                                         }
 
                                         XGSLabData.db.LibMaterials secondaryMaterial =
-                                            libraryMaterials.SingleOrDefault(m => m.Name == innerLink.IdCoreMaterial) ??
-                                            libraryMaterials.SingleOrDefault(m => m.Name == innerLink.IdSteelCoreMaterial) ??
-                                            libraryMaterials.SingleOrDefault(m => m.Name == FX.gN.aN);
+                                            libraryMaterials.SingleOrDefault(m => m.Description == innerLink.Cond1) ??
+                                            libraryMaterials.SingleOrDefault(m => m.Description == innerLink.Cond2) ??
+                                            libraryMaterials.SingleOrDefault(m => m.Description == FX.gN.aN);
 
                                         if (secondaryMaterial != null)
                                         {
@@ -528,7 +528,8 @@ namespace A
 
                     // Every conductor that owns a segment in targetSegments counts as changed. All
                     // of its database rows are deleted and then written again from targetSegments.
-                    List<int> changedIds = targetSegments.Select(s => s.IdCond).Distinct().ToList();
+                    // (A segment's conductor is C = Conductors.ID here; IdCond is its library item.)
+                    List<int> changedIds = targetSegments.Select(s => s.C).Distinct().ToList();
 
                     GJ.O();
                     // IDs are sent in IN lists of at most 50, so that no single DELETE statement
@@ -560,18 +561,18 @@ namespace A
                     // by idx, so the relative order of each conductor's surviving segments is
                     // kept.
                     orderedSegments = context.Segments.Local
-                        .Where(s => s.Type == ((int)XGSLabGlobals.Enums.ConductorType.Conductor).ToString())
+                        .Where(s => s.IdCondType == (int)XGSLabGlobals.Enums.CondType.Conductor)
                         .OrderBy(s => s.idx).ToList();
                     List<int> remainingIds = context.Segments.Local
-                        .Where(s => s.Type == ((int)XGSLabGlobals.Enums.ConductorType.Conductor).ToString())
-                        .OrderBy(s => s.idx).Select(s => s.IdCond).Distinct().ToList();
+                        .Where(s => s.IdCondType == (int)XGSLabGlobals.Enums.CondType.Conductor)
+                        .OrderBy(s => s.idx).Select(s => s.C).Distinct().ToList();
 
                     // 남은 도체의 원소 번호를 다시 매김
                     foreach (int id in remainingIds)
                     {
                         // SingleOrDefault can return null if no conductor matches the id. That
                         // null is passed to EVX.O unchanged.
-                        conductor = conductors.SingleOrDefault(c => c.id == id);
+                        conductor = conductors.SingleOrDefault(c => c.ID == id);
 
                         existingSegments.Clear();
                         existingSegments = EVX.SortSegmentsAlongConductor(orderedSegments, conductor);
@@ -586,7 +587,7 @@ namespace A
                     // 변경된 도체의 원소를 다시 추가함
                     foreach (int id in changedIds)
                     {
-                        conductor = conductors.SingleOrDefault(c => c.id == id);
+                        conductor = conductors.SingleOrDefault(c => c.ID == id);
 
                         // targetSegments is passed by ref, so this call can replace the list that
                         // the next line filters for this conductor.

@@ -178,22 +178,25 @@ namespace A
                                             // then on the line, then on the cable. If all three
                                             // lookups miss, Type is read from null and the
                                             // exception ends the whole pass in the catch below.
+                                            // (LinkProperties holds the core material of each
+                                            // kind, conductor, line or cable, in IdCond1, so the
+                                            // three lookups read the same id here.)
                                             LibMaterials conductor1_mat1 = materials.SingleOrDefault
-                                                (x => x.ID == lp1.Conductor.IdMaterial);
+                                                (x => x.ID == lp1.IdCond1);
 
                                             LibMaterials conductor2_mat1 = materials.SingleOrDefault
-                                               (x => x.ID == lp2.Conductor.IdMaterial);
+                                               (x => x.ID == lp2.IdCond1);
 
                                             if (conductor1_mat1 == null)
                                             {
                                                 conductor1_mat1 = materials.SingleOrDefault
-                                                    (x => x.ID == lp1.Line.IdMaterial);
+                                                    (x => x.ID == lp1.IdCond1);
                                             }
 
                                             if (conductor1_mat1 == null)
                                             {
                                                 conductor1_mat1 = materials.SingleOrDefault
-                                                    (x => x.ID == lp1.Cable.IdMaterial);
+                                                    (x => x.ID == lp1.IdCond1);
                                             }
 
                                             string type1 = conductor1_mat1.Type;
@@ -201,13 +204,13 @@ namespace A
                                             if (conductor2_mat1 == null)
                                             {
                                                 conductor2_mat1 = materials.SingleOrDefault
-                                                    (x => x.ID == lp2.Line.IdMaterial);
+                                                    (x => x.ID == lp2.IdCond1);
                                             }
 
                                             if (conductor2_mat1 == null)
                                             {
                                                 conductor2_mat1 = materials.SingleOrDefault
-                                                    (x => x.ID == lp2.Cable.IdMaterial);
+                                                    (x => x.ID == lp2.IdCond1);
                                             }
 
                                             string type2 = conductor2_mat1.Type;

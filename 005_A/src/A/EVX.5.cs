@@ -43,22 +43,22 @@ namespace A
 		//-------------------------------------------------------------------------------------------------------
 		public static void AssignConductorCoords(dynamic cd, double x, double y, double z, bool bStart = false)
         {
-            // The argument is dynamic, so anything that is not a ConductorLine, including null, is
-            // ignored without an error.
-            if (cd is XGSLabData.db.ConductorLine)
+            // The argument is dynamic, so anything that is not a conductor or a segment, including
+            // null, is ignored without an error. (This schema holds the ends of both as ly_Xs..ly_Ze.)
+            if (cd is XGSLabData.db.Conductors || cd is XGSLabData.db.Segments)
             {
                 // Only one end is written per call. The return keeps a start write from also
                 // overwriting the end.
                 if (bStart)
                 {
-                    cd.Xs = x;
-                    cd.Ys = y;
-                    cd.Zs = z;
+                    cd.ly_Xs = x;
+                    cd.ly_Ys = y;
+                    cd.ly_Zs = z;
                     return;
                 }
-                cd.Xe = x;
-                cd.Ye = y;
-                cd.Ze = z;
+                cd.ly_Xe = x;
+                cd.ly_Ye = y;
+                cd.ly_Ze = z;
             }
         }
 

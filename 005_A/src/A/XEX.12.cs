@@ -217,5 +217,70 @@ namespace A
 
             return Math.Sqrt(XEX.CN(tu, tu));
         }
+
+        /// <summary>
+        /// Closest points between two lines. Each line is given by a direction (O and AN) and a
+        /// point on it (HRVD and HRVRD). MT is the common normal. Each Orb comes from crossing the
+        /// other line's direction with MT and intersecting that plane with the line. If the lines
+        /// are parallel, MT is zero and both divisions are by zero.
+        /// </summary>
+        public static JLX O(CLX O, CLX AN, LLX HRVD, LLX HRVRD)
+        {
+            double Orb=0, Gra=0, Hor=0, Ver=0, Id=0,  W=0, Mh=0;
+            CLX MT = new CLX();
+            CLX Az = new CLX();
+
+            MT.X =(O.Y * AN.Z) - (O.Z * AN.Y);
+            MT.Y =(O.Z * AN.X) - (O.X * AN.Z);
+            MT.Z =(O.X * AN.Y) - (O.Y * AN.X);
+
+            Az.X = (O.Y * MT.Z) - (O.Z * MT.Y);
+            Az.Y = (O.Z * MT.X) - (O.X * MT.Z);
+            Az.Z = (O.X * MT.Y) - (O.Y * MT.X);
+
+            Orb = -((-((Az.X) * HRVD.X) - (Az.Y) * HRVD.Y - (Az.Z) * HRVD.Z) +
+            (Az.X * HRVRD.X) + (Az.Y * HRVRD.Y) + (Az.Z * HRVRD.Z)) / ((Az.X * AN.X) + (Az.Y *AN.Y) + (Az.Z *AN.Z));
+
+            Gra = HRVRD.X + AN.X * Orb;
+
+            Hor= HRVRD.Y + AN.Y * Orb;
+
+            Ver= HRVRD.Z + AN.Z * Orb;
+
+            Az.X = (AN.Y * MT.Z) - (AN.Z * MT.Y);
+            Az.Y = (AN.Z * MT.X) - (AN.X * MT.Z);
+            Az.Z = (AN.X * MT.Y) - (AN.Y * MT.X);
+
+            Orb= -((-((Az.X * HRVRD.X) + (Az.Y * HRVRD.Y) + (Az.Z * HRVRD.Z)) +
+            (Az.X) * HRVD.X + (Az.Y) * HRVD.Y + (Az.Z) * HRVD.Z) / ((Az.X * O.X) + (Az.Y * O.Y) + (Az.Z * O.Z)));
+
+            Id = HRVD.X + O.X * Orb;
+
+            W = HRVD.Y + O.Y * Orb;
+
+            Mh =HRVD.Z + O.Z * Orb;
+
+            // The returned segment joins the closest point on the first line to the one on the
+            // second. Its length comes from HJX.O.
+            return new JLX(new LLX(Id, W, Mh), new LLX(Gra, Hor, Ver), HJX.O(Id, W, Mh, Gra, Hor, Ver), 0, "", "", 0, 0, 0, 0, 0, false, false, false, false);
+        }
+
+        /// <summary>
+        /// Checks whether the point lies in the box on every axis. Each bound is widened by the
+        /// direction component × tolerance. A product of at least 0 means the value lies between
+        /// the bounds, whichever order they come in.
+        /// </summary>
+        public static bool O(LLX point, double minX, double minY, double minZ, double maxX, double maxY, double maxZ, CLX direction, double tolerance)
+        {
+            if ((point.X - (minX - direction.X * tolerance)) * (maxX + direction.X * tolerance - point.X) >= 0)
+            {
+                if ((point.Y - (minY - direction.Y * tolerance)) * (maxY + direction.Y * tolerance - point.Y) >= 0)
+                {
+                    return (point.Z - (minZ - direction.Z * tolerance)) * (maxZ + direction.Z * tolerance - point.Z) >= 0;
+                }
+            }
+
+            return false;
+        }
     }
 }

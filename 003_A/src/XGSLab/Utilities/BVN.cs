@@ -461,7 +461,7 @@ namespace XGSLab.Utilities
             EVX.AssignConductorCoords(con, con.ly_Xe, con.ly_Ye, con.ly_Ze, true);
             EVX.AssignConductorCoords(con, x1, y1, z1, false);
 
-            EVX.cloneSplitCopyEl(con);
+            EVX.SwapConductorEl(con);
         }
 
         public static void FixBodyBetaOptions(this IG ig)

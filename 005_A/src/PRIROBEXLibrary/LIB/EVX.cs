@@ -194,9 +194,11 @@ public static partial class EVX
                 ado.el_Zete_Im == double.PositiveInfinity)
                 continue;
             a = AN
-                .Where(eo => eo.source_type == "J" && eo.source_idx == ado.idx)
-                .OrderBy(eo => eo.idx_list)
+                .Where(eo => IsSourceTypeJ(eo) && eo.C == ado.ID)
+                .OrderBy(eo => eo.idx)
                 .ToList();
+            // (A segment's conductor is C = Conductors.ID in this schema, and idx orders the
+            // segments along it; the other schema named them source_idx = idx and idx_list.)
             // Last() throws if no segment has source_type "J" and source_idx equal to this
             // conductor's idx.
             c = a.Last();
@@ -235,6 +237,16 @@ public static partial class EVX
 
         // All changes made to the tracked segments are saved in one call at the end.
         O.SaveChanges();
+    }
+
+    /// <summary>
+    ///     The filter source_type == "J" of another schema version, where source_type was a text. Here
+    ///     Segments.source_type is a bool (whether the segment is a source) and no column tells which
+    ///     segments that "J" marked, so this stops instead of guessing.
+    /// </summary>
+    private static bool IsSourceTypeJ(Segments segment)
+    {
+        throw new NotSupportedException("Segments.source_type == \"J\": this schema keeps source_type as a bool; which segments \"J\" marked is not known.");
     }
 
     #endregion

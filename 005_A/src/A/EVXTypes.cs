@@ -1,0 +1,53 @@
+using System;
+
+namespace A
+{
+    /// <summary>
+    /// Made by the gap step of the fragmentation (EVX.2), which makes one and reads nothing of it.
+    /// </summary>
+    public class GJX
+    {
+    }
+
+    /// <summary>
+    /// Called by the fragmentation's database pass (EVX.2) before and after it deletes the changed
+    /// conductors' segments; 003's NHN formats a stopwatch with GJ.O(watch, format, scale).
+    /// </summary>
+    public static partial class GJ
+    {
+        /// <summary>
+        /// Called before the deletions. No caller reads anything it leaves, so what it does is not
+        /// known: it stops here.
+        /// </summary>
+        public static void O()
+        {
+            throw new NotSupportedException("GJ.O(): nothing tells what it does before the segment deletions.");
+        }
+
+        /// <summary>
+        /// Called after the deletions. No caller reads anything it leaves, so what it does is not
+        /// known: it stops here.
+        /// </summary>
+        public static void AN()
+        {
+            throw new NotSupportedException("GJ.AN(): nothing tells what it does after the segment deletions.");
+        }
+    }
+
+    /// <summary>
+    /// The names of the default materials the gap step (EVX.2) falls back on when a conductor's link
+    /// names neither a core nor a steel core material. They belong to another version of the
+    /// library; this one has no default material, so reading them stops.
+    /// </summary>
+    public static class FX
+    {
+        public static class gN
+        {
+            /// <summary>Default material of the first conductor of a pair: not in this library.</summary>
+            public static string GN => throw new NotSupportedException("FX.gN.GN: the library has no default material.");
+
+            /// <summary>Default material of the second conductor of a pair: not in this library.</summary>
+            public static string aN => throw new NotSupportedException("FX.gN.aN: the library has no default material.");
+        }
+    }
+}
