@@ -66,21 +66,6 @@ namespace A
         }
 
         /// <summary>
-        /// Stores the segments the fragmentation built in the entity set named table (a set of the
-        /// context, as in O(context, source, field) above) and saves them.
-        /// </summary>
-        public static void O(GsDataEntities context, string table, List<Segments> rows)
-        {
-            PropertyInfo set = context.GetType().GetProperty(table);
-            if (set == null)
-            {
-                throw new ArgumentException("No entity set named " + table + ".", nameof(table));
-            }
-            ((DbSet<Segments>)set.GetValue(context)).AddRange(rows);
-            NN(context);
-        }
-
-        /// <summary>
         /// The segments of a project, ordered by conductor and along it (XGSEntitiesBase.LoadSegments
         /// of another schema, which orders by IDConductor and Order: C and idx here). The table is read
         /// when nothing of it is loaded yet, except for the XGSLab5D module.

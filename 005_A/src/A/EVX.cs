@@ -105,7 +105,7 @@ namespace A
                     // created by the gap step.
                     c.Add(O(o, i++, o.IDMain, 0));
                 }
-                UFX.O(context, SIX.O(18062), c);
+                XGSLabData.Extensions.DataExtensions.BulkInsert(context, SIX.O(18062), c);
                 UFX.AN(context);
                 UFX.UN(context);
                 // Gaps are applied only when the project flag is set and the module is not
