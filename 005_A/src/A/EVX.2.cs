@@ -561,10 +561,10 @@ namespace A
                     // by idx, so the relative order of each conductor's surviving segments is
                     // kept.
                     orderedSegments = context.Segments.Local
-                        .Where(s => s.IdCondType == (int)XGSLabGlobals.Enums.CondType.Conductor)
+                        .Where(s => IsConductorTypeSegment(s))
                         .OrderBy(s => s.idx).ToList();
                     List<int> remainingIds = context.Segments.Local
-                        .Where(s => s.IdCondType == (int)XGSLabGlobals.Enums.CondType.Conductor)
+                        .Where(s => IsConductorTypeSegment(s))
                         .OrderBy(s => s.idx).Select(s => s.C).Distinct().ToList();
 
                     // 남은 도체의 원소 번호를 다시 매김

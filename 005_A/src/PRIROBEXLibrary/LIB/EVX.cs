@@ -249,5 +249,15 @@ public static partial class EVX
         throw new NotSupportedException("Segments.source_type == \"J\": this schema keeps source_type as a bool; which segments \"J\" marked is not known.");
     }
 
+    /// <summary>
+    ///     The filter s.Type == ((int)ConductorType.Conductor).ToString() of another schema version, whose
+    ///     Segments had a Type column (a ConductorType number as text). This schema has no such column
+    ///     (IdCondType is the library link type LinkProperties reads) nor a ConductorType, so this stops.
+    /// </summary>
+    private static bool IsConductorTypeSegment(Segments segment)
+    {
+        throw new NotSupportedException("Segments.Type == ConductorType.Conductor: this schema has no Type column on segments.");
+    }
+
     #endregion
 }
