@@ -13,6 +13,14 @@ namespace XGSLabGlobals.Enums
         stCalculateOk,
 
         // The name the status holder (GVN) starts from.
-        None = stNull
+        None = stNull,
+
+        // The names the callers use for steps of the order above: the project check passed, so a
+        // calculation may start (ReadyToCalculate); the calculation is done (CalculationCompleted);
+        // the module is chosen (ModuleSet); the wave form is filled in (WaveformFilled).
+        ReadyToCalculate = stDebugOk,
+        CalculationCompleted = stCalculateOk,
+        ModuleSet = stModuleOk,
+        WaveformFilled = stWaveFormOk
     }
 }

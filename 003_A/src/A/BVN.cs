@@ -803,5 +803,33 @@ namespace A
             else
                 gcol.AppearanceCell.BackColor = Color.White;
         }
+
+        /// <summary>
+        /// Whether a change of the project may go ahead (the windows abandon their save unless this
+        /// approves). The readable XGSLab.Utilities.BVN.ChangeState, which forwards here.
+        /// </summary>
+        public static bool kwu(IG ig)
+        {
+            // Status is lifted to ReadyToCalculate if below it. Past CalculationCompleted the user
+            // must confirm; on confirmation the status goes back to ReadyToCalculate, the stored
+            // results are cleared and the calculation is marked unsaved. Declining returns false
+            // and leaves the results as they are. (The other version appended two texts to the
+            // question, FUx.sno6 and FUx.Vno6, that no file holds.)
+            if (ig.Status.O < XGSLabStatusEnum.ReadyToCalculate)
+                ig.Status.O = XGSLabStatusEnum.ReadyToCalculate;
+            if (ig.Status.O >= XGSLabStatusEnum.CalculationCompleted)
+            {
+                bool status = VL.O(ig.LH.O(GDN.O(5583)), "");
+                if (status)
+                {
+                    ig.Status.O = XGSLabStatusEnum.ReadyToCalculate;
+                    ig.Storage.FN(true, true);
+
+                    ig.Calc.CalcSaved = false;
+                }
+                return status;
+            }
+            return true;
+        }
     }
 }

@@ -215,6 +215,14 @@ namespace A
 
 		public List<List<int>> fcr => IndexGroups;
 
+		/// <summary>Runs the project check with the filter and tells whether the project came out
+		/// valid (the main window goes on only then).</summary>
+		public bool XN(DebugFilter filter)
+		{
+			RunCheck(filter);
+			return IsValid();
+		}
+
 		public bool IsValid()
 		{
 			// The model is valid only when all six error flags are clear. Reset clears all of

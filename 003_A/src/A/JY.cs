@@ -673,7 +673,7 @@ namespace A
         {
             try
             {
-                VFX fxc = YB.kru(diy);
+                XGSLabData.db.XmlExportParams fxc = YB.kru(diy);
 
                 List<XGSLabData.db.ConnectionsExp> ExpList = new List<XGSLabData.db.ConnectionsExp>();
 

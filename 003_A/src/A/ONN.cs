@@ -516,7 +516,7 @@ namespace A
         {
             try
             {
-                VFX vFX = YB.kru(diy);
+                XmlExportParams vFX = YB.kru(diy);
                 diy.Project.ctx.SoilZoneItems.Load();
                 List<SoilZoneItems> list = diy.Project.ctx.SoilZoneItems.Local.ToList();
                 List<SoilZoneItemsExp> eXP = new List<SoilZoneItemsExp>();

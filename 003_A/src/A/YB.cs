@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using XGSLabData.db;
+using PRIROBEXLibrary.Enums;
 
 namespace A
 {
@@ -189,6 +190,23 @@ namespace A
         public static CalcRegion O(IG app, string name, int type)
         {
             return Ctx(app).CalcRegion.FirstOrDefault(r => r.Name == name && r.Type == type);
+        }
+
+        /// <summary>The parameters an export record takes over: the translation of the project's
+        /// header row, whether the project's unit system (Settings.FN, as the exporting windows
+        /// read it) is metric, and the schema version its Version table holds (the newest row by
+        /// date, as XGSLab.EFExtensions.CDBVersion reads it; 0 with no row, as ZAX.hu).</summary>
+        public static XmlExportParams kru(IG app)
+        {
+            ProjectInfo info = krv(app);
+            XGSLabData.db.Version version = Ctx(app).Version.OrderByDescending(v => v.DateVersion).FirstOrDefault();
+            return new XmlExportParams
+            {
+                TranslationX = info.TranslationX,
+                TranslationY = info.TranslationY,
+                IsMetric = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), app.Settings.FN) == ProjectUnits.Metric,
+                DbVersion = version == null ? 0 : version.Version1
+            };
         }
     }
 }

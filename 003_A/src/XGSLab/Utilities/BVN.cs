@@ -375,31 +375,8 @@ namespace XGSLab.Utilities
             return true;
         }
 
-        public static bool ChangeState(IG ig)
-        {
-            // Status is lifted to ReadyToCalculate if below it. Past CalculationCompleted the user
-            // must confirm; on confirmation the status goes back to ReadyToCalculate, storage is
-            // updated and the calculation is marked unsaved. Declining returns false and leaves
-            // the results as they are.
-            if (ig.Status.O < XGSLabStatusEnum.ReadyToCalculate)
-                ig.Status.O = XGSLabStatusEnum.ReadyToCalculate;
-            if (ig.Status.O >= XGSLabStatusEnum.CalculationCompleted)
-            {
-                bool status = XGSLabGUI.UserConfirmationDialog(
-                    ig.LH.O(__.O(5583)) +
-                    FUx.sno6 + FUx.Vno6,
-                    "");
-                if (status)
-                {
-                    ig.Status.O = XGSLabStatusEnum.ReadyToCalculate;
-                    VQN.SL(ig.Storage, true, true);
-
-                    ig.Calc.CalcSaved = false;
-                }
-                return status;
-            }
-            return true;
-        }
+        /// <summary>The project's change gate; its body is A.BVN.kwu, the name the windows call.</summary>
+        public static bool ChangeState(IG ig) => A.BVN.kwu(ig);
 
 
         public static Conductors cloneConductor(Conductors con, int id, IG ig)

@@ -104,7 +104,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         public void O(IG xc, EnumPPRes typ)
         {
             // Common data
-            var TP = ProjectDataHelper.GetProjectParameters(xc);
+            var TP = YB.kru(xc);
             TranslationX = TP.TranslationX;
             TranslationY = TP.TranslationY;
             DbVersion = TP.DbVersion;

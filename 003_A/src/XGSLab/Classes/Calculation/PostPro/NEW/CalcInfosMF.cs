@@ -74,7 +74,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
         public void O(A.IG prj, EnumPPRes typ)
         {
-            var prirobex = prj.GetPrirobexActive();
+            var prirobex = A.YB.kru(prj);
             this.TranslationX = prirobex.TranslationX;
             this.TranslationY = prirobex.TranslationY;
             this.DbVersion = prirobex.DbVersion;

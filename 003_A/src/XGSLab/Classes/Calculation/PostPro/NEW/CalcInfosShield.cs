@@ -64,7 +64,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
         public void O(IG project, EnumPPRes calcTyp)
         {
-            VFX projectSettings = YB.kru(project);
+            XmlExportParams projectSettings = YB.kru(project);
 
             TranslationX = projectSettings.TranslationX;
             TranslationY = projectSettings.TranslationY;

@@ -93,7 +93,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         public void O(IG igCtx, XGSLabGlobals.Enums.EnumPPRes resType)
         {
             //salvataggi di traslazione e versione database
-            VFX vfxInfo = A.ProjectInfoService.GetProjectVfxInfo(igCtx);
+            XmlExportParams vfxInfo = A.YB.kru(igCtx);
             TranslationX = vfxInfo.TranslationX;
             TranslationY = vfxInfo.TranslationY;
             DbVersion = vfxInfo.DbVersion;
