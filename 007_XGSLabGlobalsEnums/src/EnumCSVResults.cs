@@ -39,6 +39,9 @@ namespace XGSLabGlobals.Enums
         WeCalculateRyB,
         // The main window's matrix and point exports (XW.4's export switch), own values.
         SegmentsPanelModel, CorrespondenceTable, XMatrix, ZMatrixControlPoins, ZMatrixRealControlPoins, SMatrix,
-        Points, ResponsesNets, GreenFunctionValues, PlotDataFile
+        Points, ResponsesNets, GreenFunctionValues, PlotDataFile,
+        // The AC and LC matrix and voltage assignment exports of A/XW.4 and the field magnitude and
+        // phase export of CalcInfosMF, own values.
+        MatrixC, MatrixD, VoltageAssignment, LcMatrixC, LcMatrixD, LcVoltageAssignment, MAG_PHASE
     }
 }

@@ -80,6 +80,23 @@ namespace XGSLabGlobals.Enums
         Enlace,
         Engineering,
         Cylindrical,
-        SOIL_S2_FEM_XT
+        SOIL_S2_FEM_XT,
+        // Modules the rest of part 003 tests for that match none above (their own values).
+        ROCOV = WindUI + 301, FCEMC, SideBik3D, SideBik2D, ModuleConductorHeating, FQSTAC, VISUAL, No3D,
+        Sockets, SPGR, RemoteViewer, PreLoaded, ModuleEMF, ModuleCorona, JzBusbarMiner, HIT, FileTransaction,
+        BlastFurnace, AEDTool, SafetyTables, Results3D, Processing, MMG, INTERCONNECTION_STUDIES, Formulate,
+        Curing, Contour_Graph, CHART, SteelCost, Sorption, Selection, Sediment, SEGWALL, PartialSat,
+        ModuleElectrostatic, ModuleElectromagnetic, ModuleDiameters, MESH, Ground83, GRAPH, Filter_EF_3D, FDTD,
+        EMField, DynamicSimulation, DIS_ABS, CableFd, Cable, CFT_DEL, Box, AEMMultiLayer, AEM, ACDC, XGSLPM,
+        XGSLCDM, WireThreading, UCLabDesign, Truss, TransPowerLoad, TrainingSim, Tolerance, SolidModel, Shear,
+        SGhtR15aC180Re17Pl23, SEMSIM, RModuleSurge, PrimitiveGrounding, Perdidas_06, POet, PILPROF, Offset,
+        ONE_COND_INS, ONE_COND, MarineObstruction, Lightning, Lighting_Voltages, INDUCED_CURRENT, HOST,
+        Ferroresonance, FEMField, FDEF, ElectricArcEquipment, EasyEMagn, EHVHarmonics, EDM_Excavation,
+        DocumentStatus, DesignTransmission, DesignDistribution, DPT, ConcreteCost, Column, CXL, CBIOSAVARTZ,
+        CBIOSAVART, BOLTZBASE, BEPF, AutoDesign, ANCACE,
+        // The product modules of the ribbon's launcher (A/XW.9 modeLaunc), as its images name them:
+        // _01_gsa, _02_gsa_fd, _03_xgsa_fd, _04_xgsa_td, _05_nets, _06_shield, _07_shield_A.
+        GsPro = GSA, GssPro = GSA_FD, XgsPro = XGSA_FD, TsPro = XGSA_TD, FDPro = NETS, ShieldPro = SHIELD,
+        ShieldAPro = SHIELD_A
     }
 }

@@ -31,6 +31,9 @@ namespace XGSLab.Controls
         Shield,
         Shield_A,
         HarmImpedance,
+        // The resonant mode boxes (XGSLab/XW.4, after an AC or LC resonant mode result is loaded).
+        ACResonantModes,
+        LCResonantModes,
     }
 
     public enum DataBoxes
@@ -109,6 +112,13 @@ namespace XGSLab.Controls
         AreaEF,
         EMagnForce,
         AcAll,
+        // The static field result pages (XGSLab/XW.4 picks one by result kind and near/far field).
+        EFNearFieldRes,
+        EFFarFieldRes,
+        MFNearFieldRes,
+        MFFarFieldRes,
+        EDNearFieldRes,
+        EDFarFieldRes,
     }
 
     public enum SoilBoxes
