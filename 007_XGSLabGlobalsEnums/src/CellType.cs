@@ -22,6 +22,8 @@ namespace XGSLabGlobals.Enums
         LongImp,
         Transformer3W,
         Hybrid,
+        // The element kinds A/XW.6's insert menu offers beside CABLE and HYBRID (their own values).
+        BUS, AREA, HDBUS, HVBUS, MVBUS, LVBUS, LDBUS,
 
         NULL = Null, CABLE = Cable, HYBRID = Hybrid,
 

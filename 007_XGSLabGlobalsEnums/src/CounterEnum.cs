@@ -45,6 +45,8 @@ namespace XGSLabGlobals.Enums
         CalcPrjNEI, ConductorsSaved, ProjectSaved,
         // Saves and edits of the ground map window (frmMapEdit).
         GroundMapSave, GroundMapEdit,
+        // Boundaries drawn (HG: line and AC/DC) and connections created (JY).
+        BoundaryLine, BoundaryACDC, LinksCreated,
         // The post-processing half's line runs (TSV, MF, EF): the numbers are the values of LC_TSV, LC_MF and LC_EF.
         POSTPROC_C1 = LC_TSV, POSTPROC_C3 = LC_MF, POSTPROC_C5 = LC_EF
     };

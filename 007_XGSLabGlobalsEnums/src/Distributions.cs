@@ -21,6 +21,8 @@ namespace XGSLabGlobals.Enums
         Pdiff,
         // Distribution shapes and result kinds the charts (005 XEX, CEX) name.
         LINEAR, PARABOLIC, SCALLOP_SINE_ZERO, SCALLOP_SINE_CENTER, RECTANGULAR, SENOIDAL, TRIANGLE, ACTUAL, Gaussian, Twin_Triangle,
-        AC_FD_RMS, AC_FD_PL, AC_FD_EIG, AC_FD_IMP, AC_TS_RMS, AC_TD_RMS, DC_TS, DC_TD, DC_FD
+        AC_FD_RMS, AC_FD_PL, AC_FD_EIG, AC_FD_IMP, AC_TS_RMS, AC_TD_RMS, DC_TS, DC_TD, DC_FD,
+        // The field component curves of A/XW.7's foot export (electric x/y, magnetic x/y).
+        EX, EY, BX, BY
     }
 }

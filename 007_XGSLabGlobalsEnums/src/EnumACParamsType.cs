@@ -6,6 +6,10 @@ namespace XGSLabGlobals.Enums
         PT,
         MF,
         EF,
-        SH
+        SH,
+        // The value types of a custom variable (TW).
+        Int,
+        Float,
+        String
     }
 }

@@ -57,6 +57,11 @@ namespace XGSLabGlobals.Enums
             // The XGSLab half of the main window: its profile results (touch/step voltage is TSV) and
             // result kinds of its own (resonant modes, near/far field statics and conduction).
             TouchStepVoltage = TSV,
-            ACResonantModesRes = Local + 1, LCResonantModesRes, Electrostatics, Magnetostatics, ACConduction
+            ACResonantModesRes = Local + 1, LCResonantModesRes, Electrostatics, Magnetostatics, ACConduction,
+            // Kinds of their own: the post-processing manager's dynamic field and kA results (each its own
+            // case beside EF), the Ground83 module's results, the imported input data.
+            EF_Dyna = ACConduction + 1, kA, Grounding83, INPUT_DATA,
+            // The post-processing manager's shield case builds its region with type 4, SHIELD's value.
+            Shield = SHIELD
         }
 }

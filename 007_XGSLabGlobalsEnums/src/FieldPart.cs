@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
         Fmod = 0,
         Fx   = 1,
         Fy   = 2,
-        Fz   = 3
+        Fz   = 3,
+        // The parts the result labels name (their text is the member's name).
+        Real, Imag, Imaginary, MagneticPhase, Angle, Normal
     }
 }

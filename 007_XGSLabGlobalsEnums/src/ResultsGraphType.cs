@@ -16,6 +16,12 @@ namespace XGSLabGlobals.Enums
         // Graph kinds the project panel tests for.
         Forces = 9,
         Acumulative,
-        Void
+        Void,
+        // The region result kinds of A/XW.6's graph switch.
+        LineTSV, AreaTSV, LineMF, AreaMF, LineEF,
+        // The distributions A/XW.5 draws beside Potential (each its own case there).
+        CAbsorptionCurrent, IflGroundingSystem, PotentialGridStep, PotentialGridTouch, PotentialGround, Ep,
+        // The label families of ZAN's surface and line graphs.
+        TSV, MMG, MF, EF, TSVFlow, MMGFlow, OPP, TRAN, VIBRATION, Profile
     }
 }

@@ -15,6 +15,8 @@ namespace XGSLab.Classes
         Current,
         Current_Long,
         Electromotive_E,
+        // The port impedances A/XW.4 draws beside the other three kinds.
+        Impedance,
     }
 
     //The valid values of an extendend variable into the CAD file
