@@ -14,7 +14,11 @@ namespace XGSLabGlobals.Enums
             Touch_and_Step_Voltages,
             Conductor_Sizing,
             Earting_Currents,
-            List_of_Items
+            List_of_Items,
+            // Report modules of their own (the report list LM, the structural report IZ).
+            PriroBexPipeline, PowerFrequencyOverVoltagesCalc, EarthPotentialRise, TransientResponseEMTP,
+            OverVoltagesEMTPATPDRAW, CommunicationIndution, AccessoryCalc,
+            LoadsCases, Capacity, BucklingControl, Foundations, CentreofStiffness, FEMJoints
         }
 
 }

@@ -61,7 +61,15 @@ namespace XGSLabGlobals.Enums
         BS_7671_2018_Amd2_2022,
         // The conductor report's standard families (DO: DIN and ABNT with IEC, ANSI and JIS with IEEE), own values.
         ANSI, JIS, ABNT, ABNT_NBR_5410, ABNT_IEC,
+        // Standards of their own: vibration analyses (MVN), installation parts (IZ), soil tests (QNN),
+        // field exposure limits (XGSLab.Utilities.BVN).
+        VibrationResponse, VibrationCorrelation, StationaryRandom, TransientRandom, RandomRSA,
+        IEC_60364_7_721_2009, IEC_60364_5_561_2019, IEC_60364_5_562_2019,
+        ISO17892, ISO17892_ASTM2850, EN13286_1_47, CLG, CLG2, ICNIRP2010, FranceRegulatory,
         // The main window's reset names "no standard" so too.
-        NotDefined = Null
+        NotDefined = Null,
+        // The field limits' names of the editions above (as IEEE80_2013) and of "no standard" (as NoStandart).
+        IEEE80_2000 = IEEE2000,
+        NoStandard = Null
     }
 }

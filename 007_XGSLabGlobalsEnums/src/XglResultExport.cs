@@ -26,6 +26,13 @@ namespace XGSLabGlobals.Enums
         XGR_ShieldingAPA,
         XGR_VectorialOperations,
         XGR_XglAcTv,
-        CsvSave
+        CsvSave,
+        // Drawing kinds of the result export (RPN) that match none above.
+        Scalars,
+        Trace,
+        Codes,
+        CalcAreaPicture,
+        CalcAreaPictureField,
+        CalcAreaPictureFieldTouchVoltages
     }
 }
