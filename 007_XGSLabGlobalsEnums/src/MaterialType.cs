@@ -15,6 +15,8 @@ namespace XGSLabGlobals.Enums
         SUour,
         ACSR,
         Copper,
-        Alu
+        Alu,
+        // The material the project check forbids unless carbon steel is allowed (DebugProject.IsMaterialAllowed).
+        CARBON_STEEL
     }
 }

@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
         Soil = 0,
         Soil_Covering,
         // The soil library kind the project panel lists (LibSoils.Type holds the name).
-        Cable
+        Cable,
+        // The soil library kind the soil zone window lists (ONN).
+        Zone
     }
 }

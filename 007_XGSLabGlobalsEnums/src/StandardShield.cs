@@ -4,6 +4,9 @@ namespace XGSLabGlobals.Enums
         {
             Null = 0,
             IEC62305_3,
-            IEEE998
+            IEEE998,
+            // The shield standards XGSLab.Utilities.BVN sets and tests.
+            IEEE80,
+            IEC62949
         }
 }
