@@ -555,7 +555,7 @@ namespace A
                     context.ChangeTracker.DetectChanges();
                     UFX.NN(context);
                     UFX.AN(context);
-                    UFX.UN(context);
+                    UFX.UN(context, 1);
 
                     // Only rows whose Type is the Conductor type are renumbered. They are ordered
                     // by idx, so the relative order of each conductor's surviving segments is

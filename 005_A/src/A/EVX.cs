@@ -107,7 +107,7 @@ namespace A
                 }
                 XGSLabData.Extensions.DataExtensions.BulkInsert(context, SIX.O(18062), c);
                 UFX.AN(context);
-                UFX.UN(context);
+                UFX.UN(context, 1);
                 // Gaps are applied only when the project flag is set and the module is not
                 // WindScan; otherwise the segments are stored unchanged.
                 if (variables.od_GapFlag && module != XGSLabModule.WindScan)
@@ -123,7 +123,7 @@ namespace A
                     O(context, list2, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, false, worker);
                     // Saved again before the follow-up steps so they work on the rows the gap step
                     // produced.
-                    UFX.UN(context);
+                    UFX.UN(context, 1);
                     EqualizeSplitConductorDivisions(context, (from z in list2
                           where z.el_refStart
                           select z).ToList());
