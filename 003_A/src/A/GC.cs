@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
+using PRIROBEXLibrary.Classes.Matrix;
+
+namespace A
+{
+    /// <summary>
+    /// Complex matrix sums, scaling, transposes and powers of the network calculations (PTN,
+    /// BVN.8, XW.3, SY.2, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
+    /// In namespace A this name hides System.GC, so the three calls the files make under it
+    /// (NHN, PIN, XW.2, XW.9, 004's VLData) are handed on to System.GC.
+    /// </summary>
+    public static class GC
+    {
+        /// <summary>
+        /// The sum left + right. BVN.8: the inverse admittance "is in series with the potential
+        /// matrix ..., and the sum is inverted again"; PTN: "adds the connection matrix", "adds
+        /// the stabilisation matrix"; SY.2 adds two levels in dB.
+        /// </summary>
+        public static Complex[,] XN(Complex[,] left, Complex[,] right, int firstIndex)
+        {
+            return Add(left, right, firstIndex);
+        }
+
+        /// <summary>
+        /// The sum left + right: EYN/FYN/FHN fold the products Y(in,in)·M(in,x) and
+        /// Y(in,out)·M(out,x) into one (JYN: "lYinin goes with Mvvinin and Mvvinout, and lYinout
+        /// goes with Mvvoutin and Mvvoutout"), the block product of Y and M.
+        /// </summary>
+        public static Complex[,] NN(Complex[,] left, Complex[,] right, int firstIndex)
+        {
+            return Add(left, right, firstIndex);
+        }
+
+        /// <summary>
+        /// The transpose (PTN: "the inverse of the transpose equals the transpose of the inverse";
+        /// SY.2's modal vectors C, applied as Cᵀ·P).
+        /// </summary>
+        public static Complex[,] NN(Complex[,] matrix, int firstIndex)
+        {
+            Complex[,] result = new Complex[matrix.GetLength(1), matrix.GetLength(0)];
+            for (int i = firstIndex; i < matrix.GetLength(0); i++)
+            {
+                for (int j = firstIndex; j < matrix.GetLength(1); j++)
+                {
+                    result[j, i] = matrix[i, j];
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The matrix times factor (BVN.8: "half the shunt admittance" is AN(admittance, 0.5, 1),
+        /// and Span/L undoes the L/Span scaling).
+        /// </summary>
+        public static Complex[,] AN(Complex[,] matrix, double factor, int firstIndex)
+        {
+            Complex[,] result = new Complex[matrix.GetLength(0), matrix.GetLength(1)];
+            for (int i = firstIndex; i < matrix.GetLength(0); i++)
+            {
+                for (int j = firstIndex; j < matrix.GetLength(1); j++)
+                {
+                    result[i, j] = matrix[i, j] * factor;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The leading rows × columns block (PTN "trims the result to 8x8"), sized as ZC sizes a
+        /// matrix for firstIndex.
+        /// </summary>
+        public static Complex[,] EN(Complex[,] matrix, int rows, int columns, int firstIndex)
+        {
+            Complex[,] result = new Complex[rows + firstIndex, columns + firstIndex];
+            for (int i = firstIndex; i < Math.Min(rows + firstIndex, matrix.GetLength(0)); i++)
+            {
+                for (int j = firstIndex; j < Math.Min(columns + firstIndex, matrix.GetLength(1)); j++)
+                {
+                    result[i, j] = matrix[i, j];
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The square matrix raised to power (XW.3: "inner points raise the span matrix to span - 1",
+        /// called with power 1 or more). Rows and columns the caller leaves unused are zero and
+        /// stay so.
+        /// </summary>
+        public static Complex[,] JN(Complex[,] matrix, int power)
+        {
+            Complex[,] result = (Complex[,])matrix.Clone();
+            for (int step = 1; step < power; step++)
+            {
+                result = NC.AN(result, matrix, 0);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The product of a matrix kept as a compact list of entries with a full matrix (EYN/FYN:
+        /// "all eight products"). The product has as many rows as the compact matrix, sized by its
+        /// largest row index plus one as GridUtils.O(List&lt;CompactMatrix&gt;) sizes one.
+        /// </summary>
+        public static Complex[,] O(List<CompactMatrix> left, Complex[,] right)
+        {
+            int rows = left.Count == 0 ? 0 : left.Max(entry => entry.Row) + 1;
+            Complex[,] result = new Complex[rows, right.GetLength(1)];
+            foreach (CompactMatrix entry in left)
+            {
+                for (int j = 0; j < right.GetLength(1); j++)
+                {
+                    result[entry.Row, j] += entry.Value * right[entry.Column, j];
+                }
+            }
+            return result;
+        }
+
+        /// <summary>System.GC.GetTotalMemory, under the name the files call it by.</summary>
+        public static long GetTotalMemory(bool forceFullCollection)
+        {
+            return System.GC.GetTotalMemory(forceFullCollection);
+        }
+
+        /// <summary>System.GC.Collect, under the name the files call it by.</summary>
+        public static void Collect()
+        {
+            System.GC.Collect();
+        }
+
+        /// <summary>System.GC.WaitForPendingFinalizers, under the name the files call it by.</summary>
+        public static void WaitForPendingFinalizers()
+        {
+            System.GC.WaitForPendingFinalizers();
+        }
+
+        private static Complex[,] Add(Complex[,] left, Complex[,] right, int firstIndex)
+        {
+            Complex[,] result = new Complex[left.GetLength(0), left.GetLength(1)];
+            for (int i = firstIndex; i < left.GetLength(0); i++)
+            {
+                for (int j = firstIndex; j < left.GetLength(1); j++)
+                {
+                    result[i, j] = left[i, j] + right[i, j];
+                }
+            }
+            return result;
+        }
+    }
+}

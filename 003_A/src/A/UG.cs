@@ -1,0 +1,49 @@
+using System;
+using System.Numerics;
+
+namespace A
+{
+    /// <summary>
+    /// Integrals and interpolations of the grounding and transient calculations (PIN, BVN.3).
+    /// Only the forms whose operation the callers show are here.
+    /// </summary>
+    public static class UG
+    {
+        /// <summary>
+        /// Potential at a point from a unit current leaking evenly along a straight segment of
+        /// the given length in a medium of resistivity rho, from the point's distances toStart
+        /// and toEnd to the segment's ends: rho/(4π·length)·ln((r1 + r2 + L)/(r1 + r2 − L)).
+        /// PIN calls it only when r1 + r2 exceeds L (else it takes the self term), since the
+        /// logarithm's denominator vanishes on the segment; far away it tends to rho/(4π·r), the
+        /// point-source term PIN's zone corrections use.
+        /// </summary>
+        public static Complex O(Complex rho, double length, double toStart, double toEnd)
+        {
+            double sum = toStart + toEnd;
+            return rho / (4.0 * Math.PI * length) * Math.Log((sum + length) / (sum - length));
+        }
+
+        /// <summary>
+        /// Four-point (cubic) interpolation at x of the values y1..y4 taken at x1..x4 (BVN.3:
+        /// "four-point interpolation is used while three samples remain").
+        /// </summary>
+        public static Complex XN(double x1, double x2, double x3, double x4, double x, Complex y1, Complex y2, Complex y3, Complex y4)
+        {
+            return y1 * ((x - x2) * (x - x3) * (x - x4) / ((x1 - x2) * (x1 - x3) * (x1 - x4)))
+                + y2 * ((x - x1) * (x - x3) * (x - x4) / ((x2 - x1) * (x2 - x3) * (x2 - x4)))
+                + y3 * ((x - x1) * (x - x2) * (x - x4) / ((x3 - x1) * (x3 - x2) * (x3 - x4)))
+                + y4 * ((x - x1) * (x - x2) * (x - x3) / ((x4 - x1) * (x4 - x2) * (x4 - x3)));
+        }
+
+        /// <summary>
+        /// Three-point (quadratic) interpolation at x of the values y1..y3 taken at x1..x3 (BVN.3:
+        /// "near the end of the table it drops to three points").
+        /// </summary>
+        public static Complex NN(double x1, double x2, double x3, double x, Complex y1, Complex y2, Complex y3)
+        {
+            return y1 * ((x - x2) * (x - x3) / ((x1 - x2) * (x1 - x3)))
+                + y2 * ((x - x1) * (x - x3) / ((x2 - x1) * (x2 - x3)))
+                + y3 * ((x - x1) * (x - x2) / ((x3 - x1) * (x3 - x2)));
+        }
+    }
+}
