@@ -1590,5 +1590,21 @@ namespace A
 
             return result;
         }
+
+        /// <summary>
+        /// Brings MSL into the form the solver expects before XN(out String) solves it: entries
+        /// sorted by row, then column, so that FN can merge the repeated ones, which it then does.
+        /// </summary>
+        public void XN(UC values)
+        {
+            Int32[] order = Enumerable.Range(0, values.iNonZeros).OrderBy(k => values.Row[k]).ThenBy(k => values.Column[k]).ToArray();
+            Int32[] rows = order.Select(k => values.Row[k]).ToArray();
+            Int32[] columns = order.Select(k => values.Column[k]).ToArray();
+            Complex[] entries = order.Select(k => values.Value[k]).ToArray();
+            Array.Copy(rows, values.Row, rows.Length);
+            Array.Copy(columns, values.Column, columns.Length);
+            Array.Copy(entries, values.Value, entries.Length);
+            FN(values);
+        }
     }
 }
