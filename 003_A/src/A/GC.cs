@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Numerics;
 using PRIROBEXLibrary.Classes.Matrix;
@@ -117,6 +118,46 @@ namespace A
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// The sum left + right. EYN/FYN/FHN build N2 from Yout·Ves, p8·Je and Je as they build D
+        /// from Yout·Wv, p8·dv and dv, which NN adds (and N1 from Yin·Ves and p4·Je as B from
+        /// Yin·Wv and p4·dv); FHN: "the source-driven term is added only when there are source
+        /// conductors".
+        /// </summary>
+        public static Complex[,] O(Complex[,] left, Complex[,] right)
+        {
+            return Add(left, right, 0);
+        }
+
+        /// <summary>
+        /// The product of a compact matrix with a full one, as O(left, right) (JYN: lYin "goes
+        /// with" Wv and Ves, lYein with Ee). Every caller passes no worker, so no progress is
+        /// reported, and the flag false; what the flag set changes is not shown, so that form is
+        /// not supported.
+        /// </summary>
+        public static Complex[,] AN(List<CompactMatrix> left, Complex[,] right, string progressText, BackgroundWorker worker, bool flag)
+        {
+            if (flag)
+            {
+                throw new NotSupportedException();
+            }
+            return O(left, right);
+        }
+
+        /// <summary>
+        /// The product left·right of two full matrices (JYN: Mvs and Is, used together only when
+        /// there are sources). Every caller passes the flag false; what the flag set changes is
+        /// not shown, so that form is not supported.
+        /// </summary>
+        public static Complex[,] AN(Complex[,] left, Complex[,] right, bool flag)
+        {
+            if (flag)
+            {
+                throw new NotSupportedException();
+            }
+            return NC.AN(left, right, 0);
         }
 
         /// <summary>System.GC.GetTotalMemory, under the name the files call it by.</summary>
