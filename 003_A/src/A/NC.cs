@@ -79,14 +79,15 @@ namespace A
         public static Complex[] O(UC matrix, Complex[] rhs, ref string error)
         {
             int n = rhs.Length;
-            Complex[,] dense = new Complex[n + 1, n + 2];
+            Complex[,] dense = new Complex[n + 1, n + 1];
+            Complex[] b = new Complex[n + 1];
             for (int k = 0; k < matrix.iNonZeros; k++)
             {
                 dense[matrix.Row[k], matrix.Column[k]] += matrix.Value[k];
             }
             for (int r = 1; r <= n; r++)
             {
-                dense[r, n + 1] = rhs[r - 1];
+                b[r] = rhs[r - 1];
             }
             for (int column = 1; column <= n; column++)
             {
@@ -96,6 +97,9 @@ namespace A
                     return null;
                 }
                 SwapRows(dense, pivot, column);
+                Complex swapped = b[pivot];
+                b[pivot] = b[column];
+                b[column] = swapped;
                 for (int r = column + 1; r <= n; r++)
                 {
                     Complex factor = dense[r, column] / dense[column, column];
@@ -103,16 +107,17 @@ namespace A
                     {
                         continue;
                     }
-                    for (int c = column; c <= n + 1; c++)
+                    for (int c = column; c <= n; c++)
                     {
                         dense[r, c] -= factor * dense[column, c];
                     }
+                    b[r] -= factor * b[column];
                 }
             }
             Complex[] solution = new Complex[n];
             for (int r = n; r >= 1; r--)
             {
-                Complex sum = dense[r, n + 1];
+                Complex sum = b[r];
                 for (int c = r + 1; c <= n; c++)
                 {
                     sum -= dense[r, c] * solution[c - 1];
