@@ -32,7 +32,7 @@ namespace XGSLab.Controls
             {
                 // In PLSimulation status, a declined confirmation leaves the frequency and every
                 // result untouched.
-                if (_app.Status.Value == XGSLabStatusEnum.PLSimulation && Localization.Confirm(_app.Translator.Translate("115883"), "") == false) { return;}
+                if (_app.Status.Value == XGSLabStatusEnum.PLSimulation && UserMessages.Confirm(_app.Translator.Translate("115883"), "") == false) { return;}
                 // The value is parsed from its string form. If it fails to parse, the method
                 // returns before anything is saved or reset, so PrjVar.od_Fq keeps its previous
                 // value.

@@ -61,6 +61,18 @@ namespace XGSLab.Forms
         protected DataNavigator navData => nvToolBar;
         protected DataNavigator dataNavigator => nvToolBar;
 
+        /// <summary>
+        /// The same base controls under the names MZImpedances' designer gives them: it sets them
+        /// up but creates none of them (grid, its view and binding source, navigator panel,
+        /// navigator and its images).
+        /// </summary>
+        protected GridControl ZGridControl => gcData;
+        protected GridView ZGridView => gvData;
+        protected BindingSource ZBindingSource => dsData;
+        protected PanelControl NavigatorPanel => pnlToolBar;
+        protected DataNavigator NavigatorControl => nvToolBar;
+        protected DevExpress.Utils.ImageCollection ImageCollection => imgToolBar;
+
         /// <summary>Shows the grid's rows again from its data source.</summary>
         public virtual void RefreshData(NavigatorButtonClickEventArgs e)
         {
