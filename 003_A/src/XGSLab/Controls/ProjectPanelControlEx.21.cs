@@ -273,7 +273,7 @@ namespace XGSLab.Controls {
             // Local colouring shows the custom level controls and locks the scale combo; every
             // other scheme hides them and unlocks it.
             if (_panelBindsAcMF.ColCode == ColSchema.LOCAL) {
-                A.XW.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.Translate(150257), false);
+                A.XW.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.O(150257), false);
                 eslblLevelsMF.Visibility = LayoutVisibility.Always;
                 lycAddLevelMF.Visibility = LayoutVisibility.Always;
                 espLevelMF1.Visibility = LayoutVisibility.Always;
@@ -409,7 +409,7 @@ namespace XGSLab.Controls {
                     // The warning appears once the requested count is over half of the element
                     // limit; the value is still kept.
                     if (_panelBindsFragm.DesiredElems > (ElemLimits.MaxCount / 2)) {
-                        MsgBox.Show(_app.Lang.Translate(151302));
+                        MsgBox.Show(_app.Lang.O(151302));
                     }
                     break;
 
