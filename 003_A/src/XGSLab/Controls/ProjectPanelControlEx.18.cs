@@ -440,14 +440,15 @@ namespace XGSLab.Controls
 
         private void chkInvertSortEMagnForces_CheckedChanged(object sender, EventArgs e)
         {
-            // OrderProf acts as a sign: -1 sorts in reverse, 1 sorts normally.
+            // py (the direction chkInvertSort sets on the time-domain tab) acts as a sign: -1
+            // sorts in reverse, 1 sorts normally.
             if (chkInvertSortEMagnForces.Checked == true)
             {
-                _app.OrderProf = -1;
+                _app.py = -1;
             }
             else
             {
-                _app.OrderProf = 1;
+                _app.py = 1;
             }
         }
 
@@ -629,7 +630,7 @@ namespace XGSLab.Controls
 
             // SingleOrDefault gives null when no alias matches and throws when two points share
             // the same alias.
-            _app.ResHarmInPntLog =
+            _app.pl =
                 _app.Results.gef.SingleOrDefault(x =>
                     x.Alias == cmbRefPtPot.Text);
 
@@ -639,7 +640,7 @@ namespace XGSLab.Controls
         {
             if (_app?.Project?.ctx == null) return;
 
-            _app.ResHarmInPntLoad =
+            _app.pm =
                 _app.Results.gef.SingleOrDefault(x =>
                     x.Alias == cmbRefPtCurr.Text);
         }
@@ -648,7 +649,7 @@ namespace XGSLab.Controls
         {
             if (_app?.Project?.ctx == null) return;
 
-            _app.ResHarmInPntLog =
+            _app.pl =
                 _app.Results.gef.SingleOrDefault(x =>
                     x.Alias == cmbRefPtPot.Text);
 
@@ -658,7 +659,7 @@ namespace XGSLab.Controls
         {
             if (_app?.Project?.ctx == null) return;
 
-            _app.ResHarmInPntLoad =
+            _app.pm =
                 _app.Results.gef.SingleOrDefault(x =>
                     x.Alias == cmbRefPtCurr.Text);
 
