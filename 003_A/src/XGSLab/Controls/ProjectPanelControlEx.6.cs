@@ -470,14 +470,14 @@ namespace XGSLab.Controls
                             grpHarmonicImpedance.Enabled = bEnable;
                             grpHarmonicImpedance.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                             grpHarmonicImpedance.Expanded = bEnable;
-                            // Clearing DataSource before assigning the same RefPoints list makes
+                            // Clearing DataSource before assigning the same GPR items list makes
                             // the lookup rebind. Without this, the editor may keep showing stale
                             // items after the results change.
                             cmbRefPtCurr.Properties.DataSource = null;
-                            cmbRefPtCurr.Properties.DataSource = _app.Results.RefPoints;
+                            cmbRefPtCurr.Properties.DataSource = _app.Results.GprItems;
                             cmbRefPtCurr.Refresh();
                             cmbRefPtPot.Properties.DataSource = null;
-                            cmbRefPtPot.Properties.DataSource = _app.Results.RefPoints;
+                            cmbRefPtPot.Properties.DataSource = _app.Results.GprItems;
                             cmbRefPtPot.Refresh();
                         }
                         else
