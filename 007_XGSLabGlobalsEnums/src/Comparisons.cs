@@ -16,6 +16,10 @@ namespace XGSLabGlobals.Enums
         // The names the library windows and the tower dialog give the two lower-bound rules
         // (MNN, RXN, UK.2: Greater with minValue, GreaterOrEqual with minValue).
         Greater = Upper,
-        GreaterOrEqual = UpperEqual
+        GreaterOrEqual = UpperEqual,
+
+        // XXN's name for its required positive values: FXN, its two-winding twin, makes the same
+        // checks (message 84616 with 80804, bound 0) with Upper.
+        Coms_NotEqual = Upper
     }
 }

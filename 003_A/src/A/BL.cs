@@ -201,5 +201,8 @@ namespace A
         public List<string> checkedSoilSolidFullNames { get; } = new List<string>();
 
         public double Dsr { get; set; }
+
+        /// <summary>The translator under the name XXN's code uses (iG.CF).</summary>
+        public SL CF => O;
     }
 }

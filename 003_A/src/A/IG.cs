@@ -313,5 +313,8 @@ namespace A
 
         /// <summary>The value of the project panel's DSR box (txtDSR): written when the box changes, shown again when it is created.</summary>
         double Dsr { get; set; }
+
+        /// <summary>The translator under the name XXN's code uses (BL.O).</summary>
+        SL CF { get; }
     }
 }

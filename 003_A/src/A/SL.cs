@@ -220,5 +220,10 @@ namespace A
                 }
             }
         }
+
+        /// <summary>The lookups under the name XXN's code uses (iG.CF.RE(key[, args])).</summary>
+        public string RE(string key) => O(key);
+
+        public string RE(string key, params object[] args) => O(key, args);
     }
 }

@@ -34,6 +34,41 @@ namespace A
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The names this window's code and designer give to what the base grid form (RD) and the
+        /// dialog base (CD) hold; FXN, the two-winding twin of this window, uses the same controls
+        /// in the same places under RD's names (same navigator image indexes, same grid setup).
+        /// </summary>
+        private IG iG => diy;
+        private BindingSource bsiGridControl => djd;
+        private GridControl gcALlLine => dji;
+        private GridView gridView => djj;
+        private PanelControl pnTop => djk;
+        private DevExpress.Utils.ImageCollection imageCollection1 => djn;
+        private DataNavigator hidenNavigator => djp;
+        private ToolStripMenuItem bbiDeleteDefault => djh;
+        /// <summary>Set false by a cell edit, true once saved or reloaded (KNN's eoi, as in FXN).</summary>
+        private bool PreviousSave { get => eoi; set => eoi = value; }
+
+        /// <summary>The numbered text table under the name this window's code uses: part 003's GDN.</summary>
+        private static class DH
+        {
+            public static string XN(int n) => GDN.O(n);
+        }
+
+        /// <summary>
+        /// The grid helpers under the names this window's code uses; FXN makes the same calls to
+        /// BVN/VR (connection-group list, column by field name, value check, row numbers).
+        /// </summary>
+        private static class UU3WLib
+        {
+            public static void LoadLookup(BindingSource source, int windings) => BVN.O(source, windings);
+            public static GridColumn TDN(GridView view, string fieldName) => VR.O(view, fieldName);
+            public static void XG(ref bool valid, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] prms)
+                => BVN.O(ref valid, app, view, column, value, comparison, minValue, maxValue, text, prms);
+            public static void Project_RowIndicator(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
+        }
+
         #endregion
 
         #region Eventos de la forma
@@ -48,7 +83,7 @@ namespace A
             gridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
 
             this.bbiDeleteDefault.Text = iG.CF.RE(DH.XN(69087));
-            this.bbiDeleteDefault.Image = Resources.Clear_16x16;
+            this.bbiDeleteDefault.Image = (System.Drawing.Image)OZ.Clear_16x16;
             this.Text = iG.CF.RE(DH.XN(2928));
             AddCopyButton();
         }
@@ -77,7 +112,7 @@ namespace A
                 // The grid is bound to the Local observable collection. Rows added to or removed
                 // from the context appear in the grid without rebinding, and setting DataSource to
                 // null first forces a fresh binding.
-                UFX.VN(iG.Project.ctx, true);
+                UFX.UN(iG.Project.ctx, true);
                 bsiGridControl.DataSource = null;
                 bsiGridControl.DataSource = iG.Project.ctx.LibTransformers3W.Local.ToBindingList();
 
@@ -86,7 +121,7 @@ namespace A
             catch (Exception ex)
             {
 
-                SH(ex);
+                ((CD)this).RN(ex);
             }
         }
 
@@ -118,7 +153,7 @@ namespace A
                     // The clone is added to the context first, so MoveLast can land on the new row
                     // once it appears in the bound Local list.
                     LibTransformers3W id = iG.Project.ctx.LibTransformers3W.Add(newObject);
-                    YB.AJ(iG, false);
+                    YB.O(iG, false);
                     bsiGridControl.MoveLast();
                 }
             }
@@ -198,7 +233,7 @@ namespace A
             {
                 if (a.Description is null || a.Description.Trim() == "")
                 {
-                    PU.IK(iG.CF.RE(DH.XN(62640)));
+                    VL.NN(iG.CF.RE(DH.XN(62640)));
                     return;
                 }
             }
@@ -212,14 +247,14 @@ namespace A
             foreach (LibTransformers3W a in iG.Project.ctx.LibTransformers3W.Local.ToList())
             {
                 if (a.CrcCode == "" || a.CrcCode == null)
-                    a.CrcCode = UFX.ML(a);
+                    a.CrcCode = UFX.O(a);
             }
 
-            // In Zenith status the save needs PU.CV to pass. In any other status the project is
+            // In Zenith status the save needs BVN.kwu to pass. In any other status the project is
             // marked Changed before the base save runs.
             if (iG.Status.Value == XGSLabStatusEnum.Zenith)
             {
-                if (!PU.CV(iG))
+                if (!BVN.kwu(iG))
                     return;
             }
             else
@@ -227,7 +262,7 @@ namespace A
 
             base.SaveRecord(e);
 
-            _ = XW.Messages.MH(MessagesTypes.SF, COUOptionsMessages.OK, iG.CF.RE(DH.XN(71259)), true);
+            XW.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(71259)), true);
 
             RefreshData(null);
         }
@@ -247,11 +282,11 @@ namespace A
             if (selectedrows.Length == 0)
                 return;
 
-            if (!PU.NV(iG.CF.RE(DH.XN(71236)), ""))
+            if (!VL.O(iG.CF.RE(DH.XN(71236)), ""))
                 return;
 
             ProjectInfo projectInfo = YB.GetProjectInfo(iG);
-            iG.MainWindow.CP();
+            iG.MainWindow.JJ();
             //Definimos explicitamente cada elemento de la lista para no tener problemas con los objetos que son cargados desde la transacción.
             var rowsToDelete = new List<LibTransformers3W>();
             foreach (int gridRow in selectedrows)
@@ -270,9 +305,9 @@ namespace A
             }
             // Habilita nuevamente el DetectChanges
             iG.Project.ctx.Configuration.AutoDetectChangesEnabled = true;
-            v_SaveChanges();
+            CN();
             currentGridViewU3WData.RefreshData();
-            iG.MainWindow.HP();
+            iG.MainWindow.LJ();
         }
 
         /// <summary>
@@ -544,7 +579,7 @@ namespace A
                 || e.Column.FieldName == DH.XN(223673)
                 || e.Column.FieldName == DH.XN(223701)
                 || e.Column.FieldName == DH.XN(223729))
-                    u3w.CrcCode = UFX.ML(u3w);
+                    u3w.CrcCode = UFX.O(u3w);
             }
             catch (Exception ec)
             {
@@ -569,7 +604,7 @@ namespace A
                     {
                         if (iG.Project.ctx != null)
                         { 
-                            v_SaveChanges(); 
+                            CN(); 
                         
                         }
 
@@ -578,15 +613,15 @@ namespace A
                 }
                 // The library changes are stored first. Only afterwards does the user get asked
                 // whether to continue to the storage step.
-                if (!PU.NV(iG.CF.RE(DH.XN(224041), 3), ""))
+                if (!VL.O(iG.CF.RE(DH.XN(224041), 3), ""))
                     return;
-                if (iG.Storage.OJ())
+                if (iG.Storage.XN())
                 {
-                    if (PU.NV(iG.CF.RE(DH.XN(71190)) + DH.XN(5807) + iG.CF.RE(DH.XN(71213)), ""))
+                    if (VL.O(iG.CF.RE(DH.XN(71190)) + DH.XN(5807) + iG.CF.RE(DH.XN(71213)), ""))
                     {
                         iG.Status.Value = XGSLabStatusEnum.Changed;
-                        iG.Storage.GJ(false, true);
-                        _ = XW.Messages.MH(MessagesTypes.SF, COUOptionsMessages.OK, iG.CF.RE(DH.XN(105280)), false);
+                        iG.Storage.FN(false, true);
+                        XW.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(105280)), false);
                         iG.Calc.CalcSaved = false;
                     }
                 }
@@ -597,7 +632,7 @@ namespace A
             }
             catch (Exception ec)
             {
-                PU.IK(DH.XN(105303) + ec.Message);
+                VL.NN(DH.XN(105303) + ec.Message);
                 throw;
             }
         }
@@ -627,8 +662,8 @@ namespace A
                 {
                     if (iG.ZN)
                         return;
-                    _ = XW.Messages.MH(MessagesTypes.TB, COUOptionsMessages.YesNo, message, false);
-                    if (!PU.NV(message, ""))
+                    XW.Messages.O(OF.Question, HFX.TF, message, false);
+                    if (!VL.O(message, ""))
                     {
                         PreviousSave = true;
                         System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -647,7 +682,7 @@ namespace A
             }
             catch (Exception ec)
             {
-                PU.IK(DH.XN(105406) + ec.Message);
+                VL.NN(DH.XN(105406) + ec.Message);
                 throw;
             }
         }
