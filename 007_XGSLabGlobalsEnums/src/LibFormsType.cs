@@ -41,6 +41,8 @@ namespace XGSLabGlobals.Enums
         U3WLib = LibTransformers3W,
         Conductors = LibConductors,
         Cables = LibCables,
+        // DNN edits LibConstantsEN and passes this name to its base.
+        Thermocouple = LibConstantsEN,
         // The kinds the main window's library openers name. OpenNewForm (HomeForm.cs) opens, for each
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
         // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable LXN

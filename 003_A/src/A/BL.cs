@@ -204,5 +204,11 @@ namespace A
 
         /// <summary>The translator under the name XXN's code uses (iG.CF).</summary>
         public SL CF => O;
+
+        /// <summary>The translator under the name TT's code uses (globals.Languages).</summary>
+        public SL Languages => O;
+
+        /// <summary>The translator under the name RO's code uses (Global.language).</summary>
+        public SL language => O;
     }
 }

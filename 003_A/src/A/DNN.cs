@@ -36,6 +36,20 @@ namespace A {
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// The names this window's code and designer give to the application object (CD's diy) and
+		/// to the base grid form's controls (RD); the designer sets them up as KNN's and FXN's set
+		/// djd, dji, djj, djk and djp (same grid appearance, same navigator image indexes and image
+		/// list djn), and navPrint gets the text and image FXN gives djh.
+		/// </summary>
+		IG Project => diy;
+		BindingSource bsMain => djd;
+		DevExpress.XtraGrid.GridControl grdLib => dji;
+		GridView gvMain => djj;
+		PanelControl navRcrd => djk;
+		DataNavigator navLib => djp;
+		ToolStripMenuItem navPrint => djh;
 		#endregion Constructor
 
 		#region Loading Data
@@ -52,7 +66,7 @@ namespace A {
 			gvMain.OptionsView.NewItemRowPosition= DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
 			this.Text=Project.Language.O(61034);
 			navPrint.Text = Project.Language.O(61202);
-			navPrint.Image = global::A.Resources.Common16x16.Clear_16x16;
+			navPrint.Image = (System.Drawing.Image)OZ.Clear_16x16;
 			#endregion Translations
 
 		}
@@ -78,7 +92,7 @@ namespace A {
 				gvMain.RefreshData();
 			}
 			catch (Exception ex) {
-				RmE(ex);
+				((CD)this).RN(ex);
 			}
 		}
 		void AddCustomButtonsToNavigatorPopup()
@@ -164,10 +178,10 @@ namespace A {
 			if (selectedRows.Length == 0) {
 				return;
 			}
-			if (!MsgBox.Confirm(Project.Language.O("Delete the selected records?"), "")) {
+			if (!VL.O(Project.Language.O("Delete the selected records?"), "")) {
 				return;
 			}
-			ProjectInfo projectInfo = ValvoZa.LibUtils.GetProjectInfo(Project);
+			ProjectInfo projectInfo = YB.GetProjectInfo(Project);
 			Project.MainWindow.ShowWaitForm();
 
 			// Rows are collected before any removal because removing entries changes the grid's
@@ -199,7 +213,7 @@ namespace A {
 		#region Control Events
 		void GvMain_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
 		{
-			LibUtils.ShowRowNumberInRowIndocator(sender, e);
+			BVN.O(sender, e);
 		}
 		void GridView1_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)
 		{
@@ -237,7 +251,7 @@ namespace A {
 				// Both null and empty descriptions are rejected. A string of spaces is accepted.
 				if (row.Description == "" || row.Description == null) {
 
-					gcol = GridHelper.GetColFromFieldName(view, view.FocusedColumn.FieldName);
+					gcol = VR.O(view, view.FocusedColumn.FieldName);
 					view.SetColumnError(gcol, Project.Language.O(64287));
 					return false;
 				}
@@ -247,7 +261,7 @@ namespace A {
 			else if (view.FocusedColumn.FieldName == "Beta")
 			{
 				if (row.Beta < 0) {
-					gcol = GridHelper.GetColFromFieldName(view, view.FocusedColumn.FieldName);
+					gcol = VR.O(view, view.FocusedColumn.FieldName);
 					view.SetColumnError(gcol, Project.Language.O(64287));
 					return false;
 				}
@@ -257,7 +271,7 @@ namespace A {
 			else if (view.FocusedColumn.FieldName == "K")
 			{
 				if (row.K < 0) {
-					gcol = GridHelper.GetColFromFieldName(view, view.FocusedColumn.FieldName);
+					gcol = VR.O(view, view.FocusedColumn.FieldName);
 					view.SetColumnError(gcol, Project.Language.O(64287));
 					return false;
 				}

@@ -78,6 +78,16 @@ namespace A
 		public GD() { InitializeComponent(); }
 		public GD(IG parent) : base(parent) { InitializeComponent(); }
 
+		/// <summary>
+		/// The edit bound checks under the names this window's code uses: IL's, true (cancel) when the
+		/// text is not a number or lies below the minimum / above the maximum, the bound allowed.
+		/// </summary>
+		private static class GF
+		{
+			public static bool TXT_ValidatingMin(TextEdit edit, double min) => IL.XN(edit, min);
+			public static bool TXT_ValidatingMax(TextEdit edit, double max) => IL.NN(edit, max);
+		}
+
 		public void ShowPanel(Standard standard)
 		{
 			// The DIN, IEEE_Std_80_2000 and EN50522 cases all show the EN panel, and CENELEC and

@@ -316,5 +316,8 @@ namespace A
 
         /// <summary>The translator under the name XXN's code uses (BL.O).</summary>
         SL CF { get; }
+
+        /// <summary>The translator under the name TT's code uses (BL.O).</summary>
+        SL Languages { get; }
     }
 }

@@ -65,6 +65,15 @@ namespace A
         public RO(IG net) : base(net) => InitializeComponent();
 
         /// <summary>
+        /// The application object under the name this page's code uses: QZ's yt, which base.O sets
+        /// from its argument before the page reads it.
+        /// </summary>
+        private BL Global => yt;
+
+        /// <summary>The detail band under the name this page's designer uses (QZ's Detail).</summary>
+        private DetailBand detail => Detail;
+
+        /// <summary>
         /// base.O runs first, and everything below reads Global, which this class never
         /// sets itself.
         /// </summary>
@@ -78,7 +87,7 @@ namespace A
                 // The top margin band is hidden only at run time, so it still shows in the
                 // designer. The 312-unit top margin in Margins is left unchanged.
                 topMarginBand1.Visible = false;
-                XGSLabData.db.ProjectInfo projectinfo= Globals.XGSLabProject(Global);
+                XGSLabData.db.ProjectInfo projectinfo= YB.GetProjectInfo(Global);
                 XGSLabData.db.ProjectFolder projectfolder = Globals.XGSLabProjectFolder(Global);
                // The stored module number is cast straight to the enum. A number with no matching
                // member still casts, and ToString then prints the bare number instead of a name.
@@ -138,7 +147,7 @@ namespace A
             {
                 // Only the exception message is shown, with no stack trace, and the report still
                 // continues to build.
-                Module.Globals.ShowError("Reporteador / ERROR: " + eX.Message);
+                VL.RN("Reporteador / ERROR: " + eX.Message);
             }
         }
 
@@ -249,10 +258,10 @@ namespace A
             this.detail.Dpi = 254F;
             this.detail.HeightF = 1690.604F;
             // 
-            // bottomMarginBand1
+            // zh (QZ's bottom margin)
             // 
-            this.bottomMarginBand1.Dpi = 254F;
-            this.bottomMarginBand1.Visible = false;
+            this.zh.Dpi = 254F;
+            this.zh.Visible = false;
             // 
             // topMarginBand1
             // 
@@ -700,7 +709,7 @@ namespace A
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.detail,
             this.topMarginBand1,
-            this.bottomMarginBand1,
+            this.zh,
             this.pageHeader});
             this.Dpi = 254F;
             this.Margins = new DevExpress.Drawing.DXMargins(112F, 56F, 312F, 40F);

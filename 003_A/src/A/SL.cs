@@ -225,5 +225,11 @@ namespace A
         public string RE(string key) => O(key);
 
         public string RE(string key, params object[] args) => O(key, args);
+
+        /// <summary>A lookup with its arguments filled in, under the name TT's code uses (O(key, args)).</summary>
+        public string Translate(string key, params object[] args) => O(key, args);
+
+        /// <summary>A lookup under the name RO's code uses (language.Dictionary(key)).</summary>
+        public string Dictionary(string key) => O(key);
     }
 }

@@ -175,6 +175,29 @@ namespace A {
             InitializeComponent();
         }
 
+        /// <summary>The application object under the name this window's code uses (CD's diy).</summary>
+        private IG globals => diy;
+
+        /// <summary>
+        /// The messages under the names this window's code uses: VL's, called in the same shapes
+        /// elsewhere (an error text with its exception and no source, a yes/no question with an
+        /// empty caption, an information message).
+        /// </summary>
+        private static class ErrorManager
+        {
+            public static void Error(string message, Exception ex, object source) => VL.O(message, ex, source);
+            public static void Error(Exception ex) => VL.O(ex);
+            public static void Information(string message) => VL.NN(message);
+            public static bool Verify(string question, string caption) => VL.O(question, caption);
+        }
+
+        /// <summary>The edit bound checks under the names this window's code uses (IL's, as QW/RW/SY.2 call them).</summary>
+        private static class ValidationHelper
+        {
+            public static bool IsLowerThan(TextEdit edit, double min) => IL.XN(edit, min);
+            public static bool IsGreaterThan(TextEdit edit, double max) => IL.NN(edit, max);
+        }
+
         /// <summary>
         /// Loads soils and seasonal parameters, shows the stored day-of-year values as month and
         /// day, then seeds the derived fields and the layer tables.
@@ -295,7 +318,7 @@ namespace A {
                 }
                 // Saving right away keeps the snapshot in the project, so later Apply runs start
                 // from the same reference.
-                SaveProject();
+                CN();
             }
             soilLayerItemInitBindingSource.DataSource = mSoilItemsInit;
             UpdateGrid();
@@ -741,7 +764,7 @@ namespace A {
 
                 // When max over min is under 4 the log axis range is widened, doubling the top and
                 // dividing the bottom by 1.2, so a nearly flat curve still gets a readable scale.
-                if ((NumberHelper.Abs(maxX) / NumberHelper.Abs(minX)) < 4)
+                if ((XL.XN(maxX) / XL.XN(minX)) < 4)
                 {
                     maxX = 2 * maxX;
                     minX /= 1.2;
@@ -783,13 +806,13 @@ namespace A {
             var msgRes = globals.Languages.Translate(GDN.O(150727));
             // Right after new data is loaded, an extra confirmation is required, and the stage is
             // marked clean before the layers are replaced.
-            if (globals.Status.Stage == XGSLabStatusEnum.NewDataLoad)
+            if (globals.Status.Value == XGSLabStatusEnum.NewDataLoad)
             {
                 if (!ErrorManager.Verify(msgRes, ""))
                 {
                     Cursor = Cursors.Default; return; 
                 }
-                globals.Status.Stage = XGSLabStatusEnum.Clean;
+                globals.Status.Value = XGSLabStatusEnum.Clean;
             }
             if (ErrorManager.Verify(s, ""))
             {
@@ -812,19 +835,19 @@ namespace A {
                 prmAnalysis.tc = MathHelper.DayFromMonth(int.Parse(tcDayEdit.Text), int.Parse(tcMonthEdit.Text));
                 prmAnalysis.dff = double.Parse(diffusivityEdit.Text);
                 prmAnalysis.hfr = double.Parse(frostDepthEdit.Text);
-                SaveProject();
-                globals.Status.Stage = XGSLabStatusEnum.Modified;
+                CN();
+                globals.Status.Value = XGSLabStatusEnum.Modified;
 
                 if (FormsHelper.Exists<ResultForm>((Form)globals.MainWindow))
                 {
                     (FormsHelper.GetForm<ResultForm>((Form)globals.MainWindow) as ResultForm).PopulateGrid();
                 }
-                if (XGSLabWindow.DetailPanel != null)
+                if (XW.DetailPanel != null)
                 {
-                    XGSLabWindow.DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Soil);
-                    XGSLabWindow.DetailPanel.RefreshLayer();
-                    XGSLabWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Multilayer, true);
-                    XGSLabWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Results, true);
+                    XW.DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Soil);
+                    XW.DetailPanel.RefreshLayer();
+                    XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Multilayer, true);
+                    XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Results, true);
                 }
             }
         }
@@ -991,9 +1014,9 @@ namespace A {
             {
                 // Neighbors merge when both the resistivity and the permittivity differ by under
                 // the 2 percent threshold, going by this relative-difference test.
-                if (NumberHelper.Abs(mSoilItems[i].Rho_lf - mSoilItems[i - 1].Rho_lf) / (mSoilItems[i].Rho_lf + mSoilItems[i - 1].Rho_lf) / 2 < rhoThreshold)
+                if (XL.XN(mSoilItems[i].Rho_lf - mSoilItems[i - 1].Rho_lf) / (mSoilItems[i].Rho_lf + mSoilItems[i - 1].Rho_lf) / 2 < rhoThreshold)
                 {
-                    if (NumberHelper.Abs(mSoilItems[i].Epsr_hf - mSoilItems[i - 1].Epsr_hf) / (mSoilItems[i].Epsr_hf + mSoilItems[i - 1].Epsr_hf) / 2 < rhoThreshold)
+                    if (XL.XN(mSoilItems[i].Epsr_hf - mSoilItems[i - 1].Epsr_hf) / (mSoilItems[i].Epsr_hf + mSoilItems[i - 1].Epsr_hf) / 2 < rhoThreshold)
                     {
                         mSoilItems[i - 1].h += mSoilItems[i].h;
                         mSoilItems[i - 1].z += mSoilItems[i].h;
@@ -1041,7 +1064,7 @@ namespace A {
         private void UpdateGrid()
         {
             ProjectUnits uLocal;
-            uLocal = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), globals.Settings.Units);
+            uLocal = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), globals.Settings.FN);
             // Clearing the source first forces the grid to rebuild its columns from the list.
             gridControlIn.DataSource = null;
             gridControlIn.DataSource = mSoilItems;
@@ -1662,7 +1685,7 @@ namespace A {
         private void UpdateReport()
         {
             ProjectUnits uLocal;
-            uLocal = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), globals.Settings.Units);
+            uLocal = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), globals.Settings.FN);
             GridColumn col1;
             foreach (GridColumn col in gridViewIn.Columns)
             {
