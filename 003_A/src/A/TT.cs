@@ -199,6 +199,17 @@ namespace A {
         }
 
         /// <summary>
+        /// The project's rows under the names this window's code uses: the get-or-create readers of
+        /// part 004 for the project's seasonal parameters and soil parameters, by the project's id
+        /// (as the other naming's CSeasonalAnalysisParam/CSoilParameters in EFExtensions read them).
+        /// </summary>
+        private static class ProjectHelper
+        {
+            public static SeasonalAnalysisParam GetSeasonalParam(IG app) => UFX.iu(app.Project.ctx, app.Project.IDProject);
+            public static SoilParameter GetParametersSoil(IG app) => UFX.O(app.Project.ctx, app.Project.IDProject);
+        }
+
+        /// <summary>
         /// Loads soils and seasonal parameters, shows the stored day-of-year values as month and
         /// day, then seeds the derived fields and the layer tables.
         /// </summary>
