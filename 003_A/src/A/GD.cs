@@ -88,6 +88,17 @@ namespace A
 			public static bool TXT_ValidatingMax(TextEdit edit, double max) => IL.NN(edit, max);
 		}
 
+		/// <summary>
+		/// The project helpers under the names this window's code uses: R410 reads the project's
+		/// CSResults row through part 004's get-or-create reader by the project's id (as the other
+		/// naming's EFExtensions.CCSResults does), R040 saves the project (YB.O(app, flag)).
+		/// </summary>
+		private static class Functions
+		{
+			public static CSResults R410(IG app) => UFX.iw(app.Project.ctx, app.Project.IDProject);
+			public static void R040(IG app, bool flag) => YB.O(app, flag);
+		}
+
 		public void ShowPanel(Standard standard)
 		{
 			// The DIN, IEEE_Std_80_2000 and EN50522 cases all show the EN panel, and CENELEC and

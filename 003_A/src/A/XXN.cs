@@ -583,7 +583,7 @@ namespace A
             }
             catch (Exception ec)
             {
-                EntityHelper.SaveLogErrors(DH.XN(224004), ec);
+                VL.O(DH.XN(224004), ec, null);
                 throw;
             }
         }
@@ -668,10 +668,10 @@ namespace A
                         PreviousSave = true;
                         System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
-                        // The whole set is listed before ReloadEntity is called on each item.
+                        // The whole set is listed before each item is reloaded (UFX.O(context, entity)).
                         List<LibTransformers3W> selectedList = iG.Project.ctx.LibTransformers3W.ToList();
                         foreach (LibTransformers3W obj in selectedList)
-                            UFX.ReloadEntity(iG.Project.ctx, obj);
+                            UFX.O(iG.Project.ctx, obj);
 
                         RefreshBindings();
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
