@@ -21,6 +21,13 @@ namespace XGSLabGlobals.Enums
         ReadyToCalculate = stDebugOk,
         CalculationCompleted = stCalculateOk,
         ModuleSet = stModuleOk,
-        WaveformFilled = stWaveFormOk
+        WaveformFilled = stWaveFormOk,
+
+        // The main window's soil model switches (XGSLab/XW.cs ON, ZN) run BVN.kwu's sequence:
+        // at or past a step the user confirms, the stored results are cleared, the calculation is
+        // marked unsaved and the status goes back a step. kwu names those steps
+        // CalculationCompleted and ReadyToCalculate; the switches name them Realized and NotSaved.
+        Realized = stCalculateOk,
+        NotSaved = stDebugOk
     }
 }

@@ -17,6 +17,15 @@ namespace A
     {
         // EditItem is declared once, in A/XW.10.cs.
 
+        /// <summary>
+        /// The other naming's value converter of the touch/step profile: A/XW.6 builds the same
+        /// second series from the same uss values with Math.Abs.
+        /// </summary>
+        private static class ValueConverter
+        {
+            internal static double ToValue(double value) => Math.Abs(value);
+        }
+
         private void O(object sender, List<(EnumerationGraph, int, Point3D)> picks)
         {
             if (picks == null || !picks.Any())
