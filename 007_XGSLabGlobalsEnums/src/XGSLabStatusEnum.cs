@@ -23,11 +23,9 @@ namespace XGSLabGlobals.Enums
         ModuleSet = stModuleOk,
         WaveformFilled = stWaveFormOk,
 
-        // The main window's soil model switches (XGSLab/XW.cs ON, ZN) run BVN.kwu's sequence:
-        // at or past a step the user confirms, the stored results are cleared, the calculation is
-        // marked unsaved and the status goes back a step. kwu names those steps
-        // CalculationCompleted and ReadyToCalculate; the switches name them Realized and NotSaved.
-        Realized = stCalculateOk,
-        NotSaved = stDebugOk
+        // The main window's soil model switches (XGSLab/XW.cs ON, ZN) ask before they clear the
+        // stored results once the status is at or past Realized, as BVN.kwu does at or past
+        // CalculationCompleted: the step whose results exist.
+        Realized = stCalculateOk
     }
 }

@@ -15,6 +15,11 @@ namespace A
 {
     public partial class XW
     {
+        // The ribbon's lookups of its named texts (FormsTexts, PrjTexts, MessageText: XWTexts.cs)
+        // are this program's translator under other names.
+        private string geti18n_Form(string key) => moApp.Language.O(key);
+        private string geti18n_DomPrj(string key) => moApp.Language.O(key);
+        private string geti18n_MenuItem(string key) => moApp.Language.O(key);
 
     #region << Calculation Methods >>
 
