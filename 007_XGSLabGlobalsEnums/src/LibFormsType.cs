@@ -58,17 +58,6 @@ namespace XGSLabGlobals.Enums
         Dgn = LibSC,
         GraphN = LibMechanicalData,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
-        TrolleyData, CalculationRequests,
-        // XGSLab/ImportExport's names of the libraries it packs: each case reads and writes the
-        // entity of the library it is aliased to (LibConductors, LibMaterials, LibSoils, LibLines,
-        // LibTransformers2W/3W, LibSC, LibMechanicalData).
-        Coductores = LibConductors,
-        Materiales = LibMaterials,
-        Suelos = LibSoils,
-        Lineas = LibLines,
-        Transformadores2W = LibTransformers2W,
-        Transformadores3W = LibTransformers3W,
-        SistemasCanalizacion = LibSC,
-        DatosMecánicos = LibMechanicalData
+        TrolleyData, CalculationRequests
     }
 }
