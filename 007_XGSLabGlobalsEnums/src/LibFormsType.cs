@@ -43,6 +43,11 @@ namespace XGSLabGlobals.Enums
         Cables = LibCables,
         // DNN edits LibConstantsEN and passes this name to its base.
         Thermocouple = LibConstantsEN,
+        // The names ImportExport's library switch gives the kinds (each case exports that library's
+        // rows: Coductores LibConductors, Materiales LibMaterials, ... SistemasCanalizacion LibSC).
+        Coductores = LibConductors, Materiales = LibMaterials, Suelos = LibSoils, Lineas = LibLines,
+        Transformadores2W = LibTransformers2W, Transformadores3W = LibTransformers3W,
+        SistemasCanalizacion = LibSC, DatosMecánicos = LibMechanicalData,
         // The kinds the main window's library openers name. OpenNewForm (HomeForm.cs) opens, for each
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
         // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable LXN

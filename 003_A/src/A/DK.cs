@@ -53,6 +53,44 @@ namespace A
         private DevExpress.XtraGrid.Columns.GridColumn gridView_GridColumn_yDisp50b;
         private DevExpress.XtraGrid.Columns.GridColumn gridView_GridColumn_zi;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonZg;
+
+        /// <summary>
+        /// The names this window's code and designer give to what the base grid form (RD) and the
+        /// dialog base (CD) hold. The designer sets them up as RD's designer sets djd, dji, djj, djk,
+        /// djn and djp (the same hidden embedded-navigator buttons, navigator image indexes and image
+        /// keys); the load sets controlNavigator's text and Clear image as the RD windows set djh's,
+        /// and adds its item to the grid's context menu dje. GK (gk.cs), an RD window written the same
+        /// way, makes DK's constructor, refresh and save calls under RD's and CD's names.
+        /// </summary>
+        private IG z_Shell => diy;
+        private BindingSource controlBindingSource => djd;
+        private GridControl controlGrid => dji;
+        private GridView gridView => djj;
+        private PanelControl controlGridPanel => djk;
+        private DevExpress.Utils.ImageCollection imageCollection => djn;
+        private DataNavigator gridViewNavigator => djp;
+        private ToolStripMenuItem controlNavigator => djh;
+        private ContextMenuStrip gridContextMenu => dje;
+
+        /// <summary>The translator and confirmation prompt under the names this window's code uses (S).</summary>
+        private Shell S => new Shell(diy);
+
+        /// <summary>
+        /// Forwards to the app's translator (BL.O) and to VL's yes/no prompt, as GK and RD call them:
+        /// the form and navigator translation (GK's constructor), the text by key, and the
+        /// confirmation RD.AN asks before a delete.
+        /// </summary>
+        private sealed class Shell
+        {
+            private readonly IG app;
+            public Shell(IG app) { this.app = app; }
+            public Shell Language => this;
+            public Shell UI => this;
+            public void Translate_Form(Control control) => ((BL)app).O.O(control);
+            public void Translate_Form(DataNavigator navigator, string prefix) => ((BL)app).O.O(navigator, prefix);
+            public string GetComponentValue(string key) => ((BL)app).O.O(key);
+            public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
+        }
         #endregion  // Class variables
 
 
@@ -72,10 +110,10 @@ namespace A
             S.Language.Translate_Form(this);
             S.Language.Translate_Form(gridViewNavigator, "gridViewNavigator");
 
-            XGSLabData.db.ProjectInfo prj = UXS.Get_projInfo(z_Shell);
+            XGSLabData.db.ProjectInfo prj = YB.krv(z_Shell);
             _XGSLabModule = (XGSLabModule)prj.Module;
             // Enum.Parse throws if the Unit setting string does not name a ProjectUnits member.
-            _Units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), z_Shell.Settings.Unit);
+            _Units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), z_Shell.Settings.FN);
         }
 
 
@@ -175,11 +213,11 @@ namespace A
         {
             try
             {
-                // Nothing is bound when no project or context is open, but Inicia_Vars below still
-                // runs.
+                // Nothing is bound when no project or context is open; the return also skips the
+                // cursor calls (RN/VN).
                 if (z_Shell.Project?.ctx == null) return;
 
-                base.RefreshGrid();
+                ((CD)this).RN();
                 // The DataSource is cleared first so the grid drops its old columns and rows
                 // before it binds to the fresh Local binding list. That list is live, so adds and
                 // removes in the grid go straight into the context.
@@ -188,10 +226,10 @@ namespace A
             }
             catch (Exception E)
             {
-                base.RefreshGrid(E);
+                ((CD)this).RN(E);
             }
 
-            base.Inicia_Vars();
+            ((CD)this).VN();
         }
 
         public override void NN(NavigatorButtonClickEventArgs e)
@@ -245,9 +283,9 @@ namespace A
                     // cleared and CalcSaved is reset, so results computed from the old records
                     // cannot be kept alongside the edited ones.
                     z_Shell.Status.Value = XGSLabStatusEnum.Validado;
-                    W_Shell.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    W_Shell.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
-                    z_Shell.Storage.ClearDT(false, true);
+                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    z_Shell.Storage.FN(false, true);
                     z_Shell.Calc.CalcSaved = false;
                     // Subscribers to SGRefresh_Event are told the results were reset, and the grid
                     // view is passed as the sender.
@@ -297,7 +335,7 @@ namespace A
                     "") == false)
             { return; }
 
-            XGSLabData.db.ProjectInfo pInfo = UXS.Get_projInfo(z_Shell);
+            XGSLabData.db.ProjectInfo pInfo = YB.krv(z_Shell);
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -335,7 +373,7 @@ namespace A
             // message is shown whether or not anything changed.
             z_Shell.Properties.Counters[CounterEnum.SG_RecordSaved]++;
             z_Shell.Properties.Counters[CounterEnum.RecordSaved]++;
-            W_Shell.Messages.AddMessage(MessageType.INFO, AlignmentXGSLab.RIGHT, S.Language.GetComponentValue("Grid_success"), true);
+            XW.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
         }
 
         public void gridView_Grid_SaveData_click()
@@ -412,7 +450,7 @@ namespace A
 
         private void z_gridView_GridMouseEvent(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
         {
-            BackGround_GridView_F.gridView_CustomDrawRowIndicator(sender, e);
+            BVN.O(sender, e);
         }
 
         protected override void Dispose(bool disposing)

@@ -231,5 +231,9 @@ namespace A
 
         /// <summary>A lookup under the name RO's code uses (language.Dictionary(key)).</summary>
         public string Dictionary(string key) => O(key);
+
+        /// <summary>The lookups under the name MZImpedances' code uses (Language.GetStringResource(key[, args])).</summary>
+        public string GetStringResource(string key) => O(key);
+        public string GetStringResource(string key, params object[] args) => O(key, args);
     }
 }

@@ -38,7 +38,7 @@ public class ImportExport
         _Objeto = O;
         this._ctx = _Objeto.Project.ctx;
         this._En = (_Objeto.Settings.xjCheckBoxMetric) ? ProjectUnits.Metric : ProjectUnits.English;
-        this._maт_folder = _Objeto.Clb.CH0(312);// @"Materials";
+        this._maт_folder = GDN.O(312);// @"Materials";
         foreach (LibFormsType meas in Enum.GetValues(typeof(LibFormsType)))
             lLibs.Add(meas);
     }
@@ -47,6 +47,17 @@ public class ImportExport
     private Dictionary<int, int> _Dic_cnv_ind_Mat;
 
     private List<LibFormsType> lLibs;
+
+    /// <summary>
+    /// The message and folder helpers under the names this class's code uses: VL's information
+    /// and error boxes and its folder opener.
+    /// </summary>
+    private static class General
+    {
+        public static void ShowMessage(string message) => VL.NN(message);
+        public static void ShowError(string message) => VL.RN(message);
+        public static void OpenFolder(string folder) => VL.EN(folder);
+    }
 
     /// <summary>
     /// Extracts the chosen zip into a fresh folder beside it, imports each library file found there
@@ -58,8 +69,8 @@ public class ImportExport
 
         OpenFileDialog openFileDialog = new OpenFileDialog()
         {
-            Filter = _Objeto.Clb.CH0(308),// "(*.zip)|*.zip", 
-            Title = _Objeto.Clb.CH0(319),//"Import project package"
+            Filter = GDN.O(308),// "(*.zip)|*.zip", 
+            Title = GDN.O(319),//"Import project package"
         };
         if (openFileDialog.ShowDialog() != DialogResult.OK)
             return;
@@ -82,10 +93,10 @@ public class ImportExport
             // nothing to delete.
             if (_ctx.Conductors.Local.Count > 0)
             {
-                 General.ShowMessage(_Objeto.Clb.CH0(307));//"There are cables database loaded.\n please execute \"Close Project\" first"
+                 General.ShowMessage(GDN.O(307));//"There are cables database loaded.\n please execute \"Close Project\" first"
                      Notifier.Messages.Warning(fCaptionLevel.wtWarning,
                         fClosing.wcClose,
-                        _Objeto.Clb.CH0(307), true);
+                        GDN.O(307), true);
                      return;
             }
 
@@ -142,13 +153,13 @@ public class ImportExport
             }
 
             // Shown even when some library files were absent from the package.
-            General.ShowMessage(_Objeto.Clb.CH0(313));//Successfully imported
+            General.ShowMessage(GDN.O(313));//Successfully imported
 
             _Objeto.MainWindow.CloseWaitForm();
         }
         catch (Exception ex)
         {
-            General.ShowError(_Objeto.Clb.CH0(2367) + ex.Message);//"Exception while importing project:\n" 
+            General.ShowError(GDN.O(2367) + ex.Message);//"Exception while importing project:\n" 
         }
         finally
         {
@@ -177,7 +188,7 @@ public class ImportExport
     {
         SaveFileDialog saveFileDialog = new SaveFileDialog()
         {
-            Filter = _Objeto.Clb.CH0(309),//"Project package (*.zip)|*.zip",
+            Filter = GDN.O(309),//"Project package (*.zip)|*.zip",
             RestoreDirectory = true,
             FileName = _Objeto.Project.getReportFileName()
         };
@@ -291,14 +302,14 @@ public class ImportExport
             // This overload leaves out the base folder, so the .bin files sit at the archive root.
             ZipFile.CreateFromDirectory(tempPath, zipFilePath);
 
-            General.ShowMessage(_Objeto.Clb.CH0(321));//Successfully exported
+            General.ShowMessage(GDN.O(321));//Successfully exported
 
             General.OpenFolder(basePath);
             _Objeto.MainWindow.CloseWaitForm();
         }
         catch (Exception ex)
         {
-            General.ShowError(_Objeto.Clb.CH0(2434) + ex.Message);//"Exception while exporting project:\n"
+            General.ShowError(GDN.O(2434) + ex.Message);//"Exception while exporting project:\n"
         }
         finally
         {
@@ -341,7 +352,7 @@ public class ImportExport
     /// </summary>
     private string FindProjectFolder(string baseTempPath)
     {
-        string filter = _Objeto.Clb.CH0(337);// *.Prj
+        string filter = GDN.O(337);// *.Prj
 
         if (Directory.EnumerateFiles(baseTempPath, filter).Any())
         {

@@ -12,6 +12,7 @@ using PRIROBEXLibrary.Enums;
 using XGSLab.Classes;
 using XGSLabData.db;
 using XGSLab.Forms;
+using A;
 
 
 namespace XGSLab.UserControls
@@ -27,6 +28,29 @@ namespace XGSLab.UserControls
         private bool flgConfigLoaded = true;
 
 
+        /// <summary>
+        /// The app object under the name this window's code uses: the one its base form holds
+        /// (App), taken from the main window that opens it. LD, the RD twin of this window (the
+        /// same ZItems grid, alias reload and save), reads the same members from diy.
+        /// </summary>
+        private IG parent => App;
+
+        /// <summary>Shows the column of the field (RD.RN(field, "", -1), as LD shows its columns).</summary>
+        private void ShowColumn(string fieldName)
+        {
+            GridColumn column = ZGridView.Columns.ColumnByFieldName(fieldName);
+            if (column != null)
+                column.Visible = true;
+        }
+
+        /// <summary>Hides the column of the field (RD.RN(field), as LD hides its columns).</summary>
+        private void HideColumn(string fieldName)
+        {
+            GridColumn column = ZGridView.Columns.ColumnByFieldName(fieldName);
+            if (column != null)
+                column.Visible = false;
+        }
+
         #region Constructor
         /// <summary>
         /// Parameterless constructor for the designer. No parent is set, and UnitsProject keeps its
@@ -38,7 +62,7 @@ namespace XGSLab.UserControls
         }
 
         public MZImpedances(global::A.XW owner)
-            : base(owner)
+            : base(owner.moApp)
         {
             this.ImpedanceList = new List<ImpedanceType>();
 
@@ -47,7 +71,7 @@ namespace XGSLab.UserControls
             this.InitializeComponent();
 
             // Enum.Parse throws if the stored setting is not a ProjectUnits name.
-            this.UnitsProject = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.parent.Settings.ProjectUnits);
+            this.UnitsProject = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.parent.Settings.FN);
         }
         #endregion
 
@@ -83,7 +107,7 @@ namespace XGSLab.UserControls
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             this.StatusPanelSave();
-            AppGlobals.Messages.Info(Messages.MessageType.Message, Messages.MessageBoxType.OK, this.parent.Language.GetStringResource("strZSavedItems"), true);
+            XW.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
         }
 
         private void ZBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -100,7 +124,7 @@ namespace XGSLab.UserControls
             this.ZBindingSource.DataSource = null;
             // Only items with Vth > 0 are listed here. ImZGetZItem instead shows every item it is
             // given.
-            this.ZBindingSource.DataSource = parent.Results.ZItemList.Where(c => c.Vth > 0).ToList();
+            this.ZBindingSource.DataSource = parent.Results.geg.Where(c => c.Vth > 0).ToList();
 
             ImpedanceColumn.Setup(this.ZGridView.Columns.ColumnByFieldName("Z0"), this.parent.ImpedanceFormat);
             ImpedanceColumn.Setup(this.ZGridView.Columns.ColumnByFieldName("Zm"), this.parent.ImpedanceFormat);
@@ -135,8 +159,8 @@ namespace XGSLab.UserControls
         {
             // Metrical projects show distances in meters. Any other unit setting shows them in
             // feet.
-            var mu = UnitsProject == ProjectUnits.Metrical ? EnumStellarDistance.Meters : EnumStellarDistance.Feet;
-            var PX = ProjectHelper.GetProjectInfo(parent);
+            var mu = UnitsProject == ProjectUnits.Metrical ? EJ.Metric : EJ.English;
+            var PX = YB.krv(parent);
             // When there is no project info, the X and Y columns are shown with no translation
             // offset.
             var tx = PX?.TranslationX ?? 0;
@@ -151,19 +175,19 @@ namespace XGSLab.UserControls
 
             var cVtx = this.ZGridView.Columns.ColumnByFieldName("Vtx");
             cVtx.ToolTip = this.parent.Language.GetStringResource("ImZVtx");
-            DistanceColumn.Setup(cVtx, mu, tx, 1);
+            VR.O(cVtx, mu, tx, 1);
 
 
             var cVty = this.ZGridView.Columns.ColumnByFieldName("Vty");
             cVty.ToolTip = this.parent.Language.GetStringResource("ImZVty");
-            DistanceColumn.Setup(cVty, mu, ty, 1);
+            VR.O(cVty, mu, ty, 1);
 
 
             var cVpm = this.ZGridView.Columns.ColumnByFieldName("Vpm");
             cVpm.ToolTip = this.parent.Language.GetStringResource("ImZVpm");
             // Vpm gets no translation offset and -1 as the last argument, where Vtx and Vty pass
             // 1.
-            DistanceColumn.Setup(cVpm, mu, 0, -1);
+            VR.O(cVpm, mu, 0, -1);
 
             ZGridView.Columns.ColumnByFieldName("Rp").ToolTip = this.parent.Language.GetStringResource("ImZItemTitle") + "." + this.parent.Language.GetStringResource("strResistance");
             ZGridView.Columns.ColumnByFieldName("Xp").ToolTip = this.parent.Language.GetStringResource("ImZItemTitle") + "." + this.parent.Language.GetStringResource("strReactance");
@@ -260,16 +284,16 @@ namespace XGSLab.UserControls
             string msgConfirm = this.parent.Language.GetStringResource("strMsgAssignAlias");
             // The prompt and reload run only after a grid edit and only when the project is
             // writable. Otherwise leaving the control changes nothing.
-            if (!this.flgConfigLoaded && !parent.IsReadOnly)
+            if (!this.flgConfigLoaded && !parent.ZN)
             {
-                AppGlobals.Messages.Info(Messages.MessageType.Question, Messages.MessageBoxType.YES_NO_CANCEL, msgConfirm, false);
+                XW.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
 
-                if (!TextHelper.IsEqual(msgConfirm, ""))
+                if (!VL.O(msgConfirm, ""))
                 {
                     // The flag is cleared before the reload so that RefreshZItems and a later
                     // Leave do not prompt again.
                     this.flgConfigLoaded = true;
-                    foreach (var item in parent.Results.ZItemList)
+                    foreach (var item in parent.Results.geg)
                     {
                         // Each in-memory item takes its Alias from the database ZItems row with
                         // the same IDElement. This overwrites any alias typed in the grid.
@@ -286,14 +310,14 @@ namespace XGSLab.UserControls
 
         private void StatusPanelSave()
         {
-            // StatusPanelChange needs an open database context. The name save below runs even
+            // The project save (VQN.NN, as LD's CN) needs an open database context. The name save below runs even
             // without one.
             if (parent != null && parent.Project != null && parent.Project.ctx != null)
-                StatusPanelChange();
+                VQN.NN(parent);
 
             Cursor.Current = Cursors.WaitCursor;
 
-            AppGlobals.DetailPanel.SaveZListNames();
+            XW.DetailPanel.SaveZListNames();
 
             // The flag is reset after saving names, so leaving the control right after a save asks
             // nothing.
