@@ -208,6 +208,9 @@ namespace A
         /// <summary>The translator under the name TT's code uses (globals.Languages).</summary>
         public SL Languages => O;
 
+        /// <summary>The translator under the name XK's code uses (_Globals.General).</summary>
+        public SL General => O;
+
         /// <summary>The translator under the name RO's code uses (Global.language).</summary>
         public SL language => O;
     }

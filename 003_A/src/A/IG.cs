@@ -319,5 +319,8 @@ namespace A
 
         /// <summary>The translator under the name TT's code uses (BL.O).</summary>
         SL Languages { get; }
+
+        /// <summary>The translator under the name XK's code uses (BL.O).</summary>
+        SL General { get; }
     }
 }

@@ -235,5 +235,9 @@ namespace A
         /// <summary>The lookups under the name MZImpedances' code uses (Language.GetStringResource(key[, args])).</summary>
         public string GetStringResource(string key) => O(key);
         public string GetStringResource(string key, params object[] args) => O(key, args);
+
+        /// <summary>The lookups under the name XK's code uses (General.GetLanguageString(key[, args])).</summary>
+        public string GetLanguageString(string key) => O(key);
+        public string GetLanguageString(string key, params object[] args) => O(key, args);
     }
 }

@@ -36,6 +36,13 @@ namespace A
         GQN _mGlobals;
         Color _mMutedFontColor = Color.Black;
 
+
+        /// <summary>
+        /// The app object under the name this window's code uses: the one its constructor passes to
+        /// the base (CD's diy); ApplyTheme takes it as an IG.
+        /// </summary>
+        private IG GlobalOptions => diy;
+
         #endregion
 
         #region Designer Variables

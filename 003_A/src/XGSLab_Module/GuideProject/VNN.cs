@@ -44,7 +44,7 @@ namespace A
             try
             {
                 // Leaves without saving anything when the target path equals this fixed value.
-                if (O.Equals(BL.O.O(32991)))
+                if (O.Equals(GDN.O(32991)))
                 {
 
                     return;
@@ -63,7 +63,7 @@ namespace A
                     {
                         // SingleOrDefault throws if two library entries share the same id. The
                         // catch below turns that into a warning, and nothing after it is saved.
-                        var verify2 = list4.SingleOrDefault((LibConductors c) => c.id == item.idx);
+                        var verify2 = list4.SingleOrDefault((LibConductors c) => c.ID == item.idx);
                         if (verify2 != null)
                         {
                             condCode = verify2.CrcCode;
@@ -71,13 +71,13 @@ namespace A
                         }
                         else if (diy.Module != XGSLabModule.FileTransaction && diy.Module != XGSLabModule.RemoteViewer)
                         {
-                            LG.WarningMessage(String.Format(CLS.Lang.unknownSymbol, item.idx));
+                            VL.AN(String.Format(CLS.Lang.unknownSymbol, item.idx));
                             return;
                         }
                     }
                     else if (item.IdCondType == 3)
                     {
-                        LibCables verify3 = list2.SingleOrDefault((LibCables c) => c.id == item.idx);
+                        LibCables verify3 = list2.SingleOrDefault((LibCables c) => c.ID == item.idx);
                         if (verify3 != null)
                         {
                             condCode = verify3.CrcCode;
@@ -85,13 +85,13 @@ namespace A
                         }
                         else if (diy.Module != XGSLabModule.FileTransaction && diy.Module != XGSLabModule.RemoteViewer)
                         {
-                            LG.WarningMessage(String.Format(CLS.Lang.unknownSymbol, item.idx));
+                            VL.AN(String.Format(CLS.Lang.unknownSymbol, item.idx));
                             return;
                         }
                     }
                     else if (item.IdCondType == 4)
                     {
-                        var verify4 = list3.SingleOrDefault((LibLines c) => c.id == item.idx);
+                        var verify4 = list3.SingleOrDefault((LibLines c) => c.ID == item.idx);
                         if (verify4 != null)
                         {
                             condCode = verify4.CrcCode;
@@ -99,13 +99,13 @@ namespace A
                         }
                         else if (diy.Module != XGSLabModule.FileTransaction && diy.Module != XGSLabModule.RemoteViewer)
                         {
-                            LG.WarningMessage(String.Format(CLS.Lang.unknownSymbol, item.idx));
+                            VL.AN(String.Format(CLS.Lang.unknownSymbol, item.idx));
                             return;
                         }
                     }
                     else if (item.IdCondType == 5 || item.IdCondType == 6)
                     {
-                        var verify5 = list5.SingleOrDefault((LibSC c) => c.id == item.idx);
+                        var verify5 = list5.SingleOrDefault((LibSC c) => c.ID == item.idx);
                         if (verify5 != null)
                         {
                             condCode = verify5.CrcCode;
@@ -113,7 +113,7 @@ namespace A
                         }
                         else if (diy.Module != XGSLabModule.FileTransaction && diy.Module != XGSLabModule.RemoteViewer)
                         {
-                            LG.WarningMessage(String.Format(CLS.Lang.unknownSymbol, item.idx));
+                            VL.AN(String.Format(CLS.Lang.unknownSymbol, item.idx));
                             return;
                         }
                     }
@@ -137,7 +137,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                LG.WarningMessage("檔案致能錯誤(重新建檔)" + ex.Message);
+                VL.AN("檔案致能錯誤(重新建檔)" + ex.Message);
             }
         }
 
