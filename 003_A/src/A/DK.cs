@@ -193,12 +193,12 @@ namespace A
 
         /// <summary>
         /// After data is loaded, the same delete path runs on the current selection, and the status
-        /// is then set to Validado whatever the delete did.
+        /// is then set to ReadyToCalculate whatever the delete did.
         /// </summary>
         private void XL_Grid_cJs_AfterDataLoaded(object sender, EventArgs e)
         {
             AN();
-            z_Shell.Status.Value = XGSLabStatusEnum.Validado;
+            z_Shell.Status.Value = XGSLabStatusEnum.ReadyToCalculate;
         }
 
         public override void RefreshData(NavigatorButtonClickEventArgs e)
@@ -264,7 +264,7 @@ namespace A
 
         /// <summary>
         /// Gate run before an edit or delete. It returns true with no prompt when the project
-        /// status is below Calculado. At or above Calculado the user is asked to confirm, and the
+        /// status is below CalculationCompleted. At or above CalculationCompleted the user is asked to confirm, and the
         /// return value is that answer, so false tells the caller to abort.
         /// </summary>
         public bool UpdateCollection(object control)
@@ -272,17 +272,17 @@ namespace A
             var GBList = z_Shell.Project.ctx.Background.Local.ToList();
 
             // This check relies on the status enum being ordered, with every value at or above
-            // Calculado meaning results already exist.
-            if (z_Shell.Status.Value >= XGSLabStatusEnum.Calculado)
+            // CalculationCompleted meaning results already exist.
+            if (z_Shell.Status.Value >= XGSLabStatusEnum.CalculationCompleted)
             {
                 bool x = S.UI.Confirmation_Message(S.Language.GetComponentValue("SG_Need_Report?") + Environment.NewLine +
                                                         S.Language.GetComponentValue("Confirm_Edit"), "");
                 if (x)
                 {
-                    // On confirmation the status is dropped back to Validado, stored results are
+                    // On confirmation the status is dropped back to ReadyToCalculate, stored results are
                     // cleared and CalcSaved is reset, so results computed from the old records
                     // cannot be kept alongside the edited ones.
-                    z_Shell.Status.Value = XGSLabStatusEnum.Validado;
+                    z_Shell.Status.Value = XGSLabStatusEnum.ReadyToCalculate;
                     XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
                     XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     z_Shell.Storage.FN(false, true);

@@ -628,8 +628,8 @@ public class ZP : NetsHybridPorts
 
         // Both reactances are computed from the copied Lt and Ct at the given frequency, using the
         // same 0.001 factor.
-        Xlt = ElectricCalc.InductiveReactance( 0.001, frequency, Lt);
-        Xct = ElectricCalc.CapacitiveReactance( 0.001, frequency, Ct);
+        Xlt = BVN.RN( 0.001, frequency, Lt);
+        Xct = BVN.VN( 0.001, frequency, Ct);
         // The two reactances are added as they are, so the sign of Xct decides whether it offsets
         // Xlt. Example: Zt_Re = 3 and Xlt + Xct = 4 give Zt_Mod = 5 and Zt_Phi ≈ 53.13.
         System.Numerics.Complex Lo_Z = new System.Numerics.Complex(Zt_Re, Xlt + Xct);
