@@ -1292,7 +1292,7 @@ namespace A
             if (_god.Module == XGSLabModule.CBIOSAVART || _god.Module == XGSLabModule.CBIOSAVARTZ)
             {
 
-                spa = VL.O(((BL)_god).O.O(GDN.O(89107)), 20) + GDN.O(311435) + XL.O<double>(_god.VN, 4);
+                spa = XL.O(((BL)_god).O.O(GDN.O(89107)), 20) + GDN.O(311435) + XL.O<double>(_god.VN, 4);
 
                 list.Add(spa);
                 list2.Add("");
@@ -1302,7 +1302,7 @@ namespace A
             // adds no line.
             if (_god.IN != 1.0)
             {
-                k1 = VL.O(((BL)_god).O.O(GDN.O(311450)), 20) + GDN.O(3360) + XL.O<double>(_god.IN, 4);
+                k1 = XL.O(((BL)_god).O.O(GDN.O(311450)), 20) + GDN.O(3360) + XL.O<double>(_god.IN, 4);
                 list.Add(k1);
                 list2.Add("");
             }
@@ -1335,7 +1335,7 @@ namespace A
 
             if (_god.IN != 1.0)
             {
-                list.Add(VL.O(((BL)_god).O.O(GDN.O(311450)), 20));
+                list.Add(XL.O(((BL)_god).O.O(GDN.O(311450)), 20));
                 list2.Add(XL.O<double>(_god.IN, 4));
             }
 
