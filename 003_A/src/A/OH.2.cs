@@ -22,10 +22,10 @@ namespace A {
 			return cells;
 		}
 		private void QN(object sender, System.EventArgs e) {
-			RN((DevExpress.XtraEditors.CheckEdit)sender);
+			ApplyCheckEdit((DevExpress.XtraEditors.CheckEdit)sender);
 		}
 		private void BN(object sender, System.EventArgs e) {
-			RN((DevExpress.XtraEditors.CheckEdit)sender);
+			ApplyCheckEdit((DevExpress.XtraEditors.CheckEdit)sender);
 		}
 		private void PN(object sender, System.EventArgs e) {
 			// SetNPorts must run before RefreshData so the grid rows match the new port count
@@ -33,7 +33,7 @@ namespace A {
 			buo.SetNPorts(brs.Count());
 			buf.AN = brs.Count();
 			buo.RefreshData();
-			RN(brs.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
+			LoadMatrixRLC(brs.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
 			byb.Refresh();
 			// Ports are renumbered from 1 after the count changes, so removing a middle port
 			// leaves no gap, for example ports 1,2,4 become 1,2,3.
@@ -61,7 +61,7 @@ namespace A {
 			bud.SetNPorts(brv.Count());
 			buf.AN = brv.Count();
 			bud.RefreshData();
-			RN(brv.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
+			LoadMatrixRLC(brv.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
 			byd.Refresh();
 			for (int port = 0; port < brv.Count(); ++port) {
 				brv[port].Port = port + 1;
@@ -71,7 +71,7 @@ namespace A {
 			buj.SetNPorts(brw.Count());
 			buf.AN = brw.Count();
 			buj.RefreshData();
-			RN(brw.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
+			LoadMatrixRLC(brw.Count(), bro, true, (XGSLabData.db.NetsCellType)null);
 			byf.Refresh();
 			for (int port = 0; port < brw.Count(); ++port) {
 				brw[port].Port = port + 1;
