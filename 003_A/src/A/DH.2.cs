@@ -194,7 +194,7 @@ namespace A
             lEq =
                     diy.Project.ctx.EMEffects.ToList();
 
-            List<string> l1 = lEq.Select(j => j.Tag).Distinct().ToList();
+            List<string> l1 = lEq.Select(j => j.Code).Distinct().ToList();
 
             this.chi.Properties.Items.Clear();
             // The blank first entry lets index 0 stand for no selection.

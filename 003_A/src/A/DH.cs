@@ -607,7 +607,7 @@ namespace A
 
 		private InputMode selectedOption;
 
-		private Vector3 vector;
+		private Vector3 SupportVersor;
 
 		private DataTable Table3IEC;
 
@@ -619,7 +619,7 @@ namespace A
 
 		private double value1;
 
-		private double? nullableValue;
+		private double? XGSA_FD_Ik;
 
 		private double?[] XGSA_FD_Force;
 
