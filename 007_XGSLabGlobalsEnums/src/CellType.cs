@@ -26,6 +26,12 @@ namespace XGSLabGlobals.Enums
         NULL = Null, CABLE = Cable, HYBRID = Hybrid,
 
         // The names the network element forms (OH, NetsPartialobs) use for the same types.
-        IVS = IdealVoltSrc, ICS = IdealCurrSrc, Impedance = TransImp, Transformer = Transformer2W, LongImpedance = LongImp
+        IVS = IdealVoltSrc, ICS = IdealCurrSrc, Impedance = TransImp, Transformer = Transformer2W, LongImpedance = LongImp,
+
+        // OH's other names: each branch reads the element of that type (DC, Resistor: NetsSource; CS:
+        // NetsICS; VS: NetsIVS; Transmission_Line: NetsTransImp; Link: NetsLongImp; NetsCable:
+        // NetsCable); NOTDEFINED is the case that leaves every table untouched.
+        DC = Source, Resistor = Source, CS = IdealCurrSrc, VS = IdealVoltSrc, Transmission_Line = TransImp,
+        Link = LongImp, NetsCable = Cable, NOTDEFINED = Null
     }
 }

@@ -33,6 +33,10 @@ namespace XGSLabGlobals.Enums
         NetsLongImp = LongImp,
         NetsHybrid = Hybrid,
         // The nets table's name for a cell of no type (TWN).
-        None = Null
+        None = Null,
+        // OH's names: the longitudinal-impedance group and the transmission-line group, which OH
+        // fills from a new NetsTransImp.
+        Longitudinal_Impedance = LongImp,
+        Transmission_Line = TransImp
     }
 }

@@ -74,7 +74,7 @@ namespace A
                 {
                     // The stored RLC text is read into the existing bst, so bst must already exist
                     // at this point.
-                    this.bst.O(net.RLC);
+                    this.bst.Parse(net.RLC);
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace A
                     net.RLC != "" &&
                     reset == false)
                 {
-                    this.bst.O(net.RLC);
+                    this.bst.Parse(net.RLC);
                 }
                 else
                 {
@@ -114,7 +114,7 @@ namespace A
                     net.RLC != "" &&
                     reset == false)
                 {
-                    this.bst.O(net.RLC);
+                    this.bst.Parse(net.RLC);
                 }
                 else
                 {

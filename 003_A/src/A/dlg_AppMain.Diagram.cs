@@ -47,7 +47,7 @@ namespace A {
                         MP loadedPort = new MP();
                         // A port with no stored match at this number falls back to the default
                         // newPort, so the table always has nPorts rows.
-                        loadedPort.JN(dbPort, diy.VN);
+                        loadedPort.IDN(dbPort, diy.VN);
                         brs.Add(loadedPort);
                       } else {
                         brs.Add(newPort);
@@ -76,7 +76,7 @@ namespace A {
                       var dbPort = cells[0].NetsIVS.First().NetsIVSPorts.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         KP loadedPort = new KP();
-                        loadedPort.JN(dbPort);
+                        loadedPort.IDN(dbPort);
                         bru.Add(loadedPort);
                       } else {
                         bru.Add(newPort);
@@ -105,7 +105,7 @@ namespace A {
                       var dbPort = cells[0].NetsICS.First().NetsICSPorts.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         WP loadedPort = new WP();
-                        loadedPort.JN(dbPort);
+                        loadedPort.CopyFrom(dbPort);
                         brt.Add(loadedPort);
                       } else {
                         brt.Add(newPort);
@@ -141,7 +141,7 @@ namespace A {
                       var dbPort = cells[0].NetsTransImp.First().NetsTransImpPorts.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         AG loadedPort = new AG();
-                        loadedPort.JN(dbPort, diy);
+                        loadedPort.CopyFrom(dbPort, diy);
                         brv.Add(loadedPort);
                       } else {
                         brv.Add(newPort);
@@ -195,7 +195,7 @@ namespace A {
                     var dbPort = cells[0].NetsLine.First().NetsLinePorts.SingleOrDefault(dd => dd.Port == i + 1);
                     if (dbPort != null) {
                       YP loadedPort = new YP();
-                      loadedPort.JN(dbPort, diy.VN);
+                      loadedPort.IDN(dbPort, diy.VN);
                       brx.Add(loadedPort);
                     } else {
                       brx.Add(newPort);
@@ -241,7 +241,7 @@ namespace A {
                     // the cable's library code and position.
                     firstCablePorts = cells[0].NetsCable.First().NetsCablePorts.Where(dd => dd.Part == 0 && dd.Port == i + 1).ToList();
                     if (firstCablePorts.Count > 0)
-                      cablePort.JN(firstCablePorts.First(), 0);
+                      cablePort.CopyFrom(firstCablePorts.First(), 0);
                     else
                       cablePort = null;
                     if (cablePort != null) {
@@ -274,7 +274,7 @@ namespace A {
                   nPorts = existingCablePorts.Count();
                   foreach (XGSLabData.db.NetsCablePorts dbPort in existingCablePorts) {
                     SP loadedPort = new SP();
-                    loadedPort.JN(dbPort, 0);
+                    loadedPort.CopyFrom(dbPort, 0);
                     bry.Add(loadedPort);
                   }
                 } else {
@@ -357,7 +357,7 @@ namespace A {
                       var dbPort = cells[0].NetsTransformer.First().NetsTransformerPorts.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         DP loadedPort = new DP();
-                        loadedPort.JN(dbPort);
+                        loadedPort.CopyFrom(dbPort);
                         bsa.Add(loadedPort);
                       } else {
                         bsa.Add(newPort);
@@ -386,7 +386,7 @@ namespace A {
                       var dbPort = cells[0].NetsLongImp.First().NetsLongImpPorts.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         HP loadedPort = new HP();
-                        loadedPort.JN(dbPort, diy);
+                        loadedPort.IDN(dbPort, diy);
                         brw.Add(loadedPort);
                       } else {
                         brw.Add(newPort);
@@ -417,7 +417,7 @@ namespace A {
                       var dbPort = cells[0].NetsTransformer3W.First().NetsTransformerPorts3W.SingleOrDefault(dd => dd.Port == i + 1);
                       if (dbPort != null) {
                         TP loadedPort = new TP();
-                        loadedPort.JN(dbPort);
+                        loadedPort.CopyFrom(dbPort);
                         bsb.Add(loadedPort);
                       } else {
                         bsb.Add(newPort);
@@ -476,7 +476,7 @@ namespace A {
                     // type, library code and position.
                     firstHybridPorts = cells[0].NetsHybrid.First().NetsHybridPorts.Where(dd => dd.Link == i + 1 && dd.Part == 0).ToList();
                     if (firstHybridPorts.Count > 0)
-                      hybridPort.JN(firstHybridPorts.First(), diy.VN, 0);
+                      hybridPort.CopyFrom(firstHybridPorts.First(), diy.VN, 0);
                     else
                       hybridPort = null;
                     if (hybridPort != null) {
@@ -499,7 +499,7 @@ namespace A {
                   nPorts = existingHybridPorts.Count();
                   foreach (XGSLabData.db.NetsHybridPorts dbPort in existingHybridPorts) {
                     ZP loadedPort = new ZP();
-                    loadedPort.JN(dbPort, diy.VN, 0);
+                    loadedPort.CopyFrom(dbPort, diy.VN, 0);
                     brz.Add(loadedPort);
                   }
                 } else {
