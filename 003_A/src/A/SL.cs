@@ -128,5 +128,97 @@ namespace A
                 O(child, toolTip);
             }
         }
+
+        /// <summary>
+        /// Sets the hints of a navigator's buttons from the texts under "prefix.Button.Tip" (a custom
+        /// button by its Tag), as XglLanguageManager.ChangeTips does; a button with no text keeps its hint.
+        /// </summary>
+        public void O(DevExpress.XtraEditors.DataNavigator navigator, string prefix)
+        {
+            var buttons = navigator.Buttons;
+            var standard = new (DevExpress.XtraEditors.NavigatorButtonBase, string)[]
+            {
+                (buttons.Append, "Append"), (buttons.EndEdit, "EndEdit"), (buttons.CancelEdit, "CancelEdit"), (buttons.Remove, "Remove"),
+                (buttons.First, "First"), (buttons.Last, "Last"), (buttons.Prev, "Prev"), (buttons.Next, "Next"),
+            };
+            foreach (var (button, name) in standard)
+            {
+                SetHint(button, prefix + "." + name + ".Tip");
+            }
+            foreach (DevExpress.XtraEditors.NavigatorCustomButton button in buttons.CustomButtons)
+            {
+                SetHint(button, prefix + "." + button.Tag + ".Tip");
+            }
+        }
+
+        private void SetHint(DevExpress.XtraEditors.NavigatorButtonBase button, string key)
+        {
+            string text = Found(key);
+            if (text != null)
+            {
+                button.Hint = text;
+            }
+        }
+
+        /// <summary>The text under the key, or null when there is none (O(key) gives the key back instead).</summary>
+        private string Found(string key)
+        {
+            string text = null;
+            try
+            {
+                text = this.resources.GetString(key, this.culture);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return string.IsNullOrEmpty(text) ? null : text;
+        }
+
+        /// <summary>
+        /// Translates the groups directly under the layout's root, as XglLanguageManager.ChangeResources does:
+        /// the captions of each group and of its items from "prefix.Name.Text", and the tool tips of the
+        /// editors the items hold from "prefix.ControlName.Tip"; nested groups likewise. Where no text is
+        /// found, the caption or tip stays.
+        /// </summary>
+        public void O(DevExpress.XtraLayout.LayoutControl layout, string prefix)
+        {
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in layout.Root.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlGroup group)
+                {
+                    Translate(group, prefix);
+                }
+            }
+        }
+
+        private void Translate(DevExpress.XtraLayout.LayoutControlGroup group, string prefix)
+        {
+            string text = Found(prefix + "." + group.Name + ".Text");
+            if (text != null)
+            {
+                group.Text = text;
+            }
+            foreach (DevExpress.XtraLayout.BaseLayoutItem item in group.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlGroup inner)
+                {
+                    Translate(inner, prefix);
+                    continue;
+                }
+                text = Found(prefix + "." + item.Name + ".Text");
+                if (text != null)
+                {
+                    item.Text = text;
+                }
+                if (item is DevExpress.XtraLayout.LayoutControlItem controlItem && controlItem.Control is DevExpress.XtraEditors.BaseControl editor)
+                {
+                    string tip = Found(prefix + "." + editor.Name + ".Tip");
+                    if (tip != null)
+                    {
+                        editor.ToolTip = tip;
+                    }
+                }
+            }
+        }
     }
 }

@@ -121,8 +121,8 @@ namespace A
             lcgLayers = new List<DevExpress.XtraLayout.LayoutControlGroup>();
             ON();
             PN();
-            BN();
-            QN();
+            LocalizeTexts();
+            LoadMaterials();
             // Enum.Parse throws if the settings value is not a ProjectUnits name.
             units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
             EnableControls();
@@ -644,13 +644,33 @@ namespace A
                 // is included in the final picture.
                 if (chkPhaseDrawing.Checked)
                 {
-                    RN(cndrDiameter, cndrArea, cndrT, cndrResistence, scrnDiameter, 
+                    DrawDimensions(cndrDiameter, cndrArea, cndrT, cndrResistence, scrnDiameter, 
                         scrinArea, scrnT, armrD, armrS, armrT, bm);
                 }
 
                 // bm is passed by ref, so RN may replace the bitmap instance.
                 RN(ref bm, 1.0, this);
                 XEX.O(pbCover, pnlPicture, imgCable);
+            }
+        }
+
+        /// <summary>
+        /// Makes the drawn bitmap the picture (imgCable, shown in pbCover) and prepares the drawing
+        /// area, as the preview forms' ObjPanel does (XglEditMeshForm: _my_draw, _area_draw, _graph).
+        /// The bitmap is kept, not copied; the scale and the owner are not used.
+        /// </summary>
+        public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)
+        {
+            try
+            {
+                imgCable = myBitmap;
+                pbCover.Image = imgCable;
+                imgSection = new Bitmap(imgCable.Width, imgCable.Height);
+                graphics = Graphics.FromImage(imgCable);
+            }
+            catch (Exception ex)
+            {
+                VL.O(ex);
             }
         }
     }
