@@ -201,5 +201,14 @@ namespace A
         public List<string> checkedSoilSolidFullNames { get; } = new List<string>();
 
         public double Dsr { get; set; }
+
+        /// <summary>The translator under the name XXN's code uses (iG.CF).</summary>
+        public SL CF => O;
+
+        /// <summary>The translator under the name TT's code uses (globals.Languages).</summary>
+        public SL Languages => O;
+
+        /// <summary>The translator under the name RO's code uses (Global.language).</summary>
+        public SL language => O;
     }
 }
