@@ -26,7 +26,7 @@ namespace A
                 Y2 = -1e9;
                 ProjW = 0;
                 ProjH = 0;
-                double slope = Convert.ToDouble(context.Settings.FN) / Convert.ToDouble(context.Settings.XN);
+                double slope = Convert.ToDouble(context.Settings.ImpHeight) / Convert.ToDouble(context.Settings.XN);
                 if (context.Module == XGSLabModule.SolidModel)
                 {
                     BusList = YB.ktf(context);

@@ -215,7 +215,7 @@ namespace A
 
         private void RN(SolidBrush brush, int x, int y, int width, int height)
         {
-            brush.Color = diy.Settings.NN[23];
+            brush.Color = diy.Settings.InterfaceColors[23];
             this.O.FillRectangle(brush, x, y, width, height);
         }
        
@@ -227,7 +227,7 @@ namespace A
                 new Point(x - (int)scaleX * 2, bottom),
                 new Point(x + (int)scaleX * 2, bottom),
             };
-            brush.Color = diy.Settings.NN[20];
+            brush.Color = diy.Settings.InterfaceColors[20];
             this.O.FillPolygon(brush, head);
 
             Pen arrowPen = new Pen(Color.Magenta, 2.0f);

@@ -951,8 +951,8 @@ namespace A {
                 }
 
                 // Auto maps to null, which leaves the choice of enhanced graphics to the draw box.
-                bool? enhanced = diy.Settings.O == EnhancedGraphics.On;
-                if (diy.Settings.O == EnhancedGraphics.Auto)
+                bool? enhanced = diy.Settings.GraphicsMode == EnhancedGraphics.On;
+                if (diy.Settings.GraphicsMode == EnhancedGraphics.Auto)
                     enhanced = null;
 
                 this.drawBox = new XglDrawBox(ViewMode.TopLeftIsom, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD),

@@ -949,10 +949,10 @@ namespace A
 					double num = -1.0;
 					for (int i = 0; i < values.Count; i++)
 					{
-						bool flag2 = (int)values[i] < this.fio.Settings.NN.Length;
+						bool flag2 = (int)values[i] < this.fio.Settings.InterfaceColors.Length;
 						if (flag2)
 						{
-							Color color = this.fio.Settings.NN[(int)values[i]];
+							Color color = this.fio.Settings.InterfaceColors[(int)values[i]];
 							num = (double)Array.IndexOf<Color>(palette, color);
 						}
 						list.Add(num);
@@ -1590,7 +1590,7 @@ namespace A
 		private Layer XN<T>(T layerKey, Color color, bool visible = true, bool locked = true)
 		{
 			string name = layerKey.ToString();
-			return new Layer(name, this.fio.Settings.AN(name, color))
+			return new Layer(name, this.fio.Settings.GetLayerColor(name, color))
 			{
 				Visible = visible,
 				Locked = locked
@@ -1670,7 +1670,7 @@ namespace A
 					{
 						bool flag4 = this.ColCode == QF.NORMAL_SPEED || this.ColCode == QF.SPEED_VECTOR;
 						Color color2 = GL.AN(Color.LightSeaGreen, 80);
-						Color color3 = GL.AN(this.fio.Settings.O[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
+						Color color3 = GL.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, Color.Red, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, color3, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, color2, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, false), true));
@@ -1682,7 +1682,7 @@ namespace A
 						bool flag5 = layerKind is XGSLabGlobals.Enums.XglShieldLayers;
 						if (flag5)
 						{
-							Color color4 = this.fio.Settings.NN[6];
+							Color color4 = this.fio.Settings.InterfaceColors[6];
 							list.Add(new Layer(XGSLabGlobals.Enums.XglShieldLayers.DataShield.ToString(), color4, this.XN(XGSLabGlobals.Enums.XglShieldLayers.DataShield, true))
 							{
 								Locked = true

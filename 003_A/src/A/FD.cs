@@ -108,7 +108,7 @@ namespace A
 
             // ------------------------------------------------------------- setup
             graph        = Graphics.FromImage(pic);
-            var brush    = new SolidBrush(diy.Settings.NN[3]);
+            var brush    = new SolidBrush(diy.Settings.InterfaceColors[3]);
             var sFormat  = new StringFormat();
             var bmpArea  = new GEX(0, 0, 893, 681);
             var pen      = new Pen(Color.Black) { Width = 1, DashStyle = DashStyle.Dash };
@@ -128,7 +128,7 @@ namespace A
             graph.FillRectangle(brush, 0, 0, pic.Width, pic.Height);
             // The same brush is reused. It must fill the background before it is switched to the
             // text colour.
-            brush.Color = diy.Settings.NN[2];                     // text colour
+            brush.Color = diy.Settings.InterfaceColors[2];                     // text colour
 
             if (!failed)
             {
@@ -195,7 +195,7 @@ namespace A
                           unitsX, unitsY,
                           diy.Settings.EN, (double)diy.Settings.JN, 3, 35, 35,
                           font_label, (Font)null, bmpArea, graph,
-                          diy.Settings.NN, false, false, true, 0d);
+                          diy.Settings.InterfaceColors, false, false, true, 0d);
 
                     // point labels and markers --------------------------------
                     graph.DrawString(pont1, font_label, brush, (int)x1s + 5, (float)(pic.Height - (int)(y1s - yOffset + 17)), sFormat);

@@ -238,9 +238,9 @@ namespace A
                         {
                             // The setting key is matched case-insensitively. Only the first match
                             // is used.
-                            if (this.O.Settings.O.Any(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()))
+                            if (this.O.Settings.LayerColors.Any(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()))
                             {
-                                layerClr = GL.AN(this.O.Settings.O.FirstOrDefault(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()).Value);
+                                layerClr = GL.AN(this.O.Settings.LayerColors.FirstOrDefault(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()).Value);
                             }
                         }
                         design.Layers.Add(new Layer(item.LayerName, layerClr) { Locked = true });

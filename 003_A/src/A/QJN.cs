@@ -96,8 +96,8 @@ namespace A
 				};
 				// Enabled gives true and Disabled gives false; Auto is turned into null so the
 				// draw box chooses for itself.
-				bool? twoSidedRendering = new bool?(diy.Settings.O == EnhancedGraphics.Enabled);
-				if (diy.Settings.O == EnhancedGraphics.Auto)
+				bool? twoSidedRendering = new bool?(diy.Settings.GraphicsMode == EnhancedGraphics.Enabled);
+				if (diy.Settings.GraphicsMode == EnhancedGraphics.Auto)
 				{
 					twoSidedRendering = null;
 				}
@@ -209,7 +209,7 @@ namespace A
                 // The check-area layer is added before the entities are loaded, so every entity
                 // created on it later has a layer to refer to.
                 string layerName = XglCadLayers.XglPPV.ToString();
-                Layer item = new Layer(layerName, diy.Settings.AN(layerName, Color.Orange), true)
+                Layer item = new Layer(layerName, diy.Settings.GetLayerColor(layerName, Color.Orange), true)
 				{
 					Locked = false
 				};
@@ -221,7 +221,7 @@ namespace A
                 List<string> layerNames = (from cadLayer in diy.Project.ctx.CadLayers
 								   where !cadLayer.Special && !cadLayer.Hidden && !cadLayer.Background
 								   select cadLayer.Name).Distinct().ToList<string>();
-				Color regionColor = diy.Settings.AN(XglAreaLayers.RegionColor.ToString(), Color.Blue);
+				Color regionColor = diy.Settings.GetLayerColor(XglAreaLayers.RegionColor.ToString(), Color.Blue);
 				foreach (Layer layer in this.drawBox.CADFrame.Model.Layers)
 				{
 					Layer layerTmp = layer;

@@ -1198,9 +1198,9 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea:
                         result = new System.Drawing.Color[]
                         {
-                        fio.Settings.NN[9],
-                        fio.Settings.NN[10],
-                        fio.Settings.NN[8],
+                        fio.Settings.InterfaceColors[9],
+                        fio.Settings.InterfaceColors[10],
+                        fio.Settings.InterfaceColors[8],
                         };
                         return result;
 
@@ -1212,8 +1212,8 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                fio.Settings.NN[10],
-                                fio.Settings.NN[8]
+                                fio.Settings.InterfaceColors[10],
+                                fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
@@ -1229,8 +1229,8 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                fio.Settings.NN[9],
-                                fio.Settings.NN[8]
+                                fio.Settings.InterfaceColors[9],
+                                fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
@@ -1247,9 +1247,9 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                fio.Settings.NN[9],
-                                fio.Settings.NN[10],
-                                fio.Settings.NN[8]
+                                fio.Settings.InterfaceColors[9],
+                                fio.Settings.InterfaceColors[10],
+                                fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
@@ -1266,9 +1266,9 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                fio.Settings.NN[9],
-                                fio.Settings.NN[10],
-                                fio.Settings.NN[8]
+                                fio.Settings.InterfaceColors[9],
+                                fio.Settings.InterfaceColors[10],
+                                fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
@@ -1284,16 +1284,16 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                        fio.Settings.NN[9],
-                                        fio.Settings.NN[10],
-                                        fio.Settings.NN[8]
+                                        fio.Settings.InterfaceColors[9],
+                                        fio.Settings.InterfaceColors[10],
+                                        fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
                         {
                             result = new System.Drawing.Color[]
                             {
-                                        fio.Settings.NN[6]
+                                        fio.Settings.InterfaceColors[6]
                             };
                         }
                         return result;
@@ -1301,7 +1301,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_UVCA:
                         result = new System.Drawing.Color[]
                         {
-                                fio.Settings.NN[6]
+                                fio.Settings.InterfaceColors[6]
                         };
                         return result;
 
@@ -1310,17 +1310,17 @@ namespace A
                         {
                             result = new System.Drawing.Color[]
                             {
-                                        fio.Settings.NN[9],
-                                        fio.Settings.NN[10],
-                                        fio.Settings.NN[8]
+                                        fio.Settings.InterfaceColors[9],
+                                        fio.Settings.InterfaceColors[10],
+                                        fio.Settings.InterfaceColors[8]
                             };
                         }
                         else
                         {
                             result = new System.Drawing.Color[]
                             {
-                                                fio.Settings.NN[9],
-                                                fio.Settings.NN[8]
+                                                fio.Settings.InterfaceColors[9],
+                                                fio.Settings.InterfaceColors[8]
                             };
                         }
                         return result;

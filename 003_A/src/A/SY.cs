@@ -197,7 +197,7 @@ namespace A
 
                 // The drawing surface is stored in the field O and is replaced on every redraw.
                 this.O = Graphics.FromImage(bitmap);
-                SolidBrush brush = new SolidBrush(diy.Settings.NN[3]);
+                SolidBrush brush = new SolidBrush(diy.Settings.InterfaceColors[3]);
                 GEX area = new GEX(0, 0, 1051, 953);
                 var pen = new Pen(Color.Black);
                 pen.Width = 1;
@@ -222,7 +222,7 @@ namespace A
                 this.O.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
                 // The brush is recoloured after the fill, so only later drawing uses this second
                 // colour.
-                brush.Color = diy.Settings.NN[2];
+                brush.Color = diy.Settings.InterfaceColors[2];
 
                 pen.Width = 2;
                 pen.DashStyle = DashStyle.Solid;
@@ -243,7 +243,7 @@ namespace A
 
                 XEX.O(xEnd, yEnd, yStart, ref factorX, ref factorY, stepX, stepY, 0, bitmap.Height, bitmap.Width, 0, xStart);
                 XEX.O(xEnd, xStart, yEnd, yStart, factorX, factorY, stepX, stepY, xLabel, yLabel, diy.Settings.EN, diy.Settings.JN, 3, 40, 40, bob,
-                    null, area, this.O, diy.Settings.NN, false, false, true);
+                    null, area, this.O, diy.Settings.InterfaceColors, false, false, true);
 
 
                 for (index = 1; index <= count; index++)

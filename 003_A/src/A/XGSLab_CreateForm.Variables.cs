@@ -162,15 +162,15 @@ namespace A
                 ShowMesh = true
             };
 			Color color = Color.Orange;
-			if (diy.Settings.O.ContainsKey("Settings_Predef_MFM_Fill"))
+			if (diy.Settings.LayerColors.ContainsKey("Settings_Predef_MFM_Fill"))
 			{
-				color = GL.AN(diy.Settings.O["Settings_Predef_MFM_Fill"]);
+				color = GL.AN(diy.Settings.LayerColors["Settings_Predef_MFM_Fill"]);
 			}
 			Color color2 = Color.Gray;
 			Color color3 = Color.Orange;
-			if (diy.Settings.O.ContainsKey("Settings_Predef_TSV_Cond_Fill"))
+			if (diy.Settings.LayerColors.ContainsKey("Settings_Predef_TSV_Cond_Fill"))
 			{
-				color3 = GL.AN(diy.Settings.O["Settings_Predef_TSV_Cond_Fill"]);
+				color3 = GL.AN(diy.Settings.LayerColors["Settings_Predef_TSV_Cond_Fill"]);
 			}
 			// Colour order: conductor fill, gray, blue and then MFM fill, matching the four labels
 			// added below.

@@ -31,7 +31,7 @@ namespace A
         ProjectUnits projectUnits = (ProjectUnits) Enum.Parse(typeof (ProjectUnits), this.moApp.Settings.FN);
         List<Limits> limits = YB.ksl(this.moApp);
         PpvLc ppVlc = XW.DetailPanel.PpvLc;
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.FN, this.moApp.Settings.XN);
+        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         VolumeVisualization renderobjects = YB.krs(this.moApp);
         WUX segment3dForGira;
         // Line coordinates, length and step are converted through PE.XN outside SI units, while
@@ -47,9 +47,9 @@ namespace A
         double lc_ef_emax = ppVlc.lc_ef_Emax;
         double lc_ef_emin = ppVlc.lc_ef_Emin;
         double graphValue = 0.0;
-        // The potential bitmap is one pixel larger than the FN x XN mesh in each direction, so it
+        // The potential bitmap is one pixel larger than the ImpHeight x XN mesh in each direction, so it
         // covers both the first and the last grid lines.
-        Bitmap potentialBitmap = new Bitmap(this.moApp.Settings.FN + 1, this.moApp.Settings.XN + 1);
+        Bitmap potentialBitmap = new Bitmap(this.moApp.Settings.ImpHeight + 1, this.moApp.Settings.XN + 1);
         Bitmap trendBitmap = new Bitmap(HFX.UN, HFX.CN + 1);
         ZAN form = new ZAN(this.moApp, EnumerationGraph.BMPG_EF);
         CEX calculator = new CEX(form.dwx.ftu);
@@ -151,7 +151,7 @@ namespace A
         List<XGSLabData.db.Conductors> ctx = YB.ksq(this.moApp);
         List<Connections> awepqq = YB.kss(this.moApp);
         List<JLX> continueConductorList = BVN.O(ctx, awepqq);
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.FN, this.moApp.Settings.XN);
+        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         List<GPRItems> awepqqw = this.moApp.Results.gef;
         var awepqqwe = this.moApp.Results.geg;
         List<XGSLabData.db.Conductors> conductors = YB.ksq(this.moApp);

@@ -616,9 +616,9 @@ namespace A
         {
             try
             {
-                // This is the aspect ratio used below. For example, FN = 1600 and XN = 900 give
+                // This is the aspect ratio used below. For example, ImpHeight = 1600 and XN = 900 give
                 // about 1.78.
-                double num1 = moApp.Settings.FN / (double)moApp.Settings.XN;
+                double num1 = moApp.Settings.ImpHeight / (double)moApp.Settings.XN;
                 double x = 0.0;
                 double y = 0.0;
                 // With CN at 0 the coil lies flat. The corners are the origin, the UN side along

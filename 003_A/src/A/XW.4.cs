@@ -49,12 +49,12 @@ public partial class XW : XtraForm
                 chargeResults = moApp.Results.gef;
                 currResults = moApp.Results.geg;
             }
-            // The extra pixel in each dimension makes the bitmap FN+1 by XN+1, so the GEX area
-            // from 0 to FN and 0 to XN fits with both edges included.
-            Bitmap originalImage = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+            // The extra pixel in each dimension makes the bitmap ImpHeight+1 by XN+1, so the GEX area
+            // from 0 to ImpHeight and 0 to XN fits with both edges included.
+            Bitmap originalImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
             Bitmap illustrationImage = new Bitmap(HFX.UN, HFX.CN + 1);
             AreaVisualization plot = YB.krt(moApp);
-            GEX adx = new GEX(0, 0, moApp.Settings.FN, moApp.Settings.XN);
+            GEX adx = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
             foreach (NetsCell netsCell in cells)
             {
                 // A false result from any cell stops the whole plot with nothing drawn; the values
@@ -166,11 +166,11 @@ public partial class XW : XtraForm
             List<int> numberList2 = elements.Select(p => p.N).ToList();
             List<string> stringList = elements.Select(p => p.Name).ToList();
             VolumeVisualization ayv = BVN.kxd(moApp);
-            GEX adx = new GEX(0, 0, moApp.Settings.FN, moApp.Settings.XN);
+            GEX adx = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
             ZAN zan = new ZAN(moApp, graph);
             zan.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
             CEX cex = new CEX(zan.dwx.ftu);
-            Bitmap originalImage = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+            Bitmap originalImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
             Bitmap illustrationImage = new Bitmap(HFX.UN, HFX.CN + 1);
             switch (graph)
             {

@@ -526,7 +526,7 @@ namespace A
 
         private void XW_OnAccept(object sender, EventArgs e)
         {
-            ((BL)moApp).O.NN(moApp.Settings.NN);
+            ((BL)moApp).O.NN(moApp.Settings.Language);
 
             JN();
 

@@ -84,7 +84,7 @@ namespace A
             {
                 // The "Default" setting maps to the "Filmment" skin; any other value is used as
                 // the skin name.
-                UserLookAndFeel.Default.SetSkinStyle(App.Settings.XN == "Default" ? "Filmment" : App.Settings.XN);
+                UserLookAndFeel.Default.SetSkinStyle(App.Settings.SkinName == "Default" ? "Filmment" : App.Settings.SkinName);
                 AppearanceObject.DefaultFont = new Font("Segoe UI", 8.25F);
             }
             catch (Exception)

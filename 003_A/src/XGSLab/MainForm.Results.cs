@@ -144,10 +144,10 @@ namespace A
                 List<CellIO> cellIOs = ResultsHelper.GetCellIOs(moApp, moApp.Module);
                 List<CellIO> selected = new List<CellIO>();
                 double offset = 0d;
-                GEX bounds = new GEX(0, 0, moApp.Settings.FN, moApp.Settings.XN);
+                GEX bounds = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
                 // The bitmaps are one pixel larger than the graph bounds, so drawing at the far
                 // edge coordinates stays inside the image.
-                Bitmap graphImage = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+                Bitmap graphImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 Bitmap legendImage = new Bitmap(HFX.UN, HFX.CN + 1);
                 LT window = new LT(moApp, null, EnumerationGraph.NetsCellsGraph);
                 window.Text = DateTime.Now.ToString(GDN.O(5105));

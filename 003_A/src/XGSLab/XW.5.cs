@@ -134,7 +134,7 @@ namespace A
        
         private bool MatchesSettingsFilter(string text)
         {
-            return text.Contains(moApp.Settings.NN);
+            return text.Contains(moApp.Settings.Language);
         }
 
         private bool BelongsToProject(XGSLabData.db.SoilZoneItems zone)

@@ -215,7 +215,7 @@ namespace A
                 // Blank bitmaps one pixel larger than the settings sizes are the fallback when an
                 // image file is missing, so DisplayImage still gets a bitmap after the not-found
                 // message.
-                Bitmap bmp1 = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+                Bitmap bmp1 = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 Bitmap bmp2 = new Bitmap(HFX.UN, HFX.CN + 1);
                 ZAN bmpForm = new ZAN(moApp, EnumerationGraph.NONE);
 

@@ -212,7 +212,7 @@ namespace XGSLab
             // A new Graphics over the bitmap is made on every redraw and kept in the field.
             graphics = Graphics.FromImage(picture);
 
-            SolidBrush background = new SolidBrush(diy.Settings.NN[3]);
+            SolidBrush background = new SolidBrush(diy.Settings.InterfaceColors[3]);
             SolidBrush textBrush = new SolidBrush(Color.Red);
 
             //Define Punto en la Malla
@@ -224,7 +224,7 @@ namespace XGSLab
             pen.Width = 1; pen.DashStyle = DashStyle.Dash;
             // The whole bitmap is filled first so that earlier drawings do not show through.
             graphics.FillRectangle(background, 0, 0, picture.Width, picture.Height);
-            background.Color = diy.Settings.NN[2];
+            background.Color = diy.Settings.InterfaceColors[2];
 
             //Cálculos Parciales
             for (int row = 0; row <= countX; row++)

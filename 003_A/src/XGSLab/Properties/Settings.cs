@@ -14,13 +14,59 @@ namespace XGSLab.Properties
             get { return defaultInstance; }
         }
 
-        /// <summary>The skin name; "Default" stands for the program's own skin.</summary>
+        /// <summary>The skin name; "Default" stands for the program's own skin (program.cs).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("Default")]
-        public string XN
+        public string SkinName
         {
-            get { return (string)this["XN"]; }
+            get { return (string)this["SkinName"]; }
+            set { this["SkinName"] = value; }
+        }
+
+        /// <summary>
+        /// The width of the result images in pixels: FEX's impWidth (ZAN passes XN there), the
+        /// result maps' area and bitmap (GEX(0, 0, ImpHeight, XN), Bitmap(ImpHeight + 1, XN + 1)).
+        /// The default is FEX's own (780).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("780")]
+        public int XN
+        {
+            get { return (int)this["XN"]; }
             set { this["XN"] = value; }
+        }
+
+        /// <summary>
+        /// The height of the result images in pixels: FEX's impHeight, read as an int under the name
+        /// FN (the unit system) by the result maps. The default is FEX's own (1040).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1040")]
+        public int ImpHeight
+        {
+            get { return (int)this["ImpHeight"]; }
+            set { this["ImpHeight"] = value; }
+        }
+
+        /// <summary>The resolution of the printed result images: FEX's impres. The default is FEX's own (5).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("5")]
+        public int ImpRes
+        {
+            get { return (int)this["ImpRes"]; }
+            set { this["ImpRes"] = value; }
+        }
+
+        /// <summary>
+        /// The rotation step of the drawing boxes (XglDrawBox's rotStep, which QJN and EJN pass as
+        /// (double)CN). The default is XglDrawBox's own (1).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1")]
+        public int CN
+        {
+            get { return (int)this["CN"]; }
+            set { this["CN"] = value; }
         }
 
         /// <summary>The unit system, the name of a ProjectUnits value.</summary>
@@ -35,10 +81,19 @@ namespace XGSLab.Properties
         /// <summary>The language of the texts, a culture name.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
-        public string NN
+        public string Language
         {
-            get { return (string)this["NN"]; }
-            set { this["NN"] = value; }
+            get { return (string)this["Language"]; }
+            set { this["Language"] = value; }
+        }
+
+        /// <summary>
+        /// Whether the unit system (FN) is metric; the drawings pick metres or feet by it and pass
+        /// !NN where a value is to be converted. Read from FN as GraphicSettings.IsMetric reads its units.
+        /// </summary>
+        public bool NN
+        {
+            get { return (PRIROBEXLibrary.Enums.ProjectUnits)System.Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), FN) == PRIROBEXLibrary.Enums.ProjectUnits.Metric; }
         }
 
         /// <summary>The unit system under the name the result exports read: the same setting as FN.</summary>
@@ -62,6 +117,18 @@ namespace XGSLab.Properties
         {
             get { return (int)this["BN"]; }
             set { this["BN"] = value; }
+        }
+
+        /// <summary>
+        /// The graphics enhancements of the drawing boxes (GraphicSettings.GraphicsMode; QJN and EJN
+        /// read it under the name O). Disabled by default, as XglDrawBox's own enhancedGraphics = false.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("Disabled")]
+        public XGSLabGlobals.Enums.EnhancedGraphics GraphicsMode
+        {
+            get { return (XGSLabGlobals.Enums.EnhancedGraphics)this["GraphicsMode"]; }
+            set { this["GraphicsMode"] = value; }
         }
 
         /// <summary>Whether distribution graphs mark their points with symbols.</summary>
@@ -260,6 +327,100 @@ namespace XGSLab.Properties
         {
             get { return (string)this["HiddenNotices"]; }
             set { this["HiddenNotices"] = value; }
+        }
+
+        private System.Drawing.Color[] objectColors;
+        private System.Drawing.Color[] paletteColors;
+        private System.Drawing.Color[] interfaceColors;
+        private readonly System.Collections.Generic.Dictionary<string, string> layerColors = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>
+        /// The scale palette (16; RPN's result maps take their levels from the slots before the
+        /// last, with slot 0 or 15 as the defect colour; FEX's KColor, first of FEX's three tables as
+        /// PaletteColors is GraphicSettings' first), at GraphicSettings' default palette 0
+        /// (white, 14 colours, black). Kept for the session.
+        /// </summary>
+        public System.Drawing.Color[] O
+        {
+            get
+            {
+                return paletteColors ?? (paletteColors = new[]
+                {
+                    System.Drawing.Color.White, System.Drawing.Color.Magenta, System.Drawing.Color.Violet, System.Drawing.Color.DarkViolet,
+                    System.Drawing.Color.Indigo, System.Drawing.Color.DarkBlue, System.Drawing.Color.Blue, System.Drawing.Color.Turquoise,
+                    System.Drawing.Color.Green, System.Drawing.Color.YellowGreen, System.Drawing.Color.Yellow, System.Drawing.Color.Gold,
+                    System.Drawing.Color.Orange, System.Drawing.Color.Coral, System.Drawing.Color.Red, System.Drawing.Color.Black
+                });
+            }
+        }
+
+        /// <summary>
+        /// The object colours (16; the trace lines take slots 1-14, the scalar graphs 0-14; FEX's
+        /// MsColor, second of FEX's three tables as ObjectColors is GraphicSettings' second), at
+        /// GraphicSettings' defaults (SetDefaultColors). Kept for the session.
+        /// </summary>
+        public System.Drawing.Color[] AN
+        {
+            get
+            {
+                return objectColors ?? (objectColors = new[]
+                {
+                    System.Drawing.Color.White, System.Drawing.Color.Blue, System.Drawing.Color.Lime, System.Drawing.Color.Aqua,
+                    System.Drawing.Color.Gold, System.Drawing.Color.Magenta, System.Drawing.Color.Brown, System.Drawing.Color.RosyBrown,
+                    System.Drawing.Color.DarkCyan, System.Drawing.Color.Salmon, System.Drawing.Color.Olive, System.Drawing.Color.MediumSpringGreen,
+                    System.Drawing.Color.OrangeRed, System.Drawing.Color.DarkRed, System.Drawing.Color.RoyalBlue, System.Drawing.Color.Black
+                });
+            }
+        }
+
+        /// <summary>
+        /// The interface colours (25; [2] text, [3] background of the graphs, FEX's mbColor), at
+        /// GraphicSettings' defaults (SetDefaultColors). Read under the name NN by the graph windows.
+        /// Kept for the session.
+        /// </summary>
+        public System.Drawing.Color[] InterfaceColors
+        {
+            get
+            {
+                return interfaceColors ?? (interfaceColors = new[]
+                {
+                    System.Drawing.Color.Black, System.Drawing.Color.Gainsboro, System.Drawing.Color.Black, System.Drawing.Color.White,
+                    System.Drawing.Color.Black, System.Drawing.Color.Black, System.Drawing.Color.Gray, System.Drawing.Color.Red,
+                    System.Drawing.Color.Lime, System.Drawing.Color.Red, System.Drawing.Color.Yellow, System.Drawing.Color.FromArgb(128, 0, 64),
+                    System.Drawing.Color.DarkOrange, System.Drawing.Color.Red, System.Drawing.Color.Red, System.Drawing.Color.DodgerBlue,
+                    System.Drawing.Color.MediumBlue, System.Drawing.Color.MediumBlue, System.Drawing.Color.Green, System.Drawing.Color.FromArgb(96, 96, 96),
+                    System.Drawing.Color.FromArgb(144, 144, 144), System.Drawing.Color.FromArgb(236, 249, 255), System.Drawing.Color.FromArgb(247, 238, 238),
+                    System.Drawing.Color.FromArgb(235, 255, 235), System.Drawing.Color.FromArgb(240, 240, 240)
+                });
+            }
+        }
+
+        /// <summary>
+        /// The interface colours under the name TT's graphs read (globals.Settings.GraphColors: [3] the
+        /// background, and the palette its grid drawing takes where FD and SY pass InterfaceColors).
+        /// </summary>
+        public System.Drawing.Color[] GraphColors
+        {
+            get { return InterfaceColors; }
+        }
+
+        /// <summary>
+        /// The layer colours by layer name, as colour texts (GraphicSettings.LayerColors). Its
+        /// default list is a hidden text, so it starts empty. Kept for the session.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, string> LayerColors
+        {
+            get { return layerColors; }
+        }
+
+        /// <summary>The colour of a layer, or the caller's fallback when it has none (GraphicSettings.GetLayerColor).</summary>
+        public System.Drawing.Color GetLayerColor(string layerName, System.Drawing.Color defaultColor)
+        {
+            if (layerColors.ContainsKey(layerName))
+            {
+                return A.GL.AN(layerColors[layerName]);
+            }
+            return defaultColor;
         }
     }
 }

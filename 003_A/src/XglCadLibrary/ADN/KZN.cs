@@ -477,26 +477,26 @@ namespace A
         public void SetDefaultCadLayers()
         {
             var nameDefault = XglCadLayers.Null.ToString();
-            var colorDefault = Globals.ColorToFormatHtml(O.Settings.GetSetting(nameDefault, Color.Orange));
+            var colorDefault = Globals.ColorToFormatHtml(O.Settings.GetLayerColor(nameDefault, Color.Orange));
 
             CadLayers layerDefault = UFX.AddOrUpdate(O.Project.ctx, nameDefault, colorDefault, true, false, false, false, false, Level.CAD);
 
             nameDefault = XglCadLayers.Conductors.ToString();
-            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetSetting(nameDefault, Color.LightGray));
+            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetLayerColor(nameDefault, Color.LightGray));
 
             CadLayers layerConductors = UFX.AddOrUpdate(O.Project.ctx, nameDefault, colorDefault, true, true, false, false, false, Level.CAD);
 
             nameDefault = XglCadLayers.Shapes.ToString();
-            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetSetting(nameDefault, Color.Aquamarine));
+            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetLayerColor(nameDefault, Color.Aquamarine));
             CadLayers layerShapes = UFX.AddOrUpdate(O.Project.ctx, nameDefault, colorDefault, true, true, false, false, false, Level.CAD);
 
             nameDefault = XglCadLayers.Join_Conductors.ToString();
-            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetSetting(nameDefault, Color.Magenta));
+            colorDefault = Globals.ColorToFormatHtml(O.Settings.GetLayerColor(nameDefault, Color.Magenta));
             CadLayers layerJoinConductors = UFX.AddOrUpdate(O.Project.ctx, nameDefault, colorDefault, true, false, false, true, false, Level.CAD);
 
             nameDefault = XglCadLayers.Background.ToString();
             // The Background layer colour gets an alpha of 30 so the background stays see-through.
-            colorDefault = Globals.ColorToFormatHtml(Globals.ColorA(O.Settings.GetSetting(nameDefault, Color.Orange), 30));//Transparency
+            colorDefault = Globals.ColorToFormatHtml(Globals.ColorA(O.Settings.GetLayerColor(nameDefault, Color.Orange), 30));//Transparency
             CadLayers FondoLayer = UFX.AddOrUpdate(O.Project.ctx, nameDefault, colorDefault, true, true, false, true, true, Level.CAD);
         }
 
