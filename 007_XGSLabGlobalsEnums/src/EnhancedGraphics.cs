@@ -10,6 +10,10 @@ namespace XGSLabGlobals.Enums
         {
             Disabled,        
             Enabled,        
-            Compatibility
+            Compatibility,
+            /// <summary>Enabled under the name EJN reads (its twin QJN compares the same setting with Enabled).</summary>
+            On = Enabled,
+            /// <summary>The draw box chooses for itself: QJN and EJN pass null as its enhancedGraphics.</summary>
+            Auto = 3
         }
 }

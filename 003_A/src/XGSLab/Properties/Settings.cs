@@ -96,6 +96,12 @@ namespace XGSLab.Properties
             get { return (PRIROBEXLibrary.Enums.ProjectUnits)System.Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), FN) == PRIROBEXLibrary.Enums.ProjectUnits.Metric; }
         }
 
+        /// <summary>Whether the unit system is metric, under the name the import window reads: the same as NN.</summary>
+        public bool xjCheckBoxMetric
+        {
+            get { return NN; }
+        }
+
         /// <summary>The unit system under the name the result exports read: the same setting as FN.</summary>
         public string UnitNotation
         {
