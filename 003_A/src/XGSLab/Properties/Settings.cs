@@ -14,6 +14,20 @@ namespace XGSLab.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono's settings provider writes a value still at its default as an empty text, so after
+        /// one Save every string setting (FN, the units) read back empty. Setting each value to
+        /// itself gives it its text before the provider writes it.
+        /// </summary>
+        protected override void OnSettingsSaving(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            foreach (SettingsPropertyValue value in PropertyValues)
+            {
+                value.PropertyValue = value.PropertyValue;
+            }
+            base.OnSettingsSaving(sender, e);
+        }
+
         /// <summary>The skin name; "Default" stands for the program's own skin (program.cs).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("Default")]
