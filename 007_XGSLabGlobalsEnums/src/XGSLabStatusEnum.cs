@@ -12,6 +12,10 @@ namespace XGSLabGlobals.Enums
         stDebugOk,
         stCalculateOk,
 
+        // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
+        // activities, not steps of the order above, so they have their own values.
+        Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
+
         // The name the status holder (GVN) starts from.
         None = stNull,
 

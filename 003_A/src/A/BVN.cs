@@ -831,5 +831,14 @@ namespace A
             }
             return true;
         }
+
+        /// <summary>
+        /// The volume shown in the results: the one YB.krs builds from the project's variables (as
+        /// EFExtensions.CVVDefault does), or from the variables row the caller has already read.
+        /// </summary>
+        public static ValvoZa.Classes.Graphic.VolumeVisualization kxd(IG app, ProjectVariable variables = null)
+        {
+            return variables == null ? YB.krs(app) : new ValvoZa.Classes.Graphic.VolumeVisualization(variables);
+        }
     }
 }
