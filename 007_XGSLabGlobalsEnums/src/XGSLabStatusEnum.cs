@@ -18,6 +18,9 @@ namespace XGSLabGlobals.Enums
 
         // The name the status holder (GVN) starts from.
         None = stNull,
+        // The name A/XW.9 sets when it resets everything to an empty study (as its Standard and
+        // XGSLabModule NotDefined = Null).
+        NotDefined = stNull,
 
         // The names the callers use for steps of the order above: the project check passed, so a
         // calculation may start (ReadyToCalculate); the calculation is done (CalculationCompleted);

@@ -652,7 +652,7 @@ namespace A
                 process.O += new WL(O);
                 process.XN(Messages, "");
                 if (view != null)
-                    ((EPN)process).XN.FocusCamera(view);
+                    ((EPN)process).DrawBox.FocusCamera(view);
             }
             catch (Exception ex)
             {
