@@ -263,7 +263,7 @@ public partial class XW : XtraForm {
                     IDProject = moApp.Project.IDProject,
                     idx = item.Idx,
                     IDZone = 1,
-                    Rho_lf = moApp.Project.ctx.SoilLayerResistivity.Local.ToList<SoilLayerResistivity>().SingleOrDefault((x) => x.Layer == item.Layer).Res,
+                    Rho_lf = moApp.Project.ctx.SoilLayerResistivity.Local.ToList<SoilLayerResistivity>().SingleOrDefault((x) => x.Idx == item.Idx).Res,
                     Epsr_hf = 6.0,
                     h = item.Res,
                     z = num
@@ -279,7 +279,7 @@ public partial class XW : XtraForm {
                 IDProject = moApp.Project.IDProject,
                 idx = layer,
                 IDZone = 1,
-                Rho_lf = moApp.Project.ctx.SoilLayerResistivity.Local.ToList<SoilLayerResistivity>().SingleOrDefault((x) => x.Layer == layer).Res,
+                Rho_lf = moApp.Project.ctx.SoilLayerResistivity.Local.ToList<SoilLayerResistivity>().SingleOrDefault((x) => x.Idx == layer).Res,
                 Epsr_hf = 6.0,
                 h = double.PositiveInfinity,
                 z = double.PositiveInfinity
