@@ -125,7 +125,7 @@ namespace A {
 
                 // Fills the start and end result items and the section, span, shunt and series
                 // matrices that every later step reads.
-                O(cell, resultType, ref endItems, ref startItems, ref sectionMatrix, ref spanMatrix, ref shuntMatrix, ref seriesMatrix);
+                GetNetsCellMatrices(cell, resultType, ref endItems, ref startItems, ref sectionMatrix, ref spanMatrix, ref shuntMatrix, ref seriesMatrix);
 
                 if (cell.IDType == (int)CellType.Line) {
                     if (Linq.First(cell.NetsLine).NSection > 1) {

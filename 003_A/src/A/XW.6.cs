@@ -931,7 +931,7 @@ namespace A
 					else if (O == GDN.O(32705))
 					{
 						List<string> og = this.moApp.og;
-						this.O(og, this.moApp.of, this.moApp.UN);
+						this.ShowCellsGraph(og, this.moApp.of, this.moApp.UN);
 					}
 					else if (O == GDN.O(32732) || O == GDN.O(32759))
 					{
