@@ -48,6 +48,23 @@ namespace A
             return new ValvoZa.Classes.Graphic.AreaVisualization(variables.ly_vv_x1, variables.ly_vv_y1, variables.ly_vv_x2, variables.ly_vv_y2);
         }
 
+        /// <summary>
+        /// The enabled conductors' bounding box, 2x3: row 0 the least X and Y and the highest Z, row 1
+        /// the greatest X and Y and the lowest Z; null without a project or conductors. The readable
+        /// EFExtensions.CLimitsEnabled, which the panel (PPCEx.3) stores in CondsDiag at the same step.
+        /// </summary>
+        public static double[,] ksw(IG app)
+        {
+            if (app?.Project?.ctx == null) return null;
+            List<Conductors> conductors = ksq(app);
+            if (!conductors.Any()) return null;
+            return new double[2, 3]
+            {
+                { conductors.Min(c => System.Math.Min(c.ly_Xs, c.ly_Xe)), conductors.Min(c => System.Math.Min(c.ly_Ys, c.ly_Ye)), conductors.Max(c => System.Math.Max(c.ly_Zs, c.ly_Ze)) },
+                { conductors.Max(c => System.Math.Max(c.ly_Xs, c.ly_Xe)), conductors.Max(c => System.Math.Max(c.ly_Ys, c.ly_Ye)), conductors.Min(c => System.Math.Min(c.ly_Zs, c.ly_Ze)) }
+            };
+        }
+
         /// <summary>The soil parameters row.</summary>
         public static SoilParameter ksg(IG app)
         {
