@@ -12,8 +12,15 @@ namespace XGSLabGlobals.Enums
         stDebugOk,
         stCalculateOk,
 
+        // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
+        // activities, not steps of the order above, so they have their own values.
+        Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
+
         // The name the status holder (GVN) starts from.
         None = stNull,
+        // The name A/XW.9 sets when it resets everything to an empty study (as its Standard and
+        // XGSLabModule NotDefined = Null).
+        NotDefined = stNull,
 
         // The names the callers use for steps of the order above: the project check passed, so a
         // calculation may start (ReadyToCalculate); the calculation is done (CalculationCompleted);
