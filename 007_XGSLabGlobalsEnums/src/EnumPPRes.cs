@@ -57,6 +57,11 @@ namespace XGSLabGlobals.Enums
             // The XGSLab half of the main window: its profile results (touch/step voltage is TSV) and
             // result kinds of its own (resonant modes, near/far field statics and conduction).
             TouchStepVoltage = TSV,
-            ACResonantModesRes = Local + 1, LCResonantModesRes, Electrostatics, Magnetostatics, ACConduction
+            ACResonantModesRes = Local + 1, LCResonantModesRes, Electrostatics, Magnetostatics, ACConduction,
+            // 005's line charts: CEX's voltage legend passes mo, its magnetic one mg (scaled by 1e6, as
+            // tesla to microtesla), its electric one mi. BEX prints the line's tilt only for LF and OF:
+            // the MF and EF lines are built with a tilt, the TSV line with 0 (which of the two is which
+            // isn't told; BEX only tests them together).
+            mo = TSV, mg = MF, mi = EF, LF = MF, OF = EF
         }
 }

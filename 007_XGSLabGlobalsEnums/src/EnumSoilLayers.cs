@@ -11,6 +11,9 @@ namespace XGSLabGlobals.Enums
         // The names the windows use for the same two models.
         Single = OneLayer, SingleLayer = OneLayer, Uniform = OneLayer, UniformM = OneLayer,
         UniformModel = OneLayer, Homogeneous = OneLayer, Ground = OneLayer,
-        Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer
+        Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer,
+
+        /// <summary>Soil taken from geological data: XEX.6's soil chart skips the computed model curve for it.</summary>
+        eDadosGeolbicos = MultiLayer + 101
     }
 }

@@ -80,6 +80,8 @@ namespace XGSLabGlobals.Enums
         Enlace,
         Engineering,
         Cylindrical,
-        SOIL_S2_FEM_XT
+        SOIL_S2_FEM_XT,
+        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET).
+        RF = WindUI + 301, XF, SIG, XSmk, XET
     }
 }

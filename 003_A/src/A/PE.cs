@@ -17,5 +17,15 @@ namespace A
         {
             return XN(value, displayInImperial);
         }
+
+        /// <summary>
+        /// A value shown in imperial units when the project is not metric (BEX's value line, with a
+        /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
+        /// converts is a hidden text, so it is not supported.
+        /// </summary>
+        public static double AN(double value)
+        {
+            throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
+        }
     }
 }

@@ -134,5 +134,15 @@ namespace A
         {
             return XglLibrary.Classes.XglUtility.RetOSNumber(value);
         }
+
+        /// <summary>
+        /// 005's colour level of a map value (XEX_B: (int)VL.AN(offset / step, 1.0) + 1): a ratio
+        /// brought to whole steps of the second argument, but whether it rounds, floors or truncates
+        /// is shown nowhere, so it is not supported.
+        /// </summary>
+        public static double AN(double value, double step)
+        {
+            throw new NotSupportedException("VL.AN(double, double): the rounding of the colour level is shown nowhere.");
+        }
     }
 }

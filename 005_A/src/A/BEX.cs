@@ -1172,7 +1172,7 @@ namespace A
             XN.DrawLine(NN, (int)(Math.Round(O - 3d * FN, 0)), (int)(Math.Round(AN + 46d * FN, 0)), (int)(Math.Round(O + 3d * FN, 0)), (int)(Math.Round(AN + 46d * FN, 0)));
         }
         /// <summary>
-        /// Draws the logo image from ha.O in the lower-left corner at 110% size. Any failure is
+        /// Draws the logo image ha.ImageIcon1 (the logo ZAN hands FEX first among its images) in the lower-left corner at 110% size. Any failure is
         /// logged through VL.NN and drawing goes on without the logo.
         /// </summary>
         public void O(System.Drawing.Graphics O, System.Drawing.Bitmap AN)
@@ -1180,7 +1180,7 @@ namespace A
             try
             {
                 System.Drawing.Bitmap logo = null;
-                logo = new System.Drawing.Bitmap(ha.O);
+                logo = new System.Drawing.Bitmap(ha.ImageIcon1);
 
                 O.DrawImage(logo, 35f, AN.Height - 80, 1.1f * logo.Width, 1.1f * logo.Height);
 
@@ -1548,7 +1548,7 @@ namespace A
 
             // The XN and FN fields of NN go through XL.O before they are printed. The last
             // argument, 0, selects the unconverted branch of the method below.
-            this.O(O, AN, NN.O, NN.AN, NN.NN, A.XL.O(NN.XN), A.XL.O(NN.FN), NN.JN, 0d, NN.EN, ref XN, 0d);
+            this.O(O, AN, NN.X, NN.AN, NN.NN, A.XL.O(NN.XN), A.XL.O(NN.FN), NN.JN, 0d, NN.EN, ref XN, 0d);
         }
 
         /// <summary>

@@ -22,6 +22,12 @@ namespace A
         public double minDepth = -1e9;
         public double maxDepth = -1e9;
 
+        /// <summary>
+        /// The model's fit error as a fraction (PEX prints it times 100 under the user model's layers;
+        /// XEX.6's soil chart reads it too). Nothing in the files sets it yet.
+        /// </summary>
+        public double NN;
+
         #endregion
 
         #region Constructors

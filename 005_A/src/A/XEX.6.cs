@@ -382,11 +382,11 @@ namespace A
                         // instead of the computed value.
                         if (depth > modelStartDepth)
                         {
-                            // QJX.O is only called when every resistivity is positive. Otherwise
+                            // LayeredSoilModel.ApparentResistivity is only called when every resistivity is positive. Otherwise
                             // the previous modelRho and nextModelRho values are drawn again.
                             if (rhoValues.Min() > 0)
                             {
-                                modelRho = QJX.O(depth, depth, rhoValues, thicknesses, coefficientsA, coefficientsB, coefficientsC);
+                                modelRho = LayeredSoilModel.ApparentResistivity(depth, depth, rhoValues, thicknesses, coefficientsA, coefficientsB, coefficientsC);
                             }
                         }
                         else
@@ -398,7 +398,7 @@ namespace A
 
                         if (rhoValues.Min() > 0)
                         {
-                            nextModelRho = QJX.O(depth + depthStep, depth + depthStep, rhoValues, thicknesses, coefficientsA, coefficientsB, coefficientsC);
+                            nextModelRho = LayeredSoilModel.ApparentResistivity(depth + depthStep, depth + depthStep, rhoValues, thicknesses, coefficientsA, coefficientsB, coefficientsC);
                         }
 
                         nextRho = nextModelRho;
@@ -682,17 +682,17 @@ namespace A
         }
 
         /// <summary>
-        /// Segment from (O,AN,NN) of length JN along heading XN with downward tilt FN. Z decreases
+        /// Segment from (X,AN,NN) of length JN along heading XN with downward tilt FN. Z decreases
         /// for a positive tilt.
         /// </summary>
         public static JLX O(WUX D)
         {
             double X1, Y1, Z1, X2, Y2, Z2;
-            X1 = D.O;
+            X1 = D.X;
             Y1 = D.AN;
             Z1 = D.NN;
 
-            X2 = D.O + D.JN * Math.Cos(D.XN) * Math.Cos(D.FN);
+            X2 = D.X + D.JN * Math.Cos(D.XN) * Math.Cos(D.FN);
             Y2 = D.AN + D.JN * Math.Sin(D.XN) * Math.Cos(D.FN);
             Z2 = D.NN - D.JN * Math.Sin(D.FN);
 

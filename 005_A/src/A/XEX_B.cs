@@ -365,10 +365,10 @@ public static partial class XEX
         O.TranslateTransform(AN.Width, AN.Height);
         O.RotateTransform(180f);
         O.DrawString(string.Concat(SIX.O(6105), NN.O, SIX.O(6120), NN.O.ToString()), new Font(SIX.O(2970), 7f), brush, 5f, 5f, format);
-        O.DrawString(XL.AN(NN.AN, 40, SIX.O(6133)), new Font(SIX.O(2970), 7f), brush, 15f, 5f, format);
-        if (NN.NN != null)
+        O.DrawString(XL.AN(NN.Designation, 40, SIX.O(6133)), new Font(SIX.O(2970), 7f), brush, 15f, 5f, format);
+        if (NN.SymbolText != null)
         {
-            O.DrawString(XL.AN(NN.NN, 40, SIX.O(6133)), new Font(SIX.O(2970), 7f), brush, 25f, 5f, format);
+            O.DrawString(XL.AN(NN.SymbolText, 40, SIX.O(6133)), new Font(SIX.O(2970), 7f), brush, 25f, 5f, format);
         }
     }
 

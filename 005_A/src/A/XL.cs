@@ -29,5 +29,15 @@ namespace A
         {
             return System.Math.Abs(value);
         }
+
+        /// <summary>
+        /// A phase in degrees goes through this before it is printed (BEX's and CEX's source
+        /// legends, JBN's reference line: XL.NN(XL.O(phase))); what it does to the angle is shown
+        /// nowhere, so it is not supported.
+        /// </summary>
+        public static double NN(double degrees)
+        {
+            throw new System.NotSupportedException("XL.NN: the files don't show what is done to the phase angle.");
+        }
     }
 }
