@@ -22,14 +22,14 @@ namespace A
         /// </summary>
         public void O(Bitmap chart, Bitmap legend, List<XRX> layers, List<NRX> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, GEX layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
         {
-            // Fails before any drawing when ha is unset, since the layer count, colours and layer
+            // Fails before any drawing when ha is unset, since the colours (the chart palette, ha.NN) and layer
             // mode are all read from it; this exception is thrown outside the try and reaches the
             // caller.
             if (base.ha == null)
             {
                 throw new Exception(SIX.O(12897));
             }
-            int nNoOfLayers = base.ha.NN;
+            Color[] nNoOfLayers = base.ha.NN;
             // Index 0 is read unguarded, so layers must hold at least one entry or this throws
             // before the try block.
             double surfaceRho = layers[0].rhos;
@@ -141,7 +141,7 @@ namespace A
                     // surface-layer thickness.
                     minAxis = (0.0 - surfaceThickness);
                 }
-                XEX.O(surfaceRho, surfaceThickness, maxResistivity, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.O, QEX.hi, QEX.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
+                XEX.O(surfaceRho, surfaceThickness, maxResistivity, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.SoilLayerType, QEX.hi, QEX.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
                 BEX bEX = new BEX(base.ha);
                 System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(legend);
                 SolidBrush solidBrush = new SolidBrush(System.Drawing.Color.White);
@@ -150,10 +150,10 @@ namespace A
                 // method.
                 solidBrush.Color = base.ha.NN[5];
                 int top = 10;
-                bEX.O(graphics, base.ha.O.O(SIX.O(12948)), base.MU, isMetric ? base.NF : base.XF, false, false, false, horizontal ? UF.Horizontal : UF.Vertical, 1.0, ref top);
+                bEX.O(graphics, base.ha.O.O(SIX.O(12948)), base.MU, isMetric ? base.NF : base.XF, false, false, false, horizontal ? A.UF.Horizontal : A.UF.Vertical, 1.0, ref top);
                 bEX.XN(graphics, ref top);
                 // The measured-curve entry is left out for the one-layer model.
-                if (base.ha.O != EnumSoilLayers.OneLayer)
+                if (base.ha.SoilLayerType != EnumSoilLayers.OneLayer)
                 {
                     this.DrawMeasuredLegend(graphics, ref top);
                 }
@@ -198,7 +198,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                VL.NN(SIX.O(12971) + ex.Message);
+                A.VL.NN(SIX.O(12971) + ex.Message);
             }
         }
 
@@ -234,7 +234,7 @@ namespace A
             graphics.DrawString(base.ha.O.O(SIX.O(12684)), base.hb, solidBrush, QEX.gu, top, QEX.hg);
             top += 20;
             graphics.DrawString(base.RR, base.hb, solidBrush, QEX.gu, top, QEX.hg);
-            graphics.DrawString(XL.O(rho, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+            graphics.DrawString(A.XL.O(rho, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
             top += 20;
             string s;
             if (!isMetric)
@@ -250,11 +250,11 @@ namespace A
             graphics.DrawString(s, base.hb, solidBrush, QEX.gu, top, QEX.hg);
             if (isMetric)
             {
-                graphics.DrawString(XL.O(thicknessMetric, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                graphics.DrawString(A.XL.O(thicknessMetric, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
             }
             else
             {
-                graphics.DrawString(XL.O(thicknessImperial, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                graphics.DrawString(A.XL.O(thicknessImperial, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
             }
             top += 30;
         }
@@ -314,7 +314,7 @@ namespace A
             {
                 graphics.DrawString(index.ToString(), base.hb, solidBrush, QEX.gu, top, QEX.hg);
                 graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gv - offset, top, QEX.hg);
-                graphics.DrawString(XL.O(layers[index - 1].rho, 4), base.hb, solidBrush, QEX.gv, top, QEX.hg);
+                graphics.DrawString(A.XL.O(layers[index - 1].rho, 4), base.hb, solidBrush, QEX.gv, top, QEX.hg);
                 graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gw - offset, top, QEX.hg);
                 // An infinite thickness marks the bottom half-space, which is shown as the DU
                 // symbol instead of a number.
@@ -324,7 +324,7 @@ namespace A
                 }
                 else
                 {
-                    graphics.DrawString(XL.O(layers[index - 1].h, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                    graphics.DrawString(A.XL.O(layers[index - 1].h, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
                 }
                 index++;
                 top += 20;
@@ -338,7 +338,7 @@ namespace A
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             graphics.DrawString(base.IR, base.hb, solidBrush, QEX.gu, top, QEX.hg);
-            graphics.DrawString(XL.O(error, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+            graphics.DrawString(A.XL.O(error, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
             top += 20;
         }
     }
