@@ -5,6 +5,9 @@ namespace XGSLabGlobals.Enums
         Start,
         End,
         End1,
-        End2
+        End2,
+        // XEX.4's names for the same four points (its switch takes them in this order): P1 and P2
+        // lie on opposite sides of the cell centre, P3 and P4 a third of a turn either way.
+        P1 = Start, P2 = End, P3 = End1, P4 = End2
     }
 }

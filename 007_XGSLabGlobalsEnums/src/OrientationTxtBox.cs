@@ -9,6 +9,8 @@ namespace XGSLabGlobals.Enums
         HR, // Horizontal Right
         HL, // Horizontal Left
         LL, // Vertical Bottom Left
-        LR // Vertical Bottom Right
+        LR, // Vertical Bottom Right
+        // XEX.4's names (its switch takes them in this order; the leader runs to the box corner that faces the anchor).
+        None = Null, TopRight = HR, TopLeft = HL, BottomLeft = LL, BottomRight = LR
     }
 }

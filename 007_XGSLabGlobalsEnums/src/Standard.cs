@@ -61,6 +61,11 @@ namespace XGSLabGlobals.Enums
         BS_7671_2018_Amd2_2022,
         // The conductor report's standard families (DO: DIN and ABNT with IEC, ANSI and JIS with IEEE), own values.
         ANSI, JIS, ABNT, ABNT_NBR_5410, ABNT_IEC,
+        // XEX.3's standards that get the impedance-corrected second section: the editions above
+        // under their titles (IEEE 80 2000, EN 50522, IEC 61936), then one of its own.
+        IEEE80_2000 = IEEE2000, EN50522 = EN2010, IEC61936 = IEC_61936_1_2010, IEEE80_2023 = ABNT_IEC + 1,
+        // XEX_001's names for the same five (its twin of that section lists them in the same order).
+        SIST_NN_RGB = IEEE80_2000, SIST_NN_MONO = IEEE80_2013, SIST_NN_BIT = IEC61936, SIST_IN_MONO = EN50522, SIST_IN_RGB = IEEE80_2023,
         // The main window's reset names "no standard" so too.
         NotDefined = Null
     }

@@ -81,7 +81,7 @@ namespace XGSLabGlobals.Enums
         Engineering,
         Cylindrical,
         SOIL_S2_FEM_XT,
-        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET).
-        RF = WindUI + 301, XF, SIG, XSmk, XET
+        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.4 (FieldCalculation).
+        RF = WindUI + 301, XF, SIG, XSmk, XET, FieldCalculation
     }
 }

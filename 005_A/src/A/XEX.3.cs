@@ -175,14 +175,14 @@ namespace A
                     // For Raudales, an index that falls outside 1 to the palette length minus
                     // margin minus 2 is routed to the other overload. Indexes above 14 are passed
                     // there as 0.
-                    if (!(colorIndex < palette.O.GetLength(0) - margin - 1 && colorIndex > 0))
+                    if (!(colorIndex < palette.MbColors.GetLength(0) - margin - 1 && colorIndex > 0))
                     {
-                        O(palette, x, y, z, (colorIndex > 14 ? 0 : colorIndex), row, column, false);
+                        Triangle(palette, x, y, z, (colorIndex > 14 ? 0 : colorIndex), row, column, false);
                     }
                 }
                 else if (analysis == QF.RaudalesCov && !covered)
                 {
-                    O(palette, x, y, z, colorIndex, row, column, true);
+                    Triangle(palette, x, y, z, colorIndex, row, column, true);
                 }
 
 
@@ -206,7 +206,7 @@ namespace A
         #region Drawing Point
         public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, FEX palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
         {
-            O(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
+            Cell(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
         }
         #endregion
 

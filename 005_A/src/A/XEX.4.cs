@@ -251,7 +251,7 @@ namespace A
             JLX _result1 = new JLX(new LLX(),new LLX(),0,0,"","",0,0,0,0,0, false, false, false, false);
 
             //este if define si la linea que hay que pasar es paralela al eje x o al eje y
-            if (Math.Abs(AN.A / AN.B) > 1)
+            if (Math.Abs(AN.fRes / AN.bestZfi) > 1)
             {
                 double _yStep = (NN.yd2 - NN.yd1) / _numStep;
 
@@ -260,10 +260,10 @@ namespace A
                     _minDist = 1.0E+10;
 
                     _y = NN.yd1 + ((_y_loop - 1) * _yStep);
-                    _x = -(AN.B / AN.A) * _y - (AN.C / AN.A);
+                    _x = -(AN.bestZfi / AN.fRes) * _y - (AN.MaxAbsGRegion / AN.fRes);
 
                     _yOld = NN.yd1 + (_y_loop * _yStep);
-                    _xOld = -(AN.B / AN.A) * _yOld - (AN.C / AN.A);
+                    _xOld = -(AN.bestZfi / AN.fRes) * _yOld - (AN.MaxAbsGRegion / AN.fRes);
 
                     _xMed = (_x + _xOld) / 2;
                     _yMed = (_y + _yOld) / 2;
@@ -334,7 +334,7 @@ namespace A
                     }
                 }
             }
-            else if (Math.Abs(AN.A / AN.B) <= 1)
+            else if (Math.Abs(AN.fRes / AN.bestZfi) <= 1)
             {
                 double _xStep = (NN.xd2 - NN.xd1) / _numStep;
 
@@ -343,10 +343,10 @@ namespace A
                     _minDist = 1.0E+10;
 
                     _x = NN.xd1 + ((_x_loop - 1) * _xStep);
-                    _y = -(AN.A / AN.B) * _x - (AN.C / AN.B);
+                    _y = -(AN.fRes / AN.bestZfi) * _x - (AN.MaxAbsGRegion / AN.bestZfi);
 
                     _xOld = NN.xd1 + (_x_loop * _xStep);
-                    _yOld = -(AN.A / AN.B) * _xOld - (AN.C / AN.B);
+                    _yOld = -(AN.fRes / AN.bestZfi) * _xOld - (AN.MaxAbsGRegion / AN.bestZfi);
 
                     _xMed = (_x + _xOld) / 2;
                     _yMed = (_y + _yOld) / 2;
@@ -608,7 +608,7 @@ namespace A
 
             // The four deltas are filled first and shared by both endpoints, so both ends of the
             // line go through the same projection.
-            XEX.O(UN, ref _yDelta_1_L3, ref _xDelta_3_L5, ref _yDelta_2_L3, ref _yDelta_2_M1);
+            XEX.WindowSublight(UN, ref _yDelta_1_L3, ref _xDelta_3_L5, ref _yDelta_2_L3, ref _yDelta_2_M1);
 
             _result1 = XEX.O(O, AN, NN, UN.alfa, _yDelta_1_L3, _xDelta_3_L5, RN.NN, EN);
 
@@ -676,7 +676,7 @@ namespace A
 
             // The located point is stored through AN and then converted by XEX.O for the given
             // area and screen.
-            return XEX.O(AN, XN, FN, JN);
+            return XEX.ProjectToArea(AN, XN, FN, JN);
         }
 
         public static void O(

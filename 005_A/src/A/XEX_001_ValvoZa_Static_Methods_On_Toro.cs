@@ -327,12 +327,12 @@ namespace A
 
             if (Zcounduse)
             {
-                // Zcounduse selects the NN palette instead of O for the same surface number.
+                // Zcounduse selects the NN palette instead of MbColors for the same surface number.
                 clr = colorScheme.NN[_SurfNumber];
             }
             else
             {
-                clr = colorScheme.O[_SurfNumber];
+                clr = colorScheme.MbColors[_SurfNumber];
             }
 
             // The four corners are returned in cell order [j,i], [j+1,i], [j+1,i+1], [j,i+1],
@@ -367,7 +367,7 @@ namespace A
             Point[] polygon = new Point[] { A00Pc, A11Pc, A10Pc, A01Pc };
             // Boley cells use a fixed colour. The alpha comes from O(Ring) in both cases.
             if (Boley) MySolidBrushl.Color = Color.FromArgb(XEX.O(Ring), 127, 255, 212);
-            else MySolidBrushl.Color = Color.FromArgb(XEX.O(Ring), (int)colorScheme.O[Surf].R, (int)colorScheme.O[Surf].G, (int)colorScheme.O[Surf].B);
+            else MySolidBrushl.Color = Color.FromArgb(XEX.O(Ring), (int)colorScheme.MbColors[Surf].R, (int)colorScheme.MbColors[Surf].G, (int)colorScheme.MbColors[Surf].B);
             g.FillPolygon(MySolidBrushl, polygon);
         }
 

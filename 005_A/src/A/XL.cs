@@ -39,5 +39,15 @@ namespace A
         {
             throw new System.NotSupportedException("XL.NN: the files don't show what is done to the phase angle.");
         }
+
+        /// <summary>
+        /// The number part of a distribution text box line goes through this with 15 before its type
+        /// is appended (XEX.4); whether it pads, cuts or formats the text to 15 is shown nowhere, so
+        /// it is not supported.
+        /// </summary>
+        public static string AN(string text, int width)
+        {
+            throw new System.NotSupportedException("XL.AN(string, int): what is done to the text is shown nowhere.");
+        }
     }
 }
