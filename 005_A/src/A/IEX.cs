@@ -118,16 +118,16 @@ namespace A
                 {
                     // In this mode the touch range comes from this whole-grid pass. The per-point
                     // tracking further down runs only when jx is set.
-                    touchRange = XEX.O(out touchVoltages, out vtMaxPosition, O.IdZone, EN, O.FieldArray, O.Xarray, O.Yarray, FN, UN, BN, JN, IN);
+                    touchRange = XEX.O(ref touchVoltages, ref vtMaxPosition, O.IdZone, EN, O.FieldArray, O.Xarray, O.Yarray, FN, UN, BN, JN, IN);
                     O.VtMax = touchRange[0];
                     O.VtMin = touchRange[1];
                 }
                 if (FN.jx && useConductorGrid)
                 {
-                    XEX.O(O, out touchVoltages, out cornerPotentials, out segmentsA, EN, AN, FN, BN, JN, IN, NN, CN);
+                    XEX.O(O, ref touchVoltages, ref cornerPotentials, ref segmentsA, EN, AN, FN, BN, JN, IN, NN, CN);
                 }
                 // PN is an out argument here, so this call replaces the array allocated above.
-                stepRange = XEX.O(out PN, out vsMaxPosition, O.IdZone, EN, O.FieldArray, O.Xarray, O.Yarray, FN, BN, JN, IN);
+                stepRange = XEX.O(ref PN, ref vsMaxPosition, O.IdZone, EN, O.FieldArray, O.Xarray, O.Yarray, FN, BN, JN, IN);
                 O.VsMax = stepRange[0];
                 O.VsMin = stepRange[1];
                 limits = JN[0];
@@ -169,14 +169,14 @@ namespace A
                         // The step interpolation is fitted once per cell and then evaluated at
                         // every sub-point, so it must use the same row and column as the touch
                         // interpolation.
-                        stepInterpolation = XEX.O(PN, row, column, FN.VN, FN.IN);
+                        stepInterpolation = XEX.POLINOM_DISCRETIZATION(PN, row, column, FN.VN, FN.IN);
                         safeAreaCode = 0;
                         if (IN.Count() > 1)
                         {
                             limits = JN.SingleOrDefault((Limits limitItem) => limitItem.IDZone == O.IdZone[row, column]);
                             thresholds = XEX.O(limits, FN.jy);
                         }
-                        cellResult = XEX.O(FN, O, AN, EN, JN, VN, BN, thresholds, QF.SafetyLimits, NN, IN, 1.0, out vtMaxPosition, touchVoltages, out cellPotentials, out conductorsA, out conductorsB, out conductorsC, out conductorsD, QN, margin, row, column, rows, columns, 1, CN, useConductorGrid, out potentialA, out potentialB, out flagA, out flagB, previousConductorsC, previousConductorsD, out safeAreaCode, out cornerValues, previousVtMin);
+                        cellResult = XEX.O(FN, O, AN, EN, JN, VN, BN, thresholds, A.QF.SafetyLimits, NN, IN, 1.0, ref vtMaxPosition, touchVoltages, ref cellPotentials, ref conductorsA, ref conductorsB, ref conductorsC, ref conductorsD, QN, margin, row, column, rows, columns, 1, CN, useConductorGrid, ref potentialA, ref potentialB, ref flagA, ref flagB, previousConductorsC, previousConductorsD, ref safeAreaCode, ref cornerValues, previousVtMin);
                         // The next cell receives the conductors found for this one, so this
                         // assignment must follow the classifier call.
                         previousConductorsC = conductorsC;
@@ -191,11 +191,11 @@ namespace A
                             if (limits.LimitsSelection == 1)
                             {
                                 interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
-                                interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
+                                interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
                             }
                             if (limits.LimitsSelection == 2)
                             {
-                                interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
+                                interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
                                 interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
                             }
                         }
@@ -221,7 +221,7 @@ namespace A
                             // The step class is recomputed only for cells not on a zone boundary.
                             // A boundary cell keeps the value left from the cell before it.
                             stepClass = -1;
-                            int stepResult = XEX.O(thresholds, QF.SafetyLimits, 1.0, 1.0, PN, row, column, rows, columns, 1, out stepClass);
+                            int stepResult = XEX.O(thresholds, A.QF.SafetyLimits, 1.0, 1.0, PN, row, column, rows, columns, 1, ref stepClass);
                             // -1 and -2 mean the cell could not be classed as a whole, so it falls
                             // through to sub-point evaluation.
                             if (cellResult != -2 && cellResult != -1 && stepResult != -1)
@@ -234,7 +234,7 @@ namespace A
                                     if (stepResult == 8)
                                     {
                                         tileDrawn = true;
-                                        tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, QF.SafetyLimits, false, ha, cellResult, 1, row, column, new double[4] { cellResult, cellResult, cellResult, cellResult });
+                                        tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.QF.SafetyLimits, false, ha, cellResult, 1, row, column, new double[4] { cellResult, cellResult, cellResult, cellResult });
                                         tiles.Points.AddRange(tile.Points);
                                         tiles.Values.AddRange(tile.Values);
                                     }
@@ -242,7 +242,7 @@ namespace A
                                 if (stepResult == 9)
                                 {
                                     tileDrawn = true;
-                                    tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, QF.SafetyLimits, false, ha, stepResult, 1, row, column, new double[4] { stepResult, stepResult, stepResult, stepResult });
+                                    tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.QF.SafetyLimits, false, ha, stepResult, 1, row, column, new double[4] { stepResult, stepResult, stepResult, stepResult });
                                     tiles.Points.AddRange(tile.Points);
                                     tiles.Values.AddRange(tile.Values);
                                 }
@@ -458,7 +458,7 @@ namespace A
                                         {
                                             pointClass = 3;
                                         }
-                                        XEX.O(tiles, FN, point, pointClass, xStep, yStep, subdivisions);
+                                        XEX.AddCellCorners(tiles, FN, point, pointClass, xStep, yStep, subdivisions);
                                     }
                                 }
                             }
@@ -471,7 +471,7 @@ namespace A
                     // The empty-plot notice is shown here only in jx mode.
                     if (!O.GdiAsTiles.Points.Any())
                     {
-                        VL.AN(ha.O.O(SIX.O(8652)));
+                        A.VL.AN(ha.O.O(SIX.O(8652)));
                     }
                 }
                 O.VtMaxPosition.X = vtMaxPosition[0];
@@ -483,7 +483,7 @@ namespace A
             {
                 // Any failure, including a missing zone or limit, ends the whole scan with a
                 // message. GdiAsTiles is then left unchanged.
-                VL.NN(SIX.O(8675) + ex.Message);
+                A.VL.NN(SIX.O(8675) + ex.Message);
             }
         }
 
@@ -493,12 +493,12 @@ namespace A
         public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<ELX> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, List<GPRItems> RN, List<URX> VN, ref double IN, Standard QN, int BN, List<double> PN, QF GN)
         {
             bool isZoneBoundary = false;
-            if (GN == QF.Voltage || GN == QF.Steps || GN == QF.SafetyLimits)
+            if (GN == A.QF.Voltage || GN == A.QF.Steps || GN == A.QF.SafetyLimits)
             {
                 PN = new List<double>();
             }
             // GPR mode uses no colour steps. With BN = 0, stepSize stays 0.
-            if (GN == QF.GPR)
+            if (GN == A.QF.GPR)
             {
                 BN = 0;
             }
@@ -557,7 +557,7 @@ namespace A
                 XEX.O(XN);
                 if (!FN.jx && !FN.jw)
                 {
-                    double[] touchRange = XEX.O(out touchVoltages, out vtMaxPosition, idZone, EN, fieldArray, O.Xarray, O.Yarray, FN, UN, QN, JN, VN);
+                    double[] touchRange = XEX.O(ref touchVoltages, ref vtMaxPosition, idZone, EN, fieldArray, O.Xarray, O.Yarray, FN, UN, QN, JN, VN);
                     O.VtMax = touchRange[0];
                     O.VtMin = touchRange[1];
                     // If no earlier range gave a usable step, it is derived from the range
@@ -574,7 +574,7 @@ namespace A
                 }
                 if (FN.jx && useConductorGrid)
                 {
-                    XEX.O(O, out touchVoltages, out cornerPotentials, out segmentsA, EN, AN, FN, QN, JN, VN, NN, CN);
+                    XEX.O(O, ref touchVoltages, ref cornerPotentials, ref segmentsA, EN, AN, FN, QN, JN, VN, NN, CN);
                 }
                 // The touch array is stored before the scan, so it reflects whichever of the two
                 // preceding calls ran last.
@@ -620,7 +620,7 @@ namespace A
                             int safeAreaCode = 0;
                             // Cells on a zone boundary are not classed as a whole. cellResult then
                             // keeps its previous value when line 565 tests it.
-                            cellResult = XEX.O(FN, O, AN, EN, JN, RN, QN, thresholds, GN, NN, VN, stepSize, out vtMaxPosition, touchVoltages, out cellPotentials, out conductorsA, out conductorsB, out conductorsC, out conductorsD, IN, margin, row, column, rows, columns, BN, CN, useConductorGrid, out potentialA, out potentialB, out flagA, out flagB, previousConductorsC, previousConductorsD, out safeAreaCode, out cornerValues, minValue);
+                            cellResult = XEX.O(FN, O, AN, EN, JN, RN, QN, thresholds, GN, NN, VN, stepSize, ref vtMaxPosition, touchVoltages, ref cellPotentials, ref conductorsA, ref conductorsB, ref conductorsC, ref conductorsD, IN, margin, row, column, rows, columns, BN, CN, useConductorGrid, ref potentialA, ref potentialB, ref flagA, ref flagB, previousConductorsC, previousConductorsD, ref safeAreaCode, ref cornerValues, minValue);
                             previousConductorsC = conductorsC;
                             previousConductorsD = conductorsD;
                             if (!FN.jw && !FN.jx)
@@ -629,11 +629,11 @@ namespace A
                                 if (limits.LimitsSelection == 1)
                                 {
                                     interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
-                                    interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
+                                    interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
                                 }
                                 if (limits.LimitsSelection == 2)
                                 {
-                                    interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
+                                    interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
                                     interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
                                 }
                             }
@@ -648,7 +648,7 @@ namespace A
                             if (cellResult != -2 && cellResult != -1)
                             {
                                 tileDrawn = true;
-                                if (GN == QF.SafetyLimits)
+                                if (GN == A.QF.SafetyLimits)
                                 {
                                     // In safety-limit mode the four corners take the class code,
                                     // so the tile has one flat colour. Other modes use the corner
@@ -682,12 +682,12 @@ namespace A
                 // Unlike the first scan, the empty-plot notice is shown in every mode.
                 if (!O.GdiAsTiles.Points.Any())
                 {
-                    VL.AN(ha.O.O(SIX.O(8652)));
+                    A.VL.AN(ha.O.O(SIX.O(8652)));
                 }
             }
             catch (Exception ex)
             {
-                VL.NN(SIX.O(8738) + ex.Message);
+                A.VL.NN(SIX.O(8738) + ex.Message);
             }
         }
 
@@ -697,12 +697,12 @@ namespace A
         /// </summary>
         public void O(FD_AC_TSV O, List<ELX> AN, TCX NN, List<Limits> XN, SortedList<double, double> FN, List<URX> JN, ref double EN, Standard CN, int UN, List<double> RN, QF VN, ref double[,] IN)
         {
-            if (VN == QF.Voltage || VN == QF.Steps || VN == QF.SafetyLimits)
+            if (VN == A.QF.Voltage || VN == A.QF.Steps || VN == A.QF.SafetyLimits)
             {
                 RN = new List<double>();
             }
             // GPR mode uses no colour steps. With UN = 0, stepSize stays 0.
-            if (VN == QF.GPR)
+            if (VN == A.QF.GPR)
             {
                 UN = 0;
             }
@@ -735,7 +735,7 @@ namespace A
                 XEX.O(AN);
                 // IN is an out argument here, so it replaces the array allocated above, and the
                 // result is also stored on the study.
-                double[] stepRange = XEX.O(out IN, out vsMaxPosition, O.IdZone, FN, O.FieldArray, O.Xarray, O.Yarray, NN, CN, XN, JN);
+                double[] stepRange = XEX.O(ref IN, ref vsMaxPosition, O.IdZone, FN, O.FieldArray, O.Xarray, O.Yarray, NN, CN, XN, JN);
                 O.StepVoltages = IN;
                 if (stepSize == 0.0)
                 {
@@ -759,7 +759,7 @@ namespace A
                         tile = new PointRGB_Value();
                         tileDrawn = false;
                         isZoneBoundary = XEX.O(O.IdZone, row, column);
-                        interpolation = XEX.O(IN, row, column, NN.VN, NN.IN);
+                        interpolation = XEX.POLINOM_DISCRETIZATION(IN, row, column, NN.VN, NN.IN);
                         if (!isZoneBoundary)
                         {
                             if (JN.Count() > 1)
@@ -773,7 +773,7 @@ namespace A
                             YUX thresholds = XEX.O(limits, NN.jy);
                             int stepClass = -1;
                             // -1 means the cell is not uniform and must be sampled point by point.
-                            int classResult = XEX.O(thresholds, VN, stepSize, minValue, IN, row, column, rows, columns, UN, out stepClass);
+                            int classResult = XEX.O(thresholds, VN, stepSize, minValue, IN, row, column, rows, columns, UN, ref stepClass);
                             if (classResult != -1)
                             {
                                 tileDrawn = true;
@@ -801,12 +801,12 @@ namespace A
                 O.GdiAsTiles = tiles;
                 if (!O.GdiAsTiles.Points.Any())
                 {
-                    VL.AN(ha.O.O(SIX.O(8652)));
+                    A.VL.AN(ha.O.O(SIX.O(8652)));
                 }
             }
             catch (Exception ex)
             {
-                VL.NN(SIX.O(8787) + ex.Message);
+                A.VL.NN(SIX.O(8787) + ex.Message);
             }
         }
     }
