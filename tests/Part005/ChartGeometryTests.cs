@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Numerics;
+using A;
+using ValvoZa.Classes.Graphic;
+using Xunit;
+
+namespace Tests.Part005
+{
+    public class ChartGeometryTests
+    {
+        // A calculation line drawn on the charts starts at its start point: x 3, y 4, 10 m along +x.
+        [Fact]
+        public void CalculationLineStartsAtItsStartPoint()
+        {
+            var line = XEX.O(new WUX(3, 4, 0, 0, 0, 10, 1, 0, "", Complex.Zero, true, false, false));
+
+            Assert.Equal(3.0, line.Start.X, 9);
+            Assert.Equal(4.0, line.Start.Y, 9);
+            Assert.Equal(13.0, line.End.X, 9);
+            Assert.Equal(4.0, line.End.Y, 9);
+        }
+
+        // Two soil zone seeds at x = -1 and x = 1: the zone outline between them is the line x = 0,
+        // across the whole 10 m x 10 m volume.
+        [Fact]
+        public void ZoneOutlineIsTheBisectorOfTwoSeeds()
+        {
+            var seeds = new List<ELX> { new ELX(1, "a", -1, 0, false), new ELX(2, "b", 1, 0, false) };
+            var volume = new VolumeVisualization { xd1 = -5, xd2 = 5, yd1 = -5, yd2 = 5, zd1 = -1, zd2 = 1 };
+
+            var bisectors = XEX.O(seeds);
+            var outline = XEX.O(seeds, bisectors[0], volume, new GEX(0, 0, 100, 100), 0.001);
+
+            Assert.Single(bisectors);
+            Assert.Equal(0.0, outline.Start.X, 6);
+            Assert.Equal(0.0, outline.End.X, 6);
+            Assert.Equal(-5.0, outline.Start.Y, 6);
+            Assert.Equal(5.0, outline.End.Y, 6);
+        }
+    }
+}
