@@ -502,7 +502,7 @@ namespace A
 
                             // Selection 1 draws the el_Utp and el_Usp pair with long dashes.
                             // Selection 3 draws the el_Ustp and el_Ussp pair with dash-dot, or
-                            // their _cov variants when settings.ma is set. Selection 2 draws both
+                            // their _cov variants when settings.O is set. Selection 2 draws both
                             // pairs. Only limits[0] sets the selection for every segment.
                             if (limits[0].LimitsSelection == 1 || limits[0].LimitsSelection == 2)
                             {
@@ -518,14 +518,14 @@ namespace A
                             if (limits[0].LimitsSelection == 3 || limits[0].LimitsSelection == 2)
                             {
                                 limitPen.DashPattern = dashDot;
-                                if (!settings.ma)
+                                if (!settings.O)
                                 {
                                     limitPen.Color = ha.NN[14];
                                     chartGraphics.DrawLine(limitPen, (float)xStart, area.NN - (int)Math.Round(limits[limitIndex].el_Ustp * scaleV - offset, 0), (float)xEnd, (float)(area.NN - (int)Math.Round(limits[limitIndex].el_Ustp * scaleV - offset, 0)));
                                     limitPen.Color = ha.NN[17];
                                     chartGraphics.DrawLine(limitPen, (float)xStart, area.NN - (int)Math.Round(limits[limitIndex].el_Ussp * scaleV - offset, 0), (float)xEnd, (float)(area.NN - (int)Math.Round(limits[limitIndex].el_Ussp * scaleV - offset, 0)));
                                 }
-                                else if (settings.ma)
+                                else if (settings.O)
                                 {
                                     limitPen.Color = ha.NN[14];
                                     chartGraphics.DrawLine(limitPen, (float)xStart, area.NN - (int)Math.Round(limits[limitIndex].el_Ustp_cov * scaleV - offset, 0), (float)xEnd, (float)(area.NN - (int)Math.Round(limits[limitIndex].el_Ustp_cov * scaleV - offset, 0)));
@@ -2825,7 +2825,7 @@ namespace A
                 }
 
                 painter.O(g, module, settings.ly, settings.lz, settings.mb, settings.mc, ref textPos);
-                painter.O(g, settings.ma, ref textPos);
+                painter.O(g, settings.O, ref textPos);
                 painter.O(g, module, brush, legendValue, autoScale, showLimits, textPos);
             }
 
