@@ -169,7 +169,7 @@ namespace A
                         // The step interpolation is fitted once per cell and then evaluated at
                         // every sub-point, so it must use the same row and column as the touch
                         // interpolation.
-                        stepInterpolation = XEX.POLINOM_DISCRETIZATION(PN, row, column, FN.VN, FN.IN);
+                        stepInterpolation = XEX.O(PN, row, column, FN.VN, FN.IN);
                         safeAreaCode = 0;
                         if (IN.Count() > 1)
                         {
@@ -191,11 +191,11 @@ namespace A
                             if (limits.LimitsSelection == 1)
                             {
                                 interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
-                                interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
+                                interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                             }
                             if (limits.LimitsSelection == 2)
                             {
-                                interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
+                                interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                                 interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
                             }
                         }
@@ -458,7 +458,7 @@ namespace A
                                         {
                                             pointClass = 3;
                                         }
-                                        XEX.AddCellCorners(tiles, FN, point, pointClass, xStep, yStep, subdivisions);
+                                        XEX.O(tiles, FN, point, pointClass, xStep, yStep, subdivisions);
                                     }
                                 }
                             }
@@ -629,11 +629,11 @@ namespace A
                                 if (limits.LimitsSelection == 1)
                                 {
                                     interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
-                                    interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
+                                    interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                                 }
                                 if (limits.LimitsSelection == 2)
                                 {
-                                    interpolation.Add(XEX.SURFACE_DISCRETIZATION(touchVoltages, row, column, FN.VN, FN.IN));
+                                    interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                                     interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
                                 }
                             }
@@ -759,7 +759,7 @@ namespace A
                         tile = new PointRGB_Value();
                         tileDrawn = false;
                         isZoneBoundary = XEX.O(O.IdZone, row, column);
-                        interpolation = XEX.POLINOM_DISCRETIZATION(IN, row, column, NN.VN, NN.IN);
+                        interpolation = XEX.O(IN, row, column, NN.VN, NN.IN);
                         if (!isZoneBoundary)
                         {
                             if (JN.Count() > 1)

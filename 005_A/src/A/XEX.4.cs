@@ -608,7 +608,7 @@ namespace A
 
             // The four deltas are filled first and shared by both endpoints, so both ends of the
             // line go through the same projection.
-            XEX.WindowSublight(UN, ref _yDelta_1_L3, ref _xDelta_3_L5, ref _yDelta_2_L3, ref _yDelta_2_M1);
+            XEX.O(UN, ref _yDelta_1_L3, ref _xDelta_3_L5, ref _yDelta_2_L3, ref _yDelta_2_M1);
 
             _result1 = XEX.O(O, AN, NN, UN.alfa, _yDelta_1_L3, _xDelta_3_L5, RN.NN, EN);
 

@@ -180,7 +180,7 @@ namespace A
         /// row) on a grid split into divisions steps each way. The node owns half a step on each
         /// side and is clipped at the grid border. column and row are expected in 0..divisions.
         /// </summary>
-        public static void AddCellCorners(ValvoZa.Classes.Graphic.PointRGB_Value cell, TCX grid, LLX centre, double value, int column, int row, int divisions)
+        public static void O(ValvoZa.Classes.Graphic.PointRGB_Value cell, TCX grid, LLX centre, double value, int column, int row, int divisions)
         {
             double halfWidth;
             double xMax = 0;

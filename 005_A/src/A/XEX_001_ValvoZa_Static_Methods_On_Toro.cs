@@ -74,11 +74,11 @@ namespace A
         /// Same bilinear fit as the first patch of TRIANGLE_DESCRETIZATION. dx or dy of zero yields
         /// infinities, not an exception, because this is double division.
         /// </summary>
-        public static SUX POLINOM_DISCRETIZATION(double[,] Surf, int _j, int _i, double dx, double dy)
+        public static SUX O(double[,] Surf, int _j, int _i, double dx, double dy)
         {
             return new SUX(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
         }
-        public static SUX SURFACE_DISCRETIZATION(double[,] Surf, int _j, int _i, double dx, double dy)
+        public static SUX AN(double[,] Surf, int _j, int _i, double dx, double dy)
         {
             return new SUX(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
         }
@@ -154,7 +154,7 @@ namespace A
         /// parameters. When alfa is nonzero, the start is moved so that the rotated rectangle keeps
         /// the same centre.
         /// </summary>
-        public static void WindowSublight(VolumeVisualization windowVisualisation, ref double X00, ref double Y00, ref double dX, ref double dY)
+        public static void O(VolumeVisualization windowVisualisation, ref double X00, ref double Y00, ref double dX, ref double dY)
         {
             double R = 0;
             if (windowVisualisation.alfa != 0)
