@@ -22,9 +22,9 @@ namespace A
         /// </summary>
         public void O(Bitmap chart, Bitmap legend, List<XRX> layers, List<NRX> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, GEX layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
         {
-            // Fails before any drawing when ha is unset, since the colours (the chart palette, ha.NN) and layer
-            // mode are all read from it; this exception is thrown outside the try and reaches the
-            // caller.
+            // Fails before any drawing when ha is unset, since the colours (the chart palette,
+            // ha.NN) and layer mode are all read from it; this exception is thrown outside the try
+            // and reaches the caller.
             if (base.ha == null)
             {
                 throw new Exception(SIX.O(12897));
