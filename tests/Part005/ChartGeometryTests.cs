@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Numerics;
 using A;
@@ -36,6 +37,21 @@ namespace Tests.Part005
             Assert.Equal(0.0, outline.End.X, 6);
             Assert.Equal(-5.0, outline.Start.Y, 6);
             Assert.Equal(5.0, outline.End.Y, 6);
+        }
+
+        // An area map cell read from the grid (value 5, 7 at [0, 0]) for point i = 2 of 5 along a
+        // 10 m area: 4 m further along the area heading, here +y (turned 90 degrees).
+        [Fact]
+        public void GridCellPointFollowsTheAreaHeading()
+        {
+            var area = new TCX("area", 0, 0, 0, 0, 0, Math.PI / 2, 0, 10, 4, 2, 2, 0, "", Complex.Zero, false, false, false);
+            double x = 0, y = 0, z = 0;
+
+            XEX.O(ref x, ref y, ref z, new double[,] { { 5 } }, new double[,] { { 7 } }, new double[,] { { 1 } }, 0, 0, 2, 0, 5.0, area);
+
+            Assert.Equal(5.0, x, 9);
+            Assert.Equal(11.0, y, 9);
+            Assert.Equal(1.0, z, 9);
         }
     }
 }
