@@ -97,6 +97,8 @@ namespace XGSLabGlobals.Enums
         // The product modules of the ribbon's launcher (A/XW.9 modeLaunc), as its images name them:
         // _01_gsa, _02_gsa_fd, _03_xgsa_fd, _04_xgsa_td, _05_nets, _06_shield, _07_shield_A.
         GsPro = GSA, GssPro = GSA_FD, XgsPro = XGSA_FD, TsPro = XGSA_TD, FDPro = NETS, ShieldPro = SHIELD,
-        ShieldAPro = SHIELD_A
+        ShieldAPro = SHIELD_A,
+        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.4 (FieldCalculation).
+        RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation
     }
 }
