@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
 using ValvoZa.Classes.Support;
+using ValvoZa.Dxf;
 
 namespace A
 {
