@@ -220,5 +220,24 @@ namespace A
                 }
             }
         }
+
+        /// <summary>The lookups under the name XXN's code uses (iG.CF.RE(key[, args])).</summary>
+        public string RE(string key) => O(key);
+
+        public string RE(string key, params object[] args) => O(key, args);
+
+        /// <summary>A lookup with its arguments filled in, under the name TT's code uses (O(key, args)).</summary>
+        public string Translate(string key, params object[] args) => O(key, args);
+
+        /// <summary>A lookup under the name RO's code uses (language.Dictionary(key)).</summary>
+        public string Dictionary(string key) => O(key);
+
+        /// <summary>The lookups under the name MZImpedances' code uses (Language.GetStringResource(key[, args])).</summary>
+        public string GetStringResource(string key) => O(key);
+        public string GetStringResource(string key, params object[] args) => O(key, args);
+
+        /// <summary>The lookups under the name XK's code uses (General.GetLanguageString(key[, args])).</summary>
+        public string GetLanguageString(string key) => O(key);
+        public string GetLanguageString(string key, params object[] args) => O(key, args);
     }
 }
