@@ -8,6 +8,11 @@ namespace XGSLabGlobals.Enums
         Null,
         Five,
         Fifty,
-        NinetyFive
+        NinetyFive,
+        // XGSLab.Utilities.BVN's names: the 5th, 50th and 95th percentile body resistances, which pick
+        // the 5/50/95 sample curves (lSamples*5hh, *50hh, *95hh).
+        Percentile5 = Five,
+        Percentile50 = Fifty,
+        Percentile95 = NinetyFive
     }
 }

@@ -20,6 +20,9 @@ namespace XGSLabGlobals.Enums
 
         // XXN's name for its required positive values: FXN, its two-winding twin, makes the same
         // checks (message 84616 with 80804, bound 0) with Upper.
-        Coms_NotEqual = Upper
+        Coms_NotEqual = Upper,
+        // VK's name for the same rule: UK.2, its twin, makes the same checks (message 80770, the same
+        // quantities and bounds) with Greater.
+        D = Upper
     }
 }

@@ -66,7 +66,7 @@ namespace XGSLab.Utilities
             {
                 Conductors cond = new Conductors
                 {
-                    ly_L = ToKit.CartesianDistance(xs, ys, zs, xe, ye, ze)
+                    ly_L = HJX.O(xs, ys, zs, xe, ye, ze)
                 };
 
                 tag = pv.SelectConductorTag(nCond, ncd);
@@ -217,7 +217,7 @@ namespace XGSLab.Utilities
             {
                 // On failure the error is logged and 0 is returned, so a caller summing counts
                 // gets no contribution from this conductor rather than an exception.
-                UL.GuiL(SmartResources.String10622_String, ex, null);
+                VL.O(SmartResources.String10622_String, ex, null);
             }
 
             return count;
@@ -260,7 +260,7 @@ namespace XGSLab.Utilities
             NetsBus netsBus = new NetsBus();
             if (tag == "")
             {
-                tag = ig.LH.O(__.O(20502));
+                tag = ig.LH.O(GDN.O(20502));
             }
             netsBus.Idx = idx;
             netsBus.Name = idx.ToString();
@@ -284,7 +284,7 @@ namespace XGSLab.Utilities
                 netsBus.Yt = netsBus.Ys + 2;
             }
             // The length is measured in the XY plane only, with Z taken as 0.
-            netsBus.L = ToKit.CartesianDistance(xs, ys, 0, xe, ye, 0);
+            netsBus.L = HJX.O(xs, ys, 0, xe, ye, 0);
 
             return netsBus;
         }
@@ -366,8 +366,8 @@ namespace XGSLab.Utilities
                 if (numCond > 2)
                 {
                     
-                    string message = ig.LH.O(__.O(5662));
-                    UL.GuiL(ig.LH.O(__.O(5662)));
+                    string message = ig.LH.O(GDN.O(5662));
+                    UL.GuiL(ig.LH.O(GDN.O(5662)));
                     VL.O(StatusLogLevel.Warning, message, "");
                     return false;
                 }
@@ -392,8 +392,8 @@ namespace XGSLab.Utilities
             // segments each, since ceil(5/2) = 3.
             double meshLen = con.ly_L / con.dv_N;
 
-            L1 = ToKit.CartesianDistance(xmid, ymid, zmid, con.ly_Xs, con.ly_Ys, con.ly_Zs);
-            L2 = ToKit.CartesianDistance(xmid, ymid, zmid, con.ly_Xe, con.ly_Ye, con.ly_Ze);
+            L1 = HJX.O(xmid, ymid, zmid, con.ly_Xs, con.ly_Ys, con.ly_Zs);
+            L2 = HJX.O(xmid, ymid, zmid, con.ly_Xe, con.ly_Ye, con.ly_Ze);
 
             // The clone takes idx one past the given id.
             id += 1;
@@ -571,7 +571,7 @@ namespace XGSLab.Utilities
                     ppvlc.lc_p_flag_ustuss = false;
                     ppvlc.lc_p_flag_utus = true;
                 }
-                PS.SaveProjectData(ig, false);
+                YB.O(ig, false);
             }
             catch (Exception e)
             {
@@ -588,7 +588,7 @@ namespace XGSLab.Utilities
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
             refs.EC = selectStd(std, ig);
-            PS.SaveProjectData(ig, false);
+            YB.O(ig, false);
         }
 
         public static void StdCS(string std, IG ig)
@@ -596,7 +596,7 @@ namespace XGSLab.Utilities
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
             refs.CS = selectStd(std, ig);
-            PS.SaveProjectData(ig, false);
+            YB.O(ig, false);
         }
 
         public static void StdEMFX(string std, IG ig)
@@ -604,13 +604,13 @@ namespace XGSLab.Utilities
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
             refs.EMEffects = selectStd(std, ig);
-            PS.SaveProjectData(ig, false);
+            YB.O(ig, false);
         }
 
         public static int SelectStddardShield(this IG ig, string std)
         {
             int iStd = 0;
-            string confirmMsg = ig.LH.O(__.O(9066));
+            string confirmMsg = ig.LH.O(GDN.O(9066));
             ProjectInfo oinfo = ig.GetProjectInfo();
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;

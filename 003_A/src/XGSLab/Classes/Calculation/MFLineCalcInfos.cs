@@ -6,7 +6,6 @@ using System.Linq;
 using System.Numerics;
 using System.Xml.Serialization;
 using XGSLab.Classes.Calculation;
-using XGSLab.Classes.Solver;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
