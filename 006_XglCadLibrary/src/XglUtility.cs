@@ -356,6 +356,18 @@ namespace XglCadLibrary
             drawBox.RecordOperations(entities.old, ObjectOperations.Modified);
             return entities;
         }
+
+        /// <summary>
+        /// Removes every entity of type T from the draw box's model and redraws it (EJN rebuilds its
+        /// symbols and connection spheres so: every entity of that type out, the CAD manager's list in).
+        /// </summary>
+        public static void RemoveEntitiesType<T>(this XglDrawBox drwbox) where T : Entity
+        {
+            var list = drwbox.CADFrame.Model.Entities;
+            foreach (var entity in list.OfType<T>().ToList())
+                list.Remove(entity);
+            drwbox.CADFrame.Model.Invalidate();
+        }
     }
 
 }

@@ -17,6 +17,9 @@ namespace XGSLabGlobals.Enums
         BothSoils = SoilSurface + 1,
         Ground2,
         Mutual,
-        Zone3
+        Zone3,
+        // HG's name for the zoned model: only with it does HG pick each element's zone at its
+        // midpoint (and mark the element's parameter set SoilModelZone = 2); else it takes the first zone.
+        LayeredSoil1D = MultiZone
     }
 }
