@@ -11,6 +11,8 @@ namespace XGSLabGlobals.Enums
         // The names the windows use for the same two models.
         Single = OneLayer, SingleLayer = OneLayer, Uniform = OneLayer, UniformM = OneLayer,
         UniformModel = OneLayer, Homogeneous = OneLayer, Ground = OneLayer,
-        Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer
+        Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer,
+        // ZAN's name for the homogeneous (one-layer) model.
+        HomogeneousSoil = OneLayer
     }
 }

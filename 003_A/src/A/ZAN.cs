@@ -640,7 +640,7 @@ namespace A
 			profile.fwt = position;
 			profile.EMagnForcesGraphVals.ComponentPlotFlag.Clear();
 			profile.EMagnForcesGraphVals.Values.Clear();
-			profile.EMagnForcesGraphVals.O(forces.EMaF);
+			profile.EMagnForcesGraphVals.CopyFrom(forces.EMaF);
 			// Same banding as SetProfileData. colors needs at least 16 entries and levels at most
 			// 14.
 			double step = Math.Abs((query.MaxR - query.MinR) / (double)levels);
@@ -1880,7 +1880,7 @@ namespace A
 			this.mfData = new FD_LC_MF();
 			// The container is reset to span frames 0 to count − 1 of the stored time-domain
 			// results before the first tick.
-			this.mfData.O(0.0, 0.0, (double)(this.diy.oz.Count<TD_LC_MF>() - 1));
+			this.mfData.O(0.0, 0.0, this.diy.oz.Count<TD_LC_MF>() - 1);
 			this.frameIndex = 0;
 			this.animationTimer.Start();
 		}
@@ -1892,7 +1892,7 @@ namespace A
 			CKN ckn = this.graph as CKN;
 			this.lineGraph = ckn;
 			this.efData = new FD_LC_EF();
-			this.efData.O(0.0, 0.0, (double)(this.diy.pa.Count<TD_LC_EF>() - 1));
+			this.efData.O(0.0, 0.0, this.diy.pa.Count<TD_LC_EF>() - 1);
 			this.frameIndex = 0;
 			this.animationTimer.Start();
 		}
