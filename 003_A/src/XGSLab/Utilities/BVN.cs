@@ -56,7 +56,7 @@ namespace XGSLab.Utilities
 
             if (rv == null)
             {
-                rv = pv.GetRefValues();
+                rv = pv.GetProjectVariable();
             }
             int nCond = 0, startIdx = 0;
             // nCond is the number of conductor lines to create for this reference and startIdx the
@@ -122,7 +122,7 @@ namespace XGSLab.Utilities
                 cond.ly_Xe = xe;
                 cond.ly_Ye = ye;
                 cond.ly_Ze = ze;
-                cond.ly_a = (double)ConstF.Aep;
+                cond.ly_a = (double)HFX.GN;
                 cond.el_Jes_Re = 0;
                 cond.el_Jes_Im = 0;
                 cond.el_Jee_Re = 0;
@@ -243,7 +243,7 @@ namespace XGSLab.Utilities
             idp = ig.Project.IDProject;
             if (pv == null)
             {
-                pv = ig.GetRefValues();
+                pv = ig.GetProjectVariable();
             }
 
             if (idx == 0)
@@ -489,7 +489,7 @@ namespace XGSLab.Utilities
                 RefSelection refs = ig.GetRefSelection();
                 ig.AreTSVLimitsApplied = false;
                 ig.qp = false;
-                PpvLc ppvlc = ig.GetLimitsControlsMaxValuesFromDb();
+                PpvLc ppvlc = ig.GetPpvLc();
                 refs.IDProject = ig.Project.IDProject;
                 // The TSV reference stores the numeric value of the Standard passed in, whatever
                 // std matches.
