@@ -173,7 +173,13 @@ namespace XglCadLibrary
 
         Source,
 
-        ScreenedCond
+        ScreenedCond,
+
+        // EJN's names for the arrows of its main, source and screened conductor lines: the
+        // default style (the one XglArrows starts with), Source and ScreenedCond.
+        ArrowDefault = NULL,
+        ArrowSource = Source,
+        ArrowScreened = ScreenedCond
 
     }
 
