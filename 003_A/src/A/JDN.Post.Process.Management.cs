@@ -24,6 +24,12 @@ namespace A
         /// Format des fichiers exportés
         /// </summary>
         public FileFormat FormatType { get; set; } = FileFormat.OLD;
+
+        /// <summary>
+        /// The files ExtractFiles takes (its doc: a zip, tsv or json file), as Path.GetExtension gives
+        /// them lower-cased.
+        /// </summary>
+        private static readonly string[] ALLOWED_EXTENSION = { ".zip", ".tsv", ".json" };
         #region Constructeur
 
         /// <summary>

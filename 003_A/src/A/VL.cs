@@ -134,5 +134,14 @@ namespace A
         {
             return XglLibrary.Classes.XglUtility.RetOSNumber(value);
         }
+
+        /// <summary>
+        /// Packs a folder, with everything in it, into a zip file at the given path (JDN's export
+        /// zips its TEMP folder of result files so before removing the folder).
+        /// </summary>
+        public static void XN(string folder, string zipFile)
+        {
+            System.IO.Compression.ZipFile.CreateFromDirectory(folder, zipFile);
+        }
     }
 }

@@ -88,7 +88,7 @@ namespace XGSLab.Utilities
                 // throws if the library list is empty.
                 if (cond.IdCond == 0)
                 {
-                    cond.IdCond = llcnd.Min(c => c.IdCond);
+                    cond.IdCond = llcnd.Min(c => c.ID);
                 }
 
                 if (isYStation)
