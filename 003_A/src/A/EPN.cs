@@ -1901,7 +1901,7 @@ namespace A
 
 		private List<Entity> kye()
 		{
-			ProjectVariable projectVariable = UFX.O(this.fio.Project.ctx, this.fio.Project.IDProject);
+			ProjectVariable projectVariable = UFX.iq(this.fio.Project.ctx, this.fio.Project.IDProject);
 			bool settingsCoordinateSystem = this.fio.Settings.NN;
 			Point3D pt = new Point3D(projectVariable.ly_vv_x1, projectVariable.ly_vv_y1, 0.0);
 			Point3D pt2 = new Point3D(projectVariable.ly_vv_x1 + projectVariable.DeltaX, projectVariable.ly_vv_y1, 0.0);
@@ -2212,7 +2212,7 @@ namespace A
 				{
 					PRIROBEXLibrary.Enums.ProjectUnits projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.fio.Settings.FN);
 					ProjectVariable projectVariable = YB.krx(this.fio);
-					ShieldParams shieldParams = UFX.O(this.fio.Project.ctx, 1);
+					ShieldParams shieldParams = UFX.iv(this.fio.Project.ctx, 1);
 					List<Layer> list = new List<Layer>();
 					List<Point3D> list2 = new List<Point3D>();
 					List<Color> list3 = new List<Color>();

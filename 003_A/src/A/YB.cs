@@ -208,5 +208,12 @@ namespace A
                 DbVersion = version == null ? 0 : version.Version1
             };
         }
+
+        /// <summary>The project's shield parameters row (RPN reads its safety tolerance), through part
+        /// 004's get-or-create reader of that row by project id.</summary>
+        public static ShieldParams ksa(IG app)
+        {
+            return Ctx(app).iv(app.Project.IDProject);
+        }
     }
 }
