@@ -20,7 +20,7 @@ namespace A
             // settings string names no ProjectUnits member.
             PRIROBEXLibrary.Enums.ProjectUnits projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.fio.Settings.FN);
             this.Params = new IBN(FormCaption);
-            this.Params.O = XGSLab.Properties.Settings.Default.Transparency;
+            this.Params.Transparency = XGSLab.Properties.Settings.Default.Transparency;
             this.StdFont = XGSLab.Properties.Settings.Default.FontLegend;
         }
 
@@ -925,7 +925,7 @@ namespace A
                                 Params.LabelUnit = " V/m";
                             }
                             Params.kyc();
-                            this.Legend.O = accessParams;
+                            this.Legend.Limits = accessParams;
                             Params.Caption = this.FormCaption;
                             this.Params = Params;
                             ScalarMesh gridTileMesh = new ScalarMesh(Params, mAreaSize, gridValues);
@@ -978,7 +978,7 @@ namespace A
                     fio.PostPro.FD_AC_TSV.step = ((BL)fio).O.O("StepVoltage");
                 }
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(this.fio), (int)limitChoice);
-                this.Legend.O = accessParams;
+                this.Legend.Limits = accessParams;
 
                 QF ColCode = default(QF);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
