@@ -62,6 +62,11 @@ namespace XGSLabGlobals.Enums
             // case beside EF), the Ground83 module's results, the imported input data.
             EF_Dyna = ACConduction + 1, kA, Grounding83, INPUT_DATA,
             // The post-processing manager's shield case builds its region with type 4, SHIELD's value.
-            Shield = SHIELD
+            Shield = SHIELD,
+            // 005's line charts: CEX's voltage legend passes mo, its magnetic one mg (scaled by 1e6, as
+            // tesla to microtesla), its electric one mi. BEX prints the line's tilt only for LF and OF:
+            // the MF and EF lines are built with a tilt, the TSV line with 0 (which of the two is which
+            // isn't told; BEX only tests them together).
+            mo = TSV, mg = MF, mi = EF, LF = MF, OF = EF
         }
 }

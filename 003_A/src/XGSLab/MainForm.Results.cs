@@ -17,6 +17,15 @@ namespace A
     {
         // EditItem is declared once, in A/XW.10.cs.
 
+        /// <summary>
+        /// The other naming's value converter of the touch/step profile: A/XW.6 builds the same
+        /// second series from the same uss values with Math.Abs.
+        /// </summary>
+        private static class ValueConverter
+        {
+            internal static double ToValue(double value) => Math.Abs(value);
+        }
+
         private void O(object sender, List<(EnumerationGraph, int, Point3D)> picks)
         {
             if (picks == null || !picks.Any())
@@ -144,10 +153,10 @@ namespace A
                 List<CellIO> cellIOs = ResultsHelper.GetCellIOs(moApp, moApp.Module);
                 List<CellIO> selected = new List<CellIO>();
                 double offset = 0d;
-                GEX bounds = new GEX(0, 0, moApp.Settings.FN, moApp.Settings.XN);
+                GEX bounds = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
                 // The bitmaps are one pixel larger than the graph bounds, so drawing at the far
                 // edge coordinates stays inside the image.
-                Bitmap graphImage = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+                Bitmap graphImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 Bitmap legendImage = new Bitmap(HFX.UN, HFX.CN + 1);
                 LT window = new LT(moApp, null, EnumerationGraph.NetsCellsGraph);
                 window.Text = DateTime.Now.ToString(GDN.O(5105));

@@ -15,6 +15,11 @@ namespace A
 {
     public partial class XW
     {
+        // The ribbon's lookups of its named texts (FormsTexts, PrjTexts, MessageText: XWTexts.cs)
+        // are this program's translator under other names.
+        private string geti18n_Form(string key) => moApp.Language.O(key);
+        private string geti18n_DomPrj(string key) => moApp.Language.O(key);
+        private string geti18n_MenuItem(string key) => moApp.Language.O(key);
 
     #region << Calculation Methods >>
 
@@ -215,7 +220,7 @@ namespace A
                 // Blank bitmaps one pixel larger than the settings sizes are the fallback when an
                 // image file is missing, so DisplayImage still gets a bitmap after the not-found
                 // message.
-                Bitmap bmp1 = new Bitmap(moApp.Settings.FN + 1, moApp.Settings.XN + 1);
+                Bitmap bmp1 = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 Bitmap bmp2 = new Bitmap(HFX.UN, HFX.CN + 1);
                 ZAN bmpForm = new ZAN(moApp, EnumerationGraph.NONE);
 
