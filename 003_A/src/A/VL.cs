@@ -136,6 +136,15 @@ namespace A
         }
 
         /// <summary>
+        /// Packs a folder, with everything in it, into a zip file at the given path (JDN's export
+        /// zips its TEMP folder of result files so before removing the folder).
+        /// </summary>
+        public static void XN(string folder, string zipFile)
+        {
+            System.IO.Compression.ZipFile.CreateFromDirectory(folder, zipFile);
+        }
+
+        /// <summary>
         /// 005's colour level of a map value (XEX_B: (int)VL.AN(offset / step, 1.0) + 1): a ratio
         /// brought to whole steps of the second argument, but whether it rounds, floors or truncates
         /// is shown nowhere, so it is not supported.
