@@ -21,6 +21,12 @@ namespace XGSLabGlobals.Enums
         ReadyToCalculate = stDebugOk,
         CalculationCompleted = stCalculateOk,
         ModuleSet = stModuleOk,
-        WaveformFilled = stWaveFormOk
+        WaveformFilled = stWaveFormOk,
+
+        // The project panel's names for the same two steps: its spin/combo guards ask when the
+        // status is Completed and on yes set Dirty, as BVN.kwu asks past CalculationCompleted and
+        // on yes sets ReadyToCalculate.
+        Completed = stCalculateOk,
+        Dirty = stDebugOk
     }
 }

@@ -39,6 +39,12 @@ namespace XGSLab.Controls
         public static void SaveDb(IG app, bool flag) => YB.O(app, flag);
     }
 
+    /// <summary>The nets cells under the helper name the panel's nets results call it by.</summary>
+    internal static class NetsHelper
+    {
+        public static List<NetsCell> GetNetsCells(IG app) => AppDataHelper.GetNetsCells(app);
+    }
+
     internal static class PpvHelper
     {
         /// <summary>The project's area records of the result kind.</summary>

@@ -93,13 +93,13 @@ namespace XGSLab.Controls
                     var param = _app.GetSoilParameter();
                     // GetEffective is called twice with identical arguments, once for Rho and once
                     // for Eps, so the two values must come from the same inputs.
-                    param.rhoe_eff = SoilHelper.GetEffective(_app, param.rhoe_lf, param.epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
-                    param.epsre_eff = SoilHelper.GetEffective(_app, param.rhoe_lf, param.epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
+                    param.rhoe_eff = A.VQN.O(_app, param.rhoe_lf, param.epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
+                    param.epsre_eff = A.VQN.O(_app, param.rhoe_lf, param.epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
 
                     foreach (var r in _app.GetSoilLayers())
                     {
-                        r.Rho_eff = SoilHelper.GetEffective(_app, r.Rho_lf, r.Epsr_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
-                        r.Epsr_eff = SoilHelper.GetEffective(_app, r.Rho_lf, r.Epsr_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
+                        r.Rho_eff = A.VQN.O(_app, r.Rho_lf, r.Epsr_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
+                        r.Epsr_eff = A.VQN.O(_app, r.Rho_lf, r.Epsr_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
                     }
 
                     // Refreshes the multilayer grid so it shows the recomputed effective values.
@@ -111,8 +111,8 @@ namespace XGSLab.Controls
 
                     foreach (var r in _soilZones)
                     {
-                        r.Rhoe_eff = SoilHelper.GetEffective(_app, r.Rhoe_lf, r.Epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
-                        r.Epsre_eff = SoilHelper.GetEffective(_app, r.Rhoe_lf, r.Epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
+                        r.Rhoe_eff = A.VQN.O(_app, r.Rhoe_lf, r.Epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Rho;
+                        r.Epsre_eff = A.VQN.O(_app, r.Rhoe_lf, r.Epsre_hf, (SoilFreqDep)param.CalcModel, _app.Frequency).Eps;
                     }
 
                     // Refreshes the multizone grid after the zone values change.
@@ -439,7 +439,7 @@ namespace XGSLab.Controls
         {
             // Ignores text changes while values are loaded programmatically or a calculation is
             // running, so neither marks the parameters as edited.
-            if (_loadingLC || _app.Calc.CalcStatus == XGSLabCalcStatusEnum.Calculating) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
             // Results are disabled right away, but the edit is only written to the model when
             // ConfirmLcTsv runs.
             ActivateGroupBox(LineBoxesTSV.Results, false);
@@ -448,14 +448,14 @@ namespace XGSLab.Controls
 
         private void lcMfParam_TextChanged(object sender, EventArgs e)
         {
-            if (_loadingLC || _app.Calc.CalcStatus == XGSLabCalcStatusEnum.Calculating) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
             ActivateGroupBox(LineBoxesM.Results, false);
             _changedLcMfPar = true;
         }
 
         private void lcEfParam_TextChanged(object sender, EventArgs e)
         {
-            if (_loadingLC || _app.Calc.CalcStatus == XGSLabCalcStatusEnum.Calculating) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
             ActivateGroupBox(LineBoxesE.Results, false);
             _changedLcEfPar = true;
         }

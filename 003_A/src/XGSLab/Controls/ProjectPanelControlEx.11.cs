@@ -179,7 +179,7 @@ namespace XGSLab.Controls
         {
             // Clicks are ignored while a calculation is running, so the property-painting command
             // cannot start on top of it.
-            if (_app.Calc.CalcStatus == XGSLabGlobals.Enums.CalcStatusEnum.Calculating) { return; }
+            if (_app.Calc.CalcStatus == A.KYN.AN) { return; }
 
             // The setting gates a one-time reminder; the dialog is handed the settings object and
             // the key "IndicardepintarFigPropGrafi", so it can turn the reminder off for later
@@ -659,5 +659,14 @@ namespace XGSLab.Controls
             }
         }
 
+    
+        /// <summary>Result helpers under the names this file calls them by; A.BVN holds them with the
+        /// same arguments (the axis unit text of a result type for the project's units; the layout
+        /// labels switched between metric and imperial).</summary>
+        private static class ResultsData
+        {
+            public static string GetUnitString(ResultsGraphType type, string units) => A.BVN.O(type, units);
+            public static void ModifyLayoutControl(PRIROBEXLibrary.Enums.ProjectUnits units, List<A.QWN> entries, List<DevExpress.XtraLayout.LayoutControlGroup> groups) => A.BVN.O(units, entries, groups);
+        }
     }
 }

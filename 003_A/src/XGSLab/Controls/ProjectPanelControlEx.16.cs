@@ -740,5 +740,15 @@ namespace XGSLab.Controls
         #endregion
         #endregion
         #endregion
+    
+        /// <summary>The library combo helpers under the names this file calls them by; A.BVN holds
+        /// them with the same arguments (kxq: library from the combo text; O: the type list of a
+        /// library; O: the descriptions of a type, filtered when the flag is set).</summary>
+        private static class CondAccessHelper
+        {
+            public static CondLib ConvertToCondLibEnum(IG main, string text) => A.BVN.kxq(main, text);
+            public static void ReloadLibCondTypList(IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
+            public static void ReloadLibCondDescriptionList(string conType, IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
+        }
     }
 }

@@ -751,5 +751,14 @@ namespace XGSLab.Controls
                     break;
             }
         }
+    
+        /// <summary>The same library combo helpers as CondAccessHelper (.16), under the names this
+        /// file calls them by.</summary>
+        private static class LookupHelper
+        {
+            public static CondLib GetLibraries(A.IG main, string text) => A.BVN.kxq(main, text);
+            public static void PopulateCondType(A.IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
+            public static void FillConductorsDescription(string conType, A.IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
+        }
     }
 }

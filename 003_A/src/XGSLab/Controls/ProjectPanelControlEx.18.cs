@@ -259,9 +259,9 @@ namespace XGSLab.Controls
 
                 bool psntEqPrev;
 
-                // ExploreDiffBoolList compares the current flags with the previous ones; when
+                // A.BVN.O (ExploreDiffBoolList in the other naming) compares the current flags with the previous ones; when
                 // psntEqPrev is set, its returned list replaces the current flags.
-                List<bool> temp = _prevFlagsEMagnF.ExploreDiffBoolList(bools, out psntEqPrev);
+                List<bool> temp = A.BVN.O(_prevFlagsEMagnF, bools, out psntEqPrev);
 
                 if (psntEqPrev)
                 {
@@ -346,7 +346,7 @@ namespace XGSLab.Controls
 
                 bool psntEqPrev;
 
-                List<bool> temp = _prevFlagsEMagnF.ExploreDiffBoolList(bools, out psntEqPrev);
+                List<bool> temp = A.BVN.O(_prevFlagsEMagnF, bools, out psntEqPrev);
 
                 if (psntEqPrev)
                 {

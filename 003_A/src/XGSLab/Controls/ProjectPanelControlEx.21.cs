@@ -398,10 +398,10 @@ namespace XGSLab.Controls {
             switch (e.PropertyName) {
                 case "BhFilter":
                 case "BhMethod":
-                    // A change of filter or method resets to the global setting and fills every
-                    // level with the current fragmentation level before it is applied.
+                    // A change of filter or method resets to the global setting and sets the
+                    // global level (-1) to the current fragmentation level before it is applied.
                     _panelBindsFragm.UseGlobalSet = true;
-                    ArrayExtras.ArraysSet(_panelBindsFragm.Levels, -1, _panelBindsFragm.FragmLevel);
+                    _panelBindsFragm.Levels.SetLevel(-1, _panelBindsFragm.FragmLevel);
                     SetFragmentationLevel(null);
                     break;
 

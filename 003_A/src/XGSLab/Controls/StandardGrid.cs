@@ -411,7 +411,7 @@ namespace XGSLab.Controls
         }
         private void gvData_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
         {
-            Helper.gvData_CustomDrawRowIndicator(sender, e);
+            A.BVN.O(sender, e);
         }
         private void bsData_ListChanged(object sender, ListChangedEventArgs e)
         {
