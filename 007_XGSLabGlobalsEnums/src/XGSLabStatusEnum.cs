@@ -27,6 +27,11 @@ namespace XGSLabGlobals.Enums
         // status is Completed and on yes set Dirty, as BVN.kwu asks past CalculationCompleted and
         // on yes sets ReadyToCalculate.
         Completed = stCalculateOk,
-        Dirty = stDebugOk
+        Dirty = stDebugOk,
+
+        // The main window's soil model switches (XGSLab/XW.cs ON, ZN) ask before they clear the
+        // stored results once the status is at or past Realized, as BVN.kwu does at or past
+        // CalculationCompleted: the step whose results exist.
+        Realized = stCalculateOk
     }
 }
