@@ -6,6 +6,11 @@ namespace XGSLabGlobals.Enums
     public enum CartesianOpt
     {
         X,
-        LC
+        LC,
+
+        // NetsPortEdit's names: CylinderNo shows the reactance columns (Xl, Xc, Xlt, Xct) and
+        // Cartesian the inductance and capacitance columns (L, C, Lt, Ct).
+        CylinderNo = X,
+        Cartesian = LC
     }
 }

@@ -24,6 +24,8 @@ namespace XGSLabGlobals.Enums
         Hybrid,
         // The element kinds A/XW.6's insert menu offers beside CABLE and HYBRID (their own values).
         BUS, AREA, HDBUS, HVBUS, MVBUS, LVBUS, LDBUS,
+        // NetsPortEdit's case beside every type above; it adds no ports and shows no columns.
+        SET,
 
         NULL = Null, CABLE = Cable, HYBRID = Hybrid,
 
@@ -34,6 +36,10 @@ namespace XGSLabGlobals.Enums
         // NetsICS; VS: NetsIVS; Transmission_Line: NetsTransImp; Link: NetsLongImp; NetsCable:
         // NetsCable); NOTDEFINED is the case that leaves every table untouched.
         DC = Source, Resistor = Source, CS = IdealCurrSrc, VS = IdealVoltSrc, Transmission_Line = TransImp,
-        Link = LongImp, NetsCable = Cable, NOTDEFINED = Null
+        Link = LongImp, NetsCable = Cable, NOTDEFINED = Null,
+
+        // NetsPortEdit's short names: each case edits that type's ports (TImp: AG, the trans-impedance
+        // ports; LImp: HP, the long impedance ports; Transf2W: DP; Transf3W: TP).
+        TImp = TransImp, LImp = LongImp, Transf2W = Transformer2W, Transf3W = Transformer3W
     }
 }

@@ -213,5 +213,8 @@ namespace A
 
         /// <summary>The translator under the name RO's code uses (Global.language).</summary>
         public SL language => O;
+
+        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
+        public SL L => O;
     }
 }

@@ -322,5 +322,8 @@ namespace A
 
         /// <summary>The translator under the name XK's code uses (BL.O).</summary>
         SL General { get; }
+
+        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
+        SL L { get; }
     }
 }

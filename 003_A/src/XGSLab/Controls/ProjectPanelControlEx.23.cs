@@ -209,7 +209,7 @@ namespace XGSLab.Controls
             double maxMod = double.MinValue;
             double minMod = double.MaxValue;
 
-            List<string> valid_ac_names = _app.GetValidPPVAC(EnumPPRes.AreaTSV).Select(x => x.Name).ToList();
+            List<string> valid_ac_names = A.BVN.O(_app, EnumPPRes.AreaTSV).Select(x => x.Name).ToList();
             foreach (string name in valid_ac_names)
             {
                 // MaterializePPV loads the named case into FD_AC_TSV, so the field must be read
@@ -286,7 +286,7 @@ namespace XGSLab.Controls
             double maxVs = double.MinValue;
             double minVs = double.MaxValue;
 
-            List<string> valid_ac_names = _app.GetValidPPVAC(EnumPPRes.AreaTSV).Select(x => x.Name).ToList();
+            List<string> valid_ac_names = A.BVN.O(_app, EnumPPRes.AreaTSV).Select(x => x.Name).ToList();
             foreach (string name in valid_ac_names)
             {
                 if (_app.PostPro.MaterializePPV(EnumPPRes.AreaTSV, name))

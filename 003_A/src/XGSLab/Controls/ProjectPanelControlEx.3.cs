@@ -537,7 +537,7 @@ namespace XGSLab.Controls
 					PpvAc addRecord = PpvAcFactory.Create(_app.Project.ctx, 1, nameAdd, (int)currEnum, true);
 
 					if (PrjVar.CondsDiag == null)
-						PrjVar.CondsDiag = _app.CLimitsEnabled();
+						PrjVar.CondsDiag = A.YB.ksw(_app);
 
 					addRecord.CheckAndInitRecord(currEnum, PrjVar, snapVal, _currPpvAc);                    
 
@@ -571,7 +571,7 @@ namespace XGSLab.Controls
 					{
 						PpvAc addRecordEmpty = PpvAcFactory.Create(_app.Project.ctx, 1, "", (int)currEnum, true);
 						if (PrjVar.CondsDiag == null)
-							PrjVar.CondsDiag = _app.CLimitsEnabled();
+							PrjVar.CondsDiag = A.YB.ksw(_app);
 						addRecordEmpty.CheckAndInitRecord(currEnum, PrjVar, snapVal, null);
 					}
 
@@ -592,7 +592,7 @@ namespace XGSLab.Controls
 					// records.
 					PpvAc addRecordEmpty_2 = PpvAcFactory.Create(_app.Project.ctx, 1, "", (int)currEnum, true);
 					if (PrjVar.CondsDiag == null)
-						PrjVar.CondsDiag = _app.CLimitsEnabled();
+						PrjVar.CondsDiag = A.YB.ksw(_app);
 					addRecordEmpty_2.CheckAndInitRecord(currEnum, PrjVar, snapVal, null);
 
 					break;
