@@ -158,7 +158,7 @@ namespace XGSLab.Controls
                 // The third argument is two less than the number of result rows, e.g. 10 rows
                 // gives 8; the loop below still writes all 10 entries, so FieldArray and Uss must
                 // be sized for the full row count by this call.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.oy.Count() - 2);
+                frLoads.Setting(0, read, _app.oy.Count() - 2);
                 // Each row contributes the sample at the chosen time index; every row's v2d and
                 // uss must hold at least m_iTimeIndex + 1 entries.
                 for (var i = 0; i < _app.oy.Count(); i++)
@@ -212,7 +212,7 @@ namespace XGSLab.Controls
 
                 // Same sizing rule as the TSV case: the read uses the count minus two while the
                 // loop fills every row from b2d.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.oz.Count() - 2);
+                frLoads.Setting(0, read, _app.oz.Count() - 2);
                 for (var i = 0; i < _app.oz.Count(); i++)
                 {
                     frLoads.FieldArray[i] = _app.oz[i].b2d[_app.m_iTimeIndex];
@@ -257,7 +257,7 @@ namespace XGSLab.Controls
                 var frLoads = new FD_LC_EF();
 
                 // Same sizing rule as the TSV case, filled from e2d.
-                frLoads.ReadComplexFieldsForVoltage(0, read, _app.pa.Count() - 2);
+                frLoads.Setting(0, read, _app.pa.Count() - 2);
                 for (var i = 0; i < _app.pa.Count(); i++)
                 {
                     frLoads.FieldArray[i] = _app.pa[i].e2d[_app.m_iTimeIndex];

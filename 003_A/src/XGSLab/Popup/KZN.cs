@@ -230,7 +230,7 @@ namespace A
                     XN(O, conductor, start);
                     break;
 
-                case SymbolType.Zs:
+                case SymbolType.LongitudinalImpedance:
                     if (start)
                     {
                         conductor.el_Zes_Re = 0;
@@ -243,10 +243,10 @@ namespace A
                     }
                     break;
 
-                case SymbolType.Ze:
+                case SymbolType.TransverseImpedance:
                     if (start)
                     {
-                        // Ze is reset to positive infinity instead of zero, which is what Et and
+                        // The transverse impedance is reset to infinity, not zero, as TransverseSPD and
                         // DOT also do, so a reset leaves an open circuit and not a short to earth.
                         conductor.el_Zets_Re = double.PositiveInfinity;
                         conductor.el_Zets_Im = double.PositiveInfinity;
@@ -258,7 +258,7 @@ namespace A
                     }
                     break;
 
-                case SymbolType.Es:
+                case SymbolType.ExternalEMF:
                     if (start)
                     {
                         conductor.el_Ees_Re = 0;
@@ -271,9 +271,9 @@ namespace A
                     }
                     break;
 
-                // Em clears the voltage and also the Zs impedance of the same end, so after a
+                // LongitudinalSPD clears the voltage and also the series impedance of the same end, so after a
                 // reset there is no leftover series impedance.
-                case SymbolType.Em:
+                case SymbolType.LongitudinalSPD:
                     if (start)
                     {
                         conductor.el_VthLs = 0;
@@ -288,7 +288,7 @@ namespace A
                     }
                     break;
 
-                case SymbolType.Et:
+                case SymbolType.TransverseSPD:
                     if (start)
                     {
                         conductor.el_VthTs = 0;
@@ -303,7 +303,7 @@ namespace A
                     }
                     break;
 
-                // DOT clears the Z0 flag of that end and opens its Ze impedance.
+                // DOT clears the Z0 flag of that end and opens its transverse impedance.
                 case SymbolType.DOT:
                     if (start)
                     {
