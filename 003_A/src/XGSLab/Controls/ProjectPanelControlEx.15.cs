@@ -1,3 +1,4 @@
+using A;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -212,7 +213,7 @@ namespace XGSLab.Controls
                     if (_app?.Project?.ctx == null) return;
                     if (cmbProfileCrit.SelectedIndex == 0)
                     {
-                        // An empty port list resets the combo and leaves the previous port setting
+                        // An empty port list makes the combo editable (BVN.O) and leaves the previous port setting
                         // as it was.
                         if (this.cmbPortNumRes.Properties.Items.Count == 0)
                         {
