@@ -746,9 +746,7 @@ namespace A
                         stepSize = (maxValue - minValue) / UN;
                     }
                 }
-                // Unlike the other scans, the subdivision count is derived from EN rather than
-                // from the grid settings.
-                subdivisions = XEX.O(Math.Max(NN.VN, NN.IN), EN);
+                subdivisions = XEX.O(Math.Max(NN.VN, NN.IN), NN);
                 rows = O.FieldArray.GetLength(0) - 2;
                 columns = O.FieldArray.GetLength(1) - 2;
                 margin = ((NN.VN >= 0.5 && NN.IN >= 0.5) ? 0 : 1);
