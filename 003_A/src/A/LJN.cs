@@ -22,12 +22,20 @@ namespace A
         }
 
         /// <summary>
-        /// Shows the view's auto filter row (the lead's decision from the name). What the texts and the
-        /// column index stand for is not shown by any caller, so they are not read.
+        /// Shows the column of the field (text), with the caption text1 if one is given and at the
+        /// visible index col if it is not negative: RD's windows call it as RN(field, "", -1) to show
+        /// the columns they hide with RN(field) (LD.SetColumnsVisibility).
         /// </summary>
         public static void show_filter(GridView gv, string text, string text1, int col)
         {
-            gv.OptionsView.ShowAutoFilterRow = true;
+            GridColumn column = gv.Columns.ColumnByFieldName(text);
+            if (column == null)
+                return;
+            if (text1 != "")
+                column.Caption = text1;
+            column.Visible = true;
+            if (col >= 0)
+                column.VisibleIndex = col;
         }
 
         public static GridColumn column(GridView gv, string field_name) => gv.Columns.ColumnByFieldName(field_name);

@@ -211,18 +211,8 @@ namespace A
             dji.Visible = visible;
         }
 
-        /// <summary>Shows the column of the field, with the caption if one is given and at the visible index if it is not negative.</summary>
-        public void RN(string fieldName, string caption, int visibleIndex)
-        {
-            GridColumn column = djj.Columns.ColumnByFieldName(fieldName);
-            if (column == null)
-                return;
-            if (caption != "")
-                column.Caption = caption;
-            column.Visible = true;
-            if (visibleIndex >= 0)
-                column.VisibleIndex = visibleIndex;
-        }
+        /// <summary>show_filter under the name RD's windows call it (same parameters and defaults).</summary>
+        public void RN(string fieldName, string caption, int visibleIndex) => show_filter(fieldName, caption, visibleIndex);
 
         /// <summary>Hides the column of the field.</summary>
         public void RN(string fieldName)
