@@ -221,7 +221,7 @@ namespace A
             {
                 TranslationX = info.TranslationX,
                 TranslationY = info.TranslationY,
-                IsMetric = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), app.Settings.FN) == ProjectUnits.Metric,
+                IsMetric = app.Settings.NN,
                 DbVersion = version == null ? 0 : version.Version1
             };
         }

@@ -250,13 +250,10 @@ namespace XGSLab.Properties
             set { this["BR_SCL_InsulatedSurface"] = value; }
         }
 
-        /// <summary>Whether lengths are shown in metric units.</summary>
-        [UserScopedSetting]
-        [DefaultSettingValue("True")]
+        /// <summary>Whether lengths are shown in metric units, under the name the project panel reads: the same as NN.</summary>
         public bool UseMetric
         {
-            get { return (bool)this["UseMetric"]; }
-            set { this["UseMetric"] = value; }
+            get { return NN; }
         }
 
         /// <summary>Whether number texts are read with the current culture.</summary>
