@@ -134,7 +134,12 @@ namespace XglCadLibrary
 
         btnCsvExp,
 
-        btnLayersProp
+        btnLayersProp,
+        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        clsFigure, rpstFigure, clsShape, finshShape, sldmnuZoom, lyMngr, pbdvFigure, pbtrShape, pbdvConnections,
+        pbdvSymbols, expDrawing, rldDrawing, imprimir, actualizar, exportar, exportar_amplia, PASTEIMG, AREACALC,
+        LINECALC, CHGOPACITY, SHOWGRAD, INSPABS, PMOVE, POINTCALC, PERIMCALC, TEMPCALC, TYPPCALC, FACTORCALC,
+        PASTERAW
     }
 
     /// <summary>
@@ -148,7 +153,9 @@ namespace XglCadLibrary
 
         itmViewsEx,
 
-        itmLayers
+        itmLayers,
+        // Names A/QJN use that match none above (own values).
+        MOUSEPOS
     }
 
     public enum ViewMode
@@ -162,7 +169,9 @@ namespace XglCadLibrary
 
         Design = Cad,
 
-        Worker = Cad
+        Worker = Cad,
+        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        TopLeftIsom = Viewer + 1, Normal, ROVER, REMOTE
     }
 
     public enum ArrowStyle
@@ -316,7 +325,10 @@ namespace XglCadLibrary
 
         AutoOrtho,
 
-        TextScale
+        TextScale,
+        // Names A/EJN, A/EPN, A/QJN.2 use that match none above (own values).
+        ShowRullers, Conductors, Connections, Symbols, GridSize, EditMode, BackgroundColor, StoredView, WorldScale,
+        Scale
     }
 
     public enum XglUnitsStandard
@@ -346,7 +358,9 @@ namespace XglCadLibrary
 
         Square,
 
-        Rect
+        Rect,
+        // Names XGSLab2016/A/JBN use that match none above (own values).
+        NoneDiagonalLineEffect, DiagonalLine
     }
 
     public enum ObjectOperations
@@ -404,7 +418,9 @@ namespace XglCadLibrary
 
         InfiniteLength,
 
-        XSymbol
+        XSymbol,
+        // Names A/EJN, A/KZN.5, XGSLab/Popup/KZN use that match none above (own values).
+        Lec, Lpc, El, Gm, Cpc, Yaps, Yap, Merge, ConfiCC, İnjectionValve, Js, Je, DOT
     }
 
     public enum SymbolType_VettorialeOLD

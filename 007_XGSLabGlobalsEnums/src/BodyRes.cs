@@ -13,6 +13,8 @@ namespace XGSLabGlobals.Enums
         // the 5/50/95 sample curves (lSamples*5hh, *50hh, *95hh).
         Percentile5 = Five,
         Percentile50 = Fifty,
-        Percentile95 = NinetyFive
+        Percentile95 = NinetyFive,
+        // Names A/PO use that match none above (own values).
+        N = NinetyFive + 1, F, B, M
     }
 }

@@ -18,6 +18,8 @@ namespace XGSLabGlobals.Enums
         Armour,
         ConductorBraid,
         LongitudinalScreen,
-        TransversalScreen
+        TransversalScreen,
+        // Names A/HG use that match none above (own values).
+        CABLEPART, SCREENEDCABLE
     }
 }

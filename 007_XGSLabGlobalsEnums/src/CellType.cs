@@ -40,6 +40,11 @@ namespace XGSLabGlobals.Enums
 
         // NetsPortEdit's short names: each case edits that type's ports (TImp: AG, the trans-impedance
         // ports; LImp: HP, the long impedance ports; Transf2W: DP; Transf3W: TP).
-        TImp = TransImp, LImp = LongImp, Transf2W = Transformer2W, Transf3W = Transformer3W
+        TImp = TransImp, LImp = LongImp, Transf2W = Transformer2W, Transf3W = Transformer3W,
+        // Names A/BVN.6, A/XW.6 use that match none above (own values).
+        NetsPortL = SET + 1, NetsPortU, NetsEarthL, NetsEarthU, NetsSinglePole, NetsDoublePole, NetsFusedSwitch,
+        NetsThreePhase, NetsTriphasic, NetsEarthJ, CIRCUIT,
+        // BVN.6's no-cell case, as NULL and NOTDEFINED
+        None = Null
     }
 }

@@ -32,6 +32,10 @@ namespace XGSLabGlobals.Enums
         TwinBundleConductor,
         BundleConductor,
         RectBundleConductor,
-        UnParBundleConductor
+        UnParBundleConductor,
+        // Names A/EJN, A/VK use that match none above (own values).
+        Insulated, InsulatedScreened, Parallel,
+        // VK's spelling of SingleConductor (its single-conductor layout branch beside Parallel)
+        Sinleconductor = SingleConductor
     }
 }

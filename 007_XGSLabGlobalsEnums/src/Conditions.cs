@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
         Null,
         Saltwater_wet,
         Water_wet,
-        Dry
+        Dry,
+        // Names XGSLab/Utilities/BVN use that match none above (own values).
+        Wet, Sweat
     }
 }

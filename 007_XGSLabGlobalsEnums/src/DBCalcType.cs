@@ -12,6 +12,8 @@ namespace XGSLabGlobals.Enums
         ctXGSA_TD,
         ctNETS,
         ctSHIELD,
-        ctSHIELD_A
+        ctSHIELD_A,
+        // Names A/NHN, A/PIN use that match none above (own values).
+        aDTH, Density
     }
 }

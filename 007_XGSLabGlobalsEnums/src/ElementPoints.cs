@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         /// </summary>
         End = -1,
         Centre,
-        Start
+        Start,
+        // Names A/EPN use that match none above (own values).
+        p1, p12, p2
     }
 }

@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         // The value types of a custom variable (TW).
         Int,
         Float,
-        String
+        String,
+        // Names A/XW.4 use that match none above (own values).
+        Scalar, Vector, CoilGroup
     }
 }

@@ -42,6 +42,9 @@ namespace XGSLabGlobals.Enums
         Points, ResponsesNets, GreenFunctionValues, PlotDataFile,
         // The AC and LC matrix and voltage assignment exports of A/XW.4 and the field magnitude and
         // phase export of CalcInfosMF, own values.
-        MatrixC, MatrixD, VoltageAssignment, LcMatrixC, LcMatrixD, LcVoltageAssignment, MAG_PHASE
+        MatrixC, MatrixD, VoltageAssignment, LcMatrixC, LcMatrixD, LcVoltageAssignment, MAG_PHASE,
+        // Names A/XW.6, XGSLab/Classes/Calculation/EFLineCalcInfos, XGSLab/Classes/Calculation/MFLineCalcInfos, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosEF, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosTSV use that match none above (own values).
+        GeoRep, TsvRepPG, TsvRepAll, AreaTsvRepAll, AreaTsvRepPG, LineRepMF, AreaRepMF, AreaRepMFPG, LineRepEF,
+        AreaVals, Computed, LCData, Electric_Field_3D, LC_TSV
     }
 }

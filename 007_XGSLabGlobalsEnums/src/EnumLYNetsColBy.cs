@@ -5,5 +5,7 @@ namespace XGSLabGlobals.Enums
         Undefined,
         Tag,
         Type,
+        // Names A/BVN.6 use that match none above (own values).
+        FF_NetsCellTag, GG_NetsCellType, HH_NetsClassType
     }
 }

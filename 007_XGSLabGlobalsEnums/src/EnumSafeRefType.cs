@@ -14,6 +14,8 @@ namespace XGSLabGlobals.Enums
         Fix = AllPoints + 1,
         Point,
         GroundMulti,
-        Multiple_Gpr
+        Multiple_Gpr,
+        // Names A/XW.10 use that match none above (own values).
+        ByUser
     }
 }

@@ -15,6 +15,8 @@ namespace XGSLabGlobals.Enums
         /// <summary>Soil taken from geological data: XEX.6's soil chart skips the computed model curve for it.</summary>
         eDadosGeolbicos = MultiLayer + 101,
         // ZAN's name for the homogeneous (one-layer) model.
-        HomogeneousSoil = OneLayer
+        HomogeneousSoil = OneLayer,
+        // Names A/HZN, A/TZN, A/PIN, A/XGSLabMainForm.PostProc, A/XW.6, A/ZAN ... use that match none above (own values).
+        Volume = eDadosGeolbicos + 1, AsPlan, FourLayer, TWO_LAYERS, Layer3, TwoLayered, SuperiorMultilayer
     }
 }

@@ -20,6 +20,8 @@ namespace XGSLabGlobals.Enums
         Zone3,
         // HG's name for the zoned model: only with it does HG pick each element's zone at its
         // midpoint (and mark the element's parameter set SoilModelZone = 2); else it takes the first zone.
-        LayeredSoil1D = MultiZone
+        LayeredSoil1D = MultiZone,
+        // Names A/HZN, A/QJN, A/TZN, A/XGSLabMainForm.PostProc, A/XW.6, XGSLab/Controls/ProjectPanelControlEx.5 use that match none above (own values).
+        Delimitation = Zone3 + 1, ZonaA, AsPlan, TWO_ZONES, Layer3, Layer3MHS, Zone, Layer
     }
 }

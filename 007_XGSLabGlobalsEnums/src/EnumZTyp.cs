@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
         Transverse,
         Longitudinal,
         // BVN's impedance rows (Zs, Zts) and surge device labels (Electrodo, Torre).
-        Zs, Zts, Electrodo, Torre
+        Zs, Zts, Electrodo, Torre,
+        // Names A/HG, A/LD use that match none above (own values).
+        Connection, GLB_ZPRU, GLB_ZPRD
     }
 }

@@ -106,7 +106,9 @@ namespace XGSLabGlobals.Enums
             egByClientCivilDeviSurfacesFach, egByClientCivilDeviSurfacesSlice, egFachada1, none, t2DHighestEfield, t2DUst, t2DUthst, t2DUtot,
             t2DUtss, tConductorCurrents, tElectricField, tElectricFieldFoot, tElectricFieldKm, tElectricFieldMetre, tElectricFieldMile, tIsoCorona,
             tLightening, tLighteningDepLoc, tMagneticFluxDensity, tShieldings, tTotalElectricAndMagneticFields, tTotalElectricField2DHeight, tTotalElectricField2DLateralProfile, t_VT_V_UTM,
-            CurvaMn, CurvaMp
+            CurvaMn, CurvaMp,
+        // Names A/NBN use that match none above (own values).
+        Plot3EPR, Plot3GPR, Plot3GPRModulus, Points, Points_Vt, Points_Ut, Plot3_Points_Utdc
     }
 
     #endregion

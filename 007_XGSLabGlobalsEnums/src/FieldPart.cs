@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         Fy   = 2,
         Fz   = 3,
         // The parts the result labels name (their text is the member's name).
-        Real, Imag, Imaginary, MagneticPhase, Angle, Normal
+        Real, Imag, Imaginary, MagneticPhase, Angle, Normal,
+        // Names A/RPN, A/XW.5, A/ZAN use that match none above (own values).
+        Module, X, Y, Z
     }
 }

@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         JSON,
         // The result files of PostProcessManagement (JDN): OLD is the .tsv text form, NEW the .json one.
         OLD,
-        NEW = JSON
+        NEW = JSON,
+        // Names A/XW.7 use that match none above (own values).
+        AC_ADVANCED = OLD + 1
     }
 }

@@ -18,7 +18,9 @@ namespace XGSLabGlobals.Enums
             // Report modules of their own (the report list LM, the structural report IZ).
             PriroBexPipeline, PowerFrequencyOverVoltagesCalc, EarthPotentialRise, TransientResponseEMTP,
             OverVoltagesEMTPATPDRAW, CommunicationIndution, AccessoryCalc,
-            LoadsCases, Capacity, BucklingControl, Foundations, CentreofStiffness, FEMJoints
+            LoadsCases, Capacity, BucklingControl, Foundations, CentreofStiffness, FEMJoints,
+            // Names A/IZ, A/LM use that match none above (own values).
+            Elements, Design, ProtectiveEarthConductors, GroundingCurrents, XGroundingElectrode
         }
 
 }

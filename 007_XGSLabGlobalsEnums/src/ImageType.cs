@@ -22,7 +22,9 @@ namespace XGSLabGlobals.Enums
         SoilModelLeg,
         ConductorCS,
         CableCS,
-        LineCS
+        LineCS,
+        // Names A/CXN, A/LXN, A/RXN, A/TT use that match none above (own values).
+        Cond_New, CablesData_64x64, XLControls16, Multilayer, ScenarioIncr10M, ScenarioDecr
 
     }
 }

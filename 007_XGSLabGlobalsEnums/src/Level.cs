@@ -23,6 +23,8 @@ namespace XGSLabGlobals.Enums
         // The fragmentation level the layer options start from (NiveauNormal), and levels of their own.
         NiveauNormal = Normal,
         ByWire = VeryHigh + 1,
-        NoCalcolo
+        NoCalcolo,
+        // Names A/FW, XGSLab/Utilities/BVN, XglCadLibrary/ADN/KZN use that match none above (own values).
+        Direct, NoRefine, CAD
     }
 }

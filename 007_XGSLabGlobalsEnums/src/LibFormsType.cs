@@ -63,6 +63,8 @@ namespace XGSLabGlobals.Enums
         Dgn = LibSC,
         GraphN = LibMechanicalData,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
-        TrolleyData, CalculationRequests
+        TrolleyData, CalculationRequests,
+        // Names A/CXN use that match none above (own values).
+        Condtype_lib
     }
 }

@@ -8,6 +8,8 @@ namespace XGSLabGlobals.Enums
     public enum LimitsType
     {
         Default = 1,
-        Prospective
+        Prospective,
+        // Names A/GraphLimits, A/NBN, A/RPN use that match none above (own values).
+        DivisionValue, Minimal, Caradonna, UstussENAOC
     }
 }

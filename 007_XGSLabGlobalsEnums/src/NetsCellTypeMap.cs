@@ -37,6 +37,8 @@ namespace XGSLabGlobals.Enums
         // OH's names: the longitudinal-impedance group and the transmission-line group, which OH
         // fills from a new NetsTransImp.
         Longitudinal_Impedance = LongImp,
-        Transmission_Line = TransImp
+        Transmission_Line = TransImp,
+        // Names A/YQN use that match none above (own values).
+        Node = Calculadora + 1
     }
 }

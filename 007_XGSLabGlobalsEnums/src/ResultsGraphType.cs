@@ -22,6 +22,18 @@ namespace XGSLabGlobals.Enums
         // The distributions A/XW.5 draws beside Potential (each its own case there).
         CAbsorptionCurrent, IflGroundingSystem, PotentialGridStep, PotentialGridTouch, PotentialGround, Ep,
         // The label families of ZAN's surface and line graphs.
-        TSV, MMG, MF, EF, TSVFlow, MMGFlow, OPP, TRAN, VIBRATION, Profile
+        TSV, MMG, MF, EF, TSVFlow, MMGFlow, OPP, TRAN, VIBRATION, Profile,
+        // Names A/BVN.10, A/BVN.13, A/MMN, A/NBN, A/NK, A/XW.5 ... use that match none above (own values).
+        ImpedanceFD, Modulus, Grad, DC, V, J, touch, E, Impedance, step, MagneticForces, LeakageCurrent,
+        LeakageCurrentDensity, Touch, CurrentDensity, ElectricField, CoatingVoltage, HolidayCurrentDensity,
+        Resistance, ELECTRIC_FIELD, MAGNETIC_FIELD, SSP, VTHROWN, THROWN_CURRENT, LEAKAGE_CURRENT,
+        ELECTRIC_FIELD_IN_SURFACE, TOUCH_POTENTIAL, ZVECTOR, EMAGNFORCES, GPR, EMagForces, Network, NetworkEMagn,
+        Densitycurrent, Faults_Ife_max, GPREMagn, Voltages, VoltagesEMagn, Points, 竖向加速度, 规格化因子, 动力放大系数, 加速度大值, Aω,
+        角加速度大值, 烈度, 地震作用强度, X坐标位移大值, PotentialDifferenceTouch, PotentialDifferenceStep, MM, WEALTH, DEPH,
+        HOLDING_SHOCK,
+        // A/XW.5's electromagnetic forces graph (its own KUX from EMagnForcesResults); nothing else uses ElectroMagneticForce
+        EMagnForces = ElectroMagneticForce,
+        // NBN's no-graph case, as the other enums' None = Null
+        None = Null
     }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
     public enum SVType
     {
         Victim,
-        Source
+        Source,
+        // Names XGSLab/Views/VNN, XGSLab_Module/GuideProject/VNN use that match none above (own values).
+        On, Off, Guide
     }
 }

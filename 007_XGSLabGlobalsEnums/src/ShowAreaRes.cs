@@ -4,6 +4,8 @@ namespace XGSLabGlobals.Enums
     {
         Null = 0,
         ProspectiveTSV,
-        EffectiveTSV
+        EffectiveTSV,
+        // Names A/XW.10 use that match none above (own values).
+        FromPoint, ResultTouchv, ResultTouchSteps
     }
 }

@@ -5,6 +5,8 @@ namespace XGSLabGlobals.Enums
         Null = 0,
         ProspectiveTSV,
         BothTSV,
-        EffectiveTSV
+        EffectiveTSV,
+        // Names A/ZAN use that match none above (own values).
+        TBDLocal, TBCLocal, GlobalConductor
     }
 }

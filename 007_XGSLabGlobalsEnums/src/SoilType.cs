@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         // The soil library kind the project panel lists (LibSoils.Type holds the name).
         Cable,
         // The zone soils the soil zone window (ONN) offers in its lookup.
-        Zone
+        Zone,
+        // Names A/TT use that match none above (own values).
+        Dry
     }
 }

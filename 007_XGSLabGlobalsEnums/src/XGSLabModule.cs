@@ -99,6 +99,10 @@ namespace XGSLabGlobals.Enums
         GsPro = GSA, GssPro = GSA_FD, XgsPro = XGSA_FD, TsPro = XGSA_TD, FDPro = NETS, ShieldPro = SHIELD,
         ShieldAPro = SHIELD_A,
         // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.4 (FieldCalculation).
-        RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation
+        RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation,
+        // Names A/BVN.11, XGSLab_Module/GuideProject/VNN, A/BVN.2, A/BVN.3, A/BVN, A/DebugProject ... use that match none above (own values).
+        Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,
+        Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design, Soil,
+        Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety
     }
 }

@@ -15,6 +15,28 @@ namespace XGSLabGlobals.Enums
         // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
         // activities, not steps of the order above, so they have their own values.
         Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
+        // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, XGSLab/XW.4).
+        Editing, EditingSegments, PlacingConductors, Notifying, Refreshing, Running,
+
+        // Status names of the other windows that name none of the steps above: values of their own,
+        // past every step (so a comparison with a step sees them as past the calculation). Each
+        // group keeps the order its callers compare: A/XW.cs's ribbon ladder (Inactive ... Closed;
+        // its Calculated is the calculate step below), XGSLab/XW.2, A/XW.2, A/XW.8, XW.XR's
+        // ribbon, A/XW.7, A/XW.11, JY, VNN.2, then names only set or tested for equality.
+        NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
+        NetworkModelObtained, BuildEquationsSystem,
+        NetworkDesigned, Warning_2nd_7, ItCanBeCalculated, PermittedCalculation,
+        ShieldApplied, SolutionsFound1, Segmentized, SolutionsFound2,
+        SoilMeasurementDataEntry, CalculationDataEntry, GridDefinitionAndReportLayout, CalculationStandardsAndReport,
+        MESH_CREATED, FEM_RESISTANCE_ASSC, GRID_NOT_CALCULATED,
+        Initialized, Ready,
+        AuraConductors, CreateAuraConnections, AuraCalculated,
+        PropertiesSaved, CableTypesSaved,
+        SoilDefined, Edited, Edit, Changed, Modified, Clean, NotChanged, NewDataLoad, dataLoaded, LoadedProject,
+        Loads, Workflow, Processed, ShieldGeomCreated, OnMGFastAnalysisResults, PLSimulation, NODESCALCULADOS,
+        VOLUMENDEFINIDO, CONFIGURATION_CHANGED, DEFAULT, CreatedLocally, UploadedFromServer, LibModalDialog,
+        PrjObjBr, Marshalled, Prepared, Project_Changed, RV, Resultado, ReticularData, STR_STATUS_CONFIGURED,
+        STR_STATUS_PROCESSED, Treeview, Zenith, _template, saved,
 
         // The name the status holder (GVN) starts from.
         None = stNull,
@@ -39,6 +61,28 @@ namespace XGSLabGlobals.Enums
         // The main window's soil model switches (XGSLab/XW.cs ON, ZN) ask before they clear the
         // stored results once the status is at or past Realized, as BVN.kwu does at or past
         // CalculationCompleted: the step whose results exist.
-        Realized = stCalculateOk
+        Realized = stCalculateOk,
+
+        // More names of the calculate step: the project panel's soil guard asks before it drops
+        // the results at or past Calculated (as the main window does at Realized), and A/XW.cs
+        // marks the calculation unsaved at or below it; A/XW.12 sets WithResults when a run
+        // completes; XGSLab/XW.2 sets ComputeDone right after a computation (and tests the state
+        // "between the network model and compute-done" as ComputedDone); PK sends a change of a
+        // Project_Calculated project through BVN.kwu ("changing a calculated project").
+        Calculated = stCalculateOk,
+        WithResults = stCalculateOk,
+        ComputeDone = stCalculateOk,
+        ComputedDone = stCalculateOk,
+        Project_Calculated = stCalculateOk,
+        // The fall-backs after the results are dropped, as BVN.kwu falls back to ReadyToCalculate
+        // and the project panel to Dirty: XGSLab/XW.cs drops to NotSaved once it has cleared the
+        // results (status at or past Realized); the project panel's soil guard (PPCEx.19) drops
+        // to ChkData, or for AcQSI to ImportedShield, the import step.
+        NotSaved = stDebugOk,
+        ChkData = stDebugOk,
+        ImportedShield = stImportOK,
+        // The project panel sets SoilUsable once the soil model is complete (a positive
+        // resistivity, at least one layer or zone): the soil model step.
+        SoilUsable = stSoilModelOk
     }
 }

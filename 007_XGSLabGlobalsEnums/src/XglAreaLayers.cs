@@ -17,6 +17,8 @@ namespace XGSLabGlobals.Enums
         AsArrows,
         VectorField,
         Area,
-        CadArea
+        CadArea,
+        // Names A/EPN, A/QJN, A/XW.5 use that match none above (own values).
+        AreaLayer, AreaGrid, AreaRaw, AreaRawVect, RegionColor, VISIBLE
     }
 }

@@ -14,6 +14,8 @@ namespace XGSLabGlobals.Enums
         Warning,
         RealElectrodes,
         AsArrows,
-        Shield
+        Shield,
+        // Names A/EPN use that match none above (own values).
+        CurrentTensor, CurrentPlastif
     }
 }

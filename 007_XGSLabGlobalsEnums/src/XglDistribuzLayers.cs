@@ -12,6 +12,8 @@ namespace XGSLabGlobals.Enums
         System,
         Shapes,
         AsArrows,
-        VectorField
+        VectorField,
+        // Names A/EPN use that match none above (own values).
+        FirstLine, PlotLinesOn, PlotLinesOff
     }
 }

@@ -33,6 +33,10 @@ namespace XGSLabGlobals.Enums
         Codes,
         CalcAreaPicture,
         CalcAreaPictureField,
-        CalcAreaPictureFieldTouchVoltages
+        CalcAreaPictureFieldTouchVoltages,
+        // Names A/EPN, A/RPN use that match none above (own values).
+        TBM_Face, UDM_ContourPlot, Tunnels_2D, TBM_Excavat, UDM_Excavation, ShieldMap, CalcArea, Area,
+        // RPN's fallback when no export kind matches
+        None = Null
     }
 }

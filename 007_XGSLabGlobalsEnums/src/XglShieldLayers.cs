@@ -18,6 +18,8 @@ namespace XGSLabGlobals.Enums
         PointCloud,
         PointCloud_LPS,
         PointCloud_NOT_PROTECTED_STRUCT,
-        IndexOnBuildings
+        IndexOnBuildings,
+        // Names A/EPN use that match none above (own values).
+        DataShield, CloudOfPoints, ActivePlasticPt, NotProtectedPt, Excavation, FacePlane, _0_AxisXYZ
     }
 }

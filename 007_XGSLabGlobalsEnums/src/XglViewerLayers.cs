@@ -15,6 +15,8 @@ namespace XGSLabGlobals.Enums
         SoilModel,
         SystemProjection,
         ScriptPreviewLayer,
-        Selection
+        Selection,
+        // Names A/EPN use that match none above (own values).
+        _2D_Instrum_Location, _3D_Instrum_Location, _0_AxisXYZ, _1_Ground, TerrainContourPlot, _3_Instruments
     }
 }

@@ -26,7 +26,10 @@ namespace VeldaVik
     public enum XGSLabVersion
     {
         Light2, Standard2, Professional2, Educational, ResearchM, Demo, ProfessionalM, LightM, StandardM,
-        DemoM, Light3, Standard3, Professional3
+        DemoM, Light3, Standard3, Professional3,
+        // Names A/XW.9, XGSLab/Controls/ProjectPanelControlEx.17 use that match none above (own values).
+        Forest, Junior, Senior, Profesional, Free, Free2, full, full_trial, full_academic, pro, std, pro_edu,
+        full_edu
     }
 }
 
@@ -821,7 +824,9 @@ namespace A
     /// </summary>
     public enum OQX
     {
-        O, AN, NN, XN
+        O, AN, NN, XN,
+        // Names A/XW.9 use that match none above (own values).
+        Good
     }
     /// <summary>
     /// Members are numbered 0 to 3 in declaration order.

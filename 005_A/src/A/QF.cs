@@ -14,6 +14,8 @@ namespace A
         IsRangeVisualizationPositive,
         IsFieldVisualizationThresholded,
         Raudales,
-        RaudalesCov
+        RaudalesCov,
+        // Names A/EPN, A/RPN, A/XW.7, XGSLab/Controls/ProjectPanelControlEx.16, XGSLab/Controls/ProjectPanelControlEx.17, XGSLab/Controls/ProjectPanelControlEx.2.3 ... use that match none above (own values).
+        NORMAL_SPEED, SPEED_VECTOR, DX_DY_DZ, UNDEFINED, HzLevels, DEFAULT, PRB, QForce, Analytical, Custom, LIMITS
     }
 }

@@ -17,6 +17,8 @@ namespace A
         // Plot scale names of the legends and graph limits. The scale is chosen by its index
         // (WRX.PlotScaleType casts the index), linear first and logarithmic second, as in the
         // panels' PlotScaleType.
-        Linear = NN, LINEAR = NN, LOGARITHMIC = MI, Logarithmic = MI
+        Linear = NN, LINEAR = NN, LOGARITHMIC = MI, Logarithmic = MI,
+        // Names A/GraphLimits, A/RPN, XGSLab2016/A/JBN use that match none above (own values).
+        Exponential = Vertical + 1, dB_10, dB20, HOTSPOT
     }
 }

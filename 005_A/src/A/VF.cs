@@ -21,6 +21,8 @@ namespace A
         I,
         CN,
         // The main window's reset of the potential map's part (XW.9) names the real part so.
-        RealPart = Real
+        RealPart = Real,
+        // Names A/RPN, A/ZAN use that match none above (own values).
+        NaN = CN + 1, Module, None
     }
 }

@@ -9,6 +9,8 @@ namespace XglCadLibrary.Utility
         Null,
         Sphere,
         Cylinder,
-        Circles
+        Circles,
+        // Names A/EJN, XGSLab/HomeForm use that match none above (own values).
+        Start, CommonFit, Standard
     }
 }

@@ -185,6 +185,8 @@ namespace TalsaFen.ModelGl.Makers
     IN_PROGRESS_MODIFY = 42,
     IN_PROGRESS_PASTE = 43,
     IN_PROGRESS_REGION = 44,
-    IN_PROGRESS_VERTICALLINE = 45
+    IN_PROGRESS_VERTICALLINE = 45,
+    // Names A/EJN, A/KZN.HelperMethods use that match none above (own values).
+    ASingleEntityIsSelected, JoiningEntities, ChangingLayer, ConnectEnd, ConnectStart
   }
 }
