@@ -287,7 +287,9 @@ namespace XglCadLibrary
     /// </summary>
     public enum ShapeParts
     {
-        Surfaces = 0b0001, Edges = 0b0010, Both = 0b0011
+        Surfaces = 0b0001, Edges = 0b0010, Both = 0b0011,
+        // DJX (005) draws its point-cloud spheres and cones as Plate: a part of its own, the next free bit.
+        Plate = 0b0100
     }
 
     /// <summary>
@@ -349,7 +351,9 @@ namespace XglCadLibrary
         Coarse = 2,
         Medium = 3,
         Fine = 4,
-        ExtraFine = 5
+        ExtraFine = 5,
+        // DJX (005) meshes its point-cloud shapes at High: a division of its own, past ExtraFine.
+        High
     }
 
     public enum LegendBoxShape

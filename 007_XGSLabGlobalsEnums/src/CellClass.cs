@@ -8,7 +8,9 @@ namespace XGSLabGlobals.Enums
         none,
         one,
         two,
-        three
+        three,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        SPP, PP, TLN
 
     }
 }

@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         Out = -1,
         Null = 0,
         In = 1,
-        None = Null
+        None = Null,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        left = In + 1, top, center, right
     }
 }

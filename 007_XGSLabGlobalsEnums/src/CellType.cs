@@ -45,6 +45,8 @@ namespace XGSLabGlobals.Enums
         NetsPortL = SET + 1, NetsPortU, NetsEarthL, NetsEarthU, NetsSinglePole, NetsDoublePole, NetsFusedSwitch,
         NetsThreePhase, NetsTriphasic, NetsEarthJ, CIRCUIT,
         // BVN.6's no-cell case, as NULL and NOTDEFINED
-        None = Null
+        None = Null,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        BST = CIRCUIT + 1, BSH, BSE, BJN, BLK, BPR, BSC, BSW, BTN, BVO, BBW
     }
 }

@@ -6,6 +6,8 @@ namespace XGSLabGlobals.Enums
         Tag,
         Type,
         // Names A/BVN.6 use that match none above (own values).
-        FF_NetsCellTag, GG_NetsCellType, HH_NetsClassType
+        FF_NetsCellTag, GG_NetsCellType, HH_NetsClassType,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        ByPhaseGroup
     }
 }

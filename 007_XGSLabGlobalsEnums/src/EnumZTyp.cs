@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         // BVN's impedance rows (Zs, Zts) and surge device labels (Electrodo, Torre).
         Zs, Zts, Electrodo, Torre,
         // Names A/HG, A/LD use that match none above (own values).
-        Connection, GLB_ZPRU, GLB_ZPRD
+        Connection, GLB_ZPRU, GLB_ZPRD,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        Cap, Ind
     }
 }

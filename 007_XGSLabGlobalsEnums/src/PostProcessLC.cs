@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         LcMfLine = 3,
         LcMfRes = 4,
         LcEfLine = 5,
-        LcEfRes = 6
+        LcEfRes = 6,
+        // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
+        VZ, IZ, sV
     }
 }
