@@ -22,14 +22,13 @@ namespace XGSLabGlobals.Enums
         // past every step (so a comparison with a step sees them as past the calculation). Each
         // group keeps the order its callers compare: A/XW.cs's ribbon ladder (Inactive ... Closed;
         // its Calculated is the calculate step below), XGSLab/XW.2, A/XW.2, A/XW.8, XW.XR's
-        // ribbon, A/XW.7, A/XW.11, JY, VNN.2, then names only set or tested for equality.
+        // ribbon, A/XW.7, JY, VNN.2, then names only set or tested for equality.
         NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
         NetworkModelObtained, BuildEquationsSystem,
         NetworkDesigned, Warning_2nd_7, ItCanBeCalculated, PermittedCalculation,
         ShieldApplied, SolutionsFound1, Segmentized, SolutionsFound2,
         SoilMeasurementDataEntry, CalculationDataEntry, GridDefinitionAndReportLayout, CalculationStandardsAndReport,
         MESH_CREATED, FEM_RESISTANCE_ASSC, GRID_NOT_CALCULATED,
-        Initialized, Ready,
         AuraConductors, CreateAuraConnections, AuraCalculated,
         PropertiesSaved, CableTypesSaved,
         SoilDefined, Edited, Edit, Changed, Modified, Clean, NotChanged, NewDataLoad, dataLoaded, LoadedProject,
@@ -83,6 +82,13 @@ namespace XGSLabGlobals.Enums
         ImportedShield = stImportOK,
         // The project panel sets SoilUsable once the soil model is complete (a positive
         // resistivity, at least one layer or zone): the soil model step.
-        SoilUsable = stSoilModelOk
+        SoilUsable = stSoilModelOk,
+        // A/XW.11's module switch (SelectModule) sets Initialized right after it has launched the
+        // chosen module and asks before a change of module once the status is at or past it (the
+        // module step, as XW.8's ModuleSet); its modules that work without a frequency then zero
+        // it, turn the wave form boxes off and set Ready before they show the soil page (the wave
+        // form step, as XW.8's WaveformFilled).
+        Initialized = stModuleOk,
+        Ready = stWaveFormOk
     }
 }
