@@ -50,6 +50,8 @@ namespace XGSLabGlobals.Enums
         // LXN: the same section check against the disc area (bounds 0 and the area in maxValue)
         GreaterThanEqualTo = InRangeWithEnds,
         // CXN: "the upper limit for the inner section" (bounds 0 and the disc area, message UD_2850 with UD_2852 and the limit)
-        LowAndEqualThan = InRangeWithEnds
+        LowAndEqualThan = InRangeWithEnds,
+        // TNN's Rho checks at bound 0 (the name of GreaterOrEqual)
+        GreaterOrEqualsThan = UpperEqual
     }
 }

@@ -64,7 +64,10 @@ namespace XGSLabGlobals.Enums
         GraphN = LibMechanicalData,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
         TrolleyData, CalculationRequests,
-        // Names A/CXN use that match none above (own values).
-        Condtype_lib
+        // More names the library forms pass to their base (KNN keeps it as the form's library kind):
+        // CXN edits the project's LibLines, TNN the soils (the form the main window opens for
+        // LoadG_F).
+        Condtype_lib = LibLines,
+        SoilsLib = LibSoils
     }
 }

@@ -12,6 +12,8 @@ namespace XGSLabGlobals.Enums
         // The zone soils the soil zone window (ONN) offers in its lookup.
         Zone,
         // Names A/TT use that match none above (own values).
-        Dry
+        Dry,
+        // TNN's soil library row types (own values; their text is what the rows store).
+        Sandy, Clayey
     }
 }
