@@ -216,5 +216,9 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+        // xwa1:
+        private UEN debugNets;
+        /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
+        public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
     }
 }

@@ -325,5 +325,8 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+        // xwa1:
+        /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
+        UEN DebugNets { get; }
     }
 }
