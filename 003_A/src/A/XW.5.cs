@@ -562,5 +562,18 @@ namespace A
 
             graph.CalcAreaZoomFit(XglAreaLayers.VISIBLE.ToString());
         }
+
+        /// <summary>
+        /// Shows finished chart bitmaps (the graph and its legend) when the distribution was worked
+        /// out before (O's FN given, "only the finished bitmaps are shown"): a new graph window of the
+        /// type, captioned with the time as O's own windows, gets them through ShowGraph, as XW.XR
+        /// shows saved charts (a ZAN of the type, DisplayImage).
+        /// </summary>
+        private void O(Bitmap graph, Bitmap legend, EnumerationGraph graphType)
+        {
+            ZAN form = new ZAN(moApp, graphType);
+            form.Text = DateTime.Now.ToString(GDN.O(5105));
+            this.ShowGraph(0.0, ref graph, ref legend, form, graphType);
+        }
     }
 }

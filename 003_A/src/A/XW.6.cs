@@ -1070,5 +1070,16 @@ namespace A
 				A.WJ.AN();
 			}
 		}
+
+		/// <summary>
+		/// The network scheme commands (NN: the view itself with CellType.NULL, or a new bus, cable,
+		/// hybrid, area, circuit ... of the type). The scheme editor they open and the cell kinds
+		/// BUS/AREA/HDBUS... (no NetsCellType row holds them) are in no file.
+		/// </summary>
+		private void O(CellType cellType, bool newScheme, object first, object second)
+		{
+			// The network scheme editor's rule is in no file.
+			throw new NotSupportedException();
+		}
 	}
 }
