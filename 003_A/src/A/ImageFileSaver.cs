@@ -30,5 +30,19 @@ namespace A
 			}
 			bitmap.Save(fileName, format);
 		}
+
+		/// <summary>
+		/// One column of a table of rows as an array (CEX's time charts: each series row holds x in
+		/// column 0 and the value in column 1, and the chart reads values[row] beside data[row, 0]).
+		/// </summary>
+		public static double[] O(double[,] data, int column)
+		{
+			double[] values = new double[data.GetLength(0)];
+			for (int row = 0; row < values.Length; row++)
+			{
+				values[row] = data[row, column];
+			}
+			return values;
+		}
 	}
 }

@@ -20,9 +20,9 @@ namespace A
         /// Draws a legend block: the title, then the maximum line (result.me) and the minimum line
         /// (result.mg), each optionally followed by its X/Y/Z centre and a position marker. y is
         /// advanced by 20 for every row drawn, so on return it points to the first free row below
-        /// the block.
+        /// the block. (Named O, as CEX's distribution chart calls it with these 31 arguments.)
         /// </summary>
-        public static void DrawDistributionLegend(string title,
+        public static void O(string title,
             string firstLinear, string firstParabolic, string firstRectangular, string firstSinusoidal,
             string firstTriangle, string firstGaussian, string firstTwinTriangle,
             string secondLinear, string secondParabolic, string secondRectangular, string secondSinusoidal,

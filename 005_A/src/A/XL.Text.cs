@@ -22,5 +22,15 @@ namespace A
         {
             return text.Length < length ? text : text.Substring(0, length) + mark;
         }
+
+        /// <summary>
+        /// The label of a result point's alias (CEX's point labels, BVN's reference text; XW.12
+        /// compares it with an element's SiteName). How an alias turns into that text is in no file.
+        /// </summary>
+        public static string FN(string alias)
+        {
+            // The alias-to-label rule is in no file.
+            throw new NotSupportedException();
+        }
     }
 }
