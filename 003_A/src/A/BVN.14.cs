@@ -454,5 +454,17 @@ namespace A
                 AN = anValue;
             }
         }
+
+        /// <summary>
+        /// An element's time-domain arrays of one result quantity (the graph: potential, field
+        /// components ...) from its per-frequency results; index 1 holds the time samples (XW.7's
+        /// tower-foot export, EPN's 3D pick). Which result value each quantity reads and how the
+        /// arrays are built is in no file.
+        /// </summary>
+        public static List<System.Numerics.Complex[,]> O(IG app, EnumerationGraph quantity, List<XGSLab.Classes.TDResItem> results, XGSLab.ElementEx element)
+        {
+            // The quantity-to-arrays rule is in no file.
+            throw new NotSupportedException();
+        }
     }
 }

@@ -45,5 +45,15 @@ namespace A
                 + y2 * ((x - x1) * (x - x3) / ((x2 - x1) * (x2 - x3)))
                 + y3 * ((x - x1) * (x - x2) / ((x3 - x1) * (x3 - x2)));
         }
+
+        /// <summary>
+        /// The time curve (rows of time and value up to endTime) of a result's samples, as the
+        /// time-domain exports and graphs take it (XW.7, EPN). The spectrum-to-time rule is in no file.
+        /// </summary>
+        public static double[,] O(double endTime, Complex[,] samples)
+        {
+            // The spectrum-to-time curve is in no file.
+            throw new NotSupportedException();
+        }
     }
 }

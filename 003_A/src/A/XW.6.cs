@@ -1081,5 +1081,16 @@ namespace A
 			// The network scheme editor's rule is in no file.
 			throw new NotSupportedException();
 		}
+
+		/// <summary>
+		/// The line profile graph of a result at a picked point (XW.6's TSV/MF/EF profile commands,
+		/// MainForm.Results' picks): the series (rows of distance and value) of result index, the
+		/// point (ph/pi/pj) and the load case. Which chart, limits and scales draw it is in no file.
+		/// </summary>
+		public void O(List<double[,]> series, EnumerationGraph graph, int index, devDept.Geometry.Point3D point, PpvLc loadCase, bool prepared)
+		{
+			// The profile chart's drawing is in no file.
+			throw new NotSupportedException();
+		}
 	}
 }
