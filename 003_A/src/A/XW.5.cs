@@ -575,5 +575,36 @@ namespace A
             form.Text = DateTime.Now.ToString(GDN.O(5105));
             this.ShowGraph(0.0, ref graph, ref legend, form, graphType);
         }
+
+        /// <summary>
+        /// The project panel's button clicks (OnClickButton; the designer's item age): the command
+        /// key is the clicked button's or item's name, which NN dispatches (NN is called from
+        /// nowhere else; the panel's text input handler IN also goes by the sender's name).
+        /// </summary>
+        private void RN(object sender, EventArgs e)
+        {
+            NN(CommandName(sender, e));
+        }
+
+        /// <summary>
+        /// The panel's drawing (Xgl) button clicks (OnClickButtonXgl; the designer's item afv): the
+        /// same command keys (the panel sends a debug button to either event by module), dispatched
+        /// by NN. What the Xgl event adds to the dispatch is in no file.
+        /// </summary>
+        private void VN(object sender, EventArgs e)
+        {
+            NN(CommandName(sender, e));
+        }
+
+        private static string CommandName(object sender, EventArgs e)
+        {
+            DevExpress.XtraBars.ItemClickEventArgs itemClick = e as DevExpress.XtraBars.ItemClickEventArgs;
+            if (itemClick != null && itemClick.Item != null)
+            {
+                return itemClick.Item.Name;
+            }
+            Control control = sender as Control;
+            return control != null ? control.Name : null;
+        }
     }
 }
