@@ -216,5 +216,7 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+        // xwa2:
+        public List<SPDItem> pb { get; set; } = new List<SPDItem>();
     }
 }

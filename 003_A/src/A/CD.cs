@@ -139,5 +139,11 @@ namespace A
             base.Load += this.CD_Load;
             base.ResumeLayout(false);
         }
+
+        /// <summary>Saves the form's record: the project context (CN), as RD.SaveRecord does; forms override it (WAN).</summary>
+        public virtual void SaveRecord()
+        {
+            CN();
+        }
     }
 }

@@ -163,5 +163,11 @@ namespace A
                 { EnumerationGraph.Custom, GDN.O(90987) }
             };
         }
+
+        /// <summary>Builds the graph titles again with the owner's translator (InitGraphTitles), under the name the main window calls after a language change.</summary>
+        public void O()
+        {
+            InitGraphTitles();
+        }
     }
 }

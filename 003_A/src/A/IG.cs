@@ -325,5 +325,8 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+        // xwa2:
+        /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
+        List<SPDItem> pb { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using UnitType = A.EJ;
+
 namespace A
 {
 	partial class WAN

@@ -21,6 +21,7 @@ using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using System.Linq.Expressions;
 using System.Reflection.Emit;
+using UnitType = A.EJ;
 
 
 namespace A

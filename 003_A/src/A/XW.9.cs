@@ -158,7 +158,7 @@ namespace A
 
                 moApp.Properties.Gui.SystColBy = EnumLYColBy.Color;
 
-                moApp.qe = GF.Racet;
+                moApp.qe = A.GF.Racet;
                 moApp.pu = 0;
                 moApp.pz = 0;
                 moApp.qa = 0;

@@ -782,6 +782,19 @@ namespace A
             object result = Invoke(new MethodInvoker(RJ));
         }
         /// <summary>
+        /// The frequency data window's crn event: the first of the pair of bar items XN(true)
+        /// disabled is enabled again (BN(true), as the second item's click leaves it).
+        /// </summary>
+        private void UJ()
+        {
+            BN(true);
+        }
+        /// <summary>The frequency data window closed: the ribbon HN locked through XN(true) is unlocked.</summary>
+        private void RJ()
+        {
+            XN(false);
+        }
+        /// <summary>
         /// Results are reloaded from gef every time, including when the form is already open,
         /// before it is shown.
         /// </summary>

@@ -733,6 +733,15 @@ namespace A
             this.Text = appName + GDN.O(27654) + moApp.Project.ProjectName + GDN.O(27659);
         }
 
+        /// <summary>
+        /// Refreshes the project name the window shows (UpdateProjectCaption), under the name WAN
+        /// calls; WAN passes "" (no other name).
+        /// </summary>
+        public void UpdateProjectName(string name)
+        {
+            UpdateProjectCaption();
+        }
+
 
         private void UpdateStatusCaption()
         {

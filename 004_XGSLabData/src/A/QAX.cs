@@ -605,5 +605,12 @@ namespace A
                 File.Delete(fileName);
         }
         #endregion
+
+        /// <summary>The project's plan (WAN's plan button shows it).</summary>
+        public object Plan
+        {
+            // What a project's plan is is in no file (no table or file holds one).
+            get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
+        }
     }
 }

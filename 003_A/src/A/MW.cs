@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using XGSLabData.db;
+
+namespace A
+{
+    /// <summary>
+    /// The 3D results visualization window (XW.DN): the impedance items it is handed (RN), in the
+    /// grid of RD. QN commits a pending grid edit when the main window loses focus (XGSLab XW.DN),
+    /// as the other data windows do.
+    /// </summary>
+    public class MW : RD
+    {
+        public MW(IG app) : base(app)
+        {
+        }
+
+        /// <summary>Shows the items passed in.</summary>
+        public void RN(List<ZItems> items)
+        {
+            djd.DataSource = null;
+            djd.DataSource = items;
+            djj.RefreshData();
+        }
+
+        /// <summary>Commits the grid's pending edit into the shown items.</summary>
+        public void QN()
+        {
+            djj.PostEditor();
+            djd.EndEdit();
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace A
+{
+    /// <summary>
+    /// The preferences dialog (XW._openStudy): the language and the unit system the user enters,
+    /// stored in the settings on accept; RN is raised then, and the main window applies them
+    /// (XW.XW_OnAccept reads Settings.Language and Settings.FN).
+    /// </summary>
+    public class YAN : XtraForm
+    {
+        private readonly IG app;
+        private readonly TextBox languageBox = new TextBox { Dock = DockStyle.Top };
+        private readonly ComboBox unitsBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
+
+        /// <summary>Raised when the user accepts.</summary>
+        public event EventHandler RN;
+
+        public YAN(IG app)
+        {
+            this.app = app;
+            languageBox.Text = app.Settings.Language;
+            unitsBox.Items.AddRange(new object[] { PRIROBEXLibrary.Enums.ProjectUnits.Metric.ToString(), PRIROBEXLibrary.Enums.ProjectUnits.English.ToString() });
+            unitsBox.SelectedItem = ((PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), app.Settings.FN)).ToString();
+            Button accept = new Button { Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            Button cancel = new Button { Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            accept.Click += OnAccept;
+            Controls.Add(unitsBox);
+            Controls.Add(languageBox);
+            Controls.Add(cancel);
+            Controls.Add(accept);
+            AcceptButton = accept;
+            CancelButton = cancel;
+        }
+
+        private void OnAccept(object sender, EventArgs e)
+        {
+            app.Settings.Language = languageBox.Text;
+            if (unitsBox.SelectedItem != null)
+            {
+                app.Settings.FN = (string)unitsBox.SelectedItem;
+            }
+            app.Settings.Save();
+            RN?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

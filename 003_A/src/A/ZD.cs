@@ -1,0 +1,20 @@
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    /// <summary>
+    /// The time-domain window the main window opens for a time-domain kind (XW.O(TDType)) and
+    /// closes before a calculation (XW.9). Its content is in no file; it keeps the kind it was
+    /// opened for.
+    /// </summary>
+    public class ZD : CD
+    {
+        public ZD(IG app, TDType type) : base(app)
+        {
+            Type = type;
+        }
+
+        /// <summary>The time-domain kind the window was opened for.</summary>
+        public TDType Type { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace A
+{
+    /// <summary>
+    /// The settings window (XW.XX): the program's settings (IG.Settings) in a property grid,
+    /// saved when the window closes.
+    /// </summary>
+    public class ZW : CD
+    {
+        public ZW(IG app) : base(app)
+        {
+            Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = app.Settings });
+            FormClosed += (sender, e) => diy.Settings.Save();
+        }
+    }
+}
