@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraReports.UI;
 
-using Globals;
 using System.Data.Entity;
 using VeldaVik;
 

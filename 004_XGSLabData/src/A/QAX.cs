@@ -606,6 +606,12 @@ namespace A
         }
         #endregion
 
+        /// <summary>
+        /// The temporary folder of the working copies (WorkingRoot; each open project's working
+        /// folder is made in it), under the name the main window uses to clean it and show it.
+        /// </summary>
+        public string ZN => WorkingRoot;
+
         /// <summary>The project's plan (WAN's plan button shows it).</summary>
         public object Plan
         {
