@@ -1,3 +1,6 @@
+using System;
+using XGSLabGlobals.Enums;
+
 namespace A
 {
     /// <summary>
@@ -9,6 +12,52 @@ namespace A
         public static void NN(IG app)
         {
             YB.O(app);
+        }
+
+        /// <summary>
+        /// The effective resistivity (Rho) and relative permittivity (Eps) at the frequency of a soil
+        /// with low-frequency resistivity rho and high-frequency permittivity eps, under the soil's
+        /// frequency-dependence model.
+        /// </summary>
+        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double frequency)
+        {
+            // A frequency-independent soil keeps its low-frequency resistivity and its
+            // high-frequency permittivity at every frequency.
+            if (model == SoilFreqDep.Independent)
+            {
+                return new JQN(rho, eps);
+            }
+            throw new NotSupportedException("VQN.O: the frequency-dependent soil models' formulas (" + model + ") are in no file.");
+        }
+
+        /// <summary>
+        /// Works out again the effective values of the project's soil parameter, layers and zones at
+        /// the project frequency (VN) with the parameter's model, as the project panel does when the
+        /// frequency changes (the callers call it once new layers are built).
+        /// </summary>
+        public static void AN(IG app)
+        {
+            XGSLabData.db.SoilParameter param = YB.ksg(app);
+            if (param == null)
+            {
+                return;
+            }
+            SoilFreqDep model = (SoilFreqDep)param.CalcModel;
+            JQN value = O(app, param.rhoe_lf, param.epsre_hf, model, app.VN);
+            param.rhoe_eff = value.Rho;
+            param.epsre_eff = value.Eps;
+            foreach (XGSLabData.db.SoilLayerItems layer in YB.ksh(app))
+            {
+                value = O(app, layer.Rho_lf, layer.Epsr_hf, model, app.VN);
+                layer.Rho_eff = value.Rho;
+                layer.Epsr_eff = value.Eps;
+            }
+            foreach (XGSLabData.db.SoilZoneItems zone in YB.ksm(app))
+            {
+                value = O(app, zone.Rhoe_lf, zone.Epsre_hf, model, app.VN);
+                zone.Rhoe_eff = value.Rho;
+                zone.Epsre_eff = value.Eps;
+            }
         }
     }
 }
