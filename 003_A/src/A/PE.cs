@@ -27,5 +27,15 @@ namespace A
         {
             throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
         }
+
+        /// <summary>
+        /// A length kept in metres, shown in feet when the flag asks for the imperial units (O under
+        /// the name KZN.2's shape sizes and the post-processing's snap step use, with the same
+        /// flag: convert, or the project is not metric).
+        /// </summary>
+        public static double AN(double value, bool displayInImperial)
+        {
+            return O(value, displayInImperial);
+        }
     }
 }

@@ -354,7 +354,7 @@ namespace A
                                             // 5,000,000 gives an fmax of 5. This branch only runs
                                             // when ot has at least one item, so Max never sees an
                                             // empty sequence.
-                                            tdpar.fmax = moApp.ot.Max(t => t.A) / 1000000.0;
+                                            tdpar.fmax = moApp.ot.Max(t => t.F) / 1000000.0;
                                         }
                                     }
                                 }
