@@ -349,8 +349,8 @@ namespace A
                                         c = true;
                                         if (tdpar.fmax == 0)
                                         {
-                                            // A zero fmax is derived from the largest value of A
-                                            // in ot, scaled by 1e-6. For example, a largest A of
+                                            // A zero fmax is derived from the largest frequency F
+                                            // in ot, scaled by 1e-6. For example, a largest F of
                                             // 5,000,000 gives an fmax of 5. This branch only runs
                                             // when ot has at least one item, so Max never sees an
                                             // empty sequence.
