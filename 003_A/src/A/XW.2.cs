@@ -33,7 +33,7 @@ public partial class XW : XtraForm {
         if (this.Exists<LD>())
         {
             LD form = (LD)this.GetForm<LD>();
-            form.RN(moApp.Results.geg.Where((x) => x.Num == 0).ToList<ZItems>());
+            form.RN(moApp.Results.geg.Where((x) => x.Vth == 0.0).ToList<ZItems>());
             form.BringToFront();
             O(PanelPages.Results);
         }
@@ -42,7 +42,7 @@ public partial class XW : XtraForm {
             try
             {
                 LD results3DIndividualForm = new LD(moApp);
-                results3DIndividualForm.RN(moApp.Results.geg.Where((x) => x.Num == 0).ToList<ZItems>());
+                results3DIndividualForm.RN(moApp.Results.geg.Where((x) => x.Vth == 0.0).ToList<ZItems>());
                 DocumentsHelper.O(results3DIndividualForm);
                 results3DIndividualForm.Show();
                 O(PanelPages.Results);
@@ -59,7 +59,7 @@ public partial class XW : XtraForm {
         if (this.Exists<MW>())
         {
             MW form = (MW)this.GetForm<MW>();
-            form.RN(moApp.Results.geg.Where((x) => x.Num == 0).ToList<ZItems>());
+            form.RN(moApp.Results.geg.Where((x) => x.Vth == 0.0).ToList<ZItems>());
             form.BringToFront();
             O(PanelPages.Results);
         }
@@ -68,7 +68,7 @@ public partial class XW : XtraForm {
             try
             {
                 MW results3DVisualizationForm = new MW(moApp);
-                results3DVisualizationForm.RN(moApp.Results.geg.Where((x) => x.Num == 0).ToList<ZItems>());
+                results3DVisualizationForm.RN(moApp.Results.geg.Where((x) => x.Vth == 0.0).ToList<ZItems>());
                 DocumentsHelper.O(results3DVisualizationForm);
                 results3DVisualizationForm.Show();
                 O(PanelPages.Results);
