@@ -220,5 +220,7 @@ namespace A
         private UEN debugNets;
         /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
         public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
+        // xwa2:
+        public List<SPDItem> pb { get; set; } = new List<SPDItem>();
     }
 }

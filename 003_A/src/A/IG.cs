@@ -328,5 +328,8 @@ namespace A
         // xwa1:
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
         UEN DebugNets { get; }
+        // xwa2:
+        /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
+        List<SPDItem> pb { get; set; }
     }
 }

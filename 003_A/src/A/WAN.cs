@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraReports.UI;
 
-using Globals;
 using System.Data.Entity;
 using VeldaVik;
 
@@ -21,6 +20,7 @@ using System.Data.Entity.Infrastructure;
 using ValvoZa;
 using System.Linq.Expressions;
 using System.Reflection.Emit;
+using UnitType = A.EJ;
 
 
 namespace A

@@ -605,5 +605,18 @@ namespace A
                 File.Delete(fileName);
         }
         #endregion
+
+        /// <summary>
+        /// The temporary folder of the working copies (WorkingRoot; each open project's working
+        /// folder is made in it), under the name the main window uses to clean it and show it.
+        /// </summary>
+        public string ZN => WorkingRoot;
+
+        /// <summary>The project's plan (WAN's plan button shows it).</summary>
+        public object Plan
+        {
+            // What a project's plan is is in no file (no table or file holds one).
+            get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
+        }
     }
 }
