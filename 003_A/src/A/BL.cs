@@ -216,5 +216,33 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
+        // xwx5:
+        public DebugNets DebugNets { get; } = new DebugNets();
+
+        public FormsManager FormsManage { get; } = new FormsManager();
+
+        public bool ShowCalcProgressInGraph { get; set; }
+
+        /// <summary>The calculation status NN is "a calculation is under way" (XW.2, QJN.2 and the ribbon's guards test it so).</summary>
+        public bool IsComputing => Calc != null && Calc.CalcStatus == KYN.NN;
+
+        /// <summary>The licence's version is one of the two demo versions.</summary>
+        public bool IsDemo => PrLic != null && (PrLic.Version == XGSLabVersion.Demo || PrLic.Version == XGSLabVersion.DemoM);
+
+        public int CurrentZone => qt;
+
+        /// <summary>Which zones are linked to which (and their part numbers) is in no file.</summary>
+        public List<LinkedZone> GetLinkedZones(int kind, int zone)
+        {
+            // The linking rule of zones and parts is in no file.
+            throw new NotSupportedException();
+        }
+
+        public LightReportSource LightReportSource { get; } = new LightReportSource();
+
+        public bool IsAddingNewForm { get; set; }
+
+        public bool BrinotiaIsHere { get; set; }
     }
 }

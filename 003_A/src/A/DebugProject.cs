@@ -639,5 +639,15 @@ namespace A
 			// and Mur. It returns null when there is none.
 			return materials.FirstOrDefault((XGSLabData.db.LibMaterials candidate) => candidate.ID != material.ID && candidate.Description == material.Description && candidate.Rho == material.Rho && candidate.Epsr == material.Epsr && candidate.Mur == material.Mur);
 		}
+
+		// xwx5:
+		/// <summary>Whether the project is run under a debug setup (the study page then may fill in the sample info).</summary>
+		public bool CurrentDebug { get; set; }
+
+		/// <summary>Whether the study page fills in the sample info (kuk) when it opens under a debug setup.</summary>
+		public bool FillSampleInfo { get; set; }
+
+		/// <summary>The number of errors the last check found (the project panel shows it as the debug total).</summary>
+		public int fcq => Errors.Count;
 	}
 }

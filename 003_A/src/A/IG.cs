@@ -325,5 +325,36 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+
+        // xwx5:
+        /// <summary>The nets check (Antifraud module): its flags, messages, warnings and errors.</summary>
+        DebugNets DebugNets { get; }
+
+        /// <summary>The windows the calculation keeps open beside the main window (its progress windows).</summary>
+        FormsManager FormsManage { get; }
+
+        /// <summary>Whether the graph follows the calculation's progress (the main window redraws it on each report).</summary>
+        bool ShowCalcProgressInGraph { get; set; }
+
+        /// <summary>Whether a calculation is under way (the calculation status NN).</summary>
+        bool IsComputing { get; }
+
+        /// <summary>Whether the licence read is a demo licence.</summary>
+        bool IsDemo { get; }
+
+        /// <summary>The soil zone chosen in the project panel (qt).</summary>
+        int CurrentZone { get; }
+
+        /// <summary>The zones linked to a zone, with their part numbers (the calculation's progress by part).</summary>
+        List<LinkedZone> GetLinkedZones(int kind, int zone);
+
+        /// <summary>The report's console: the last message the calculation library sent to it.</summary>
+        LightReportSource LightReportSource { get; }
+
+        /// <summary>Set while the main window rebuilds its project panel (a form is being added).</summary>
+        bool IsAddingNewForm { get; set; }
+
+        /// <summary>The main window's hidden mode (Ctrl+Shift+Alt and a click switch it on and off).</summary>
+        bool BrinotiaIsHere { get; set; }
     }
 }

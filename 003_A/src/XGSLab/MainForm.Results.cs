@@ -9,6 +9,8 @@ using DevExpress.XtraEditors;
 using XGSLab.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
+// The cells' in/out results this naming calls CellIO are the NETS result items (InOut, CellName).
+using CellIO = XGSLab.Classes.NETSResItem;
 
 namespace A
 {
@@ -25,6 +27,44 @@ namespace A
         {
             internal static double ToValue(double value) => Math.Abs(value);
         }
+
+        /// <summary>The other naming's matrix maker: ZC.AN, a zero matrix for indices counted from firstIndex.</summary>
+        private static class ArrayUtils
+        {
+            internal static T[,] Create<T>(int rows, int columns, int firstIndex) => ZC.AN<T>(rows, columns, firstIndex);
+        }
+
+        /// <summary>A cell's ports in port order (the A half's nets code orders them by Port).</summary>
+        private static int PortOrder(NetsLinePorts port) => port.Port;
+        private static int PortOrder(NetsCablePorts port) => port.Port;
+        private static int PortOrder(NetsHybridPorts port) => port.Port;
+
+        /// <summary>Whether a result item belongs to the cell (its CellNum is the cell's ID, as NetsBase reads it).</summary>
+        private static bool IsFirstResultOf(NETSResItem result, NetsCell cell) => result.CellNum == cell.ID;
+        private static bool IsSecondResultOf(NETSResItem result, NetsCell cell) => result.CellNum == cell.ID;
+
+        /// <summary>Whether a cell's result item is one of its start results.</summary>
+        private static bool IsFirstResult(NETSResItem result)
+        {
+            // Which items of a cell are its start results (by direction or port) is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Whether a cell's result item is one of its end results.</summary>
+        private static bool IsSecondResult(NETSResItem result)
+        {
+            // Which items of a cell are its end results (by direction or port) is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// The profile results view of the other naming: XW.AN(EnumPPRes, bool, bool) prepares the
+        /// line-calculation view for the result kind and opens its legend region.
+        /// </summary>
+        private void ShowProfileResults(EnumPPRes kind, bool pinned, bool keepLine) => AN(kind, pinned, keepLine);
+
+        /// <summary>Closes the progress display after a failed cells graph (the window's LJ).</summary>
+        private void CloseProgress() => LJ();
 
         private void O(object sender, List<(EnumerationGraph, int, Point3D)> picks)
         {

@@ -605,5 +605,19 @@ namespace A
                 File.Delete(fileName);
         }
         #endregion
+
+        // xwx5:
+        /// <summary>
+        /// Saves the project's databases when they changed (the main window's closing passes
+        /// whether the project or its working database changed): the working copy goes to the
+        /// project file, as SaveProject does.
+        /// </summary>
+        public void SaveProjectDataBases(bool changed, bool showMessages = true)
+        {
+            if (changed)
+            {
+                SaveProject(showMessages);
+            }
+        }
     }
 }

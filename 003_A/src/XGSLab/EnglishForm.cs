@@ -1,0 +1,12 @@
+using DevExpress.XtraEditors;
+
+namespace A
+{
+    /// <summary>
+    /// A window of the ribbon (XW.XR closes it, when it is open, before a calculation). Its callers
+    /// use none of its members.
+    /// </summary>
+    public class EnglishForm : XtraForm
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace A
+{
+    /// <summary>A zone linked to another (IG.GetLinkedZones), with the part number the calculation's progress shows.</summary>
+    public class LinkedZone
+    {
+        public int Part { get; set; }
+    }
+}

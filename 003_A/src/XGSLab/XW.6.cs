@@ -1,0 +1,312 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.XtraBars;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    // xwx5: members the main window's XGSLab half (XW.cs, XW.XR.cs) calls and that no file holds,
+    // written from their callers and names.
+    public partial class XW
+    {
+        /// <summary>
+        /// The report a calculation's worker hands to ReportProgress (OnCalculationProgressChanged
+        /// reads it from UserState): what is counted, the count so far and its maximum.
+        /// </summary>
+        public class ProgressBar
+        {
+            public ProgressBarType Type { get; set; }
+            public int ValuesCurrent { get; set; }
+            public int ValuesMaximum { get; set; }
+        }
+
+        /// <summary>
+        /// The line results the calculation tabs keep (AFLinesTouchTensileDistributions appends the
+        /// new ones; ResetTabs clears them).
+        /// </summary>
+        private sealed class CalcTab
+        {
+            public readonly LinesChart chPLRes = new LinesChart();
+            public readonly LinesChart Chair = new LinesChart();
+        }
+
+        private sealed class LinesChart
+        {
+            public readonly List<string> Lines = new List<string>();
+        }
+
+        private readonly CalcTab CalcTabConductorLevel = new CalcTab();
+        private readonly CalcTab CalcTabLine = new CalcTab();
+        private readonly CalcTab CalcTabWhole = new CalcTab();
+
+        /// <summary>Clears the line results of the calculation tabs (RX does so before it shows the study page).</summary>
+        private void ResetTabs()
+        {
+            foreach (CalcTab tab in new[] { CalcTabConductorLevel, CalcTabLine, CalcTabWhole })
+            {
+                tab.chPLRes.Lines.Clear();
+                tab.Chair.Lines.Clear();
+            }
+        }
+
+        /// <summary>Redraws the graph with the progress of the running calculation of the given kind.</summary>
+        private void UpdateGPMeasures(CalculationType calculation)
+        {
+            // What the graph shows of each calculation kind's progress is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Closes the progress display (GF calls it on the UI thread when a calculation ends): the
+        /// calculation's progress windows.
+        /// </summary>
+        private void QJ()
+        {
+            moApp.FormsManage.ProgressBars.CloseAll();
+        }
+
+        /// <summary>
+        /// Handles the outcome message of a calculation (OnCalculationCompleted, after it was logged
+        /// and listed): shows the message list when there is a message.
+        /// </summary>
+        private void ManageMessages(string message)
+        {
+            ActivateMessagesWindow(!string.IsNullOrEmpty(message));
+        }
+
+        /// <summary>Lists a status message of the calculation in the message list.</summary>
+        private void ShowStatusMessage(string message)
+        {
+            if (!string.IsNullOrEmpty(message))
+            {
+                Messages?.Add(OF.Info, "", message, true);
+            }
+        }
+
+        /// <summary>Brings the message list forward when asked (the calculation ended with warnings).</summary>
+        private void ActivateMessagesWindow(bool activate)
+        {
+            if (activate && Messages != null)
+            {
+                Messages.Show();
+                Messages.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// Sets the soil model (layers and zones) of the session and refreshes the status bar's
+        /// soil-model item (EN); with refresh set, the project panel's soil boxes as well. The
+        /// soil-model switches call it once they have set the project's values and boxes.
+        /// </summary>
+        private void ActivateSoilGroupBox(EnumSoilLayers layers, EnumSoilZones zones, bool refresh)
+        {
+            moApp.SoilModelLayer = layers;
+            moApp.SoilModelZone = zones;
+            EN();
+            if (refresh)
+            {
+                DetailPanel?.RefreshSoilBoxes();
+            }
+        }
+
+        /// <summary>ActivateSoilGroupBox under the name the ribbon's soil switch (XW.XR) uses.</summary>
+        private void SetSoilModel(EnumSoilLayers layers, EnumSoilZones zones, bool refresh) => ActivateSoilGroupBox(layers, zones, refresh);
+
+        /// <summary>The parameters of the grounding-type view (HSVwires module).</summary>
+        private GroundingTypeViewParameters GetGroundingTypeViewParameters()
+        {
+            return new GroundingTypeViewParameters();
+        }
+
+        /// <summary>Switches the hidden mode's items on or off (XW_MouseDown, with Ctrl+Shift+Alt).</summary>
+        private void O(bool hiddenMode)
+        {
+            // What the hidden mode shows is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>The second step of switching the hidden mode (XW_MouseDown calls it after O(bool)).</summary>
+        private void AN(bool hiddenMode)
+        {
+            // What the hidden mode shows is in no file.
+            throw new NotSupportedException();
+        }
+
+        // The ribbon of XW.XR (its handlers are wired by no designer but FormPower_FormClosing).
+
+        /// <summary>Resets the calculation's display state before a run (Calculate).</summary>
+        private void InitializeClass()
+        {
+            // Which state the ribbon's calculation resets is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Fits the result charts to the window (before a run and a new version).</summary>
+        private void AdjustCharts()
+        {
+            // The ribbon's result charts are in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Hooks the window to the calculation's worker (its progress and end).</summary>
+        private void HookBackgroundWorker(BackgroundWorker worker)
+        {
+            worker.ProgressChanged -= OnCalculationProgressChanged;
+            worker.ProgressChanged += OnCalculationProgressChanged;
+            worker.RunWorkerCompleted -= OnCalculationCompleted;
+            worker.RunWorkerCompleted += OnCalculationCompleted;
+        }
+
+        /// <summary>Shows in the status bar that a calculation runs (CalcOnStart: false) or ended its sweep (true).</summary>
+        private void CurrentValue(bool ended)
+        {
+            // Which status item shows this, and with which text, is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Sets the Y axes of the result views back to their start after each ribbon command.</summary>
+        private void InitializeYAxisView()
+        {
+            // The ribbon's result views and their axes are in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Refreshes the ribbon's calculation options when a run ends.</summary>
+        private void PrepareRibbonCalculationOptions()
+        {
+            // The ribbon's calculation options are in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Shows a chart's two images in a graph window (the chart list's close-up).</summary>
+        private void DisplayImage(double scale, ref Bitmap image, ref Bitmap legend, ZAN form, EnumerationGraph graph, bool a, bool b, object c, object d, bool e, bool f, bool g, object h)
+        {
+            // How the ribbon places the chart images in the graph window is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Reads the electrodes of the project from the program's configuration.</summary>
+        private void ReadElectrodesFromXGConfig(bool showMessages)
+        {
+            // The configuration file and its electrode format are in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Shows the report view of the project.</summary>
+        private void ShowReportView()
+        {
+            // The ribbon's report view is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Opens a report file.</summary>
+        private void Open_Report()
+        {
+            // The ribbon's report file format is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Opens the project page for a file ("" for a new one), with its options.</summary>
+        private void SetFileDataFromProgram(string fileName, bool showOptions)
+        {
+            // The ribbon's project page is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Closes the project and opens the first selected one.</summary>
+        private void SwitchProjectWith1stSelected(bool a, bool b)
+        {
+            // Which project list the ribbon selects from is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Shows the project's properties.</summary>
+        private void ShowProjectProperties()
+        {
+            // The ribbon's project properties window is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Draws a graph of the given kind with its warnings and errors.</summary>
+        private void DrawGraph(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool show, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int index)
+        {
+            // The ribbon's graph drawing is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Writes the calculation's results to the project (FormPower_FormClosing, when the
+        /// calculation is flagged as saved): both storage writes, as the A half's save does.
+        /// </summary>
+        private void SaveResults()
+        {
+            moApp.Storage.FN(false, true);
+            moApp.Storage.FN(false);
+        }
+
+        /// <summary>Shows the project's items.</summary>
+        private void Global()
+        {
+            // The ribbon's items window is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Refreshes the soil panel's intervals after the soil model changed.</summary>
+        private void RefreshIntervalsInSoilPanel()
+        {
+            DetailPanel?.RefreshSoilBoxes();
+        }
+
+        /// <summary>Refreshes the soil view after the soil model changed.</summary>
+        private void RefreshSoilView()
+        {
+            DetailPanel?.RefreshSoilEffectiveValues();
+        }
+
+        // HomeForm (the other naming's home window, joined to XW).
+
+        /// <summary>The bar editor of the linear graph's common-fit resize (GraphLinearGridCommonFit).</summary>
+        private readonly BarEditItem groupResizeLinearCommon = new BarEditItem();
+
+        /// <summary>The other naming's error notice: shows the exception's message, as VL.NN shows errors.</summary>
+        private static class MessageNotifier
+        {
+            internal static void ShowError(Exception ex) => VL.NN(ex.Message);
+        }
+
+        /// <summary>Shows a graph (with a view, bringing it forward): XW.O(graph, view, activate).</summary>
+        private void ShowGraph(EnumerationGraph graph, XglCadLibrary.XglCustomView view, bool activate) => O(graph, view, activate);
+
+        /// <summary>Shows the graph a home-page button stands for (named by the button).</summary>
+        private void ShowGraph(string buttonName)
+        {
+            // Which graph each home-page button stands for is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Shows the table a home-page button stands for (named by the button).</summary>
+        private void ShowTable(string buttonName)
+        {
+            // Which table each home-page button stands for is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Opens the CAD document that goes with the linear graph.</summary>
+        private void OpenCorrelatedCadDocument()
+        {
+            // Which CAD document goes with the linear graph is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Opens the detail graph window, docked as a document like the library windows.</summary>
+        private FormEGraphN CreateGraphNForm()
+        {
+            FormEGraphN form = new FormEGraphN();
+            form.Show();
+            DocumentsHelper.O(form);
+            return form;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+
+namespace A
+{
+    /// <summary>
+    /// The calculation's working window (FF.MyForm): shows the worker's progress text (AN; XW.12
+    /// sets it from each report's user state) in a row; EN switches its display language.
+    /// </summary>
+    public class XWMF : Form
+    {
+        private readonly Label text = new Label { Dock = DockStyle.Top, Height = 40 };
+
+        public XWMF()
+        {
+            Controls.Add(text);
+            ClientSize = new System.Drawing.Size(360, 40);
+        }
+
+        /// <summary>The progress text shown.</summary>
+        public string AN
+        {
+            get { return text.Text; }
+            set { text.Text = value; }
+        }
+
+        /// <summary>Switches the window's display language.</summary>
+        public void EN(string lang)
+        {
+            // The window's texts per language are in no file.
+            throw new NotSupportedException();
+        }
+    }
+}
