@@ -217,9 +217,12 @@ namespace A
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
 
-        // xwx5:
-        public DebugNets DebugNets { get; } = new DebugNets();
+        // xwa1:
+        private UEN debugNets;
+        /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
+        public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
 
+        // xwx5:
         public FormsManager FormsManage { get; } = new FormsManager();
 
         public bool ShowCalcProgressInGraph { get; set; }

@@ -840,5 +840,18 @@ namespace A
         {
             return variables == null ? YB.krs(app) : new ValvoZa.Classes.Graphic.VolumeVisualization(variables);
         }
+
+        // xwx5:
+        /// <summary>
+        /// The reset after the touch/step limits were marked not applied (the soil-model switches
+        /// clear AreTSVLimitsApplied, then call this): the project panel's touch/step box follows
+        /// the cleared flag and the touch/step limits box is switched off, as the readable
+        /// XGSLab.Utilities.BVN.FixBodyBetaOptions does after clearing the same flag.
+        /// </summary>
+        public static void JN(IG ig)
+        {
+            XW.DetailPanel?.ActivateGroupBox(XGSLab.Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
+            XW.DetailPanel?.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.TouchAndStep, false);
+        }
     }
 }

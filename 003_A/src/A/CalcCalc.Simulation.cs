@@ -101,6 +101,35 @@ namespace A
 
 
 		}
-		
+
+		// xwx5: the members the main window's nets check (XGSLab/XW.2, XW.cs) reads.
+		/// <summary>Whether the check's messages are shown as well as kept: EchoDebug (the window sets it to !silent).</summary>
+		public new bool XN
+		{
+			get { return EchoDebug; }
+			set { EchoDebug = value; }
+		}
+
+		/// <summary>Whether the model may go on after the check: it did not fail.</summary>
+		public bool FN
+		{
+			get { return !Failed; }
+		}
+
+		/// <summary>The check's second outcome, set by the check: the window builds the equations while it is clear and marks the computation done when it is set.</summary>
+		public bool JN { get; set; }
+
+		/// <summary>Whether the project runs from a batch file (no sample info is filled in then).</summary>
+		public bool BatchFile { get; set; }
+
+		/// <summary>Whether the study page fills in the sample info (kuk) when it opens.</summary>
+		public bool FillSampleInfo { get; set; }
+
+		/// <summary>Runs the nets check; true when the network passed.</summary>
+		public bool EN()
+		{
+			// The rules the NETS check applies are in no file.
+			throw new NotSupportedException();
+		}
 	}
 }

@@ -326,10 +326,11 @@ namespace A
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
 
-        // xwx5:
-        /// <summary>The nets check (Antifraud module): its flags, messages, warnings and errors.</summary>
-        DebugNets DebugNets { get; }
+        // xwa1:
+        /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
+        UEN DebugNets { get; }
 
+        // xwx5:
         /// <summary>The windows the calculation keeps open beside the main window (its progress windows).</summary>
         FormsManager FormsManage { get; }
 

@@ -73,5 +73,18 @@ namespace A
                 }
             }
         }
+
+        // xwx5:
+        /// <summary>
+        /// Writes a table of complex values (column 0 the position, column 1 the value) under a
+        /// one-line header to a CSV file (XGSLab/XW.4's nets export). The header names four
+        /// columns: the position and three for the value.
+        /// </summary>
+        public static void O(System.Numerics.Complex[,] table, string header, string fileName)
+        {
+            // Which three parts of a complex value the columns hold, and in which order, is hidden
+            // text (the header's names).
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -232,5 +232,27 @@ namespace A
         {
             return Ctx(app).iv(app.Project.IDProject);
         }
+
+        // xwx5:
+        /// <summary>
+        /// Exports the library of the given kind to a file (the library windows' export button; the
+        /// main window runs it for every kind). True when it was exported.
+        /// </summary>
+        public static bool O(IG app, XGSLabGlobals.Enums.LibFormsType kind)
+        {
+            // The library file format is in no file.
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>
+        /// Imports the library of the given kind from a file (the library windows' import button;
+        /// the main window runs it for the electrodes, then for every kind). True when it was
+        /// imported.
+        /// </summary>
+        public static bool AN(IG app, XGSLabGlobals.Enums.LibFormsType kind)
+        {
+            // The library file format is in no file.
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -381,8 +381,9 @@ namespace A
 
                 NumericalInputForm inputForm = null;
                 this.JJ();
-                // Pending changes are saved first so the check runs on the stored data.
-                if (UFX.O(moApp.Project.ctx, GDN.O(2422)))
+                // Pending changes are saved first so the check runs on the stored data. (The
+                // "has changes of the named entities" test is the data extension HasChanges.)
+                if (XGSLabData.Extensions.DataExtensions.HasChanges(moApp.Project.ctx, GDN.O(2422)))
                 {
                     VQN.NN(moApp);
                 }

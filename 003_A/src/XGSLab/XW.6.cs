@@ -136,11 +136,17 @@ namespace A
 
         // The ribbon of XW.XR (its handlers are wired by no designer but FormPower_FormClosing).
 
-        /// <summary>Resets the calculation's display state before a run (Calculate).</summary>
-        private void InitializeClass()
+        /// <summary>
+        /// The calculation's set-up before a run: XW.9's ZF, which CN (the twin of the ribbon's
+        /// Calculate: the same notice, size check, counter, read-only boxes and worker hook) calls
+        /// at the same step.
+        /// </summary>
+        private void InitializeClass() => ZF();
+
+        /// <summary>The ribbon's notice of a calculation's launch: VL.RN, which XW.9's CN calls at the same step.</summary>
+        private static class WM
         {
-            // Which state the ribbon's calculation resets is in no file.
-            throw new NotSupportedException();
+            internal static void RN(string message) => A.VL.RN(message);
         }
 
         /// <summary>Fits the result charts to the window (before a run and a new version).</summary>
@@ -158,6 +164,9 @@ namespace A
             worker.RunWorkerCompleted -= OnCalculationCompleted;
             worker.RunWorkerCompleted += OnCalculationCompleted;
         }
+
+        /// <summary>The calculation's library messages (NHN.OnNotifyMesssage): handled as the window's other library messages, by OnMessageEx.</summary>
+        private void Calc_OnNotifyMesssage(object sender, PRIROBEXLibrary.Classes.Messages.MessageEventArgsEx e) => OnMessageEx(sender, e);
 
         /// <summary>Shows in the status bar that a calculation runs (CalcOnStart: false) or ended its sweep (true).</summary>
         private void CurrentValue(bool ended)
@@ -229,11 +238,27 @@ namespace A
             throw new NotSupportedException();
         }
 
-        /// <summary>Draws a graph of the given kind with its warnings and errors.</summary>
-        private void DrawGraph(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool show, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int index)
+        /// <summary>The graph window with a check's marks (O below) under the ribbon's name.</summary>
+        private void DrawGraph(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number) => O(graph, warnings, errors, fromNets, boxes, number);
+
+        /// <summary>
+        /// Opens a new graph window (LT) of the type carrying a check's warnings and errors (the
+        /// nodes and conductors its XKN holds, as ShowGraph hands them over), docks it as a
+        /// document and draws it as LT.RN redraws an open one: the model checks (XW.2) and the
+        /// debug pages (A/XW.6, XW.3) call it when no window of the type is open.
+        /// </summary>
+        public void O(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number)
         {
-            // The ribbon's graph drawing is in no file.
-            throw new NotSupportedException();
+            LT form = new LT(moApp, null, graph);
+            if (form.coz is XKN marks)
+            {
+                marks.fpj = warnings;
+                marks.fpk = errors;
+                marks.fpl = warnings != null && errors != null;
+            }
+            DocumentsHelper.O(form);
+            form.Show();
+            form.RN(number, fromNets, boxes, graph);
         }
 
         /// <summary>
@@ -273,7 +298,7 @@ namespace A
         /// <summary>The other naming's error notice: shows the exception's message, as VL.NN shows errors.</summary>
         private static class MessageNotifier
         {
-            internal static void ShowError(Exception ex) => VL.NN(ex.Message);
+            internal static void ShowError(Exception ex) => A.VL.NN(ex.Message);
         }
 
         /// <summary>Shows a graph (with a view, bringing it forward): XW.O(graph, view, activate).</summary>
@@ -307,6 +332,37 @@ namespace A
             form.Show();
             DocumentsHelper.O(form);
             return form;
+        }
+
+        // XW.2 and XW.4.
+
+        /// <summary>Focuses the drawing on the conductors with the given ids (the numerical input's conductor page asks for it).</summary>
+        private void O(object sender, List<int> conductorIds)
+        {
+            // How the drawing is focused on a set of conductors is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// The nets collector of the CSV export: LoadPortDistribution (XW.3), which takes the same
+        /// cell, result kind, scale flag and running maximum, minimum, value lists, length and
+        /// segments in the same order.
+        /// </summary>
+        private bool O(XGSLabData.db.NetsCell cell, XGSLab.Classes.ResultsNetsType resultType, bool autoScale, ref double maxY, ref double minY, ref List<double> modulusValues, ref List<double> realValues, ref List<double> imaginaryValues, ref double totalLength, ref List<JLX> segments)
+            => LoadPortDistribution(cell, resultType, autoScale, ref maxY, ref minY, ref modulusValues, ref realValues, ref imaginaryValues, ref totalLength, ref segments);
+
+        /// <summary>Exports the Green function values to a CSV file (opened afterwards when asked).</summary>
+        private void JN(string fileName, bool open)
+        {
+            // Which Green function values are exported, and how, is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Exports the plot data to a CSV file (opened afterwards when asked).</summary>
+        private void CN(string fileName, bool firstFlag, bool secondFlag, bool open)
+        {
+            // The plot data file's content and layout are in no file.
+            throw new NotSupportedException();
         }
     }
 }
