@@ -39,7 +39,8 @@ public class SB : MX
         chatItems = new List<ZCX>();
         historyItems = new List<ZCX>();
         this.host = host;
-        this.licenseId = host.PrLic.O.ToString();
+        // The licence's id is AQX.LicenceId.
+        this.licenseId = host.PrLic.LicenceId.ToString();
         InitializeComponent();
         richChat.MouseWheel += SB_MouseWheel;
     }
