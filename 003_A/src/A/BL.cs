@@ -216,11 +216,38 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
         // xwa1:
         private UEN debugNets;
         /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
         public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
         // xwa2:
         public List<SPDItem> pb { get; set; } = new List<SPDItem>();
+
+        // xwx5:
+        public FormsManager FormsManage { get; } = new FormsManager();
+
+        public bool ShowCalcProgressInGraph { get; set; }
+
+        /// <summary>The calculation status NN is "a calculation is under way" (XW.2, QJN.2 and the ribbon's guards test it so).</summary>
+        public bool IsComputing => Calc != null && Calc.CalcStatus == KYN.NN;
+
+        /// <summary>The licence's version is one of the two demo versions.</summary>
+        public bool IsDemo => PrLic != null && (PrLic.Version == XGSLabVersion.Demo || PrLic.Version == XGSLabVersion.DemoM);
+
+        public int CurrentZone => qt;
+
+        /// <summary>Which zones are linked to which (and their part numbers) is in no file.</summary>
+        public List<LinkedZone> GetLinkedZones(int kind, int zone)
+        {
+            // The linking rule of zones and parts is in no file.
+            throw new NotSupportedException();
+        }
+
+        public LightReportSource LightReportSource { get; } = new LightReportSource();
+
+        public bool IsAddingNewForm { get; set; }
+
+        public bool BrinotiaIsHere { get; set; }
     }
 }

@@ -618,5 +618,18 @@ namespace A
             // What a project's plan is is in no file (no table or file holds one).
             get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
         }
+        // xwx5:
+        /// <summary>
+        /// Saves the project's databases when they changed (the main window's closing passes
+        /// whether the project or its working database changed): the working copy goes to the
+        /// project file, as SaveProject does.
+        /// </summary>
+        public void SaveProjectDataBases(bool changed, bool showMessages = true)
+        {
+            if (changed)
+            {
+                SaveProject(showMessages);
+            }
+        }
     }
 }
