@@ -135,8 +135,10 @@ namespace A
             if (enable)
             {
                 XW.DetailPanel.PopulateComboConductorList(ceg, ceh);
-                List<string> conductorNames = YB.ksq(diy).OrderBy(conductor => conductor.LengthUnit).
-                    Select(conductor => conductor.Name).Distinct().ToList();
+                // Conductors has no LengthUnit/Name (another schema): the list is the conductor tags
+                // (what cei's CondTag binding shows), sorted, as the project panel's tag list.
+                List<string> conductorNames = YB.ksq(diy).OrderBy(conductor => conductor.Tag).
+                    Select(conductor => conductor.Tag).Distinct().ToList();
 
                 BVN.O(cei, conductorNames, true);
 

@@ -67,7 +67,7 @@ namespace A
         private ComboBoxEdit chi;
         private ComboBoxEdit ceg;
         private ComboBoxEdit ceh;
-        private ComboBoxEdit cei;
+        private CheckedComboBoxEdit cei;
         private CheckEdit cdi;
         private CheckEdit cgf;
         private CheckEdit ceu;
@@ -223,7 +223,7 @@ namespace A
             chi = new ComboBoxEdit();
             ceg = new ComboBoxEdit();
             ceh = new ComboBoxEdit();
-            cei = new ComboBoxEdit();
+            cei = new CheckedComboBoxEdit();
             cdi = new CheckEdit();
             cgf = new CheckEdit();
             ceu = new CheckEdit();

@@ -633,11 +633,11 @@ namespace A
 
 		private double value5;
 
-		private double value6;
+		private double DistSupports_lm;
 
 		private double value7;
 
-		private double value8;
+		private double SubCond_ns;
 
 		private double value9;
 
@@ -647,7 +647,7 @@ namespace A
 
 		private bool flag3;
 
-		private double[] values2;
+		private double[] DLforce;
 
 		private double value12;
 
@@ -671,15 +671,15 @@ namespace A
 
 		private double value22;
 
-		private bool flag4;
+		private bool ConductorWithstand;
 
-		private double value23;
+		private double FxxTot_A;
 
-		private double value24;
+		private double FxxTot_B;
 
-		private double value25;
+		private double FyyTot_A;
 
-		private double value26;
+		private double FyyTot_B;
 
 		private readonly double[] values3;
 
@@ -696,10 +696,10 @@ namespace A
 			value1 = -1.0;
 			values1 = new double[2];
 			value5 = -1.0;
-			value6 = -1.0;
+			DistSupports_lm = -1.0;
 			value7 = -1.0;
-			value8 = 1.0;
-			values2 = new double[2];
+			SubCond_ns = 1.0;
+			DLforce = new double[2];
 			value17 = 50.0;
 			// Readonly, so the array reference is fixed at construction, but its two elements can
 			// still be overwritten.

@@ -27,5 +27,42 @@ namespace A
         {
             throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
         }
+
+        /// <summary>
+        /// Weights per length in imperial units (kg/m to lb/ft) when the flag asks for them: the
+        /// same export factor as XGSLabData.db.Scaler.EN, of which PE's XN/O are the twins (DH.3's
+        /// density factor).
+        /// </summary>
+        public static double EN(double value, bool imperial = true)
+        {
+            return XGSLabData.db.Scaler.EN(value, imperial);
+        }
+
+        /// <summary>
+        /// Stresses in imperial units (MPa to psi) when the flag asks for them: XGSLabData.db.Scaler.JN
+        /// (DH.3's stress factor, UYN's short-circuit stress).
+        /// </summary>
+        public static double JN(double value, bool imperial = true)
+        {
+            return XGSLabData.db.Scaler.JN(value, imperial);
+        }
+
+        /// <summary>
+        /// A force in pounds-force (DH.3's section force for English projects): newtons divided
+        /// by the N per lbf that UJ/XglTextBoxUM use for EJ.Force.
+        /// </summary>
+        public static float UN(float value)
+        {
+            return (float)(value / UJ.FactorOf(EJ.Force));
+        }
+
+        /// <summary>
+        /// DH.3's cross-section area factor for English projects. Its unit is a hidden text (the
+        /// English area label is named DE_sect_mm2), so it is not supported.
+        /// </summary>
+        public static double NN(double value)
+        {
+            throw new System.NotSupportedException("PE.NN(double): the English area unit is a hidden text.");
+        }
     }
 }
