@@ -454,5 +454,61 @@ namespace A
                 AN = anValue;
             }
         }
+
+        /// <summary>
+        /// The complex value of a polar complex edit (FNN's polar format): the typed modulus (NN)
+        /// and phase in degrees (FN), each taken from the stored value (re, im) when its part was
+        /// not edited or does not read as a number (FNN's mixed-value text GDN.O(2)); the phase goes
+        /// through XL.AN to radians, as OH does before FromPolarCoordinates.
+        /// </summary>
+        public static System.Numerics.Complex O(double re, double im, VJ edit)
+        {
+            System.Numerics.Complex stored = new System.Numerics.Complex(re, im);
+            double modulus = stored.Magnitude;
+            double phase = XL.O(stored.Phase);
+            if (edit.ModifiedRe && double.TryParse(edit.NN, out double typedModulus))
+            {
+                modulus = typedModulus;
+            }
+            if (edit.ModifiedIm && double.TryParse(edit.FN, out double typedPhase))
+            {
+                phase = typedPhase;
+            }
+            double real = 0.0, imaginary = 0.0;
+            AN(modulus, XL.AN(phase), ref real, ref imaginary);
+            return new System.Numerics.Complex(real, imaginary);
+        }
+
+        /// <summary>
+        /// Turns a complex edit's rectangular texts into polar ones (FNN.ConvertToPolar): modulus in
+        /// NN, phase in degrees in FN (as the program shows phases, e.g. CP). An edit whose parts
+        /// do not both read as numbers (mixed selection) is left as it is.
+        /// </summary>
+        public static void O(IG app, VJ edit)
+        {
+            if (double.TryParse(edit.NN, out double re) && double.TryParse(edit.FN, out double im))
+            {
+                System.Numerics.Complex value = new System.Numerics.Complex(re, im);
+                edit.NN = value.Magnitude.ToString();
+                edit.FN = XL.O(value.Phase).ToString();
+            }
+        }
+
+        /// <summary>
+        /// Turns a complex edit's polar texts back into rectangular ones (FNN.ConvertToRectangular):
+        /// the real part from the modulus and phase (degrees) when both read as numbers; the
+        /// imaginary part is the value the caller carries from the selection (its comment: the
+        /// edit gets the conductors' shared imaginary part, else the one kept from before).
+        /// </summary>
+        public static void O(VJ edit, double imaginary)
+        {
+            if (double.TryParse(edit.NN, out double modulus) && double.TryParse(edit.FN, out double phase))
+            {
+                double real = 0.0, im = 0.0;
+                AN(modulus, XL.AN(phase), ref real, ref im);
+                edit.NN = real.ToString();
+            }
+            edit.FN = imaginary.ToString();
+        }
     }
 }

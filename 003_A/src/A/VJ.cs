@@ -27,6 +27,9 @@ namespace A
         /// <summary>Text of the imaginary part.</summary>
         public string FN { get => im.Text; set => Fill(im, value); }
 
+        /// <summary>Whether the two texts are a modulus and a phase (FNN's polar format) rather than real and imaginary parts.</summary>
+        public bool Polar { get; set; }
+
         /// <summary>Turns the edit on or off.</summary>
         public void AN(bool enabled) => Enabled = enabled;
 

@@ -153,5 +153,32 @@ namespace A
         {
             throw new NotSupportedException("VL.AN(double, double): the rounding of the colour level is shown nowhere.");
         }
+
+        /// <summary>
+        /// Shows or hides a layout group (FNN: under SPGR and GSA "the electrical and coefficient
+        /// groups are hidden", VL.AN(group, false); the termination mode shows one of two groups).
+        /// </summary>
+        public static void AN(DevExpress.XtraLayout.LayoutControlGroup group, bool visible)
+        {
+            group.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+        }
+
+        /// <summary>
+        /// FNN's termination mode calls it on a group beside VL.AN(group, true) when the terminal
+        /// impedance is not infinite; what it changes on the group is shown nowhere.
+        /// </summary>
+        public static void O(DevExpress.XtraLayout.LayoutControlGroup group, bool value)
+        {
+            throw new NotSupportedException("VL.O(LayoutControlGroup, bool): what it sets on the group is shown nowhere.");
+        }
+
+        /// <summary>
+        /// FNN's termination mode passes a group and the text GDN.O(458) before filling the group's
+        /// edits with infinity; what it does with the text is shown nowhere.
+        /// </summary>
+        public static void O(DevExpress.XtraLayout.LayoutControlGroup group, string text)
+        {
+            throw new NotSupportedException("VL.O(LayoutControlGroup, string): what it does with the text is shown nowhere.");
+        }
     }
 }
