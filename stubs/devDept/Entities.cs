@@ -551,6 +551,12 @@ namespace devDept.Eyeshot.Entities
         public IndexTriangle(int v1, int v2, int v3) { V1 = v1; V2 = v2; V3 = v3; }
     }
 
+    /// <summary>A triangle of a smooth mesh (its normals are averaged at the shared vertices).</summary>
+    public class SmoothTriangle : IndexTriangle
+    {
+        public SmoothTriangle(int v1, int v2, int v3) : base(v1, v2, v3) { }
+    }
+
     /// <summary>A triangle with its own normal indices.</summary>
     public class RichTriangle : IndexTriangle
     {

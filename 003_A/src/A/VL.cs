@@ -180,5 +180,43 @@ namespace A
         {
             throw new NotSupportedException("VL.O(LayoutControlGroup, string): what it does with the text is shown nowhere.");
         }
+
+        /// <summary>
+        /// A text split into lines of at most width characters (JBN: the legend caption
+        /// "upper-cased and split into lines of at most 25 characters"): with wordWrap the lines
+        /// break between words where a word fits, otherwise every width characters.
+        /// </summary>
+        public static System.Collections.Generic.List<string> O(string text, int width, bool wordWrap)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            if (string.IsNullOrEmpty(text) || width <= 0)
+            {
+                return lines;
+            }
+            if (!wordWrap)
+            {
+                for (int i = 0; i < text.Length; i += width)
+                {
+                    lines.Add(text.Substring(i, Math.Min(width, text.Length - i)));
+                }
+                return lines;
+            }
+            string line = "";
+            foreach (string word in text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string rest = word;
+                while (rest.Length > width)
+                {
+                    if (line.Length > 0) { lines.Add(line); line = ""; }
+                    lines.Add(rest.Substring(0, width));
+                    rest = rest.Substring(width);
+                }
+                if (line.Length == 0) line = rest;
+                else if (line.Length + 1 + rest.Length <= width) line += " " + rest;
+                else { lines.Add(line); line = rest; }
+            }
+            if (line.Length > 0) lines.Add(line);
+            return lines;
+        }
     }
 }

@@ -15,6 +15,16 @@ namespace A
             return degrees * System.Math.PI / 180.0;
         }
 
+        /// <summary>
+        /// A legend value as shown: on a logarithmic scale the stored value is its base-10
+        /// logarithm and is shown as 10 to that power (EPN does Pow(10, value) for UF.LOGARITHMIC);
+        /// otherwise it is shown as it is (JBN's legend ranges).
+        /// </summary>
+        public static double AN(double value, bool logarithmic)
+        {
+            return logarithmic ? System.Math.Pow(10.0, value) : value;
+        }
+
         /// <summary>Radians to degrees (the inverse of AN; callers turn grid angles and phases back into degrees).</summary>
         public static double O(double radians)
         {
