@@ -216,5 +216,19 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
+        // panel5:
+        BL IG.BL => this;
+
+        public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
+
+        public GF qe { get; set; }
+
+        public double InitialCalculationValue { get; set; } = 1.0;
+
+        public bool isClosing { get; set; }
+
+        /// <summary>The pages manager that gives the project panel's texts (BL.PagesMng.Traduci).</summary>
+        public XGSLab.Controls.PagesManager PagesMng { get; } = new XGSLab.Controls.PagesManager();
     }
 }

@@ -431,4 +431,10 @@ public class FLN : YIN
 	{
 		ffh.Results.gef.Add(new GPRItems(gprItem));
 	}
+
+	/// <summary>True when a project is open (ElectrodesForm's Storage.isProject()).</summary>
+	public bool isProject()
+	{
+		return ffh.Project != null && ffh.Project.IsOpen;
+	}
 }

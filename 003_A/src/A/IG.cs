@@ -325,5 +325,21 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+
+        // panel5:
+        /// <summary>The application object as its class (BL.PagesMng, BL.Log), under the name the project panel uses.</summary>
+        BL BL { get; }
+
+        /// <summary>Notices, warnings and questions (SM, ShowInformation, ShowWarning, ShowQuestion).</summary>
+        XGSLab.Controls.AppMessages Messages { get; }
+
+        /// <summary>How complex results are shown (Cartesian O0, polar ON; Racet for a new project).</summary>
+        GF qe { get; set; }
+
+        /// <summary>The factor the line calculations' stored field values are scaled by as they are loaded (1: as stored).</summary>
+        double InitialCalculationValue { get; set; }
+
+        /// <summary>True while the project is being closed (forms then leave without asking to save).</summary>
+        bool isClosing { get; set; }
     }
 }

@@ -239,5 +239,32 @@ namespace A
         /// <summary>The lookups under the name XK's code uses (General.GetLanguageString(key[, args])).</summary>
         public string GetLanguageString(string key) => O(key);
         public string GetLanguageString(string key, params object[] args) => O(key, args);
+
+        /// <summary>The navigator's hints under the name ElectrodesForm's code uses (O(navigator, prefix)).</summary>
+        public void TranslateNavigator(DevExpress.XtraEditors.DataNavigator navigator, string prefix) => O(navigator, prefix);
+
+        /// <summary>
+        /// The English text of a key (ElectrodesForm's Language.GetEnglishItem): looked up in the
+        /// English resources whatever language is chosen; a key with no entry is returned as it is.
+        /// </summary>
+        public string GetEnglishItem(string key)
+        {
+            if (string.IsNullOrEmpty(key))
+            {
+                return key;
+            }
+            string text = null;
+            try
+            {
+                text = this.resources.GetString(key, CultureInfo.GetCultureInfo("en"));
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return text ?? key;
+        }
+
+        /// <summary>The English text of a key of a section (its entry "section.key").</summary>
+        public string GetEnglishItem(string section, string key) => GetEnglishItem(section + "." + key);
     }
 }

@@ -145,3 +145,44 @@ namespace XGSLab.Controls
         }
     }
 }
+
+namespace XGSLab.Controls
+{
+    /// <summary>The application object's messages (IG.Messages): notices, warnings and questions.</summary>
+    public class AppMessages
+    {
+        /// <summary>
+        /// A notice: for the status line it is listed in the main window's Messages panel, for a
+        /// message box it is shown in one (an error as an error). Lines of several rows stay as they are.
+        /// </summary>
+        public void SM(EnumMessageType type, EnumDestinationUi destination, string text, bool fUseLineString)
+        {
+            if (destination == EnumDestinationUi.MsgBox)
+                Box(type, text);
+            else
+                XW.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, "", text, false);
+        }
+
+        /// <summary>A notice with its source (the method that raised it), listed in the Messages panel.</summary>
+        public void SM(EnumMessageType type, string source, string text, bool fUseLineString)
+        {
+            XW.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, source, text, false);
+        }
+
+        /// <summary>Shows an information box. (What the flag its one caller passes selects is in no file.)</summary>
+        public void ShowInformation(string text, bool flag) => VL.NN(text);
+
+        public void ShowWarning(string text) => VL.AN(text);
+
+        /// <summary>Asks a yes/no question; true on yes.</summary>
+        public bool ShowQuestion(string question) => VL.O(question);
+
+        static void Box(EnumMessageType type, string text)
+        {
+            if (type == EnumMessageType.Error)
+                VL.RN(text);
+            else
+                VL.NN(text);
+        }
+    }
+}

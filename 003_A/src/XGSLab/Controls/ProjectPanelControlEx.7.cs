@@ -707,5 +707,8 @@ namespace XGSLab.Controls
         }
         #endregion
 
+        /// <summary>The panel's project rows under the name the reference-label code uses (Entities.Info).</summary>
+        private ProjectPanelControlEx Entities => this;
+
     }
 }

@@ -7,6 +7,7 @@ using DevExpress.XtraTab;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using PlotScaleType = A.UF;
+using NetsResultPoint = A.JLX;
 
 namespace XGSLab.Controls
 {
@@ -153,7 +154,7 @@ namespace XGSLab.Controls
                 NetsCell cell = cells.SingleOrDefault(x => x.Name == item);
                 if (cell != null)
                 {
-                    _app.MainWindow.UpdateNetsMaxMin(cell, _app.NETSResults.Type, bMaxMin, ref maxValue, ref minValue, ref values1, ref values2, ref values3, ref result, ref points);
+                    _app.MainWindow.LoadPortDistribution(cell, _app.NETSResults.Type, bMaxMin, ref maxValue, ref minValue, ref values1, ref values2, ref values3, ref result, ref points);
                 }
             }
         }

@@ -9,6 +9,7 @@ using XGSLab.Classes.Support;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
+using MyLineArrow = XGSLab.Classes.Calculation.ClsLineGeometry;
 
 namespace XGSLab.Classes.Calculation
 {

@@ -10,6 +10,7 @@ using XGSLabData;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
+using CalcRegionLine = XGSLab.Classes.Calculation.ClsLineGeometry;
 
 namespace XGSLab.Classes.Calculation.PostPro.NEW
 {

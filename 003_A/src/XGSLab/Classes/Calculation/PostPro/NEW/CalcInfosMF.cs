@@ -10,6 +10,7 @@ using XGSLabData.db;
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes.Support;
+using PreProZoneWindow = XGSLab.Classes.Calculation.ClsLineGeometry;
 using static System.Math;
 
 namespace XGSLab.Classes.Calculation.PostPro.NEW
