@@ -230,5 +230,46 @@ namespace A
 
         /// <summary>The pages manager that gives the project panel's texts (BL.PagesMng.Traduci).</summary>
         public XGSLab.Controls.PagesManager PagesMng { get; } = new XGSLab.Controls.PagesManager();
+
+        public double m_dbTime { get; set; }
+        public double m_dbTimeMF { get; set; }
+        public double m_dbTimeEF { get; set; }
+        public double m_dbSpeed { get; set; }
+        public double m_dbSpeedMF { get; set; }
+        public double m_dbSpeedEF { get; set; }
+        public double m_nQuiverScaleLC { get; set; }
+        public double m_nQuiverScaleMF { get; set; }
+        public double m_nQuiverScaleEF { get; set; }
+        public bool IsLogarithmic { get; set; }
+        public bool fastdrawing { get; set; }
+        public bool lofastdrawing { get; set; }
+        public double QN { get; set; } = 100;
+        public double SmallestZ { get; set; }
+        public int MaxThreadNumber => Environment.ProcessorCount;
+        public List<string> MultiLoadIndexes { get; } = new List<string>();
+        public bool IsSilent { get; set; }
+
+        public void MarkModified()
+        {
+            if (Project != null)
+                Project.WorkingDBChanged = true;
+        }
+
+        public void NotifyModified() => MarkModified();
+
+        public double[] TimeArray { get; set; }
+        public double[] TimeAxis { get; set; }
+        public double[] TimeStep_TD { get; set; }
+        public double[] Time { get; set; }
+        public List<double[,]> foldXY { get; set; } = new List<double[,]>();
+        public List<double[,]> ResultMatrices { get; set; } = new List<double[,]>();
+        public List<double[,]> FdFieldToBePlotted { get; set; } = new List<double[,]>();
+        public List<double[,]> ExposureTD_list_perIntegralValue { get; set; } = new List<double[,]>();
+
+        public List<XGSLabData.db.Conductors> smkGetCdListAll() => System.Linq.Enumerable.ToList(Project.ctx.Conductors);
+
+        public List<XGSLabData.db.Segments> smkGetSgListAll() => System.Linq.Enumerable.ToList(Project.ctx.Segments);
+
+        public XGSLabData.db.ProjectInfo smkGetModule() => GetProjectInfo();
     }
 }

@@ -341,5 +341,69 @@ namespace A
 
         /// <summary>True while the project is being closed (forms then leave without asking to save).</summary>
         bool isClosing { get; set; }
+
+        /// <summary>The time picked for the line results (TSV, MF, EF) in the project panel's time boxes.</summary>
+        double m_dbTime { get; set; }
+        double m_dbTimeMF { get; set; }
+        double m_dbTimeEF { get; set; }
+
+        /// <summary>The animation speeds typed in the project panel (line TSV, MF, EF results).</summary>
+        double m_dbSpeed { get; set; }
+        double m_dbSpeedMF { get; set; }
+        double m_dbSpeedEF { get; set; }
+
+        /// <summary>The quiver (arrow) scales typed in the project panel (line, MF, EF results).</summary>
+        double m_nQuiverScaleLC { get; set; }
+        double m_nQuiverScaleMF { get; set; }
+        double m_nQuiverScaleEF { get; set; }
+
+        /// <summary>Whether the time-domain results are drawn on a logarithmic scale (the panel's scale radio).</summary>
+        bool IsLogarithmic { get; set; }
+
+        /// <summary>Fast drawing of the area (fastdrawing) and line (lofastdrawing) TSV results (the panel's toggle buttons).</summary>
+        bool fastdrawing { get; set; }
+        bool lofastdrawing { get; set; }
+
+        /// <summary>The line reach distance (the panel's txtReachDistLc; 100 when the box can't be read).</summary>
+        double QN { get; set; }
+
+        /// <summary>The smallest z the numerical model accepts (the panel's txtSmallestZ).</summary>
+        double SmallestZ { get; set; }
+
+        /// <summary>The most calculation threads that can run: the processors of the machine.</summary>
+        int MaxThreadNumber { get; }
+
+        /// <summary>The load indexes the project panel lists for a multi-load run.</summary>
+        List<string> MultiLoadIndexes { get; }
+
+        /// <summary>True when the program runs without message boxes.</summary>
+        bool IsSilent { get; set; }
+
+        /// <summary>Marks the project modified (its working database changed).</summary>
+        void MarkModified();
+
+        /// <summary>Marks the project modified (MarkModified under the name the shield region's handlers use).</summary>
+        void NotifyModified();
+
+        /// <summary>Time axes the time-domain line and region loads build (s).</summary>
+        double[] TimeArray { get; set; }
+        double[] TimeAxis { get; set; }
+        double[] TimeStep_TD { get; set; }
+        double[] Time { get; set; }
+
+        /// <summary>Result matrices the line and region loads start anew (crossings, EF matrices, MF field to plot, exposure per integral value).</summary>
+        List<double[,]> foldXY { get; set; }
+        List<double[,]> ResultMatrices { get; set; }
+        List<double[,]> FdFieldToBePlotted { get; set; }
+        List<double[,]> ExposureTD_list_perIntegralValue { get; set; }
+
+        /// <summary>Every conductor of the project (enabled or not).</summary>
+        List<XGSLabData.db.Conductors> smkGetCdListAll();
+
+        /// <summary>Every segment of the project.</summary>
+        List<XGSLabData.db.Segments> smkGetSgListAll();
+
+        /// <summary>The project's information row (its Module) under the name the impedance list code uses.</summary>
+        XGSLabData.db.ProjectInfo smkGetModule();
     }
 }

@@ -760,5 +760,15 @@ namespace XGSLab.Controls
             public static void PopulateCondType(A.IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
             public static void FillConductorsDescription(string conType, A.IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
         }
+
+        /// <summary>The contour display asked for with the area results (no file reads it back yet).</summary>
+        public ContourType? ContourKind { get; private set; }
+
+        /// <summary>Keeps the contour display asked for and sets the scales as SetLinLogAc(ppRes) does.</summary>
+        public void SetLinLogAc(EnumPPRes ppRes, ContourType? contour)
+        {
+            ContourKind = contour;
+            SetLinLogAc(ppRes);
+        }
     }
 }
