@@ -271,5 +271,12 @@ namespace A
         public List<XGSLabData.db.Segments> smkGetSgListAll() => System.Linq.Enumerable.ToList(Project.ctx.Segments);
 
         public XGSLabData.db.ProjectInfo smkGetModule() => GetProjectInfo();
+
+        public List<XGSLabData.db.PpvAc> GetValidPPVACForDomain(int domain) =>
+            BVN.O(this, domain == 0 ? EnumPPRes.AreaTSV : domain == 1 ? EnumPPRes.AreaMF : EnumPPRes.AreaEF);
+
+        public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
+
+        public SL TransSvc => O;
     }
 }

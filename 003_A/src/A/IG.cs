@@ -405,5 +405,14 @@ namespace A
 
         /// <summary>The project's information row (its Module) under the name the impedance list code uses.</summary>
         XGSLabData.db.ProjectInfo smkGetModule();
+
+        /// <summary>The area records whose results exist for a domain: 0 the earth surface potential (AreaTSV), 1 the magnetic field (AreaMF), 2 the electric field (AreaEF).</summary>
+        List<XGSLabData.db.PpvAc> GetValidPPVACForDomain(int domain);
+
+        /// <summary>The project's information row, which holds its translation (TranslationX/Y), under the name the soil zone boxes use.</summary>
+        XGSLabData.db.ProjectInfo GetPptPointInPoints();
+
+        /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
+        SL TransSvc { get; }
     }
 }

@@ -266,5 +266,8 @@ namespace A
 
         /// <summary>The English text of a key of a section (its entry "section.key").</summary>
         public string GetEnglishItem(string section, string key) => GetEnglishItem(section + "." + key);
+
+        /// <summary>Translates the texts of a tab control's pages and of the controls they hold (O(control)).</summary>
+        public void TranslatePages(Control tabs) => O(tabs);
     }
 }

@@ -252,7 +252,7 @@ namespace XGSLab.Controls
             {
                 // Opening the tab only ever enables these groups. Nothing here disables them
                 // again.
-                if (_app.Status == XGSLabStatusEnum.dataLoaded)
+                if (_app.Status.Value == XGSLabStatusEnum.dataLoaded)
                 {
                     grpED.Enabled = true;
                     grpDR.Enabled = true;

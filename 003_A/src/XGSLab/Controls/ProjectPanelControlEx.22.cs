@@ -240,13 +240,13 @@ namespace XGSLab.Controls
             if (!tabLO.ContainsFocus) { return; }
             // While results are refreshing, and not during initialisation, any edit to a shield
             // input is cancelled.
-            if (_app.Status == XGSLabStatusEnum.Refreshing && !_initializing)
+            if (_app.Status.Value == XGSLabStatusEnum.Refreshing && !_initializing)
             {
                 // A non-empty confirmation text also puts the application back into edit status.
                 if (_app.Language["msgConfirm_Recalc"] != "")
                 {
                     ((System.ComponentModel.CancelEventArgs)e).Cancel = true;
-                    _app.Status = XGSLabStatusEnum.Edit;
+                    _app.Status.Value = XGSLabStatusEnum.Edit;
                 }
                 else
                 {
@@ -555,7 +555,7 @@ namespace XGSLab.Controls
         {
             // The error text is the localised warning prefix followed by the translated
             // spacing-limit message.
-            e.ErrorText = _app.Language["Msg_Warning"] + LangTrans.Translate("msgCheckMaxAcSpacing");
+            e.ErrorText = _app.Language["Msg_Warning"] + _app.Language.Translate("msgCheckMaxAcSpacing");
         }
 
         private void lkpNameAcTsv_OnButtonClick(object sender, AcRecordAction action, object item)

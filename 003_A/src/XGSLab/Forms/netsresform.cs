@@ -338,5 +338,56 @@ namespace XGSLab.Forms
         private void PrintingSystem_PageSettingsChanged(object sender, EventArgs e)
         {
         }
+
+        /// <summary>Gives each column of the grid the text of its field as caption.</summary>
+        private void RefreshColumn()
+        {
+            foreach (GridColumn column in gvData.Columns)
+            {
+                if (!string.IsNullOrEmpty(column.FieldName))
+                    column.Caption = App.Lang.Get(column.FieldName);
+            }
+        }
+
+        /// <summary>Shows the column of the field as a number.</summary>
+        private void ConfigureNumericColumn(string fieldName)
+        {
+            GridColumn column = gvData.Columns.ColumnByFieldName(fieldName);
+            if (column != null)
+                column.DisplayFormat.FormatType = FormatType.Numeric;
+        }
+
+        /// <summary>Saves the project's pending changes (BaseGridForm.SaveChanges).</summary>
+        private void SaveProjectChanges() => SaveChanges();
+
+        /// <summary>The session log and questions of the form.</summary>
+        private static class Utils
+        {
+            public static void LogError(string text) => XGSLab.Controls.XHelpers.XF.LogSW(text);
+
+            public static bool Ask(string question, string caption) => VL.O(question, caption);
+        }
+
+        private enum MsgType
+        {
+            INFORMATION,
+            QUESTION
+        }
+
+        private enum MsgButtons
+        {
+            OK,
+            YesNo
+        }
+
+        /// <summary>Message boxes of the form (XHelpers.XMessage.Messages).</summary>
+        private static class Messages
+        {
+            public static DialogResult Show(MsgType type, MsgButtons buttons, string text, bool option)
+            {
+                return XGSLab.Controls.XHelpers.XMessage.Messages(type == MsgType.QUESTION ? XGSLab.Controls.MessageTypeEnum.Question : XGSLab.Controls.MessageTypeEnum.Information,
+                    buttons == MsgButtons.YesNo ? XGSLab.Controls.ButtonsTypeEnum.YesNo : XGSLab.Controls.ButtonsTypeEnum.Ok, text, option);
+            }
+        }
     }
 }
