@@ -216,5 +216,10 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
+        // calc:
+        public PrjLines Lines { get; } = new PrjLines();
+
+        public PrjConstants nk { get; } = new PrjConstants();
     }
 }

@@ -325,5 +325,12 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+
+        // calc:
+        /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>
+        PrjLines Lines { get; }
+
+        /// <summary>The constants the calculations read (nk.O, the imaginary unit).</summary>
+        PrjConstants nk { get; }
     }
 }

@@ -1497,7 +1497,17 @@ namespace A
                 }
             }
             return false;
-        }        
+        }
+
+        /// <summary>
+        /// TouchGraph under the name the result windows call it by (RPN, XW.5), with the same
+        /// parameters: the distribution graph, or the force graph with its component flags.
+        /// </summary>
+        public void O(GraphView graphView, ResultsGraphType rgt, DistribPicVariable distVar = null, Boolean XOption = false, Boolean FOption = false, Boolean JOption = false)
+            => TouchGraph(graphView, rgt, distVar, XOption, FOption, JOption);
+
+        public void O(GraphView graphView, ResultsGraphType rgt, DistribPicVariable distVar, List<Boolean> Options)
+            => TouchGraph(graphView, rgt, distVar, Options);
     }
 
 }

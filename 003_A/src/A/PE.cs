@@ -27,5 +27,15 @@ namespace A
         {
             throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
         }
+
+        /// <summary>
+        /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
+        /// force arrows, NBN's force tooltip, each called with 1). The force unit and its factor are
+        /// in no file, so it is not supported.
+        /// </summary>
+        public static float CN(float value)
+        {
+            throw new System.NotSupportedException("PE.CN: the imperial force unit is in no file.");
+        }
     }
 }

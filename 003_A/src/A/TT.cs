@@ -19,6 +19,7 @@ using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
+using GraphRect = A.GEX;
 namespace A {
     public partial class TT : CD 
     {
@@ -196,6 +197,126 @@ namespace A {
         {
             public static bool IsLowerThan(TextEdit edit, double min) => IL.XN(edit, min);
             public static bool IsGreaterThan(TextEdit edit, double max) => IL.NN(edit, max);
+            /// <summary>Not a number, or at most the bound (the bound itself is refused), as IL's checks read the edit.</summary>
+            public static bool IsLowerOrEqual(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
+            public static bool IsNotEmpty(string text) => !string.IsNullOrEmpty(text);
+            public static bool IsNumber(string text) => double.TryParse(text, out double _);
+        }
+
+        /// <summary>
+        /// Dates as the day of the year (1 to 365, no leap day), the way the seasonal parameters
+        /// store ts/tm/tc, and back to day and month for the editors.
+        /// </summary>
+        private static class MathHelper
+        {
+            private static readonly int[] monthDays = new int[12] { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
+
+            public static int DayFromMonth(int day, int month)
+            {
+                int dayOfYear = day;
+                for (int i = 0; i < month - 1; i++)
+                {
+                    dayOfYear += monthDays[i];
+                }
+                return dayOfYear;
+            }
+
+            /// <summary>The day (first ref) and month (second ref) of a day of the year.</summary>
+            public static void SeasonFromDay(int dayOfYear, ref int day, ref int month)
+            {
+                month = 1;
+                while (month < 12 && dayOfYear > monthDays[month - 1])
+                {
+                    dayOfYear -= monthDays[month - 1];
+                    month++;
+                }
+                day = dayOfYear;
+            }
+        }
+
+        /// <summary>
+        /// The axis step under the name this window's code uses: BEX.O's 1-2-5 ladder, which takes
+        /// the minimum before the maximum (NiceNumbers takes the maximum first: niceMax, niceMin).
+        /// </summary>
+        private static class AxisHelper
+        {
+            public static void NiceNumbers(double max, double min, ref double niceMax, ref double niceMin, ref double div, bool noPadding = false)
+                => BEX.O(min, max, ref niceMin, ref niceMax, ref div, noPadding);
+        }
+
+        /// <summary>
+        /// The graph drawing under the names this window's code uses: XEX's, called in the same
+        /// shapes by SY and FD (scale factors, linear and semilog grids, the picture-box fit).
+        /// </summary>
+        private static class DrawingHelper
+        {
+            public static void CreateGridV1(int maxStepX, int maxStepY, int minStepY, ref double scaleX, ref double scaleY, double stepX, double stepY, int top, int bottom, int right, int left, int minStepX)
+                => XEX.O(maxStepX, maxStepY, minStepY, ref scaleX, ref scaleY, stepX, stepY, top, bottom, right, left, minStepX);
+
+            public static void DrawGridGraph(int maxStepX, int minStepX, int maxStepY, int minStepY, double scaleX, double scaleY, double stepValueX, double stepValueY, string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, Font font, Font noteFont, GraphRect area, Graphics graphics, Color[] palette, bool showSubdivisions, bool xLabelsAtTop, bool yLabelsAtLeft, double offsetSteps)
+                => XEX.O(maxStepX, minStepX, maxStepY, minStepY, scaleX, scaleY, stepValueX, stepValueY, labelX, labelY, referenceWidth, referenceHeight, decimals, marginX, marginY, font, noteFont, area, graphics, palette, showSubdivisions, xLabelsAtTop, yLabelsAtLeft, offsetSteps);
+
+            public static void DrawLogGridGraph(int maxStepX, int minStepX, double maxY, double minY, ref double logStartY, string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, double scaleX, double stepValueX, ref double scaleY, Font font, Font secondaryFont, Font noteFont, GraphRect area, Graphics graphics, Color[] palette, bool showSubdivisions, bool xLabelsAtTop, bool yLabelsAtLeft)
+                => XEX.XN(maxStepX, minStepX, maxY, minY, ref logStartY, labelX, labelY, referenceWidth, referenceHeight, decimals, marginX, marginY, scaleX, stepValueX, ref scaleY, font, secondaryFont, noteFont, area, graphics, palette, showSubdivisions, xLabelsAtTop, yLabelsAtLeft);
+
+            public static void PlotOneSingleImage(PictureBox pictureBox, Panel panel, Bitmap image) => XEX.O(pictureBox, panel, image);
+
+            /// <summary>Fills the graph's bitmap with the background colour (nothing to clear before the first drawing).</summary>
+            public static void ClearGraph(Graphics graphics, Bitmap bitmap, Color background)
+            {
+                if (graphics == null || bitmap == null)
+                {
+                    return;
+                }
+                using (SolidBrush brush = new SolidBrush(background))
+                {
+                    graphics.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The graph bitmaps handed to their picture boxes, as the preview forms' ObjPanel(ref
+        /// Bitmap, double, Form) does: the bitmap becomes the graph's bitmap and image, and its
+        /// Graphics the one later drawings (and ClearGraph) use.
+        /// </summary>
+        private void PrepareTemperatureImage(ref Bitmap myBitmap, double scala, Form oFormOwner)
+            => ObjPanel(myBitmap, picTemperature, ref bmpTemperature, ref gTemperature);
+
+        private void PrepareResistivityFactorImage(ref Bitmap myBitmap, double scala, Form oFormOwner)
+            => ObjPanel(myBitmap, picResistivityFactor, ref bmpResistivityFactor, ref gResistivityFactor);
+
+        private void PrepareSeasonalImage(ref Bitmap myBitmap, double scala, Form oFormOwner)
+            => ObjPanel(myBitmap, picSeasonalFactor, ref bmpSeasonalFactor, ref gSeasonal);
+
+        private void PrepareDepthImage(ref Bitmap myBitmap, double scala, Form oFormOwner)
+            => ObjPanel(myBitmap, picDepth, ref bmpDepth, ref gDepth);
+
+        private void ObjPanel(Bitmap myBitmap, PictureBox picture, ref Bitmap graphBitmap, ref Graphics graphics)
+        {
+            try
+            {
+                graphBitmap = myBitmap;
+                picture.Image = graphBitmap;
+                graphics = Graphics.FromImage(graphBitmap);
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.Error(ex);
+            }
+        }
+
+        /// <summary>The rebuilt layer profile's graph (picLayers).</summary>
+        private void DrawProfileGraph()
+        {
+            // How the layer profile is drawn is in no file.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>Hidden texts of this window, by name (see FormsTexts): not decoded.</summary>
+        private static class SharedStrings
+        {
+            internal static string SentenceFormatNumberDefault => "#" + nameof(SentenceFormatNumberDefault);
         }
 
         /// <summary>
@@ -207,6 +328,18 @@ namespace A {
         {
             public static SeasonalAnalysisParam GetSeasonalParam(IG app) => UFX.iu(app.Project.ctx, app.Project.IDProject);
             public static SoilParameter GetParametersSoil(IG app) => UFX.O(app.Project.ctx, app.Project.IDProject);
+            /// <summary>The project's current soil layers (the context's loaded rows), in layer order.</summary>
+            public static List<SoilLayerItems> GetListOfSoilItemsLocal(IG app)
+                => app.Project.ctx.SoilLayerItems.Local.Where(f => f.IDProject == app.Project.IDProject).OrderBy(f => f.idx).ToList();
+            /// <summary>The project's reference snapshot of the layers, in layer order (empty when none was taken).</summary>
+            public static List<SoilLayerItemInit> GetListOfSoilItemsInit(IG app)
+                => app.Project.ctx.SoilLayerItemInit.Where(f => f.IDProject == app.Project.IDProject).OrderBy(f => f.idx).ToList();
+            /// <summary>Removes the project's snapshot rows before a new snapshot is added (UpdateMultilayerTable).</summary>
+            public static void RemoveTemporarySoilLayers(IG app)
+                => app.Project.ctx.SoilLayerItemInit.RemoveRange(app.Project.ctx.SoilLayerItemInit.Where(f => f.IDProject == app.Project.IDProject).ToList());
+            /// <summary>Removes the project's current layers before the rebuilt ones are added (Apply).</summary>
+            public static void ClearTemporarySoilLayers(IG app)
+                => app.Project.ctx.SoilLayerItems.RemoveRange(app.Project.ctx.SoilLayerItems.Where(f => f.IDProject == app.Project.IDProject).ToList());
         }
 
         /// <summary>

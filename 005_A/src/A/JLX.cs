@@ -231,5 +231,11 @@ namespace A
 		/// point half a length before the segment's midpoint distance, TW weights directions by it.
 		/// </summary>
 		public double O => fa;
+
+		/// <summary>
+		/// The index (idx) of the conductor the line belongs to: the conductor lines are built with
+		/// it as GWidth (BVN.ConductorsToLines/ElementsToLines), and HG picks a conductor's lines by it.
+		/// </summary>
+		public int C => fg;
 	}
 }
