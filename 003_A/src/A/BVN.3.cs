@@ -188,6 +188,16 @@ namespace A
       }
 
       /// <summary>
+      /// The two conversions above under the names the result windows call them by: the callers
+      /// use exactly two methods of this signature, O and AN, which are these two in declaration
+      /// order (XW.10's conductor lines by O, RPN's not-shown lines of conductors without values
+      /// by AN, one line per element).
+      /// </summary>
+      public static List<JLX> O(IG Project, List<Conductors> CN) => ConductorsToLines(Project, CN);
+
+      public static List<JLX> AN(IG Project, List<Conductors> CN) => ElementsToLines(Project, CN);
+
+      /// <summary>
       /// Convertir los conductores a líneas de transmisión.
       /// </summary>
       /// <param name="Project"></param>

@@ -2280,5 +2280,25 @@ namespace A {
             PerformLayout();
         }
         #endregion Designer
+
+        /// <summary>
+        /// Hands the drawn bitmap to the picture box, as the preview forms' ObjPanel(ref Bitmap,
+        /// double, Form) does (UK's copy): it becomes drawBitmap and the box's image, a blank
+        /// bitmap of its size is kept in auxBitmap, and graphics draws on it.
+        /// </summary>
+        public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)
+        {
+            try
+            {
+                drawBitmap = myBitmap;
+                drawingBox.Image = drawBitmap;
+                auxBitmap = new Bitmap(drawBitmap.Width, drawBitmap.Height);
+                graphics = Graphics.FromImage(drawBitmap);
+            }
+            catch (Exception ex)
+            {
+                VL.O(ex);
+            }
+        }
     }
 }

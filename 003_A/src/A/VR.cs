@@ -82,5 +82,13 @@ namespace A
             double d = (v / s.Multiply + s.Translation) / s.Factor;
             e.DisplayText = s.Format != null ? d.ToString(s.Format, CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// A column's combo editor listing the given texts, typed text kept out when listOnly is
+        /// true: PRIROBEXLibrary's getGridItemCombo(items, listOnly), which NK calls under this name
+        /// with its key and value texts.
+        /// </summary>
+        public static DevExpress.XtraEditors.Repository.RepositoryItemComboBox O(IEnumerable<string> items, bool listOnly)
+            => PRIROBEXLibrary.Reg.L.getGridItemCombo(items, listOnly);
     }
 }

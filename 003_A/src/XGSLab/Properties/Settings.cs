@@ -346,6 +346,60 @@ namespace XGSLab.Properties
             set { this["HiddenNotices"] = value; }
         }
 
+        /// <summary>
+        /// The reference width of the charts: XEX.O's referenceWidth (FD, SY), CEX.O's scaleY, XW.10's
+        /// slice count. The code shows no default but a comment's example; 500 is that example (lead).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("500")]
+        public double EN
+        {
+            get { return (double)this["EN"]; }
+            set { this["EN"] = value; }
+        }
+
+        /// <summary>
+        /// The reference height of the charts: XEX.O's referenceHeight (FD, SY), CEX.O's scaleX, XW.10's
+        /// error slice. The code shows no default but a comment's example; 500 is that example (lead).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("500")]
+        public double JN
+        {
+            get { return (double)this["JN"]; }
+            set { this["JN"] = value; }
+        }
+
+        /// <summary>
+        /// The number of levels of the profile and forces charts (ZAN.SetProfileData/SetForcesData's
+        /// levels) and of RPN's insulator colours. 10 by the lead's choice (no default in the code).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("10")]
+        public int QN
+        {
+            get { return (int)this["QN"]; }
+            set { this["QN"] = value; }
+        }
+
+        /// <summary>An index: FEX's delIndx (ZAN). 0 by the lead's choice (no default in the code).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int RN
+        {
+            get { return (int)this["RN"]; }
+            set { this["RN"] = value; }
+        }
+
+        /// <summary>The dash style of the chart marker line, a DashStyle value (XW.5). 0 (solid) by the lead's choice.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int VN
+        {
+            get { return (int)this["VN"]; }
+            set { this["VN"] = value; }
+        }
+
         private System.Drawing.Color[] objectColors;
         private System.Drawing.Color[] paletteColors;
         private System.Drawing.Color[] interfaceColors;
@@ -419,6 +473,22 @@ namespace XGSLab.Properties
         public System.Drawing.Color[] GraphColors
         {
             get { return InterfaceColors; }
+        }
+
+        // calc:
+        /// <summary>
+        /// EN and JN under the names TT's graphs read: TT passes GridTextColor and GridForeColor to
+        /// its grid drawing (XEX.O / XEX.XN) where FD and SY pass EN and JN, the reference width and
+        /// height.
+        /// </summary>
+        public double GridTextColor
+        {
+            get { return EN; }
+        }
+
+        public double GridForeColor
+        {
+            get { return JN; }
         }
 
         /// <summary>
