@@ -32,5 +32,14 @@ namespace A
         {
             return (T)Enum.Parse(typeof(T), name);
         }
+
+        /// <summary>
+        /// The values of a single-precision series as doubles (RPN scales a force component's
+        /// values, kept as floats, into the double list its graph draws).
+        /// </summary>
+        public static System.Collections.Generic.List<double> O(System.Collections.Generic.List<float> values)
+        {
+            return values.ConvertAll(v => (double)v);
+        }
     }
 }

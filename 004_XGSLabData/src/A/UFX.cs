@@ -142,5 +142,15 @@ namespace A
         {
             context.Entry(entity).Reload();
         }
+
+        /// <summary>
+        /// A new segment row copying a conductor, saved when save is true: GsDataEntityHelper's
+        /// AddCopySegment (same parameters), which HG calls under this name for a conductor that
+        /// has no stored segment.
+        /// </summary>
+        public static Segments O(GsDataEntities entities, Conductors conductor, bool save)
+        {
+            return XGSLabData.GsDataEntityHelper.AddCopySegment(entities, conductor, save);
+        }
     }
 }
