@@ -19,16 +19,6 @@ namespace A
         }
 
         /// <summary>
-        /// A value shown in imperial units when the project is not metric (BEX's value line, with a
-        /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
-        /// converts is a hidden text, so it is not supported.
-        /// </summary>
-        public static double AN(double value)
-        {
-            throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
-        }
-
-        /// <summary>
         /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
         /// force arrows, NBN's force tooltip, each called with 1). The force unit and its factor are
         /// in no file, so it is not supported.
@@ -36,6 +26,16 @@ namespace A
         public static float CN(float value)
         {
             throw new System.NotSupportedException("PE.CN: the imperial force unit is in no file.");
+        }
+
+        /// <summary>
+        /// A value shown in imperial units when the project is not metric (BEX's value line, with a
+        /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
+        /// converts is a hidden text, so it is not supported.
+        /// </summary>
+        public static double AN(double value)
+        {
+            throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
         }
     }
 }

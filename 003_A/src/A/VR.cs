@@ -50,6 +50,14 @@ namespace A
 
         public static void SetColumnFormat(GridColumn column, EJ unit, double translation, double multiply) => O(column, unit, translation, multiply);
 
+        /// <summary>
+        /// A column's combo editor listing the given texts, typed text kept out when listOnly is
+        /// true: PRIROBEXLibrary's getGridItemCombo(items, listOnly), which NK calls under this name
+        /// with its key and value texts.
+        /// </summary>
+        public static DevExpress.XtraEditors.Repository.RepositoryItemComboBox O(IEnumerable<string> items, bool listOnly)
+            => PRIROBEXLibrary.Reg.L.getGridItemCombo(items, listOnly);
+
         static void Set(GridColumn column, string format, double factor, double translation, double multiply)
         {
             if (column == null)
@@ -82,13 +90,5 @@ namespace A
             double d = (v / s.Multiply + s.Translation) / s.Factor;
             e.DisplayText = s.Format != null ? d.ToString(s.Format, CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
         }
-
-        /// <summary>
-        /// A column's combo editor listing the given texts, typed text kept out when listOnly is
-        /// true: PRIROBEXLibrary's getGridItemCombo(items, listOnly), which NK calls under this name
-        /// with its key and value texts.
-        /// </summary>
-        public static DevExpress.XtraEditors.Repository.RepositoryItemComboBox O(IEnumerable<string> items, bool listOnly)
-            => PRIROBEXLibrary.Reg.L.getGridItemCombo(items, listOnly);
     }
 }
