@@ -310,5 +310,9 @@ namespace A
         public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
 
         public SL TransSvc => O;
+        // calc:
+        public PrjLines Lines { get; } = new PrjLines();
+
+        public PrjConstants nk { get; } = new PrjConstants();
     }
 }

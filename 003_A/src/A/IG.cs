@@ -449,5 +449,12 @@ namespace A
 
         /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
         SL TransSvc { get; }
+
+        // calc:
+        /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>
+        PrjLines Lines { get; }
+
+        /// <summary>The constants the calculations read (nk.O, the imaginary unit).</summary>
+        PrjConstants nk { get; }
     }
 }
