@@ -89,6 +89,12 @@ namespace A
             return colList;
         }
 
+        /// <summary>The tag list of GetNetsBus as the colour categories (objects).</summary>
+        static private List<object> GetNetsBusObjects(IG O) => GetNetsBus(O).Cast<object>().ToList();
+
+        /// <summary>The cell class labels of GetNetsCellsClass as the colour categories (objects).</summary>
+        static private List<object> GetNetsCellsClassObjects(IG O) => GetNetsCellsClass(O).Cast<object>().ToList();
+
         /// <summary>
         /// Fills the conductor colour categories for the current colour-by mode. In every mode but
         /// conductor type, NN is replaced rather than appended to, so earlier items are lost.

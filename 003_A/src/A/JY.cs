@@ -21,6 +21,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.ViewInfo;
 using XGSLab.Controls;
 using XGSLabGlobals.Enums;
+using SAX = XGSCommon.Locator;
 
 namespace A
 {
@@ -340,19 +341,19 @@ namespace A
             base.RN();
 
             SAX tracker = new SAX(diy.Project.ctx);
-            tracker.O = false;
-            tracker.O.AddRange(new List<string>()
+            tracker.Include = false;
+            tracker.FilterValues.AddRange(new List<string>()
             {
                 GDN.O(96685), GDN.O(96712), ""
             });
-            tracker.O(GDN.O(96743), GDN.O(10890));
+            tracker.Search(GDN.O(96743), GDN.O(10890));
 
 
             base.SaveRecord(e);
 
-            if (tracker.O.Any())
+            if (tracker.Ids.Any())
             {
-                bool temp = diy.CadManager.FN(tracker.O);
+                bool temp = diy.CadManager.FN(tracker.Ids);
             }
 
             diy.MainWindow.LJ();

@@ -620,5 +620,10 @@ namespace A
                 return;
             }
         }
+
+        /// <summary>
+        /// Regenerates the given conductors (JN under the name JY and the conductors view call it).
+        /// </summary>
+        public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false) => JN(O, AN, NN, XN);
     }
 }

@@ -161,8 +161,8 @@ namespace A
 
             QQN.O(x, netsCell, true);
 
-            object aIN = UFX.O(x);
-            object bIN = UFX.O(netsCell);  // copy过来的设备
+            object aIN = UFX.je(x);
+            object bIN = UFX.je(netsCell);  // copy过来的设备
 
             // If either side has no typed device object, neither values nor ports are restored.
             if (aIN == null || bIN == null)
@@ -238,7 +238,7 @@ namespace A
             UFX.O(x, ctx);
 
             // 再把端口也复制过来，
-            foreach (var port in UFX.O(netsCell))
+            foreach (var port in UFX.jf(netsCell))
             {
                 switch (type)
                 {

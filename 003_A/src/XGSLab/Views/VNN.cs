@@ -21,6 +21,7 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using DevExpress.XtraGrid.Views.Base;
 using ValvoZa;
+using SAX = XGSCommon.Locator;
 
 namespace A
 {
@@ -465,7 +466,7 @@ namespace A
 			{
 				SAX saver = new SAX(diy.Project.ctx)
 				{
-					O = false
+					Include = false
 				};
 				// The saver receives this exact field list, including the trailing empty string.
 				List<string> fields = new List<string>
@@ -475,13 +476,13 @@ namespace A
 					GDN.O(91726), GDN.O(98058), GDN.O(98075), GDN.O(98092), GDN.O(98109), GDN.O(98172), GDN.O(98294), GDN.O(202594), GDN.O(202609),
 					GDN.O(90825), GDN.O(93525), GDN.O(93586), GDN.O(93760), GDN.O(93789), GDN.O(93651), GDN.O(93716), ""
 				};
-				saver.O.AddRange(fields);
-				saver.O(GDN.O(2422), GDN.O(10890));
+				saver.FilterValues.AddRange(fields);
+				saver.Search(GDN.O(2422), GDN.O(10890));
 				CN();
 				// CadManager.FN runs only when the saver reports affected IDs.
-				if (saver.O.Any<int>())
+				if (saver.Ids.Any<int>())
 				{
-					diy.CadManager.FN(saver.O, true, true, true);
+					diy.CadManager.FN(saver.Ids, true, true, true);
 				}
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;

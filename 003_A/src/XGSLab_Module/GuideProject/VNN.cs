@@ -54,7 +54,7 @@ namespace A
                 List<LibLines> list3 = diy.Project.ctx.LibLines.Local.ToList();
                 List<LibConductors> list4 = diy.Project.ctx.LibConductors.Local.ToList();
                 List<LibSC> list5 = diy.Project.ctx.LibSC.Local.ToList();
-                ReportMethod verify = SFU.Verify();
+                XmlExportParams verify = YB.kru(diy);
                 string condName = "";
                 string condCode = "";
                 foreach (var item in AN)

@@ -1,0 +1,15 @@
+using XGSLabData.db;
+
+namespace A
+{
+    /// <summary>
+    /// Editor of one conductor of the conductors library (LXN's edit and new buttons; LXN adds a
+    /// new conductor to the library when the dialog returns OK).
+    /// </summary>
+    public class EK : OkCancelForm
+    {
+        public EK(IG owner, LibConductors conductor, bool addOnNotExisting) : base(Editor(conductor))
+        {
+        }
+    }
+}

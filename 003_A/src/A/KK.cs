@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using XGSLabData.db;
+
+namespace A
+{
+    /// <summary>
+    /// Conductor dialog of the conductors library (LXN's calculate and new buttons): edits the
+    /// selected conductor in place, or, given none, a new conductor that is added to the library
+    /// when the user confirms. LXN refreshes its grid after the dialog closes.
+    /// </summary>
+    public class KK : OkCancelForm
+    {
+        public KK(IG owner, LibConductors conductor) : this(owner, conductor ?? new LibConductors(), conductor == null)
+        {
+        }
+
+        private KK(IG owner, LibConductors conductor, bool isNew) : base(Editor(conductor))
+        {
+            if (isNew)
+            {
+                FormClosed += (s, e) =>
+                {
+                    if (DialogResult == DialogResult.OK)
+                        owner.Project.ctx.LibConductors.Add(conductor);
+                };
+            }
+        }
+    }
+}
