@@ -73,6 +73,9 @@ namespace A
         /// <summary>The detail band under the name this page's designer uses (QZ's Detail).</summary>
         private DetailBand detail => Detail;
 
+        /// <summary>The page header band this page's designer sets up (hidden) and adds to its bands.</summary>
+        private PageHeaderBand pageHeader = new PageHeaderBand();
+
         /// <summary>
         /// base.O runs first, and everything below reads Global, which this class never
         /// sets itself.

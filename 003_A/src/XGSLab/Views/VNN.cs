@@ -617,6 +617,8 @@ namespace A
             e.Appearance.Options.UseForeColor = true;
             e.Appearance.ForeColor = Color.Black;
         }
+        /// <summary>Row indicator of the conductors grid, drawn as the other data grids draw theirs (BVN.O).</summary>
+        private void RN(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
         private void RN(object sender, RowCellStyleEventArgs e)
 		{
             Conductors conductors = (sender as GridView).GetRow(e.RowHandle) as Conductors;
