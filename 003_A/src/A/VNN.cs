@@ -14,6 +14,9 @@ namespace A
 {
     public partial class VNN : RD
     {
+        /// <summary>The project's module, which decides the read-only columns and hidden bands below.</summary>
+        private XGSLabGlobals.Enums.XGSLabModule ejz => diy.Module;
+
         private void UpdateGridView()
         {
             try

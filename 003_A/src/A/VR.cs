@@ -82,5 +82,14 @@ namespace A
             double d = (v / s.Multiply + s.Translation) / s.Factor;
             e.DisplayText = s.Format != null ? d.ToString(s.Format, CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
         }
+
+        /// <summary>The columns of a band of a banded view, in the band's order (VNN splits a band's width among them).</summary>
+        public static List<DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn> O(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView view, DevExpress.XtraGrid.Views.BandedGrid.GridBand band)
+        {
+            var columns = new List<DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn>();
+            foreach (DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn column in band.Columns)
+                columns.Add(column);
+            return columns;
+        }
     }
 }
