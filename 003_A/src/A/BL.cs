@@ -216,5 +216,9 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved.</summary>
+        public XGSLabData.db.CSResults rg { get; set; }
     }
 }

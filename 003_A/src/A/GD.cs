@@ -86,6 +86,20 @@ namespace A
 		{
 			public static bool TXT_ValidatingMin(TextEdit edit, double min) => IL.XN(edit, min);
 			public static bool TXT_ValidatingMax(TextEdit edit, double max) => IL.NN(edit, max);
+			/// <summary>As TXT_ValidatingMin, with the minimum itself not allowed (times and currents that must be positive).</summary>
+			public static bool TXT_ValidatingMinExclusive(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
+		}
+
+		/// <summary>
+		/// The log of the failures this window catches and does not show, under the name its code
+		/// uses: the program's log trail (StaticLogTrail).
+		/// </summary>
+		private static class Loggers
+		{
+			public static class LogContent
+			{
+				public static void Z(string message) => XGSLabData.db.StaticLogTrail.AddLog(message);
+			}
 		}
 
 		/// <summary>

@@ -514,7 +514,7 @@ namespace A
 				value = Math.Abs(value);
 
 			if (rule.MeterToFoot)
-				value *= PE.AN;
+				value = XGSLabData.UnitConverter.MetersToFeet(value, false);
 
 			return value;
 		}

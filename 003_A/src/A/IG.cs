@@ -325,5 +325,9 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
+        XGSLabData.db.CSResults rg { get; set; }
     }
 }
