@@ -314,5 +314,8 @@ namespace A
         public PrjLines Lines { get; } = new PrjLines();
 
         public PrjConstants nk { get; } = new PrjConstants();
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved.</summary>
+        public XGSLabData.db.CSResults rg { get; set; }
     }
 }

@@ -456,5 +456,9 @@ namespace A
 
         /// <summary>The constants the calculations read (nk.O, the imaginary unit).</summary>
         PrjConstants nk { get; }
+
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
+        XGSLabData.db.CSResults rg { get; set; }
     }
 }
