@@ -198,6 +198,20 @@ namespace A
       public static List<JLX> AN(IG Project, List<Conductors> CN) => ElementsToLines(Project, CN);
 
       /// <summary>
+      /// Rebuilds a line list from the elements: the list is emptied and gets one line per element,
+      /// made as BVN.13's result graphs make an element's line (VNN.2, FNN and NetsBusEditForm
+      /// rebuild IG.Lines.On3D so after an edit). A list not built yet (null) is left alone.
+      /// </summary>
+      public static void O(List<JLX> lines, List<ElementEx> elements)
+      {
+         if (lines == null)
+            return;
+         lines.Clear();
+         foreach (ElementEx el in elements)
+            lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
+      }
+
+      /// <summary>
       /// Convertir los conductores a líneas de transmisión.
       /// </summary>
       /// <param name="Project"></param>
