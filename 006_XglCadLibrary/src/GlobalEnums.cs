@@ -134,7 +134,12 @@ namespace XglCadLibrary
 
         btnCsvExp,
 
-        btnLayersProp
+        btnLayersProp,
+        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        clsFigure, rpstFigure, clsShape, finshShape, sldmnuZoom, lyMngr, pbdvFigure, pbtrShape, pbdvConnections,
+        pbdvSymbols, expDrawing, rldDrawing, imprimir, actualizar, exportar, exportar_amplia, PASTEIMG, AREACALC,
+        LINECALC, CHGOPACITY, SHOWGRAD, INSPABS, PMOVE, POINTCALC, PERIMCALC, TEMPCALC, TYPPCALC, FACTORCALC,
+        PASTERAW
     }
 
     /// <summary>
@@ -148,7 +153,9 @@ namespace XglCadLibrary
 
         itmViewsEx,
 
-        itmLayers
+        itmLayers,
+        // Names A/QJN use that match none above (own values).
+        MOUSEPOS
     }
 
     public enum ViewMode
@@ -162,7 +169,9 @@ namespace XglCadLibrary
 
         Design = Cad,
 
-        Worker = Cad
+        Worker = Cad,
+        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        TopLeftIsom = Viewer + 1, Normal, ROVER, REMOTE
     }
 
     public enum ArrowStyle
@@ -278,7 +287,9 @@ namespace XglCadLibrary
     /// </summary>
     public enum ShapeParts
     {
-        Surfaces = 0b0001, Edges = 0b0010, Both = 0b0011
+        Surfaces = 0b0001, Edges = 0b0010, Both = 0b0011,
+        // DJX (005) draws its point-cloud spheres and cones as Plate: a part of its own, the next free bit.
+        Plate = 0b0100
     }
 
     /// <summary>
@@ -316,7 +327,10 @@ namespace XglCadLibrary
 
         AutoOrtho,
 
-        TextScale
+        TextScale,
+        // Names A/EJN, A/EPN, A/QJN.2 use that match none above (own values).
+        ShowRullers, Conductors, Connections, Symbols, GridSize, EditMode, BackgroundColor, StoredView, WorldScale,
+        Scale
     }
 
     public enum XglUnitsStandard
@@ -337,7 +351,9 @@ namespace XglCadLibrary
         Coarse = 2,
         Medium = 3,
         Fine = 4,
-        ExtraFine = 5
+        ExtraFine = 5,
+        // DJX (005) meshes its point-cloud shapes at High: a division of its own, past ExtraFine.
+        High
     }
 
     public enum LegendBoxShape
@@ -346,7 +362,9 @@ namespace XglCadLibrary
 
         Square,
 
-        Rect
+        Rect,
+        // Names XGSLab2016/A/JBN use that match none above (own values).
+        NoneDiagonalLineEffect, DiagonalLine
     }
 
     public enum ObjectOperations
@@ -404,7 +422,9 @@ namespace XglCadLibrary
 
         InfiniteLength,
 
-        XSymbol
+        XSymbol,
+        // Names A/EJN, A/KZN.5, XGSLab/Popup/KZN use that match none above (own values).
+        Lec, Lpc, El, Gm, Cpc, Yaps, Yap, Merge, ConfiCC, İnjectionValve, Js, Je, DOT
     }
 
     public enum SymbolType_VettorialeOLD
