@@ -27,7 +27,7 @@ namespace A
             V_FileFormat = FileFormat.CSV;
             V_Fields = new List<KTN>(); 
 
-            V_DefaultDir = postDialog.Project.EN;
+            V_DefaultDir = postDialog.Project.OutputFolder;
 
             // Enum.Parse throws if the stored unit setting does not match a ProjectUnits name.
             V_Units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), postDialog.Settings.FN);

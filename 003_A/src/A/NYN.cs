@@ -30,12 +30,12 @@ namespace A
             }
         }
         /// <summary>
-        /// Only projects whose XN contains "Jetty" are looked up. Any other project gets an empty
+        /// Only projects whose name contains "Jetty" are looked up. Any other project gets an empty
         /// list without the disk being touched.
         /// </summary>
         public static List<GSAImportData> O(QAX project)
         {
-            if (project.XN.Contains("Jetty"))
+            if (project.ProjectName.Contains("Jetty"))
             {
                 // The name is appended straight onto JN after "\tmp\" is removed. JN therefore has
                 // to end in a separator for the result to be a path inside that folder.
