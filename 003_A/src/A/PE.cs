@@ -19,6 +19,16 @@ namespace A
         }
 
         /// <summary>
+        /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
+        /// force arrows, NBN's force tooltip, each called with 1). The force unit and its factor are
+        /// in no file, so it is not supported.
+        /// </summary>
+        public static float CN(float value)
+        {
+            throw new System.NotSupportedException("PE.CN: the imperial force unit is in no file.");
+        }
+
+        /// <summary>
         /// A value shown in imperial units when the project is not metric (BEX's value line, with a
         /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
         /// converts is a hidden text, so it is not supported.
@@ -26,6 +36,53 @@ namespace A
         public static double AN(double value)
         {
             throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
+        }
+
+        /// <summary>
+        /// A length kept in metres, shown in feet when the flag asks for the imperial units (O under
+        /// the name KZN.2's shape sizes and the post-processing's snap step use, with the same
+        /// flag: convert, or the project is not metric).
+        /// </summary>
+        public static double AN(double value, bool displayInImperial)
+        {
+            return O(value, displayInImperial);
+        }
+
+        /// <summary>
+        /// Weights per length in imperial units (kg/m to lb/ft) when the flag asks for them: the
+        /// same export factor as XGSLabData.db.Scaler.EN, of which PE's XN/O are the twins (DH.3's
+        /// density factor).
+        /// </summary>
+        public static double EN(double value, bool imperial = true)
+        {
+            return XGSLabData.db.Scaler.EN(value, imperial);
+        }
+
+        /// <summary>
+        /// Stresses in imperial units (MPa to psi) when the flag asks for them: XGSLabData.db.Scaler.JN
+        /// (DH.3's stress factor, UYN's short-circuit stress).
+        /// </summary>
+        public static double JN(double value, bool imperial = true)
+        {
+            return XGSLabData.db.Scaler.JN(value, imperial);
+        }
+
+        /// <summary>
+        /// A force in pounds-force (DH.3's section force for English projects): newtons divided
+        /// by the N per lbf that UJ/XglTextBoxUM use for EJ.Force.
+        /// </summary>
+        public static float UN(float value)
+        {
+            return (float)(value / UJ.FactorOf(EJ.Force));
+        }
+
+        /// <summary>
+        /// DH.3's cross-section area factor for English projects. Its unit is a hidden text (the
+        /// English area label is named DE_sect_mm2), so it is not supported.
+        /// </summary>
+        public static double NN(double value)
+        {
+            throw new System.NotSupportedException("PE.NN(double): the English area unit is a hidden text.");
         }
     }
 }

@@ -153,5 +153,70 @@ namespace A
         {
             throw new NotSupportedException("VL.AN(double, double): the rounding of the colour level is shown nowhere.");
         }
+
+        /// <summary>
+        /// Shows or hides a layout group (FNN: under SPGR and GSA "the electrical and coefficient
+        /// groups are hidden", VL.AN(group, false); the termination mode shows one of two groups).
+        /// </summary>
+        public static void AN(DevExpress.XtraLayout.LayoutControlGroup group, bool visible)
+        {
+            group.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+        }
+
+        /// <summary>
+        /// FNN's termination mode calls it on a group beside VL.AN(group, true) when the terminal
+        /// impedance is not infinite; what it changes on the group is shown nowhere.
+        /// </summary>
+        public static void O(DevExpress.XtraLayout.LayoutControlGroup group, bool value)
+        {
+            throw new NotSupportedException("VL.O(LayoutControlGroup, bool): what it sets on the group is shown nowhere.");
+        }
+
+        /// <summary>
+        /// FNN's termination mode passes a group and the text GDN.O(458) before filling the group's
+        /// edits with infinity; what it does with the text is shown nowhere.
+        /// </summary>
+        public static void O(DevExpress.XtraLayout.LayoutControlGroup group, string text)
+        {
+            throw new NotSupportedException("VL.O(LayoutControlGroup, string): what it does with the text is shown nowhere.");
+        }
+
+        /// <summary>
+        /// A text split into lines of at most width characters (JBN: the legend caption
+        /// "upper-cased and split into lines of at most 25 characters"): with wordWrap the lines
+        /// break between words where a word fits, otherwise every width characters.
+        /// </summary>
+        public static System.Collections.Generic.List<string> O(string text, int width, bool wordWrap)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            if (string.IsNullOrEmpty(text) || width <= 0)
+            {
+                return lines;
+            }
+            if (!wordWrap)
+            {
+                for (int i = 0; i < text.Length; i += width)
+                {
+                    lines.Add(text.Substring(i, Math.Min(width, text.Length - i)));
+                }
+                return lines;
+            }
+            string line = "";
+            foreach (string word in text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string rest = word;
+                while (rest.Length > width)
+                {
+                    if (line.Length > 0) { lines.Add(line); line = ""; }
+                    lines.Add(rest.Substring(0, width));
+                    rest = rest.Substring(width);
+                }
+                if (line.Length == 0) line = rest;
+                else if (line.Length + 1 + rest.Length <= width) line += " " + rest;
+                else { lines.Add(line); line = rest; }
+            }
+            if (line.Length > 0) lines.Add(line);
+            return lines;
+        }
     }
 }
