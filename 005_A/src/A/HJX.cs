@@ -37,5 +37,22 @@ namespace A
             attenuation = 1.0;
             imageSign = 1.0;
         }
+
+        /// <summary>
+        /// The depth scale of the complex image for a medium's propagation constant (BVN.2's field
+        /// kernel scales source and point depths by it).
+        /// </summary>
+        public static double FN(double frequency, System.Numerics.Complex propagation, double a, double b)
+        {
+            // The image depth factor's formula is in no file.
+            throw new NotSupportedException("HJX.FN(double, Complex, double, double): the image depth factor is in no file");
+        }
+
+        /// <summary>The attenuation depth factor of BVN's O/AN/XN field kernels.</summary>
+        public static double XN(double reference, System.Numerics.Complex propagation, double a, double b)
+        {
+            // The attenuation depth factor's formula is in no file.
+            throw new NotSupportedException("HJX.XN(double, Complex, double, double): the attenuation depth factor is in no file");
+        }
     }
 }

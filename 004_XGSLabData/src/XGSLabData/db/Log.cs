@@ -1154,6 +1154,15 @@ namespace XGSLabData.db
             get { return _Enabled; }
             set { SetProperty(ref _Enabled, value); }
         }
+
+        /// <summary>
+        /// The bus ends under the names BVN.4's view limits read them (X1/Y1 the start, X2/Y2 the
+        /// end); not stored.
+        /// </summary>
+        public double X1 => Xs;
+        public double Y1 => Ys;
+        public double X2 => Xe;
+        public double Y2 => Ye;
     }
 
 

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
+using XGSLabData.db;
+
+namespace A
+{
+    public static partial class BVN
+    {
+        /// <summary>
+        /// A connection drawn as a line between the two conductors it joins (BVN.2, BVN.6): from the
+        /// "from" conductor's start (side greater than zero) or end to the "to" conductor's start or
+        /// end, as KZN's connection info takes them. Null when either conductor is not in the list.
+        /// </summary>
+        public static JLX O(Connections connection, List<Conductors> conductors)
+        {
+            Conductors from = conductors.FirstOrDefault(c => c.ID == connection.from_id);
+            Conductors to = conductors.FirstOrDefault(c => c.ID == connection.to_id);
+            if (from == null || to == null)
+            {
+                return null;
+            }
+            return connection.from_side > 0
+                ? (connection.to_side > 0
+                    ? new JLX(from.ly_Xs, from.ly_Ys, from.ly_Zs, to.ly_Xs, to.ly_Ys, to.ly_Zs)
+                    : new JLX(from.ly_Xs, from.ly_Ys, from.ly_Zs, to.ly_Xe, to.ly_Ye, to.ly_Ze))
+                : (connection.to_side > 0
+                    ? new JLX(from.ly_Xe, from.ly_Ye, from.ly_Ze, to.ly_Xs, to.ly_Ys, to.ly_Zs)
+                    : new JLX(from.ly_Xe, from.ly_Ye, from.ly_Ze, to.ly_Xe, to.ly_Ye, to.ly_Ze));
+        }
+
+        /// <summary>
+        /// A cell's equation count (BVN.6's totals): cables and hybrids count their stored ports,
+        /// every other type its PortsOrCables (the readable NetsBase.EstimateEquationNumber).
+        /// </summary>
+        public static int O(NetsCell cell)
+        {
+            if (cell.IDType == 6)
+            {
+                return cell.NetsCable.First().NetsCablePorts.Count();
+            }
+            if (cell.IDType == 10)
+            {
+                return cell.NetsHybrid.First().NetsHybridPorts.Count();
+            }
+            return cell.PortsOrCables;
+        }
+
+        /// <summary>
+        /// The time span and sample count of the time axis (BVN.3's spectrum-to-time step): the
+        /// readable ClsCalcs.CalcCntSamples.
+        /// </summary>
+        public static void O(IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count)
+        {
+            XGSLab.Classes.Calculation.ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
+        }
+
+        /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.2).</summary>
+        public static Complex NN(HUX propagation, double frequency, double mirroredDistance, double scaledDistance, double depth, double sourceDepth)
+        {
+            // The kernel with two distances is in no file.
+            throw new NotSupportedException("BVN.NN(HUX, ...): the two-distance field kernel is in no file");
+        }
+
+        /// <summary>Field kernel for a buried source seen from a buried point (BVN.2).</summary>
+        public static Complex O(IG project, HUX propagation, double frequency, double distance)
+        {
+            // The kernel of a buried source at a buried point is in no file.
+            throw new NotSupportedException("BVN.O(IG, HUX, double, double): the buried source field kernel is in no file");
+        }
+    }
+}
