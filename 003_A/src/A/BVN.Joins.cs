@@ -56,6 +56,18 @@ namespace A
             XGSLab.Classes.Calculation.ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
         }
 
+        /// <summary>
+        /// A region's name, the key its potential (AN), magnetic (NN) and electric (XN) results are
+        /// stored and loaded under (BVN.7's rescaling passes it to the post-processor's ktw).
+        /// </summary>
+        public static string AN(this PpvAc region) => region.Name;
+
+        /// <summary>The region's name for its magnetic results (see AN(PpvAc)).</summary>
+        public static string NN(this PpvAc region) => region.Name;
+
+        /// <summary>The region's name for its electric results (see AN(PpvAc)).</summary>
+        public static string XN(this PpvAc region) => region.Name;
+
         /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.2).</summary>
         public static Complex NN(HUX propagation, double frequency, double mirroredDistance, double scaledDistance, double depth, double sourceDepth)
         {

@@ -14,6 +14,14 @@ namespace A
         public bool fpl;
         public bool fpt;
 
+        /// <summary>
+        /// The print surface's offsets and graphics (BVN.9's text boxes read them as they read a
+        /// window graph's LKN.frw, frx and ftw).
+        /// </summary>
+        public double fne;
+        public double fnf;
+        public System.Drawing.Graphics foq;
+
         public XKN(EnumerationGraph graphType) : base(graphType)
         {
         }

@@ -48,6 +48,23 @@ namespace A
             throw new NotSupportedException("HJX.FN(double, Complex, double, double): the image depth factor is in no file");
         }
 
+        /// <summary>
+        /// Apparent resistivity from a measured resistance and the array's spacing a, current and
+        /// potential electrode depths bA, bV and distance c (BVN.7's soil measurement rows).
+        /// </summary>
+        public static double O(double resistance, double a, double bA, double bV, double c)
+        {
+            // The four-electrode array formula is in no file.
+            throw new NotSupportedException("HJX.O(R, a, bA, bV, c): the measurement array formula is in no file");
+        }
+
+        /// <summary>The resistance a resistivity gives on the array (the inverse of O(R, a, bA, bV, c)).</summary>
+        public static double AN(double resistivity, double a, double bA, double bV, double c)
+        {
+            // The four-electrode array formula is in no file.
+            throw new NotSupportedException("HJX.AN(rho, a, bA, bV, c): the measurement array formula is in no file");
+        }
+
         /// <summary>The attenuation depth factor of BVN's O/AN/XN field kernels.</summary>
         public static double XN(double reference, System.Numerics.Complex propagation, double a, double b)
         {

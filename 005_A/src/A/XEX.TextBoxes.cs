@@ -55,6 +55,30 @@ namespace A
             }
         }
 
+        /// <summary>
+        /// The readable WorkBench.PlaceTextBox (BVN.9 calls it under this name): the box goes on
+        /// the side of the anchor that faces the centre of a width x height chart, at the given
+        /// scale; force always uses the top-right rule; otherwise a NaN coordinate gives an empty rect.
+        /// </summary>
+        public static void O(int boxWidth, int boxHeight, double x, double y, double scaleX, double scaleY, double width, double height, out Rectangle rect, bool force)
+        {
+            rect = Rectangle.Empty;
+            bool right = x > width / 2d;
+            bool lower = y > height / 2d;
+            if (!force && (double.IsNaN(x) || double.IsNaN(y)))
+            {
+                return;
+            }
+            if (force)
+            {
+                right = true;
+                lower = false;
+            }
+            double left = Math.Round(right ? x / scaleX - boxWidth : x / scaleX, 0);
+            double top = Math.Round(lower ? y / scaleY - boxHeight : y / scaleY, 0);
+            rect = new Rectangle((int)Math.Round(left), (int)Math.Round(top), boxWidth, boxHeight);
+        }
+
         private static bool Within(double value, double first, double second, double tolerance)
         {
             return value >= Math.Min(first, second) - tolerance && value <= Math.Max(first, second) + tolerance;

@@ -144,6 +144,19 @@ namespace XGSLabData.db
         public bool IsValid => CheckIfValid();
 
         /// <summary>
+        /// The region's result type (EnumPPRes) under the name BVN's region filter reads it.
+        /// </summary>
+        [NotMapped]
+        public int Calc => TypeAc;
+
+        /// <summary>
+        /// The region's key in the post-processor's result sets (AcResultsCache stores each result
+        /// under the region's Name).
+        /// </summary>
+        [NotMapped]
+        public string Key => Name;
+
+        /// <summary>
         /// Indicates whether the region already holds non-zero dimensions and step.
         /// </summary>
         [NotMapped]
