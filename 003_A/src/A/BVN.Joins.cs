@@ -68,6 +68,19 @@ namespace A
         /// <summary>The region's name for its electric results (see AN(PpvAc)).</summary>
         public static string XN(this PpvAc region) => region.Name;
 
+        public partial class IEN
+        {
+            /// <summary>
+            /// Takes one of the group's ports (BVN.8 hands each cable port to its cable's group):
+            /// its position and the cable's layer radii and materials.
+            /// </summary>
+            public void O<T>(IG project, NetsCell cell, T port)
+            {
+                // Which port and library values fill the group's fields is in no file.
+                throw new NotSupportedException("BVN.IEN.O<T>(project, cell, port): the port-to-group rule is in no file");
+            }
+        }
+
         /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.2).</summary>
         public static Complex NN(HUX propagation, double frequency, double mirroredDistance, double scaledDistance, double depth, double sourceDepth)
         {

@@ -92,5 +92,17 @@ namespace A
         /// </summary>
         public static void O(double[,] table, string title, string coordinatesHeader, string coordinates, string valuesHeader, string fileName)
             => O(table, title, coordinatesHeader, coordinates, valuesHeader, fileName, true);
+
+        // bvn2:
+        /// <summary>
+        /// The six-argument table writer for complex tables (Defines_A_BVN's element exports of the
+        /// transient results): the values header names the columns each complex value fills.
+        /// </summary>
+        public static void O(System.Numerics.Complex[,] table, string title, string coordinatesHeader, string coordinates, string valuesHeader, string fileName)
+        {
+            // Which parts of a complex value the columns hold, and in which order, is hidden text
+            // (the values header's names).
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace A
     /// Integrals and interpolations of the grounding and transient calculations (PIN, BVN.3).
     /// Only the forms whose operation the callers show are here.
     /// </summary>
-    public static class UG
+    public static partial class UG
     {
         /// <summary>
         /// Potential at a point from a unit current leaking evenly along a straight segment of
@@ -54,6 +54,16 @@ namespace A
         {
             // The spectrum-to-time curve is in no file.
             throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Propagation constant of the layered soil at a frequency (BVN.2's wavelength), from the
+        /// soil parameters, the layers, j, ε0, μ0 and the lowest frequency.
+        /// </summary>
+        public static Complex O(XGSLabData.db.SoilParameter soil, System.Collections.Generic.List<XGSLabData.db.SoilLayerItems> layers, double frequency, Complex j, double eps0, double mu0, double lowestFrequency)
+        {
+            // The layered-soil propagation constant is in no file.
+            throw new NotSupportedException("UG.O(soil, layers, f, ...): the layered-soil propagation constant is in no file");
         }
     }
 }

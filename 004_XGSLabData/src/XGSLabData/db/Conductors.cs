@@ -707,5 +707,11 @@ namespace XGSLabData.db
                 SiteS = parent.SiteE;
             }
         }
+
+        /// <summary>Vertical under the name BVN.2's renumbering sorts by; not stored.</summary>
+        public bool IsVertical => Vertical;
+
+        /// <summary>The conductor's length (ly_L) under the name BVN.2's renumbering sorts by; not stored.</summary>
+        public double Length => ly_L;
     }
 }

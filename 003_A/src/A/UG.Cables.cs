@@ -1,0 +1,28 @@
+using System;
+using System.Numerics;
+
+namespace A
+{
+    public static partial class UG
+    {
+        /// <summary>
+        /// Mutual earth-return impedance per unit length of two buried conductors at a distance,
+        /// at depths z1 and z2 (BVN.8's cable cell matrix).
+        /// </summary>
+        public static Complex AN(IG project, double omega, double mu0, double rho, double distance, double z1, double z2, Complex propagation)
+        {
+            // The mutual earth-return impedance is in no file.
+            throw new NotSupportedException("UG.AN(project, omega, mu0, rho, d, z1, z2, gamma): the mutual earth-return impedance is in no file");
+        }
+
+        /// <summary>
+        /// A line conductor's impedance per unit length from its link properties at the line's
+        /// temperature, used when the library gives no r and l (BVN.9).
+        /// </summary>
+        public static Complex NN(IG project, XGSLabData.Classes.Support.LinkProperties link, double temperature)
+        {
+            // The conductor impedance from its materials and geometry is in no file.
+            throw new NotSupportedException("UG.NN(project, link, temperature): the conductor impedance is in no file");
+        }
+    }
+}
