@@ -20,13 +20,10 @@ namespace A
 
         /// <summary>
         /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
-        /// force arrows, NBN's force tooltip, each called with 1). The force unit and its factor are
-        /// in no file, so it is not supported.
+        /// force arrows, NBN's force tooltip, each called with 1): the same conversion DH.3's force
+        /// factor calls as UN.
         /// </summary>
-        public static float CN(float value)
-        {
-            throw new System.NotSupportedException("PE.CN: the imperial force unit is in no file.");
-        }
+        public static float CN(float value) => UN(value);
 
         /// <summary>
         /// A value shown in imperial units when the project is not metric (BEX's value line, with a
