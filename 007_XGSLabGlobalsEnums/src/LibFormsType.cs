@@ -66,8 +66,9 @@ namespace XGSLabGlobals.Enums
         TrolleyData, CalculationRequests,
         // More names the library forms pass to their base (KNN keeps it as the form's library kind):
         // CXN edits the project's LibLines, TNN the soils (the form the main window opens for
-        // LoadG_F).
+        // LoadG_F), YNN the mechanical data (opened for GraphN).
         Condtype_lib = LibLines,
-        SoilsLib = LibSoils
+        SoilsLib = LibSoils,
+        Mechanical = LibMechanicalData
     }
 }
