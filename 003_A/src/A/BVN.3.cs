@@ -188,6 +188,30 @@ namespace A
       }
 
       /// <summary>
+      /// The two conversions above under the names the result windows call them by: the callers
+      /// use exactly two methods of this signature, O and AN, which are these two in declaration
+      /// order (XW.10's conductor lines by O, RPN's not-shown lines of conductors without values
+      /// by AN, one line per element).
+      /// </summary>
+      public static List<JLX> O(IG Project, List<Conductors> CN) => ConductorsToLines(Project, CN);
+
+      public static List<JLX> AN(IG Project, List<Conductors> CN) => ElementsToLines(Project, CN);
+
+      /// <summary>
+      /// Rebuilds a line list from the elements: the list is emptied and gets one line per element,
+      /// made as BVN.13's result graphs make an element's line (VNN.2, FNN and NetsBusEditForm
+      /// rebuild IG.Lines.On3D so after an edit). A list not built yet (null) is left alone.
+      /// </summary>
+      public static void O(List<JLX> lines, List<ElementEx> elements)
+      {
+         if (lines == null)
+            return;
+         lines.Clear();
+         foreach (ElementEx el in elements)
+            lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
+      }
+
+      /// <summary>
       /// Convertir los conductores a líneas de transmisión.
       /// </summary>
       /// <param name="Project"></param>

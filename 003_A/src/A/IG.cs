@@ -325,5 +325,140 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
+        // xwa1:
+        /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
+        UEN DebugNets { get; }
+        // xwa2:
+        /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
+        List<SPDItem> pb { get; set; }
+
+
+        // xwx5:
+        /// <summary>The windows the calculation keeps open beside the main window (its progress windows).</summary>
+        FormsManager FormsManage { get; }
+
+        /// <summary>Whether the graph follows the calculation's progress (the main window redraws it on each report).</summary>
+        bool ShowCalcProgressInGraph { get; set; }
+
+        /// <summary>Whether a calculation is under way (the calculation status NN).</summary>
+        bool IsComputing { get; }
+
+        /// <summary>Whether the licence read is a demo licence.</summary>
+        bool IsDemo { get; }
+
+        /// <summary>The soil zone chosen in the project panel (qt).</summary>
+        int CurrentZone { get; }
+
+        /// <summary>The zones linked to a zone, with their part numbers (the calculation's progress by part).</summary>
+        List<LinkedZone> GetLinkedZones(int kind, int zone);
+
+        /// <summary>The report's console: the last message the calculation library sent to it.</summary>
+        LightReportSource LightReportSource { get; }
+
+        /// <summary>Set while the main window rebuilds its project panel (a form is being added).</summary>
+        bool IsAddingNewForm { get; set; }
+
+        /// <summary>The main window's hidden mode (Ctrl+Shift+Alt and a click switch it on and off).</summary>
+        bool BrinotiaIsHere { get; set; }
+
+        // panel5:
+        /// <summary>The application object as its class (BL.PagesMng, BL.Log), under the name the project panel uses.</summary>
+        BL BL { get; }
+
+        /// <summary>Notices, warnings and questions (SM, ShowInformation, ShowWarning, ShowQuestion).</summary>
+        XGSLab.Controls.AppMessages Messages { get; }
+
+        /// <summary>How complex results are shown (Cartesian O0, polar ON; Racet for a new project).</summary>
+        GF qe { get; set; }
+
+        /// <summary>The factor the line calculations' stored field values are scaled by as they are loaded (1: as stored).</summary>
+        double InitialCalculationValue { get; set; }
+
+        /// <summary>True while the project is being closed (forms then leave without asking to save).</summary>
+        bool isClosing { get; set; }
+
+        /// <summary>The time picked for the line results (TSV, MF, EF) in the project panel's time boxes.</summary>
+        double m_dbTime { get; set; }
+        double m_dbTimeMF { get; set; }
+        double m_dbTimeEF { get; set; }
+
+        /// <summary>The animation speeds typed in the project panel (line TSV, MF, EF results).</summary>
+        double m_dbSpeed { get; set; }
+        double m_dbSpeedMF { get; set; }
+        double m_dbSpeedEF { get; set; }
+
+        /// <summary>The quiver (arrow) scales typed in the project panel (line, MF, EF results).</summary>
+        double m_nQuiverScaleLC { get; set; }
+        double m_nQuiverScaleMF { get; set; }
+        double m_nQuiverScaleEF { get; set; }
+
+        /// <summary>Whether the time-domain results are drawn on a logarithmic scale (the panel's scale radio).</summary>
+        bool IsLogarithmic { get; set; }
+
+        /// <summary>Fast drawing of the area (fastdrawing) and line (lofastdrawing) TSV results (the panel's toggle buttons).</summary>
+        bool fastdrawing { get; set; }
+        bool lofastdrawing { get; set; }
+
+        /// <summary>The line reach distance (the panel's txtReachDistLc; 100 when the box can't be read).</summary>
+        double QN { get; set; }
+
+        /// <summary>The smallest z the numerical model accepts (the panel's txtSmallestZ).</summary>
+        double SmallestZ { get; set; }
+
+        /// <summary>The most calculation threads that can run: the processors of the machine.</summary>
+        int MaxThreadNumber { get; }
+
+        /// <summary>The load indexes the project panel lists for a multi-load run.</summary>
+        List<string> MultiLoadIndexes { get; }
+
+        /// <summary>True when the program runs without message boxes.</summary>
+        bool IsSilent { get; set; }
+
+        /// <summary>Marks the project modified (its working database changed).</summary>
+        void MarkModified();
+
+        /// <summary>Marks the project modified (MarkModified under the name the shield region's handlers use).</summary>
+        void NotifyModified();
+
+        /// <summary>Time axes the time-domain line and region loads build (s).</summary>
+        double[] TimeArray { get; set; }
+        double[] TimeAxis { get; set; }
+        double[] TimeStep_TD { get; set; }
+        double[] Time { get; set; }
+
+        /// <summary>Result matrices the line and region loads start anew (crossings, EF matrices, MF field to plot, exposure per integral value).</summary>
+        List<double[,]> foldXY { get; set; }
+        List<double[,]> ResultMatrices { get; set; }
+        List<double[,]> FdFieldToBePlotted { get; set; }
+        List<double[,]> ExposureTD_list_perIntegralValue { get; set; }
+
+        /// <summary>Every conductor of the project (enabled or not).</summary>
+        List<XGSLabData.db.Conductors> smkGetCdListAll();
+
+        /// <summary>Every segment of the project.</summary>
+        List<XGSLabData.db.Segments> smkGetSgListAll();
+
+        /// <summary>The project's information row (its Module) under the name the impedance list code uses.</summary>
+        XGSLabData.db.ProjectInfo smkGetModule();
+
+        /// <summary>The area records whose results exist for a domain: 0 the earth surface potential (AreaTSV), 1 the magnetic field (AreaMF), 2 the electric field (AreaEF).</summary>
+        List<XGSLabData.db.PpvAc> GetValidPPVACForDomain(int domain);
+
+        /// <summary>The project's information row, which holds its translation (TranslationX/Y), under the name the soil zone boxes use.</summary>
+        XGSLabData.db.ProjectInfo GetPptPointInPoints();
+
+        /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
+        SL TransSvc { get; }
+
+        // calc:
+        /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>
+        PrjLines Lines { get; }
+
+        /// <summary>The constants the calculations read (nk.O, the imaginary unit).</summary>
+        PrjConstants nk { get; }
+
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
+        XGSLabData.db.CSResults rg { get; set; }
     }
 }

@@ -605,5 +605,31 @@ namespace A
                 File.Delete(fileName);
         }
         #endregion
+
+        /// <summary>
+        /// The temporary folder of the working copies (WorkingRoot; each open project's working
+        /// folder is made in it), under the name the main window uses to clean it and show it.
+        /// </summary>
+        public string ZN => WorkingRoot;
+
+        /// <summary>The project's plan (WAN's plan button shows it).</summary>
+        public object Plan
+        {
+            // What a project's plan is is in no file (no table or file holds one).
+            get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
+        }
+        // xwx5:
+        /// <summary>
+        /// Saves the project's databases when they changed (the main window's closing passes
+        /// whether the project or its working database changed): the working copy goes to the
+        /// project file, as SaveProject does.
+        /// </summary>
+        public void SaveProjectDataBases(bool changed, bool showMessages = true)
+        {
+            if (changed)
+            {
+                SaveProject(showMessages);
+            }
+        }
     }
 }
