@@ -232,5 +232,15 @@ namespace A
         {
             return Ctx(app).iv(app.Project.IDProject);
         }
+
+        /// <summary>
+        /// An element of the drawing as a plain Elements row (a separate copy), as the storage
+        /// turns OnElements into Elements before it writes them (FLN.IN: new Elements(item)); the
+        /// main window's coil and tower-foot lists take it so.
+        /// </summary>
+        public static XGSLabData.db.Elements O(XGSLab.ElementEx element)
+        {
+            return new XGSLabData.db.Elements(element);
+        }
     }
 }

@@ -2459,5 +2459,33 @@ namespace A
 		{
 			return XEX.O(new LLX(element.ly_xs, element.ly_ys, element.ly_zs), this.graph.fts) && XEX.O(new LLX(element.ly_xe, element.ly_ye, element.ly_ze), this.graph.fts);
 		}
+
+		/// <summary>
+		/// Shows a chart drawn outside the window (XW's ShowGraph hands over the graph and legend
+		/// bitmaps, the value and the owner), as LT.RN does for its charts: the graph keeps the
+		/// bitmaps (frr the chart, frs its legend, as SaveImageWithLegend reads them; frt the image
+		/// shown), the picture boxes show them and the value goes to the status text.
+		/// </summary>
+		public void RN(ref Bitmap graphImage, ref Bitmap legend, double value, Form owner, EnumerationGraph graphType)
+		{
+			this.graph.fsb = graphType;
+			this.graph.frr = graphImage;
+			this.graph.frs = legend;
+			this.graph.frt = graphImage;
+			this.graphPictureBox.Image = graphImage;
+			this.legendPictureBox.Image = legend;
+			this.StatusMessage = value.ToString();
+			if (owner != null && owner.IsMdiContainer && this.MdiParent == null && this.TopLevel)
+			{
+				this.MdiParent = owner;
+			}
+		}
+
+		/// <summary>
+		/// Starts the time animation of the EF line graph (XW.RefreshEFieldGraph: a non-zero value
+		/// shows BMPG_TEF over the time-domain EF lines pa and calls QN(value)): StartEfAnimation,
+		/// the animation that steps through pa.
+		/// </summary>
+		public void QN(double step) => StartEfAnimation(step);
 	}
 }
