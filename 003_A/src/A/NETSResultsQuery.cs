@@ -23,5 +23,12 @@ namespace A
         public double MinRNets { get; set; }
 
         public List<string> lLineOrCableOrHybrid { get; set; } = new List<string>();
+
+        /// <summary>
+        /// The network result shown (potential, current ...): every reader of IG.NETSResults.Type
+        /// (XW.6's network result commands, the panel's max/min update) takes it as a
+        /// ResultsNetsType, Null while no network result is chosen.
+        /// </summary>
+        public new ResultsNetsType Type { get; set; } = ResultsNetsType.Null;
     }
 }
