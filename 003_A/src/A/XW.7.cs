@@ -769,5 +769,24 @@ namespace A
             {
             }
         }
+
+        /// <summary>
+        /// Closes the open project (before another is opened, after a load the user gives up, after
+        /// a version change): the documents but WT are closed, the project is closed
+        /// with the two flags its CloseProject takes (save changes, ask the user) and the window is
+        /// cleared (FF), the steps XW.9's save-as takes before it reopens a project. True when no
+        /// project is left open.
+        /// </summary>
+        private bool XN(bool saveChanges, bool askUser)
+        {
+            if (moApp.Project.IsOpen)
+            {
+                O(typeof(WT));
+                moApp.Project.Translator = ((A.BL)moApp).O;
+                moApp.Project.CloseProject(saveChanges, askUser);
+                FF();
+            }
+            return !moApp.Project.IsOpen;
+        }
     }
 }
