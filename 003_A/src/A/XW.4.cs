@@ -23,6 +23,9 @@ namespace A;
 
 public partial class XW : XtraForm
 {
+    /// <summary>The results bar editor ResultsEditItem hands out; the designer part that would place it is in no file.</summary>
+    private readonly BarEditItem ius = new BarEditItem();
+
     public BarEditItem ResultsEditItem => ius;
 
     public void ShowNetsResults(
