@@ -216,9 +216,106 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
+
         // xwa1:
         private UEN debugNets;
         /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
         public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
+        // xwa2:
+        public List<SPDItem> pb { get; set; } = new List<SPDItem>();
+
+        // xwx5:
+        public FormsManager FormsManage { get; } = new FormsManager();
+
+        public bool ShowCalcProgressInGraph { get; set; }
+
+        /// <summary>The calculation status NN is "a calculation is under way" (XW.2, QJN.2 and the ribbon's guards test it so).</summary>
+        public bool IsComputing => Calc != null && Calc.CalcStatus == KYN.NN;
+
+        /// <summary>The licence's version is one of the two demo versions.</summary>
+        public bool IsDemo => PrLic != null && (PrLic.Version == XGSLabVersion.Demo || PrLic.Version == XGSLabVersion.DemoM);
+
+        public int CurrentZone => qt;
+
+        /// <summary>Which zones are linked to which (and their part numbers) is in no file.</summary>
+        public List<LinkedZone> GetLinkedZones(int kind, int zone)
+        {
+            // The linking rule of zones and parts is in no file.
+            throw new NotSupportedException();
+        }
+
+        public LightReportSource LightReportSource { get; } = new LightReportSource();
+
+        public bool IsAddingNewForm { get; set; }
+
+        public bool BrinotiaIsHere { get; set; }
+        // panel5:
+        BL IG.BL => this;
+
+        public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
+
+        public GF qe { get; set; }
+
+        public double InitialCalculationValue { get; set; } = 1.0;
+
+        public bool isClosing { get; set; }
+
+        /// <summary>The pages manager that gives the project panel's texts (BL.PagesMng.Traduci).</summary>
+        public XGSLab.Controls.PagesManager PagesMng { get; } = new XGSLab.Controls.PagesManager();
+
+        public double m_dbTime { get; set; }
+        public double m_dbTimeMF { get; set; }
+        public double m_dbTimeEF { get; set; }
+        public double m_dbSpeed { get; set; }
+        public double m_dbSpeedMF { get; set; }
+        public double m_dbSpeedEF { get; set; }
+        public double m_nQuiverScaleLC { get; set; }
+        public double m_nQuiverScaleMF { get; set; }
+        public double m_nQuiverScaleEF { get; set; }
+        public bool IsLogarithmic { get; set; }
+        public bool fastdrawing { get; set; }
+        public bool lofastdrawing { get; set; }
+        public double QN { get; set; } = 100;
+        public double SmallestZ { get; set; }
+        public int MaxThreadNumber => Environment.ProcessorCount;
+        public List<string> MultiLoadIndexes { get; } = new List<string>();
+        public bool IsSilent { get; set; }
+
+        public void MarkModified()
+        {
+            if (Project != null)
+                Project.WorkingDBChanged = true;
+        }
+
+        public void NotifyModified() => MarkModified();
+
+        public double[] TimeArray { get; set; }
+        public double[] TimeAxis { get; set; }
+        public double[] TimeStep_TD { get; set; }
+        public double[] Time { get; set; }
+        public List<double[,]> foldXY { get; set; } = new List<double[,]>();
+        public List<double[,]> ResultMatrices { get; set; } = new List<double[,]>();
+        public List<double[,]> FdFieldToBePlotted { get; set; } = new List<double[,]>();
+        public List<double[,]> ExposureTD_list_perIntegralValue { get; set; } = new List<double[,]>();
+
+        public List<XGSLabData.db.Conductors> smkGetCdListAll() => System.Linq.Enumerable.ToList(Project.ctx.Conductors);
+
+        public List<XGSLabData.db.Segments> smkGetSgListAll() => System.Linq.Enumerable.ToList(Project.ctx.Segments);
+
+        public XGSLabData.db.ProjectInfo smkGetModule() => GetProjectInfo();
+
+        public List<XGSLabData.db.PpvAc> GetValidPPVACForDomain(int domain) =>
+            BVN.O(this, domain == 0 ? EnumPPRes.AreaTSV : domain == 1 ? EnumPPRes.AreaMF : EnumPPRes.AreaEF);
+
+        public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
+
+        public SL TransSvc => O;
+        // calc:
+        public PrjLines Lines { get; } = new PrjLines();
+
+        public PrjConstants nk { get; } = new PrjConstants();
+        // restbvn:
+        /// <summary>The cross-section results GD last computed and saved.</summary>
+        public XGSLabData.db.CSResults rg { get; set; }
     }
 }

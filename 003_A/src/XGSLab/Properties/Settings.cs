@@ -475,6 +475,22 @@ namespace XGSLab.Properties
             get { return InterfaceColors; }
         }
 
+        // calc:
+        /// <summary>
+        /// EN and JN under the names TT's graphs read: TT passes GridTextColor and GridForeColor to
+        /// its grid drawing (XEX.O / XEX.XN) where FD and SY pass EN and JN, the reference width and
+        /// height.
+        /// </summary>
+        public double GridTextColor
+        {
+            get { return EN; }
+        }
+
+        public double GridForeColor
+        {
+            get { return JN; }
+        }
+
         /// <summary>
         /// The layer colours by layer name, as colour texts (GraphicSettings.LayerColors). Its
         /// default list is a hidden text, so it starts empty. Kept for the session.
