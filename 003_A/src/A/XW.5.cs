@@ -160,7 +160,7 @@ namespace A
                                 // The view caption is the current time, formatted with a format
                                 // string from the resource table.
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.CAbsorptionCurrent);
@@ -183,7 +183,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.IflGroundingSystem);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.IflGroundingSystem);
@@ -205,7 +205,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceTouch);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceTouch);
@@ -227,7 +227,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceStep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialDifferenceStep);
@@ -249,7 +249,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGridStep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridStep);
@@ -271,7 +271,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGridTouch);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.PotentialGridTouch);
@@ -297,7 +297,7 @@ namespace A
                                 UN = new ZAN(moApp, EnumerationGraph.EMagnForces);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 double zero = 0;
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.EMagnForcesResults.Limit1, moApp.EMagnForcesResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, zero, zero, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f, false, RN);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.EMagnForcesResults.Limit1, moApp.EMagnForcesResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, zero, zero, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f, false, RN);
 
                                 if (null == FN)
                                 {
@@ -318,7 +318,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.Potential);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
                                 if (null == FN)
                                 {
@@ -341,7 +341,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.PotentialGround);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
                                 if (null == FN)
                                 {
@@ -365,7 +365,7 @@ namespace A
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.Ep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
-                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.O, ltc.O, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
+                                new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
                                 {
                                     this.ShowGraph(i, ref e, ref f, UN, EnumerationGraph.Ep);

@@ -1072,6 +1072,13 @@ namespace A
 		}
 
 		/// <summary>
+		/// The soil model switches of NN: ActivateSoilGroupBox (the session's layers and zones, the
+		/// status item, the panel's soil boxes when refresh is set) under the name NN calls it by;
+		/// the call without the flag refreshes, as the ribbon's soil switches do.
+		/// </summary>
+		private void O(EnumSoilLayers layers, EnumSoilZones zones, bool refresh = true) => ActivateSoilGroupBox(layers, zones, refresh);
+
+		/// <summary>
 		/// The network scheme commands (NN: the view itself with CellType.NULL, or a new bus, cable,
 		/// hybrid, area, circuit ... of the type). The scheme editor they open and the cell kinds
 		/// BUS/AREA/HDBUS... (no NetsCellType row holds them) are in no file.
