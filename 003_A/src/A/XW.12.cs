@@ -367,11 +367,11 @@ namespace A
 					{
 						gwp.aed.EditValue = gwq.ProgressPercentage;
 						gwp.aed.Refresh();
-						// The user state text reaches FF.MyForm only when both the form and the
-						// state are present.
-						if ((object)FF.MyForm != null && gwq.UserState != null)
+						// The user state text reaches XWMF.MyForm (FF.MyForm: FF is XWMF) only when
+						// both the form and the state are present.
+						if ((object)XWMF.MyForm != null && gwq.UserState != null)
 						{
-							FF.MyForm.AN = gwq.UserState.ToString();
+							XWMF.MyForm.AN = gwq.UserState.ToString();
 						}
 					}
 				}

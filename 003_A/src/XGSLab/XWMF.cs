@@ -30,5 +30,26 @@ namespace A
             // The window's texts per language are in no file.
             throw new NotSupportedException();
         }
+
+        /// <summary>
+        /// The working window while it is shown (FF.MyForm in XW.12 and XW.XR: FF is this class's
+        /// name there, which XW's method FF() hides), null otherwise.
+        /// </summary>
+        public static XWMF MyForm { get; private set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            MyForm = this;
+            base.OnLoad(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (MyForm == this)
+            {
+                MyForm = null;
+            }
+            base.OnFormClosed(e);
+        }
     }
 }
