@@ -140,7 +140,7 @@ namespace A
         public int qa { get; set; }
         public int qb { get; set; }
         public List<ElementEx> oj { get; set; } = new List<ElementEx>();
-        public GEX ow { get; set; }
+        public double ow { get; set; }
         public double ov { get; set; }
         public devDept.Geometry.Point3D ph { get; set; }
         public devDept.Geometry.Point3D pi { get; set; }

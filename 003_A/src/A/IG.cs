@@ -240,8 +240,11 @@ namespace A
         /// <summary>The elements of the last time-domain graphs.</summary>
         List<ElementEx> oj { get; set; }
 
-        /// <summary>The base mesh of the area results.</summary>
-        GEX ow { get; set; }
+        /// <summary>
+        /// A value of the EF line results, a double: the one FD_LC_EF is made with beside VN (as
+        /// XW.2 makes it with 0.0), the EF line chart's legend value, the EF export's header value.
+        /// </summary>
+        double ow { get; set; }
 
         double ov { get; set; }
 

@@ -71,7 +71,7 @@ namespace A
         double dews = dEdng;
         int count = limits.Count;
         double dEwrn = count > 0 ? limits[0].el_Ewrn : 0.0;
-        GEX baseMesh = this.moApp.ow;
+        double baseMesh = this.moApp.ow;
         GEX targetMesh = mesh;
         var rj = this.moApp.rj;
         var dismaxIl = this.moApp.Module;
