@@ -22,8 +22,9 @@ namespace A
         {
             this.app = app;
             languageBox.Text = app.Settings.Language;
-            unitsBox.Items.AddRange(new object[] { PRIROBEXLibrary.Enums.ProjectUnits.Metric.ToString(), PRIROBEXLibrary.Enums.ProjectUnits.English.ToString() });
-            unitsBox.SelectedItem = ((PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), app.Settings.FN)).ToString();
+            // The two systems by their first names (the enum's other names share their values).
+            unitsBox.Items.AddRange(new object[] { nameof(PRIROBEXLibrary.Enums.ProjectUnits.Metric), nameof(PRIROBEXLibrary.Enums.ProjectUnits.English) });
+            unitsBox.SelectedIndex = (int)(PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), app.Settings.FN);
             Button accept = new Button { Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Button cancel = new Button { Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
             accept.Click += OnAccept;
