@@ -9,6 +9,19 @@ namespace A
     /// </summary>
     public static class VQN
     {
+        /// <summary>
+        /// The effective resistivity and relative permittivity of a soil at frequency f under its
+        /// frequency model: a frequency-independent soil keeps its low-frequency resistivity and its
+        /// high-frequency permittivity. The frequency-dependent models' formulas are in no file.
+        /// </summary>
+        public static JQN O(IG app, double rho, double eps, XGSLabGlobals.Enums.SoilFreqDep model, double f)
+        {
+            if (model == XGSLabGlobals.Enums.SoilFreqDep.Independent)
+                return new JQN(rho, eps);
+            // The formulas of the frequency-dependent soil models are in no file.
+            throw new System.NotSupportedException("VQN.O: the frequency-dependent soil model " + model + " is in no file");
+        }
+
         public static void NN(IG app)
         {
             YB.O(app);
@@ -58,6 +71,27 @@ namespace A
                 zone.Rhoe_eff = value.Rho;
                 zone.Epsre_eff = value.Eps;
             }
+        }
+        // xwx5:
+        /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
+        public static void O(IG app)
+        {
+            // Which soil data the uniform switch resets is in no file.
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>Rebuilds the zone data for the given zone count once the model is set to multizone (XW.ON).</summary>
+        public static void O(IG app, int zonesCount)
+        {
+            // The rule that builds a multizone model's zone data is in no file.
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>The uniform soil's values at the given value of the session (XW.XR's uniform switch; its result is not read).</summary>
+        public static object O(IG app, double value)
+        {
+            // The uniform soil's formula is in no file.
+            throw new System.NotSupportedException();
         }
     }
 }
