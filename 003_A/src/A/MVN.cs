@@ -284,5 +284,17 @@ namespace A
             }
             return result;
         }
+
+        // xwa2:
+        /// <summary>
+        /// The touch and step limits of one soil zone (HUX) for the surface layer's resistance and
+        /// glove resistance and the standard's parameter, written into limits (XW.11's
+        /// CalculateLimits).
+        /// </summary>
+        public static void XN(HUX soil, double rsh, double rgl, double parameter, ref URX limits)
+        {
+            // The soil limits' formulas for a zone are in no file.
+            throw new NotSupportedException("MVN.XN(HUX, ...): the soil zone's limits are in no file.");
+        }
     }
 }

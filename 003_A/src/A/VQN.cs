@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using XGSLabGlobals.Enums;
 
 namespace A
@@ -56,6 +57,14 @@ namespace A
                 zone.Epsre_eff = value.Eps;
             }
         }
+        // xwa2:
+        /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
+        public static bool O(IG app, List<XGSLabData.db.SoilZoneItems> zones)
+        {
+            // The soil zones' validation rule is in no file.
+            throw new NotSupportedException("VQN.O(zones): the soil zones' validation is in no file.");
+        }
+
         // xwx5:
         /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
         public static void O(IG app)

@@ -218,7 +218,7 @@ namespace A
                 moApp.PostPro.ResEMaF = null;
                 moApp.PostPro.AC_Shield = new AC_SHIELD();
 
-                moApp.Properties.Gui.Fragmentation.JN();
+                moApp.Properties.Gui.Fragmentation.Reset();
 
                 // Runs O on WT, the same type that JF passes before saving a copy.
                 O(typeof(WT));

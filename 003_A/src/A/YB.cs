@@ -254,5 +254,41 @@ namespace A
             // The library file format is in no file.
             throw new System.NotSupportedException();
         }
+
+        // xwa2: the main window's project steps whose work is in no file.
+        /// <summary>The Results3D module's step when a save finds no designed network (XW.2).</summary>
+        public static void QN(IG app)
+        {
+            // What Results3D does here is in no file.
+            throw new System.NotSupportedException("YB.QN: the Results3D step of a save is in no file.");
+        }
+
+        /// <summary>The ShieldA module's step before its conductors are removed from the context (XW.8).</summary>
+        public static void BN(IG app)
+        {
+            // What ShieldA does here is in no file.
+            throw new System.NotSupportedException("YB.BN: the ShieldA step before the conductors' removal is in no file.");
+        }
+
+        /// <summary>Creates the DXF options of the project before its raster image is made (XW.8).</summary>
+        public static void JN(IG app)
+        {
+            // The DXF options' content is in no file.
+            throw new System.NotSupportedException("YB.JN: the project's DXF options are in no file.");
+        }
+
+        /// <summary>The first of the two project steps a calculation start runs (XW.9 EN).</summary>
+        public static void VN(IG app)
+        {
+            // What this step does is in no file.
+            throw new System.NotSupportedException("YB.VN: the first step of a calculation start is in no file.");
+        }
+
+        /// <summary>The second of the two project steps a calculation start runs (XW.9 EN).</summary>
+        public static void IN(IG app)
+        {
+            // What this step does is in no file.
+            throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
+        }
     }
 }

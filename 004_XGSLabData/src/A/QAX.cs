@@ -612,6 +612,31 @@ namespace A
         /// </summary>
         public string ZN => WorkingRoot;
 
+        /// <summary>
+        /// The database path the main window upgrades and changes the version of (new ZAX(QN)); GN is
+        /// the path it opens as the library beside it (ZAX.O(GN, true)), though the comments call GN
+        /// the project database.
+        /// </summary>
+        public string QN
+        {
+            // Which of the project's databases is meant is in no file.
+            get { throw new NotSupportedException("QAX.QN: which database path is meant is in no file."); }
+        }
+
+        /// <summary>The path the main window opens as the library (ZAX.O(GN, true)) and checks before a version change.</summary>
+        public string GN
+        {
+            // Which of the project's databases is meant is in no file.
+            get { throw new NotSupportedException("QAX.GN: which database path is meant is in no file."); }
+        }
+
+        /// <summary>The folder of the activity logs, one subfolder per day (the main window keeps only today's).</summary>
+        public string AN
+        {
+            // The activity logs' folder is in no file.
+            get { throw new NotSupportedException("QAX.AN: the activity logs' folder is in no file."); }
+        }
+
         /// <summary>The project's plan (WAN's plan button shows it).</summary>
         public object Plan
         {

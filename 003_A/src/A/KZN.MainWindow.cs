@@ -1,0 +1,23 @@
+using System;
+
+namespace A
+{
+    // xwa2: KZN members the main window calls whose work is in no file; each throws
+    // NotSupportedException, saying which step is missing.
+    public partial class KZN
+    {
+        /// <summary>The drawing's step when the study is closed (XW.9, before the element lists are cleared).</summary>
+        public void JN()
+        {
+            // What the drawing does when the study is closed is in no file.
+            throw new NotSupportedException("KZN.JN(): the drawing's step on closing the study is in no file.");
+        }
+
+        /// <summary>Activates the drawing's elements once the solutions are found (XW.8).</summary>
+        public void QN()
+        {
+            // How the drawing activates its elements is in no file.
+            throw new NotSupportedException("KZN.QN(): the drawing's element activation is in no file.");
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XtraBars;
+using XGSLabGlobals.Enums;
+
+namespace A
+{
+    // The main window's members (A half) its code calls whose work is in no file: each throws
+    // NotSupportedException, saying which step it is.
+    public partial class XW
+    {
+        /// <summary>Turns on the ribbon items of one status level (XW.O(PVN) replays the levels up to the current status).</summary>
+        private void O(XGSLabStatusEnum status)
+        {
+            // Which ribbon items each status level turns on is in no file.
+            throw new NotSupportedException("XW.O(status): the ribbon items of the status level " + status + " are in no file.");
+        }
+
+        /// <summary>The reset XW.O(PVN) runs before the ribbon's base state (QN).</summary>
+        private void VN()
+        {
+            // What this reset puts back is in no file.
+            throw new NotSupportedException("XW.VN(): the reset before the ribbon's base state is in no file.");
+        }
+
+        /// <summary>Fills the detail panel when a project is loaded in full (XW.8).</summary>
+        private void RN()
+        {
+            // How the detail panel is filled here is in no file.
+            throw new NotSupportedException("XW.RN(): the detail panel's filling on a full load is in no file.");
+        }
+
+        /// <summary>The step before the layer check of a calculation start (XW.9).</summary>
+        private void ZF()
+        {
+            // What this step does is in no file.
+            throw new NotSupportedException("XW.ZF(): the step before a calculation's layer check is in no file.");
+        }
+
+        /// <summary>The set-up of module E when a project is loaded (XW.8).</summary>
+        private void XF()
+        {
+            // What module E sets up on load is in no file.
+            throw new NotSupportedException("XW.XF(): module E's set-up on load is in no file.");
+        }
+
+        /// <summary>The panel command A of the ribbon (XW.11 PanelCommandA_ItemClick).</summary>
+        private void AF()
+        {
+            // What panel command A does is in no file.
+            throw new NotSupportedException("XW.AF(): panel command A is in no file.");
+        }
+
+        /// <summary>The panel command B of the ribbon (XW.11 PanelCommandB_ItemClick).</summary>
+        private void NF()
+        {
+            // What panel command B does is in no file.
+            throw new NotSupportedException("XW.NF(): panel command B is in no file.");
+        }
+
+        /// <summary>The step after the detail panel's reset when the study is closed (XW.9).</summary>
+        private void KX()
+        {
+            // What this step does is in no file (the XGSLab half's KX is a ribbon click handler).
+            throw new NotSupportedException("XW.KX(): the step after the panel reset is in no file.");
+        }
+
+        /// <summary>Reloads the window after a load failure or a database version change (XW.8, XW.11); the result is not read.</summary>
+        private bool XN(bool O, bool AN)
+        {
+            // What the reload does with its two flags is in no file.
+            throw new NotSupportedException("XW.XN(bool, bool): the window's reload is in no file.");
+        }
+
+        /// <summary>The step after a project's initialisation on load (XW.8).</summary>
+        private void FN(bool O)
+        {
+            // What this step does is in no file.
+            throw new NotSupportedException("XW.FN(bool): the step after a project's initialisation is in no file.");
+        }
+
+        /// <summary>Whether the stored wave form and soil settings of the module are restored on load (XW.8).</summary>
+        private bool O(XGSLabModule module)
+        {
+            // The rule that decides it is in no file.
+            throw new NotSupportedException("XW.O(module): which modules restore their stored settings is in no file.");
+        }
+
+        /// <summary>Selects the tab of the reopened project (XW.9, after a save as).</summary>
+        private void O(int tabIndex, bool O)
+        {
+            // Which tab the index names and what the flag does are in no file.
+            throw new NotSupportedException("XW.O(int, bool): the tab selection after a reopen is in no file.");
+        }
+
+        /// <summary>Follows a calculation worker (XW.9 and the post-processing, before or after it starts).</summary>
+        private void O(BackgroundWorker worker)
+        {
+            // Whether it starts, waits for or shows the worker is in no file (its callers disagree).
+            throw new NotSupportedException("XW.O(BackgroundWorker): what the window does with the worker is in no file.");
+        }
+
+        /// <summary>The finite-element run of the window's worker adu (its DoWork).</summary>
+        private void O(object sender, DoWorkEventArgs e)
+        {
+            // The finite-element run is in no file.
+            throw new NotSupportedException("XW.O(DoWork): the finite-element run is in no file.");
+        }
+
+        // The ribbon items' click handlers the designer wires (aei, aej, afm, afy, aig, aip, ajn):
+        // what they do is in no file (the parameterless members of the same names are other
+        // members under the same obfuscated names).
+        private void BN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.BN(ItemClick): the item's command is in no file.");
+        }
+
+        private void GN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.GN(ItemClick): the item's command is in no file.");
+        }
+
+        private void AN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.AN(ItemClick): the item's command is in no file.");
+        }
+
+        private void PN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.PN(ItemClick): the item's command is in no file.");
+        }
+
+        private void DF(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.DF(ItemClick): the item's command is in no file.");
+        }
+
+        private void QN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.QN(ItemClick): the item's command is in no file.");
+        }
+
+        private void JN(object sender, ItemClickEventArgs e)
+        {
+            throw new NotSupportedException("XW.JN(ItemClick): the item's command is in no file.");
+        }
+    }
+}
