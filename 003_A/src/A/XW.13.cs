@@ -110,39 +110,23 @@ namespace A
         // The ribbon items' click handlers the designer wires (aei, aej, afm, afy, aig, aip, ajn):
         // what they do is in no file (the parameterless members of the same names are other
         // members under the same obfuscated names).
-        private void BN(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.BN(ItemClick): the item's command is in no file.");
-        }
+        private void BN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(BN));
 
-        private void GN(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.GN(ItemClick): the item's command is in no file.");
-        }
+        private void GN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(GN));
 
-        private void AN(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.AN(ItemClick): the item's command is in no file.");
-        }
+        private void AN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(AN));
 
-        private void PN(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.PN(ItemClick): the item's command is in no file.");
-        }
+        private void PN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(PN));
 
-        private void DF(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.DF(ItemClick): the item's command is in no file.");
-        }
+        private void DF(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(DF));
 
-        private void QN(object sender, ItemClickEventArgs e)
-        {
-            throw new NotSupportedException("XW.QN(ItemClick): the item's command is in no file.");
-        }
+        private void QN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(QN));
 
-        private void JN(object sender, ItemClickEventArgs e)
+        private void JN(object sender, ItemClickEventArgs e) => ItemCommandInNoFile(nameof(JN));
+
+        private static void ItemCommandInNoFile(string handler)
         {
-            throw new NotSupportedException("XW.JN(ItemClick): the item's command is in no file.");
+            throw new NotSupportedException("XW." + handler + "(ItemClick): the item's command is in no file.");
         }
     }
 }
