@@ -444,6 +444,31 @@ namespace A
             DLL.RowIndicatorCustomDraw(sender, e);
         }
 
+        // xwx5: what this window's code (another naming of the library windows) reads under its
+        // own names, joined to what its bases hold: the application object (CD's diy) it reads as
+        // Owner, RD's grid, view, binding source, navigator and its panel, images and the hidden
+        // extra menu item, KNN's list of edited ids.
+        private new IG Owner => diy;
+        private BindingSource gridLibSoilsBindingSource => djd;
+        private DevExpress.XtraGrid.GridControl gridLibSoilsControl => dji;
+        private GridView gridLibSoilsView => djj;
+        private PanelControl navigatorPanel => djk;
+        private ImageCollection LibSoilsImages => djn;
+        private DataNavigator dataNavigator => djp;
+        private ToolStripMenuItem libActualizarBDUnDiToolStripMenuItem => djf;
+        private List<int> updateMods => eok;
+
+        /// <summary>Reloads the grid from the project (RefreshData).</summary>
+        private void ReloadData() => RefreshData(null);
+
+        /// <summary>The main window's message list (XW.Messages) under the name this naming reaches it by.</summary>
+        private static readonly MessagesOwner Messages = new MessagesOwner();
+
+        private sealed class MessagesOwner
+        {
+            public QJ Messages => XW.Messages;
+        }
+
         /// <summary>
         /// Disposes the designer container and its components before the base form cleans up.
         /// </summary>

@@ -334,6 +334,9 @@ namespace A
             return form;
         }
 
+        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (TNN: DoWait ... EndWait).</summary>
+        public void DoWait() => BeginWait();
+
         // XW.2 and XW.4.
 
         /// <summary>Focuses the drawing on the conductors with the given ids (the numerical input's conductor page asks for it).</summary>
