@@ -156,14 +156,11 @@ namespace A
             throw new NotSupportedException();
         }
 
-        /// <summary>Hooks the window to the calculation's worker (its progress and end).</summary>
-        private void HookBackgroundWorker(BackgroundWorker worker)
-        {
-            worker.ProgressChanged -= OnCalculationProgressChanged;
-            worker.ProgressChanged += OnCalculationProgressChanged;
-            worker.RunWorkerCompleted -= OnCalculationCompleted;
-            worker.RunWorkerCompleted += OnCalculationCompleted;
-        }
+        /// <summary>
+        /// Hooks the window to the calculation's worker: XW.9's O(BackgroundWorker), which CN (the
+        /// twin of the ribbon's Calculate) calls with the same worker at the same step.
+        /// </summary>
+        private void HookBackgroundWorker(BackgroundWorker worker) => O(worker);
 
         /// <summary>The calculation's library messages (NHN.OnNotifyMesssage): handled as the window's other library messages, by OnMessageEx.</summary>
         private void Calc_OnNotifyMesssage(object sender, PRIROBEXLibrary.Classes.Messages.MessageEventArgsEx e) => OnMessageEx(sender, e);
