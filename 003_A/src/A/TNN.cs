@@ -233,7 +233,8 @@ namespace A
             if (PRIROBEXLibrary.Classes.FormsHelper.Exists<TT>(Owner.MainWindow))
             {
                 var frm = (TT) PRIROBEXLibrary.Classes.FormsHelper.GetForm<TT>(Owner.MainWindow);
-                frm.UpdateStratigraphy();
+                // TT refreshes its soil list from the library with UpdateLookUpSoil.
+                frm.UpdateLookUpSoil();
             }
 
             // Marks the click as handled so the navigator does not also run its own append.

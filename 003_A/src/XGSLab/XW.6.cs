@@ -336,6 +336,16 @@ namespace A
 
         // XW.2 and XW.4.
 
+        /// <summary>
+        /// Runs the Antifraud module's step after a computation when its results are to be shown
+        /// (XW.2: the other modules run XW.9's CN, UN or EN at the same point).
+        /// </summary>
+        private void RN(bool silent)
+        {
+            // What the Antifraud module runs after a computation is in no file.
+            throw new NotSupportedException();
+        }
+
         /// <summary>Focuses the drawing on the conductors with the given ids (the numerical input's conductor page asks for it).</summary>
         private void O(object sender, List<int> conductorIds)
         {
