@@ -212,5 +212,15 @@ namespace A
             this.ResumeLayout(false);
 
         }
+
+        // xwx5:
+        /// <summary>
+        /// The library windows' write of their changes to the project database under the other
+        /// naming's name (the mechanical data window, YNN, overrides it). Nothing in this version's
+        /// bases calls it; like RD's other steps it does nothing by default.
+        /// </summary>
+        public virtual void UpdateToDB(NavigatorButtonClickEventArgs e)
+        {
+        }
     }
 }

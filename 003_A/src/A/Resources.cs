@@ -104,5 +104,11 @@ namespace A
 
             internal static string CC_Voronoi => ResourceManager.GetString("CC_Voronoi", Culture);
         }
+
+        // xwx5:
+        /// <summary>The menu images of the mechanical data library window (YNN), read by name like the texts.</summary>
+        internal static System.Drawing.Image Clear_16x16 => (System.Drawing.Image)ResourceManager.GetObject("Clear_16x16", Culture);
+
+        internal static System.Drawing.Image btnCALC16x16 => (System.Drawing.Image)ResourceManager.GetObject("btnCALC16x16", Culture);
     }
 }

@@ -269,5 +269,9 @@ namespace A
 
         /// <summary>Translates the texts of a tab control's pages and of the controls they hold (O(control)).</summary>
         public void TranslatePages(Control tabs) => O(tabs);
+
+        // xwx5:
+        /// <summary>The translator's texts by key (its indexer) under the name the mechanical data library window uses (ctx.Lang.STR[key]).</summary>
+        public SL STR => this;
     }
 }

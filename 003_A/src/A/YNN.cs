@@ -712,6 +712,26 @@ e)
 
         #endregion
         #endregion
+        // xwx5: what this window's code (another naming of the library windows) reads under its
+        // own names, joined to what its bases hold: the application object (CD's diy) it reads as
+        // ctx, RD's grid, view, binding source, navigator and its panel, images, context menu and
+        // the hidden extra menu item.
+        private IG ctx => diy;
+        private DevExpress.XtraGrid.GridControl gridControl1 => dji;
+        private GridView gridView => djj;
+        private System.Windows.Forms.BindingSource bindingSource5 => djd;
+        private DataNavigator navigatorControl => djp;
+        private PanelControl navigatorPanel => djk;
+        private DevExpress.Utils.ImageCollection imageList => djn;
+        private ContextMenuStrip iCaclulations => dje;
+        private ToolStripMenuItem CustomStrip => djf;
+
+        /// <summary>The project's unit system the window shows lengths in (KNN's eoh).</summary>
+        private ProjectUnits eLengthUnits => eoh;
+
+        /// <summary>Set once the user agreed to edit a library row the project uses (the window asks once per load).</summary>
+        private bool form_editpossible;
+
         #region Original Generated Code
         /// <summary> 
         /// Required designer variable.

@@ -1,0 +1,61 @@
+using System;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using XGSLabGlobals.Enums;
+
+// xwx5: the grid and message helpers the mechanical data library window (YNN, written against
+// another naming of the library windows) calls, joined to this program's: the cell checks and
+// row indicator are BVN's, columns by field name VR's, questions and errors VL's.
+namespace A
+{
+    internal static class GridViewHelper
+    {
+        /// <summary>BVN.O(ref valid, app, view, column, value, comparison, min, max, text, args): checks a cell and marks its column.</summary>
+        public static void IsNullable(ref bool valid, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
+            => BVN.O(ref valid, app, view, column, value, comparison, minValue, maxValue, text, args);
+
+        /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
+        public static void UnBoundRowIndicatorDraw(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
+
+        /// <summary>Whether the library's changes may be saved while the project is only viewed.</summary>
+        public static bool CanSaveChanges(IG app)
+        {
+            // When a viewed project's library changes may be saved is in no file.
+            throw new NotSupportedException();
+        }
+    }
+
+    internal static class GridColumnHelper
+    {
+        /// <summary>The view's column with the field name (VR.O).</summary>
+        public static GridColumn GetColumn(GridView view, string fieldName) => VR.O(view, fieldName);
+
+        /// <summary>Sets a column's number format for the unit shown, with the given decimals.</summary>
+        public static void SetDisplayFormat(GridColumn column, UnitFormat format, int minDecimals, int maxDecimals)
+        {
+            // The number formats of the library's units are in no file.
+            throw new NotSupportedException();
+        }
+    }
+
+    /// <summary>The units a library column is shown in (GridColumnHelper.SetDisplayFormat).</summary>
+    internal enum UnitFormat
+    {
+        Metric,
+        Length,
+        LongLength,
+        Area,
+        Drag,
+        Stress
+    }
+
+    /// <summary>The library window's questions and error notices (VL).</summary>
+    internal static class MessageHelper
+    {
+        public static bool SQ(string question, string caption) => VL.O(question, caption);
+
+        public static void ShowMessage(string text) => VL.NN(text);
+
+        public static void ShowError(string text, Exception exception, object owner) => VL.O(text, exception, owner);
+    }
+}
