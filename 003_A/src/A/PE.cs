@@ -19,6 +19,16 @@ namespace A
         }
 
         /// <summary>
+        /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
+        /// force arrows, NBN's force tooltip, each called with 1). The force unit and its factor are
+        /// in no file, so it is not supported.
+        /// </summary>
+        public static float CN(float value)
+        {
+            throw new System.NotSupportedException("PE.CN: the imperial force unit is in no file.");
+        }
+
+        /// <summary>
         /// A value shown in imperial units when the project is not metric (BEX's value line, with a
         /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
         /// converts is a hidden text, so it is not supported.
@@ -26,6 +36,16 @@ namespace A
         public static double AN(double value)
         {
             throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
+        }
+
+        /// <summary>
+        /// A length kept in metres, shown in feet when the flag asks for the imperial units (O under
+        /// the name KZN.2's shape sizes and the post-processing's snap step use, with the same
+        /// flag: convert, or the project is not metric).
+        /// </summary>
+        public static double AN(double value, bool displayInImperial)
+        {
+            return O(value, displayInImperial);
         }
 
         /// <summary>
