@@ -9,6 +9,13 @@ namespace A
     public partial class DH : CD
     {
         /// <summary>
+        /// DH.3 reads its text table through the alias OP (XGSLabData.Properties.Resources), which
+        /// the class A.OP now hides inside namespace A; this nested forwarder keeps those reads on
+        /// the table.
+        /// </summary>
+        private sealed class OP : XGSLabData.Properties.Resources { }
+
+        /// <summary>
         /// The graphics of the illustration bitmap: DH.3's drawing helpers draw on it (the twin
         /// EMEffectForm's Gfx), and RN(Bitmap, bool) makes it from the canvas it draws.
         /// </summary>

@@ -5,8 +5,11 @@ namespace XGSLabData.Properties
     /// row captions). Their content is not in the sources: the texts are not decoded, and each
     /// entry is a placeholder made from its name.
     /// </summary>
-    internal static class Resources
+    internal class Resources
     {
+        /// <summary>Not made; DH's nested OP derives from it to read the entries by DH.3's alias name.</summary>
+        protected Resources() { }
+
         internal static string DE_density_lbin3 => "#" + nameof(DE_density_lbin3);
         internal static string DE_len_in => "#" + nameof(DE_len_in);
         internal static string DE_mass_Nmm2 => "#" + nameof(DE_mass_Nmm2);
