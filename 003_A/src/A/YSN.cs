@@ -76,5 +76,30 @@ namespace A
                 entity.Scale(Point3D.Origin, UnitConverter.MetersToFeet(1.0, false));
             return entity;
         }
+
+        /// <summary>
+        /// The points of a result table with one point per row, x, y, z in the first three columns
+        /// (the shield results' points, active points and shield points, whose rows
+        /// AC_SHIELD_ADV.SavePointsAsOBJ writes as x,y,z).
+        /// </summary>
+        public static IEnumerable<Point3D> O(float[,] points)
+        {
+            for (int i = 0; i < points.GetLength(0); i++)
+            {
+                yield return new Point3D(points[i, 0], points[i, 1], points[i, 2]);
+            }
+        }
+
+        /// <summary>
+        /// The vectors of a result table with one vector per row (the shield points' normals, which
+        /// SavePointsAsOBJ writes after each point as x,y,z).
+        /// </summary>
+        public static IEnumerable<Vector3D> kzc(float[,] normals)
+        {
+            for (int i = 0; i < normals.GetLength(0); i++)
+            {
+                yield return new Vector3D(normals[i, 0], normals[i, 1], normals[i, 2]);
+            }
+        }
     }
 }
