@@ -317,5 +317,8 @@ namespace A
         // restbvn:
         /// <summary>The cross-section results GD last computed and saved.</summary>
         public XGSLabData.db.CSResults rg { get; set; }
+        // draw:
+        /// <summary>The source ids of the lines picked on the result map.</summary>
+        public List<int> oo { get; } = new List<int>();
     }
 }

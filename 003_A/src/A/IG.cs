@@ -460,5 +460,9 @@ namespace A
         // restbvn:
         /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
         XGSLabData.db.CSResults rg { get; set; }
+
+        // draw:
+        /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
+        List<int> oo { get; }
     }
 }
