@@ -319,8 +319,8 @@ namespace XGSLab.Controls
                     return;
 
             // Without a fresh calculation, both scales are always reset to the new field range.
-            _panelBindsAcTV.ResetScales();
-            _panelBindsAcSV.ResetScales();
+            _panelBindsAcTV.RestoreFilterLimits();
+            _panelBindsAcSV.RestoreFilterLimits();
         }
         private void PanelBindsPot_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -337,7 +337,7 @@ namespace XGSLab.Controls
                     break;
 
                 // Change the filter active checkbox signal event 
-                case nameof(_panelBindsAcPot.LinLogScale):
+                case nameof(_panelBindsAcPot.PlotScaleIndex):
                 // Switching scale type or turning the area filter on or off rescans all cases,
                 // because either can change the range that is shown.
                 case nameof(_panelBindsAcPot.AreaFilterActive):
@@ -355,7 +355,7 @@ namespace XGSLab.Controls
                     ActivatePlotButtonAcSV(enable2);
                     break;
 
-                case nameof(_panelBindsAcPot.plotType):
+                case nameof(_panelBindsAcPot.PlotScaleType):
                     SetLinLogAc(EnumPPRes.AreaTSV);
                     break;
             }
@@ -370,10 +370,10 @@ namespace XGSLab.Controls
             bool enable = true;
             switch (e.PropertyName)
             {
-                case nameof(_panelBindsAcTV.Vt_Us_Checked):
+                case nameof(_panelBindsAcTV.IsUtus):
                     AcTV_UtUsCheckedChanged();
                     break;
-                case nameof(_panelBindsAcTV.Vs_Sclch_Checked):
+                case nameof(_panelBindsAcTV.ApplySCL):
                     AcTSV_SCLchanged();
                     break;
 

@@ -653,5 +653,13 @@ namespace XGSLab.Controls
 			Panel_OnRefreshGui(null, new PropertyChangedEventArgs(selType.ToString()));
 		}
 		#endregion Methods
+
+		/// <summary>The panel's notices: warnings in a message box, status lines in the main window's Messages panel.</summary>
+		private static class Notifier
+		{
+			public static void Warning(string text) => MessageHelper.ShowWarning(text);
+
+			public static void Status(string text) => A.XW.Messages?.O(A.OF.Info, "", text, false);
+		}
 	}
 }
