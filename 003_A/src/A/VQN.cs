@@ -1,3 +1,6 @@
+using System;
+using XGSLabGlobals.Enums;
+
 namespace A
 {
     /// <summary>
@@ -6,22 +9,76 @@ namespace A
     /// </summary>
     public static class VQN
     {
-        /// <summary>
-        /// The effective resistivity and relative permittivity of a soil at frequency f under its
-        /// frequency model: a frequency-independent soil keeps its low-frequency resistivity and its
-        /// high-frequency permittivity. The frequency-dependent models' formulas are in no file.
-        /// </summary>
-        public static JQN O(IG app, double rho, double eps, XGSLabGlobals.Enums.SoilFreqDep model, double f)
-        {
-            if (model == XGSLabGlobals.Enums.SoilFreqDep.Independent)
-                return new JQN(rho, eps);
-            // The formulas of the frequency-dependent soil models are in no file.
-            throw new System.NotSupportedException("VQN.O: the frequency-dependent soil model " + model + " is in no file");
-        }
-
         public static void NN(IG app)
         {
             YB.O(app);
+        }
+
+        /// <summary>
+        /// The effective resistivity (Rho) and relative permittivity (Eps) at the frequency of a soil
+        /// with low-frequency resistivity rho and high-frequency permittivity eps, under the soil's
+        /// frequency-dependence model.
+        /// </summary>
+        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double frequency)
+        {
+            // A frequency-independent soil keeps its low-frequency resistivity and its
+            // high-frequency permittivity at every frequency.
+            if (model == SoilFreqDep.Independent)
+            {
+                return new JQN(rho, eps);
+            }
+            throw new NotSupportedException("VQN.O: the frequency-dependent soil models' formulas (" + model + ") are in no file.");
+        }
+
+        /// <summary>
+        /// Works out again the effective values of the project's soil parameter, layers and zones at
+        /// the project frequency (VN) with the parameter's model, as the project panel does when the
+        /// frequency changes (the callers call it once new layers are built).
+        /// </summary>
+        public static void AN(IG app)
+        {
+            XGSLabData.db.SoilParameter param = YB.ksg(app);
+            if (param == null)
+            {
+                return;
+            }
+            SoilFreqDep model = (SoilFreqDep)param.CalcModel;
+            JQN value = O(app, param.rhoe_lf, param.epsre_hf, model, app.VN);
+            param.rhoe_eff = value.Rho;
+            param.epsre_eff = value.Eps;
+            foreach (XGSLabData.db.SoilLayerItems layer in YB.ksh(app))
+            {
+                value = O(app, layer.Rho_lf, layer.Epsr_hf, model, app.VN);
+                layer.Rho_eff = value.Rho;
+                layer.Epsr_eff = value.Eps;
+            }
+            foreach (XGSLabData.db.SoilZoneItems zone in YB.ksm(app))
+            {
+                value = O(app, zone.Rhoe_lf, zone.Epsre_hf, model, app.VN);
+                zone.Rhoe_eff = value.Rho;
+                zone.Epsre_eff = value.Eps;
+            }
+        }
+        // xwx5:
+        /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
+        public static void O(IG app)
+        {
+            // Which soil data the uniform switch resets is in no file.
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>Rebuilds the zone data for the given zone count once the model is set to multizone (XW.ON).</summary>
+        public static void O(IG app, int zonesCount)
+        {
+            // The rule that builds a multizone model's zone data is in no file.
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>The uniform soil's values at the given value of the session (XW.XR's uniform switch; its result is not read).</summary>
+        public static object O(IG app, double value)
+        {
+            // The uniform soil's formula is in no file.
+            throw new System.NotSupportedException();
         }
     }
 }
