@@ -729,7 +729,8 @@ namespace XGSLab.Controls
             // These graphics options are set before the notification so that the handler draws
             // with them.
             _app.Properties.Graphics.ShowMeshExtrusion = chkbtn3D_Pot.Checked;
-            SetLinLogAc();
+            // The area potential's scales, as the potential page sets them (SetLinLogAc(EarthSurfacePotential) in .4).
+            SetLinLogAc(EnumPPRes.EarthSurfacePotential);
             NotifyButtonClickXgl(sender);
         }
 
