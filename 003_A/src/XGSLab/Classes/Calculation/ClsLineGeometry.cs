@@ -65,11 +65,23 @@ namespace XGSLab.Classes.Calculation
     /// <summary>Time-axis helpers of the line loads.</summary>
     public static class ClsCalcs
     {
-        /// <summary>The time span and sample count of the time axis from the time samples and the TD parameters: the rule is in no file.</summary>
+        /// <summary>
+        /// The time span and sample count of the time axis from the time samples and the TD
+        /// parameters (every loader then spreads the count evenly over the span). The end time is
+        /// shown elsewhere (XW.7, EPN: the largest sample time for model -1, tc otherwise), the
+        /// sample count is in no file, so the rule is not written.
+        /// </summary>
         public static void CalcCntSamples(A.IG module, List<TimeSample> samples, TDParameter parameter, ref double timeIni, ref int cntSamples)
         {
-            throw new NotSupportedException("ClsCalcs.CalcCntSamples: the rule for the time axis span and sample count is in no file");
+            throw new NotSupportedException("ClsCalcs.CalcCntSamples: the rule for the time axis sample count is in no file");
         }
+    }
+
+    /// <summary>The EF line load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
+    internal static class MyCalculationProject
+    {
+        public static void CreateTimeContinuum(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+            ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
     }
 
     /// <summary>The EF line post-processing drawing.</summary>
@@ -100,5 +112,22 @@ namespace XGSLab.Classes.Calculation
         {
             throw new NotSupportedException("TimeStepsFromFreqDomain.FromFDtoTDVectorResults: the MF region frequency-to-time conversion is in no file");
         }
+    }
+}
+
+namespace XGSLab.Classes.Calculation.PostPro.NEW
+{
+    /// <summary>The EF region load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
+    internal static class PostProHelper
+    {
+        public static void GetTimeData(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+            ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
+    }
+
+    /// <summary>The MF region load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
+    internal static class Utils
+    {
+        public static void GetNumOfNewSamples(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+            ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
     }
 }
