@@ -51,5 +51,11 @@ namespace A
             // The rule that turns lines into their nodes is in no file.
             throw new NotSupportedException();
         }
+
+        /// <summary>
+        /// After the colour-by choice changed (the project panel's layout button): the lines are
+        /// dropped, so the next drawing builds them again in the new colours (O()).
+        /// </summary>
+        public void RefreshColors() => O();
     }
 }

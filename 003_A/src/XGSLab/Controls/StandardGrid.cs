@@ -361,7 +361,7 @@ namespace XGSLab.Controls
 
             // Toggling is blocked only in Treeview status, and only when the summary is not
             // editable; in every other status it always goes ahead.
-            if (moApp.Status == XGSLabGlobals.Enums.XGSLabStatusEnum.Treeview)
+            if (moApp.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.Treeview)
                 if (!LabFunctions.IsSummaryEditable(moApp))
                     return;
 

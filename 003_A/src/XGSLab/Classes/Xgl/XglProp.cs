@@ -51,5 +51,14 @@ namespace XGSLab.Classes.Xgl
             }
 
         }
+
+        /// <summary>Sets the wrapper's property of that name to the value (nothing when it has no such writable property).</summary>
+        protected void SetPropertyValue(string name, object value)
+        {
+            var property = GetType().GetProperty(name);
+            if (property == null || !property.CanWrite)
+                return;
+            property.SetValue(this, value == null ? null : Convert.ChangeType(value, property.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
+        }
     }
 }
