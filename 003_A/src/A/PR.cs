@@ -86,11 +86,5 @@ namespace A
             // text (the header's names).
             throw new System.NotSupportedException();
         }
-        /// <summary>
-        /// The same table written by the six-argument calls (Defines_A_BVN's element exports):
-        /// the seven-argument form's last flag is not read.
-        /// </summary>
-        public static void O(double[,] table, string title, string coordinatesHeader, string coordinates, string valuesHeader, string fileName)
-            => O(table, title, coordinatesHeader, coordinates, valuesHeader, fileName, true);
     }
 }
