@@ -240,8 +240,11 @@ namespace A
         /// <summary>The elements of the last time-domain graphs.</summary>
         List<ElementEx> oj { get; set; }
 
-        /// <summary>The base mesh of the area results.</summary>
-        GEX ow { get; set; }
+        /// <summary>
+        /// A value of the EF line results, a double: the one FD_LC_EF is made with beside VN (as
+        /// XW.2 makes it with 0.0), the EF line chart's legend value, the EF export's header value.
+        /// </summary>
+        double ow { get; set; }
 
         double ov { get; set; }
 
@@ -460,5 +463,9 @@ namespace A
         // restbvn:
         /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
         XGSLabData.db.CSResults rg { get; set; }
+
+        // draw:
+        /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
+        List<int> oo { get; }
     }
 }
