@@ -160,12 +160,12 @@ namespace A
             else 
                 if (e.Button.Tag.ToString() == DH.XN(218774))
 			    {
-                    YB.HN(iG, LibFormsType.U3WLib);
+                    YB.O(iG, LibFormsType.U3WLib);
                 }
                 else
                     if (e.Button.Tag.ToString() == DH.XN(218810))
                     {
-                        bool res = YB.LJ(iG, LibFormsType.U3WLib);
+                        bool res = YB.AN(iG, LibFormsType.U3WLib);
                         RefreshData(null);
 
                     }
