@@ -37,5 +37,8 @@ namespace XGSLab
         {
             EntityHelper.CopyPropertiesTo(o.Clone() as ElementEx, this);
         }
+
+        /// <summary>The element's ID under the name BVN.7 matches result rows' IDElement with.</summary>
+        public int IDElement => ID;
     }
 }

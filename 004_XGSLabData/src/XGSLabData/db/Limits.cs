@@ -366,6 +366,9 @@ namespace XGSLabData.db
             }
         }
 
+        /// <summary>The limit's soil zone (IDZone) under the name BVN.7's limits lookup reads it; not stored.</summary>
+        public int zone => IDZone;
+
 
         #endregion
     }
