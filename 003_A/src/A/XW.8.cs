@@ -488,16 +488,17 @@ namespace A
                                                     if (moApp.Module == XGSLabGlobals.Enums.XGSLabModule.TSVArea)
                                                     {
                                                         XGSLabData.db.GPRItems r = null;
-                                                        // The list s holds the distinct XN values of the
+                                                        // The list s holds the distinct idx values of the
                                                         // elements. It is built here but not read within
                                                         // this method.
-                                                        List<Int32> s = moApp.OnElements.Select(el => el.XN).Distinct().ToList();
-                                                        // Each element looks up its result by XN.
+                                                        List<Int32> s = moApp.OnElements.Select(el => el.idx).Distinct().ToList();
+                                                        // Each element looks up its result by its idx (the
+                                                        // result's IDElement, as XW.7 looks up a foot's).
                                                         // SingleOrDefault throws if more than one result
-                                                        // shares the same XN.
+                                                        // shares the same IDElement.
                                                         foreach (var oElemEx in moApp.OnElements.OrderBy(el => el.FN))
                                                         {
-                                                            r = moApp.Results.gef.SingleOrDefault(g => g.XN == oElemEx.XN);
+                                                            r = moApp.Results.gef.SingleOrDefault(g => g.IDElement == oElemEx.idx);
                                                             if (r != null)
                                                             {
                                                                 // The stored magnitude V and the phase PhiV are
