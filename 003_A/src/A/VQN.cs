@@ -16,6 +16,22 @@ namespace A
         }
 
         /// <summary>
+        /// The effective resistivity (Rho) and relative permittivity (Eps) at the frequency of a soil
+        /// with low-frequency resistivity rho and high-frequency permittivity eps, under the soil's
+        /// frequency-dependence model.
+        /// </summary>
+        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double frequency)
+        {
+            // A frequency-independent soil keeps its low-frequency resistivity and its
+            // high-frequency permittivity at every frequency.
+            if (model == SoilFreqDep.Independent)
+            {
+                return new JQN(rho, eps);
+            }
+            throw new NotSupportedException("VQN.O: the frequency-dependent soil models' formulas (" + model + ") are in no file.");
+        }
+
+        /// <summary>
         /// Works out again the effective values of the project's soil parameter, layers and zones at
         /// the project frequency (VN) with the parameter's model, as the project panel does when the
         /// frequency changes (the callers call it once new layers are built).
