@@ -10,20 +10,6 @@ namespace A
     /// </summary>
     public static class VQN
     {
-        /// <summary>
-        /// The effective resistivity and relative permittivity of a soil at frequency f under its
-        /// frequency model: a frequency-independent soil keeps its low-frequency resistivity and its
-        /// high-frequency permittivity. The frequency-dependent models' formulas are in no file.
-        /// (Restored: the lead's 220c08a and xwa2's 1d69764 each removed one of the two copies.)
-        /// </summary>
-        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double f)
-        {
-            if (model == SoilFreqDep.Independent)
-                return new JQN(rho, eps);
-            // The formulas of the frequency-dependent soil models are in no file.
-            throw new NotSupportedException("VQN.O: the frequency-dependent soil model " + model + " is in no file");
-        }
-
         public static void NN(IG app)
         {
             YB.O(app);
