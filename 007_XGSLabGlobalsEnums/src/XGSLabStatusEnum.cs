@@ -22,7 +22,7 @@ namespace XGSLabGlobals.Enums
         // past every step (so a comparison with a step sees them as past the calculation). Each
         // group keeps the order its callers compare: A/XW.cs's ribbon ladder (Inactive ... Closed;
         // its Calculated is the calculate step below), XGSLab/XW.2, A/XW.2, A/XW.8, XW.XR's
-        // ribbon, A/XW.7, JY, VNN.2, then names only set or tested for equality.
+        // ribbon, A/XW.7, JY, VNN.2, then names only set or tested for equality (YNN's View, Saved last).
         NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
         NetworkModelObtained, BuildEquationsSystem,
         NetworkDesigned, Warning_2nd_7, ItCanBeCalculated, PermittedCalculation,
@@ -35,7 +35,7 @@ namespace XGSLabGlobals.Enums
         Loads, Workflow, Processed, ShieldGeomCreated, OnMGFastAnalysisResults, PLSimulation, NODESCALCULADOS,
         VOLUMENDEFINIDO, CONFIGURATION_CHANGED, DEFAULT, CreatedLocally, UploadedFromServer, LibModalDialog,
         PrjObjBr, Marshalled, Prepared, Project_Changed, RV, Resultado, ReticularData, STR_STATUS_CONFIGURED,
-        STR_STATUS_PROCESSED, Treeview, Zenith, _template, saved,
+        STR_STATUS_PROCESSED, Treeview, Zenith, _template, saved, View, Saved,
 
         // The name the status holder (GVN) starts from.
         None = stNull,
