@@ -140,7 +140,7 @@ namespace A
         public int qa { get; set; }
         public int qb { get; set; }
         public List<ElementEx> oj { get; set; } = new List<ElementEx>();
-        public GEX ow { get; set; }
+        public double ow { get; set; }
         public double ov { get; set; }
         public devDept.Geometry.Point3D ph { get; set; }
         public devDept.Geometry.Point3D pi { get; set; }
@@ -317,5 +317,8 @@ namespace A
         // restbvn:
         /// <summary>The cross-section results GD last computed and saved.</summary>
         public XGSLabData.db.CSResults rg { get; set; }
+        // draw:
+        /// <summary>The source ids of the lines picked on the result map.</summary>
+        public List<int> oo { get; } = new List<int>();
     }
 }

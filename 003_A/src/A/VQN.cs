@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using XGSLabGlobals.Enums;
 
 namespace A
@@ -12,22 +13,6 @@ namespace A
         public static void NN(IG app)
         {
             YB.O(app);
-        }
-
-        /// <summary>
-        /// The effective resistivity (Rho) and relative permittivity (Eps) at the frequency of a soil
-        /// with low-frequency resistivity rho and high-frequency permittivity eps, under the soil's
-        /// frequency-dependence model.
-        /// </summary>
-        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double frequency)
-        {
-            // A frequency-independent soil keeps its low-frequency resistivity and its
-            // high-frequency permittivity at every frequency.
-            if (model == SoilFreqDep.Independent)
-            {
-                return new JQN(rho, eps);
-            }
-            throw new NotSupportedException("VQN.O: the frequency-dependent soil models' formulas (" + model + ") are in no file.");
         }
 
         /// <summary>
@@ -59,6 +44,14 @@ namespace A
                 zone.Epsre_eff = value.Eps;
             }
         }
+        // xwa2:
+        /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
+        public static bool O(IG app, List<XGSLabData.db.SoilZoneItems> zones)
+        {
+            // The soil zones' validation rule is in no file.
+            throw new NotSupportedException("VQN.O(zones): the soil zones' validation is in no file.");
+        }
+
         // xwx5:
         /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
         public static void O(IG app)

@@ -156,14 +156,11 @@ namespace A
             throw new NotSupportedException();
         }
 
-        /// <summary>Hooks the window to the calculation's worker (its progress and end).</summary>
-        private void HookBackgroundWorker(BackgroundWorker worker)
-        {
-            worker.ProgressChanged -= OnCalculationProgressChanged;
-            worker.ProgressChanged += OnCalculationProgressChanged;
-            worker.RunWorkerCompleted -= OnCalculationCompleted;
-            worker.RunWorkerCompleted += OnCalculationCompleted;
-        }
+        /// <summary>
+        /// Hooks the window to the calculation's worker: XW.9's O(BackgroundWorker), which CN (the
+        /// twin of the ribbon's Calculate) calls with the same worker at the same step.
+        /// </summary>
+        private void HookBackgroundWorker(BackgroundWorker worker) => O(worker);
 
         /// <summary>The calculation's library messages (NHN.OnNotifyMesssage): handled as the window's other library messages, by OnMessageEx.</summary>
         private void Calc_OnNotifyMesssage(object sender, PRIROBEXLibrary.Classes.Messages.MessageEventArgsEx e) => OnMessageEx(sender, e);
@@ -334,7 +331,25 @@ namespace A
             return form;
         }
 
+        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (TNN: DoWait ... EndWait).</summary>
+        public void DoWait() => BeginWait();
+
+        /// <summary>The wait cursor around a library window's bulk change (YNN: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>
+        public void BeginProcessingData() => BeginWait();
+
+        public void EndProcessingData() => EndWait();
+
         // XW.2 and XW.4.
+
+        /// <summary>
+        /// Runs the Antifraud module's step after a computation when its results are to be shown
+        /// (XW.2: the other modules run XW.9's CN, UN or EN at the same point).
+        /// </summary>
+        private void RN(bool silent)
+        {
+            // What the Antifraud module runs after a computation is in no file.
+            throw new NotSupportedException();
+        }
 
         /// <summary>Focuses the drawing on the conductors with the given ids (the numerical input's conductor page asks for it).</summary>
         private void O(object sender, List<int> conductorIds)
