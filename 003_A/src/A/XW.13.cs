@@ -65,13 +65,6 @@ namespace A
             throw new NotSupportedException("XW.KX(): the step after the panel reset is in no file.");
         }
 
-        /// <summary>Reloads the window after a load failure or a database version change (XW.8, XW.11); the result is not read.</summary>
-        private bool XN(bool O, bool AN)
-        {
-            // What the reload does with its two flags is in no file.
-            throw new NotSupportedException("XW.XN(bool, bool): the window's reload is in no file.");
-        }
-
         /// <summary>The step after a project's initialisation on load (XW.8).</summary>
         private void FN(bool O)
         {
