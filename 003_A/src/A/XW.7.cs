@@ -771,6 +771,12 @@ namespace A
         }
 
         /// <summary>
+        /// The active view results of the kind O(EnumACTSVRes) lets through: CalculateAcSafetyVoltages
+        /// (XW.10), the one main window method on an EnumACTSVRes, which nothing else calls.
+        /// </summary>
+        private void AN(EnumACTSVRes resultType) => CalculateAcSafetyVoltages(resultType);
+
+        /// <summary>
         /// Closes the open project (before another is opened, after a load the user gives up, after
         /// a version change): the documents but WT are closed, the project is closed
         /// with the two flags its CloseProject takes (save changes, ask the user) and the window is
