@@ -81,6 +81,16 @@ namespace A
             }
         }
 
+        /// <summary>
+        /// A new cell built from a template cell at (x, y) (BVN.9's cell replacement, which then
+        /// sets the old cell's geometry, rotation and name on it).
+        /// </summary>
+        public static NetsCell JN(NetsCell template, IG project, double x, double y)
+        {
+            // How a cell and its component rows are built from a template is in no file.
+            throw new NotSupportedException("BVN.JN(template, project, x, y): building a cell from a template is in no file");
+        }
+
         /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.2).</summary>
         public static Complex NN(HUX propagation, double frequency, double mirroredDistance, double scaledDistance, double depth, double sourceDepth)
         {
