@@ -87,10 +87,11 @@ namespace A
 
                 foreach (JLX line in ltc.Lines)
                 {
-                    // Each plotted line is mapped back to the element whose TagName equals the
-                    // line name. This expects exactly one match per line name: a duplicate name
-                    // makes SingleOrDefault throw, and the catch below reports it as a plot error.
-                    arrIdx.Add(moApp.OnElements.SingleOrDefault(element => element.TagName == line.Name).IDRef);
+                    // Each plotted line is mapped back to the element whose Tag equals the line's
+                    // tag (fd: MMN makes each line with its element's Tag). This expects exactly one
+                    // match per tag: a duplicate makes SingleOrDefault throw, and the catch below
+                    // reports it as a plot error.
+                    arrIdx.Add(moApp.OnElements.SingleOrDefault(element => element.Tag == line.fd).IDRef);
                 }
 
                 ProjectUnits at_ = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), moApp.Settings.FN);
