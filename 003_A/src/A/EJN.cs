@@ -392,7 +392,7 @@ namespace A {
                     }
                     else if (entt is XglSphere sph)
                     {
-                        var vertx = diy.CadManager.CN.Cast<XglSphere>().ToList();
+                        var vertx = diy.CadManager.CollapsedSpheres.Cast<XglSphere>().ToList();
                         // Spheres at one point stand for the connections that meet there, so
                         // double-clicking one edits all of them. Neighbours without a connection
                         // record are dropped.
@@ -411,7 +411,7 @@ namespace A {
                         base.VN();
                         drawBox.OpenShapeForm(shape);
                     }
-                    else if (diy.CadManager.XN.FirstOrDefault(d => d.Name == entt.LayerName) != null)
+                    else if (diy.CadManager.AllLayers.FirstOrDefault(d => d.Name == entt.LayerName) != null)
                     {
                         // This reads CadLayers from the database rather than the local cache. It
                         // assumes a layer known to the CAD manager also exists there.
@@ -998,7 +998,7 @@ namespace A {
                 }
                 if (!isValidDraw)
                 {
-                    VL.NN(diy.CadManager.XN.ToString());
+                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
                 }
 
                 this.drawBox.CADFrame.Model.InitializeViewports();
@@ -1164,7 +1164,7 @@ namespace A {
                 }
 
                 if (!fg)
-                    VL.NN(diy.CadManager.XN.ToString());
+                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
                 if (diy.CadManager.IN)
                 {
                     YSN.O(diy);
@@ -1458,7 +1458,7 @@ namespace A {
                         // and adding the CAD manager's current list. Partial updates are not
                         // attempted.
                         XglUtility.RemoveEntitiesType<XglSymbol>(this.drawBox);
-                        this.drawBox.CADFrame.Model.Entities.AddRange(diy.CadManager.EN);
+                        this.drawBox.CADFrame.Model.Entities.AddRange(diy.CadManager.PlacedSymbols);
                         this.drawBox.CADFrame.Model.Invalidate();
                         break;
                     case CadProperty.Conductors:
@@ -1473,7 +1473,7 @@ namespace A {
                         break;
                     case CadProperty.Connections:
                         XglUtility.RemoveEntitiesType<XglSphere>(this.drawBox);
-                        this.drawBox.CADFrame.Model.Entities.AddRange(diy.CadManager.CN);
+                        this.drawBox.CADFrame.Model.Entities.AddRange(diy.CadManager.CollapsedSpheres);
                         this.drawBox.CADFrame.Model.Invalidate();
                         break;
                     case CadProperty.ShowRullers:
@@ -1603,7 +1603,7 @@ namespace A {
                     }
                     // For insulated and insulated-screened conductor types, curved or closed
                     // shapes are refused. Only straight geometry can be added as such conductors.
-                    if (diy.CadManager.XN == CondType.Insulated || diy.CadManager.XN == CondType.InsulatedScreened)
+                    if (diy.CadManager.CondType == CondType.Insulated || diy.CadManager.CondType == CondType.InsulatedScreened)
                     {
                         if (entities.Any(d => d is XglRectangle || d is XglCircle || d is XglArc || d is XglCatenary))
                         {
@@ -1651,7 +1651,7 @@ namespace A {
                         {
                             if (entt is XglSphere sphere)
                             {
-                                Entity linked = diy.CadManager.JN.FirstOrDefault(d => (d as IXglEntity).SourceID == sphere.LinkedID);
+                                Entity linked = diy.CadManager.ConnectionLines.FirstOrDefault(d => (d as IXglEntity).SourceID == sphere.LinkedID);
                                 if (linked != null)
                                 {
                                     entities[index] = linked;
@@ -1693,9 +1693,9 @@ namespace A {
             }
             catch (Exception)
             {
-                if (diy.CadManager.XN.Count > 0)
+                if (diy.CadManager.Errors.Count > 0)
                 {
-                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.XN));
+                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
                 }
             }
         }
@@ -1747,10 +1747,10 @@ namespace A {
                 }
                 // If the CAD manager recorded errors, the removed entities are not synchronised,
                 // and the errors are shown instead.
-                if (diy.CadManager.XN.Count > 0)
+                if (diy.CadManager.Errors.Count > 0)
                 {
                     base.VN();
-                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.XN));
+                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
                 }
                 else
                 {
@@ -1760,9 +1760,9 @@ namespace A {
             }
             catch
             {
-                if (diy.CadManager.XN.Count > 0)
+                if (diy.CadManager.Errors.Count > 0)
                 {
-                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.XN));
+                    VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
                 }
             }
             finally
@@ -2009,7 +2009,7 @@ namespace A {
                 {
                     return false;
                 }
-                List<Entity> symbols = diy.CadManager.EN;
+                List<Entity> symbols = diy.CadManager.PlacedSymbols;
                 Conductors conductor = diy.Project.ctx.Conductors.FirstOrDefault(d => d.ID == cndSymbol.IdCond);
                 if (conductor == null)
                 {

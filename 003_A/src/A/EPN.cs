@@ -2311,7 +2311,7 @@ namespace A
 					catch (Exception)
 					{
 					}
-					List<Layer> list7 = this.fio.CadManager.XN.Cast<Layer>().ToList<Layer>();
+					List<Layer> list7 = this.fio.CadManager.AllLayers.Cast<Layer>().ToList<Layer>();
 					List<Entity> list8 = this.fio.CadManager.FN;
 					KL kl = viewer;
 					kl.O = (WL)Delegate.Combine(kl.O, new WL(this.XN));
@@ -2613,7 +2613,7 @@ namespace A
 					// they are not duplicated.
 					this.fip.CADFrame.Model.Entities.RemoveAll((Entity entity) => entity.LayerName == XGSLabGlobals.Enums.XglCadLayers.SoilProfileZone.ToString());
 					this.fip.CADFrame.Model.Invalidate();
-					this.fip.CADFrame.Model.Entities.AddRange(this.fio.CadManager.XN.SoilZones);
+					this.fip.CADFrame.Model.Entities.AddRange(this.fio.CadManager.Host.SoilZones);
 					this.fip.CADFrame.Model.Invalidate();
 					this.fip.ShowSoilModelInfos(true);
 				}

@@ -473,6 +473,17 @@ namespace A
             set { fjv = value; }
         }
 
+        /// <summary>The connection entities loaded by ASN.JN (and ASN.AN): the list the collapsed
+        /// spheres link to through LinkedID.</summary>
+        public List<Entity> ConnectionLines => fkk;
+
+        /// <summary>The symbol entities loaded by ASN.EN (and ASN.AN), which the symbol redraw
+        /// puts back after removing every XglSymbol.</summary>
+        public List<Entity> PlacedSymbols => fkl;
+
+        /// <summary>One sphere per collapsed connection, built anew on each read.</summary>
+        public List<Entity> CollapsedSpheres => CreateCollapsedConnectionSpheres();
+
         public bool Initialize(IG host = null)
         {
             // This check sits outside the try, so a call with no host and none stored throws to

@@ -101,7 +101,7 @@ namespace A
 				{
 					twoSidedRendering = null;
 				}
-				this.drawBox = new XglDrawBox(ViewMode.REMOTE, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.XN, (double)diy.Settings.CN)
+				this.drawBox = new XglDrawBox(ViewMode.REMOTE, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.CustomViews, (double)diy.Settings.CN)
 				{
 					Dock = DockStyle.Fill,
 					Location = new Point(0, 0),
@@ -285,7 +285,7 @@ namespace A
 				// block.
 				if (!this.drawBox.LoadEntitiesToBox(variables, true, true))
 				{
-					VL.NN(string.Join(Environment.NewLine, diy.CadManager.XN));
+					VL.NN(string.Join(Environment.NewLine, diy.CadManager.Errors));
 				}
 			}
 			catch (Exception ex)
