@@ -957,7 +957,7 @@ namespace A {
 
                 this.drawBox = new XglDrawBox(ViewMode.TopLeftIsom, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD),
                                               enhanced, 0d,
-                                              diy.CadManager.XN, (double)diy.Settings.CN)
+                                              diy.CadManager.CustomViews, (double)diy.Settings.CN)
                 {
                     Dock = DockStyle.Fill,
                     Location = new Point(0, 0),

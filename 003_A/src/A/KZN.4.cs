@@ -625,5 +625,70 @@ namespace A
         /// Regenerates the given conductors (JN under the name JY and the conductors view call it).
         /// </summary>
         public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false) => JN(O, AN, NN, XN);
+
+        // kzn: members the CAD windows (EJN, QJN, EPN) call.
+
+        /// <summary>
+        /// Stores a custom view the draw box added, changed or removed (its OnChangeCustomView
+        /// handler). The rows are the CadViews that ASN.FN reads back, keyed by name as the box
+        /// keys its views; the box's Views is this manager's list (it is built with CustomViews),
+        /// so the box's view list is refilled afterwards.
+        /// </summary>
+        public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN)
+        {
+            CadViews row = fjs.CadViews.FirstOrDefault(v => v.Name == O.Name);
+            fkr.RemoveAll(v => v.Name == O.Name);
+            if (NN == ObjectOperations.Removed)
+            {
+                if (row != null) fjs.CadViews.Remove(row);
+            }
+            else
+            {
+                if (row == null)
+                {
+                    row = new CadViews { Name = O.Name };
+                    fjs.CadViews.Add(row);
+                }
+                row.X = O.FocusPoint.X;
+                row.Y = O.FocusPoint.Y;
+                row.Zpos = O.FocusPoint.Z;
+                row.Pitch = O.Pitch;
+                row.Yaw = O.Yaw;
+                row.Roll = O.Roll;
+                row.Zoom = O.Zoom;
+                fkr.Add(O);
+            }
+            VQN.NN(this.O);
+            AN?.PopulateViews();
+        }
+
+        /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
+        public void XN(Entity O, bool AN, bool NN)
+        {
+            // How a drawn entity becomes its CadEntities/Conductors records is in no file.
+            throw new NotSupportedException("KZN.XN(Entity, bool, bool): the rule that stores a drawn entity is in no file.");
+        }
+
+        /// <summary>Stores an entity the draw box changed (EJN's change handler, ObjectOperations.Modify).</summary>
+        public void FN(Entity O, bool AN, bool NN)
+        {
+            // How a changed entity updates its records is in no file.
+            throw new NotSupportedException("KZN.FN(Entity, bool, bool): the rule that updates a changed entity's records is in no file.");
+        }
+
+        /// <summary>Deletes the records of an entity the draw box removed (EJN's change handler, ObjectOperations.Delete).</summary>
+        public void kyy(Entity O, bool AN)
+        {
+            // Which records go with a removed entity (its conductor, symbols, connections) is in no file.
+            throw new NotSupportedException("KZN.kyy(Entity, bool): the rule that deletes a removed entity's records is in no file.");
+        }
+
+        /// <summary>Applies the symbol update EditSymbol left pending and clears the flag; true when
+        /// the program's message GDN.O(229375) is to be shown.</summary>
+        public bool XN(ref bool O)
+        {
+            // What the pending symbol update changes is in no file.
+            throw new NotSupportedException("KZN.XN(ref bool): the pending symbol update is in no file.");
+        }
     }
 }
