@@ -628,39 +628,8 @@ namespace A
 
         // kzn: members the CAD windows (EJN, QJN, EPN) call.
 
-        /// <summary>
-        /// Stores a custom view the draw box added, changed or removed (its OnChangeCustomView
-        /// handler). The rows are the CadViews that ASN.FN reads back, keyed by name as the box
-        /// keys its views; the box's Views is this manager's list (it is built with CustomViews),
-        /// so the box's view list is refilled afterwards.
-        /// </summary>
-        public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN)
-        {
-            CadViews row = fjs.CadViews.FirstOrDefault(v => v.Name == O.Name);
-            fkr.RemoveAll(v => v.Name == O.Name);
-            if (NN == ObjectOperations.Removed)
-            {
-                if (row != null) fjs.CadViews.Remove(row);
-            }
-            else
-            {
-                if (row == null)
-                {
-                    row = new CadViews { Name = O.Name };
-                    fjs.CadViews.Add(row);
-                }
-                row.X = O.FocusPoint.X;
-                row.Y = O.FocusPoint.Y;
-                row.Zpos = O.FocusPoint.Z;
-                row.Pitch = O.Pitch;
-                row.Yaw = O.Yaw;
-                row.Roll = O.Roll;
-                row.Zoom = O.Zoom;
-                fkr.Add(O);
-            }
-            VQN.NN(this.O);
-            AN?.PopulateViews();
-        }
+        /// <summary>The draw box's custom-view change handler: UpdateViews (Popup/KZN.cs) under the name the CAD windows call.</summary>
+        public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN) => UpdateViews(O, AN, NN);
 
         /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
         public void XN(Entity O, bool AN, bool NN)
