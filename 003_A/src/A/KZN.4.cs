@@ -631,6 +631,19 @@ namespace A
         /// <summary>The draw box's custom-view change handler: UpdateViews (Popup/KZN.cs) under the name the CAD windows call.</summary>
         public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN) => UpdateViews(O, AN, NN);
 
+        /// <summary>ConvertEntities (KZN.cs) under the name UN calls.</summary>
+        private void XN(ref List<Entity> O, ASN AN) => ConvertEntities(ref O, AN);
+
+        /// <summary>Layer rename (XN(string, string, out string)): whether a layer name is the renamed layer.</summary>
+        private bool XN(string O, string AN) => O == AN;
+
+        /// <summary>Layer rename: the layer name after renaming AN to NN.</summary>
+        private string SN(string O, string AN, string NN) => O == AN ? NN : O;
+
+        /// <summary>The conductor-symbol record of a drawn symbol: the symbol's SourceID is its CadEntities
+        /// IdCad (CreateSymbol), which ConductorSymbols.IdCad holds (as EditConductorSymbol matches them).</summary>
+        public ConductorSymbols XN(XglSymbol O, int AN) => fkz.FirstOrDefault(s => s.IdCad == AN);
+
         /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
         public void XN(Entity O, bool AN, bool NN)
         {

@@ -120,6 +120,9 @@ namespace A
 		/// <summary>SaveJson under the name the main window calls.</summary>
 		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
 
+		/// <summary>LoadSoil under the name its callers use (KZN.4 before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
+		public void XN(bool reload) => LoadSoil(reload);
+
 		public KZN(IG owner, bool editable)
 		{
 			// The editable field is set to true here and then overwritten by the parameter further
