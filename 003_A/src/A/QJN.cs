@@ -345,7 +345,7 @@ namespace A
 					// when the backdoor flag is off.
 					if (diy.SoilModelZone == EnumSoilZones.ZonaA && YB.ksm(diy).Count<SoilZoneItems>() > 2 && !diy.SoilMZAcLc_BackdoorEnabled)
 					{
-						if (diy.CadManager.XN.O(entity))
+						if (diy.CadManager.Host.IntersectsZoneLines(entity))
 						{
 							if (this.lastWarnedName != name)
 							{
