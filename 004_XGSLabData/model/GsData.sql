@@ -19,7 +19,8 @@ CREATE TABLE [CadEntities] (
   [LayerName] ntext COLLATE NOCASE,
   [Infos] ntext COLLATE NOCASE,
   [IdCad] int NOT NULL,
-  [Enabled] bit NOT NULL
+  [Enabled] bit NOT NULL,
+  [TemplateSymbol] bit NOT NULL
 );
 CREATE TABLE [CadLayers] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -30,7 +31,9 @@ CREATE TABLE [CadLayers] (
   [Locked] bit NOT NULL,
   [Background] bit NOT NULL,
   [Hidden] bit NOT NULL,
-  [Special] bit NOT NULL
+  [Special] bit NOT NULL,
+  [TemplateSymbol] bit NOT NULL,
+  [ShowingName] ntext COLLATE NOCASE
 );
 CREATE TABLE [ConductorSymbols] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -57,7 +60,11 @@ CREATE TABLE [Connections] (
   [Xe] float NOT NULL,
   [Ye] float NOT NULL,
   [Ze] float NOT NULL,
-  [Length] float NOT NULL
+  [Length] float NOT NULL,
+  [IDMain] int NOT NULL,
+  [EndCableGland] ntext COLLATE NOCASE,
+  [EndJumperWire] ntext COLLATE NOCASE,
+  [ClusterCable] ntext COLLATE NOCASE
 );
 CREATE TABLE [Corona] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -83,7 +90,8 @@ CREATE TABLE [Corona] (
   [h3] float NOT NULL,
   [Configuration_Id] int NOT NULL,
   [Loss_Model] int NOT NULL,
-  [RI_Model] int NOT NULL
+  [RI_Model] int NOT NULL,
+  [Configuration] ntext COLLATE NOCASE
 );
 CREATE TABLE [CSResults] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -229,7 +237,13 @@ CREATE TABLE [GPRItems] (
   [PhiV] float NOT NULL,
   [Ze] float NOT NULL,
   [PhiZe] float NOT NULL,
-  [Tag] ntext COLLATE NOCASE
+  [Tag] ntext COLLATE NOCASE,
+  [ConductorTag] ntext COLLATE NOCASE,
+  [SegmentID] int NOT NULL,
+  [Number] int NOT NULL,
+  [idCond] int NOT NULL,
+  [RefPt] int NOT NULL,
+  [LabelName] ntext COLLATE NOCASE
 );
 CREATE TABLE [GroundMap] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -311,7 +325,8 @@ CREATE TABLE [LibCables] (
   [RatedCurrent] float NOT NULL,
   [Favorite] bit NOT NULL,
   [Price] numeric NOT NULL,
-  [CrcCode] ntext COLLATE NOCASE
+  [CrcCode] ntext COLLATE NOCASE,
+  [Cable_ID] int NOT NULL
 );
 CREATE TABLE [LibConductors] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -539,7 +554,11 @@ CREATE TABLE [NetsBus] (
   [Name] ntext COLLATE NOCASE,
   [Xt] float NOT NULL,
   [Yt] float NOT NULL,
-  [Enabled] bit NOT NULL
+  [Enabled] bit NOT NULL,
+  [Dn] float NOT NULL,
+  [Yn] float NOT NULL,
+  [Vn] float NOT NULL,
+  [Fn] float NOT NULL
 );
 CREATE TABLE [NetsCable] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -590,7 +609,39 @@ CREATE TABLE [NetsCell] (
   [Xe2] float NOT NULL,
   [Ye2] float NOT NULL,
   [IDBusOut2] int NOT NULL,
-  [Enabled] bit NOT NULL
+  [Enabled] bit NOT NULL,
+  [P1x] float NOT NULL,
+  [P1y] float NOT NULL,
+  [P2x] float NOT NULL,
+  [P2y] float NOT NULL,
+  [P3x] float NOT NULL,
+  [P3y] float NOT NULL,
+  [P4x] float NOT NULL,
+  [P5x] float NOT NULL,
+  [P6x] float NOT NULL,
+  [P7x] float NOT NULL,
+  [P8x] float NOT NULL,
+  [P9x] float NOT NULL,
+  [TxPx] float NOT NULL,
+  [TxPy] float NOT NULL,
+  [TxPzx] float NOT NULL,
+  [TxPzy] float NOT NULL,
+  [zn] float NOT NULL,
+  [vn] float NOT NULL,
+  [in_SN] float NOT NULL,
+  [dq] float NOT NULL,
+  [kq] float NOT NULL,
+  [mn] float NOT NULL,
+  [ln] float NOT NULL,
+  [cn] float NOT NULL,
+  [dn] float NOT NULL,
+  [an] float NOT NULL,
+  [nx] float NOT NULL,
+  [xx] float NOT NULL,
+  [fx] float NOT NULL,
+  [jx] float NOT NULL,
+  [lx] float NOT NULL,
+  [ex] float NOT NULL
 );
 CREATE TABLE [NetsCellType] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -814,7 +865,30 @@ CREATE TABLE [PpvAc] (
   [ac_ef_stepL] float NOT NULL,
   [ac_ef_stepW] float NOT NULL,
   [Enabled] bit NOT NULL,
-  [IDLimit] int NOT NULL
+  [IDLimit] int NOT NULL,
+  [gecValue] int NOT NULL,
+  [NumElemL] int NOT NULL,
+  [NumElemW] int NOT NULL,
+  [NumElems] int NOT NULL,
+  [ac_follow_ferr] bit NOT NULL,
+  [ac_follow_west] bit NOT NULL,
+  [ac_esp_width] float NOT NULL,
+  [ac_semiesp_width] float NOT NULL,
+  [ac_p_height] float NOT NULL,
+  [ac_dist_cable_entry] float NOT NULL,
+  [ac_afast_comp] float NOT NULL,
+  [ac_afast_larg] float NOT NULL,
+  [ac_afast_prof] float NOT NULL,
+  [ac_aterr_comp] float NOT NULL,
+  [ac_aterr_espac] float NOT NULL,
+  [ac_aterr_larg] float NOT NULL,
+  [ac_aterr_prof] float NOT NULL,
+  [ac_aterr_webs_espac] float NOT NULL,
+  [ac_followwest_axle_dist] float NOT NULL,
+  [EF_BackgroundImg] ntext COLLATE NOCASE,
+  [EF_CenterPoint] ntext COLLATE NOCASE,
+  [EF_XAxis] ntext COLLATE NOCASE,
+  [EF_YAxis] ntext COLLATE NOCASE
 );
 CREATE TABLE [PpvLc] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -993,7 +1067,15 @@ CREATE TABLE [Segments] (
   [Enabled] bit,
   [CMain] int,
   [IDMain] int NOT NULL,
-  [Vertical] bit NOT NULL
+  [Vertical] bit NOT NULL,
+  [idxCond] int NOT NULL,
+  [IDGrid] int NOT NULL,
+  [IdSegment] int NOT NULL,
+  [N] int NOT NULL,
+  [fk_Bundles] int NOT NULL,
+  [fs_Nint] int NOT NULL,
+  [sort] int NOT NULL,
+  [Cond_ID] int NOT NULL
 );
 CREATE TABLE [Shape3D] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1018,7 +1100,8 @@ CREATE TABLE [Shape3D] (
   [Visible] bit NOT NULL,
   [Division] int NOT NULL,
   [IsSoilPart] bit NOT NULL,
-  [IdCad] int
+  [IdCad] int,
+  [Enabled] bit
 );
 CREATE TABLE [ShapeVertex3D] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1122,7 +1205,8 @@ CREATE TABLE [SoilResistivity] (
   [roM] float NOT NULL,
   [percErr] float NOT NULL,
   [Tag] ntext COLLATE NOCASE,
-  [Enabled] bit NOT NULL
+  [Enabled] bit NOT NULL,
+  [Positive] float NOT NULL
 );
 CREATE TABLE [SoilZoneItems] (
   [IDZone] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1137,7 +1221,8 @@ CREATE TABLE [SoilZoneItems] (
   [hs] float NOT NULL,
   [X] float NOT NULL,
   [Y] float NOT NULL,
-  [Enabled] bit NOT NULL
+  [Enabled] bit NOT NULL,
+  [Z2] float NOT NULL
 );
 CREATE TABLE [StrokeCurrent] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1334,7 +1419,26 @@ CREATE TABLE [Conductors] (
   [dv_Nref] int NOT NULL,
   [IdLibrary] int NOT NULL,
   [dv_Ntemp] int NOT NULL,
-  [Vertical] bit NOT NULL
+  [Vertical] bit NOT NULL,
+  [Core] bit NOT NULL,
+  [Line] bit NOT NULL,
+  [Ccore] int NOT NULL,
+  [Cline] int NOT NULL,
+  [CControl] int NOT NULL,
+  [IDs] ntext COLLATE NOCASE,
+  [IsNeutral] bit,
+  [LinkedIdCad] int NOT NULL,
+  [ParentIDCad] int NOT NULL,
+  [ModelId] int NOT NULL,
+  [ON] int NOT NULL,
+  [ShapeAssociate] int NOT NULL,
+  [StyleS] ntext COLLATE NOCASE,
+  [ConductorKey] ntext COLLATE NOCASE,
+  [CadLayerRef] int NOT NULL,
+  [el_jc] int NOT NULL,
+  [fr_Nint] int NOT NULL,
+  [el_Nint] int NOT NULL,
+  [lx_Chld] bit NOT NULL
 );
 CREATE TABLE [CadLayersOptions] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,

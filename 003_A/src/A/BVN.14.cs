@@ -153,7 +153,7 @@ namespace A
                 foreach (Conductors item in list)
                 {
                     XGSLabData.Classes.Support.LinkProperties linkProperties = new XGSLabData.Classes.Support.LinkProperties(item.IdCondType, item.IdCond, libConductors, libCables, libLines, libSC, libMaterials, "", 0);
-                    list3 = list2.Where((Segments x) => x.CondType == item.IdCondType && x.idxCond == item.idx).ToList();
+                    list3 = list2.Where((Segments x) => x.IdCondType == item.IdCondType && x.idxCond == item.idx).ToList();
                     if (item.el_Z0s)
                     {
                         // The start segment is the first matching segment in list order, and its

@@ -654,7 +654,7 @@ namespace A
                 if (O != "")
                 {
                     double value;
-                    ShieldParams lsi = UFX.O(app.Project.ctx, 1);
+                    ShieldParams lsi = UFX.iv(app.Project.ctx, 1);
                     if (double.TryParse(O, out value))
                     {
                         result = SchedParamStatus.UPDATED;

@@ -377,7 +377,7 @@ namespace A
     {
       // Shield parameters are fetched with key 1, and only the stroke current and striking
       // distance are overwritten.
-      var shieldParams = UFX.O(this.diy.Project.ctx, 1);
+      var shieldParams = UFX.iv(this.diy.Project.ctx, 1);
       shieldParams.StrokeCurrent = this.criticalCurrent;
       // Striking distance = 8·I^0.65. Example: I = 10 gives 8·4.467 ≈ 35.7.
       shieldParams.StrikeDist = 8.0 * Math.Pow(this.criticalCurrent, 0.65);

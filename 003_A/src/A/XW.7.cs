@@ -387,9 +387,9 @@ namespace A
             if (caption == Resources.Menu_ResisProWithAsscMethod)
             {
                 result = EnumerationGraph.GRAPH_INDUCTIVE_POTENTIAL_ADV;
-                // When CalcMethod of the entry given by UFX.O(ctx, 1) is 1, the lines variant is
+                // When CalcMethod of the entry given by UFX.iv(ctx, 1) is 1, the lines variant is
                 // chosen. The interconnection module overrides both choices.
-                if (UFX.O(moApp.Project.ctx, 1).CalcMethod == 1)
+                if (UFX.iv(moApp.Project.ctx, 1).CalcMethod == 1)
                 {
                     result = EnumerationGraph.GRAPH_INDUCTIVE_POTENTIAL_ADV_LINES;
                 }

@@ -707,5 +707,49 @@ namespace XGSLabData.db
                 SiteS = parent.SiteE;
             }
         }
+        // data4: members the callers use that the table lacked
+        /// <summary>Conductor number: the conductor ID that its elements and segments carry in C.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Conductor_Number { get => ID; set => ID = value; }
+        /// <summary>Conductor type (EleLinType), read under this name by the conductor range filters.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int TypeCnd { get => IdCondType; set => IdCondType = value; }
+        /// <summary>Vertical conductor, read under this name by the conductor sort.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public bool IsVertical { get => Vertical; set => Vertical = value; }
+        /// <summary>Conductor length (ly_L).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Length { get => ly_L; set => ly_L = value; }
+        /// <summary>Conductor length (ly_L), read under this name by the element division.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double el_Length { get => ly_L; set => ly_L = value; }
+        /// <summary>Cable core / overhead line flags (neither set: a control cable).</summary>
+        private bool _Core; public bool Core { get => _Core; set => SetProperty(ref _Core, value); }
+        private bool _Line; public bool Line { get => _Line; set => SetProperty(ref _Line, value); }
+        /// <summary>Core, line and control-cable numbers the conductor belongs to.</summary>
+        private int _Ccore; public int Ccore { get => _Ccore; set => SetProperty(ref _Ccore, value); }
+        private int _Cline; public int Cline { get => _Cline; set => SetProperty(ref _Cline, value); }
+        private int _CControl; public int CControl { get => _CControl; set => SetProperty(ref _CControl, value); }
+        /// <summary>CAD entity IDs of the conductor, pipe-delimited ("|12|").</summary>
+        private string _IDs; public string IDs { get => _IDs; set => SetProperty(ref _IDs, value); }
+        /// <summary>Neutral conductor (null: not set).</summary>
+        private bool? _IsNeutral; public bool? IsNeutral { get => _IsNeutral; set => SetProperty(ref _IsNeutral, value); }
+        /// <summary>CAD entity the conductor is linked to, and the parent CAD entity of its injection points.</summary>
+        private int _LinkedIdCad; public int LinkedIdCad { get => _LinkedIdCad; set => SetProperty(ref _LinkedIdCad, value); }
+        private int _ParentIDCad; public int ParentIDCad { get => _ParentIDCad; set => SetProperty(ref _ParentIDCad, value); }
+        /// <summary>Model the conductor belongs to (1: the main model).</summary>
+        private int _ModelId; public int ModelId { get => _ModelId; set => SetProperty(ref _ModelId, value); }
+        /// <summary>Merge group number (0: none).</summary>
+        private int _ON; public int ON { get => _ON; set => SetProperty(ref _ON, value); }
+        /// <summary>Shape the conductor is associated with (0: none).</summary>
+        private int _ShapeAssociate; public int ShapeAssociate { get => _ShapeAssociate; set => SetProperty(ref _ShapeAssociate, value); }
+        /// <summary>Custom drawing style (null: none).</summary>
+        private string _StyleS; public string StyleS { get => _StyleS; set => SetProperty(ref _StyleS, value); }
+        /// <summary>Cluster cable key joining conductors to a connection's ClusterCable.</summary>
+        private string _ConductorKey; public string ConductorKey { get => _ConductorKey; set => SetProperty(ref _ConductorKey, value); }
+        /// <summary>ID of the CAD layer the conductor is tied to.</summary>
+        private int _CadLayerRef; public int CadLayerRef { get => _CadLayerRef; set => SetProperty(ref _CadLayerRef, value); }
+        /// <summary>Conductor index in the result grids.</summary>
+        private int _el_jc; public int el_jc { get => _el_jc; set => SetProperty(ref _el_jc, value); }
+        /// <summary>Sampling (number of intervals) of the conductor and its element count.</summary>
+        private int _fr_Nint; public int fr_Nint { get => _fr_Nint; set => SetProperty(ref _fr_Nint, value); }
+        private int _el_Nint; public int el_Nint { get => _el_Nint; set => SetProperty(ref _el_Nint, value); }
+        /// <summary>Child conductor (made by a split).</summary>
+        private bool _lx_Chld; public bool lx_Chld { get => _lx_Chld; set => SetProperty(ref _lx_Chld, value); }
     }
 }

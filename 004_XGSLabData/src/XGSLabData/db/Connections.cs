@@ -132,5 +132,16 @@ namespace XGSLabData.db
         private double mdLength = 0;
         public double Length { get { return mdLength; } set { mdLength = value; } }
         #endregion
+        // data4: members the callers use that the table lacked
+        /// <summary>Conductor the connection starts from.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idCond1 { get => from_id; set => from_id = value; }
+        /// <summary>Conductor the connection goes to.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idCond2 { get => to_id; set => to_id = value; }
+        /// <summary>Main conductor of the connection.</summary>
+        private int _IDMain; public int IDMain { get => _IDMain; set => SetProperty(ref _IDMain, value); }
+        /// <summary>Cable gland and jumper wire at the end, and the cluster cable key.</summary>
+        private string _EndCableGland; public string EndCableGland { get => _EndCableGland; set => SetProperty(ref _EndCableGland, value); }
+        private string _EndJumperWire; public string EndJumperWire { get => _EndJumperWire; set => SetProperty(ref _EndJumperWire, value); }
+        private string _ClusterCable; public string ClusterCable { get => _ClusterCable; set => SetProperty(ref _ClusterCable, value); }
     }
 }

@@ -398,5 +398,15 @@ namespace XGSLabData.db
         }
 
         #endregion
+        // data4: members the callers use that the table lacked
+        /// <summary>Tag of the conductor the item belongs to.</summary>
+        private string _ConductorTag; public string ConductorTag { get => _ConductorTag; set => SetProperty(ref _ConductorTag, value); }
+        /// <summary>Segment, injection number, conductor index and reference-point kind of the item.</summary>
+        private int _SegmentID; public int SegmentID { get => _SegmentID; set => SetProperty(ref _SegmentID, value); }
+        private int _Number; public int Number { get => _Number; set => SetProperty(ref _Number, value); }
+        private int _idCond; public int idCond { get => _idCond; set => SetProperty(ref _idCond, value); }
+        private int _RefPt; public int RefPt { get => _RefPt; set => SetProperty(ref _RefPt, value); }
+        /// <summary>Label of the node.</summary>
+        private string _LabelName; public string LabelName { get => _LabelName; set => SetProperty(ref _LabelName, value); }
     }
 }

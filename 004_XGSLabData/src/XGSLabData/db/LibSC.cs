@@ -399,5 +399,10 @@ namespace XGSLabData.db
             }
         }
         #endregion
+        // data4: members the callers use that the table lacked
+        /// <summary>Library item ID.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Id { get => ID; set => ID = value; }
+        /// <summary>Conductor type.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int grd_idtype { get => IdCondType; set => IdCondType = value; }
     }
 }

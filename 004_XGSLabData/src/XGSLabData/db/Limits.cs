@@ -368,5 +368,8 @@ namespace XGSLabData.db
 
 
         #endregion
+        // data4: members the callers use that the table lacked
+        /// <summary>Zone of the limits.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int zone { get => IDZone; set => IDZone = value; }
     }
 }

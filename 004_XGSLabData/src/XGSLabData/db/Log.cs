@@ -1163,6 +1163,12 @@ namespace XGSLabData.db
         public double Y1 => Ys;
         public double X2 => Xe;
         public double Y2 => Ye;
+        // data4: members the callers use that the table lacked
+        /// <summary>Drawing extents of the bus (x: Dn, Yn; y: Vn, Fn).</summary>
+        private double _Dn; public double Dn { get => _Dn; set => SetProperty(ref _Dn, value); }
+        private double _Yn; public double Yn { get => _Yn; set => SetProperty(ref _Yn, value); }
+        private double _Vn; public double Vn { get => _Vn; set => SetProperty(ref _Vn, value); }
+        private double _Fn; public double Fn { get => _Fn; set => SetProperty(ref _Fn, value); }
     }
 
 

@@ -218,5 +218,41 @@ namespace XGSLabData.db
         public virtual ICollection<NetsTransformer3W> NetsTransformer3W { get; set; }
 
         public virtual ICollection<NetsTransImp> NetsTransImp { get; set; }
+        // data4: members the callers use that the table lacked
+        /// <summary>Drawing points of the cell (extent of the drawing).</summary>
+        private double _P1x; public double P1x { get => _P1x; set => SetProperty(ref _P1x, value); }
+        private double _P1y; public double P1y { get => _P1y; set => SetProperty(ref _P1y, value); }
+        private double _P2x; public double P2x { get => _P2x; set => SetProperty(ref _P2x, value); }
+        private double _P2y; public double P2y { get => _P2y; set => SetProperty(ref _P2y, value); }
+        private double _P3x; public double P3x { get => _P3x; set => SetProperty(ref _P3x, value); }
+        private double _P3y; public double P3y { get => _P3y; set => SetProperty(ref _P3y, value); }
+        private double _P4x; public double P4x { get => _P4x; set => SetProperty(ref _P4x, value); }
+        private double _P5x; public double P5x { get => _P5x; set => SetProperty(ref _P5x, value); }
+        private double _P6x; public double P6x { get => _P6x; set => SetProperty(ref _P6x, value); }
+        private double _P7x; public double P7x { get => _P7x; set => SetProperty(ref _P7x, value); }
+        private double _P8x; public double P8x { get => _P8x; set => SetProperty(ref _P8x, value); }
+        private double _P9x; public double P9x { get => _P9x; set => SetProperty(ref _P9x, value); }
+        /// <summary>Text box corners of the cell.</summary>
+        private double _TxPx; public double TxPx { get => _TxPx; set => SetProperty(ref _TxPx, value); }
+        private double _TxPy; public double TxPy { get => _TxPy; set => SetProperty(ref _TxPy, value); }
+        private double _TxPzx; public double TxPzx { get => _TxPzx; set => SetProperty(ref _TxPzx, value); }
+        private double _TxPzy; public double TxPzy { get => _TxPzy; set => SetProperty(ref _TxPzy, value); }
+        /// <summary>Further drawing extents of the cell (air cells and port drawings).</summary>
+        private double _zn; public double zn { get => _zn; set => SetProperty(ref _zn, value); }
+        private double _vn; public double vn { get => _vn; set => SetProperty(ref _vn, value); }
+        private double _in_SN; public double in_SN { get => _in_SN; set => SetProperty(ref _in_SN, value); }
+        private double _dq; public double dq { get => _dq; set => SetProperty(ref _dq, value); }
+        private double _kq; public double kq { get => _kq; set => SetProperty(ref _kq, value); }
+        private double _mn; public double mn { get => _mn; set => SetProperty(ref _mn, value); }
+        private double _ln; public double ln { get => _ln; set => SetProperty(ref _ln, value); }
+        private double _cn; public double cn { get => _cn; set => SetProperty(ref _cn, value); }
+        private double _dn; public double dn { get => _dn; set => SetProperty(ref _dn, value); }
+        private double _an; public double an { get => _an; set => SetProperty(ref _an, value); }
+        private double _nx; public double nx { get => _nx; set => SetProperty(ref _nx, value); }
+        private double _xx; public double xx { get => _xx; set => SetProperty(ref _xx, value); }
+        private double _fx; public double fx { get => _fx; set => SetProperty(ref _fx, value); }
+        private double _jx; public double jx { get => _jx; set => SetProperty(ref _jx, value); }
+        private double _lx; public double lx { get => _lx; set => SetProperty(ref _lx, value); }
+        private double _ex; public double ex { get => _ex; set => SetProperty(ref _ex, value); }
     }
 }

@@ -650,6 +650,45 @@ namespace XGSLabData.db
 
         public int IDLimit { get => _IDLimit; set => SetProperty(ref _IDLimit, value); }
         #endregion
+        // data4: members the callers use that the table lacked
+        /// <summary>Project of the area (each new area is made with 1).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? PvId { get => IDProject; set => IDProject = value ?? 0; }
+        /// <summary>Area ID, matched to tell whether an area is in a result list.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? PvaId { get => ID; set => ID = value ?? 0; }
+        /// <summary>Area kind (EnumPPRes).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Type { get => TypeAc; set => TypeAc = value; }
+        /// <summary>Area kind (EnumPPRes), read under this name by the field lists.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Calc { get => TypeAc; set => TypeAc = value; }
+        /// <summary>Graph the area belongs to (EnumerationGraph).</summary>
+        private int _gecValue; public int gecValue { get => _gecValue; set => SetProperty(ref _gecValue, value); }
+        /// <summary>Graph the area belongs to.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public EnumerationGraph gec { get => (EnumerationGraph)gecValue; set => gecValue = (int)value; }
+        /// <summary>Number of elements along the length, across the width, and in all.</summary>
+        private int _NumElemL; public int NumElemL { get => _NumElemL; set => SetProperty(ref _NumElemL, value); }
+        private int _NumElemW; public int NumElemW { get => _NumElemW; set => SetProperty(ref _NumElemW, value); }
+        private int _NumElems; public int NumElems { get => _NumElems; set => SetProperty(ref _NumElems, value); }
+        /// <summary>The area follows a railway / a west track.</summary>
+        private bool _ac_follow_ferr; public bool ac_follow_ferr { get => _ac_follow_ferr; set => SetProperty(ref _ac_follow_ferr, value); }
+        private bool _ac_follow_west; public bool ac_follow_west { get => _ac_follow_west; set => SetProperty(ref _ac_follow_west, value); }
+        /// <summary>Area dimensions: widths, height, cable entry distance, offsets (length, width, depth) and earthing (length, spacing, width, depth, web spacing), axle distance.</summary>
+        private double _ac_esp_width; public double ac_esp_width { get => _ac_esp_width; set => SetProperty(ref _ac_esp_width, value); }
+        private double _ac_semiesp_width; public double ac_semiesp_width { get => _ac_semiesp_width; set => SetProperty(ref _ac_semiesp_width, value); }
+        private double _ac_p_height; public double ac_p_height { get => _ac_p_height; set => SetProperty(ref _ac_p_height, value); }
+        private double _ac_dist_cable_entry; public double ac_dist_cable_entry { get => _ac_dist_cable_entry; set => SetProperty(ref _ac_dist_cable_entry, value); }
+        private double _ac_afast_comp; public double ac_afast_comp { get => _ac_afast_comp; set => SetProperty(ref _ac_afast_comp, value); }
+        private double _ac_afast_larg; public double ac_afast_larg { get => _ac_afast_larg; set => SetProperty(ref _ac_afast_larg, value); }
+        private double _ac_afast_prof; public double ac_afast_prof { get => _ac_afast_prof; set => SetProperty(ref _ac_afast_prof, value); }
+        private double _ac_aterr_comp; public double ac_aterr_comp { get => _ac_aterr_comp; set => SetProperty(ref _ac_aterr_comp, value); }
+        private double _ac_aterr_espac; public double ac_aterr_espac { get => _ac_aterr_espac; set => SetProperty(ref _ac_aterr_espac, value); }
+        private double _ac_aterr_larg; public double ac_aterr_larg { get => _ac_aterr_larg; set => SetProperty(ref _ac_aterr_larg, value); }
+        private double _ac_aterr_prof; public double ac_aterr_prof { get => _ac_aterr_prof; set => SetProperty(ref _ac_aterr_prof, value); }
+        private double _ac_aterr_webs_espac; public double ac_aterr_webs_espac { get => _ac_aterr_webs_espac; set => SetProperty(ref _ac_aterr_webs_espac, value); }
+        private double _ac_followwest_axle_dist; public double ac_followwest_axle_dist { get => _ac_followwest_axle_dist; set => SetProperty(ref _ac_followwest_axle_dist, value); }
+        /// <summary>Electric-field area background image and its reference frame (centre point, x and y axes).</summary>
+        private string _EF_BackgroundImg; public string EF_BackgroundImg { get => _EF_BackgroundImg; set => SetProperty(ref _EF_BackgroundImg, value); }
+        private string _EF_CenterPoint; public string EF_CenterPoint { get => _EF_CenterPoint; set => SetProperty(ref _EF_CenterPoint, value); }
+        private string _EF_XAxis; public string EF_XAxis { get => _EF_XAxis; set => SetProperty(ref _EF_XAxis, value); }
+        private string _EF_YAxis; public string EF_YAxis { get => _EF_YAxis; set => SetProperty(ref _EF_YAxis, value); }
     }
     public static class PpvExtensions
     {

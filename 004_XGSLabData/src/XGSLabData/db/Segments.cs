@@ -240,5 +240,22 @@ namespace XGSLabData.db
         }
 
 
+        // data4: members the callers use that the table lacked
+        /// <summary>Segment ID, read under this name by the CAD helpers.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int SegmentID { get => ID; set => ID = value; }
+        /// <summary>Conductor the segment belongs to (C = Conductors.ID).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int fk_UDL { get => C; set => C = value; }
+        /// <summary>Index (idx) of the conductor the segment belongs to.</summary>
+        private int _idxCond; public int idxCond { get => _idxCond; set => SetProperty(ref _idxCond, value); }
+        /// <summary>Index of the conductor the segment belongs to (idxCond).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int cond_idx { get => idxCond; set => idxCond = value; }
+        /// <summary>Grid node, segment number, node number along the conductor, bundle, sampling, sort order and main conductor of the segment.</summary>
+        private int _IDGrid; public int IDGrid { get => _IDGrid; set => SetProperty(ref _IDGrid, value); }
+        private int _IdSegment; public int IdSegment { get => _IdSegment; set => SetProperty(ref _IdSegment, value); }
+        private int _N; public int N { get => _N; set => SetProperty(ref _N, value); }
+        private int _fk_Bundles; public int fk_Bundles { get => _fk_Bundles; set => SetProperty(ref _fk_Bundles, value); }
+        private int _fs_Nint; public int fs_Nint { get => _fs_Nint; set => SetProperty(ref _fs_Nint, value); }
+        private int _sort; public int sort { get => _sort; set => SetProperty(ref _sort, value); }
+        private int _Cond_ID; public int Cond_ID { get => _Cond_ID; set => SetProperty(ref _Cond_ID, value); }
     }
 }

@@ -139,6 +139,13 @@ namespace XGSLabData.db
         }
 
         
+        // data4: members the callers use that the table lacked
+        /// <summary>Zone ID.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int id { get => IDZone; set => IDZone = value; }
+        /// <summary>Zone ID, read under this name by the zone lookup.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idx { get => IDZone; set => IDZone = value; }
+        /// <summary>Lower bound of the zone (double.MaxValue: none).</summary>
+        private double _Z2; public double Z2 { get => _Z2; set => SetProperty(ref _Z2, value); }
     }
 
     /// <summary>
