@@ -1,7 +1,8 @@
 """Writes the GsData model (csdl, ssdl, msl), the schema (GsData.sql) and the empty database
 (GsData.sdf, SQLite) beside this file from the entity classes in ../src/XGSLabData/db: one entity set
 per DbSet of GsDataEntities, one mapped property per public read-write scalar property that is not
-[NotMapped], keys ID (or Id / the first property), navigation pairs joined on the ID<principal> column.
+[NotMapped], keys ID (or Id / the first property), navigation pairs joined on the ID<principal> column
+(or the column a reference navigation names in [ForeignKey("...")]).
 Run after changing an entity class:  python3 004_XGSLabData/model/make_model.py
 """
 import re, glob, sys, os, sqlite3
@@ -34,6 +35,7 @@ PRIM = {'int':'Int32','long':'Int64','short':'Int16','byte':'Byte','bool':'Boole
 STORE = {'Int32':'int','Int64':'bigint','Int16':'smallint','Byte':'tinyint','Boolean':'bit','Double':'float','Single':'real',
          'Decimal':'numeric','String':'ntext','DateTime':'datetime','Guid':'uniqueidentifier','Binary':'image'}
 entities = {}
+fkattr = {}  # dependent's [ForeignKey("column")] on a reference navigation
 for cls, setname in sets:
     head, body = class_body(cls)
     tl = body
@@ -61,6 +63,8 @@ for cls, setname in sets:
             navs.append((name, base.split('ICollection<')[1][:-1], True))
         else:
             navs.append((name, base, False))
+            fk = re.search(r'ForeignKey\(\s*"(\w+)"', attrs)
+            if fk: fkattr[(cls, name)] = fk.group(1)
     entities[cls] = dict(set=setname, props=props, navs=navs, base=head)
 # associations: dependent has reference nav to principal
 assocs = []
@@ -69,7 +73,7 @@ for cls, e in entities.items():
         if many: continue
         if target not in entities: print('not mapped (no entity type):', cls + '.' + name, file=sys.stderr); continue
         short = target[4:] if target.startswith('Nets') else target
-        cands = [p for p in e['props'] if p[0].lower() in (('id' + short).lower(), ('id' + short.rstrip('3W')).lower())]
+        cands = [p for p in e['props'] if p[0] == fkattr.get((cls, name))] or [p for p in e['props'] if p[0].lower() in (('id' + short).lower(), ('id' + short.rstrip('3W')).lower())]
         if not cands: print('no foreign key for', cls + '.' + name, file=sys.stderr); continue
         back = [n for n, t, m in entities[target]['navs'] if m and t == cls]
         assocs.append(dict(name='FK_%s_%s' % (cls, target), dep=cls, prin=target, fk=cands[0], depnav=name, prinnav=back[0] if back else None))

@@ -49,5 +49,8 @@ namespace XGSLabData.db
             set { SetProperty(ref _Side, value); }
         }
 
+        // data4: members the callers use that the table lacked
+        /// <summary>Conductor the symbol belongs to (IdCond = Conductors.ID).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IdCond")] public virtual Conductors Conductors { get; set; }
     }
 }

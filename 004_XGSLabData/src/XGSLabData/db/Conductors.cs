@@ -751,5 +751,8 @@ namespace XGSLabData.db
         private int _el_Nint; public int el_Nint { get => _el_Nint; set => SetProperty(ref _el_Nint, value); }
         /// <summary>Child conductor (made by a split).</summary>
         private bool _lx_Chld; public bool lx_Chld { get => _lx_Chld; set => SetProperty(ref _lx_Chld, value); }
+        /// <summary>Publishes the conductor to the project database (in memory, saved later).</summary>
+        // The context a conductor is published to is in no file (the entity holds none, and no caller passes one).
+        public void PoReg() => throw new NotSupportedException("Conductors.PoReg: the context it publishes to is in no file");
     }
 }
