@@ -689,6 +689,8 @@ namespace XGSLabData.db
         private string _EF_CenterPoint; public string EF_CenterPoint { get => _EF_CenterPoint; set => SetProperty(ref _EF_CenterPoint, value); }
         private string _EF_XAxis; public string EF_XAxis { get => _EF_XAxis; set => SetProperty(ref _EF_XAxis, value); }
         private string _EF_YAxis; public string EF_YAxis { get => _EF_YAxis; set => SetProperty(ref _EF_YAxis, value); }
+        /// <summary>Area name (the key of the result sets).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string Key { get => Name; set => Name = value; }
     }
     public static class PpvExtensions
     {

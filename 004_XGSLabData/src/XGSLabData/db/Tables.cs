@@ -675,5 +675,7 @@ namespace XGSLabData.db
         private bool _TemplateSymbol; public bool TemplateSymbol { get => _TemplateSymbol; set => SetProperty(ref _TemplateSymbol, value); }
         /// <summary>Name shown for the layer (substation name).</summary>
         private string _ShowingName; public string ShowingName { get => _ShowingName; set => SetProperty(ref _ShowingName, value); }
+        /// <summary>Layer name.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string LayerName { get => Name; set => Name = value; }
     }
 }
