@@ -712,10 +712,6 @@ namespace XGSLabData.db
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Conductor_Number { get => ID; set => ID = value; }
         /// <summary>Conductor type (EleLinType), read under this name by the conductor range filters.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int TypeCnd { get => IdCondType; set => IdCondType = value; }
-        /// <summary>Vertical conductor, read under this name by the conductor sort.</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public bool IsVertical { get => Vertical; set => Vertical = value; }
-        /// <summary>Conductor length (ly_L).</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Length { get => ly_L; set => ly_L = value; }
         /// <summary>Conductor length (ly_L), read under this name by the element division.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double el_Length { get => ly_L; set => ly_L = value; }
         /// <summary>Cable core / overhead line flags (neither set: a control cable).</summary>
@@ -754,5 +750,11 @@ namespace XGSLabData.db
         /// <summary>Publishes the conductor to the project database (in memory, saved later).</summary>
         // The context a conductor is published to is in no file (the entity holds none, and no caller passes one).
         public void PoReg() => throw new NotSupportedException("Conductors.PoReg: the context it publishes to is in no file");
+
+        /// <summary>Vertical under the name BVN.2's renumbering sorts by; not stored.</summary>
+        public bool IsVertical => Vertical;
+
+        /// <summary>The conductor's length (ly_L) under the name BVN.2's renumbering sorts by; not stored.</summary>
+        public double Length => ly_L;
     }
 }

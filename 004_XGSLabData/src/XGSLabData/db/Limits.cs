@@ -366,10 +366,10 @@ namespace XGSLabData.db
             }
         }
 
+        /// <summary>The limit's soil zone (IDZone) under the name BVN.7's limits lookup reads it; not stored.</summary>
+        public int zone => IDZone;
+
 
         #endregion
-        // data4: members the callers use that the table lacked
-        /// <summary>Zone of the limits.</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int zone { get => IDZone; set => IDZone = value; }
     }
 }

@@ -144,6 +144,19 @@ namespace XGSLabData.db
         public bool IsValid => CheckIfValid();
 
         /// <summary>
+        /// The region's result type (EnumPPRes) under the name BVN's region filter reads it.
+        /// </summary>
+        [NotMapped]
+        public int Calc => TypeAc;
+
+        /// <summary>
+        /// The region's key in the post-processor's result sets (AcResultsCache stores each result
+        /// under the region's Name).
+        /// </summary>
+        [NotMapped]
+        public string Key => Name;
+
+        /// <summary>
         /// Indicates whether the region already holds non-zero dimensions and step.
         /// </summary>
         [NotMapped]
@@ -657,8 +670,6 @@ namespace XGSLabData.db
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? PvaId { get => ID; set => ID = value ?? 0; }
         /// <summary>Area kind (EnumPPRes).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Type { get => TypeAc; set => TypeAc = value; }
-        /// <summary>Area kind (EnumPPRes), read under this name by the field lists.</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Calc { get => TypeAc; set => TypeAc = value; }
         /// <summary>Graph the area belongs to (EnumerationGraph).</summary>
         private int _gecValue; public int gecValue { get => _gecValue; set => SetProperty(ref _gecValue, value); }
         /// <summary>Graph the area belongs to.</summary>
@@ -689,8 +700,6 @@ namespace XGSLabData.db
         private string _EF_CenterPoint; public string EF_CenterPoint { get => _EF_CenterPoint; set => SetProperty(ref _EF_CenterPoint, value); }
         private string _EF_XAxis; public string EF_XAxis { get => _EF_XAxis; set => SetProperty(ref _EF_XAxis, value); }
         private string _EF_YAxis; public string EF_YAxis { get => _EF_YAxis; set => SetProperty(ref _EF_YAxis, value); }
-        /// <summary>Area name (the key of the result sets).</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string Key { get => Name; set => Name = value; }
     }
     public static class PpvExtensions
     {

@@ -138,10 +138,11 @@ namespace XGSLabData.db
             return this.MemberwiseClone(); // shallow copy
         }
 
+        /// <summary>The zone's key (IDZone) under the name BVN.7's limits lookup reads it; not stored.</summary>
+        public int id => IDZone;
+
         
         // data4: members the callers use that the table lacked
-        /// <summary>Zone ID.</summary>
-        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int id { get => IDZone; set => IDZone = value; }
         /// <summary>Zone ID, read under this name by the zone lookup.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idx { get => IDZone; set => IDZone = value; }
         /// <summary>Lower bound of the zone (double.MaxValue: none).</summary>
