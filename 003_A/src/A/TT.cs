@@ -192,6 +192,16 @@ namespace A {
             public static bool Verify(string question, string caption) => VL.O(question, caption);
         }
 
+        /// <summary>
+        /// The length column format under the name this window's code uses: VR's, as MNN formats its
+        /// length columns (no conversion in a metric project, the length unit otherwise).
+        /// </summary>
+        private static class ColumnFormatter
+        {
+            public static void FormatLengthColumn(GridColumn column, LengthUnit unit, double translation, double multiply)
+                => VR.SetColumnFormat(column, unit == LengthUnit.Meter ? EJ.None : EJ.Length, translation, multiply);
+        }
+
         /// <summary>The edit bound checks under the names this window's code uses (IL's, as QW/RW/SY.2 call them).</summary>
         private static class ValidationHelper
         {

@@ -16,6 +16,7 @@ using System.Linq;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
 using DevExpress.XtraGrid.Columns;
+using EnumAreaColorCodeTSV = A.QF; // ORX.ColCode, the TSV area colour code, is a QF
 
 namespace XGSLab.Controls
 {
