@@ -320,5 +320,8 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
+        // sweepa:
+        /// <summary>The plots of the results.</summary>
+        public List<object> Plots { get; } = new List<object>();
     }
 }

@@ -467,5 +467,9 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
         List<int> oo { get; }
+
+        // sweepa:
+        /// <summary>The plots of the results (the project panel empties it with the results when the frequency changes; no caller shows their type).</summary>
+        List<object> Plots { get; }
     }
 }

@@ -273,5 +273,9 @@ namespace A
         // xwx5:
         /// <summary>The translator's texts by key (its indexer) under the name the mechanical data library window uses (ctx.Lang.STR[key]).</summary>
         public SL STR => this;
+
+        // sweepa:
+        /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>
+        public CultureInfo Culture => this.culture;
     }
 }

@@ -218,5 +218,14 @@ namespace A
             if (line.Length > 0) lines.Add(line);
             return lines;
         }
+
+        // sweepa:
+        /// <summary>An SVG image drawn as a bitmap for a look and feel (the start page's notification
+        /// button image); the drawing is the SVG image's own (DevExpress). No image gives null.</summary>
+        public static System.Drawing.Bitmap O(DevExpress.Utils.Svg.SvgImage svg, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel)
+        {
+            System.Drawing.Image image = svg?.Render(null);
+            return image == null ? null : new System.Drawing.Bitmap(image);
+        }
     }
 }

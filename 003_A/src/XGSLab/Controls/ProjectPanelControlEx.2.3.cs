@@ -65,7 +65,7 @@ namespace XGSLab.Controls
                     ActivatePlotButtonAcMF(bEnableView);
                     break;
                 case string name when name == A.GDN.O(266002) || name == A.GDN.O(290934):
-                    SetLinLogAc(EnumPPRes.AcMagField, null);
+                    SetLinLogAc(EnumPPRes.AcMagField); // null chose neither overload; both set the scales alike with no second value
                     break;
             }
         }

@@ -118,7 +118,7 @@ namespace XGSLab.Controls
       double num = 123.45;
       return ((BL) this._app).O.O(GDN.O(293360), new object[1]
       {
-        (object) num.ToString(GDN.O(195877), (IFormatProvider) ((BL) this._app).O.AN)
+        (object) num.ToString(GDN.O(195877), (IFormatProvider) ((BL) this._app).O.Culture)
       }) + GDN.O(461) + ((BL) this._app).O.O(GDN.O(293383)) + GDN.O(461) + ((BL) this._app).O.O(GDN.O(293406));
     }
 
