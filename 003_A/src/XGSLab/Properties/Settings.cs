@@ -509,5 +509,17 @@ namespace XGSLab.Properties
             }
             return defaultColor;
         }
+
+        // sweepa:
+        /// <summary>
+        /// The legend font of the result maps (RPN sets its StdFont from it). Until one is saved it is
+        /// the maps' own legend font, EPN's StdFont default (11 pt; its family is a hidden text).
+        /// </summary>
+        [UserScopedSetting]
+        public System.Drawing.Font FontLegend
+        {
+            get { return (System.Drawing.Font)this["FontLegend"] ?? new System.Drawing.Font(A.GDN.O(14329), 11f); }
+            set { this["FontLegend"] = value; }
+        }
     }
 }
