@@ -41,5 +41,17 @@ namespace A
         {
             return values.ConvertAll(v => (double)v);
         }
+
+        // sweepa:
+        /// <summary>
+        /// Shows a list of messages as one block, after the given heading when there is one (HG and
+        /// the gap step show the CAD manager's errors this way when a change fails; QJN shows them
+        /// as one block with VL.NN).
+        /// </summary>
+        public static void O(System.Collections.Generic.List<string> messages, string heading)
+        {
+            string text = string.Join(Environment.NewLine, messages ?? new System.Collections.Generic.List<string>());
+            VL.NN(string.IsNullOrEmpty(heading) ? text : heading + Environment.NewLine + text);
+        }
     }
 }
