@@ -320,5 +320,9 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
+        // sweepb:
+        public List<object> rh { get; } = new List<object>();
+
+        public List<object> oc { get; } = new List<object>();
     }
 }

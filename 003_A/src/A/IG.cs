@@ -467,5 +467,12 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
         List<int> oo { get; }
+
+        // sweepb:
+        /// <summary>A list the study reset clears (XW.9); what it holds no caller shows.</summary>
+        List<object> rh { get; }
+
+        /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
+        List<object> oc { get; }
     }
 }

@@ -188,7 +188,7 @@ namespace A
             FNN vl31LibConductorEdit = new FNN(diy, conductorsWithDefault, true);
 			// The editor's RN event is wired to ZN, so the editor can trigger a save while it is
 			// still open.
-			vl31LibConductorEdit.RN += this.ZN;
+			vl31LibConductorEdit.ConductorsUpdated += (s, a) => this.ZN();
 			vl31LibConductorEdit.RN(diy.Module);
 			DialogResult dialogResult = vl31LibConductorEdit.ShowDialog();
             e.Handled = true;

@@ -123,7 +123,7 @@ namespace A
                     exp.IDProject = diy.Project.IDProject;
                     list.Add(exp);
                 }
-                GN.O(O, list);
+                FV.O(O, list);
                 // The connections are saved only after the conductors file is written. ".SD_GUIDE"
                 // is stripped so the connections land beside it as "<base>.SD_CONNECT". For
                 // example "proj.SD_GUIDE" becomes "proj.SD_CONNECT". When there are no
