@@ -44,6 +44,8 @@ namespace A {
 		/// list djn), and navPrint gets the text and image FXN gives djh.
 		/// </summary>
 		IG Project => diy;
+		/// <summary>Flags the unsaved change of the rows just removed (the project's MarkModified).</summary>
+		void SetModified() => Project.MarkModified();
 		BindingSource bsMain => djd;
 		DevExpress.XtraGrid.GridControl grdLib => dji;
 		GridView gvMain => djj;

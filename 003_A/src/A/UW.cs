@@ -115,6 +115,14 @@ namespace A {
             }
         }
 
+        /// <summary>
+        /// The combo's Leave (also run by OK before it trims the list): the OK handler takes the
+        /// chosen option from options, so the pick the user made is kept there.
+        /// </summary>
+        private void VN (object sender, EventArgs e) {
+            if (comboBox.SelectedIndex >= 0) options = new List<string> { comboBox.SelectedItem.ToString () };
+        }
+
         #region Boilerplate
 
         protected override void Dispose (bool disposing) {

@@ -656,5 +656,15 @@ namespace A
                 SaveProject(showMessages);
             }
         }
+        // sweepb:
+        /// <summary>
+        /// The folder of the saved result pictures (the gallery and the reports list its bitmaps, the
+        /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly.
+        /// </summary>
+        public string CN
+        {
+            // Where the result pictures are saved is in no file.
+            get { throw new NotSupportedException("QAX.CN: the result pictures' folder is in no file."); }
+        }
     }
 }

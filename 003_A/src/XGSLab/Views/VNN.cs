@@ -189,7 +189,7 @@ namespace A
 			// The editor's RN event is wired to ZN, so the editor can trigger a save while it is
 			// still open.
 			vl31LibConductorEdit.ConductorsUpdated += (s, a) => this.ZN();
-			vl31LibConductorEdit.RN(diy.Module);
+			vl31LibConductorEdit.ExpandGroups(diy.Module);
 			DialogResult dialogResult = vl31LibConductorEdit.ShowDialog();
             e.Handled = true;
             // Saves once the dialog closes, whatever result it returned.
