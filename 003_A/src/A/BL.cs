@@ -323,5 +323,9 @@ namespace A
         // sweepa:
         /// <summary>The plots of the results.</summary>
         public List<object> Plots { get; } = new List<object>();
+        // sweepb:
+        public List<object> rh { get; } = new List<object>();
+
+        public List<object> oc { get; } = new List<object>();
     }
 }

@@ -471,5 +471,11 @@ namespace A
         // sweepa:
         /// <summary>The plots of the results (the project panel empties it with the results when the frequency changes; no caller shows their type).</summary>
         List<object> Plots { get; }
+        // sweepb:
+        /// <summary>A list the study reset clears (XW.9); what it holds no caller shows.</summary>
+        List<object> rh { get; }
+
+        /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
+        List<object> oc { get; }
     }
 }
