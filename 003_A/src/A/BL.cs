@@ -320,5 +320,9 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
+
+        // lic:
+        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        public TOLic TOLic { get; } = new TOLic();
     }
 }

@@ -303,13 +303,13 @@ namespace A
 					int num2 = ffh.OnElements.Where((ElementEx element) => element.S_Source == 1).ToList().Count;
 					// Either source count over the limit raises the warning. The message quotes
 					// half of that limit.
-					if (num > AQX.XN || num2 > AQX.XN)
+					if (num > AQX.SizeProfessional || num2 > AQX.SizeProfessional)
 					{
-						string message = ((BL)ffh).O.O(GDN.O(301931), AQX.XN / 2);
+						string message = ((BL)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2);
 						Messages.Add(new VE(OF.O, HFX.TF, message));
 						// With dialogs on, the user can decline here and abort before the
 						// remaining steps. With dialogs off, the check always continues.
-						if (showDialogs && !VL.O(((BL)ffh).O.O(GDN.O(301931), AQX.XN / 2)))
+						if (showDialogs && !VL.O(((BL)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2)))
 						{
 							return;
 						}

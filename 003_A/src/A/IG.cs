@@ -467,5 +467,9 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
         List<int> oo { get; }
+
+        // lic:
+        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        TOLic TOLic { get; }
     }
 }

@@ -218,5 +218,15 @@ namespace A
             if (line.Length > 0) lines.Add(line);
             return lines;
         }
+
+        // lic:
+        /// <summary>
+        /// Whether a network is available: the licence form syncs the licence server's start files
+        /// only then (PJX.SyncStartFiles).
+        /// </summary>
+        public static bool NN()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
     }
 }

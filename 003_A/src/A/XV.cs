@@ -24,5 +24,9 @@ namespace A
                 writer.WriteLine(text);
             append = true;
         }
+
+        // lic:
+        /// <summary>The folder the log file is in (the licence form's "open log folder" button).</summary>
+        public string LogDir => Path.GetDirectoryName(Path.GetFullPath(path));
     }
 }

@@ -201,7 +201,7 @@ public partial class XW : XtraForm {
     {
         string question = ((BL)moApp).O.O("STR_OUT_EXC_NET_SIZE");
         string sizeMessage = ((BL)moApp).O.O("STR_EXC_NET_SIZE_SUB");
-        string timeMessage = ((BL)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.NN.ToString());
+        string timeMessage = ((BL)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.CountLimit.ToString());
         string limitedMessage = ((BL)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
         // The size and time checks only run when a network is already designed. Declining the
         // first question keeps the design and sets PN without redoing the soil model.

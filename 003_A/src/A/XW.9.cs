@@ -259,9 +259,9 @@ namespace A
                 moApp.PrLic.Version == XGSLabVersion.Profesional
                 )
             {
-                if (moApp.PrLic.O ||
-                    moApp.PrLic.AN ||
-                    moApp.PrLic.NN)
+                if (moApp.PrLic.GSA ||
+                    moApp.PrLic.GSA_FD ||
+                    moApp.PrLic.XGSA_FD)
                 {
                     aiy.Enabled = enabled;
                 }
@@ -621,7 +621,7 @@ namespace A
 
                 // The licence field AN must equal the string "3". Any other value ends the process
                 // after the message.
-                if (moApp.PrLic.AN != 3.ToString())
+                if (moApp.PrLic.LicenceId != 3.ToString())
                 { 
                     A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
                     ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
@@ -629,7 +629,7 @@ namespace A
                     KillTmrAndThreadWorker();
                 }
 
-                if (!moApp.PrLic.UN)
+                if (!moApp.PrLic.LicensePresent)
                 {
                     A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
                     ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
@@ -637,13 +637,13 @@ namespace A
                 }              
 
                 // When the licence date is empty, WCX is run on the licence and on the value
-                // PrLic.XN() returns, before the date is read.
+                // PrLic.GetKeyStatus() returns, before the date is read.
                 if (moApp.PrLic.ExpiryDate == "")
                 {
                     string __;
 
                     WCX.O(moApp.PrLic, out __);
-                    WCX.O(moApp.PrLic.XN(),"");
+                    WCX.O(moApp.PrLic.GetKeyStatus(),"");
                 }
 
                 // The licence date is parsed with the fixed culture built here, not with the
@@ -667,7 +667,7 @@ namespace A
                     string __;
 
                     WCX.O(moApp.PrLic, out __);
-                    WCX.O(moApp.PrLic.XN(),"");
+                    WCX.O(moApp.PrLic.GetKeyStatus(),"");
                 }
                 
                 if (moApp.PrLic.ExpiryDate != "")
@@ -682,7 +682,7 @@ namespace A
 
                     // After the licence form is shown, the process exits whatever the dialog
                     // returns.
-                    moApp.PrLic.NN();
+                    moApp.PrLic.Close();
 
                     var form = new PJX(moApp.PrLic, ((BL)moApp).O,false);
 
@@ -691,7 +691,7 @@ namespace A
                     KillTmrAndThreadWorker();
                 }
 
-                moApp.PrLic.JN();
+                moApp.PrLic.Read();
 
                 return CheckSpecificLicenses();
             }
@@ -705,7 +705,7 @@ namespace A
         }
 
         /// <summary>
-        /// The Free and Free2 versions skip the add-on check. When PrLic.VN is set, a failed TOLic
+        /// The Free and Free2 versions skip the add-on check. When PrLic.TOEnable is set, a failed TOLic
         /// check opens the licence form once and checks again. The method returns false only when
         /// that second check still fails.
         /// </summary>
@@ -714,7 +714,7 @@ namespace A
             if (moApp.PrLic.Version == XGSLabVersion.Free || moApp.PrLic.Version == XGSLabVersion.Free2)
                 return true;
 
-            if (moApp.PrLic.VN)
+            if (moApp.PrLic.TOEnable)
             {
                 VF();
 
@@ -724,7 +724,7 @@ namespace A
                     licenseForm.BringToFront();
                     var DlgRes = licenseForm.ShowDialog();
 
-                    moApp.PrLic.JN();
+                    moApp.PrLic.Read();
 
                     VF();
 

@@ -108,8 +108,8 @@ namespace A
     /// </summary>
     private void CopyLicenseCode()
     {
-      VL.O(GDN.O(25291) + this.host.PrLic.O.ToString());
-      Clipboard.SetText(this.host.PrLic.O.ToString());
+      VL.O(GDN.O(25291) + this.host.PrLic.KeyId.ToString());
+      Clipboard.SetText(this.host.PrLic.KeyId.ToString());
     }
 
     /// <summary>
@@ -176,7 +176,7 @@ namespace A
         // labels are refilled, in that order.
         this.Show();
         this.Refresh();
-        this.host.PrLic.JN();
+        this.host.PrLic.Read();
         this.O();
         this.O(false);
       }

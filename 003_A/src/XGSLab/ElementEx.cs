@@ -37,5 +37,17 @@ namespace XGSLab
         {
             EntityHelper.CopyPropertiesTo(o.Clone() as ElementEx, this);
         }
+
+        // lic:
+        /// <summary>
+        /// The licence's element counts (XW.9's calculation starts, XGSLab XW.Calculate) count the
+        /// elements with aok false, ItemDim_ below 0 and ItemDim_DM below 0 against AQX.SizeLimit.
+        /// Which elements the licence exempts is in no file; as the calculation commands' own check
+        /// (ZJX, XW.6) counts every element, nothing marks an element exempt: aok starts false and
+        /// the two dimension indexes start at -1, so every element counts.
+        /// </summary>
+        public bool aok { get; set; }
+        public int ItemDim_ { get; set; } = -1;
+        public int ItemDim_DM { get; set; } = -1;
     }
 }

@@ -401,7 +401,7 @@ namespace A
 
                 // This licence level does not allow superior multilayer soil, so the check stops
                 // at the network model status and returns true without running the full check.
-                if (moApp.PrLic.O == 2 && moApp.SoilModelLayer >= EnumSoilLayers.SuperiorMultilayer)
+                if (moApp.PrLic.Layers == 2 && moApp.SoilModelLayer >= EnumSoilLayers.SuperiorMultilayer)
                 {
                     if (!silent)
                     {

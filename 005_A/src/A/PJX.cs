@@ -111,7 +111,7 @@ namespace A
                     VL.NN(_translator.O(SIX.O(1512)));
                     return;
                 }
-                if (!_appData.UN)
+                if (!_appData.LicensePresent)
                 {
                     VL.NN(_translator.O(SIX.O(1512)));
                     return;
@@ -138,9 +138,9 @@ namespace A
             bool result = false;
             try
             {
-                _appData?.NN();
+                _appData?.Close();
                 _appData = new AQX();
-                SQX settings = _appData.O as SQX;
+                SQX settings = _appData.Key as SQX;
                 YL config = new YL(HFX.AN, HFX.O);
                 config.O(HFX.PL, HFX.GL, SIX.O(1578), false);
                 // int.Parse throws when the stored port is missing or not a number; the
@@ -179,7 +179,7 @@ namespace A
                     VL.NN(_translator.O(SIX.O(1604)));
                     return false;
                 }
-                _appData.UN(serverStatus);
+                _appData.Load(serverStatus);
                 SyncStartFiles();
                 result = true;
             }
@@ -197,7 +197,7 @@ namespace A
                 {
                     if (!WCX.O(_appData))
                     {
-                        WCX.O(_appData.XN());
+                        WCX.O(_appData.GetKeyStatus());
                     }
                 }
             }
@@ -208,7 +208,7 @@ namespace A
             try
             {
                 lstBxLogs.Items.Clear();
-                List<string> apps = _appData.AN();
+                List<string> apps = _appData.DetailedInfo();
                 foreach (string element in apps)
                 {
                     lstBxLogs.Items.Add(element);
@@ -329,7 +329,7 @@ namespace A
                 _log.O(SIX.O(1933));
                 // The application data is released before reconnecting, because
                 // InitializeServerConnection replaces _appData with a fresh instance.
-                _appData.NN();
+                _appData.Close();
                 InitializeServerConnection();
                 RefreshAppList();
             }
@@ -352,10 +352,10 @@ namespace A
 
         private void lnkSetServerIP_Click(object sender, EventArgs e)
         {
-            SQX serverSettings = _appData.O as SQX;
+            SQX serverSettings = _appData.Key as SQX;
             string configFileName = HFX.FF;
             string appConfigDir = VL.FN();
-            string serverAddress = serverSettings.UN();
+            serverSettings.CN(out string serverAddress);
             string ip = XtraInputBox.Show(_translator.O(SIX.O(1969)), _translator.O(SIX.O(1512)), serverAddress);
             // A cancelled dialog, an empty entry or an unchanged address does nothing; only
             // strings that IPAddress.TryParse accepts go any further.
@@ -481,17 +481,17 @@ namespace A
             {
                 return;
             }
-            SQX settings = _appData.O as SQX;
+            SQX settings = _appData.Key as SQX;
             List<string> ip = new List<string>();
             int count = 0;
             if (settings.CN(out _))
             {
-                count = settings.CN(ZQX.Local);
+                count = settings.CN(ZQX.Local).Count;
                 ip.AddRange(settings.CN(ZQX.Local));
             }
             else
             {
-                count = settings.CN(ZQX.Remote);
+                count = settings.CN(ZQX.Remote).Count;
                 ip.AddRange(settings.CN(ZQX.Remote));
             }
             // Switching needs at least two entries: none and exactly one each show an information

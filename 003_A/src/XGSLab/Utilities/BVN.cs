@@ -361,7 +361,7 @@ namespace XGSLab.Utilities
         {
             // Licence status 2 limits this option to at most two conductors; above that a warning
             // is shown and logged and false is returned.
-            if (ig.PrLic.Status == 2)
+            if (ig.PrLic.GetKeyStatus() == 2)
             {
                 if (numCond > 2)
                 {

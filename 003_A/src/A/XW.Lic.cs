@@ -1,0 +1,14 @@
+namespace A
+{
+	public partial class XW
+	{
+		/// <summary>
+		/// Checks the trial licence again (IG.TOLic) against the current licence; XW.9's add-on
+		/// check calls it before each reading of TOLic.O.
+		/// </summary>
+		private void VF()
+		{
+			moApp.TOLic.Check(moApp.PrLic);
+		}
+	}
+}
