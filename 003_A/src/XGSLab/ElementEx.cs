@@ -38,6 +38,9 @@ namespace XGSLab
             EntityHelper.CopyPropertiesTo(o.Clone() as ElementEx, this);
         }
 
+        /// <summary>The element's ID under the name BVN.7 matches result rows' IDElement with.</summary>
+        public int IDElement => ID;
+
         // lic:
         /// <summary>
         /// The licence's element counts (XW.9's calculation starts, XGSLab XW.Calculate) count the
