@@ -327,5 +327,9 @@ namespace A
         public List<object> rh { get; } = new List<object>();
 
         public List<object> oc { get; } = new List<object>();
+
+        // lic:
+        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        public TOLic TOLic { get; } = new TOLic();
     }
 }

@@ -477,5 +477,8 @@ namespace A
 
         /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
         List<object> oc { get; }
+        // lic:
+        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        TOLic TOLic { get; }
     }
 }

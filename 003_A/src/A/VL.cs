@@ -227,5 +227,14 @@ namespace A
             System.Drawing.Image image = svg?.Render(null);
             return image == null ? null : new System.Drawing.Bitmap(image);
         }
+        // lic:
+        /// <summary>
+        /// Whether a network is available: the licence form syncs the licence server's start files
+        /// only then (PJX.SyncStartFiles).
+        /// </summary>
+        public static bool NN()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
     }
 }
