@@ -320,5 +320,11 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
+        // io:
+        /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>
+        public SL LDN => O;
+
+        /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
+        public List<HIN> graph_structure_data => ri;
     }
 }

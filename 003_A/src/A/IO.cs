@@ -6,6 +6,9 @@ using DevExpress.XtraReports.UI;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals.Enums;
+// The report base and the application object under the names this page uses.
+using ReportBase = A.QZ;
+using MainWindow = A.IG;
 
 namespace A
 {
@@ -271,6 +274,22 @@ namespace A
             int w = Fila.Cells.Add(celda);
 
             return celda;
+        }
+
+        /// <summary>
+        /// IZ loads every page through O: the base load (application object, units), then this
+        /// page's fill.
+        /// </summary>
+        public override void O(object data)
+        {
+            base.O(data);
+            FillBRT(data);
+        }
+
+        /// <summary>The project soil (the project's soil parameters row, IG.GetSoilParameter).</summary>
+        private static class SoilHelper
+        {
+            public static XGSLabData.db.SoilParameter GetProjectSoil(IG app) => app.GetSoilParameter();
         }
 
         #region DISEÑO

@@ -72,6 +72,8 @@ namespace A
         // Other names the callers use for the same lookups.
         public string Translate(string key) => O(key);
         public string Get(string key) => O(key);
+        /// <summary>The translation of hidden text n (GDN.O(n)), as the report pages read their texts by number.</summary>
+        public string Get(int n) => O(GDN.O(n));
         public string GetValue(string key) => O(key);
         public string GetLabel(string key) => O(key);
         public string TranslateKey(string key) => O(key);

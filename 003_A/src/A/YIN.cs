@@ -82,6 +82,9 @@ namespace A
     public string ffm = string.Empty;
     public string AN = string.Empty;
 
+    /// <summary>The graph type (ffk) under the name the soil report page filters by.</summary>
+    public XGSLabGlobals.Enums.EnumerationGraph report => ffk;
+
 
     public HIN(EnumerationGraph iType, Image oImage, string sTittle, string sExtraData)
     {

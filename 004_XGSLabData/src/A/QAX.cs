@@ -656,5 +656,12 @@ namespace A
                 SaveProject(showMessages);
             }
         }
+        // io:
+        /// <summary>
+        /// The folder of the project's saved results that the reports and the graph gallery gather
+        /// (result pictures named type_index, "Soil_Model_1.bmp"): the output folder, where the
+        /// results are exported under the same type_index names (XW.ExportCsvResults).
+        /// </summary>
+        public string CN => OutputFolder;
     }
 }
