@@ -233,7 +233,7 @@ namespace A
 
                 Titulos = fila;
                 if (isZonated)
-                    AdiCelda(Titulos, fuente_c, ConvertValueSI2Units((double)item.IDZone).ToString("0.00"));
+                    AdiCelda(Titulos, fuente_c, item.IDZone.ToString(XGSLab.DataBase.NumberFormatString));
 
                 AdiCelda(Titulos, fuente_c, ConvertValueSI2Units(item.a).ToString("0.00"));
                 if (isLineaAC)
