@@ -625,5 +625,52 @@ namespace A
         /// Regenerates the given conductors (JN under the name JY and the conductors view call it).
         /// </summary>
         public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false) => JN(O, AN, NN, XN);
+
+        // kzn: members the CAD windows (EJN, QJN, EPN) call.
+
+        /// <summary>The draw box's custom-view change handler: UpdateViews (Popup/KZN.cs) under the name the CAD windows call.</summary>
+        public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN) => UpdateViews(O, AN, NN);
+
+        /// <summary>ConvertEntities (KZN.cs) under the name UN calls.</summary>
+        private void XN(ref List<Entity> O, ASN AN) => ConvertEntities(ref O, AN);
+
+        /// <summary>Layer rename (XN(string, string, out string)): whether a layer name is the renamed layer.</summary>
+        private bool XN(string O, string AN) => O == AN;
+
+        /// <summary>Layer rename: the layer name after renaming AN to NN.</summary>
+        private string SN(string O, string AN, string NN) => O == AN ? NN : O;
+
+        /// <summary>The conductor-symbol record of a drawn symbol: the symbol's SourceID is its CadEntities
+        /// IdCad (CreateSymbol), which ConductorSymbols.IdCad holds (as EditConductorSymbol matches them).</summary>
+        public ConductorSymbols XN(XglSymbol O, int AN) => fkz.FirstOrDefault(s => s.IdCad == AN);
+
+        /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
+        public void XN(Entity O, bool AN, bool NN)
+        {
+            // How a drawn entity becomes its CadEntities/Conductors records is in no file.
+            throw new NotSupportedException("KZN.XN(Entity, bool, bool): the rule that stores a drawn entity is in no file.");
+        }
+
+        /// <summary>Stores an entity the draw box changed (EJN's change handler, ObjectOperations.Modify).</summary>
+        public void FN(Entity O, bool AN, bool NN)
+        {
+            // How a changed entity updates its records is in no file.
+            throw new NotSupportedException("KZN.FN(Entity, bool, bool): the rule that updates a changed entity's records is in no file.");
+        }
+
+        /// <summary>Deletes the records of an entity the draw box removed (EJN's change handler, ObjectOperations.Delete).</summary>
+        public void kyy(Entity O, bool AN)
+        {
+            // Which records go with a removed entity (its conductor, symbols, connections) is in no file.
+            throw new NotSupportedException("KZN.kyy(Entity, bool): the rule that deletes a removed entity's records is in no file.");
+        }
+
+        /// <summary>Applies the symbol update EditSymbol left pending and clears the flag; true when
+        /// the program's message GDN.O(229375) is to be shown.</summary>
+        public bool XN(ref bool O)
+        {
+            // What the pending symbol update changes is in no file.
+            throw new NotSupportedException("KZN.XN(ref bool): the pending symbol update is in no file.");
+        }
     }
 }

@@ -656,12 +656,15 @@ namespace A
                 SaveProject(showMessages);
             }
         }
-        // io:
+        // sweepb:
         /// <summary>
-        /// The folder of the project's saved results that the reports and the graph gallery gather
-        /// (result pictures named type_index, "Soil_Model_1.bmp"): the output folder, where the
-        /// results are exported under the same type_index names (XW.ExportCsvResults).
+        /// The folder of the saved result pictures (the gallery and the reports list its bitmaps, the
+        /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly.
         /// </summary>
-        public string CN => OutputFolder;
+        public string CN
+        {
+            // Where the result pictures are saved is in no file.
+            get { throw new NotSupportedException("QAX.CN: the result pictures' folder is in no file."); }
+        }
     }
 }
