@@ -331,5 +331,11 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         public TOLic TOLic { get; } = new TOLic();
+        // io:
+        /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>
+        public SL LDN => O;
+
+        /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
+        public List<HIN> graph_structure_data => ri;
     }
 }
