@@ -644,6 +644,21 @@ namespace A
         /// IdCad (CreateSymbol), which ConductorSymbols.IdCad holds (as EditConductorSymbol matches them).</summary>
         public ConductorSymbols XN(XglSymbol O, int AN) => fkz.FirstOrDefault(s => s.IdCad == AN);
 
+        /// <summary>Passes a changed CadEntities record on to its drawn entity (the turn on/off pass,
+        /// Popup/KZN's rebuilt symbol).</summary>
+        private void EN(CadEntities O, bool AN)
+        {
+            // How a changed record updates the drawing's entity lists is in no file.
+            throw new NotSupportedException("KZN.EN(CadEntities, bool): the record-to-drawing update is in no file.");
+        }
+
+        /// <summary>Whether a connection or sphere record may be turned on (the turn on/off pass).</summary>
+        private bool XN(CadEntities O)
+        {
+            // The rule that lets a connection be enabled is in no file.
+            throw new NotSupportedException("KZN.XN(CadEntities): the rule that lets a connection be enabled is in no file.");
+        }
+
         /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
         public void XN(Entity O, bool AN, bool NN)
         {
