@@ -320,5 +320,12 @@ namespace A
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
+        // sweepa:
+        /// <summary>The plots of the results.</summary>
+        public List<object> Plots { get; } = new List<object>();
+        // sweepb:
+        public List<object> rh { get; } = new List<object>();
+
+        public List<object> oc { get; } = new List<object>();
     }
 }
