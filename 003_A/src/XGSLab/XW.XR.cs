@@ -198,7 +198,7 @@ namespace A
             // the call does nothing.
             if (!moApp.PostPro.IsEndSweep) return;
 
-            XWMF? f1 = FF.MyForm;
+            XWMF? f1 = XWMF.MyForm;
 
             f1?.EN(lang);
         }
