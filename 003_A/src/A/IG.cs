@@ -468,11 +468,17 @@ namespace A
         /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
         List<int> oo { get; }
 
+        // sweepa:
+        /// <summary>The plots of the results (the project panel empties it with the results when the frequency changes; no caller shows their type).</summary>
+        List<object> Plots { get; }
         // sweepb:
         /// <summary>A list the study reset clears (XW.9); what it holds no caller shows.</summary>
         List<object> rh { get; }
 
         /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
         List<object> oc { get; }
+        // lic:
+        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        TOLic TOLic { get; }
     }
 }
