@@ -243,7 +243,8 @@ CREATE TABLE [GPRItems] (
   [Number] int NOT NULL,
   [idCond] int NOT NULL,
   [RefPt] int NOT NULL,
-  [LabelName] ntext COLLATE NOCASE
+  [LabelName] ntext COLLATE NOCASE,
+  [Enabled] bit NOT NULL
 );
 CREATE TABLE [GroundMap] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -558,7 +559,8 @@ CREATE TABLE [NetsBus] (
   [Dn] float NOT NULL,
   [Yn] float NOT NULL,
   [Vn] float NOT NULL,
-  [Fn] float NOT NULL
+  [Fn] float NOT NULL,
+  [NetsFind] bit NOT NULL
 );
 CREATE TABLE [NetsCable] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -641,7 +643,8 @@ CREATE TABLE [NetsCell] (
   [fx] float NOT NULL,
   [jx] float NOT NULL,
   [lx] float NOT NULL,
-  [ex] float NOT NULL
+  [ex] float NOT NULL,
+  [NetsFind] bit NOT NULL
 );
 CREATE TABLE [NetsCellType] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1126,7 +1129,8 @@ CREATE TABLE [SoilLayerItemInit] (
   [Rho_lf] float NOT NULL,
   [Epsr_hf] float NOT NULL,
   [Rho_eff] float NOT NULL,
-  [Epsr_eff] float NOT NULL
+  [Epsr_eff] float NOT NULL,
+  [Enabled] bit NOT NULL
 );
 CREATE TABLE [SoilLayerItems] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1138,7 +1142,8 @@ CREATE TABLE [SoilLayerItems] (
   [Rho_lf] float NOT NULL,
   [Epsr_hf] float NOT NULL,
   [Rho_eff] float NOT NULL,
-  [Epsr_eff] float NOT NULL
+  [Epsr_eff] float NOT NULL,
+  [Enabled] bit NOT NULL
 );
 CREATE TABLE [SoilLayerResistivity] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -412,5 +412,24 @@ namespace A
 				db.Configuration.AutoDetectChangesEnabled = true;
 			}
 		}
+		// data4: seeding and clearing helpers the methods above call, which no file holds.
+		/// <summary>Seeds the soil zone rows of a project that has none.</summary>
+		private static void O(GsDataEntities db, EnumSoilZones zone, int projectId)
+		{
+			// The rows a new project's zones start with are in no file.
+			throw new System.NotSupportedException("UFX: the soil zone rows a project is seeded with are in no file");
+		}
+		/// <summary>Seeds the soil layer rows of a project that has none.</summary>
+		private static void ji(GsDataEntities db, EnumSoilZones zone, int projectId)
+		{
+			// The rows a new project's layers start with are in no file.
+			throw new System.NotSupportedException("UFX: the soil layer rows a project is seeded with are in no file");
+		}
+		/// <summary>Clears the last group of project variables (after the soil zones and NN's).</summary>
+		private static void im(GsDataEntities db)
+		{
+			// Which tables this step clears is in no file.
+			throw new System.NotSupportedException("UFX.im: the variables it clears are in no file");
+		}
 	}
 }

@@ -408,8 +408,9 @@ namespace XGSLabData.db
         private int _RefPt; public int RefPt { get => _RefPt; set => SetProperty(ref _RefPt, value); }
         /// <summary>Label of the node.</summary>
         private string _LabelName; public string LabelName { get => _LabelName; set => SetProperty(ref _LabelName, value); }
-        // data4: members the callers use that the table lacked
         /// <summary>Element the result belongs to (each element looks up its result by it).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int XN { get => IDElement; set => IDElement = value; }
+        /// <summary>Result row in use.</summary>
+        private bool _Enabled; public bool Enabled { get => _Enabled; set => SetProperty(ref _Enabled, value); }
     }
 }

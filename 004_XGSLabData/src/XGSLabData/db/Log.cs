@@ -1169,6 +1169,10 @@ namespace XGSLabData.db
         private double _Yn; public double Yn { get => _Yn; set => SetProperty(ref _Yn, value); }
         private double _Vn; public double Vn { get => _Vn; set => SetProperty(ref _Vn, value); }
         private double _Fn; public double Fn { get => _Fn; set => SetProperty(ref _Fn, value); }
+        /// <summary>Bus checked (found) in the nets model.</summary>
+        private bool _NetsFind; public bool NetsFind { get => _NetsFind; set => SetProperty(ref _NetsFind, value); }
+        /// <summary>Bus order (Idx).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int index { get => Idx; set => Idx = value; }
     }
 
 

@@ -254,5 +254,9 @@ namespace XGSLabData.db
         private double _jx; public double jx { get => _jx; set => SetProperty(ref _jx, value); }
         private double _lx; public double lx { get => _lx; set => SetProperty(ref _lx, value); }
         private double _ex; public double ex { get => _ex; set => SetProperty(ref _ex, value); }
+        /// <summary>Cell checked (found) in the nets model.</summary>
+        private bool _NetsFind; public bool NetsFind { get => _NetsFind; set => SetProperty(ref _NetsFind, value); }
+        /// <summary>Cell order (Idx).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int index { get => Idx; set => Idx = value; }
     }
 }
