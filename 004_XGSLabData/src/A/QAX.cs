@@ -659,12 +659,9 @@ namespace A
         // sweepb:
         /// <summary>
         /// The folder of the saved result pictures (the gallery and the reports list its bitmaps, the
-        /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly.
+        /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly, as
+        /// XGSLab/XW.4 joins a result's type and index to OutputFolder for its pictures and CSV files.
         /// </summary>
-        public string CN
-        {
-            // Where the result pictures are saved is in no file.
-            get { throw new NotSupportedException("QAX.CN: the result pictures' folder is in no file."); }
-        }
+        public string CN => OutputFolder;
     }
 }
