@@ -85,7 +85,7 @@ namespace A
 
         private bool IsCurrentZone(FRX item)
         {
-            return (item.O == moApp.qt);
+            return (item.cellID == moApp.qt);
         }
 
 
