@@ -29,11 +29,11 @@ namespace A
 			//Revisa directorio Temp
 			var dirs=Directory.GetDirectories(moApp.Project.ZN);
 			// Each subfolder of the temporary directory is removed with all its contents when
-			// A.VL.O returns exactly 0 for it. Any other value keeps the folder.
+			// A.VLData.O (its file count) returns exactly 0 for it, as QAX does for the working folder. Any other value keeps the folder.
 			foreach (var d in dirs)
 			{
 
-				if (A.VL.O(d)==0f)
+				if (A.VLData.O(d)==0f)
 					Directory.Delete(d,true);
 			}
 
