@@ -535,6 +535,9 @@ namespace A {
 
         /// <summary>GetGridPoints under the name QJN calls it by.</summary>
         public System.Collections.Generic.List<Point3D> O(bool toMms) => GetGridPoints(toMms);
+
+        /// <summary>CrossesZeroLevel under the name RPN's area map calls it by (whether the area has an air interface at Z = 0).</summary>
+        public bool O(XGSLabGlobals.Enums.EnumerationGraph plotType) => CrossesZeroLevel(plotType);
     }//COORDINATE ASSOLUTE <-> COORDINATE RELATIVE ALLA MESH
     /// <summary>
     /// This is a plain record with public fields and no validation.
