@@ -661,8 +661,8 @@ namespace A
                     {
                         num = 0;
                     }
-                    // The drag coefficient component is drawn with its sign flipped.
-                    double multiplayer = ((cRX.ValuesNames[num] == XGSLabGlobals.CustomRes.YT.MSG_FOR_DRAG_COEFF) ? (-1.0) : 1.0);
+                    // The drag coefficient component is drawn with its sign flipped (its name is SIX.O(7702), as CEX compares it).
+                    double multiplayer = ((cRX.ValuesNames[num] == SIX.O(7702)) ? (-1.0) : 1.0);
                     range = (from p in XL.O(mMN.EMaF.Values[num])
                              select multiplayer * p).ToList();
                     forcesSource = mMN;
