@@ -259,7 +259,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 // A fresh container replaces any previous area result. Init sizes it from the
                 // stored grid.
                 xc.PostPro.FD_AC_EF = new FD_AC_EF();
-                xc.PostPro.FD_AC_EF.Init(rows, cols, 0, 0);
+                xc.PostPro.FD_AC_EF.AN(rows, cols, 0, 0);
                 xc.PostPro.FD_AC_EF.Field.Clear();
                 xc.PostPro.FD_AC_EF.FieldX.Clear();
                 xc.PostPro.FD_AC_EF.FieldY.Clear();
@@ -274,7 +274,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 ZInterfaceAirMod.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAirMod.Add(x.ToComplex() * xc.IN));
                 ZInterfaceAir.ForEach(x => xc.PostPro.FD_AC_EF.lE3d_zInterfaceAir.Add(x.ToComplex() * xc.IN));
 
-                xc.PostPro.FD_AC_EF.Max();
+                xc.PostPro.FD_AC_EF.NN();
                 for (var row = 0; row < rows; row++)
                 {
                     for (var col = 0; col < cols; col++)

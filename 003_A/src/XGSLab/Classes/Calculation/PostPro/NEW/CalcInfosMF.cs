@@ -231,7 +231,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 }
 
                 prj.PostPro.FD_AC_MF = new FD_AC_MF();
-                prj.PostPro.FD_AC_MF.Set(rows_tot, cols_tot);
+                prj.PostPro.FD_AC_MF.AN(rows_tot, cols_tot);
 
                 prj.PostPro.FD_AC_MF.Field.Clear();
                 prj.PostPro.FD_AC_MF.FieldX.Clear();
@@ -256,7 +256,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     }
                 }
 
-                prj.PostPro.FD_AC_MF.Set_res();
+                prj.PostPro.FD_AC_MF.XN();
                 prj.PostPro.StoreAcResult(CalcTyp, Name);
             }
             else
