@@ -682,7 +682,7 @@ namespace XGSLab.Controls
                 // limitsAll must be non-empty.
                 SortedList<double, double> listLimits = A.BVN.O(_app, (Conditions)limitsAll[0].el_Cond, (BodyRes)limitsAll[0].el_BodyRes);
 
-                List<URX> obstructions = _app.MainWindow.O(limitsAll, _currPpvAc.ac_p_z3d);
+                List<URX> obstructions = _app.MainWindow.CalculateLimits(limitsAll, _currPpvAc.ac_p_z3d);
 
                 foreach (PpvAc el in A.BVN.O(_app, EnumPPRes.Area))
                 {
