@@ -89,6 +89,12 @@ namespace XGSLabGlobals.Enums
         // it, turn the wave form boxes off and set Ready before they show the soil page (the wave
         // form step, as XW.8's WaveformFilled).
         Initialized = stModuleOk,
-        Ready = stWaveFormOk
+        Ready = stWaveFormOk,
+        // panel6: the project panel compares the status (read as GVN.Step / GVN.Data) with these
+        // steps: its TSV group may open once the study reached Computing, the check passed so a
+        // calculation may start (as ReadyToCalculate); the element count is computed once the data
+        // is Complete, the layout (the conductors it sums) being in.
+        Computing = stDebugOk,
+        Complete = stLayoutOk
     }
 }

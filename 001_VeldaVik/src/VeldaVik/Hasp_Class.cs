@@ -29,7 +29,9 @@ namespace VeldaVik
         DemoM, Light3, Standard3, Professional3,
         // Names A/XW.9, XGSLab/Controls/ProjectPanelControlEx.17 use that match none above (own values).
         Forest, Junior, Senior, Profesional, Free, Free2, full, full_trial, full_academic, pro, std, pro_edu,
-        full_edu
+        full_edu,
+        // panel6: the edition the project panel enables its Xgl plot buttons for (own value).
+        Xgl
     }
 }
 

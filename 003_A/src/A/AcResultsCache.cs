@@ -581,5 +581,13 @@ namespace A
                     return false;
             }
         }
+
+        // panel6:
+        /// <summary>Redraws the electric field area's background image to fit the area (the project panel calls it on a change of the image, its frame or the area's size).</summary>
+        public void UpdateBackgroundImg(XGSLabData.db.PpvAc area)
+        {
+            // How the background image is placed and drawn on the area is in no file.
+            throw new NotSupportedException("AcResultsCache.UpdateBackgroundImg: the area's background image drawing is in no file.");
+        }
     }
 }

@@ -337,5 +337,66 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+            // panel6:
+        /// <summary>Empties the electrodes of the analysis, as XW.9's study reset does.</summary>
+        public void ResetElectrodes() => ElectrodesEx?.Electrodes.Clear();
+
+        public void ResetInjections()
+        {
+            // Which injections the session keeps for a frequency (and where) is in no file.
+            throw new NotSupportedException("BL.ResetInjections: the injections of a frequency are kept in no file.");
+        }
+
+        /// <summary>Clears the distribution results query (ResultsQueryClass.Clear).</summary>
+        public void ResetResultsData() => GResults?.Clear();
+
+        public LcPicVariable m_PpvResLCMF { get; set; }
+        public LcPicVariable m_PpvResLCEF { get; set; }
+
+        /// <summary>Shows the text as a warning (VL.AN, as BVN shows its warnings).</summary>
+        public void AcXgsLsMag(string text) => VL.AN(text);
+
+        public string NumInjRif => throw new NotSupportedException("BL.NumInjRif: the reference injection label of the line calculation is in no file.");
+
+        public int GetRefPtForRc()
+        {
+            // Which reference-point kind the line calculation uses is in no file.
+            throw new NotSupportedException("BL.GetRefPtForRc: the line calculation's reference-point kind is in no file.");
+        }
+
+        public void ReloadBinds(bool flag)
+        {
+            // What the session rebinds (and what the flag selects) is in no file.
+            throw new NotSupportedException("BL.ReloadBinds: the session's rebinding is in no file.");
+        }
+
+        /// <summary>The project's time-domain parameters (YB.krw); its tc is the solution time (Time_s), as BVN.13 sets the force results' range from it.</summary>
+        public XGSLabData.db.TDParameter TimeDomainSolution() => YB.krw(this);
+
+        public double CalcError { get; set; }
+        public double CalcErrorOffset { get; set; }
+
+        public void UpdateConsoleInfo()
+        {
+            // What the console shows after a numerical mode change is in no file.
+            throw new NotSupportedException("BL.UpdateConsoleInfo: the console information is in no file.");
+        }
+
+        public XGSLabData.db.ShieldParams CurrShieldParamsByIdx() => YB.ksa(this);
+
+        public XGSLabData.db.CalcRegion CurrCalcRegionByIdx(XGSLab.Controls.TARGET_TYPE target, int type) => YB.O(this, HFX.IL, type);
+
+        public XGSLab.Controls.CachedObjects FilteredCachedObjs => new XGSLab.Controls.CachedObjects(this);
+
+        public void smkNameAdd(List<XGSLabData.db.Segments> segments, List<XGSLabData.db.Conductors> conductors, int idElement, string alias)
+        {
+            // How an element id leads to its segments and conductors (and which name the alias sets) is in no file.
+            throw new NotSupportedException("BL.smkNameAdd: the element-to-segment naming is in no file.");
+        }
+
+        /// <summary>Writes the project's pending changes (YB.O); no view of the project as HTML is in any file, so nothing else is refreshed.</summary>
+        public void SaveAndRefreshHtml() => YB.O(this);
+
+        public string GetString(XGSLab.Controls.EnumStringTable key, params object[] args) => string.Format("#" + key, args);
     }
 }

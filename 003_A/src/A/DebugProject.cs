@@ -649,5 +649,9 @@ namespace A
 
 		/// <summary>The number of errors the last check found (the project panel shows it as the debug total).</summary>
 		public int fcq => Errors.Count;
+
+		// panel6:
+		/// <summary>The number of errors the last check found (fcq) under the name the project panel's total box reads.</summary>
+		public int TotalError => fcq;
 	}
 }

@@ -52,5 +52,10 @@ namespace A
 		{
 			Value = status;
 		}
+		// panel6:
+		/// <summary>The status under the names the project panel compares with its steps (StudySteps, StatusLevel).</summary>
+		public XGSLabStatusEnum Step => Value;
+
+		public XGSLabStatusEnum Data => Value;
 	}
 }

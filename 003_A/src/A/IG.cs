@@ -480,5 +480,56 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+            // panel6:
+        /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as XW.9's study reset does).</summary>
+        void ResetElectrodes();
+
+        /// <summary>Resets the injections computed for the old frequency (project panel; what holds them is in no file).</summary>
+        void ResetInjections();
+
+        /// <summary>Clears the distribution results query (GResults) when the frequency changes.</summary>
+        void ResetResultsData();
+
+        /// <summary>The stored magnetic and electric field line records the project panel passes to the line result refresh after a time is picked (set by no file).</summary>
+        LcPicVariable m_PpvResLCMF { get; set; }
+        LcPicVariable m_PpvResLCEF { get; set; }
+
+        /// <summary>Shows a warning message (the project panel's level list when there are too many levels).</summary>
+        void AcXgsLsMag(string text);
+
+        /// <summary>The reference injection label and reference-point kind the line TSV range search uses (project panel; in no file).</summary>
+        string NumInjRif { get; }
+        int GetRefPtForRc();
+
+        /// <summary>Rebinds the session's data after the project panel restored check states.</summary>
+        void ReloadBinds(bool flag);
+
+        /// <summary>The project's time-domain parameters (its calculation time tc as Time_s), the solution span the force results range over.</summary>
+        XGSLabData.db.TDParameter TimeDomainSolution();
+
+        /// <summary>The calculation's error and its offset the project panel shows (set by no file; 0 until then).</summary>
+        double CalcError { get; set; }
+        double CalcErrorOffset { get; set; }
+
+        /// <summary>Refreshes the console information after a numerical mode change (project panel).</summary>
+        void UpdateConsoleInfo();
+
+        /// <summary>The project's shield parameters row (YB.ksa).</summary>
+        XGSLabData.db.ShieldParams CurrShieldParamsByIdx();
+
+        /// <summary>The stored calculation region of a target kind with the given type (the shields' is HFX.IL).</summary>
+        XGSLabData.db.CalcRegion CurrCalcRegionByIdx(XGSLab.Controls.TARGET_TYPE target, int type);
+
+        /// <summary>The project's cached objects the project panel filters (the post-processing areas).</summary>
+        XGSLab.Controls.CachedObjects FilteredCachedObjs { get; }
+
+        /// <summary>Sets an impedance result alias as the name of its element's segments and conductors (project panel).</summary>
+        void smkNameAdd(List<XGSLabData.db.Segments> segments, List<XGSLabData.db.Conductors> conductors, int idElement, string alias);
+
+        /// <summary>Saves the project's pending changes (the project panel's SaveChanges).</summary>
+        void SaveAndRefreshHtml();
+
+        /// <summary>A named hidden text ("#"+name), formatted with the arguments.</summary>
+        string GetString(XGSLab.Controls.EnumStringTable key, params object[] args);
     }
 }

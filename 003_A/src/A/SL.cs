@@ -279,5 +279,9 @@ namespace A
         // sweepa:
         /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>
         public CultureInfo Culture => this.culture;
+
+        // panel6:
+        /// <summary>The text of the key formatted with the arguments (as GetStringResource(key, args)).</summary>
+        public string GetString(string key, params object[] args) => O(key, args);
     }
 }

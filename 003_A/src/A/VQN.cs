@@ -89,5 +89,13 @@ namespace A
             // The uniform soil's formula is in no file.
             throw new System.NotSupportedException();
         }
+
+        // panel6:
+        /// <summary>Whether a soil value edited in the project panel's box (at the session's frequency) makes the soil a new single layer (the panel then rebuilds the layers).</summary>
+        public static bool O(IG app, UJ editor, double frequency)
+        {
+            // When an edited value rebuilds the soil as one layer is in no file.
+            throw new NotSupportedException("VQN.O(app, editor, frequency): the rule for rebuilding the soil layer is in no file.");
+        }
     }
 }

@@ -44,5 +44,87 @@ namespace A
                     break;
             }
         }
+
+        // panel6:
+        /// <summary>Refreshes the ribbon for the current status, as a status change does (O(PVN) with the status as old and new).</summary>
+        public void RefreshMenus() => O(new PVN(moApp.Status.Value, moApp.Status.Value));
+
+        /// <summary>Shows the result of the area's kind in the main view (the project panel, after it activated the area's result box).</summary>
+        public void ShowResultType(XGSLabGlobals.Enums.EnumPPRes kind)
+        {
+            // Which view each area result kind opens is in no file.
+            throw new System.NotSupportedException("XW.ShowResultType: the view of an area result kind is in no file.");
+        }
+
+        /// <summary>Refreshes the touch and step line results after a time was picked (FD_LC_TSV replaced).</summary>
+        public void RefreshResultsLC(bool flag)
+        {
+            // How the line results are redrawn from a picked time is in no file.
+            throw new System.NotSupportedException("XW.RefreshResultsLC: the line results' refresh from a picked time is in no file.");
+        }
+
+        /// <summary>Refreshes the magnetic field line results after a time was picked (FD_LC_MF replaced).</summary>
+        public void UpdatePPVResultsLC(XGSLab.Classes.LcPicVariable stored, bool cancel)
+        {
+            // How the magnetic line results are redrawn from a picked time is in no file.
+            throw new System.NotSupportedException("XW.UpdatePPVResultsLC: the magnetic line results' refresh from a picked time is in no file.");
+        }
+
+        /// <summary>Refreshes the electric field line results after a time was picked (FD_LC_EF replaced).</summary>
+        public void UpdatePPVResultsLCEF(XGSLab.Classes.LcPicVariable stored, bool cancel)
+        {
+            // How the electric line results are redrawn from a picked time is in no file.
+            throw new System.NotSupportedException("XW.UpdatePPVResultsLCEF: the electric line results' refresh from a picked time is in no file.");
+        }
+
+        /// <summary>Tells the user that the chosen file is in use (the text the lock check logs, GDN 32976), as a warning.</summary>
+        public void ShowFileInUseWarning() => A.VL.AN(moApp.Language.Translate(GDN.O(32976)));
+
+        /// <summary>Turns the CAD editor on and zooms to fit (the project panel's zoom button).</summary>
+        public void EnableEditorAndZoomToFitCAD()
+        {
+            // The CAD editor of the main window is in no file.
+            throw new System.NotSupportedException("XW.EnableEditorAndZoomToFitCAD: the main window's CAD editor is in no file.");
+        }
+
+        /// <summary>Selects the entities and activates the CAD editor (the project panel's zoom button).</summary>
+        public void SelectEntitiesAndActivateEditor()
+        {
+            // The CAD editor of the main window is in no file.
+            throw new System.NotSupportedException("XW.SelectEntitiesAndActivateEditor: the main window's CAD editor is in no file.");
+        }
+
+        /// <summary>The ribbon step the project panel runs after it switched the line reference boxes off.</summary>
+        public void QN(bool flag)
+        {
+            // What this step does (and its flag) is in no file.
+            throw new System.NotSupportedException("XW.QN(flag): the ribbon step after the line reference change is in no file.");
+        }
+
+        /// <summary>The start page's Open: with no path, the project file dialog (OpenProjectFile).</summary>
+        public void JN(string path, bool flag1, bool flag2)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                OpenProjectFile();
+                return;
+            }
+            // Opening a given path with these flags is called by no file.
+            throw new System.NotSupportedException("XW.JN(path, ...): opening a given path from the start page is in no file.");
+        }
+
+        /// <summary>Checks and computes the magnetic field line's range over the mask of components (qc).</summary>
+        public void O(bool[,] mask, bool notDetailProp)
+        {
+            // Its work is only in XW.Procedures (POV_CheckAndCalc), another version's code that stays out.
+            throw new System.NotSupportedException("XW.O(mask, flag): the magnetic line check is in no built file.");
+        }
+
+        /// <summary>Checks and computes the electric field line's range over the mask of components (qd).</summary>
+        public void AN(bool[,] mask, bool notDetailProp)
+        {
+            // Its work is only in XW.Procedures (POVF_CheckAndCalc), another version's code that stays out.
+            throw new System.NotSupportedException("XW.AN(mask, flag): the electric line check is in no built file.");
+        }
     }
 }

@@ -300,5 +300,13 @@ namespace A
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
         }
+
+        // panel6:
+        /// <summary>The limits step the project panel runs when a limit value is typed and the project has no limits row yet.</summary>
+        public static void AN(IG app)
+        {
+            // Which limits rows (and values) are made when none exists is in no file.
+            throw new System.NotSupportedException("YB.AN(app): the default limits rows are in no file.");
+        }
     }
 }

@@ -11,5 +11,11 @@ namespace XglCommons.Classes
         /// <summary>Whether the results drawing builds the triangulated sheet; set from the
         /// project panel's sheet check box.</summary>
         public bool ComputeSheet { get; set; }
+        // panel6:
+        /// <summary>The zoom of the point cloud view; set from the project panel's scale box.</summary>
+        public double ZoomX { get; set; }
+
+        /// <summary>Sets the point cloud view's zoom (the project panel's scale box).</summary>
+        public void DefinirZoomX(double scale) => ZoomX = scale;
     }
 }

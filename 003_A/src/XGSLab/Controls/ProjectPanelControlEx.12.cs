@@ -471,7 +471,7 @@ namespace XGSLab.Controls
 
         public void RefreshSoilEffectiveValues()
         {
-            SoilParameter parms = A.VQN.O(_app, PrjVar.od_Fq);
+            SoilParameter parms = (SoilParameter)A.VQN.O(_app, PrjVar.od_Fq);
 
             SoilMLGrpRefresh();
             SoilMZGrpRefresh();

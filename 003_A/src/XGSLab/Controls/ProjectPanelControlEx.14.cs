@@ -227,7 +227,7 @@ namespace XGSLab.Controls
             if ((int)oStd != SelectedStd.TSV)
             {
                 // The standard is stored first, because the defaults loaded next depend on it.
-                A.BVN.O(cmbRefTSV.Text, _app, oStd);
+                XGSLab.Utilities.BVN.RefReset(cmbRefTSV.Text, _app, oStd);
 
                 // Carga los valores estándar cuando cambiamos de norma
                 A.BVN.FN(_app);
@@ -249,7 +249,7 @@ namespace XGSLab.Controls
         private void cmbRefEC_Leave(object sender, EventArgs e)
         {
             if (_app?.Project?.ctx == null) return;
-            A.BVN.O(cmbRefEC.Text, _app);
+            XGSLab.Utilities.BVN.StdCompensation(cmbRefEC.Text, _app);
 
             // CloseUp sets the flag after it has already closed the form, so this Leave skips
             // closing it a second time. The flag is cleared here so the next plain Leave closes
@@ -273,7 +273,7 @@ namespace XGSLab.Controls
         {
             // Tells the Leave that follows this CloseUp that the form has already been closed.
             _refEC_CloseUp = true;
-            A.BVN.O(e.Value?.ToString(), _app);
+            XGSLab.Utilities.BVN.StdCompensation(e.Value?.ToString(), _app);
 
             try
             {
@@ -292,7 +292,7 @@ namespace XGSLab.Controls
         private void cmbRefCS_Leave(object sender, EventArgs e)
         {
             if (_app?.Project?.ctx == null) return;
-            A.BVN.AN(cmbRefCS.Text, _app);
+            XGSLab.Utilities.BVN.StdCS(cmbRefCS.Text, _app);
 
             // Same one-shot flag handshake as the EC combo: a Leave that follows a CloseUp only
             // clears the flag.
@@ -316,7 +316,7 @@ namespace XGSLab.Controls
         {
             // Tells the Leave that follows this CloseUp that the form has already been closed.
             _refCS_CloseUp = true;
-            A.BVN.AN(e.Value?.ToString(), _app);
+            XGSLab.Utilities.BVN.StdCS(e.Value?.ToString(), _app);
 
             try
             {
@@ -355,7 +355,7 @@ namespace XGSLab.Controls
             {
                 if (!sRef.Contains(A.HFX.EL) || SelectedStd.Shield != 2)
                 {
-                    cmbShieldNormativa.SelectedIndex = A.BVN.O(_app, sRef);
+                    cmbShieldNormativa.SelectedIndex = XGSLab.Utilities.BVN.SelectStddardShield(_app, sRef);
                     _selectedStandard = null;
                     _app.MainWindow.UN();
                 }
@@ -680,7 +680,7 @@ namespace XGSLab.Controls
                 List<Limits> limitsAll = A.BVN.O(limits, A.YB.ksm(_app), iIndexMod);
                 // Only the first combined limit gives the condition and body resistance, so
                 // limitsAll must be non-empty.
-                SortedList<double, double> listLimits = A.BVN.O(_app, (Conditions)limitsAll[0].el_Cond, (BodyRes)limitsAll[0].el_BodyRes);
+                SortedList<double, double> listLimits = XGSLab.Utilities.BVN.SetTouchMaxDefValues(_app, (Conditions)limitsAll[0].el_Cond, (BodyRes)limitsAll[0].el_BodyRes);
 
                 List<URX> obstructions = _app.MainWindow.CalculateLimits(limitsAll, _currPpvAc.ac_p_z3d);
 

@@ -15,6 +15,7 @@ using DevExpress.XtraPrinting;
 using PRIROBEXLibrary;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Utils;
+using IGVersion = VeldaVik.XGSLabVersion; // the licence edition (AQX.Version)
 namespace XGSLab.Controls
 {
     public partial class ProjectPanelControlEx : DevExpress.XtraEditors.XtraUserControl

@@ -47,8 +47,8 @@ namespace XGSLab.Controls
                             grpScaleRes.Expanded = bEnable;
                             // The scale factor is reloaded from the input data on every call, so
                             // the box reflects the current input even when bEnable is false.
-                            txtScaleF.Text = BL.FormatField(_app.InputData, sapp.ResSets.DistribResults.DistSFkey);
-                            ScaleBoxRefreshColor(_app.InputData);
+                            txtScaleF.Text = A.XL.O(_app.IN, A.GDN.O(4300));
+                            ScaleBoxRefreshColor(_app.IN);
                         }
                         break;
                     case DBoxes.Distributions:

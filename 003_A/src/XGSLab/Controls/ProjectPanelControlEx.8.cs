@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Linq;
 using devDept.Geometry;
 using DevExpress.XtraGrid.Views.Grid;
+using StatusLevel = XGSLabGlobals.Enums.XGSLabStatusEnum; // GVN.Data is the status; Complete is its step alias
 
 
 

@@ -200,7 +200,7 @@ namespace XGSLab.Controls
                 {
                     plotType = binds.PlotScaleType;
                 }
-                distribution.SetScaleType(plotType.Value);
+                distribution.O(plotType.Value);
             }
 
             switch (binds.PlotScaleType)

@@ -802,6 +802,9 @@ namespace XGSLabData.db
             get { return _fmax; }
             set { SetProperty(ref _fmax, value); }
         }
+        // panel6:
+        /// <summary>The calculation time tc under the name the project panel reads it by (the solution's span, as BVN.13 reads tc for the same range).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Time_s { get => tc; set => tc = value; }
     }
 
     /// <summary>

@@ -88,5 +88,13 @@ namespace ValvoZa.Classes.Support
                 Dist[ii] = dist;
             }
         }
+
+        // panel6:
+        /// <summary>Reads the complex current fields of the line for the result kind after the field samples of a time were copied (project panel).</summary>
+        public void ReadComplexFieldsForCurrent(PpvLc line, EnumCSVResults kind)
+        {
+            // Where the line's current fields are read from, and how, is in no file.
+            throw new System.NotSupportedException("PostProBaseLC.ReadComplexFieldsForCurrent: the line's current fields are in no file.");
+        }
     }
 }

@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using XGSLabGlobals.Enums;
+using ValvoZa.Classes.Graphic;
+
+namespace XGSLab.Controls
+{
+    // Members of the project panel that its files call and no file holds (panel6).
+    public partial class ProjectPanelControlEx
+    {
+        /// <summary>The panel's own bindings under the name RefreshMaxrMinrMF_AC reads them by.</summary>
+        private ProjectPanelControlEx _panelBinds => this;
+
+        /// <summary>The name of the current post-processing area (the magnetic field area's maxima are read for it).</summary>
+        private string _currPostProAreaMFAc => _currPpvAc?.Name;
+
+        /// <summary>The compute group's processor count label (GetCPUProcNum fills it).</summary>
+        private DevExpress.XtraLayout.EmptySpaceItem ccViews => eslblCores;
+
+        /// <summary>The licence under the name InitXglButtons reads its edition by.</summary>
+        private LicenseView LicenseInfo => new LicenseView(_app?.PrLic);
+
+        /// <summary>The edition of the licence (AQX.Version); null without a licence.</summary>
+        private sealed class LicenseView
+        {
+            private readonly VeldaVik.AQX _licence;
+
+            public LicenseView(VeldaVik.AQX licence) { _licence = licence; }
+
+            public VeldaVik.XGSLabVersion? ProductVersion => _licence?.Version;
+        }
+
+        /// <summary>Checks the analysis frequency after it was applied and the menus were refreshed.</summary>
+        private void CheckFrequency()
+        {
+            // Which check the applied frequency goes through is in no file.
+            throw new NotSupportedException("ProjectPanelControlEx.CheckFrequency: the frequency check is in no file.");
+        }
+
+        /// <summary>The step of the volume for the units (XEX.O, as VUX derives a region's step from (width + length) / 2).</summary>
+        private double AdjustAreaSizeUnits(VolumeVisualization volume, PRIROBEXLibrary.Enums.ProjectUnits units, bool flag1, bool flag2) => A.XEX.O(volume, units, flag1, flag2);
+
+        /// <summary>Fills the transient type combo with the TDType values in their order (the panel casts the selected index to TDType).</summary>
+        private void PopulateTransientCombo()
+        {
+            cmbTransientType.Properties.Items.Clear();
+            foreach (TDType type in Enum.GetValues(typeof(TDType)).Cast<TDType>().OrderBy(t => (int)t))
+                cmbTransientType.Properties.Items.Add(type.ToString());
+        }
+
+        /// <summary>
+        /// Fills the result type combo with the ResultsGraphType values in their order (the panel casts
+        /// the selected index to ResultsGraphType, so every value keeps its place; which of them a module
+        /// hides is in no file).
+        /// </summary>
+        private void PopulateResTypeCombo(XGSLabModule module)
+        {
+            cmbResType.Properties.Items.Clear();
+            foreach (ResultsGraphType type in Enum.GetValues(typeof(ResultsGraphType)).Cast<ResultsGraphType>().OrderBy(t => (int)t))
+                cmbResType.Properties.Items.Add(type.ToString());
+        }
+
+        /// <summary>Fills the NETS result type combo with the ResultsNetsType values in their order (RefreshResUMNets casts the selected index).</summary>
+        private void PopulateResNetsTypeCombo()
+        {
+            cmbResTypeNets.Properties.Items.Clear();
+            foreach (XGSLab.Classes.ResultsNetsType type in Enum.GetValues(typeof(XGSLab.Classes.ResultsNetsType)).Cast<XGSLab.Classes.ResultsNetsType>().OrderBy(t => (int)t))
+                cmbResTypeNets.Properties.Items.Add(type.ToString());
+        }
+
+        /// <summary>Chooses the active area calculation of the project for the module before the area bindings are made.</summary>
+        private void ManageMultiAcBinds(PanelPages page)
+        {
+            // Which area record is active for a module (and where the panel's record lists come from) is in no file.
+            throw new NotSupportedException("ProjectPanelControlEx.ManageMultiAcBinds: the choice of the active area calculation is in no file.");
+        }
+
+        /// <summary>The project's length unit as text, appended to the step limits' error texts.</summary>
+        private string ShowProjectScale()
+        {
+            // The unit text of the project scale is in no file.
+            throw new NotSupportedException("ProjectPanelControlEx.ShowProjectScale: the project scale's text is in no file.");
+        }
+    }
+}
