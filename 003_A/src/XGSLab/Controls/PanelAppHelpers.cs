@@ -117,13 +117,6 @@ namespace XGSLab.Controls
         }
     }
 
-    /// <summary>The element limits of the fragmentation.</summary>
-    internal static class ElemLimits
-    {
-        /// <summary>The largest element count (the panel warns past half of it).</summary>
-        public static int MaxCount => throw new NotSupportedException("ElemLimits.MaxCount: the element limit is in no file.");
-    }
-
     /// <summary>Constants of the project panel.</summary>
     internal static class Constants
     {
@@ -163,17 +156,6 @@ namespace XGSLab.Controls
     {
         /// <summary>The number of processors, as text (the panel's CPU count label).</summary>
         public static string GetCpuDescription() => Environment.ProcessorCount.ToString(CultureInfo.CurrentCulture);
-    }
-
-    /// <summary>The area selection of the project panel.</summary>
-    internal static class AcSelection
-    {
-        /// <summary>Refreshes the area selection before the panel indexes its record lists.</summary>
-        public static void Refresh(IG app)
-        {
-            // How the area selection (and the panel's record lists) is refreshed is in no file.
-            throw new NotSupportedException("AcSelection.Refresh: the area selection is in no file.");
-        }
     }
 
     /// <summary>Creates the TSV strip areas along conductors.</summary>

@@ -409,7 +409,7 @@ namespace XGSLab.Controls {
                 case "DesiredElems":
                     // The warning appears once the requested count is over half of the element
                     // limit; the value is still kept.
-                    if (_panelBindsFragm.DesiredElems > (ElemLimits.MaxCount / 2)) {
+                    if (_panelBindsFragm.DesiredElems > (_app.PrLic.SizeLimit / 2)) {
                         MsgBox.Show(_app.Lang.O(151302));
                     }
                     break;

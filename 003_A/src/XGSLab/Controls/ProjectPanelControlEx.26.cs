@@ -30,6 +30,31 @@ namespace XGSLab.Controls
             public VeldaVik.XGSLabVersion? ProductVersion => _licence?.Version;
         }
 
+        /// <summary>The area selection of the main window's project panel.</summary>
+        private static class AcSelection
+        {
+            /// <summary>
+            /// Reads the panel's area records anew from the project, one list per kind (TypeAc TSV, MF,
+            /// EF, as the panel creates them), before the panel indexes them; the lists keep their
+            /// identity, since the panel's check lists are bound to them.
+            /// </summary>
+            public static void Refresh(A.IG app)
+            {
+                ProjectPanelControlEx panel = A.XW.DetailPanel;
+                if (panel == null || app?.Project?.ctx == null)
+                    return;
+                Fill(panel._acRecordsTSV, A.YB.ksy(app, "", (int)EnumPPRes.TSV));
+                Fill(panel._acRecordsMF, A.YB.ksy(app, "", (int)EnumPPRes.MF));
+                Fill(panel._acRecordsEF, A.YB.ksy(app, "", (int)EnumPPRes.EF));
+            }
+
+            private static void Fill(System.Collections.Generic.List<XGSLabData.db.PpvAc> list, System.Collections.Generic.List<XGSLabData.db.PpvAc> records)
+            {
+                list.Clear();
+                list.AddRange(records);
+            }
+        }
+
         /// <summary>Checks the analysis frequency after it was applied and the menus were refreshed.</summary>
         private void CheckFrequency()
         {
@@ -75,11 +100,7 @@ namespace XGSLab.Controls
             throw new NotSupportedException("ProjectPanelControlEx.ManageMultiAcBinds: the choice of the active area calculation is in no file.");
         }
 
-        /// <summary>The project's length unit as text, appended to the step limits' error texts.</summary>
-        private string ShowProjectScale()
-        {
-            // The unit text of the project scale is in no file.
-            throw new NotSupportedException("ProjectPanelControlEx.ShowProjectScale: the project scale's text is in no file.");
-        }
+        /// <summary>The project's length unit as text, appended to the step limits' error texts (GDN 8890 metric, 8899 imperial, as VK and MNN label their lengths).</summary>
+        private string ShowProjectScale() => _unit == PRIROBEXLibrary.Enums.ProjectUnits.Metric ? A.GDN.O(8890) : A.GDN.O(8899);
     }
 }
