@@ -384,6 +384,7 @@ namespace A
 
         public XGSLabData.db.ShieldParams CurrShieldParamsByIdx() => YB.ksa(this);
 
+        /// <summary>The stored region of the target kind and type: SHIELDS_3D, the one kind the callers name, is the shield's region, stored under HFX.IL (as RPN and JDN read it with type 4).</summary>
         public XGSLabData.db.CalcRegion CurrCalcRegionByIdx(XGSLab.Controls.TARGET_TYPE target, int type) => YB.O(this, HFX.IL, type);
 
         public XGSLab.Controls.CachedObjects FilteredCachedObjs => new XGSLab.Controls.CachedObjects(this);
