@@ -49,32 +49,29 @@ namespace A
         /// <summary>Refreshes the ribbon for the current status, as a status change does (O(PVN) with the status as old and new).</summary>
         public void RefreshMenus() => O(new PVN(moApp.Status.Value, moApp.Status.Value));
 
-        /// <summary>Shows the result of the area's kind in the main view (the project panel, after it activated the area's result box).</summary>
-        public void ShowResultType(XGSLabGlobals.Enums.EnumPPRes kind)
-        {
-            // Which view each area result kind opens is in no file.
-            throw new System.NotSupportedException("XW.ShowResultType: the view of an area result kind is in no file.");
-        }
+        /// <summary>Shows the result of the current area's kind (the project panel, after it activated the area's result box): NN, which opens the region of the kind for the panel's current area record.</summary>
+        public void ShowResultType(XGSLabGlobals.Enums.EnumPPRes kind) => NN(kind);
 
-        /// <summary>Refreshes the touch and step line results after a time was picked (FD_LC_TSV replaced).</summary>
-        public void RefreshResultsLC(bool flag)
-        {
-            // How the line results are redrawn from a picked time is in no file.
-            throw new System.NotSupportedException("XW.RefreshResultsLC: the line results' refresh from a picked time is in no file.");
-        }
+        /// <summary>
+        /// Redraws the touch and step line view after the project panel loaded the results of a picked
+        /// time (FD_LC_TSV replaced): AN with the stored line kept, as this window's own command does
+        /// before it refreshes the same panel page (XW.6, AN(TSVRes, false, true)).
+        /// </summary>
+        public void RefreshResultsLC(bool pinned) => AN(XGSLabGlobals.Enums.EnumPPRes.QUO, pinned, true);
 
-        /// <summary>Refreshes the magnetic field line results after a time was picked (FD_LC_MF replaced).</summary>
-        public void UpdatePPVResultsLC(XGSLab.Classes.LcPicVariable stored, bool cancel)
-        {
-            // How the magnetic line results are redrawn from a picked time is in no file.
-            throw new System.NotSupportedException("XW.UpdatePPVResultsLC: the magnetic line results' refresh from a picked time is in no file.");
-        }
+        /// <summary>Redraws the magnetic field line view after a picked time (FD_LC_MF replaced), as RefreshResultsLC does for the touch and step line.</summary>
+        public void UpdatePPVResultsLC(XGSLab.Classes.LcPicVariable stored, bool pinned) => RefreshLineView(XGSLabGlobals.Enums.EnumPPRes.MF, stored, pinned);
 
-        /// <summary>Refreshes the electric field line results after a time was picked (FD_LC_EF replaced).</summary>
-        public void UpdatePPVResultsLCEF(XGSLab.Classes.LcPicVariable stored, bool cancel)
+        /// <summary>Redraws the electric field line view after a picked time (FD_LC_EF replaced), as RefreshResultsLC does for the touch and step line.</summary>
+        public void UpdatePPVResultsLCEF(XGSLab.Classes.LcPicVariable stored, bool pinned) => RefreshLineView(XGSLabGlobals.Enums.EnumPPRes.EQU, stored, pinned);
+
+        private void RefreshLineView(XGSLabGlobals.Enums.EnumPPRes kind, XGSLab.Classes.LcPicVariable stored, bool pinned)
         {
-            // How the electric line results are redrawn from a picked time is in no file.
-            throw new System.NotSupportedException("XW.UpdatePPVResultsLCEF: the electric line results' refresh from a picked time is in no file.");
+            // The callers pass the session's stored line records, which no file sets; what a stored
+            // record would change in the view is in no file.
+            if (stored != null)
+                throw new System.NotSupportedException("XW.UpdatePPVResultsLC: redrawing a line view from a stored record is in no file.");
+            AN(kind, pinned, true);
         }
 
         /// <summary>Tells the user that the chosen file is in use (the text the lock check logs, GDN 32976), as a warning.</summary>
@@ -94,12 +91,8 @@ namespace A
             throw new System.NotSupportedException("XW.SelectEntitiesAndActivateEditor: the main window's CAD editor is in no file.");
         }
 
-        /// <summary>The ribbon step the project panel runs after it switched the line reference boxes off.</summary>
-        public void QN(bool flag)
-        {
-            // What this step does (and its flag) is in no file.
-            throw new System.NotSupportedException("XW.QN(flag): the ribbon step after the line reference change is in no file.");
-        }
+        /// <summary>Redraws the touch and step line chart after the project panel recomputed its range for another component (rdGrpTsvLc): RefreshResultsLC.</summary>
+        public void QN(bool pinned) => RefreshResultsLC(pinned);
 
         /// <summary>The start page's Open: with no path, the project file dialog (OpenProjectFile).</summary>
         public void JN(string path, bool flag1, bool flag2)
