@@ -91,9 +91,6 @@ namespace A
             throw new System.NotSupportedException("XW.SelectEntitiesAndActivateEditor: the main window's CAD editor is in no file.");
         }
 
-        /// <summary>Redraws the touch and step line chart after the project panel recomputed its range for another component (rdGrpTsvLc): RefreshResultsLC.</summary>
-        public void QN(bool pinned) => RefreshResultsLC(pinned);
-
         /// <summary>The start page's Open: with no path, the project file dialog (OpenProjectFile).</summary>
         public void JN(string path, bool flag1, bool flag2)
         {
@@ -104,20 +101,6 @@ namespace A
             }
             // Opening a given path with these flags is called by no file.
             throw new System.NotSupportedException("XW.JN(path, ...): opening a given path from the start page is in no file.");
-        }
-
-        /// <summary>Checks and computes the magnetic field line's range over the mask of components (qc).</summary>
-        public void O(bool[,] mask, bool notDetailProp)
-        {
-            // Its work is only in XW.Procedures (POV_CheckAndCalc), another version's code that stays out.
-            throw new System.NotSupportedException("XW.O(mask, flag): the magnetic line check is in no built file.");
-        }
-
-        /// <summary>Checks and computes the electric field line's range over the mask of components (qd).</summary>
-        public void AN(bool[,] mask, bool notDetailProp)
-        {
-            // Its work is only in XW.Procedures (POVF_CheckAndCalc), another version's code that stays out.
-            throw new System.NotSupportedException("XW.AN(mask, flag): the electric line check is in no built file.");
         }
     }
 }
