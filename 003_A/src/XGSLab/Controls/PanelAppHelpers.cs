@@ -66,12 +66,12 @@ namespace XGSLab.Controls
     /// <summary>The soil of the project.</summary>
     internal static class SoilHelper
     {
-        /// <summary>Applies the project's soil before an area view or run (project panel).</summary>
-        public static void ApplySoil(IG app)
-        {
-            // What applying the soil does before an area run is in no file.
-            throw new NotSupportedException("SoilHelper.ApplySoil: applying the soil before an area run is in no file.");
-        }
+        /// <summary>
+        /// Applies the project's soil before an area view or run (project panel): its effective values
+        /// are worked out again at the project frequency (VQN.AN), as the panel does when the frequency
+        /// changes, so the run uses the current soil.
+        /// </summary>
+        public static void ApplySoil(IG app) => VQN.AN(app);
     }
 
     /// <summary>Application helpers of the project panel.</summary>
