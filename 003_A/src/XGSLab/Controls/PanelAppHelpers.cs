@@ -138,8 +138,8 @@ namespace XGSLab.Controls
     /// <summary>Text and object extensions of the project panel.</summary>
     internal static class PanelExtensions
     {
-        /// <summary>The number text with its '.' replaced by the current culture's decimal separator.</summary>
-        public static string ToReplace(this string text) => text?.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+        /// <summary>The number text with the current culture's decimal separator (XglUtility.RetOSNumber, which swaps the other separator for it).</summary>
+        public static string ToReplace(this string text) => XglLibrary.Classes.XglUtility.RetOSNumber(text);
 
         /// <summary>The value of the named property of the entity (EntityHelper.GetPropValue).</summary>
         public static T GetValue<T>(this object entity, string name) => (T)PRIROBEXLibrary.Classes.EntityHelper.GetPropValue(entity, name);
