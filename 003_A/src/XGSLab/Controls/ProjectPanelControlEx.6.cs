@@ -45,7 +45,7 @@ namespace XGSLab.Controls
                             grpScaleRes.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                             grpScaleRes.Enabled = bEnable;
                             grpScaleRes.Expanded = bEnable;
-                            // The scale factor is reloaded from the input data on every call, so
+                            // The scale factor is reloaded from the session (IN) on every call, so
                             // the box reflects the current input even when bEnable is false.
                             txtScaleF.Text = A.XL.O(_app.IN, A.GDN.O(4300));
                             ScaleBoxRefreshColor(_app.IN);
