@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Numerics;
 using XGSLabData.db;
 
@@ -8,11 +8,15 @@ namespace A
     /// <summary>The reference of the touch and step calculation on the fly (the project panel's ComputeTSVOnTheFly).</summary>
     public static class HHN
     {
-        /// <summary>The reference value z0 of the injection results for the touch and step bindings.</summary>
+        /// <summary>
+        /// The reference value z0 of the injection results for the touch and step bindings: the
+        /// injection numbered as the bindings' reference (NumInjectionRef), then BVN.O(injection,
+        /// bindings), as XW.10 builds the reference of its touch and step points.
+        /// </summary>
         public static Complex O(List<GPRItems> injections, ORX binds)
         {
-            // How z0 is taken from the injection results and the bindings' reference is in no file.
-            throw new NotSupportedException("HHN.O: the reference of the touch and step calculation is in no file.");
+            GPRItems reference = injections?.SingleOrDefault(g => g.Number == binds.NumInjectionRef);
+            return BVN.O(reference, binds);
         }
     }
 }
