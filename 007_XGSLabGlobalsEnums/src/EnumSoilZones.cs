@@ -22,6 +22,8 @@ namespace XGSLabGlobals.Enums
         // midpoint (and mark the element's parameter set SoilModelZone = 2); else it takes the first zone.
         LayeredSoil1D = MultiZone,
         // Names A/HZN, A/QJN, A/TZN, A/XGSLabMainForm.PostProc, A/XW.6, XGSLab/Controls/ProjectPanelControlEx.5 use that match none above (own values).
-        Delimitation = Zone3 + 1, ZonaA, AsPlan, TWO_ZONES, Layer3, Layer3MHS, Zone, Layer
+        Delimitation = Zone3 + 1, ZonaA, AsPlan, TWO_ZONES, Layer3, Layer3MHS, Zone, Layer,
+        // misc6:
+        Zoned = MultiZone
     }
 }

@@ -103,6 +103,8 @@ namespace XGSLabGlobals.Enums
         // Names A/BVN.11, XGSLab_Module/GuideProject/VNN, A/BVN.2, A/BVN.3, A/BVN, A/DebugProject ... use that match none above (own values).
         Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,
         Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design, Soil,
-        Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety
+        Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety,
+        // misc6:
+        lineaAC
     }
 }

@@ -649,5 +649,17 @@ namespace A
 
 		/// <summary>The number of errors the last check found (the project panel shows it as the debug total).</summary>
 		public int fcq => Errors.Count;
+
+		// misc6:
+		/// <summary>
+		/// The last step of the project check: the checks the filter selects (adjacent conductors,
+		/// doubtful separation, missing connections, single conductors), whose warnings and errors
+		/// go to the lists (CheckElementSteps and the duplicate removals are the helpers beside it).
+		/// </summary>
+		private void kws(DebugFilter filter)
+		{
+			// Which checks run and with which steps and sizes is in no file.
+			throw new NotSupportedException("DebugProject.kws: the filtered conductor checks are in no file.");
+		}
 	}
 }

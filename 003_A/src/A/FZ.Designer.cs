@@ -140,16 +140,16 @@ namespace A
 			}
 			var idr_Title = currentTable.Rows.Add(dr_Title);
 
-			var clamps = yt.Nodes.W.Where(conductor => conductor.Rod).Select(conductor => conductor.idx).ToList();
+			var clamps = YB.ksq(yt).Where(conductor => conductor.Rod).Select(conductor => conductor.idx).ToList();
 			yt.Nodes.XN(new(), null, null);
 			var clparts = new Dictionary<ClampType, int> { { ClampType.Aerial_Bundle, 0 }, { ClampType.Triangular, 0 }, { ClampType.Quad_bundle, 0 }, { ClampType.Tension, 0 } };
             var clparts_type = new Dictionary<ClampType, string> { { ClampType.Aerial_Bundle, yt.O.O(13736) }, { ClampType.Triangular, yt.O.O(13759) }, { ClampType.Quad_bundle, yt.O.O(13782) }, { ClampType.Tension, yt.O.O(13805) } };
-            foreach (var node in yt.Nodes.XN)
+            foreach (var node in yt.Nodes.Nodes)
 			{
 				var clts = 0;
-				clts += node.IdxIns.Count(idx => clamps.Contains(idx));
-				clts += node.IdxOut.Count(idx => clamps.Contains(idx));
-				var c = node.IdxIns.Count + node.IdxOut.Count - clts;
+				clts += node.fef.Count(idx => clamps.Contains(idx));
+				clts += node.feg.Count(idx => clamps.Contains(idx));
+				var c = node.fef.Count + node.feg.Count - clts;
 				if (c == 2)
 					clparts[ClampType.Aerial_Bundle]++;
 				else if (c == 3)

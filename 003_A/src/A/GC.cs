@@ -190,5 +190,16 @@ namespace A
             }
             return result;
         }
+
+        // misc6:
+        /// <summary>
+        /// SY.2's step between the conductors' charges (potential coefficients times the phase
+        /// charges) and their scaling to surface gradients; its operation is not shown (the models
+        /// after it read the result both as a complex value and by its magnitude).
+        /// </summary>
+        public static Complex[,] O(Complex[,] matrix, int firstIndex)
+        {
+            throw new NotSupportedException("GC.O(Complex[,], int): SY.2's step from the charges to the gradients is in no file.");
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace A
         {
             // A null layer list means there is nothing to draw. The previous SoilLayers list is
             // then kept, but hasLayers becomes false.
-            var layers = YB.ksz(this.model);
+            var layers = YB.ksh(this.model);
             if (layers == null) return false;
             var volume = YB.krs(this.model);
             // The last entry is dropped and a zero-depth entry is put first, so outlines start at

@@ -14,5 +14,19 @@ namespace A
 
         /// <summary>The value is above the upper bound (the bound itself is allowed).</summary>
         public static bool NN(TextEdit edit, double max) => !double.TryParse(edit.Text, out double value) || value > max;
+
+        // misc6:
+        /// <summary>
+        /// The value is not above the lower bound (the bound itself refused): SY.2's counterpart of XN
+        /// for a value that must stay above zero.
+        /// </summary>
+        public static bool FN(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
+
+        /// <summary>
+        /// The bundle check of SY.2: the conductor's diameter (first) must stay below the bundle's
+        /// (second); true when either is not a number or the first is not smaller.
+        /// </summary>
+        public static bool O(TextEdit first, TextEdit second) =>
+            !double.TryParse(first.Text, out double inner) || !double.TryParse(second.Text, out double outer) || inner >= outer;
     }
 }

@@ -407,7 +407,7 @@ namespace A
             if (connection == null)
                 return;
             if (!diy.CadManager.FN(new List<int> { connection.ID }))
-                VL.NN(diy.CadManager.XN.ToString());
+                VL.NN(diy.CadManager.CadStatus.ToString());
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace A
 		{
 			// The two branches show and hide mirror sets of columns: the Tabs layout keeps one
 			// group of six, any other layout keeps the other six.
-			if (diy.Settings.BN == XGSLabSettings.ParForms.Tabs)
+			if (diy.Settings.ParForms == XGSLabSettings.ParForms.Tabs)
 			{
 				RN("R_A_Unc", "", -1);
 				RN("Rp_A_Unc_Lab", "", -1);

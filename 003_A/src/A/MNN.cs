@@ -107,6 +107,7 @@ namespace A
         private DevExpress.Utils.ImageCollection imgListButtonsNavigatorEmbed => djn;
         private DataNavigator dataGridEmbededNavigator => djp;
         private ContextMenuStrip ctx_universal => dje;
+        private ToolStripMenuItem barStaticItemThisLayout => djh;
         private ProjectUnits Units => eoh;
         private bool AllowEdits { get => eoi; set => eoi = value; }
         private bool ConfirmSave { get => eoj; set => eoj = value; }
@@ -181,7 +182,7 @@ namespace A
                 IG.Project.ctx.LibSC
                     .Load();
 
-                UFX.FillComboConductors(IG.Project.ctx, true);
+                UFX.FN(IG.Project.ctx, true);
 
                 // The data source is cleared before rebinding, so the grid drops its old row list.
                 // The Local binding list keeps grid edits tied to the context.

@@ -204,5 +204,16 @@ namespace A
                 matrix[second, c] = value;
             }
         }
+
+        // misc6:
+        /// <summary>
+        /// The norm of a span matrix (PTN splits a line so that the norm's powers fall below the
+        /// relative error, and takes it on a copy, so it may change the matrix). Which norm is not
+        /// shown.
+        /// </summary>
+        public static double O(Complex[,] matrix)
+        {
+            throw new NotSupportedException("NC.O(Complex[,]): which matrix norm PTN's line split takes is in no file.");
+        }
     }
 }

@@ -429,6 +429,17 @@ namespace A
             QN();
         }
 
+        // misc6:
+        /// <summary>
+        /// Keeps the zone edits (the prompt's "keep" answer and the navigator save): the project is
+        /// saved (CN) and the window counts as saved, as QNN's AutoAssignValues does for the limits.
+        /// </summary>
+        private void BN()
+        {
+            CN();
+            isSaved = true;
+        }
+
         public void QN()
         {
             string text = ((BL)diy).O.O(GDN.O(72760));

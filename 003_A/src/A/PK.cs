@@ -476,7 +476,7 @@ namespace A {
                 }
 
             NetsMatrixRLC matrixRlc = new NetsMatrixRLC();
-            return matrixRlc.O(rMatrix, lMatrix, cMatrix);
+            return matrixRlc.GetNetsMatrix(rMatrix, lMatrix, cMatrix);
         }
 
 

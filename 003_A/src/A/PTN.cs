@@ -291,10 +291,10 @@ namespace A
             norm = NC.O(copy);
             Int32 maxLength;
 
-            // A norm below 1 gives a positive length. For example, norm 0.5 with HFX.JN = 1e-6
+            // A norm below 1 gives a positive length. For example, norm 0.5 with HFX.TN = 1e-6
             // gives log10(1e-6)/-log10(0.5) ≈ 19.9 → 19. A norm of 1 or more gives 0 or less,
             // which is clamped below with a warning.
-            maxLength = (Int32)(Math.Log10(HFX.JN) / (-Math.Log10(norm)));
+            maxLength = (Int32)(Math.Log10(HFX.TN) / (-Math.Log10(norm)));
             if (maxLength <= 1)
             {
                 warnings.Add(((BL)ffh).O.O(GDN.O(322728)));

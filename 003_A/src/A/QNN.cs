@@ -106,7 +106,7 @@ namespace A
         { }
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
-            if (UFX.O(diy.Project.ctx))
+            if (YB.O(diy, ""))
             {
 
                 // Same branch as QN: a false result from VL.O writes each row and reloads the

@@ -11,5 +11,15 @@ namespace A
             combo.Properties.Items.Clear();
             combo.Properties.Items.AddRange(items);
         }
+
+        // misc6:
+        /// <summary>
+        /// The step the edit forms (FD, VK, UK, by, EK) run on their main panel at load, after their
+        /// values are loaded ("Limpiamos", by.cs); what it does to the panel is not shown.
+        /// </summary>
+        public static void O(System.Windows.Forms.Control panel)
+        {
+            throw new System.NotSupportedException("QR.O(Control): the edit forms' panel step at load is in no file.");
+        }
     }
 }

@@ -76,6 +76,13 @@ namespace A
         /// <summary>The page header band this page's designer sets up (hidden) and adds to its bands.</summary>
         private PageHeaderBand pageHeader = new PageHeaderBand();
 
+        // misc6:
+        /// <summary>The project helpers under the name this page's code uses: the project's folder (QAX.ProjectFolder).</summary>
+        private static class Globals
+        {
+            public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(BL app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);
+        }
+
         /// <summary>
         /// base.O runs first, and everything below reads Global, which this class never
         /// sets itself.

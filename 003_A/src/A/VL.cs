@@ -236,5 +236,21 @@ namespace A
         {
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
+        // misc6:
+        /// <summary>
+        /// The code of a library row's bytes (UFX.7's LibSC, line and cable checksums): the project's
+        /// row code hash (64-bit FNV-1a as 16 hex digits, as XGSLabData.Utils.Crc), so the same values
+        /// give the same code.
+        /// </summary>
+        public static string O(byte[] data)
+        {
+            ulong hash = 14695981039346656037UL;
+            foreach (byte b in data)
+            {
+                hash ^= b;
+                hash *= 1099511628211UL;
+            }
+            return hash.ToString("X16");
+        }
     }
 }

@@ -111,5 +111,49 @@ namespace A
             check.ValueChecked = value;
             return check;
         }
+
+        // misc6:
+        /// <summary>
+        /// A look-up editor for a grid column listing key/value pairs (TW's variable types: the key is
+        /// the shown text, the value the type kept), with its name and the caption of its list, as the
+        /// check editor above takes its name and caption.
+        /// </summary>
+        public static DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit O(List<XGSLab.Classes.CustomVariable> items, string name, string caption)
+        {
+            var lookUp = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            lookUp.Name = name;
+            lookUp.DataSource = items;
+            lookUp.DisplayMember = "Key";
+            lookUp.ValueMember = "Value";
+            lookUp.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Key", caption));
+            lookUp.ShowHeader = false;
+            return lookUp;
+        }
+
+        /// <summary>
+        /// Sets a grid's columns from an XML list (&lt;column id caption width /&gt;, id counted from 1
+        /// in the view's column order) and makes the columns at the given indexes read-only (PK: the
+        /// impedance grid's two port columns, the computed RLC grid's six).
+        /// </summary>
+        public static void O(GridView view, string columnsXml, int[] readOnlyColumns)
+        {
+            if (view.Columns.Count == 0)
+                view.PopulateColumns();
+            foreach (System.Xml.Linq.XElement element in System.Xml.Linq.XElement.Parse(columnsXml.Trim()).Elements("column"))
+            {
+                int index = int.Parse((string)element.Attribute("id"), CultureInfo.InvariantCulture) - 1;
+                if (index < 0 || index >= view.Columns.Count)
+                    continue;
+                GridColumn column = view.Columns[index];
+                column.Caption = (string)element.Attribute("caption");
+                if (element.Attribute("width") != null)
+                    column.Width = int.Parse((string)element.Attribute("width"), CultureInfo.InvariantCulture);
+            }
+            foreach (int index in readOnlyColumns)
+            {
+                if (index >= 0 && index < view.Columns.Count)
+                    view.Columns[index].OptionsColumn.AllowEdit = false;
+            }
+        }
     }
 }

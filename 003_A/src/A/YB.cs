@@ -300,5 +300,13 @@ namespace A
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
         }
+
+        // misc6:
+        /// <summary>The library check MNN runs before it makes a new short-circuit conductor (LibSC) row.</summary>
+        public static void CheckLibrary(IG app)
+        {
+            // What the check looks at is in no file.
+            throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
+        }
     }
 }

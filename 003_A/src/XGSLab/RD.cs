@@ -688,5 +688,16 @@ namespace A
             ((ISupportInitialize)djm).EndInit();
             ResumeLayout(false);
         }
+
+        // misc6:
+        /// <summary>
+        /// The navigator step QNN, ONN and FormLogs run with true at the end of their load. RD has five
+        /// bool steps (nav_goto, VN, nav_custom, nav_custom_button, visible) and the callers show none
+        /// of them, so it stops here.
+        /// </summary>
+        public void QN(bool value)
+        {
+            throw new NotSupportedException("RD.QN(bool): which navigator step the windows' load runs is in no file.");
+        }
     }
 }

@@ -168,7 +168,7 @@ namespace A
 				}
 				// A conductor whose own material is not in the list still gets a code, built with
 				// an empty string in place of that material's code.
-				LibMaterials conductorMaterial = materials.SingleOrDefault(m => m.IdMaterial == conductor.cndr_r);
+				LibMaterials conductorMaterial = materials.SingleOrDefault(m => m.IdMaterial == conductor.cndr_material);
 				if (conductorMaterial != null)
 					conductorCrc = conductorMaterial.CrcCode;
 
@@ -233,9 +233,9 @@ namespace A
 			try
 			{
 				LibMaterials baseMaterial       = materials.SingleOrDefault(m => m.IdMaterial == FX.A_27);
-				LibMaterials conductorMaterial  = materials.SingleOrDefault(m => m.IdMaterial == item.cndr_r);
-				LibMaterials screenMaterial     = materials.SingleOrDefault(m => m.IdMaterial == item.scrn_r);
-				LibMaterials insulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == item.cndr_ir);
+				LibMaterials conductorMaterial  = materials.SingleOrDefault(m => m.IdMaterial == item.cndr_material);
+				LibMaterials screenMaterial     = materials.SingleOrDefault(m => m.IdMaterial == item.scrn_material);
+				LibMaterials insulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == item.cndr_insulation);
 
 				string baseCrc = "";
 				string conductorCrc = "";
@@ -429,11 +429,11 @@ namespace A
 		{
 			try
 			{
-				LibMaterials conductorMaterial        = materials.SingleOrDefault(m => m.IdMaterial == cable.cndr_r);
-				LibMaterials screenMaterial           = materials.SingleOrDefault(m => m.IdMaterial == cable.scrn_r);
-				LibMaterials screenInsulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == cable.scrn_ir);
-				LibMaterials armourMaterial           = materials.SingleOrDefault(m => m.IdMaterial == cable.armr_r);
-				LibMaterials armourInsulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == cable.armr_ir);
+				LibMaterials conductorMaterial        = materials.SingleOrDefault(m => m.IdMaterial == cable.cndr_material);
+				LibMaterials screenMaterial           = materials.SingleOrDefault(m => m.IdMaterial == cable.scrn_material);
+				LibMaterials screenInsulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == cable.scrn_insulation);
+				LibMaterials armourMaterial           = materials.SingleOrDefault(m => m.IdMaterial == cable.armr_material);
+				LibMaterials armourInsulationMaterial = materials.SingleOrDefault(m => m.IdMaterial == cable.armr_insulation);
 				LibMaterials armourRptMaterial        = materials.SingleOrDefault(m => m.IdMaterial == cable.armr_rpt);
 
 				string conductorCrc = "";
@@ -588,7 +588,7 @@ namespace A
 		/// Runs the CrcCode on all missing or empty items in the database.
 		/// Can be forced on all items if force is set to true.
 		/// </summary>
-		public static void UN(GsDataEntities entities, bool force = false)
+		public static void UN(GsDataEntities entities, bool force)
 		{
 			try
 			{

@@ -32,6 +32,16 @@ namespace A
         {
             throw new NotSupportedException("GJ.AN(): nothing tells what it does after the segment deletions.");
         }
+
+        // misc6:
+        /// <summary>
+        /// A stopwatch's time as text (NHN logs it with the format "hh:mm:ss" and the simulator's
+        /// setting; FLN passes a step's name and 1.0). What the text and the number do is not shown.
+        /// </summary>
+        public static string O(System.Diagnostics.Stopwatch watch, string text, double value)
+        {
+            throw new NotSupportedException("GJ.O(Stopwatch, string, double): how the time is written is in no file.");
+        }
     }
 
     /// <summary>
@@ -49,5 +59,12 @@ namespace A
             /// <summary>Default material of the second conductor of a pair: not in this library.</summary>
             public static string aN => throw new NotSupportedException("FX.gN.aN: the library has no default material.");
         }
+
+        // misc6:
+        /// <summary>
+        /// Id of the base material whose code every conductor and LibSC checksum (UFX.7) joins in:
+        /// not in this library, so those builders give "" (their catch).
+        /// </summary>
+        public static int A_27 => throw new NotSupportedException("FX.A_27: the library has no base material.");
     }
 }

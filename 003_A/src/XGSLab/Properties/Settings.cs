@@ -521,5 +521,18 @@ namespace XGSLab.Properties
             get { return (System.Drawing.Font)this["FontLegend"] ?? new System.Drawing.Font(A.GDN.O(14329), 11f); }
             set { this["FontLegend"] = value; }
         }
+
+        // misc6:
+        /// <summary>
+        /// How the parameter forms are laid out (LD reads it as Settings.BN, which is the complex
+        /// number format, so LD reads this named setting). No caller shows a default: the type's.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("Tabs")]
+        public A.XGSLabSettings.ParForms ParForms
+        {
+            get { return (A.XGSLabSettings.ParForms)this["ParForms"]; }
+            set { this["ParForms"] = value; }
+        }
     }
 }

@@ -1,0 +1,29 @@
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+
+namespace A
+{
+    // misc6:
+    public partial class RXN
+    {
+        /// <summary>
+        /// The grid's captions in the chosen language: each band's and column's caption is the text
+        /// key the designer gave it (GDN), looked up in the translator as the other library windows
+        /// look up their captions.
+        /// </summary>
+        private void PN()
+        {
+            foreach (GridBand band in gvMain.Bands)
+                PN(band);
+            foreach (GridColumn column in gvMain.Columns)
+                column.Caption = ((BL)diy).O.O(column.Caption);
+        }
+
+        private void PN(GridBand band)
+        {
+            band.Caption = ((BL)diy).O.O(band.Caption);
+            foreach (GridBand child in band.Children)
+                PN(child);
+        }
+    }
+}
