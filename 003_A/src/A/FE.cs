@@ -107,5 +107,15 @@ namespace A
                 AN?.Invoke(this, EventArgs.Empty);
             AN?.Invoke(this, EventArgs.Empty);
         }
+
+        // misc6:
+        /// <summary>
+        /// The program's build, release and revision numbers (ZZ's logo click shows them). Which
+        /// version parts they are is not shown.
+        /// </summary>
+        public static void O(out int build, out int release, out int revision)
+        {
+            throw new NotSupportedException("FE.O(out, out, out): which version parts are the build, release and revision is in no file.");
+        }
     }
 }

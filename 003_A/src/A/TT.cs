@@ -190,6 +190,22 @@ namespace A {
             public static void Error(Exception ex) => VL.O(ex);
             public static void Information(string message) => VL.NN(message);
             public static bool Verify(string question, string caption) => VL.O(question, caption);
+            // misc6:
+            /// <summary>
+            /// Enables or disables an edit with its background, as BVN.O(control, label, enabled) does
+            /// for the edit forms; both calls pass false as the last flag, whose role is not shown.
+            /// </summary>
+            public static void SetControlEnabled(Control control, bool enabled, bool flag) => BVN.O(control, (LabelControl)null, enabled);
+        }
+
+        // misc6:
+        /// <summary>
+        /// The soil's effective values under the name this window's code uses: VQN.O, as the main
+        /// window, the simulator and VQN.AN work out a layer's effective resistivity and permittivity.
+        /// </summary>
+        private static class DielectricHelper
+        {
+            public static JQN Computation(IG app, double rho, double eps, SoilFreqDep model, double frequency) => VQN.O(app, rho, eps, model, frequency);
         }
 
         /// <summary>
@@ -700,7 +716,7 @@ namespace A {
                 double damping;
                 for (int i = 0; i < tmMinMax.GetLength(0); i++)
                 {
-                    pen.Color = globals.Settings.SeriesColors[i];
+                    pen.Color = clrs[i + 1];
                     for (int j = 0; j <= 2000; j++)
                     {
                         // Damping is depth divided by sqrt(D·P/π) with P = 365. For example, with
@@ -1154,7 +1170,7 @@ namespace A {
                 }
                 tmItemSetM.Rho_lf = rho_lf_avg;
 
-                tmItemSetM.Rho_eff = DielectricHelper.Computation(globals, tmItemSetM.Rho_lf, tmItemSetM.Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.Vwc).Rho;
+                tmItemSetM.Rho_eff = DielectricHelper.Computation(globals, tmItemSetM.Rho_lf, tmItemSetM.Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.VN).Rho;
                 // count moves the sample window to the top of the next layer.
                 count += (int)totalSteps;
             }
@@ -1162,7 +1178,7 @@ namespace A {
             {
                 rtLayer = CopyToTargetSoilItemByZ(tmItemSetM);
                 tmItemSetM.Epsr_hf = rtLayer.Epsr_hf;
-                tmItemSetM.Epsr_eff = DielectricHelper.Computation(globals, tmItemSetM.Rho_lf, tmItemSetM.Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.Vwc).Eps;
+                tmItemSetM.Epsr_eff = DielectricHelper.Computation(globals, tmItemSetM.Rho_lf, tmItemSetM.Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.VN).Eps;
             }
             for (int i = 1; i < mSoilItems.Count; i++)
             {
@@ -1201,8 +1217,8 @@ namespace A {
             for (int i = 0; i < mSoilItems.Count; i++)
             {
                 mSoilItems[i].idx = 1 + i;
-                mSoilItems[i].Rho_eff = DielectricHelper.Computation(globals, mSoilItems[i].Rho_lf, mSoilItems[i].Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.Vwc).Rho;
-                mSoilItems[i].Epsr_eff = DielectricHelper.Computation(globals, mSoilItems[i].Rho_lf, mSoilItems[i].Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.Vwc).Eps;
+                mSoilItems[i].Rho_eff = DielectricHelper.Computation(globals, mSoilItems[i].Rho_lf, mSoilItems[i].Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.VN).Rho;
+                mSoilItems[i].Epsr_eff = DielectricHelper.Computation(globals, mSoilItems[i].Rho_lf, mSoilItems[i].Epsr_hf, (SoilFreqDep)rtSoil.CalcModel, globals.VN).Eps;
             }
             UpdateGrid();
             gridViewIn.RefreshData();

@@ -485,9 +485,9 @@ namespace A
 
         private void GenerateUpdateImage(object sender, EventArgs e)
         {
-            // Invoke runs ZN synchronously on the thread that owns the form, so this handler can
-            // also be raised from another thread.
-            var result = this.Invoke((MethodInvoker)delegate { ZN(); });
+            // Invoke runs GenerateUpdate synchronously on the thread that owns the form, so this
+            // handler can also be raised from another thread.
+            var result = this.Invoke((MethodInvoker)delegate { GenerateUpdate(); });
         }
 
         private void Control_Changed(object sender, EventArgs e)

@@ -238,6 +238,16 @@ namespace A
         }
         // misc6:
         /// <summary>
+        /// Opens the user's mail program on a new message to the address with the subject and body
+        /// (ZZ's e-mail link), through the shell as ZZ opens its web link.
+        /// </summary>
+        public static void FN(string address, string subject, string body)
+        {
+            string link = "mailto:" + address + "?subject=" + Uri.EscapeDataString(subject ?? "") + "&body=" + Uri.EscapeDataString(body ?? "");
+            Process.Start(new ProcessStartInfo { FileName = link, UseShellExecute = true });
+        }
+
+        /// <summary>
         /// The code of a library row's bytes (UFX.7's LibSC, line and cable checksums): the project's
         /// row code hash (64-bit FNV-1a as 16 hex digits, as XGSLabData.Utils.Crc), so the same values
         /// give the same code.

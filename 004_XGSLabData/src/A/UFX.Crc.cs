@@ -1,7 +1,10 @@
 namespace A
 {
 	using System;
+	using System.Collections.Generic;
 	using System.Globalization;
+	using System.Linq;
+	using XGSLabData.db;
 
 	/// <summary>
 	/// misc6: the value helpers of the library row checksums (UFX.7): each value goes in rounded to
@@ -22,6 +25,32 @@ namespace A
 		public static string O(this int value)
 		{
 			return value.ToString(CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Runs the CrcCode on all missing or empty soils (the soil builder O(LibSoils)), as NN, XN ...
+		/// run the other libraries' builders and the main window runs them all in a row (XW.5); the
+		/// readable copy (GsDataEntityHelper.AddDefaultLibMaterials(entities, force)) does the same
+		/// for the soils. Can be forced on all items if force is set to true. No default for force:
+		/// UFX.AN(ctx) is UFX.4's region lookup.
+		/// </summary>
+		public static void AN(GsDataEntities entities, bool force)
+		{
+			try
+			{
+				List<LibSoils> soils = entities.LibSoils.Local.ToList();
+
+				foreach (LibSoils soil in soils)
+				{
+					if (soil.CrcCode == "" || soil.CrcCode == null || force)
+						soil.CrcCode = O(soil);
+				}
+			}
+			catch (Exception ex)
+			{
+				VL.O("UFX.AN(GsDataEntities, bool)", ex, null);
+				throw;
+			}
 		}
 	}
 }
