@@ -32,16 +32,6 @@ namespace A
         {
             throw new NotSupportedException("GJ.AN(): nothing tells what it does after the segment deletions.");
         }
-
-        // misc6:
-        /// <summary>
-        /// A stopwatch's time as text (NHN logs it with the format "hh:mm:ss" and the simulator's
-        /// setting; FLN passes a step's name and 1.0). What the text and the number do is not shown.
-        /// </summary>
-        public static string O(System.Diagnostics.Stopwatch watch, string text, double value)
-        {
-            throw new NotSupportedException("GJ.O(Stopwatch, string, double): how the time is written is in no file.");
-        }
     }
 
     /// <summary>
