@@ -126,7 +126,6 @@ namespace A
             lookUp.DisplayMember = "Key";
             lookUp.ValueMember = "Value";
             lookUp.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Key", caption));
-            lookUp.ShowHeader = false;
             return lookUp;
         }
 
