@@ -279,8 +279,5 @@ namespace A
         // sweepa:
         /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>
         public CultureInfo Culture => this.culture;
-        // misc6:
-        /// <summary>A numbered text with its values filled in (LXN's one-row-only message), as O(string, args).</summary>
-        public string O(int key, params object[] args) => O(key.ToString(CultureInfo.InvariantCulture), args);
     }
 }

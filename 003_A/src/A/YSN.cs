@@ -101,16 +101,5 @@ namespace A
                 yield return new Vector3D(normals[i, 0], normals[i, 1], normals[i, 2]);
             }
         }
-
-        // misc6:
-        /// <summary>
-        /// A segment record as a line in stored units, from its start to its end point, or from the
-        /// end to the start when reversed is set, as O(Conductors, bool) makes a conductor's line
-        /// (TZN draws the soil zones' boundaries with it).
-        /// </summary>
-        public static Line O(JLX segment, bool reversed)
-        {
-            return reversed ? new Line(segment.End, segment.Start) : new Line(segment.Start, segment.End);
-        }
     }
 }
