@@ -663,15 +663,5 @@ namespace A
         /// XGSLab/XW.4 joins a result's type and index to OutputFolder for its pictures and CSV files.
         /// </summary>
         public string CN => OutputFolder;
-        // misc6:
-        /// <summary>
-        /// The project folder that holds "\tmp\" where the GSA import list (GSAImportDataFiles.json) is
-        /// read and set aside (NYN).
-        /// </summary>
-        public string JN
-        {
-            // Which of the project's folders is meant is in no file.
-            get { throw new NotSupportedException("QAX.JN: the folder of the GSA import list is in no file."); }
-        }
     }
 }

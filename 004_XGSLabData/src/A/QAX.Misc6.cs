@@ -1,0 +1,18 @@
+using System;
+
+namespace A
+{
+    // misc6: QAX members only misc6's files (NYN) call.
+    public partial class QAX
+    {
+        /// <summary>
+        /// The project folder that holds "\tmp\" where the GSA import list (GSAImportDataFiles.json) is
+        /// read and set aside (NYN).
+        /// </summary>
+        public string JN
+        {
+            // Which of the project's folders is meant is in no file.
+            get { throw new NotSupportedException("QAX.JN: the folder of the GSA import list is in no file."); }
+        }
+    }
+}
