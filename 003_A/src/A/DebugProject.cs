@@ -653,5 +653,16 @@ namespace A
 		// panel6:
 		/// <summary>The number of errors the last check found (fcq) under the name the project panel's total box reads.</summary>
 		public int TotalError => fcq;
+		// misc6:
+		/// <summary>
+		/// The last step of the project check: the checks the filter selects (adjacent conductors,
+		/// doubtful separation, missing connections, single conductors), whose warnings and errors
+		/// go to the lists (CheckElementSteps and the duplicate removals are the helpers beside it).
+		/// </summary>
+		private void kws(DebugFilter filter)
+		{
+			// Which checks run and with which steps and sizes is in no file.
+			throw new NotSupportedException("DebugProject.kws: the filtered conductor checks are in no file.");
+		}
 	}
 }

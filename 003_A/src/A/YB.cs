@@ -308,5 +308,12 @@ namespace A
             // Which limits rows (and values) are made when none exists is in no file.
             throw new System.NotSupportedException("YB.AN(app): the default limits rows are in no file.");
         }
+        // misc6:
+        /// <summary>The library check MNN runs before it makes a new short-circuit conductor (LibSC) row.</summary>
+        public static void CheckLibrary(IG app)
+        {
+            // What the check looks at is in no file.
+            throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
+        }
     }
 }

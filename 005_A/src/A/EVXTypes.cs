@@ -49,5 +49,12 @@ namespace A
             /// <summary>Default material of the second conductor of a pair: not in this library.</summary>
             public static string aN => throw new NotSupportedException("FX.gN.aN: the library has no default material.");
         }
+
+        // misc6:
+        /// <summary>
+        /// Id of the base material whose code every conductor and LibSC checksum (UFX.7) joins in:
+        /// not in this library, so those builders give "" (their catch).
+        /// </summary>
+        public static int A_27 => throw new NotSupportedException("FX.A_27: the library has no base material.");
     }
 }
