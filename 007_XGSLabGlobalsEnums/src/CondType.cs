@@ -36,6 +36,8 @@ namespace XGSLabGlobals.Enums
         // Names A/EJN, A/VK use that match none above (own values).
         Insulated, InsulatedScreened, Parallel,
         // VK's spelling of SingleConductor (its single-conductor layout branch beside Parallel)
-        Sinleconductor = SingleConductor
+        Sinleconductor = SingleConductor,
+        // bvn6: BVN.13's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type
+        Grounding = Solid
     }
 }

@@ -337,5 +337,8 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+        // bvn6:
+        /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
+        public int om { get; set; }
     }
 }

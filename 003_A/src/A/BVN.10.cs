@@ -49,7 +49,7 @@ namespace A
           
                     if (filter)
                     {
-                    Con_lib = Con_lib.Where(xx => xx.cond_idtype == (int)T5).ToList();
+                    Con_lib = Con_lib.Where(xx => xx.Favorite).ToList();
  
                     }
             
@@ -64,7 +64,7 @@ namespace A
 
                     if (filter)
                     {
-                        Cab_lib = Cab_lib.Where(xx => xx.cond_idtype == (int)T5).ToList();
+                        Cab_lib = Cab_lib.Where(xx => xx.Favorite).ToList();
 
                     }
 
@@ -80,7 +80,7 @@ namespace A
 
                     if (filter)
                     {
-                        Lines_lib = Lines_lib.Where(xx => xx.cond_idtype == (int)T5).ToList();
+                        Lines_lib = Lines_lib.Where(xx => xx.Favorite).ToList();
                     }
                     
                     if (Lines_lib.Count > 0)
@@ -94,7 +94,7 @@ namespace A
                     SC_lib = main.Project.ctx.LibSC.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
                     if (filter)
                     {
-                        SC_lib = SC_lib.Where(xx => xx.grd_idtype == (int)T5).ToList();
+                        SC_lib = SC_lib.Where(xx => xx.Favorite).ToList();
 
                     }
 
@@ -379,12 +379,12 @@ namespace A
                     if (ee != null)
                     {
                         tmpC = YB.ksq(main);
-                        node = tmpC.SingleOrDefault(x => x.ID == ee.C.IDConductor);
+                        node = tmpC.SingleOrDefault(x => x.idx == ee.C);
                     }
                 }
                 //se actualina la lista de referncia a todos los elementos
 
-                tmpEl = main.OnElements.Where(x => x.NodeRef.ID == node.ID).ToList();
+                tmpEl = main.OnElements.Where(x => x.C == node.idx).ToList();
 
 
 
@@ -400,7 +400,7 @@ namespace A
                     {
                         double tmpRT = .0;
                         double tmpMagn = .0;
-                        List<ElementEx> EE = main.OnElements.Where(x => x.C.ID == ee.C.ID).ToList();
+                        List<ElementEx> EE = main.OnElements.Where(x => x.C == ee.C).ToList();
                         System.Numerics.Complex tmpCompV2g = new System.Numerics.Complex(.0, .0);
                         System.Numerics.Complex tmpCompJg = new System.Numerics.Complex(.0, .0); ;
                         System.Numerics.Complex tmpCompVg = new System.Numerics.Complex(ee.el_V_Re, ee.el_V_Im);

@@ -1001,5 +1001,23 @@ namespace A
         private List<OIN> terminals = new List<OIN>();
 
         private List<OIN> nodes = new List<OIN>();
+
+        // bvn6:
+        /// <summary>
+        /// The segment incidence (BuildSegmentIncidence) under BVN.9's naming: each start/end
+        /// entry as a node (OldIdx the entry's row segment, NewIdx the segment met there, Direction
+        /// the entry's sign) and each renumbered segment as its former and new idx.
+        /// </summary>
+        public List<Segments> XN(List<Segments> sourceSegments, out List<Nodes> headNodes, out List<Nodes> tailNodes, List<Connections> connections, out List<ConvertedConductor> converted)
+        {
+            List<GIN> startEntries = new List<GIN>();
+            List<GIN> endEntries = new List<GIN>();
+            List<UWN> originalIndices = new List<UWN>();
+            List<Segments> result = BuildSegmentIncidence(sourceSegments, ref startEntries, ref endEntries, connections, ref originalIndices);
+            headNodes = startEntries.Select(e => new Nodes { OldIdx = e.O, NewIdx = e.AN, Direction = e.NN }).ToList();
+            tailNodes = endEntries.Select(e => new Nodes { OldIdx = e.O, NewIdx = e.AN, Direction = e.NN }).ToList();
+            converted = originalIndices.Select(u => new ConvertedConductor { FormerIdx = u.OriginalIdx, IdxBecomes = u.Segment.idx }).ToList();
+            return result;
+        }
     }
 }

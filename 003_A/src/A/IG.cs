@@ -480,5 +480,8 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+        // bvn6:
+        /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
+        int om { get; set; }
     }
 }

@@ -178,7 +178,7 @@ namespace A
         {
             try
             {
-                base.RN(false);
+                RN(false);
             }
             catch (Exception ex)
             {
@@ -299,7 +299,7 @@ namespace A
 
                 // The CAD side is told which IDs are removed before the entities leave the
                 // context, while the IDs can still be read from them.
-                diy.CadManager.XN(xList.Select(il => il.ID).ToList(), true, true);
+                diy.CadManager.FN(xList.Select(il => il.ID).ToList(), true, true); // bvn6: XN is the manager's regeneration of the given records (FN, as IY and SaveRecord call it)
 
                 foreach (var item in xList)
                 {
@@ -440,7 +440,7 @@ namespace A
             bool tmp = false;
             IY dialog = new IY(diy, null, null, null, ref tmp, connectionsFilter);
             DialogResult vd = dialog.ShowDialog();
-            base.RN(false);
+            RN(false);
 
             e.Handled = true;
         }
@@ -729,6 +729,40 @@ namespace A
         private void SelectAllMainView(object sender, EventArgs e)
         {
             ((GridView)this.dji.MainView).SelectAll();
+        }
+
+        // bvn6:
+        /// <summary>
+        /// Shows the connections (RefreshData, and after an append): those the window was opened
+        /// with, or all of the project's when it was opened with none; as the segments window (gk)
+        /// refreshes its grid, a forced update keeps the rows when their count is unchanged.
+        /// </summary>
+        public void RN(bool forceupdate = false)
+        {
+            try
+            {
+                if (diy.Project?.ctx == null)
+                    return;
+                base.RN();
+                List<XGSLabData.db.Connections> rows = showAllConnections ? diy.Project.ctx.Connections.Local.ToList() : connectionsFilter;
+                if (!(forceupdate && djd.DataSource is System.Collections.IList shown && shown.Count == rows.Count))
+                {
+                    djd.DataSource = null;
+                    djd.DataSource = showAllConnections ? (object)diy.Project.ctx.Connections.Local.ToBindingList() : connectionsFilter;
+                }
+            }
+            catch (Exception ex)
+            {
+                base.RN(ex);
+            }
+            base.VN();
+        }
+
+        /// <summary>The window's Leave handler; what leaving the connections window does is in no file.</summary>
+        private void GN(object sender, EventArgs e)
+        {
+            // The Leave step of this window is in no file.
+            throw new NotSupportedException("JY.GN: what leaving the connections window does is in no file.");
         }
 
         protected override void Dispose(bool disposing)

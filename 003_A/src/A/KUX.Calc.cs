@@ -35,6 +35,33 @@ namespace A
             Set(max, min, maxRange, minRange, lineMax, lineMin);
         }
 
+        // bvn6: one element's row, as BVN.13's result-graph range builds them (UG.O folds the rows).
+        /// <summary>The element's value: module, real and imaginary part.</summary>
+        public double Value;
+        public double Real;
+        public double Imaginary;
+        /// <summary>The element's diameter (cs_d_m) and the soil value at the element (BVN.O(ig, soil, element, layers, zones)).</summary>
+        public double Diameter;
+        public System.Numerics.Complex Soil;
+        /// <summary>The element's force components per unit length: module, x, y, z.</summary>
+        public float[] Forces;
+
+        /// <summary>One element's row (BVN.13): module, real and imaginary value, diameter and soil value.</summary>
+        public KUX(double value, double real, double imaginary, double diameter, System.Numerics.Complex soil)
+        {
+            Value = value;
+            Real = real;
+            Imaginary = imaginary;
+            Diameter = diameter;
+            Soil = soil;
+        }
+
+        /// <summary>One element's force row (BVN.13); the caller reuses its buffer, so it is copied.</summary>
+        public KUX(float[] forces)
+        {
+            Forces = (float[])forces.Clone();
+        }
+
         private void Set(double max, double min, double maxRange, double minRange, JLX lineMax, JLX lineMin)
         {
             me = max;

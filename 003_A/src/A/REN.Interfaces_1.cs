@@ -207,6 +207,10 @@ namespace A
       return 1 + this.ID.ToString() + 2 + this.X.ToString() + 3 + Y.ToString() + 4 + Z.ToString() + 5 + this.Conductor.ToString() + 6 + this.Initial.ToString() + 7 + this.Mark.ToString();
 
     }
+
+    // bvn6:
+    /// <summary>The manually placed cable the vertex belongs to (BVN.12 joins only vertices of none, 0); no builder sets one.</summary>
+    public int IDManualCable { get; set; }
   }
 
   #endregion

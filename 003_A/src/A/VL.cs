@@ -236,5 +236,33 @@ namespace A
         {
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
+
+        // bvn6:
+        /// <summary>
+        /// A status log line (XGSLab.Utilities.BVN.IsTSUSTUSSActive logs the warning it shows): kept
+        /// in the trail of messages for later reading, with its level and source.
+        /// </summary>
+        public static void O(XGSLab.Utilities.StatusLogLevel level, string message, string source)
+        {
+            XGSLabData.db.StaticLogTrail.AddLog(level + " " + message + (string.IsNullOrEmpty(source) ? "" : " (" + source + ")"));
+        }
+
+        /// <summary>
+        /// The legend's division value for a value span (IBN.UpdateLabelLimits, GraphLimits.cs); how
+        /// the span is divided is shown nowhere, so it is not supported.
+        /// </summary>
+        public static double O(double span)
+        {
+            throw new NotSupportedException("VL.O(double): the legend's division value rule is shown nowhere.");
+        }
+
+        /// <summary>
+        /// The legend's label limits from the division value and the filtered range, exponential
+        /// or not (IBN.UpdateLabelLimits); the grading rule is shown nowhere, so it is not supported.
+        /// </summary>
+        public static (double max, double min) O(double division, double max, double min, bool exponential)
+        {
+            throw new NotSupportedException("VL.O(division, max, min, exp): the legend's label grading rule is shown nowhere.");
+        }
     }
 }

@@ -851,5 +851,9 @@ namespace A
         public void DeactivateSemaphoreCursor() => EndWait();
 
         public void RestoreCursor() => EndWait();
+
+        // bvn6:
+        /// <summary>The main window back from its busy state after a failed step (XGSLab.Utilities.BVN.RefReset's catch): EndWait, as RestoreCursor.</summary>
+        public void RestoreApplication() => EndWait();
     }
 }

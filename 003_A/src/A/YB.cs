@@ -300,5 +300,9 @@ namespace A
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
         }
+
+        // bvn6:
+        /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
+        public static List<NetsBus> ksv(IG app) => ktf(app);
     }
 }

@@ -52,5 +52,22 @@ namespace XGSLab
         public bool aok { get; set; }
         public int ItemDim_ { get; set; } = -1;
         public int ItemDim_DM { get; set; } = -1;
+
+        // bvn6: the names the BVN helpers (BVN.3/.5/.14, Defines_A_BVN) read an element under.
+        /// <summary>The element's conductor (C, the conductor's idx), under the names BVN.14 and Defines_A_BVN read.</summary>
+        public int jXn => C;
+        public int Idx_Conductor => C;
+        /// <summary>The element's segment (S, the segment's idx), under the name BVN.14 reads.</summary>
+        public int segmIdx => S;
+        /// <summary>The conductor type and library entry of the element's conductor (BVN.14's SPD items); nothing in this schema fills them.</summary>
+        public int CondType { get; set; }
+        public int IdCond { get; set; }
+        /// <summary>The conductor the element belongs to, as BVN.3 compares it with the conductor's IDMain; nothing in this schema fills it.</summary>
+        public int Cond_ID { get; set; }
+        /// <summary>The element's node number along its conductor (Defines_A_BVN matches it with Segments.N).</summary>
+        public int N { get; set; }
+        /// <summary>The transformer number (BVN.5's transformer filter) and conductor type text (BVN.5's type filter) of the element.</summary>
+        public int Cint { get; set; }
+        public string _ConductorType { get; set; }
     }
 }

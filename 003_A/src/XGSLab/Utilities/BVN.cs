@@ -48,7 +48,7 @@ namespace XGSLab.Utilities
             List<LibConductors> llcnd = pv.Project.ctx.LibConductors.Local.ToList();
             List<LibSC> llcs = pv.Project.ctx.LibSC.Local.ToList();
             List<Conductors> lem = new List<Conductors>();
-            List<Conductors> bEl = pv.OnElements;
+            List<Conductors> bEl = YB.ksq(pv);
             // These sums feed the average segment length below; they are only used when OnElements
             // is not empty.
             double sumL = bEl.Sum(e => e.ly_L);
@@ -238,7 +238,7 @@ namespace XGSLab.Utilities
         )
         {
             int idp = 0;
-            string tag = ig.proj;
+            string tag = ig.pp;
             int el = ig.pt;
             idp = ig.Project.IDProject;
             if (pv == null)
@@ -676,7 +676,7 @@ namespace XGSLab.Utilities
                     ig.StandardShield = StandardShield.IEEE80;
                 }
             }
-            XW.ToolbarManager.UpdateRegulationControl(ig);
+            XW.DetailPanel?.ActivateGroupBox(Controls.StandardBoxes.RefStd);
             return iStd;
         }
 

@@ -245,6 +245,12 @@ namespace XGSLabData.db
             set { SetProperty(ref _Triggered, value); }
             get { return _Triggered; }
         }
+
+        // bvn6:
+        /// <summary>The element the row belongs to (IDElement, the element's idx as BVN.O(item, cn, ...) stores it), under the name BVN.14 reads.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idxElement { get => IDElement; set => IDElement = value; }
+        /// <summary>The kind of element the row belongs to (BVN.14 reads the conductor rows, EnumElemType.Conductor).</summary>
+        public string Element { get; set; }
     }
 
 

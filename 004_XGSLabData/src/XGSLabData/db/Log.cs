@@ -1045,6 +1045,10 @@ namespace XGSLabData.db
             get { return _Snap; }
             set { SetProperty(ref _Snap, value); }
         }
+
+        // bvn6:
+        /// <summary>The support library entry chosen (IdCond, for condition types 5 and 6 a LibSC ID), under the name BVN.4 reads.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int IdPILibType { get => IdCond; set => IdCond = value; }
     }
 
     /// <summary>

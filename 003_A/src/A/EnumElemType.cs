@@ -1,0 +1,11 @@
+namespace A
+{
+    /// <summary>
+    /// The kind of element an impedance row (ZItems.Element) belongs to; BVN.14 reads the
+    /// conductor rows. Written from its one caller (bvn6).
+    /// </summary>
+    public enum EnumElemType
+    {
+        Conductor
+    }
+}

@@ -1,0 +1,11 @@
+namespace XGSLab.Utilities
+{
+    /// <summary>
+    /// The level of a status log line: XGSLab.Utilities.BVN.IsTSUSTUSSActive logs the warning it
+    /// shows with A.VL.O(level, message, source). Written from its one caller (bvn6).
+    /// </summary>
+    public enum StatusLogLevel
+    {
+        Warning
+    }
+}
