@@ -24,6 +24,5 @@ namespace A
             // The conductor impedance from its materials and geometry is in no file.
             throw new NotSupportedException("UG.NN(project, link, temperature): the conductor impedance is in no file");
         }
-
     }
 }
