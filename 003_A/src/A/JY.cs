@@ -178,7 +178,7 @@ namespace A
         {
             try
             {
-                RN(false);
+                UpdateData(false);
             }
             catch (Exception ex)
             {
@@ -440,7 +440,7 @@ namespace A
             bool tmp = false;
             IY dialog = new IY(diy, null, null, null, ref tmp, connectionsFilter);
             DialogResult vd = dialog.ShowDialog();
-            RN(false);
+            UpdateData(false);
 
             e.Handled = true;
         }
@@ -735,9 +735,11 @@ namespace A
         /// <summary>
         /// Shows the connections (RefreshData, and after an append): those the window was opened
         /// with, or all of the project's when it was opened with none; as the segments window (gk)
-        /// refreshes its grid, a forced update keeps the rows when their count is unchanged.
+        /// refreshes its grid in its RN(bool), a forced update keeps the rows when their count is
+        /// unchanged. The calls read base.RN(false): this window's refresh shares the name RN with
+        /// its event, which C# cannot hold, so it is named for gk's comment ("Update data displayed").
         /// </summary>
-        public void RN(bool forceupdate = false)
+        public void UpdateData(bool forceupdate = false)
         {
             try
             {
