@@ -64,8 +64,6 @@ namespace XGSLab
         public int IdCond { get; set; }
         /// <summary>The conductor the element belongs to, as BVN.3 compares it with the conductor's IDMain; nothing in this schema fills it.</summary>
         public int Cond_ID { get; set; }
-        /// <summary>The element's node number along its conductor (Defines_A_BVN matches it with Segments.N).</summary>
-        public int N { get; set; }
         /// <summary>The transformer number (BVN.5's transformer filter) and conductor type text (BVN.5's type filter) of the element.</summary>
         public int Cint { get; set; }
         public string _ConductorType { get; set; }
