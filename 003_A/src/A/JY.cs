@@ -299,7 +299,7 @@ namespace A
 
                 // The CAD side is told which IDs are removed before the entities leave the
                 // context, while the IDs can still be read from them.
-                diy.CadManager.FN(xList.Select(il => il.ID).ToList(), true, true); // bvn6: XN is the manager's regeneration of the given records (FN, as IY and SaveRecord call it)
+                diy.CadManager.JN(xList.Select(il => il.ID).ToList(), true, true); // bvn6: XN read as JN, the manager's regeneration of the given records, which DebugProject calls for the records it removes
 
                 foreach (var item in xList)
                 {
