@@ -59,13 +59,11 @@ namespace XGSLab
         public int Idx_Conductor => C;
         /// <summary>The element's segment (S, the segment's idx), under the name BVN.14 reads.</summary>
         public int segmIdx => S;
-        /// <summary>The conductor type and library entry of the element's conductor (BVN.14's SPD items); nothing in this schema fills them.</summary>
-        public int CondType { get; set; }
-        public int IdCond { get; set; }
-        /// <summary>The conductor the element belongs to, as BVN.3 compares it with the conductor's IDMain; nothing in this schema fills it.</summary>
-        public int Cond_ID { get; set; }
-        /// <summary>The transformer number (BVN.5's transformer filter) and conductor type text (BVN.5's type filter) of the element.</summary>
-        public int Cint { get; set; }
+        /// <summary>The main conductor of the element (CMain, which HG sets from its conductor's IDMain), under the name BVN.3 compares with the conductor's IDMain.</summary>
+        public int Cond_ID => CMain;
+        /// <summary>The element's conductor number as an int (C; the other naming's C was the conductor itself and Cint its number), under the name BVN.5's transformer filter reads.</summary>
+        public int Cint => C;
+        /// <summary>The conductor type text of the element (BVN.5's type filter); nothing in this schema fills it.</summary>
         public string _ConductorType { get; set; }
     }
 }
