@@ -399,5 +399,8 @@ namespace A
         public void SaveAndRefreshHtml() => YB.O(this);
 
         public string GetString(XGSLab.Controls.EnumStringTable key, params object[] args) => string.Format("#" + key, args);
+        // bvn6:
+        /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
+        public int om { get; set; }
     }
 }

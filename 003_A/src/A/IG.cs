@@ -531,5 +531,8 @@ namespace A
 
         /// <summary>A named hidden text ("#"+name), formatted with the arguments.</summary>
         string GetString(XGSLab.Controls.EnumStringTable key, params object[] args);
+        // bvn6:
+        /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
+        int om { get; set; }
     }
 }

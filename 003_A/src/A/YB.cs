@@ -315,5 +315,8 @@ namespace A
             // What the check looks at is in no file.
             throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
         }
+        // bvn6:
+        /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
+        public static List<NetsBus> ksv(IG app) => ktf(app);
     }
 }

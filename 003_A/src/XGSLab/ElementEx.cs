@@ -52,5 +52,18 @@ namespace XGSLab
         public bool aok { get; set; }
         public int ItemDim_ { get; set; } = -1;
         public int ItemDim_DM { get; set; } = -1;
+
+        // bvn6: the names the BVN helpers (BVN.3/.5/.14, Defines_A_BVN) read an element under.
+        /// <summary>The element's conductor (C, the conductor's idx), under the names BVN.14 and Defines_A_BVN read.</summary>
+        public int jXn => C;
+        public int Idx_Conductor => C;
+        /// <summary>The element's segment (S, the segment's idx), under the name BVN.14 reads.</summary>
+        public int segmIdx => S;
+        /// <summary>The main conductor of the element (CMain, which HG sets from its conductor's IDMain), under the name BVN.3 compares with the conductor's IDMain.</summary>
+        public int Cond_ID => CMain;
+        /// <summary>The element's conductor number as an int (C; the other naming's C was the conductor itself and Cint its number), under the name BVN.5's transformer filter reads.</summary>
+        public int Cint => C;
+        /// <summary>The conductor type text of the element (BVN.5's type filter); nothing in this schema fills it.</summary>
+        public string _ConductorType { get; set; }
     }
 }
