@@ -337,5 +337,23 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+        // xw6:
+        /// <summary>The animation step of the parametric analysis window.</summary>
+        public double op { get; set; }
+
+        /// <summary>The animation step of the electric field area window.</summary>
+        public double oq { get; set; }
+
+        /// <summary>The animation step of the magnetic field area window.</summary>
+        public double os { get; set; }
+
+        /// <summary>The NETS buses and cells marked as triggered.</summary>
+        public List<TriggerItem> ps { get; } = new List<TriggerItem>();
+
+        /// <summary>The open project (Project).</summary>
+        public QAX CurrentProject => Project;
+
+        /// <summary>The program's instance registration.</summary>
+        public InstanceManager InstanceManager { get; } = new InstanceManager();
     }
 }

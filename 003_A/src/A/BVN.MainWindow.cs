@@ -32,5 +32,27 @@ namespace A
             // The layered-soil constants' formulas are in no file.
             throw new NotSupportedException("BVN.O(layers, ref constants, ref values): the layered-soil constants are in no file.");
         }
+
+        // xw6:
+        /// <summary>The node lines of the power-frequency (AC) touch voltages that may continue (XW.10's CalculateAcSafetyVoltages).</summary>
+        public static List<JLX> kwy(IG app)
+        {
+            // Which node lines continue is in no file.
+            throw new NotSupportedException("BVN.kwy(IG): the AC touch voltages' continuing node lines are in no file.");
+        }
+
+        /// <summary>The node lines and integration lengths of the AC touch voltages for the listed element ids (XW.10: the project's list, or the elements' own ids).</summary>
+        public static void O(List<string> ids, List<XGSLab.ElementEx> elements, ref List<JLX> nodeLines, ref List<Complex> integrationLengths)
+        {
+            // How the node lines and integration lengths are built is in no file.
+            throw new NotSupportedException("BVN.O(ids, elements, ref lines, ref lengths): the AC touch voltages' integration lengths are in no file.");
+        }
+
+        /// <summary>Sets each conductor's element count from its layer's fragmentation level (XW.7's YX without the global set).</summary>
+        public static void O(List<Conductors> conductors)
+        {
+            // How each layer's level sets the conductors' element counts before the rebuild is in no file.
+            throw new NotSupportedException("BVN.O(conductors): the per-layer fragmentation of the conductors is in no file.");
+        }
     }
 }

@@ -649,5 +649,10 @@ namespace A
 
 		/// <summary>The number of errors the last check found (the project panel shows it as the debug total).</summary>
 		public int fcq => Errors.Count;
+
+		// xw6:
+		/// <summary>The main window's check handler once attached (XGSLab XW.2 attaches its handler to
+		/// the check's messages only while this is unset, so repeated checks subscribe it once).</summary>
+		public WL ffj;
 	}
 }

@@ -480,5 +480,23 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+        // xw6:
+        /// <summary>The animation step of the parametric analysis window (XW.6 starts the open window's animation with it, or opens the window with it).</summary>
+        double op { get; set; }
+
+        /// <summary>The animation step of the electric field area window, as op.</summary>
+        double oq { get; set; }
+
+        /// <summary>The animation step of the magnetic field area window, as op.</summary>
+        double os { get; set; }
+
+        /// <summary>The NETS buses and cells marked as triggered (BVN.6 flags the result rows of the buses/cells listed here; the main window clears it with the shared data).</summary>
+        List<TriggerItem> ps { get; }
+
+        /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>
+        QAX CurrentProject { get; }
+
+        /// <summary>The program's instance registration, released when the main window has closed (XGSLab XW.AN).</summary>
+        InstanceManager InstanceManager { get; }
     }
 }

@@ -760,5 +760,24 @@ namespace A
         }
         #endregion
 
+        // xw6:
+        private System.ComponentModel.RunWorkerCompletedEventHandler backworkerFinished;
+
+        /// <summary>
+        /// A handler of the calculation worker's end (XGSLab XW.PostproResults adds its own while
+        /// none is set): setting it makes the worker (XN) if there is none and hooks the handler to
+        /// the worker's RunWorkerCompleted in place of the one set before.
+        /// </summary>
+        public System.ComponentModel.RunWorkerCompletedEventHandler BackworkerfinishedEventHandler
+        {
+            get { return backworkerFinished; }
+            set
+            {
+                XN();
+                BckWorker.RunWorkerCompleted -= backworkerFinished;
+                backworkerFinished = value;
+                BckWorker.RunWorkerCompleted += backworkerFinished;
+            }
+        }
     }
 }

@@ -99,5 +99,11 @@ namespace A
         {
             O(entry);
         }
+
+        // xw6:
+        /// <summary>The text put before an error's message when the main window reports a failure
+        /// (XW.2's catch blocks: Messages.oe + ex.Message); a hidden text under its name, as the
+        /// named tables give.</summary>
+        public string oe => "#" + nameof(oe);
     }
 }

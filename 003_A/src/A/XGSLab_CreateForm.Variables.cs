@@ -19,7 +19,7 @@ namespace A
 		private List<Entity> CreatePoints(List<Point3D> points, bool isLine = false)
 		{
             List<Entity> entities = new List<Entity>();
-			Color color = diy.CadManager.JN.FirstOrDefault(layer => layer.Name == XglCadLayers.XglPPV.ToString())?.Color ?? Color.Red;
+			Color color = diy.CadManager.AllLayers.FirstOrDefault(layer => layer.Name == XglCadLayers.XglPPV.ToString())?.Color ?? Color.Red;
 			double radius = XglGlobalVars.XglArrowBaseSize;
 			if (isLine)
 			{

@@ -202,7 +202,7 @@ namespace A
           complex1 = acTv.RefValAcTV;
         // Only the first entry of the filtered limits supplies the condition and body-resistance
         // table. An empty minPotLimitList throws here, and the outer catch then logs the error.
-        SortedList<double, double> dictRhoSlicesConditionAndBodyResistance = BVN.O(this.moApp, (Conditions) minPotLimitList[0].el_Cond, (BodyRes) minPotLimitList[0].el_BodyRes);
+        SortedList<double, double> dictRhoSlicesConditionAndBodyResistance = XGSLab.Utilities.BVN.SetTouchMaxDefValues(this.moApp, (Conditions) minPotLimitList[0].el_Cond, (BodyRes) minPotLimitList[0].el_BodyRes);
         List<PpvAc> resultList = Enumerable.ToList<PpvAc>((IEnumerable<PpvAc>) BVN.O(this.moApp, EnumPPRes.PP_Surface));
         int count = resultList.Count;
         int currentStep = 0;

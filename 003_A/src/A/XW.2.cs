@@ -213,10 +213,11 @@ public partial class XW : XtraForm {
                 return;
             }
             moApp.Storage.FN(false, true);
-            // The sphere and grid element counts are compared against the licence limit
-            // separately, so either one alone exceeding it triggers the warning.
-            if (moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Sph).ToList().Count > moApp.PrLic.SizeLimit
-                || moApp.OnElements.Where((ElementEx x) => x.DocumentType == MeshType.Grd).ToList().Count > moApp.PrLic.SizeLimit)
+            // The licence's two element counts (ItemDim_ and ItemDim_DM below 0, as XGSLab's
+            // XW.Calculate counts them) are compared against the licence limit separately, so
+            // either one alone exceeding it triggers the warning.
+            if (moApp.OnElements.Where((ElementEx x) => x.ItemDim_ < 0).ToList().Count > moApp.PrLic.SizeLimit
+                || moApp.OnElements.Where((ElementEx x) => x.ItemDim_DM < 0).ToList().Count > moApp.PrLic.SizeLimit)
             {
                 // Cancelling here leaves the status as NetworkDesigned and the soil model
                 // untouched.
@@ -343,9 +344,9 @@ public partial class XW : XtraForm {
                 return false;
             }
             moApp.Calc.CalcSaved = moApp.Storage.kwq(false);
-            // Every element is re-enabled in Pos order before the status is reset to
+            // Every element is re-enabled in index (idx) order before the status is reset to
             // NetworkDesigned.
-            foreach (ElementEx element in moApp.OnElements.OrderBy((ElementEx x) => x.Pos).ToList<ElementEx>())
+            foreach (ElementEx element in moApp.OnElements.OrderBy((ElementEx x) => x.idx).ToList<ElementEx>())
             {
                 element.Enabled = true;
             }
@@ -564,14 +565,15 @@ public partial class XW : XtraForm {
 
     /// <summary>
     /// Only one area statistics window is kept. Its close handler clears the field so the next call
-    /// builds a new one.
+    /// builds a new one. Focusing it rebinds the detail panel with no page (MN), as the graph
+    /// windows switch the panel's page on Enter.
     /// </summary>
     private void O(AreaVisualization area)
     {
         if (abk == null)
         {
             abk = new LT(moApp, area, EnumerationGraph.IDs3DSummarizedStatisticsArea);
-            abk.RN += new EventHandler(MN);
+            abk.Enter += new EventHandler(MN);
             abk.FormClosed += new FormClosedEventHandler(CN);
             abk.Text = DateTime.Now.ToString("dd-MM-yyyy_HH_mm_ss xxxxxx");
             DocumentsHelper.O(abk);

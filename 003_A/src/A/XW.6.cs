@@ -357,12 +357,13 @@ namespace A
 				}
 				else if (O == GDN.O(30501) || O == GDN.O(30536))
 				{
-					this.OF(HFX.AX, 0.0);
+					this.OpenParamAnalysis(HFX.AX, 0.0);
 				}
 				else if (O == GDN.O(30581))
 				{
 					// Only one of the parametric, EF and MF area forms is kept open: the other two
-					// are closed, and the target form is refreshed if present or opened otherwise.
+					// are closed, and the target form's animation is started with the step if
+					// present, or the form is opened otherwise.
 					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
 					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
 					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
@@ -376,12 +377,12 @@ namespace A
 					}
 					if (paramForm != null)
 					{
-						paramForm.RN(this.moApp.op);
+						paramForm.StartAnimation(this.moApp.op);
 						((Control)paramForm).BringToFront();
 					}
 					else
 					{
-						this.OF(HFX.AX, this.moApp.op);
+						this.OpenParamAnalysis(HFX.AX, this.moApp.op);
 					}
 				}
 				else if (O == GDN.O(30606))
@@ -393,7 +394,7 @@ namespace A
 					{
 						paramForm.Close();
 					}
-					this.OF(HFX.AX, this.moApp.op);
+					this.OpenParamAnalysis(HFX.AX, this.moApp.op);
 				}
 				else if (O == GDN.O(30635))
 				{
@@ -401,11 +402,11 @@ namespace A
 					if (paramForm != null)
 					{
 						((Control)paramForm).BringToFront();
-						// MN runs only when the form's RN flag is set; when no form is open this
-						// command does nothing.
-						if (paramForm.RN)
+						// The animation is stopped only while it runs (ZAN's IsAnimating); when no
+						// form is open this command does nothing.
+						if (paramForm.IsAnimating)
 						{
-							paramForm.MN();
+							paramForm.StopAnimation();
 						}
 					}
 				}
@@ -424,7 +425,7 @@ namespace A
 					}
 					if (efForm != null)
 					{
-						efForm.RN(this.moApp.oq);
+						efForm.StartAnimation(this.moApp.oq);
 						((Control)efForm).BringToFront();
 					}
 					else
@@ -447,9 +448,9 @@ namespace A
 					if (efForm != null)
 					{
 						((Control)efForm).BringToFront();
-						if (efForm.RN)
+						if (efForm.IsAnimating)
 						{
-							efForm.MN();
+							efForm.StopAnimation();
 						}
 					}
 				}
@@ -468,7 +469,7 @@ namespace A
 					}
 					if (mfForm != null)
 					{
-						mfForm.RN(this.moApp.os);
+						mfForm.StartAnimation(this.moApp.os);
 						((Control)mfForm).BringToFront();
 					}
 					else
@@ -491,9 +492,9 @@ namespace A
 					if (mfForm != null)
 					{
 						((Control)mfForm).BringToFront();
-						if (mfForm.RN)
+						if (mfForm.IsAnimating)
 						{
-							mfForm.MN();
+							mfForm.StopAnimation();
 						}
 					}
 				}

@@ -502,8 +502,9 @@ namespace A
             {
                 ZAX zAX = new ZAX(moApp.Project.QN);
                 zAX.O(moApp.Project.GN, true);
-                // If another user changed the project, it is closed and the open is refused.
-                if (zAX.AN())
+                // If another user changed the project, it is closed and the open is refused. ZAX.AN
+                // reads the stored flag (0 with no row, -1 on a read error): a positive value is a change.
+                if (zAX.AN() > 0)
                 {
                     zAX.AN();
                     moApp.Project.CloseProject(false, false);

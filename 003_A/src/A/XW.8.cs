@@ -232,7 +232,7 @@ namespace A
                         // has a CAD error.
                         if (moApp.CadManager.XN(true, out res) == false)
                         {
-                            throw new Exception(moApp.CadManager.XN.ToString());
+                            throw new Exception(string.Join(Environment.NewLine, moApp.CadManager.Errors));
                         }
 
                         // If the user declines to continue after a CAD error, loading stops here.
@@ -496,7 +496,7 @@ namespace A
                                                         // result's IDElement, as XW.7 looks up a foot's).
                                                         // SingleOrDefault throws if more than one result
                                                         // shares the same IDElement.
-                                                        foreach (var oElemEx in moApp.OnElements.OrderBy(el => el.FN))
+                                                        foreach (var oElemEx in moApp.OnElements.OrderBy(el => el.idx))
                                                         {
                                                             r = moApp.Results.gef.SingleOrDefault(g => g.IDElement == oElemEx.idx);
                                                             if (r != null)

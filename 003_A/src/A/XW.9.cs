@@ -131,7 +131,7 @@ namespace A
                 agg.Caption = GDN.O(7398);
                 aec.Caption=GDN.O(7398);
                 aeb.Caption=GDN.O(7398);
-                this.Text = A.VL.O;
+                this.Text = Application.ProductName;
                 ady.SelectedPage=afd;
 
                 if (DetailPanel!=null)

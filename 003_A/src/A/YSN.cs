@@ -101,5 +101,17 @@ namespace A
                 yield return new Vector3D(normals[i, 0], normals[i, 1], normals[i, 2]);
             }
         }
+
+        // xw6:
+        /// <summary>
+        /// The segment as a line in stored units, from its start to its end point, or reversed, as
+        /// O(Conductors, bool) makes a conductor's line (XW.12 turns the segments into lines so).
+        /// </summary>
+        public static Line O(Segments segment, bool reversed)
+        {
+            Point3D start = new Point3D(segment.ly_Xs, segment.ly_Ys, segment.ly_Zs);
+            Point3D end = new Point3D(segment.ly_Xe, segment.ly_Ye, segment.ly_Ze);
+            return reversed ? new Line(end, start) : new Line(start, end);
+        }
     }
 }

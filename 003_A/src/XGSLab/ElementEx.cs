@@ -52,5 +52,24 @@ namespace XGSLab
         public bool aok { get; set; }
         public int ItemDim_ { get; set; } = -1;
         public int ItemDim_DM { get; set; } = -1;
+
+        // xw6:
+        /// <summary>The element's ID under the name the AC safety voltages order the elements by (XW.10).</summary>
+        public int Id => ID;
+
+        /// <summary>The element's ID as text (XW.10 lists the distinct ones for the node lines).</summary>
+        public string IdS => ID.ToString();
+
+        /// <summary>The element's number (its index idx) the coil charts list beside NP (XW.4).</summary>
+        public int N => idx;
+
+        /// <summary>The element's name (its Tag, as XW.5 matches plotted lines with elements) the coil charts list (XW.4).</summary>
+        public string Name => Tag;
+
+        /// <summary>The first number the coil charts list per element (XW.4); no file shows where it comes from, so it is kept as set.</summary>
+        public int NP { get; set; }
+
+        /// <summary>The kind of soil point the element is (XW.7 exports the tower feet); none until set.</summary>
+        public global::A.SOILPOINTTYPE FP { get; set; }
     }
 }

@@ -200,7 +200,8 @@ namespace A
                 Bitmap legendImage = new Bitmap(HFX.UN, HFX.CN + 1);
                 LT window = new LT(moApp, null, EnumerationGraph.NetsCellsGraph);
                 window.Text = DateTime.Now.ToString(GDN.O(5105));
-                CellsGraphBuilder builder = new CellsGraphBuilder(window.Chart.Surface);
+                // The builder draws on the window's graph (LT's coz, the graph its RN sets and shows).
+                CellsGraphBuilder builder = new CellsGraphBuilder(window.coz);
                 foreach (string key in cellKeys)
                 {
                     // The last underscore-separated part is the direction label and the earlier

@@ -824,7 +824,7 @@ namespace A
                 }
 
                 DH newForm = new DH(moApp);
-                newForm.RN += VN;
+                newForm.DataChanged += VN;
                 ((OJX)DocumentsHelper).O(newForm);
                 newForm.Show();
             }

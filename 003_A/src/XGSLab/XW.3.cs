@@ -100,7 +100,7 @@ namespace A
                 FilterIndex = 1,
                 RestoreDirectory = true,
                 FileName = "",
-                InitialDirectory = moApp.Project.PN
+                InitialDirectory = moApp.Project.DocumentsFolder
             };
 
 

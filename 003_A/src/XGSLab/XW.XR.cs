@@ -583,7 +583,7 @@ namespace A
 
         private void BdProOpen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetFileDataFromProgram(moApp.Project.O, showOptions:true);
+            SetFileDataFromProgram(moApp.Project.DatabasePath, showOptions:true);
 
             InitializeYAxisView();
         }

@@ -11,5 +11,13 @@ namespace XglCommons.Classes
         /// <summary>Whether the results drawing builds the triangulated sheet; set from the
         /// project panel's sheet check box.</summary>
         public bool ComputeSheet { get; set; }
+
+        // xw6:
+        /// <summary>The viewer's step before an interconnection results file is read into its model (XW.7).</summary>
+        public void XN()
+        {
+            // What the viewer does before the import is in no file.
+            throw new System.NotSupportedException("ModelViewer.XN(): the viewer's step before an interconnection results import is in no file.");
+        }
     }
 }

@@ -138,5 +138,13 @@ namespace ValvoZa.Classes.Support
             feasibility_dist = new float[1];
             degree_infeasibility = new float[1];
         }
+
+        // xw6:
+        /// <summary>Reads an interconnection results file (XW.7's import of the interconnection studies' .o2p/.o2d results) into the model.</summary>
+        public void AN(String file)
+        {
+            // The interconnection results' file format is in no file (ReadLCA_OBJ_AS_ACFile reads OBJ vertices only).
+            throw new NotSupportedException("AC_SHIELD_ADV.AN(file): the interconnection results' file format is in no file.");
+        }
     }
 }

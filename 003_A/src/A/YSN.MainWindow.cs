@@ -1,0 +1,23 @@
+using System;
+
+namespace A
+{
+    // xw6: YSN members the main window calls with the application object (a file of their own,
+    // since YSN.cs builds without IG); each throws NotSupportedException, saying which rule is missing.
+    public static partial class YSN
+    {
+        /// <summary>The step XW.12 runs on the project after the anchor debug calculation, before it reads the point cloud's scale.</summary>
+        public static void O(IG app)
+        {
+            // What this step builds is in no file.
+            throw new NotSupportedException("YSN.O(IG): the step after the anchor debug calculation is in no file.");
+        }
+
+        /// <summary>The default scale of the shield's point cloud view (XW.12 after the anchor debug calculation; EPN when no scale is set).</summary>
+        public static double kze(IG app)
+        {
+            // How the default scale is worked out is in no file.
+            throw new NotSupportedException("YSN.kze(IG): the point cloud's default scale is in no file.");
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+
+namespace A
+{
+    // xw6: the message console of another naming that the XGSLab half's OnMessageEx calls (XYh, v31,
+    // ConstantsArchives), joined to this version's plain windows and named texts in the fewest lines.
+    public partial class XW
+    {
+        /// <summary>The message windows of a project (OnMessageEx's ForError and Block messages).</summary>
+        private static class XYh
+        {
+            internal static MessageWindow NN(QAX project) => new MessageWindow();
+        }
+
+        /// <summary>A message window: the text under the title, as an error box.</summary>
+        private sealed class MessageWindow
+        {
+            /// <summary>Shows the text under the title. The image named beside them is not drawn (plain window).</summary>
+            internal void O(string title, string text, string image)
+            {
+                MessageBox.Show(text, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>The texts of a project by name (OnMessageEx's ForError text).</summary>
+        private static class v31
+        {
+            internal static class XS
+            {
+                internal static ProjectTexts Ca(QAX project) => new ProjectTexts();
+            }
+        }
+
+        /// <summary>A named text table that is in no file: each entry is # and its name, as the other named tables.</summary>
+        private sealed class ProjectTexts
+        {
+            internal string AA(string name) => "#" + name;
+        }
+
+        /// <summary>The archive names OnMessageEx hands the message window (a hidden text under its name).</summary>
+        private static class ConstantsArchives
+        {
+            internal static string Avg4 => "#" + nameof(Avg4);
+        }
+
+        /// <summary>The follow-up when the calculation worker has ended (PostproResults hooks it to the worker's end).</summary>
+        private void OnTt_computeFinished(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            // What the XGSLab half does after the worker ends is in no file.
+            throw new System.NotSupportedException("XW.OnTt_computeFinished: the step after the calculation worker ends is in no file.");
+        }
+    }
+}
