@@ -355,5 +355,8 @@ namespace A
 
         /// <summary>The program's instance registration.</summary>
         public InstanceManager InstanceManager { get; } = new InstanceManager();
+
+        /// <summary>The results of the last calculation (its parts' results by name).</summary>
+        public XGSResults XGSResult { get; } = new XGSResults();
     }
 }

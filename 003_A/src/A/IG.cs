@@ -498,5 +498,8 @@ namespace A
 
         /// <summary>The program's instance registration, released when the main window has closed (XGSLab XW.AN).</summary>
         InstanceManager InstanceManager { get; }
+
+        /// <summary>The results of the last calculation: its parts' results by name (XGSLab XW.AddPartResults).</summary>
+        XGSResults XGSResult { get; }
     }
 }

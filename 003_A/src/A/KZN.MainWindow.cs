@@ -19,5 +19,13 @@ namespace A
             // How the drawing activates its elements is in no file.
             throw new NotSupportedException("KZN.QN(): the drawing's element activation is in no file.");
         }
+
+        // xw6:
+        /// <summary>The drawing's refresh after the debug filters are reset (XGSLab XW.AJ, after XN(app)); the flag it hands back is not read there.</summary>
+        public void FN(out bool changed)
+        {
+            // What the drawing refreshes here, and what the flag reports, is in no file.
+            throw new NotSupportedException("KZN.FN(out bool): the drawing's refresh after the debug filter reset is in no file.");
+        }
     }
 }

@@ -330,8 +330,8 @@ namespace A
         }
 
         /// <summary>
-        /// Stores per-part results and, when no computation is running, pushes them to the detail
-        /// panel on the UI thread.
+        /// Stores per-part results (LTN.Parts) and, when no computation is running, pushes them to
+        /// the detail panel on the UI thread.
         /// </summary>
         private void AddPartResults(LTN results)
         {
@@ -339,19 +339,19 @@ namespace A
             {
                 return;
             }
-            if (results.gjf.Count == 0)
+            if (results.Parts.Count == 0)
             {
                 return;
             }
             Invoke(new MethodInvoker(delegate
             {
-                for (int i = 0; i < results.gjf.Count; i++)
+                for (int i = 0; i < results.Parts.Count; i++)
                 {
                     ChillFitResults partResults;
                     // TryAdd keeps the first entry for a part name. A duplicate name leaves the
                     // stored result unchanged, but the panel still receives the newly built
                     // object.
-                    moApp.XGSResult.GetParts().QSS.TryAdd(results.gjf[i].Name, partResults = new ChillFitResults(results.gjf[i].MaxTouch, results.gjf[i].MaxStep, results.gjf[i].MaxTensile, results.gjf[i].MinTouch, results.gjf[i].MinStep, results.gjf[i].MinTensile, results.gjf[i].VA1, results.gjf[i].VA2, results.gjf[i].UVA1, results.gjf[i].UVA2, results.gjf[i].VB1, results.gjf[i].VB2, results.gjf[i].UVB1, results.gjf[i].UVB2, results.gjf[i].MaxZ, results.gjf[i].MinZ));
+                    moApp.XGSResult.GetParts().QSS.TryAdd(results.Parts[i].Name, partResults = new ChillFitResults(results.Parts[i].MaxTouch, results.Parts[i].MaxStep, results.Parts[i].MaxTensile, results.Parts[i].MinTouch, results.Parts[i].MinStep, results.Parts[i].MinTensile, results.Parts[i].VA1, results.Parts[i].VA2, results.Parts[i].UVA1, results.Parts[i].UVA2, results.Parts[i].VB1, results.Parts[i].VB2, results.Parts[i].UVB1, results.Parts[i].UVB2, results.Parts[i].MaxZ, results.Parts[i].MinZ));
                     // While computing, panel updates are deferred so each part does not trigger a
                     // UI refresh.
                     if (moApp.IsComputing == false)
