@@ -12,12 +12,5 @@ namespace A
             // What this step builds is in no file.
             throw new NotSupportedException("YSN.O(IG): the step after the anchor debug calculation is in no file.");
         }
-
-        /// <summary>The default scale of the shield's point cloud view (XW.12 after the anchor debug calculation; EPN when no scale is set).</summary>
-        public static double kze(IG app)
-        {
-            // How the default scale is worked out is in no file.
-            throw new NotSupportedException("YSN.kze(IG): the point cloud's default scale is in no file.");
-        }
     }
 }
