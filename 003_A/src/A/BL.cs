@@ -402,5 +402,26 @@ namespace A
         // bvn6:
         /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
         public int om { get; set; }
+        // xw6:
+        /// <summary>The animation step of the parametric analysis window.</summary>
+        public double op { get; set; }
+
+        /// <summary>The animation step of the electric field area window.</summary>
+        public double oq { get; set; }
+
+        /// <summary>The animation step of the magnetic field area window.</summary>
+        public double os { get; set; }
+
+        /// <summary>The NETS buses and cells marked as triggered.</summary>
+        public List<TriggerItem> ps { get; } = new List<TriggerItem>();
+
+        /// <summary>The open project (Project).</summary>
+        public QAX CurrentProject => Project;
+
+        /// <summary>The program's instance registration.</summary>
+        public InstanceManager InstanceManager { get; } = new InstanceManager();
+
+        /// <summary>The results of the last calculation (its parts' results by name).</summary>
+        public XGSResults XGSResult { get; } = new XGSResults();
     }
 }

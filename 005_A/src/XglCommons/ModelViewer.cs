@@ -17,5 +17,13 @@ namespace XglCommons.Classes
 
         /// <summary>Sets the point cloud view's zoom (the project panel's scale box).</summary>
         public void DefinirZoomX(double scale) => ZoomX = scale;
+
+        // xw6:
+        /// <summary>The viewer's step before an interconnection results file is read into its model (XW.7).</summary>
+        public void XN()
+        {
+            // What the viewer does before the import is in no file.
+            throw new System.NotSupportedException("ModelViewer.XN(): the viewer's step before an interconnection results import is in no file.");
+        }
     }
 }
