@@ -337,5 +337,11 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+        // vnn6:
+        /// <summary>The project is a dynamic simulation; no file sets it.</summary>
+        public bool isDynamicSimulation { get; set; }
+
+        /// <summary>The main window is closing (ZN).</summary>
+        public bool SaveDataBaseStop => ZN;
     }
 }

@@ -876,5 +876,9 @@ namespace A
 			RN(ref image, 1.0, this);
 			XEX.O(cal, panel1, bitmap);
 		}
+
+		// vnn6:
+		/// <summary>Refreshes the unit labels (VN) under the name the mechanical data library calls after a library change.</summary>
+		public void UpdateLabels() => VN();
 	}
 }

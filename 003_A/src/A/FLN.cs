@@ -437,4 +437,19 @@ public class FLN : YIN
 	{
 		return ffh.Project != null && ffh.Project.IsOpen;
 	}
+
+	// vnn6:
+	/// <summary>
+	/// Saves the project as the main window's save command does (XW.JN); true when the project's
+	/// database holds no unsaved change afterwards (the mechanical data library then offers to update
+	/// the project).
+	/// </summary>
+	public bool SaveDataBase()
+	{
+		ffh.MainWindow.JN(true);
+		return ffh.Project != null && !ffh.Project.WorkingDBChanged;
+	}
+
+	/// <summary>Clears the stored results and reloads the tables (FN(deleteFiles, reload)) after a library change, under the name the mechanical data library calls.</summary>
+	public void SaveProReload(bool deleteFiles, bool reload) => FN(deleteFiles, reload);
 }

@@ -480,5 +480,11 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+        // vnn6:
+        /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>
+        bool isDynamicSimulation { get; set; }
+
+        /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as ONN/FXN test ZN.</summary>
+        bool SaveDataBaseStop { get; }
     }
 }

@@ -14,5 +14,12 @@ namespace A
 
         /// <summary>The value is above the upper bound (the bound itself is allowed).</summary>
         public static bool NN(TextEdit edit, double max) => !double.TryParse(edit.Text, out double value) || value > max;
+
+        // vnn6:
+        /// <summary>Alternate shading of the conductor grid's groups (VNN): a group at an even place among the groups (the lighter shade).</summary>
+        public static bool O(int groupIndex) => groupIndex % 2 == 0;
+
+        /// <summary>A group at an odd place (the darker shade); a row whose group is not listed (-1) is neither.</summary>
+        public static bool AN(int groupIndex) => groupIndex % 2 == 1;
     }
 }

@@ -42,5 +42,7 @@ namespace A
         SuccesfulSave = Success,
         SUCCESS = Success,
         Complete = Success,
+        // vnn6:
+        Succes = Success,
     }
 }

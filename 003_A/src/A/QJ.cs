@@ -99,5 +99,9 @@ namespace A
         {
             O(entry);
         }
+
+        // vnn6:
+        /// <summary>Lists a message (O) under the name the mechanical data library calls it by.</summary>
+        public void ShowText(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
     }
 }

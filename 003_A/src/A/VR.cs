@@ -111,5 +111,11 @@ namespace A
             check.ValueChecked = value;
             return check;
         }
+
+        // vnn6:
+        /// <summary>What the conductor grid does with a text built around a shifted column's field name (VNN's translated
+        /// coordinate columns) before it sets the column's format.</summary>
+        // The use of that text (an expression, a filter or a format rule) is in no file.
+        public static void NN(GridView view, string text) => throw new NotSupportedException("VR.NN: what the grid does with a column's text is in no file.");
     }
 }

@@ -58,4 +58,23 @@ namespace A
 
         public static void ShowError(string text, Exception exception, object owner) => VL.O(text, exception, owner);
     }
+
+    // vnn6:
+    /// <summary>
+    /// The conductor types the mechanical data library offers (compared with BUX.CType): the three
+    /// the conductor library window (LXN) lists from the same map, 0, 1 and 2, in that order.
+    /// </summary>
+    internal static class ConductorTypeEnum
+    {
+        public const int Normal = 0;
+        public const int Grounding = 1;
+        public const int Rebar = 2;
+    }
+
+    /// <summary>The message colours of the main window's message list (QJ's code text, as HFX names them).</summary>
+    internal static class MessageColors
+    {
+        public const string Success = HFX.UF;
+        public const string Warning = HFX.WarningColor;
+    }
 }

@@ -18,6 +18,9 @@ using PRIROBEXLibrary.Classes;
 #region ExternalFiles
 using G = ValvoZa.EntityHelpers;
 #endregion
+// vnn6: the main window and its message kinds under the other naming's names
+using Shell = A.XW;
+using MessageType = A.OF;
 using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace A
@@ -1045,7 +1048,7 @@ e)
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(ValvoZa.PsEditor.ComboMapper);
+            this.bindingSource1.DataSource = typeof(XGSLab.BaseClasses.EnumMapItem);
             // 
             // BandConType
             // 
@@ -1077,7 +1080,7 @@ e)
             // 
             // bindingSource2
             // 
-            this.bindingSource2.DataSource = typeof(ValvoZa.PsEditor.ComboMapper);
+            this.bindingSource2.DataSource = typeof(XGSLab.BaseClasses.EnumMapItem);
             // 
             // mchn_btnSec
             // 
@@ -1109,7 +1112,7 @@ e)
             // 
             // bindingSource4
             // 
-            this.bindingSource4.DataSource = typeof(ValvoZa.PsEditor.ConTypeMapper);
+            this.bindingSource4.DataSource = typeof(BUX);
             // 
             // gridBandDescription
             // 
@@ -1332,7 +1335,7 @@ e)
             // bindingSource3
             // 
             this.bindingSource3.AllowNew = false;
-            this.bindingSource3.DataSource = typeof(ValvoZa.PsEditor.ComboMapper);
+            this.bindingSource3.DataSource = typeof(XGSLab.BaseClasses.EnumMapItem);
             // 
             // group3
             // 
@@ -1522,5 +1525,19 @@ e)
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItembtnSecLenght;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItembtnGround;
         #endregion
+
+        // vnn6: the other naming's helpers, joined to this program's as the twin library window (LXN) does the same steps.
+        /// <summary>Writes the library's changes to the project database: CN, as LXN does after its removal.</summary>
+        private void SetLibraryCursor() => CN();
+
+        /// <summary>The project steps of the library window.</summary>
+        private static class ProjectHelper
+        {
+            /// <summary>Before the removal: LXN reads the project's information row at that step (YB.krv).</summary>
+            public static void BeginProjectChange(IG app) => YB.krv(app);
+
+            /// <summary>Marks the project modified (IG.MarkModified); the flag's role no caller shows.</summary>
+            public static void SetProjectModified(IG app, bool flag) => app.MarkModified();
+        }
     }
 }

@@ -538,6 +538,13 @@ namespace A {
 
         /// <summary>CrossesZeroLevel under the name RPN's area map calls it by (whether the area has an air interface at Z = 0).</summary>
         public bool O(XGSLabGlobals.Enums.EnumerationGraph plotType) => CrossesZeroLevel(plotType);
+
+        // vnn6:
+        /// <summary>
+        /// A result grid point into the area's own frame (ToRelative), where the area map lays its
+        /// values out by X and Y (RPN reads the absolute Z for the air interface first).
+        /// </summary>
+        public void O(Point3D point) => ToRelative(point);
     }//COORDINATE ASSOLUTE <-> COORDINATE RELATIVE ALLA MESH
     /// <summary>
     /// This is a plain record with public fields and no validation.

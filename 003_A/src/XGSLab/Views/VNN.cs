@@ -33,6 +33,8 @@ namespace A
 		private ProjectUnits ekc;
 		private List<Conductors> ekd = new List<Conductors>();
 		private bool eke;
+		/// <summary>The source layer names by library kind (BVN.QN's number as the key), read by the Source_Layer column; no file fills it.</summary>
+		private List<KeyValuePair<int, string>> ekf = new List<KeyValuePair<int, string>>();
 		private List<LibConductors> ekg;
 		private List<LibCables> ekh;
 		private List<LibLines> eki;
@@ -184,7 +186,7 @@ namespace A
 			}
             // Builds the default conductors the new-conductor editor starts from; the fourth
             // argument is 10.0 and the others are zero, false or null.
-            List<Conductors> conductorsWithDefault = BVN.O(diy, 0.0, 0.0, 0.0, 10.0, 0.0, 0.0, false, 0, null);
+            List<Conductors> conductorsWithDefault = XGSLab.Utilities.BVN.ToConductors(diy, 0.0, 0.0, 0.0, 10.0, 0.0, 0.0, false, 0, null);
             FNN vl31LibConductorEdit = new FNN(diy, conductorsWithDefault, true);
 			// The editor's RN event is wired to ZN, so the editor can trigger a save while it is
 			// still open.

@@ -165,7 +165,7 @@ namespace A
                 {
                     int idx2 = (int)gridView.GetListSourceRowCellValue(AN.ListSourceRowIndex, "idx");
                     string sourceLayerString;
-                    sourceLayerString = BVN.QN(idx2);
+                    sourceLayerString = BVN.QN(idx2).ToString();
                     var sourceLayerItem = ekf.FirstOrDefault(pair => pair.Key.ToString() == sourceLayerString);
                     AN.Value = sourceLayerItem.Value;
                 }

@@ -756,5 +756,52 @@ namespace XGSLabData.db
 
         /// <summary>The conductor's length (ly_L) under the name BVN.2's renumbering sorts by; not stored.</summary>
         public double Length => ly_L;
+
+        // vnn6: the guide project's conductor grid columns (GuideProject/VNN names them with nameof)
+        /// <summary>Earth-return impedance (el_Ze), under the grid's names without the element prefix.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Re { get => el_Ze_Re; set => el_Ze_Re = value; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Im { get => el_Ze_Im; set => el_Ze_Im = value; }
+        /// <summary>Guide conductor: the role that is not Source (source_type false), as the grid's edit rules read it.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped] public bool Guide { get => !source_type; set => source_type = !value; }
+        /// <summary>Resistance, strand radius and thickness shown in the guide grid.</summary>
+        public double R0 { get; set; }
+        public double StrandR { get; set; }
+        public double Thickness { get; set; }
+        /// <summary>Reactance, resistance and impedance (d, s sets), the smoke excitation and the mutual/zero-sequence impedances.</summary>
+        public double d_Xd { get; set; }
+        public double d_Rd { get; set; }
+        public double d_Zd { get; set; }
+        public double Rex_Smk { get; set; }
+        public double Xex_Smk { get; set; }
+        public double d_Xs { get; set; }
+        public double d_Rs { get; set; }
+        public double d_Zs { get; set; }
+        public double Zm_Re0 { get; set; }
+        public double Zm_Im0 { get; set; }
+        public double Z0k_Re { get; set; }
+        public double Z0k_Im { get; set; }
+        public double Z0j_Re { get; set; }
+        public double Z0j_Im { get; set; }
+        /// <summary>Start/end series impedance and start/end shunt admittance.</summary>
+        public double ks_ZsReal { get; set; }
+        public double ks_ZsImag { get; set; }
+        public double ke_ZsReal { get; set; }
+        public double ke_ZsImag { get; set; }
+        public double is_Ys_Re { get; set; }
+        public double is_Ys_Im { get; set; }
+        public double ie_Ys_Re { get; set; }
+        public double ie_Ys_Im { get; set; }
+        /// <summary>Number of cuts and of groups.</summary>
+        public int CutsCount { get; set; }
+        public int n_groups { get; set; }
+        /// <summary>Affection factors, load, external reactance/resistance/impedance and the expert spacing.</summary>
+        public double Affection { get; set; }
+        public double Affection2 { get; set; }
+        public double load { get; set; }
+        public double Xext { get; set; }
+        public double Rext { get; set; }
+        public double m_expertSpacing { get; set; }
+        public double Zext_Re { get; set; }
+        public double Zext_Im { get; set; }
     }
 }

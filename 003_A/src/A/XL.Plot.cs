@@ -1,0 +1,97 @@
+using System;
+using System.Numerics;
+
+namespace A
+{
+    // vnn6: the area map's (RPN) value helpers.
+    public static partial class XL
+    {
+        /// <summary>
+        /// A grid value of the area map: the complex part the panel chose (as HTN.XN takes it: magnitude,
+        /// real or imaginary; any other part gives 0), on the plot's scale (see the scale overload).
+        /// </summary>
+        public static double O(Complex value, VF part, UF scale)
+        {
+            double scalar;
+            switch (part)
+            {
+                case VF.Magnitude:
+                case VF.Module:
+                    scalar = Complex.Abs(value);
+                    break;
+                case VF.Real:
+                    scalar = value.Real;
+                    break;
+                case VF.Imaginary:
+                    scalar = value.Imaginary;
+                    break;
+                default:
+                    scalar = 0;
+                    break;
+            }
+            return O(scalar, scale);
+        }
+
+        /// <summary>
+        /// A field value of the area map: the phasor part the panel chose, of the value itself
+        /// (Magnitude, Real, Imaginary; Module and Absolute are its magnitude, as RPN's ToNumParts reads
+        /// them) or of its X, Y or Z component, as the project panel's field limits take them; then the
+        /// plot's scale.
+        /// </summary>
+        public static double O(Complex value, Complex x, Complex y, Complex z, UF scale, IF part)
+        {
+            double scalar;
+            switch (part)
+            {
+                case IF.Magnitude: case IF.Module: case IF.Absolute: scalar = value.Magnitude; break;
+                case IF.Real: scalar = value.Real; break;
+                case IF.Imaginary: scalar = value.Imaginary; break;
+                case IF.MagnitudeX: scalar = x.Magnitude; break;
+                case IF.MagnitudeY: scalar = y.Magnitude; break;
+                case IF.MagnitudeZ: scalar = z.Magnitude; break;
+                case IF.RealX: scalar = x.Real; break;
+                case IF.RealY: scalar = y.Real; break;
+                case IF.RealZ: scalar = z.Real; break;
+                case IF.ImaginaryX: scalar = x.Imaginary; break;
+                case IF.ImaginaryY: scalar = y.Imaginary; break;
+                case IF.ImaginaryZ: scalar = z.Imaginary; break;
+                default:
+                    // The other parts (rms and absolute values of components, directions) are in no file.
+                    throw new NotSupportedException("XL.O: the phasor part " + part + " is in no file.");
+            }
+            return O(scalar, scale);
+        }
+
+        /// <summary>
+        /// A value on a plot scale: linear as it is; logarithmic as its base-10 logarithm (the legends
+        /// show 10 to the stored power, see AN(value, logarithmic)); dB_10 and dB20 in decibels, 10 and
+        /// 20 times the base-10 logarithm, as their names read.
+        /// </summary>
+        static double O(double value, UF scale)
+        {
+            switch (scale)
+            {
+                case UF.Linear: return value;
+                case UF.Logarithmic: return Math.Log10(value);
+                case UF.dB_10: return 10.0 * Math.Log10(value);
+                case UF.dB20: return 20.0 * Math.Log10(value);
+                default:
+                    // The exponential and hot-spot scales are in no file.
+                    throw new NotSupportedException("XL.O: the plot scale " + scale + " is in no file.");
+            }
+        }
+
+        /// <summary>A filter value on the map's scale: in decibels (10 log10, the dB_10 scale) when the plot is in decibels, else as it is.</summary>
+        public static double O(double value, bool isDecibel) => isDecibel ? O(value, UF.dB_10) : value;
+
+        /// <summary>
+        /// a lies above b beyond the tolerances: by more than the larger of the relative one (of the
+        /// larger size) and the absolute one. The map warns when its minimum filter lies above every value.
+        /// </summary>
+        public static bool CN(double a, double b, double relative, double absolute)
+            => a - b > Math.Max(relative * Math.Max(Math.Abs(a), Math.Abs(b)), absolute);
+
+        /// <summary>a lies below b beyond the tolerances (see CN); the map warns when its maximum filter lies below every value.</summary>
+        public static bool EN(double a, double b, double relative, double absolute) => CN(b, a, relative, absolute);
+    }
+}
