@@ -34,9 +34,10 @@ namespace A
             public int O(LibLines item) => item.ID;
             public int O(LibSC item) => item.ID;
 
-            // Which of the project's conductors are the ones just imported (paired by position
-            // with the file's conductors) is in no file.
-            public bool ldu(Conductors conductor) => throw new NotSupportedException();
+            // vnn6: the just-imported conductors are the ones with no drawing yet: an imported row is
+            // added through ConductorsExp.CloneToBase, which sets IdCad 0, and the CAD code reads
+            // IdCad 0 as "not yet drawn" (KZN). Local keeps them in the order they were added.
+            public bool ldu(Conductors conductor) => conductor.IdCad == 0;
         }
 
         /// <summary>
