@@ -8,7 +8,7 @@ namespace A
     {
         /// <summary>
         /// A grid value of the area map: the complex part the panel chose (as HTN.XN takes it: magnitude,
-        /// real or imaginary; any other part gives 0), on the plot's scale (see the scale overload).
+        /// real or imaginary; any other part gives 0), on the plot's scale (see O(value, scale)).
         /// </summary>
         public static double O(Complex value, VF part, UF scale)
         {
@@ -64,8 +64,9 @@ namespace A
 
         /// <summary>
         /// A value on a plot scale: linear as it is; logarithmic as its base-10 logarithm (the legends
-        /// show 10 to the stored power, see AN(value, logarithmic)); dB_10 and dB20 in decibels, 10 and
-        /// 20 times the base-10 logarithm, as their names read.
+        /// show 10 to the stored power, see AN(value, logarithmic)); dB_10 also as its base-10 logarithm
+        /// (RPN shifts the magnetic field's dB_10 values by 6 where it scales linear ones by 1e6, and
+        /// compares its filters on that scale through O(value, true)).
         /// </summary>
         static double O(double value, UF scale)
         {
@@ -73,16 +74,12 @@ namespace A
             {
                 case UF.Linear: return value;
                 case UF.Logarithmic: return Math.Log10(value);
-                case UF.dB_10: return 10.0 * Math.Log10(value);
-                case UF.dB20: return 20.0 * Math.Log10(value);
+                case UF.dB_10: return O(value, true);
                 default:
-                    // The exponential and hot-spot scales are in no file.
+                    // The dB20, exponential and hot-spot scales are in no file.
                     throw new NotSupportedException("XL.O: the plot scale " + scale + " is in no file.");
             }
         }
-
-        /// <summary>A filter value on the map's scale: in decibels (10 log10, the dB_10 scale) when the plot is in decibels, else as it is.</summary>
-        public static double O(double value, bool isDecibel) => isDecibel ? O(value, UF.dB_10) : value;
 
         /// <summary>
         /// a lies above b beyond the tolerances: by more than the larger of the relative one (of the

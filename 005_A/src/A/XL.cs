@@ -59,5 +59,16 @@ namespace A
         {
             throw new System.NotSupportedException("XL.AN(string, int): what is done to the text is shown nowhere.");
         }
+
+        // bvn6:
+        /// <summary>
+        /// A shown legend value back to the stored scale (IBN's exponential labels turn a label value
+        /// back into the exponent before mapping it to a height): the inverse of AN(value,
+        /// logarithmic), the base-10 logarithm on a logarithmic scale, else the value as it is.
+        /// </summary>
+        public static double O(double value, bool logarithmic)
+        {
+            return logarithmic ? System.Math.Log10(value) : value;
+        }
     }
 }
