@@ -423,5 +423,11 @@ namespace A
 
         /// <summary>The results of the last calculation (its parts' results by name).</summary>
         public XGSResults XGSResult { get; } = new XGSResults();
+        // vnn6:
+        /// <summary>The project is a dynamic simulation; no file sets it.</summary>
+        public bool isDynamicSimulation { get; set; }
+
+        /// <summary>The main window is closing (ZN).</summary>
+        public bool SaveDataBaseStop => ZN;
     }
 }

@@ -555,5 +555,11 @@ namespace A
 
         /// <summary>The results of the last calculation: its parts' results by name (XGSLab XW.AddPartResults).</summary>
         XGSResults XGSResult { get; }
+        // vnn6:
+        /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>
+        bool isDynamicSimulation { get; set; }
+
+        /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as ONN/FXN test ZN.</summary>
+        bool SaveDataBaseStop { get; }
     }
 }

@@ -28,5 +28,11 @@ namespace A
         /// </summary>
         public static bool O(TextEdit first, TextEdit second) =>
             !double.TryParse(first.Text, out double inner) || !double.TryParse(second.Text, out double outer) || inner >= outer;
+        // vnn6:
+        /// <summary>Alternate shading of the conductor grid's groups (VNN): a group at an even place among the groups (the lighter shade).</summary>
+        public static bool O(int groupIndex) => groupIndex % 2 == 0;
+
+        /// <summary>A group at an odd place (the darker shade); a row whose group is not listed (-1) is neither.</summary>
+        public static bool AN(int groupIndex) => groupIndex % 2 == 1;
     }
 }

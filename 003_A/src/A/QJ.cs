@@ -105,5 +105,8 @@ namespace A
         /// (XW.2's catch blocks: Messages.oe + ex.Message); a hidden text under its name, as the
         /// named tables give.</summary>
         public string oe => "#" + nameof(oe);
+        // vnn6:
+        /// <summary>Lists a message (O) under the name the mechanical data library calls it by.</summary>
+        public void ShowText(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
     }
 }
