@@ -144,9 +144,9 @@ namespace A
             Complex complex15 = NBN.O(JN, complex7, complex8, complex1, complex2, complex3, complex9, complex12, complex11);
 
             b = d + AN.C.ToString() + co +
-                PE.AN(e, FN) + XL.O(PE.O(num1, FN == ProjectUnits.English), 4) + co +
-                PE.AN(f, FN) + XL.O(PE.O(num2, FN == ProjectUnits.English), 4) + co +
-                PE.AN(i, FN) + XL.O(PE.O(num3, FN == ProjectUnits.English), 4) + co +
+                NBN.O(e, FN) + XL.O(PE.O(num1, FN == ProjectUnits.English), 4) + co +
+                NBN.O(f, FN) + XL.O(PE.O(num2, FN == ProjectUnits.English), 4) + co +
+                NBN.O(i, FN) + XL.O(PE.O(num3, FN == ProjectUnits.English), 4) + co +
                 k + AN.Tag;
             // Marine obstruction results show only the element, coordinates and tag.
             if (O.Module != XGSLabModule.MarineObstruction)

@@ -207,6 +207,12 @@ namespace A
       return 1 + this.ID.ToString() + 2 + this.X.ToString() + 3 + Y.ToString() + 4 + Z.ToString() + 5 + this.Conductor.ToString() + 6 + this.Initial.ToString() + 7 + this.Mark.ToString();
 
     }
+    // calc6:
+    /// <summary>
+    /// Whether the terminal joins the terminals near it (FQN groups only connected neighbours into a
+    /// node). No file marks a terminal disconnected, so every terminal starts connected.
+    /// </summary>
+    public bool Connected { get; set; } = true;
   }
 
   #endregion

@@ -199,5 +199,13 @@ namespace A
             ewe = aux3;
             aplicarscl = aux4;
         }
+
+        // calc6:
+        /// <summary>A plain box (the shield results' box in plane, CalcInfosShield): no reference text, a zero value, and the
+        /// options of a default ORX (all off).</summary>
+        public TCX(string nombre, double ux3d, double uy3d, double mx3d, double my3d, double uz3d, double alfa, double beta, double len, double width, double stepL, double stepW, int numInjRef)
+            : this(nombre, ux3d, uy3d, mx3d, my3d, uz3d, alfa, beta, len, width, stepL, stepW, numInjRef, "", Complex.Zero, false, false, false)
+        {
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace XGSLab.Classes
     private string GetAliasFromGPR(int iElectId)
     {
       string sAlias = "";
-      if (this._oApp.Status.oEetapas >= ProcessStatus.EEtapas.Processed)
+      if (this._oApp.Status.Value >= XGSLabGlobals.Enums.XGSLabStatusEnum.Processed)
       {
         if (_oApp.Module == XGSLabGlobals.Enums.XGSLabModule.SOIL_S2_FEM_XT)
         {

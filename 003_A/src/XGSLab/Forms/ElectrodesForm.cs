@@ -132,7 +132,8 @@ namespace XGSLab.Forms
                                       NamespaceX.Language.GetEnglishItem("LOCALIZE", "ENGLISH_PROJECT"), ""))
                     {
                         NamespaceX.Status.SetChanged(XGSLabStatusEnum.DEFAULT);
-                        NamespaceX.Storage.SaveAs(false, true);
+                        // Saved as the main window saves (XW.9): the pending rows, then the project file.
+                        VQN.NN(NamespaceX); NamespaceX.Project.SaveProject(true);
                         NamespaceX.Messages.ShowWarning(NamespaceX.Language.GetEnglishItem("MANDATORY_ITEMS",
                             "PROJECT_SAVED_IN_ENGLISH"));
 

@@ -25,6 +25,9 @@ namespace XGSLab.Forms
 
         // Lista para el combo de tipo de elemento
         private List<KeyValuePair<int, string>> mlInOut = new List<KeyValuePair<int, string>>();
+        /// <summary>The form's own layout control, which NetsResForm.Designer does not hold (its layoutControl1 is the
+        /// tool bar): nothing is laid out in it, and Load hides it.</summary>
+        private readonly DevExpress.XtraLayout.LayoutControl netsResLayoutControl = new DevExpress.XtraLayout.LayoutControl();
 
         /// <summary>
         /// Constructor sin parámetros (obligatorio para DevExpress y diseñador VS).

@@ -120,7 +120,7 @@ namespace XGSLab.Classes.Calculation
 				{
 					fdLcEf = new FD_LC_EF();
 					// Matrices are sized with two fewer than the number of points.
-					fdLcEf.createMatrices(currProject.VN, currProject.ow, cols - 2);
+					fdLcEf.O(currProject.VN, currProject.ow, cols - 2);
 					for (int i = 0; i < cols; i++)
 					{
 
@@ -141,13 +141,13 @@ namespace XGSLab.Classes.Calculation
 					fdLcEf.Yarray = Yarray;
 					fdLcEf.Zarray = Zarray;
 					PpvLc ppvLc = A.YB.kse(currProject);
-					fdLcEf.Initialize(ppvLc, EnumCSVResults.Computed);
+					fdLcEf.GetDistanceFromXYZ(ppvLc, EnumCSVResults.Computed);
 					currProject.PostPro.LC_EF_FDtoTD.Add(fdLcEf);
 				}
 				else
 				{
 					fdLcEf = new FD_LC_EF();
-					fdLcEf.createMatrices(currProject.VN, currProject.ow, cols - 2);
+					fdLcEf.O(currProject.VN, currProject.ow, cols - 2);
 					for (int i = 0; i < cols; i++)
 					{
 						
@@ -165,7 +165,7 @@ namespace XGSLab.Classes.Calculation
 					fdLcEf.Yarray = Yarray;
 					fdLcEf.Zarray = Zarray;
 					PpvLc ppvLc = A.YB.kse(currProject);
-					fdLcEf.Initialize(ppvLc, EnumCSVResults.Computed);
+					fdLcEf.GetDistanceFromXYZ(ppvLc, EnumCSVResults.Computed);
 					currProject.PostPro.LC_EF_FDtoTD.Add(fdLcEf);
 
 				}

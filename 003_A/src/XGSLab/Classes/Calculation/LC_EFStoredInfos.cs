@@ -77,7 +77,8 @@ namespace XGSLab.Classes.Calculation
 			_05_EF_LC_AC_Mat.lc_ef_Emin = lc_ef_Emin;
 
 
-			currProject.Refresh3DPostPro();
+			// Saved, as the twin stored infos (EFStoredInfos, LC_TSVStoredInfos) end.
+			A.YB.O(currProject);
 		}
 
 

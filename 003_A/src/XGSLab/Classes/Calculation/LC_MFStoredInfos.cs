@@ -75,7 +75,8 @@ namespace XGSLab.Classes.Calculation
 			_05_EF_LC_AC_Mat.lc_mf_Bmax = lc_mf_Bmax;
 			_05_EF_LC_AC_Mat.lc_mf_Bmin = lc_mf_Bmin;
 
-			currProject.Refresh3DPostPro();
+			// Saved, as the twin stored infos (EFStoredInfos, LC_TSVStoredInfos) end.
+			A.YB.O(currProject);
 		}
 
 

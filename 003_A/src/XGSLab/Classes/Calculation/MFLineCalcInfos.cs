@@ -133,7 +133,7 @@ namespace XGSLab.Classes.Calculation
             int CntSamples = 0;
             double TimeIni = 0;
             // 1) Get stored infos
-            StoredInfos.Load(module, dTX, dTY);
+            StoredInfos.Apply(module, dTX, dTY);
             // 2) Transfer Values
             var xField = moB2D.Count;
             // Reading the first row needs at least one row in moB2D; an empty list throws here,
@@ -187,8 +187,9 @@ namespace XGSLab.Classes.Calculation
                 if (i == 0)
                 {
                     var FD = new FD_LC_MF();
-                    // The count passed is two less than the number of points in a row.
-                    FD.Load(module.email, module.convertTD, yField - 2);
+                    // The count passed is two less than the number of points in a row; the
+                    // frequency and the MF line time (ov), as EFLineCalcInfos passes VN and ow.
+                    FD.O(module.VN, module.ov, yField - 2);
                     for (int j = 0; j < yField; j++)
                     {
                         // Each stored value is scaled by module.InitialCalculationValue, in all
@@ -211,16 +212,16 @@ namespace XGSLab.Classes.Calculation
                     FD.Yarray = yArray;
                     FD.Zarray = zArray;
 
-                    // Line parameters are read after StoredInfos.Load has written the restored
+                    // Line parameters are read after StoredInfos.Apply has written the restored
                     // line settings.
                     var diN = YB.kse(module);
-                    FD.CalcFDtoTD(diN, EnumCSVResults.LCData);
+                    FD.GetDistanceFromXYZ(diN, EnumCSVResults.LCData);
                     module.PostPro.LC_MF_FDtoTD.Add(FD);
                 }
                 else
                 {
                     var FD = new FD_LC_MF();
-                    FD.Load(module.email, module.convertTD, yField - 2);
+                    FD.O(module.VN, module.ov, yField - 2);
                     for (int j = 0; j < yField; j++)
                     {
                         realFieldData[j] = new Complex(moB2D[i][j].Real, moB2D[i][j].Imaginary) * module.InitialCalculationValue;
@@ -237,7 +238,7 @@ namespace XGSLab.Classes.Calculation
                     FD.Yarray = yArray;
                     FD.Zarray = zArray;
                     var diN = YB.kse(module);
-                    FD.CalcFDtoTD(diN, EnumCSVResults.LCData);
+                    FD.GetDistanceFromXYZ(diN, EnumCSVResults.LCData);
                     module.PostPro.LC_MF_FDtoTD.Add(FD);
                 }
             }

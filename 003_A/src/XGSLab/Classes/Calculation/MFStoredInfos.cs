@@ -95,11 +95,12 @@ namespace XGSLab.Classes.Calculation
 			((A.WRX)currProject.Properties.Gui.AcMF).FieldMax = ac_mf_Bmax * currProject.IN;
 			((A.WRX)currProject.Properties.Gui.AcMF).FieldMin = ac_mf_Bmin * currProject.IN;
 
-			// Added to the context only, with no save here; the created entry's name is what
+			// Added to the context and saved below; the created entry's name is what
 			// callers use to find it again.
 			PpvAc mfStored = currProject.Project.ctx.PpvAc.Add(ppvAc);
 
-			currProject.Refresh3DPostPro();
+			// Saved, as the twin stored infos (EFStoredInfos, LC_TSVStoredInfos) end.
+			A.YB.O(currProject);
 			return mfStored.Name;
 
 		}

@@ -92,7 +92,7 @@ namespace XGSLab.Classes.Calculation
 
 			currProject.PostPro.FD_AC_TSV = new FD_AC_TSV();
 			if (currProject.PostPro.FD_AC_TSV.Field == null)
-				currProject.PostPro.FD_AC_TSV.createCompactMatrix(rows, cols, 0.0, 0.0);
+				currProject.PostPro.FD_AC_TSV.AN(rows, cols, 0.0, 0.0);
 			currProject.PostPro.FD_AC_TSV.Field.Clear();
 			currProject.PostPro.FD_AC_TSV.Xcompact.Clear();
 			currProject.PostPro.FD_AC_TSV.Ycompact.Clear();
@@ -116,8 +116,8 @@ namespace XGSLab.Classes.Calculation
 			}
 
 			// Initialize runs only after every list has been filled.
-			currProject.PostPro.FD_AC_TSV.Initialize();
-			currProject.PostPro.Refresh3DPostPro(CalcTyp, name);
+			currProject.PostPro.FD_AC_TSV.XN();
+			currProject.PostPro.O(CalcTyp, name);
 
 			return name;
 		}
@@ -209,7 +209,8 @@ namespace XGSLab.Classes.Calculation
 			GuiAcPot.FieldMin = ac_p_Vmin * currProject.IN;
 
 			currProject.Project.ctx.PpvAc.Add(ppvAc);
-			currProject.Refresh3DPostPro();
+			// Saved, as the twin stored infos (EFStoredInfos, LC_TSVStoredInfos) end.
+			A.YB.O(currProject);
 
 			return ppvAc.Name;
 		}

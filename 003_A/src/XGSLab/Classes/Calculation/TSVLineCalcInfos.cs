@@ -176,7 +176,8 @@ namespace XGSLab.Classes.Calculation
                 if (i == 0)
                 {
                     FD = new FD_LC_TSV();
-                    FD.Load(module.email, module.convertTDTSV, yField - 2);
+                    // Time 0.0, as XW.2 sets up the TSV line result (no TSV line time is kept).
+                    FD.O(module.VN, 0.0, yField - 2);
                     for (int j = 0; j < yField; j++)
                     {
                         // Row 0 values are taken unscaled, while later rows are multiplied by
@@ -201,7 +202,7 @@ namespace XGSLab.Classes.Calculation
                 else
                 {
                     FD = new FD_LC_TSV();
-                    FD.Load(module.email, module.convertTDTSV, yField - 2);
+                    FD.O(module.VN, 0.0, yField - 2);
                     for (int j = 0; j < yField; j++)
                     {
                         // Rows after the first are scaled by module.InitialCalculationValue.

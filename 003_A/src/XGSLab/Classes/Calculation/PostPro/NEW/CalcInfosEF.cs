@@ -295,7 +295,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
                 // Normal runs after all component lists are filled, because it works on the
                 // complete FieldX, FieldY and FieldZ data.
-                xc.PostPro.FD_AC_EF.Normal();
+                xc.PostPro.FD_AC_EF.FN();
 
                 // The result is registered only after the container is fully rebuilt.
                 xc.PostPro.AddResult(CalcTyp, Name);
@@ -349,7 +349,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         FD_LC_EF RIS_EF_FDtoTD = new FD_LC_EF();
                         // The last argument is passed as two less than the column count, for both
                         // branches alike.
-                        RIS_EF_FDtoTD.Init(xc.WaveType, xc.Omega, cols - 2);
+                        RIS_EF_FDtoTD.O(xc.VN, xc.ow, cols - 2);
                         for (int p = 0; p < cols; p++)
                         {
                             newFieldArray_f[p] = new Complex(Val[row][p].Real, Val[row][p].Imaginary) * xc.IN;
@@ -373,13 +373,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         // Line parameters are read again for each point and applied with the 3D
                         // electric-field result type.
                         PpvLc ctTms = YB.kse(xc);
-                        RIS_EF_FDtoTD.SetLineParameters(ctTms, EnumCSVResults.Electric_Field_3D);
+                        RIS_EF_FDtoTD.GetDistanceFromXYZ(ctTms, EnumCSVResults.Electric_Field_3D);
                         xc.PostPro.LC_EF_FDtoTD.Add(RIS_EF_FDtoTD);
                     }
                     else
                     {
                         FD_LC_EF RIS_EF_FDtoTD = new FD_LC_EF();
-                        RIS_EF_FDtoTD.Init(xc.WaveType, xc.Omega, cols - 2);
+                        RIS_EF_FDtoTD.O(xc.VN, xc.ow, cols - 2);
                         for (int p = 0; p < cols; p++)
                         {
                             newFieldArray_f[p] =
@@ -400,7 +400,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         RIS_EF_FDtoTD.Yarray = newYarray_d;
                         RIS_EF_FDtoTD.Zarray = newZarray_d;
                         PpvLc ctTms = YB.kse(xc);
-                        RIS_EF_FDtoTD.SetLineParameters(ctTms, EnumCSVResults.Electric_Field_3D);
+                        RIS_EF_FDtoTD.GetDistanceFromXYZ(ctTms, EnumCSVResults.Electric_Field_3D);
                         xc.PostPro.LC_EF_FDtoTD.Add(RIS_EF_FDtoTD);
                     }
                 }

@@ -315,8 +315,9 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     {
                         fdField = new FD_LC_MF();
                         // The frequency set-up is given two fewer than the number of stored points
-                        // per row, along with the project's NFFT and sample frequency.
-                        fdField.SetFrequency(prj.NFFT, prj.FSample, cols_tot - 2);
+                        // per row, with the frequency and the MF line time (as MFLineCalcInfos
+                        // sets it up; its line parameters and distances likewise).
+                        fdField.O(prj.VN, prj.ov, cols_tot - 2);
 
                         for (int c = 0; c < cols_tot; c++)
                         {
@@ -337,15 +338,15 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         fdField.Yarray = tmp_Y;
                         fdField.Zarray = tmp_Z;
 
-                        rwBulkSample = prj.GetRWBulkPoint();
+                        rwBulkSample = A.YB.kse(prj);
 
-                        fdField.Set_resFromTDWithHeaders(rwBulkSample, EnumCSVResults.MAG_PHASE);
+                        fdField.GetDistanceFromXYZ(rwBulkSample, EnumCSVResults.MAG_PHASE);
                         prj.PostPro.LC_MF_FDtoTD.Add(fdField);
                     }
                     else
                     {
                         fdField = new FD_LC_MF();
-                        fdField.SetFrequency(prj.NFFT, prj.FSample, cols_tot - 2);
+                        fdField.O(prj.VN, prj.ov, cols_tot - 2);
 
                         for (int c = 0; c < cols_tot; c++)
                         {
@@ -363,9 +364,9 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         fdField.Yarray = tmp_Y;
                         fdField.Zarray = tmp_Z;
 
-                        rwBulkSample = prj.GetRWBulkPoint();
+                        rwBulkSample = A.YB.kse(prj);
 
-                        fdField.Set_resFromTDWithHeaders(rwBulkSample, EnumCSVResults.MAG_PHASE);
+                        fdField.GetDistanceFromXYZ(rwBulkSample, EnumCSVResults.MAG_PHASE);
                         prj.PostPro.LC_MF_FDtoTD.Add(fdField);
                     }
                 }

@@ -349,8 +349,9 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         {
                             lc = new X.FD_LC_TSV();
                             // This passes the point count minus 2 as a parameter. The meaning of
-                            // the value belongs to FD_LC_TSV.O.
-                            lc.O(projCtx.PRIROBEXIntegrationOptions, projCtx.LCampOptions, colCount - 2);
+                            // the value belongs to FD_LC_TSV.O. Frequency and time 0.0, as XW.2 and
+                            // TSVLineCalcInfos set up the TSV line result.
+                            lc.O(projCtx.VN, 0.0, colCount - 2);
 
                             for (int j = 0; j < colCount; j++)
                             {
@@ -375,13 +376,13 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                             lc.Zarray = vz;
                             lc.IdZone = vIdZone;
                             pp = A.YB.kse(projCtx);
-                            lc.AN(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
+                            lc.GetDistanceFromXYZ(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
                             projCtx.PostPro.LC_TSV_FDtoTD.Add(lc);
                         }
                         else
                         {
                             lc = new X.FD_LC_TSV();
-                            lc.O(projCtx.PRIROBEXIntegrationOptions, projCtx.LCampOptions, colCount - 2);
+                            lc.O(projCtx.VN, 0.0, colCount - 2);
 
                             for (int j = 0; j < colCount; j++)
                             {
@@ -397,7 +398,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                             lc.Zarray = vz;
                             lc.IdZone = vIdZone;
                             pp = A.YB.kse(projCtx);
-                            lc.AN(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
+                            lc.GetDistanceFromXYZ(pp, XGSLabGlobals.Enums.EnumCSVResults.LC_TSV);
                             projCtx.PostPro.LC_TSV_FDtoTD.Add(lc);
                         }
                     }
