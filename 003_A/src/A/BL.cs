@@ -337,5 +337,7 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+        // calc6:
+        public object rl { get; set; }
     }
 }

@@ -64,7 +64,8 @@ namespace A
                 if (segments == null)
                 {
                     segments = new List<Segments>();
-                    allSegments = BVN.O(this.ffh, true);
+                    // The enabled segments, the list LV and HOST take as well (BVN.O(app, true) in the other naming).
+                    allSegments = YB.ksr(this.ffh);
                     if (this.ffh.Module == XGSLabModule.LV)
                     {
                         segments = YB.ksr(this.ffh);
@@ -887,15 +888,15 @@ namespace A
                     index++;
                     bus.Idx = index;
                 }
-                // base.XN() runs both before and after the per-item BVN.O calls.
+                // base.XN() runs both before and after the per-item bus bindings.
                 base.XN();
                 foreach (NetsCell cell in cells)
                 {
-                    BVN.O(this.ffh, cell);
+                    BindBuses(this.ffh, cell);
                 }
                 foreach (NetsBus bus in buses)
                 {
-                    BVN.O(this.ffh, bus, ref linkedCells);
+                    BindAllCells(this.ffh, bus, ref linkedCells);
                 }
                 base.XN();
                 // This returns only when there are no cells and cancellation is pending. Otherwise
@@ -939,6 +940,62 @@ namespace A
                 // Only the inner message is kept in the new exception.
                 throw new Exception("Exception in res.FQ " + ex.Message);
             }
+        }
+
+        // calc6: the bus bindings of the cells, as the readable copy in XGSLab/Expressions.cs (another
+        // framework's file, not built) makes them, on this program's helpers: YB's buses and cells,
+        // HJX.O's distance and HFX.NX as the tolerance of "on the bus line".
+
+        /// <summary>
+        /// Rebinds every port of one cell by scanning all buses. A port with no matching bus is reset
+        /// to 0; when several buses match, the last one scanned wins; one bus binds at most one port
+        /// (the input first).
+        /// </summary>
+        private static void BindBuses(IG app, NetsCell cell)
+        {
+            int idBusIn = 0, idBusOut = 0, idBusOut2 = 0;
+            foreach (NetsBus bus in YB.ktf(app))
+            {
+                if (cell.IDClass >= 1 && IsOnBus(bus, cell.Xs, cell.Ys)) { idBusIn = bus.Idx; continue; }
+                if (cell.IDClass >= 2 && IsOnBus(bus, cell.Xe, cell.Ye)) { idBusOut = bus.Idx; continue; }
+                if (cell.IDClass >= 3 && IsOnBus(bus, cell.Xe2, cell.Ye2)) { idBusOut2 = bus.Idx; }
+            }
+            cell.IDBusIn = idBusIn;
+            cell.IDBusOut = idBusOut;
+            cell.IDBusOut2 = idBusOut2;
+        }
+
+        /// <summary>
+        /// Recomputes every cell's links to one bus and appends each cell to cells, changed or not. A
+        /// port is unbound only when it was bound to this same bus, so links to other buses survive.
+        /// </summary>
+        private static void BindAllCells(IG app, NetsBus bus, ref List<NetsCell> cells)
+        {
+            foreach (NetsCell cell in YB.ksu(app))
+            {
+                if (IsOnBus(bus, cell.Xs, cell.Ys)) cell.IDBusIn = bus.Idx; else if (cell.IDBusIn == bus.Idx) cell.IDBusIn = 0;
+                if (cell.IDClass == 2)
+                {
+                    if (IsOnBus(bus, cell.Xe, cell.Ye)) cell.IDBusOut = bus.Idx; else if (cell.IDBusOut == bus.Idx) cell.IDBusOut = 0;
+                }
+                if (cell.IDClass == 3)
+                {
+                    if (IsOnBus(bus, cell.Xe2, cell.Ye2)) cell.IDBusOut2 = bus.Idx; else if (cell.IDBusOut2 == bus.Idx) cell.IDBusOut2 = 0;
+                }
+                cells.Add(cell);
+            }
+        }
+
+        /// <summary>
+        /// A point is on a bus when its distance from the bus line is below the tolerance and it lies
+        /// within the bus length of both ends (which leaves out the line's extension).
+        /// </summary>
+        private static bool IsOnBus(NetsBus bus, double x, double y)
+        {
+            double dx = bus.Xe - bus.Xs, dy = bus.Ye - bus.Ys;
+            double length = Math.Sqrt(dx * dx + dy * dy);
+            double fromLine = length > 0.0 ? Math.Abs(dx * (y - bus.Ys) - dy * (x - bus.Xs)) / length : HJX.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0);
+            return fromLine < HFX.NX && HJX.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0) <= bus.L && HJX.O(bus.Xe, bus.Ye, 0.0, x, y, 0.0) <= bus.L;
         }
 
         /// <summary>

@@ -480,5 +480,8 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+        // calc6:
+        /// <summary>The value PIN works out with UG.O for a soil that is neither four-layer nor multi-zone before its workers run; no file shows its type or reads it.</summary>
+        object rl { get; set; }
     }
 }

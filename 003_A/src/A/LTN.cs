@@ -13,9 +13,9 @@ namespace A
     /// and soil values (1-based, column 1), the coefficient matrices and the message lists, as
     /// NHN, PIN and YVN read and write them. The methods that assemble the geometry, the soil
     /// data and the right-hand side from the project (O(simulator, ...), AN()) exist nowhere in
-    /// the files and are not written here.
+    /// the files: LTN.Steps.cs holds them, each stopping with NotSupportedException.
     /// </summary>
-    public class LTN
+    public partial class LTN
     {
         /// <summary>Element counts: gir and gis are the two element sets, git the part of the second set before the third block.</summary>
         public int gir;
@@ -97,5 +97,16 @@ namespace A
 
         /// <summary>Simulation faults, each shown as a warning message.</summary>
         public List<string> gjf = new List<string>();
+
+        // calc6:
+        /// <summary>Data PIN hands to UG.O with the layers (gii) for a soil that is neither four-layer nor multi-zone; no file shows its type or sets it.</summary>
+        public object gim;
+
+        /// <summary>What PIN's public XN() asks of the data it holds (no caller of that XN is in the files).</summary>
+        public void O()
+        {
+            // What this step does is in no file.
+            throw new NotSupportedException("LTN.O(): what it does is in no file.");
+        }
     }
 }

@@ -215,6 +215,35 @@ namespace A
 
         }
 
+        /// <summary>
+        /// The worker's run: the transient (induced and lightning) simulations run in
+        /// RunTransientSimulation with new calculation data, a solver on the project, the project's
+        /// soil and the most steps of the settings. The runs of the other calculation types are in no
+        /// file. A failure becomes an error message and the fault status, which the completion
+        /// reports.
+        /// </summary>
+        private void XN(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                switch (CalcType)
+                {
+                    case CalculationType.calcOfvEMPLOT:
+                    case CalculationType.calcOfvLHEMP:
+                        RunTransientSimulation(simulator.Settings.MaxSteps, e, new LTN { gji = BckWorker }, new PIN(simulator), YB.ksg(simulator), CalcType, DateTime.Now);
+                        break;
+                    default:
+                        // The run of this calculation type is in no file.
+                        throw new NotSupportedException("NHN: the run of calculation type " + CalcType + " is in no file.");
+                }
+            }
+            catch (Exception ex)
+            {
+                CalcStatus = KYN.JN;
+                Messages.Add(new VE(OF.AN, HFX.KF, ex.Message));
+            }
+        }
+
         /// <summary>XN under the name the XGSLab main window calls (worker set-up, then a run).</summary>
         public void SetxParams() => XN();
 
@@ -510,7 +539,7 @@ namespace A
                 Stopwatch StopWatch = new Stopwatch();
                 StopWatch.Start();
 
-                string msg = string.Format("    Maximum number of Steps: {0}", simulator.Settings.O);
+                string msg = string.Format("    Maximum number of Steps: {0}", simulator.Settings.MaxSteps);
                 simulator.O("    " + msg, LogType.cdvLogs, false);
 
                 string msg2 = "";
@@ -539,7 +568,9 @@ namespace A
 
                         simulator.ol++;
 
-                        calcData.ghg = new CC(calcData.gir, BF.lc, false);
+                        // ghg is the square gir x gir block (PIN reads and writes it so); the storage kind
+                        // BF.lc and the flag of the other version's matrix are in no file.
+                        calcData.ghg = new CC(calcData.gir, calcData.gir);
 
                         simulator.VN = item.F;
                         Complex Pu = new Complex(item.Pu_Re, item.Pu_Im);
@@ -573,7 +604,7 @@ namespace A
                         // The stopwatch is stopped on every step but never restarted, so each
                         // logged time is the time elapsed up to the first step's stop.
                         StopWatch.Stop();
-                        simulator.O("    " + ((GJ.O(StopWatch, "hh:mm:ss", (double)simulator.Settings.O))), LogType.cdvLogs, false);
+                        simulator.O("    " + ((GJ.O(StopWatch, "hh:mm:ss", simulator.Settings.MaxSteps))), LogType.cdvLogs, false);
                         AddSimulationMessages(calcData);
 
 
@@ -629,7 +660,7 @@ namespace A
                             solver.XN(calcData);
       
                             StopWatch.Stop();
-                            simulator.O("    " + ((GJ.O(StopWatch, "hh:mm:ss", (double)simulator.Settings.O))), 
+                            simulator.O("    " + ((GJ.O(StopWatch, "hh:mm:ss", simulator.Settings.MaxSteps))), 
                                 LogType.cdvLogs, false);
                             AddSimulationMessages(calcData);
 

@@ -159,6 +159,24 @@ namespace A
 			}
 		}
 
+		// calc6:
+		/// <summary>The worker of a soil that is neither four-layer nor multi-zone, over one range of rows.</summary>
+		private void FN(AE range)
+		{
+			// The coefficients for the other soil models are in no file.
+			throw new NotSupportedException("PIN.FN(range): the coefficients of the other soil models are in no file.");
+		}
+
+		/// <summary>
+		/// The last step of a run, once the coefficients are accumulated: the solve of the system
+		/// (which the matrix helpers below serve), reporting to the worker.
+		/// </summary>
+		private void XN(System.ComponentModel.BackgroundWorker worker)
+		{
+			// How the assembled system is solved and its results stored is in no file.
+			throw new NotSupportedException("PIN.XN(worker): the solve of the assembled system is in no file.");
+		}
+
 		private Complex[,] MultiplyMatrices(int rows, int columns, Complex[,] left, Complex[,] right)
 		{
 			// All matrices here are 1-based, which is why every loop below adds 1 to its index.
@@ -379,7 +397,7 @@ namespace A
 								{
 									// Sub-segments for the self term are ceil(1 + L / setting).
 									// For example, L = 10 with a setting of 2 gives 6.
-									int segments = (int)Math.Ceiling(1.0 + data.ghr[row, 1] / ffh.Settings.O);
+									int segments = (int)Math.Ceiling(1.0 + data.ghr[row, 1] / ffh.Settings.SegmentLength);
 									value = UG.O(data.ghw[row, 1], rowLength, data.ghs[row, 1], data.gio[row, 1], data.ghu[row, 1]);
 									double stepX = (data.gho[row, 1] - data.ghl[row, 1]) / segments;
 									double stepY = (data.ghp[row, 1] - data.ghm[row, 1]) / segments;

@@ -24,5 +24,16 @@ namespace A
             // The conductor impedance from its materials and geometry is in no file.
             throw new NotSupportedException("UG.NN(project, link, temperature): the conductor impedance is in no file");
         }
+
+        // calc6:
+        /// <summary>
+        /// The value PIN keeps on the application object (IG.rl) for a soil that is neither four-layer nor
+        /// multi-zone, from the calculation's layers and its gim data, before the workers run.
+        /// </summary>
+        public static object O(System.Collections.Generic.List<XGSLabData.db.SoilLayerItems> layers, object data, IG app)
+        {
+            // What is worked out from the layers for the other soil models is in no file.
+            throw new NotSupportedException("UG.O(layers, data, app): the soil value of the other soil models is in no file.");
+        }
     }
 }

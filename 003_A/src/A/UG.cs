@@ -65,5 +65,27 @@ namespace A
             // The layered-soil propagation constant is in no file.
             throw new NotSupportedException("UG.O(soil, layers, f, ...): the layered-soil propagation constant is in no file");
         }
+    
+
+        // calc6:
+        /// <summary>
+        /// The self term of an element of the given length and radius in a medium of resistivity rho,
+        /// with two more per-element values (PIN's diagonal in the upper medium: rho, L, radius, gio, ghu).
+        /// </summary>
+        public static Complex O(Complex rho, double length, double radius, double first, double second)
+        {
+            // The self-term integral of the upper medium is in no file.
+            throw new NotSupportedException("UG.O(rho, L, radius, a, b): the self-term integral is in no file.");
+        }
+
+        /// <summary>
+        /// The self term of an element of the given length and radius in the lower medium, with four
+        /// more per-element values (PIN's diagonal below the interface: rho, L, radius, gio, ghu, ght, ghv).
+        /// </summary>
+        public static Complex AN(Complex rho, double length, double radius, double first, double second, double third, double fourth)
+        {
+            // The self-term integral of the lower medium is in no file.
+            throw new NotSupportedException("UG.AN(rho, L, radius, a, b, c, d): the lower-medium self-term integral is in no file.");
+        }
     }
 }

@@ -32,6 +32,18 @@ namespace A
         {
             throw new NotSupportedException("GJ.AN(): nothing tells what it does after the segment deletions.");
         }
+
+        // calc6:
+        /// <summary>
+        /// The text of a stopwatch's time for the logs (NHN logs each transient step with
+        /// (watch, "hh:mm:ss", the most steps); FLN would pass (watch, label, 1.0) but its watch is
+        /// never set). Whether the text is a format or a label, and what the number scales, the
+        /// callers don't agree on: it stops here.
+        /// </summary>
+        public static string O(System.Diagnostics.Stopwatch watch, string text, double scale)
+        {
+            throw new NotSupportedException("GJ.O(watch, text, scale): the time text's rule is in no file.");
+        }
     }
 
     /// <summary>

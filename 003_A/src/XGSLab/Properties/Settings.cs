@@ -521,5 +521,31 @@ namespace XGSLab.Properties
             get { return (System.Drawing.Font)this["FontLegend"] ?? new System.Drawing.Font(A.GDN.O(14329), 11f); }
             set { this["FontLegend"] = value; }
         }
+
+        // calc6:
+        /// <summary>
+        /// The most steps of a transient calculation (NHN logs it as "Maximum number of Steps" and
+        /// hands it to the run), where NHN read the palette O as a number. No default is shown.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public double MaxSteps
+        {
+            get { return (double)this["MaxSteps"]; }
+            set { this["MaxSteps"] = value; }
+        }
+
+        /// <summary>
+        /// The length of the sub-segments a self term is integrated over (PIN cuts an element of
+        /// length L into ceil(1 + L / SegmentLength) parts), where PIN read the palette O as a number.
+        /// No default is shown.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public double SegmentLength
+        {
+            get { return (double)this["SegmentLength"]; }
+            set { this["SegmentLength"] = value; }
+        }
     }
 }

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+using XGSLabData.db;
+
+namespace A
+{
+    public partial class LTN
+    {
+        // calc6: the steps NHN's transient run asks of its calculation data; how each assembles its
+        // part from the project is in no file.
+
+        /// <summary>The soil data of the elements at the current frequency (NHN's transient steps, after the layers' effective values are set).</summary>
+        public void O(IG app, List<SoilLayerItems> layers, SoilParameter soil)
+        {
+            // How the soil values of the elements (ghw, gia, gij ...) are assembled is in no file.
+            throw new NotSupportedException("LTN.O(app, layers, soil): the assembly of the elements' soil data is in no file.");
+        }
+
+        /// <summary>The element geometry of the conductors and their library data (NHN's transient steps): fills the gir/gis element sets.</summary>
+        public void O(IG app, int firstSet, int secondSet, List<Conductors> conductors, List<LibConductors> libConductors, List<LibLines> libLines, List<LibCables> libCables, List<LibSC> libSC, List<LibMaterials> libMaterials)
+        {
+            // How the conductors are cut into elements (ghl ... ghs, gir, gis, git) is in no file.
+            throw new NotSupportedException("LTN.O(app, sets, conductors, libraries): the assembly of the element geometry is in no file.");
+        }
+
+        /// <summary>The right-hand side of the step for the per-unit injection pu (NHN's transient steps).</summary>
+        public void O(Complex pu, IG app, int elements)
+        {
+            // How the injection vector is built from the project is in no file.
+            throw new NotSupportedException("LTN.O(pu, app, n): the assembly of the right-hand side is in no file.");
+        }
+
+        /// <summary>Starts a pass of NHN's trigger loop anew (before the data is rebuilt for the devices triggered so far).</summary>
+        public void AN()
+        {
+            // What a pass resets (and what it keeps of the triggered devices) is in no file.
+            throw new NotSupportedException("LTN.AN(): the reset of a trigger pass is in no file.");
+        }
+    }
+}
