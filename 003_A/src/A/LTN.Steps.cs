@@ -10,6 +10,16 @@ namespace A
         // calc6: the steps NHN's transient run asks of its calculation data; how each assembles its
         // part from the project is in no file.
 
+        /// <summary>Data PIN hands to UG.O with the layers (gii) for a soil that is neither four-layer nor multi-zone; no file shows its type or sets it.</summary>
+        public object gim;
+
+        /// <summary>What PIN's public XN() asks of the data it holds (no caller of that XN is in the files).</summary>
+        public void O()
+        {
+            // What this step does is in no file.
+            throw new NotSupportedException("LTN.O(): what it does is in no file.");
+        }
+
         /// <summary>The soil data of the elements at the current frequency (NHN's transient steps, after the layers' effective values are set).</summary>
         public void O(IG app, List<SoilLayerItems> layers, SoilParameter soil)
         {

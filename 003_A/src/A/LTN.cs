@@ -97,16 +97,5 @@ namespace A
 
         /// <summary>Simulation faults, each shown as a warning message.</summary>
         public List<string> gjf = new List<string>();
-
-        // calc6:
-        /// <summary>Data PIN hands to UG.O with the layers (gii) for a soil that is neither four-layer nor multi-zone; no file shows its type or sets it.</summary>
-        public object gim;
-
-        /// <summary>What PIN's public XN() asks of the data it holds (no caller of that XN is in the files).</summary>
-        public void O()
-        {
-            // What this step does is in no file.
-            throw new NotSupportedException("LTN.O(): what it does is in no file.");
-        }
     }
 }
