@@ -429,5 +429,7 @@ namespace A
 
         /// <summary>The main window is closing (ZN).</summary>
         public bool SaveDataBaseStop => ZN;
+        // calc6:
+        public object rl { get; set; }
     }
 }

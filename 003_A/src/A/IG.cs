@@ -561,5 +561,8 @@ namespace A
 
         /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as ONN/FXN test ZN.</summary>
         bool SaveDataBaseStop { get; }
+        // calc6:
+        /// <summary>The value PIN works out with UG.O for a soil that is neither four-layer nor multi-zone before its workers run; no file shows its type or reads it.</summary>
+        object rl { get; set; }
     }
 }

@@ -13,9 +13,9 @@ namespace A
     /// and soil values (1-based, column 1), the coefficient matrices and the message lists, as
     /// NHN, PIN and YVN read and write them. The methods that assemble the geometry, the soil
     /// data and the right-hand side from the project (O(simulator, ...), AN()) exist nowhere in
-    /// the files and are not written here.
+    /// the files: LTN.Steps.cs holds them, each stopping with NotSupportedException.
     /// </summary>
-    public class LTN
+    public partial class LTN
     {
         /// <summary>Element counts: gir and gis are the two element sets, git the part of the second set before the third block.</summary>
         public int gir;
