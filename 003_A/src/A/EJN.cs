@@ -1246,25 +1246,25 @@ namespace A {
             // The entities that the CAD manager recorded as removed are taken out of the draw box.
             // Entities linked to the affected sources are then added or replaced from the
             // manager's four lists.
-            if (diy.CadManager.XN.O())
+            if (diy.CadManager.CadContext.HasEntries())
             {
-                List<int> result = diy.CadManager.XN.O;
+                List<int> result = diy.CadManager.CadContext.FirstIds;
 
                 XglUtility.RemoveEntities(this.drawBox, result);
 
                 List<Entity> currentEnds = new List<Entity>();
-                foreach (int vein in diy.CadManager.XN.AN)
+                foreach (int vein in diy.CadManager.CadContext.SecondIds)
                 {
-                    currentEnds.AddRange(diy.CadManager.FN.Where(d => (d as IXglEntity).SourceID == vein));
-                    currentEnds.AddRange(diy.CadManager.EN.Where(d => (d as IXglEntity).SourceID == vein));
-                    currentEnds.AddRange(diy.CadManager.JN.Where(d => (d as IXglEntity).SourceID == vein));
-                    currentEnds.AddRange(diy.CadManager.VN.Where(d => (d as IXglEntity).SourceID == vein));
+                    currentEnds.AddRange(diy.CadManager.SourceLists[0].Where(d => (d as IXglEntity).SourceID == vein));
+                    currentEnds.AddRange(diy.CadManager.SourceLists[1].Where(d => (d as IXglEntity).SourceID == vein));
+                    currentEnds.AddRange(diy.CadManager.SourceLists[2].Where(d => (d as IXglEntity).SourceID == vein));
+                    currentEnds.AddRange(diy.CadManager.SourceLists[3].Where(d => (d as IXglEntity).SourceID == vein));
                 }
 
                 XglUtility.AddOrReplaceEntities(this.drawBox, currentEnds);
                 // The manager's record is cleared after use, so a second call does not remove the
                 // same entities again.
-                diy.CadManager.XN.kza();
+                diy.CadManager.CadContext.Clear();
                 // The cached selection may point at removed entities, so it is dropped.
                 selection?.Clear();
             }
@@ -2455,6 +2455,22 @@ namespace A {
                     retCondsList.Add(grp.ToList());
             }
             return retCondsList;
+        }
+
+        // kzn6: the design window's own steps its symbol and connection checks call.
+
+        /// <summary>Applies a Lec symbol's edit to the conductor at the given end (after YSN.O(IG, Conductors, bool) allows it).</summary>
+        private void RN(Conductors conductor, bool start)
+        {
+            // What a Lec edit changes on the conductor is in no file.
+            throw new NotSupportedException("EJN.RN(Conductors, bool): the Lec edit is in no file.");
+        }
+
+        /// <summary>Whether a drawn or changed connection is valid (ValidateConnection, for Add and Modify).</summary>
+        private bool RN(XglConnection connection, ObjectOperations operation, bool metric)
+        {
+            // The connection's validity rule is in no file.
+            throw new NotSupportedException("EJN.RN(XglConnection, ObjectOperations, bool): the connection check is in no file.");
         }
 
         public enum PXN : int {

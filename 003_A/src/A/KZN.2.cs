@@ -517,7 +517,7 @@ namespace A
                 fjv = O.pt;
                 // The project variable with key 1 supplies the conductor id and, outside cable
                 // modules, the conductor type.
-                XGSLabData.db.ProjectVariable variable = UFX.O(fjs, 1);
+                XGSLabData.db.ProjectVariable variable = UFX.iq(fjs, 1);
                 UFX.O(fjs, "", 1);
                 fjy = variable.IdCond;
                 // Cable modules set fjv from the shield choice, replacing the value just read from

@@ -290,7 +290,7 @@ namespace A
                     if (!fjt)
                     {
                         Transformation transTemplate = new Transformation();
-                        transTemplate.Scaling(PE.AN, PE.AN, PE.AN);
+                        transTemplate.Scaling(PE.AN(1.0, true), PE.AN(1.0, true), PE.AN(1.0, true));
 
                         foreach (var item in objList)
                         {
@@ -336,5 +336,16 @@ namespace A
         }
 
         #endregion
+
+        // kzn6:
+        /// <summary>The keys of the settings the template load reads (a named hidden-text table, each entry
+        /// "#" and its name, as the other named tables).</summary>
+        private static class MasterKeys
+        {
+            internal static class LayerColor
+            {
+                internal static string AN => "#" + nameof(LayerColor) + "." + nameof(AN);
+            }
+        }
     }
 }

@@ -252,7 +252,7 @@ namespace A
             O.CustomLineTypes = new LineTypeKeyedCollection(fkt);
 
             O.Entities.AddRange(fkk);
-            O.Entities.AddRange(base.CN);
+            O.Entities.AddRange(CollapsedSpheres);
 
             if (NN)
             {
@@ -622,9 +622,15 @@ namespace A
         }
 
         /// <summary>
-        /// Regenerates the given conductors (JN under the name JY and the conductors view call it).
+        /// The first stage of JN's regeneration of the given records (JY, IY and the conductors view
+        /// call it on its own). kzn6: it was JN under this name, but JN's first stage calls FN, so
+        /// the alias recursed without end; it is now the stage itself.
         /// </summary>
-        public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false) => JN(O, AN, NN, XN);
+        public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false)
+        {
+            // What the first regeneration stage rebuilds for the given ids is in no file.
+            throw new NotSupportedException("KZN.FN(List<int>, ...): the records' regeneration stage is in no file.");
+        }
 
         // kzn: members the CAD windows (EJN, QJN, EPN) call.
 
@@ -686,6 +692,55 @@ namespace A
         {
             // What the pending symbol update changes is in no file.
             throw new NotSupportedException("KZN.XN(ref bool): the pending symbol update is in no file.");
+        }
+
+        // kzn6: members the CAD manager's own parts call.
+
+        /// <summary>JN's second regeneration stage: the drawn entities of the given records.</summary>
+        private bool XN(List<int> O, bool AN, bool NN, bool XN)
+        {
+            // What the second regeneration stage redraws is in no file.
+            throw new NotSupportedException("KZN.XN(List<int>, ...): the drawing's regeneration stage is in no file.");
+        }
+
+        /// <summary>JN's last regeneration stage.</summary>
+        private bool kyz(bool O)
+        {
+            // What the last regeneration stage does is in no file.
+            throw new NotSupportedException("KZN.kyz(bool): the last regeneration stage is in no file.");
+        }
+
+        /// <summary>Compiles the project's drawing (XW.3's compiled save with NSN.NN; CN after writing the
+        /// background design with NSN.AN); the message says what failed.</summary>
+        public bool XN(out string O, NSN AN)
+        {
+            // What compiling the drawing produces is in no file.
+            throw new NotSupportedException("KZN.XN(out string, NSN): the drawing's compilation is in no file.");
+        }
+
+        /// <summary>
+        /// The manager's four lists of drawn entities from which the design window puts back the
+        /// entities of the sources a removal affected (EJN; the removal record is CadContext: any entries,
+        /// the removed ids first, the affected sources second, cleared after use).
+        /// </summary>
+        public List<Entity>[] SourceLists
+        {
+            // Which four lists are meant is in no file.
+            get { throw new NotSupportedException("KZN.SourceLists: which four lists hold a removed source's entities is in no file."); }
+        }
+
+        /// <summary>The entities now drawn (CurrentEntities; nothing reads it).</summary>
+        private List<Entity> kyu()
+        {
+            // Which of the manager's lists make up the current entities is in no file.
+            throw new NotSupportedException("KZN.kyu(): the current entities' lists are in no file.");
+        }
+
+        /// <summary>The fragmentation levels of the layers: VRXExtensions.SetLevel, which takes the same
+        /// levels, layer id and level (CadImporterXgs calls it for an imported layer).</summary>
+        private static class IRX
+        {
+            public static void O(Dictionary<int, VRX> levels, int layerId, XGSLabGlobals.Enums.Level level) => levels.SetLevel(layerId, level);
         }
     }
 }

@@ -212,12 +212,12 @@ namespace A
                         {
                             conductor.el_refStart = false;
 
-                            ts = ss.SingleOrDefault(x => x.SegmentID == element.El.IDSegment);
+                            ts = ss.SingleOrDefault(x => x.idx == element.S);
                             ts.el_refStart = element.se == +1 || element.se == +2;
                             ts.el_refEnd = element.se == -1;
 
                             item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID &&
-                                                                x.SegmentID == element.El.IDSegment);
+                                                                x.SegmentID == ts.SegmentID);
                             if (item == null) item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID && x.ConductorTag == conductor.Tag);
                             if (item != null)
                             {
@@ -234,14 +234,14 @@ namespace A
                             {
                                 conductor.el_refEnd = false;
 
-                                ts = ss.SingleOrDefault(x => x.SegmentID == element.El.IDSegment);
+                                ts = ss.SingleOrDefault(x => x.idx == element.S);
                                 if (element.se == +1 || element.se == +2)
                                     ts.el_refStart = false;
                                 else if (element.se == -1)
                                     ts.el_refEnd = false;
 
                                 item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID &&
-                                                                    x.SegmentID == element.El.IDSegment);
+                                                                    x.SegmentID == ts.SegmentID);
                                 if (item == null) item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID && x.ConductorTag == conductor.Tag);
                                 if (item != null)
                                 {
@@ -563,7 +563,7 @@ namespace A
             string site = "";
 
             if (symbol != null)
-                conductor = fkx.FirstOrDefault(x => x.IdCond == symbol.SymbolEntity.LinkedIdCond);
+                conductor = fkx.FirstOrDefault(x => x.ID == symbol.IdCond);
 
             if (conductor != null)
             {
@@ -582,7 +582,7 @@ namespace A
         {
             if (infos.Label != "") return infos.Label;
 
-            ConductorSymbols symbol = fkz.FirstOrDefault(x => x.SymbolEntity.LinkedIdCad == idCad);
+            ConductorSymbols symbol = fkz.FirstOrDefault(x => x.IdCad == idCad);
 
             if (symbol == null)
                 return "";

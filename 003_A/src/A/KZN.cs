@@ -120,6 +120,10 @@ namespace A
 		/// <summary>SaveJson under the name the main window calls.</summary>
 		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
 
+		/// <summary>ClearModel under the name its callers use: the step before the manager is loaded again
+		/// (XW.5 before Initialize, EJN as the design window opens); nothing else calls ClearModel.</summary>
+		public void EN() => ClearModel();
+
 		/// <summary>LoadSoil under the name its callers use (KZN.4 before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
 		public void XN(bool reload) => LoadSoil(reload);
 
@@ -442,6 +446,37 @@ namespace A
 			}
 		}
 
+		// kzn6: the deletion steps DeleteConductorEntities calls.
+
+		/// <summary>Deletes the symbol records of a conductor (kys) and their drawn entities, as
+		/// DeleteConductorEntities does for the conductor's own record.</summary>
+		private void FN(Conductors conductor, bool refresh)
+		{
+			foreach (CadEntities entity in kys(conductor) ?? new List<CadEntities>())
+			{
+				fkw.Remove(entity);
+				CN(entity, true);
+			}
+			if (refresh)
+			{
+				VQN.NN(O);
+			}
+		}
+
+		/// <summary>Deletes the connection records of a conductor (DeleteConductorEntities, unless skipped).</summary>
+		private void XN(Conductors conductor, bool all, bool refresh)
+		{
+			// Which of the conductor's connections go with it, as the flag chooses, is in no file.
+			throw new NotSupportedException("KZN.XN(Conductors, bool, bool): the deletion of a conductor's connections is in no file.");
+		}
+
+		/// <summary>Takes a deleted record's entity out of the drawing's lists.</summary>
+		private void CN(CadEntities entity, bool refresh)
+		{
+			// How a deleted record leaves the drawing's lists is in no file.
+			throw new NotSupportedException("KZN.CN(CadEntities, bool): the removal of a deleted record's drawn entity is in no file.");
+		}
+
 		private bool DeleteConnectionEntities(int id, bool refresh = false)
 		{
 			try
@@ -492,7 +527,7 @@ namespace A
 				// diameter, scaled by the sphere scale setting. Example: scrn_d 20 and scrn_c 4
 				// give 0.024 m, so the radius is 0.018 m before scaling.
 				double radius = 1.5 * GetMaxScreenDiameter() / 2.0;
-				radius *= PE.FN(YB.krx(O).SphereScale, !RN);
+				radius *= PE.O(YB.krx(O).SphereScale, !fjt);
 				foreach (XglConnection item in fkk.Cast<XglConnection>())
 				{
 					if (item.IsCollapsed)

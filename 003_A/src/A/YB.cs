@@ -300,5 +300,13 @@ namespace A
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
         }
+
+        // kzn6:
+        /// <summary>The project step before the CAD manager rebuilds the whole drawing (KZN.JN when every conductor is asked for).</summary>
+        public static void UN(IG app)
+        {
+            // What this step does before the full rebuild is in no file.
+            throw new System.NotSupportedException("YB.UN: the step before the drawing's full rebuild is in no file.");
+        }
     }
 }

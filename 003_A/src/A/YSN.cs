@@ -101,5 +101,92 @@ namespace A
                 yield return new Vector3D(normals[i, 0], normals[i, 1], normals[i, 2]);
             }
         }
+
+        // kzn6: the drawing helpers the CAD manager and its windows call.
+
+        /// <summary>Scales each entity for the drawing (UN) and keeps it in the list (the manager's entity conversion).</summary>
+        public static void O(List<Entity> entities, bool toFeet)
+        {
+            foreach (Entity entity in entities)
+            {
+                UN(entity, toFeet);
+            }
+        }
+
+        /// <summary>Converts the equipment entities for the drawing (the manager's equipment conversion).</summary>
+        public static void O(List<Entity> entities)
+        {
+            // How the equipment entities are converted is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>): the equipment conversion is in no file.");
+        }
+
+        /// <summary>The layers of the project drawing's entities in the given units (the manager's drawing file conversion).</summary>
+        public static void O(List<Entity> entities, linearUnitsType units, out devDept.Eyeshot.LayerKeyedCollection layers)
+        {
+            // Which layers the drawing file's entities are given is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>, linearUnitsType, out LayerKeyedCollection): the drawing file's layers are in no file.");
+        }
+
+        /// <summary>The project drawing's entities converted from one unit to another (the manager's drawing file conversion).</summary>
+        public static List<Entity> O(List<Entity> entities, linearUnitsType from, linearUnitsType to, devDept.Eyeshot.LayerKeyedCollection layers)
+        {
+            // How the drawing file's entities are converted with their layers is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>, linearUnitsType, linearUnitsType, ...): the drawing file's conversion is in no file.");
+        }
+
+        /// <summary>The entity stored in a stream of the native drawing format (the manager's image records),
+        /// read as ModelDesign.LoadDrawingFromStream reads a drawing; null when it can't be read.</summary>
+        public static Entity O(System.IO.Stream stream, devDept.Serialization.contentType content)
+        {
+            var reader = new devDept.Eyeshot.Translators.ReadFile(stream, new devDept.Serialization.FileSerializer(content));
+            reader.DoWork();
+            return reader.Result && reader.Entities.Length > 0 ? reader.Entities[0] : null;
+        }
+
+        /// <summary>The segments of a drawn path (a catenary) as lines, from its first vertex to its last,
+        /// or from the last to the first when reversed is set (as O(Conductors, bool)).</summary>
+        public static List<Line> O(LinearPath path, bool reversed)
+        {
+            var lines = new List<Line>();
+            Point3D[] v = path.Vertices;
+            for (int i = 0; i + 1 < v.Length; i++)
+            {
+                lines.Add(new Line(v[i], v[i + 1]));
+            }
+            if (reversed)
+            {
+                lines.Reverse();
+                lines = lines.ConvertAll(l => new Line(l.EndPoint, l.StartPoint));
+            }
+            return lines;
+        }
+
+        /// <summary>Whether a conductor symbol stands at its conductor's start (the symbol windows' start flag; its label is SiteS then).</summary>
+        public static bool O(ConductorSymbols symbol)
+        {
+            // Which ConductorSymbols.Side value means the conductor's start is in no file.
+            throw new NotSupportedException("YSN.O(ConductorSymbols): which symbol side is the start is in no file.");
+        }
+
+        /// <summary>Sets the draw box's grid after a grid size change (computed from the project when the snap is 0).</summary>
+        public static void O(XglCadLibrary.Controls.XglDrawBox drawBox, IG app, bool fromProject)
+        {
+            // How the grid follows the project is in no file.
+            throw new NotSupportedException("YSN.O(XglDrawBox, IG, bool): the grid's rule is in no file.");
+        }
+
+        /// <summary>Exports the drawing (the design window's export button).</summary>
+        public static void O(IG app, TalsaFen.ModelGl.ModelDesign design, bool all)
+        {
+            // The drawing export's format and target are in no file.
+            throw new NotSupportedException("YSN.O(IG, ModelDesign, bool): the drawing export is in no file.");
+        }
+
+        /// <summary>Whether a Lec symbol's edit may be applied to a conductor at the given end (the design window asks before RN).</summary>
+        public static bool O(IG app, Conductors conductor, bool start)
+        {
+            // The check before a Lec edit is in no file.
+            throw new NotSupportedException("YSN.O(IG, Conductors, bool): the Lec edit's check is in no file.");
+        }
     }
 }

@@ -663,5 +663,12 @@ namespace A
         /// XGSLab/XW.4 joins a result's type and index to OutputFolder for its pictures and CSV files.
         /// </summary>
         public string CN => OutputFolder;
+        // kzn6:
+        /// <summary>
+        /// The project's drawing file (the CAD manager writes and opens its design there, the compiled
+        /// save removes it): in the drawing folder, named after the project. Its extension is a plain
+        /// working name (Eyeshot's own), as the folders' names are.
+        /// </summary>
+        public string RN => Path.Combine(DrawingFolder, ProjectName + ".eye");
     }
 }

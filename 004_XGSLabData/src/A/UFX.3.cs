@@ -406,5 +406,26 @@ namespace A
 				catch (Exception)
 				{ return null; }
 			}
+			// kzn6:
+			/// <summary>
+			/// The layer of this name: an existing one takes the colour and visibility given (as JN
+			/// updates them), a new one is added by O; the CAD manager's default and conductor layers
+			/// (XglCadLibrary/ADN/KZN) are kept this way.
+			/// </summary>
+			public static CadLayers AddOrUpdate(GsDataEntities context,string name,string color,bool visible,bool background,bool hidden = false,bool special = false,bool save = true,XGSLabGlobals.Enums.Level level = XGSLabGlobals.Enums.Level.Level)
+			{
+				if (context == null)
+				{ return null; }
+				if (!context.CadLayers.Local.Any<CadLayers>())
+				{ context.CadLayers.Load(); }
+				CadLayers layer = context.CadLayers.Local.FirstOrDefault(X => X.Name == name);
+				if (layer == null)
+				{ return O(context, name, color, visible, background, hidden, special, save, level); }
+				layer.Color = color;
+				layer.Visible = visible;
+				if (save)
+				{ context.SaveChanges(); }
+				return layer;
+			}
 		}
 }

@@ -32,5 +32,13 @@ namespace A
             // The alias-to-label rule is in no file.
             throw new NotSupportedException();
         }
+
+        // kzn6:
+        /// <summary>The Base64 text of an image record's Infos (the CAD manager's image entities).</summary>
+        public static string EN(string infos)
+        {
+            // How an image record's Infos is stored is in no file.
+            throw new NotSupportedException("XL.EN(string): the image record's text format is in no file.");
+        }
     }
 }

@@ -171,7 +171,7 @@ namespace A
 
             //find symbol from cad, since it has all symbol data saved related to conductor to cad is IDCAD
             XglSymbol cadSymbol = fkl
-                .FirstOrDefault(c => (c as XglSymbol)?.IdCad == symbol.IdCad) as XglSymbol;
+                .FirstOrDefault(c => (c as XglSymbol)?.SourceID == symbol.IdCad) as XglSymbol;
             Conductors conductor = fkx.FirstOrDefault(c => c.IdCad == symbol.IdCad);
 
             if (cadSymbol == null || conductor == null)
@@ -327,7 +327,7 @@ namespace A
                 return;
 
             // This state check runs before the operation, and its result is not used afterwards.
-            bool wasLoaded = this.XN(null);
+            bool wasLoaded = this.XN((IG)null);
 
             switch (operation)
             {
@@ -470,5 +470,20 @@ namespace A
         }
         #endregion
         #endregion
+
+        // kzn6:
+        /// <summary>Adds the record of a rebuilt drawn symbol (EditConductorSymbol); commit saves it.</summary>
+        private CadEntities JN(XglSymbol symbol, bool commit, bool raiseEvent)
+        {
+            // How a drawn symbol becomes its CadEntities record is in no file (as KZN.XN(Entity, bool, bool)).
+            throw new NotSupportedException("KZN.JN(XglSymbol, bool, bool): the rule that stores a drawn symbol is in no file.");
+        }
+
+        /// <summary>Resets a conductor's Je value at the given end (ResetSymbolValues).</summary>
+        private void XN(IG app, Conductors conductor, bool start)
+        {
+            // How the Je value is reset is in no file.
+            throw new NotSupportedException("KZN.XN(IG, Conductors, bool): the Je reset is in no file.");
+        }
     }
 }

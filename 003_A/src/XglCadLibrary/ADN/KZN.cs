@@ -776,5 +776,142 @@ namespace A
         }
 
         #endregion
+
+        // kzn6: the save's helpers under the names SaveJson and the specialized saves call.
+
+        /// <summary>
+        /// A conductor's CAD record (SaveJson): the same step as CreateCadEntity, which takes the
+        /// same conductor, kind, layer name and id. A member of a conductor group is added against
+        /// its group's zone record.
+        /// </summary>
+        private CadEntities ProcessConductorLine(Conductors conductor, XglEntityType type, string layerName, int idCad, CadXgcZone zone = null)
+        {
+            if (zone != null)
+            {
+                // How a group member's record joins its group's zone is in no file.
+                throw new NotSupportedException("KZN.ProcessConductorLine: adding a group member to its zone record is in no file.");
+            }
+            return CreateCadEntity(conductor, type, layerName, idCad);
+        }
+
+        /// <summary>Passes a new record on to the drawing (SaveJson, when not simple): EN(CadEntities, bool), the same step.</summary>
+        private void JN(CadEntities record, bool update) => EN(record, update);
+
+        /// <summary>Saves the 3D data of one drawn entity (SaveTridimensional's loop).</summary>
+        private bool SaveTridimensional(int id, bool save)
+        {
+            // What one entity's 3D record holds is in no file.
+            throw new NotSupportedException("KZN.SaveTridimensional(int, bool): one entity's 3D record is in no file.");
+        }
+
+        /// <summary>Saves one drawn entity's CAD record (SaveCAD's loop; the flags say whether there are no symbols and no joins).</summary>
+        private bool SaveCAD(int id, bool simple, bool noSymbols, bool noJoins, bool save)
+        {
+            // How one drawn entity becomes its CAD record is in no file (KZN.4's store of a drawn entity throws too).
+            throw new NotSupportedException("KZN.SaveCAD(int, ...): one drawn entity's CAD record is in no file.");
+        }
+
+        /// <summary>The zone record of a conductor group (IDMain), which its members join.</summary>
+        private class CadXgcZone : CadEntities
+        {
+        }
+
+        /// <summary>The symbols joined to a conductor (its ConductorSymbols rows), as kys reads them.</summary>
+        private List<ConductorSymbols> _dh_joincond_symbol(Conductors conductor)
+        {
+            return fkz.Where(s => s.IdCond == conductor.ID).ToList();
+        }
+
+        /// <summary>
+        /// The Infos of a conductor symbol's record (SaveJson): those of its drawn symbol (the placed
+        /// symbol whose SourceID is the record's IdCad), as GetSymbolInfo writes them.
+        /// </summary>
+        private string VN(ConductorSymbols symbol, bool convertUnits)
+        {
+            return GetSymbolInfo(fkl.First(s => (s as XglSymbol)?.SourceID == symbol.IdCad), convertUnits);
+        }
+
+        /// <summary>Links a conductor symbol to its new CAD record (the record's IdCad); true once linked.</summary>
+        private bool JN(ConductorSymbols symbol, CadEntities record)
+        {
+            symbol.IdCad = record.IdCad;
+            return true;
+        }
+
+        /// <summary>Saves the conductors' styles before their first CAD records; true when nothing changed.</summary>
+        private bool SaveConductorStyle(bool trackChanges)
+        {
+            // What a conductor style holds and how it is stored is in no file.
+            throw new NotSupportedException("KZN.SaveConductorStyle: the conductor style rule is in no file.");
+        }
+
+        /// <summary>Saves the custom style of a conductor that has none (DeleteUnusedConductorStyles).</summary>
+        private bool SaveConductorCustomStyle(Conductors conductor, bool save, bool raiseEvent)
+        {
+            // What a conductor's custom style holds is in no file.
+            throw new NotSupportedException("KZN.SaveConductorCustomStyle: the conductor style rule is in no file.");
+        }
+
+        /// <summary>Formats one complement field (SaveCC).</summary>
+        private void FormatFields(string field)
+        {
+            // The complement fields' format is in no file.
+            throw new NotSupportedException("KZN.FormatFields: the complement fields' format is in no file.");
+        }
+
+        /// <summary>Writes the project's context (the working database), as KZN's own layer saves do.</summary>
+        private static class ProjectSaver
+        {
+            public static void Save(IG app)
+            {
+                app.Project.ctx.SaveChanges();
+            }
+        }
+
+        /// <summary>Saves the colours of the backgrounds after the first save (SaveJson).</summary>
+        private static class FormSaveColors
+        {
+            public static void SaveColors(IG app)
+            {
+                // Which colours are stored after the first save, and where, is in no file.
+                throw new NotSupportedException("KZN.FormSaveColors.SaveColors: the background colours' store is in no file.");
+            }
+        }
+
+        /// <summary>An error text for the message list: the caller's text and the exception's message, one per line.</summary>
+        private static class ErrorMessages
+        {
+            public static string Format(string text, Exception ex)
+            {
+                return text + Environment.NewLine + ex.Message;
+            }
+        }
+
+        /// <summary>The colour helpers of the layer defaults.</summary>
+        private static class Globals
+        {
+            /// <summary>Metres to millimetres.</summary>
+            public const double TO_MM = 1000.0;
+
+            private static readonly Random random = new Random();
+
+            /// <summary>Colour text of a colour, as layers store it (GL.O).</summary>
+            public static string ColorToFormatHtml(Color color)
+            {
+                return GL.O(color);
+            }
+
+            /// <summary>A random opaque colour for a new layer.</summary>
+            public static Color RandomColor()
+            {
+                return Color.FromArgb(random.Next(256), random.Next(256), random.Next(256));
+            }
+
+            /// <summary>The colour with the given alpha (0-255).</summary>
+            public static Color ColorA(Color color, int alpha)
+            {
+                return Color.FromArgb(alpha, color);
+            }
+        }
     }
 }

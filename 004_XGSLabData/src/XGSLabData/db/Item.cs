@@ -336,6 +336,8 @@ namespace XGSLabData.db
             set { SetProperty(ref _IdCad , value); }
             get => _IdCad ;
         }
+        // kzn6: whether the background is drawn and saved to the CAD (the CAD manager's save takes the enabled ones), as Shape3D.Enabled.
+        public bool? Enabled { get; set; }
     }
 
 }
