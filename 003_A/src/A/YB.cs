@@ -318,5 +318,12 @@ namespace A
         // bvn6:
         /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
         public static List<NetsBus> ksv(IG app) => ktf(app);
+        // kzn6:
+        /// <summary>The project step before the CAD manager rebuilds the whole drawing (KZN.JN when every conductor is asked for).</summary>
+        public static void UN(IG app)
+        {
+            // What this step does before the full rebuild is in no file.
+            throw new System.NotSupportedException("YB.UN: the step before the drawing's full rebuild is in no file.");
+        }
     }
 }

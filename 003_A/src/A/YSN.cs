@@ -113,5 +113,70 @@ namespace A
             Point3D end = new Point3D(segment.ly_Xe, segment.ly_Ye, segment.ly_Ze);
             return reversed ? new Line(end, start) : new Line(start, end);
         }
+        // kzn6: the drawing helpers the CAD manager and its windows call.
+
+        /// <summary>Scales each entity for the drawing (UN) and keeps it in the list (the manager's entity conversion).</summary>
+        public static void O(List<Entity> entities, bool toFeet)
+        {
+            foreach (Entity entity in entities)
+            {
+                UN(entity, toFeet);
+            }
+        }
+
+        /// <summary>Converts the equipment entities for the drawing (the manager's equipment conversion).</summary>
+        public static void O(List<Entity> entities)
+        {
+            // How the equipment entities are converted is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>): the equipment conversion is in no file.");
+        }
+
+        /// <summary>The layers of the project drawing's entities in the given units (the manager's drawing file conversion).</summary>
+        public static void O(List<Entity> entities, linearUnitsType units, out devDept.Eyeshot.LayerKeyedCollection layers)
+        {
+            // Which layers the drawing file's entities are given is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>, linearUnitsType, out LayerKeyedCollection): the drawing file's layers are in no file.");
+        }
+
+        /// <summary>The project drawing's entities converted from one unit to another (the manager's drawing file conversion).</summary>
+        public static List<Entity> O(List<Entity> entities, linearUnitsType from, linearUnitsType to, devDept.Eyeshot.LayerKeyedCollection layers)
+        {
+            // How the drawing file's entities are converted with their layers is in no file.
+            throw new NotSupportedException("YSN.O(List<Entity>, linearUnitsType, linearUnitsType, ...): the drawing file's conversion is in no file.");
+        }
+
+        /// <summary>The entity stored in a stream of the native drawing format (the manager's image records),
+        /// read as ModelDesign.LoadDrawingFromStream reads a drawing; null when it can't be read.</summary>
+        public static Entity O(System.IO.Stream stream, devDept.Serialization.contentType content)
+        {
+            var reader = new devDept.Eyeshot.Translators.ReadFile(stream, new devDept.Serialization.FileSerializer(content));
+            reader.DoWork();
+            return reader.Result && reader.Entities.Length > 0 ? reader.Entities[0] : null;
+        }
+
+        /// <summary>The segments of a drawn path (a catenary) as lines, from its first vertex to its last,
+        /// or from the last to the first when reversed is set (as O(Conductors, bool)).</summary>
+        public static List<Line> O(LinearPath path, bool reversed)
+        {
+            var lines = new List<Line>();
+            Point3D[] v = path.Vertices;
+            for (int i = 0; i + 1 < v.Length; i++)
+            {
+                lines.Add(new Line(v[i], v[i + 1]));
+            }
+            if (reversed)
+            {
+                lines.Reverse();
+                lines = lines.ConvertAll(l => new Line(l.EndPoint, l.StartPoint));
+            }
+            return lines;
+        }
+
+        /// <summary>Whether a conductor symbol stands at its conductor's start (the symbol windows' start flag; its label is SiteS then).</summary>
+        public static bool O(ConductorSymbols symbol)
+        {
+            // Which ConductorSymbols.Side value means the conductor's start is in no file.
+            throw new NotSupportedException("YSN.O(ConductorSymbols): which symbol side is the start is in no file.");
+        }
     }
 }
