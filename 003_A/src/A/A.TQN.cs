@@ -218,6 +218,13 @@ namespace A
 			// check fail.
 			return PlaneMaps.Values.All((VUX i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
 		}
+		// epn6:
+		/// <summary>
+		/// Whether there are results to draw, under the name the map window (EPN) reads it by before it
+		/// draws the multi-AC map: AN(), which RPN tests in the same place ("drawing runs only if at least
+		/// one point added a mesh").
+		/// </summary>
+		internal bool a_ => AN();
 	}
 	/// <summary>
 	/// Look-ups by PpvAc name that return null instead of throwing when the name is missing.

@@ -337,5 +337,8 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
+        // epn6:
+        /// <summary>The index of the current model (FEX's CurrentModelIndex; ZAN).</summary>
+        public int rk { get; set; }
     }
 }

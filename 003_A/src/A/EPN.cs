@@ -21,6 +21,7 @@ using XglCadLibrary.Controls;
 using XglCadLibrary.Entities;
 using static System.Math;
 using Region = devDept.Eyeshot.Entities.Region;
+using TJX = XglCommons.Classes.ModelViewer;
 
 namespace A
 {
@@ -550,7 +551,7 @@ namespace A
 						this.fio.ok.Add(UG.O(time, array));
 					}
 					this.fio.oj = list2;
-					this.fio.MainWindow.O(list2, this.fio.ok, enumerationGraph2, null);
+					this.fio.MainWindow.ShowElementResults(list2, this.fio.ok, enumerationGraph2, (CRX)null);
 					this.fio.oo.Clear();
 				}
 			}
@@ -2057,7 +2058,7 @@ namespace A
 							O = this.fiw
 						};
 					}
-					xglMesh = new XglMesh(list4, list5, list2, sr2.O(flag3), 0)
+					xglMesh = new XglMesh(list4, list5, list2, sr2.Palette(flag3), 0)
 					{
 						LayerName = XGSLabGlobals.Enums.XglShieldLayers.DataShield.ToString(),
 						Transparency = (double)XGSLab.Properties.Settings.Default.Transparency,

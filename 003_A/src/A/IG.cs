@@ -480,5 +480,8 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
+        // epn6:
+        /// <summary>The index of the current model, which the result graphs hand to their chart settings (FEX's CurrentModelIndex; ZAN).</summary>
+        int rk { get; set; }
     }
 }

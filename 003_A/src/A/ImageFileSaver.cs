@@ -44,5 +44,33 @@ namespace A
 			}
 			return values;
 		}
+		// epn6:
+		/// <summary>An image file loaded for the graph window's background (ZAN, with 0.1); what the number does is in no file.</summary>
+		public static Bitmap O(string fileName, double value)
+		{
+			throw new System.NotSupportedException("EU.O(string, double): the rule of the background image load is in no file");
+		}
+
+		/// <summary>
+		/// The image at the given opacity (ZAN sets the background image "half-strength" with 0.5f): a copy
+		/// drawn through a colour matrix whose alpha factor is the opacity.
+		/// </summary>
+		public static Image O(Image image, float opacity)
+		{
+			Bitmap bitmap = new Bitmap(image.Width, image.Height);
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+			using (ImageAttributes attributes = new ImageAttributes())
+			{
+				attributes.SetColorMatrix(new ColorMatrix { Matrix33 = opacity });
+				graphics.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+			}
+			return bitmap;
+		}
+
+		/// <summary>Draws the source part (x, y, width, height in pixels) of an image into the target rectangle.</summary>
+		public static void O(System.Drawing.Graphics graphics, Image image, Rectangle target, int x, int y, int width, int height)
+		{
+			graphics.DrawImage(image, target, x, y, width, height, GraphicsUnit.Pixel);
+		}
 	}
 }

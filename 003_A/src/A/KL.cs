@@ -57,6 +57,17 @@ namespace A
             Raise();
         }
 
+        // epn6:
+        /// <summary>
+        /// A progress step taking one number, which the element builder (HG) calls as XN(1) at the start
+        /// and end of its jobs and DJX before it sets its position (FN(1) is the step, so this is another
+        /// member). What it changes is in no file.
+        /// </summary>
+        protected void XN(int value)
+        {
+            throw new NotSupportedException("KL.XN(int): the progress member HG and DJX call as XN(1) is in no file");
+        }
+
         private void Raise()
         {
             O?.Invoke(this, new TL(this.max, this.position, this.text));

@@ -1508,6 +1508,25 @@ namespace A
 
         public void O(GraphView graphView, ResultsGraphType rgt, DistribPicVariable distVar, List<Boolean> Options)
             => TouchGraph(graphView, rgt, distVar, Options);
+        // epn6:
+        /// <summary>
+        /// Builds the vector field lines of the largest forces (VectorFieldLinesMAX) at the given arrow
+        /// scale (EPN, when the force results ask for the vector field). How the arrows are built from the
+        /// force components is in no file.
+        /// </summary>
+        public void NN(double scale)
+        {
+            throw new NotSupportedException("MMN.NN(double): the vector field arrows of the largest forces are in no file");
+        }
+
+        /// <summary>
+        /// Builds the vector field lines of the smallest forces (VectorFieldLinesMIN) at the given arrow
+        /// scale (EPN). How the arrows are built is in no file.
+        /// </summary>
+        public void XN(double scale)
+        {
+            throw new NotSupportedException("MMN.XN(double): the vector field arrows of the smallest forces are in no file");
+        }
     }
 
 }

@@ -12,5 +12,12 @@ namespace A
         /// "imaginaryUnit", BVN.9's "_j".
         /// </summary>
         public Complex O => Complex.ImaginaryOne;
+
+        // epn6:
+        /// <summary>
+        /// The program's designation, which the charts print in their header (FEX's Desig, drawn by XEX_B);
+        /// the product name, as the program's message captions (VL) show it.
+        /// </summary>
+        public string AN => System.Windows.Forms.Application.ProductName;
     }
 }

@@ -376,5 +376,11 @@ namespace A
 				}
 			}
 		}
+		// epn6:
+		/// <summary>The image pasted from the clipboard into the drawing box (PASTEIMG button); what is done with it is in no file.</summary>
+		private void RN(System.Drawing.Image image)
+		{
+			throw new NotSupportedException("QJN.RN(Image): pasting an image into the drawing is in no file");
+		}
 	}
 }

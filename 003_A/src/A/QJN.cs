@@ -111,7 +111,7 @@ namespace A
 					TabIndex = 0,
 					Parent = this,
 					GeorefTranslation = new Point3D(translation[0], translation[1], 0.0),
-					Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.O, HFX.NN)
+					Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), HFX.NN)
 				};
 				// The model units follow the project setting, so drawn geometry is in metres or
 				// feet to match it.

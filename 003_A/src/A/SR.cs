@@ -41,5 +41,45 @@ namespace A
             for (int i = 0; i < count && i < colors.Length; i++)
                 Ranges.Add(new KR(i, i + 1, colors[i]));
         }
+
+        // epn6:
+        /// <summary>
+        /// A scale of the given colours over min..max for a colour code and flagged values (EPN's shield
+        /// map, flag categories 0..colours-1). How the code and the values shape the bands is in no file.
+        /// </summary>
+        public SR(double min, double max, Color[] colors, QF colorCode, object source, List<double> values)
+        {
+            throw new System.NotSupportedException("SR(min, max, colors, code, source, values): the scale of flagged values is in no file");
+        }
+
+        /// <summary>
+        /// The colour of a value: the colour of the band that holds it (the top band also holds its upper
+        /// end), else O, the colour of values outside the scale (EPN colours the shield solids by it).
+        /// </summary>
+        public Color AN(double value)
+        {
+            for (int i = 0; i < Ranges.Count; i++)
+            {
+                KR range = Ranges[i];
+                if (value >= range.Min && (value < range.Max || (i == Ranges.Count - 1 && value == range.Max)))
+                    return range.Color;
+            }
+            return O;
+        }
+
+        /// <summary>
+        /// The colours of the bands, lowest first: the palette a value mesh is drawn with (EPN's
+        /// XglMesh(nodes, triangles, values, palette)). EPN called it O(flag), a name the out-of-scale
+        /// colour holds. The palette of the flagged categories (flag true) is in no file.
+        /// </summary>
+        public List<Color> Palette(bool categories)
+        {
+            if (categories)
+                throw new System.NotSupportedException("SR.Palette(true): the palette of flagged categories is in no file");
+            List<Color> colors = new List<Color>();
+            foreach (KR range in Ranges)
+                colors.Add(range.Color);
+            return colors;
+        }
     }
 }

@@ -236,5 +236,14 @@ namespace A
         {
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
+        // epn6:
+        /// <summary>
+        /// The label step of a reference box axis of the given length (EPN labels 0, step, 2·step ... up
+        /// to the length). How the step is chosen from the length is in no file.
+        /// </summary>
+        public static double O(double length)
+        {
+            throw new NotSupportedException("VL.O(double): the reference box's label step is in no file.");
+        }
     }
 }

@@ -146,7 +146,7 @@ namespace A
 			this.CreateGraph(graphType);
 			this.InitCursors();
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
-			this.graph.ftu = new FEX(((BL)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.NN, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
+			this.graph.ftu = new FEX(((BL)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.TotalLegend, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
 			this.graph.ftt = new IEX(this.graph.ftu, YB.krs(owner));
 			this.graph.ftv = new BEX(this.graph.ftu);
 			// CSV export is shown only for these graph types. A new type that should export must

@@ -538,6 +538,14 @@ namespace A {
 
         /// <summary>CrossesZeroLevel under the name RPN's area map calls it by (whether the area has an air interface at Z = 0).</summary>
         public bool O(XGSLabGlobals.Enums.EnumerationGraph plotType) => CrossesZeroLevel(plotType);
+
+        // epn6:
+        /// <summary>
+        /// ToAbsolute under the name the map window (EPN) calls it by: the area's side vectors (step
+        /// length times count, 0 ...) are turned into absolute directions with the flag false, rotations
+        /// only, since they must not pick up the origin offset.
+        /// </summary>
+        public void O(Point3D point, bool fullTransf) => ToAbsolute(point, fullTransf);
     }//COORDINATE ASSOLUTE <-> COORDINATE RELATIVE ALLA MESH
     /// <summary>
     /// This is a plain record with public fields and no validation.

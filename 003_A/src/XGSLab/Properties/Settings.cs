@@ -337,6 +337,19 @@ namespace XGSLab.Properties
             set { this["BackColor"] = value; }
         }
 
+        // epn6:
+        /// <summary>
+        /// The legend total FEX keeps (its totaLeg), which the graph window (ZAN) passed under the name NN
+        /// (the metric flag). No caller reads it back; the type's default.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int TotalLegend
+        {
+            get { return (int)this["TotalLegend"]; }
+            set { this["TotalLegend"] = value; }
+        }
+
         /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
