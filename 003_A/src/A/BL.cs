@@ -431,5 +431,8 @@ namespace A
         public bool SaveDataBaseStop => ZN;
         // calc6:
         public object rl { get; set; }
+        // epn6:
+        /// <summary>The index of the current model (FEX's CurrentModelIndex; ZAN).</summary>
+        public int rk { get; set; }
     }
 }

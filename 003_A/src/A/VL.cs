@@ -274,8 +274,8 @@ namespace A
         }
 
         /// <summary>
-        /// The legend's division value for a value span (IBN.UpdateLabelLimits, GraphLimits.cs); how
-        /// the span is divided is shown nowhere, so it is not supported.
+        /// The legend's division value for a value span (IBN.UpdateLabelLimits, GraphLimits.cs), also the
+        /// label step of EPN's reference box axis; how the span is divided is shown nowhere, so it is not supported.
         /// </summary>
         public static double O(double span)
         {

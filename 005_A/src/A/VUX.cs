@@ -545,6 +545,13 @@ namespace A {
         /// values out by X and Y (RPN reads the absolute Z for the air interface first).
         /// </summary>
         public void O(Point3D point) => ToRelative(point);
+        // epn6:
+        /// <summary>
+        /// ToAbsolute under the name the map window (EPN) calls it by: the area's side vectors (step
+        /// length times count, 0 ...) are turned into absolute directions with the flag false, rotations
+        /// only, since they must not pick up the origin offset.
+        /// </summary>
+        public void O(Point3D point, bool fullTransf) => ToAbsolute(point, fullTransf);
     }//COORDINATE ASSOLUTE <-> COORDINATE RELATIVE ALLA MESH
     /// <summary>
     /// This is a plain record with public fields and no validation.
