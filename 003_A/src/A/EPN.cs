@@ -2313,7 +2313,9 @@ namespace A
 					{
 					}
 					List<Layer> list7 = this.fio.CadManager.AllLayers.Cast<Layer>().ToList<Layer>();
-					List<Entity> list8 = this.fio.CadManager.FN;
+					// The clouds go into the manager's entity list, which CadManager.FN(variables) below loads into
+					// the drawing (the AC shield map adds its own list to the variables after the same call).
+					List<Entity> list8 = this.fio.CadManager.Entities;
 					KL kl = viewer;
 					kl.O = (WL)Delegate.Combine(kl.O, new WL(this.XN));
 					list2 = YSN.O(this.fio.PostPro.AC_Shield_A.points).ToList<Point3D>();
