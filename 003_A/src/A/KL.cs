@@ -57,15 +57,14 @@ namespace A
             Raise();
         }
 
-        // epn6:
         /// <summary>
-        /// A progress step taking one number, which the element builder (HG) calls as XN(1) at the start
-        /// and end of its jobs and DJX before it sets its position (FN(1) is the step, so this is another
-        /// member). What it changes is in no file.
+        /// Starts a fresh job of the given number of steps (position 0, no text): the one-number form
+        /// of XN(max, position, text). HG calls XN(1) before and after its jobs, and DJX right before
+        /// it sets its own count.
         /// </summary>
-        protected void XN(int value)
+        protected void XN(int max)
         {
-            throw new NotSupportedException("KL.XN(int): the progress member HG and DJX call as XN(1) is in no file");
+            XN(max, 0, "");
         }
 
         private void Raise()
