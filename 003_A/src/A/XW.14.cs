@@ -69,7 +69,7 @@ namespace A
         }
 
         /// <summary>Shares the global element budget among the conductors, longest first (XW.7's YX with the global fragmentation set).</summary>
-        private void O(int desiredElems, List<Conductors> conductors)
+        public void O(int desiredElems, List<Conductors> conductors)
         {
             // How the budget is shared out is in no file.
             throw new NotSupportedException("XW.O(int, List<Conductors>): the sharing of the element budget is in no file.");
