@@ -75,21 +75,21 @@ namespace A
             throw new NotSupportedException("XW.O(int, List<Conductors>): the sharing of the element budget is in no file.");
         }
 
-        /// <summary>Loads the touch/step voltage line results after the calculation (XW.12, scheduler flag).</summary>
+        /// <summary>Loads the touch/step voltage line results after the calculation (XW.12, scheduler flag; the project panel calls it too).</summary>
         public void QN(bool scheduler)
         {
             // What is loaded and shown after a TSV line run is in no file.
             throw new NotSupportedException("XW.QN(bool): the TSV line results' loading is in no file.");
         }
 
-        /// <summary>Loads the magnetic field line results of the chosen components after the calculation (XW.12).</summary>
+        /// <summary>Loads the magnetic field line results of the chosen components after the calculation (XW.12; the project panel calls it too).</summary>
         public void O(bool[,] components, bool scheduler)
         {
             // What is loaded and shown after an MF line run is in no file.
             throw new NotSupportedException("XW.O(bool[,], bool): the MF line results' loading is in no file.");
         }
 
-        /// <summary>Loads the electric field line results of the chosen components after the calculation (XW.12).</summary>
+        /// <summary>Loads the electric field line results of the chosen components after the calculation (XW.12; the project panel calls it too).</summary>
         public void AN(bool[,] components, bool scheduler)
         {
             // What is loaded and shown after an EF line run is in no file.
