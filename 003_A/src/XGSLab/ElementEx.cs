@@ -59,6 +59,8 @@ namespace XGSLab
         public int Idx_Conductor => C;
         /// <summary>The element's segment (S, the segment's idx), under the name BVN.14 reads.</summary>
         public int segmIdx => S;
+        /// <summary>The element's number (its index idx): the coil charts list it beside NP (XW.4), and Defines_A_BVN matches it with Segments.N.</summary>
+        public int N => idx;
         /// <summary>The main conductor of the element (CMain, which HG sets from its conductor's IDMain), under the name BVN.3 compares with the conductor's IDMain.</summary>
         public int Cond_ID => CMain;
         /// <summary>The element's conductor number as an int (C; the other naming's C was the conductor itself and Cint its number), under the name BVN.5's transformer filter reads.</summary>
