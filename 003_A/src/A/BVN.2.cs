@@ -727,11 +727,5 @@ namespace A
             }
             return null;
         }
-
-        // vnn6:
-        /// <summary>The conductors a conductor scalar plot draws, from the tags that hold result values (RPN); only RPN calls it.</summary>
-        // Which conductors the plot takes from the tags is in no file.
-        public static List<Conductors> NN(IG app, List<string> tags, List<Conductors> conductors)
-            => throw new NotSupportedException("BVN.NN(app, tags, conductors): the plot's conductor choice is in no file.");
     }
 }

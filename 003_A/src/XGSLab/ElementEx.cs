@@ -74,9 +74,6 @@ namespace XGSLab
         /// <summary>The element's ID as text (XW.10 lists the distinct ones for the node lines).</summary>
         public string IdS => ID.ToString();
 
-        /// <summary>The element's number (its index idx): the coil charts list it beside NP (XW.4), Defines_A_BVN matches it with a segment's N.</summary>
-        public int N => idx;
-
         /// <summary>The element's name (its Tag, as XW.5 matches plotted lines with elements) the coil charts list (XW.4).</summary>
         public string Name => Tag;
 
