@@ -105,6 +105,8 @@ namespace XGSLabGlobals.Enums
         Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design, Soil,
         Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety,
         // misc6:
-        lineaAC
+        lineaAC,
+        // imp1: modules the CAD import window tests for that match none above (their own values).
+        XGSShield = WindUI + 701, XGSLine, XGSLab, XGSLabSMK
     }
 }

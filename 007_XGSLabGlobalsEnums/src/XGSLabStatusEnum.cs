@@ -95,6 +95,11 @@ namespace XGSLabGlobals.Enums
         // calculation may start (as ReadyToCalculate); the element count is computed once the data
         // is Complete, the layout (the conductors it sums) being in.
         Computing = stDebugOk,
-        Complete = stLayoutOk
+        Complete = stLayoutOk,
+        // imp1: the CAD import window sets Imported once a file is read in (the import step) and
+        // tests for Successful and sets Error, names of no step above (values of their own, past Saved).
+        Imported = stImportOK,
+        Successful = Saved + 1,
+        Error
     }
 }

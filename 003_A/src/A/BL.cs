@@ -434,5 +434,8 @@ namespace A
         // epn6:
         /// <summary>The index of the current model (FEX's CurrentModelIndex; ZAN).</summary>
         public int rk { get; set; }
+        // imp1:
+        /// <summary>The path of the CAD file the import window is reading.</summary>
+        public string po { get; set; }
     }
 }

@@ -57,5 +57,12 @@ namespace A
 		public XGSLabStatusEnum Step => Value;
 
 		public XGSLabStatusEnum Data => Value;
+		// imp1:
+		/// <summary>The status under the name the CAD import window reads and sets it by.</summary>
+		public XGSLabStatusEnum Current
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
 	}
 }

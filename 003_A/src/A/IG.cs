@@ -567,5 +567,8 @@ namespace A
         // epn6:
         /// <summary>The index of the current model, which the result graphs hand to their chart settings (FEX's CurrentModelIndex; ZAN).</summary>
         int rk { get; set; }
+        // imp1:
+        /// <summary>The path of the CAD file the import window is reading, handed on to its new-row dialog.</summary>
+        string po { get; set; }
     }
 }

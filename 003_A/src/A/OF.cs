@@ -30,6 +30,8 @@ namespace A
         FN = Warning,
 
         Err = Error,
+        // imp1: the CAD import window's name.
+        Errors = Error,
         ERROR = Error,
         OF_Error = Error,
         _PM_GENERIC_ERROR = Error,

@@ -57,5 +57,8 @@ namespace A
         /// dropped, so the next drawing builds them again in the new colours (O()).
         /// </summary>
         public void RefreshColors() => O();
+
+        /// <summary>Deletes all lines (O) under the name the CAD import window uses.</summary>
+        public void EliminarTodosLines() => O();
     }
 }

@@ -50,5 +50,8 @@ namespace A
             gef = gprItems;
             geg = zItems;
         }
+
+        /// <summary>Empties every result list (O) under the name the CAD import window uses.</summary>
+        public void EliminarTodosResultados() => O();
     }
 }

@@ -283,5 +283,18 @@ namespace A
         // panel6:
         /// <summary>The text of the key formatted with the arguments (as GetStringResource(key, args)).</summary>
         public string GetString(string key, params object[] args) => O(key, args);
+
+        // imp1:
+        /// <summary>The text of a key (O) under the name the CAD import window uses.</summary>
+        public string Texto(string key) => O(key);
+
+        /// <summary>The text of a key formatted with the arguments (O(key, args)).</summary>
+        public string Texto(string key, params object[] args) => O(key, args);
+
+        /// <summary>Translates a form's texts (O(control)) under the name the CAD import window uses.</summary>
+        public void TraducirForm(Control form) => O(form);
+
+        /// <summary>Translates a data navigator's button hints with a prefix (O(navigator, prefix)).</summary>
+        public void TraducirFormGrid(DevExpress.XtraEditors.DataNavigator navigator, string prefix) => O(navigator, prefix);
     }
 }

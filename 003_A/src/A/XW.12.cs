@@ -730,5 +730,23 @@ namespace A
 				return item.IDElement == gwg.idx;
 			}
 		}
+
+		// imp1:
+		/// <summary>
+		/// Sets the status bar's progress bar to count mode (IS.O): value position of max, with the
+		/// text as its title; called from the CAD import's worker, so it runs on the window's thread.
+		/// </summary>
+		public void InicializarProgressBar(int position, int max, string text)
+		{
+			IS closure = new IS { gws = this, gwt = text, gwu = max, AN = position };
+			Invoke(new System.Windows.Forms.MethodInvoker(closure.O));
+		}
+
+		/// <summary>The check the CAD import window runs on the main window once a file is read in.</summary>
+		public bool ComprobarVersion()
+		{
+			// What the check does (its name: "check version") is in no file.
+			throw new NotSupportedException("XW.ComprobarVersion: the check after a CAD import is in no file.");
+		}
 	}
 }

@@ -46,7 +46,6 @@ namespace A
             baseFilePath = VL.FN() + KFX.O(531); templateFilePath = VL.FN() + KFX.O(540);
             documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.CX;
             settingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.RX;
-            
             userFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.UX;
             configFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.EX;
             sharedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + HFXData.VX;
@@ -670,5 +669,9 @@ namespace A
         /// working name (Eyeshot's own), as the folders' names are.
         /// </summary>
         public string RN => Path.Combine(DrawingFolder, ProjectName + ".eye");
-    }
+    
+
+        /// <summary>Marks the working copy changed or not (WorkingDBChanged), as the CAD import window does after a read.</summary>
+        public void SetChanged(bool changed) => WorkingDBChanged = changed;
+            }
 }

@@ -87,7 +87,18 @@ namespace XGSLab.Controls
             {
                 A.XW.Messages?.O(A.OF.Error, code, text, onlyIfNew);
             }
+
+            // imp1:
+            /// <summary>Lists an entry of the given kind (XW.Messages.O) under the name the CAD import window uses.</summary>
+            public void AddMessage(A.OF type, string code, string text, bool onlyIfNew)
+            {
+                A.XW.Messages?.O(type, code, text, onlyIfNew);
+            }
         }
+
+        // imp1:
+        /// <summary>The main window's project panel (XW.DetailPanel), which the CAD import window refreshes.</summary>
+        public static ProjectPanelControlEx DetailPanel => A.XW.DetailPanel;
     }
 
     /// <summary>Notices shown as message boxes.</summary>

@@ -18,6 +18,7 @@ using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Language = XGSLabGlobals.Strings.Language;
+using AppGlobals = XGSLab.Controls.AppGlobals;
 
 namespace XGSLab.Forms
 {
