@@ -94,6 +94,12 @@ namespace XGSLab.Controls
             {
                 A.XW.Messages?.O(type, code, text, onlyIfNew);
             }
+
+            /// <summary>Lists a built entry (its kind, code and text; XW.Messages.O) as the CAD import window does.</summary>
+            public void AddMessage(VE message)
+            {
+                A.XW.Messages?.O(message.Type, message.Code, message.Message, message.AddOnlyIfNew);
+            }
         }
 
         // imp1:

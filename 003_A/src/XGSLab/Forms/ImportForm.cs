@@ -19,6 +19,8 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Language = XGSLabGlobals.Strings.Language;
 using AppGlobals = XGSLab.Controls.AppGlobals;
+using MessageTypes = A.OF;
+using MessagesBuilder = A.VE;
 
 namespace XGSLab.Forms
 {
