@@ -9,5 +9,7 @@ namespace XGSLabGlobals.Enums
         Initializing,
         Running,
         Closing,
+        // The CAD import window waits for its import worker to reach Completed (own value).
+        Completed,
     }
 }

@@ -18,6 +18,8 @@ namespace XGSLabGlobals.Enums
         NONE = Null, None = Null, CondLib_COND = LibCond, CondLib_CABLE = LibCables, CondLib_LINE = LibLines, CondLib_SC = LibScrnCond,
         // BVN's library combo (same texts, same LibConductors/LibCables/LibLines/LibSC tables) and WK's switch.
         Conductors = LibCond, Cables = LibCables, Lines = LibLines, Supports = LibScrnCond, SC = LibScrnCond,
+        // The CAD import window's switch: conductors, cables, SupLines, SC, as its export reads LibConductors, LibCables, LibLines, LibSC.
+        SupLines = LibLines,
         // The project panel's names for the libraries (its SetDescription reads LibConductors/LibCables/LibLines/LibSC; the nets edits LibCables/LibLines), then libraries of their own.
         Conductor = LibCond,
         conductors = LibCond,

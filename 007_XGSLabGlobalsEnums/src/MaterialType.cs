@@ -17,6 +17,8 @@ namespace XGSLabGlobals.Enums
         Copper,
         Alu,
         // The material the project check forbids unless carbon steel is allowed (DebugProject.IsMaterialAllowed).
-        CARBON_STEEL
+        CARBON_STEEL,
+        // The CAD import window's default soil material (LibMaterials.Type holds the name).
+        Soil
     }
 }

@@ -934,6 +934,11 @@ namespace A
         public int Group = -1;    // nrGroup
         public string Message = "";
 
+        // The CAD import window reads the same three as Position, Max and Text.
+        public int Position => Group;
+        public int Max => TotalGroup;
+        public string Text => Message;
+
         public ProgressEventArgs(int totalGroup, int group, string message)
         {
             Clear();
