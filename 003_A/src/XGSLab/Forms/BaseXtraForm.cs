@@ -1,3 +1,4 @@
+using System;
 using A;
 
 namespace XGSLab.Forms
@@ -11,5 +12,11 @@ namespace XGSLab.Forms
         public BaseXtraForm() { }
 
         public BaseXtraForm(IG app) : base(app) { }
+
+        /// <summary>Shows an error (CD.RN(Exception)) under the name the import window uses.</summary>
+        public void ShowException(Exception exception) => RN(exception);
+
+        /// <summary>Saves the project context (CD.CN) under the name the import window uses.</summary>
+        public void CommitData() => CN();
     }
 }
