@@ -99,6 +99,26 @@ namespace XGSLab.Forms
         }
     }
 
+    /// <summary>The CAD import window's worker: reads the layers of the drawing into the project's import rows.</summary>
+    public class ImportAutodeskHandler
+    {
+        /// <summary>The app, the drawing read, whether rows are appended, whether only the background is imported, and the scale's text.</summary>
+        public ImportAutodeskHandler(IG app, devDept.Eyeshot.Translators.ReadAutodesk content, bool appendRecords, bool backgroundOnly, string scale)
+        {
+        }
+
+        public event EventHandler<ProgressEventArgs> OnProgressChanged;
+        public XGSLabGlobals.Enums.BckgroundWrkStatus Status { get; private set; }
+        /// <summary>What the import reported, listed by the window afterwards.</summary>
+        public List<VE> Messages { get; } = new List<VE>();
+
+        public void RunWorkerAsync(bool flag)
+        {
+            // How the drawing's layers and blocks become import rows is in no file.
+            throw new NotSupportedException("ImportAutodeskHandler.RunWorkerAsync: how a drawing's layers become import rows is in no file.");
+        }
+    }
+
     /// <summary>A row of the conductor type lookup (ID shown as Description).</summary>
     public class LibraryConductorType
     {
@@ -136,18 +156,5 @@ namespace XGSLab.Properties
     /// <summary>The program's images (OZ) under the name the import window uses.</summary>
     internal class Resources : A.OZ
     {
-    }
-}
-
-namespace A
-{
-    public partial class KZN
-    {
-        /// <summary>Reads the CAD file with its blocks into the project in the mode given; the message says what failed.</summary>
-        public bool ReadFileAsyncWithBlocks(out string message, XGSLab.Forms.ImportMode mode)
-        {
-            // How a drawing's layers and blocks become the project's elements is in no file.
-            throw new NotSupportedException("KZN.ReadFileAsyncWithBlocks: how a drawing's layers and blocks become the project's elements is in no file.");
-        }
     }
 }
