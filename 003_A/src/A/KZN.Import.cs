@@ -1,0 +1,15 @@
+using System;
+
+namespace A
+{
+    // imp1: the KZN member the CAD import window (XGSLab.Forms.ImportForm) calls.
+    public partial class KZN
+    {
+        /// <summary>Reads the CAD file being imported with its blocks (mode: what the import replaces).</summary>
+        public bool ReadFileAsyncWithBlocks(out string errorMessage, XGSLab.Forms.ImportMode mode)
+        {
+            // How the drawing file and its blocks are read into the project is in no file.
+            throw new NotSupportedException("KZN.ReadFileAsyncWithBlocks: reading a CAD file with its blocks is in no file.");
+        }
+    }
+}
