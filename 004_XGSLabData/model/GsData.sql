@@ -11,7 +11,8 @@ CREATE TABLE [Background] (
   [Ze] float NOT NULL,
   [IDGroup] int NOT NULL,
   [GroupOrder] int NOT NULL,
-  [IdCad] int
+  [IdCad] int,
+  [Enabled] bit
 );
 CREATE TABLE [CadEntities] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -39,7 +40,8 @@ CREATE TABLE [ConductorSymbols] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [IdCond] int NOT NULL,
   [IdCad] int NOT NULL,
-  [Side] int NOT NULL
+  [Side] int NOT NULL,
+  [LinkedIdCad] int NOT NULL
 );
 CREATE TABLE [Connections] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -327,7 +329,8 @@ CREATE TABLE [LibCables] (
   [Favorite] bit NOT NULL,
   [Price] numeric NOT NULL,
   [CrcCode] ntext COLLATE NOCASE,
-  [Cable_ID] int NOT NULL
+  [Cable_ID] int NOT NULL,
+  [armr_rpt] int
 );
 CREATE TABLE [LibConductors] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1318,7 +1321,8 @@ CREATE TABLE [ZItems] (
   [PhiI] float NOT NULL,
   [Tag] ntext COLLATE NOCASE,
   [Vth] float NOT NULL,
-  [Triggered] bit NOT NULL
+  [Triggered] bit NOT NULL,
+  [Element] ntext COLLATE NOCASE
 );
 CREATE TABLE [ZoneItem] (
   [IDZone] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1443,7 +1447,42 @@ CREATE TABLE [Conductors] (
   [el_jc] int NOT NULL,
   [fr_Nint] int NOT NULL,
   [el_Nint] int NOT NULL,
-  [lx_Chld] bit NOT NULL
+  [lx_Chld] bit NOT NULL,
+  [R0] float NOT NULL,
+  [StrandR] float NOT NULL,
+  [Thickness] float NOT NULL,
+  [d_Xd] float NOT NULL,
+  [d_Rd] float NOT NULL,
+  [d_Zd] float NOT NULL,
+  [Rex_Smk] float NOT NULL,
+  [Xex_Smk] float NOT NULL,
+  [d_Xs] float NOT NULL,
+  [d_Rs] float NOT NULL,
+  [d_Zs] float NOT NULL,
+  [Zm_Re0] float NOT NULL,
+  [Zm_Im0] float NOT NULL,
+  [Z0k_Re] float NOT NULL,
+  [Z0k_Im] float NOT NULL,
+  [Z0j_Re] float NOT NULL,
+  [Z0j_Im] float NOT NULL,
+  [ks_ZsReal] float NOT NULL,
+  [ks_ZsImag] float NOT NULL,
+  [ke_ZsReal] float NOT NULL,
+  [ke_ZsImag] float NOT NULL,
+  [is_Ys_Re] float NOT NULL,
+  [is_Ys_Im] float NOT NULL,
+  [ie_Ys_Re] float NOT NULL,
+  [ie_Ys_Im] float NOT NULL,
+  [CutsCount] int NOT NULL,
+  [n_groups] int NOT NULL,
+  [Affection] float NOT NULL,
+  [Affection2] float NOT NULL,
+  [load] float NOT NULL,
+  [Xext] float NOT NULL,
+  [Rext] float NOT NULL,
+  [m_expertSpacing] float NOT NULL,
+  [Zext_Re] float NOT NULL,
+  [Zext_Im] float NOT NULL
 );
 CREATE TABLE [CadLayersOptions] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
