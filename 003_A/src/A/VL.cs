@@ -252,16 +252,7 @@ namespace A
         /// row code hash (64-bit FNV-1a as 16 hex digits, as XGSLabData.Utils.Crc), so the same values
         /// give the same code.
         /// </summary>
-        public static string O(byte[] data)
-        {
-            ulong hash = 14695981039346656037UL;
-            foreach (byte b in data)
-            {
-                hash ^= b;
-                hash *= 1099511628211UL;
-            }
-            return hash.ToString("X16");
-        }
+        public static string O(byte[] data) => XGSLabData.Utils.Crc.HashCode64(data);
 
         // bvn6:
         /// <summary>

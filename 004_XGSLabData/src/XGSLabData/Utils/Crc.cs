@@ -18,8 +18,14 @@ namespace XGSLabData.Utils
                 .Where(p => p.PropertyType.IsPrimitive || p.PropertyType == typeof(string) || p.PropertyType == typeof(decimal) || Nullable.GetUnderlyingType(p.PropertyType) != null)
                 .OrderBy(p => p.Name, StringComparer.Ordinal)
                 .Select(p => p.Name + "=" + Convert.ToString(p.GetValue(item), CultureInfo.InvariantCulture));
+            return HashCode64(Encoding.UTF8.GetBytes(string.Join(";", values)));
+        }
+
+        /// <summary>64-bit FNV-1a hash of the bytes, as 16 hex digits.</summary>
+        public static string HashCode64(byte[] data)
+        {
             ulong hash = 14695981039346656037UL;
-            foreach (byte b in Encoding.UTF8.GetBytes(string.Join(";", values)))
+            foreach (byte b in data)
             {
                 hash ^= b;
                 hash *= 1099511628211UL;
