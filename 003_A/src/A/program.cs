@@ -20,6 +20,11 @@ namespace A
         {
             App = new BL();
             ApplySkin();
+            // Under Mono, text measuring (fontconfig) is set up on first use and is not thread-safe
+            // while it is; measure once here, before the background step builds its splash.
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                graphics.MeasureString(" ", AppearanceObject.DefaultFont);
             StartBackgroundInitialization();
             Run(args.Length > 0 ? args[0] : "");
         }
