@@ -302,10 +302,12 @@ namespace A
             return;
         }
         /// <summary>
-        /// Keeps the project file named at start; OnFormLoad opens it.
+        /// Keeps the application object (set before the window is built) and the project file
+        /// named at start; OnFormLoad opens it.
         /// </summary>
         private void O(string projectFile)
         {
+            this.application = ApplicationHost.App;
             this.startupProjectPath = projectFile;
         }
 

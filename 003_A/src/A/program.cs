@@ -20,12 +20,10 @@ namespace A
         {
             App = new BL();
             ApplySkin();
-            // Under Mono, text measuring (fontconfig) is set up on first use and is not thread-safe
-            // while it is; measure once here, before the background step builds its splash.
-            using (Bitmap bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-                graphics.MeasureString(" ", AppearanceObject.DefaultFont);
-            StartBackgroundInitialization();
+            // The splash runs on a second UI thread; under Mono text drawing (libgdiplus over pango)
+            // is not thread-safe, and the two windows' text crashes the process, so Mono starts without it.
+            if (Type.GetType("Mono.Runtime") == null)
+                StartBackgroundInitialization();
             Run(args.Length > 0 ? args[0] : "");
         }
 
