@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Reflection;
+using A;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The application object and the main window as Main builds them, behind the licence check: the window is
+    /// not shown, so its load (and the check in it) does not run; the start's project is opened as the load opens it.
+    /// </summary>
+    internal static class MainWindowHarness
+    {
+        public static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GsData.sdf");
+
+        public static BL Start(string projectFile = "")
+        {
+            var app = new BL();
+            typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
+            app.MainWindow = new XW(projectFile);
+            return app;
+        }
+
+        /// <summary>
+        /// A project file made from the shipped template, opened in a new main window: the project through the
+        /// application object's QAX, then the window's own project set-up. (The window's open path first runs the
+        /// database's version and lock check, which needs a hidden connection string: README.)
+        /// </summary>
+        public static BL StartWithProject(string dir)
+        {
+            string file = Path.Combine(dir, "project.sdf");
+            Assert.True(new QAX { TemplateFilePath = Template }.CreateProject(file));
+            BL app = Start();
+            Assert.True(app.Project.LoadProject(file, true, false));
+            Assert.True(app.Project.OpenProject(true));
+            app.MainWindow.InitializeProject(30, true);
+            return app;
+        }
+    }
+
+    /// <summary>
+    /// Answers every message box shown while it lives (Return on its default button, as a user would, through
+    /// xdotool on the test's X display) and keeps the boxes' window ids, so a job cannot hang on a modal box.
+    /// </summary>
+    internal sealed class MessageBoxAnswerer : IDisposable
+    {
+        public readonly HashSet<string> Answered = new HashSet<string>();
+        private readonly Thread thread;
+        private volatile bool stop;
+
+        public MessageBoxAnswerer()
+        {
+            thread = new Thread(() => { while (!stop) { AnswerVisible(); Thread.Sleep(500); } }) { IsBackground = true };
+            thread.Start();
+        }
+
+        private static string Run(string arguments)
+        {
+            var start = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        private void AnswerVisible()
+        {
+            foreach (string line in Run("search --onlyvisible --name ^(OK|Yes)$").Split('\n'))
+            {
+                string window = line.Trim();
+                if (window != "" && Answered.Add(window))
+                {
+                    Run("key --window " + window + " Return");
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            stop = true;
+            thread.Join();
+        }
+    }
+}
