@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The conductors library editor (LXN) as the main window opens it (OpenNewForm, which the project panel's
+    /// library button calls), on a project opened with the harness.
+    /// </summary>
+    public class LibraryEditorTests
+    {
+        /// <summary>
+        /// Runs a job on a harness project whose working copy lives under the test's own folder (the working copy's
+        /// place is the user's application data, named after the project file, which every harness project shares),
+        /// then closes the project and deletes the folder.
+        /// </summary>
+        private static void WithProject(Action<BL> job)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "lib7-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(root, "project");
+            Directory.CreateDirectory(dir);
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
+            BL app = null;
+            try
+            {
+                app = MainWindowHarness.StartWithProject(dir);
+                job(app);
+            }
+            finally
+            {
+                app?.Project.CloseProject(false, false);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>The library window as the ribbon/panel opens it; the pending window messages are handled as the program's loop does.</summary>
+        private static LXN OpenConductorsLibrary(BL app)
+        {
+            app.MainWindow.OpenNewForm("Conductors", LibFormsType.LibConductors);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<LXN>().Single();
+        }
+
+        private static DataNavigator Navigator(LXN form) => (DataNavigator)typeof(RD).GetField("djp").GetValue(form);
+
+        [Fact]
+        public void AppendedConductorIsStoredInTheProjectDatabase()
+        {
+            WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    LXN form = OpenConductorsLibrary(app);
+                    // The conductor dialog (EK) the Append button opens: the user fills in the record and presses OK.
+                    EventHandler fill = null;
+                    fill = (s, e) =>
+                    {
+                        EK dialog = Application.OpenForms.OfType<EK>().FirstOrDefault();
+                        if (dialog == null) return;
+                        Application.Idle -= fill;
+                        var conductor = (LibConductors)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                        conductor.Description = "Cu 50";
+                        conductor.cndr_d = 8.0;
+                        conductor.cndr_s = 50.0;
+                        conductor.cndr_r = 0.36;
+                        ((IButtonControl)dialog.AcceptButton).PerformClick();
+                    };
+                    Application.Idle += fill;
+                    DataNavigator navigator = Navigator(form);
+                    form.nv_ButtonClick(navigator, new NavigatorButtonClickEventArgs(navigator.Buttons.Append));
+
+                    using (var stored = new GsDataEntities(A.RFX.O(app.Project.WorkingDatabasePath)))
+                    {
+                        LibConductors row = stored.LibConductors.Single();
+                        Assert.Equal("Cu 50", row.Description);
+                        Assert.Equal(8.0, row.cndr_d);
+                        Assert.Equal(0.36, row.cndr_r);
+                    }
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                }
+            });
+        }
+    }
+}
