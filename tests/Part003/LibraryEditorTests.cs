@@ -49,7 +49,7 @@ namespace Tests.Part003
         {
             app.MainWindow.OpenNewForm("Conductors", LibFormsType.LibConductors);
             Application.DoEvents();
-            return Application.OpenForms.OfType<LXN>().Single();
+            return app.MainWindow.GetForm<LXN>();
         }
 
         private static DataNavigator Navigator(LXN form) => (DataNavigator)typeof(RD).GetField("djp").GetValue(form);
@@ -88,6 +88,35 @@ namespace Tests.Part003
                         Assert.Equal(0.36, row.cndr_r);
                     }
                     Assert.Empty(boxes.Answered);
+                    form.Close();
+                }
+            });
+        }
+
+        // The row check LXN runs when a grid row is left (ValidateRow): a conductor with no diameter is refused.
+        [Fact]
+        public void ConductorRowWithoutDiameterIsRefused()
+        {
+            WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    // The project's libraries as the template holds them: air and a conductor material, one solid
+                    // round conductor (type 0, its section follows its diameter).
+                    var ctx = app.Project.ctx;
+                    var air = ctx.LibMaterials.Add(new LibMaterials { Description = "AIR", Type = "AIR" });
+                    var copper = ctx.LibMaterials.Add(new LibMaterials { Description = "Cu", Type = "Fil" });
+                    ctx.SaveChanges();
+                    ctx.LibConductors.Add(new LibConductors { IdCondType = 0, Description = "Cu 50", cndr_d = 8.0, cndr_s = Math.PI * 16.0, cndr_material = copper.ID, cndr_covering = air.ID, cndr_r = 0.36, cndr_l = 1.0 });
+                    ctx.SaveChanges();
+
+                    LXN form = OpenConductorsLibrary(app);
+                    var view = (GridView)form.dji.MainView;
+                    view.FocusedRowHandle = 0;
+                    Assert.True(view.UpdateCurrentRow());
+                    view.SetRowCellValue(0, "cndr_d", 0.0);
+                    Assert.False(view.UpdateCurrentRow());
+                    Assert.Single(boxes.Answered);
                     form.Close();
                 }
             });

@@ -59,6 +59,11 @@ namespace A
         private BandedGridColumn colC;
         private BandedGridColumn colCscnsd;
         private BandedGridColumn colCrcCode;
+        // lib7: columns the code names that the designer part lacks (below).
+        private BandedGridColumn colD;
+        private BandedGridColumn colS;
+        private BandedGridColumn colCi;
+        private BandedGridColumn colResistance;
         public LXN()
         {
             InitializeComponent();
@@ -1148,6 +1153,17 @@ namespace A
             bandElectrical.Name = "bdgElecCharData";
             bandElectrical.VisibleIndex = 3;
             bandElectrical.Width = 270;
+            // lib7: the columns TranslateGrid formats and the edit handlers test that the designer part lacks:
+            // diameter and section (mechanical), inner conductor and resistance per 1000 length units (electrical).
+            colD = new BandedGridColumn { Caption = "cndr_d", FieldName = "cndr_d", Name = "cndr_d", Visible = true, Width = 100 };
+            colS = new BandedGridColumn { Caption = "cndr_s", FieldName = "cndr_s", Name = "cndr_s", Visible = true, Width = 100 };
+            colCi = new BandedGridColumn { Caption = "cndr_ci", FieldName = "cndr_ci", Name = "cndr_ci", Visible = true, Width = 100 };
+            colResistance = new BandedGridColumn { Caption = "cndr_R", FieldName = "cndr_R", Name = "cndr_Rl", Visible = true, Width = 100 };
+            conductorsView.Columns.AddRange(new BandedGridColumn[] { colD, colS, colCi, colResistance });
+            bandMechanical.Columns.Add(colD);
+            bandMechanical.Columns.Add(colS);
+            bandElectrical.Columns.Add(colCi);
+            bandElectrical.Columns.Add(colResistance);
             // 
             // colCscnsd
             // 
