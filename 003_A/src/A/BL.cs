@@ -33,6 +33,9 @@ namespace A
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
             NetsSchemeHistory = new YQN(this);
+            // gpr7: the calculation manager every calculation command and the results' load use
+            // (moApp.Calc) was made nowhere.
+            Calc = new NHN(this);
         }
 
         public XW MainWindow { get; set; }

@@ -67,7 +67,12 @@ namespace A
             Entries.Add(entry);
             ListViewItem item = new ListViewItem(new[] { entry.Time.ToString("G"), KindName(entry.Type), entry.Code ?? "", entry.Message ?? "" });
             list.Items.Add(item);
-            item.EnsureVisible();
+            // gpr7: scrolled to only while the list is shown (Mono's ListView throws scrolling a list
+            // that was never laid out; a hidden list has nothing to scroll).
+            if (list.Visible)
+            {
+                item.EnsureVisible();
+            }
         }
 
         private static string KindName(OF type)

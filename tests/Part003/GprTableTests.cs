@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Reflection;
+using A;
+using DevExpress.XtraBars;
+using PRIROBEXLibrary.Classes;
+using XGSLab.Forms;
+using XGSLabData.db;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The GPR result table of a calculated project: the window's load of the saved results (XW.kuf, as the
+    /// project's open runs it), then the ribbon's GPR button (aft: XW.QX, XW.MN). The calculation itself stops
+    /// before it stores results (MainCalculationTests), so the project holds the rows a calculation stores:
+    /// its elements and their GPR items.
+    /// </summary>
+    public class GprTableTests
+    {
+        [Fact]
+        public void GprButtonShowsTheStoredGprOfTheProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gpr7-table-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    BL app = Gpr7Project.Start(dir);
+                    GsDataEntities ctx = app.Project.ctx;
+                    UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
+                    ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
+                    ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1234.5, PhiV = 10.0, J = 2.0 });
+                    ctx.SaveChanges();
+                    Assert.True(app.MainWindow.kuf());
+
+                    ((BarItem)typeof(XW).GetField("aft", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+
+                    // The grid's columns are bound by hidden field names (GDN.O), so its rows are read whole.
+                    GPRForm table = FormsHelper.GetForm<GPRForm>(app.MainWindow);
+                    Assert.NotNull(table);
+                    Assert.Equal(1, table.MainGridView.RowCount);
+                    var row = Assert.IsType<GPRItems>(table.MainGridView.GetRow(0));
+                    Assert.Equal(1234.5, row.V);
+                    Assert.Equal(10.0, row.PhiV);
+                    Assert.Empty(boxes.Answered);
+                    table.Close();
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

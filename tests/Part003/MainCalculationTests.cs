@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using A;
+using DevExpress.XtraBars;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// MainWindowHarness.StartWithProject under a project name of its own: the program keeps a project's working
+    /// copy in a folder named after the project only (QAX), so harness projects (all "project") opened by
+    /// test runs side by side share one working copy and break each other's database.
+    /// </summary>
+    internal static class Gpr7Project
+    {
+        public static BL Start(string dir)
+        {
+            string file = Path.Combine(dir, Path.GetFileName(dir) + ".sdf");
+            Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(file));
+            BL app = MainWindowHarness.Start();
+            Assert.True(app.Project.LoadProject(file, true, false));
+            Assert.True(app.Project.OpenProject(true));
+            app.MainWindow.InitializeProject(30, true);
+            return app;
+        }
+    }
+
+    /// <summary>
+    /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: XW.UX, which
+    /// runs XW.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
+    /// calculation start XW.EN stops at its first step YB.VN, which is in no file (report gpr7).
+    /// </summary>
+    public class MainCalculationTests
+    {
+        /// <summary>
+        /// One buried conductor of 10 m at 0.5 m with 1000 A injected, in a uniform 100 ohm-m soil of a grounding
+        /// project, written through the project's own get-or-create rows (soil, variables, project info). The
+        /// message window is docked as the window's load docks it (XW.ON).
+        /// </summary>
+        private static void AddOneConductor(BL app)
+        {
+            GsDataEntities ctx = app.Project.ctx;
+            UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
+            UFX.iq(ctx, app.Project.IDProject).od_Fq = 50.0;
+            UFX.O(ctx, "one conductor", app.Project.IDProject).Module = (int)XGSLabModule.Grounds;
+            ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, ly_Zs = -0.5, ly_Xe = 10.0, ly_Ze = -0.5, ly_L = 10.0, ly_a = 0.005, dv_N = 10, el_I_Re_source = 1000.0, source_type = true, Enabled = true });
+            ctx.SaveChanges();
+            typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+        }
+
+        [Fact]
+        public void CalculateButtonStopsAtTheLicenceCheckAndTheStartBehindItIsInNoFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gpr7-calc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    BL app = Gpr7Project.Start(dir);
+                    AddOneConductor(app);
+                    XGSLabStatusEnum status = app.Status.Value;
+                    int posted = XW.Messages.Entries.Count;
+
+                    ((BarItem)typeof(XW).GetField("ahb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+
+                    // kuk posts its start and the refusal in the message window, sets no calculation kind and
+                    // stores nothing.
+                    VE refusal = XW.Messages.Entries.Last();
+                    Assert.Equal(posted + 1, XW.Messages.Entries.Count);
+                    Assert.Equal(OF.Info, refusal.Type);
+                    Assert.NotEqual("", refusal.Message);
+                    Assert.Equal(0, app.qs);
+                    Assert.Equal(status, app.Status.Value);
+                    Assert.Empty(app.Project.ctx.GPRItems);
+                    Assert.Empty(boxes.Answered);
+
+                    // Behind the check (kuk's last step): the start's first step is in no file.
+                    Assert.Contains("YB.VN", Assert.Throws<NotSupportedException>(() => app.MainWindow.EN(false)).Message);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
