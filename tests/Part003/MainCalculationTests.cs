@@ -47,7 +47,7 @@ namespace Tests.Part003
             UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
             UFX.iq(ctx, app.Project.IDProject).od_Fq = 50.0;
             UFX.O(ctx, "one conductor", app.Project.IDProject).Module = (int)XGSLabModule.Grounds;
-            ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, ly_Zs = -0.5, ly_Xe = 10.0, ly_Ze = -0.5, ly_L = 10.0, ly_a = 0.005, dv_N = 10, el_I_Re_source = 1000.0, source_type = true, Enabled = true });
+            ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, ly_Zs = -0.5, ly_Xe = 10.0, ly_Ze = -0.5, ly_L = 10.0, ly_a = 0.005, dv_N = 10, el_I_Re_source = 1000.0, Enabled = true });
             ctx.SaveChanges();
             typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
         }
