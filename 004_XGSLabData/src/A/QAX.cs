@@ -612,22 +612,19 @@ namespace A
         public string ZN => WorkingRoot;
 
         /// <summary>
-        /// The database path the main window upgrades and changes the version of (new ZAX(QN)); GN is
-        /// the path it opens as the library beside it (ZAX.O(GN, true)), though the comments call GN
-        /// the project database.
+        /// The database the main window's open upgrades in place as it builds its ZAX (new ZAX(QN),
+        /// with no library migration): the project file itself (DatabasePath). The open runs after
+        /// LoadProject, whose working copy (GN) is then checked and upgraded on its own.
         /// </summary>
-        public string QN
-        {
-            // Which of the project's databases is meant is in no file.
-            get { throw new NotSupportedException("QAX.QN: which database path is meant is in no file."); }
-        }
+        public string QN => DatabasePath;
 
-        /// <summary>The path the main window opens as the library (ZAX.O(GN, true)) and checks before a version change.</summary>
-        public string GN
-        {
-            // Which of the project's databases is meant is in no file.
-            get { throw new NotSupportedException("QAX.GN: which database path is meant is in no file."); }
-        }
+        /// <summary>
+        /// The database the main window checks after the upgrade (ZAX.O(GN, true): another user's
+        /// change, the version handed to InitializeProject, the upgrade with the library migration,
+        /// which reads and writes the same database) and that the import and the version change
+        /// write to before the project is saved (JN): the working copy the context connects to.
+        /// </summary>
+        public string GN => WorkingDatabasePath;
 
         /// <summary>The folder of the activity logs, one subfolder per day (the main window keeps only today's).</summary>
         public string AN

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using A;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The main window's open (XW.FN, as the history menu and the start page's history call it, and
+    /// OpenProjectFile below its dialog): the open project is closed, the chosen one loaded into a working copy,
+    /// then the database check ZAX runs, whose connection string is a hidden text (KFX.O(1183)), so the open
+    /// stops there.
+    /// </summary>
+    public class OpenProjectTests
+    {
+        [Fact]
+        public void OpenClosesTheCurrentProjectLoadsTheChosenOneAndStopsAtTheHiddenConnectionString()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string other = Path.Combine(dir, "other.sdf");
+            BL app = null;
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    app = MainWindowHarness.StartWithProject(dir);
+                    string first = app.Project.WorkingDatabasePath;
+                    Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
+                    var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
+                    Assert.Contains("SqlCeConnection", stop.StackTrace);
+                    Assert.False(File.Exists(first));
+                    Assert.Equal(other, app.Project.DatabasePath);
+                    Assert.True(File.Exists(app.Project.WorkingDatabasePath));
+                    Assert.False(app.Project.IsOpen);
+                    Assert.Null(app.Project.ctx);
+                    Assert.Empty(boxes.Answered);
+                }
+            }
+            finally
+            {
+                app?.Project.CloseProject(false, false);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void OpeningAMissingFileLeavesNoProjectOpen()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            BL app = null;
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    app = MainWindowHarness.StartWithProject(dir);
+                    app.MainWindow.FN(Path.Combine(dir, "missing.sdf") + "|missing");
+                    Assert.Single(boxes.Answered);
+                    Assert.False(app.Project.IsOpen);
+                    Assert.Null(app.Project.ctx);
+                    Assert.Equal("", app.Project.DatabasePath);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using A;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The main window's save-as to a path (XW.O(string, bool)): the working copy, with its unsaved rows, goes to
+    /// the new file and the project is closed. (The ribbon's save-as JF builds its dialog with the same hidden
+    /// filter as New, GDN.O(29228), and stops there.)
+    /// </summary>
+    public class SaveProjectAsTests
+    {
+        [Fact]
+        public void SaveAsWritesTheProjectWithItsNewRowToTheNewFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "prj7-saveas-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string copy = Path.Combine(dir, "copy.sdf");
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    BL app = MainWindowHarness.StartWithProject(dir);
+                    app.Project.ctx.SoilLayerItems.Add(new XGSLabData.db.SoilLayerItems { IDProject = 1, idx = 7, h = 2.5, Rho_lf = 123 });
+                    app.Project.ctx.SaveChanges();
+                    app.MainWindow.O(copy, true);
+                    Assert.False(app.Project.IsOpen);
+                    // The closing info line goes to the message panel, which nothing creates (XW.ON is
+                    // started by no file): its NullReferenceException is the one box.
+                    Assert.Single(boxes.Answered);
+                }
+                var saved = new QAX();
+                Assert.True(saved.LoadProject(copy, true, false));
+                Assert.True(saved.OpenProject(false));
+                try
+                {
+                    Assert.Single(saved.ctx.SoilLayerItems.ToList(), l => l.idx == 7 && l.Rho_lf == 123);
+                }
+                finally
+                {
+                    saved.CloseProject(false, false);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void SaveAsWithNoProjectOpenWarnsAndWritesNothing()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "prj7-saveas-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    BL app = MainWindowHarness.Start();
+                    app.MainWindow.O(Path.Combine(dir, "copy.sdf"), true);
+                    Assert.Single(boxes.Answered);
+                    Assert.Empty(Directory.GetFileSystemEntries(dir));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
