@@ -28,6 +28,7 @@ namespace Tests.Part003
                     string first = app.Project.WorkingDatabasePath;
                     Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
                     var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
+                    Assert.Contains("A.ZAX..ctor", stop.StackTrace);
                     Assert.Contains("SqlCeConnection", stop.StackTrace);
                     Assert.False(File.Exists(first));
                     Assert.Equal(other, app.Project.DatabasePath);

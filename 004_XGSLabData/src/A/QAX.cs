@@ -622,7 +622,8 @@ namespace A
         /// The database the main window checks after the upgrade (ZAX.O(GN, true): another user's
         /// change, the version handed to InitializeProject, the upgrade with the library migration,
         /// which reads and writes the same database) and that the import and the version change
-        /// write to before the project is saved (JN): the working copy the context connects to.
+        /// write to (the version change then saves the project, JN): the working copy the context
+        /// connects to.
         /// </summary>
         public string GN => WorkingDatabasePath;
 
