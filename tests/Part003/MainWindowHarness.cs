@@ -11,7 +11,8 @@ namespace Tests.Part003
 {
     /// <summary>
     /// The application object and the main window as Main builds them, behind the licence check: the window is
-    /// not shown, so its load (and the check in it) does not run; the start's project is opened as the load opens it.
+    /// not shown, so its load (and the check in it) does not run: the load's steps behind the check are run as it
+    /// runs them; the start's project is opened as the load opens it.
     /// </summary>
     internal static class MainWindowHarness
     {
@@ -22,6 +23,8 @@ namespace Tests.Part003
             var app = new BL();
             typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
             app.MainWindow = new XW(projectFile);
+            // The load's steps after the licence check: the message panel.
+            typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(app.MainWindow, null);
             return app;
         }
 

@@ -28,9 +28,7 @@ namespace Tests.Part003
                     app.Project.ctx.SaveChanges();
                     app.MainWindow.O(copy, true);
                     Assert.False(app.Project.IsOpen);
-                    // The closing info line goes to the message panel, which nothing creates (XW.ON is
-                    // started by no file): its NullReferenceException is the one box.
-                    Assert.Single(boxes.Answered);
+                    Assert.Empty(boxes.Answered);
                 }
                 var saved = new QAX();
                 Assert.True(saved.LoadProject(copy, true, false));

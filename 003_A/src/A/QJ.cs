@@ -67,7 +67,11 @@ namespace A
             Entries.Add(entry);
             ListViewItem item = new ListViewItem(new[] { entry.Time.ToString("G"), KindName(entry.Type), entry.Code ?? "", entry.Message ?? "" });
             list.Items.Add(item);
-            item.EnsureVisible();
+            // Scrolled to only when shown: Mono's list view can't scroll while it has no size.
+            if (list.Visible)
+            {
+                item.EnsureVisible();
+            }
         }
 
         private static string KindName(OF type)

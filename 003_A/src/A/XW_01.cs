@@ -393,6 +393,8 @@ namespace A
                 // CheckLicense runs before the startup project is opened. MSN.O is called only after the
                 // open finishes.
                 CheckLicense();
+                // The message panel starts before the startup project opens, which reports to it.
+                ON();
                 this.OpenStartupProject();
 
                 MSN.O(moApp, MSN.HSN.AN);
