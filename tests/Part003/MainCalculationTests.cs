@@ -38,8 +38,7 @@ namespace Tests.Part003
     {
         /// <summary>
         /// One buried conductor of 10 m at 0.5 m with 1000 A injected, in a uniform 100 ohm-m soil of a grounding
-        /// project, written through the project's own get-or-create rows (soil, variables, project info). The
-        /// message window is docked as the window's load docks it (XW.ON).
+        /// project, written through the project's own get-or-create rows (soil, variables, project info).
         /// </summary>
         private static void AddOneConductor(BL app)
         {
@@ -49,7 +48,6 @@ namespace Tests.Part003
             UFX.O(ctx, "one conductor", app.Project.IDProject).Module = (int)XGSLabModule.Grounds;
             ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, ly_Zs = -0.5, ly_Xe = 10.0, ly_Ze = -0.5, ly_L = 10.0, ly_a = 0.005, dv_N = 10, el_I_Re_source = 1000.0, Enabled = true });
             ctx.SaveChanges();
-            typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
         }
 
         [Fact]

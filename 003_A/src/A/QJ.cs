@@ -67,8 +67,7 @@ namespace A
             Entries.Add(entry);
             ListViewItem item = new ListViewItem(new[] { entry.Time.ToString("G"), KindName(entry.Type), entry.Code ?? "", entry.Message ?? "" });
             list.Items.Add(item);
-            // gpr7: scrolled to only while the list is shown (Mono's ListView throws scrolling a list
-            // that was never laid out; a hidden list has nothing to scroll).
+            // Scrolled to only when shown: Mono's list view can't scroll while it has no size.
             if (list.Visible)
             {
                 item.EnsureVisible();
