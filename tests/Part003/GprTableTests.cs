@@ -18,6 +18,16 @@ namespace Tests.Part003
     /// </summary>
     public class GprTableTests
     {
+        /// <summary>The rows a calculation stores: an element of conductor 1 and its GPR item.</summary>
+        private static void StoreResults(BL app)
+        {
+            GsDataEntities ctx = app.Project.ctx;
+            UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
+            ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
+            ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1234.5, PhiV = 10.0, J = 2.0 });
+            ctx.SaveChanges();
+        }
+
         [Fact]
         public void GprButtonShowsTheStoredGprOfTheProject()
         {
@@ -28,11 +38,7 @@ namespace Tests.Part003
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     BL app = Gpr7Project.Start(dir);
-                    GsDataEntities ctx = app.Project.ctx;
-                    UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
-                    ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
-                    ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1234.5, PhiV = 10.0, J = 2.0 });
-                    ctx.SaveChanges();
+                    StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
 
                     ((BarItem)typeof(XW).GetField("aft", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
@@ -46,6 +52,31 @@ namespace Tests.Part003
                     Assert.Equal(10.0, row.PhiV);
                     Assert.Empty(boxes.Answered);
                     table.Close();
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // The saved results are loaded again each time the project's results are reloaded: the list the table
+        // shows keeps one row per stored item.
+        [Fact]
+        public void ReloadingTheSavedResultsKeepsOneRowPerStoredGpr()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gpr7-reload-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    BL app = Gpr7Project.Start(dir);
+                    StoreResults(app);
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.Equal(1234.5, Assert.Single(app.Results.gef).V);
+                    Assert.Empty(boxes.Answered);
                 }
             }
             finally

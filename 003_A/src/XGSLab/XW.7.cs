@@ -43,11 +43,14 @@ namespace A
             internal static string Avg4 => "#" + nameof(Avg4);
         }
 
-        /// <summary>The follow-up when the calculation worker has ended (PostproResults hooks it to the worker's end).</summary>
+        /// <summary>
+        /// The follow-up when the calculation worker has ended (PostproResults hooks it to the worker's end).
+        /// gpr7: it is the half's end-of-run handler that nothing else hooks, WaitAndEnableRibbon (the ribbon's
+        /// calculation options refreshed for the runs of this half, Tt_compute among them).
+        /// </summary>
         private void OnTt_computeFinished(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // What the XGSLab half does after the worker ends is in no file.
-            throw new System.NotSupportedException("XW.OnTt_computeFinished: the step after the calculation worker ends is in no file.");
+            WaitAndEnableRibbon(sender, e);
         }
     }
 }
