@@ -32,7 +32,8 @@ namespace Tests.Part003
     /// <summary>
     /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: XW.UX, which
     /// runs XW.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
-    /// calculation start XW.EN stops at its first step YB.VN, which is in no file (report gpr7).
+    /// calculation start XW.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
+    /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, NHN, is in no file.)
     /// </summary>
     public class MainCalculationTests
     {
@@ -62,16 +63,16 @@ namespace Tests.Part003
                     BL app = Gpr7Project.Start(dir);
                     AddOneConductor(app);
                     XGSLabStatusEnum status = app.Status.Value;
-                    int posted = XW.Messages.Entries.Count;
 
                     ((BarItem)typeof(XW).GetField("ahb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
 
-                    // kuk posts its start and the refusal in the message window, sets no calculation kind and
-                    // stores nothing.
-                    VE refusal = XW.Messages.Entries.Last();
-                    Assert.Equal(posted + 1, XW.Messages.Entries.Count);
+                    // kuk clears the message window and posts the check's reason there; it sets no calculation
+                    // kind and stores nothing.
+                    string reason = "";
+                    Assert.False(new ZJX().O(app.O, app.Project.ctx, app.PrLic, 0, 0, true, ref reason));
+                    VE refusal = Assert.Single(XW.Messages.Entries);
                     Assert.Equal(OF.Info, refusal.Type);
-                    Assert.NotEqual("", refusal.Message);
+                    Assert.Equal(reason, refusal.Message);
                     Assert.Equal(0, app.qs);
                     Assert.Equal(status, app.Status.Value);
                     Assert.Empty(app.Project.ctx.GPRItems);
