@@ -37,7 +37,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    BL app = Gpr7Project.Start(dir);
+                    BL app = MainWindowHarness.StartWithProject(dir);
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
 
@@ -71,7 +71,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    BL app = Gpr7Project.Start(dir);
+                    BL app = MainWindowHarness.StartWithProject(dir);
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
                     Assert.True(app.MainWindow.kuf());

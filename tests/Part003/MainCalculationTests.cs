@@ -15,20 +15,6 @@ namespace Tests.Part003
     /// copy in a folder named after the project only (QAX), so harness projects (all "project") opened by
     /// test runs side by side share one working copy and break each other's database.
     /// </summary>
-    internal static class Gpr7Project
-    {
-        public static BL Start(string dir)
-        {
-            string file = Path.Combine(dir, Path.GetFileName(dir) + ".sdf");
-            Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(file));
-            BL app = MainWindowHarness.Start();
-            Assert.True(app.Project.LoadProject(file, true, false));
-            Assert.True(app.Project.OpenProject(true));
-            app.MainWindow.InitializeProject(30, true);
-            return app;
-        }
-    }
-
     /// <summary>
     /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: XW.UX, which
     /// runs XW.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
@@ -60,7 +46,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    BL app = Gpr7Project.Start(dir);
+                    BL app = MainWindowHarness.StartWithProject(dir);
                     AddOneConductor(app);
                     XGSLabStatusEnum status = app.Status.Value;
 

@@ -35,7 +35,8 @@ namespace Tests.Part003
         /// </summary>
         public static BL StartWithProject(string dir)
         {
-            string file = Path.Combine(dir, "project.sdf");
+            // The working copy's folder is named after the project: each test's project has its own name.
+            string file = Path.Combine(dir, Path.GetFileName(dir) + ".sdf");
             Assert.True(new QAX { TemplateFilePath = Template }.CreateProject(file));
             BL app = Start();
             Assert.True(app.Project.LoadProject(file, true, false));
