@@ -19,17 +19,14 @@ namespace Tests.Part003
     public class LibraryEditorTests
     {
         /// <summary>
-        /// Runs a job on a harness project whose working copy lives under the test's own folder (the working copy's
-        /// place is the user's application data, named after the project file, which every harness project shares),
-        /// then closes the project and deletes the folder.
+        /// Runs a job on a harness project in a folder of its own (the program writes files beside the project's
+        /// folder too), then closes the project (its working copy is dropped) and deletes the folder.
         /// </summary>
         private static void WithProject(Action<BL> job)
         {
             string root = Path.Combine(Path.GetTempPath(), "lib7-" + Guid.NewGuid().ToString("N"));
-            string dir = Path.Combine(root, "project");
+            string dir = Path.Combine(root, Path.GetFileName(root));
             Directory.CreateDirectory(dir);
-            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
             BL app = null;
             try
             {
@@ -39,7 +36,6 @@ namespace Tests.Part003
             finally
             {
                 app?.Project.CloseProject(false, false);
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
                 Directory.Delete(root, true);
             }
         }
