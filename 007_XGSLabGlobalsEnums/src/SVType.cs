@@ -10,6 +10,8 @@ namespace XGSLabGlobals.Enums
         // Names XGSLab/Views/VNN, XGSLab_Module/GuideProject/VNN use that match none above (own values).
         On, Off, Guide,
         // The CAD import window's column shows Peak or else rms (own value).
-        Peak
+        Peak,
+        // rest7: the variable types gk's type column lists (own values).
+        Boolean, Int
     }
 }

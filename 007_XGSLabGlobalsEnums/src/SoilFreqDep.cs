@@ -12,6 +12,10 @@ namespace XGSLabGlobals.Enums
         HomogeneousIndependent,
         LayeredTHdepIHe,
         LayeredTHdepIHeStochL,
-        HomogeneousStochL
+        HomogeneousStochL,
+        // rest7: model names the soil windows compare and list by name (GQN's layer import, RW's
+        // frequency-dependence combo); own values, since each is compared by its name.
+        Constant, VisacroPortela, Portela, AlipioVisacro,
+        FrequencyConstant, FrequencyVariable, ModulusAndDampingConstant, ModulusAndDampingVariable, ModulusVariable
     }
 }

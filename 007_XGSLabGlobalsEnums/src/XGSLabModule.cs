@@ -107,6 +107,8 @@ namespace XGSLabGlobals.Enums
         // misc6:
         lineaAC,
         // imp1: modules the CAD import window tests for that match none above (their own values).
-        XGSShield = WindUI + 701, XGSLine, XGSLab, XGSLabSMK
+        XGSShield = WindUI + 701, XGSLine, XGSLab, XGSLabSMK,
+        // rest7: the module gk tests for that matches none above (own value).
+        XGsProy
     }
 }

@@ -100,6 +100,21 @@ namespace XGSLabGlobals.Enums
         // tests for Successful and sets Error, names of no step above (values of their own, past Saved).
         Imported = stImportOK,
         Successful = Saved + 1,
-        Error
+        Error,
+        // rest7: the NETS grids' names for the guard and fall-back pair of BVN.kwu (asks past
+        // CalculationCompleted, on yes sets ReadyToCalculate), as the project panel's Completed and
+        // Dirty: KT asks at or past Loading and on yes drops to ModelPrepared, NetsBusPage asks at or
+        // past Edited and drops to EditLoaded; the cell, bus grid and bus editor hand an edit to
+        // BVN.kwu when the status is Building / EditedSaveNeeded / PlacingComponents and else set
+        // ModelPrepared / EditLoaded / Modifying.
+        Loading = stCalculateOk,
+        Building = stCalculateOk,
+        EditedSaveNeeded = stCalculateOk,
+        PlacingComponents = stCalculateOk,
+        ModelPrepared = stDebugOk,
+        EditLoaded = stDebugOk,
+        Modifying = stDebugOk,
+        // KT sets ModelCreated when the last cell is deleted; no step above is shown (own value).
+        ModelCreated = Error + 1
     }
 }

@@ -437,5 +437,8 @@ namespace A
         // imp1:
         /// <summary>The path of the CAD file the import window is reading.</summary>
         public string po { get; set; }
+        // rest7:
+        /// <summary>The help entries of the project's report (BZ draws its image entries in list order); no file fills it.</summary>
+        public List<HelpInformationNode> ListHelpCoreProNode { get; } = new List<HelpInformationNode>();
     }
 }

@@ -201,5 +201,28 @@ namespace A
         {
             throw new NotSupportedException("GC.O(Complex[,], int): SY.2's step from the charges to the gradients is in no file.");
         }
+        // rest7:
+        /// <summary>
+        /// The one-matrix step after EYN/FYN/FHN sum their block products into A and C (scaling by
+        /// -1 is AN(m, -1d, 1)); which operation it is is not shown.
+        /// </summary>
+        public static Complex[,] AN(Complex[,] matrix, int firstIndex)
+        {
+            throw new NotSupportedException("GC.AN(Complex[,], int): the step after the block sum (EYN/FYN/FHN's A and C) is in no file.");
+        }
+
+        /// <summary>
+        /// The compact × full product into result, as O(left, right) (FHN's four products, each on
+        /// its own thread). Every caller passes the flag true; what it changes is not shown, as for
+        /// AN(list, right, text, worker, flag).
+        /// </summary>
+        public static void O(List<CompactMatrix> left, Complex[,] right, ref Complex[,] result, BackgroundWorker worker, bool flag)
+        {
+            if (flag)
+            {
+                throw new NotSupportedException("GC.O(list, matrix, ref result, worker, true): what the flag changes in the product is in no file.");
+            }
+            result = O(left, right);
+        }
     }
 }

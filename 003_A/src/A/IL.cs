@@ -34,5 +34,8 @@ namespace A
 
         /// <summary>A group at an odd place (the darker shade); a row whose group is not listed (-1) is neither.</summary>
         public static bool AN(int groupIndex) => groupIndex % 2 == 1;
+        // rest7:
+        /// <summary>The text is not a number (VW's edit checked without a bound).</summary>
+        public static bool FN(string text) => !double.TryParse(text, out double value);
     }
 }

@@ -110,7 +110,7 @@ namespace A
                 {
                     lblCaption.Text = GDN.O(149996);
                     lblValue.Text = editedBuses[0].Idx.ToString(HFX.JJ);
-                    busData.Load(buses[0]);
+                    busData.Load(editedBuses[0]);
                     busBindingSource.DataSource = busData.Rows;
                     gridBus.RefreshDataSource();
                 }
@@ -305,7 +305,7 @@ namespace A
 
                             diy.MainWindow.O(EnumerationGraph.NetsScheme,
                                                     diy.DebugPrj.Warnings,
-                                                    diy.DebugPrj.Errors, false);
+                                                    diy.DebugPrj.Errors, false, (List<ValvoZa.Classes.Support.TextBoxDistrib>)null, 0);
 
                             graphWindow.Close();
                         }

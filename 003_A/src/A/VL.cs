@@ -281,5 +281,11 @@ namespace A
         {
             throw new NotSupportedException("VL.O(division, max, min, exp): the legend's label grading rule is shown nowhere.");
         }
+        // rest7:
+        /// <summary>
+        /// Enables or disables an edit with its background, as TT's SetControlEnabled (the same call
+        /// with false as the last flag, whose role is not shown) hands on to BVN.O(control, label, enabled).
+        /// </summary>
+        public static void AN(Control control, bool enabled, bool flag) => BVN.O(control, (DevExpress.XtraEditors.LabelControl)null, enabled);
     }
 }

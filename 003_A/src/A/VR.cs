@@ -159,5 +159,32 @@ namespace A
         /// coordinate columns) before it sets the column's format.</summary>
         // The use of that text (an expression, a filter or a format rule) is in no file.
         public static void NN(GridView view, string text) => throw new NotSupportedException("VR.NN: what the grid does with a column's text is in no file.");
+        // rest7:
+        /// <summary>
+        /// A look-up editor on the column with the given field name, listing key/value pairs, with the
+        /// shown member and the kept member (FormLogs: "the type column shows text instead of the
+        /// stored integer", so the pair's text is shown and its number kept).
+        /// </summary>
+        public static void O(GridView view, string fieldName, List<KeyValuePair<int, string>> items, string displayMember, string valueMember)
+        {
+            var lookUp = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            lookUp.DataSource = items;
+            lookUp.DisplayMember = displayMember;
+            lookUp.ValueMember = valueMember;
+            O(view, fieldName).ColumnEdit = lookUp;
+        }
+
+        /// <summary>
+        /// Makes the columns of a view that has none from its data source (FormLogs' grid: the
+        /// designer gives it no columns, and InitGrid then sets an editor on one by its field name).
+        /// </summary>
+        public static void O(GridView view)
+        {
+            if (view.Columns.Count == 0)
+                view.PopulateColumns();
+        }
+
+        /// <summary>FormLogs' second grid step, with a text of its own; what it sets is not shown.</summary>
+        public static void XN(GridView view, string text) => throw new NotSupportedException("VR.XN(view, text): what the log grid sets from the text is in no file.");
     }
 }

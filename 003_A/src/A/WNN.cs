@@ -61,8 +61,8 @@ namespace A
         {
             using (var dialog = new FolderBrowserDialog())
             {
-                // The folder browser opens at the project folder rather than at the last choice.
-                dialog.SelectedPath = diy.Project.EN;
+                // The folder browser opens at the project's output folder rather than at the last choice.
+                dialog.SelectedPath = diy.Project.OutputFolder;
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {

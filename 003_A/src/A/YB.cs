@@ -325,5 +325,16 @@ namespace A
             // What this step does before the full rebuild is in no file.
             throw new System.NotSupportedException("YB.UN: the step before the drawing's full rebuild is in no file.");
         }
+        // rest7:
+        /// <summary>
+        /// Removes the project's soil layers before the layers of a scheduled soil text are added
+        /// (GQN: "the existing layers are handled before the new ones are added to the local set, so
+        /// that the list read back below holds the layers from this text"), as TT's
+        /// ClearTemporarySoilLayers does before its rebuilt layers.
+        /// </summary>
+        public static void ktg(IG app)
+        {
+            Ctx(app).SoilLayerItems.RemoveRange(Ctx(app).SoilLayerItems.Where(f => f.IDProject == app.Project.IDProject).ToList());
+        }
     }
 }

@@ -1,0 +1,13 @@
+using A;
+
+namespace XGSLabGlobals
+{
+    /// <summary>
+    /// The translator SelectSeveralCalculations calls by a static name: the application's
+    /// translator (BL.O) for the key, as WAN's _ML.Text hands its texts on.
+    /// </summary>
+    public static class PRIROBEXLib
+    {
+        public static string GetValueLanguage(string key) => ((BL)ApplicationHost.App).O.O(key);
+    }
+}
