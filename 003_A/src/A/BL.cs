@@ -440,5 +440,8 @@ namespace A
         // rest7:
         /// <summary>The help entries of the project's report (BZ draws its image entries in list order); no file fills it.</summary>
         public List<HelpInformationNode> ListHelpCoreProNode { get; } = new List<HelpInformationNode>();
+
+        /// <summary>The translate and save helper NetsPortEdit calls (moApp.U).</summary>
+        public XGSLab.Controls.NetsPortEditApp U => new XGSLab.Controls.NetsPortEditApp(this);
     }
 }

@@ -91,6 +91,26 @@ namespace A
             public string GetComponentValue(string key) => ((BL)app).O.O(key);
             public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
         }
+        // rest7:
+        /// <summary>The last step of the load: GK, written the same way, ends its load with RD's VN(view) where DK calls this.</summary>
+        private void gridView_GridSetFilters(GridView view) => VN(view);
+
+        /// <summary>The refresh after a delete: RefreshData, as GK's refresh handler calls it.</summary>
+        private void gridV_Refresh_click() => RefreshData(null);
+
+        /// <summary>
+        /// The column format by the project's unit system (metres or feet), as LXN and CXN choose a
+        /// column's decimals by it; which format each system gets here is in no file.
+        /// </summary>
+        private static class U_GridColumn_Format
+        {
+            public enum Ss_UnitEnum { Md, Fd }
+
+            public static GridColumn Set_Grid_Column_Format(GridColumn column, Ss_UnitEnum unit)
+            {
+                throw new NotSupportedException("DK: the background grid's column format per unit system is in no file.");
+            }
+        }
         #endregion  // Class variables
 
 

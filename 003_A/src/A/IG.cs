@@ -570,5 +570,8 @@ namespace A
         // imp1:
         /// <summary>The path of the CAD file the import window is reading, handed on to its new-row dialog.</summary>
         string po { get; set; }
+        // rest7:
+        /// <summary>The translate and save helper NetsPortEdit calls (moApp.U): its twins' Translator.Translate and YB.O(app, flag).</summary>
+        XGSLab.Controls.NetsPortEditApp U { get; }
     }
 }

@@ -293,6 +293,13 @@ namespace A
             Text = ((BL)diy).O.O(GDN.O(95547)).Replace("...", string.Empty);
         }
 
+        // rest7:
+        /// <summary>
+        /// The module step of the load over the edited backgrounds, as FNN's RN(module, bool) over its
+        /// conductors; what it does is in no file.
+        /// </summary>
+        private void RN(List<Background> items, XGSLabModule currentModule, bool value) => throw new NotSupportedException("TK.RN(items, module, bool): the module step of the load is in no file.");
+
         private void EmptyHandler(object sender, EventArgs e)
         {
         }
@@ -317,77 +324,77 @@ namespace A
 
         /// <summary>
         /// A coordinate changes only if its editor is marked modified and its NN text is not empty.
-        /// The editor's O flag chooses between adding an offset and replacing the value. With Xs at
+        /// The editor's flag (Flag, set through O) chooses between adding an offset and replacing the value. With Xs at
         /// 10 and an entry of 2.5, offset mode gives 12.5 and replace mode gives 2.5.
         /// </summary>
         private void ApplyTransform(Background background)
         {
             if (txtXs.Modified && txtXs.NN != "")
             {
-                if (txtXs.O)
+                if (txtXs.Flag)
                 {
                     // double.Parse uses the current culture and throws on text it cannot read.
-                    background.Xs += double.Parse(txtXs.O.ToString());
+                    background.Xs += double.Parse(txtXs.Value.ToString());
                 }
                 else
                 {
-                    background.Xs = double.Parse(txtXs.O.ToString());
+                    background.Xs = double.Parse(txtXs.Value.ToString());
                 }
             }
             if (txtYs.Modified && txtYs.NN != "")
             {
-                if (txtYs.O)
+                if (txtYs.Flag)
                 {
-                    background.Ys += double.Parse(txtYs.O.ToString());
+                    background.Ys += double.Parse(txtYs.Value.ToString());
                 }
                 else
                 {
-                    background.Ys = double.Parse(txtYs.O.ToString());
+                    background.Ys = double.Parse(txtYs.Value.ToString());
                 }
             }
             if (txtZs.Modified && txtZs.NN != "")
             {
-                if (txtZs.O)
+                if (txtZs.Flag)
                 {
-                    background.Zs += double.Parse(txtZs.O.ToString());
+                    background.Zs += double.Parse(txtZs.Value.ToString());
                 }
                 else
                 {
-                    background.Zs = double.Parse(txtZs.O.ToString());
+                    background.Zs = double.Parse(txtZs.Value.ToString());
                 }
             }
             if (txtXe.Modified && txtXe.NN != "")
             {
-                if (txtXe.O)
+                if (txtXe.Flag)
                 {
-                    background.Xe += double.Parse(txtXe.O.ToString());
+                    background.Xe += double.Parse(txtXe.Value.ToString());
                 }
                 else
                 {
-                    background.Xe = double.Parse(txtXe.O.ToString());
+                    background.Xe = double.Parse(txtXe.Value.ToString());
                 }
             }
             if (txtYe.Modified && txtYe.NN != "")
             {
-                if (txtYe.O)
+                if (txtYe.Flag)
                 {
-                    background.Ye += double.Parse(txtYe.O.ToString());
+                    background.Ye += double.Parse(txtYe.Value.ToString());
                 }
                 else
                 {
-                    background.Ye = double.Parse(txtYe.O.ToString());
+                    background.Ye = double.Parse(txtYe.Value.ToString());
                 }
             }
             if (txtZe.Modified && txtZe.NN != "")
             {
-                if (txtZe.O)
+                if (txtZe.Flag)
                 {
-                    background.Ze += double.Parse(txtZe.O.ToString());
+                    background.Ze += double.Parse(txtZe.Value.ToString());
                     // Ze is the last coordinate handled, so this return only skips the replace
                     // branch below.
                     return;
                 }
-                background.Ze = double.Parse(txtZe.O.ToString());
+                background.Ze = double.Parse(txtZe.Value.ToString());
             }
         }
 
