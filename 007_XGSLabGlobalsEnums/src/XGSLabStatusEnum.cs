@@ -115,6 +115,9 @@ namespace XGSLabGlobals.Enums
         EditLoaded = stDebugOk,
         Modifying = stDebugOk,
         // KT sets ModelCreated when the last cell is deleted; no step above is shown (own value).
-        ModelCreated = Error + 1
+        ModelCreated = Error + 1,
+        // rest7: frmMapEdit asks before a ground map change at or past HasMeshData and on yes sets
+        // Editing, "so later calls skip the prompt": a value past Editing (own value).
+        HasMeshData
     }
 }

@@ -443,5 +443,8 @@ namespace A
 
         /// <summary>The translate and save helper NetsPortEdit calls (moApp.U).</summary>
         public XGSLab.Controls.NetsPortEditApp U => new XGSLab.Controls.NetsPortEditApp(this);
+
+        /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
+        public IG Core => this;
     }
 }

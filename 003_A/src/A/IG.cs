@@ -573,5 +573,8 @@ namespace A
         // rest7:
         /// <summary>The translate and save helper NetsPortEdit calls (moApp.U): its twins' Translator.Translate and YB.O(app, flag).</summary>
         XGSLab.Controls.NetsPortEditApp U { get; }
+
+        /// <summary>The application under the name frmMapEdit's code uses (diy.Core.Language is its translator).</summary>
+        IG Core { get; }
     }
 }

@@ -1,0 +1,9 @@
+namespace A
+{
+    public partial class SL
+    {
+        // rest7:
+        /// <summary>The text for a key, under the name frmMapEdit's code uses (O(key)).</summary>
+        public string GS(string key) => O(key);
+    }
+}
