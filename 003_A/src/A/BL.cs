@@ -446,5 +446,15 @@ namespace A
 
         /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
         public IG Core => this;
+
+        /// <summary>The project database's schema version (YB.kru's DbVersion: the newest Version row), which ImportExport hands to its library records as their dbVersion.</summary>
+        public int Project_User() => YB.kru(this).DbVersion;
+
+        /// <summary>ImportExport's RemoveExpDataClass step (called with false; nothing calls it).</summary>
+        public void Project_Sett_SetDataSource(bool value)
+        {
+            // What it sets is in no file.
+            throw new NotSupportedException("BL.Project_Sett_SetDataSource: what the step sets is in no file.");
+        }
     }
 }

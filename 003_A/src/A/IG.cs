@@ -576,5 +576,11 @@ namespace A
 
         /// <summary>The application under the name frmMapEdit's code uses (diy.Core.Language is its translator).</summary>
         IG Core { get; }
+
+        /// <summary>The project database's schema version, which ImportExport hands to each library record it exports and imports (their dbVersion).</summary>
+        int Project_User();
+
+        /// <summary>The step ImportExport's RemoveExpDataClass calls with false (nothing calls it).</summary>
+        void Project_Sett_SetDataSource(bool value);
     }
 }

@@ -59,6 +59,37 @@ public class ImportExport
         public static void OpenFolder(string folder) => VL.EN(folder);
     }
 
+    // rest7:
+    /// <summary>
+    /// The message window under the name this class's code uses: a warning goes to the main
+    /// window's messages (XW.Messages.O) with the warning caption, as QJN reports its warnings; the
+    /// last flag is the messages' CloseItAfter.
+    /// </summary>
+    private static class Notifier
+    {
+        public static class Messages
+        {
+            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => XW.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
+        }
+    }
+
+    /// <summary>The caption levels Notifier's messages take (only the warning is used).</summary>
+    private enum fCaptionLevel { wtWarning }
+
+    /// <summary>The closing modes Notifier's messages take (only the close is used).</summary>
+    private enum fClosing { wcClose }
+
+    /// <summary>
+    /// Writes and reads the package's library files with the program's serializer (XglUtility.Save
+    /// and Load, as the import window's Serializer does); the original .bin format is in no file.
+    /// </summary>
+    private static class Serializer
+    {
+        public static void SaveToFile<T>(string fileName, List<T> items) => XglLibrary.Classes.XglUtility.Save(fileName, items);
+
+        public static List<T> LoadFromFile<T>(string fileName) => XglLibrary.Classes.XglUtility.Load<List<T>>(fileName);
+    }
+
     /// <summary>
     /// Extracts the chosen zip into a fresh folder beside it, imports each library file found there
     /// and always deletes that folder in finally, including after the early return and after a

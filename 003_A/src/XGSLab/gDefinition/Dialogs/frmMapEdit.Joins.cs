@@ -32,10 +32,10 @@ namespace XGSLab.gDefinition.Dialogs
             public const EJ lengthIS = EJ.English;
         }
 
-        /// <summary>Drops an entity's unsaved changes (UFX.O(context, entity), the reload KT and NetsBusPage revert with).</summary>
+        /// <summary>Drops an entity's unsaved changes: PRIROBEXLibrary's EntityHelper.DiscardChanges, the same name and arguments.</summary>
         private static class UProjectEF
         {
-            public static void DiscardChanges(DbContext context, object entity) => UFX.O(context, entity);
+            public static void DiscardChanges(DbContext context, object entity) => PRIROBEXLibrary.Classes.EntityHelper.DiscardChanges(context, entity);
         }
 
         /// <summary>
