@@ -20,6 +20,8 @@ namespace XGSLabGlobals.Enums
         StrikingDistance = StrikingDist,
         UniformSoilRho = UniformSoilParams,
         Impedance = AdditionalImpedance,
-        Multilayer = MultiLayerSoilParams
+        Multilayer = MultiLayerSoilParams,
+        // rest7: the parameters XK's schedule grid lists and compares by name (own values).
+        FileOpen = MultiLayerSoilParams + 1, FileSave, Export, Global, MultiVarGlobal, SaveAndLoadGlobals, ModelFile, MultilayerGlobals
     }
 }

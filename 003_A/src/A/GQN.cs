@@ -1156,5 +1156,14 @@ namespace A
 
         }
         #endregion
+        // rest7:
+        /// <summary>
+        /// The statistics of a schedule's parameters that XK counts as its item count (the count
+        /// can differ from the grid's rows); how they are computed is in no file.
+        /// </summary>
+        public Dictionary<SchedParamTyp, int> GetSchedParamStats(List<SchedVariable> variables)
+        {
+            throw new NotSupportedException("GQN.GetSchedParamStats: the schedule's parameter statistics are in no file.");
+        }
     }
 }
