@@ -12,6 +12,8 @@ namespace XGSLabGlobals.Enums
         // Names A/HG, A/LD use that match none above (own values).
         Connection, GLB_ZPRU, GLB_ZPRD,
         // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
-        Cap, Ind
+        Cap, Ind,
+        // rest7: the impedance kinds MZImpedances' type column matches by name (own values).
+        Livewire, Ground
     }
 }

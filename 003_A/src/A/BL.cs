@@ -451,6 +451,9 @@ namespace A
         public int Project_User() => YB.kru(this).DbVersion;
 
         /// <summary>ImportExport's RemoveExpDataClass step (called with false; nothing calls it).</summary>
+        /// <summary>The format MZImpedances shows its impedance columns in; no file sets it.</summary>
+        public int ImpedanceFormat { get; set; }
+
         public void Project_Sett_SetDataSource(bool value)
         {
             // What it sets is in no file.

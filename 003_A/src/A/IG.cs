@@ -582,5 +582,8 @@ namespace A
 
         /// <summary>The step ImportExport's RemoveExpDataClass calls with false (nothing calls it).</summary>
         void Project_Sett_SetDataSource(bool value);
+
+        /// <summary>The format MZImpedances shows its impedance columns in (ImpedanceColumn.Setup).</summary>
+        int ImpedanceFormat { get; set; }
     }
 }

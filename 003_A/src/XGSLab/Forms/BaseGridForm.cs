@@ -72,6 +72,12 @@ namespace XGSLab.Forms
         protected PanelControl NavigatorPanel => pnlToolBar;
         protected DataNavigator NavigatorControl => nvToolBar;
         protected DevExpress.Utils.ImageCollection ImageCollection => imgToolBar;
+        // rest7:
+        /// <summary>
+        /// The title under the name MZImpedances gives it (HeaderPanel, hidden at its load while it
+        /// keeps the navigator in use).
+        /// </summary>
+        protected LabelControl HeaderPanel => lblTitle;
 
         /// <summary>Shows the grid's rows again from its data source.</summary>
         public virtual void RefreshData(NavigatorButtonClickEventArgs e)

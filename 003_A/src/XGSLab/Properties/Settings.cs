@@ -572,5 +572,17 @@ namespace XGSLab.Properties
             get { return (double)this["SegmentLength"]; }
             set { this["SegmentLength"] = value; }
         }
+        // rest7:
+        /// <summary>
+        /// The fault calculation type MZImpedances shows its columns by: 0 shows magnitude and angle,
+        /// any other value resistance and reactance. No default is shown.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int FaultCalculationType
+        {
+            get { return (int)this["FaultCalculationType"]; }
+            set { this["FaultCalculationType"] = value; }
+        }
     }
 }
