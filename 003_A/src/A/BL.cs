@@ -447,6 +447,9 @@ namespace A
         /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
         public IG Core => this;
 
+        /// <summary>The navigator layouts the grid windows register their navigators with (NodesForm).</summary>
+        public XGSLab.Forms.NavigatorLayouts NavigatorLayouts { get; } = new XGSLab.Forms.NavigatorLayouts();
+
         /// <summary>The project database's schema version (YB.kru's DbVersion: the newest Version row), which ImportExport hands to its library records as their dbVersion.</summary>
         public int Project_User() => YB.kru(this).DbVersion;
 

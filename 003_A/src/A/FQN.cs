@@ -1076,5 +1076,8 @@ namespace A
             converted = originalIndices.Select(u => new ConvertedConductor { FormerIdx = u.OriginalIdx, IdxBecomes = u.Segment.idx }).ToList();
             return result;
         }
+        // rest7:
+        /// <summary>The nodes (Nodes) under the name the nodes window lists them by.</summary>
+        public List<OIN> Items => Nodes;
     }
 }

@@ -79,6 +79,16 @@ namespace XGSLab.Forms
         /// </summary>
         protected LabelControl HeaderPanel => lblTitle;
 
+        /// <summary>The same base controls under the names NodesForm's designer gives them (grid, its view and binding source, tool bar panel, navigator images).</summary>
+        protected GridControl EntityGridControl => gcData;
+        protected GridView ViewMain => gvData;
+        protected BindingSource EntityGrid => dsData;
+        protected PanelControl editToolBar => pnlToolBar;
+        protected DevExpress.Utils.ImageCollection navigationImageList => imgToolBar;
+
+        /// <summary>Shows an error's message, as the main window's ShowError (XW.6) does.</summary>
+        protected void ShowError(System.Exception ex) => VL.NN(ex.Message);
+
         /// <summary>Shows the grid's rows again from its data source.</summary>
         public virtual void RefreshData(NavigatorButtonClickEventArgs e)
         {
