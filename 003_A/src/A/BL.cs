@@ -440,5 +440,30 @@ namespace A
         // imp1:
         /// <summary>The path of the CAD file the import window is reading.</summary>
         public string po { get; set; }
+        // rest7:
+        /// <summary>The help entries of the project's report (BZ draws its image entries in list order); no file fills it.</summary>
+        public List<HelpInformationNode> ListHelpCoreProNode { get; } = new List<HelpInformationNode>();
+
+        /// <summary>The translate and save helper NetsPortEdit calls (moApp.U).</summary>
+        public XGSLab.Controls.NetsPortEditApp U => new XGSLab.Controls.NetsPortEditApp(this);
+
+        /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
+        public IG Core => this;
+
+        /// <summary>The navigator layouts the grid windows register their navigators with (NodesForm).</summary>
+        public XGSLab.Forms.NavigatorLayouts NavigatorLayouts { get; } = new XGSLab.Forms.NavigatorLayouts();
+
+        /// <summary>The project database's schema version (YB.kru's DbVersion: the newest Version row), which ImportExport hands to its library records as their dbVersion.</summary>
+        public int Project_User() => YB.kru(this).DbVersion;
+
+        /// <summary>ImportExport's RemoveExpDataClass step (called with false; nothing calls it).</summary>
+        /// <summary>The format MZImpedances shows its impedance columns in; no file sets it.</summary>
+        public int ImpedanceFormat { get; set; }
+
+        public void Project_Sett_SetDataSource(bool value)
+        {
+            // What it sets is in no file.
+            throw new NotSupportedException("BL.Project_Sett_SetDataSource: what the step sets is in no file.");
+        }
     }
 }

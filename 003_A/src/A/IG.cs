@@ -570,5 +570,20 @@ namespace A
         // imp1:
         /// <summary>The path of the CAD file the import window is reading, handed on to its new-row dialog.</summary>
         string po { get; set; }
+        // rest7:
+        /// <summary>The translate and save helper NetsPortEdit calls (moApp.U): its twins' Translator.Translate and YB.O(app, flag).</summary>
+        XGSLab.Controls.NetsPortEditApp U { get; }
+
+        /// <summary>The application under the name frmMapEdit's code uses (diy.Core.Language is its translator).</summary>
+        IG Core { get; }
+
+        /// <summary>The project database's schema version, which ImportExport hands to each library record it exports and imports (their dbVersion).</summary>
+        int Project_User();
+
+        /// <summary>The step ImportExport's RemoveExpDataClass calls with false (nothing calls it).</summary>
+        void Project_Sett_SetDataSource(bool value);
+
+        /// <summary>The format MZImpedances shows its impedance columns in (ImpedanceColumn.Setup).</summary>
+        int ImpedanceFormat { get; set; }
     }
 }
