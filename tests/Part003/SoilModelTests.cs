@@ -12,13 +12,12 @@ namespace Tests.Part003
     /// <summary>The soil model choice through the main window's ribbon, on a project opened with the harness.</summary>
     public class SoilModelTests
     {
-        // The ribbon's multilayer button (designer: aif.ItemClick += ZN) on a project with two soil layers: the
-        // project's soil parameters take the multilayer model (layers: multi, zones: single), as the application
-        // object does. The handler then switches the project panel's soil boxes; the panel is built by the
-        // window's project set-up past the module step XW.O(module), whose rule is in no file, so it is not
-        // there and the handler ends in its error box (README).
-        [Fact]
-        public void MultilayerButtonSetsTheProjectsSoilModel()
+        /// <summary>
+        /// A harness project with its soil parameters (the data layer's get-or-create, as the soil windows read
+        /// them) and the two layers the user entered; the job runs with message boxes answered, then the project is
+        /// closed and its folder deleted.
+        /// </summary>
+        private static void WithLayeredSoil(Action<BL, SoilParameter, MessageBoxAnswerer> job)
         {
             string root = Path.Combine(Path.GetTempPath(), "lib7-" + Guid.NewGuid().ToString("N"));
             string dir = Path.Combine(root, Path.GetFileName(root));
@@ -29,22 +28,12 @@ namespace Tests.Part003
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     app = MainWindowHarness.StartWithProject(dir);
-                    // The project's soil parameters (the data layer's get-or-create, as the soil windows read
-                    // them) and the two layers the user entered.
                     var ctx = app.Project.ctx;
                     SoilParameter soil = UFX.O(ctx, app.Project.IDProject);
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 1, IDZone = 1, Rho_lf = 100, Epsr_hf = 6, h = 2, z = 2 });
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 2, IDZone = 1, Rho_lf = 300, Epsr_hf = 6, h = double.PositiveInfinity, z = double.PositiveInfinity });
                     ctx.SaveChanges();
-
-                    var button = (BarItem)typeof(XW).GetField("aif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow);
-                    button.PerformClick();
-
-                    Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
-                    Assert.Equal((int)EnumSoilZones.Single, soil.SoilModelZone);
-                    Assert.Equal(EnumSoilLayers.Multi, app.SoilModelLayer);
-                    Assert.Equal(EnumSoilZones.Single, app.SoilModelZone);
-                    Assert.Single(boxes.Answered);
+                    job(app, soil, boxes);
                 }
             }
             finally
@@ -52,6 +41,48 @@ namespace Tests.Part003
                 app?.Project.CloseProject(false, false);
                 Directory.Delete(root, true);
             }
+        }
+
+        /// <summary>The ribbon's multilayer button (designer: aif.ItemClick += ZN).</summary>
+        private static void ClickMultilayer(BL app) =>
+            ((BarItem)typeof(XW).GetField("aif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+
+        // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
+        // application object does. The handler then switches the project panel's soil boxes; the panel is built by
+        // the window's project set-up past the module step XW.O(module), whose rule is in no file, so it is not
+        // there and the handler ends in its error box (README).
+        [Fact]
+        public void MultilayerButtonSetsTheProjectsSoilModel()
+        {
+            WithLayeredSoil((app, soil, boxes) =>
+            {
+                ClickMultilayer(app);
+                Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
+                Assert.Equal((int)EnumSoilZones.Single, soil.SoilModelZone);
+                Assert.Equal(EnumSoilLayers.Multi, app.SoilModelLayer);
+                Assert.Equal(EnumSoilZones.Single, app.SoilModelZone);
+                Assert.Single(boxes.Answered);
+            });
+        }
+
+        // With results (status Realized), leaving the uniform model asks first; confirmed, the results are dropped
+        // (not saved, status NotSaved) before the model changes.
+        [Fact]
+        public void SwitchingFromUniformAfterResultsAsksAndDropsThem()
+        {
+            WithLayeredSoil((app, soil, boxes) =>
+            {
+                soil.SoilModelLayer = (int)EnumSoilLayers.Uniform;
+                soil.SoilModelZone = (int)EnumSoilZones.Uniform;
+                app.Status.Value = XGSLabStatusEnum.Realized;
+                app.Calc.CalcSaved = true;
+                ClickMultilayer(app);
+                Assert.Equal(XGSLabStatusEnum.NotSaved, app.Status.Value);
+                Assert.False(app.Calc.CalcSaved);
+                Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
+                // The question, then the error box of the missing panel.
+                Assert.Equal(2, boxes.Answered.Count);
+            });
         }
     }
 }
