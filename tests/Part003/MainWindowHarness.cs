@@ -73,12 +73,28 @@ namespace Tests.Part003
             }
         }
 
-        private void AnswerVisible()
+        private static List<string> Visible()
         {
+            var windows = new List<string>();
             foreach (string line in Run("search --onlyvisible --name ^(OK|Yes)$").Split('\n'))
             {
-                string window = line.Trim();
-                if (window != "" && Answered.Add(window))
+                if (line.Trim() != "")
+                {
+                    windows.Add(line.Trim());
+                }
+            }
+            return windows;
+        }
+
+        private void AnswerVisible()
+        {
+            List<string> first = Visible();
+            // Mono may build a box's button window twice while the box opens: only a window still there a
+            // moment later is the box's.
+            Thread.Sleep(300);
+            foreach (string window in Visible())
+            {
+                if (first.Contains(window) && Answered.Add(window))
                 {
                     Run("key --window " + window + " Return");
                 }
