@@ -23,8 +23,17 @@ namespace A
             MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        /// <summary>Shows an error.</summary>
+        /// <summary>
+        /// Writes a line to the trace log: the calculation's progress lines, which its range workers
+        /// also write from their own threads.
+        /// </summary>
         public static void RN(string message)
+        {
+            Trace.TraceInformation(message);
+        }
+
+        /// <summary>Shows an error.</summary>
+        public static void ShowError(string message)
         {
             MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

@@ -55,7 +55,7 @@ public class ImportExport
     private static class General
     {
         public static void ShowMessage(string message) => VL.NN(message);
-        public static void ShowError(string message) => VL.RN(message);
+        public static void ShowError(string message) => VL.ShowError(message);
         public static void OpenFolder(string folder) => VL.EN(folder);
     }
 

@@ -118,7 +118,7 @@ namespace XGSLab.Controls
             public void Show(EnumMessageType type, EnumMessageIcon icon, string text, bool onlyIfNew)
             {
                 if (type == EnumMessageType.Error)
-                    VL.RN(text);
+                    VL.ShowError(text);
                 else
                     VL.NN(text);
             }
@@ -197,7 +197,7 @@ namespace XGSLab.Controls
         static void Box(EnumMessageType type, string text)
         {
             if (type == EnumMessageType.Error)
-                VL.RN(text);
+                VL.ShowError(text);
             else
                 VL.NN(text);
         }

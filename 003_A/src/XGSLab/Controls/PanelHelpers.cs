@@ -73,9 +73,9 @@ namespace XGSLab.Controls
     {
         public static void ShowWarning(string message) => VL.AN(message);
 
-        public static void ShowError(Exception ex) => VL.RN(VL.O(ex));
+        public static void ShowError(Exception ex) => VL.ShowError(VL.O(ex));
 
-        public static void ShowError(string message, Exception ex, object source) => VL.RN(VL.O(message, ex, source));
+        public static void ShowError(string message, Exception ex, object source) => VL.ShowError(VL.O(message, ex, source));
 
         /// <summary>Shows or hides the layout item that holds the control.</summary>
         public static void SetLayoutItemVisible(Control control, bool visible)

@@ -40,7 +40,7 @@ namespace XGSLab.Forms
     /// <summary>Message boxes and text checks of the grid forms.</summary>
     internal static class Tools
     {
-        public static void ShowErrorMessage(string message) => VL.RN(message);
+        public static void ShowErrorMessage(string message) => VL.ShowError(message);
 
         public static void ShowWarnMessage(string message) => VL.AN(message);
 

@@ -11,11 +11,11 @@ namespace XGSLab.Forms
 
         public static bool Pregunta(string question, string caption) => VL.O(question, caption);
 
-        public static void mensajeVentana(string message) => VL.RN(message);
+        public static void mensajeVentana(string message) => VL.ShowError(message);
 
-        public static void mensajeVentana(Exception ex) => VL.RN(VL.O(ex));
+        public static void mensajeVentana(Exception ex) => VL.ShowError(VL.O(ex));
 
-        public static void mensajeVentana(string message, Exception ex, object source) => VL.RN(VL.O(message, ex, source));
+        public static void mensajeVentana(string message, Exception ex, object source) => VL.ShowError(VL.O(message, ex, source));
 
         /// <summary>Shows the column given by its name or field name.</summary>
         public static void UserCanSeeColumn(GridView view, string column) => Column(view, column).Visible = true;
