@@ -340,7 +340,7 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
-            // panel6:
+        // panel6:
         /// <summary>Empties the electrodes of the analysis, as XW.9's study reset does.</summary>
         public void ResetElectrodes() => ElectrodesEx?.Electrodes.Clear();
 
@@ -456,10 +456,10 @@ namespace A
         /// <summary>The project database's schema version (YB.kru's DbVersion: the newest Version row), which ImportExport hands to its library records as their dbVersion.</summary>
         public int Project_User() => YB.kru(this).DbVersion;
 
-        /// <summary>ImportExport's RemoveExpDataClass step (called with false; nothing calls it).</summary>
         /// <summary>The format MZImpedances shows its impedance columns in; no file sets it.</summary>
         public int ImpedanceFormat { get; set; }
 
+        /// <summary>ImportExport's RemoveExpDataClass step (called with false; nothing calls it).</summary>
         public void Project_Sett_SetDataSource(bool value)
         {
             // What it sets is in no file.

@@ -136,8 +136,7 @@ namespace A
         /// </summary>
         public static void O(GridView view, string columnsXml, int[] readOnlyColumns)
         {
-            if (view.Columns.Count == 0)
-                view.PopulateColumns();
+            O(view);
             foreach (System.Xml.Linq.XElement element in System.Xml.Linq.XElement.Parse(columnsXml.Trim()).Elements("column"))
             {
                 int index = int.Parse((string)element.Attribute("id"), CultureInfo.InvariantCulture) - 1;

@@ -35,9 +35,13 @@ namespace A
         /// end site's symbol is built on the reversed line).
         /// </summary>
         public static Line O(Conductors conductor, bool reversed)
+            => LineOf(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs, conductor.ly_Xe, conductor.ly_Ye, conductor.ly_Ze, reversed);
+
+        /// <summary>The line from the start to the end point, or from the end to the start when reversed.</summary>
+        private static Line LineOf(double xs, double ys, double zs, double xe, double ye, double ze, bool reversed)
         {
-            Point3D start = new Point3D(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs);
-            Point3D end = new Point3D(conductor.ly_Xe, conductor.ly_Ye, conductor.ly_Ze);
+            Point3D start = new Point3D(xs, ys, zs);
+            Point3D end = new Point3D(xe, ye, ze);
             return reversed ? new Line(end, start) : new Line(start, end);
         }
 
@@ -108,11 +112,7 @@ namespace A
         /// O(Conductors, bool) makes a conductor's line (XW.12 turns the segments into lines so).
         /// </summary>
         public static Line O(Segments segment, bool reversed)
-        {
-            Point3D start = new Point3D(segment.ly_Xs, segment.ly_Ys, segment.ly_Zs);
-            Point3D end = new Point3D(segment.ly_Xe, segment.ly_Ye, segment.ly_Ze);
-            return reversed ? new Line(end, start) : new Line(start, end);
-        }
+            => LineOf(segment.ly_Xs, segment.ly_Ys, segment.ly_Zs, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze, reversed);
         // kzn6: the drawing helpers the CAD manager and its windows call.
 
         /// <summary>Scales each entity for the drawing (UN) and keeps it in the list (the manager's entity conversion).</summary>

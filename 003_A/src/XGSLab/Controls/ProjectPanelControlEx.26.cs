@@ -66,34 +66,20 @@ namespace XGSLab.Controls
         private double AdjustAreaSizeUnits(VolumeVisualization volume, PRIROBEXLibrary.Enums.ProjectUnits units, bool flag1, bool flag2) => A.XEX.O(volume, units, flag1, flag2);
 
         /// <summary>Fills the transient type combo with the TDType values in their order (the panel casts the selected index to TDType).</summary>
-        private void PopulateTransientCombo()
+        private void PopulateTransientCombo() => FillWithNames<TDType>(cmbTransientType);
+
+        private void PopulateResTypeCombo(XGSLabModule module) => FillWithNames<ResultsGraphType>(cmbResType);
+
+        private void PopulateResNetsTypeCombo() => FillWithNames<XGSLab.Classes.ResultsNetsType>(cmbResTypeNets);
+
+        /// <summary>The combo's items: the enum's names in the order of their values.</summary>
+        private static void FillWithNames<T>(DevExpress.XtraEditors.ComboBoxEdit combo) where T : struct, Enum
         {
-            cmbTransientType.Properties.Items.Clear();
-            foreach (TDType type in Enum.GetValues(typeof(TDType)).Cast<TDType>().OrderBy(t => (int)t))
-                cmbTransientType.Properties.Items.Add(type.ToString());
+            combo.Properties.Items.Clear();
+            foreach (T value in Enum.GetValues(typeof(T)).Cast<T>().OrderBy(t => Convert.ToInt32(t)))
+                combo.Properties.Items.Add(value.ToString());
         }
 
-        /// <summary>
-        /// Fills the result type combo with the ResultsGraphType values in their order (the panel casts
-        /// the selected index to ResultsGraphType, so every value keeps its place; which of them a module
-        /// hides is in no file).
-        /// </summary>
-        private void PopulateResTypeCombo(XGSLabModule module)
-        {
-            cmbResType.Properties.Items.Clear();
-            foreach (ResultsGraphType type in Enum.GetValues(typeof(ResultsGraphType)).Cast<ResultsGraphType>().OrderBy(t => (int)t))
-                cmbResType.Properties.Items.Add(type.ToString());
-        }
-
-        /// <summary>Fills the NETS result type combo with the ResultsNetsType values in their order (RefreshResUMNets casts the selected index).</summary>
-        private void PopulateResNetsTypeCombo()
-        {
-            cmbResTypeNets.Properties.Items.Clear();
-            foreach (XGSLab.Classes.ResultsNetsType type in Enum.GetValues(typeof(XGSLab.Classes.ResultsNetsType)).Cast<XGSLab.Classes.ResultsNetsType>().OrderBy(t => (int)t))
-                cmbResTypeNets.Properties.Items.Add(type.ToString());
-        }
-
-        /// <summary>Chooses the active area calculation of the project for the module before the area bindings are made.</summary>
         private void ManageMultiAcBinds(PanelPages page)
         {
             // Which area record is active for a module (and where the panel's record lists come from) is in no file.
