@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
@@ -31,13 +30,10 @@ namespace Tests.Part003
         [Fact]
         public void GprButtonShowsTheStoredGprOfTheProject()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gpr7-table-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
+            using (var boxes = new MessageBoxAnswerer())
             {
-                using (var boxes = new MessageBoxAnswerer())
+                MainWindowHarness.WithProject(app =>
                 {
-                    BL app = MainWindowHarness.StartWithProject(dir);
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
 
@@ -52,11 +48,7 @@ namespace Tests.Part003
                     Assert.Equal(10.0, row.PhiV);
                     Assert.Empty(boxes.Answered);
                     table.Close();
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
+                });
             }
         }
 
@@ -65,23 +57,16 @@ namespace Tests.Part003
         [Fact]
         public void ReloadingTheSavedResultsKeepsOneRowPerStoredGpr()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gpr7-reload-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
+            using (var boxes = new MessageBoxAnswerer())
             {
-                using (var boxes = new MessageBoxAnswerer())
+                MainWindowHarness.WithProject(app =>
                 {
-                    BL app = MainWindowHarness.StartWithProject(dir);
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
                     Assert.True(app.MainWindow.kuf());
                     Assert.Equal(1234.5, Assert.Single(app.Results.gef).V);
                     Assert.Empty(boxes.Answered);
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
+                });
             }
         }
     }

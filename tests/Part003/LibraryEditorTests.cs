@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,28 +17,6 @@ namespace Tests.Part003
     /// </summary>
     public class LibraryEditorTests
     {
-        /// <summary>
-        /// Runs a job on a harness project in a folder of its own (the program writes files beside the project's
-        /// folder too), then closes the project (its working copy is dropped) and deletes the folder.
-        /// </summary>
-        private static void WithProject(Action<BL> job)
-        {
-            string root = Path.Combine(Path.GetTempPath(), "lib7-" + Guid.NewGuid().ToString("N"));
-            string dir = Path.Combine(root, Path.GetFileName(root));
-            Directory.CreateDirectory(dir);
-            BL app = null;
-            try
-            {
-                app = MainWindowHarness.StartWithProject(dir);
-                job(app);
-            }
-            finally
-            {
-                app?.Project.CloseProject(false, false);
-                Directory.Delete(root, true);
-            }
-        }
-
         /// <summary>The library window as the ribbon/panel opens it; the pending window messages are handled as the program's loop does.</summary>
         private static LXN OpenConductorsLibrary(BL app)
         {
@@ -53,7 +30,7 @@ namespace Tests.Part003
         [Fact]
         public void AppendedConductorIsStoredInTheProjectDatabase()
         {
-            WithProject(app =>
+            MainWindowHarness.WithProject(app =>
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
@@ -93,7 +70,7 @@ namespace Tests.Part003
         [Fact]
         public void ConductorRowWithoutDiameterIsRefused()
         {
-            WithProject(app =>
+            MainWindowHarness.WithProject(app =>
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {

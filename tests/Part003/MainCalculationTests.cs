@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using A;
@@ -40,13 +39,10 @@ namespace Tests.Part003
         [Fact]
         public void CalculateButtonStopsAtTheLicenceCheckAndTheStartBehindItIsInNoFile()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gpr7-calc-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
+            using (var boxes = new MessageBoxAnswerer())
             {
-                using (var boxes = new MessageBoxAnswerer())
+                MainWindowHarness.WithProject(app =>
                 {
-                    BL app = MainWindowHarness.StartWithProject(dir);
                     AddOneConductor(app);
                     XGSLabStatusEnum status = app.Status.Value;
 
@@ -66,11 +62,7 @@ namespace Tests.Part003
 
                     // Behind the check (kuk's last step): the start's first step is in no file.
                     Assert.Contains("YB.VN", Assert.Throws<NotSupportedException>(() => app.MainWindow.EN(false)).Message);
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
+                });
             }
         }
     }

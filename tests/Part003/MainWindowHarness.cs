@@ -44,6 +44,28 @@ namespace Tests.Part003
             app.MainWindow.InitializeProject(30, true);
             return app;
         }
+
+        /// <summary>
+        /// Runs a job on a harness project in a folder of its own (the program writes files beside the project's
+        /// folder too), then closes the project (its working copy is dropped) and deletes the folder.
+        /// </summary>
+        public static void WithProject(Action<BL> job)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "p003-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(root, Path.GetFileName(root));
+            Directory.CreateDirectory(dir);
+            BL app = null;
+            try
+            {
+                app = StartWithProject(dir);
+                job(app);
+            }
+            finally
+            {
+                app?.Project.CloseProject(false, false);
+                Directory.Delete(root, true);
+            }
+        }
     }
 
     /// <summary>

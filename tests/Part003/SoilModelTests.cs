@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
@@ -19,27 +18,17 @@ namespace Tests.Part003
         /// </summary>
         private static void WithLayeredSoil(Action<BL, SoilParameter, MessageBoxAnswerer> job)
         {
-            string root = Path.Combine(Path.GetTempPath(), "lib7-" + Guid.NewGuid().ToString("N"));
-            string dir = Path.Combine(root, Path.GetFileName(root));
-            Directory.CreateDirectory(dir);
-            BL app = null;
-            try
+            using (var boxes = new MessageBoxAnswerer())
             {
-                using (var boxes = new MessageBoxAnswerer())
+                MainWindowHarness.WithProject(app =>
                 {
-                    app = MainWindowHarness.StartWithProject(dir);
                     var ctx = app.Project.ctx;
                     SoilParameter soil = UFX.O(ctx, app.Project.IDProject);
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 1, IDZone = 1, Rho_lf = 100, Epsr_hf = 6, h = 2, z = 2 });
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 2, IDZone = 1, Rho_lf = 300, Epsr_hf = 6, h = double.PositiveInfinity, z = double.PositiveInfinity });
                     ctx.SaveChanges();
                     job(app, soil, boxes);
-                }
-            }
-            finally
-            {
-                app?.Project.CloseProject(false, false);
-                Directory.Delete(root, true);
+                });
             }
         }
 
