@@ -667,9 +667,8 @@ namespace A
         /// working name (Eyeshot's own), as the folders' names are.
         /// </summary>
         public string RN => Path.Combine(DrawingFolder, ProjectName + ".eye");
-    
 
         /// <summary>Marks the working copy changed or not (WorkingDBChanged), as the CAD import window does after a read.</summary>
         public void SetChanged(bool changed) => WorkingDBChanged = changed;
-            }
+    }
 }
