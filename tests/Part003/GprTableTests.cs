@@ -15,6 +15,7 @@ namespace Tests.Part003
     /// before it stores results (MainCalculationTests), so the project holds the rows a calculation stores:
     /// its elements and their GPR items.
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class GprTableTests
     {
         /// <summary>The rows a calculation stores: an element of conductor 1 and its GPR item.</summary>

@@ -15,6 +15,7 @@ namespace Tests.Part003
     /// The conductors library editor (LXN) as the main window opens it (OpenNewForm, which the project panel's
     /// library button calls), on a project opened with the harness.
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class LibraryEditorTests
     {
         /// <summary>The library window as the ribbon/panel opens it; the pending window messages are handled as the program's loop does.</summary>

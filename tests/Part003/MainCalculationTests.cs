@@ -20,6 +20,7 @@ namespace Tests.Part003
     /// calculation start XW.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
     /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, NHN, is in no file.)
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class MainCalculationTests
     {
         /// <summary>

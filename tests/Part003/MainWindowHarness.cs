@@ -74,6 +74,10 @@ namespace Tests.Part003
     /// </summary>
     internal sealed class MessageBoxAnswerer : IDisposable
     {
+        /// <summary>The test classes that answer boxes share one screen, so they run one at a time; else one
+        /// class's answerer answers (and counts) another's boxes.</summary>
+        public const string OneScreen = "One screen";
+
         public readonly HashSet<string> Answered = new HashSet<string>();
         private readonly Thread thread;
         private volatile bool stop;

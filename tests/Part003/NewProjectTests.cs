@@ -10,6 +10,7 @@ namespace Tests.Part003
     /// under a name picked in a save dialog and opened. The dialog's filter is a hidden text (GDN.O(29228)),
     /// which the dialog refuses, so the job stops there: one error box, nothing written, the project kept.
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class NewProjectTests
     {
         [Fact]

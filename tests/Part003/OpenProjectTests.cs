@@ -11,6 +11,7 @@ namespace Tests.Part003
     /// then the database check ZAX runs, whose connection string is a hidden text (KFX.O(1183)), so the open
     /// stops there.
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class OpenProjectTests
     {
         [Fact]

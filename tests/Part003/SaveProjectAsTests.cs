@@ -11,6 +11,7 @@ namespace Tests.Part003
     /// the new file and the project is closed. (The ribbon's save-as JF builds its dialog with the same hidden
     /// filter as New, GDN.O(29228), and stops there.)
     /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class SaveProjectAsTests
     {
         [Fact]

@@ -9,6 +9,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>The soil model choice through the main window's ribbon, on a project opened with the harness.</summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class SoilModelTests
     {
         /// <summary>

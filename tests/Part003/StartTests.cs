@@ -5,6 +5,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>The program as a user starts it (README): the licence check refuses, and the program ends.</summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class StartTests
     {
         [Fact]
