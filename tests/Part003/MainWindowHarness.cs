@@ -74,8 +74,8 @@ namespace Tests.Part003
     /// </summary>
     internal sealed class MessageBoxAnswerer : IDisposable
     {
-        /// <summary>The test classes that answer boxes share one screen, so they run one at a time; else one
-        /// class's answerer answers (and counts) another's boxes.</summary>
+        /// <summary>The test classes that answer boxes, or show a window with an OK button, share one screen, so
+        /// they run one at a time; else one class's answerer answers (and counts) another's windows.</summary>
         public const string OneScreen = "One screen";
 
         public readonly HashSet<string> Answered = new HashSet<string>();

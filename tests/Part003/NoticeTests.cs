@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests.Part003
 {
+    [Collection(MessageBoxAnswerer.OneScreen)]
     public class NoticeTests
     {
         [Fact]
