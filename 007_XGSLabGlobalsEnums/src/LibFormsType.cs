@@ -14,13 +14,11 @@ namespace XGSLabGlobals.Enums
         LibSC,
         LibMechanicalData,
         Lightning_Scenario,
-        Lightning_Conductors_1,
-        Lightning_Conductors_2,
-        UE_MaterTechn,
-        UE_RDUE,
-        Lightning_Scenario_Extended,
         frmGSMatsFlut,
         frmGSMatsFTAir,
+        // The library copy's (UFX.2) names for the libraries its cases' bodies copy.
+        Lightning_Conductors_1 = LibCables, Lightning_Conductors_2 = LibLines, UE_MaterTechn = LibTransformers2W,
+        UE_RDUE = LibTransformers3W, Lightning_Scenario_Extended = LibSC,
         System_Conductors = LibConductors,
         System_Constant = LibConstantsEN,
         System_Materials = LibMaterials,
@@ -52,7 +50,8 @@ namespace XGSLabGlobals.Enums
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
         // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable LXN
         // (conductors), Graph FXN (two-winding), FastInsertString XXN (three-winding transformers),
-        // Dgn MNN (LibSC), GraphN YNN (mechanical data); the other kinds are their own values.
+        // Dgn MNN (LibSC), GraphN YNN (mechanical data), TrolleyData DNN (EN constants), CalculationRequests
+        // CXN (lines); the other kinds are their own values.
         ProjectData = LibMaterials,
         FormBuilder = LibConstantsIEEE,
         LoadG_F = LibSoils,
@@ -62,8 +61,9 @@ namespace XGSLabGlobals.Enums
         FastInsertString = LibTransformers3W,
         Dgn = LibSC,
         GraphN = LibMechanicalData,
+        TrolleyData = LibConstantsEN,
+        CalculationRequests = LibLines,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
-        TrolleyData, CalculationRequests,
         // More names the library forms pass to their base (KNN keeps it as the form's library kind):
         // CXN edits the project's LibLines, TNN the soils (the form the main window opens for
         // LoadG_F), YNN the mechanical data (opened for GraphN).

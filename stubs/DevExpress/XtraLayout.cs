@@ -116,10 +116,11 @@ namespace DevExpress.XtraLayout
         public bool ContentVisible { get; set; } = true;
     }
 
-    /// <summary>Blank space; its Text is kept (some forms use it as a caption).</summary>
+    /// <summary>Blank space; its Text is kept (some forms use it as a caption), "" when none was given, never null.</summary>
     public class EmptySpaceItem : BaseLayoutItem
     {
         public EmptySpaceItem() { TextVisible = false; }
+        public override string Text { get => base.Text ?? ""; set => base.Text = value; }
         public EmptySpaceItem(LayoutControlGroup parent) : this() { parent?.Items.Add(this); }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }

@@ -19,13 +19,8 @@ namespace ValvoZa
             ctx.Entry(entity).Reload();
         }
 
-        /// <summary>The checksum of a mechanical data library row.</summary>
-        public static string CalculateCrcCode2(LibMechanicalData row)
-        {
-            // The library rows' checksum rule is in no file (UFX.7, which computes the others'
-            // checksums, reads members no class has and stays out).
-            throw new NotSupportedException();
-        }
+        /// <summary>The row code of a mechanical data library row (UFX.O(LibMechanicalData), UFX.7).</summary>
+        public static string CalculateCrcCode2(LibMechanicalData row) => A.UFX.O(row);
 
         public static void LoadLookupFormTypeData(GsDataEntities ctx, bool reload) => LoadLookup();
         public static void LoadLookupConTypeData(GsDataEntities ctx, bool reload) => LoadLookup();

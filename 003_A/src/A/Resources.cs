@@ -106,9 +106,9 @@ namespace A
         }
 
         // xwx5:
-        /// <summary>The menu images of the mechanical data library window (YNN), read by name like the texts.</summary>
-        internal static System.Drawing.Image Clear_16x16 => (System.Drawing.Image)ResourceManager.GetObject("Clear_16x16", Culture);
+        /// <summary>The menu images of the mechanical data library window (YNN): the part's images of those names (OZ), as AXN and LXN read them.</summary>
+        internal static System.Drawing.Image Clear_16x16 => OZ.Clear_16x16;
 
-        internal static System.Drawing.Image btnCALC16x16 => (System.Drawing.Image)ResourceManager.GetObject("btnCALC16x16", Culture);
+        internal static System.Drawing.Image btnCALC16x16 => OZ.btnCALC16x16;
     }
 }

@@ -61,23 +61,15 @@ namespace A.B
         }
     }
 
-    /// <summary>The library database steps of the soil library window.</summary>
+    /// <summary>The library database steps of the soil library window: UFX.7's soil row code and its fill loop.</summary>
     public static class AlterDB
     {
-        /// <summary>Brings the project's soil library up to date.</summary>
-        public static void UpdateLibSoils(GsDataEntities ctx, bool save)
-        {
-            // What the soil library's update changes is in no file.
-            throw new NotSupportedException();
-        }
+        /// <summary>Fills in the soils' missing row codes, all of them when force is set (UFX.AN, the soils' loop
+        /// beside the other libraries', which their windows run as they load).</summary>
+        public static void UpdateLibSoils(GsDataEntities ctx, bool force) => UFX.AN(ctx, force);
 
-        /// <summary>The checksum of a soil library row.</summary>
-        public static string ComputeCRC(LibSoils row)
-        {
-            // The library rows' checksum rule is in no file (UFX.7, which computes the others'
-            // checksums, reads members no class has and stays out).
-            throw new NotSupportedException();
-        }
+        /// <summary>The row code of a soil library row (UFX.O(LibSoils)).</summary>
+        public static string ComputeCRC(LibSoils row) => UFX.O(row);
     }
 
     /// <summary>

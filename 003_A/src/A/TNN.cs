@@ -108,8 +108,8 @@ namespace A
                 AlterDB.UpdateLibSoils(Owner.Project.ctx, true);
                 // Clearing the source first makes the binding rebuild against the new Local list
                 // instead of keeping stale rows.
-                libSoilBindingSource.DataSource = null;
-                libSoilBindingSource.DataSource = Owner.Project.ctx.LibSoils.Local.ToBindingList();
+                gridLibSoilsBindingSource.DataSource = null;
+                gridLibSoilsBindingSource.DataSource = Owner.Project.ctx.LibSoils.Local.ToBindingList();
                 gridLibSoilsView.RefreshData();
             }
             catch (Exception ex)

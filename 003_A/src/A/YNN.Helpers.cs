@@ -30,23 +30,18 @@ namespace A
         /// <summary>The view's column with the field name (VR.O).</summary>
         public static GridColumn GetColumn(GridView view, string fieldName) => VR.O(view, fieldName);
 
-        /// <summary>Sets a column's number format for the unit shown, with the given decimals.</summary>
-        public static void SetDisplayFormat(GridColumn column, UnitFormat format, int minDecimals, int maxDecimals)
-        {
-            // The number formats of the library's units are in no file.
-            throw new NotSupportedException();
-        }
+        /// <summary>The column shown in the unit kind (VR.SetColumnFormat, as MNN's twin sets its columns).</summary>
+        public static void SetDisplayFormat(GridColumn column, EJ unit, double translation, double multiply)
+            => VR.SetColumnFormat(column, unit, translation, multiply);
     }
 
-    /// <summary>The units a library column is shown in (GridColumnHelper.SetDisplayFormat).</summary>
-    internal enum UnitFormat
+    /// <summary>
+    /// The unit kinds YNN names, as the EJ kinds its twin MNN gives the same columns: None in metric projects,
+    /// Length for lengths, Area for sections, PerLength for the per-length drag, Stress for stresses.
+    /// </summary>
+    internal static class UnitFormat
     {
-        Metric,
-        Length,
-        LongLength,
-        Area,
-        Drag,
-        Stress
+        public const EJ Metric = EJ.None, Length = EJ.Length, LongLength = EJ.Length, Area = EJ.Area, Drag = EJ.PerLength, Stress = EJ.Stress;
     }
 
     /// <summary>The library window's questions and error notices (VL).</summary>

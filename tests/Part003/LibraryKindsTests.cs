@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using A;
+using DevExpress.XtraGrid.Views.Grid;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The library editors besides the conductors' (LibraryEditorTests), each opened as the main window opens it
+    /// (OpenNewForm with the kind its caller passes, or the library kind where no caller names one), on a project
+    /// opened with the harness; a row appended through the editor's navigator is stored in the project database.
+    /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
+    public class LibraryKindsTests
+    {
+        private static T Open<T>(BL app, LibFormsType kind)
+        {
+            app.MainWindow.OpenNewForm("Library", kind);
+            Application.DoEvents();
+            return app.MainWindow.GetForm<T>();
+        }
+
+        /// <summary>A click on the navigator's button (the stand-in shows Append as "+", EndEdit as "OK").</summary>
+        private static void Click(RD form, string button)
+        {
+            form.djp.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Closes the dialog of type T as soon as it shows, with the result given.</summary>
+        private static EventHandler Answer<T>(DialogResult result) where T : Form
+        {
+            EventHandler answer = null;
+            answer = (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null) return;
+                Application.Idle -= answer;
+                dialog.DialogResult = result;
+            };
+            return answer;
+        }
+
+        private static GsDataEntities Stored(BL app) => new GsDataEntities(A.RFX.O(app.Project.WorkingDatabasePath));
+
+        /// <summary>A job on the editor of the kind, opened on a harness project (after the seed's rows are saved), boxes answered.</summary>
+        private static void WithEditor<T>(LibFormsType kind, Action<BL, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    if (seed != null)
+                    {
+                        seed(app.Project.ctx);
+                        app.Project.ctx.SaveChanges();
+                    }
+                    T form = Open<T>(app, kind);
+                    job(app, form, boxes);
+                    form.Close();
+                }
+            });
+        }
+
+        // DNN (EN constants, TrolleyData): Append takes the binding source's new row, the save stores it.
+        [Fact]
+        public void AppendedConstantEnIsStored()
+        {
+            WithEditor<DNN>(LibFormsType.LibConstantsEN, (app, form, boxes) =>
+            {
+                Click(form, "+");
+                Click(form, "OK");
+                using (var stored = Stored(app))
+                {
+                    LibConstantsEN row = stored.LibConstantsEN.Single();
+                    Assert.Equal("New entry", row.Description);
+                    Assert.Equal(226f, row.K);
+                    Assert.Equal(234.5f, row.Beta);
+                }
+                Assert.Empty(boxes.Answered);
+            });
+        }
+
+        // NXN (IEEE constants, FormBuilder): its own new row, the same way.
+        [Fact]
+        public void AppendedConstantIeeeIsStored()
+        {
+            WithEditor<NXN>(LibFormsType.LibConstantsIEEE, (app, form, boxes) =>
+            {
+                Click(form, "+");
+                Click(form, "OK");
+                using (var stored = Stored(app))
+                {
+                    LibConstantsIEEE row = stored.LibConstantsIEEE.Single();
+                    Assert.Equal("* New Metal", row.Description);
+                    Assert.Equal(1083f, row.Tmax);
+                }
+                Assert.Empty(boxes.Answered);
+            });
+        }
+
+        // CXN (lines): the project panel's lines shortcut passes LibLines; Append stores the new line, then opens its editor JK.
+        [Fact]
+        public void AppendedLineIsStored()
+        {
+            WithEditor<CXN>(LibFormsType.LibLines, (app, form, boxes) =>
+            {
+                EventHandler answer = Answer<JK>(DialogResult.OK);
+                Application.Idle += answer;
+                Click(form, "+");
+                Application.Idle -= answer;
+                using (var stored = Stored(app))
+                {
+                    LibLines row = stored.LibLines.Single();
+                    Assert.Equal(4, row.IdCondType);
+                    Assert.Equal(10.0, row.cndr_d1);
+                    Assert.Equal(60.0, row.cndr_s1);
+                }
+                Assert.Empty(boxes.Answered);
+            });
+        }
+
+        // TNN (soils, LoadG_F): Append adds a sandy soil (its row code filled in as the grid reloads); named in the grid
+        // and saved, it is stored.
+        [Fact]
+        public void AppendedSoilIsStoredWithItsRowCode()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                Click(form, "+");
+                var view = (GridView)form.dji.MainView;
+                view.FocusedRowHandle = 0;
+                view.SetRowCellValue(0, "Name", "Sand 1");
+                view.SetRowCellValue(0, "Rho", 250.0);
+                Click(form, "OK");
+                using (var stored = Stored(app))
+                {
+                    LibSoils row = stored.LibSoils.Single();
+                    Assert.Equal("Sand 1", row.Description);
+                    Assert.Equal("Sandy", row.Type);
+                    Assert.False(string.IsNullOrEmpty(row.CrcCode));
+                }
+                Assert.Empty(boxes.Answered);
+            });
+        }
+
+        // RXN (cables): the project panel's cables shortcut passes LibCables; Append stores a default cable before
+        // its dialog UK opens (UK then stops as it loads, at QR.O: README).
+        [Fact]
+        public void AppendedCableIsStoredBeforeItsDialog()
+        {
+            WithEditor<RXN>(LibFormsType.LibCables, (app, form, boxes) =>
+            {
+                var errors = new List<Exception>();
+                System.Threading.ThreadExceptionEventHandler stop = (s, e) => errors.Add(e.Exception);
+                EventHandler answer = Answer<UK>(DialogResult.Cancel);
+                Application.ThreadException += stop;
+                Application.Idle += answer;
+                try
+                {
+                    Click(form, "+");
+                }
+                finally
+                {
+                    Application.Idle -= answer;
+                    Application.ThreadException -= stop;
+                }
+                using (var stored = Stored(app))
+                {
+                    Assert.NotNull(stored.LibCables.Single().Description);
+                }
+                Assert.All(errors, e => Assert.IsType<NotSupportedException>(e));
+            });
+        }
+
+        // TNN's row check (ValidateRow): a soil named as another soil is refused.
+        [Fact]
+        public void SoilRowNamedAsAnotherSoilIsRefused()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                var view = (GridView)form.dji.MainView;
+                view.FocusedRowHandle = 1;
+                Assert.True(view.UpdateCurrentRow());
+                view.SetRowCellValue(1, "Name", "Sand 1");
+                Assert.False(view.UpdateCurrentRow());
+                Assert.Single(boxes.Answered);
+            }, ctx =>
+            {
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 1", Type = "Sandy", Rho = 250.0, Notes = "", Reference = "" });
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
+            });
+        }
+    }
+}
