@@ -175,6 +175,7 @@ namespace DevExpress.XtraEditors
     public class SidePanel : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class SeparatorControl : BaseControl
     {
+        public SeparatorControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public Color LineColor { get; set; }
         public Orientation LineOrientation { get; set; }
     }
@@ -857,7 +858,12 @@ namespace DevExpress.XtraEditors
         public TrackBarControl() { Controls.Add(bar); base.EditValue = 0; bar.ValueChanged += (s, e) => TakeUserValue(bar.Value); }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTrackBar();
         public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;
-        public int Value { get => Convert.ToInt32(EditValue ?? 0); set => EditValue = value; }
+        /// <summary>The edit value as a number; one that is no number (a designer's caption) reads as the minimum, as the real control's conversion does.</summary>
+        public int Value
+        {
+            get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception e) when (e is FormatException || e is InvalidCastException) { return Properties.Minimum; } }
+            set => EditValue = value;
+        }
         internal protected override void OnPropertiesChanged() { bar.Minimum = Properties.Minimum; bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); ShowValue(); }
         protected override void ShowValue()
         {
