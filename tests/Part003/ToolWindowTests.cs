@@ -1,0 +1,202 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using PRIROBEXLibrary.Classes;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The tool and result windows that open from the main window's ribbon now that their designer resources ship,
+    /// each doing its job on a harness project: the ribbon item's handler (or the window method it calls), then the
+    /// window's own buttons as the user presses them.
+    /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
+    public class ToolWindowTests
+    {
+        private static void Click(BL app, string item) =>
+            ((BarItem)typeof(XW).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        /// <summary>Raises a control's event as the control does on the user's action (the harness's window is not shown, so
+        /// a plain button's PerformClick, which needs a selectable button, does nothing).</summary>
+        private static void Raise(Control control, string onEvent) =>
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        private static StoredT Stored<StoredT>(BL app, Func<GsDataEntities, StoredT> read)
+        {
+            using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+            {
+                return read(stored);
+            }
+        }
+
+        // Conductor sizing (ribbon agk: XW.IX, GD) on the IEEE panel: the material's constants fill the inputs, the
+        // section follows IEEE 80's formula and is stored in the project's CSResults row.
+        [Fact]
+        public void ConductorSizingStoresTheIeeeSection()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    var ctx = app.Project.ctx;
+                    ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject, CS = (int)Standard.Other });
+                    var copper = ctx.LibConstantsIEEE.Add(new LibConstantsIEEE { Description = "Cu", TCAP = 3.42f, AlphaTr = 0.00393f, RhoTr = 1.72f, Tambient = 40, Tmax = 1083, K0 = 234 });
+                    ctx.SaveChanges();
+
+                    Click(app, "agk");
+                    GD form = FormsHelper.GetForm<GD>(app.MainWindow);
+                    var material = Field<LookUpEdit>(form, "luMat");
+                    material.ShowPopup();
+                    material.EditValue = copper.ID;
+                    material.ClosePopup();
+                    Field<TextEdit>(form, "txtie").Text = "10000";
+                    Field<TextEdit>(form, "txttf").Text = "0.5";
+                    Field<TextEdit>(form, "txtik2").Text = "0";
+                    Field<TextEdit>(form, "txttc").Text = "0";
+                    Field<TextEdit>(form, "txtk").Text = "1";
+                    Field<SimpleButton>(form, "btnCalCnd_IEEE_Std_80_2000").PerformClick();
+
+                    // 10 kA for 0.5 s: A = 10 / sqrt(3.42e-4 / (0.5 * 0.00393 * 1.72) * ln((234 + 1083) / (234 + 40))).
+                    CSResults row = Stored(app, s => s.CSResults.Single());
+                    Assert.Equal(10.0, row.EE_Im, 9);
+                    Assert.Equal(25.089, row.EE_A, 2);
+                    Assert.Equal(3.42, row.EE_tcap, 5);
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                });
+            }
+        }
+
+        // The RLC matrix tool (ribbon ajv: XW.PJ, PK): a balanced impedance matrix keeps its R and X through the
+        // sequence transform, and L is X / (2 pi f).
+        [Fact]
+        public void RlcToolComputesInductanceFromTheImpedanceMatrix()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    Click(app, "ajv");
+                    PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
+                    foreach (int diagonal in new[] { 0, 4, 8 })
+                    {
+                        view.SetRowCellValue(diagonal, "Zre", 2.0);
+                        view.SetRowCellValue(diagonal, "Zim", 100 * Math.PI);
+                    }
+                    var frequency = Field<TextEdit>(form, "txtFrequency");
+                    frequency.Text = "50";
+                    Raise(frequency, "OnLeave");
+                    Raise(Field<Button>(form, "btnCalculate"), "OnClick");
+
+                    var rlc = (System.Collections.IList)Field<DevExpress.XtraGrid.GridControl>(form, "gridRlc").DataSource;
+                    dynamic first = rlc[0], offDiagonal = rlc[1];
+                    Assert.Equal(2.0, (double)first.RValue, 9);
+                    Assert.Equal(1.0, (double)first.LValue, 9);
+                    Assert.Equal(0.0, (double)offDiagonal.RValue, 9);
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                });
+            }
+        }
+
+        // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
+        // probability are computed and stored as the project's StrokeCurrent row.
+        [Fact]
+        public void StrokeCurrentToolStoresTheCriticalCurrent()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    typeof(XW).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+                    NM form = FormsHelper.GetForm<NM>(app.MainWindow);
+                    Field<UJ>(form, "heightEdit").Value = 20.0;
+                    Field<UJ>(form, "diameterEdit").Value = 30.0;
+                    Field<TextEdit>(form, "voltageEdit").Text = "1000";
+                    Field<TextEdit>(form, "gradientEdit").Text = "1500";
+                    Field<TextEdit>(form, "conductorCountEdit").Text = "1";
+                    Field<UJ>(form, "spacingEdit").Value = 400.0;
+                    Field<TextEdit>(form, "bilEdit").Text = "1000";
+                    Field<SimpleButton>(form, "calculateButton").PerformClick();
+
+                    StrokeCurrent row = Stored(app, s => s.StrokeCurrent.Single());
+                    // The corona radius solves r ln(2h/r) = V/E0; one conductor: the total radius is the corona radius.
+                    Assert.Equal(1000.0 / 1500.0, row.Rc * Math.Log(2 * 20 / row.Rc), 5);
+                    Assert.Equal(0.015, row.R0, 9);
+                    Assert.Equal(60 * Math.Sqrt(Math.Log(40 / row.RcTot) * Math.Log(40 / row.R0)), row.Zs, 9);
+                    Assert.Equal(2.2 * 1000 / row.Zs, row.Is, 9);
+                    Assert.Equal(100 * (1 - 1 / (1 + Math.Pow(row.Is / 24, 2.6))), row.F, 9);
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                });
+            }
+        }
+
+        // The impedance table (ribbon aid: XW.BX, TN, LD) lists the stored impedances the project's results load.
+        [Fact]
+        public void ImpedanceTableListsTheStoredImpedances()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    var ctx = app.Project.ctx;
+                    UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
+                    ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
+                    ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1.0 });
+                    ctx.ZItems.Add(new ZItems { IDProject = app.Project.IDProject, IDElement = 1, Alias = "Z1", Type = EnumZTyp.Livewire.ToString(), Z_Re = 0.5, Z_Im = 0.25 });
+                    ctx.SaveChanges();
+                    Assert.True(app.MainWindow.kuf());
+
+                    Click(app, "aid");
+                    LD form = FormsHelper.GetForm<LD>(app.MainWindow);
+                    var rows = (System.Collections.IList)form.djd.DataSource;
+                    var row = Assert.IsType<ZItems>(Assert.Single(rows.Cast<object>()));
+                    Assert.Equal(0.5, row.Z_Re);
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                });
+            }
+        }
+
+        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, XW.KN, EAN) lists the graph images in the
+        // project's folder, each under the group of the graph its file name names.
+        [Fact]
+        public void GraphGalleryListsTheProjectsGraphImages()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    string graph = Path.Combine(app.Project.CN, "Soil_Model_1.bmp");
+                    using (var image = new Bitmap(32, 32))
+                    {
+                        image.Save(graph, System.Drawing.Imaging.ImageFormat.Bmp);
+                    }
+                    File.WriteAllText(Path.Combine(app.Project.CN, "notes.txt"), "");
+
+                    Click(app, "ahy");
+                    EAN form = FormsHelper.GetForm<EAN>(app.MainWindow);
+                    var gallery = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(form, "galleryControl").Gallery;
+                    var item = Assert.Single(gallery.GetAllItems());
+                    Assert.Equal(graph, item.Tag);
+                    Assert.Empty(boxes.Answered);
+                    form.Close();
+                });
+            }
+        }
+    }
+}
