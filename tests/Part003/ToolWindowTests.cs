@@ -22,6 +22,19 @@ namespace Tests.Part003
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class ToolWindowTests
     {
+        /// <summary>A job on a harness project; no message box may be shown on the way.</summary>
+        private static void OnProject(Action<BL> job)
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    job(app);
+                    Assert.Empty(boxes.Answered);
+                });
+            }
+        }
+
         private static void Click(BL app, string item) =>
             ((BarItem)typeof(XW).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
 
@@ -46,37 +59,33 @@ namespace Tests.Part003
         [Fact]
         public void ConductorSizingStoresTheIeeeSection()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            OnProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
-                {
-                    var ctx = app.Project.ctx;
-                    ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject, CS = (int)Standard.Other });
-                    var copper = ctx.LibConstantsIEEE.Add(new LibConstantsIEEE { Description = "Cu", TCAP = 3.42f, AlphaTr = 0.00393f, RhoTr = 1.72f, Tambient = 40, Tmax = 1083, K0 = 234 });
-                    ctx.SaveChanges();
+                var ctx = app.Project.ctx;
+                ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject, CS = (int)Standard.Other });
+                var copper = ctx.LibConstantsIEEE.Add(new LibConstantsIEEE { Description = "Cu", TCAP = 3.42f, AlphaTr = 0.00393f, RhoTr = 1.72f, Tambient = 40, Tmax = 1083, K0 = 234 });
+                ctx.SaveChanges();
 
-                    Click(app, "agk");
-                    GD form = FormsHelper.GetForm<GD>(app.MainWindow);
-                    var material = Field<LookUpEdit>(form, "luMat");
-                    material.ShowPopup();
-                    material.EditValue = copper.ID;
-                    material.ClosePopup();
-                    Field<TextEdit>(form, "txtie").Text = "10000";
-                    Field<TextEdit>(form, "txttf").Text = "0.5";
-                    Field<TextEdit>(form, "txtik2").Text = "0";
-                    Field<TextEdit>(form, "txttc").Text = "0";
-                    Field<TextEdit>(form, "txtk").Text = "1";
-                    Field<SimpleButton>(form, "btnCalCnd_IEEE_Std_80_2000").PerformClick();
+                Click(app, "agk");
+                GD form = FormsHelper.GetForm<GD>(app.MainWindow);
+                var material = Field<LookUpEdit>(form, "luMat");
+                material.ShowPopup();
+                material.EditValue = copper.ID;
+                material.ClosePopup();
+                Field<TextEdit>(form, "txtie").Text = "10000";
+                Field<TextEdit>(form, "txttf").Text = "0.5";
+                Field<TextEdit>(form, "txtik2").Text = "0";
+                Field<TextEdit>(form, "txttc").Text = "0";
+                Field<TextEdit>(form, "txtk").Text = "1";
+                Field<SimpleButton>(form, "btnCalCnd_IEEE_Std_80_2000").PerformClick();
 
-                    // 10 kA for 0.5 s: A = 10 / sqrt(3.42e-4 / (0.5 * 0.00393 * 1.72) * ln((234 + 1083) / (234 + 40))).
-                    CSResults row = Stored(app, s => s.CSResults.Single());
-                    Assert.Equal(10.0, row.EE_Im, 9);
-                    Assert.Equal(25.089, row.EE_A, 2);
-                    Assert.Equal(3.42, row.EE_tcap, 5);
-                    Assert.Empty(boxes.Answered);
-                    form.Close();
-                });
-            }
+                // 10 kA for 0.5 s: A = 10 / sqrt(3.42e-4 / (0.5 * 0.00393 * 1.72) * ln((234 + 1083) / (234 + 40))).
+                CSResults row = Stored(app, s => s.CSResults.Single());
+                Assert.Equal(10.0, row.EE_Im, 9);
+                Assert.Equal(25.089, row.EE_A, 2);
+                Assert.Equal(3.42, row.EE_tcap, 5);
+                form.Close();
+            });
         }
 
         // The RLC matrix tool (ribbon ajv: XW.PJ, PK): a balanced impedance matrix keeps its R and X through the
@@ -84,32 +93,28 @@ namespace Tests.Part003
         [Fact]
         public void RlcToolComputesInductanceFromTheImpedanceMatrix()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            OnProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                Click(app, "ajv");
+                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
+                foreach (int diagonal in new[] { 0, 4, 8 })
                 {
-                    Click(app, "ajv");
-                    PK form = FormsHelper.GetForm<PK>(app.MainWindow);
-                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
-                    foreach (int diagonal in new[] { 0, 4, 8 })
-                    {
-                        view.SetRowCellValue(diagonal, "Zre", 2.0);
-                        view.SetRowCellValue(diagonal, "Zim", 100 * Math.PI);
-                    }
-                    var frequency = Field<TextEdit>(form, "txtFrequency");
-                    frequency.Text = "50";
-                    Raise(frequency, "OnLeave");
-                    Raise(Field<Button>(form, "btnCalculate"), "OnClick");
+                    view.SetRowCellValue(diagonal, "Zre", 2.0);
+                    view.SetRowCellValue(diagonal, "Zim", 100 * Math.PI);
+                }
+                var frequency = Field<TextEdit>(form, "txtFrequency");
+                frequency.Text = "50";
+                Raise(frequency, "OnLeave");
+                Raise(Field<Button>(form, "btnCalculate"), "OnClick");
 
-                    var rlc = (System.Collections.IList)Field<DevExpress.XtraGrid.GridControl>(form, "gridRlc").DataSource;
-                    dynamic first = rlc[0], offDiagonal = rlc[1];
-                    Assert.Equal(2.0, (double)first.RValue, 9);
-                    Assert.Equal(1.0, (double)first.LValue, 9);
-                    Assert.Equal(0.0, (double)offDiagonal.RValue, 9);
-                    Assert.Empty(boxes.Answered);
-                    form.Close();
-                });
-            }
+                var rlc = (System.Collections.IList)Field<DevExpress.XtraGrid.GridControl>(form, "gridRlc").DataSource;
+                dynamic first = rlc[0], offDiagonal = rlc[1];
+                Assert.Equal(2.0, (double)first.RValue, 9);
+                Assert.Equal(1.0, (double)first.LValue, 9);
+                Assert.Equal(0.0, (double)offDiagonal.RValue, 9);
+                form.Close();
+            });
         }
 
         // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
@@ -117,59 +122,51 @@ namespace Tests.Part003
         [Fact]
         public void StrokeCurrentToolStoresTheCriticalCurrent()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            OnProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
-                {
-                    typeof(XW).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
-                    NM form = FormsHelper.GetForm<NM>(app.MainWindow);
-                    Field<UJ>(form, "heightEdit").Value = 20.0;
-                    Field<UJ>(form, "diameterEdit").Value = 30.0;
-                    Field<TextEdit>(form, "voltageEdit").Text = "1000";
-                    Field<TextEdit>(form, "gradientEdit").Text = "1500";
-                    Field<TextEdit>(form, "conductorCountEdit").Text = "1";
-                    Field<UJ>(form, "spacingEdit").Value = 400.0;
-                    Field<TextEdit>(form, "bilEdit").Text = "1000";
-                    Field<SimpleButton>(form, "calculateButton").PerformClick();
+                typeof(XW).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+                NM form = FormsHelper.GetForm<NM>(app.MainWindow);
+                Field<UJ>(form, "heightEdit").Value = 20.0;
+                Field<UJ>(form, "diameterEdit").Value = 30.0;
+                Field<TextEdit>(form, "voltageEdit").Text = "1000";
+                Field<TextEdit>(form, "gradientEdit").Text = "1500";
+                Field<TextEdit>(form, "conductorCountEdit").Text = "1";
+                Field<UJ>(form, "spacingEdit").Value = 400.0;
+                Field<TextEdit>(form, "bilEdit").Text = "1000";
+                Field<SimpleButton>(form, "calculateButton").PerformClick();
 
-                    StrokeCurrent row = Stored(app, s => s.StrokeCurrent.Single());
-                    // The corona radius solves r ln(2h/r) = V/E0; one conductor: the total radius is the corona radius.
-                    Assert.Equal(1000.0 / 1500.0, row.Rc * Math.Log(2 * 20 / row.Rc), 5);
-                    Assert.Equal(0.015, row.R0, 9);
-                    Assert.Equal(60 * Math.Sqrt(Math.Log(40 / row.RcTot) * Math.Log(40 / row.R0)), row.Zs, 9);
-                    Assert.Equal(2.2 * 1000 / row.Zs, row.Is, 9);
-                    Assert.Equal(100 * (1 - 1 / (1 + Math.Pow(row.Is / 24, 2.6))), row.F, 9);
-                    Assert.Empty(boxes.Answered);
-                    form.Close();
-                });
-            }
+                StrokeCurrent row = Stored(app, s => s.StrokeCurrent.Single());
+                // The corona radius solves r ln(2h/r) = V/E0; one conductor: the total radius is the corona radius.
+                Assert.Equal(1000.0 / 1500.0, row.Rc * Math.Log(2 * 20 / row.Rc), 5);
+                Assert.Equal(0.015, row.R0, 9);
+                Assert.Equal(60 * Math.Sqrt(Math.Log(40 / row.RcTot) * Math.Log(40 / row.R0)), row.Zs, 9);
+                Assert.Equal(2.2 * 1000 / row.Zs, row.Is, 9);
+                Assert.Equal(100 * (1 - 1 / (1 + Math.Pow(row.Is / 24, 2.6))), row.F, 9);
+                form.Close();
+            });
         }
 
         // The impedance table (ribbon aid: XW.BX, TN, LD) lists the stored impedances the project's results load.
         [Fact]
         public void ImpedanceTableListsTheStoredImpedances()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            OnProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
-                {
-                    var ctx = app.Project.ctx;
-                    UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
-                    ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
-                    ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1.0 });
-                    ctx.ZItems.Add(new ZItems { IDProject = app.Project.IDProject, IDElement = 1, Alias = "Z1", Type = EnumZTyp.Livewire.ToString(), Z_Re = 0.5, Z_Im = 0.25 });
-                    ctx.SaveChanges();
-                    Assert.True(app.MainWindow.kuf());
+                var ctx = app.Project.ctx;
+                UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
+                ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 1, C = 1, Enabled = true });
+                ctx.GPRItems.Add(new GPRItems { IDProject = app.Project.IDProject, IDConductor = 1, IDElement = 1, V = 1.0 });
+                ctx.ZItems.Add(new ZItems { IDProject = app.Project.IDProject, IDElement = 1, Alias = "Z1", Type = EnumZTyp.Livewire.ToString(), Z_Re = 0.5, Z_Im = 0.25 });
+                ctx.SaveChanges();
+                Assert.True(app.MainWindow.kuf());
 
-                    Click(app, "aid");
-                    LD form = FormsHelper.GetForm<LD>(app.MainWindow);
-                    var rows = (System.Collections.IList)form.djd.DataSource;
-                    var row = Assert.IsType<ZItems>(Assert.Single(rows.Cast<object>()));
-                    Assert.Equal(0.5, row.Z_Re);
-                    Assert.Empty(boxes.Answered);
-                    form.Close();
-                });
-            }
+                Click(app, "aid");
+                LD form = FormsHelper.GetForm<LD>(app.MainWindow);
+                var rows = (System.Collections.IList)form.djd.DataSource;
+                var row = Assert.IsType<ZItems>(Assert.Single(rows.Cast<object>()));
+                Assert.Equal(0.5, row.Z_Re);
+                form.Close();
+            });
         }
 
         // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, XW.KN, EAN) lists the graph images in the
@@ -177,26 +174,22 @@ namespace Tests.Part003
         [Fact]
         public void GraphGalleryListsTheProjectsGraphImages()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            OnProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                string graph = Path.Combine(app.Project.CN, "Soil_Model_1.bmp");
+                using (var image = new Bitmap(32, 32))
                 {
-                    string graph = Path.Combine(app.Project.CN, "Soil_Model_1.bmp");
-                    using (var image = new Bitmap(32, 32))
-                    {
-                        image.Save(graph, System.Drawing.Imaging.ImageFormat.Bmp);
-                    }
-                    File.WriteAllText(Path.Combine(app.Project.CN, "notes.txt"), "");
+                    image.Save(graph, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                File.WriteAllText(Path.Combine(app.Project.CN, "notes.txt"), "");
 
-                    Click(app, "ahy");
-                    EAN form = FormsHelper.GetForm<EAN>(app.MainWindow);
-                    var gallery = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(form, "galleryControl").Gallery;
-                    var item = Assert.Single(gallery.GetAllItems());
-                    Assert.Equal(graph, item.Tag);
-                    Assert.Empty(boxes.Answered);
-                    form.Close();
-                });
-            }
+                Click(app, "ahy");
+                EAN form = FormsHelper.GetForm<EAN>(app.MainWindow);
+                var gallery = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(form, "galleryControl").Gallery;
+                var item = Assert.Single(gallery.GetAllItems());
+                Assert.Equal(graph, item.Tag);
+                form.Close();
+            });
         }
     }
 }
