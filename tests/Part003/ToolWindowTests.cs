@@ -169,6 +169,37 @@ namespace Tests.Part003
             });
         }
 
+        // The report (ribbon afb: XW.RX): the sections dialog (LM) answered with its offer, then the report (IZ) built
+        // with them, as RX builds it; its first section shows the project's info row. (RX keeps the report to itself
+        // and the stand-in preview is no window, so the report is built here as RX does.)
+        [Fact]
+        public void ReportsFirstSectionShowsTheProjectInfo()
+        {
+            OnProject(app =>
+            {
+                var ctx = app.Project.ctx;
+                ctx.ProjectInfo.Add(new ProjectInfo { IDProject = app.Project.IDProject, Code = "P-17", Name = "North substation" });
+                ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject });
+                ctx.SaveChanges();
+
+                var sections = new LM(app);
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    Application.Idle -= answer;
+                    Raise(Field<Button>(sections, "buttonOk"), "OnClick");
+                };
+                Application.Idle += answer;
+                Assert.Equal(DialogResult.OK, sections.ShowDialog());
+                var report = new IZ(app);
+                report.O(sections.cnj);
+
+                var first = (RO)Field<DevExpress.XtraReports.UI.DetailBand>(report, "detailBand").Controls.OfType<DevExpress.XtraReports.UI.XRSubreport>().First().ReportSource;
+                Assert.Equal("P-17", Field<DevExpress.XtraReports.UI.XRLabel>(first, "xrLabel214").Text);
+                Assert.Equal("North substation", Field<DevExpress.XtraReports.UI.XRLabel>(first, "xrLabel216").Text);
+            });
+        }
+
         // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, XW.KN, EAN) lists the graph images in the
         // project's folder, each under the group of the graph its file name names.
         [Fact]
