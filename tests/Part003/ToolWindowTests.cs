@@ -117,6 +117,30 @@ namespace Tests.Part003
             });
         }
 
+        // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, XW.ZN, FD): three points of
+        // y = 100 cosh((x - 50) / 100) + 5 give back its parameters C, A and B.
+        [Fact]
+        public void CatenaryToolFitsTheCurveThroughThreePoints()
+        {
+            OnProject(app =>
+            {
+                Click(app, "ahr");
+                FD form = FormsHelper.GetForm<FD>(app.MainWindow);
+                Func<double, double> height = x => 100 * Math.Cosh((x - 50) / 100) + 5;
+                foreach (var (point, x) in new[] { ("1", 0.0), ("2", 50.0), ("3", 120.0) })
+                {
+                    Field<UJ>(form, "textBoxX" + point).Value = x;
+                    Field<UJ>(form, "textBoxY" + point).Value = height(x);
+                }
+                Field<SimpleButton>(form, "buttonCalculate").PerformClick();
+
+                Assert.Equal(100.0, Convert.ToDouble(Field<UJ>(form, "textBoxC").Value));
+                Assert.Equal(50.0, Convert.ToDouble(Field<UJ>(form, "textBoxA").Value));
+                Assert.Equal(5.0, Convert.ToDouble(Field<UJ>(form, "textBoxB").Value));
+                form.Close();
+            });
+        }
+
         // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
         // probability are computed and stored as the project's StrokeCurrent row.
         [Fact]
