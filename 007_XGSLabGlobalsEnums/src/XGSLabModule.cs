@@ -83,11 +83,11 @@ namespace XGSLabGlobals.Enums
         SOIL_S2_FEM_XT,
         // Modules the rest of part 003 tests for that match none above (their own values).
         ROCOV = WindUI + 301, FCEMC, SideBik3D, SideBik2D, ModuleConductorHeating, FQSTAC, VISUAL, No3D,
-        Sockets, SPGR, RemoteViewer, PreLoaded, ModuleEMF, ModuleCorona, JzBusbarMiner, HIT, FileTransaction,
+        Sockets, SPGR, RemoteViewer, ModuleEMF, ModuleCorona, JzBusbarMiner, HIT, FileTransaction,
         BlastFurnace, AEDTool, SafetyTables, Results3D, Processing, MMG, INTERCONNECTION_STUDIES, Formulate,
-        Curing, Contour_Graph, CHART, SteelCost, Sorption, Selection, Sediment, SEGWALL, PartialSat,
+        Curing, Contour_Graph, CHART, SteelCost, Selection, SEGWALL,
         ModuleElectrostatic, ModuleElectromagnetic, ModuleDiameters, MESH, Ground83, GRAPH, Filter_EF_3D, FDTD,
-        EMField, DynamicSimulation, DIS_ABS, CableFd, Cable, CFT_DEL, Box, AEMMultiLayer, AEM, ACDC, XGSLPM,
+        EMField, DynamicSimulation, DIS_ABS, CableFd, Cable, CFT_DEL, Box, ACDC, XGSLPM,
         XGSLCDM, WireThreading, UCLabDesign, Truss, TransPowerLoad, TrainingSim, Tolerance, SolidModel, Shear,
         SGhtR15aC180Re17Pl23, SEMSIM, RModuleSurge, PrimitiveGrounding, Perdidas_06, POet, PILPROF, Offset,
         ONE_COND_INS, ONE_COND, MarineObstruction, Lightning, Lighting_Voltages, INDUCED_CURRENT, HOST,
@@ -98,11 +98,15 @@ namespace XGSLabGlobals.Enums
         // _01_gsa, _02_gsa_fd, _03_xgsa_fd, _04_xgsa_td, _05_nets, _06_shield, _07_shield_A.
         GsPro = GSA, GssPro = GSA_FD, XgsPro = XGSA_FD, TsPro = XGSA_TD, FDPro = NETS, ShieldPro = SHIELD,
         ShieldAPro = SHIELD_A,
+        // The ribbon's module check items (A/XW.11 SelectModule), as the designer's images name them:
+        // ahd icona_GSA, ahe _GSAfd, ahq _XGSAfd, aie _XGSAtd, aiz _NETS, ajx _SHIELD, akf _SHIELDa.
+        Soil = GSA, Sorption = GSA_FD, PreLoaded = XGSA_FD, Sediment = XGSA_TD, PartialSat = NETS, AEM = SHIELD,
+        AEMMultiLayer = SHIELD_A,
         // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.4 (FieldCalculation).
         RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation,
         // Names A/BVN.11, XGSLab_Module/GuideProject/VNN, A/BVN.2, A/BVN.3, A/BVN, A/DebugProject ... use that match none above (own values).
         Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,
-        Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design, Soil,
+        Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design,
         Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety,
         // misc6:
         lineaAC,

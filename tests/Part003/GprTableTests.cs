@@ -31,9 +31,9 @@ namespace Tests.Part003
         [Fact]
         public void GprButtonShowsTheStoredGprOfTheProject()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
@@ -49,8 +49,8 @@ namespace Tests.Part003
                     Assert.Equal(10.0, row.PhiV);
                     Assert.Empty(boxes.Answered);
                     table.Close();
-                });
-            }
+                }
+            });
         }
 
         // The saved results are loaded again each time the project's results are reloaded: the list the table
@@ -58,17 +58,17 @@ namespace Tests.Part003
         [Fact]
         public void ReloadingTheSavedResultsKeepsOneRowPerStoredGpr()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
                     Assert.True(app.MainWindow.kuf());
                     Assert.Equal(1234.5, Assert.Single(app.Results.gef).V);
                     Assert.Empty(boxes.Answered);
-                });
-            }
+                }
+            });
         }
     }
 }

@@ -40,9 +40,9 @@ namespace Tests.Part003
         [Fact]
         public void CalculateButtonStopsAtTheLicenceCheckAndTheStartBehindItIsInNoFile()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     AddOneConductor(app);
                     XGSLabStatusEnum status = app.Status.Value;
@@ -63,8 +63,8 @@ namespace Tests.Part003
 
                     // Behind the check (kuk's last step): the start's first step is in no file.
                     Assert.Contains("YB.VN", Assert.Throws<NotSupportedException>(() => app.MainWindow.EN(false)).Message);
-                });
-            }
+                }
+            });
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Reflection;
+using System.Reflection.Emit;
 using A;
 using Xunit;
 
@@ -18,9 +19,31 @@ namespace Tests.Part003
     {
         public static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GsData.sdf");
 
+        /// <summary>
+        /// The test domain has no entry assembly (Assembly.GetEntryAssembly() is null; the program's is App.exe), which
+        /// the window's title step reads: the domain takes one as a program's start gives it, by running a Main in it
+        /// (an empty one, written once).
+        /// </summary>
+        static MainWindowHarness()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "entry-" + Guid.NewGuid().ToString("N"));
+            AssemblyBuilder entry = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("TestEntry"), AssemblyBuilderAccess.Save, dir);
+            TypeBuilder type = entry.DefineDynamicModule("TestEntry", "TestEntry.exe").DefineType("Entry", TypeAttributes.Public);
+            MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), new[] { typeof(string[]) });
+            main.GetILGenerator().Emit(OpCodes.Ret);
+            type.CreateType();
+            entry.SetEntryPoint(main);
+            Directory.CreateDirectory(dir);
+            entry.Save("TestEntry.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "TestEntry.exe"));
+            Directory.Delete(dir, true);
+        }
+
         public static BL Start(string projectFile = "")
         {
             var app = new BL();
+            // The project panel is static and made by the first window's set-up: each window here is a program's first.
+            XW.DetailPanel = null;
             typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
             app.MainWindow = new XW(projectFile);
             // The load's steps after the licence check: the message panel.
@@ -41,7 +64,11 @@ namespace Tests.Part003
             BL app = Start();
             Assert.True(app.Project.LoadProject(file, true, false));
             Assert.True(app.Project.OpenProject(true));
-            app.MainWindow.InitializeProject(30, true);
+            // The panel's refreshes in the set-up end in an error box each, at the stop ManageMultiAcBinds (README).
+            using (new MessageBoxAnswerer())
+            {
+                app.MainWindow.InitializeProject(30, true);
+            }
             return app;
         }
 

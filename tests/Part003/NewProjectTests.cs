@@ -21,9 +21,9 @@ namespace Tests.Part003
             BL app = null;
             try
             {
+                app = MainWindowHarness.StartWithProject(dir);
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    app = MainWindowHarness.StartWithProject(dir);
                     string project = app.Project.DatabasePath;
                     app.MainWindow.GX();
                     Assert.Single(boxes.Answered);

@@ -23,9 +23,9 @@ namespace Tests.Part003
             BL app = null;
             try
             {
+                app = MainWindowHarness.StartWithProject(dir);
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    app = MainWindowHarness.StartWithProject(dir);
                     string first = app.Project.WorkingDatabasePath;
                     Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
                     var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
@@ -54,9 +54,9 @@ namespace Tests.Part003
             BL app = null;
             try
             {
+                app = MainWindowHarness.StartWithProject(dir);
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    app = MainWindowHarness.StartWithProject(dir);
                     app.MainWindow.FN(Path.Combine(dir, "missing.sdf") + "|missing");
                     Assert.Single(boxes.Answered);
                     Assert.False(app.Project.IsOpen);

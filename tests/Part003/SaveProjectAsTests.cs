@@ -22,9 +22,9 @@ namespace Tests.Part003
             string copy = Path.Combine(dir, "copy.sdf");
             try
             {
+                BL app = MainWindowHarness.StartWithProject(dir);
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    BL app = MainWindowHarness.StartWithProject(dir);
                     app.Project.ctx.SoilLayerItems.Add(new XGSLabData.db.SoilLayerItems { IDProject = 1, idx = 7, h = 2.5, Rho_lf = 123 });
                     app.Project.ctx.SaveChanges();
                     app.MainWindow.O(copy, true);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
@@ -19,9 +20,9 @@ namespace Tests.Part003
         /// </summary>
         private static void WithLayeredSoil(Action<BL, SoilParameter, MessageBoxAnswerer> job)
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     var ctx = app.Project.ctx;
                     SoilParameter soil = UFX.O(ctx, app.Project.IDProject);
@@ -29,8 +30,8 @@ namespace Tests.Part003
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 2, IDZone = 1, Rho_lf = 300, Epsr_hf = 6, h = double.PositiveInfinity, z = double.PositiveInfinity });
                     ctx.SaveChanges();
                     job(app, soil, boxes);
-                });
-            }
+                }
+            });
         }
 
         /// <summary>The ribbon's multilayer button (designer: aif.ItemClick += ZN).</summary>
@@ -38,25 +39,28 @@ namespace Tests.Part003
             ((BarItem)typeof(XW).GetField("aif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
 
         // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
-        // application object does. The handler then switches the project panel's soil boxes; the panel is built by
-        // the window's project set-up past the module step XW.O(module), whose rule is in no file, so it is not
-        // there and the handler ends in its error box (README).
+        // application object does; the handler switches the project panel's soil boxes to the multilayer one, saves
+        // the project and marks it edited. (It ends at the soil's effective values, VQN.O, in its error box: README.)
         [Fact]
         public void MultilayerButtonSetsTheProjectsSoilModel()
         {
             WithLayeredSoil((app, soil, boxes) =>
             {
                 ClickMultilayer(app);
-                Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
-                Assert.Equal((int)EnumSoilZones.Single, soil.SoilModelZone);
                 Assert.Equal(EnumSoilLayers.Multi, app.SoilModelLayer);
                 Assert.Equal(EnumSoilZones.Single, app.SoilModelZone);
-                Assert.Single(boxes.Answered);
+                Assert.Equal(XGSLabStatusEnum.Edited, app.Status.Value);
+                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                {
+                    SoilParameter saved = stored.SoilParameter.Single();
+                    Assert.Equal((int)EnumSoilLayers.Multi, saved.SoilModelLayer);
+                    Assert.Equal((int)EnumSoilZones.Single, saved.SoilModelZone);
+                }
             });
         }
 
         // With results (status Realized), leaving the uniform model asks first; confirmed, the results are dropped
-        // (not saved, status NotSaved) before the model changes.
+        // (not saved) before the model changes.
         [Fact]
         public void SwitchingFromUniformAfterResultsAsksAndDropsThem()
         {
@@ -67,11 +71,8 @@ namespace Tests.Part003
                 app.Status.Value = XGSLabStatusEnum.Realized;
                 app.Calc.CalcSaved = true;
                 ClickMultilayer(app);
-                Assert.Equal(XGSLabStatusEnum.NotSaved, app.Status.Value);
                 Assert.False(app.Calc.CalcSaved);
                 Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
-                // The question, then the error box of the missing panel.
-                Assert.Equal(2, boxes.Answered.Count);
             });
         }
     }

@@ -100,28 +100,13 @@ namespace A
 
             this.O(soilParameter, ayyModule);
 
+            // The module's ribbon items.
+            O(ayyModule);
+
             switch (ayyModule)
             {
                 case XGSLabModule.Soil:
                     {
-                        agk.Enabled = false;
-                        agm.Enabled = false;
-                        ahy.Enabled = true;
-                        ajp.Enabled = false;
-
-                        aeq.Enabled = false;
-                        
-
-                        aib.Enabled = false;
-                        
-
-                        ahh.Enabled = false;
-
-                        aiv.Enabled = false;
-
-                        akb.Enabled = false;
-
-                        ahb.Enabled = false;
                         // This module works without a frequency. The value is zeroed and copied to
                         // moApp.VN, the frequency that CalculateLimits passes when it builds zone
                         // constants.
@@ -130,8 +115,6 @@ namespace A
                         moApp.VN = projectVariable.od_Fq;
                         
                         moApp.Properties.Gui.SystColBy = EnumLYColBy.Layer;
-
-                        aec.Caption = "IDH_2789";
 
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Model, false);
 
@@ -171,13 +154,6 @@ namespace A
                     }
                 case XGSLabModule.Sorption:
                     {
-                        agk.Enabled = true;
-                        agm.Enabled = true;
-                        ahy.Enabled = false;
-                        ajp.Enabled = false;
-                        ajf.Enabled = false;
-                        aju.Enabled = false;
-
                         DetailPanel.PageEnabling();
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Transient, false);
 
@@ -191,14 +167,6 @@ namespace A
                     }
                 case XGSLabModule.PreLoaded:
                     {
-                        agk.Enabled = true;
-                        agm.Enabled = true;
-                        ahy.Enabled = true;
-                        ajp.Enabled = true;
-                        ajf.Enabled = false;
-                        aju.Enabled = false;
-
-
                         DetailPanel.PageEnabling();
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Transient, false);
 
@@ -212,14 +180,6 @@ namespace A
                     }
                 case XGSLabModule.Sediment:
                     {
-                        agk.Enabled = true;
-                        agm.Enabled = true;
-                        ahy.Enabled = true;
-
-
-                        ajp.Enabled = false;
-                        ajf.Enabled = false;
-                        aju.Enabled = false;
                         DetailPanel.PageEnabling();
                         
 
@@ -233,12 +193,6 @@ namespace A
                     }
                 case XGSLabModule.PartialSat:
                     {
-                        agk.Enabled = true;
-                        agm.Enabled = true;
-                        ahy.Enabled = true;
-                        ajp.Enabled = false;
-
-
                         DetailPanel.PageEnabling();
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.WaveformBoxes.Transient, false);
 
@@ -251,23 +205,6 @@ namespace A
                     }
                 case XGSLabModule.AEM:
                     {
-                        agk.Enabled = false;
-                        agm.Enabled = false;
-                        ahy.Enabled = true;
-                        ajp.Enabled = false;
-
-                        aeq.Enabled = false;
-
-
-                        aib.Enabled = false;
-
-
-                        ahh.Enabled = false;
-
-                        aiv.Enabled = false;
-
-                        akb.Enabled = false;
-
                         projectVariable.od_Fq = 0;
 
                         // AEM also resets the gap to a fixed 0.001 along with the frequency. The
@@ -275,8 +212,6 @@ namespace A
                         projectVariable.od_Gap = 0.001;
                         moApp.VN = projectVariable.od_Fq;
                         moApp.Properties.Gui.SystColBy = EnumLYColBy.Layer;
-
-                        aec.Caption = "IDH_2789";
 
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Model, false);
 
@@ -315,30 +250,11 @@ namespace A
                     }
                 case XGSLabModule.AEMMultiLayer:
                     {
-                        agk.Enabled = false;
-                        agm.Enabled = false;
-                        ahy.Enabled = true;
-                        ajp.Enabled = false;
-
-                        aeq.Enabled = false;
-
-
-                        aib.Enabled = false;
-
-
-                        ahh.Enabled = false;
-
-                        aiv.Enabled = false;
-
-                        akb.Enabled = false;
-
                         projectVariable.od_Fq = 0;
 
                         projectVariable.od_Gap = 0.001;
                         moApp.VN = projectVariable.od_Fq;
                         moApp.Properties.Gui.SystColBy = EnumLYColBy.Layer;
-
-                        aec.Caption = "IDH_2789";
 
 
                         DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Model, false);
@@ -389,7 +305,52 @@ namespace A
 
         }
 
-        
+        /// <summary>
+        /// The ribbon items of a module, as the module choice (SelectModule) sets them; also the
+        /// toolbar step of a new project (GX) and of the project's set-up (InitializeProject, which
+        /// restores the stored frequency and soil model only for a module this knows). True for the
+        /// seven modules of the ribbon's check items; any other module leaves the items as they are.
+        /// </summary>
+        private bool O(XGSLabModule module)
+        {
+            switch (module)
+            {
+                case XGSLabModule.Soil:
+                case XGSLabModule.AEM:
+                case XGSLabModule.AEMMultiLayer:
+                    agk.Enabled = false;
+                    agm.Enabled = false;
+                    ahy.Enabled = true;
+                    ajp.Enabled = false;
+                    aeq.Enabled = false;
+                    aib.Enabled = false;
+                    ahh.Enabled = false;
+                    aiv.Enabled = false;
+                    akb.Enabled = false;
+                    // Only Soil turns the calculate item off.
+                    if (module == XGSLabModule.Soil) ahb.Enabled = false;
+                    aec.Caption = "IDH_2789";
+                    return true;
+                case XGSLabModule.Sorption:
+                case XGSLabModule.PreLoaded:
+                case XGSLabModule.Sediment:
+                case XGSLabModule.PartialSat:
+                    agk.Enabled = true;
+                    agm.Enabled = true;
+                    ahy.Enabled = module != XGSLabModule.Sorption;
+                    ajp.Enabled = module == XGSLabModule.PreLoaded;
+                    // PartialSat leaves ajf and aju as they are.
+                    if (module != XGSLabModule.PartialSat)
+                    {
+                        ajf.Enabled = false;
+                        aju.Enabled = false;
+                    }
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
         private void SoilModule_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             SelectModule((DevExpress.XtraBars.BarCheckItem)e.Item);

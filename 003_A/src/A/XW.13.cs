@@ -23,13 +23,6 @@ namespace A
             throw new NotSupportedException("XW.VN(): the reset before the ribbon's base state is in no file.");
         }
 
-        /// <summary>Fills the detail panel when a project is loaded in full (XW.8).</summary>
-        private void RN()
-        {
-            // How the detail panel is filled here is in no file.
-            throw new NotSupportedException("XW.RN(): the detail panel's filling on a full load is in no file.");
-        }
-
         /// <summary>The step before the layer check of a calculation start (XW.9).</summary>
         private void ZF()
         {
@@ -70,20 +63,6 @@ namespace A
         {
             // What this step does is in no file.
             throw new NotSupportedException("XW.FN(bool): the step after a project's initialisation is in no file.");
-        }
-
-        /// <summary>Whether the stored wave form and soil settings of the module are restored on load (XW.8).</summary>
-        private bool O(XGSLabModule module)
-        {
-            // The rule that decides it is in no file.
-            throw new NotSupportedException("XW.O(module): which modules restore their stored settings is in no file.");
-        }
-
-        /// <summary>Selects the tab of the reopened project (XW.9, after a save as).</summary>
-        private void O(int tabIndex, bool O)
-        {
-            // Which tab the index names and what the flag does are in no file.
-            throw new NotSupportedException("XW.O(int, bool): the tab selection after a reopen is in no file.");
         }
 
         /// <summary>Follows a calculation worker (XW.9 and the post-processing, before or after it starts).</summary>

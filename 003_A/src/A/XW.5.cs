@@ -416,7 +416,7 @@ namespace A
                     // The project folder is switched to the chosen folder before the save call. A
                     // failed save returns early and skips the history, title and panel updates.
                     moApp.Project.DocumentsFolder = Path.GetDirectoryName(dialog.FileName);
-                    moApp.Project.SaveProjectAs(dialog.FileName, true);
+                    moApp.Project.CreateProject(dialog.FileName);
 
                     if (!moApp.Project.LoadProject(dialog.FileName, false, true))
                         return;

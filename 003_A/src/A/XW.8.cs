@@ -186,7 +186,7 @@ namespace A
                 if (fullLoad == true)
                 {
                     // Populate DetailPanel
-                    RN();
+                    UpdateProjectCaption();
 
                     if (moApp.Module == XGSLabGlobals.Enums.XGSLabModule.TSVArea ||
                         moApp.Module == XGSLabGlobals.Enums.XGSLabModule.TSVLine ||

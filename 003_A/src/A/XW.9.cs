@@ -477,12 +477,11 @@ namespace A
                     // before the save.
                     FF();
 
-                    // If the reopen fails, the method returns without running the step that
-                    // selects the tab.
+                    // If the reopen fails, the method returns without the project's set-up.
                     if (!O(ref tabIndex, o.FileName,true,true,true))
                         return;
 
-                    O(tabIndex,true);
+                    InitializeProject(tabIndex, true);
                 }
 
 

@@ -20,13 +20,13 @@ namespace A
         /// <summary>The project's header row.</summary>
         public static ProjectInfo krv(IG app)
         {
-            return Ctx(app).ProjectInfo.FirstOrDefault();
+            return Ctx(app).O("", app.Project.IDProject);
         }
 
         /// <summary>The project's variables (calculation settings) row.</summary>
         public static ProjectVariable krx(IG app)
         {
-            return Ctx(app).ProjectVariable.FirstOrDefault();
+            return Ctx(app).iq(app.Project.IDProject);
         }
 
         // The same rows under the readable names some callers use.
@@ -68,19 +68,19 @@ namespace A
         /// <summary>The soil parameters row.</summary>
         public static SoilParameter ksg(IG app)
         {
-            return Ctx(app).SoilParameter.FirstOrDefault();
+            return Ctx(app).O(app.Project.IDProject);
         }
 
         /// <summary>The line calculation settings row.</summary>
         public static PpvLc kse(IG app)
         {
-            return Ctx(app).PpvLc.FirstOrDefault();
+            return Ctx(app).iz(app.Project.IDProject);
         }
 
         /// <summary>The reference points chosen for the results.</summary>
         public static RefSelection krz(IG app)
         {
-            return Ctx(app).RefSelection.FirstOrDefault();
+            return Ctx(app).ir(app.Project.IDProject);
         }
 
         /// <summary>The time-domain settings row.</summary>

@@ -200,8 +200,8 @@ namespace A
                     if (Control.ModifierKeys.HasFlag(Keys.Control) && Control.ModifierKeys.HasFlag(Keys.Shift) && Control.ModifierKeys.HasFlag(Keys.Alt))
                     {
                         moApp.BrinotiaIsHere = true;
-                        O(true);
-                        AN(true);
+                        ShowCalculationItems(true);
+                        ShowToolItems(true);
                     }
                 }
             }
@@ -212,8 +212,8 @@ namespace A
                     if (Control.ModifierKeys.HasFlag(Keys.Control) && Control.ModifierKeys.HasFlag(Keys.Shift) && Control.ModifierKeys.HasFlag(Keys.Alt))
                     {
                         moApp.BrinotiaIsHere = false;
-                        O(false);
-                        AN(false);
+                        ShowCalculationItems(false);
+                        ShowToolItems(false);
                     }
                 }
             }

@@ -120,20 +120,6 @@ namespace A
             return new GroundingTypeViewParameters();
         }
 
-        /// <summary>Switches the hidden mode's items on or off (XW_MouseDown, with Ctrl+Shift+Alt).</summary>
-        private void O(bool hiddenMode)
-        {
-            // What the hidden mode shows is in no file.
-            throw new NotSupportedException();
-        }
-
-        /// <summary>The second step of switching the hidden mode (XW_MouseDown calls it after O(bool)).</summary>
-        private void AN(bool hiddenMode)
-        {
-            // What the hidden mode shows is in no file.
-            throw new NotSupportedException();
-        }
-
         // The ribbon of XW.XR (its handlers are wired by no designer but FormPower_FormClosing).
 
         /// <summary>

@@ -734,7 +734,8 @@ namespace A
 
         private void CX(object sender, ItemClickEventArgs e)
         {
-            O(typeof(ChillDebugInfo));
+            // The first commit calls XFI(typeof(ChillDebugInfo)): the debug information step is in no file.
+            throw new NotSupportedException("XW.XFI(ChillDebugInfo): the debug information step is in no file.");
         }
 
         private void UX(object sender, ItemClickEventArgs e)

@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Reflection;
+using A;
+using DevExpress.XtraBars;
+using DevExpress.XtraLayout;
+using XGSLab.Controls;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The main window's project set-up (InitializeProject, as the window's open runs it) on a harness project, the
+    /// project panel it builds, and the ribbon items that work on the panel.
+    /// </summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
+    public class ProjectSetupTests
+    {
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        private static BarItem Item(BL app, string name) => Field<BarItem>(app.MainWindow, name);
+
+        // A new project: the set-up makes the project's own rows (stored in the project) and builds the panel on
+        // them, on the waveform page (no module yet). The panel's designer part is not in the sources: its tab
+        // control holds no pages, so the page it shows is the one whose boxes it sets.
+        [Fact]
+        public void SetUpMakesTheProjectsRowsAndBuildsThePanelOnThem()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                Assert.NotNull(panel);
+                Assert.Same(app, Field<IG>(panel, "_app"));
+                Assert.Same(app.Project.ctx.ProjectVariable.Local.Single(), Field<ProjectVariable>(panel, "_prjVar"));
+                Assert.Same(app.Project.ctx.SoilParameter.Local.Single(), Field<SoilParameter>(panel, "_soilParams"));
+                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                {
+                    Assert.Equal(app.Project.IDProject, stored.ProjectInfo.Single().IDProject);
+                    Assert.Equal(app.Project.IDProject, stored.ProjectVariable.Single().IDProject);
+                    Assert.Equal(app.Project.IDProject, stored.SoilParameter.Single().IDProject);
+                    Assert.Equal(app.Project.IDProject, stored.RefSelection.Single().IDProject);
+                }
+            });
+        }
+
+        // The ribbon's first module item (ahd, the launcher's GSA): confirmed, the project takes the module, the
+        // launcher item shows it (modeLaunc) and the module's ribbon items are set (its waveform item off).
+        [Fact]
+        public void ModuleChoiceStoresTheModuleAndTheWindowShowsIt()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    Item(app, "ahd").PerformClick();
+                    Assert.Equal(XGSLabModule.GSA, app.Module);
+                    // The launcher's GSA caption, a hidden text (GDN 34412).
+                    Assert.Equal("#34412", Item(app, "ahc").Caption);
+                    Assert.False(Item(app, "aeq").Enabled);
+                    Assert.Equal(XGSLabStatusEnum.Ready, app.Status.Value);
+                    // The question before a set-up project changes module, then the standard box's warning: the
+                    // standard's default values (BVN.FN) are in no file.
+                    Assert.Equal(2, boxes.Answered.Count);
+                }
+                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                {
+                    Assert.Equal((short)XGSLabModule.GSA, stored.ProjectInfo.Single().Module);
+                }
+            });
+        }
+
+        // The waveform item (aeq): the panel's waveform page with its frequency box open, showing the project's
+        // frequency, and the transient box closed.
+        [Fact]
+        public void WaveformItemShowsItsPageWithTheFrequencyBox()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                YB.krx(app).od_Fq = 50.0;
+                Item(app, "aeq").PerformClick();
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                Assert.True(Field<LayoutControlGroup>(panel, "grpSine").Enabled);
+                Assert.True(Field<LayoutControlGroup>(panel, "grpSine").Expanded);
+                Assert.Equal(50.0, System.Convert.ToDouble(Field<NumericEdit>(panel, "txtFq").Value));
+                Assert.False(Field<LayoutControlGroup>(panel, "grpTransient").Enabled);
+            });
+        }
+    }
+}
