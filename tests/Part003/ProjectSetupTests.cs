@@ -22,9 +22,10 @@ namespace Tests.Part003
 
         private static BarItem Item(BL app, string name) => Field<BarItem>(app.MainWindow, name);
 
-        // A new project: the set-up makes the project's own rows (stored in the project) and builds the panel on
-        // them, on the waveform page (no module yet). The panel's designer part is not in the sources: its tab
-        // control holds no pages, so the page it shows is the one whose boxes it sets.
+        // A new project: the set-up makes the project's own rows (stored in the project), builds the panel on them
+        // and runs past the panel's steps (its initialising flag is cleared after the last refresh). The panel's
+        // designer part is not in the sources: its tab control holds no pages, so which page it shows can't be
+        // seen (README).
         [Fact]
         public void SetUpMakesTheProjectsRowsAndBuildsThePanelOnThem()
         {
@@ -33,6 +34,7 @@ namespace Tests.Part003
                 ProjectPanelControlEx panel = XW.DetailPanel;
                 Assert.NotNull(panel);
                 Assert.Same(app, Field<IG>(panel, "_app"));
+                Assert.False(panel.Initializing);
                 Assert.Same(app.Project.ctx.ProjectVariable.Local.Single(), Field<ProjectVariable>(panel, "_prjVar"));
                 Assert.Same(app.Project.ctx.SoilParameter.Local.Single(), Field<SoilParameter>(panel, "_soilParams"));
                 using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
