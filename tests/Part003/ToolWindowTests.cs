@@ -25,14 +25,14 @@ namespace Tests.Part003
         /// <summary>A job on a harness project; no message box may be shown on the way.</summary>
         private static void OnProject(Action<BL> job)
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     job(app);
                     Assert.Empty(boxes.Answered);
-                });
-            }
+                }
+            });
         }
 
         private static void Click(BL app, string item) =>
@@ -62,7 +62,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 var ctx = app.Project.ctx;
-                ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject, CS = (int)Standard.Other });
+                ctx.RefSelection.Single().CS = (int)Standard.Other;
                 var copper = ctx.LibConstantsIEEE.Add(new LibConstantsIEEE { Description = "Cu", TCAP = 3.42f, AlphaTr = 0.00393f, RhoTr = 1.72f, Tambient = 40, Tmax = 1083, K0 = 234 });
                 ctx.SaveChanges();
 
@@ -202,8 +202,9 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 var ctx = app.Project.ctx;
-                ctx.ProjectInfo.Add(new ProjectInfo { IDProject = app.Project.IDProject, Code = "P-17", Name = "North substation" });
-                ctx.RefSelection.Add(new RefSelection { IDProject = app.Project.IDProject });
+                ProjectInfo info = ctx.ProjectInfo.Single();
+                info.Code = "P-17";
+                info.Name = "North substation";
                 ctx.SaveChanges();
 
                 var sections = new LM(app);
