@@ -25,8 +25,9 @@ namespace XGSLabGlobals.Enums
         SubConductors,
         SubCables,
         Cables = Cable,
-        // Conductor arrangements of the project panel's type combo (Mapping.ConductorTypeMapInit).
-        SingleConductor = SubCables + 1,
+        // Conductor arrangements of the project panel's type combo (Mapping.ConductorTypeMapInit): the stored
+        // IdCondType codes 0-6 (the panel's default type 0, BVN.10's map position as the code, CXN's type 4).
+        SingleConductor = 0,
         TwinConductor,
         HorizBundleConductor,
         TwinBundleConductor,
@@ -34,7 +35,7 @@ namespace XGSLabGlobals.Enums
         RectBundleConductor,
         UnParBundleConductor,
         // Names A/EJN, A/VK use that match none above (own values).
-        Insulated, InsulatedScreened, Parallel,
+        Insulated = SubCables + 8, InsulatedScreened, Parallel,
         // VK's spelling of SingleConductor (its single-conductor layout branch beside Parallel)
         Sinleconductor = SingleConductor,
         // bvn6: BVN.13's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type

@@ -23,8 +23,9 @@ namespace Tests.Part003
             var app = new BL();
             typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
             app.MainWindow = new XW(projectFile);
-            // The load's steps after the licence check: the message panel.
+            // The load's steps after the licence check: the message panel, the translation (texts, graph titles).
             typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+            typeof(XW).GetMethod("ApplyTranslation", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.MainWindow, null);
             return app;
         }
 

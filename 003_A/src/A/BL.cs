@@ -23,7 +23,9 @@ namespace A
 
         public BL()
         {
-            O = new SL(Assembly.GetExecutingAssembly(), HFX.JN, HFX.NN);
+            // The translator's language is the settings' culture name (as XW_OnAccept sets it); HFX.NN is the
+            // application prefix the drawing boxes' language managers take beside it.
+            O = new SL(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
             Properties = new AppSettings(O);
             Project = new QAX();
             PrLic = new AQX();

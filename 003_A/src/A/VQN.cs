@@ -38,27 +38,39 @@ namespace A
         /// </summary>
         public static void AN(IG app)
         {
+            O(app, app.VN);
+        }
+
+        /// <summary>
+        /// The project's soil parameter (YB.ksg), its effective values and those of its layers and
+        /// zones worked out at the given frequency with the parameter's model (as BVN's wavelength
+        /// works them out at a frequency); null when the project has none. The multilayer choice and
+        /// the panel's soil refresh pass the project's frequency and read rhoe_eff after.
+        /// </summary>
+        public static XGSLabData.db.SoilParameter O(IG app, double frequency)
+        {
             XGSLabData.db.SoilParameter param = YB.ksg(app);
             if (param == null)
             {
-                return;
+                return null;
             }
             SoilFreqDep model = (SoilFreqDep)param.CalcModel;
-            JQN value = O(app, param.rhoe_lf, param.epsre_hf, model, app.VN);
+            JQN value = O(app, param.rhoe_lf, param.epsre_hf, model, frequency);
             param.rhoe_eff = value.Rho;
             param.epsre_eff = value.Eps;
             foreach (XGSLabData.db.SoilLayerItems layer in YB.ksh(app))
             {
-                value = O(app, layer.Rho_lf, layer.Epsr_hf, model, app.VN);
+                value = O(app, layer.Rho_lf, layer.Epsr_hf, model, frequency);
                 layer.Rho_eff = value.Rho;
                 layer.Epsr_eff = value.Eps;
             }
             foreach (XGSLabData.db.SoilZoneItems zone in YB.ksm(app))
             {
-                value = O(app, zone.Rhoe_lf, zone.Epsre_hf, model, app.VN);
+                value = O(app, zone.Rhoe_lf, zone.Epsre_hf, model, frequency);
                 zone.Rhoe_eff = value.Rho;
                 zone.Epsre_eff = value.Eps;
             }
+            return param;
         }
         // xwa2:
         /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
@@ -80,13 +92,6 @@ namespace A
         public static void O(IG app, int zonesCount)
         {
             // The rule that builds a multizone model's zone data is in no file.
-            throw new System.NotSupportedException();
-        }
-
-        /// <summary>The uniform soil's values at the given value of the session (XW.XR's uniform switch; its result is not read).</summary>
-        public static object O(IG app, double value)
-        {
-            // The uniform soil's formula is in no file.
             throw new System.NotSupportedException();
         }
 

@@ -395,6 +395,8 @@ namespace A
                 CheckLicense();
                 // The message panel starts before the startup project opens, which reports to it.
                 ON();
+                // The window's texts and the graph titles (Properties.Graphics) are set before the project opens.
+                ApplyTranslation();
                 this.OpenStartupProject();
 
                 MSN.O(moApp, MSN.HSN.AN);

@@ -16,14 +16,17 @@ namespace XGSLab.Forms
     internal static class UnitColumnHelper
     {
         /// <summary>
-        /// Adds a column showing the values of the given column in the unit. The unit the summary
-        /// rows' values are stored in, and so the conversion, is in no file (the metric branch asks
-        /// for metres while the imperial branch sums the stored lengths as they are).
+        /// The column showing the values of the given column in the unit. The summary's rows hold lengths in m,
+        /// diameters in mm and sections in mm2 (LinkProperties' sizes), so the metric units show the stored values:
+        /// the column itself. The English units' factors are in no file.
         /// </summary>
         public static GridColumn AddConvertedColumn(GridColumn column, ColumnUnit unit, double translation, double multiply)
         {
-            // The stored unit of the conductors summary's lengths, diameters and sections is in no file.
-            throw new NotSupportedException("UnitColumnHelper.AddConvertedColumn: the stored unit of the summary's values is in no file");
+            if (unit != ColumnUnit.Feet)
+            {
+                return column;
+            }
+            throw new NotSupportedException("UnitColumnHelper.AddConvertedColumn: the English units' factors are in no file");
         }
     }
 }
