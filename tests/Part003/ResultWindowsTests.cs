@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using A;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using XGSLab.Classes.ItemsList;
+using XGSLab.Forms;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>The result windows of the main window, on a harness project: a graph window and the conductor summary.</summary>
+    [Collection(MessageBoxAnswerer.OneScreen)]
+    public class ResultWindowsTests
+    {
+        // The graph titles are set by the load's translation step (the harness runs it as the load does): the
+        // window's graph opener (XW.O(graph, view, activate), as its graph manager calls it) reads the title and
+        // builds the graph window RPN, which reads it again. Its drawing then stops at the result lines (MMN),
+        // reported to the message panel; with no title the opener ends in its error box.
+        [Fact]
+        public void GraphWindowTakesItsTitleAndDraws()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    Assert.Equal(app.O.O("#296975"), app.Properties.Graphics.GraphTitles[EnumerationGraph.MagneticField]);
+                    int messages = XW.Messages.Entries.Count;
+
+                    typeof(XW).GetMethod("O", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EnumerationGraph), typeof(XglCadLibrary.XglCustomView), typeof(bool) }, null)
+                        .Invoke(app.MainWindow, new object[] { EnumerationGraph.MagneticField, null, true });
+
+                    Assert.Empty(boxes.Answered);
+                    Assert.True(XW.Messages.Entries.Skip(messages).Single().IsError);
+                });
+            }
+        }
+
+        // The ribbon's conductor summary (afc): one row per conductor with the name of its stored type code (the
+        // panel's default 0, the bundle 4) and its length, in the stored metres of a metric project.
+        [Fact]
+        public void ConductorSummaryShowsEachConductorsTypeAndLength()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    var ctx = app.Project.ctx;
+                    ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, IdCondType = 0, ly_L = 10.0, Enabled = true });
+                    ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 2, IdCondType = 4, ly_L = 7.5, Enabled = true });
+                    ctx.SaveChanges();
+
+                    ((BarItem)typeof(XW).GetField("afc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+
+                    Assert.Empty(boxes.Answered);
+                    ConductorsSummaryForm summary = app.MainWindow.MdiChildren.OfType<ConductorsSummaryForm>().Single();
+                    var grid = (GridView)typeof(ConductorsSummaryForm).GetField("gvData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary);
+                    var rows = Enumerable.Range(0, grid.RowCount).Select(i => (ItemListNew)grid.GetRow(i)).ToList();
+                    var types = app.Properties.Lang.ConTypeMap;
+                    Assert.Equal(new[] { types[0].Description, types[4].Description }, rows.Select(r => r.Type));
+                    Assert.Equal(new[] { 10.0, 7.5 }, rows.Select(r => r.Length));
+                    summary.Close();
+                });
+            }
+        }
+    }
+}
