@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
@@ -52,6 +53,26 @@ namespace Tests.Part003
                 Assert.Equal(EnumSoilLayers.Multi, app.SoilModelLayer);
                 Assert.Equal(EnumSoilZones.Single, app.SoilModelZone);
                 Assert.Single(boxes.Answered);
+            });
+        }
+
+        // The panel's soil refresh (VQN.O(app, frequency), which the multilayer button reaches past the panel's
+        // boxes) works the effective values of the soil row and its layers out at the project's frequency, by the
+        // first commit's formula (BVN.2: VQN.O(app, rho_lf, eps_hf, model, frequency)); the panel is not built
+        // (README), so the refresh is run as the panel runs it.
+        [Fact]
+        public void SoilRefreshWorksTheEffectiveValuesOutAtTheProjectsFrequency()
+        {
+            WithLayeredSoil((app, soil, boxes) =>
+            {
+                double frequency = UFX.iq(app.Project.ctx, app.Project.IDProject).od_Fq;
+                Assert.Same(soil, VQN.O(app, frequency));
+                Assert.Equal(VQN.O(app, soil.rhoe_lf, soil.epsre_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho, soil.rhoe_eff);
+                foreach (SoilLayerItems layer in app.Project.ctx.SoilLayerItems.Local)
+                {
+                    Assert.Equal(VQN.O(app, layer.Rho_lf, layer.Epsr_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho, layer.Rho_eff);
+                }
+                Assert.Equal(new[] { 100.0, 300.0 }, app.Project.ctx.SoilLayerItems.Local.Select(l => l.Rho_eff));
             });
         }
 
