@@ -23,9 +23,9 @@ namespace Tests.Part003
         [Fact]
         public void GraphWindowTakesItsTitleAndDraws()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     Assert.Equal(app.O.O("#296975"), app.Properties.Graphics.GraphTitles[EnumerationGraph.MagneticField]);
                     int messages = XW.Messages.Entries.Count;
@@ -35,8 +35,8 @@ namespace Tests.Part003
 
                     Assert.Empty(boxes.Answered);
                     Assert.True(XW.Messages.Entries.Skip(messages).Single().IsError);
-                });
-            }
+                }
+            });
         }
 
         // The ribbon's conductor summary (afc): one row per conductor with the name of its stored type code (the
@@ -44,9 +44,9 @@ namespace Tests.Part003
         [Fact]
         public void ConductorSummaryShowsEachConductorsTypeAndLength()
         {
-            using (var boxes = new MessageBoxAnswerer())
+            MainWindowHarness.WithProject(app =>
             {
-                MainWindowHarness.WithProject(app =>
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     var ctx = app.Project.ctx;
                     ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 1, IdCondType = 0, ly_L = 10.0, Enabled = true });
@@ -63,8 +63,8 @@ namespace Tests.Part003
                     Assert.Equal(new[] { types[0].Description, types[4].Description }, rows.Select(r => r.Type));
                     Assert.Equal(new[] { 10.0, 7.5 }, rows.Select(r => r.Length));
                     summary.Close();
-                });
-            }
+                }
+            });
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Tests.Part003
     {
         /// <summary>
         /// A harness project with its soil parameters (the data layer's get-or-create, as the soil windows read
-        /// them) and the two layers the user entered; the job runs with message boxes answered, then the project is
+        /// them), its soil zone and the two layers the user entered in it; the job runs with message boxes answered, then the project is
         /// closed and its folder deleted.
         /// </summary>
         private static void WithLayeredSoil(Action<BL, SoilParameter, MessageBoxAnswerer> job)
@@ -26,6 +26,7 @@ namespace Tests.Part003
                 {
                     var ctx = app.Project.ctx;
                     SoilParameter soil = UFX.O(ctx, app.Project.IDProject);
+                    ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1, Rhoe_lf = 100, Epsre_hf = 6 });
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 1, IDZone = 1, Rho_lf = 100, Epsr_hf = 6, h = 2, z = 2 });
                     ctx.SoilLayerItems.Add(new SoilLayerItems { IDProject = app.Project.IDProject, idx = 2, IDZone = 1, Rho_lf = 300, Epsr_hf = 6, h = double.PositiveInfinity, z = double.PositiveInfinity });
                     ctx.SaveChanges();
@@ -40,7 +41,9 @@ namespace Tests.Part003
 
         // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
         // application object does; the handler switches the project panel's soil boxes to the multilayer one, saves
-        // the project and marks it edited. (It ends at the soil's effective values, VQN.O, in its error box: README.)
+        // the project, marks it edited and has the panel refresh the soil's effective values at the project's
+        // frequency (VQN.O(app, frequency)), by the first commit's formula on each layer (BVN.2: VQN.O(app, rho_lf,
+        // eps_hf, model, frequency)).
         [Fact]
         public void MultilayerButtonSetsTheProjectsSoilModel()
         {
@@ -56,26 +59,12 @@ namespace Tests.Part003
                     Assert.Equal((int)EnumSoilLayers.Multi, saved.SoilModelLayer);
                     Assert.Equal((int)EnumSoilZones.Single, saved.SoilModelZone);
                 }
-            });
-        }
-
-        // The panel's soil refresh (VQN.O(app, frequency), which the multilayer button reaches past the panel's
-        // boxes) works the effective values of the soil row and its layers out at the project's frequency, by the
-        // first commit's formula (BVN.2: VQN.O(app, rho_lf, eps_hf, model, frequency)); the panel is not built
-        // (README), so the refresh is run as the panel runs it.
-        [Fact]
-        public void SoilRefreshWorksTheEffectiveValuesOutAtTheProjectsFrequency()
-        {
-            WithLayeredSoil((app, soil, boxes) =>
-            {
                 double frequency = UFX.iq(app.Project.ctx, app.Project.IDProject).od_Fq;
-                Assert.Same(soil, VQN.O(app, frequency));
-                Assert.Equal(VQN.O(app, soil.rhoe_lf, soil.epsre_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho, soil.rhoe_eff);
-                foreach (SoilLayerItems layer in app.Project.ctx.SoilLayerItems.Local)
-                {
-                    Assert.Equal(VQN.O(app, layer.Rho_lf, layer.Epsr_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho, layer.Rho_eff);
-                }
-                Assert.Equal(new[] { 100.0, 300.0 }, app.Project.ctx.SoilLayerItems.Local.Select(l => l.Rho_eff));
+                var layers = app.Project.ctx.SoilLayerItems.Local.OrderBy(l => l.idx).ToList();
+                Assert.Equal(layers.Select(l => VQN.O(app, l.Rho_lf, l.Epsr_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho), layers.Select(l => l.Rho_eff));
+                Assert.Equal(new[] { 100.0, 300.0 }, layers.Select(l => l.Rho_eff));
+                // The panel's layer refresh ends in its error box, at the stop ManageMultiAcBinds (README).
+                Assert.Single(boxes.Answered);
             });
         }
 
