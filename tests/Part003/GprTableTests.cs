@@ -38,7 +38,7 @@ namespace Tests.Part003
                     StoreResults(app);
                     Assert.True(app.MainWindow.kuf());
 
-                    ((BarItem)typeof(XW).GetField("aft", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+                    MainWindowHarness.Click(app, "aft");
 
                     // The grid's columns are bound by hidden field names (GDN.O), so its rows are read whole.
                     GPRForm table = FormsHelper.GetForm<GPRForm>(app.MainWindow);

@@ -54,7 +54,7 @@ namespace Tests.Part003
                     DataNavigator navigator = Navigator(form);
                     form.nv_ButtonClick(navigator, new NavigatorButtonClickEventArgs(navigator.Buttons.Append));
 
-                    using (var stored = new GsDataEntities(A.RFX.O(app.Project.WorkingDatabasePath)))
+                    using (var stored = MainWindowHarness.Stored(app))
                     {
                         LibConductors row = stored.LibConductors.Single();
                         Assert.Equal("Cu 50", row.Description);

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Xunit;
+using static Tests.Part003.MainWindowHarness;
 
 namespace Tests.Part003
 {
@@ -45,8 +46,6 @@ namespace Tests.Part003
             };
             return answer;
         }
-
-        private static GsDataEntities Stored(BL app) => new GsDataEntities(A.RFX.O(app.Project.WorkingDatabasePath));
 
         /// <summary>A job on the editor of the kind, opened on a harness project (after the seed's rows are saved), boxes answered.</summary>
         private static void WithEditor<T>(LibFormsType kind, Action<BL, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD

@@ -47,7 +47,7 @@ namespace Tests.Part003
                     AddOneConductor(app);
                     XGSLabStatusEnum status = app.Status.Value;
 
-                    ((BarItem)typeof(XW).GetField("ahb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+                    MainWindowHarness.Click(app, "ahb");
 
                     // kuk clears the message window and posts the check's reason there; it sets no calculation
                     // kind and stores nothing.

@@ -39,6 +39,16 @@ namespace Tests.Part003
             Directory.Delete(dir, true);
         }
 
+        /// <summary>A window's or control's field of that designer name (a ribbon item, an edit box ...).</summary>
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>A click on the main window's ribbon item of that designer name.</summary>
+        public static void Click(BL app, string item) => Field<DevExpress.XtraBars.BarItem>(app.MainWindow, item).PerformClick();
+
+        /// <summary>The project's working database read anew: what a job stored, not what the window's context holds.</summary>
+        public static XGSLabData.db.GsDataEntities Stored(BL app) => new XGSLabData.db.GsDataEntities(RFX.O(app.Project.WorkingDatabasePath));
+
         public static BL Start(string projectFile = "")
         {
             var app = new BL();

@@ -7,6 +7,7 @@ using XGSLab.Controls;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Xunit;
+using static Tests.Part003.MainWindowHarness;
 
 namespace Tests.Part003
 {
@@ -17,9 +18,6 @@ namespace Tests.Part003
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class ProjectSetupTests
     {
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
         private static BarItem Item(BL app, string name) => Field<BarItem>(app.MainWindow, name);
 
         // A new project: the set-up makes the project's own rows (stored in the project), builds the panel on them
@@ -37,7 +35,7 @@ namespace Tests.Part003
                 Assert.False(panel.Initializing);
                 Assert.Same(app.Project.ctx.ProjectVariable.Local.Single(), Field<ProjectVariable>(panel, "_prjVar"));
                 Assert.Same(app.Project.ctx.SoilParameter.Local.Single(), Field<SoilParameter>(panel, "_soilParams"));
-                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                using (var stored = Stored(app))
                 {
                     Assert.Equal(app.Project.IDProject, stored.ProjectInfo.Single().IDProject);
                     Assert.Equal(app.Project.IDProject, stored.ProjectVariable.Single().IDProject);
@@ -66,7 +64,7 @@ namespace Tests.Part003
                     // standard's default values (BVN.FN) are in no file.
                     Assert.Equal(2, boxes.Answered.Count);
                 }
-                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                using (var stored = Stored(app))
                 {
                     Assert.Equal((short)XGSLabModule.GSA, stored.ProjectInfo.Single().Module);
                 }

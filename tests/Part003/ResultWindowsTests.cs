@@ -53,7 +53,7 @@ namespace Tests.Part003
                     ctx.Conductors.Add(new Conductors { IDProject = app.Project.IDProject, idx = 2, IdCondType = 4, ly_L = 7.5, Enabled = true });
                     ctx.SaveChanges();
 
-                    ((BarItem)typeof(XW).GetField("afc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+                    MainWindowHarness.Click(app, "afc");
 
                     Assert.Empty(boxes.Answered);
                     ConductorsSummaryForm summary = app.MainWindow.MdiChildren.OfType<ConductorsSummaryForm>().Single();

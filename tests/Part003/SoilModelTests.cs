@@ -36,8 +36,7 @@ namespace Tests.Part003
         }
 
         /// <summary>The ribbon's multilayer button (designer: aif.ItemClick += ZN).</summary>
-        private static void ClickMultilayer(BL app) =>
-            ((BarItem)typeof(XW).GetField("aif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
+        private static void ClickMultilayer(BL app) => MainWindowHarness.Click(app, "aif");
 
         // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
         // application object does; the handler switches the project panel's soil boxes to the multilayer one, saves
@@ -53,7 +52,7 @@ namespace Tests.Part003
                 Assert.Equal(EnumSoilLayers.Multi, app.SoilModelLayer);
                 Assert.Equal(EnumSoilZones.Single, app.SoilModelZone);
                 Assert.Equal(XGSLabStatusEnum.Edited, app.Status.Value);
-                using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+                using (var stored = MainWindowHarness.Stored(app))
                 {
                     SoilParameter saved = stored.SoilParameter.Single();
                     Assert.Equal((int)EnumSoilLayers.Multi, saved.SoilModelLayer);

@@ -11,6 +11,7 @@ using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Xunit;
+using static Tests.Part003.MainWindowHarness;
 
 namespace Tests.Part003
 {
@@ -35,12 +36,6 @@ namespace Tests.Part003
             });
         }
 
-        private static void Click(BL app, string item) =>
-            ((BarItem)typeof(XW).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.MainWindow)).PerformClick();
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
         /// <summary>Raises a control's event as the control does on the user's action (the harness's window is not shown, so
         /// a plain button's PerformClick, which needs a selectable button, does nothing).</summary>
         private static void Raise(Control control, string onEvent) =>
@@ -48,7 +43,7 @@ namespace Tests.Part003
 
         private static StoredT Stored<StoredT>(BL app, Func<GsDataEntities, StoredT> read)
         {
-            using (var stored = new GsDataEntities(RFX.O(app.Project.WorkingDatabasePath)))
+            using (var stored = MainWindowHarness.Stored(app))
             {
                 return read(stored);
             }
