@@ -157,29 +157,6 @@ namespace XGSLabGlobals.Core
             }
         }
         /// <summary>
-        /// Adds one Limits row per zone tracked in Local, using the zone number as both ID and
-        /// IDZone. Nothing is saved here; the caller must call SaveChanges.
-        /// </summary>
-        public static void LoadLimits(this XGSLabData.db.GsDataEntities db, EnumSoilZones zoneNo, int intProject = 1)
-        {
-            List<SoilZoneItems> lsz = db.SoilZoneItems.Local.ToList();
-            foreach (var sz in lsz)
-            {
-                XGSLabData.db.Limits lm = new XGSLabData.db.Limits()
-                {
-                    Name = "Limites U(i)",
-                    IDZone = sz.IDZone,
-                    ID = sz.IDZone,
-                    IDProject = intProject
-                };
-                var l = db.Limits.Add(lm);
-                // For SoilSurface only the first tracked zone gets a limit. With no tracked zones,
-                // nothing is added.
-                if (zoneNo == EnumSoilZones.SoilSurface)
-                    break;
-            }
-        }
-        /// <summary>
         /// Queries the store directly for the project's limits, so rows that were added but not yet
         /// saved are not included.
         /// </summary>
