@@ -87,5 +87,33 @@ namespace Tests.Part003
                 Assert.False(Field<LayoutControlGroup>(panel, "grpTransient").Enabled);
             });
         }
+
+        // A zoned project with two soil zones and no Limits row: the first value typed in a panel's limit box
+        // (txtEwrn) makes the default limits rows, one per zone (YB.AN runs the first commit's
+        // XGSEntitiesBase.LoadLimits), and the next value typed is stored in each.
+        [Fact]
+        public void TypedLimitMakesOneRowPerZoneAndStoresTheNextValue()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (new MessageBoxAnswerer())
+                {
+                    var ctx = app.Project.ctx;
+                    ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1 });
+                    ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2 });
+                    ctx.SaveChanges();
+                    app.SoilModelZone = EnumSoilZones.MultiZone;
+                    Assert.Empty(YB.ksl(app));
+                    NumericEdit box = Field<NumericEdit>(XW.DetailPanel, "txtEwrn");
+                    box.Text = "5";
+                    box.Text = "7";
+                }
+                using (var stored = Stored(app))
+                {
+                    Assert.Equal(new[] { 1, 2 }, stored.Limits.Select(l => l.IDZone).OrderBy(z => z));
+                    Assert.All(stored.Limits, l => Assert.Equal(7.0, l.el_Ewrn));
+                }
+            });
+        }
     }
 }

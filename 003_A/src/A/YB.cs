@@ -302,11 +302,18 @@ namespace A
         }
 
         // panel6:
-        /// <summary>The limits step the project panel runs when a limit value is typed and the project has no limits row yet.</summary>
+        /// <summary>
+        /// The limits step the project panel runs when a limit value is typed and the project has no limits row yet:
+        /// the default limits rows of the project's zone model (XGSEntitiesBase.LoadLimits, under its callers' guard:
+        /// only when the project has zones and the Limits table is completely empty), saved.
+        /// </summary>
         public static void AN(IG app)
         {
-            // Which limits rows (and values) are made when none exists is in no file.
-            throw new System.NotSupportedException("YB.AN(app): the default limits rows are in no file.");
+            if (ksm(app).Any() && !ksl(app).Any())
+            {
+                XGSLabGlobals.Core.XGSEntitiesBase.LoadLimits(Ctx(app), app.SoilModelZone, app.Project.IDProject);
+                O(app);
+            }
         }
         // misc6:
         /// <summary>The library check MNN runs before it makes a new short-circuit conductor (LibSC) row.</summary>
