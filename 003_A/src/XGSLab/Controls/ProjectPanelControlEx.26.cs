@@ -80,10 +80,28 @@ namespace XGSLab.Controls
                 combo.Properties.Items.Add(value.ToString());
         }
 
+        /// <summary>
+        /// Chooses the active area calculation (_currPpvAc) before InitAcBinds binds it, as the lookups' handler
+        /// does: the page names the kind; the whole-panel refresh takes the handlers' default (TSV), since no file
+        /// gives a module its kind. The record is the one selected in that kind's lookup, else the first; a kind
+        /// with no record yet gets the empty area the Remove branch makes (its sizes need the project's snap).
+        /// </summary>
         private void ManageMultiAcBinds(PanelPages page)
         {
-            // Which area record is active for a module (and where the panel's record lists come from) is in no file.
-            throw new NotSupportedException("ProjectPanelControlEx.ManageMultiAcBinds: the choice of the active area calculation is in no file.");
+            EnumPPRes kind = page == PanelPages.AreaMF ? EnumPPRes.MF : page == PanelPages.AreaEF ? EnumPPRes.EF : EnumPPRes.TSV;
+            var records = kind == EnumPPRes.MF ? _acRecordsMF : kind == EnumPPRes.EF ? _acRecordsEF : _acRecordsTSV;
+            var lkpEdit = kind == EnumPPRes.MF ? lkpNameAcMF : kind == EnumPPRes.EF ? lkpNameAcEF : lkpNameAcTsv;
+            AcSelection.Refresh(_app);
+            if (!_app.Project.ctx.PpvAc.Local.Any(p => p.TypeAc == (int)kind))
+            {
+                XGSLabData.db.PpvAc addRecordEmpty = PpvAcFactory.Create(_app.Project.ctx, 1, "", (int)kind, true);
+                if (PrjVar.CondsDiag == null)
+                    PrjVar.CondsDiag = A.YB.ksw(_app);
+                addRecordEmpty.CheckAndInitRecord(kind, PrjVar, XGSLabData.UnitConverter.ConvertLength(PrjVar.Snap, !_app.Settings.UseMetric), null);
+                SaveChanges();
+                AcSelection.Refresh(_app);
+            }
+            _currPpvAc = records[lkpEdit.ItemIndex < 0 ? 0 : lkpEdit.ItemIndex];
         }
 
         /// <summary>The project's length unit as text, appended to the step limits' error texts (GDN 8890 metric, 8899 imperial, as VK and MNN label their lengths).</summary>
