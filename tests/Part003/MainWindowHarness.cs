@@ -75,11 +75,10 @@ namespace Tests.Part003
             BL app = Start();
             Assert.True(app.Project.LoadProject(file, true, false));
             Assert.True(app.Project.OpenProject(true));
-            // The panel's refreshes in the set-up end in an error box each, at the stop ManageMultiAcBinds (README).
-            using (new MessageBoxAnswerer())
-            {
-                app.MainWindow.InitializeProject(30, true);
-            }
+            // The project's snap, as the user sets it in the drawing editor (EJN stores its snap step in the project's
+            // variables): a new project's is 0, and the set-up's area refresh stops at it (README).
+            YB.krx(app).Snap = 1f;
+            app.MainWindow.InitializeProject(30, true);
             return app;
         }
 

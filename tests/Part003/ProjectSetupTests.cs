@@ -45,6 +45,31 @@ namespace Tests.Part003
             });
         }
 
+        // The set-up chooses the panel's active area calculation (ManageMultiAcBinds) and binds it, with no box shown:
+        // the project has no area yet, so the empty one is made and stored; the whole-panel refresh takes the TSV
+        // kind. The ribbon's area item (afa) then runs on it past the current area, to the region's window (README).
+        [Fact]
+        public void SetUpChoosesTheActiveAreaAndTheAreaItemRunsOnIt()
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                MainWindowHarness.WithProject(app =>
+                {
+                    PpvAc area = XW.DetailPanel.CurrPpvAc;
+                    Assert.Equal((int)EnumPPRes.TSV, area.TypeAc);
+                    Assert.Same(area, Field<System.Windows.Forms.BindingSource>(XW.DetailPanel, "bsPpvAc").DataSource);
+                    using (var stored = Stored(app))
+                    {
+                        Assert.Equal(area.ID, stored.PpvAc.Single(a => a.TypeAc == (int)EnumPPRes.TSV).ID);
+                    }
+                    int messages = XW.Messages.Entries.Count;
+                    Item(app, "afa").PerformClick();
+                    Assert.Equal(messages, XW.Messages.Entries.Count);
+                });
+                Assert.Empty(boxes.Answered);
+            }
+        }
+
         // The ribbon's first module item (ahd, the launcher's GSA): confirmed, the project takes the module, the
         // launcher item shows it (modeLaunc) and the module's ribbon items are set (its waveform item off).
         [Fact]

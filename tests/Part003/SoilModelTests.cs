@@ -62,8 +62,7 @@ namespace Tests.Part003
                 var layers = app.Project.ctx.SoilLayerItems.Local.OrderBy(l => l.idx).ToList();
                 Assert.Equal(layers.Select(l => VQN.O(app, l.Rho_lf, l.Epsr_hf, (SoilFreqDep)soil.CalcModel, frequency).Rho), layers.Select(l => l.Rho_eff));
                 Assert.Equal(new[] { 100.0, 300.0 }, layers.Select(l => l.Rho_eff));
-                // The panel's layer refresh ends in its error box, at the stop ManageMultiAcBinds (README).
-                Assert.Single(boxes.Answered);
+                Assert.Empty(boxes.Answered);
             });
         }
 
