@@ -1,19 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Numerics;
 using XGSLabData.db;
 
 namespace A
 {
     // xwa2: BVN members the main window calls whose work is in no file; each throws
-    // NotSupportedException, saying which rule is missing.
+    // NotSupportedException, saying which rule is missing (the soil zones' points are written from
+    // their first-commit caller TZN).
     public static partial class BVN
     {
-        /// <summary>The boundary lines of the soil zones drawn on the post-processing's states map (XGSLabMainForm.PostProc).</summary>
+        /// <summary>
+        /// The soil zones' points, one per zone (its id, name and X, Y; a soil point), from which XEX.O builds the
+        /// regions and boundary lines between zones (TZN's soil zones, the post-processing's states map).
+        /// </summary>
         public static List<ELX> O(List<SoilZoneItems> zones)
         {
-            // How a zone's boundary lines are built is in no file.
-            throw new NotSupportedException("BVN.O(zones): the soil zones' boundary lines are in no file.");
+            return zones.Select(zone => new ELX(zone.IDZone, zone.name, zone.X, zone.Y, true)).ToList();
         }
 
         /// <summary>
