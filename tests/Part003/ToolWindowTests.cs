@@ -137,7 +137,7 @@ namespace Tests.Part003
         }
 
         // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
-        // probability are computed and stored as the project's StrokeCurrent row.
+        // probability are computed and stored as the project's StrokeCurrent row, which holds the latest calculation.
         [Fact]
         public void StrokeCurrentToolStoresTheCriticalCurrent()
         {
@@ -161,6 +161,16 @@ namespace Tests.Part003
                 Assert.Equal(60 * Math.Sqrt(Math.Log(40 / row.RcTot) * Math.Log(40 / row.R0)), row.Zs, 9);
                 Assert.Equal(2.2 * 1000 / row.Zs, row.Is, 9);
                 Assert.Equal(100 * (1 - 1 / (1 + Math.Pow(row.Is / 24, 2.6))), row.F, 9);
+
+                // A second calculation in the same window stores its values in the one row (CFO typed: BIL is cleared).
+                Field<UJ>(form, "heightEdit").Value = 32.0;
+                Field<TextEdit>(form, "conductorCountEdit").Text = "4";
+                Field<TextEdit>(form, "cfoEdit").Text = "1800";
+                Field<SimpleButton>(form, "calculateButton").PerformClick();
+                row = Stored(app, s => s.StrokeCurrent.Single());
+                Assert.Equal(32.0, row.h);
+                Assert.Equal(4, row.n);
+                Assert.Equal(2.068 * 1800 / row.Zs, row.Is, 9);
                 form.Close();
             });
         }

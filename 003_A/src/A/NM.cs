@@ -279,8 +279,8 @@ namespace A
       probability = 100 * (1 - 1 / (1 + Math.Pow(this.criticalCurrent / 24, 2.6)));
       this.probabilityEdit.Text = probability.ToString(HFX.CJ);
 
-      // The table holds at most one row. Every row is removed before the current entity is
-      // re-added, so First() on load always reads the latest result.
+      // The table holds at most one row: every row is removed, then the current entity is stored
+      // as that row, so First() on load reads the latest result.
       foreach (var item in this.diy.Project.ctx.StrokeCurrent.ToList())
         this.diy.Project.ctx.StrokeCurrent.Remove(item);
 
@@ -299,9 +299,9 @@ namespace A
       this.strokeCurrent.Is = this.criticalCurrent;
       this.strokeCurrent.F = probability;
 
-      // The same strokeCurrent instance is re-added after removal. When it came from
-      // LoadStrokeCurrent it is already tracked by the context.
-      this.diy.Project.ctx.StrokeCurrent.Add(this.strokeCurrent);
+      // Once it has its row (from LoadStrokeCurrent or an earlier calculation), its removal turns
+      // into an update of that row; EF6's Add would insert it again beside the old one.
+      this.diy.Project.ctx.Entry(this.strokeCurrent).State = this.strokeCurrent.ID == 0 ? EntityState.Added : EntityState.Modified;
       YB.O(this.diy, false);
       // Apply stays disabled until a calculation has run, so criticalCurrent is set before it is
       // used.
