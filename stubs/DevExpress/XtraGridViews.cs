@@ -169,7 +169,7 @@ namespace DevExpress.XtraGrid.Views.Base
         GridColumn focusedColumn;
         readonly Dictionary<(object, GridColumn), object> unbound = new Dictionary<(object, GridColumn), object>();
         readonly Dictionary<(int, GridColumn), string> columnErrors = new Dictionary<(int, GridColumn), string>();
-        bool syncing;
+        bool syncing, rowModified;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
         public GridColumnCollection Columns { get; }
@@ -202,7 +202,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get => focusedRow;
             set
             {
-                if (value == focusedRow) return;
+                if (value == focusedRow || !LeaveRow()) return;
                 int prev = focusedRow;
                 focusedRow = value;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
@@ -294,6 +294,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, value, false, row));
             }
             else WriteField(row, column.FieldName, value);
+            rowModified |= rowHandle == focusedRow;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             GridControl?.Table.InvalidateRow(rowHandle);
         }
@@ -397,10 +398,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 return false;
             }
             (GetRow(focusedRow) as IEditableObject)?.EndEdit();
+            rowModified = false;
             RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRow, GetRow(focusedRow)));
             return true;
         }
-        public void CancelUpdateCurrentRow() => (GetRow(focusedRow) as IEditableObject)?.CancelEdit();
+        public void CancelUpdateCurrentRow() { (GetRow(focusedRow) as IEditableObject)?.CancelEdit(); rowModified = false; }
+        /// <summary>Before the focus leaves the focused row: a row with changed values is ended (UpdateCurrentRow); false keeps the focus on it.</summary>
+        bool LeaveRow()
+        {
+            if (rowModified && !UpdateCurrentRow()) return false;
+            rowModified = false;
+            return true;
+        }
 
         // ---- selection
         public int[] GetSelectedRows()
@@ -550,13 +559,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 default: return null;
             }
         }
+        /// <summary>Writes the value of a cell's editor into the row when the user changed it: the table also pushes it
+        /// unchanged as the editor opens or closes or the rows refresh, and a list's editor with no item picked.</summary>
         internal void TablePushValue(DataGridViewCellValueEventArgs e)
         {
             var c = TableColumn(e.ColumnIndex);
             if (c == null) return;
+            var shown = new DataGridViewCellValueEventArgs(e.ColumnIndex, e.RowIndex);
+            TableValueNeeded(shown);
             object value = e.Value;
             var choices = Choices(c);
-            if (choices != null && value is string picked) value = choices.FirstOrDefault(x => x.text == picked).value;
+            if ($"{value}" == $"{shown.Value}" || choices != null && !choices.Any(x => x.text == $"{value}")) return;
+            if (choices != null) value = choices.First(x => x.text == $"{value}").value;
             var type = FieldType(c);
             if (value is string s && type != typeof(string) && type != typeof(object))
             {
@@ -588,6 +602,11 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 var col = TableColumn(g.CurrentCell.ColumnIndex);
+                if (g.CurrentCell.RowIndex != focusedRow && !LeaveRow())
+                {
+                    g.CurrentCell = g.Rows[focusedRow].Cells[g.CurrentCell.ColumnIndex];
+                    return;
+                }
                 if (g.CurrentCell.RowIndex != focusedRow)
                 {
                     int prev = focusedRow; focusedRow = g.CurrentCell.RowIndex;
