@@ -103,22 +103,27 @@ namespace Tests.Part003
             });
         }
 
-        // CXN (lines): the project panel's lines shortcut passes LibLines; Append stores the new line, then opens its editor JK.
+        // CXN (lines): the project panel's lines shortcut passes LibLines; each Append stores a new line, then opens its
+        // editor JK (the grid's editor, opened on the current row, leaves the first line's name as it is).
         [Fact]
-        public void AppendedLineIsStored()
+        public void AppendedLinesAreStored()
         {
             WithEditor<CXN>(LibFormsType.LibLines, (app, form, boxes) =>
             {
-                EventHandler answer = Answer<JK>(DialogResult.OK);
-                Application.Idle += answer;
-                Click(form, "+");
-                Application.Idle -= answer;
+                for (int i = 0; i < 2; i++)
+                {
+                    EventHandler answer = Answer<JK>(DialogResult.OK);
+                    Application.Idle += answer;
+                    Click(form, "+");
+                    Application.Idle -= answer;
+                }
                 using (var stored = Stored(app))
                 {
-                    LibLines row = stored.LibLines.Single();
-                    Assert.Equal(4, row.IdCondType);
-                    Assert.Equal(10.0, row.cndr_d1);
-                    Assert.Equal(60.0, row.cndr_s1);
+                    List<LibLines> rows = stored.LibLines.ToList();
+                    Assert.Equal(2, rows.Select(r => r.Description).Where(d => !string.IsNullOrEmpty(d)).Distinct().Count());
+                    Assert.All(rows, row => Assert.Equal(4, row.IdCondType));
+                    Assert.All(rows, row => Assert.Equal(10.0, row.cndr_d1));
+                    Assert.All(rows, row => Assert.Equal(60.0, row.cndr_s1));
                 }
                 Assert.Empty(boxes.Answered);
             });
@@ -177,7 +182,8 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check (ValidateRow): a soil named as another soil is refused.
+        // TNN's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
+        // clicks another row, and the focus stays on it.
         [Fact]
         public void SoilRowNamedAsAnotherSoilIsRefused()
         {
@@ -186,8 +192,14 @@ namespace Tests.Part003
                 var view = (GridView)form.dji.MainView;
                 view.FocusedRowHandle = 1;
                 Assert.True(view.UpdateCurrentRow());
-                view.SetRowCellValue(1, "Name", "Sand 1");
-                Assert.False(view.UpdateCurrentRow());
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                table.CurrentCell = table.Rows[1].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == view.Columns["Name"].Caption);
+                table.BeginEdit(true);
+                table.EditingControl.Text = "Sand 1";
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.Equal("Sand 1", view.GetRowCellValue(1, "Name"));
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.Equal(1, table.CurrentCell.RowIndex);
                 Assert.Single(boxes.Answered);
             }, ctx =>
             {
