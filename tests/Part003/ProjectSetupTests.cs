@@ -121,7 +121,7 @@ namespace Tests.Part003
         {
             MainWindowHarness.WithProject(app =>
             {
-                using (new MessageBoxAnswerer())
+                using (var boxes = new MessageBoxAnswerer())
                 {
                     var ctx = app.Project.ctx;
                     ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1 });
@@ -132,6 +132,7 @@ namespace Tests.Part003
                     NumericEdit box = Field<NumericEdit>(XW.DetailPanel, "txtEwrn");
                     box.Text = "5";
                     box.Text = "7";
+                    Assert.Empty(boxes.Answered);
                 }
                 using (var stored = Stored(app))
                 {
