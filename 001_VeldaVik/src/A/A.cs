@@ -170,7 +170,7 @@ namespace A
                     Directory.CreateDirectory(Path.GetDirectoryName(path));
                 }
 
-                writer = new StreamWriter(path, true);
+                writer = new StreamWriter(path, false);
 
                 foreach (string line in lines)
                 {
@@ -315,9 +315,10 @@ namespace A
             Process process = new Process();
             string command;
 
-            command = string.Format("IEXPLORE.EXE {0} -Embedding {1} {2}", target, option1, option2);
+            command = string.Format("{0} -Embedding {1} {2}", target, option1, option2);
 
-            process.StartInfo.FileName = command;
+            process.StartInfo.FileName = "IEXPLORE.EXE";
+            process.StartInfo.Arguments = command;
             bool started = process.Start();
         }
 
@@ -1106,8 +1107,8 @@ namespace A
 
         private bool IsNumber(string text)
         {
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"[0-9]+");
-            return !(regex.IsMatch(text));
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^[0-9]+$");
+            return regex.IsMatch(text);
         }
     }
 
