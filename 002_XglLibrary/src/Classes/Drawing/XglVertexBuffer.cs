@@ -2,6 +2,7 @@ using GlmNet;
 using SharpGL;
 using SharpGL.VertexBuffers;
 using System;
+using System.Runtime.InteropServices;
 using XglLibrary.Classes.General;
 
 namespace XglLibrary.Classes.Drawing
@@ -12,6 +13,7 @@ namespace XglLibrary.Classes.Drawing
 	public class XglVertexBuffer : VertexBuffer
 	{
 		private IntPtr _rowPtr;
+		private GCHandle _handle;
 		private int _count;
 
 		public int BlockId { get; set; }
@@ -53,7 +55,10 @@ namespace XglLibrary.Classes.Drawing
 			fixed (float* rawDataPtr = &rawData[0])
 			{
 				//Bind the buffer.
-				this._rowPtr = (IntPtr)rawDataPtr;
+				if (_handle.IsAllocated)
+					_handle.Free();
+				_handle = GCHandle.Alloc(rawData, GCHandleType.Pinned);
+				this._rowPtr = _handle.AddrOfPinnedObject();
 				base.SetData(gl, attributeIndex, rawData, isNormalised, stride);
 			}
 		}
@@ -63,8 +68,21 @@ namespace XglLibrary.Classes.Drawing
 		/// <param name="gl"></param>
 		public void Delete(OpenGL gl)
 		{
-			// Only the GL buffer is released; there is no pinned handle to free in this class.
+			// The GL buffer is released together with the pinned handle of the data array.
 			gl.DeleteBuffers(1, new uint[] { this.VertexBufferObject });
+			if (_handle.IsAllocated)
+				_handle.Free();
+			_rowPtr = IntPtr.Zero;
+		}
+
+		/// <summary>
+		/// A buffer dropped without Delete, as when a scene block is replaced, still unpins its
+		/// array here.
+		/// </summary>
+		~XglVertexBuffer()
+		{
+			if (_handle.IsAllocated)
+				_handle.Free();
 		}
 	}
 }
