@@ -62,7 +62,7 @@ namespace XglLibrary.Classes
 
             if (value is double)
             {
-                var pd = context.PropertyDescriptor;
+                var pd = context != null ? context.PropertyDescriptor : null;
                 if (pd != null)
                 {
                     // If several attributes match, the first one wins. With none, the default
@@ -77,6 +77,7 @@ namespace XglLibrary.Classes
                         return ((double)value).ToString();
                     }
                 }
+                return ((double)value).ToString();
             }
 
             return null;
