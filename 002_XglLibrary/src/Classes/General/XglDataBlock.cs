@@ -102,6 +102,8 @@ namespace XglLibrary.Classes.General
                     (el as XglIndexBuffer).Delete(_gl);
             }
 
+            _buffers.Clear();
+
             foreach (VertexBufferArray el in _dataBuffer)
             {
                 el.Delete(_gl);
@@ -157,6 +159,9 @@ namespace XglLibrary.Classes.General
                         // SingleOrDefault throws if two objects share the same ID; the catch below
                         // does not cover this first pass.
                         XglObject orig = geometry.SingleOrDefault(x => x.ID == it.VertexListFromObjectID);
+                        // With no vertices of its own and no source object there is nothing to
+                        // draw, so the object gets no summary entry; the second pass skips it too.
+                        if (orig == null) continue;
                         vertexNumber = orig == null ? 0 : orig.Vertices.Count;
                     }
                 }
@@ -217,7 +222,9 @@ namespace XglLibrary.Classes.General
 
                         if (el_original.UseDifferentVertexList)
                         {
-                            colors = geometry.SingleOrDefault(x => x.ID == el_original.VertexListFromObjectID);
+                            // Skipped as in the first pass: no vertices of its own and no source object.
+                            if (el_original.Vertices.Count == 0 && !geometry.Exists(x => x.ID == el_original.VertexListFromObjectID)) continue;
+                            colors = geometry.SingleOrDefault(x => x.ID == el_original.VertexListFromObjectID) ?? el_original;
 
                             if (colors != null)
                             {
@@ -244,27 +251,25 @@ namespace XglLibrary.Classes.General
                             for (int i = 0; i < ptr_data.Vertices.Count; i++)
                             {
                                 _mesh.Vertices[cvert] = ptr_data.Vertices[i].X;
-                                // Normals are read per vertex here, so an indexed object needs at
-                                // least as many normals as vertices, otherwise the whole build
-                                // stops in the catch.
-                                _mesh.Normals[cvert++] = ptr_data.Normals[i].X;
+                                // Normals are read per vertex here; a vertex without a supplied
+                                // normal gets the default -Z normal.
+                                _mesh.Normals[cvert++] = i < ptr_data.Normals.Count ? ptr_data.Normals[i].X : 0;
                                 _mesh.Colors[cind++] = ptr_data.Vertices[i].Color.R;
 
                                 _mesh.Vertices[cvert] = ptr_data.Vertices[i].Y;
-                                _mesh.Normals[cvert++] = ptr_data.Normals[i].Y;
+                                _mesh.Normals[cvert++] = i < ptr_data.Normals.Count ? ptr_data.Normals[i].Y : 0;
                                 _mesh.Colors[cind++] = ptr_data.Vertices[i].Color.G;
 
                                 float z = ptr_data.Vertices[i].Z;
                                 _mesh.Vertices[cvert] = z;
-                                _mesh.Normals[cvert++] = ptr_data.Normals[i].Z;
+                                _mesh.Normals[cvert++] = i < ptr_data.Normals.Count ? ptr_data.Normals[i].Z : -1;
                                 _mesh.Colors[cind++] = ptr_data.Vertices[i].Color.B;
 
                                 _mesh.Colors[cind++] = ptr_data.Vertices[i].Color.A;
                             }
 
-                            // The buffer array is added only when vertex data was found, so an
-                            // indexed object whose source object is missing adds a summary entry
-                            // but no buffer array.
+                            // An indexed object whose source object is missing falls back to its
+                            // own data, so every indexed summary entry gets a buffer array.
                             _dataBuffer.Add(CreateVertexBufferArray(_gl, _mesh, el_original.Marker));
 
                             cvert = cind = 0;
