@@ -123,9 +123,8 @@ namespace XglLibrary.Classes.GraphicElements.Charset
             Charset.Add(x);
             x = new XglChar() { Symbol = 'L', Width = 7, Map = new float[,] { { -2, 3 }, { -2, -2 }, { 2, -2 } } };
             Charset.Add(x);
-            // Width 0 gives this glyph no advance, so the next glyph starts at the same horizontal
-            // offset.
-            x = new XglChar() { Symbol = 'I', Width = 0, Map = new float[,] { { 0, 3 }, { 0, -2 } } };
+            // Same stroke and advance as 'l', a single vertical line.
+            x = new XglChar() { Symbol = 'I', Width = 3, Map = new float[,] { { 0, 3 }, { 0, -2 } } };
             Charset.Add(x);
             x = new XglChar() { Symbol = 'N', Width = 7, Map = new float[,] { { -2, -2 }, { -2, 3 }, { 2, -2 }, { 2, 3 } } };
             Charset.Add(x);
