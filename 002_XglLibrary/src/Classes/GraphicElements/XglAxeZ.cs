@@ -47,7 +47,7 @@ namespace XglLibrary.Classes.GraphicElements
 
             // The axis line ends one full step_len past the last multiple of step_len below _len.
             // For example, len 10 and step 3 give 12, and len 9 and step 3 give 12 as well.
-            float new_z = _len + (step_len - _len % step_len);
+            float new_z = _begin.Z + _len + (step_len - _len % step_len);
             Elem.Vertices.Add(_begin);
             Elem.Vertices.Add(new XglVertex(_begin.X, _begin.Y, new_z, _begin.Color));
             Elements.Add(Elem);
