@@ -584,7 +584,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             List<XglVertex> vertices = new List<XglVertex> { };
             int numsegments = (int)Math.Ceiling(num_segments * 0.25);
             float x = radius * (float)Math.Cos(Rad(start_angle)), y = radius * (float)Math.Sin(Rad(start_angle));
-            float theta = Rad(arc_angle) / (float)(numsegments - 1);//theta is now calculated from the arc angle instead, the - 1 bit comes from the fact that the arc is open
+            float theta = Rad(arc_angle) / (float)(num_segments - 1);//theta is now calculated from the arc angle instead, the - 1 bit comes from the fact that the arc is open
             float tangetial_factor = (float)Math.Tan(theta);//calculate the tangential factor 
             float radial_factor = (float)Math.Cos(theta);//calculate the radial factor 
             for (int i = 0; i < num_segments; i++)
@@ -981,7 +981,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         public static List<XglVertex> DrawBoxT(XglVertex center, float width, float height, float depth, Color color, float alpha = 1.0f)
         {
             List<XglVertex> verts = new List<XglVertex>();
-            XglPoint3D vert0 = new XglPoint3D(center.X - width / 2, center.Y - height / 2, center.Z - depth / 2);
+            XglPoint3D vert0 = new XglPoint3D(center.X - width / 2, center.Y - depth / 2, center.Z - height / 2);
             XglVertex v0 = new XglVertex(vert0.X, vert0.Y, vert0.Z) { ID = 1, Color = new XglColor(color, 1.0f) };
             XglVertex v1 = new XglVertex(vert0.X + width, vert0.Y, vert0.Z) { ID = 2, Color = new XglColor(color, 1.0f) };
             XglVertex v2 = new XglVertex(vert0.X + width, vert0.Y + depth, vert0.Z) { ID = 3, Color = new XglColor(color, 1.0f) };
@@ -1204,10 +1204,10 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             vec3 y_axis;
             vec3 x_axis;
             vec3 z_axis = XglHelper.UnitVector(new XglLine(ps, pe)).Vec3();
-            // Crossing with +X would give a zero vector when the axis itself is +X, so Y is used
-            // instead in that case. Only the +X direction is caught by this test.
+            // Crossing with +X would give a zero vector when the axis itself is +X or -X, so Y is
+            // used instead in those cases. Both directions are caught by this test.
             vec3 test = z_axis - new vec3(1, 0, 0);
-            if (magnitude(test) <= 0.001)
+            if (magnitude(test) <= 0.001 || magnitude(z_axis + new vec3(1, 0, 0)) <= 0.001)
             {
                 y_axis = glm.normalize(glm.cross(z_axis, new vec3(0, 1, 0)));
             }
@@ -2044,8 +2044,8 @@ namespace XglLibrary.Classes.HelpersAndGlobals
                 glm.rotate(
                    glm.rotate(mat4.identity(),
                    (float)Rad(alpha), new vec3(1, 0, 0)),
-                   (float)Rad(beta), new vec3(1, 0, 0)),
-                   (float)Rad(gamma), new vec3(1, 0, 0)) * new vec4(pos.x, pos.y, pos.z, 1);
+                   (float)Rad(beta), new vec3(0, 1, 0)),
+                   (float)Rad(gamma), new vec3(0, 0, 1)) * new vec4(pos.x, pos.y, pos.z, 1);
             return new vec3(proj_in.x, proj_in.y, proj_in.z);
         }
         /// <summary>
