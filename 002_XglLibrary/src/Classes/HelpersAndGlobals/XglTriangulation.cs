@@ -202,8 +202,8 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             {
                 vertex_fine.Add(segments_list[j].Item1);
                 vertex_fine.Add(segments_list[j].Item2);
-                vertex_fine.Add(segments_list[j].Item1 + normal * extrusion);
                 vertex_fine.Add(segments_list[j].Item2 + normal * extrusion);
+                vertex_fine.Add(segments_list[j].Item1 + normal * extrusion);
                 faces.Add(new int[4] { last_face, last_face + 1, last_face + 2, last_face + 3 });
                 last_face = last_face + 4;
             }
@@ -366,18 +366,17 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             {
                 thethas[i] = (float)(i * 2 * Math.PI / (num_tetha - 1));
             }
-            // Absolute normal indices 0 and 1 and point index base 2 are used, so the sphere is
-            // only consistent when all lists start empty.
-            normals_map.Add(0);
+            // The poles take the next two normal and point indices, and the rings follow them.
+            normals_map.Add(normals_structure_cur_num);
             normals_structure.Add(new vec3(0, 0, -1));
             points_additional.Add(new vec3(center.x, center.y, center.z - radius)); //il punto in basso
-            normals_map.Add(1);
+            normals_map.Add(normals_structure_cur_num + 1);
             normals_structure.Add(new vec3(0, 0, 1));
             points_additional.Add(new vec3(center.x, center.y, center.z + radius)); //il punto in alto
-            int vertex_bot_index = 0; //L'indice del punto in basso
-            int vertex_top_index = 1; //L'indice del punto in alto
-            points_additional_cur_num = 2;
-            normals_structure_cur_num = 2;
+            int vertex_bot_index = points_additional_cur_num; //L'indice del punto in basso
+            int vertex_top_index = points_additional_cur_num + 1; //L'indice del punto in alto
+            points_additional_cur_num = points_additional_cur_num + 2;
+            normals_structure_cur_num = normals_structure_cur_num + 2;
             for (int i = 0; i < num_phi; i++)
             {
                 phi = phis[i];
@@ -449,14 +448,13 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             points_additional_cur_num = points_additional.Count() - 1;
             int points_bord = points_additional.Count();
             vec3 near = new vec3(1, 0, 0);
-            // When the normal is close to +X, +Y is used so the in-plane axis is not degenerate.
-            if (XglHelper.magnitude(near - normal) < 0.001)
+            // When the normal is close to +X or -X, +Y is used so the in-plane axis is not degenerate.
+            if (XglHelper.magnitude(near - normal) < 0.001 || XglHelper.magnitude(near + normal) < 0.001)
             {
                 near = new vec3(0, 1, 0);
             }
-            // As in TriSchew, the scalar dot is subtracted from each component instead of taking a
-            // vector projection.
-            vec3 x = glm.normalize(near - glm.dot(near, normal));
+            // The projection of near on the normal is removed, leaving an in-plane axis.
+            vec3 x = glm.normalize(near - glm.dot(near, normal) * normal);
             vec3 y = glm.cross(x, normal);
             mat3 NF = new mat3(x, y, normal);
             // The center is expressed in the frame NF, so the rings are built around it and then
