@@ -160,10 +160,12 @@ namespace XglLibrary.Classes.Rtree
                 // Only searchRes[0] is used below, the first hit the native search returns for
                 // this point.
                 var searchRes = RTSearch(pt_0, size, cnt);
-                // A point with no hit ends the whole search early and returns an empty list,
-                // discarding hits from earlier points.
+                // A point with no hit is skipped; hits from the other points are kept.
                 if (searchRes.Count == 0)
-                    return returns;
+                {
+                    cnt++;
+                    continue;
+                }
                 // Keeps one entry per line, holding the query point that came closest to it and
                 // that point's index.
                 var e = flatsearch_r.FirstOrDefault(i => i.IDLine == searchRes[0].IDLine);
