@@ -77,9 +77,9 @@ namespace XglLibrary.Classes
             for (int i = 0; i < count; i++)
             {
                 hi = _history.Pop();
-                // The entry moves to the redo stack before it is applied, so the two stacks keep
-                // the same entries between them.
-                _history_redo.Push(new XglHistoryItem(hi.Object, hi.Operation, hi.Mark));
+                // The entry moves to the redo stack before it is applied; a modification is
+                // recorded there with the element's current state.
+                _history_redo.Push(new XglHistoryItem(CurrentState(hi), hi.Operation, hi.Mark));
 
                 //UNDO ADDED OBJECT
                 if (hi.Operation == ObjectOperations.Added)
@@ -116,7 +116,7 @@ namespace XglLibrary.Classes
             for (int i = 0; i < count; i++)
             {
                 hi = _history_redo.Pop();
-                _history.Push(new XglHistoryItem(hi.Object, hi.Operation, hi.Mark));
+                _history.Push(new XglHistoryItem(CurrentState(hi), hi.Operation, hi.Mark));
 
                 //REDO ADDED OBJECT
                 if (hi.Operation == ObjectOperations.Added)
@@ -155,6 +155,16 @@ namespace XglLibrary.Classes
             _elements.Remove(draw_);
             if (EnableEvents)
                 OnRemoveItem?.Invoke(this, hi.Object);
+        }
+
+        private XglDrawObject CurrentState(XglHistoryItem hi)
+        {
+            if (hi.Operation != ObjectOperations.Modified) return hi.Object;
+            var draw_ = _elements.FirstOrDefault(e => e.ID == hi.Object.ID);
+            if (draw_ == null) return hi.Object;
+            var copy_item = (XglDrawObject)Activator.CreateInstance(draw_.GetType());
+            XglUtility.CopyProperties(draw_, copy_item);
+            return copy_item;
         }
 
         private void UndoRemove(XglHistoryItem hi)
