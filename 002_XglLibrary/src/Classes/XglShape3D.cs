@@ -109,7 +109,7 @@ namespace XglLibrary.Classes
                 }
 
                 // Rotation runs after triangulation and before Draw, so Draw reads the rotated
-                // points. Only points are rotated here, not normals_structure.
+                // points. The normals in normals_structure are rotated as well.
                 VertexRotation();
             }
 
@@ -135,6 +135,13 @@ namespace XglLibrary.Classes
  (double)Properties.Alpha, (double)Properties.Beta, (double)Properties.Gamma);
                 point_final = point_final + anchor.Vec3();
                 Details.points_additional[i] = point_final;
+            }
+
+            // Normals are directions, so they are rotated without moving them to Location.
+            for (int i = 0; i < Details.normals_structure.Count; i++)
+            {
+                Details.normals_structure[i] = XglHelper.Rotate(Details.normals_structure[i],
+ (double)Properties.Alpha, (double)Properties.Beta, (double)Properties.Gamma);
             }
 
         }
