@@ -204,13 +204,13 @@ namespace XglLibrary.Classes
                 {
                     continue;
                 }
-                // Properties with a private setter are skipped even though CanWrite is true for
+                // Properties with a non-public setter are skipped even though CanWrite is true for
                 // them.
-                if (targetProperty.GetSetMethod(true) != null && targetProperty.GetSetMethod(true).IsPrivate)
+                if (targetProperty.GetSetMethod(true) != null && !targetProperty.GetSetMethod(true).IsPublic)
                 {
                     continue;
                 }
-                // GetSetMethod() without arguments returns only a public setter; the private case
+                // GetSetMethod() without arguments returns only a public setter; the non-public case
                 // was filtered just above.
                 if ((targetProperty.GetSetMethod().Attributes & MethodAttributes.Static) != 0)
                 {
