@@ -82,6 +82,7 @@ namespace XglLibrary.Controls
                     {
                         inner = inner.InnerException;
                     }
+                    XglMessages.ShowWarning(e.GetBaseException().Message);
                 }
             }
         }
