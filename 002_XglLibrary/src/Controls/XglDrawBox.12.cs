@@ -37,9 +37,8 @@ namespace XglLibrary.Controls
             cmbResolution.Items.Add(_params.Lang.RetString("ID_LBL_0565"));
             cmbResolution.Items.Add(_params.Lang.RetString("ID_LBL_0564"));
 
-            // The shown value uses a label key from the draw-menu set, not one of the three keys
-            // just added.
-            itmResolution.EditValue = _params.Lang.RetString("ID_LBL_0736");
+            // The shown value uses the middle one of the three keys just added.
+            itmResolution.EditValue = _params.Lang.RetString("ID_LBL_0565");
         }
 
         #region Event
