@@ -138,7 +138,7 @@ namespace XglLibrary.Controls
                                 var line = (XglLine)_elements[_elements.Count - 1];
                                 vertex = CapturePoint(param.WorldPnt, param.Link, param.Mode);
 
-                                if (param.DrawHV)
+                                if (param.DrawHV && vertex != null)
                                 {
                                     // Orthogonal drawing keeps whichever axis moved more: from
                                     // (0,0) to (5,2) the X delta wins and the end becomes (5,0).
@@ -172,6 +172,10 @@ namespace XglLibrary.Controls
                                         _history.Append(line, ObjectOperations.Added, time);
                                     }
                                 }
+                                else
+                                {
+                                    _elements.Remove(line);
+                                }
 
                                 _temporary.Clear();
                                 _modes.Update(param.Mode.Key, EditPhase.Idle);
@@ -201,7 +205,7 @@ namespace XglLibrary.Controls
 
                             var line = new XglLine(vertex, vertex, true)
                             {
-                                ID = _elements.Count + 1,
+                                ID = _elements.Count > 0 ? _elements.Max(i => i.ID) + 1 : 1,
                                 Layer = _params.Layer,
                                 Background = _params.Layer.Name == XglGlobalVars.LAYER_BACKGROUND_NAME
                             };
@@ -354,7 +358,7 @@ namespace XglLibrary.Controls
 
                                 var line = new XglLine
                                 {
-                                    ID = _elements.Count + 1,
+                                    ID = _elements.Count > 0 ? _elements.Max(i => i.ID) + 1 : 1,
                                     Ps = new XglVertex(vertex.X, vertex.Y, vertex.Z),
                                     Pe = new XglVertex(vertex.X, vertex.Y, vertex.Z + len),
                                     Layer = new XglLayer(_params.Layer)
@@ -533,7 +537,7 @@ namespace XglLibrary.Controls
                                 var line = (XglLine)_elements[_elements.Count - 1];
                                 vertex = CapturePoint(param.WorldPnt, param.Link, param.Mode);
 
-                                if (param.DrawHV)
+                                if (param.DrawHV && vertex != null)
                                 {
                                     if (Math.Abs(_temporary[0].Vertices[0].X - vertex.X) > Math.Abs(_temporary[0].Vertices[0].Y - vertex.Y))
                                         vertex.Y = _temporary[0].Vertices[0].Y;
