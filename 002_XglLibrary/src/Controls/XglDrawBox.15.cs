@@ -316,7 +316,7 @@ namespace XglLibrary.Controls
                     // The preview snaps on every move, while the final release uses param.Link.
                     // The two can therefore differ when the link type is not Snap.
                     v = CapturePoint(param.WorldPnt, LinkType.Snap, param.Mode);
-                    if (param.DrawHV)
+                    if (param.DrawHV && v != null)
                     {
                         XglVertex p1 = _vars.GetVertex(DrawingInfo.Vertex1);
                         if (Math.Abs(p1.X - v.X) > Math.Abs(p1.Y - v.Y))
