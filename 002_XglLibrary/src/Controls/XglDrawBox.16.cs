@@ -129,6 +129,8 @@ namespace XglLibrary.Controls {
 							break;
 
 						XglVertex inter = line.AnchorPoint ?? PeekPoint(param.WorldPnt, line, null, LinkType.LineIntersection);
+						if (inter == null)
+							break;
 			            _vars.AddInfos(DrawingInfo.LineID, line.ID);
 
 						XglObject temp = new XglObject() { Mode = GLMode.GL_POINTS };
@@ -207,8 +209,7 @@ namespace XglLibrary.Controls {
 								);
 							int i = 0;
 							// If no vertex equals the expected centre point, the loop ends with i
-							// equal to the vertex count, and reading Vertices[vertex] below will
-							// fail.
+							// equal to the vertex count, and the press is ignored below.
 							for (i = 0; i < shape.Geometry.Vertices.Count; i++) {
 								if (shape.Geometry.Vertices[i].Equals(cVertex))
 									break;
@@ -229,6 +230,9 @@ namespace XglLibrary.Controls {
 							vertex = i;
 						}
                     
+						if (vertex >= shape.Geometry.Vertices.Count)
+							break;
+
 						_vars.AddInfos(DrawingInfo.VertexIndex, vertex);
 						_vars.AddInfos(DrawingInfo.Shape3DVertex, shape.Geometry.Vertices[vertex]);
 						_vars.AddInfos(DrawingInfo.Shape3DLocation, shape.Properties.Location);
@@ -371,9 +375,11 @@ namespace XglLibrary.Controls {
 				case MouseButtonType.Move:
 					if (param.Mode.Value == EditPhase.Phase1 || param.Mode.Value == EditPhase.Phase2) {
 						foreach (KeyValuePair<XglLine, XglVertex> i in _vars.JoinVertex.List) {
-							// During the drag, ends follow the raw cursor; snapping is applied
-							// only on release.
+							// During the drag, ends follow the raw cursor in X and Y and keep
+							// their own Z; snapping is applied only on release.
+							var z = i.Value.Z;
 							i.Value.Assign(param.WorldPnt);
+							i.Value.Z = z;
 						}
 						ForceRepaint(true);
 					}
@@ -544,7 +550,7 @@ namespace XglLibrary.Controls {
 						p = CapturePoint(param.WorldPnt, param.Link, param.Mode);
 
 						_vars.ClearInfos();
-						_vars.AddInfos(DrawingInfo.LineID, _vars.Hovered[0].Item.ID);
+						_vars.AddInfos(DrawingInfo.LineID, (_vars.Hovered.FirstOrDefault(i => i.Nearest) ?? _vars.Hovered[0]).Item.ID);
 
 						_temporary.Clear();
 						XglObject temp = new XglObject() { Mode = GLMode.GL_LINES, Marker = ElementsMarker.Temporary };
