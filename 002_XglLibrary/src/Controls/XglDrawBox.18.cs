@@ -285,7 +285,7 @@ namespace XglLibrary.Controls {
 
       float ref01 = ((float)Math.Pow(r.X - q.X, 2) + (float)Math.Pow(r.Y - q.Y, 2));
       float ref0x1 = r.X - q.X, ref0y1 = r.Y - q.Y;
-      float ref13 = (float)-Math.Pow(ref01, 2);
+      float ref13 = -ref01;
       float ref15 = ((((r.X - q.X) * (q.X - test.X))) + (((r.Y - q.Y) * (q.Y - test.Y))));
       float reft = ref15 / ref13;
       float reftxx = ref0x1 * reft;
@@ -294,8 +294,8 @@ namespace XglLibrary.Controls {
       var refP = new GeoPoint(Math.Abs(q.X - test.X), Math.Abs(q.Y - test.Y));
       var refE = new GeoPoint(Math.Abs(r.X - test.X), Math.Abs(r.Y - test.Y));
 
-      var refA = new GeoPoint(Math.Abs(q.X - reftS.X), Math.Abs(q.Y - reftS.Y));
-      var refB = new GeoPoint(Math.Abs(r.X - reftS.X), Math.Abs(r.Y - reftS.Y));
+      var refA = new GeoPoint(q.X - reftS.X, q.Y - reftS.Y);
+      var refB = new GeoPoint(r.X - reftS.X, r.Y - reftS.Y);
 
       var refQ = (float)((refA.X * refB.X) + (refA.Y * refB.Y));
       var x = Math.Sign(refQ) != -1
