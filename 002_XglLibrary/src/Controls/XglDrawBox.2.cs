@@ -34,9 +34,9 @@ namespace XglLibrary.Controls
             else
                 _vars.JoinVertex.Clear();
 
-            // First throws when no selected line has an anchor point, so the null branch below is
-            // never reached by a missing match.
-            XglLine firstln = (XglLine)_elements.First(i => i.Selected && (i.GetType() == typeof(XglLine)) && (i.AnchorPoint != null));
+            // No match gives null when no selected line has an anchor point, so the null branch
+            // below falls back to the mouse position.
+            XglLine firstln = (XglLine)_elements.FirstOrDefault(i => i.Selected && (i.GetType() == typeof(XglLine)) && (i.AnchorPoint != null));
 
             if (firstln == null)
                 _vars.JoinVertex.RefVertex = _mouse.WorldPosition;
@@ -408,13 +408,13 @@ namespace XglLibrary.Controls
             // the orders stay as they are.
             bool optimizer_conditions = (ln1.GroupId > 0) && (ln1.GroupId == ln2.GroupId) && (Math.Abs(ln1.GroupOrder - ln2.GroupOrder) == 1);   // se for do mesmo grupo e se for distanciado segmentos um do outro
 
-            // For example orders 3 and 4 give 4: selected later members move up by one and the
+            // For example orders 3 and 4 give 4: later members move up by one and the
             // chamfer line takes order 4.
             Int32 reorder_positions = (ln1.GroupOrder > ln2.GroupOrder) ? ln1.GroupOrder : ln2.GroupOrder;
             if (optimizer_conditions)
             {
                 // reorder new lines
-                var reorder = _elements.Where(i => (i.GetType() == typeof(XglLine)) && (i.Selected) && (((XglLine)i).GroupId == ln1.GroupId) && (((XglLine)i).GroupOrder > reorder_positions)).ToList();
+                var reorder = _elements.Where(i => (i.GetType() == typeof(XglLine)) && (((XglLine)i).GroupId == ln1.GroupId) && (((XglLine)i).GroupOrder > reorder_positions)).ToList();
                 for (Int32 li = 0; li < reorder.Count; li++)
                     ((XglLine)reorder[li]).GroupOrder++;
 
