@@ -308,7 +308,7 @@ namespace XglLibrary.Controls
             XglVertex start = new XglVertex(frm.X, frm.Y, frm.Z);
 
             // The counter is raised before use, so every line of the new mesh shares one fresh
-            // group ID.
+            // group ID; it is raised again after, so the next group gets its own.
             _group_counter++;
 
             List<XglLine> list = XglHelper.CreateMesh(start, XglHelper.Rad(frm.Angle), frm.Columns, frm.ColumnsDist, frm.Rows, frm.RowsDist);
@@ -323,6 +323,7 @@ namespace XglLibrary.Controls
                 line.GroupId = _group_counter;
                 elements.Add(line);
             }
+            _group_counter++;
 
             // Listeners are told before the lines join _elements and the history.
             OnChangeLines?.Invoke(this, elements, ObjectOperations.Added);
@@ -381,10 +382,11 @@ namespace XglLibrary.Controls
                 _history.Append(element, ObjectOperations.Added, hora);
             }
 
-            // The last element stores the next free ID as the counter. This indexing throws when
+            // The last element stores the next free ID as the counter. Nothing is stored when
             // the list is still empty, that is, when the array produced no lines from an empty
             // drawing.
-            _elements[_elements.Count - 1].SetCounter(id);
+            if (_elements.Count > 0)
+                _elements[_elements.Count - 1].SetCounter(id);
 
             RTreeInit();
             ForceRepaint(true);
@@ -698,8 +700,12 @@ namespace XglLibrary.Controls
 
             if (_view_mode == ViewMode.Cad)
             {
-                // History events are attached only in CAD mode. They are attached on every call,
-                // so repeated calls add repeated handlers.
+                // History events are attached only in CAD mode. They are detached first on every
+                // call, so repeated calls keep a single handler each.
+                _history.OnRemoveItem -= RemovedHistoryItem;
+                _history.OnAddItem -= AddedHistoryItem;
+                _history.OnUpdateItem -= UpdateHistoryItem;
+                _history.OnUpdate -= ChangeHistory;
                 _history.OnRemoveItem += RemovedHistoryItem;
                 _history.OnAddItem += AddedHistoryItem;
                 _history.OnUpdateItem += UpdateHistoryItem;
