@@ -550,6 +550,7 @@ namespace XglLibrary.Controls
                 double dist = 0.0;
                 int selPar = 0;
                 List<XglRTreeSearchItem> hovered = new List<XglRTreeSearchItem>();
+                List<XglRTreeSearchItem> all_hits = new List<XglRTreeSearchItem>();
                 int layer = 5;
                 // selPar is always 0 here, so this branch never runs and the ray search below is
                 // always taken.
@@ -574,6 +575,7 @@ namespace XglLibrary.Controls
                     // Hits come back ordered by distance. The overflow value is not used here.
                     hovered = _rtree.Search(raypts, layer, _distance_threshold, sorted, out float overflow);
                     
+                    all_hits = hovered.ToList();
                     //Se for 2D acha o mais proximo
                     Select2DNearest(ref hovered);
                 }
@@ -590,11 +592,19 @@ namespace XglLibrary.Controls
                 if (hovered.Count > 0)
                 {
                     _mouse.Hover.Position = _mouse.ScreenPosition;
-                    // Only a single remaining hit is added. If Select2DNearest returned early and
-                    // left several hits, nothing is added and no marker is drawn.
+                    // A single remaining hit is added as nearest, followed by the other hits. If
+                    // Select2DNearest returned early and left several hits, nothing is added and
+                    // no marker is drawn.
                     if (hovered.Count == 1)
                     {
                         AppendHovered(hovered[0], true);
+                        foreach (var other in all_hits)
+                        {
+                            if (!ReferenceEquals(other, hovered[0]))
+                            {
+                                AppendHovered(other, false);
+                            }
+                        }
                     }
                 }
             }
@@ -615,15 +625,20 @@ namespace XglLibrary.Controls
                         double dist;
                         if (IsNear3DSpace(line, pt, _distance_threshold, out dist))
                         {
+                            ViewPortNames vp = _view_mode == ViewMode.Cad ? ViewPortNames.CadScreen : ViewPortNames.ViewerScreen;
+                            var ps = _scene.GetScreenCoords(line.Ps.X, line.Ps.Y, line.Ps.Z, vp);
+                            var pe = _scene.GetScreenCoords(line.Pe.X, line.Pe.Y, line.Pe.Z, vp);
+                            XglLine line_scrn = new XglLine(ps, pe);
+                            // Every line inside the threshold is kept, with screen distances from
+                            // the mouse to its start (D1), end (D2) and midpoint (D3).
                             _vars.Hovered.Add(new XglHoveredItem()
                             {
                                 Item = line,
-                                Distance = (float)dist
+                                Distance = (float)dist,
+                                D1 = (float)XglHelper.Distance2D(line_scrn.Ps, pt),
+                                D2 = (float)XglHelper.Distance2D(line_scrn.Pe, pt),
+                                D3 = (float)XglHelper.Distance2D(XglHelper.MiddlePoint(line_scrn), pt)
                             });
-                            // This path stops at the first line inside the threshold, not the
-                            // nearest one. The loop fills no D1 to D3, so those stay at their
-                            // defaults.
-                            break;
                         }
                     }
                 }
