@@ -297,7 +297,10 @@ namespace XglLibrary.Controls
 				{
 					XglHoveredItem nearest = _vars.Hovered.FirstOrDefault((XglHoveredItem i) => i.Nearest);
 					XglLine xglLine = nearest == null ? null : (XglLine)nearest.Item;
-					_params.Zdraw = xglLine.AnchorPoint != null ? xglLine.AnchorPoint.Z : xglLine.Ps.Z;
+					if (xglLine != null)
+					{
+						_params.Zdraw = xglLine.AnchorPoint != null ? xglLine.AnchorPoint.Z : xglLine.Ps.Z;
+					}
 				}
 				// num is 1 unless Zdraw is exactly -1, where it becomes 2, so the z value of inter
 				// is never 0. For example, Zdraw = -1 gives -1 + 2 = 1 instead of 0, and Zdraw = 3
@@ -330,7 +333,7 @@ namespace XglLibrary.Controls
 				{
 					XglHoveredItem xglHoveredItem = _vars.Hovered.FirstOrDefault((XglHoveredItem i) => i.Nearest);
 					XglLine anchoredLine = xglHoveredItem == null ? null : (XglLine)xglHoveredItem.Item;
-					if (anchoredLine.AnchorPoint != null)
+					if (anchoredLine != null && anchoredLine.AnchorPoint != null)
 					{
 						_mouse.MouseAnchored = xglVertex;
 					}
