@@ -32,9 +32,10 @@ namespace XglLibrary.Forms {
             // Uses the running executable's icon, so every derived form shares the application
             // icon.
             Icon = System.Drawing.Icon.ExtractAssociatedIcon(System.Windows.Forms.Application.ExecutablePath);
-            // The parameterless constructor leaves _caption null, which blanks the designer
-            // caption on load.
-            Text = _caption;
+            // The parameterless constructor leaves _caption null, so the designer caption is
+            // kept on load.
+            if(_caption != null)
+                Text = _caption;
             // Without a language manager the form keeps its design-time texts.
             if(Lang == null)
                 return;
