@@ -264,21 +264,21 @@ namespace XglLibrary.Forms
                 Bitmap _my_draw = new Bitmap(891, 679);
                 
                 // Every parse falls back to 0 on bad text; the rows, columns and spacings are then
-                // made non-negative with Math.Abs and written back into their boxes, so a typed
-                // "-5" becomes "5".
+                // made non-negative with Math.Abs, and a negative entry is written back into its
+                // box, so a typed "-5" becomes "5".
                 var angle = double.TryParse(txtAngle.Text, out double xAngle) ? xAngle : 0;
                 var iNX = Math.Abs(int.TryParse(txtColumns.Text, out int num) ? num : 0);
                 // Writing the text back raises TextChanged, which calls EventCalculate and so
-                // PlotArray again. The second pass finds the text already normalised, so it
-                // rewrites the same value.
-                txtColumns.Text = iNX.ToString();
+                // PlotArray again. The second pass finds the text already non-negative, so it
+                // writes nothing.
+                if (num < 0) txtColumns.Text = iNX.ToString();
                 var iNY = Math.Abs(int.TryParse(txtRows.Text, out num) ? num : 0);
-                txtRows.Text = iNY.ToString();
+                if (num < 0) txtRows.Text = iNY.ToString();
 
                 var spacX = Math.Abs(double.TryParse(txtCd.Text, out double val) ? val : 0); // spaziatura di base X
-                txtCd.Text = spacX.ToString();
+                if (val < 0) txtCd.Text = spacX.ToString();
                 var spacY = Math.Abs(double.TryParse(txtRd.Text, out val) ? val : 0); // spaziatura di base Y
-                txtRd.Text = spacY.ToString();
+                if (val < 0) txtRd.Text = spacY.ToString();
                
                 double dAngleRad = Math.PI * angle / 180; // angolazione del quadrato espressa in radianti
 
@@ -302,13 +302,13 @@ namespace XglLibrary.Forms
         /// <param name="myBitmap"></param>
         private void DrawArray(int iNX, double spacX, int iNY, double spacY, int iNZ, double dSpacZ, double dAngleRad, Bitmap myBitmap)
         {
-            // When spacY is 0 the ratio is infinite or NaN, and that feeds straight into the scale
+            // When spacY is 0 the ratio falls back to 1, because it feeds straight into the scale
             // and the mesh step sizes.
-            double aspectRatio = Math.Abs(spacX / spacY);
+            double aspectRatio = spacY == 0 ? 1 : Math.Abs(spacX / spacY);
             // The pixel scale fits the larger of the columns (widened by the spacing ratio) and
             // the rows into half the bitmap height. Example: 679 px tall, 10 by 10 with equal
             // spacing gives 679 / 2 / 10 = 33.95, rounded to 34 px per row.
-            var scale = (int)Math.Round((myBitmap.Height / 2.0 / Math.Max(iNX * aspectRatio, iNY)));
+            var scale = (int)Math.Round((myBitmap.Height / 2.0 / Math.Max(Math.Max(iNX * aspectRatio, iNY), 1)));
             double h = myBitmap.Height; // cambia le scala dell'asse verticale per centrare il diag
             double w = myBitmap.Width; // cambia le scala dell'asse orizzontale per centrare il diag
                                       // creo il vettore delle coordiate dei punti
