@@ -388,9 +388,9 @@ namespace XglLibrary.Forms
                 return;
             }
 
-            // The type is read from the editor rather than from e.Value. The null check only
+            // The type is read from e.Value, as the editor has not yet committed it. The null check only
             // guards against a closed-up empty selection.
-            ShapeTypes seltyp = (ShapeTypes)cmbType.EditValue;
+            ShapeTypes seltyp = (ShapeTypes)e.Value;
 
             EnableControls(seltyp);
             // Captions are updated only when the drop-down closes. The EditValueChanged handler
