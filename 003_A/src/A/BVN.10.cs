@@ -553,7 +553,7 @@ namespace A
 
 
                                 //elimina el punto de GPR
-                                tmpGE = main.Results.gef.SingleOrDefault(x => x.Tag == node.Tag);
+                                tmpGE = main.Results.gef.FirstOrDefault(x => x.Tag == node.Tag && x.Alias == ee.SiteName) ?? main.Results.gef.FirstOrDefault(x => x.Tag == node.Tag);
                                 if (tmpGE == null)
                                 {
                                     tmpGE = main.Results.gef.SingleOrDefault(x => x.Alias == ee.SiteName);
@@ -584,7 +584,7 @@ namespace A
                                         tmpseg.el_refEnd = false;
                                     }
                                     //elimina el punto de GPR
-                                    tmpGE = main.Results.gef.SingleOrDefault(x => x.Tag == node.Tag);
+                                    tmpGE = main.Results.gef.FirstOrDefault(x => x.Tag == node.Tag && x.Alias == ee.SiteName) ?? main.Results.gef.FirstOrDefault(x => x.Tag == node.Tag);
                                     if (tmpGE == null)
                                     {
                                         tmpGE = main.Results.gef.SingleOrDefault(x => x.Alias == ee.SiteName);
@@ -623,9 +623,9 @@ namespace A
                 }
                 else
                 {
-                    // ee is null here, so this comparison only holds when tmpEl is empty, and
-                    // Last() throws on an empty list.
-                    if (ee == tmpEl.Last())
+                    // ee is null here, so only the node's own elements decide whether the end
+                    // flag is toggled.
+                    if (tmpEl.Count > 0)
                     {
                         if (tmpEl.Count > 1)
                         {
