@@ -559,7 +559,7 @@ namespace A
                                 // from the sum.
                                 Complex complex2 = new Complex(num4, omega * num5 - 1.0 / (omega * num6));
                                 if (complex2.Magnitude != double.PositiveInfinity)
-                                    complex1 += 10.0 / complex2;
+                                    complex1 += 1.0 / complex2;
                             }
                         }
                     }
