@@ -354,7 +354,7 @@ namespace A
                     }
                 }
                 if (entries == null)
-                    return;
+                    continue;
                 foreach (QWN entry in entries.Where(o=>o.VN).ToList())
                 {
                     UJ textEdit = entry.Item as UJ;
@@ -408,8 +408,10 @@ namespace A
                     {
                         name = name.Replace(prefix, "");
                         name = name.Replace(extension, "");
-                        // Int32.Parse throws if what is left is not a plain integer.
-                        int number = Int32.Parse(name);
+                        // Names whose remainder is not a plain integer are skipped.
+                        int number;
+                        if (!Int32.TryParse(name, out number))
+                            continue;
                         if (number > max)
                             max = number;
                     }
