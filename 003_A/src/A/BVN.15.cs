@@ -179,8 +179,8 @@ namespace A
 					}
 					else
 					{
-						// This branch reads QN, not BN.
-						jbm = jUnit * omega * QN * 1E-09;
+						// This branch reads BN.
+						jbm = jUnit * omega * BN * 1E-09;
 					}
 				}
 				if (PN != 0.0)
@@ -213,11 +213,11 @@ namespace A
 				string[] layers = new string[size];
 				// Interleaves phases: an "A" is placed, then its "B" while B is still ahead, and
 				// "Iso" entries come only once all A and B are used. For jau = jav = jaw = 1 the
-				// order is A, B, Iso. Counts such as jav > jau leave B entries that the loop never
-				// places after A runs out, so the loop never exits.
+				// order is A, B, Iso. When jau > jav, extra A entries are placed first until the A
+				// and B counts match.
 				while (remaining.Max() > 0)
 				{
-					if (remaining[0] > 0 && remaining[0] == remaining[1] || remaining[0] > 0 && remaining[1] == 0)
+					if (remaining[0] > 0 && remaining[0] >= remaining[1] || remaining[0] > 0 && remaining[1] == 0)
 					{
 						layers[index] = "A";
 						remaining[0]--;
