@@ -297,8 +297,6 @@ namespace A
             O(Project, tsmpl, varComputation, ref newDF, ref N);
             DFTtfl = new Complex[N / 2 + 1, 2];
 
-            // Ys1 to Ys4 are declared outside the frequency loop so that the last samples used for
-            // interpolation are still available when Freq moves past the last computed frequency.
             for (var n = 0; n <= N / 2; n++)
             {
                // Bin spacing is (N - 1) / (N * newDF * 1e-6). For example, N = 8 and newDF = 1
@@ -311,11 +309,11 @@ namespace A
                {
                   // The search resumes at kaux, the interval found for the previous bin. Bins rise
                   // in frequency, so earlier intervals never need to be searched again.
-                  for (var k = kaux; k < Project.ot.Count(); k++)
+                  for (var k = kaux; k < Project.ot.Count() - 1; k++)
                   {
                      if (Freq >= Project.ot[k].F)
                      {
-                        if (Freq < Project.ot[k + 1].F)
+                        if (Freq < Project.ot[k + 1].F || k == Project.ot.Count() - 2)
                         {
                            // Four-point interpolation is used while three samples remain after k.
                            // Near the end of the table it drops to three points.
@@ -357,9 +355,9 @@ namespace A
                }
                else
                {
-                  // This is a linear ramp from the last interpolated value Ys4 at the last
+                  // This is a linear ramp from the last spectrum value at the last
                   // computed frequency down to zero at NFmax.
-                  DFTtfl[n, 1] = Ys4 * (NFmax - Freq) / (NFmax - Project.ot[Project.ot.Count() - 1].F);
+                  DFTtfl[n, 1] = Ys[Project.ot.Count() - 1, 1] * (NFmax - Freq) / (NFmax - Project.ot[Project.ot.Count() - 1].F);
                }
             }
             return DFTtfl;
