@@ -71,10 +71,10 @@ namespace A
 
                         if (CellAirList.Count() > 0)
                         {
-                            X1 = Math.Min(X1, Math.Min(Math.Min(Math.Min(CellAirList.Min(x => x.zn), CellAirList.Min(x => x.vn)), CellList.Min(x => x.in_SN)), CellList.Min(x => x.dq)));
-                            Y1 = Math.Min(Y1, Math.Min(Math.Min(Math.Min(CellAirList.Min(x => x.kq), CellAirList.Min(x => x.mn)), CellList.Min(x => x.ln)), CellList.Min(x => x.cn)));
-                            X2 = Math.Max(X2, Math.Max(Math.Max(Math.Max(CellAirList.Max(x => x.dn), CellAirList.Max(x => x.an)), CellList.Max(x => x.nx)), CellList.Max(x => x.xx)));
-                            Y2 = Math.Max(Y2, Math.Max(Math.Max(Math.Max(CellAirList.Max(x => x.fx), CellAirList.Max(x => x.jx)), CellList.Max(x => x.lx)), CellList.Max(x => x.ex)));
+                            X1 = Math.Min(X1, Math.Min(Math.Min(Math.Min(CellAirList.Min(x => x.zn), CellAirList.Min(x => x.vn)), CellAirList.Min(x => x.in_SN)), CellAirList.Min(x => x.dq)));
+                            Y1 = Math.Min(Y1, Math.Min(Math.Min(Math.Min(CellAirList.Min(x => x.kq), CellAirList.Min(x => x.mn)), CellAirList.Min(x => x.ln)), CellAirList.Min(x => x.cn)));
+                            X2 = Math.Max(X2, Math.Max(Math.Max(Math.Max(CellAirList.Max(x => x.dn), CellAirList.Max(x => x.an)), CellAirList.Max(x => x.nx)), CellAirList.Max(x => x.xx)));
+                            Y2 = Math.Max(Y2, Math.Max(Math.Max(Math.Max(CellAirList.Max(x => x.fx), CellAirList.Max(x => x.jx)), CellAirList.Max(x => x.lx)), CellAirList.Max(x => x.ex)));
                         }
                     }
                 }
