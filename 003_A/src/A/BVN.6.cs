@@ -177,9 +177,9 @@ namespace A
             }
             else
             {
-                // Only enabled conductors count here. If none are enabled, Max throws even though
+                // Only enabled conductors count here. If none are enabled, maxIdx stays 1 even though
                 // the local set is not empty.
-                maxIdx = O.Project.ctx.Conductors.Local.Where(w => w.Enabled == true).Max(m => m.idx);
+                maxIdx = O.Project.ctx.Conductors.Local.Where(w => w.Enabled == true).Max(m => (int?)m.idx) ?? 1;
             }
             List<Conductors> condList = new List<Conductors>();
             Conductors clone;
