@@ -26,6 +26,7 @@ public static partial class BVN
             // JJ here is paired with LJ in the finally block, so LJ runs even when a step fails or
             // the method returns early.
             O.MainWindow.JJ();
+            if (O.IN == 0) throw new Exception(GDN.O(303355));
             O.MainWindow.NN(AN);
  
             // The limit record is fetched before any scaling, and its max/min bounds are scaled
