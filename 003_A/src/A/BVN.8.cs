@@ -147,9 +147,9 @@ namespace A
 						double conductorDiameter = libCable.cndr_d / 1000.0;
 						double screenDiameter = libCable.scrn_d / 1000.0;
 						outerDiameter = Math.Max(libCable.armr_d / 1000.0, Math.Max(screenDiameter, conductorDiameter));
-						// Without a pipe, cables above ground add no potential terms. Their rows
+						// Without a pipe, cables at or above ground add no potential terms. Their rows
 						// and columns in potential stay zero, and only the offsets move on.
-						if (pipeDiameter <= HFX.TN && cables[cable - 1].Z > 0.0)
+						if (pipeDiameter <= HFX.TN && cables[cable - 1].Z >= 0.0)
 						{
 							rowOffset += rowCount;
 						}
@@ -158,7 +158,7 @@ namespace A
 							for (int other = 1; other <= cell.PortsOrCables; other++)
 							{
 								columnCount = ports.Where((XGSLabData.db.NetsCablePorts port) => port.Cable == other).ToList<XGSLabData.db.NetsCablePorts>().Count;
-								if (pipeDiameter <= HFX.TN && cables[other - 1].Z > 0.0)
+								if (pipeDiameter <= HFX.TN && cables[other - 1].Z >= 0.0)
 								{
 									columnOffset += columnCount;
 								}
