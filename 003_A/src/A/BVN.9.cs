@@ -399,8 +399,8 @@ namespace A
 			}
 
 			// A closed loop has no free start or end, so the walk is seeded from the first
-			// remaining segment. An empty segment list would throw here.
-			if (startIdxs.Count == 0 && endIdxs.Count == 0)
+			// remaining segment. An empty segment list seeds nothing.
+			if (startIdxs.Count == 0 && endIdxs.Count == 0 && segments.Count > 0)
 			{
 				startIdxs.Add(segments[0].idx);
 			}
@@ -426,6 +426,7 @@ namespace A
 					}
 
 					forward = true;
+					backward = false;
 					if (segments.Count == 0)
 					{
 						break;
@@ -597,7 +598,7 @@ namespace A
 
 				// Fallback when no preferred match was found: the first candidate that is still
 				// unused is taken.
-				if (Next != null && link == null && list.Count > 0)
+				if (link == null && list.Count > 0)
 				{
 					foreach (Nodes node in list)
 					{
