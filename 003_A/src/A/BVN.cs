@@ -167,9 +167,9 @@ namespace A
 
             List<PpvAc> ListppvAc = YB.ksy(project, "", (int)ppr);
 
-            // Keeps only items whose Calc marks them as Magnetic, whatever ppr was. The join then
+            // Keeps only items whose Calc matches ppr. The join then
             // keeps the items whose Key exists in the chosen result set.
-            return ListppvAc.Where(pv => pv.Calc == (int)EnumPPRes.Magnetic).ToList().Join(
+            return ListppvAc.Where(pv => pv.Calc == (int)ppr).ToList().Join(
                    list,
                    gah => gah.Key,
                    gpr => gpr,
@@ -503,7 +503,7 @@ namespace A
                 {
                     siteName = cn.idx.ToString() + eLS;
                 }
-                else siteName = cn.SiteS;
+                else siteName = eLS == GDN.O(5341) ? cn.SiteE : cn.SiteS;
 
                 item.SiteName = siteName;
             }
