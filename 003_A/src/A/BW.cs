@@ -78,8 +78,8 @@ namespace A
                 double aTbrVs = Math.PI * Math.Pow(lcMchn.mchn_d, 2) * 0.25;
                 this.TBR.Value = lcMchn.mchn_d;
                 this.TBS.Value = lcMchn.mchn_s;
-                // mvArea is computed with Math.Abs and zeroed below, but it is never read
-                // afterwards. The wall thickness on the next line is computed without Math.Abs.
+                // mvArea is the bore diameter, computed with Math.Abs and zeroed below when the
+                // conductor is practically solid. The wall thickness is derived from it.
                 mvArea = Math.Sqrt(4 * Math.Abs(aTbrVs - lcMchn.mchn_s) / Math.PI);
                 if ((mvArea + lcMchn.mchn_d) / lcMchn.mchn_d < 1.01)
                 { mvArea = 0; }
@@ -89,9 +89,11 @@ namespace A
                 // s)/pi), and the wall is half of (d - bore). For example, d = 10 and s = 50 give
                 // a bore area of 28.54 and a bore diameter of about 6.03, so the wall is about
                 // 1.99. When s equals the full disc area, the bore is 0 and the wall is d/2. If s
-                // is larger than the full disc, the square root gets a negative argument and
-                // returns NaN. If d is 0, the result is 0.
-                this.TBT.Value = (lcMchn.mchn_d - Math.Sqrt(4 * ((aTbrVs - lcMchn.mchn_s) / Math.PI))) / 2; 
+                // is larger than the full disc, the absolute difference is used instead. If d is
+                // 0, the result is 0.
+                this.TBT.Value = lcMchn.mchn_d == 0 ? 0 : (lcMchn.mchn_d - mvArea) / 2; 
+                this.TBF.Value = lcMchn.mchn_b;
+                this.TBX.Value = lcMchn.mchn_c;
             }
         }
 
@@ -164,6 +166,12 @@ namespace A
             {
                 ((BL)diy).O.O("Round"),((BL)diy).O.O("Rectangular")
             });
+
+            // An existing record selects the entry matching its stored shape first.
+            if (lcMchn != null)
+            {
+                this.cmbCableType.SelectedIndex = lcMchn.mchn_d == 0 ? 1 : 0;
+            }
 
             // Applies the current combo selection right away, so the editors and labels for the
             // mode that does not apply are hidden. With no item selected yet, SelectedIndex is -1,
