@@ -146,7 +146,7 @@ namespace A
             // Magnitude is sqrt(Re² + X²). For example, Zt_Re 3 and a net reactance of 4 give 5.
             Zt_Mod = Zt.Magnitude;
 
-            if (base.Zt_Re != double.PositiveInfinity || (Xlt != double.PositiveInfinity || Xct != double.PositiveInfinity))
+            if (base.Zt_Re == double.PositiveInfinity || (Xlt == double.PositiveInfinity || Xct == double.PositiveInfinity))
             {
                 Zt_Phi = 0.0;
             }
@@ -257,7 +257,7 @@ namespace A
             Complex Z = new Complex(base.Z_Re, Xl + Xc);
             Z_Mod = Z.Magnitude;
 
-            if (base.Z_Re != double.PositiveInfinity || (Xl != double.PositiveInfinity || Xc != double.PositiveInfinity))
+            if (base.Z_Re == double.PositiveInfinity || (Xl == double.PositiveInfinity || Xc == double.PositiveInfinity))
             {
                 Z_Phi = 0.0;
             }
@@ -376,7 +376,7 @@ namespace A
             Complex Z = new Complex(base.Z_Re, Xl + Xc);
             Z_Mod = Z.Magnitude;
 
-            if (base.Z_Re != double.PositiveInfinity || (Xl != double.PositiveInfinity || Xc != double.PositiveInfinity))
+            if (base.Z_Re == double.PositiveInfinity || (Xl == double.PositiveInfinity || Xc == double.PositiveInfinity))
             {
                 Z_Phi = 0.0;
             }
