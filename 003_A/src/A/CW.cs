@@ -168,9 +168,10 @@ namespace A
                         flag = true;
                     }
 
-                    if (num5 == 0.0)
+                    if (flag && num5 == 0.0)
                     {
                         VL.AN(((BL)diy).O.O("Value must be different than zero."));
+                        return;
                     }
 
                     if (flag)
