@@ -684,8 +684,6 @@ namespace A
                 {
                     if (e.Column.FieldName != "IdCond" && e.Column.FieldName != "MatType" && e.Column.FieldName != "bndl_d" && e.Column.FieldName != "bndl_n" && e.Column.FieldName != "bndl_D")
                         this.eoj = true;
-                    else
-                        this.eoj = false;
                 }
             }
             catch (Exception ex)
@@ -931,7 +929,6 @@ namespace A
             this.colDescription.AppearanceHeader.Options.UseTextOptions = true;
             this.colDescription.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colDescription.Caption = "UD_687";
-            this.colDescription.ColumnEdit = (DevExpress.XtraEditors.Repository.RepositoryItem)this.lookUpCondType;
             this.colDescription.FieldName = "Description";
             this.colDescription.Name = "bandedGridColumn6";
             this.colDescription.Visible = true;
