@@ -40,7 +40,7 @@ namespace A
         {
             int count = 0;
 
-            for (int i = 1; i <= this.XN.Length; i++)
+            for (int i = 1; i < this.XN.GetLength(0); i++)
             {
                 if (this.XN[i, 1] == 0)
                 {
