@@ -175,6 +175,9 @@ namespace A
             System.Collections.Generic.List<XGSLabData.db.EMEffects> lEq = null;
             XGSLabData.db.EMEffects Card = null;
 
+            if (diy.Project.ctx == null)
+                return;
+
             lEq =
                              diy.Project.ctx.EMEffects.ToList();
             // An empty list leaves Card null, so nothing is removed.
