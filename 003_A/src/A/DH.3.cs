@@ -311,12 +311,12 @@ namespace A
             arrowPen.CustomEndCap = arrowCap;
 
             // Both sides are scaled by the larger resultant so the longer arrow is exactly length
-            // and the two sides stay comparable. If both resultants are zero, scale becomes
-            // infinite.
+            // and the two sides stay comparable. If both resultants are zero, scale is zero and
+            // the legs collapse onto the origin.
             double totalA = Math.Sqrt(FxxTot_A * FxxTot_A + FyyTot_A * FyyTot_A);
             double totalB = Math.Sqrt(FxxTot_B * FxxTot_B + FyyTot_B * FyyTot_B);
             double maxTotal = Math.Max(totalA, totalB);
-            double scale = length / maxTotal;
+            double scale = maxTotal > 0 ? length / maxTotal : 0;
 
             float endX, endY;
             double forceX = FxxTot_A;
