@@ -874,7 +874,7 @@ namespace A
 			// Scale factor 1.0, so the image keeps its canvas size. The image is passed by ref, so
 			// the call may replace the bitmap with a new instance.
 			RN(ref image, 1.0, this);
-			XEX.O(cal, panel1, bitmap);
+			XEX.O(cal, panel1, image);
 		}
 
 		// vnn6:
