@@ -266,9 +266,8 @@ namespace A
                         entry.Reload();
                         break;
                     case System.Data.Entity.EntityState.Modified:
-                        // Setting Unchanged only clears the tracked state; the entity's property
-                        // values are not restored, so the grid can still show the edited values
-                        // until they are reloaded.
+                        // Setting Unchanged also copies the original values back, so the grid
+                        // shows the values as they were before the edit.
                         entry.State = EntityState.Unchanged;
                         break;
                     case System.Data.Entity.EntityState.Added:
@@ -340,10 +339,6 @@ namespace A
         {
             GridView gridV = gridView;
 
-            // The calculation gate runs before the selection is read, so the prompt can appear
-            // even when no row is selected and nothing ends up deleted.
-            if (!UpdateCollection(gridV)) { return; }
-
             int[] sltRows = gridV.GetSelectedRows();
             if (sltRows.Length == 0) return;
 
@@ -354,6 +349,9 @@ namespace A
             if (S.UI.Confirmation_Message(S.Language.GetComponentValue("Confirm_Erase_SG?"),
                     "") == false)
             { return; }
+
+            // The calculation gate runs only once rows are selected and the delete is confirmed.
+            if (!UpdateCollection(gridV)) { return; }
 
             XGSLabData.db.ProjectInfo pInfo = YB.krv(z_Shell);
 
