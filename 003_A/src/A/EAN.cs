@@ -552,8 +552,9 @@ namespace A
         public Image kwb(string O)
         {
             using (MemoryStream memoryStream = new MemoryStream(File.ReadAllBytes(O)))
+            using (Image streamImage = Image.FromStream(memoryStream))
             {
-                return Image.FromStream(memoryStream);
+                return new Bitmap(streamImage);
             }
         }
 
@@ -597,7 +598,10 @@ namespace A
                     VL.JN((string)clickedItem.Tag);
                     break;
                 case "excelContextButton":
-                    Clipboard.SetImage(Image.FromFile((string)clickedItem.Tag));
+                    using (Image clipImage = Image.FromFile((string)clickedItem.Tag))
+                    {
+                        Clipboard.SetImage(clipImage);
+                    }
                     break;
             }
         }
