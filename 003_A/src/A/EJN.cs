@@ -731,6 +731,7 @@ namespace A {
                     conditions = diy.Nodes.ffr;
                     appls = diy.Nodes.ffs;
                     segs = YB.ksr(diy);
+                    pts = segs;
                 }
                 else
                 {
@@ -795,7 +796,7 @@ namespace A {
                             int firstId = selected[first].ID;
                             int secondId = selected[second].ID;
                             // The segments come from pts. When the project is already calculated,
-                            // pts stays empty here, so every pair is reported as not connected.
+                            // pts holds the calculated segments.
                             List<Segments> firstSegs = pts.Where(d => d.C == firstId).OrderBy(d => d.idx).ToList();
                             List<Segments> secondSegs = pts.Where(d => d.C == secondId).OrderBy(d => d.idx).ToList();
 
@@ -1294,7 +1295,7 @@ namespace A {
                     // between that colour and the layer colour. Entities with no stored record
                     // count as enabled.
                     it.Color = XglGlobalVars.DisabledColor;
-                    it.ColorMethod = (enabledD) ? colorMethodType.byEntity : colorMethodType.byLayer;
+                    it.ColorMethod = (enabledD) ? colorMethodType.byLayer : colorMethodType.byEntity;
                 }
             }
             catch (Exception e)
