@@ -37,8 +37,6 @@ namespace A
                 int[] center = new int[] { (int)(50d * stepX), (int)(50d * stepY) };
                 int halfOffset = center[0] / 2;
                 int posX = center[0] - halfOffset;
-                DrawSupports(posX, center[1], center[0] + halfOffset, stepY);
-
                 string[] labels = new string[]
                 {
                     string.Concat(App.Localizer.Translate(StringPool.Get(120760)), StringPool.Get(120783)),
@@ -47,6 +45,7 @@ namespace A
 
                 brush.Color = App.Settings.Colors[21];
                 Gfx.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
+                DrawSupports(posX, center[1], center[0] + halfOffset, stepY);
 
                 int bandMargin = 25;
                 // The legend band starts ConductorSpacing plus the margin above the bottom tenth,
@@ -218,7 +217,7 @@ namespace A
 
         private bool AreInputsValid()
         {
-            if (busbarCombo.SelectedIndex < 0 || busbarCombo.SelectedIndex >= busbarCombo.Properties.Items.Count)
+            if (busbarCombo.SelectedIndex < 0 || busbarCombo.SelectedIndex >= busbarCombo.Properties.Items.Count - 1)
             {
                 return false;
             }
@@ -306,7 +305,7 @@ namespace A
         private double ParseValue(object value)
         {
             float check;
-            if (!float.TryParse(value.ToString(), out check))
+            if (!float.TryParse((value ?? 0).ToString(), out check))
             {
                 throw new Exception(App.Localizer.Translate(StringPool.Get(106600)));
             }
