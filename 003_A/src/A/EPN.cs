@@ -558,7 +558,10 @@ namespace A
 			catch (Exception)
 			{
 			}
-			this.fio.MainWindow.LJ();
+			finally
+			{
+				this.fio.MainWindow.LJ();
+			}
 		}
 
 		/// <summary>
@@ -1131,9 +1134,9 @@ namespace A
 					num++;
 				}
 				// Quads are merged in batches of 3000 so that no single mesh grows through
-				// thousands of small merges. For example, 7500 quads give 7500 / 3000 + 1 = 3
+				// thousands of small merges. For example, 7500 quads give (7500 + 2999) / 3000 = 3
 				// batch slots, starting at 0, 3000 and 6000.
-				List<Mesh> list3 = new List<Mesh>(list2.Count / 3000 + 1);
+				List<Mesh> list3 = new List<Mesh>((list2.Count + 2999) / 3000);
 				int num2 = 0;
 				// The list is filled with nulls up to its capacity so that each batch can assign
 				// its own slot by index.
@@ -1155,7 +1158,7 @@ namespace A
 					// The loop stops at 3000 quads or when the index reaches the last quad,
 					// whichever comes first. The first quad of a batch (index % 3000 == 0) creates
 					// the batch mesh, and every later quad is merged into it.
-					for (int k = 0; k < 3000 && num3 < list2.Count - 1; k++)
+					for (int k = 0; k < 3000 && num4 + k < list2.Count; k++)
 					{
 						num3 = num4 + k;
 						Quad quad = new Quad(list2[num3][0], list2[num3][1], list2[num3][2], list2[num3][3]);
@@ -1255,7 +1258,7 @@ namespace A
 					}
 					num++;
 				}
-				List<Mesh> list3 = new List<Mesh>(list2.Count / 3000 + 1);
+				List<Mesh> list3 = new List<Mesh>((list2.Count + 2999) / 3000);
 				for (int i = 0; i < list3.Capacity; i++)
 				{
 					list3.Add(null);
@@ -1272,7 +1275,7 @@ namespace A
 				{
 					int num2 = list4[batch];
 					int num3 = list4[batch];
-					for (int k = 0; k < 3000 && num2 < list2.Count - 1; k++)
+					for (int k = 0; k < 3000 && num3 + k < list2.Count; k++)
 					{
 						num2 = num3 + k;
 						Quad quad = new Quad(list2[num2][0], list2[num2][1], list2[num2][2], list2[num2][3]);
@@ -2170,10 +2173,10 @@ namespace A
 				Mesh[] array = this.XN(this.fio.PostPro.AC_Shield);
 				// Both meshes share the data layer but take distinct first and second bar colours.
 				array[0].Color = this.BarColors[0];
-				array[0].ColorMethod = colorMethodType.byLayer;
+				array[0].ColorMethod = colorMethodType.byEntity;
 				array[0].LayerName = XGSLabGlobals.Enums.XglShieldLayers.DataShield.ToString();
 				array[1].Color = this.BarColors[1];
-				array[1].ColorMethod = colorMethodType.byLayer;
+				array[1].ColorMethod = colorMethodType.byEntity;
 				array[1].LayerName = XGSLabGlobals.Enums.XglShieldLayers.DataShield.ToString();
 				this.JN();
 				bool flag = this.fip == null;
