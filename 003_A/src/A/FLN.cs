@@ -125,6 +125,7 @@ public class FLN : YIN
 		try
 		{
 			ffh.OnElements?.Clear();
+			ffh.OffElements?.Clear();
 			LoadElements();
 			ffh.Results.gef?.Clear();
 			// LoadGprItems adds to gef, so gef must be cleared first or a second load will
