@@ -632,11 +632,11 @@ namespace A
                                           where x.C == toConductor.ID
                                           orderby x.idx
                                           select x).ToList<Segments>();
-                            // The sides are fixed here: the from conductor's first segment and the
-                            // to conductor's last segment are used, whatever from_side and to_side
-                            // say. The sides still choose which value (+1 or -1) is searched for.
-                            fromSegment = fromSegments.First<Segments>().idx;
-                            toSegment = toSegments.Last<Segments>().idx;
+                            // As in BuildIncidence, a side of 1 picks the conductor's first segment
+                            // and any other side its last segment. The sides also choose which
+                            // value (+1 or -1) is searched for.
+                            fromSegment = (connection.from_side == 1 ? fromSegments.First<Segments>() : fromSegments.Last<Segments>()).idx;
+                            toSegment = (connection.to_side == 1 ? toSegments.First<Segments>() : toSegments.Last<Segments>()).idx;
                             fromNode = 0;
                             toNode = 0;
                             int k = 1;
