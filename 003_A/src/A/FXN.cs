@@ -479,6 +479,15 @@ namespace A
                     transformer.ConnGroup = 1;
                 }
 
+                foreach (NetsCell cell in diy.Project.ctx.NetsCell.Where(c => c.IDType == 7).ToList())
+                {
+                    if (cell.NetsTransformer.Any())
+                        if (cell.NetsTransformer.First().Code == transformer.Description)
+                        {
+                            cell.NetsTransformer.First().NetsTransformerPorts.Clear();
+                        }
+                }
+
             }
 
             if (e.Column.FieldName == GDN.O(223729))
