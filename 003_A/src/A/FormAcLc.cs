@@ -699,7 +699,7 @@ namespace A
                 if (noProgress)
                     increment = runs == 0 ? 100f : 100f / runs;
                 else
-                    increment = 100f / runs;
+                    increment = 100f / Math.Max(runs, 1);
 
                 if (!noProgress)
                     prog += increment;
@@ -734,11 +734,11 @@ namespace A
                 // A project that is not yet calculated advances by a quarter of the per-run share
                 // at each step. With 4 runs that is 6.25.
                 if (calculated)
-                    increment = 100f / runs;
+                    increment = 100f / Math.Max(runs, 1);
                 else if (noProgress)
                     increment = runs == 0 ? 100f : 100f / runs;
                 else
-                    increment = 25f / runs;
+                    increment = 25f / Math.Max(runs, 1);
 
                 if (!noProgress)
                     prog += increment;
