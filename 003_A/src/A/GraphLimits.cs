@@ -403,8 +403,7 @@ namespace A
                 case EnumerationGraph.EMF3:
                     valueLimits = results.AcEF;
                     break;
-                // Profile graphs leave valueLimits null, while the lines after the switch read
-                // from it.
+                // Profile graphs leave valueLimits null, so no limits are loaded for them.
                 case EnumerationGraph.Profile1:
                     break;
                 case EnumerationGraph.Profile2:
@@ -416,6 +415,9 @@ namespace A
                     break;
             }
             
+            if (valueLimits == null)
+                return false;
+
             PlotType = valueLimits.PlotScaleType;
             QuantityMinFilter = valueLimits.FilterMin;
             QuantityMaxFilter = valueLimits.FilterMax;
