@@ -1562,7 +1562,7 @@ namespace A
                         }
                     }
                 }
-                else if (conductor.idx != lastConductorIdx)
+                else if (isFirstSegment && isFirstElement && conductor.idx != lastConductorIdx)
                 {
                     lastConductorIdx = conductor.idx;
                     element.el_Je_Re = conductor.el_Jes_Re + conductor.el_Jee_Re;
