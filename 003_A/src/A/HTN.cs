@@ -93,8 +93,9 @@ namespace A
                 return Path.Combine(DefaultDir.TrimEnd(new char[] { '\\', '/' }), (name + extension));
             }
 
-            // V_Fields is only ever added to here, so calling this method twice on the same
-            // instance repeats every column and DataTable throws on the duplicate names.
+            // V_Fields is cleared first, so each call on the same instance builds its columns
+            // afresh and DataTable does not see duplicate names.
+            V_Fields.Clear();
             switch (results)
             {
                 case EnumCSVResults.FD_LC:
@@ -155,7 +156,8 @@ namespace A
                         var single = ffh.PostPro.ResMultiAcTSV.First();
                         string info = string.Format(GDN.O(323698), index++, count);
 
-                        XN(file_path, single.Value, single.Value.Field.Count, info);
+                        if (single.Value.Field != null)
+                            XN(file_path, single.Value, single.Value.Field.Count, info);
                         
                     }
                     else
@@ -245,7 +247,8 @@ namespace A
                         var single = ffh.PostPro.ResMultiAcMF.First();
                         string info = string.Format(GDN.O(323698), index++, count);
 
-                        XN(file_path, single.Value, single.Value.Field.Count, info);
+                        if (single.Value.Field != null)
+                            XN(file_path, single.Value, single.Value.Field.Count, info);
 
                     }
                     else
@@ -329,7 +332,8 @@ namespace A
                         var single = ffh.PostPro.ResMultiAcEF.First();
                         string info = string.Format(GDN.O(323698), index++, count);
 
-                        XN(file_path, single.Value, single.Value.Field.Count, info);
+                        if (single.Value.Field != null)
+                            XN(file_path, single.Value, single.Value.Field.Count, info);
 
                     }
                     else
