@@ -145,11 +145,13 @@ namespace A
             {
                 base.RN();
 
-                // When the selection cannot be split, Close is called, yet construction goes on
-                // and invalid is still set to false below.
+                // When the selection cannot be split, invalid is set and construction stops after
+                // Close.
                 if (!SplitConductors(conductors))
                 {
+                    invalid = true;
                     Close();
+                    return;
                 }
                 // Stored before InitializeForm because VN reads selectedConductors to decide which
                 // conductors to offer.
@@ -233,8 +235,8 @@ namespace A
 
         /// <summary>
         /// Applies the dialog: it resolves both picked conductors, checks that both are enabled,
-        /// writes every field of the connection, adds it to the project only when no link exists
-        /// yet between the pair, then raises RN, redraws the link and closes.
+        /// writes every field of the connection, adds it to the project only when it is not yet
+        /// tracked, then raises RN, redraws the link and closes.
         /// </summary>
         private void ApplyClick(object sender, EventArgs e)
         {
@@ -247,8 +249,8 @@ namespace A
                 // exception here is reported by the catch block below and the dialog stays open.
                 Conductors selectCond1 = all.SingleOrDefault(IsSelectedFrom);
                 Conductors selectCond2 = all.SingleOrDefault(IsSelectedTo);
-                // This lookup decides below whether the connection is added to the context or only
-                // updated in place.
+                // This lookup finds the link already stored for the pair, which is reused when the
+                // dialog has no connection yet.
                 Connections existing = BVN.O(diy, selectCond1, selectCond2);
 
 
@@ -262,11 +264,11 @@ namespace A
                 }
 
 
-                // Opened with no existing connection and no conductor pair, the dialog starts a
-                // new entity here; otherwise the edited entity is the one chosen in the
-                // constructor.
+                // Opened with no existing connection and no conductor pair, the dialog reuses the
+                // pair's link or starts a new entity here; otherwise the edited entity is the one
+                // chosen in the constructor.
                 if (connection == null)
-                    connection = new XGSLabData.db.Connections();
+                    connection = existing ?? new XGSLabData.db.Connections();
 
                 connection.IDProject = diy.Project.IDProject;
                 connection.Enabled = true;
@@ -279,9 +281,9 @@ namespace A
                 connection.to_side = (int)toSideLookUp.EditValue;
                 connection.from_disconnect = fromDisconnectCheck.Checked;
                 connection.to_disconnect = toDisconnectCheck.Checked;
-                // Adding only when no connection exists for the pair keeps the same link from
+                // Adding only when the connection is not yet tracked keeps the same link from
                 // being added to Local twice when an existing one is edited.
-                if (existing == null)
+                if (!diy.Project.ctx.Connections.Local.Contains(connection))
                 {
                     diy.Project.ctx.Connections.Local.Add(connection);
                     // The caller's list is kept in step with the context so its view includes the
@@ -309,8 +311,10 @@ namespace A
         private void FromConductorChanged(object sender, EventArgs e)
         {
 
-            // The cast in MatchesFromSelection throws when the lookup has no value, which can
-            // happen while the editor text changes.
+            // The cast in MatchesFromSelection needs a value, and the lookup can have none while
+            // the editor text changes, so the search is skipped then.
+            if (!(fromConductorLookUp.EditValue is int))
+                return;
             Conductors value = YB.ksq(diy).Where(x => !x.source_type).ToList().SingleOrDefault(MatchesFromSelection);
             if (value != null)
                 fromTagEdit.Text = value.Tag;
@@ -322,6 +326,8 @@ namespace A
         private void ToConductorChanged(object sender, EventArgs e)
         {
 
+            if (!(toConductorLookUp.EditValue is int))
+                return;
             List<Conductors> value = YB.ksq(diy).Where(x => !x.source_type).ToList();
             var tt = value.SingleOrDefault(MatchesToSelection);
             if (tt != null)
@@ -369,12 +375,12 @@ namespace A
                 foreach (var item in connections)
                 {
                     // SingleOrDefault yields null when an end conductor is not among the
-                    // candidates, and reading IDMain of null throws.
+                    // candidates, and such an end is skipped.
                     tmp = candidates.SingleOrDefault(x => x.ID == item.from_id);
-                    if (!mainIds.Contains(tmp.IDMain))
+                    if (tmp != null && !mainIds.Contains(tmp.IDMain))
                         mainIds.Add(tmp.IDMain);
                     tmp = candidates.SingleOrDefault(x => x.ID == item.to_id);
-                    if (!mainIds.Contains(tmp.IDMain))
+                    if (tmp != null && !mainIds.Contains(tmp.IDMain))
                         mainIds.Add(tmp.IDMain);
                 }
 
