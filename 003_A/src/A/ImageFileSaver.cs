@@ -11,24 +11,26 @@ namespace A
 		/// </summary>
 		public static void O(string fileName, Image image, ImageFormat format)
 		{
-			Bitmap bitmap = new Bitmap(image.Width, image.Height);
-			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
-			try
+			using (Bitmap bitmap = new Bitmap(image.Width, image.Height))
 			{
-				graphics.DrawImage(image, 0, 0);
-			}
-			finally
-			{
-				if (graphics != null)
+				System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+				try
 				{
-					graphics.Dispose();
+					graphics.DrawImage(image, 0, 0, image.Width, image.Height);
 				}
+				finally
+				{
+					if (graphics != null)
+					{
+						graphics.Dispose();
+					}
+				}
+				if (System.IO.File.Exists(fileName))
+				{
+					System.IO.File.Delete(fileName);
+				}
+				bitmap.Save(fileName, format);
 			}
-			if (System.IO.File.Exists(fileName))
-			{
-				System.IO.File.Delete(fileName);
-			}
-			bitmap.Save(fileName, format);
 		}
 
 		/// <summary>
