@@ -62,10 +62,10 @@ namespace A
                 calcNames.AddRange(ffh.Project.ctx.PpvLc.Select((PpvLc calc) => calc.Name).ToList());
             }
             string tempDir = Path.Combine(ffh.Project.WorkingFolder, "TEMP");
-            // When a target zip is given, the TEMP folder is built beside it rather than in the
-            // project folder.
+            // When a target zip is given, a uniquely named temporary folder is built beside it
+            // rather than in the project folder.
             if( !string.IsNullOrEmpty(saveFile))
-                tempDir = Path.GetDirectoryName(saveFile) + "\\TEMP";
+                tempDir = Path.Combine(Path.GetDirectoryName(saveFile), "TEMP_" + Path.GetRandomFileName());
 
             // The folder is deleted first so files left by an earlier run are not packed into this
             // zip. After the delete, the next check always creates a fresh empty folder.
