@@ -119,14 +119,14 @@ namespace A
                                 fki.Add(ei);
                             }
                         }
-                        // Pending items in fkd are processed once, cleared, and then the drawing
-                        // file is rewritten. Because the list is cleared first, a later reload
-                        // does not process them again.
+                        // Pending items in fkd are processed, the drawing file is rewritten, and
+                        // the list is cleared only after the save succeeds, so a later reload
+                        // does not process them again. A failed save returns false.
                         if (fkd.Count > 0)
                         {
                             XN(fkd);
+                            if (!SaveDrawing(null)) return false;
                             fkd.Clear();
-                            SaveDrawing(null);
                         }
                         break;
                     case ASN.JN: // Conexões
