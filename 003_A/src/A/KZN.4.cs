@@ -563,6 +563,7 @@ namespace A
                 // The local list is picked by the new Background value, so a layer whose
                 // Background flag changes in this call must already sit in that list, or _laylocal
                 // is null and the update ends in the catch after the database save.
+                _laylocal.Name = O.Name;
                 _laylocal.Color = O.Color;
                 _laylocal.Background = O.Background;
                 _laylocal.Visible = O.Visible;
