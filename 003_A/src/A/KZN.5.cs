@@ -183,6 +183,7 @@ namespace A
             // This assumes the entity was registered by Load and so carries a CadEntityID. The
             // cast to int fails if that value is missing.
             var obj = EntityHelper.GetValue(entity, EntityValues.CadEntityID);
+            if (obj == null) return;
             var db = fkw.FirstOrDefault(o => o.IdCad == (int)obj);
             if (db == null) return;
 
@@ -299,9 +300,9 @@ namespace A
 
             if (entity == null) return;
 
-            // This colour method is set and then always overwritten below: shapes follow their
-            // layer, and everything else follows the entity with the disabled colour.
-            entity.ColorMethod = data.Enabled ? colorMethodType.byEntity : colorMethodType.byLayer;
+            // Enabled entities follow their layer and disabled ones follow the entity with the
+            // disabled colour; shapes always follow their layer.
+            entity.ColorMethod = data.Enabled ? colorMethodType.byLayer : colorMethodType.byEntity;
 
             if (entity is XglShape)
             {
@@ -377,7 +378,7 @@ namespace A
             if (entity == null) return;
 
             // The colour is reset on the same terms as in DisableEntity.
-            entity.ColorMethod = data.Enabled ? colorMethodType.byEntity : colorMethodType.byLayer;
+            entity.ColorMethod = data.Enabled ? colorMethodType.byLayer : colorMethodType.byEntity;
             if (entity is XglShape)
             {
                 entity.ColorMethod = colorMethodType.byLayer;
@@ -584,7 +585,7 @@ namespace A
                 return null;
             }
 
-            result.Infos = SetInfos(entity, showInTreeView);
+            string infos = SetInfos(entity, showInTreeView);
 
             // Both flags come from the same query, so they are always equal and the layer
             // condition below can never be met; the record keeps the layer name it was loaded
@@ -599,9 +600,10 @@ namespace A
                 result.LayerName = entity.LayerName;
             }
 
-            // The new Infos has already been written to the record before this check, even when it
-            // is empty.
-            if (result.Infos == "") return null;
+            // The new Infos is written to the record only after this check, so an empty one
+            // leaves the stored value as it was.
+            if (infos == "") return null;
+            result.Infos = infos;
 
             if (updateListBox) GlobalFunctions.SetCadEntitiesChanged(O);
 
