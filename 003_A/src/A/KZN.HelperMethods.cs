@@ -213,8 +213,10 @@ namespace A
                             conductor.el_refStart = false;
 
                             ts = ss.SingleOrDefault(x => x.idx == element.S);
-                            ts.el_refStart = element.se == +1 || element.se == +2;
-                            ts.el_refEnd = element.se == -1;
+                            if (element.se == +1 || element.se == +2)
+                                ts.el_refStart = false;
+                            else if (element.se == -1)
+                                ts.el_refEnd = false;
 
                             item = project.Results.gef.SingleOrDefault(x => x.IDConductor == element.ID &&
                                                                 x.SegmentID == ts.SegmentID);
