@@ -535,10 +535,10 @@ namespace A
 						XglSphere sphere = new XglSphere(0.5 * (item.StartPoint + item.EndPoint), radius, color);
 						sphere.LayerName = layerName;
 						sphere.LinkedID = item.SourceID;
-						// The disabled colour is applied only for enabled items, by entity colour.
-						// Disabled items fall back to the layer colour.
+						// The disabled colour is applied only for disabled items, by entity colour.
+						// Enabled items fall back to the layer colour.
 						sphere.Color = XglGlobalVars.DisabledColor;
-						sphere.ColorMethod = item.Enabled ? colorMethodType.byEntity : colorMethodType.byLayer;
+						sphere.ColorMethod = item.Enabled ? colorMethodType.byLayer : colorMethodType.byEntity;
 						list.Add(sphere);
 					}
 				}
@@ -552,9 +552,9 @@ namespace A
 
 		private double GetMaxScreenDiameter()
 		{
-			// The list is seeded with 1.0, so the result is never below 1.0 and an empty set of
-			// collapsed connections still yields a value.
-			List<double> list = new List<double> { 1.0 };
+			// The list is seeded with 0.0, so an empty set of collapsed connections still yields
+			// a value.
+			List<double> list = new List<double> { 0.0 };
 			List<Conductors> list2 = new List<Conductors>();
 			ObservableCollection<Conductors> local = fjs.Conductors.Local;
 			foreach (XglConnection item in fkk.Cast<XglConnection>())
