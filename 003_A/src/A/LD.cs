@@ -117,6 +117,11 @@ namespace A
 		{
 		}
 
+		private void OnCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+		{
+			isSaved = false;
+		}
+
 		public override void RefreshData(NavigatorButtonClickEventArgs e)
 		{
 			RN();
@@ -394,6 +399,7 @@ namespace A
 			djj.OptionsView.EnableAppearanceOddRow = true;
 			djj.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
 			djj.OptionsView.ShowGroupPanel = false;
+			djj.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnCellValueChanged);
 			djk.Size = new System.Drawing.Size(963, 28);
 			djn.ImageStream = (DevExpress.Utils.ImageCollectionStreamer)componentResourceManager.GetObject("djn.ImageStream");
 			djn.Images.SetKeyName(0, "First_16x16.gif");
