@@ -103,7 +103,10 @@ namespace A
             // the designer. Each checklist item at index i must match cnj[i], because
             // buttonOk_Click copies the check states back by position. In the Results module the
             // list has one fewer entry.
-            this.LoadReportOptions();
+            if (cadModule != null)
+                this.LoadReportOptions();
+            else
+                reportsChecklist.Items.Clear();
        }
 
         /// <summary>
