@@ -821,15 +821,18 @@ namespace A
                             }
 
                             List<Segments> onSegs = new List<Segments>();
-                            // onSegs is reassigned only for a non-empty tag. An empty tag reuses
-                            // the list from the previous tag, so those segments are appended to
-                            // pasos a second time. Before any tag has matched, the list is empty.
+                            // onSegs is filled only for a non-empty tag. An empty tag gets an
+                            // empty list, so it adds nothing to pasos.
                             foreach (var memberJ in sintcadLab.GResults.Tag)
                             {
                                 if(memberJ != "")
                                 {
                                     onSegs = allSegs.Where(x => x.Tag == memberJ).ToList();
                                 }                                
+                                else
+                                {
+                                    onSegs = new List<Segments>();
+                                }
                                 
                                 foreach(var seg in onSegs)
                                 {
