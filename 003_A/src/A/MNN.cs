@@ -435,6 +435,7 @@ namespace A
 
                             dataBindingSource.EndEdit();
                             AllowEdits = true;
+                            ConfirmSave = false;
                         }
             }
             catch (Exception ex)
@@ -1820,16 +1821,13 @@ namespace A
                 }
 
                 // Only changes to electrical or geometric fields of a record in use need
-                // confirmation on save. Descriptive fields clear the flag.
+                // confirmation on save. Descriptive fields leave the flag as it is.
                 if (con.Any()) {
                     if (e.Column.FieldName != GDN.O(175057) && e.Column.FieldName != GDN.O(214667) &&
                         e.Column.FieldName != GDN.O(81482) && e.Column.FieldName != GDN.O(81452) &&
                         e.Column.FieldName != GDN.O(81463) && e.Column.FieldName != GDN.O(216463) &&
                         e.Column.FieldName != GDN.O(216534)) {
                         ConfirmSave = true;
-                    }
-                    else {
-                        ConfirmSave = false;
                     }
                 }
             }
