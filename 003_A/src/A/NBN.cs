@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
+using System.Text.RegularExpressions;
 using devDept.Geometry;
 using XGSLab;
 using XGSLabData.db;
@@ -434,10 +435,10 @@ namespace A
             { return O; }
             else
             {
-                // Every "m" in the text is replaced, including letters inside words. Because this
-                // runs first, the "m&deg;C" pattern below can no longer match.
-                O = O.Replace("m", "yd");
+                // The "m&deg;C" pattern is replaced first; then only a standalone "m" is replaced,
+                // leaving letters inside words untouched.
                 O = O.Replace("m&deg;C", "ft<sup>3</sup>&deg;F");
+                O = Regex.Replace(O, @"\bm\b", "yd");
                 return O;
             }
         }
