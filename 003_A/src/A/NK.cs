@@ -86,10 +86,6 @@ namespace A
         {
             // Rebinds to the same list after any change reported by the grid.
             this.standardGrid1.bsData.DataSource = this.m_Data;
-            // When the list is empty, the dialog is marked as confirmed, so closing it keeps the
-            // empty list instead of restoring the original rows.
-            if (this.m_Data.Count == 0)
-                m_isButton_Confirm = true;
         }
 
         #endregion
@@ -275,9 +271,9 @@ namespace A
                 // With an empty list there is nothing to drop. m_isAdding stays set in that case,
                 // so the next committed change takes this branch again.
                 if (this.m_Data.Count == 0) return;
-                // This removes the last item in the list, whichever row was edited, and then
-                // clears the flag so later edits are left alone.
-                this.m_Data.Remove(this.m_Data.Last());
+                // This removes the row that was edited, and then clears the flag so later edits
+                // are left alone.
+                this.m_Data.Remove(this.standardGrid1.gvData.GetRow(e.RowHandle) as DistribPicVariable);
                 this.standardGrid1.gvData.RefreshData();
                 this.standardGrid1.gvData.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
                 m_isAdding = false;
@@ -333,9 +329,10 @@ namespace A
                     {
                         resultsGraphType = ResultsGraphType.烈度;
                     }
-                    // The row being edited still holds its old Key at this point, so choosing its
-                    // own current type again is also reported as a duplicate.
-                    if (this.m_Data.Select(x => x.Key).ToList().Contains(resultsGraphType))
+                    // The row being edited still holds its old Key at this point, so it is left
+                    // out of the check.
+                    object editedRow = this.standardGrid1.gvData.GetRow(e.RowHandle);
+                    if (this.m_Data.Where(x => !ReferenceEquals(x, editedRow)).Select(x => x.Key).ToList().Contains(resultsGraphType))
                     {
                         VL.NN(((BL)diy).O.O(GDN.O(76170)));
                         m_isAdding = true;
