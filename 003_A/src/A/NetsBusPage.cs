@@ -72,13 +72,10 @@ namespace A
                 dje.Items.Add(clearItem);
                 _ = dje.Items.Add("-", null);
                 string text = ((BL)diy).O.O("XGS_Common_EditDescriptions");
-                if (djj.GetSelectedRows().GetLength(0) == 1)
+                _ = dje.Items.Add(new ToolStripMenuItem(text, null, EditDescriptions_Click)
                 {
-                    _ = dje.Items.Add(new ToolStripMenuItem(text, null, EditDescriptions_Click)
-                    {
-                        Image = OZ.Edit_16x16
-                    });
-                }
+                    Image = OZ.Edit_16x16
+                });
                 RefreshData(null);
                 SetColumnCaptions();
             }
@@ -372,8 +369,11 @@ namespace A
             for (int i = 0; i < selectedRows.Length; i++)
             {
                 NetsBus netsBus = gridView.GetRow(selectedRows[i]) as NetsBus;
-                // GetRow gives null for group or new-item row handles, and the cast would then
-                // fail.
+                // GetRow gives null for group or new-item row handles, so those rows are skipped.
+                if (netsBus == null)
+                {
+                    continue;
+                }
                 netsBus.Enabled = !netsBus.Enabled;
             }
             // The grid control is rebound to the same source so the row styles are evaluated again
@@ -530,6 +530,7 @@ namespace A
             //
             djj.RowCellStyle += new RowCellStyleEventHandler(GridView_RowCellStyle);
             djj.CellValueChanging += new CellValueChangedEventHandler(GridView_CellValueChanging);
+            djj.CellValueChanged += new CellValueChangedEventHandler(GridView_CellValueChanged);
             //
             // djk
             //
