@@ -81,7 +81,7 @@ namespace A
                     // The fresh matrix is used when there is no linked record, its RLC text is
                     // null or empty, or reset is true. ResetMatrixRLC binds and configures the
                     // grid itself, and the lines below repeat that binding.
-                    this.ResetMatrixRLC(size, bro, null);
+                    this.ResetMatrixRLC(size, cells, cellType);
                 }
 
                 // The grid is rebound in both branches so it always shows the current bst.RLC.
@@ -100,7 +100,7 @@ namespace A
                 }
                 else
                 {
-                    this.ResetMatrixRLC(size, bro, null);
+                    this.ResetMatrixRLC(size, cells, cellType);
                 }
 
                 this.byd.DataSource = bst.RLC;
@@ -118,7 +118,7 @@ namespace A
                 }
                 else
                 {
-                    this.ResetMatrixRLC(size, bro, null);
+                    this.ResetMatrixRLC(size, cells, cellType);
                 }
 
                 this.byf.DataSource = bst.RLC;
