@@ -340,16 +340,15 @@ namespace A
             int iDProject = diy.Project.IDProject;
             ProjectVariable prjVariable = YB.krx(diy);
             int iD;
-            // A new IDZone is one more than the highest IDZone among enabled zones, or 1 when no
-            // zone is enabled. For example, enabled IDs 2 and 5 give 6. Disabled zones are not
-            // counted, so their IDs can be handed out again.
-            if (!diy.Project.ctx.SoilZoneItems.Local.Where((SoilZoneItems zone) => zone.Enabled).Any())
+            // A new IDZone is one more than the highest IDZone among all zones, enabled or
+            // disabled, or 1 when there is no zone. For example, IDs 2 and 5 give 6.
+            if (!diy.Project.ctx.SoilZoneItems.Local.Any())
             {
                 iD = 1;
             }
             else
             {
-                iD = diy.Project.ctx.SoilZoneItems.Local.Where((SoilZoneItems zone) => zone.Enabled).Max((SoilZoneItems zone) => zone.IDZone) + 1;
+                iD = diy.Project.ctx.SoilZoneItems.Local.Max((SoilZoneItems zone) => zone.IDZone) + 1;
             }
             SoilZoneItems obj = new SoilZoneItems
             {
