@@ -151,7 +151,7 @@ namespace A {
       ConductorSymbols CountrieId = (ConductorSymbols)gv.GetRow(gv.FocusedRowHandle); ;
       // Row objects come from the EF Local binding list, so GetRow returns the tracked entity
       // itself; this ID query's result is not used afterwards.
-      var POP = diy.Project.ctx.ConductorSymbols.Where(T => T.ID == CountrieId.ID).ToList();
+      var POP = CountrieId == null ? null : diy.Project.ctx.ConductorSymbols.Where(T => T.ID == CountrieId.ID).ToList();
       base.O(e);
     }
 
@@ -170,9 +170,10 @@ namespace A {
       }
 
       // Loop through each selected row and delete it
-      foreach (int rowHandle in selectedRows) {
+      object[] selectedObjects = selectedRows.Select(h => gv.GetRow(h)).ToArray();
+      foreach (object row in selectedObjects) {
         // Retrieve the row object 
-        ConductorSymbols CountrieId = (ConductorSymbols)gv.GetRow(rowHandle);
+        ConductorSymbols CountrieId = (ConductorSymbols)row;
 
         // This query's result is not read; each selected row still costs one database round trip.
         var POP = diy.Project.ctx.ConductorSymbols.Where(T => T.ID == CountrieId.ID).ToList();
