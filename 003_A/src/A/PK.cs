@@ -207,10 +207,9 @@ namespace A {
                     rlcValues[row * matrixSize + column].RValue = real;
                     rlcValues[row * matrixSize + column].XValue = imaginary;
 
-                    // The sign test reads the unrounded imaginary part, so a tiny negative value
-                    // still takes the capacitor branch even after imaginary was rounded to zero
-                    // above; that branch then divides by zero and yields positive infinity for C.
-                    if (result[row, column].Imaginary >= 0) {
+                    // The sign test reads the rounded imaginary part, so a tiny negative value
+                    // rounded to zero above takes the inductive branch.
+                    if (imaginary >= 0) {
                         // Inductive case: L = X / (2*pi*f). For X = 314.16 ohm at 50 Hz, L =
                         // 314.16 / 314.16 = 1 H.
                         rlcValues[row * matrixSize + column].LValue = imaginary / (2 * Math.PI * frequency);
