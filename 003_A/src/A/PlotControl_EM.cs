@@ -311,8 +311,8 @@ namespace A
             if (fwy != null) fwy.Dispose();
             if (fwz != null) fwz.Dispose();
             if (fxa != null) fxa.Dispose();
-            if (AN != null) AN.Dispose();
-            // This is a second Dispose call on AN.
+            if (fwx != null) fwx.Dispose();
+            // This is the Dispose call on AN.
             if (AN != null) AN.Dispose();
             if (NN != null) NN.Dispose();
 
