@@ -174,7 +174,7 @@ namespace A
         {
             // This overwrites the constructor's timestamp with the time the band prints, in
             // day-month-year format.
-            this.xrLabelFecha.Text = DateTime.Now.ToString("d-M-yyyy h:mm:ss");
+            this.xrLabelFecha.Text = DateTime.Now.ToString("d-M-yyyy H:mm:ss");
         }
 
         //Este metodo nos ayudad a dispoer de las imagens que ya no estan en uso
