@@ -93,6 +93,7 @@ namespace A
                 || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PowerLossesReal
                 || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.CurrentsReal
                 || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.FluxesReal
+                || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.LeakageCurrents
                 || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.LeakageCurrentsReal);
 
             bool mf =
@@ -1613,7 +1614,8 @@ namespace A
                     scalarValue = this.fio.PostPro.FD_AC_TSV.StepVoltages[column, row];
                     break;
 
-                // Shield_PSR_Latitude is not listed, so its cells read 0.
+                // The shield kinds read their cells from H1.
+                case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude:
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Longitude:
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude_PSH_Longitude:
                     scalarValue = this.fio.PostPro.AC_Shield.H1[column, row];
