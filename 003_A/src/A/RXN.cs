@@ -129,6 +129,7 @@ namespace A
 
             // To set a new cable in accordance with the selected conductor
             var rec = gvMain.GetRow(selectedRows[0]) as XGSLabData.db.LibCables;
+            if (rec == null) return;
 
             XW.DetailPanel.SetConductorFromLib(((BL)diy).O.O(GDN.O(95097)), rec.ID);
         }
