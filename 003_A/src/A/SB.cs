@@ -59,8 +59,7 @@ public class SB : MX
     void SB_MouseWheel(object? sender, MouseEventArgs e)
     {
         // Only Shift plus the wheel changes the font size; one notch steps by one point. Shrinking
-        // at small sizes has no lower bound here, and a non-positive size makes the Font
-        // constructor throw.
+        // stops before the size would become non-positive, which the Font constructor rejects.
         if (ModifierKeys != Keys.Shift) { return; }
         
         if (e.Delta > 0)
@@ -69,7 +68,7 @@ public class SB : MX
         }
         else
         {
-            if (e.Delta < 0)
+            if (e.Delta < 0 && richChat.Font.Size - 1 > 0)
             {
                 richChat.Font = new Font(richChat.Font.FontFamily, richChat.Font.Size - 1 );
             }
@@ -239,11 +238,11 @@ public class SB : MX
             }).Wait();
             Cursor = Cursors.Default;
         }
-        catch (Exception)
+        catch (Exception E)
         {
             Cursor = Cursors.Default;
-            // Unlike the other handlers, errors are rethrown after restoring the cursor.
-            throw;
+            // Like the other handlers, errors are reported after restoring the cursor.
+            VL.NN(E.Message);
         }
     }
     void btClear_Click(object? sender, EventArgs e)
