@@ -337,17 +337,19 @@ namespace A
 
                 RI = GC.XN(Va1_rms, lg_RI_rms, 0);
 
+                int top = 0;
                 for (int i = 0; i < 3; i++)
                 {
                     CorMin = Math.Max(RI[i, 0].Magnitude, CorMin);
                     CorMax = Math.Min(RI[i, 0].Magnitude, CorMax);
+                    if (RI[i, 0].Magnitude > RI[top, 0].Magnitude) top = i;
                 }
 
                 for (int i = 0; i < 3; i++)
                 {
-                    // CorMid picks a value between the extremes. With ties, the last matching
-                    // phase wins, and it can equal CorMin.
-                    if (CorMax <= RI[i, 0].Magnitude && CorMin >= RI[i, 0].Magnitude) 
+                    // CorMid is the highest level among the other two phases. With ties, it can
+                    // equal CorMin.
+                    if (i != top && RI[i, 0].Magnitude >= CorMid) 
                     {
                         CorMid = RI[i, 0].Magnitude;
                     }
@@ -533,14 +535,13 @@ namespace A
             else if (sender is DevExpress.XtraEditors.TextEdit)
             {
                 DevExpress.XtraEditors.TextEdit textEdit = sender as DevExpress.XtraEditors.TextEdit;
-                // Each field is checked against a lower bound on the edited box. The upper bound,
-                // however, is always checked on bqi and not on the sender.
+                // Each field is checked against a lower and an upper bound on the edited box.
                 if (textEdit.Name == GDN.O(106623) || textEdit.Name == GDN.O(68569) || textEdit.Name == GDN.O(106632) || textEdit.Name == GDN.O(106643) || textEdit.Name == GDN.O(106654))
                 {
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(100));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106665))
@@ -548,7 +549,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(5000000));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(5000000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106702))
@@ -556,7 +557,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(2000));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106721))
@@ -564,7 +565,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(100000));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106734))
@@ -572,7 +573,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(600));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(800));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(800));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106751))
@@ -580,7 +581,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(100));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
                     }
                 }
                 else if (textEdit.Name == GDN.O(68630))
@@ -588,7 +589,7 @@ namespace A
                     e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(8848));
+                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(8848));
                     }
                 }
                 else if (textEdit.Name == GDN.O(85364))
@@ -596,7 +597,7 @@ namespace A
                     e.Cancel = IL.XN(bos, (double)(-50));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(50));
+                        e.Cancel = IL.NN(bos, (double)(50));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106766))
@@ -612,7 +613,7 @@ namespace A
                         e.Cancel = IL.O(this.bpg, this.bqg);
                         if (!e.Cancel)
                         {
-                            e.Cancel = IL.NN(bqi, (double)(2000));
+                            e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
                         }
                     }
                 }
