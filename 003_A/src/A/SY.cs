@@ -206,10 +206,11 @@ namespace A
                 // The x axis is fixed at 0 to 100, so one unit spans (Width - 1) / 100 pixels; for
                 // the 1049-pixel chart that is 10.48 pixels per unit.
                 scaleX = (bitmap.Width - 1) / 100d;
-                // A flat series (all values equal) makes the range zero, so scaleY becomes
-                // infinity and the plotted y coordinates are undefined; an empty array makes Max()
+                // A flat series (all values equal) makes the range zero, so scaleY is set to zero
+                // and the curve is drawn as a flat line; an empty array makes Max()
                 // throw before anything is drawn.
-                scaleY = (bitmap.Height - 1) / (1.2 * (values.Max() - values.Min()));
+                double range = values.Max() - values.Min();
+                scaleY = range > 0 ? (bitmap.Height - 1) / (1.2 * range) : 0;
 
                 BEX.O(0, 100, ref minX, ref maxX, ref stepX);
                 // The y range is padded by 10% of the data range on each side; for values from 2
