@@ -272,6 +272,8 @@ namespace A
             GridColumn sTcut = view.Col("Tcut");
             GridColumn sNotes = view.Col("Notes");
             GridColumn sReference = view.Col("Reference");
+            GridColumn sMur = view.Col("Mur");
+            GridColumn sEpsr = view.Col("Epsr");
             // Null Notes and Reference become empty strings, so checksums and saves never see null
             // for them.
             row.Notes = row.Notes ?? "";
@@ -280,7 +282,7 @@ namespace A
             // and the first failure does not stop the rest.
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sRho, row.Tcut, Comparisons.Between, -10, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sTcut, row.Tcut, Comparisons.Between, -10, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValuesRange, "-10..0"});
             }
 
@@ -317,19 +319,19 @@ namespace A
             // This is the only check made for Sandy rows.
             if (row.Type == SoilType.Sandy.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sTcut, row.Rho, Comparisons.GreaterOrEqualsThan, 0, 0, Datos.ErrorWarning,
-                    new object[] {Datos.WayBadFormed, "Rho0"});
+                DLL.IsGreater(ref result, this.Owner, view, sRho, row.Rho, Comparisons.GreaterOrEqualsThan, 0, 0, Datos.ErrorWarning,
+                    new object[] {Datos.WayBadFormed, "Rho"});
             }
 
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sReference, row.Mur, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sMur, row.Mur, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValueLimits, ">1"});
             }
 
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sNotes, row.Epsr, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sEpsr, row.Epsr, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValueLimits, ">1"});
             }
 
