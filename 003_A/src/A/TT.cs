@@ -1004,7 +1004,9 @@ namespace A {
                 prmAnalysis.tm = MathHelper.DayFromMonth(int.Parse(tmDayEdit.Text), int.Parse(tmMonthEdit.Text));
                 prmAnalysis.tc = MathHelper.DayFromMonth(int.Parse(tcDayEdit.Text), int.Parse(tcMonthEdit.Text));
                 prmAnalysis.dff = double.Parse(diffusivityEdit.Text);
-                prmAnalysis.hfr = double.Parse(frostDepthEdit.Text);
+                double hfr;
+                double.TryParse(frostDepthEdit.Text, out hfr);
+                prmAnalysis.hfr = hfr;
                 CN();
                 globals.Status.Value = XGSLabStatusEnum.Modified;
 
@@ -1055,6 +1057,8 @@ namespace A {
                 {
                     mSoilItems.Add(CopyToTargetSoilItemByZ(tmItemSet, tmItemSet.idx));
                     mSoilItems.Last().Rho_lf = tmItemSet.Rho_lf;
+                    mSoilItems.Last().Rho_eff = tmItemSet.Rho_eff;
+                    mSoilItems.Last().Epsr_eff = tmItemSet.Epsr_eff;
                     mSoilItems.Last().Epsr_hf = tmItemSet.Epsr_hf;
                     mSoilItems.Last().h = tmItemSet.h;
                     mSoilItems.Last().z = tmItemSet.z;
@@ -1159,8 +1163,8 @@ namespace A {
                     rho_lf_avg = 0;
                     // Averages the reference resistivity times the factor over the layer's
                     // samples; past sample 2000 the factor is taken as 1. The loop runs totalSteps
-                    // + 1 times, so the sum is divided by one sample fewer than it adds.
-                    for (int i = count; i <= count + totalSteps; i++)
+                    // times, once per sample of the layer.
+                    for (int i = count; i < count + totalSteps; i++)
                     {
                         if (i <= 2000)
                             rho_lf_avg += rtLayer.Rho_lf * mSeasonalFactors[i] / totalSteps; 
