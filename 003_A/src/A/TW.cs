@@ -18,7 +18,7 @@ namespace A
         /// <summary>
         /// List of Line properties: first two are CiD elements here
         /// </summary>
-        private readonly List<JLX> selectedForceLines;
+        private readonly List<JLX> selectedForceLines = new List<JLX>();
 
         /// <summary>
         /// Id of the CiD
