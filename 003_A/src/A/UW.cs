@@ -64,7 +64,6 @@ namespace A {
                 // With nothing chosen, the dialog stays open and amt is left untouched.
                 if (comboBox.SelectedIndex < 0) return;
                 var selected = new bool [ 4 ];
-                var items = this.options.ToList ();
                 // OrderBy with ToList builds a new list, so the caller's list passed to the
                 // constructor is never reordered or shrunk. Callers must read the result from amt.
                 amt = amt.OrderBy (c => c.ID).ToList ();
@@ -72,6 +71,7 @@ namespace A {
                 // This runs the same handler the combo box fires on Leave, before the list is
                 // trimmed.
                 VN (this, null);
+                var items = this.options.ToList ();
 
                 // Each flag index matches the position of its option text as built in the
                 // constructor. The option texts must be composed exactly alike in both places for
@@ -96,7 +96,7 @@ namespace A {
                 // RemoveAt shifts later ones. Entry i survives only if flag i is set, so list
                 // position, after the sort by ID, lines up with option position.
                 for (int i = amt.Count () - 1; i >= 0; i--) {
-                    if (selected [ i ] == false) {
+                    if (i >= selected.Length || selected [ i ] == false) {
                         amt.RemoveAt (i);
                     }
                 }
