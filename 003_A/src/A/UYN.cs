@@ -405,7 +405,7 @@ namespace A
 
                 // The modulus sum adds the two moduli directly, rather than taking the modulus of
                 // the summed components.
-                project.PostPro.ResEMaF_TD.FmodSum_TD[index, 1] = project.PostPro.ResEMaF_TD.FmodMagn_TD[index, 1] + project.PostPro.ResEMaF_TD.FmodEle_TD[index, 1];
+                project.PostPro.ResEMaF_TD.FmodSum_TD[index, 1] = project.PostPro.ResEMaF_TD.FmodMagn_TD[index, 1] + eleFactor * project.PostPro.ResEMaF_TD.FmodEle_TD[index, 1];
             }
 
         }
