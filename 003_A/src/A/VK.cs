@@ -669,8 +669,8 @@ namespace A {
             }
             // Si se ha actualizado el área bajo pantalla
             if (scrnSChanged) {
-                // This reads the core count stored in the record, not the current combo text.
-                if (record.cndr_n == 1) {
+                // This reads the current core count from the combo text.
+                if (int.Parse(_cndrN.Text) == 1) {
                     // Si el diámetro bajo pantalla al cuadrado menos el área por 4 entre PI, es menor al diámetro del conductor al cuadrado
                     if (Math.Pow(scrnD, 2) - 4 * scrnS / Math.PI < Math.Pow(cndrD, 2)) {
                         // Actualiza el área bajo pantalla
