@@ -110,10 +110,9 @@ namespace A
                 textResult.Text += chSpace;
             else
             {
-                // Only the text before the first '(' is kept, and the new entry is appended after
-                // a separator. Any later entries are replaced, not accumulated.
-                textResult.Text = textResult.Text.Split('(')[0];
-                textResult.Text += GDN.O(29334) + chSpace;
+                // Existing entries are kept, and the new entry is appended after
+                // a separator, so entries accumulate.
+                textResult.Text = textResult.Text + GDN.O(29334) + chSpace;
             }
 
         }
