@@ -154,8 +154,12 @@ namespace A
 
         private void btnConsultar_Click(object sender, System.EventArgs e)
         {
-            // EditValue is null while nothing is picked (NullText is empty), so the unboxing cast
-            // throws if Accept is pressed before a selection.
+            // EditValue is null while nothing is picked (NullText is empty), so Accept does
+            // nothing until a selection is made.
+            if (lPrincipal.EditValue == null)
+            {
+                return;
+            }
             IDItem = (int)lPrincipal.EditValue;
 
             // Subscribers read IDItem in the handler, so it must be set before the event is raised
