@@ -848,7 +848,12 @@ namespace A
 					this.kuo(RegionCalcForm.LINE_CALC_EQU_LEGEND) ;
 				}
 
-				this.O(RegionCalcForm.LINE_CALC_TSE_LEGEND) ;
+				if (O == EnumPPRes.MF)
+					this.O(RegionCalcForm.MF_LEGEND_MOD) ;
+				else if (O == EnumPPRes.EQU)
+					this.O(RegionCalcForm.LINE_CALC_EQU_LEGEND) ;
+				else
+					this.O(RegionCalcForm.LINE_CALC_TSE_LEGEND) ;
 			}
 			catch (Exception ex)
 			{
