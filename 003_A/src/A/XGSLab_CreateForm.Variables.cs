@@ -132,12 +132,12 @@ namespace A
 			Point3D[] array2 = new Point3D[5];
 			// Width runs across the conductor and length along it. Example: width 2 and length 4
 			// give corners 1 to each side and 2 along.
-			array2[0] = intersection - 0.5 * width * array[0] - 0.5 * length * array[1];
-			array2[1] = intersection + 0.5 * width * array[0] - 0.5 * length * array[1];
-			array2[2] = intersection + 0.5 * width * array[0] + 0.5 * length * array[1];
-			array2[3] = intersection - 0.5 * width * array[0] + 0.5 * length * array[1];
+			array2[0] = intersection - 0.5 * width * array[0] - 0.5 * length * array[2];
+			array2[1] = intersection + 0.5 * width * array[0] - 0.5 * length * array[2];
+			array2[2] = intersection + 0.5 * width * array[0] + 0.5 * length * array[2];
+			array2[3] = intersection - 0.5 * width * array[0] + 0.5 * length * array[2];
 			// The fifth vertex repeats the first to close the outline.
-			array2[4] = intersection - 0.5 * width * array[0] - 0.5 * length * array[1];
+			array2[4] = intersection - 0.5 * width * array[0] - 0.5 * length * array[2];
 			for (int int_ = 0; int_ < array2.Length; int_++)
 			{
 				// The corners are converted back to model units after being built in project
