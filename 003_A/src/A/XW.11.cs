@@ -622,10 +622,10 @@ namespace A
                     double num5 = num2 + coil.UN * Math.Cos(coil.EN) * Math.Cos(coil.CN);
                     double num6 = o + coil.UN * Math.Sin(coil.EN) * Math.Cos(coil.CN);
                     double num7 = i - coil.UN * Math.Sin(coil.CN);
-                    double num8 = num2 - coil.RN * Math.Sin(coil.EN) * Math.Sin(coil.CN);
-                    double num9 = o + coil.RN * Math.Cos(coil.EN) * Math.Sin(coil.CN);
-                    double num10 = num2 + coil.UN * Math.Cos(coil.EN) * Math.Cos(coil.CN) - coil.RN * Math.Sin(coil.EN) * Math.Sin(coil.CN);
-                    double num11 = o + coil.UN * Math.Sin(coil.EN) * Math.Cos(coil.CN) + coil.RN * Math.Cos(coil.EN) * Math.Sin(coil.CN);
+                    double num8 = num2 - coil.RN * Math.Sin(coil.EN);
+                    double num9 = o + coil.RN * Math.Cos(coil.EN);
+                    double num10 = num2 + coil.UN * Math.Cos(coil.EN) * Math.Cos(coil.CN) - coil.RN * Math.Sin(coil.EN);
+                    double num11 = o + coil.UN * Math.Sin(coil.EN) * Math.Cos(coil.CN) + coil.RN * Math.Cos(coil.EN);
                     xd1 = Math.Min(num2, num5);
                     xd1 = Math.Min(xd1, num8);
                     xd1 = Math.Min(xd1, num10);
