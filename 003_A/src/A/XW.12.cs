@@ -118,14 +118,17 @@ namespace A
 					{
 						gwk.SavePostProcessingResults(EnumPPRes.Conducted, false, true, false, false);
 					}
-					// Unlike the TSVLineInduced case, this dereferences DetailPanel directly and
-					// also runs when the scheduler is on.
-					XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
-					if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
+					// As in the TSVLineInduced case, the panel is updated only when it exists and
+					// the scheduler is off.
+					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
-						gwk.AN(EnumPPRes.Conducted, false, false);
+						XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
+						if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
+						{
+							gwk.AN(EnumPPRes.Conducted, false, false);
+						}
+						XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
 					}
-					XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
 					break;
 				case CalculationType.TSVArea:
 					// Area sweeps post-process every step, but open results and switch the panel
