@@ -376,7 +376,7 @@ namespace A
                                         ltc.ImaginaryValues, NN, ltc.ZoneNames, s, moApp.Settings.O);
                                 }
                                 else
-                                    this.O(e, f, EnumerationGraph.Ef);
+                                    this.O(e, f, EnumerationGraph.Ep);
                             }
                         }
                         break;
