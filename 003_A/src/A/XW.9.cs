@@ -440,8 +440,8 @@ namespace A
 
                     // A ShieldPro study that already has results also has its result file copied
                     // next to the new project. The target folder is created when needed, and the
-                    // copy is skipped when there is no source file. File.Copy throws if the target
-                    // file already exists.
+                    // copy is skipped when there is no source file. An existing target file is
+                    // overwritten.
                     if (moApp.Module == XGSLabModule.ShieldPro)
                     {
                         if (moApp.Status.Value == XGSLabStatusEnum.Resultado)
@@ -461,7 +461,7 @@ namespace A
                                     System.IO.Directory.CreateDirectory(targetFolder);
                                 }
 
-                                System.IO.File.Copy(sourceFile, targetFile);
+                                System.IO.File.Copy(sourceFile, targetFile, true);
                             }
                         }
                     }
