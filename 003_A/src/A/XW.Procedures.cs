@@ -608,11 +608,11 @@ namespace A
                     intDecimals = intDecimals + 1;
 
                     // The loop exits after one pass whenever Vmin1 is non-zero at 2 decimals.
-                    // Otherwise it keeps adding decimals until Bmin is non-zero, which never
-                    // happens if Vmin1 is exactly 0.
+                    // Otherwise it keeps adding decimals until Bmin is non-zero, and stops at
+                    // once if Vmin1 is exactly 0.
                     if (System.Math.Round(Vmin1, 2) != 0) break;
                 } 
-                while (cd_mf.lc_mf_Bmin == 0);
+                while (cd_mf.lc_mf_Bmin == 0 && Vmin1 != 0);
 
                 // Overwrites whatever the loop above produced, so the stored Bmin always has 2
                 // decimals. A small Vmin1 such as 0.004 is stored as 0.
