@@ -347,7 +347,7 @@ namespace A
             if (iG?.Project?.ctx == null)
                 return true;
             // Materialised once so the duplicate-description loop below runs against a fixed list.
-            var ltransformers = iG.Project.ctx.LibTransformers3W.ToList();
+            var ltransformers = iG.Project.ctx.LibTransformers3W.Local.ToList();
             GridView currentGridViewLTransformers3W = sender as GridView;
             string desc;
             bool isValid = true;
@@ -487,7 +487,7 @@ namespace A
             // eror si descripcion es repetido
             foreach (var a in ltransformers)
             {
-                if (u3w.ID != a.ID)
+                if (!ReferenceEquals(u3w, a))
                 {
                     desc = a.Description;
                     if (u3w.Description == desc)
