@@ -78,7 +78,7 @@ namespace A
 
             // Lookups are filled only while a project context exists. YNN_Enter calls this again
             // each time the form gets focus.
-            if (ctx.Project.ctx == null) return;
+            if (ctx.Project == null || ctx.Project.ctx == null) return;
 
             // Each lookup editor lists only some values. Cross-section types are limited to enum
             // value 0, shapes and bundle arrangements to 0 and 1, and conductor types to Normal,
@@ -607,6 +607,7 @@ e)
                     // Entering a diameter makes the row round, so the rectangle dimensions are
                     // zeroed. Otherwise the validation and area rules for both shapes would apply
                     // to the same row.
+                    cur_row.IdCondType2 = (int)LibMz2_TypeEnum.TLD;
                     cur_row.mchn_b = 0;
                     cur_row.mchn_c = 0;
 
@@ -621,6 +622,7 @@ e)
                 {
                     // Entering a width or height makes the row rectangular, so the diameter is
                     // zeroed.
+                    cur_row.IdCondType2 = (int)LibMz2_TypeEnum.RCT;
                     cur_row.mchn_d = 0;
 
                     if (cur_row.IdCondType3 == (int)LibMz3_TypeEnum.Simple)
