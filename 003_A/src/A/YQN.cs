@@ -62,10 +62,9 @@ namespace A
         // the loop.
         var aVN = _undoStack.Peek();
 
-        // Counts every entry in the stack with the same mark as the top one, not only a contiguous
-        // run; entries with that mark lower down also count, so entries above them with other
-        // marks may be popped too.
-        int bes = _undoStack.Count(x => x.Mark == aVN.Mark);
+        // Counts only the contiguous run of entries from the top that share the top entry's mark;
+        // entries with that mark lower down, below entries with other marks, are not counted.
+        int bes = _undoStack.TakeWhile(x => x.Mark == aVN.Mark).Count();
 
         // Pops in reverse order of recording, so the newest change in the group is reverted first.
         // With a top mark of "move" and three "move" entries, three entries are popped.
