@@ -621,6 +621,19 @@ namespace A
 
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5b = new CompactMatrix(idx, idx + 1, 1 / (d1 * this.O[idx + 1, 1]));
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6b = new CompactMatrix(idx, idx + 1, 2 * m5b.Value);
+
+            fdv.O(idx, idx - 1, m1a.Value);
+            fdv.O(idx, idx, m1b.Value);
+            this.AN.O(idx, idx, m2a.Value);
+            this.AN.O(idx, idx + 1, m2b.Value);
+            this.NN.O(idx, idx - 1, m3a.Value);
+            JN.O(idx, idx - 1, m4a.Value);
+            this.NN.O(idx, idx, m3b.Value);
+            fdx.O(idx, idx, m4b.Value);
+            fdw.O(idx, idx, m5a.Value);
+            CN.O(idx, idx, m6a.Value);
+            fdw.O(idx, idx + 1, m5b.Value);
+            EN.O(idx, idx + 1, m6b.Value);
           }
 
           if (element.se == 1 || element.se == 2) // node between lines
@@ -655,15 +668,20 @@ namespace A
             }
 
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m1a = new CompactMatrix(idx, idx, -2 * (c1 - 1) / (c1 * this.O[idx, 1]));
+            fdv.O(idx, idx, m1a.Value);
 
             if (element.se == 1)
             {
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m1b = new CompactMatrix(idx, idx, 2 / (d1 * this.O[idx + 1, 1]));
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m1c = new CompactMatrix(idx, idx + 1, -2 / (d1 * this.O[idx + 1, 1]));
+              this.AN.O(idx, idx, m1b.Value);
+              this.AN.O(idx, idx + 1, m1c.Value);
             }
 
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m3a = new CompactMatrix(idx, idx, (c1 - 1) / (c1 * this.O[idx, 1]));
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m4a = new CompactMatrix(idx, idx, 2 * m3a.Value);
+            this.NN.O(idx, idx, m3a.Value);
+            fdx.O(idx, idx, m4a.Value);
 
             if (element.se == 1)
             {
@@ -672,6 +690,10 @@ namespace A
 
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m4e = new CompactMatrix(idx, idx + 1, 1 / (d1 * this.O[idx + 1, 1]));
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m4f = new CompactMatrix(idx, idx + 1, 2 / (d1 * this.O[idx + 1, 1]));
+              fdw.O(idx, idx, m4c.Value);
+              CN.O(idx, idx, m4d.Value);
+              fdw.O(idx, idx + 1, m4e.Value);
+              EN.O(idx, idx + 1, m4f.Value);
             }
 
             nl1 = ffh.Nodes.ffr.Where(o => o.O == nodeCounter).ToList(); // node list for right node.
@@ -692,44 +714,56 @@ namespace A
                   if (exElem1.dv_N > 1) // not isolated element
                   {
                     PRIROBEXLibrary.Classes.Matrix.CompactMatrix m1b = new CompactMatrix(element.idx, nl1[el1].XN + exElem1.dv_N, new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] - 1), 0) / (c1 * dN));
+                    fdv.O(element.idx, nl1[el1].XN + 1, n1a.Value);
+                    fdv.O(element.idx, nl1[el1].XN + exElem1.dv_N, m1b.Value);
                   }
                   else
                   {
                     // Isolated element: the end term is added into the start-column value, as in
                     // the method above.
                     n1a.Value += new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] - 1), 0) / (c1 * dN);
+                    fdv.O(element.idx, nl1[el1].XN + 1, n1a.Value);
                   }
                   PRIROBEXLibrary.Classes.Matrix.CompactMatrix m2a = new CompactMatrix(element.idx, nl1[el1].XN + 1, new Complex((-node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx]) * (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] + 1), 0) / (new Complex(2, 0) * c1 * dO));
                   if (exElem1.dv_N > 1)// not isolated element
                   {
+                    this.NN.O(element.idx, nl1[el1].XN + 1, m2a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix n3a = new CompactMatrix(element.idx, nl1[el1].XN + 1, new Complex(2, 0) * m2a.Value);
+                      fdx.O(element.idx, nl1[el1].XN + 1, n3a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m3b = new CompactMatrix(element.idx, nl1[el1].XN + 1, new Complex(2, 0) * m2a.Value);
+                      JN.O(element.idx, nl1[el1].XN + 1, m3b.Value);
                     }
                     PRIROBEXLibrary.Classes.Matrix.CompactMatrix n4a = new CompactMatrix(element.idx, nl1[el1].XN + exElem1.dv_N, new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] - 1), 0) / (new Complex(2, 0) * c1 * dN));
+                    this.NN.O(element.idx, nl1[el1].XN + exElem1.dv_N, n4a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5a = new CompactMatrix(element.idx, nl1[el1].XN + exElem1.dv_N, new Complex(2, 0) * n4a.Value);
+                      fdx.O(element.idx, nl1[el1].XN + exElem1.dv_N, m5a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5b = new CompactMatrix(element.idx, nl1[el1].XN + exElem1.dv_N, new Complex(2, 0) * n4a.Value);
+                      JN.O(element.idx, nl1[el1].XN + exElem1.dv_N, m5b.Value);
                     }
                   }
                   else
                   {
                     m2a.Value += new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] - 1), 0) / (new Complex(2, 0) * c1 * dN);
+                    this.NN.O(element.idx, nl1[el1].XN + 1, m2a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5a = new CompactMatrix(element.idx, nl1[el1].XN + 1, new Complex(2, 0) * m2a.Value);
+                      fdx.O(element.idx, nl1[el1].XN + 1, m5a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit1[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5b = new CompactMatrix(element.idx, nl1[el1].XN + 1, new Complex(2, 0) * m2a.Value);
+                      JN.O(element.idx, nl1[el1].XN + 1, m5b.Value);
                     }
                   }
                 }
@@ -772,9 +806,12 @@ namespace A
             {
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m2a = new CompactMatrix(idx, idx - 1, 2 / (c1 * this.O[idx - 1, 1]));
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m2b = new CompactMatrix(idx, idx, -2 / (c1 * this.O[idx - 1, 1]));
+              fdv.O(idx, idx - 1, m2a.Value);
+              fdv.O(idx, idx, m2b.Value);
             }
 
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m3a = new CompactMatrix(idx, idx, 2 * (d1 - 1) / (d1 * this.O[idx, 1]));
+            this.AN.O(idx, idx, m3a.Value);
 
             if (element.se == -1)
             {
@@ -783,10 +820,16 @@ namespace A
 
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5a = new CompactMatrix(idx, idx, 1 / (c1 * this.O[idx - 1, 1]));
               PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6a = new CompactMatrix(idx, idx, 2 / (c1 * this.O[idx - 1, 1]));
+              this.NN.O(idx, idx - 1, m3b.Value);
+              JN.O(idx, idx - 1, m4a.Value);
+              this.NN.O(idx, idx, m5a.Value);
+              fdx.O(idx, idx, m6a.Value);
             }
 
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m7a = new CompactMatrix(idx, idx, (d1 - 1) / (d1 * this.O[idx, 1]));
             PRIROBEXLibrary.Classes.Matrix.CompactMatrix m7b = new CompactMatrix(idx, idx, 2 * m7a.Value);
+            fdw.O(idx, idx, m7a.Value);
+            CN.O(idx, idx, m7b.Value);
 
             if (nl2 != null)
             {
@@ -805,44 +848,56 @@ namespace A
                   if (exElem1.dv_N > 1) // not isolated element
                   {
                     PRIROBEXLibrary.Classes.Matrix.CompactMatrix m4b = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(-node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] - 1), 0) / (d1 * dN));
+                    this.AN.O(element.idx, nl2[el1].XN + 1, m4a.Value);
+                    this.AN.O(element.idx, nl2[el1].XN + exElem1.dv_N, m4b.Value);
                   }
                   else
                   {
                     // Isolated element, circuit two: the end term is subtracted into the
                     // start-column value.
                     m4a.Value -= new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] - 1), 0) / (d1 * dN);
+                    this.AN.O(element.idx, nl2[el1].XN + 1, m4a.Value);
                   }
                   PRIROBEXLibrary.Classes.Matrix.CompactMatrix m5a = new CompactMatrix(element.idx, nl2[el1].XN + 1, new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] + 1), 0) / (new Complex(2, 0) * d1 * dO));
                   if (exElem1.dv_N > 1) // not isolated element
                   {
+                    fdw.O(element.idx, nl2[el1].XN + 1, m5a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6a = new CompactMatrix(element.idx, nl2[el1].XN + 1, new Complex(2, 0) * m5a.Value);
+                      CN.O(element.idx, nl2[el1].XN + 1, m6a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6b = new CompactMatrix(element.idx, nl2[el1].XN + 1, new Complex(2, 0) * m5a.Value);
+                      EN.O(element.idx, nl2[el1].XN + 1, m6b.Value);
                     }
                     PRIROBEXLibrary.Classes.Matrix.CompactMatrix n7a = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(-node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] - 1), 0) / (new Complex(2, 0) * d1 * dN));
+                    fdw.O(element.idx, nl2[el1].XN + exElem1.dv_N, n7a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m8a = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(2, 0) * n7a.Value);
+                      CN.O(element.idx, nl2[el1].XN + exElem1.dv_N, m8a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m8b = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(2, 0) * n7a.Value);
+                      EN.O(element.idx, nl2[el1].XN + exElem1.dv_N, m8b.Value);
                     }
                   }
                   else
                   {
                     m5a.Value -= new Complex(node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] * (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] - 1), 0) / (new Complex(2, 0) * d1 * dN);
+                    fdw.O(element.idx, nl2[el1].XN + 1, m5a.Value);
                     if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == -1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6a = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(2, 0) * m5a.Value);
+                      CN.O(element.idx, nl2[el1].XN + exElem1.dv_N, m6a.Value);
                     }
                     else if (node_balance_reciprocal_for_unit_imp_matrix_circuit2[sOuterDiagonal, exElem1.idx] == 1)
                     {
                       PRIROBEXLibrary.Classes.Matrix.CompactMatrix m6b = new CompactMatrix(element.idx, nl2[el1].XN + exElem1.dv_N, new Complex(2, 0) * m5a.Value);
+                      EN.O(element.idx, nl2[el1].XN + exElem1.dv_N, m6b.Value);
                     }
                   }
                 }
