@@ -40,6 +40,10 @@ namespace A
 
 		private CKN lineGraph;
 
+		private Image animationFrame;
+
+		private Graphics animationGraphics;
+
 		
 		private FD_LC_TSV tsvData = new FD_LC_TSV();
 
@@ -1952,6 +1956,7 @@ namespace A
 			}
 			this.timeLabel.Text = VL.XN(this.currentTime.ToString(GDN.O(9039))) + GDN.O(166615);
 			this.graphPictureBox.Image = this.lineGraph.AN;
+			this.SwapAnimationFrame();
 		}
 		
 		public void DrawMfFrame(int frame)
@@ -1982,6 +1987,7 @@ namespace A
 			}
 			this.timeLabel.Text = VL.XN(this.currentTime.ToString(GDN.O(9039))) + GDN.O(166615);
 			this.graphPictureBox.Image = this.lineGraph.AN;
+			this.SwapAnimationFrame();
 		}
 		
 		public void DrawEfFrame(int frame)
@@ -2010,6 +2016,21 @@ namespace A
 			}
 			this.timeLabel.Text = VL.XN(this.currentTime.ToString(GDN.O(9039))) + GDN.O(166615);
 			this.graphPictureBox.Image = this.lineGraph.AN;
+			this.SwapAnimationFrame();
+		}
+
+		private void SwapAnimationFrame()
+		{
+			if (this.animationGraphics != null)
+			{
+				this.animationGraphics.Dispose();
+			}
+			if (this.animationFrame != null)
+			{
+				this.animationFrame.Dispose();
+			}
+			this.animationGraphics = this.lineGraph.fuk;
+			this.animationFrame = this.lineGraph.AN;
 		}
 		 
         
