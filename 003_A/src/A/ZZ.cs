@@ -248,14 +248,20 @@ namespace A
       result = 0;
       string[] strArray1 = current.Split(new char[1]{ '.' });
       string[] strArray2 = latest.Split(new char[1]{ '.' });
-      for (int index = 0; index < strArray2.Length; ++index)
+      for (int index = 0; index < Math.Max(strArray1.Length, strArray2.Length); ++index)
       {
-        if (int.Parse(strArray1[index]) < int.Parse(strArray2[index]))
+        int part1 = 0;
+        int part2 = 0;
+        if (index < strArray1.Length)
+          int.TryParse(strArray1[index], out part1);
+        if (index < strArray2.Length)
+          int.TryParse(strArray2[index], out part2);
+        if (part1 < part2)
         {
           result = -1;
           break;
         }
-        if (int.Parse(strArray1[index]) > int.Parse(strArray2[index]))
+        if (part1 > part2)
         {
           result = 1;
           break;
