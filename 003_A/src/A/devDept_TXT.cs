@@ -89,8 +89,7 @@ namespace A
                 stDevisation == XGSLabGlobals.Enums.EnumerationGraph.egFachada1)
             {
                 // For these graphs the prefix also carries the index, e.g. name "|" 003 "|", so
-                // the tag is longer than the plain "name," form and ParseTagInfo offsets must
-                // match the format actually produced.
+                // the tag is longer than the plain "name," form; ParseTagInfo reads both forms.
                 prefix = GraphName + "|" + Index.ToString("000") + "|";
             }
             return prefix;
@@ -102,13 +101,20 @@ namespace A
             {
                 Reset();
 
-                // Tag layout is fixed-position: five characters of graph name, index at offsets
-                // 6-7, number at 9-10, suffix at 11-13. A tag shorter than 14 characters throws,
-                // the error is only logged, and the fields stay partly reset.
-                GraphName = tag.Substring(0, 5);
-                Index = int.Parse(tag.Substring(6, 2));
-                Number = int.Parse(tag.Substring(9, 2));
-                Suffix = tag.Substring(11, 3);
+                // Tag layout follows GetPrefix: graph name, then "," or "|index|", then a
+                // three-digit number and the suffix. A malformed tag throws, the error is only
+                // logged, and the fields stay partly reset.
+                int sep = tag.IndexOfAny(new[] { ',', '|' });
+                GraphName = tag.Substring(0, sep);
+                string rest = tag.Substring(sep + 1);
+                if (tag[sep] == '|')
+                {
+                    int sep2 = rest.IndexOf('|');
+                    Index = int.Parse(rest.Substring(0, sep2));
+                    rest = rest.Substring(sep2 + 1);
+                }
+                Number = int.Parse(rest.Substring(0, 3));
+                Suffix = rest.Substring(3);
 
             }
             catch (Exception excp)
