@@ -181,9 +181,9 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
 
             Factor_q = Fco(MechDataDbSelected);
 
-            // XGSA_FD_Force is always set to an array, so the IEC branch at 180 is never taken.
-            // Both elements must hold values, or .Value throws.
-            if (XGSA_FD_Force != null)
+            // XGSA_FD_Force is always set to an array, so the IEC branch is taken when either
+            // element holds no value.
+            if (XGSA_FD_Force != null && XGSA_FD_Force[0].HasValue && XGSA_FD_Force[1].HasValue)
             {
                 // The per-metre FD force is scaled to the span and to the peak, since it is
                 // computed for a 1 A-normalised current (Ik²).
@@ -286,7 +286,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
                 TotalCondStress = Math.Sqrt(Math.Pow(sigma_k_jyy, 2) + Math.Pow(sigma_k_jxx, 2));
                 DLStress = Math.Sqrt(Math.Pow(sigma_g_jyy, 2) + Math.Pow(sigma_g_jxx, 2));
                 MainCondStress = Math.Sqrt(Math.Pow(sigma_k_jyy, 2) + Math.Pow(sigma_k_jxx, 2) - Math.Pow(SubCondStress, 2)
-                    - 2 * SubCondStress * MainCondStress);
+                    - 2 * SubCondStress * (MainCondStress - SubCondStress));
             }
             else
             {
@@ -306,13 +306,13 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
 
             // The support force on one axis uses the frequency ratio of the other axis, in line
             // with the crossed axis pairing above.
-            FxxTot_A = V1 * (f_mc_jxx)
+            FxxTot_A = V1 * (f_mc_jyy)
                 * Vtfc(Fcm_over_f_Jyy, SCTypeSelected == ShortCircuitType.Trifase) * Fapplied_xx_yy[0];
-            FxxTot_B = V2 * (f_mc_jxx) * Vtfc(Fcm_over_f_Jyy, SCTypeSelected == ShortCircuitType.Trifase)
+            FxxTot_B = V2 * (f_mc_jyy) * Vtfc(Fcm_over_f_Jyy, SCTypeSelected == ShortCircuitType.Trifase)
                 * Fapplied_xx_yy[0];
-            FyyTot_A = V1 * (f_mc_jyy) * Vtfc(Fcm_over_f_Jxx, SCTypeSelected == ShortCircuitType.Trifase)
+            FyyTot_A = V1 * (f_mc_jxx) * Vtfc(Fcm_over_f_Jxx, SCTypeSelected == ShortCircuitType.Trifase)
                 * Fapplied_xx_yy[1];
-            FyyTot_B = V2 * (f_mc_jyy) * Vtfc(Fcm_over_f_Jxx, SCTypeSelected == ShortCircuitType.Trifase)
+            FyyTot_B = V2 * (f_mc_jxx) * Vtfc(Fcm_over_f_Jxx, SCTypeSelected == ShortCircuitType.Trifase)
                 * Fapplied_xx_yy[1];
 
             cfo.Expanded = true;
@@ -635,7 +635,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
                 else
                 {
                     x = (i - 1) * ((double)db.Dext.Value + (double)db.Clearance.Value);
-                    sum = sum + x;
+                    sum = sum + 1 / x;
                 }
             }
             return 1 / sum;
