@@ -451,7 +451,7 @@ namespace VeldaVik.Class
 							TranslateZ(blockReference, importData.Deltaz);
 							Pr.CadManager.CreateImportLayer(importData, null, false);
 							Point3D insertionPoint = blockReference.InsertionPoint;
-							Point3D point3D = blockReference.InsertionPoint;
+							Point3D point3D = new Point3D(insertionPoint.X, insertionPoint.Y, insertionPoint.Z);
 							// The rod hangs straight down RodL metres from the insertion point.
 							// With Z 0 and RodL 3, it runs from Z 0 to Z -3.
 							point3D.Z = point3D.Z - importData.RodL;
