@@ -32,6 +32,7 @@ namespace XGSLab.replicas
         }
         public SaturationCalculation(XGSReportProject xtraProject) : base(xtraProject)
         {
+            InitializeComponent();
             TopMargin.Visible = false;
         }
         public override void SetReplicaTitle(object title)
