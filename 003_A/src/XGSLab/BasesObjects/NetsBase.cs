@@ -287,8 +287,9 @@ namespace XGSLab.BasesObjects
 						cell1 = nr[i].CellNum;
 						cellcurrent = 0;
 						cellcurrent += new Complex(nr[i].I_Re, nr[i].I_Im);
-						cellvoltage = 0;
-						cellpower = 0;
+						cellvoltage = CellVoltage(cell, cellcurrent, globals);
+						cellpower = new Complex(cellvoltage.Real * cellcurrent.Real + cellvoltage.Imaginary * cellcurrent.Imaginary,
+							cellvoltage.Imaginary * cellcurrent.Real - cellvoltage.Real * cellcurrent.Imaginary);
 					}
 
 					portnum = Math.Abs(nr[i].PortNum);
@@ -316,6 +317,19 @@ namespace XGSLab.BasesObjects
 			{
 				resultStr = ex.Message;
 				return false;
+			}
+		}
+
+		private static Complex CellVoltage(NetsCell cell, Complex current, Globals globals)
+		{
+			switch ((Enums.CellType)cell.IDType)
+			{
+				case Enums.CellType.Source:
+					return current * new Complex(cell.NetsSource.First().Ze_Re, 2 * Math.PI * globals.FreqTest * cell.NetsSource.First().Le - 1 / (2 * Math.PI * globals.FreqTest * cell.NetsSource.First().Ce));
+				case Enums.CellType.TImp:
+					return current * new Complex(cell.NetsTransImp.First().Ze_Re, 2 * Math.PI * globals.FreqTest * cell.NetsTransImp.First().Le - 1 / (2 * Math.PI * globals.FreqTest * cell.NetsTransImp.First().Ce));
+				default:
+					return 0;
 			}
 		}
 
