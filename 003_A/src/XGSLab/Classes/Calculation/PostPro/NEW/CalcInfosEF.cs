@@ -78,8 +78,15 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             // X, Y, Z and Val for 3D graph
             for (var i = 0; i < cpAc.moE3D.Count; i++)
             {
-                // The loop appends to Val[i] and the other lists, so those rows must already exist
-                // with an index i for every row of moE3D.
+                // A new row is added to Val and the other lists for every row of moE3D before the
+                // loop appends to it.
+                Val.Add(new List<MyComplex>());
+                ValX.Add(new List<MyComplex>());
+                ValY.Add(new List<MyComplex>());
+                ValZ.Add(new List<MyComplex>());
+                X.Add(new List<float>());
+                Y.Add(new List<float>());
+                Z.Add(new List<float>());
                 for (var j = 0; j < cpAc.moE3D[i].Count; j++)
                 {
                     // The same moE3D value is copied into the total field and into all three
