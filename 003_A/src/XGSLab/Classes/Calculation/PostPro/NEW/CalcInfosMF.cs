@@ -56,10 +56,17 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
             // In the old format each point has a single complex value. It is copied into the total
             // and into all three component lists, so Val, ValX, ValY and ValZ hold the same
-            // number. The m-th inner lists must already exist, because Add is called on them by
-            // index.
+            // number. The m-th inner lists are created when missing, because Add is called on them
+            // by index.
             for (int m = 0; m < obj.moM3D.Count; m++)
             {
+                if (this.Val.Count <= m) this.Val.Add(new List<MyComplex>());
+                if (this.ValX.Count <= m) this.ValX.Add(new List<MyComplex>());
+                if (this.ValY.Count <= m) this.ValY.Add(new List<MyComplex>());
+                if (this.ValZ.Count <= m) this.ValZ.Add(new List<MyComplex>());
+                if (this.X.Count <= m) this.X.Add(new List<float>());
+                if (this.Y.Count <= m) this.Y.Add(new List<float>());
+                if (this.Z.Count <= m) this.Z.Add(new List<float>());
                 for (int i = 0; i < obj.moM3D[m].Count; i++)
                 {
                     this.Val[m].Add(obj.moM3D[m][i]);
