@@ -287,6 +287,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
