@@ -360,7 +360,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                                 // set to null afterwards. In that case the entries stay at zero.
                                 if (Uss != null)
                                 {
-                                    tmuss[j] = new Complex(Uss[i][j].Real, Uss[i][j].Imaginary) * (Complex)projCtx.IN;
+                                    tmuss[j] = new Complex(Uss[i][j].Real, Uss[i][j].Imaginary);
                                 }
                                 // Coordinates are filled once from row 0. The same arrays are
                                 // shared by every sample object created below.
