@@ -13,6 +13,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     /// positions.
     /// </summary>
     [Serializable]
+    [XmlInclude(typeof(ExportVector))]
     public class ExportScalar
     {
         public List<List<MyComplex>> Val { get; set; } = new List<List<MyComplex>>();
@@ -23,8 +24,8 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     }
 
     /// <summary>
-    /// XmlInclude lets XML serialization handle the base type when a vector instance is stored
-    /// through it.
+    /// A vector instance stored through the base type is known to XML serialization by the
+    /// XmlInclude on ExportScalar.
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(ExportScalar))]
