@@ -551,8 +551,8 @@ namespace XGSLab.CondForms
                 List<Connections> SCRows = new List<Connections>();
                 // The connections are fetched twice, once for the conductors being hidden and once
                 // for those being shown. Each connection whose from_id or to_id matches a toggled
-                // conductor has its own Enabled flag inverted, so connections follow their
-                // conductors.
+                // conductor has its Enabled flag set to the new state, so connections follow their
+                // conductors; a connection touching a hidden conductor stays disabled.
                 SCRows = DBService.GetConnections(diy);
                 List<Connections> SCRowsHide = new List<Connections>();
                 SCRowsHide = DBService.GetConnections(diy);
@@ -594,7 +594,7 @@ namespace XGSLab.CondForms
                 {
                     if ((iListIdVisible.Contains(iRow.to_id)) || (iListIdVisible.Contains(iRow.from_id)))
                     {
-                        iRow.Enabled = !iRow.Enabled;
+                        iRow.Enabled = false;
                     }
 
 
@@ -604,7 +604,7 @@ namespace XGSLab.CondForms
                 {
                     if ((iListIdHide.Contains(iRow.to_id)) || (iListIdHide.Contains(iRow.from_id)))
                     {
-                        iRow.Enabled = !iRow.Enabled;
+                        iRow.Enabled = diy.Project.ctx.Conductors.Local.Where(c => c.ID == iRow.to_id || c.ID == iRow.from_id).All(c => c.Enabled);
                     }
 
 
