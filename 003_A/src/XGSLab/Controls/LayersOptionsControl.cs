@@ -169,7 +169,7 @@ namespace XGSLab.Controls
             {
             if (e.Column.FieldName == "FragmLevel")
                 {
-                var row = (sender as DXGrid).GetRow(e.ListSourceRowIndex) as XGLLayers.LayersOptions;
+                var row = e.Row as XGLLayers.LayersOptions;
 
                 if (row != null && e.IsGetData)
                     e.Value = (int)row.FragmLevel;
@@ -191,14 +191,14 @@ namespace XGSLab.Controls
                 {
                 // EditValue holds the int Key; Enum.TryParse accepts its numeric text, so 3 maps
                 // to the Level member with value 3 even if that value is not defined.
-                if (Enum.TryParse(lookUp.EditValue.ToString(), out Level res))
+                if (Enum.TryParse(lookUp.EditValue?.ToString(), out Level res))
                     {
                     row.FragmLevel = res;
                     row.Apply = true;
 
                     // Refresh all records
                     if (row.FragmLevel == Level.NoCalcolo)
-                        RefreshData();
+                        gvLayersFragm.RefreshData();
                     }
                 }
 
