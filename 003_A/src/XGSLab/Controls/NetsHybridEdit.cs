@@ -479,7 +479,14 @@ namespace XGSLab.Controls
         }
         public virtual void SaveRecord(NavigatorButtonClickEventArgs e)
         {
-            SaveChanges();
+            try
+            {
+                SaveChanges();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
         }
         public virtual void DuplicateRecord(NavigatorButtonClickEventArgs e)
         {
@@ -521,7 +528,7 @@ namespace XGSLab.Controls
         }
 
         /// <summary>
-        /// Save errors are swallowed, so a failed save leaves no trace here.
+        /// Save errors are passed on to the caller.
         /// </summary>
         public void SaveChanges()
         {
@@ -531,6 +538,7 @@ namespace XGSLab.Controls
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
