@@ -160,14 +160,14 @@ namespace XGSLab.Controls
         /// </summary>
         public void Initialize(IG aoApp, string sSettings, CellType oType, bool bLineDescrFav = false)
         {
-            // The settings string must match a ProjectUnits member name, or Enum.Parse throws.
-            mUnit = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), aoApp.Settings.FN);
-
             moApp = aoApp;
             moType = oType;
 
             if (moApp == null)
                 return;
+
+            // The settings string must match a ProjectUnits member name, or Enum.Parse throws.
+            mUnit = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), aoApp.Settings.FN);
 
             moApp.U.O(this);
 
