@@ -182,7 +182,7 @@ namespace XGSLab.Controls
             if (_app.Calc.CalcStatus == A.KYN.AN) { return; }
 
             // The setting gates a one-time reminder; the dialog is handed the settings object and
-            // the key "IndicardepintarFigPropGrafi", so it can turn the reminder off for later
+            // the key "IndicardepintarPropGrafi", so it can turn the reminder off for later
             // clicks.
             if (XGSLab.Properties.Settings.Default.IndicardepintarPropGrafi)
             {
@@ -193,7 +193,7 @@ namespace XGSLab.Controls
                                                                             sTitle,
                                                                             sMensaj_1,
                                                                             sMensaj_2,
-                                                                          "IndicardepintarFigPropGrafi");
+                                                                          "IndicardepintarPropGrafi");
                 f?.ShowDialog();
             }
             
