@@ -297,6 +297,7 @@ namespace XGSLab.Controls
             // The zone combo values are added to the stored translation. This shows absolute
             // coordinates while the zone keeps relative X and Y, for example X 5 with TranslationX
             // 100 shows 105.
+            if (e.Value == null) return;
             SoilZoneItems selectedZone = _soilZones.SingleOrDefault(c => c.IDZone == (int)e.Value);
             double orgTx = A.YB.krv(_app).TranslationX;
             double orgTy = A.YB.krv(_app).TranslationY;
