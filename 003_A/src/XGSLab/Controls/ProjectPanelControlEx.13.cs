@@ -141,13 +141,13 @@ namespace XGSLab.Controls
 
             // The text is parsed rather than trusting the selected item, so a typed time is
             // accepted; the selected index still drives which sample is read below, so a typed
-            // value with no matching item leaves SelectedIndex at -1.
+            // value with no matching item is rejected with the warning below.
             var bParsed = double.TryParse(cmbTime_TSV_LC.Text, out var read);
             // The view button is enabled even when parsing fails, so the user can retry after the
             // warning below.
             btnViewTSV_LC_TD_Res_L.Enabled = true;
 
-            if (bParsed)
+            if (bParsed && cmbTime_TSV_LC.SelectedIndex >= 0)
             {
                 _app.m_iTimeIndex = cmbTime_TSV_LC.SelectedIndex;
                 _app.m_dbTime = read;
@@ -202,7 +202,7 @@ namespace XGSLab.Controls
             var readable = double.TryParse(cmbTime_MF_LC.Text, out var read);
             btnViewMF_LC_TD_Res_L.Enabled = true;
 
-            if (readable)
+            if (readable && cmbTime_MF_LC.SelectedIndex >= 0)
             {
                 _app.m_iTimeIndex = cmbTime_MF_LC.SelectedIndex;
                 _app.m_dbTimeMF = read;
@@ -248,7 +248,7 @@ namespace XGSLab.Controls
             var readable = double.TryParse(cmbTime_EF_LC.Text, out var read);
             btnViewEF_LC_TD_Res_L.Enabled = true;
 
-            if (readable)
+            if (readable && cmbTime_EF_LC.SelectedIndex >= 0)
             {
                 _app.m_iTimeIndex = cmbTime_EF_LC.SelectedIndex;
                 _app.m_dbTimeEF = read;
