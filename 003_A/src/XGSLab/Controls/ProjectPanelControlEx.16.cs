@@ -103,6 +103,10 @@ namespace XGSLab.Controls
             if (NewLevel.Text == "")
                 return lLevels;
 
+            double dNewLevel;
+            if (!double.TryParse(NewLevel.Text, out dNewLevel))
+                return lLevels;
+
             // New levels are accepted only while the count is at most FEM_MaxLevels - 2. Otherwise
             // a message is shown and nothing changes.
             if (lLevels.Count <= _app.Settings.FEM_MaxLevels - 2)
@@ -440,7 +444,7 @@ namespace XGSLab.Controls
             object cmb1DMfVal = cmbstepTsv.Value ?? 0;
             double cmb1DMf;
 
-            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf))
+            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf) && cmb1DMf > 0)
             {
                 // Snaps the profile length to the nearest multiple of the chosen step, unlike the
                 // length handlers above, which round up.
@@ -455,7 +459,7 @@ namespace XGSLab.Controls
             object cmb1DMfVal = cmbstepmf.Value ?? 0;
             double cmb1DMf;
 
-            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf))
+            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf) && cmb1DMf > 0)
             {
                 // Nearest-multiple snapping for the magnetic-field profile.
                 oPPvLc.lc_mf_len = Math.Round(oPPvLc.lc_mf_len / cmb1DMf) * cmb1DMf;
@@ -469,7 +473,7 @@ namespace XGSLab.Controls
             object cmb1DMfVal = cmbstepef.Value ?? 0;
             double cmb1DMf;
 
-            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf))
+            if (double.TryParse(cmb1DMfVal.ToString(), out cmb1DMf) && cmb1DMf > 0)
             {
                 // Nearest-multiple snapping for the electric-field profile.
                 oPPvLc.lc_ef_len = Math.Round(oPPvLc.lc_ef_len / cmb1DMf) * cmb1DMf;
