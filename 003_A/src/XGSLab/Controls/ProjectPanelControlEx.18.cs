@@ -101,10 +101,17 @@ namespace XGSLab.Controls
                                     File.Delete(file);
                                 }
 
+                                _app.checkedSoilSolidFullNames.Clear();
+
                                 foreach (CheckedListBoxItem item in allItems)
                                 {
                                     if (item != null)
                                     {
+                                        if (item.CheckState == CheckState.Checked)
+                                        {
+                                            _app.checkedSoilSolidFullNames.Add(item.Description);
+                                        }
+
                                         var shp = _app.Project.ctx.Shape3D.FirstOrDefault(x => x.Name == item.Description);
 
                                         if (shp != null)
@@ -700,7 +707,7 @@ namespace XGSLab.Controls
 
             // The zoom goes to the AC_Shield_A viewer, while the stored scale is kept on
             // AC_Shield.
-            _app.PostPro.AC_Shield_A.Viewer?.DefinirZoomX(scale);
+            _app.PostPro.AC_Shield_A?.Viewer?.DefinirZoomX(scale);
             _app.PostPro.AC_Shield.ScalePointCloudView = scale;
         }
 
