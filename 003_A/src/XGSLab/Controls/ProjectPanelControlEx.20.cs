@@ -55,9 +55,9 @@ namespace XGSLab.Controls
                     // Imaginary have cases. Any other part falls to the default and adds nothing.
                     if (((A.WRX)_panelBindsAcEF).NormalOnly)
                     {
-                        // This switch reads PhasorPart from the magnetic field binding, not the
-                        // electric one used in the other branch.
-                        switch (_panelBindsAcMF.PhasorPart)
+                        // This switch reads PhasorPart from the electric field binding, the same
+                        // one used in the other branch.
+                        switch (_panelBindsAcEF.PhasorPart)
                         {
                             default:
                             case A.IF.Undefined: break;
