@@ -76,9 +76,9 @@ namespace XGSLab.Controls {
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
                             case A.IF.MagnitudeZ:
-                                // The Z magnitude is stored negated, unlike X and Y, so its
-                                // minimum and maximum come out with flipped sign.
-                                fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Magnitude)));
+                                // The Z magnitude is used as is, like X and Y, so it is never
+                                // negative.
+                                fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
                             case A.IF.Real:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
@@ -90,8 +90,7 @@ namespace XGSLab.Controls {
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
                             case A.IF.RealZ:
-                                // The Z real and imaginary parts are also negated, matching the Z
-                                // magnitude above.
+                                // The Z real and imaginary parts are negated, unlike X and Y.
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Real)));
                                 break;
                             case A.IF.Imaginary:
@@ -385,7 +384,7 @@ namespace XGSLab.Controls {
                     // Calc method 1 forces the colour scheme to none, and the safety margin
                     // controls below follow the forced value. Setting ColCode may raise this
                     // handler again, where it stays NONE.
-                    if (ShieldParams.CalcMethod == 1) {
+                    if (ShieldParams?.CalcMethod == 1) {
                         _panelBindsShield.ColCode = ColSchema.NONE;
                     }
                     bool SM = _panelBindsShield.ColCode == ColSchema.GLOBAL_LIMITS;
