@@ -121,7 +121,7 @@ namespace XGSLab.Controls
          _changeColControlsTv.ForEach(x => x.Visibility = switching);
 
          var include = !double.IsNaN(_panelBindsAcTV.FilterMax) && !double.IsNaN(_panelBindsAcTV.FilterMin);
-         EnableViewWhenLevels(_panelBindsAcTV.ColCode, _panelBindsAcTV.Levels.Count, btnXglAreaPt, include);
+         EnableViewWhenLevels(_panelBindsAcTV.ColCode, _panelBindsAcTV.Levels.Count, btnXglAreaTouch, include);
 
          var items = true;
          ControlHelper.SetEnabled(txtmaxUt, null, items);
