@@ -112,6 +112,7 @@ namespace XGSLab.Controls
 						zDbItem.Alias = oZItem.Alias;
 					}
 					_app.smkNameAdd(lSg, lCd, oZItem.IDElement, oZItem.Alias);
+					gprDbItem = null;
 					gprResult = _app.Results.GprList.SingleOrDefault((GPRItems i) => i.IDElement == oZItem.IDElement);
 					if (gprResult != null)
 					{
@@ -127,8 +128,8 @@ namespace XGSLab.Controls
 					{
 						gprResult.Alias = oZItem.Alias;
 					}
-					// gprDbItem is declared outside the loop and is not reset, so an element
-					// without a GPR result can still rename the row found for an earlier element.
+					// gprDbItem is declared outside the loop and is reset on each pass, so only
+					// the row found for this element is renamed.
 					if (gprDbItem != null)
 					{
 						gprDbItem.Alias = oZItem.Alias;
@@ -160,6 +161,7 @@ namespace XGSLab.Controls
 						gprDbItem.Alias = oGPRItem.Alias;
 					}
 					_app.smkNameAdd(lSg, lCd, oGPRItem.IDElement, oGPRItem.Alias);
+					zDbItem = null;
 					zResult = _app.Results.ZList.SingleOrDefault((ZItems i) => i.IDElement == oGPRItem.IDElement);
 					if (zResult != null)
 					{
@@ -173,7 +175,7 @@ namespace XGSLab.Controls
 					{
 						zResult.Alias = oGPRItem.Alias;
 					}
-					// zDbItem keeps its value between passes in the same way as gprDbItem in
+					// zDbItem is reset on each pass in the same way as gprDbItem in
 					// SaveZListNames.
 					if (zDbItem != null)
 					{
