@@ -351,7 +351,7 @@ namespace XGSLab.Controls
             if (_app?.Properties.Scheduler.On ?? true)
                 return;
 
-            Control[] found = tabCtrl.Controls.Find(sGroupPanel, bEnable);
+            Control[] found = tabCtrl.Controls.Find(sGroupPanel, true);
             if (found.Length == 0)
                 return;
 
