@@ -336,13 +336,14 @@ namespace XGSLab.Controls
         {
             try
             {
-                // Any failure while saving is swallowed here. The toolbar and Save buttons use
+                // Any failure while saving is shown to the user here. The toolbar and Save buttons use
                 // this path, but DeleteSelection and the check toggle call YB.O
                 // directly, so their failures propagate.
                 A.YB.O(moApp);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
         #endregion
