@@ -221,6 +221,8 @@ namespace XGSLab.Controls
       // Pumps messages until initialization completes, since CoreWebView2 is null until then and
       // Navigate would fail.
       this.Wait();
+      if (this.webView21.CoreWebView2 == null)
+        return;
       this.webView21.CoreWebView2.Navigate(this.msIndex);
     }
 
