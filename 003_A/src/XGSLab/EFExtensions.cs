@@ -148,10 +148,9 @@ namespace XGSLab
             if (X == 0 && Y == 0)
                 return;
 
-            // Load fills Local with every SoilZoneItems row in the context, not just this
-            // project's rows, so zones of every project loaded here are shifted.
-            @this.Project.ctx.SoilZoneItems.Load();
-            var soilzone = @this.Project.ctx.SoilZoneItems.Local.ToList();
+            // Only this project's SoilZoneItems rows are loaded and shifted.
+            @this.Project.ctx.SoilZoneItems.Where(z => z.IDProject == @this.Project.IDProject).Load();
+            var soilzone = @this.Project.ctx.SoilZoneItems.Local.Where(z => z.IDProject == @this.Project.IDProject).ToList();
 
             foreach (var zone in soilzone)
             {
