@@ -102,7 +102,7 @@ namespace XGSLab
                 // to other buses survive.
                 if (tmp < Globals.TinyValue && (offset1 <= bus.L && offset2 <= bus.L)) nc.IDBusIn = bus.Idx; else if (nc.IDBusIn == bus.Idx) nc.IDBusIn = 0;
 
-                if (nc.IDClass == 2)
+                if (nc.IDClass >= 2)
                 {
                     tmp = LineMath.Trav(bus.Xs, bus.Ys, bus.Xe, bus.Ye, nc.Xe, nc.Ye);
                     offset1 = GeoMath.Module(bus.Xs, bus.Ys, 0.0, nc.Xe, nc.Ye, 0.0);
@@ -111,7 +111,7 @@ namespace XGSLab
                     else if (nc.IDBusOut == bus.Idx) nc.IDBusOut = 0;
                 }
                 // Class 3 checks the second output end here. The first output end is handled by
-                // the class 2 block only when the class is exactly 2.
+                // the class 2 block for class 2 and above.
                 if (nc.IDClass == 3)
                 {
                     tmp = LineMath.Trav(bus.Xs, bus.Ys, bus.Xe, bus.Ye, nc.Xe2, nc.Ye2);
@@ -456,8 +456,8 @@ namespace XGSLab
                         case CellType.NTHybrid:
                             {
                                 var psbhJunction = nc.NetsHybrid.First().NetsHybridPorts.SingleOrDefault(p => p.IDBusJunction == idBus);           // Junction
-                                if (tinyCell > 0) { Phase = nc.NetsHybrid.First().NetsHybridPorts.SingleOrDefault(p => p.IDBusIn == idBus).PhaseIn; }      // Entrada
-                                else { Phase = nc.NetsHybrid.First().NetsHybridPorts.SingleOrDefault(p => p.IDBusOut == idBus).PhaseOut; }                 // Saida
+                                if (tinyCell > 0) { Phase = nc.NetsHybrid.First().NetsHybridPorts.SingleOrDefault(p => p.IDBusIn == idBus)?.PhaseIn; }      // Entrada
+                                else { Phase = nc.NetsHybrid.First().NetsHybridPorts.SingleOrDefault(p => p.IDBusOut == idBus)?.PhaseOut; }                 // Saida
 
                                 if (tinyCell > 0) { Phase = psbhJunction.PhaseIn; } else { Phase = psbhJunction.PhaseOut; }
 
