@@ -475,9 +475,9 @@ namespace XGSLab.Forms
                 if ((bApplied == false) && !NamespaceX.isClosing)
                 {
                     //"AVISO"
-                    NamespaceX.Messages.ShowQuestion(askSave);
+                    bool answer = NamespaceX.Messages.ShowQuestion(askSave);
 
-                    if (!Tools.IsEmpty(askSave, ""))
+                    if (!answer)
                     {
                         // The flag is reset first, so a second Leave does not ask again.
                         bApplied = true;
