@@ -496,7 +496,7 @@ namespace A
             radioGroupHref.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             radioGroupHref.Properties.Columns = 2;
             radioGroupHref.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(true, StringTable.Get(132953)),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(false, StringTable.Get(132953)),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(true, StringTable.Get(132960))});
             radioGroupHref.Size = new Size(100, 32);
             radioGroupHref.TabIndex = 7;
