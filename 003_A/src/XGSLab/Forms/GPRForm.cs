@@ -405,6 +405,7 @@ namespace XGSLab.Forms
             djj.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
             djj.OptionsView.ShowGroupPanel = false;
             djj.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] { new DevExpress.XtraGrid.Columns.GridColumnSortInfo(colElectrode, DevExpress.Data.ColumnSortOrder.Ascending) });
+            djj.CellValueChanging += new CellValueChangedEventHandler(gvData_CellValueChanging);
             // 
             // navigator panel
             // 
