@@ -1357,26 +1357,26 @@ namespace XGSLab.Forms
                     if (item.IdCondLib == 1)
                     {
                         LibConductors l = ldb.SingleOrDefault(i => i.ID == item.IdCond);
-                        crc = l.CrcCode;
-                        des = l.Description.TrimEnd();
+                        crc = l?.CrcCode ?? "";
+                        des = l?.Description.TrimEnd() ?? "";
                     }
                     else if (item.IdCondLib == 2)
                     {
                         LibCables l = lcb.SingleOrDefault(i => i.ID == item.IdCond);
-                        crc = l.CrcCode;
-                        des = l.Description.TrimEnd();
+                        crc = l?.CrcCode ?? "";
+                        des = l?.Description.TrimEnd() ?? "";
                     }
                     else if (item.IdCondLib == 3)
                     {
                         LibLines l = llb.SingleOrDefault(i => i.ID == item.IdCond);
-                        crc = l.CrcCode;
-                        des = l.Description.TrimEnd();
+                        crc = l?.CrcCode ?? "";
+                        des = l?.Description.TrimEnd() ?? "";
                     }
                     else if (item.IdCondLib == 4)
                     {
                         LibSC l = lscb.SingleOrDefault(i => i.ID == item.IdCond);
-                        crc = l.CrcCode;
-                        des = l.Description.TrimEnd();
+                        crc = l?.CrcCode ?? "";
+                        des = l?.Description.TrimEnd() ?? "";
                     }
                     listImportDataExp.Add(new ImportDataExp(item, crc, des, vars));
                 }
