@@ -98,7 +98,7 @@ namespace XGSLab.Forms.MaterialsDB.Controls
 
                 // Refresh the data source and data bindings in the grid control
                 ReloadRecords();
-                ConfigureGrid(true);
+                ConfigureGrid();
             }
             catch (Exception ex)
             {
