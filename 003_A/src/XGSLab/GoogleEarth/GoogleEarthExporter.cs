@@ -573,7 +573,7 @@ namespace XGSLab.GoogleEarth
                     if (oAna.LcComponents[iComp, iPart])
                     {
                         sName = GetComponentName((FieldCaptions)oAna.Labels, bMagnetic, iComp, iPart);
-                        hexa = CommonFunctions.ToKmlColor(oAna.Palette.ComponentColors[1 + (iComp - 1) * 3 + iPart], 100);
+                        hexa = CommonFunctions.ToKmlColor(oAna.Palette.ComponentColors[iComp * 3 + iPart], 100);
                         // Part 0 plots magnitudes, part 1 real values and part 2 imaginary values,
                         // as GetValue selects them.
                         oRe = CreateRegion(GetComponents(oAna, bMagnetic, iComp), oAna.Xl, oAna.Yl, iPart == 0, iPart == 1, sName, oGeo, hexa);
