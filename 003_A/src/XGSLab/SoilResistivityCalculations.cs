@@ -886,7 +886,7 @@ namespace XGSLab
         {
             if (_dep != null)
             {
-                ResistivityUtil.CancelChanges(_dep);
+                _dep.Project?.ctx?.SaveChanges();
             }
             VisualizationManager.GraphsOptionsMenu(_dep, EnumerationGraph.TwoGraphs);
             // Any zone value other than OnlyGeneralized is stored as GeneralizedAndPunctual. The
