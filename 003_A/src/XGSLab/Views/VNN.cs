@@ -234,6 +234,7 @@ namespace A
 					{
 						UFX.O(diy.Project.ctx, conductors);
 					}
+					this.VN();
 					return flag;
 				}
 			}
