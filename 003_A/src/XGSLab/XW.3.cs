@@ -348,8 +348,9 @@ namespace A
 
                 A.VL.O("El projecte s'ha entregat correctament");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                A.VL.NN("Error en entregar el projecte: " + ex.Message);
             }
         }
 
