@@ -235,9 +235,12 @@ namespace A
 				{
 					// On cancel, fileName stays empty and fileFormat stays CSV.
 					this.SelectExportFile(ref fileName, ref fileFormat, directory);
+					if (string.IsNullOrEmpty(fileName))
+					{
+						return;
+					}
 					// JJ comes after the dialog, so the form is only changed once a file has been
-					// chosen. It is still called when the dialog was cancelled, because
-					// SelectExportFile's return does not report a cancel.
+					// chosen. A cancelled dialog leaves fileName empty and returns before it.
 					this.JJ();
 					this.ExportCsvInteractive(resultType, firstFlag, secondFlag, fileName, fileFormat, csvHandler);
 				}
