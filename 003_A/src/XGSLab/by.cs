@@ -376,7 +376,7 @@ namespace XGSLab
         {
             //Converting...
             e.Cancel = !IsValidNumber((JComboBox1.Value ?? 0).ToString());
-            e.Cancel = !IsValidNumber((JComboBox5.Value ?? 0).ToString());
+            e.Cancel = e.Cancel || !IsValidNumber((JComboBox5.Value ?? 0).ToString()) || !IsValidNumber((JComboBox6.Value ?? 0).ToString());
         }
 
         //Evento Validating del Ángulo
