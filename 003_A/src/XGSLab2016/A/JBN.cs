@@ -480,9 +480,9 @@ namespace A
 
             if (_god.Properties.Gui.Shield.ColCode == QF.LIMITS)
             {
-                // These labels are appended without clearing, so each call in LIMITS mode adds
-                // three more; the range builder reads only from the start of the list, so the
-                // first set found is the one that counts.
+                // The list is cleared before these labels are added, because the range builder
+                // reads them by position from the start of the list.
+                _legendLabels.Clear();
                 _legendLabels.Add(((BL)_god).O.O(GDN.O(17878)));
                 _legendLabels.Add(((BL)_god).O.O(GDN.O(35593)) + GDN.O(310912) + ((BL)_god).O.O(GDN.O(13655)) + GDN.O(34727));
                 _legendLabels.Add(((BL)_god).O.O(GDN.O(17901)));
@@ -694,6 +694,7 @@ namespace A
             
             // Kinds with no legend of their own return before anything is added, which leaves the
             // box with only its cleared Infos.
+            _legendLabels.Clear();
             switch (_box.XgsLabKind)
             {
                 case EnumerationGraph.ACTT_DC:
