@@ -17,6 +17,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         private FE integration;
         private GYN job;
+        private volatile bool workerCleared;
         /// <summary>
         /// The job is set at the start of each run and used by the progress handler and the batch
         /// callback.
@@ -65,6 +66,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             // aborts the integration.
             if (job.gbn != null && job.gbn.CancellationPending)
             {
+                workerCleared = true;
                 job.gbn = null;
                 throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
             }
@@ -78,6 +80,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         {
             AE[] array = null;
             job = oPar;
+            workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
             // reported.
             bool oCEQUAD = this.job.gbk != DBCalcType.RealSegment;
@@ -157,7 +160,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                     oPar.Step++;
                     // A cleared or cancelling worker stops the batch. Points already written are
                     // kept.
-                    if (job.gbn == null || job.gbn.CancellationPending) return;
+                    if (workerCleared || (job.gbn != null && job.gbn.CancellationPending)) return;
                     tdi = ((YCX)job.O).Xcompact[dmi].Row;
                     tdj = ((YCX)job.O).Xcompact[dmi].Column;
 
