@@ -25,6 +25,11 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         private QYN job;
 
+        /// <summary>
+        /// Guards the shared interface lists that batches append to.
+        /// </summary>
+        private readonly object interfaceLock = new object();
+
         public TMN(IG oPar)
             : base(oPar)
         {
@@ -222,6 +227,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                     // Interface values are stored only when the interface component is finite and
                     // gas.CN is non-zero. iPointSequence records which point each stored value
                     // belongs to.
+                    lock (interfaceLock)
                     if (jjfVector[3].Real != Double.PositiveInfinity && job.gas.CN != 0)
                     {
                         job.gal.lE3d_zInterfaceAir.Add(jjfVector[3]);
