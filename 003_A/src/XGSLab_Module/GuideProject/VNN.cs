@@ -210,9 +210,9 @@ namespace A
                 Conductors conductors2 = (Conductors)ekl.GetRow(ekl.FocusedRowHandle);
                 if (conductors2 != null && conductors2.IDMain > 0)
                 {
-                    // This check compares with "length" in lowercase. Other parts of this file use
-                    // nameof(Conductors.Length).
-                    if (focusedColumn.FieldName != "OpenPhase" && focusedColumn.FieldName != "length" && focusedColumn.FieldName != "Ee_Re1" && focusedColumn.FieldName != "Ee_Im1" && focusedColumn.FieldName != "Zee_Re" && focusedColumn.FieldName != "Zee_Im" && focusedColumn.FieldName != "Zs_Re1" && focusedColumn.FieldName != "Zs_Im1" && focusedColumn.FieldName != "Zes_Re" && focusedColumn.FieldName != "Zes_Im" && focusedColumn.FieldName != "Zm_Re" && focusedColumn.FieldName != "Zm_Im" && focusedColumn.FieldName != "Z0k_Re" && focusedColumn.FieldName != "Z0k_Im" && focusedColumn.FieldName != "Z0j_Re" && focusedColumn.FieldName != "Z0j_Im")
+                    // This check compares with nameof(Conductors.Length), as other parts of this
+                    // file do.
+                    if (focusedColumn.FieldName != "OpenPhase" && focusedColumn.FieldName != nameof(Conductors.Length) && focusedColumn.FieldName != "Ee_Re1" && focusedColumn.FieldName != "Ee_Im1" && focusedColumn.FieldName != "Zee_Re" && focusedColumn.FieldName != "Zee_Im" && focusedColumn.FieldName != "Zs_Re1" && focusedColumn.FieldName != "Zs_Im1" && focusedColumn.FieldName != "Zes_Re" && focusedColumn.FieldName != "Zes_Im" && focusedColumn.FieldName != "Zm_Re" && focusedColumn.FieldName != "Zm_Im" && focusedColumn.FieldName != "Z0k_Re" && focusedColumn.FieldName != "Z0k_Im" && focusedColumn.FieldName != "Z0j_Re" && focusedColumn.FieldName != "Z0j_Im")
                     {
                         AN.Cancel = true;
                     }
