@@ -501,7 +501,7 @@ namespace A
         }
 
         /// <summary>
-        /// Drops local layers whose ID, as text, matches no XglCadLayers name. It then removes
+        /// Drops local layers whose name matches no XglCadLayers name. It then removes
         /// option rows for every layer it visited, plus the rows with IDLayer 0. Saves only when
         /// save is true.
         /// </summary>
@@ -518,7 +518,7 @@ namespace A
             //Eliminamos todos los CADLayers que no sean utilizado, es decir, si no exite uno con ese ID
             foreach (var layer in layers.ToList())
             {
-                if (!names.Exists(x => x == layer.ID.ToString()))
+                if (!names.Exists(x => x == layer.Name))
                 {
                     layers.Remove(layer);
                 }
