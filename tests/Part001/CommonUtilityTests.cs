@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Specialized;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using A;
 using Xunit;
 
@@ -30,6 +33,20 @@ namespace Tests.Part001
             Assert.Throws<FormatException>(() => CommonUtility.CheckRange("", 0, 10, false));
             Assert.Throws<FormatException>(() => CommonUtility.CheckMinimum("", 0, false));
             Assert.Throws<FormatException>(() => CommonUtility.CheckMaximum("", 0, false));
+        }
+
+        // Settings saved twice to the same file are read back once.
+        [Fact]
+        public void SettingsSavedTwiceAreReadBackOnce()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string path = Path.Combine(dir, "settings.txt");
+            var lines = new StringCollection { "width=800", "height=600" };
+            CommonUtility.WriteLines(ref lines, path);
+            CommonUtility.WriteLines(ref lines, path);
+            CommonUtility.ReadLines(path, out StringCollection read);
+            Directory.Delete(dir, true);
+            Assert.Equal(new[] { "width=800", "height=600" }, read.Cast<string>());
         }
 
         [Fact]
