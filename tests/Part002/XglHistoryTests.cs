@@ -27,5 +27,23 @@ namespace Tests.Part002
             Assert.Equal(1f, ((XglLine)elements[0]).Pe.X);
             Assert.Equal(0f, ((XglLine)elements[0]).Pe.Y);
         }
+
+        [Fact]
+        public void RedoOfAnUndoneMoveMovesTheLineAgain()
+        {
+            var elements = new List<XglDrawObject>();
+            var history = new XglHistory(ref elements);
+            var line = new XglLine(0, 0, 0, 1, 0, 0);
+            elements.Add(line);
+            history.Append(line, ObjectOperations.Modified, "move");
+            line.Pe = new XglVertex(5, 5, 0);
+
+            history.Undo();
+            Assert.Equal(1f, line.Pe.X);
+            history.Redo();
+            Assert.Equal(5f, line.Pe.X);
+            history.Undo();
+            Assert.Equal(1f, line.Pe.X);
+        }
     }
 }
