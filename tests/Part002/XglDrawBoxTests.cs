@@ -1,5 +1,11 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using GlmNet;
+using SharpGL;
+using XglLibrary.Classes;
+using XglLibrary.Classes.General;
 using Xunit;
 
 namespace Tests.Part002
@@ -18,5 +24,25 @@ namespace Tests.Part002
             Application.Run(form);
             Assert.True(shown);
         }
+
+        // A scene block with a mesh given without normals, an outline whose source object is not in
+        // the scene, and a plain line: every draw entry finds its own buffer array.
+        [Fact]
+        public void SceneBlockGivesEveryEntryItsBufferArray()
+        {
+            var mesh = new XglObject { Indices = { 0, 1, 2 } };
+            mesh.Append(new List<XglVertex> { new XglVertex(0f, 0f, 0f), new XglVertex(1f, 0f, 0f), new XglVertex(0f, 1f, 0f) }, Color.Red);
+            var outline = new XglObject { UseDifferentVertexList = true, VertexListFromObjectID = -1, Indices = { 0, 1, 2 } };
+            var line = new XglObject { Mode = GLMode.GL_LINES };
+            line.Append(new List<XglVertex> { new XglVertex(0f, 0f, 0f), new XglVertex(2f, 0f, 0f) }, Color.Blue);
+
+            var block = new XglDataBlock(new OpenGL(), XglDestBuffer.Dynamic);
+            block.CreateVerticesForFigure(new List<XglObject> { line, outline, mesh }, new vec3(0, 0, 0));
+
+            // The mesh draws from array 0 and the line from the shared array 1; the outline has nothing to draw.
+            Assert.Equal(2, block.DataBuffer.Count);
+            Assert.Equal(new[] { 0, 1 }, block.Summary.Select(s => s.VBAIndex));
+        }
+
     }
 }
