@@ -6,6 +6,7 @@ using GlmNet;
 using SharpGL;
 using XglLibrary.Classes;
 using XglLibrary.Classes.General;
+using XglLibrary.Classes.HelpersAndGlobals;
 using Xunit;
 
 namespace Tests.Part002
@@ -44,5 +45,13 @@ namespace Tests.Part002
             Assert.Equal(new[] { 0, 1 }, block.Summary.Select(s => s.VBAIndex));
         }
 
+        // An arrow head on a line drawn leftwards (pointing along -X) is a ring around the start.
+        [Fact]
+        public void ArrowPointingLeftHasItsRing()
+        {
+            XglObject arrow = XglHelper.DrawArrowT(new XglPoint3D(1, 0, 0), new XglPoint3D(0, 0, 0), 0.2f, Color.Red);
+            foreach (XglVertex v in arrow.Vertices.Where(v => v.X != 0))
+                Assert.Equal(0.1f, new vec3(v.X - 1, v.Y, v.Z).magnitude(), 4);
+        }
     }
 }
