@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GlmNet;
+using XglLibrary.Classes;
 using XglLibrary.Classes.HelpersAndGlobals;
 using Xunit;
 
@@ -29,6 +30,28 @@ namespace Tests.Part002
                 area += System.Math.Abs(n.z) / 2;
             }
             Assert.Equal(1f, area, 5);
+        }
+
+        // A box turned a quarter round X: each triangle's normal still stands across its face.
+        [Fact]
+        public void TurnedBoxKeepsItsNormalsAcrossItsFaces()
+        {
+            var box = new XglShape3D(ShapeTypes.Box);
+            box.Properties.Length = 2;
+            box.Properties.Width = 1;
+            box.Properties.Height = 1;
+            box.Properties.Alpha = 90;
+            box.Generate(ViewPortNames.CadScreen);
+
+            XglObject g = box.Geometry;
+            Assert.NotEmpty(g.Indices);
+            for (int i = 0; i < g.Indices.Count; i += 3)
+            {
+                vec3 a = g.Vertices[(int)g.Indices[i]].Vec3(), b = g.Vertices[(int)g.Indices[i + 1]].Vec3(), c = g.Vertices[(int)g.Indices[i + 2]].Vec3();
+                vec3 n = g.Normals[(int)g.Indices[i]].Vec3();
+                Assert.Equal(0f, glm.dot(b - a, n), 3);
+                Assert.Equal(0f, glm.dot(c - a, n), 3);
+            }
         }
     }
 }
