@@ -329,7 +329,7 @@ namespace XglLibrary.Controls
                         // anchor point.
                         if (_modes.Exists(EditMode.LinesSelection) && _modes.Items.Count == 1 && _vars.Hovered.Count > 0)
                         {
-                            XglLine ln = (XglLine)_vars.Hovered[0].Item;
+                            XglLine ln = (XglLine)(_vars.Hovered.FirstOrDefault(i => i.Nearest) ?? _vars.Hovered[0]).Item;
                             var selected = CastToLines(_elements).Where(i => i.Selected == true).ToList();
                             var seledted_exists = selected.SingleOrDefault(i => i.ID == ln.ID);
                             bool exists = selected.Count > 0 && seledted_exists != null;
