@@ -298,10 +298,10 @@ namespace XglLibrary.Controls {
                         if (l.Count == 1 && !group || group && groups == 1) {
                             _temporary.Clear();
 
-                            // The preview follows the hovered line rather than the nearest one,
-                            // and nothing is drawn while no line is hovered.
+                            // The preview follows the nearest hovered line, and nothing is drawn
+                            // while no line is hovered.
                             if (_vars.Hovered.Count == 0) return;
-                            XglLine line = (XglLine)_vars.Hovered[0].Item;
+                            XglLine line = (XglLine)(_vars.Hovered.FirstOrDefault(i => i.Nearest) ?? _vars.Hovered[0]).Item;
                             param.Offset = (float)_vars.GetInfos(DrawingInfo.Offset);
                             XglVertex v1 = new XglVertex(_scene.GetPointOnPlaneZ(_mouse.ScreenPosition.X, _mouse.ScreenPosition.Y, line.Ps.Z, ViewPortNames.CadScreen));
 
