@@ -1,12 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GlmNet;
 using SharpGL;
 using XglLibrary.Classes;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
+using XglLibrary.Controls;
 using Xunit;
 
 namespace Tests.Part002
@@ -52,6 +55,51 @@ namespace Tests.Part002
             XglObject arrow = XglHelper.DrawArrowT(new XglPoint3D(1, 0, 0), new XglPoint3D(0, 0, 0), 0.2f, Color.Red);
             foreach (XglVertex v in arrow.Vertices.Where(v => v.X != 0))
                 Assert.Equal(0.1f, new vec3(v.X - 1, v.Y, v.Z).magnitude(), 4);
+        }
+
+        static object Field(object o, string name) => typeof(XglDrawBox).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        // Shows a box loaded with the lines on one layer, moves the pointer over the world point (x, y, 0) and runs the job.
+        static void RunInBox(List<XglDrawObject> lines, float x, float y, Action<XglDrawBox> job)
+        {
+            var form = new Form { Width = 800, Height = 600 };
+            var box = new XglDrawBox(ViewMode.Cad, Color.White) { Dock = DockStyle.Fill };
+            form.Controls.Add(box);
+            Exception error = null;
+            form.Shown += (s, e) =>
+            {
+                try
+                {
+                    box.LoadCadElements(new XglCadVariables { Objects = lines, Layers = new List<XglLayer> { new XglLayer(1, "L1", Color.Red) } });
+                    // The language's tips give the undo and redo buttons the super tips that each edit's history refresh fills.
+                    foreach (var name in new[] { "btnUndo", "btnRedo" })
+                        ((DevExpress.XtraBars.BarItem)Field(box, name)).SuperTip = new DevExpress.Utils.SuperToolTip();
+                    var gl = (Control)Field(box, "_gclCurrent");
+                    gl.Refresh();
+                    dynamic scene = Field(box, "_scene");
+                    GlmNet.vec3 p = scene.GetScreenCoords(x, y, 0f, ViewPortNames.CadScreen);
+                    typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gl, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)Math.Round(p.x), (int)Math.Round(p.y), 0) });
+                    job(box);
+                }
+                catch (Exception ex) { error = ex; }
+                form.Close();
+            };
+            Application.Run(form);
+            Assert.Null(error);
+        }
+
+        // Join vertex on two selected lines, no line end under the pointer: the near ends meet at the pointer.
+        [Fact]
+        public void JoinVertexWithNoEndHoveredJoinsAtThePointer()
+        {
+            XglLine a = new XglLine(0, 0, 0, 10, 0, 0) { Selected = true }, b = new XglLine(0, 5, 0, 10, 5, 0) { Selected = true };
+            RunInBox(new List<XglDrawObject> { a, b }, 2, 2.5f, box => ((DevExpress.XtraBars.BarItem)Field(box, "mnuJoinVertex")).PerformClick());
+
+            Assert.Equal(2f, a.Ps.X, 1);
+            Assert.Equal(2.5f, a.Ps.Y, 1);
+            Assert.Equal(a.Ps.X, b.Ps.X);
+            Assert.Equal(a.Ps.Y, b.Ps.Y);
+            Assert.Equal(10f, a.Pe.X);
         }
     }
 }
