@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using XglLibrary.Classes;
 using XglLibrary.Classes.General;
 using XglLibrary.Classes.HelpersAndGlobals;
 using XglLibrary.Controls;
+using XglLibrary.Forms;
 using Xunit;
 
 namespace Tests.Part002
@@ -58,6 +60,7 @@ namespace Tests.Part002
         }
 
         static object Field(object o, string name) => typeof(XglDrawBox).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static T Child<T>(Control c, string text) where T : Control => c.Controls.OfType<T>().First(i => i.Text == text);
 
         // Shows a box loaded with the lines on one layer, moves the pointer over the world point (x, y, 0) and runs the job.
         static void RunInBox(List<XglDrawObject> lines, float x, float y, Action<XglDrawBox> job)
@@ -100,6 +103,57 @@ namespace Tests.Part002
             Assert.Equal(a.Ps.X, b.Ps.X);
             Assert.Equal(a.Ps.Y, b.Ps.Y);
             Assert.Equal(10f, a.Pe.X);
+        }
+
+        // Create mesh: a spacing typed key by key keeps its decimals, and grouping a line afterwards gives it a group
+        // other than the mesh's.
+        [Fact]
+        public void MeshKeepsTypedDecimalsAndTheNextGroupIsNew()
+        {
+            var loose = new XglLine(0, 20, 0, 10, 20, 0);
+            var lines = new List<XglDrawObject> { loose };
+            string typed = "2" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "5";
+            EventHandler answer = (s, e) =>
+            {
+                var mesh = Application.OpenForms.OfType<XglEditMeshForm>().FirstOrDefault();
+                if (mesh != null)
+                {
+                    foreach (var name in new[] { "txtRows", "txtColumns" })
+                        ((Control)typeof(XglEditMeshForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mesh)).Text = "1";
+                    var cd = (Control)typeof(XglEditMeshForm).GetField("txtCd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mesh);
+                    cd.Text = "";
+                    foreach (char c in typed)
+                        cd.Text += c;
+                    mesh.btnApply.PerformClick();
+                }
+                var edit = Application.OpenForms.OfType<XglEditSelectionForm>().FirstOrDefault();
+                if (edit != null)
+                {
+                    Child<CheckBox>(edit, "Group").Checked = true;
+                    Child<Button>(edit, "Apply").PerformClick();
+                    edit.Close();
+                }
+            };
+            Application.Idle += answer;
+            try
+            {
+                RunInBox(lines, 5, 5, box =>
+                {
+                    ((DevExpress.XtraBars.BarItem)Field(box, "mnuCreateMesh")).PerformClick();
+                    loose.Selected = true;
+                    ((DevExpress.XtraBars.BarItem)Field(box, "mnuEdit")).PerformClick();
+                });
+            }
+            finally { Application.Idle -= answer; }
+
+            var meshLines = ((List<XglDrawObject>)lines).OfType<XglLine>().Where(i => i != loose).ToList();
+            Assert.Equal(4, meshLines.Count);
+            Assert.Equal(2.5f, meshLines.Max(i => Math.Max(i.Ps.X, i.Pe.X)) - meshLines.Min(i => Math.Min(i.Ps.X, i.Pe.X)), 3);
+            int group = meshLines[0].GroupId;
+            Assert.True(group > 0);
+            Assert.All(meshLines, i => Assert.Equal(group, i.GroupId));
+            Assert.True(loose.GroupId > 0);
+            Assert.NotEqual(group, loose.GroupId);
         }
     }
 }
