@@ -24,6 +24,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// and by the batch callback.
         /// </summary>
         private QYN job;
+        private volatile bool workerCleared;
 
         /// <summary>
         /// Guards the shared interface lists that batches append to.
@@ -77,10 +78,11 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                 // The percentage is inserted into the progress text as a string.
                 job.gay.ReportProgress(num, string.Format(GDN.O(317507), (object)num.ToString()));
             }
-            // When cancellation is requested, the worker is cleared so every remaining batch stops
-            // at its null check. The exception then aborts the integration.
+            // When cancellation is requested, the worker is cleared and flagged, so every remaining
+            // batch stops at its check. The exception then aborts the integration.
             if (job.gay != null && job.gay.CancellationPending)
             {
+                workerCleared = true;
                 job.gay = null;
                 throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
             }
@@ -95,6 +97,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             ffh.O(string.Format(GDN.O(320763), (object)ffh.Settings.O), LogType.message, false);
             AE[] tmrray = null;
             job = oPar;
+            workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
             // reported.
             bool oCEQUAD = job.gaw != DBCalcType.RealSegment; //no progress event for the real segment case
@@ -213,7 +216,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                     oPar.Step++;
                     // A cleared or cancelling worker stops the batch. Points already written are
                     // kept.
-                    if (job.gay == null || job.gay.CancellationPending) return;
+                    if (workerCleared || (job.gay != null && job.gay.CancellationPending)) return;
                     currRow = ((YCX)job.gal).Xcompact[i].Row;
                     currColumn = ((YCX)job.gal).Xcompact[i].Column;
 
