@@ -383,11 +383,14 @@ namespace A
                                 rangeConductors = context.Project.ctx.Conductors.Local.Where(X => X.Conductor_Number >= F_Index && X.Conductor_Number <= T_Index).ToList();
                                 foreach (var tag in context.GResults.Tag)
                                 {
-                                    // An empty tag keeps the previous tag's matching conductors,
-                                    // so they are added again.
+                                    // An empty tag gets an empty list, so it adds nothing.
                                     if (tag != "")
                                     {
                                         taggedConductors = (from X in rangeConductors where X.Tag == tag select X).ToList();
+                                    }
+                                    else
+                                    {
+                                        taggedConductors = new List<XGSLabData.db.Conductors>();
                                     }
 
                                     foreach (XGSLabData.db.Conductors conductor in taggedConductors)
