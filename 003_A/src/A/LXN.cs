@@ -338,6 +338,7 @@ namespace A
                             // leaving again does not prompt.
                             djd.EndEdit();
                             eoi = true;
+                            eoj = false;
                         }
                     }
                 }
@@ -674,9 +675,9 @@ namespace A
                     list = list.Where(c => c.IdCond == libConductors.ID).ToList();
                 if (!list.Any()) return;
                 var fieldName = e.Column.FieldName;
-                // eoj records whether the edited field matters to conductors already in use.
-                // SaveChanges uses it to ask for the extra confirmation.
-                eoj = fieldName == "Description" || fieldName == "cndr_g" || fieldName == "cndr_d" || fieldName == "cndr_material" || fieldName == "cndr_ac" || fieldName == "cndr_R" || fieldName == "cndr_GMR" || fieldName == "cndr_r" || fieldName == "cndr_t" || fieldName == "cndr_cscnsd" || fieldName == "cndr_inv" || fieldName == "cndr_ci" || fieldName == "cndr_di" || fieldName == "cndr_ss";
+                // eoj records whether a field edited since the last save matters to conductors
+                // already in use. SaveChanges uses it to ask for the extra confirmation.
+                eoj = eoj || fieldName == "Description" || fieldName == "cndr_g" || fieldName == "cndr_d" || fieldName == "cndr_material" || fieldName == "cndr_ac" || fieldName == "cndr_R" || fieldName == "cndr_GMR" || fieldName == "cndr_r" || fieldName == "cndr_t" || fieldName == "cndr_cscnsd" || fieldName == "cndr_inv" || fieldName == "cndr_ci" || fieldName == "cndr_di" || fieldName == "cndr_ss";
             }
             catch (Exception ex)
             {
