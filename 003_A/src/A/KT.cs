@@ -184,6 +184,10 @@ namespace A
 			for (int i = 0; i < selectedRows.Length; i++)
 			{
 				NetsCell netsCell = bandedGridView.GetRow(selectedRows[i]) as NetsCell;
+				if (netsCell == null)
+				{
+					continue;
+				}
 				netsCell.Enabled = !netsCell.Enabled;
 			}
 			// Detaching and reattaching the data source makes the grid pick up the flipped Enabled
