@@ -112,6 +112,34 @@ namespace Tests.Part003
             });
         }
 
+        // A reactance of rounding noise below zero (-1e-12 ohm) is rounded to zero and counts as inductive: no
+        // capacitance (C infinite), not the capacitive branch's division by zero.
+        [Fact]
+        public void RlcToolTakesARoundedNegativeReactanceAsInductive()
+        {
+            OnProject(app =>
+            {
+                Click(app, "ajv");
+                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
+                foreach (int diagonal in new[] { 0, 4, 8 })
+                {
+                    view.SetRowCellValue(diagonal, "Zre", 2.0);
+                    view.SetRowCellValue(diagonal, "Zim", -1e-12);
+                }
+                var frequency = Field<TextEdit>(form, "txtFrequency");
+                frequency.Text = "50";
+                Raise(frequency, "OnLeave");
+                Raise(Field<Button>(form, "btnCalculate"), "OnClick");
+
+                dynamic first = ((System.Collections.IList)Field<DevExpress.XtraGrid.GridControl>(form, "gridRlc").DataSource)[0];
+                Assert.Equal(0.0, (double)first.XValue);
+                Assert.Equal(0.0, (double)first.LValue);
+                Assert.Equal(double.PositiveInfinity, (double)first.CValue);
+                form.Close();
+            });
+        }
+
         // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, XW.ZN, FD): three points of
         // y = 100 cosh((x - 50) / 100) + 5 give back its parameters C, A and B.
         [Fact]
