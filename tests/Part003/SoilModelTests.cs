@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
+using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Xunit;
@@ -80,6 +81,25 @@ namespace Tests.Part003
                 ClickMultilayer(app);
                 Assert.False(app.Calc.CalcSaved);
                 Assert.Equal((int)EnumSoilLayers.Multi, soil.SoilModelLayer);
+            });
+        }
+
+        // The soil zones window (XW.NN's zones command, GDN.O(29529): FX, ONN): a zone added beside a disabled zone 2 takes the
+        // next free IDZone, 3, not the disabled zone's.
+        [Fact]
+        public void NewZoneSkipsTheIdOfADisabledZone()
+        {
+            WithLayeredSoil((app, soil, boxes) =>
+            {
+                app.Project.ctx.SoilZoneItems.Local.Single().Enabled = true;
+                app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2, name = "2", Enabled = false });
+                app.Project.ctx.SaveChanges();
+                app.MainWindow.NN("#29529");
+                ONN zones = FormsHelper.GetForm<ONN>(app.MainWindow);
+                var added = (SoilZoneItems)zones.djd.AddNew();
+                Assert.Equal(3, added.IDZone);
+                Assert.Equal("3", added.name);
+                zones.Close();
             });
         }
     }
