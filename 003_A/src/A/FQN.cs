@@ -974,7 +974,7 @@ namespace A
             foreach (NetsCell cell in YB.ksu(app))
             {
                 if (IsOnBus(bus, cell.Xs, cell.Ys)) cell.IDBusIn = bus.Idx; else if (cell.IDBusIn == bus.Idx) cell.IDBusIn = 0;
-                if (cell.IDClass == 2)
+                if (cell.IDClass >= 2)
                 {
                     if (IsOnBus(bus, cell.Xe, cell.Ye)) cell.IDBusOut = bus.Idx; else if (cell.IDBusOut == bus.Idx) cell.IDBusOut = 0;
                 }
