@@ -70,5 +70,25 @@ namespace Tests.Part003
                 }
             });
         }
+
+        // A disabled element is loaded into the off list: a second load keeps one entry for it (the save writes
+        // both lists back as rows).
+        [Fact]
+        public void ReloadingTheSavedResultsKeepsOneEntryPerDisabledElement()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    StoreResults(app);
+                    app.Project.ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 2, C = 1, Enabled = false });
+                    app.Project.ctx.SaveChanges();
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.Equal(2, Assert.Single(app.OffElements).idx);
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
     }
 }
