@@ -90,5 +90,25 @@ namespace Tests.Part003
                 }
             });
         }
+
+        // The results are scaled to a new injected current by the ratio to the current they hold (the save
+        // scales them to 1 A): with no current held there is no ratio, and the loaded results stay as they are.
+        [Fact]
+        public void RescalingWithNoHeldCurrentLeavesTheResults()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    StoreResults(app);
+                    Assert.True(app.MainWindow.kuf());
+                    app.IN = 0.0;
+                    BVN.O(app, 1.0);
+                    Assert.Equal(1234.5, Assert.Single(app.Results.gef).V);
+                    Assert.Equal(0.0, app.IN);
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
     }
 }
