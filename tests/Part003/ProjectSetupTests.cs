@@ -70,6 +70,21 @@ namespace Tests.Part003
             }
         }
 
+        // The panel lists the areas of a kind that hold stored results (BVN.O(app, kind), as its TSV range refresh
+        // calls it): the set-up's TSV area, named, once the calculation has stored its TSV result.
+        [Fact]
+        public void AreaWithAStoredResultIsListedForItsKind()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                PpvAc area = XW.DetailPanel.CurrPpvAc;
+                area.Name = "Area 1";
+                app.Project.ctx.SaveChanges();
+                app.PostPro.StoreAcResult(EnumPPRes.TSV, area.Name);
+                Assert.Same(area, Assert.Single(BVN.O(app, EnumPPRes.AreaTSV)));
+            });
+        }
+
         // The ribbon's first module item (ahd, the launcher's GSA): confirmed, the project takes the module, the
         // launcher item shows it (modeLaunc) and the module's ribbon items are set (its waveform item off).
         [Fact]
