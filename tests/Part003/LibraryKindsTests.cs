@@ -182,6 +182,38 @@ namespace Tests.Part003
             });
         }
 
+        // The mechanical data library's calculator (BW, as YNN's calculate action opens it on the selected row): OK
+        // stores a round record's diameter and area, and a flat record's two sides and area, as they were.
+        [Fact]
+        public void MechanicalCalculatorKeepsTheRecordsDimensions()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    var ctx = app.Project.ctx;
+                    var round = ctx.LibMechanicalData.Add(new LibMechanicalData { Description = "Round", mchn_d = 10.0, mchn_s = 50.0 });
+                    var flat = ctx.LibMechanicalData.Add(new LibMechanicalData { Description = "Flat", mchn_b = 40.0, mchn_c = 20.0, mchn_s = 224.0 });
+                    ctx.SaveChanges();
+                    foreach (var row in new[] { round, flat })
+                    {
+                        var dialog = new BW(app, row);
+                        dialog.Show();
+                        Application.DoEvents();
+                        Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CMDOk").PerformClick();
+                    }
+                    using (var stored = Stored(app))
+                    {
+                        var r = stored.LibMechanicalData.Single(m => m.ID == round.ID);
+                        var f = stored.LibMechanicalData.Single(m => m.ID == flat.ID);
+                        Assert.Equal(new[] { 10.0, 0.0, 0.0, 50.0 }, new[] { r.mchn_d, r.mchn_b, r.mchn_c, r.mchn_s });
+                        Assert.Equal(new[] { 0.0, 40.0, 20.0, 224.0 }, new[] { f.mchn_d, f.mchn_b, f.mchn_c, f.mchn_s });
+                    }
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
+
         // TNN's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
