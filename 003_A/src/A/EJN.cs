@@ -681,7 +681,8 @@ namespace A {
                     Form vPnl = new IY(diy, cnd, ref changed);
                     vPnl.StartPosition = FormStartPosition.CenterScreen;
                     vPnl.Text = this.mnuFilterConductors.Text;
-                    vPnl.ShowDialog();
+                    // A selection that cannot be split marks the dialog invalid; it is closed already.
+                    if (!changed) vPnl.ShowDialog();
                 }
                 this.mnuFilterConductors.Visible = false;
             }
