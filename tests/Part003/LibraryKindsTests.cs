@@ -239,5 +239,29 @@ namespace Tests.Part003
                 ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
             });
         }
+
+        // TNN's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
+        [Fact]
+        public void SandySoilNegativeRhoIsMarkedOnItsRhoCell()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                var view = (GridView)form.dji.MainView;
+                view.FocusedRowHandle = 1;
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                Func<string, DataGridViewCell> cell = field => table.Rows[1].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
+                table.CurrentCell = cell("Rho");
+                table.BeginEdit(true);
+                table.EditingControl.Text = "-5";
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.NotEqual("", cell("Rho").ErrorText);
+                Assert.Equal("", cell("Tcut").ErrorText);
+            }, ctx =>
+            {
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 1", Type = "Sandy", Rho = 250.0, Notes = "", Reference = "" });
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
+            });
+        }
     }
 }
