@@ -116,6 +116,7 @@ namespace A
             if (array.Length == 0) return;
             if (array.Length > 1) return;
             var libConductors = gridView.GetRow(array[0]) as LibConductors;
+            if (libConductors == null) return;
             XW.DetailPanel.SetConductorFromLib(((BL)diy).O.O(81607), libConductors.ID);
         }
         private void Calculate_Click(object sender, EventArgs e)
