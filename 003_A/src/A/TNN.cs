@@ -252,9 +252,9 @@ namespace A
         {
             // Without a context, every row counts as valid.
             if (this.Owner?.Project?.ctx == null) return true;
-            // This is a database query, so entities that exist only in Local and are not yet saved
-            // are not part of the duplicate check.
-            List<LibSoils> lista = this.Owner.Project.ctx.LibSoils.ToList();
+            // Local holds the rows in the grid, saved or not, so new rows are part of the
+            // duplicate check.
+            List<LibSoils> lista = this.Owner.Project.ctx.LibSoils.Local.ToList();
             GridView view = sender as GridView;
             bool result = true;
             // A null row (for example a handle with no data) counts as valid.
@@ -335,11 +335,11 @@ namespace A
                     new object[] {Datos.ValueLimits, ">1"});
             }
 
-            // Matches on Description but skips the row itself by ID. Only the first duplicate is
+            // Matches on Description but skips the row itself. Only the first duplicate is
             // flagged.
             foreach (var otro in lista)
             {
-                if (row.ID == otro.ID) continue;
+                if (ReferenceEquals(row, otro)) continue;
                 if (row.Description != otro.Description) continue;
                 view.SetColumnError(sDescription, ((BL) Owner).O.O("Already exist an item with the same name"));
                 result = false;
