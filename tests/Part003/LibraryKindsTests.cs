@@ -263,5 +263,32 @@ namespace Tests.Part003
                 ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
             });
         }
+
+        // TNN's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
+        // clicks another row, and the focus stays on it.
+        [Fact]
+        public void AppendedSoilNamedAsAnotherAppendedSoilIsRefused()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                var view = (GridView)form.dji.MainView;
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                for (int i = 0; i < 2; i++)
+                {
+                    Click(form, "+");
+                    table.CurrentCell = table.Rows[i].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns["Name"]);
+                    table.BeginEdit(true);
+                    table.EditingControl.Text = "Sand 1";
+                    table.CurrentCell = table.Rows[i].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns["Rho"]);
+                    table.BeginEdit(true);
+                    table.EditingControl.Text = "250";
+                    table.CurrentCell = table.Rows[i].Cells[0];
+                }
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.All(new[] { 0, 1 }, r => Assert.Equal("Sand 1", view.GetRowCellValue(r, "Name")));
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.Single(boxes.Answered);
+            });
+        }
     }
 }
