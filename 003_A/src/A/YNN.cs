@@ -566,11 +566,11 @@ e)
             GridViewHelper.IsNullable(ref valid, this.ctx, views, mchn_s, cur_row.bndl_cs, Comparisons.LessThan, 0, 0.0, "V024", "M150", ", " + L);
 
             // 5 NOMBRE
-            foreach (var model in this.ctx.Project.ctx.LibMechanicalData.ToList())
+            foreach (var model in this.ctx.Project.ctx.LibMechanicalData.Local.ToList())
             {
-                // Names must be unique across all rows with a different ID. The comparison is
+                // Names must be unique across all other rows, saved or not. The comparison is
                 // exact and case-sensitive, and the first match ends the scan.
-                if (cur_row.ID != model.ID)
+                if (!ReferenceEquals(cur_row, model))
                 {
                     if (cur_row.Description == model.Description)
                     {
