@@ -290,8 +290,8 @@ namespace A {
 			if (this.diy?.Project?.ctx == null) {
 				return true;
 			}
-			// Duplicate checks run against every material in the set, not only the visible rows.
-			List<LibMaterials> list = this.diy.Project.ctx.LibMaterials.ToList<LibMaterials>();
+			// Duplicate checks run against every material in the grid, saved or not.
+			List<LibMaterials> list = this.diy.Project.ctx.LibMaterials.Local.ToList<LibMaterials>();
 			GridView gridView = view as GridView;
 			bool flag = true;
 			string value = GDN.O(39607);
@@ -310,9 +310,8 @@ namespace A {
 			BVN.O(ref flag, this.diy, gridView, gridColumn4, material.Epsr, Comparisons.Different, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(80804), GDN.O(458) });
 			BVN.O(ref flag, this.diy, gridView, gridColumn5, material.Mur, Comparisons.Different, 0.0, 0.0, GDN.O(84616), new object[] { GDN.O(80804), GDN.O(458) });
 			foreach (LibMaterials libMaterials in list) {
-				// A row is not compared with itself. A matching ID means the same material, not a
-				// duplicate.
-				if (material.ID != libMaterials.ID) {
+				// A row is not compared with itself.
+				if (!ReferenceEquals(material, libMaterials)) {
 					if (material.Description == libMaterials.Description) {
 						gridView.SetColumnError(gridColumn, ((BL)owner).O.O(GDN.O(80747)));
 						flag = false;
