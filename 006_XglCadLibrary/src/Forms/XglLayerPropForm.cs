@@ -482,7 +482,7 @@ namespace XglCadLibrary.Forms
             {
                 if (e.IsGetData)
                 {
-                    var layer = (sender as GridView).GetRow(e.ListSourceRowIndex) as LayerEx;
+                    var layer = e.Row as LayerEx;
                     if (layer != null)
                     {
                         if (e.IsGetData)
@@ -505,7 +505,7 @@ namespace XglCadLibrary.Forms
             if (layer != null)
             {
                 // Verificar si se puede convertir a tipo Level
-                if (Enum.TryParse(lookUpEdit.EditValue.ToString(), out Level newLevel))
+                if (Enum.TryParse(lookUpEdit.EditValue?.ToString(), out Level newLevel))
                 {
                     // A background layer always takes Level.Nulo, whatever is picked. The grid is
                     // rebound so the cell shows the forced value and not the picked one.
