@@ -431,11 +431,12 @@ namespace XGSLab.Controls
         {
             try
             {
-                // Errors from the database update are swallowed, and the user is not told.
                 A.YB.O(moApp, false);
             }
             catch (Exception ex)
             {
+                // Errors from the database update are shown to the user.
+                XtraMessageBox.Show(ex.Message);
             }
         }
         public void ShowErrorDb(Exception ex)
