@@ -128,6 +128,54 @@ namespace Tests.Part003
             });
         }
 
+        // A line's step box left empty (its value taken as 0) when the panel confirms the line's parameters, as it
+        // does after a line is drawn (ForceRoundAreaParams): the stored length and step of each line result stay as
+        // they were, not NaN and 0.
+        [Fact]
+        public void EmptyLineStepKeepsTheStoredLengthAndStep()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                PpvLc line = app.GetPpvLc();
+                line.lc_p_len = line.lc_mf_len = line.lc_ef_len = 10;
+                line.lc_p_step = line.lc_mf_step = line.lc_ef_step = 2;
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    foreach (var (page, box) in new[] { (PanelPages.LineTSV, "cmbstepTsv"), (PanelPages.LineMF, "cmbstepmf"), (PanelPages.LineEF, "cmbstepef") })
+                    {
+                        Field<StepComboEdit>(panel, box).EditValue = null;
+                        panel.ForceRoundAreaParams(page);
+                    }
+                    Assert.Empty(boxes.Answered);
+                }
+                using (var stored = Stored(app))
+                {
+                    PpvLc saved = stored.PpvLc.Single(p => p.ID == line.ID);
+                    Assert.Equal(new[] { 10.0, 10.0, 10.0 }, new[] { saved.lc_p_len, saved.lc_mf_len, saved.lc_ef_len });
+                    Assert.Equal(new[] { 2.0, 2.0, 2.0 }, new[] { saved.lc_p_step, saved.lc_mf_step, saved.lc_ef_step });
+                }
+            });
+        }
+
+        // Text that is no number in the potential panel's new-level box, then a number: the first add leaves the
+        // level list as it was, the next one adds its level.
+        [Fact]
+        public void LevelTextThatIsNoNumberIsNotAdded()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                var levels = Field<DevExpress.XtraEditors.ComboBoxEdit>(panel, "cmbCustLevels").Properties.Items;
+                Field<NumericEdit>(panel, "txtNewLevel").Text = "abc";
+                Field<DevExpress.XtraEditors.SimpleButton>(panel, "btnAddLevel").PerformClick();
+                Assert.Empty(levels);
+                Field<NumericEdit>(panel, "txtNewLevel").Text = "3";
+                Field<DevExpress.XtraEditors.SimpleButton>(panel, "btnAddLevel").PerformClick();
+                Assert.Equal(new[] { "3" }, levels.Cast<string>());
+            });
+        }
+
         // A zoned project with two soil zones and no Limits row: the first value typed in a panel's limit box
         // (txtEwrn) makes the default limits rows, one per zone (YB.AN runs the first commit's
         // XGSEntitiesBase.LoadLimits), and the next value typed is stored in each.
