@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Numerics;
 using System.Reflection;
 using A;
 using DevExpress.XtraBars;
@@ -35,6 +38,42 @@ namespace Tests.Part003
 
                     Assert.Empty(boxes.Answered);
                     Assert.True(XW.Messages.Entries.Skip(messages).Single().IsError);
+                }
+            });
+        }
+
+        // Line voltage results at a current other than 1 A, exported (ExportResults, as the results' export item
+        // writes them) and imported back (the file's calcs, then ImportCalcs): the restored field and step voltage
+        // samples equal the exported ones.
+        [Fact]
+        public void ExportedLineVoltageResultsComeBackAsTheyWere()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    app.IN = 2;
+                    YB.krv(app).LastCalcSaved = new DateTime(2024, 1, 1);
+                    app.GetPpvLc().Name = "L1";
+                    app.Project.ctx.SaveChanges();
+                    var field = new[] { new Complex(1, 2), new Complex(3, -1), new Complex(0.5, 0) };
+                    var uss = new[] { new Complex(4, 1), new Complex(-2, 0), new Complex(0, 6) };
+                    var line = new ValvoZa.Classes.Support.FD_LC_TSV(0, 0, 1)
+                    {
+                        FieldArray = field.ToArray(), Uss = uss.ToArray(),
+                        Xarray = new[] { 0.0, 1.0, 2.0 }, Yarray = new[] { 0.0, 0.0, 0.0 }, Zarray = new[] { 0.0, 0.0, 0.0 }, IdZone = new[] { 0, 0, 0 },
+                    };
+                    app.PostPro.LC_TSV_FDtoTD = new List<ValvoZa.Classes.Support.FD_LC_TSV> { line };
+                    var results = new PostProcessManagement(app);
+                    string zip = Path.Combine(app.Project.WorkingFolder, "lines.zip");
+                    results.ExportResults(false, EnumPPRes.TSV, true, zip);
+                    app.PostPro.LC_TSV_FDtoTD = new List<ValvoZa.Classes.Support.FD_LC_TSV>();
+                    List<ImportCalc> calcs = results.GetImportCalcs(zip, false, EnumPPRes.TSV, out string error);
+                    calcs.ForEach(c => c.Import = true);
+                    Assert.True(results.ImportCalcs(calcs, false, EnumPPRes.TSV, out error), error);
+                    Assert.Equal(field, app.PostPro.LC_TSV_FDtoTD[0].FieldArray);
+                    Assert.Equal(uss, app.PostPro.LC_TSV_FDtoTD[0].Uss);
+                    Assert.Empty(boxes.Answered);
                 }
             });
         }
