@@ -176,6 +176,24 @@ namespace Tests.Part003
             });
         }
 
+        // A zoned project's soil zone box closed with no zone picked (its value null): the zone's boxes stay empty.
+        [Fact]
+        public void ZoneBoxClosedWithNoZonePickedShowsNoZone()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1 });
+                app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2 });
+                app.Project.ctx.SaveChanges();
+                XW.DetailPanel.RefreshZone();
+                var zones = Field<DevExpress.XtraEditors.LookUpEdit>(XW.DetailPanel, "cmbZoneMZ");
+                zones.EditValue = null;
+                zones.ShowPopup();
+                zones.ClosePopup();
+                Assert.Null(Field<NumericEdit>(XW.DetailPanel, "txtx_zone").Value);
+            });
+        }
+
         // A zoned project with two soil zones and no Limits row: the first value typed in a panel's limit box
         // (txtEwrn) makes the default limits rows, one per zone (YB.AN runs the first commit's
         // XGSEntitiesBase.LoadLimits), and the next value typed is stored in each.
