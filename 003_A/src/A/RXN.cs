@@ -292,6 +292,7 @@ namespace A
             // Marking the library as saved before the base save stops the leave prompt from asking
             // again for the same changes.
             eoi = true;
+            eoj = false;
             base.SaveRecord(e);
 
             // forzar refresco del control
@@ -340,6 +341,7 @@ namespace A
                     // path that reaches here.
                     djd.EndEdit();
                     eoi = true;
+                    eoj = false;
                 }
             }
             catch (Exception ex)
@@ -929,20 +931,15 @@ namespace A
                 }
 
                 // This only applies when the cable is a type-3 conductor used in the project.
-                // Edits to the info or additional fields clear eoj, and any other field sets it.
+                // Edits to the info or additional fields leave eoj as it is, and any other field sets it.
                 if (liCondType.Any())
                 {
                     // Flags whether the change affects a conductor used in the project
-                    if (e.Column.FieldName == GDN.O(175057) ||
-                        e.Column.FieldName == GDN.O(214667) ||
-                        e.Column.FieldName == GDN.O(81482) ||
-                        e.Column.FieldName == GDN.O(81452) ||
-                        e.Column.FieldName == GDN.O(81463))
-                    {
-                        // Actualiza el valor de bloqueo
-                        eoj = false;
-                    }
-                    else
+                    if (e.Column.FieldName != GDN.O(175057) &&
+                        e.Column.FieldName != GDN.O(214667) &&
+                        e.Column.FieldName != GDN.O(81482) &&
+                        e.Column.FieldName != GDN.O(81452) &&
+                        e.Column.FieldName != GDN.O(81463))
                     {
                         // Actualiza el valor de bloqueo
                         eoj = true;
@@ -986,6 +983,7 @@ namespace A
         {
             // No pending changes remain
             eoi = true;
+            eoj = false;
 
             // Start a cursor type WaitCursor
             Cursor.Current = Cursors.WaitCursor;
