@@ -302,7 +302,7 @@ namespace A
             // is not blocked.
             if (diy?.Project?.ctx == null)
                 return true;
-            List<LibTransformers2W> transformers = diy.Project.ctx.LibTransformers2W.ToList<LibTransformers2W>();
+            List<LibTransformers2W> transformers = diy.Project.ctx.LibTransformers2W.Local.ToList<LibTransformers2W>();
 
             GridView view = sender as GridView;
 
@@ -428,12 +428,11 @@ namespace A
                 }
             }
 
-            // Duplicate descriptions are detected against every stored transformer that has a
-            // different ID. New unsaved rows all have ID 0, so they are not compared against each
-            // other.
+            // Duplicate descriptions are detected against every other transformer in the grid,
+            // saved or not.
             foreach (LibTransformers2W other in transformers)
             {
-                if (transformer.ID != other.ID)
+                if (!ReferenceEquals(transformer, other))
                 {
                     if (transformer.Description == other.Description)
                     {
