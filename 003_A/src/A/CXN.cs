@@ -123,7 +123,10 @@ namespace A
             // ignored without a message.
             if (selectedRows.Length == 0 || selectedRows.Length > 1)
                 return;
-            XW.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), ((XGSLabData.db.LibLines)view.GetRow(selectedRows[0])).ID);
+            XGSLabData.db.LibLines line = view.GetRow(selectedRows[0]) as XGSLabData.db.LibLines;
+            if (line == null)
+                return;
+            XW.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), line.ID);
         }
 
         private void EditRecord_Click(object sender, System.EventArgs e)
