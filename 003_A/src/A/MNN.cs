@@ -161,6 +161,8 @@ namespace A
             if (selRow.Length > 1)
                 return;
             LibSC record = gv.GetRow(selRow[0]) as LibSC;
+            if (record == null)
+                return;
             XW.DetailPanel.SetConductorFromLib((IgRef as IG).Lang.O(GDN.O(17442)), record.ID);
         }
         public void LanguageRefresh()
@@ -1552,7 +1554,7 @@ namespace A
             // in that state.
             if (IG?.Project?.ctx == null) return true;
 
-            List<XGSLabData.db.LibSC> ct = IG.Project.ctx.LibSC.ToList();
+            List<XGSLabData.db.LibSC> ct = IG.Project.ctx.LibSC.Local.ToList();
 
             GridView view = row as GridView;
             bool Valid = true;
@@ -1713,11 +1715,10 @@ namespace A
                                 new object[] { GDN.O(65916), GDN.O(217108) });
             BVN.O(ref Valid, IG, view, colscrc, item.scrn_c, Comparisons.Greater, 0d, 0d, GDN.O(84616),
                                 new object[] { GDN.O(65916), GDN.O(217127) });
-            // Descriptions must be unique across the LibSC set in the context. A row is skipped
-            // only when it has the same ID, so two unsaved rows that both have ID 0 are never
-            // compared with each other.
+            // Descriptions must be unique across the LibSC rows in the grid, saved or not. Only
+            // the row itself is skipped.
             foreach (LibSC cm in ct) {
-                if (item.ID != cm.ID) {
+                if (!ReferenceEquals(item, cm)) {
                     if (item.Description == cm.Description) {
                         view.SetColumnError(colname, ig.Lang.O(GDN.O(80747)));
                         Valid = false;
