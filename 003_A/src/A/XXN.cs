@@ -521,13 +521,19 @@ namespace A
                 LibTransformers3W u3w = (LibTransformers3W)(sender as GridView).GetRow(e.RowHandle);
                 // Changing Phases resets ConnGroup to the value ValidateTransformer accepts for
                 // that phase count: 0 for single phase, 1 for three phase. Any other Phases value
-                // leaves ConnGroup unchanged.
+                // leaves ConnGroup unchanged. The ports of the matching type-9 net cells are
+                // cleared, as for a phase flip through ConnGroup below.
                 if (e.Column.FieldName == DH.XN(146283))
                 {
                     if (u3w.Phases == 1)
                         u3w.ConnGroup = 0;
                     if (u3w.Phases == 3)
                         u3w.ConnGroup = 1;
+                    foreach (var x in iG.Project.ctx.NetsCell.Where(x => x.IDType == 9).ToList())
+                    {
+                        if (x.NetsTransformer3W.Any() && x.NetsTransformer3W.First().Code == u3w.Description)
+                            x.NetsTransformer3W.First().NetsTransformerPorts3W.Clear();
+                    }
                 }
 
                 if (e.Column.FieldName == DH.XN(223729))
