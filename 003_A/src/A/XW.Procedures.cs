@@ -594,11 +594,11 @@ namespace A
                 {
                     // Raises the rounding precision one decimal at a time until Vmax1 no longer
                     // rounds to zero. With Vmax1 = 0.0004, 2 and 3 decimals give 0 and 4 decimals
-                    // gives 0.0004. If Vmax1 is exactly 0 this loop never ends.
+                    // gives 0.0004. If Vmax1 is exactly 0 this loop stops at once.
                     cd_mf.lc_mf_Bmax = System.Math.Round(Vmax1, intDecimals);
                     intDecimals = intDecimals + 1;
                 } 
-                while (cd_mf.lc_mf_Bmax == 0);
+                while (cd_mf.lc_mf_Bmax == 0 && Vmax1 != 0);
 
                 do
                 {
@@ -673,11 +673,11 @@ namespace A
                 do
                 {
                     // Same loop as for Bmax: precision grows until Emax is non-zero. With Vmax1
-                    // exactly 0 it never ends.
+                    // exactly 0 it stops at once.
                     cd.lc_ef_Emax = System.Math.Round(Vmax1, intDecimals);
                     intDecimals = intDecimals + 1;
                 }
-                while (cd.lc_ef_Emax == 0);
+                while (cd.lc_ef_Emax == 0 && Vmax1 != 0);
 
                 do
                 {
@@ -688,7 +688,7 @@ namespace A
                     // decimals, Emin is rounded once and kept even if it rounds to 0.
                     if (System.Math.Round(Vmax1, 2) != 0) break;
                 }
-                while (cd.lc_ef_Emin == 0);
+                while (cd.lc_ef_Emin == 0 && Vmin1 != 0);
 
                 ValidateDistancesAcLcEf();
 
