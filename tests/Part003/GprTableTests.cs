@@ -70,5 +70,45 @@ namespace Tests.Part003
                 }
             });
         }
+
+        // A disabled element is loaded into the off list: a second load keeps one entry for it (the save writes
+        // both lists back as rows).
+        [Fact]
+        public void ReloadingTheSavedResultsKeepsOneEntryPerDisabledElement()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    StoreResults(app);
+                    app.Project.ctx.Elements.Add(new Elements { IDProject = app.Project.IDProject, idx = 2, C = 1, Enabled = false });
+                    app.Project.ctx.SaveChanges();
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.True(app.MainWindow.kuf());
+                    Assert.Equal(2, Assert.Single(app.OffElements).idx);
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
+
+        // The results are scaled to a new injected current by the ratio to the current they hold (the save
+        // scales them to 1 A): with no current held there is no ratio, and the loaded results stay as they are.
+        [Fact]
+        public void RescalingWithNoHeldCurrentLeavesTheResults()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    StoreResults(app);
+                    Assert.True(app.MainWindow.kuf());
+                    app.IN = 0.0;
+                    BVN.O(app, 1.0);
+                    Assert.Equal(1234.5, Assert.Single(app.Results.gef).V);
+                    Assert.Equal(0.0, app.IN);
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
     }
 }

@@ -182,6 +182,38 @@ namespace Tests.Part003
             });
         }
 
+        // The mechanical data library's calculator (BW, as YNN's calculate action opens it on the selected row): OK
+        // stores a round record's diameter and area, and a flat record's two sides and area, as they were.
+        [Fact]
+        public void MechanicalCalculatorKeepsTheRecordsDimensions()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    var ctx = app.Project.ctx;
+                    var round = ctx.LibMechanicalData.Add(new LibMechanicalData { Description = "Round", mchn_d = 10.0, mchn_s = 50.0 });
+                    var flat = ctx.LibMechanicalData.Add(new LibMechanicalData { Description = "Flat", mchn_b = 40.0, mchn_c = 20.0, mchn_s = 224.0 });
+                    ctx.SaveChanges();
+                    foreach (var row in new[] { round, flat })
+                    {
+                        var dialog = new BW(app, row);
+                        dialog.Show();
+                        Application.DoEvents();
+                        Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CMDOk").PerformClick();
+                    }
+                    using (var stored = Stored(app))
+                    {
+                        var r = stored.LibMechanicalData.Single(m => m.ID == round.ID);
+                        var f = stored.LibMechanicalData.Single(m => m.ID == flat.ID);
+                        Assert.Equal(new[] { 10.0, 0.0, 0.0, 50.0 }, new[] { r.mchn_d, r.mchn_b, r.mchn_c, r.mchn_s });
+                        Assert.Equal(new[] { 0.0, 40.0, 20.0, 224.0 }, new[] { f.mchn_d, f.mchn_b, f.mchn_c, f.mchn_s });
+                    }
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
+
         // TNN's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
@@ -205,6 +237,57 @@ namespace Tests.Part003
             {
                 ctx.LibSoils.Add(new LibSoils { Description = "Sand 1", Type = "Sandy", Rho = 250.0, Notes = "", Reference = "" });
                 ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
+            });
+        }
+
+        // TNN's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
+        [Fact]
+        public void SandySoilNegativeRhoIsMarkedOnItsRhoCell()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                var view = (GridView)form.dji.MainView;
+                view.FocusedRowHandle = 1;
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                Func<string, DataGridViewCell> cell = field => table.Rows[1].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
+                table.CurrentCell = cell("Rho");
+                table.BeginEdit(true);
+                table.EditingControl.Text = "-5";
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.NotEqual("", cell("Rho").ErrorText);
+                Assert.Equal("", cell("Tcut").ErrorText);
+            }, ctx =>
+            {
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 1", Type = "Sandy", Rho = 250.0, Notes = "", Reference = "" });
+                ctx.LibSoils.Add(new LibSoils { Description = "Sand 2", Type = "Sandy", Rho = 300.0, Notes = "", Reference = "" });
+            });
+        }
+
+        // TNN's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
+        // clicks another row, and the focus stays on it.
+        [Fact]
+        public void AppendedSoilNamedAsAnotherAppendedSoilIsRefused()
+        {
+            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            {
+                var view = (GridView)form.dji.MainView;
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                for (int i = 0; i < 2; i++)
+                {
+                    Click(form, "+");
+                    table.CurrentCell = table.Rows[i].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns["Name"]);
+                    table.BeginEdit(true);
+                    table.EditingControl.Text = "Sand 1";
+                    table.CurrentCell = table.Rows[i].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns["Rho"]);
+                    table.BeginEdit(true);
+                    table.EditingControl.Text = "250";
+                    table.CurrentCell = table.Rows[i].Cells[0];
+                }
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.All(new[] { 0, 1 }, r => Assert.Equal("Sand 1", view.GetRowCellValue(r, "Name")));
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.Single(boxes.Answered);
             });
         }
     }

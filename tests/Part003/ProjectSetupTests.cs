@@ -70,6 +70,21 @@ namespace Tests.Part003
             }
         }
 
+        // The panel lists the areas of a kind that hold stored results (BVN.O(app, kind), as its TSV range refresh
+        // calls it): the set-up's TSV area, named, once the calculation has stored its TSV result.
+        [Fact]
+        public void AreaWithAStoredResultIsListedForItsKind()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                PpvAc area = XW.DetailPanel.CurrPpvAc;
+                area.Name = "Area 1";
+                app.Project.ctx.SaveChanges();
+                app.PostPro.StoreAcResult(EnumPPRes.TSV, area.Name);
+                Assert.Same(area, Assert.Single(BVN.O(app, EnumPPRes.AreaTSV)));
+            });
+        }
+
         // The ribbon's first module item (ahd, the launcher's GSA): confirmed, the project takes the module, the
         // launcher item shows it (modeLaunc) and the module's ribbon items are set (its waveform item off).
         [Fact]
@@ -110,6 +125,72 @@ namespace Tests.Part003
                 Assert.True(Field<LayoutControlGroup>(panel, "grpSine").Expanded);
                 Assert.Equal(50.0, System.Convert.ToDouble(Field<NumericEdit>(panel, "txtFq").Value));
                 Assert.False(Field<LayoutControlGroup>(panel, "grpTransient").Enabled);
+            });
+        }
+
+        // A line's step box left empty (its value taken as 0) when the panel confirms the line's parameters, as it
+        // does after a line is drawn (ForceRoundAreaParams): the stored length and step of each line result stay as
+        // they were, not NaN and 0.
+        [Fact]
+        public void EmptyLineStepKeepsTheStoredLengthAndStep()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                PpvLc line = app.GetPpvLc();
+                line.lc_p_len = line.lc_mf_len = line.lc_ef_len = 10;
+                line.lc_p_step = line.lc_mf_step = line.lc_ef_step = 2;
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    foreach (var (page, box) in new[] { (PanelPages.LineTSV, "cmbstepTsv"), (PanelPages.LineMF, "cmbstepmf"), (PanelPages.LineEF, "cmbstepef") })
+                    {
+                        Field<StepComboEdit>(panel, box).EditValue = null;
+                        panel.ForceRoundAreaParams(page);
+                    }
+                    Assert.Empty(boxes.Answered);
+                }
+                using (var stored = Stored(app))
+                {
+                    PpvLc saved = stored.PpvLc.Single(p => p.ID == line.ID);
+                    Assert.Equal(new[] { 10.0, 10.0, 10.0 }, new[] { saved.lc_p_len, saved.lc_mf_len, saved.lc_ef_len });
+                    Assert.Equal(new[] { 2.0, 2.0, 2.0 }, new[] { saved.lc_p_step, saved.lc_mf_step, saved.lc_ef_step });
+                }
+            });
+        }
+
+        // Text that is no number in the potential panel's new-level box, then a number: the first add leaves the
+        // level list as it was, the next one adds its level.
+        [Fact]
+        public void LevelTextThatIsNoNumberIsNotAdded()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                ProjectPanelControlEx panel = XW.DetailPanel;
+                var levels = Field<DevExpress.XtraEditors.ComboBoxEdit>(panel, "cmbCustLevels").Properties.Items;
+                Field<NumericEdit>(panel, "txtNewLevel").Text = "abc";
+                Field<DevExpress.XtraEditors.SimpleButton>(panel, "btnAddLevel").PerformClick();
+                Assert.Empty(levels);
+                Field<NumericEdit>(panel, "txtNewLevel").Text = "3";
+                Field<DevExpress.XtraEditors.SimpleButton>(panel, "btnAddLevel").PerformClick();
+                Assert.Equal(new[] { "3" }, levels.Cast<string>());
+            });
+        }
+
+        // A zoned project's soil zone box closed with no zone picked (its value null): the zone's boxes stay empty.
+        [Fact]
+        public void ZoneBoxClosedWithNoZonePickedShowsNoZone()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1 });
+                app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2 });
+                app.Project.ctx.SaveChanges();
+                XW.DetailPanel.RefreshZone();
+                var zones = Field<DevExpress.XtraEditors.LookUpEdit>(XW.DetailPanel, "cmbZoneMZ");
+                zones.EditValue = null;
+                zones.ShowPopup();
+                zones.ClosePopup();
+                Assert.Null(Field<NumericEdit>(XW.DetailPanel, "txtx_zone").Value);
             });
         }
 

@@ -123,7 +123,10 @@ namespace A
             // ignored without a message.
             if (selectedRows.Length == 0 || selectedRows.Length > 1)
                 return;
-            XW.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), ((XGSLabData.db.LibLines)view.GetRow(selectedRows[0])).ID);
+            XGSLabData.db.LibLines line = view.GetRow(selectedRows[0]) as XGSLabData.db.LibLines;
+            if (line == null)
+                return;
+            XW.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), line.ID);
         }
 
         private void EditRecord_Click(object sender, System.EventArgs e)
@@ -684,8 +687,6 @@ namespace A
                 {
                     if (e.Column.FieldName != "IdCond" && e.Column.FieldName != "MatType" && e.Column.FieldName != "bndl_d" && e.Column.FieldName != "bndl_n" && e.Column.FieldName != "bndl_D")
                         this.eoj = true;
-                    else
-                        this.eoj = false;
                 }
             }
             catch (Exception ex)
@@ -931,7 +932,6 @@ namespace A
             this.colDescription.AppearanceHeader.Options.UseTextOptions = true;
             this.colDescription.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colDescription.Caption = "UD_687";
-            this.colDescription.ColumnEdit = (DevExpress.XtraEditors.Repository.RepositoryItem)this.lookUpCondType;
             this.colDescription.FieldName = "Description";
             this.colDescription.Name = "bandedGridColumn6";
             this.colDescription.Visible = true;

@@ -681,7 +681,8 @@ namespace A {
                     Form vPnl = new IY(diy, cnd, ref changed);
                     vPnl.StartPosition = FormStartPosition.CenterScreen;
                     vPnl.Text = this.mnuFilterConductors.Text;
-                    vPnl.ShowDialog();
+                    // A selection that cannot be split marks the dialog invalid; it is closed already.
+                    if (!changed) vPnl.ShowDialog();
                 }
                 this.mnuFilterConductors.Visible = false;
             }
@@ -731,6 +732,7 @@ namespace A {
                     conditions = diy.Nodes.ffr;
                     appls = diy.Nodes.ffs;
                     segs = YB.ksr(diy);
+                    pts = segs;
                 }
                 else
                 {
@@ -795,7 +797,7 @@ namespace A {
                             int firstId = selected[first].ID;
                             int secondId = selected[second].ID;
                             // The segments come from pts. When the project is already calculated,
-                            // pts stays empty here, so every pair is reported as not connected.
+                            // pts holds the calculated segments.
                             List<Segments> firstSegs = pts.Where(d => d.C == firstId).OrderBy(d => d.idx).ToList();
                             List<Segments> secondSegs = pts.Where(d => d.C == secondId).OrderBy(d => d.idx).ToList();
 
@@ -1294,7 +1296,7 @@ namespace A {
                     // between that colour and the layer colour. Entities with no stored record
                     // count as enabled.
                     it.Color = XglGlobalVars.DisabledColor;
-                    it.ColorMethod = (enabledD) ? colorMethodType.byEntity : colorMethodType.byLayer;
+                    it.ColorMethod = (enabledD) ? colorMethodType.byLayer : colorMethodType.byEntity;
                 }
             }
             catch (Exception e)

@@ -252,9 +252,9 @@ namespace A
         {
             // Without a context, every row counts as valid.
             if (this.Owner?.Project?.ctx == null) return true;
-            // This is a database query, so entities that exist only in Local and are not yet saved
-            // are not part of the duplicate check.
-            List<LibSoils> lista = this.Owner.Project.ctx.LibSoils.ToList();
+            // Local holds the rows in the grid, saved or not, so new rows are part of the
+            // duplicate check.
+            List<LibSoils> lista = this.Owner.Project.ctx.LibSoils.Local.ToList();
             GridView view = sender as GridView;
             bool result = true;
             // A null row (for example a handle with no data) counts as valid.
@@ -272,6 +272,8 @@ namespace A
             GridColumn sTcut = view.Col("Tcut");
             GridColumn sNotes = view.Col("Notes");
             GridColumn sReference = view.Col("Reference");
+            GridColumn sMur = view.Col("Mur");
+            GridColumn sEpsr = view.Col("Epsr");
             // Null Notes and Reference become empty strings, so checksums and saves never see null
             // for them.
             row.Notes = row.Notes ?? "";
@@ -280,7 +282,7 @@ namespace A
             // and the first failure does not stop the rest.
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sRho, row.Tcut, Comparisons.Between, -10, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sTcut, row.Tcut, Comparisons.Between, -10, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValuesRange, "-10..0"});
             }
 
@@ -317,27 +319,27 @@ namespace A
             // This is the only check made for Sandy rows.
             if (row.Type == SoilType.Sandy.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sTcut, row.Rho, Comparisons.GreaterOrEqualsThan, 0, 0, Datos.ErrorWarning,
-                    new object[] {Datos.WayBadFormed, "Rho0"});
+                DLL.IsGreater(ref result, this.Owner, view, sRho, row.Rho, Comparisons.GreaterOrEqualsThan, 0, 0, Datos.ErrorWarning,
+                    new object[] {Datos.WayBadFormed, "Rho"});
             }
 
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sReference, row.Mur, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sMur, row.Mur, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValueLimits, ">1"});
             }
 
             if (row.Type == SoilType.Clayey.ToString())
             {
-                DLL.IsGreater(ref result, this.Owner, view, sNotes, row.Epsr, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
+                DLL.IsGreater(ref result, this.Owner, view, sEpsr, row.Epsr, Comparisons.GreaterThan, 1, 0, Datos.ErrorWarning,
                     new object[] {Datos.ValueLimits, ">1"});
             }
 
-            // Matches on Description but skips the row itself by ID. Only the first duplicate is
+            // Matches on Description but skips the row itself. Only the first duplicate is
             // flagged.
             foreach (var otro in lista)
             {
-                if (row.ID == otro.ID) continue;
+                if (ReferenceEquals(row, otro)) continue;
                 if (row.Description != otro.Description) continue;
                 view.SetColumnError(sDescription, ((BL) Owner).O.O("Already exist an item with the same name"));
                 result = false;
