@@ -162,7 +162,7 @@ namespace XglLibrary.Classes.General
                         // With no vertices of its own and no source object there is nothing to
                         // draw, so the object gets no summary entry; the second pass skips it too.
                         if (orig == null) continue;
-                        vertexNumber = orig == null ? 0 : orig.Vertices.Count;
+                        vertexNumber = orig.Vertices.Count;
                     }
                 }
 
@@ -222,9 +222,10 @@ namespace XglLibrary.Classes.General
 
                         if (el_original.UseDifferentVertexList)
                         {
+                            colors = geometry.SingleOrDefault(x => x.ID == el_original.VertexListFromObjectID);
                             // Skipped as in the first pass: no vertices of its own and no source object.
-                            if (el_original.Vertices.Count == 0 && !geometry.Exists(x => x.ID == el_original.VertexListFromObjectID)) continue;
-                            colors = geometry.SingleOrDefault(x => x.ID == el_original.VertexListFromObjectID) ?? el_original;
+                            if (colors == null && el_original.Vertices.Count == 0) continue;
+                            colors = colors ?? el_original;
 
                             if (colors != null)
                             {
