@@ -236,10 +236,10 @@ namespace A
 				if ((items.Count == 0))
 				{
 					// Removing from Local marks tracked entities Deleted; when nothing for the
-					// project is tracked yet, the set is loaded and every Enabled row of any
-					// project is removed, not only those of projectId.
+					// project is tracked yet, the set is loaded and the Enabled rows of projectId
+					// are removed.
 					db.SoilLayerItems.Load();
-					items = db.SoilLayerItems.Local.Where(item => (item.Enabled == true)).ToList();
+					items = db.SoilLayerItems.Local.Where(item => (item.Enabled == true && item.IDProject == projectId)).ToList();
 				}
 
 				foreach (var item in items)
@@ -271,7 +271,7 @@ namespace A
 				if ((items.Count == 0))
 				{
 					db.SoilLayerItemInit.Load();
-					items = db.SoilLayerItemInit.Local.Where(item => (item.Enabled == true)).ToList();
+					items = db.SoilLayerItemInit.Local.Where(item => (item.Enabled == true && item.IDProject == projectId)).ToList();
 				}
 
 				foreach (var item in items)
@@ -388,7 +388,7 @@ namespace A
 				if ((items.Count == 0))
 				{
 					db.GPRItems.Load();
-					items = db.GPRItems.Local.Where(item => (item.Enabled == true)).ToList();
+					items = db.GPRItems.Local.Where(item => (item.Enabled == true && item.IDProject == projectId)).ToList();
 				}
 
 				foreach (var item in items)
