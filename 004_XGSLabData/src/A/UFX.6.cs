@@ -164,25 +164,25 @@ namespace A
                 case NetsCellTypeMap.Source:
                     // SingleOrDefault gives null when nothing matches and throws when more than
                     // one record matches.
-                    return O.NetsSource.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsSource.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.IVS:
-                    return O.NetsIVS.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsIVS.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.ICS:
-                    return O.NetsICS.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsICS.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.TransImp:
-                    return O.NetsTransImp.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsTransImp.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsLine:
-                    return O.NetsLine.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsLine.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsCable:
-                    return O.NetsCable.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsCable.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsTransformer:
-                    return O.NetsTransformer.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsTransformer.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsTransformer3W:
-                    return O.NetsTransformer3W.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsTransformer3W.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsLongImp:
-                    return O.NetsLongImp.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsLongImp.Where(z => z.IDCell == O.ID).SingleOrDefault();
                 case NetsCellTypeMap.NetsHybrid:
-                    return O.NetsHybrid.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    return O.NetsHybrid.Where(z => z.IDCell == O.ID).SingleOrDefault();
             }
             return null;
         }
@@ -198,43 +198,43 @@ namespace A
                 case NetsCellTypeMap.Undefined:
                     break;
                 case NetsCellTypeMap.Source:
-                    var source = O.NetsSource.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var source = O.NetsSource.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (source != null) return source.NetsSourcePorts.ToList();
                     break;
                 case NetsCellTypeMap.IVS:
-                    var ivs = O.NetsIVS.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var ivs = O.NetsIVS.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (ivs != null) return ivs.NetsIVSPorts.ToList();
                     break;
                 case NetsCellTypeMap.ICS:
-                    var ics = O.NetsICS.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var ics = O.NetsICS.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (ics != null) return ics.NetsICSPorts.ToList();
                     break;
                 case NetsCellTypeMap.TransImp:
-                    var timp = O.NetsTransImp.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var timp = O.NetsTransImp.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (timp != null) return timp.NetsTransImpPorts.ToList();
                     break;
                 case NetsCellTypeMap.NetsLine:
-                    var line = O.NetsLine.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var line = O.NetsLine.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (line != null) return line.NetsLinePorts.ToList();
                     break;
                 case NetsCellTypeMap.NetsCable:
-                    var cable = O.NetsCable.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var cable = O.NetsCable.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (cable != null) return cable.NetsCablePorts.ToList();
                     break;
                 case NetsCellTypeMap.NetsTransformer:
-                    var trtwo = O.NetsTransformer.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var trtwo = O.NetsTransformer.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (trtwo != null) return trtwo.NetsTransformerPorts.ToList();
                     break;
                 case NetsCellTypeMap.NetsTransformer3W:
-                    var trthree = O.NetsTransformer3W.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var trthree = O.NetsTransformer3W.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (trthree != null) return trthree.NetsTransformerPorts3W.ToList();
                     break;
                 case NetsCellTypeMap.NetsLongImp:
-                    var li = O.NetsLongImp.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var li = O.NetsLongImp.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (li != null) return li.NetsLongImpPorts.ToList();
                     break;
                 case NetsCellTypeMap.NetsHybrid:
-                    var hy = O.NetsHybrid.Where(z => z.ID == O.IDType).SingleOrDefault();
+                    var hy = O.NetsHybrid.Where(z => z.IDCell == O.ID).SingleOrDefault();
                     if (hy != null) return hy.NetsHybridPorts.ToList();
                     break;
             }
