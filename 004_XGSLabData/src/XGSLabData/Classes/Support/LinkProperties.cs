@@ -344,7 +344,6 @@ namespace XGSLabData.Classes.Support
                         // Example: D = 0.4, n = 2 and d = 0.03 give 0.4·(0.15)^0.5 ≈ 0.155.
                         DbEq = LINE.bndl_D * Math.Pow(LINE.bndl_n * (Math.Max(LINE.cndr_d1, LINE.cndr_d2) / LINE.bndl_D), 1.0 / LINE.bndl_n);
                     }
-                    DbEq = LINE.bndl_D * Math.Pow(LINE.bndl_n * (Math.Max(LINE.cndr_d1, LINE.cndr_d2) / LINE.bndl_D), 1.0 / LINE.bndl_n);
                     Dm1 = LINE.cndr_d1;
                     Sm1 = LINE.cndr_s1;
                     Dm2 = LINE.cndr_d2;
