@@ -61,6 +61,10 @@ namespace XGSLabData.Classes.Support
         /// </summary>
         public string GetNetsMatrix()
         {
+            if (_arrayR == null || _arrayL == null || _arrayC == null)
+            {
+                return "";
+            }
             RLCListToArray();
             return ExportAs(_arrayR) + MatrixSeparator + ExportAs(_arrayL) + MatrixSeparator + ExportAs(_arrayC) + MatrixSeparator;
         }
@@ -106,7 +110,10 @@ namespace XGSLabData.Classes.Support
                 s = s.Substring(0, s.Length - 1);
                 s += RowSeparator;
             }
-            s = s.Substring(0, s.Length - 1);
+            if (s.Length > 0)
+            {
+                s = s.Substring(0, s.Length - 1);
+            }
             return s;
 
         }
