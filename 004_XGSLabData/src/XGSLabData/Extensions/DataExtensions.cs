@@ -262,11 +262,11 @@ namespace XGSLabData.Extensions
             var objectStateManager = entireContext.ObjectStateManager;
             // The entity set's element type is matched by full name against the given type, so
             // entities of a derived type stored in a base type's set are not picked up.
-            object[] all1 = objectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Deleted |
+            object[] all1 = objectStateManager.GetObjectStateEntries(EntityState.Deleted |
                                                                      EntityState.Modified | EntityState.Unchanged)
                 .Where(s => s.EntitySet.ElementType.FullName == type.FullName).Where(s => s.Entity != null)
                 .Select(s => s.Entity).ToArray();
-            // This list includes Added entries, which have no stored row.
+            // Added entries are left out because they have no stored row.
             entireContext.Refresh(RefreshMode.StoreWins, all1);
         }
 
