@@ -298,7 +298,7 @@ namespace XGSLabData
 
                 // Determinar el ultimo ID usado
 
-                newID = entDest.LibMaterials.Max(p => p.ID);
+                newID = entDest.LibMaterials.Max(p => (int?)p.ID) ?? 0;
 
                 // Revisar si hay elementos en la base de datos.
 
@@ -487,12 +487,12 @@ namespace XGSLabData
             {
                 // The index is taken from project 1 only, and the new segment gets that maximum
                 // plus one. For example, a highest idx of 7 gives the new segment idx 8.
-                nextIndex = entities.Segments.Local.Where(p=>p.IDProject==1).Max(p => p.idx);
+                nextIndex = entities.Segments.Local.Where(p=>p.IDProject==1).Max(p => (int?)p.idx) ?? 0;
             }
 
             // The parent is looked up by the conductor's IDMain among tracked segments. When no
             // such segment is tracked, IDMain is set to 0.
-            Segments seg = entities.Segments.Local.FirstOrDefault(p => p.ID == C.IDMain);
+            Segments seg = entities.Segments.Local.FirstOrDefault(p => p.C == C.IDMain);
 
             int newID = seg == null ? 0 : seg.ID;
 
