@@ -75,10 +75,8 @@ namespace XGSLabData.db
                     i.Type == (int)calcTyp &&
                     i.Name == this.Name);
 
-                // Throws only when all three lookups miss, so one found row is enough to pass; the
-                // branch for isArea still reads its own row, which may then be null and raise a
-                // NullReferenceException.
-                if (cpLc == null && cpAc == null && zone == null)
+                // Throws when the row that the branch for isArea reads is missing.
+                if (isArea ? cpAc == null : cpLc == null)
                     throw new Exception("Virtual point or zone not found.");
 
                 switch (calcTyp)
@@ -150,7 +148,7 @@ namespace XGSLabData.db
                 // on before SaveChanges so those edits are found and written.
                 ctx.Configuration.AutoDetectChangesEnabled = false;
 
-                var lc = ctx.PpvLc.Local.FirstOrDefault(i => i.Name == this.Name);
+                var lc = ctx.PpvLc.Local.FirstOrDefault();
                 var ac = ctx.PpvAc.Local.FirstOrDefault(i => i.Name == this.Name);
 
                 // An area with no loaded row gets a new one tagged with this result kind; in every
