@@ -109,9 +109,8 @@ namespace XGSLabData.db
                 rValue = false;
                 errors.Add(Language.O("lcLgErrNoDesc"));
             }
-            // The result is always true whatever the checks found, so callers must inspect the
-            // errors list to know whether the record passed.
-            return true;
+            // The result is false when any check failed; the errors list says which ones.
+            return rValue;
         }
     }
 }
