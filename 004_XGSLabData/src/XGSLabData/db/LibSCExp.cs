@@ -311,8 +311,8 @@ namespace XGSLabData.db
                 allDataOK = false;
                 errors.Add(MStrInsideGroup + Language.O(KFX.O(158793)) + KFX.O(163) + Language.O(KFX.O(158407), KFX.O(158731), KFX.O(158816)));
             }
-            // Always returns true; the outcome is carried only by the errors list.
-            return true;
+            // Returns whether all data passed; the messages are carried by the errors list.
+            return allDataOK;
         }
     }
 }
