@@ -107,9 +107,8 @@ namespace XGSLabData.db
                 allDataOK = false;
                 errors.Add(Language.O(Language.O("lcSecWindVolt") + KFX.O(159588), KFX.O(158430), KFX.O(158433) + MStrFrequency));
             }
-            // This repeats the Vout1 check, so a non-positive Vout1 adds two identical messages,
-            // and Vout2 is never checked.
-            if (Vout1 <= 0.0)
+            // Second output winding voltage.
+            if (Vout2 <= 0.0)
             {
                 allDataOK = false;
                 errors.Add(Language.O(Language.O("lcSecWindVolt") + KFX.O(159588), KFX.O(158430), KFX.O(158433) + MStrFrequency));
@@ -220,8 +219,7 @@ namespace XGSLabData.db
                 errors.Add(Language.O("lcLibName") + KFX.O(163) + Language.O("lcLgErrNoDesc"));
             }
 
-            // Unlike the other record types, this returns the real outcome, false if any check
-            // failed.
+            // Returns the real outcome, false if any check failed.
             return allDataOK;
         }
     }
