@@ -23,8 +23,8 @@ namespace XGSLabGlobals.Core
         {
             try
             {
-                // Only a ReflectionTypeLoadException is caught below; any other failure, including
-                // First() finding no matching zone, escapes to the caller.
+                // Only a ReflectionTypeLoadException is caught below; any other failure escapes to
+                // the caller.
                 XGSLabData.db.SoilZoneItems szr = null;
                 XGSLabData.db.SoilParameter sppr = db.LoadSoilParameters(intProject);
                 List<SoilLayerItems> lri = new List<SoilLayerItems>();
@@ -32,11 +32,12 @@ namespace XGSLabGlobals.Core
                 // from the first layer's values.
                 lri = db.LoadSoilLayers(zoneNo, intProject);
 
-                // Any() queries the store, but the lookup below reads only Local, so it finds the
-                // zone only if the zone rows were already tracked by this context.
+                // The zone rows are loaded into Local before the lookup, so stored zones are found
+                // even if this context had not tracked them yet.
                 if (db.SoilZoneItems.Any())
                 {
-                    szr = db.SoilZoneItems.Local.Where(t => t.IDZone == (int)zoneNo).OrderBy(t => t.IDZone).First();
+                    db.SoilZoneItems.Load();
+                    szr = db.SoilZoneItems.Local.Where(t => t.IDZone == (int)zoneNo).OrderBy(t => t.IDZone).FirstOrDefault();
                 }
                 else
                 {
@@ -69,7 +70,7 @@ namespace XGSLabGlobals.Core
                     var zr = db.SoilZoneItems.Add(szr);
                     db.SaveChanges();
                 }
-                if (db.SoilZoneItems.ToList().Any())
+                if (szr != null && db.SoilZoneItems.ToList().Any())
                 {
                     // Limits are created only when the table is completely empty, not merely when
                     // this zone has none.
@@ -77,7 +78,7 @@ namespace XGSLabGlobals.Core
                     if (lr == null && db.Limits.ToList().Count()==0)
                         LoadLimits(db, zoneNo, intProject);
                 }
-                // Returns null only when a ReflectionTypeLoadException is caught.
+                // Returns null when the requested zone is absent or a ReflectionTypeLoadException is caught.
                 return szr;
             }
             catch (System.Reflection.ReflectionTypeLoadException ex)
@@ -88,7 +89,7 @@ namespace XGSLabGlobals.Core
 
         }
         /// <summary>
-        /// Returns the lowest-idx layer among those already tracked, or creates and saves one
+        /// Returns the lowest-idx layer among those stored or tracked, or creates and saves one
         /// default layer for zone 1 when the table is empty.
         /// </summary>
         public static SoilLayerItems LoadSoilLayer(this XGSLabData.db.GsDataEntities db, EnumSoilZones zoneNo, int intProject = 1)
@@ -99,8 +100,8 @@ namespace XGSLabGlobals.Core
                 XGSLabData.db.SoilParameter sppr = db.LoadSoilParameters(intProject);
                 if (db.SoilLayerItems.Any())
                 {
-                    // Reads only Local; if the layers exist in the store but are not yet tracked,
-                    // First() throws.
+                    // Stored layers are loaded into Local first, so untracked layers are found too.
+                    db.SoilLayerItems.Load();
                     lri = db.SoilLayerItems.Local.OrderBy(t => t.idx).First();
                 }
                 else
