@@ -16,7 +16,7 @@ namespace A
 		{
 			for (int i = 0; i < dimensionCount; i++)
 			{
-				boxMin[i] = centres[1 + (i - 1) * sphereCount];
+				boxMin[i] = centres[i * sphereCount];
 				boxMax[i] = boxMin[i];
 			}
 			for (int j = 0; j < sphereCount; j++)
@@ -26,7 +26,7 @@ namespace A
 				radiiSquared[j] = radii[j] * radii[j];
 				for (int k = 0; k < dimensionCount; k++)
 				{
-					int index = j + (k - 1) * sphereCount;
+					int index = j + k * sphereCount;
 					if (boxMin[k] > centres[index] - radii[j])
 					{
 						boxMin[k] = centres[index] - radii[j];
@@ -58,7 +58,7 @@ namespace A
 					float distanceSquared = 0f;
 					for (int dimension = 0; dimension < dimensionCount; dimension++)
 					{
-						float delta = samplePoint[dimension] - centres[sphere + (dimension - 1) * sphereCount];
+						float delta = samplePoint[dimension] - centres[sphere + dimension * sphereCount];
 						distanceSquared += delta * delta;
 					}
 					// A point exactly on a sphere's surface counts as inside.
