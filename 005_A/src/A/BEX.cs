@@ -162,14 +162,14 @@ namespace A
                 return;
             }
             // The horizontal span is AN.XN - AN.AN, and the vertical span used here is AN.NN -
-            // AN.AN.
-            if ((O.xd2 - O.xd1) / (AN.XN - AN.AN) >= (O.yd2 - O.yd1) / (AN.NN - AN.AN))
+            // AN.O.
+            if ((O.xd2 - O.xd1) / (AN.XN - AN.AN) >= (O.yd2 - O.yd1) / (AN.NN - AN.O))
             {
                 NN = (AN.XN - AN.AN) / Math.Ceiling(O.xd2 - O.xd1);
             }
             else
             {
-                NN = (AN.NN - AN.AN) / Math.Ceiling(O.yd2 - O.yd1);
+                NN = (AN.NN - AN.O) / Math.Ceiling(O.yd2 - O.yd1);
             }
             // A zero extent over a zero span gives NaN. Resetting to 1 keeps later pixel maths
             // finite.
