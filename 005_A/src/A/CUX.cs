@@ -104,7 +104,7 @@ namespace A
 
             // Record values are converted to SI only in non-mm mode; conversion must come before
             // Initialize so the translation uses the converted origin.
-            ToMeter(!_mmMode);
+            ToMeter(!_mmMode && (ppRes == EnumPPRes.PROFILE || ppRes == EnumPPRes.MIRROR || ppRes == EnumPPRes.ENTRANCE_FRAME));
             Initialize();
         }
 
@@ -440,7 +440,7 @@ namespace A
                     break;
             }
 
-            ToMeter(!_mmMode);
+            ToMeter(!_mmMode && (ppRes == EnumPPRes.PROFILE || ppRes == EnumPPRes.MIRROR || ppRes == EnumPPRes.ENTRANCE_FRAME));
             Initialize();
         }
 
