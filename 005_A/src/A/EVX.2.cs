@@ -619,7 +619,7 @@ namespace A
                 if (ex.InnerException != null)
                     message += "\n" + ex.InnerException.Message;
 
-                return;
+                throw;
             }
             finally
             {
