@@ -81,8 +81,9 @@ namespace A
 
             conductorSegments = segments.Where(a => a.C == conductor.ID).ToList();
 
-            // Ties in extent, including a zero-length conductor, fall through to the Z axis.
-            if (Math.Abs(x) > Math.Abs(y) && Math.Abs(x) > Math.Abs(z))
+            // An X-Y tie in extent uses the X axis; other ties, including a zero-length conductor,
+            // fall through to the Z axis.
+            if (Math.Abs(x) >= Math.Abs(y) && Math.Abs(x) > Math.Abs(z))
             {
                 if (x >= 0)
                 {
