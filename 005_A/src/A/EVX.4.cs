@@ -868,6 +868,8 @@ namespace A
                 {
                     mensaje = mensaje + "\n\n" + ex.InnerException.Message;
                 }
+
+                VL.O("EVX.O", ex, null);
             }
 
             UFX.NN(db);
