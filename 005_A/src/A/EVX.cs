@@ -23,14 +23,14 @@ namespace A
             {
                 return;
             }
-            // Maxima start at zero rather than at double.MinValue, so they never fall below 0; a
-            // grid lying wholly at negative Z reports maxZ = 0 while minZ holds the deepest end.
+            // Maxima start at double.MinValue, so a grid lying wholly at negative Z reports its
+            // true largest Z while minZ holds the deepest end.
             minX = double.MaxValue;
-            maxX = 0.0;
+            maxX = double.MinValue;
             minY = double.MaxValue;
-            maxY = 0.0;
+            maxY = double.MinValue;
             minZ = double.MaxValue;
-            maxZ = 0.0;
+            maxZ = double.MinValue;
             foreach (Conductors o in conductors)
             {
                 // Each conductor adds both its start and end points, so a conductor whose start
