@@ -162,20 +162,20 @@ namespace A
 
                                 imageDistance = HJX.O(segX, segY, HJX.FN(distance, layerGamma) * segZ, pointX, pointY, pointZ);
                                 upperImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(HJX.FN(distance, layerGamma) * segZ) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                                // In this loop, attenuation is updated for every segment
+                                // before the checks, so the vertical terms below use the
+                                // value for this segment.
+                                attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
                                 if (horizontalLength / conductors[index].fa > tolerance)
                                 {
-                                    // In this loop, attenuation is updated only inside the
-                                    // horizontal check. The vertical terms below use whatever
-                                    // value attenuation holds at that moment.
-                                    attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
                                     fieldX += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endY - startY) * (pointZ - HJX.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endY - startY) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                     fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endX - startX) * (pointZ - HJX.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endX - startX) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                     fieldZ += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - ((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                 }
                                 if (verticalLength / conductors[index].fa > tolerance)
                                 {
-                                    fieldX -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (1 - reflectionCoefficient) * ((endZ - startZ) * (pointY - conductors[index].Centre.Y) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3));
-                                    fieldY += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (1 - reflectionCoefficient) * ((endZ - startZ) * (pointX - conductors[index].Centre.X) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3));
+                                    fieldX -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (1 - reflectionCoefficient) * ((endZ - startZ) * (pointY - segY) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3));
+                                    fieldY += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (1 - reflectionCoefficient) * ((endZ - startZ) * (pointX - segX) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3));
                                 }
                             }
                         }
