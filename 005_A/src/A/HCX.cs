@@ -17,12 +17,17 @@ namespace A
 
         public object Clone()
         {
-            return new HCX<T>(ComponentsCount);
+            HCX<T> clone = new HCX<T>(ComponentsCount);
+            clone.Values.AddRange(Values);
+            return clone;
         }
 
         public void ResetValues()
         {
-            Values.ForEach(item => { item = default(T); });
+            for (int i = 0; i < Values.Count; i++)
+            {
+                Values[i] = default(T);
+            }
         }
 
         private List<T> values;
