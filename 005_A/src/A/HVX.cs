@@ -173,11 +173,12 @@ namespace A
                         {
                             case IVX.NN: case IVX.XN:
                                 // When there are no extra fields, the relative permeability
-                                // defaults to 1 and the relative permittivity to 6.
+                                // defaults to 1 and the relative permittivity to 6; a missing
+                                // permittivity alone also defaults to 6.
                                 float permeability = 0f, permittivity = 0f; if (fields.GetLength(0) > 4)
                                 {
                                     permeability = float.TryParse(VL.XN(fields[4]), out number) ? number : 0;
-                                    permittivity = float.TryParse(VL.XN(fields[5]), out number) ? number : 0;
+                                    permittivity = fields.GetLength(0) > 5 ? (float.TryParse(VL.XN(fields[5]), out number) ? number : 0) : 6f;
                                 }
                                 else { permeability = 1f; permittivity = 6f; }
                                 layer = new TVX()
@@ -262,7 +263,7 @@ namespace A
                         {
                             case IVX.NN: case IVX.XN:
                                 // All four indices must parse, or the line adds nothing but
-                                // errors. A null segment is still added below when they fail.
+                                // errors. No segment is added below when they fail.
                                 if (int.TryParse(fields[1], out connection) && int.TryParse(fields[2], out conductor) &&
                                     int.TryParse(fields[3], out coat) && int.TryParse(fields[4], out sourceBus))
                                     segment = new SVX()
@@ -320,7 +321,7 @@ namespace A
                                 };
                                 break;
                         }
-                        Network.Conductors.Add(segment); continue;
+                        if (segment != null) Network.Conductors.Add(segment); continue;
                     }
                     // Sources of energization...
                     else if (fields[0] == (SIX.O(19571)))
@@ -396,9 +397,9 @@ namespace A
                             };
                             if (fields.Length > 5)
                             {
-                                if (module == IVX.XN)
+                                if (module == IVX.XN && fields.Length > 10)
                                     fileMaterial.Name = fields[10] + SIX.O(19665);
-                                if (module == IVX.NN)
+                                if (module == IVX.NN && fields.Length > 7)
                                     fileMaterial.Name = fields[7] + SIX.O(19665);
                             }
                             else fileMaterial.Name = SIX.O(19674) + fileMaterial.Id.ToString() + SIX.O(19665);
@@ -465,9 +466,9 @@ namespace A
                         {
                             bool isResistance = SoilMeasures.ValueType == SIX.O(19896);
                             MVX measure;
-                            // Depths are read only when more than three fields are present. Fewer
+                            // Depths are read only when more than four fields are present. Fewer
                             // fields leave bA and bV at 0.
-                            if (fields.Length > 3)
+                            if (fields.Length > 4)
                                 measure = new MVX()
                                 {
                                     ID = ++measureId,
