@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System;
@@ -72,15 +73,27 @@ namespace A
         /// </summary>
         public void FitWithTimeout(List<NRX> data, int layerCount, Constraints constraints, double[] initialGuess = null)
         {
+            Exception error = null;
             Thread thread = new Thread(() =>
             {
-                this.Fit(data, layerCount, constraints, initialGuess, false);
+                try
+                {
+                    this.Fit(data, layerCount, constraints, initialGuess, false);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
             });
             thread.Start();
             if (!thread.Join(TimeSpan.FromSeconds(60.0)))
             {
                 thread.Abort();
                 throw new Exception(SIX.O(387));
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
 
@@ -177,6 +190,14 @@ namespace A
             if (base.O)
             {
                 Console.WriteLine(SIX.O(545));
+            }
+            if (this.LowerBounds == null)
+            {
+                this.ComputeLowerBounds(layerCount, constraints);
+            }
+            if (this.UpperBounds == null)
+            {
+                this.ComputeUpperBounds(layerCount, constraints);
             }
             guess = InitialGuess(layerCount, initialGuess);
             // The delegate is kept in a field so it stays alive while the solver may call back
@@ -338,11 +359,14 @@ namespace A
                 }
             }
             // The native buffers and pinned handles are released on both the success and the
-            // failure path. ReadSolution below still reads guessPointer after guessHandle is
-            // freed.
+            // failure path. ReadSolution reads guessPointer before guessHandle is freed.
             base.XN();
             TE.O(ref jacobianPointer);
             TE.O(ref residualsPointer);
+            if (failed == 0)
+            {
+                this.ReadSolution(guessPointer, parameterCount, SIX.O(1196));
+            }
             guessHandle.Free();
             lowerHandle.Free();
             upperHandle.Free();
@@ -351,7 +375,6 @@ namespace A
             {
                 return false;
             }
-            this.ReadSolution(guessPointer, parameterCount, SIX.O(1196));
             Console.WriteLine(SIX.O(1229) + initialResidual.ToString(SIX.O(1238)));
             Console.WriteLine(SIX.O(1255) + finalResidual.ToString(SIX.O(1238)));
             return true;
