@@ -388,12 +388,12 @@ namespace A
 			double factor = Math.Min(area.NN / width, area.XN / height);
 			// These are static, so every instance sees the new fonts. Sizes are cut to whole
 			// points: at 0.8 they are 12, 10, 10 and 8. At factor 1 they are 16/13/13/11, not the
-			// 14/12/12/11 set at startup. A factor below 1/11 gives hd size 0, which Font rejects
-			// with an exception after the fonts before it are already replaced.
-			hh = new Font(SIX.O(2970), (int)(16d * factor));
-			hi = new Font(SIX.O(2970), (int)(13d * factor));
-			hj = new Font(SIX.O(12294), (int)(13d * factor));
-			hd = new Font(SIX.O(2970), (int)(11d * factor));
+			// 14/12/12/11 set at startup. Font rejects a size of 0, so each size is kept at 1 or
+			// more, as when a factor below 1/11 would give hd size 0.
+			hh = new Font(SIX.O(2970), Math.Max(1, (int)(16d * factor)));
+			hi = new Font(SIX.O(2970), Math.Max(1, (int)(13d * factor)));
+			hj = new Font(SIX.O(12294), Math.Max(1, (int)(13d * factor)));
+			hd = new Font(SIX.O(2970), Math.Max(1, (int)(11d * factor)));
 			return factor;
 		}
 
