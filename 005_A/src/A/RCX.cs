@@ -611,7 +611,7 @@ namespace A
 
         /// <summary>
         /// Reads one arc. FN is set when the next entity marker is reached during parsing. CN is
-        /// cleared when the extrusion direction is not -1. Segments are made only when the
+        /// cleared when the extrusion direction is not 1. Segments are made only when the
         /// extrusion is exactly +1.
         /// </summary>
         public void O(StreamReader O, List<OEX> AN, List<OEX> NN, List<string> XN, ref bool FN, List<GSAImportData> JN, double EN, ref bool CN, ref string UN) //Arcos
@@ -752,9 +752,9 @@ namespace A
                         line = O.ReadLine();
                         line = VL.XN(line);
                         extrusion = Double.Parse(line);
-                        // An extrusion of -1 keeps CN, while any other value clears it. Only a
+                        // An extrusion of 1 keeps CN, while any other value clears it. Only a
                         // value of 1 below produces geometry.
-                        if (extrusion != -1)               //ARCO
+                        if (extrusion != 1)               //ARCO
                         {
                             CN = false;
                         }
@@ -943,7 +943,7 @@ namespace A
                         line = O.ReadLine();
                         line = VL.XN(line);
                         extrusion = Double.Parse(line);
-                        if (extrusion != -1)               //ARCO
+                        if (extrusion != 1)               //ARCO
                         {
                             CN = false;
                         }
@@ -1418,11 +1418,11 @@ namespace A
                                 KEX blockRef = new KEX();//REF
                                 blockRef.Layer = layer;
 
-                                // At this point line holds the REF tag, so neither ends check
-                                // matches and the first option is always chosen.
-                                if (line == SIX.O(13595))
+                                // The REF attribute's own text, in value, is the ends option. Any
+                                // text other than the two options gives the first option.
+                                if (value == SIX.O(13595))
                                     blockRef.Ends = SIX.O(13595);
-                                else if (line == SIX.O(13598))
+                                else if (value == SIX.O(13598))
                                     blockRef.Ends = SIX.O(13598);
                                 else
                                     blockRef.Ends = SIX.O(13595);
@@ -1891,11 +1891,13 @@ namespace A
                                 done = false;
                                 found = false;
 
-                                // This loop has no check for end of stream. If neither marker
-                                // appears, ReadLine returns null forever and the loop never ends.
+                                // If neither marker appears before the end of the stream, the
+                                // entries read so far are returned.
                                 while (!found)
                                 {
                                     line = O.ReadLine();
+                                    if (line == null)
+                                    { return result; }
                                     if (line == SIX.O(13786))
                                     {
                                         found = true;
@@ -1962,7 +1964,8 @@ namespace A
                 else
                     sweep = Math.Abs((endAngle - startAngle));
                 // The sweep is rounded to whole degrees before it is banded, so a value such as
-                // 9.6 falls into the 10 to 30 band.
+                // 9.6 falls into the 10 to 30 band. The step uses the exact sweep.
+                double exactSweep = sweep;
                 sweep = Math.Round(sweep, 0);
                 // The ratio thresholds are checked from largest to smallest, so the first one
                 // exceeded wins. Example: radius 10, elementSize 0.2 gives 50, which takes factor
@@ -2021,7 +2024,7 @@ namespace A
                 }
                 // Every segment spans the same angle. Example: a sweep of 90 with count 10 gives 9
                 // degrees per segment.
-                step = (sweep / count);
+                step = (exactSweep / count);
                 #region cálculo Puntualizar Circunf
                 // Each segment works out both of its ends directly from the angle, so neighbouring
                 // segments share their endpoints exactly after rounding.
@@ -2119,17 +2122,18 @@ namespace A
                 // and with ratio 0.5 the semi-minor is 2.5.
                 semiMajor = Math.Sqrt(Math.Pow(axisX, 2) + Math.Pow(axisY, 2));
                 semiMinor = semiMajor * ratio;
-                // Atan only returns values in (-pi/2, pi/2), so pi is added when axisX is not
-                // positive to point the axis the right way. If axisX is 0, axisY/axisX becomes an
-                // infinity or NaN before this step.
+                // Atan only returns values in (-pi/2, pi/2), so pi is added when axisX is
+                // negative to point the axis the right way. If axisX is 0, axisY/axisX becomes an
+                // infinity and Atan already gives the quarter turn.
                 rotation = Math.Atan(axisY / axisX);
-                if (axisX <= 0)
+                if (axisX < 0)
                 {
                     rotation = rotation + Math.PI;
                 }
-                // The sweep is an absolute difference, so an end parameter below the start is
-                // still walked forward from startParameter.
-                sweep = Math.Abs(endParameter - startParameter);
+                // The sweep runs forward from startParameter, so an end parameter below the start
+                // wraps through zero.
+                sweep = endParameter - startParameter;
+                if (sweep < 0) sweep = sweep + 2 * Math.PI;
                 //Número de puntos para dibujar
 
                 if (sweep >= 0 && sweep < 90 * (Math.PI / 180))
