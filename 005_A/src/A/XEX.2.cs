@@ -372,9 +372,9 @@ namespace A
                 // Escalas logaritmicas: En el eje X se toman exactamente, mientras que en el eje Y se hace
                 // incluyendo referencias de un 10%, por encima de la escala máxima y por debajo de la mínima.
                 logMaxX = System.Math.Log10(maxX);
-                // Un mínimo 0 se cambia por 0.1, ya que log10(0) es -infinito; los mínimos
-                // negativos no se tocan aquí y log10 devuelve NaN.
-                if (minX == 0) minX =0.1;
+                // Un mínimo 0 o negativo se cambia por 0.1, ya que log10(0) es -infinito y el
+                // logaritmo de un negativo no existe.
+                if (minX <= 0) minX =0.1;
                 logMinX = System.Math.Log10(minX);
                 double logMaxY = System.Math.Log10(maxY);
                 double logMinY;
@@ -678,8 +678,8 @@ namespace A
                 // es potencia de 10.
                 logMaxX = System.Math.Ceiling(System.Math.Log10(maxX));
                 if (minX == 0) minX = 0.1;
-                // Truncate redondea hacia cero y no hacia abajo: log10(0.3) = -0.52 da 0, no -1.
-                logMinX = System.Math.Truncate(System.Math.Log10(minX));
+                // Floor redondea hacia abajo: log10(0.3) = -0.52 da -1.
+                logMinX = System.Math.Floor(System.Math.Log10(minX));
 
                 int originPosition, lastCycleX = (int)logMaxX;
                 scaleX = area.XN / System.Math.Abs(System.Math.Log10(maxX) - System.Math.Log10(minX));
@@ -708,9 +708,9 @@ namespace A
 
                 if (noteFont != null)
                 {
-                    // Aquí el origen se calcula con -minStepY*scaleY, sin multiplicar por
-                    // stepValueY como en la rejilla lineal.
-                    originPosition = (int)System.Math.Round((0 - minStepY) * scaleY, 0);
+                    // Aquí el origen se calcula con -minStepY*stepValueY*scaleY, como en la
+                    // rejilla lineal.
+                    originPosition = (int)System.Math.Round((0 - minStepY) * stepValueY * scaleY, 0);
                     graphics.DrawLine(pen, 0, area.NN - originPosition, area.XN, area.NN - originPosition);
                 }
 
