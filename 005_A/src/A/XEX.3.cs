@@ -43,15 +43,15 @@ namespace A
             // panels share the projected front/back edge as their base.
             void FillSides(System.Drawing.Point front, System.Drawing.Point back, bool doubled)
             {
-                // In the doubled case the panel corners are built as factor * (Y - height) and
-                // factor * (Y + height), so the offset Y as well as the height is multiplied by 2.
+                // In the doubled case the panel corners are built as Y - factor * height and
+                // Y + factor * height, so only the height is multiplied by 2.
                 int factor = doubled ? 2 : 1;
                 System.Drawing.Point[] upper = new System.Drawing.Point[]
                 {
                     back,
                     front,
-                    new System.Drawing.Point(front.X, factor * (front.Y - height)),
-                    new System.Drawing.Point(back.X, factor * (back.Y - height))
+                    new System.Drawing.Point(front.X, front.Y - factor * height),
+                    new System.Drawing.Point(back.X, back.Y - factor * height)
                 };
                 brush.Color = palette.NN[21];
                 graphics.FillPolygon(brush, upper);
@@ -60,8 +60,8 @@ namespace A
                 {
                     back,
                     front,
-                    new System.Drawing.Point(front.X, factor * (front.Y + height)),
-                    new System.Drawing.Point(back.X, factor * (back.Y + height))
+                    new System.Drawing.Point(front.X, front.Y + factor * height),
+                    new System.Drawing.Point(back.X, back.Y + factor * height)
                 };
                 brush.Color = palette.NN[22];
                 graphics.FillPolygon(brush, lower);
