@@ -350,8 +350,8 @@ namespace A
                 }
 
                 depthStep = 0;
-                // The computed model curve is skipped for eDadosGeolbicos.
-                if (soilLayers != EnumSoilLayers.eDadosGeolbicos)
+                // The computed model curve is skipped for eDadosGeolbicos and when there are no layers.
+                if (soilLayers != EnumSoilLayers.eDadosGeolbicos && Resistivities.Count > 0)
                 {
                     for (int i = 0; i < Resistivities.Count; i++)
                     {
