@@ -161,12 +161,12 @@ namespace A
             {
                 dX = windowVisualisation.xd2 - windowVisualisation.xd1;
                 dY = windowVisualisation.yd2 - windowVisualisation.yd1;
-                // R is half the diagonal. The start point is the centre minus R along alfa+π/4.
+                // R is half the diagonal. The start point is the centre minus R along alfa plus the diagonal angle.
                 // For dX = dY = 2, R = √2; at alfa → 0 this gives back (xd1, yd1), which matches
                 // the else branch.
                 R = Math.Sqrt(Math.Pow(dX / 2, 2) + Math.Pow(dY / 2, 2));
-                X00 = windowVisualisation.xd1 + dX / 2 - R * Math.Cos(windowVisualisation.alfa + Math.PI / 4);
-                Y00 = windowVisualisation.yd1 + dY / 2 - R * Math.Sin(windowVisualisation.alfa + Math.PI / 4);
+                X00 = windowVisualisation.xd1 + dX / 2 - R * Math.Cos(windowVisualisation.alfa + Math.Atan2(dY, dX));
+                Y00 = windowVisualisation.yd1 + dY / 2 - R * Math.Sin(windowVisualisation.alfa + Math.Atan2(dY, dX));
             }
             else
             {
@@ -369,6 +369,7 @@ namespace A
             if (Boley) MySolidBrushl.Color = Color.FromArgb(XEX.O(Ring), 127, 255, 212);
             else MySolidBrushl.Color = Color.FromArgb(XEX.O(Ring), (int)colorScheme.MbColors[Surf].R, (int)colorScheme.MbColors[Surf].G, (int)colorScheme.MbColors[Surf].B);
             g.FillPolygon(MySolidBrushl, polygon);
+            MySolidBrushl.Dispose();
         }
 
         public static double[] ProjectToFront(LLX point, VolumeVisualization visualization, double scale, GEX origin)
