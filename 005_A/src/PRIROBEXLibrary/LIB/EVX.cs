@@ -229,7 +229,7 @@ public static partial class EVX
                 c.el_Zee_Im = ado.el_Zee_Im;
                 c.el_Zete_Re = ado.el_Zete_Re;
                 c.el_Zete_Im = ado.el_Zete_Im;
-                c.SiteE = ado.SiteS;
+                c.SiteE = ado.SiteE;
                 c.SiteS = "";
                 if (a.Count > 1) ResetConductorEl(c, true, false);
             }
