@@ -116,13 +116,12 @@ namespace ValvoZa.Classes.Graphic
                                        IRange, ARange, Hd, Nd);
             }
 
-            if (!gprSource)
             {
                 #region Determine if Saturated
                 // Each hic holds a distance from the point to a line in one of the four line
                 // groups. 1e+09 stands for "no line checked", so an empty group never stops
                 // saturation.
-                if (p_Area.CheckSaturation)
+                if (p_Area.CheckSaturation && !gprSource)
                 {
                     //Threshold for Saturated colors from The Line object
                     double hic1 = 1e+09;
