@@ -43,7 +43,7 @@ namespace ValvoZa.Classes.Support
         public XglCommons.Classes.ModelViewer Viewer { get; set; }
 
         /// <summary>
-        /// Writes one line per point with x,y,z followed by the normal's x,y,z, using the current
+        /// Writes one line per point with x,y,z followed by the normal's x,y,z, using the invariant
         /// culture's number format. point_normals needs at least as many rows as points.
         /// </summary>
         public void SavePointsAsOBJ(String filepath = "")
@@ -57,8 +57,8 @@ namespace ValvoZa.Classes.Support
 
                 for (int i = 0; i < points.GetLength(0); i++)
                 {
-                    a = points[i, 0].ToString() + "," + points[i, 1].ToString() + "," + points[i, 2].ToString() + ",";
-                    String aN = point_normals[i, 0].ToString() + "," + point_normals[i, 1].ToString() + "," + point_normals[i, 2].ToString();
+                    a = points[i, 0].ToString(CultureInfo.InvariantCulture) + "," + points[i, 1].ToString(CultureInfo.InvariantCulture) + "," + points[i, 2].ToString(CultureInfo.InvariantCulture) + ",";
+                    String aN = point_normals[i, 0].ToString(CultureInfo.InvariantCulture) + "," + point_normals[i, 1].ToString(CultureInfo.InvariantCulture) + "," + point_normals[i, 2].ToString(CultureInfo.InvariantCulture);
                     output.WriteLine(a + aN);
                 }
             }
