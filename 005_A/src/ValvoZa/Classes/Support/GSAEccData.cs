@@ -4,7 +4,7 @@ namespace ValvoZa.Classes.Support {
     /// <summary>
     /// Rappresenta i dati di un eccitatore.
     /// </summary>
-    public class GSAEccData { 
+    public class GSAEccData : INotifyPropertyChanged { 
         private int miIndex;
         private double mdIf;
         private double mdIffi;
