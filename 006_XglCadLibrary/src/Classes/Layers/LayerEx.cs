@@ -151,7 +151,7 @@ namespace XglCadLibrary.Classes.Layers
         }
 
         /// <summary>
-        /// Visible, FragmLevel, line type and line weight are not restored. The buffer is also left
+        /// Line type and line weight are not restored. The buffer is also left
         /// in place, so a later CancelEdit goes back to the same snapshot.
         /// </summary>
         public void CancelEdit()
@@ -165,6 +165,8 @@ namespace XglCadLibrary.Classes.Layers
                 Hidden = _buffer.Hidden;
                 Special = _buffer.Special;
                 Color = _buffer.Color;
+                Visible = _buffer.Visible;
+                FragmLevel = _buffer.FragmLevel;
             }
         }
         #endregion
