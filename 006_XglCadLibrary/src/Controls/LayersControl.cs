@@ -361,6 +361,15 @@ namespace XglCadLibrary.Controls
                         }
                         {
                             bool currentVal = (bool)_gridView.GetRowCellValue(e.RowHandle, e.Column);
+                            if (currentVal && _gridView.OptionsSelection.MultiSelect && _gridView.GetSelectedRows().Any(r =>
+                            {
+                                var n = (string)_gridView.GetDataRow(r)[fieldName];
+                                return n == XglCadLayers.BaseLayer.ToString() || n == XglViewerLayers.ScriptPreviewLayer.ToString();
+                            }))
+                            {
+                                XglMessageWin.Error(_drawBox.Language.RetString(LatinStrings.Unblocking_not_possible));
+                                return;
+                            }
                             foreach (Layer layer in updateSelectedRows(e.RowHandle, e.Column, !currentVal))
                             {
                                 if (_drawBox.ChangeProperty(layer, LayerProperty.Locked))
@@ -437,7 +446,7 @@ namespace XglCadLibrary.Controls
             if (selected.Count() == 0)
                 return;
 
-            GridColumn column = _gridView.Columns.Cast<GridColumn>().FirstOrDefault(x => x.Name == fieldVisibility);
+            GridColumn column = _gridView.Columns.Cast<GridColumn>().FirstOrDefault(x => x.FieldName == fieldVisibility);
             // updateSelectedRows already covers every checked row, so each pass applies the same
             // value to the same rows. The list keeps the result of the last pass.
             foreach (int row in selected)
