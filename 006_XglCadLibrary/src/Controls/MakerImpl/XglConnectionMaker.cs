@@ -103,6 +103,7 @@ namespace XglCadLibrary.Controls.MakerImpl
                     }                        
                 }
 
+                RestoreProperties(p);
                 return this.Entity;
             }
 
@@ -111,7 +112,18 @@ namespace XglCadLibrary.Controls.MakerImpl
                 md.Edit.Reset();
             }            
 
+            RestoreProperties(p);
             return null;
+        }
+
+        private void RestoreProperties(EntityProperties p)
+        {
+            p.LineTypeName = null;
+            p.LineTypeMethod = colorMethodType.byEntity;
+            if (savedLayerName != "")
+            {
+                p.LayerName = savedLayerName;
+            }
         }
     }
 }
