@@ -52,6 +52,9 @@ namespace XglCadLibrary.Controls.MakerImpl
         public XglRectangleMaker(XglDrawBox drawBox, bool exeOnEditor, System.Drawing.Color color, string lineType) : base(exeOnEditor, true, false)
         {
             this.drawBox = drawBox;
+            this.isRegion = true;
+            this.regionColor = color;
+            this.regionLineType = lineType;
         }
 
         int cornerIndex = -1;
