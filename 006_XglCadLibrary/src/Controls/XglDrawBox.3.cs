@@ -533,8 +533,9 @@ namespace XglCadLibrary.Controls
             {
                 // fundo de tela está customizado
                 this.om = false;
-                var backNow = this.Parameters.BackColor.GetRGBA();
-                this.nq?.ForEach(w => w.Color = backNow);
+                var backNow = this.Parameters.BackColor;
+                var labelColor = backNow.IsDarkColor() ? Color.White : Color.Black;
+                this.nq?.ForEach(w => w.Color = labelColor);
             }
             foreach (var w in this.nq)
             {
