@@ -93,10 +93,9 @@ namespace XglCadLibrary.Controls
                         CADFrame.Model.Entities.Clear();
                         tempVwr.CopyTo(CADFrame.Model, true);
 
-                        // The non-symbol entities are added again after CopyTo. The same filtered
-                        // sequence was already added to the temporary model's entity list and
-                        // copied over above.
-                        var otherEntitiesV = entities.Where(e => !(e is XglSymbol) && !(e is XglSubEntity));
+                        // After CopyTo only non-symbol entities not already carried by the temporary
+                        // model's entity list are added, since that list was copied over above.
+                        var otherEntitiesV = entities.Where(e => !(e is XglSymbol) && !(e is XglSubEntity) && !enV.Contains(e));
                         var symbolEntitiesV = entities.Where(e => e is XglSymbol).Cast<XglSymbol>();
 
                         // Where() and Cast() never return null, so these checks always pass; an
