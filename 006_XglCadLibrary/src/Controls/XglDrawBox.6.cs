@@ -77,7 +77,7 @@ namespace XglCadLibrary.Controls
 
             // Layers named A.LB.O(10241) are left out here too, so they never take part in the ID
             // lookup or a rename.
-            var existingLayers = CADFrame.Model.Layers.Where(layer => layer.Name != A.LB.O(10241)).Cast<LayerEx>().ToList();
+            var existingLayers = CADFrame.Model.Layers.Where(layer => layer.Name != A.LB.O(10241)).ToList();
             var entities = CADFrame.Model.Entities;
 
             switch (operation)
@@ -123,7 +123,7 @@ namespace XglCadLibrary.Controls
                     break;
 
                 case ObjectOperations.Removed:
-                    CADFrame.Model.Layers.Remove(layer => !changedLayers.Select(changed => changed.Name).Contains(layer.Name));
+                    CADFrame.Model.Layers.Remove(layer => changedLayers.Select(changed => changed.Name).Contains(layer.Name));
                     break;
             }
 
