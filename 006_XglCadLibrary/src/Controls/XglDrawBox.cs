@@ -550,6 +550,7 @@ namespace XglCadLibrary.Controls
             {
                 // Reference boxes are dropped from the list so they are never copied or moved.
                 // Only the remaining entities are marked selected again.
+                selected.Where(x => x is IEntityReferenceBox).ToList().ForEach(x => x.Selected = false);
                 selected = selected.Where(x => !(x is IEntityReferenceBox)).ToList();
                 selected.ForEach(x => x.Selected = true);
             }
