@@ -37,47 +37,47 @@ namespace XglCadLibrary.Entities
             var subType = Model[typeof(ArcSurrogate)].AddSubType(1001, typeof(XglArcSurrogate));
             // Field 1 carries CustomDataDescription, the IDs text; UseConstructor false lets
             // protobuf-net create the surrogate without calling its constructor.
-            Model[typeof(XglArcSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglArcSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
 
             Model[typeof(Line)].AddSubType(1002, typeof(XglLine));
             subType = Model[typeof(LineSurrogate)].AddSubType(1002, typeof(XglLineSurrogate));
-            Model[typeof(XglLineSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglLineSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
                                                 
             Model[typeof(Circle)].AddSubType(1003, typeof(XglCircle));
             subType = Model[typeof(CircleSurrogate)].AddSubType(1003, typeof(XglCircleSurrogate));
-            Model[typeof(XglCircleSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglCircleSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
 
             Model[typeof(LinearPath)].AddSubType(1004, typeof(XglLinearPath));
             subType = Model[typeof(LinearPathSurrogate)].AddSubType(1004, typeof(XglLinearPathSurrogate));
-            Model[typeof(XglLinearPathSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglLinearPathSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
 
             Model[typeof(Mesh)].AddSubType(1005, typeof(XglMesh));
             subType = Model[typeof(MeshSurrogate)].AddSubType(1005, typeof(XglMeshSurrogate));
-            Model[typeof(XglMeshSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglMeshSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
 
             // STRUCTURE TYPES BEGIN
             Model[typeof(Line)].AddSubType(1006, typeof(XglRod));
             subType = Model[typeof(LineSurrogate)].AddSubType(1006, typeof(XglRodSurrogate));
-            Model[typeof(XglRodSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglRodSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
                         
             Model[typeof(Brep)].AddSubType(1007, typeof(XglShape));
             subType = Model[typeof(BrepSurrogate)].AddSubType(1007, typeof(XglShapeSurrogate));
-            Model[typeof(XglShapeSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglShapeSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
             
             Model[typeof(LinearPath)].AddSubType(1008, typeof(XglRectangle));
             subType = Model[typeof(LinearPathSurrogate)].AddSubType(1008, typeof(XglRectangleSurrogate));
-            Model[typeof(XglRectangleSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglRectangleSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
                         
             Model[typeof(LinearPath)].AddSubType(1009, typeof(XglCatenary));
             subType = Model[typeof(LinearPathSurrogate)].AddSubType(1009, typeof(XglCatenarySurrogate));
-            Model[typeof(XglCatenarySurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglCatenarySurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
             
             // STRUCTURE TYPES END
             
             // Connection type
             Model[typeof(Line)].AddSubType(1010, typeof(XglConnection));
             subType = Model[typeof(LineSurrogate)].AddSubType(1010, typeof(XglConnectionSurrogate));
-            Model[typeof(XglConnectionSurrogate)].Add(1, "CreationTick").UseConstructor = false;
+            Model[typeof(XglConnectionSurrogate)].Add(1, "CustomDataDescription").UseConstructor = false;
         }
 
         /// <summary>
