@@ -86,11 +86,12 @@ namespace XglCadLibrary.Entities
         /// </summary>
         public override void Regen(devDept.Eyeshot.RegenParams data)
         {
+            if (_divisionNum == 0)
+                AdjustDivision();
             this.Vertices = new Point3D[_divisionNum + 1];
 
             for (int i = 0; i < _divisionNum + 1; i++)
             {
-                // With a division count of zero this divides by zero.
                 var parameter = Angle.t0 + i * AngleInRadians / _divisionNum;
 
                 Point3D p = PointAt(parameter);
@@ -172,6 +173,8 @@ namespace XglCadLibrary.Entities
         {
             // Splits on Environment.NewLine, the line break AppendLine writes; fewer than four
             // lines or a non-number throws.
+            if (str == null)
+                return;
             var strings = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(strings[0]);
             SourceID = int.Parse(strings[1]);
