@@ -122,12 +122,14 @@ namespace XglCadLibrary.Entities
         /// </summary>
         public override void Regen(devDept.Eyeshot.RegenParams data)
         {
+            if (_divisionNum == 0)
+                AdjustDivision();
+
             this.Vertices = new Point3D[_divisionNum + 1];
 
             for (int i = 0; i < _divisionNum + 1; i++)
             {
-                // For 12 divisions the points come every 30 degrees; zero divisions divides by
-                // zero.
+                // For 12 divisions the points come every 30 degrees.
                 var parameter = i * 2 * Math.PI / _divisionNum;
 
                 Point3D p = PointAt(parameter);
