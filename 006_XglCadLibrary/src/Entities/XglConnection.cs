@@ -210,12 +210,15 @@ namespace XglCadLibrary.Entities
             if ((object)p == null)
                 return false;
 
-            // A connection with either reference missing is never equal to anything, not even to
-            // itself, so == on unlinked connections is false.
+            if (ReferenceEquals(this, p))
+                return true;
+
+            // A connection with either reference missing is never equal to any other connection,
+            // so == on two distinct unlinked connections is false.
             if (FromRef == null || ToRef == null || p.FromRef == null || p.ToRef == null)
                 return false;
             else if (StartPoint == p.StartPoint && EndPoint == p.EndPoint
-                && FromRef == p.FromRef && ToRef == p.ToRef)
+                && FromRef.Equals(p.FromRef) && ToRef.Equals(p.ToRef))
                 return true;
             else
                 return false;
@@ -256,8 +259,8 @@ namespace XglCadLibrary.Entities
 
         public void Unlink()
         {
-            // Clearing both references makes IsLinked false and makes Equals false for this
-            // connection.
+            // Clearing both references makes IsLinked false and makes Equals false against any
+            // other connection.
             FromRef = null;
             ToRef = null;
         }
