@@ -219,10 +219,9 @@ namespace XglCadLibrary.Entities
             SourceID = int.Parse(obj[1]);
             ParentID = int.Parse(obj[2]);
             GroupID = int.Parse(obj[3]);
-            // Setting Transparency here also resets the entity colour, using the flag as it stood
-            // before the next line reads it.
-            Transparency = double.Parse(obj[4], CultureInfo.InvariantCulture);
             _HasColorMap = bool.Parse(obj[5]);
+            // Setting Transparency here also resets the entity colour, using the flag just read.
+            Transparency = double.Parse(obj[4], CultureInfo.InvariantCulture);
             if (_HasColorMap)
             {
                 int count = int.Parse(obj[6]);
@@ -371,7 +370,11 @@ namespace XglCadLibrary.Entities
         {
             // With no colour map there is no texture, and rendering binds nothing.
             if (_Colormap != null)
+            {
+                if (_Texture1D != null)
+                    _Texture1D.Dispose();
                 _Texture1D = context.CreateTexture1D(_Colormap, textureFilteringFunctionType.None, textureFilteringFunctionType.None, true, false);
+            }
         }
 
         public override void Dispose()
