@@ -447,7 +447,7 @@ namespace XglCadLibrary.Entities
                 {
                     // The triangle has corners at the origin, at (X1, 0, Height) and at (Length,
                     // 0, 0), so X1 sets where the top corner sits along the base.
-                    brep = Region.CreatePolygon(new Point3D(0, 0, 0), new Point3D(properties.X1, 0, properties.Height), new Point3D(properties.Length, 0, 0)).ExtrudeAsBrep(properties.Width, 0, 0);
+                    brep = Region.CreatePolygon(new Point3D(0, 0, 0), new Point3D(properties.X1, 0, properties.Height), new Point3D(properties.Length, 0, 0)).ExtrudeAsBrep(0, properties.Width, 0);
                 }
 
                 if (properties.ShapeType == ShapeTypes.Pyramid)
