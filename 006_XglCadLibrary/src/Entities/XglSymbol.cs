@@ -530,6 +530,7 @@ namespace XglCadLibrary.Entities
         /// </summary>
         void AdjustSymbolPlacement()
         {            
+            if (Anchor == null) return;
             // Rotation happens in two stages about Anchor: first the heading about Z, then the
             // pitch. Swapping them would tilt the symbol about an axis that has not yet been
             // turned to follow the line.
