@@ -39,9 +39,9 @@ namespace XglCadLibrary.Forms
             InitializeComponent();
 
             _drawBox = drawBox;
-            // Any unit other than meters is treated as imperial, which drives the label swap in
-            // SelectMeasureUnits.
-            drawBoxUnits = _drawBox.Units == linearUnitsType.Meters ? XglUnitsStandard.Metric : XglUnitsStandard.Imperial;
+            // Any unit other than millimeters, centimeters or meters is treated as imperial, which
+            // drives the label swap in SelectMeasureUnits.
+            drawBoxUnits = (_drawBox.Units == linearUnitsType.Meters || _drawBox.Units == linearUnitsType.Millimeters || _drawBox.Units == linearUnitsType.Centimeters) ? XglUnitsStandard.Metric : XglUnitsStandard.Imperial;
 
             SetupUserInterface(geoRef);
             LoadCurrentView();
