@@ -401,9 +401,15 @@ namespace XglCadLibrary.Forms
             DevExpress.XtraGrid.Columns.GridColumn Lo_GridColumn = View.Columns.FirstOrDefault(x => x.FieldName == asFieldName);
             if (Lo_GridColumn != null)
             {
-                Lo_GridColumn.Visible = false;
-                Lo_GridColumn.Caption = asCaption;
-                Lo_GridColumn.VisibleIndex = aiVisibleOrder;
+                Lo_GridColumn.Visible = true;
+                if (asCaption != "")
+                {
+                    Lo_GridColumn.Caption = asCaption;
+                }
+                if (aiVisibleOrder > -1)
+                {
+                    Lo_GridColumn.VisibleIndex = aiVisibleOrder;
+                }
             }
         }
         public GridColumn GetColumnByName(string asFieldName)
