@@ -50,10 +50,10 @@ namespace XglCadLibrary.Makers
                 arc = pts.Count >= 3 ? new XglArc(pts[0], pts[1], pts[2], _box.GetNewID()) : null;
             }
 
-            // With fewer than three points arc is null, and reversing it then throws.
+            // With fewer than three points arc is null and is left as it is.
             if (_reverse)
             {
-                (arc as Arc).Reverse();
+                (arc as Arc)?.Reverse();
             };
 
             return arc;
