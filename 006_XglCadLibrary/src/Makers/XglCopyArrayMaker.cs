@@ -53,6 +53,9 @@ namespace XglCadLibrary.Makers
             // spacing of 10 gives (0, 10, 0) and a row spacing of 10 gives (-10, 0, 0).
             double cos = System.Math.Cos(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
             double sin = System.Math.Sin(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
+            this.columnTranslation = null;
+            this.rowTranslation = null;
+            this.layerTranslation = null;
             // A zero spacing leaves that translation unset, and that direction adds no copies.
             if (this.arrayForm.ColumnsDist != 0f)
             {
@@ -118,8 +121,12 @@ namespace XglCadLibrary.Makers
 
             // The result is laid out in blocks of selected.Count, so element index of block copy
             // matches original index; each copy is linked to its original's SourceID. The count
-            // assumes every dimension was actually built.
-            rows = this.arrayForm.Columns * this.arrayForm.Rows * this.arrayForm.Layers;
+            // comes from the blocks actually built.
+            if (result.Count == 0)
+            {
+                result.AddRange(selected);
+            }
+            rows = result.Count / System.Math.Max(1, selected.Count);
             for (index = 0; index < selected.Count; index++)
             {
                 int copy = 1;
