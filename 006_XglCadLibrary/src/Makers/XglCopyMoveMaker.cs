@@ -65,6 +65,8 @@ namespace XglCadLibrary.Makers
             base.Reset();
 
             _hasSnap.Clear();
+            _snap1 = null;
+            _snap2 = null;
         }
 		/// <summary>
 		/// Sessions the parameters.
@@ -182,13 +184,16 @@ namespace XglCadLibrary.Makers
                             shape.InitialSnap = _snap1;
                             shape.FinalSnap = _drawBox.CADFrame.Model.Maker.Input.Snap.LastPoint;
                         }
-                        Point3D vect = shape.FinalSnap - shape.InitialSnap;
-                        // Shapes move only in the drawing plane; dropping Z keeps their location
-                        // on that plane. For example, snaps (0,0,5) and (3,4,0) shift the location
-                        // by (3,4,0).
-                        vect.Z = 0;
+                        if (shape.InitialSnap != null && shape.FinalSnap != null)
+                        {
+                            Point3D vect = shape.FinalSnap - shape.InitialSnap;
+                            // Shapes move only in the drawing plane; dropping Z keeps their location
+                            // on that plane. For example, snaps (0,0,5) and (3,4,0) shift the location
+                            // by (3,4,0).
+                            vect.Z = 0;
 
-                        shape.Properties.Location = shape.Properties.Location + vect;
+                            shape.Properties.Location = shape.Properties.Location + vect;
+                        }
 
                         Entity ent = base.Terminate(md, p, null);
                     }
