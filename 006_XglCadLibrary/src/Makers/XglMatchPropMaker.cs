@@ -64,9 +64,15 @@ namespace XglCadLibrary.Makers
                 // the source unchanged.
                 if (_input)
                 {
-                    _entity = e.SelectedEntities[0];
-                    _id = (e.SelectedEntities[0] as IXglEntity).SourceID;
-                    _input = false;
+                    IXglEntity xs = e.SelectedEntities[0] as IXglEntity;
+                    if (xs != null)
+                    {
+                        _entity = e.SelectedEntities[0];
+                        _id = xs.SourceID;
+                        _input = false;
+                    }
+                    else
+                        b = false;
                 }
             }
             else
