@@ -40,9 +40,9 @@ namespace XglCadLibrary.Makers
                 double res = angleX * 180 / Math.PI;
                 double res0 = angleY * 180 / Math.PI;
                 double res1 = angleZ * 180 / Math.PI;
-                shp.Properties.Alpha = (float)res;
-                shp.Properties.Beta = (float)res0;
-                shp.Properties.Gamma = (float)res1;
+                shp.Properties.Alpha += (float)res;
+                shp.Properties.Beta += (float)res0;
+                shp.Properties.Gamma += (float)res1;
                 base.Terminate(md, p, null);
             }
             else
