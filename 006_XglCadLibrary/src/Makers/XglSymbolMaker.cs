@@ -113,9 +113,10 @@ namespace XglCadLibrary.Makers
             else
             {
                 // The plane through both endpoints and an X offset from the start lets the mouse
-                // ray be projected onto the curve's plane; if the endpoints and the X direction
-                // are collinear this plane has no valid normal.
-                Plane xyPlane = new Plane(curve.StartPoint, curve.EndPoint, curve.StartPoint + Vector3D.AxisX);
+                // ray be projected onto the curve's plane; a Y offset is used instead when the
+                // curve runs along the X direction.
+                Vector3D offset = Vector3D.Cross(new Vector3D(curve.StartPoint, curve.EndPoint), Vector3D.AxisX).IsZero ? Vector3D.AxisY : Vector3D.AxisX;
+                Plane xyPlane = new Plane(curve.StartPoint, curve.EndPoint, curve.StartPoint + offset);
                 bool validMousePoint = md.ActiveViewport.ScreenToPlane(md.MouseLocation, xyPlane, out Point3D pointOnPlane);
                 // When the mouse cannot be projected, the stored pick point is used instead.
                 if (pointOnPlane != null)
