@@ -28,8 +28,10 @@ namespace XglCadLibrary.Makers
         public override void Reset()
         {
             base.Reset();
-            // Snap flags are per run; _snap1 and _snap2 are not cleared here.
+            // Snap flags and snap nodes are per run.
             _snaps.Clear();
+            _snap1 = null;
+            _snap2 = null;
         }
 
         public override bool SessionParameters(ModelViewport vp, InputController.InputEventArgs e)
