@@ -118,7 +118,7 @@ namespace XglCadLibrary
                 // both.
                 foreach (var arrow in ArrowsStart)
                 {
-                    Vector3D v = ArrowsAxis[i].Item1;
+                    Vector3D v = new Vector3D(ArrowsAxis[i].Item1.X, ArrowsAxis[i].Item1.Y, ArrowsAxis[i].Item1.Z);
 
                     // Vectors no longer than pixel are skipped and get no colour entry.
                     if (v.Length > pixel)
