@@ -335,7 +335,7 @@ namespace XglCadLibrary
                         int imgx = x;
 
                         // Bottom Top
-                        int imgy = _aligntop ? y - imgheight : y - linespace;
+                        int imgy = _aligntop ? y - imgheight : y;
 
                         _drawbox.CADFrame.Model.RenderContext.DrawRichPlainQuads(
                             new[]
