@@ -258,7 +258,7 @@ namespace XglCadLibrary
                 {
                     if (!(entities[i] is XglCircle))
                         if (!(entities[i] is XglArc))
-                            entities[i] = new XglArc(entities[i] as Arc, 1, 0);
+                            entities[i] = new XglCircle(entities[i] as Circle, 1, 0);
                 }
             }
         }
@@ -292,9 +292,9 @@ namespace XglCadLibrary
         {
             if (entities.old == null || entities.new_ == null)
                 return entities;
-            // Both counts must differ from the expected ones to reject the input. With new_ count
-            // 3 and old count 1, the idx 1 lookup below goes out of range.
-            if (entities.old.Count != 2 && entities.new_.Count != 3)
+            // Either count differing from the expected one rejects the input, so the idx 1 lookup
+            // below always stays in range.
+            if (entities.old.Count != 2 || entities.new_.Count != 3)
                 return (null, null);
             XglUtility.ReplaceWithXglEntities(entities.new_);
             for (int i = 0; i < entities.new_.Count; i++)
