@@ -136,14 +136,14 @@ namespace TalsaFen.ModelGl.Converters
             Type resultClass = null;
             if (Path.HasExtension(fname))
             {
-                // Substring drops the leading dot, yet the Extension properties keep theirs, so
-                // ".stp" is compared with "stp" and never matches.
+                // Both sides are compared without their leading dot, as ExportEyeshot's Extension
+                // has none while the other Extension properties keep theirs.
                 string ext = Path.GetExtension(fname).Substring(1);
                 foreach (Type i in ExportTypes)
                 {
                     // Builds a throwaway instance of each type just to read its extension, so each
                     // type needs a parameterless constructor.
-                    if (String.Compare(((ExportBase)Activator.CreateInstance(i)).Extension, ext, true) == 0)
+                    if (String.Compare(((ExportBase)Activator.CreateInstance(i)).Extension.TrimStart('.'), ext, true) == 0)
                     {
                         resultClass = i;
                         break;
