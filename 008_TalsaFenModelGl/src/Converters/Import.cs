@@ -720,12 +720,15 @@ namespace TalsaFen.ModelGl.Converters
         // completion is handled in the branch below.
         Result = ManageReadResult(readFile, true);
 
+        if (Result?.Code != MessageCode.Result_Success)
+          Frame.WorkCompleted -= ModelDesign_WorkCompleted;
       }
       else if (args.WorkUnit is Regeneration)
       {
         Frame.UpdateBoundingBox();
         Frame.ZoomFit();
         Frame.Invalidate();
+        _afterEvent?.Invoke(_import, this);
         // Unsubscribes after the first regeneration, so a controller serves one async import only.
         Frame.WorkCompleted -= ModelDesign_WorkCompleted;
       }
@@ -766,9 +769,9 @@ namespace TalsaFen.ModelGl.Converters
           result = new MessageResult(ErrorCode.Err_Open_File, ex.Message);
         }
 
-        // In async mode this always ends as Err_Open_File; Execute has already reported success
-        // and the outcome set here is stored by the event handler.
-        if (!async && readFile.Result)
+        // In async mode Execute has already reported success and the outcome set here is stored
+        // by the event handler.
+        if (readFile.Result)
         {
           // The after-event and zoom run only when the importer's result was success and AddTo
           // raised nothing.
@@ -776,11 +779,14 @@ namespace TalsaFen.ModelGl.Converters
           {
             result = new MessageResult(MessageCode.Result_Success);
 
-            Frame.UpdateBoundingBox();
-            Frame.ZoomFit();
-            Frame.Invalidate();
+            if (!async)
+            {
+              Frame.UpdateBoundingBox();
+              Frame.ZoomFit();
+              Frame.Invalidate();
 
-            _afterEvent?.Invoke(_import, this);
+              _afterEvent?.Invoke(_import, this);
+            }
           }
           else
             result = new MessageResult(ErrorCode.Err_Open_File);
@@ -790,7 +796,7 @@ namespace TalsaFen.ModelGl.Converters
 
       }
       else
-        result = _import.Result;
+        result = async ? new ErrorMessageResult(ErrorCode.Err_Open_File, new object[] { FileName }) : _import.Result;
 
       return result;
     }
@@ -838,6 +844,9 @@ namespace TalsaFen.ModelGl.Converters
       }
       else
         Result = new ErrorMessageResult(ErrorCode.Err_File_Not_Found, FileName);
+
+      if (Async && Result?.Code != MessageCode.Result_Success)
+        Frame.WorkCompleted -= ModelDesign_WorkCompleted;
     }
   }
 }
