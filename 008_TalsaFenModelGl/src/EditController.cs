@@ -299,7 +299,7 @@ namespace TalsaFen.ModelGl
 						if (Model.ActionMode != EditBoxActionType)
 						{
 							Point2D pp = vp.WorldToScreen(editNodes[i]);
-							Point pp1 = Model.PointToScreen(new Point((int)pp.X, vp.Size.Height - (int)pp.Y));
+							Point pp1 = Model.PointToScreen(new Point((int)pp.X + vp.Location.X, vp.Size.Height + vp.Location.Y - (int)pp.Y));
 							// The cursor snaps onto the grip so that a following click lands
 							// exactly on it.
 							Cursor.Position = new Point(pp1.X, pp1.Y);
@@ -431,11 +431,8 @@ namespace TalsaFen.ModelGl
 				{
 					if (type == UndoRedoManager.UndoRedoType.Undo)
 					{
-						// Only the undo that empties the stack deselects the added entity.
-						if (sender.UndoStackCount == 0)
-						{
-							Selection.SetSelection(new List<Entity>(), new List<Entity> { (action as AddEntityAction).entity });
-						}
+						// Undoing an add deselects the added entity.
+						Selection.SetSelection(new List<Entity>(), new List<Entity> { (action as AddEntityAction).entity });
 					}
 				}
 			}
