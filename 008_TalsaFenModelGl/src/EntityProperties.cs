@@ -240,13 +240,13 @@ namespace TalsaFen.ModelGl
 
 			
 			// Read Text properties
-			if (e.GetType() == typeof(Text) || e.GetType() == typeof(MultilineText))
+			if (e is Text || e is MultilineText)
 			{
 				TextHeight = ((Text)e).Height;
 				TextAlignment = ((Text)e).Alignment;
 				TextStyleName = ((Text)e).StyleName;
 
-				if (e.GetType() == typeof(MultilineText))
+				if (e is MultilineText)
 					TextLineSpace = ((MultilineText)e).LineSpaceDistance;
 			}
 
