@@ -44,7 +44,7 @@ namespace TalsaFen.ModelGl
 					es = new ArcSnap(e);
 				else if (e is Circle)
 					es = new CircleSnap(e);
-				else if (e is Text || e is MultilineText)
+				else if ((e is Text && !(e is Dimension)) || e is MultilineText)
 					es = new TextSnap(e);
 				else if (e is Curve)
 					es = new CurveSnap(e);
@@ -80,13 +80,12 @@ namespace TalsaFen.ModelGl
 					double d = Point2D.Distance(pp, pt);
 					if (d < bestDist)
 					{
-						// n counts only non-null nodes, yet it is used to index the full array, so
-						// a null before the nearest node makes this return the wrong element.
+						// n holds the index of the nearest node within the full array.
 						n = j;
 						bestDist = d;
 					}
-					j++;
 				}
+				j++;
 			}
 
 			return ((Node)snapPoints.GetValue(n));		
