@@ -200,6 +200,7 @@ namespace TalsaFen.ModelGl
         {
             base.Reset();
 
+            LastPoint = null;
             Snap.LastPoint = null;
             Construction?.Reset(false, true);
         }
