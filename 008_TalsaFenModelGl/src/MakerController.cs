@@ -213,7 +213,7 @@ namespace TalsaFen.ModelGl
                 // when that session expects a single or multiple entity selection.
                 if (makerList.Count > 0)
                 {
-                    Input.StartInputSession(makerList[0].InSession, makerList[0].InSession.NextParams == InputSession.InputParamsType.SingleOrMultipleSelectionEntity);
+                    Input.StartInputSession(makerList[0].InSession, makerList[0].InSession?.NextParams == InputSession.InputParamsType.SingleOrMultipleSelectionEntity);
                 }
 
                 // Snaps are pushed again only if a maker is still running; otherwise they are
