@@ -102,9 +102,16 @@ namespace TalsaFen.ModelGl.Makers
             }
             else if (makeType == MakeType.ThreePTs)
             {
-                // Three points that lie on one line cannot give a circle; unlike ArcMaker, no
-                // exception is caught here.
-                ent = pts.Count >= 3 ? new Circle(pts[0], pts[1], pts[2]) : null;
+                // Three points that lie on one line cannot give a circle; in that case no
+                // entity is made.
+                try
+                {
+                    ent = pts.Count >= 3 ? new Circle(pts[0], pts[1], pts[2]) : null;
+                }
+                catch (System.Exception)
+                {
+                    ent = null;
+                }
             }
 
             return ent;
