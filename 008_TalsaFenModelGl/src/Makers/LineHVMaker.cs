@@ -19,7 +19,7 @@ namespace TalsaFen.ModelGl.Makers
         /// rubber-band length drawing stays off for this maker.
         /// </summary>
         public LineHVMaker(bool repeat, bool lenDraw = false, bool poly = false, bool ins = false)
-            : base(repeat, poly, ins, false)
+            : base(repeat, false, poly, ins)
         {
             makePoly = poly;
             Description = BaseNames.DESC_LineHV;
