@@ -343,6 +343,9 @@ namespace TalsaFen.ModelGl.Makers.Modify
                         Vector2D vector2 = new Vector2D(tempEnt.Center, startPoint);
                         var done3 = vector2.Normalize();
                         double angle = Vector2D.SignedAngleBetween(vector1, vector2);
+                        bool ccw = tempEnt.Plane.AxisZ.Z >= 0;
+                        if (ccw && angle > 0) angle -= 2 * Math.PI;
+                        else if (!ccw && angle < 0) angle += 2 * Math.PI;
 
                         output = new Arc(planeN, planeN.Origin, tempEnt.Radius, 0, angle);                      // New extended arc
                     }                  
@@ -364,6 +367,9 @@ namespace TalsaFen.ModelGl.Makers.Modify
                         Vector2D vector2 = new Vector2D(tempEnt.Center, endPoint);
                         var done3 = vector2.Normalize();
                         double angle = Vector2D.SignedAngleBetween(vector1, vector2);
+                        bool ccw = tempEnt.Plane.AxisZ.Z >= 0;
+                        if (ccw && angle < 0) angle += 2 * Math.PI;
+                        else if (!ccw && angle > 0) angle -= 2 * Math.PI;
 
                         output = new Arc(planeN, planeN.Origin, tempEnt.Radius, 0, angle);
                     }
@@ -391,6 +397,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
                 if (atStart)
                 {
                     Point3D newStart = ClosestPoint(tempEnt.StartPoint, interPoints);                     // choose closest point
+                    if (newStart == null) return output;
                     // The arc runs from the fixed end to the new point. If the old moved end is
                     // more than 0.1 off the result, the other sweep direction is used so the arc
                     // still covers its old part.
@@ -404,6 +411,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
                 else
                 {
                     Point3D newEnd = ClosestPoint(tempEnt.EndPoint, interPoints);
+                    if (newEnd == null) return output;
                     newArc = new EllipticalArc(plane, tempEnt.Center, tempEnt.RadiusX, tempEnt.RadiusY, tempEnt.StartPoint, newEnd, false);
                     newArc.ClosestPointTo(tempEnt.EndPoint, out double out1);
                     if (newArc.PointAt(out1).DistanceTo(tempEnt.EndPoint) > 0.1)
@@ -454,7 +462,9 @@ namespace TalsaFen.ModelGl.Makers.Modify
 
                 if (atStart)
                 {
-                    newCPoints.Add(ClosestPoint(curve.StartPoint, interPoints));
+                    Point3D newStart = ClosestPoint(curve.StartPoint, interPoints);
+                    if (newStart == null) return output;
+                    newCPoints.Add(newStart);
                     foreach (Point4D p in cPoints)
                     {
                         Point3D newp = new Point3D(p.X, p.Y, p.Z);
@@ -468,7 +478,9 @@ namespace TalsaFen.ModelGl.Makers.Modify
                         Point3D newp = new Point3D(p.X, p.Y, p.Z);
                         if (!newp.Equals(tempEnt.EndPoint)) newCPoints.Add(newp);
                     }
-                    newCPoints.Add(ClosestPoint(curve.EndPoint, interPoints));
+                    Point3D newEnd = ClosestPoint(curve.EndPoint, interPoints);
+                    if (newEnd == null) return output;
+                    newCPoints.Add(newEnd);
                 }
 
                 newCurve = new Curve(tempEnt.Degree, newCPoints);
