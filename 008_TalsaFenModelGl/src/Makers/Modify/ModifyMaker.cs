@@ -69,7 +69,7 @@ namespace TalsaFen.ModelGl.Makers.Modify
                     md.Edit.Enable = en;
                 }
             }
-            else md.Edit.Reset();
+            else md.Edit?.Reset();
             md.Invalidate();
             return null;
         }
