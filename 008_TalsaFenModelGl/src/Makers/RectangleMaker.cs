@@ -140,9 +140,9 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-            Segment2D   segmentX    = new Segment2D(p_0,p_0 + (Vector2D)md.WorkPlane.AxisX);
+            Segment2D   segmentX    = new Segment2D(p_0,p_0 + new Vector2D(1, 0));
 
-            Segment2D   segmentY    = new Segment2D(p_0, p_0 + (Vector2D)md.WorkPlane.AxisY);
+            Segment2D   segmentY    = new Segment2D(p_0, p_0 + new Vector2D(0, 1));
 
 
 
