@@ -649,7 +649,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-            angle = Math.Acos(Vector2D.Dot((Vector2D)normalPlane.AxisX, vector));
+            angle = Math.Acos(vector.X);
 
             // Acos only gives values in [0, π], so a negative Y is mapped to the lower half-turn.
             if ( vector.Y < 0 )
@@ -676,7 +676,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-            if (transformation == null)
+            if (pts.Count >= 2)
 
             {
 
