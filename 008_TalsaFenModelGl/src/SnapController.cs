@@ -503,7 +503,7 @@ namespace TalsaFen.ModelGl
                         // curve at that point; with 0.002 the allowed deviation is about 0.11
                         // degrees.
                         bool isValid = Math.Abs(dot) < delta;
-                        points.Add(new Node(intersection) { Shape = isValid ? NodeShape.Intersection : NodeShape.OrthoIntersection });
+                        points.Add(new Node(intersection) { Shape = isValid ? NodeShape.OrthoIntersection : NodeShape.Intersection });
                     }
                 }
             }
@@ -520,7 +520,8 @@ namespace TalsaFen.ModelGl
 
         /// <summary>
         /// Approximates the tangent by stepping the curve parameter forward by 1e-6 from the point.
-        /// Only Line, Arc and LinearPath are handled; any other curve type throws.
+        /// Line, Arc and LinearPath are handled directly; other curves use their closest point
+        /// parameter, and throw only when that cannot be found.
         /// </summary>
         private Vector3D GetTangent(ICurve curve, Point3D p)
         {
@@ -556,6 +557,12 @@ namespace TalsaFen.ModelGl
                 }
                 var t = GetPointLineParameter(resultLine, p);
                 var t2 = resultLine.PointAt(t + 0.000001);
+                return new Vector3D(p, t2);
+            }
+
+            if (curve.ClosestPointTo(p, out double tc))
+            {
+                var t2 = curve.PointAt(tc + 0.000001);
                 return new Vector3D(p, t2);
             }
 
