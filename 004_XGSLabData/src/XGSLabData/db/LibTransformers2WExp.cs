@@ -182,8 +182,8 @@ namespace XGSLabData.db
                 allDataOK = false;
                 errors.Add(Language.O("lcLibName") + KFX.O(163) + Language.O("lcLgErrNoDesc"));
             }
-            // Always returns true; the outcome is carried only by the errors list.
-            return true;
+            // Returns whether all data passed; the messages are carried by the errors list.
+            return allDataOK;
         }
     }
 }
