@@ -60,5 +60,22 @@ namespace Tests.Part004
             }
             from.Dispose();
         }
+
+        [Fact]
+        public void MaterialsMapOntoAnEmptyLibraryWithNewIds()
+        {
+            using (var from = new GsDataEntities(NewDb("source")))
+            using (var to = new GsDataEntities(NewDb("target")))
+            {
+                var steel = from.LibMaterials.Add(new LibMaterials { Description = "Steel", CrcCode = "s" });
+                var copper = from.LibMaterials.Add(new LibMaterials { Description = "Copper", CrcCode = "c" });
+                from.SaveChanges();
+
+                var map = XGSLabData.GsDataEntityHelper.AddDefaultLibMaterials(from, to);
+
+                Assert.NotNull(map);
+                Assert.Equal(new[] { 1, 2 }, new[] { map[steel.ID], map[copper.ID] });
+            }
+        }
     }
 }
