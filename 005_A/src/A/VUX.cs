@@ -90,7 +90,7 @@ namespace A {
 
             // Conversion must precede BuildTransformations, or the cached translation would use
             // unconverted coordinates.
-            this.ConvertUnits(!this.useMeters);
+            this.ConvertUnits(!this.useMeters && (resType == XGSLabGlobals.Enums.EnumPPRes.PHMax || resType == XGSLabGlobals.Enums.EnumPPRes.FLMax || resType == XGSLabGlobals.Enums.EnumPPRes.ELMax));
             this.BuildTransformations();
         }
         public VUX(TCX Grid, bool toMms = true) {
@@ -346,7 +346,7 @@ namespace A {
                     break;
             }
 
-            this.ConvertUnits(!this.useMeters);
+            this.ConvertUnits(!this.useMeters && (resType == XGSLabGlobals.Enums.EnumPPRes.PHMax || resType == XGSLabGlobals.Enums.EnumPPRes.FLMax || resType == XGSLabGlobals.Enums.EnumPPRes.ELMax));
             this.BuildTransformations();
         }//mms -> m
 
