@@ -1,6 +1,8 @@
 using System;
 using System.Numerics;
 using A;
+using XGSLabData.db;
+using XGSLabGlobals.Enums;
 using Xunit;
 
 namespace Tests.Part005
@@ -24,6 +26,27 @@ namespace Tests.Part005
             Assert.Equal(22.0, points[3].Y, 9);
             Assert.Equal(9.0, points[1].X, 9);
             Assert.Equal(20.0, points[1].Y, 9);
+        }
+
+        // A line or area read from a record of a kind whose frame the record does not hold (exit
+        // frame, second mirror, probe), in a project not in mm: nothing is read, so the frame stays
+        // at the origin with no length.
+        [Fact]
+        public void LineOfAKindTheRecordHoldsNoFrameForStaysAtTheOrigin()
+        {
+            var line = new CUX(new PpvLc(), EnumPPRes.EXIT_FRAME, false).ToLocalSystemBent();
+
+            Assert.Equal(0.0, line.StartPoint.X, 9);
+            Assert.Equal(0.0, line.EndPoint.X, 9);
+        }
+
+        [Fact]
+        public void AreaOfAKindTheRecordHoldsNoFrameForStaysAtTheOrigin()
+        {
+            var rectangle = new VUX(new PpvAc(), EnumPPRes.SECOND_MIRROR, false).ToRectangle();
+
+            Assert.Equal(0.0, rectangle.Vertices[0].X, 9);
+            Assert.Equal(0.0, rectangle.Vertices[2].Y, 9);
         }
     }
 }
