@@ -482,7 +482,7 @@ namespace A
 
                 // Log-log: ejes logarítmicos siempre.
                 logMaxX = System.Math.Log10(maxX);
-                if (minX == 0) minX = 0.1;
+                if (minX <= 0) minX = 0.1;
                 // En log-log el mínimo de X se baja a la década entera: minX = 0.3 da log -0.52 y
                 // el suelo es -1, así que la rejilla empieza en un ciclo completo.
                 logMinX = (int)System.Math.Floor(System.Math.Log10(minX));
@@ -677,7 +677,7 @@ namespace A
                 // escala de la línea 618 usa los valores exactos; los dos difieren cuando maxX no
                 // es potencia de 10.
                 logMaxX = System.Math.Ceiling(System.Math.Log10(maxX));
-                if (minX == 0) minX = 0.1;
+                if (minX <= 0) minX = 0.1;
                 // Floor redondea hacia abajo: log10(0.3) = -0.52 da -1.
                 logMinX = System.Math.Floor(System.Math.Log10(minX));
 
