@@ -99,9 +99,8 @@ namespace A
                 gprSource = O(ref value, ref gprItem, x, y, z, gprList, percentage);
                 coefficients = O(spectrum, study.FieldArray, value, value, value, value, standard, area, corner00, corner10, corner01, corner11, row, column);
             }
-            if (!gprSource)
             {
-                if (area.jx)
+                if (area.jx && !gprSource)
                 {
                     // 1e+09 stands for "no line checked", so an empty group never stops saturation.
                     double distanceA = 1e+09;
