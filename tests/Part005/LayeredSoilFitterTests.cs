@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using A;
 using XGSLabGlobals.Enums;
@@ -30,6 +31,16 @@ namespace Tests.Part005
             Assert.True(fit.Fit(data, 3, Constraints.FIXED));
             Assert.Equal(5, fit.Solution.Length);
             Assert.InRange(fit.Solution[0], 90, 110); Assert.InRange(fit.Solution[2], 45, 55);
+        }
+
+        // Fitting with fewer measurements than parameters, under the 60 s limit, hands the
+        // solver's refusal to the caller.
+        [Fact]
+        public void TimedFitWithTooFewMeasurementsThrowsToTheCaller()
+        {
+            var data = new List<NRX> { new NRX(1, 1, 1, 100, true), new NRX(2, 2, 2, 120, true) };
+            var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
+            Assert.ThrowsAny<Exception>(() => fit.FitWithTimeout(data, 2, Constraints.FIXED));
         }
     }
 }
