@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Numerics;
+using System.Threading.Tasks;
 using A;
 using ValvoZa.Classes.Graphic;
 using Xunit;
@@ -52,6 +54,26 @@ namespace Tests.Part005
             Assert.Equal(5.0, x, 9);
             Assert.Equal(11.0, y, 9);
             Assert.Equal(1.0, z, 9);
+        }
+
+        // A log grid asked for an X minimum below zero starts at 0.1, as for a minimum of 0, and
+        // is drawn.
+        [Fact]
+        public void LogGridWithNegativeXMinimumStartsAtOneTenth()
+        {
+            double logMaxX = 0, logMinX = 0, logStartY = 0, scaleX = 0, scaleY = 0;
+            var palette = new Color[30];
+            for (int i = 0; i < palette.Length; i++) palette[i] = Color.Black;
+            var bitmap = new Bitmap(400, 300);
+            var graphics = Graphics.FromImage(bitmap);
+            var font = new Font(FontFamily.GenericSansSerif, 8);
+
+            var draw = Task.Run(() => XEX.O(100, -5, 1000, 1, ref logMaxX, ref logMinX, ref logStartY, "x", "y", 400, 300, 1, 10, 10, ref scaleX, ref scaleY, font, font, null, new GEX(0, 0, 400, 300), graphics, palette, false));
+
+            Assert.True(draw.Wait(TimeSpan.FromSeconds(20)));
+            graphics.Dispose(); bitmap.Dispose(); font.Dispose();
+            Assert.Equal(-1.0, logMinX, 9);
+            Assert.Equal(400 / 3.0, scaleX, 6);
         }
     }
 }
