@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
 using A;
 using ValvoZa.Classes.Support;
 using Xunit;
@@ -27,6 +30,28 @@ namespace Tests.Part005
             Assert.Equal((int)ENM.Safe_Zone.in_Wss, shield.SafeMap[1, 2]);
             Assert.Equal((int)ENM.Safe_Zone.in_Protected_slope_Zone, shield.SafeMap[0, 1]);
             Assert.Equal((int)ENM.Safe_Zone.in_Protected_slope_Zone, shield.SafeMap[2, 2]);
+        }
+
+        // Shield points saved under a culture with a decimal comma keep decimal points, so the
+        // commas still split the six values of each line.
+        [Fact]
+        public void SavedShieldPointsKeepDecimalPointsUnderACommaCulture()
+        {
+            var shield = new AC_SHIELD_ADV { points = new float[,] { { 1.5f, 2.5f, 3.5f } }, point_normals = new float[,] { { 0f, 0.5f, 1f } } };
+            string file = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+                shield.SavePointsAsOBJ(file);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(new[] { "1.5,2.5,3.5,0,0.5,1" }, File.ReadAllLines(file));
+            File.Delete(file);
         }
     }
 }
