@@ -5,6 +5,7 @@ using System.Numerics;
 using System.Threading.Tasks;
 using A;
 using ValvoZa.Classes.Graphic;
+using XGSLabGlobals.Enums;
 using Xunit;
 
 namespace Tests.Part005
@@ -74,6 +75,26 @@ namespace Tests.Part005
             graphics.Dispose(); bitmap.Dispose(); font.Dispose();
             Assert.Equal(-1.0, logMinX, 9);
             Assert.Equal(400 / 3.0, scaleX, 6);
+        }
+
+        // A chart area of 10 x 10 pixels against a 1000 x 500 chart scales the shared caption fonts
+        // by 0.01: every size falls below 1 point and is kept at 1 point.
+        [Fact]
+        public void CaptionFontsKeepOnePointInATinyChartArea()
+        {
+            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+                EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
+            Font[] kept = { QEX.hh, QEX.hi, QEX.hj, QEX.hd };
+            try
+            {
+                Assert.Equal(0.01, new QEX(fex).O(new GEX(0, 0, 10, 10), 1000, 500), 9);
+                Assert.Equal(1f, QEX.hh.Size);
+                Assert.Equal(1f, QEX.hd.Size);
+            }
+            finally
+            {
+                QEX.hh = kept[0]; QEX.hi = kept[1]; QEX.hj = kept[2]; QEX.hd = kept[3];
+            }
         }
     }
 }
