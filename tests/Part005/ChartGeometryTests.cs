@@ -96,5 +96,21 @@ namespace Tests.Part005
                 QEX.hh = kept[0]; QEX.hi = kept[1]; QEX.hj = kept[2]; QEX.hd = kept[3];
             }
         }
+
+        // A soil resistivity chart with the model curve asked for while the resistivity curve has
+        // no layers yet is still drawn to its frame.
+        [Fact]
+        public void SoilChartWithModelCurveAndNoLayersIsDrawn()
+        {
+            var colors = new Color[30];
+            for (int i = 0; i < colors.Length; i++) colors[i] = Color.Gray;
+            using (var bitmap = new Bitmap(400, 300))
+            using (var font = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, CJX.NN, CJX.O, CJX.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<XRX>(), null);
+
+                Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
+            }
+        }
     }
 }
