@@ -5,7 +5,7 @@ namespace ValvoZa.Classes.Support {
     /// <summary>
     /// Classe che rappresenta i dati di importazione di un elettrodo di un progetto.
     /// </summary>
-    public class GSAImportData {
+    public class GSAImportData : INotifyPropertyChanged {
         private int miID;
         private int miIDProject;
         private int miElectrode;
