@@ -6,14 +6,10 @@ namespace ValvoZa.Classes.Support
     /// Holds one frequency point as real and imaginary per-unit values, and raises PropertyChanged
     /// when a setter runs.
     /// </summary>
-    public class TransientData
+    public class TransientData : INotifyPropertyChanged
     {
         #region Properties
 
-        /// <summary>
-        /// The class declares this event but does not implement INotifyPropertyChanged, so binding
-        /// code that looks for that interface will not see it.
-        /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
         private void OnPropertyChanged(string propertyName)
         {
