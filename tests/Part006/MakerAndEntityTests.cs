@@ -59,5 +59,17 @@ namespace Tests.Part006
             Assert.Equal(new Point3D(8, 0, 0), new Point3D(Math.Round(shape.BoxMin.X, 9), Math.Round(shape.BoxMin.Y, 9), Math.Round(shape.BoxMin.Z, 9)));
             Assert.Equal(new Point3D(10, 4, 3), new Point3D(Math.Round(shape.BoxMax.X, 9), Math.Round(shape.BoxMax.Y, 9), Math.Round(shape.BoxMax.Z, 9)));
         }
+
+        [Fact]
+        public void TriangularPrismRunsAcrossItsWidth()
+        {
+            var infos = new XglShapeInfos { ShapeType = ShapeTypes.TriangularPrism, Length = 4, Width = 2, Height = 3, X1 = 1 };
+
+            var shape = new XglShape(infos, 6);
+            shape.Regen(0.01);
+
+            Assert.Equal(new Point3D(0, 0, 0), new Point3D(Math.Round(shape.BoxMin.X, 9), Math.Round(shape.BoxMin.Y, 9), Math.Round(shape.BoxMin.Z, 9)));
+            Assert.Equal(new Point3D(4, 2, 3), new Point3D(Math.Round(shape.BoxMax.X, 9), Math.Round(shape.BoxMax.Y, 9), Math.Round(shape.BoxMax.Z, 9)));
+        }
     }
 }
