@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using devDept.Eyeshot;
 using devDept.Geometry;
 using TalsaFen.ModelGl;
 using XglCadLibrary;
@@ -71,5 +72,23 @@ namespace Tests.Part006
             Assert.Equal(new Point3D(0, 0, 0), new Point3D(Math.Round(shape.BoxMin.X, 9), Math.Round(shape.BoxMin.Y, 9), Math.Round(shape.BoxMin.Z, 9)));
             Assert.Equal(new Point3D(4, 2, 3), new Point3D(Math.Round(shape.BoxMax.X, 9), Math.Round(shape.BoxMax.Y, 9), Math.Round(shape.BoxMax.Z, 9)));
         }
+
+        [Fact]
+        public void ArcAndCircleReadBackFromTheirFileFormAreDrawnAsBefore()
+        {
+            var arc = new XglArc(new Point3D(10, 0, 0), new Point3D(0, 10, 0), new Point3D(-10, 0, 0), 3);
+            var circle = new XglCircle(Plane.XY, new Point3D(1, 2, 0), 5, 4);
+
+            var loadedArc = (XglArc)new XglArcSurrogate(arc).ToObject();
+            var loadedCircle = (XglCircle)new XglCircleSurrogate(circle).ToObject();
+            loadedArc.Regen(new RegenParams(0.001, null));
+            loadedCircle.Regen(new RegenParams(0.001, null));
+
+            Assert.Equal(3, loadedArc.ID);
+            Assert.Equal(arc.Vertices.Select(Rounded), loadedArc.Vertices.Select(Rounded));
+            Assert.Equal(circle.Vertices.Select(Rounded), loadedCircle.Vertices.Select(Rounded));
+        }
+
+        static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));
     }
 }
