@@ -89,6 +89,17 @@ namespace Tests.Part006
             Assert.Equal(circle.Vertices.Select(Rounded), loadedCircle.Vertices.Select(Rounded));
         }
 
+        [Fact]
+        public void DrawnConnectionIsRemovedFromTheModel()
+        {
+            var md = new ModelDesign(false);
+            var connection = new XglConnection(new Point3D(0, 0, 0), new Point3D(4, 0, 0), 1);
+            md.Entities.Add(connection);
+
+            Assert.True(md.Entities.Remove(connection));
+            Assert.Empty(md.Entities);
+        }
+
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));
     }
 }
