@@ -157,6 +157,8 @@ namespace XglCadLibrary.Entities
         {
             // The split uses Environment.NewLine, the same separator AppendLine writes in Dump, so
             // text saved on a system with another line ending will not split.
+            if (str == null)
+                return;
             string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             // int.Parse throws on null, empty or non-numeric lines, and fewer than four lines
             // throws an index error.
