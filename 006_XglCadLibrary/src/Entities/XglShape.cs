@@ -179,6 +179,8 @@ namespace XglCadLibrary.Entities
         {
             // Splitting on Environment.NewLine matches the line endings that AppendLine writes.
             // The trailing newline leaves one extra empty element at the end.
+            if (str == null)
+                return;
             string[] elements = str.Split(new[] {Environment.NewLine}, StringSplitOptions.None);
 
             ID = int.Parse(elements[0]);
