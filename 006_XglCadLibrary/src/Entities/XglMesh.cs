@@ -214,6 +214,8 @@ namespace XglCadLibrary.Entities
             // The layout is ID, SourceID, ParentID, GroupID, transparency, flag, then, if the flag
             // is True, a count followed by that many colours, for example 3 colours fill lines 7
             // to 9.
+            if (str == null)
+                return;
             string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(obj[0]);
             SourceID = int.Parse(obj[1]);
