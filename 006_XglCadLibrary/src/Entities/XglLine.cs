@@ -107,6 +107,8 @@ namespace XglCadLibrary.Entities
         public void Load(string str)
         {
             // The split relies on Environment.NewLine, the separator AppendLine writes in Dump.
+            if (str == null)
+                return;
             string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             // Fewer than four lines or a non-numeric line throws, which stops the restore.
             ID = int.Parse(obj[0]);
