@@ -106,6 +106,8 @@ namespace XglCadLibrary.Entities
         public void Load(string str)
         {
             // The split relies on Environment.NewLine, as written by AppendLine in Dump.
+            if (str == null)
+                return;
             string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             // Fewer than four lines or a non-numeric line throws.
             ID = int.Parse(obj[0]);
