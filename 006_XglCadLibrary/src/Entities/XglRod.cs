@@ -113,6 +113,8 @@ namespace XglCadLibrary.Entities
         {
             // Needs at least five lines in the order written by Dump; otherwise an exception is
             // thrown.
+            if (str == null)
+                return;
             string[] data = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
             ID = int.Parse(data[0]);
