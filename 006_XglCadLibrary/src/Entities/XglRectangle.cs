@@ -109,6 +109,8 @@ namespace XglCadLibrary.Entities
             // Splits on Environment.NewLine, matching AppendLine in Dump. A text with fewer than
             // four lines throws IndexOutOfRangeException, and a non-numeric line throws
             // FormatException.
+            if (str == null)
+                return;
             string[] data = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
             ID = int.Parse(data[0]);
