@@ -121,6 +121,8 @@ namespace XglCadLibrary.Entities
         /// <param name="str"></param>
         public void Load(string str)
         {
+            if (str == null)
+                return;
             var strings = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(strings[0]);
             SourceID = int.Parse(strings[1]);
