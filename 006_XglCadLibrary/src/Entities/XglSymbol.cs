@@ -894,6 +894,8 @@ namespace XglCadLibrary.Entities
         {
             // Lines are split on Environment.NewLine. Fewer than four lines throws
             // IndexOutOfRangeException, and a non-integer value throws FormatException.
+            if (str == null)
+                return;
             string[] spheredata = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(spheredata[0]);
             SourceID = int.Parse(spheredata[1]);
