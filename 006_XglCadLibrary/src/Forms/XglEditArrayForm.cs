@@ -53,9 +53,9 @@ namespace XglCadLibrary.Forms
         {
             InitializeComponent();
             this.drawBox = drawBox;
-            // Only meters maps to Metric; every other linear unit of the drawing is treated as
-            // Imperial.
-            unitsStandard = drawBox.Units == devDept.Geometry.linearUnitsType.Meters ? XglUnitsStandard.Metric : XglUnitsStandard.Imperial;
+            // Millimeters, centimeters and meters map to Metric; every other linear unit of the
+            // drawing is treated as Imperial.
+            unitsStandard = (drawBox.Units == devDept.Geometry.linearUnitsType.Meters || drawBox.Units == devDept.Geometry.linearUnitsType.Millimeters || drawBox.Units == devDept.Geometry.linearUnitsType.Centimeters) ? XglUnitsStandard.Metric : XglUnitsStandard.Imperial;
         }
 
         public event EventHandler OnApply;
