@@ -306,8 +306,8 @@ namespace XglCadLibrary.Forms
                     return false;
                 }
                 // The names are compared with the snapshot taken before the edit, so a new name
-                // that matches any existing layer name is rejected.
-                if (_layersBeforeEdits.Select(x => x.Name).ToList().Contains(row.Name))
+                // that matches the name of any other existing layer is rejected.
+                if (_layersBeforeEdits.Where(x => row.ID == 0 || x.ID != row.ID).Select(x => x.Name).ToList().Contains(row.Name))
                 {
                     view.SetColumnError(Name, _drawbox.Language.RetString("LAYERNAMEDUPLICATED"));
                     return false;
