@@ -31,5 +31,17 @@ namespace Tests.Part006
             Assert.Equal(4.6, arrows.Arrows[0].BoxMin.X, 6);
             Assert.Equal(5, arrows.Arrows[0].BoxMax.X, 6);
         }
+
+        [Fact]
+        public void ArrowsBuiltASecondTimeKeepTheirLineLengths()
+        {
+            var arrows = new XglArrows(new List<Line> { new Line(new Point3D(0, 0, 0), new Point3D(5, 0, 0)) });
+
+            arrows.BuildArrows("Arrows");
+            arrows.BuildArrows("Arrows");
+
+            arrows.Arrows[0].Regen(0.01);
+            Assert.Equal(5, arrows.Arrows[0].BoxMax.X, 6);
+        }
     }
 }
