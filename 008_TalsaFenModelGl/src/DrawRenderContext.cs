@@ -48,7 +48,7 @@ namespace TalsaFen.ModelGl
                 {
                     DrawCurve((ICurve)e, renderContext, vp);
                 }
-                else if (e is Text || e is MultilineText)
+                else if ((e is Text && !(e is Dimension)) || e is MultilineText)
                 {
                     // The cast to Text also covers MultilineText, which this branch accepts.
                     DrawText((Text)e, renderContext, vp);
