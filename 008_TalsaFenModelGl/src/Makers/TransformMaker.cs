@@ -192,7 +192,7 @@ namespace TalsaFen.ModelGl.Makers
                 // the selection must capture it before calling this.
                 md.Entities.ClearSelection();
 
-                md.Edit.Reset();
+                md.Edit?.Reset();
 
 
 
@@ -416,7 +416,7 @@ namespace TalsaFen.ModelGl.Makers
                     // restored afterwards, so repeated copies apply to the same entities.
                     en = md.GetSelected();
 
-                    editors.AddRange(md.Edit.Editors);
+                    if (md.Edit != null) editors.AddRange(md.Edit.Editors);
 
                 }
 
@@ -446,7 +446,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-                    md.Edit.Editors.AddRange(editors);
+                    md.Edit?.Editors.AddRange(editors);
 
                 }
 
