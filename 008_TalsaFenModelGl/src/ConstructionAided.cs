@@ -376,7 +376,7 @@ namespace TalsaFen.ModelGl
                     var vector = new Vector2D(_StartPoint2D, _EndPoint2D);
                     consArgu.Item1 = vector.Length;
                     var flag = vector.Normalize();
-                    var value = Vector2D.Dot((Vector2D)Model.WorkPlane.AxisX, vector);
+                    var value = vector.X;
                     // Acos alone only covers 0..180. Below the axis the angle is mirrored; for
                     // example, a direction of (0, -1) gives 270.
                     consArgu.Item2 = 180 * Math.Acos(value) / Math.PI;
