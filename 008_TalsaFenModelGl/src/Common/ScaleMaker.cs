@@ -75,7 +75,7 @@ namespace TalsaFen.ModelGl.Common
 
 
 
-            if (transformation == null)
+            if (pts.Count >= 1)
 
             {
 
