@@ -31,7 +31,7 @@ namespace XglCadLibrary.Makers
         protected override Transformation GetTransformation(ModelDesign md)
         {
             Transformation stransformation = transformation;
-            if (transformation == null)
+            if (pts.Count >= 1)
                 stransformation = new Scaling(pts[0], dvalue);
             return stransformation;
         }
