@@ -80,6 +80,16 @@ namespace Tests.Part008
         }
 
         [Fact]
+        public void CircleThroughThreePointsOnOneLineMakesNoEntity()
+        {
+            var md = NewModel();
+            var maker = new CircleMaker(false, CircleMaker.MakeType.ThreePTs);
+
+            Assert.Null(Draw(md, maker, new Point3D(0, 0, 0), new Point3D(5, 0, 0), new Point3D(10, 0, 0)));
+            Assert.Empty(md.Entities);
+        }
+
+        [Fact]
         public void ObjConverterWritesTheModel()
         {
             var md = NewModel();
