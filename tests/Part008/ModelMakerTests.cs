@@ -90,6 +90,17 @@ namespace Tests.Part008
         }
 
         [Fact]
+        public void RectangleOnASideWorkPlane()
+        {
+            var md = NewModel();
+            md.WorkPlane = Plane.YZ;
+            Draw(md, new RectangleMaker(false), new Point3D(0, 0, 0), new Point3D(0, 3, 2));
+
+            var path = Assert.IsType<LinearPath>(Assert.Single(md.Entities));
+            Assert.Equal(new[] { new Point3D(0, 0, 0), new Point3D(0, 3, 0), new Point3D(0, 3, 2), new Point3D(0, 0, 2), new Point3D(0, 0, 0) }, path.Vertices);
+        }
+
+        [Fact]
         public void ObjConverterWritesTheModel()
         {
             var md = NewModel();
