@@ -101,6 +101,19 @@ namespace Tests.Part008
         }
 
         [Fact]
+        public void PropertiesReadFromADimensionGoBackUnchanged()
+        {
+            var dim = new LinearDim(Plane.XY, new Point3D(0, 0, 0), new Point3D(10, 0, 0), new Point3D(5, 2, 0), 2.5) { Alignment = Text.alignmentType.MiddleCenter, StyleName = "Dims" };
+            var props = new EntityProperties();
+            props.GetFromEntity(dim);
+            props.AssignToEntity(dim);
+
+            Assert.Equal(Text.alignmentType.MiddleCenter, dim.Alignment);
+            Assert.Equal("Dims", dim.StyleName);
+            Assert.Equal(2.5, dim.Height);
+        }
+
+        [Fact]
         public void ObjConverterWritesTheModel()
         {
             var md = NewModel();
