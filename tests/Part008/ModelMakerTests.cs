@@ -114,6 +114,20 @@ namespace Tests.Part008
         }
 
         [Fact]
+        public void OrthoSnapOnASplineCrossingTheProbeLine()
+        {
+            var md = NewModel();
+            md.Entities.Add(new Curve(1, new[] { new Point3D(10, -50, 0), new Point3D(10, 50, 0) }));
+            var vp = md.GetViewport();
+            var snap = new SnapController(md) { LastPoint = new Point3D(0, 0, 0), AutoIntersect = false };
+            Point3D hit = vp.WorldToScreen(new Point3D(10, 0, 0));
+            snap.MousePositionCheck(vp, new System.Drawing.Point((int)hit.X + 2, vp.Size.Height - (int)hit.Y));
+
+            Assert.Equal(NodeShape.OrthoIntersection, snap.SnapNode.Shape);
+            Assert.Equal(10, snap.SnapNode.X, 6);
+        }
+
+        [Fact]
         public void ObjConverterWritesTheModel()
         {
             var md = NewModel();
