@@ -4,6 +4,7 @@ using devDept.Geometry;
 using TalsaFen.ModelGl;
 using TalsaFen.ModelGl.Converters;
 using TalsaFen.ModelGl.Makers;
+using TalsaFen.ModelGl.Makers.Modify;
 using Xunit;
 
 namespace Tests.Part008
@@ -125,6 +126,27 @@ namespace Tests.Part008
 
             Assert.Equal(NodeShape.OrthoIntersection, snap.SnapNode.Shape);
             Assert.Equal(10, snap.SnapNode.X, 6);
+        }
+
+        [Fact]
+        public void ExtendOfASplineThatAlreadyEndsOnTheBoundary()
+        {
+            var md = NewModel();
+            var boundary = new Line(new Point3D(10, -10, 0), new Point3D(10, 10, 0));
+            var spline = new Curve(1, new[] { new Point3D(0, 0, 0), new Point3D(10, 0, 0) });
+            md.Entities.Add(boundary);
+            md.Entities.Add(spline);
+            var maker = new ExtendMaker(false);
+            var selection = new SelectionController(md);
+            boundary.Selected = true;
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, selection, new Point3D(10, 5, 0)));
+            boundary.Selected = false;
+            spline.Selected = true;
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, selection, new Point3D(9, 0, 0)));
+            maker.Terminate(md, new EntityProperties(), null);
+
+            Assert.Equal(new Entity[] { boundary, spline }, md.Entities);
+            Assert.Equal(new Point3D(10, 0, 0), spline.EndPoint);
         }
 
         [Fact]
