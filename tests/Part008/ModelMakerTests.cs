@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
@@ -65,6 +66,20 @@ namespace Tests.Part008
             var back = (Line)Assert.Single(md.Entities);
             Assert.Equal(new Point3D(0, 0, 0), back.StartPoint);
             Assert.Equal(new Point3D(10, 0, 0), back.EndPoint);
+        }
+
+        [Fact]
+        public void UndoOfAnAddDeselectsTheRemovedEntity()
+        {
+            var md = NewModel();
+            DrawLine(md);
+            var second = Draw(md, new LineMaker(false), new Point3D(0, 5, 0), new Point3D(10, 5, 0));
+            md.Edit.Selection.SetSelection(new List<Entity> { second }, new List<Entity>());
+            Assert.Single(md.Edit.Editors);
+
+            Assert.True(md.UndoRedo.Undo());
+            Assert.False(second.Selected);
+            Assert.Empty(md.Edit.Editors);
         }
 
         [Fact]
