@@ -96,6 +96,19 @@ namespace Tests.Part008
         }
 
         [Fact]
+        public void SnapFindsTheExtensionPointOfADimension()
+        {
+            var md = NewModel();
+            md.Entities.Add(new LinearDim(Plane.XY, new Point3D(0, 0, 0), new Point3D(7.3, 1.1, 0), new Point3D(3, 4, 0), 2.5));
+            var vp = md.GetViewport();
+            var snap = new SnapController(md);
+            Point3D end = vp.WorldToScreen(new Point3D(7.3, 1.1, 0));
+            snap.MousePositionCheck(vp, new System.Drawing.Point((int)end.X + 3, vp.Size.Height - (int)end.Y - 2));
+
+            Assert.Equal(new Point3D(7.3, 1.1, 0), snap.SnapNode);
+        }
+
+        [Fact]
         public void CircleThroughThreePointsOnOneLineMakesNoEntity()
         {
             var md = NewModel();
