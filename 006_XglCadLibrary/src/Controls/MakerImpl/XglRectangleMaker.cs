@@ -195,8 +195,8 @@ namespace XglCadLibrary.Controls.MakerImpl
             Plane plane = new Plane(p0, md.WorkPlane.AxisZ);
             Point2D point2D = plane.Project(p0);
             Point2D point2D2 = plane.Project(p1);
-            Segment2D segment2D = new Segment2D(point2D, point2D + (Vector2D)plane.AxisX);
-            Segment2D segment2D2 = new Segment2D(point2D, point2D + (Vector2D)plane.AxisY);
+            Segment2D segment2D = new Segment2D(point2D, point2D + new Vector2D(1, 0));
+            Segment2D segment2D2 = new Segment2D(point2D, point2D + new Vector2D(0, 1));
             Point2D point2D3 = segment2D.PointAt(segment2D.Project(point2D2));
             Point2D point2D4 = segment2D2.PointAt(segment2D2.Project(point2D2));
             pts[0] = plane.PointAt(point2D);
