@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Numerics;
+using System.Threading.Tasks;
 using A;
 using ValvoZa.Classes.Graphic;
+using XGSLabGlobals.Enums;
 using Xunit;
 
 namespace Tests.Part005
@@ -52,6 +55,62 @@ namespace Tests.Part005
             Assert.Equal(5.0, x, 9);
             Assert.Equal(11.0, y, 9);
             Assert.Equal(1.0, z, 9);
+        }
+
+        // A log grid asked for an X minimum below zero starts at 0.1, as for a minimum of 0, and
+        // is drawn.
+        [Fact]
+        public void LogGridWithNegativeXMinimumStartsAtOneTenth()
+        {
+            double logMaxX = 0, logMinX = 0, logStartY = 0, scaleX = 0, scaleY = 0;
+            var palette = new Color[30];
+            for (int i = 0; i < palette.Length; i++) palette[i] = Color.Black;
+            var bitmap = new Bitmap(400, 300);
+            var graphics = Graphics.FromImage(bitmap);
+            var font = new Font(FontFamily.GenericSansSerif, 8);
+
+            var draw = Task.Run(() => XEX.O(100, -5, 1000, 1, ref logMaxX, ref logMinX, ref logStartY, "x", "y", 400, 300, 1, 10, 10, ref scaleX, ref scaleY, font, font, null, new GEX(0, 0, 400, 300), graphics, palette, false));
+
+            Assert.True(draw.Wait(TimeSpan.FromSeconds(20)));
+            graphics.Dispose(); bitmap.Dispose(); font.Dispose();
+            Assert.Equal(-1.0, logMinX, 9);
+            Assert.Equal(400 / 3.0, scaleX, 6);
+        }
+
+        // A chart area of 10 x 10 pixels against a 1000 x 500 chart scales the shared caption fonts
+        // by 0.01: every size falls below 1 point and is kept at 1 point.
+        [Fact]
+        public void CaptionFontsKeepOnePointInATinyChartArea()
+        {
+            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+                EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
+            Font[] kept = { QEX.hh, QEX.hi, QEX.hj, QEX.hd };
+            try
+            {
+                Assert.Equal(0.01, new QEX(fex).O(new GEX(0, 0, 10, 10), 1000, 500), 9);
+                Assert.Equal(1f, QEX.hh.Size);
+                Assert.Equal(1f, QEX.hd.Size);
+            }
+            finally
+            {
+                QEX.hh = kept[0]; QEX.hi = kept[1]; QEX.hj = kept[2]; QEX.hd = kept[3];
+            }
+        }
+
+        // A soil resistivity chart with the model curve asked for while the resistivity curve has
+        // no layers yet is still drawn to its frame.
+        [Fact]
+        public void SoilChartWithModelCurveAndNoLayersIsDrawn()
+        {
+            var colors = new Color[30];
+            for (int i = 0; i < colors.Length; i++) colors[i] = Color.Gray;
+            using (var bitmap = new Bitmap(400, 300))
+            using (var font = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, CJX.NN, CJX.O, CJX.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<XRX>(), null);
+
+                Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
+            }
         }
     }
 }

@@ -108,6 +108,8 @@ namespace XglCadLibrary.Entities
         /// <param name="str"></param>
         public void Load(string str)
         {
+            if (str == null)
+                return;
             var strings = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(strings[0]);
             SourceID = int.Parse(strings[1]);
@@ -122,12 +124,14 @@ namespace XglCadLibrary.Entities
         /// </summary>
         public override void Regen(devDept.Eyeshot.RegenParams data)
         {
+            if (_divisionNum == 0)
+                AdjustDivision();
+
             this.Vertices = new Point3D[_divisionNum + 1];
 
             for (int i = 0; i < _divisionNum + 1; i++)
             {
-                // For 12 divisions the points come every 30 degrees; zero divisions divides by
-                // zero.
+                // For 12 divisions the points come every 30 degrees.
                 var parameter = i * 2 * Math.PI / _divisionNum;
 
                 Point3D p = PointAt(parameter);

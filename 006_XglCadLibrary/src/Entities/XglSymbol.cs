@@ -530,6 +530,7 @@ namespace XglCadLibrary.Entities
         /// </summary>
         void AdjustSymbolPlacement()
         {            
+            if (Anchor == null) return;
             // Rotation happens in two stages about Anchor: first the heading about Z, then the
             // pitch. Swapping them would tilt the symbol about an axis that has not yet been
             // turned to follow the line.
@@ -893,6 +894,8 @@ namespace XglCadLibrary.Entities
         {
             // Lines are split on Environment.NewLine. Fewer than four lines throws
             // IndexOutOfRangeException, and a non-integer value throws FormatException.
+            if (str == null)
+                return;
             string[] spheredata = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             ID = int.Parse(spheredata[0]);
             SourceID = int.Parse(spheredata[1]);

@@ -192,7 +192,7 @@ namespace TalsaFen.ModelGl.Makers
                 // the selection must capture it before calling this.
                 md.Entities.ClearSelection();
 
-                md.Edit.Reset();
+                md.Edit?.Reset();
 
 
 
@@ -416,7 +416,7 @@ namespace TalsaFen.ModelGl.Makers
                     // restored afterwards, so repeated copies apply to the same entities.
                     en = md.GetSelected();
 
-                    editors.AddRange(md.Edit.Editors);
+                    if (md.Edit != null) editors.AddRange(md.Edit.Editors);
 
                 }
 
@@ -446,7 +446,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-                    md.Edit.Editors.AddRange(editors);
+                    md.Edit?.Editors.AddRange(editors);
 
                 }
 
@@ -649,7 +649,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-            angle = Math.Acos(Vector2D.Dot((Vector2D)normalPlane.AxisX, vector));
+            angle = Math.Acos(vector.X);
 
             // Acos only gives values in [0, π], so a negative Y is mapped to the lower half-turn.
             if ( vector.Y < 0 )
@@ -676,7 +676,7 @@ namespace TalsaFen.ModelGl.Makers
 
 
 
-            if (transformation == null)
+            if (pts.Count >= 2)
 
             {
 
