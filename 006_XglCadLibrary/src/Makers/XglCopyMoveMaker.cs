@@ -26,7 +26,7 @@ namespace XglCadLibrary.Makers
         /// <summary>
         /// Do I have a snap for every point?
         /// </summary>
-        List<bool> _hasSnap;
+        List<bool> _hasSnap = new List<bool>();
 		
 		#endregion Fields
 		#region Constructors
