@@ -15,7 +15,7 @@ namespace XglCadLibrary.Makers
     internal class XglCatenaryMaker : EntityMaker
     {
         private XglDrawBox drawBox;
-        private List<Point3D> points;
+        private List<Point3D> points = new List<Point3D>();
         private double catenaryParameter;
         private bool reversed;
 
