@@ -191,13 +191,16 @@ namespace A
             {
                 Console.WriteLine(SIX.O(545));
             }
+            // Bounds are computed only when none were set, so bounds supplied by the caller or
+            // from an earlier run are reused. Call SetLowerBounds(null) to force them to be
+            // rebuilt.
             if (this.LowerBounds == null)
             {
-                this.ComputeLowerBounds(layerCount, constraints);
+                this.LowerBounds = this.ComputeLowerBounds(layerCount, constraints);
             }
             if (this.UpperBounds == null)
             {
-                this.ComputeUpperBounds(layerCount, constraints);
+                this.UpperBounds = ComputeUpperBounds(layerCount, constraints);
             }
             guess = InitialGuess(layerCount, initialGuess);
             // The delegate is kept in a field so it stays alive while the solver may call back
@@ -218,22 +221,11 @@ namespace A
             GCHandle stopCriteriaHandle = GCHandle.Alloc(stopCriteria, GCHandleType.Pinned);
             double jacobianPrecision = 1E-05;
             IntPtr lowerPointer = new IntPtr(0);
-            // Bounds are computed only when none were set, so bounds supplied by the caller or
-            // from an earlier run are reused. Call SetLowerBounds(null) to force them to be
-            // rebuilt.
-            if (this.LowerBounds == null)
-            {
-                this.LowerBounds = this.ComputeLowerBounds(layerCount, constraints);
-            }
             double[] lower = this.LowerBounds;
             this.Print(lower, SIX.O(595));
             GCHandle lowerHandle = GCHandle.Alloc(lower, GCHandleType.Pinned);
             lowerPointer = lowerHandle.AddrOfPinnedObject();
             IntPtr upperPointer = new IntPtr(0);
-            if (this.UpperBounds == null)
-            {
-                this.UpperBounds = ComputeUpperBounds(layerCount, constraints);
-            }
             double[] upper = this.UpperBounds;
             this.Print(upper, SIX.O(614));
             GCHandle upperHandle = GCHandle.Alloc(upper, GCHandleType.Pinned);
