@@ -71,9 +71,6 @@ namespace XGSLabData.db
 
                 PpvLc cpLc = ctx.PpvLc.FirstOrDefault();
                 PpvAc cpAc = ctx.PpvAc.FirstOrDefault(i => i.Name == this.Name);
-                CalcRegion zone = ctx.CalcRegion.FirstOrDefault(i =>
-                    i.Type == (int)calcTyp &&
-                    i.Name == this.Name);
 
                 // Throws when the row that the branch for isArea reads is missing.
                 if (isArea ? cpAc == null : cpLc == null)
