@@ -91,16 +91,6 @@ namespace XglCadLibrary.Controls.MakerImpl
                 {
                     // Update to base treepath
                     drawBox.ChangeProperties(this.Entity, (base.ExeOnEditor) ? ObjectOperations.Modified : ObjectOperations.Added, src_o: Tag as Entity);
-
-                    // Restores the user's drawing settings that MakeEntity overwrote, so shapes
-                    // drawn afterwards do not stay on the connection layer.
-                    p.LineTypeName = null;
-                    p.LineTypeMethod = colorMethodType.byEntity;
-
-                    if (savedLayerName != "")
-                    {
-                        p.LayerName = savedLayerName;
-                    }                        
                 }
 
                 RestoreProperties(p);
@@ -116,6 +106,10 @@ namespace XglCadLibrary.Controls.MakerImpl
             return null;
         }
 
+        /// <summary>
+        /// Restores the user's drawing settings that MakeEntity overwrote, so shapes drawn
+        /// afterwards do not stay on the connection layer.
+        /// </summary>
         private void RestoreProperties(EntityProperties p)
         {
             p.LineTypeName = null;
