@@ -27,7 +27,6 @@ namespace XglCadLibrary.Makers
             : base(fixstart, false, true, new InputSession(new InputSession.InputParamsType[] { InputSession.InputParamsType.Point3, InputSession.InputParamsType.Point3 }))
         {
             this.drawBox = drawBox;
-            this.points = new List<Point3D>();
             this.catenaryParameter = catenaryParameter;
             this.reversed = reversed;
             XglGlobalVars.CurrentInput = InputBoxValues.CatenaryA;

@@ -41,8 +41,6 @@ namespace XglCadLibrary.Makers
 		public XglCopyMoveMaker(XglCadLibrary.Controls.XglDrawBox drawBox, bool repeat, bool copy, bool onSelected)
             : base(repeat, copy, onSelected)
 		{
-            _hasSnap = new List<bool>();
-
             Status = copy ? OperationStatus.Copy : OperationStatus.Move;
             // Viewer mode replaces the copy or move status with a viewer translation.
             if (drawBox.ViewMode == ViewMode.Viewer)
