@@ -7,7 +7,7 @@ namespace A
 	using XGSLabData.db;
 
 	/// <summary>
-	/// misc6: the value helpers of the library row checksums (UFX.7): each value goes in rounded to
+	/// The value helpers of the library row checksums (UFX.CrcCodes.cs): each value goes in rounded to
 	/// a whole number ("its rounded values") and joined as invariant text.
 	/// </summary>
 	public static partial class UFX
@@ -32,7 +32,7 @@ namespace A
 		/// run the other libraries' builders and the main window runs them all in a row (XW.5); the
 		/// readable copy (GsDataEntityHelper.AddDefaultLibMaterials(entities, force)) does the same
 		/// for the soils. Can be forced on all items if force is set to true. No default for force:
-		/// UFX.AN(ctx) is UFX.4's region lookup.
+		/// UFX.AN(ctx) is UFX.CalcParameters.cs's region lookup.
 		/// </summary>
 		public static void AN(GsDataEntities entities, bool force)
 		{

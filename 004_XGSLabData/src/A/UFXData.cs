@@ -57,7 +57,7 @@ namespace A
 
         /// <summary>
         /// Called by the fragmentation (EVX.O) with project 1 before it builds the segments anew.
-        /// Its name and arguments match UFX.6's per-project clear-outs (UN: ZItems, RN: NetsResults),
+        /// Its name and arguments match UFX.ResetsAndCells.cs's per-project clear-outs (UN: ZItems, RN: NetsResults),
         /// but nothing tells which table it clears, or whether it clears at all: it stops here.
         /// </summary>
         public static void JN(GsDataEntities context, int project)
