@@ -27,7 +27,6 @@ namespace A
         {
             return AN(background).GetBrightness() < 0.5f ? Color.White : Color.Black;
         }
-        // epn6:
         /// <summary>
         /// The colour with the given alpha (0-255): EPN's translucent layer colours (AN(color, 80)), as the
         /// CAD box makes its reference layer colour with Color.FromArgb(80, referenceColor).

@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-    // misc6: QAX members only misc6's files (NYN) call.
+    // QAX members only NYN calls.
     public partial class QAX
     {
         /// <summary>

@@ -640,7 +640,6 @@ namespace A
             // What a project's plan is is in no file (no table or file holds one).
             get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
         }
-        // xwx5:
         /// <summary>
         /// Saves the project's databases when they changed (the main window's closing passes
         /// whether the project or its working database changed): the working copy goes to the
@@ -660,7 +659,6 @@ namespace A
         /// XGSLab/XW.4 joins a result's type and index to OutputFolder for its pictures and CSV files.
         /// </summary>
         public string CN => OutputFolder;
-        // kzn6:
         /// <summary>
         /// The project's drawing file (the CAD manager writes and opens its design there, the compiled
         /// save removes it): in the drawing folder, named after the project. Its extension is a plain

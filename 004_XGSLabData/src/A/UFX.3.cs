@@ -406,7 +406,6 @@ namespace A
 				catch (Exception)
 				{ return null; }
 			}
-			// kzn6:
 			/// <summary>
 			/// The layer of this name: an existing one takes the colour and visibility given (as JN
 			/// updates them), a new one is added by O; the CAD manager's default and conductor layers

@@ -412,7 +412,7 @@ namespace A
 				db.Configuration.AutoDetectChangesEnabled = true;
 			}
 		}
-		// data4: seeding and clearing helpers the methods above call, which no file holds.
+		// Seeding and clearing helpers the methods above call, which no file holds.
 		/// <summary>Seeds the soil zone rows of a project that has none.</summary>
 		private static void O(GsDataEntities db, EnumSoilZones zone, int projectId)
 		{

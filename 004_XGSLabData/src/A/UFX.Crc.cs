@@ -7,7 +7,7 @@ namespace A
 	using XGSLabData.db;
 
 	/// <summary>
-	/// misc6: the value helpers of the library row checksums (UFX.7): each value goes in rounded to
+	/// The value helpers of the library row checksums (UFX.7): each value goes in rounded to
 	/// a whole number ("its rounded values") and joined as invariant text.
 	/// </summary>
 	public static partial class UFX

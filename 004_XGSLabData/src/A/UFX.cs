@@ -152,7 +152,6 @@ namespace A
         {
             return XGSLabData.GsDataEntityHelper.AddCopySegment(entities, conductor, save);
         }
-        // rest7:
         /// <summary>Reloads an entity (O(context, entity)) under the name DK uses where its twins KT and NetsBusPage call O.</summary>
         public static void Update(System.Data.Entity.DbContext context, object entity) => O(context, entity);
     }

@@ -53,7 +53,7 @@ namespace XGSLabData.db
             get { return _Enabled; }
             set { SetProperty(ref _Enabled, value); }
         }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Entity of a symbol template (not drawn as a model entity).</summary>
         private bool _TemplateSymbol; public bool TemplateSymbol { get => _TemplateSymbol; set => SetProperty(ref _TemplateSymbol, value); }
     }

@@ -49,10 +49,10 @@ namespace XGSLabData.db
             set { SetProperty(ref _Side, value); }
         }
 
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor the symbol belongs to (IdCond = Conductors.ID).</summary>
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IdCond")] public virtual Conductors Conductors { get; set; }
-        // kzn6: the CAD record of the conductor the symbol is joined to (the CAD manager's save writes it).
+        // The CAD record of the conductor the symbol is joined to (the CAD manager's save writes it).
         public int LinkedIdCad { get; set; }
     }
 }

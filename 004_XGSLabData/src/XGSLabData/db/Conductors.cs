@@ -707,7 +707,7 @@ namespace XGSLabData.db
                 SiteS = parent.SiteE;
             }
         }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor number: the conductor ID that its elements and segments carry in C.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Conductor_Number { get => ID; set => ID = value; }
         /// <summary>Conductor type (EleLinType), read under this name by the conductor range filters.</summary>
@@ -757,7 +757,7 @@ namespace XGSLabData.db
         /// <summary>The conductor's length (ly_L) under the name BVN.2's renumbering sorts by; not stored.</summary>
         public double Length => ly_L;
 
-        // vnn6: the guide project's conductor grid columns (GuideProject/VNN names them with nameof)
+        // The guide project's conductor grid columns (GuideProject/VNN names them with nameof)
         /// <summary>Earth-return impedance (el_Ze), under the grid's names without the element prefix.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Re { get => el_Ze_Re; set => el_Ze_Re = value; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Im { get => el_Ze_Im; set => el_Ze_Im = value; }

@@ -132,7 +132,7 @@ namespace XGSLabData.db
         private double mdLength = 0;
         public double Length { get { return mdLength; } set { mdLength = value; } }
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor the connection starts from.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idCond1 { get => from_id; set => from_id = value; }
         /// <summary>Conductor the connection goes to.</summary>

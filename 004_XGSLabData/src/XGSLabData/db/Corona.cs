@@ -206,7 +206,7 @@ namespace XGSLabData.db
             get { return _RI_Model; }
             set { SetProperty(ref _RI_Model, value); }
         }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Configuration name.</summary>
         private string _Configuration; public string Configuration { get => _Configuration; set => SetProperty(ref _Configuration, value); }
     }

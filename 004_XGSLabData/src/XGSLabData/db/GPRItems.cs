@@ -398,7 +398,7 @@ namespace XGSLabData.db
         }
 
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Tag of the conductor the item belongs to.</summary>
         private string _ConductorTag; public string ConductorTag { get => _ConductorTag; set => SetProperty(ref _ConductorTag, value); }
         /// <summary>Segment, injection number, conductor index and reference-point kind of the item.</summary>

@@ -246,7 +246,6 @@ namespace XGSLabData.db
             get { return _Triggered; }
         }
 
-        // bvn6:
         /// <summary>The element the row belongs to (IDElement, the element's idx as BVN.O(item, cn, ...) stores it), under the name BVN.14 reads.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idxElement { get => IDElement; set => IDElement = value; }
         /// <summary>The kind of element the row belongs to (BVN.14 reads the conductor rows, EnumElemType.Conductor).</summary>
@@ -342,7 +341,7 @@ namespace XGSLabData.db
             set { SetProperty(ref _IdCad , value); }
             get => _IdCad ;
         }
-        // kzn6: whether the background is drawn and saved to the CAD (the CAD manager's save takes the enabled ones), as Shape3D.Enabled.
+        // Whether the background is drawn and saved to the CAD (the CAD manager's save takes the enabled ones), as Shape3D.Enabled.
         public bool? Enabled { get; set; }
     }
 

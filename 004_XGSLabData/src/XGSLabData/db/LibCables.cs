@@ -254,14 +254,13 @@ namespace XGSLabData.db
             // immutable.
             return MemberwiseClone();
         }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor type.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int cond_idtype { get => IdCondType; set => IdCondType = value; }
         /// <summary>Code (the description).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string CODIGO { get => Description; set => Description = value; }
         /// <summary>Cable number.</summary>
         private int _Cable_ID; public int Cable_ID { get => _Cable_ID; set => SetProperty(ref _Cable_ID, value); }
-        // misc6:
         /// <summary>The sixth material of a cable's checksum (UFX.7), after the armour's insulation.</summary>
         public int? armr_rpt { get; set; }
     }

@@ -135,7 +135,7 @@ namespace XGSLabData.db
             return MemberwiseClone();
         }
 
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor type.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int cond_idtype { get => IdCondType; set => IdCondType = value; }
         /// <summary>Code (the description).</summary>

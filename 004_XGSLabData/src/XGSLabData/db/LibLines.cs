@@ -273,12 +273,11 @@ namespace XGSLabData.db
             }
         }
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Conductor type.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int cond_idtype { get => IdCondType; set => IdCondType = value; }
         /// <summary>Code (the description).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string COD { get => Description; set => Description = value; }
-        // misc6:
         /// <summary>Material of the first conductor, as the library checksum (UFX.7) reads it.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? cndr_r1 { get => cndr_material1; set => cndr_material1 = value; }
         /// <summary>Material of the second conductor, as the library checksum (UFX.7) reads it.</summary>

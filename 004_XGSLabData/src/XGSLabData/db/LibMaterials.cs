@@ -173,7 +173,6 @@ namespace XGSLabData.db
             }
         }
         #endregion
-        // misc6:
         /// <summary>The material's id, as the library checksums (UFX.7) look materials up.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int IdMaterial { get => ID; set => ID = value; }
     }

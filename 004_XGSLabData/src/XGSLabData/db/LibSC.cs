@@ -399,7 +399,7 @@ namespace XGSLabData.db
             }
         }
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Library item ID.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int Id { get => ID; set => ID = value; }
         /// <summary>Conductor type.</summary>

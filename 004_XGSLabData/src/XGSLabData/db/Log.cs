@@ -802,7 +802,6 @@ namespace XGSLabData.db
             get { return _fmax; }
             set { SetProperty(ref _fmax, value); }
         }
-        // panel6:
         /// <summary>The calculation time tc under the name the project panel reads it by (the solution's span, as BVN.13 reads tc for the same range).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Time_s { get => tc; set => tc = value; }
     }
@@ -1049,7 +1048,6 @@ namespace XGSLabData.db
             set { SetProperty(ref _Snap, value); }
         }
 
-        // bvn6:
         /// <summary>The support library entry chosen (IdCond, for condition types 5 and 6 a LibSC ID), under the name BVN.4 reads.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int IdPILibType { get => IdCond; set => IdCond = value; }
     }
@@ -1170,7 +1168,7 @@ namespace XGSLabData.db
         public double Y1 => Ys;
         public double X2 => Xe;
         public double Y2 => Ye;
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Drawing extents of the bus (x: Dn, Yn; y: Vn, Fn).</summary>
         private double _Dn; public double Dn { get => _Dn; set => SetProperty(ref _Dn, value); }
         private double _Yn; public double Yn { get => _Yn; set => SetProperty(ref _Yn, value); }

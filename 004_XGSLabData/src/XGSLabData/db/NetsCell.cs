@@ -218,7 +218,7 @@ namespace XGSLabData.db
         public virtual ICollection<NetsTransformer3W> NetsTransformer3W { get; set; }
 
         public virtual ICollection<NetsTransImp> NetsTransImp { get; set; }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Drawing points of the cell (extent of the drawing).</summary>
         private double _P1x; public double P1x { get => _P1x; set => SetProperty(ref _P1x, value); }
         private double _P1y; public double P1y { get => _P1y; set => SetProperty(ref _P1y, value); }

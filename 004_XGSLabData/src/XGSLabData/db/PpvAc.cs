@@ -663,7 +663,7 @@ namespace XGSLabData.db
 
         public int IDLimit { get => _IDLimit; set => SetProperty(ref _IDLimit, value); }
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Project of the area (each new area is made with 1).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? PvId { get => IDProject; set => IDProject = value ?? 0; }
         /// <summary>Area ID, matched to tell whether an area is in a result list.</summary>
@@ -700,7 +700,6 @@ namespace XGSLabData.db
         private string _EF_CenterPoint; public string EF_CenterPoint { get => _EF_CenterPoint; set => SetProperty(ref _EF_CenterPoint, value); }
         private string _EF_XAxis; public string EF_XAxis { get => _EF_XAxis; set => SetProperty(ref _EF_XAxis, value); }
         private string _EF_YAxis; public string EF_YAxis { get => _EF_YAxis; set => SetProperty(ref _EF_YAxis, value); }
-        // panel6:
         /// <summary>The area's child rows (PpvCb), which the project panel clears before it removes the area; that table is in no file.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public System.Collections.Generic.ICollection<object> PpvCb => throw new System.NotSupportedException("PpvAc.PpvCb: the area's child table is in no file.");
     }

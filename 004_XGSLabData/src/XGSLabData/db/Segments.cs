@@ -240,7 +240,7 @@ namespace XGSLabData.db
         }
 
 
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Segment ID, read under this name by the CAD helpers.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int SegmentID { get => ID; set => ID = value; }
         /// <summary>Conductor the segment belongs to (C = Conductors.ID).</summary>

@@ -92,7 +92,7 @@ namespace XGSLabData.db
         public bool IsSoilPart { get => _IsSoilPart; set { SetProperty(ref _IsSoilPart, value); } }
 
         public int? IdCad { get => _IdCad; set => SetProperty(ref _IdCad, value); }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Shape selected for the model.</summary>
         private bool? _Enabled; public bool? Enabled { get => _Enabled; set => SetProperty(ref _Enabled, value); }
     }

@@ -50,7 +50,7 @@ namespace XGSLabData.db
         public double Rho_eff { get => _Rho_eff; set => SetProperty(ref _Rho_eff, value); }
 
         public double Epsr_eff { get => _Epsr_eff; set { SetProperty(ref _Epsr_eff, value); } }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Layer row in use.</summary>
         private bool _Enabled; public bool Enabled { get => _Enabled; set => SetProperty(ref _Enabled, value); }
     }

@@ -76,7 +76,7 @@ namespace XGSLabData.db
         public double Epsr_eff { get => _Epsr_eff; set => SetProperty(ref _Epsr_eff, value); }
 
         #endregion
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Layer row in use.</summary>
         private bool _Enabled; public bool Enabled { get => _Enabled; set => SetProperty(ref _Enabled, value); }
     }

@@ -164,7 +164,7 @@ namespace XGSLabData.db
                 SetProperty(ref _Enabled, value);
             }
         }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Largest positive reading of the measurement.</summary>
         private double _Positive; public double Positive { get => _Positive; set => SetProperty(ref _Positive, value); }
     }

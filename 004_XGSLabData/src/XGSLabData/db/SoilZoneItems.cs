@@ -142,17 +142,16 @@ namespace XGSLabData.db
         public int id => IDZone;
 
         
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Zone ID, read under this name by the zone lookup.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idx { get => IDZone; set => IDZone = value; }
         /// <summary>Lower bound of the zone (double.MaxValue: none).</summary>
         private double _Z2; public double Z2 { get => _Z2; set => SetProperty(ref _Z2, value); }
-        // panel6:
         /// <summary>The zone's status (the project panel allows the covering when a zone is in IntervalB).</summary>
         private ZoneStatus _ZoneStatus; public ZoneStatus ZoneStatus { get => _ZoneStatus; set => SetProperty(ref _ZoneStatus, value); }
     }
 
-    /// <summary>The status of a soil zone (panel6: the one value the project panel tests; the others are in no file).</summary>
+    /// <summary>The status of a soil zone (the one value the project panel tests; the others are in no file).</summary>
     public enum ZoneStatus
     {
         IntervalB

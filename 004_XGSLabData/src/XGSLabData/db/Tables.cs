@@ -670,7 +670,7 @@ namespace XGSLabData.db
         private bool   _Special = false    ;   
 		public  bool   Special         
         { get => _Special        ; set { SetProperty(ref _Special        ,value ); } }
-        // data4: members the callers use that the table lacked
+        // Members the callers use that the table lacked
         /// <summary>Layer of a symbol template.</summary>
         private bool _TemplateSymbol; public bool TemplateSymbol { get => _TemplateSymbol; set => SetProperty(ref _TemplateSymbol, value); }
         /// <summary>Name shown for the layer (substation name).</summary>
