@@ -21,7 +21,7 @@ namespace XGSLabGlobals.Enums
         TransversalScreen,
         // Names A/HG use that match none above (own values).
         CABLEPART, SCREENEDCABLE,
-        // rest7: the part entries NetsPortEdit lists for cable and hybrid cells (letters C, F, T):
+        // The part entries NetsPortEdit lists for cable and hybrid cells (letters C, F, T):
         // Center is the core (C); the pipe and the tension part match none above (own values).
         Center = C,
         Pipe = SCREENEDCABLE + 1, Tension

@@ -38,7 +38,7 @@ namespace XGSLabGlobals.Enums
         Insulated = SubCables + 8, InsulatedScreened, Parallel,
         // VK's spelling of SingleConductor (its single-conductor layout branch beside Parallel)
         Sinleconductor = SingleConductor,
-        // bvn6: BVN.13's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type
+        // BVN.13's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type
         Grounding = Solid
     }
 }

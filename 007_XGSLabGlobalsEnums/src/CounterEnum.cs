@@ -49,7 +49,7 @@ namespace XGSLabGlobals.Enums
         BoundaryLine, BoundaryACDC, LinksCreated, save,
         // The post-processing half's line runs (TSV, MF, EF): the numbers are the values of LC_TSV, LC_MF and LC_EF.
         POSTPROC_C1 = LC_TSV, POSTPROC_C3 = LC_MF, POSTPROC_C5 = LC_EF,
-        // rest7: the NETS bus editor's two counters bumped per apply and DK's two per saved record
+        // The NETS bus editor's two counters bumped per apply and DK's two per saved record
         // (own values, after save).
         Conductors = save + 1, Conductors_t, SG_RecordSaved, RecordSaved
     };

@@ -27,7 +27,6 @@ namespace XGSLabGlobals.Enums
         // selectors for it; the multilayer box stores Layer, the one zone of a layered soil (as the ribbon's
         // multilayer button, XW.ZN: layers multi, zones single).
         Zone = MultiZone, Layer = OneZone,
-        // misc6:
         Zoned = MultiZone
     }
 }

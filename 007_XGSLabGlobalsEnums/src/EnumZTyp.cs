@@ -13,7 +13,7 @@ namespace XGSLabGlobals.Enums
         Connection, GLB_ZPRU, GLB_ZPRD,
         // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
         Cap, Ind,
-        // rest7: the impedance kinds MZImpedances' type column matches by name (own values).
+        // The impedance kinds MZImpedances' type column matches by name (own values).
         Livewire, Ground
     }
 }

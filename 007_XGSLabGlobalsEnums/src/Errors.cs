@@ -5,7 +5,7 @@ namespace XGSLabGlobals.Enums
         NoError = 0,
         NoLineBlock = 1,
         MultiBlockLine = 2,
-        // imp1: the names the CAD import window uses: None is NoError; a block to be erased and a
+        // The names the CAD import window uses: None is NoError; a block to be erased and a
         // block on another at the same point get values of their own.
         None = NoError,
         MustBeErased = 3,

@@ -11,7 +11,7 @@ namespace XGSLabGlobals.Enums
         On, Off, Guide,
         // The CAD import window's column shows Peak or else rms (own value).
         Peak,
-        // rest7: the variable types gk's type column lists (own values).
+        // The variable types gk's type column lists (own values).
         Boolean, Int
     }
 }

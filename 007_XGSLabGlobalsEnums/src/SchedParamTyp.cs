@@ -21,7 +21,7 @@ namespace XGSLabGlobals.Enums
         UniformSoilRho = UniformSoilParams,
         Impedance = AdditionalImpedance,
         Multilayer = MultiLayerSoilParams,
-        // rest7: the parameters XK's schedule grid lists and compares by name (own values).
+        // The parameters XK's schedule grid lists and compares by name (own values).
         FileOpen = MultiLayerSoilParams + 1, FileSave, Export, Global, MultiVarGlobal, SaveAndLoadGlobals, ModelFile, MultilayerGlobals
     }
 }

@@ -13,7 +13,7 @@ namespace XGSLabGlobals.Enums
         LayeredTHdepIHe,
         LayeredTHdepIHeStochL,
         HomogeneousStochL,
-        // rest7: model names the soil windows compare and list by name (GQN's layer import, RW's
+        // Model names the soil windows compare and list by name (GQN's layer import, RW's
         // frequency-dependence combo); own values, since each is compared by its name.
         Constant, VisacroPortela, Portela, AlipioVisacro,
         FrequencyConstant, FrequencyVariable, ModulusAndDampingConstant, ModulusAndDampingVariable, ModulusVariable

@@ -108,11 +108,10 @@ namespace XGSLabGlobals.Enums
         Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,
         Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design,
         Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety,
-        // misc6:
         lineaAC,
-        // imp1: modules the CAD import window tests for that match none above (their own values).
+        // Modules the CAD import window tests for that match none above (their own values).
         XGSShield = WindUI + 701, XGSLine, XGSLab, XGSLabSMK,
-        // rest7: the module gk tests for that matches none above (own value).
+        // The module gk tests for that matches none above (own value).
         XGsProy
     }
 }

@@ -90,18 +90,18 @@ namespace XGSLabGlobals.Enums
         // form step, as XW.8's WaveformFilled).
         Initialized = stModuleOk,
         Ready = stWaveFormOk,
-        // panel6: the project panel compares the status (read as GVN.Step / GVN.Data) with these
+        // The project panel compares the status (read as GVN.Step / GVN.Data) with these
         // steps: its TSV group may open once the study reached Computing, the check passed so a
         // calculation may start (as ReadyToCalculate); the element count is computed once the data
         // is Complete, the layout (the conductors it sums) being in.
         Computing = stDebugOk,
         Complete = stLayoutOk,
-        // imp1: the CAD import window sets Imported once a file is read in (the import step) and
+        // The CAD import window sets Imported once a file is read in (the import step) and
         // tests for Successful and sets Error, names of no step above (values of their own, past Saved).
         Imported = stImportOK,
         Successful = Saved + 1,
         Error,
-        // rest7: the NETS grids' names for the guard and fall-back pair of BVN.kwu (asks past
+        // The NETS grids' names for the guard and fall-back pair of BVN.kwu (asks past
         // CalculationCompleted, on yes sets ReadyToCalculate), as the project panel's Completed and
         // Dirty: KT asks at or past Loading and on yes drops to ModelPrepared, NetsBusPage asks at or
         // past Edited and drops to EditLoaded; the cell, bus grid and bus editor hand an edit to
@@ -116,7 +116,7 @@ namespace XGSLabGlobals.Enums
         Modifying = stDebugOk,
         // KT sets ModelCreated when the last cell is deleted; no step above is shown (own value).
         ModelCreated = Error + 1,
-        // rest7: frmMapEdit asks before a ground map change at or past HasMeshData and on yes sets
+        // frmMapEdit asks before a ground map change at or past HasMeshData and on yes sets
         // Editing, "so later calls skip the prompt": a value past Editing (own value).
         HasMeshData
     }
