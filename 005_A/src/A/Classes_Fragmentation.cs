@@ -419,7 +419,6 @@ namespace A
 
         public int ComplexPartIndex { get => _ComplexPartIndex; set { SetProperty(ref _ComplexPartIndex, value); _ComplexPart = (VF)_ComplexPartIndex; } }
         public VF ComplexPart { get => _ComplexPart; set { SetProperty(ref _ComplexPart, value); SetProperty(ref _ComplexPartIndex, (int)_ComplexPart); } }
-        // panel6:
         private bool _areaFilterActive;
         /// <summary>Whether the area filter is on (the project panel's check box; a change rescans the cases).</summary>
         public bool AreaFilterActive { get => _areaFilterActive; set => SetProperty(ref _areaFilterActive, value); }
@@ -689,7 +688,6 @@ namespace A
         {
             OnPropertyChanged(string.Empty);
         }
-        // panel6:
         /// <summary>Whether the scale (the filter limits) lies within the field's range (the project panel asks to reset the scale when not).</summary>
         public bool IsScaleWithinField()
         {

@@ -33,7 +33,6 @@ namespace A
             throw new NotSupportedException("GJ.AN(): nothing tells what it does after the segment deletions.");
         }
 
-        // calc6:
         /// <summary>
         /// The text of a stopwatch's time for the logs (NHN logs each transient step with
         /// (watch, "hh:mm:ss", the most steps); FLN would pass (watch, label, 1.0) but its watch is
@@ -62,7 +61,6 @@ namespace A
             public static string aN => throw new NotSupportedException("FX.gN.aN: the library has no default material.");
         }
 
-        // misc6:
         /// <summary>
         /// Id of the base material whose code every conductor and LibSC checksum (UFX.7) joins in:
         /// not in this library, so those builders give "" (their catch).

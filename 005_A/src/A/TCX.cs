@@ -200,7 +200,6 @@ namespace A
             aplicarscl = aux4;
         }
 
-        // calc6:
         /// <summary>A plain box (the shield results' box in plane, CalcInfosShield): no reference text, a zero value, and the
         /// options of a default ORX (all off).</summary>
         public TCX(string nombre, double ux3d, double uy3d, double mx3d, double my3d, double uz3d, double alfa, double beta, double len, double width, double stepL, double stepW, int numInjRef)

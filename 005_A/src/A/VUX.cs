@@ -539,13 +539,11 @@ namespace A {
         /// <summary>CrossesZeroLevel under the name RPN's area map calls it by (whether the area has an air interface at Z = 0).</summary>
         public bool O(XGSLabGlobals.Enums.EnumerationGraph plotType) => CrossesZeroLevel(plotType);
 
-        // vnn6:
         /// <summary>
         /// A result grid point into the area's own frame (ToRelative), where the area map lays its
         /// values out by X and Y (RPN reads the absolute Z for the air interface first).
         /// </summary>
         public void O(Point3D point) => ToRelative(point);
-        // epn6:
         /// <summary>
         /// ToAbsolute under the name the map window (EPN) calls it by: the area's side vectors (step
         /// length times count, 0 ...) are turned into absolute directions with the flag false, rotations

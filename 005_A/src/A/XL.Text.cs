@@ -33,7 +33,6 @@ namespace A
             throw new NotSupportedException();
         }
 
-        // kzn6:
         /// <summary>The Base64 text of an image record's Infos (the CAD manager's image entities).</summary>
         public static string EN(string infos)
         {

@@ -60,7 +60,6 @@ namespace A
             throw new System.NotSupportedException("XL.AN(string, int): what is done to the text is shown nowhere.");
         }
 
-        // bvn6:
         /// <summary>
         /// A shown legend value back to the stored scale (IBN's exponential labels turn a label value
         /// back into the exponent before mapping it to a height): the inverse of AN(value,

@@ -133,7 +133,6 @@ namespace A
 			ey = Underline;
 		}
 
-        // bvn6:
         /// <summary>The bus or cell the record draws (BVN.6 matches it with IG.ps' IDBus/IDCell) and whether its device has triggered.</summary>
         public int Item;
         public bool FN;

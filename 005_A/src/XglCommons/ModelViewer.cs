@@ -11,14 +11,12 @@ namespace XglCommons.Classes
         /// <summary>Whether the results drawing builds the triangulated sheet; set from the
         /// project panel's sheet check box.</summary>
         public bool ComputeSheet { get; set; }
-        // panel6:
         /// <summary>The zoom of the point cloud view; set from the project panel's scale box.</summary>
         public double ZoomX { get; set; }
 
         /// <summary>Sets the point cloud view's zoom (the project panel's scale box).</summary>
         public void DefinirZoomX(double scale) => ZoomX = scale;
 
-        // xw6:
         /// <summary>The viewer's step before an interconnection results file is read into its model (XW.7).</summary>
         public void XN()
         {
@@ -26,7 +24,7 @@ namespace XglCommons.Classes
             throw new System.NotSupportedException("ModelViewer.XN(): the viewer's step before an interconnection results import is in no file.");
         }
 
-        // epn6: what the shield map (EPN) reads and builds through the viewer (EPN takes it as a KL and
+        // What the shield map (EPN) reads and builds through the viewer (EPN takes it as a KL and
         // follows its progress).
         /// <summary>The sheet triangulated from the shield points (EPN sets it from DZN's MeshedPoints once).</summary>
         public devDept.Eyeshot.Entities.Mesh TriangulatedSheet { get; set; }

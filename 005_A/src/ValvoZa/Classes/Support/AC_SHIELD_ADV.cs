@@ -139,7 +139,6 @@ namespace ValvoZa.Classes.Support
             degree_infeasibility = new float[1];
         }
 
-        // xw6:
         /// <summary>Reads an interconnection results file (XW.7's import of the interconnection studies' .o2p/.o2d results) into the model.</summary>
         public void AN(String file)
         {

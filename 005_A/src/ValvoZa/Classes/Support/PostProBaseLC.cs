@@ -89,7 +89,6 @@ namespace ValvoZa.Classes.Support
             }
         }
 
-        // panel6:
         /// <summary>Reads the complex current fields of the line for the result kind after the field samples of a time were copied (project panel).</summary>
         public void ReadComplexFieldsForCurrent(PpvLc line, EnumCSVResults kind)
         {
