@@ -777,7 +777,7 @@ namespace A
 
         #endregion
 
-        // kzn6: the save's helpers under the names SaveJson and the specialized saves call.
+        // The save's helpers under the names SaveJson and the specialized saves call.
 
         /// <summary>
         /// A conductor's CAD record (SaveJson): the same step as CreateCadEntity, which takes the
