@@ -53,7 +53,7 @@ namespace XGSLab
         public int ItemDim_ { get; set; } = -1;
         public int ItemDim_DM { get; set; } = -1;
 
-        // bvn6: the names the BVN helpers (BVN.3/.5/.14, Defines_A_BVN) read an element under.
+        // The names the BVN helpers (BVN.3/.5/.14, Defines_A_BVN) read an element under.
         /// <summary>The element's conductor (C, the conductor's idx), under the names BVN.14 and Defines_A_BVN read.</summary>
         public int jXn => C;
         public int Idx_Conductor => C;
@@ -67,7 +67,6 @@ namespace XGSLab
         public int Cint => C;
         /// <summary>The conductor type text of the element (BVN.5's type filter); nothing in this schema fills it.</summary>
         public string _ConductorType { get; set; }
-        // xw6:
         /// <summary>The element's ID under the name the AC safety voltages order the elements by (XW.10).</summary>
         public int Id => ID;
 

@@ -59,7 +59,6 @@ public class ImportExport
         public static void OpenFolder(string folder) => VL.EN(folder);
     }
 
-    // rest7:
     /// <summary>
     /// The message window under the name this class's code uses: a warning goes to the main
     /// window's messages (XW.Messages.O) with the warning caption, as QJN reports its warnings; the

@@ -689,7 +689,6 @@ namespace A
             ResumeLayout(false);
         }
 
-        // misc6:
         /// <summary>
         /// The navigator step QNN, ONN and FormLogs run with true at the end of their load. RD has five
         /// bool steps (nav_goto, VN, nav_custom, nav_custom_button, visible) and the callers show none

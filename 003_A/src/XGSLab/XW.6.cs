@@ -7,7 +7,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    // xwx5: members the main window's XGSLab half (XW.cs, XW.XR.cs) calls and that no file holds,
+    // Members the main window's XGSLab half (XW.cs, XW.XR.cs) calls and that no file holds,
     // written from their callers and names.
     public partial class XW
     {

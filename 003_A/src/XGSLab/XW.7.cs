@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-    // xw6: the message console of another naming that the XGSLab half's OnMessageEx calls (XYh, v31,
+    // The message console of another naming that the XGSLab half's OnMessageEx calls (XYh, v31,
     // ConstantsArchives), joined to this version's plain windows and named texts in the fewest lines.
     public partial class XW
     {
@@ -45,7 +45,7 @@ namespace A
 
         /// <summary>
         /// The follow-up when the calculation worker has ended (PostproResults hooks it to the worker's end).
-        /// gpr7: it is the half's end-of-run handler that nothing else hooks, WaitAndEnableRibbon (the ribbon's
+        /// It is the half's end-of-run handler that nothing else hooks, WaitAndEnableRibbon (the ribbon's
         /// calculation options refreshed for the runs of this half, Tt_compute among them).
         /// </summary>
         private void OnTt_computeFinished(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)

@@ -88,7 +88,6 @@ namespace XGSLab.Controls
                 A.XW.Messages?.O(A.OF.Error, code, text, onlyIfNew);
             }
 
-            // imp1:
             /// <summary>Lists an entry of the given kind (XW.Messages.O) under the name the CAD import window uses.</summary>
             public void AddMessage(A.OF type, string code, string text, bool onlyIfNew)
             {
@@ -102,7 +101,6 @@ namespace XGSLab.Controls
             }
         }
 
-        // imp1:
         /// <summary>The main window's project panel (XW.DetailPanel), which the CAD import window refreshes.</summary>
         public static ProjectPanelControlEx DetailPanel => A.XW.DetailPanel;
     }

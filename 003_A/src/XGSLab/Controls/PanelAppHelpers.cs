@@ -14,7 +14,7 @@ using XGSLabGlobals.Enums;
 
 namespace XGSLab.Controls
 {
-    // The helpers the project panel and its grid call under names that no file holds (panel6).
+    // The helpers the project panel and its grid call under names that no file holds.
 
     /// <summary>The target kinds of the calculation regions the project panel fetches (IG.CurrCalcRegionByIdx).</summary>
     public enum TARGET_TYPE

@@ -5,7 +5,7 @@ using ValvoZa.Classes.Graphic;
 
 namespace XGSLab.Controls
 {
-    // Members of the project panel that its files call and no file holds (panel6).
+    // Members of the project panel that its files call and no file holds.
     public partial class ProjectPanelControlEx
     {
         /// <summary>The panel's own bindings under the name RefreshMaxrMinrMF_AC reads them by.</summary>

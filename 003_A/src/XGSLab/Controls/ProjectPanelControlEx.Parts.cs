@@ -2,7 +2,7 @@ using System;
 
 namespace XGSLab.Controls
 {
-    // xw6: the results of a calculation's parts, which the main window hands the panel
+    // The results of a calculation's parts, which the main window hands the panel
     // (XW.AddPartResults); what the panel shows for them is in no file.
     public partial class ProjectPanelControlEx
     {

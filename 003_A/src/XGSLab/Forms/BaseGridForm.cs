@@ -72,7 +72,6 @@ namespace XGSLab.Forms
         protected PanelControl NavigatorPanel => pnlToolBar;
         protected DataNavigator NavigatorControl => nvToolBar;
         protected DevExpress.Utils.ImageCollection ImageCollection => imgToolBar;
-        // rest7:
         /// <summary>
         /// The title under the name MZImpedances gives it (HeaderPanel, hidden at its load while it
         /// keeps the navigator in use).

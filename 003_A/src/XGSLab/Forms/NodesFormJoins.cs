@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 
 namespace XGSLab.Forms
 {
-    // rest7: what the nodes window (NodesForm) uses and no file holds.
+    // What the nodes window (NodesForm) uses and no file holds.
 
     /// <summary>The row type the nodes window's designer names as its binding source's schema (typeof only).</summary>
     public class NodeEntity

@@ -471,7 +471,6 @@ namespace A
         #endregion
         #endregion
 
-        // kzn6:
         /// <summary>Adds the record of a rebuilt drawn symbol (EditConductorSymbol); commit saves it.</summary>
         private CadEntities JN(XglSymbol symbol, bool commit, bool raiseEvent)
         {

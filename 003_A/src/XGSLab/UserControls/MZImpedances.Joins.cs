@@ -5,7 +5,6 @@ namespace XGSLab.UserControls
 {
     public partial class MZImpedances
     {
-        // rest7:
         /// <summary>Sets an impedance column (Z0, Zm) up for the application's impedance format; the display rule is in no file.</summary>
         private static class ImpedanceColumn
         {

@@ -7,7 +7,7 @@ namespace XGSLab.Utilities
 {
     public static partial class BVN
     {
-        // bvn6: this copy's calls joined to the members of this program that do the same.
+        // This copy's calls joined to the members of this program that do the same.
         /// <summary>
         /// How many conductor lines a reference makes and the first one's number (ToConductors):
         /// A.BVN.O(ig, variables, out count, out newId, offset), the same job in this program.

@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace XGSLab.gDefinition.Dialogs
 {
-    // rest7: the helpers frmMapEdit's code calls under another naming of this program, joined to
+    // The helpers frmMapEdit's code calls under another naming of this program, joined to
     // this program's members as its twins show them.
     public partial class frmMapEdit
     {
