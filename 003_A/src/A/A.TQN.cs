@@ -218,7 +218,6 @@ namespace A
 			// check fail.
 			return PlaneMaps.Values.All((VUX i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
 		}
-		// epn6:
 		/// <summary>
 		/// Whether there are results to draw, under the name the map window (EPN) reads it by before it
 		/// draws the multi-AC map: AN(), which RPN tests in the same place ("drawing runs only if at least

@@ -582,7 +582,6 @@ namespace A
             }
         }
 
-        // panel6:
         /// <summary>Redraws the electric field area's background image to fit the area (the project panel calls it on a change of the image, its frame or the area's size).</summary>
         public void UpdateBackgroundImg(XGSLabData.db.PpvAc area)
         {

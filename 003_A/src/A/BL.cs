@@ -35,8 +35,8 @@ namespace A
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
             NetsSchemeHistory = new YQN(this);
-            // gpr7: the calculation manager every calculation command and the results' load use
-            // (moApp.Calc) was made nowhere.
+            // The calculation manager every calculation command and the results' load use
+            // (moApp.Calc); nothing else makes it.
             Calc = new NHN(this);
         }
 
@@ -222,14 +222,11 @@ namespace A
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
         public SL L => O;
 
-        // xwa1:
         private UEN debugNets;
         /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
         public UEN DebugNets => debugNets ?? (debugNets = new UEN(this));
-        // xwa2:
         public List<SPDItem> pb { get; set; } = new List<SPDItem>();
 
-        // xwx5:
         public FormsManager FormsManage { get; } = new FormsManager();
 
         public bool ShowCalcProgressInGraph { get; set; }
@@ -254,7 +251,6 @@ namespace A
         public bool IsAddingNewForm { get; set; }
 
         public bool BrinotiaIsHere { get; set; }
-        // panel5:
         BL IG.BL => this;
 
         public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
@@ -342,7 +338,6 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
-        // panel6:
         /// <summary>Empties the electrodes of the analysis, as XW.9's study reset does.</summary>
         public void ResetElectrodes() => ElectrodesEx?.Electrodes.Clear();
 
@@ -404,10 +399,8 @@ namespace A
         public void SaveAndRefreshHtml() => YB.O(this);
 
         public string GetString(XGSLab.Controls.EnumStringTable key, params object[] args) => string.Format("#" + key, args);
-        // bvn6:
         /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
         public int om { get; set; }
-        // xw6:
         /// <summary>The animation step of the parametric analysis window.</summary>
         public double op { get; set; }
 
@@ -428,21 +421,16 @@ namespace A
 
         /// <summary>The results of the last calculation (its parts' results by name).</summary>
         public XGSResults XGSResult { get; } = new XGSResults();
-        // vnn6:
         /// <summary>The project is a dynamic simulation; no file sets it.</summary>
         public bool isDynamicSimulation { get; set; }
 
         /// <summary>The main window is closing (ZN).</summary>
         public bool SaveDataBaseStop => ZN;
-        // calc6:
         public object rl { get; set; }
-        // epn6:
         /// <summary>The index of the current model (FEX's CurrentModelIndex; ZAN).</summary>
         public int rk { get; set; }
-        // imp1:
         /// <summary>The path of the CAD file the import window is reading.</summary>
         public string po { get; set; }
-        // rest7:
         /// <summary>The help entries of the project's report (BZ draws its image entries in list order); no file fills it.</summary>
         public List<HelpInformationNode> ListHelpCoreProNode { get; } = new List<HelpInformationNode>();
 

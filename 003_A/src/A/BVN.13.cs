@@ -12,7 +12,7 @@ using ValvoZa.Classes.Graphic;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
 using PUX = A.KUX; // the result rows these lists are filled with
-using EleLinType = XGSLabGlobals.Enums.CondType; // bvn6: the conductor types (IdCondType, read as TypeCnd)
+using EleLinType = XGSLabGlobals.Enums.CondType; // The conductor types (IdCondType, read as TypeCnd)
 
 namespace A
 {

@@ -73,7 +73,7 @@ namespace A
                 // the elements list. If no element matches a conductor that has a positive
                 // threshold, First/Last throws.
                 list = (from x in elements
-                        where x.C == item.idx // bvn6: the conductor's elements, as HG picks a conductor's end elements (this schema's elements carry no type or library id)
+                        where x.C == item.idx // The conductor's elements, as HG picks a conductor's end elements (this schema's elements carry no type or library id)
                         select x).ToList();
                 if (item.el_VthLs > 0.0)
                 {

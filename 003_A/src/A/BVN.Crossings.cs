@@ -5,7 +5,6 @@ namespace A
 {
     public static partial class BVN
     {
-        // epn6:
         /// <summary>
         /// Counts the soil layer boundaries a segment between the depths zMin and zMax crosses (HG: "the
         /// extreme depths of the segment are what BVN.O uses to count crossed layer boundaries"), with the

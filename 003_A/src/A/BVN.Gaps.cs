@@ -9,7 +9,6 @@ namespace A
 {
     public static partial class BVN
     {
-        // bvn6:
         /// <summary>
         /// The complex soil resistivity at an element (BVN.13's and MMN's holiday current density
         /// divide by it): the soil where the element's midpoint lies, at the project frequency VN,

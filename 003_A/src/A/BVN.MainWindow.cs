@@ -6,7 +6,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    // xwa2: BVN members the main window calls whose work is in no file; each throws
+    // BVN members the main window calls whose work is in no file; each throws
     // NotSupportedException, saying which rule is missing (the soil zones' points are written from
     // their first-commit caller TZN).
     public static partial class BVN
@@ -37,7 +37,6 @@ namespace A
             throw new NotSupportedException("BVN.O(layers, ref constants, ref values): the layered-soil constants are in no file.");
         }
 
-        // xw6:
         /// <summary>The node lines of the power-frequency (AC) touch voltages that may continue (XW.10's CalculateAcSafetyVoltages).</summary>
         public static List<JLX> kwy(IG app)
         {

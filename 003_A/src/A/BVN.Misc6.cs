@@ -6,7 +6,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    // misc6: BVN members only misc6's files (BW, FW) call.
+    // BVN members only BW and FW call.
     public static partial class BVN
     {
         /// <summary>

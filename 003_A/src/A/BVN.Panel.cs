@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-    // BVN's members that the project panel calls and no file holds (panel6).
+    // BVN's members that the project panel calls and no file holds.
     public static partial class BVN
     {
         /// <summary>Loads the default values of the touch and step standard after the project panel stored a new one.</summary>

@@ -6,7 +6,7 @@ namespace A
 {
     public static partial class BVN
     {
-        // bvn6: the conductor and trace plots' helpers (RPN), written from their calls; what each one
+        // The conductor and trace plots' helpers (RPN), written from their calls; what each one
         // computes is shown in no file, so each throws.
         /// <summary>The conductors the conductor plot draws (RPN's addOffConductors) from the shown tags (IG.oa) and the enabled conductors.</summary>
         public static List<Conductors> NN(IG app, List<string> tags, List<Conductors> conductors)

@@ -841,7 +841,6 @@ namespace A
             return variables == null ? YB.krs(app) : new ValvoZa.Classes.Graphic.VolumeVisualization(variables);
         }
 
-        // xwx5:
         /// <summary>
         /// The reset after the touch/step limits were marked not applied (the soil-model switches
         /// clear AreTSVLimitsApplied, then call this): the project panel's touch/step box follows

@@ -145,7 +145,6 @@ namespace A
         {
             CN();
         }
-        // rest7:
         /// <summary>The base form's design events XK's constructor sets up after its theme; which events, and what they do, is in no file.</summary>
         public void InitializeFormDesignEvents()
         {

@@ -877,7 +877,6 @@ namespace A
 			XEX.O(cal, panel1, image);
 		}
 
-		// vnn6:
 		/// <summary>Refreshes the unit labels (VN) under the name the mechanical data library calls after a library change.</summary>
 		public void UpdateLabels() => VN();
 	}

@@ -91,7 +91,6 @@ namespace A
             public string GetComponentValue(string key) => ((BL)app).O.O(key);
             public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
         }
-        // rest7:
         /// <summary>The last step of the load: GK, written the same way, ends its load with RD's VN(view) where DK calls this.</summary>
         private void gridView_GridSetFilters(GridView view) => VN(view);
 

@@ -121,7 +121,6 @@ namespace A
         {
             base.XN(100, e.Progress, "");
         }
-        // epn6:
         /// <summary>Triangulate(size, level) under the name the shield map (EPN) calls it by with the strike distance and the fragmentation level.</summary>
         public void XN(double size, int level) => Triangulate(size, level);
     }

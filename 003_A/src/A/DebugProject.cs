@@ -640,7 +640,6 @@ namespace A
 			return materials.FirstOrDefault((XGSLabData.db.LibMaterials candidate) => candidate.ID != material.ID && candidate.Description == material.Description && candidate.Rho == material.Rho && candidate.Epsr == material.Epsr && candidate.Mur == material.Mur);
 		}
 
-		// xwx5:
 		/// <summary>Whether the project is run under a debug setup (the study page then may fill in the sample info).</summary>
 		public bool CurrentDebug { get; set; }
 
@@ -650,10 +649,8 @@ namespace A
 		/// <summary>The number of errors the last check found (the project panel shows it as the debug total).</summary>
 		public int fcq => Errors.Count;
 
-		// panel6:
 		/// <summary>The number of errors the last check found (fcq) under the name the project panel's total box reads.</summary>
 		public int TotalError => fcq;
-		// misc6:
 		/// <summary>
 		/// The last step of the project check: the checks the filter selects (adjacent conductors,
 		/// doubtful separation, missing connections, single conductors), whose warnings and errors
@@ -664,7 +661,6 @@ namespace A
 			// Which checks run and with which steps and sizes is in no file.
 			throw new NotSupportedException("DebugProject.kws: the filtered conductor checks are in no file.");
 		}
-		// xw6:
 		/// <summary>The main window's check handler once attached (XGSLab XW.2 attaches its handler to
 		/// the check's messages only while this is unset, so repeated checks subscribe it once).</summary>
 		public WL ffj;

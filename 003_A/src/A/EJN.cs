@@ -2459,7 +2459,7 @@ namespace A {
             return retCondsList;
         }
 
-        // kzn6: the design window's own steps its symbol and connection checks call.
+        // The design window's own steps its symbol and connection checks call.
 
         /// <summary>Applies a Lec symbol's edit to the conductor at the given end (after YSN.O(IG, Conductors, bool) allows it).</summary>
         private void RN(Conductors conductor, bool start)

@@ -2,7 +2,7 @@ namespace A
 {
     /// <summary>
     /// The kind of element an impedance row (ZItems.Element) belongs to; BVN.14 reads the
-    /// conductor rows. Written from its one caller (bvn6).
+    /// conductor rows. Written from its one caller.
     /// </summary>
     public enum EnumElemType
     {

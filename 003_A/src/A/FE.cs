@@ -108,7 +108,6 @@ namespace A
             AN?.Invoke(this, EventArgs.Empty);
         }
 
-        // misc6:
         /// <summary>
         /// The program's build, release and revision numbers (ZZ's logo click shows them). Which
         /// version parts they are is not shown.

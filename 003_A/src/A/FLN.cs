@@ -439,14 +439,12 @@ public class FLN : YIN
 		return ffh.Project != null && ffh.Project.IsOpen;
 	}
 
-	// panel6:
 	/// <summary>Fills the save buffers before the project panel drops the results (its two flags are in no file).</summary>
 	public void FillSaveBuffers(bool flag1, bool flag2)
 	{
 		// What the save buffers hold and what the flags choose is in no file.
 		throw new NotSupportedException("FLN.FillSaveBuffers: the save buffers are in no file.");
 	}
-	// vnn6:
 	/// <summary>
 	/// Saves the project as the main window's save command does (XW.JN); true when the project's
 	/// database holds no unsaved change afterwards (the mechanical data library then offers to update

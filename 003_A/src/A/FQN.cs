@@ -942,7 +942,7 @@ namespace A
             }
         }
 
-        // calc6: the bus bindings of the cells, as the readable copy in XGSLab/Expressions.cs (another
+        // The bus bindings of the cells, as the readable copy in XGSLab/Expressions.cs (another
         // framework's file, not built) makes them, on this program's helpers: YB's buses and cells,
         // HJX.O's distance and HFX.NX as the tolerance of "on the bus line".
 
@@ -1059,7 +1059,6 @@ namespace A
 
         private List<OIN> nodes = new List<OIN>();
 
-        // bvn6:
         /// <summary>
         /// The segment incidence (BuildSegmentIncidence) under BVN.9's naming: each start/end
         /// entry as a node (OldIdx the entry's row segment, NewIdx the segment met there, Direction
@@ -1076,7 +1075,6 @@ namespace A
             converted = originalIndices.Select(u => new ConvertedConductor { FormerIdx = u.OriginalIdx, IdxBecomes = u.Segment.idx }).ToList();
             return result;
         }
-        // rest7:
         /// <summary>The nodes (Nodes) under the name the nodes window lists them by.</summary>
         public List<OIN> Items => Nodes;
     }

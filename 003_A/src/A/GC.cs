@@ -191,7 +191,6 @@ namespace A
             return result;
         }
 
-        // misc6:
         /// <summary>
         /// SY.2's step between the conductors' charges (potential coefficients times the phase
         /// charges) and their scaling to surface gradients; its operation is not shown (the models
@@ -201,7 +200,6 @@ namespace A
         {
             throw new NotSupportedException("GC.O(Complex[,], int): SY.2's step from the charges to the gradients is in no file.");
         }
-        // rest7:
         /// <summary>
         /// The one-matrix step after EYN/FYN/FHN sum their block products into A and C (scaling by
         /// -1 is AN(m, -1d, 1)); which operation it is is not shown.

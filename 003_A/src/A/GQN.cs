@@ -1156,7 +1156,6 @@ namespace A
 
         }
         #endregion
-        // rest7:
         /// <summary>
         /// The statistics of a schedule's parameters that XK counts as its item count (the count
         /// can differ from the grid's rows); how they are computed is in no file.

@@ -52,12 +52,10 @@ namespace A
 		{
 			Value = status;
 		}
-		// panel6:
 		/// <summary>The status under the names the project panel compares with its steps (StudySteps, StatusLevel).</summary>
 		public XGSLabStatusEnum Step => Value;
 
 		public XGSLabStatusEnum Data => Value;
-		// imp1:
 		/// <summary>The status under the name the CAD import window reads and sets it by.</summary>
 		public XGSLabStatusEnum Current
 		{

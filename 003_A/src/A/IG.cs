@@ -328,15 +328,12 @@ namespace A
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
         SL L { get; }
-        // xwa1:
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
         UEN DebugNets { get; }
-        // xwa2:
         /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
         List<SPDItem> pb { get; set; }
 
 
-        // xwx5:
         /// <summary>The windows the calculation keeps open beside the main window (its progress windows).</summary>
         FormsManager FormsManage { get; }
 
@@ -364,7 +361,6 @@ namespace A
         /// <summary>The main window's hidden mode (Ctrl+Shift+Alt and a click switch it on and off).</summary>
         bool BrinotiaIsHere { get; set; }
 
-        // panel5:
         /// <summary>The application object as its class (BL.PagesMng, BL.Log), under the name the project panel uses.</summary>
         BL BL { get; }
 
@@ -480,7 +476,6 @@ namespace A
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
-            // panel6:
         /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as XW.9's study reset does).</summary>
         void ResetElectrodes();
 
@@ -531,10 +526,8 @@ namespace A
 
         /// <summary>A named hidden text ("#"+name), formatted with the arguments.</summary>
         string GetString(XGSLab.Controls.EnumStringTable key, params object[] args);
-        // bvn6:
         /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
         int om { get; set; }
-        // xw6:
         /// <summary>The animation step of the parametric analysis window (XW.6 starts the open window's animation with it, or opens the window with it).</summary>
         double op { get; set; }
 
@@ -555,22 +548,17 @@ namespace A
 
         /// <summary>The results of the last calculation: its parts' results by name (XGSLab XW.AddPartResults).</summary>
         XGSResults XGSResult { get; }
-        // vnn6:
         /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>
         bool isDynamicSimulation { get; set; }
 
         /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as ONN/FXN test ZN.</summary>
         bool SaveDataBaseStop { get; }
-        // calc6:
         /// <summary>The value PIN works out with UG.O for a soil that is neither four-layer nor multi-zone before its workers run; no file shows its type or reads it.</summary>
         object rl { get; set; }
-        // epn6:
         /// <summary>The index of the current model, which the result graphs hand to their chart settings (FEX's CurrentModelIndex; ZAN).</summary>
         int rk { get; set; }
-        // imp1:
         /// <summary>The path of the CAD file the import window is reading, handed on to its new-row dialog.</summary>
         string po { get; set; }
-        // rest7:
         /// <summary>The translate and save helper NetsPortEdit calls (moApp.U): its twins' Translator.Translate and YB.O(app, flag).</summary>
         XGSLab.Controls.NetsPortEditApp U { get; }
 

@@ -15,7 +15,6 @@ namespace A
         /// <summary>The value is above the upper bound (the bound itself is allowed).</summary>
         public static bool NN(TextEdit edit, double max) => !double.TryParse(edit.Text, out double value) || value > max;
 
-        // misc6:
         /// <summary>
         /// The value is not above the lower bound (the bound itself refused): SY.2's counterpart of XN
         /// for a value that must stay above zero.
@@ -28,13 +27,11 @@ namespace A
         /// </summary>
         public static bool O(TextEdit first, TextEdit second) =>
             !double.TryParse(first.Text, out double inner) || !double.TryParse(second.Text, out double outer) || inner >= outer;
-        // vnn6:
         /// <summary>Alternate shading of the conductor grid's groups (VNN): a group at an even place among the groups (the lighter shade).</summary>
         public static bool O(int groupIndex) => groupIndex % 2 == 0;
 
         /// <summary>A group at an odd place (the darker shade); a row whose group is not listed (-1) is neither.</summary>
         public static bool AN(int groupIndex) => groupIndex % 2 == 1;
-        // rest7:
         /// <summary>The text is not a number (VW's edit checked without a bound).</summary>
         public static bool FN(string text) => !double.TryParse(text, out double value);
     }

@@ -46,7 +46,6 @@ namespace A
 			}
 			return values;
 		}
-		// epn6:
 		/// <summary>An image file loaded for the graph window's background (ZAN, with 0.1); what the number does is in no file.</summary>
 		public static Bitmap O(string fileName, double value)
 		{

@@ -299,7 +299,7 @@ namespace A
 
                 // The CAD side is told which IDs are removed before the entities leave the
                 // context, while the IDs can still be read from them.
-                diy.CadManager.JN(xList.Select(il => il.ID).ToList(), true, true); // bvn6: XN read as JN, the manager's regeneration of the given records, which DebugProject calls for the records it removes
+                diy.CadManager.JN(xList.Select(il => il.ID).ToList(), true, true); // XN read as JN, the manager's regeneration of the given records, which DebugProject calls for the records it removes
 
                 foreach (var item in xList)
                 {
@@ -731,7 +731,6 @@ namespace A
             ((GridView)this.dji.MainView).SelectAll();
         }
 
-        // bvn6:
         /// <summary>
         /// Shows the connections (RefreshData, and after an append): those the window was opened
         /// with, or all of the project's when it was opened with none; as the segments window (gk)

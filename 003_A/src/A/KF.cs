@@ -7,7 +7,6 @@ namespace A
     /// </summary>
     public class KF : Control
     {
-        // rest7:
         /// <summary>The cell type the edit holds (OH reads it as a CellType when no cell type is given).</summary>
         public int O { get; set; }
     }

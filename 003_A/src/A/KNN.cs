@@ -213,7 +213,6 @@ namespace A
 
         }
 
-        // xwx5:
         /// <summary>
         /// The library windows' write of their changes to the project database under the other
         /// naming's name (the mechanical data window, YNN, overrides it). Nothing in this version's

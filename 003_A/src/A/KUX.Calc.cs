@@ -35,7 +35,7 @@ namespace A
             Set(max, min, maxRange, minRange, lineMax, lineMin);
         }
 
-        // bvn6: one element's row, as BVN.13's result-graph range builds them (UG.O folds the rows).
+        // One element's row, as BVN.13's result-graph range builds them (UG.O folds the rows).
         /// <summary>The element's value: module, real and imaginary part.</summary>
         public double Value;
         public double Real;

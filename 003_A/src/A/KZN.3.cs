@@ -337,7 +337,6 @@ namespace A
 
         #endregion
 
-        // kzn6:
         /// <summary>The keys of the settings the template load reads (a named hidden-text table, each entry
         /// "#" and its name, as the other named tables).</summary>
         private static class MasterKeys

@@ -624,8 +624,8 @@ namespace A
 
         /// <summary>
         /// The first stage of JN's regeneration of the given records (JY, IY and the conductors view
-        /// call it on its own). kzn6: it was JN under this name, but JN's first stage calls FN, so
-        /// the alias recursed without end; it is now the stage itself.
+        /// call it on its own). It is not an alias of JN: JN's first stage calls FN, so such an
+        /// alias would recurse without end.
         /// </summary>
         public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false)
         {
@@ -695,7 +695,7 @@ namespace A
             throw new NotSupportedException("KZN.XN(ref bool): the pending symbol update is in no file.");
         }
 
-        // kzn6: members the CAD manager's own parts call.
+        // Members the CAD manager's own parts call.
 
         /// <summary>JN's second regeneration stage: the drawn entities of the given records.</summary>
         private bool XN(List<int> O, bool AN, bool NN, bool XN)

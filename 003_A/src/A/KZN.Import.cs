@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-    // imp1: the KZN member the CAD import window (XGSLab.Forms.ImportForm) calls.
+    // The KZN member the CAD import window (XGSLab.Forms.ImportForm) calls.
     public partial class KZN
     {
         /// <summary>Reads the CAD file being imported with its blocks (mode: what the import replaces).</summary>

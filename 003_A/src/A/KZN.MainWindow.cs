@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-    // xwa2: KZN members the main window calls whose work is in no file; each throws
+    // KZN members the main window calls whose work is in no file; each throws
     // NotSupportedException, saying which step is missing.
     public partial class KZN
     {
@@ -20,7 +20,6 @@ namespace A
             throw new NotSupportedException("KZN.QN(): the drawing's element activation is in no file.");
         }
 
-        // xw6:
         /// <summary>The drawing's refresh after the debug filters are reset (XGSLab XW.AJ, after XN(app)); the flag it hands back is not read there.</summary>
         public void FN(out bool changed)
         {

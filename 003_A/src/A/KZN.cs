@@ -446,7 +446,7 @@ namespace A
 			}
 		}
 
-		// kzn6: the deletion steps DeleteConductorEntities calls.
+		// The deletion steps DeleteConductorEntities calls.
 
 		/// <summary>Deletes the symbol records of a conductor (kys) and their drawn entities, as
 		/// DeleteConductorEntities does for the conductor's own record.</summary>

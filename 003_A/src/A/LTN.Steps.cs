@@ -7,7 +7,7 @@ namespace A
 {
     public partial class LTN
     {
-        // calc6: the steps NHN's transient run asks of its calculation data; how each assembles its
+        // The steps NHN's transient run asks of its calculation data; how each assembles its
         // part from the project is in no file.
 
         /// <summary>Data PIN hands to UG.O with the layers (gii) for a soil that is neither four-layer nor multi-zone; no file shows its type or sets it.</summary>

@@ -98,7 +98,6 @@ namespace A
         /// <summary>Simulation faults, each shown as a warning message.</summary>
         public List<string> gjf = new List<string>();
 
-        // xw6:
         /// <summary>
         /// The results of the calculation's parts (XGSLab XW.AddPartResults stores them by name and
         /// shows them). No calculation in the files makes part results, so it stays empty.

@@ -59,7 +59,7 @@ namespace A
         private BandedGridColumn colC;
         private BandedGridColumn colCscnsd;
         private BandedGridColumn colCrcCode;
-        // lib7: columns the code names that the designer part lacks (below).
+        // Columns the code names that the designer part lacks (below).
         private BandedGridColumn colD;
         private BandedGridColumn colS;
         private BandedGridColumn colCi;
@@ -1155,7 +1155,7 @@ namespace A
             bandElectrical.Name = "bdgElecCharData";
             bandElectrical.VisibleIndex = 3;
             bandElectrical.Width = 270;
-            // lib7: the columns TranslateGrid formats and the edit handlers test that the designer part lacks:
+            // The columns TranslateGrid formats and the edit handlers test that the designer part lacks:
             // diameter and section (mechanical), inner conductor and resistance per 1000 length units (electrical).
             colD = new BandedGridColumn { Caption = "cndr_d", FieldName = "cndr_d", Name = "cndr_d", Visible = true, Width = 100 };
             colS = new BandedGridColumn { Caption = "cndr_s", FieldName = "cndr_s", Name = "cndr_s", Visible = true, Width = 100 };

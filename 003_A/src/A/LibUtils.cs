@@ -4,7 +4,6 @@ using XGSLabGlobals.Enums;
 
 namespace ValvoZa
 {
-    // misc6:
     /// <summary>
     /// Library prints of the library windows' navigator (DNN's "Print" and "PrintAll" buttons): one
     /// library, or every library, printed as rich text.

@@ -1511,7 +1511,6 @@ namespace A
 
         public void O(GraphView graphView, ResultsGraphType rgt, DistribPicVariable distVar, List<Boolean> Options)
             => TouchGraph(graphView, rgt, distVar, Options);
-        // epn6:
         /// <summary>
         /// Builds the vector field lines of the largest forces (VectorFieldLinesMAX) at the given arrow
         /// scale (EPN, when the force results ask for the vector field). How the arrows are built from the

@@ -285,7 +285,6 @@ namespace A
             return result;
         }
 
-        // xwa2:
         /// <summary>
         /// The touch and step limits of one soil zone (HUX) for the surface layer's resistance and
         /// glove resistance and the standard's parameter, written into limits (XW.11's

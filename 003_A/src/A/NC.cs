@@ -205,7 +205,6 @@ namespace A
             }
         }
 
-        // misc6:
         /// <summary>
         /// The norm of a span matrix (PTN splits a line so that the norm's powers fall below the
         /// relative error, and takes it on a copy, so it may change the matrix). Which norm is not

@@ -791,7 +791,6 @@ namespace A
         }
         #endregion
 
-        // xw6:
         private System.ComponentModel.RunWorkerCompletedEventHandler backworkerFinished;
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace A
         FN = Warning,
 
         Err = Error,
-        // imp1: the CAD import window's name.
+        // The CAD import window's name.
         Errors = Error,
         ERROR = Error,
         OF_Error = Error,
@@ -44,7 +44,6 @@ namespace A
         SuccesfulSave = Success,
         SUCCESS = Success,
         Complete = Success,
-        // vnn6:
         Succes = Success,
     }
 }

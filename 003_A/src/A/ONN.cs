@@ -428,7 +428,6 @@ namespace A
             QN();
         }
 
-        // misc6:
         /// <summary>
         /// Keeps the zone edits (the prompt's "keep" answer and the navigator save): the project is
         /// saved (CN) and the window counts as saved, as QNN's AutoAssignValues does for the limits.

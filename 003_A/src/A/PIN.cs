@@ -159,7 +159,6 @@ namespace A
 			}
 		}
 
-		// calc6:
 		/// <summary>The worker of a soil that is neither four-layer nor multi-zone, over one range of rows.</summary>
 		private void FN(AE range)
 		{

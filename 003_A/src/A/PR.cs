@@ -74,7 +74,6 @@ namespace A
             }
         }
 
-        // xwx5:
         /// <summary>
         /// Writes a table of complex values (column 0 the position, column 1 the value) under a
         /// one-line header to a CSV file (XGSLab/XW.4's nets export). The header names four
@@ -87,7 +86,6 @@ namespace A
             throw new System.NotSupportedException();
         }
 
-        // bvn2:
         /// <summary>
         /// The six-argument table writer for complex tables (Defines_A_BVN's element exports of the
         /// transient results): the values header names the columns each complex value fills.

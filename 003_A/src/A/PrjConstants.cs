@@ -13,7 +13,6 @@ namespace A
         /// </summary>
         public Complex O => Complex.ImaginaryOne;
 
-        // epn6:
         /// <summary>
         /// The program's designation, which the charts print in their header (FEX's Desig, drawn by XEX_B);
         /// the product name, as the program's message captions (VL) show it.

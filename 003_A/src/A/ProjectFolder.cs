@@ -1,6 +1,5 @@
 namespace XGSLabData.db
 {
-    // misc6:
     /// <summary>
     /// A project's folder as the report pages take it (RO's general information page): the folder
     /// the project's files are kept in.

@@ -104,12 +104,10 @@ namespace A
             O(entry);
         }
 
-        // xw6:
         /// <summary>The text put before an error's message when the main window reports a failure
         /// (XW.2's catch blocks: Messages.oe + ex.Message); a hidden text under its name, as the
         /// named tables give.</summary>
         public string oe => "#" + nameof(oe);
-        // vnn6:
         /// <summary>Lists a message (O) under the name the mechanical data library calls it by.</summary>
         public void ShowText(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
     }

@@ -376,7 +376,6 @@ namespace A
 				}
 			}
 		}
-		// epn6:
 		/// <summary>The image pasted from the clipboard into the drawing box (PASTEIMG button); what is done with it is in no file.</summary>
 		private void RN(System.Drawing.Image image)
 		{

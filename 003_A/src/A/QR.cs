@@ -12,7 +12,6 @@ namespace A
             combo.Properties.Items.AddRange(items);
         }
 
-        // misc6:
         /// <summary>
         /// The step the edit forms (FD, VK, UK, by, EK) run on their main panel at load, after their
         /// values are loaded ("Limpiamos", by.cs); what it does to the panel is not shown.

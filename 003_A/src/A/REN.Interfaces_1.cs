@@ -208,10 +208,8 @@ namespace A
 
     }
 
-    // bvn6:
     /// <summary>The manually placed cable the vertex belongs to (BVN.12 joins only vertices of none, 0); no builder sets one.</summary>
     public int IDManualCable { get; set; }
-    // calc6:
     /// <summary>
     /// Whether the terminal joins the terminals near it (FQN groups only connected neighbours into a
     /// node). No file marks a terminal disconnected, so every terminal starts connected.

@@ -76,7 +76,6 @@ namespace A
         /// <summary>The page header band this page's designer sets up (hidden) and adds to its bands.</summary>
         private PageHeaderBand pageHeader = new PageHeaderBand();
 
-        // misc6:
         /// <summary>The project helpers under the name this page's code uses: the project's folder (QAX.ProjectFolder).</summary>
         private static class Globals
         {

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace A
 {
-    // misc6:
     public partial class RXN
     {
         /// <summary>

@@ -105,7 +105,6 @@ namespace A
             internal static string CC_Voronoi => ResourceManager.GetString("CC_Voronoi", Culture);
         }
 
-        // xwx5:
         /// <summary>The menu images of the mechanical data library window (YNN): the part's images of those names (OZ), as AXN and LXN read them.</summary>
         internal static System.Drawing.Image Clear_16x16 => OZ.Clear_16x16;
 

@@ -2,7 +2,7 @@ using System.Globalization;
 
 namespace A
 {
-    // misc6: SL members only misc6's files (LXN) call.
+    // SL members only LXN calls.
     public partial class SL
     {
         /// <summary>A numbered text with its values filled in (LXN's one-row-only message), as O(string, args).</summary>

@@ -2,7 +2,6 @@ namespace A
 {
     public partial class SL
     {
-        // rest7:
         /// <summary>The text for a key, under the name frmMapEdit's code uses (O(key)).</summary>
         public string GS(string key) => O(key);
     }

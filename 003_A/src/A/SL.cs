@@ -272,7 +272,6 @@ namespace A
         /// <summary>Translates the texts of a tab control's pages and of the controls they hold (O(control)).</summary>
         public void TranslatePages(Control tabs) => O(tabs);
 
-        // xwx5:
         /// <summary>The translator's texts by key (its indexer) under the name the mechanical data library window uses (ctx.Lang.STR[key]).</summary>
         public SL STR => this;
 
@@ -280,11 +279,9 @@ namespace A
         /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>
         public CultureInfo Culture => this.culture;
 
-        // panel6:
         /// <summary>The text of the key formatted with the arguments (as GetStringResource(key, args)).</summary>
         public string GetString(string key, params object[] args) => O(key, args);
 
-        // imp1:
         /// <summary>The text of a key (O) under the name the CAD import window uses.</summary>
         public string Texto(string key) => O(key);
 

@@ -42,7 +42,6 @@ namespace A
                 Ranges.Add(new KR(i, i + 1, colors[i]));
         }
 
-        // epn6:
         /// <summary>
         /// A scale of the given colours over min..max for a colour code and flagged values (EPN's shield
         /// map, flag categories 0..colours-1). How the code and the values shape the bands is in no file.

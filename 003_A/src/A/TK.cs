@@ -293,7 +293,6 @@ namespace A
             Text = ((BL)diy).O.O(GDN.O(95547)).Replace("...", string.Empty);
         }
 
-        // rest7:
         /// <summary>
         /// The module step of the load over the edited backgrounds, as FNN's RN(module, bool) over its
         /// conductors; what it does is in no file.

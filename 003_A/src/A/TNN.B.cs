@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 
-// xwx5: the helpers the soil library window (TNN, written against another naming of the library
+// The helpers the soil library window (TNN, written against another naming of the library
 // windows) calls under namespace A.B, joined to this program's: the grid checks and row
 // indicator are BVN's, the notices are VL's.
 namespace A.B

@@ -447,7 +447,7 @@ namespace A
             DLL.RowIndicatorCustomDraw(sender, e);
         }
 
-        // xwx5: what this window's code (another naming of the library windows) reads under its
+        // What this window's code (another naming of the library windows) reads under its
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
         // Owner, RD's grid, view, binding source, navigator and its panel, images and the hidden
         // extra menu item, KNN's list of edited ids.

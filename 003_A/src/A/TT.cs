@@ -190,7 +190,6 @@ namespace A {
             public static void Error(Exception ex) => VL.O(ex);
             public static void Information(string message) => VL.NN(message);
             public static bool Verify(string question, string caption) => VL.O(question, caption);
-            // misc6:
             /// <summary>
             /// Enables or disables an edit with its background, as BVN.O(control, label, enabled) does
             /// for the edit forms; both calls pass false as the last flag, whose role is not shown.
@@ -198,7 +197,6 @@ namespace A {
             public static void SetControlEnabled(Control control, bool enabled, bool flag) => BVN.O(control, (LabelControl)null, enabled);
         }
 
-        // misc6:
         /// <summary>
         /// The soil's effective values under the name this window's code uses: VQN.O, as the main
         /// window, the simulator and VQN.AN work out a layer's effective resistivity and permittivity.

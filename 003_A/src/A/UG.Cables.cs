@@ -25,7 +25,6 @@ namespace A
             throw new NotSupportedException("UG.NN(project, link, temperature): the conductor impedance is in no file");
         }
 
-        // calc6:
         /// <summary>
         /// The value PIN keeps on the application object (IG.rl) for a soil that is neither four-layer nor
         /// multi-zone, from the calculation's layers and its gim data, before the workers run.

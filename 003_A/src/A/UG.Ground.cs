@@ -6,7 +6,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    // epn6: the conductor, coating and ground formulas the element builder (HG) calls. Each formula is in
+    // The conductor, coating and ground formulas the element builder (HG) calls. Each formula is in
     // no file, so each throws.
     public static partial class UG
     {

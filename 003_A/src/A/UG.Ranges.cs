@@ -5,7 +5,7 @@ namespace A
 {
     public static partial class UG
     {
-        // bvn6: the range folds of BVN.13's result graphs (rows KUX, lines JLX at the same index).
+        // The range folds of BVN.13's result graphs (rows KUX, lines JLX at the same index).
         /// <summary>
         /// Folds the element rows into the range: for each row, each part asked for (module, real,
         /// imaginary) that is above max or below min replaces it, and the row's line becomes the line

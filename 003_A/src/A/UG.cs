@@ -67,7 +67,6 @@ namespace A
         }
     
 
-        // calc6:
         /// <summary>
         /// The self term of an element of the given length and radius in a medium of resistivity rho,
         /// with two more per-element values (PIN's diagonal in the upper medium: rho, L, radius, gio, ghu).

@@ -2,7 +2,6 @@ using System;
 
 namespace A
 {
-    // misc6:
     /// <summary>
     /// Reads a calculation region from a picture file (TW's "load picture" button: the region's
     /// origin, which TW shifts by the project translation, becomes a line-calculation picture).

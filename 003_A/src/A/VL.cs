@@ -245,7 +245,6 @@ namespace A
         {
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
-        // misc6:
         /// <summary>
         /// Opens the user's mail program on a new message to the address with the subject and body
         /// (ZZ's e-mail link), through the shell as ZZ opens its web link.
@@ -263,7 +262,6 @@ namespace A
         /// </summary>
         public static string O(byte[] data) => XGSLabData.Utils.Crc.HashCode64(data);
 
-        // bvn6:
         /// <summary>
         /// A status log line (XGSLab.Utilities.BVN.IsTSUSTUSSActive logs the warning it shows): kept
         /// in the trail of messages for later reading, with its level and source.
@@ -290,7 +288,6 @@ namespace A
         {
             throw new NotSupportedException("VL.O(division, max, min, exp): the legend's label grading rule is shown nowhere.");
         }
-        // rest7:
         /// <summary>
         /// Enables or disables an edit with its background, as TT's SetControlEnabled (the same call
         /// with false as the last flag, whose role is not shown) hands on to BVN.O(control, label, enabled).

@@ -9,7 +9,7 @@ namespace A
 {
     public partial class VNN : RD
     {
-        // vnn6: members the window's files call that no file holds, written from the twin data windows.
+        // Members the window's files call that no file holds, written from the twin data windows.
 
         /// <summary>The navigator's Remove: deletes the selected conductors (AN), as the other data windows (JY, ONN, DK) do.</summary>
         private void IN() => AN();

@@ -34,7 +34,7 @@ namespace A
             public int O(LibLines item) => item.ID;
             public int O(LibSC item) => item.ID;
 
-            // vnn6: the just-imported conductors are the ones with no drawing yet: an imported row is
+            // The just-imported conductors are the ones with no drawing yet: an imported row is
             // added through ConductorsExp.CloneToBase, which sets IdCad 0, and the CAD code reads
             // IdCad 0 as "not yet drawn" (KZN). Local keeps them in the order they were added.
             public bool ldu(Conductors conductor) => conductor.IdCad == 0;

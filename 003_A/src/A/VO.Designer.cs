@@ -17,7 +17,6 @@ namespace A
         private XRLabel lbNomeArquivo;
         private XRLabel lbDataHora;
         private XRLabel lbDataHoraRotulo;
-        // misc6:
         /// <summary>The hidden calibration-date band the designer sizes and adds (the designer's leftover "GroupHeader1" heading suggests a group header).</summary>
         private GroupHeaderBand scDataCalibracao = new GroupHeaderBand();
 

@@ -72,7 +72,6 @@ namespace A
             }
             return param;
         }
-        // xwa2:
         /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
         public static bool O(IG app, List<XGSLabData.db.SoilZoneItems> zones)
         {
@@ -80,7 +79,6 @@ namespace A
             throw new NotSupportedException("VQN.O(zones): the soil zones' validation is in no file.");
         }
 
-        // xwx5:
         /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
         public static void O(IG app)
         {
@@ -95,7 +93,6 @@ namespace A
             throw new System.NotSupportedException();
         }
 
-        // panel6:
         /// <summary>Whether a soil value edited in the project panel's box (at the session's frequency) makes the soil a new single layer (the panel then rebuilds the layers).</summary>
         public static bool O(IG app, UJ editor, double frequency)
         {

@@ -112,7 +112,6 @@ namespace A
             return check;
         }
 
-        // misc6:
         /// <summary>
         /// A look-up editor for a grid column listing key/value pairs (TW's variable types: the key is
         /// the shown text, the value the type kept), with its name and the caption of its list, as the
@@ -153,12 +152,10 @@ namespace A
                     view.Columns[index].OptionsColumn.AllowEdit = false;
             }
         }
-        // vnn6:
         /// <summary>What the conductor grid does with a text built around a shifted column's field name (VNN's translated
         /// coordinate columns) before it sets the column's format.</summary>
         // The use of that text (an expression, a filter or a format rule) is in no file.
         public static void NN(GridView view, string text) => throw new NotSupportedException("VR.NN: what the grid does with a column's text is in no file.");
-        // rest7:
         /// <summary>
         /// A look-up editor on the column with the given field name, listing key/value pairs, with the
         /// shown member and the kept member (FormLogs: "the type column shows text instead of the

@@ -1,6 +1,5 @@
 namespace A
 {
-    // misc6:
     /// <summary>Choices of the program settings that the windows compare against (LD's column sets).</summary>
     public static class XGSLabSettings
     {

@@ -5,7 +5,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    // rest7: the value pickers XK opens on a schedule row, under the names it uses. Three are the
+    // The value pickers XK opens on a schedule row, under the names it uses. Three are the
     // windows that take the same arguments and keep the same result member: QW (export references,
     // msChainRefsParams), VW (model file references, msChainRefsImpParams) and RW (multilayer
     // parameters, msChainMultiLayerParams); their RN event is XK's OkEvent. The feature items

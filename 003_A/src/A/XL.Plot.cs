@@ -3,7 +3,7 @@ using System.Numerics;
 
 namespace A
 {
-    // vnn6: the area map's (RPN) value helpers.
+    // The area map's (RPN) value helpers.
     public static partial class XL
     {
         /// <summary>

@@ -734,7 +734,6 @@ namespace A
 			}
 		}
 
-		// imp1:
 		/// <summary>
 		/// Sets the status bar's progress bar to count mode (IS.O): value position of max, with the
 		/// text as its title; called from the CAD import's worker, so it runs on the window's thread.

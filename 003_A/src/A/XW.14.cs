@@ -5,7 +5,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    // xw6: the main window's members (A half) its code calls whose work is in no file: each throws
+    // The main window's members (A half) its code calls whose work is in no file: each throws
     // NotSupportedException, saying which step it is (as XW.13).
     public partial class XW
     {

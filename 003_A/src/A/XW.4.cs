@@ -333,7 +333,7 @@ public partial class XW : XtraForm
         ++moApp.Properties.Counters[CounterEnum.VRHACAN];
     }
 
-    // xw6: the AC area runs UpdateAcResults and XW.6 call; each throws NotSupportedException.
+    // The AC area runs UpdateAcResults and XW.6 call; each throws NotSupportedException.
     /// <summary>The AC area post-process run (POL) of a picture, or of every area with null (XW.4, XW.6); the names of the areas not calculated.</summary>
     public List<string> O(AcPicVariable acPic)
     {

@@ -2,7 +2,7 @@ using XGSLab.Controls;
 
 namespace A
 {
-    // Members of the main window that the project panel calls (panel5).
+    // Members of the main window that the project panel calls.
     public partial class XW
     {
         /// <summary>
@@ -45,7 +45,6 @@ namespace A
             }
         }
 
-        // panel6:
         /// <summary>Refreshes the ribbon for the current status, as a status change does (O(PVN) with the status as old and new).</summary>
         public void RefreshMenus() => O(new PVN(moApp.Status.Value, moApp.Status.Value));
 

@@ -5,7 +5,6 @@ namespace A
 {
     public partial class XW
     {
-        // epn6:
         /// <summary>
         /// The touch and step factors of each soil zone (DUX: Ft, Fs and their covered-surface variants),
         /// which the graph window's TSV line animation hands to MVN. How they are worked out from the

@@ -852,7 +852,6 @@ namespace A
 
         public void RestoreCursor() => EndWait();
 
-        // bvn6:
         /// <summary>The main window back from its busy state after a failed step (XGSLab.Utilities.BVN.RefReset's catch): EndWait, as RestoreCursor.</summary>
         public void RestoreApplication() => EndWait();
     }

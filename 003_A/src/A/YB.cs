@@ -243,7 +243,6 @@ namespace A
             return new XGSLabData.db.Elements(element);
         }
 
-        // xwx5:
         /// <summary>
         /// Exports the library of the given kind to a file (the library windows' export button; the
         /// main window runs it for every kind). True when it was exported.
@@ -265,7 +264,7 @@ namespace A
             throw new System.NotSupportedException();
         }
 
-        // xwa2: the main window's project steps whose work is in no file.
+        // The main window's project steps whose work is in no file.
         /// <summary>The Results3D module's step when a save finds no designed network (XW.2).</summary>
         public static void QN(IG app)
         {
@@ -301,7 +300,6 @@ namespace A
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
         }
 
-        // panel6:
         /// <summary>
         /// The limits step the project panel runs when a limit value is typed and the project has no limits row yet:
         /// the default limits rows of the project's zone model (XGSEntitiesBase.LoadLimits, under its callers' guard:
@@ -315,24 +313,20 @@ namespace A
                 O(app);
             }
         }
-        // misc6:
         /// <summary>The library check MNN runs before it makes a new short-circuit conductor (LibSC) row.</summary>
         public static void CheckLibrary(IG app)
         {
             // What the check looks at is in no file.
             throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
         }
-        // bvn6:
         /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
         public static List<NetsBus> ksv(IG app) => ktf(app);
-        // kzn6:
         /// <summary>The project step before the CAD manager rebuilds the whole drawing (KZN.JN when every conductor is asked for).</summary>
         public static void UN(IG app)
         {
             // What this step does before the full rebuild is in no file.
             throw new System.NotSupportedException("YB.UN: the step before the drawing's full rebuild is in no file.");
         }
-        // rest7:
         /// <summary>
         /// Removes the project's soil layers before the layers of a scheduled soil text are added
         /// (GQN: "the existing layers are handled before the new ones are added to the local set, so

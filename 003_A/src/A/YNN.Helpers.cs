@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using XGSLabGlobals.Enums;
 
-// xwx5: the grid and message helpers the mechanical data library window (YNN, written against
+// The grid and message helpers the mechanical data library window (YNN, written against
 // another naming of the library windows) calls, joined to this program's: the cell checks and
 // row indicator are BVN's, columns by field name VR's, questions and errors VL's.
 namespace A
@@ -54,7 +54,6 @@ namespace A
         public static void ShowError(string text, Exception exception, object owner) => VL.O(text, exception, owner);
     }
 
-    // vnn6:
     /// <summary>
     /// The conductor types the mechanical data library offers (compared with BUX.CType): the three
     /// the conductor library window (LXN) lists from the same map, 0, 1 and 2, in that order.

@@ -18,7 +18,7 @@ using PRIROBEXLibrary.Classes;
 #region ExternalFiles
 using G = ValvoZa.EntityHelpers;
 #endregion
-// vnn6: the main window and its message kinds under the other naming's names
+// The main window and its message kinds under the other naming's names
 using Shell = A.XW;
 using MessageType = A.OF;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -717,7 +717,7 @@ e)
 
         #endregion
         #endregion
-        // xwx5: what this window's code (another naming of the library windows) reads under its
+        // What this window's code (another naming of the library windows) reads under its
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
         // ctx, RD's grid, view, binding source, navigator and its panel, images, context menu and
         // the hidden extra menu item.
@@ -1528,7 +1528,7 @@ e)
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItembtnGround;
         #endregion
 
-        // vnn6: the other naming's helpers, joined to this program's as the twin library window (LXN) does the same steps.
+        // The other naming's helpers, joined to this program's as the twin library window (LXN) does the same steps.
         /// <summary>Writes the library's changes to the project database: CN, as LXN does after its removal.</summary>
         private void SetLibraryCursor() => CN();
 

@@ -3,7 +3,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    // kzn6: YSN members the design window calls with the application object (a file of their own,
+    // YSN members the design window calls with the application object (a file of their own,
     // since YSN.cs builds without IG); each throws NotSupportedException, saying which rule is missing.
     public static partial class YSN
     {

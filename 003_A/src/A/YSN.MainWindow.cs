@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-    // xw6: YSN members the main window calls with the application object (a file of their own,
+    // YSN members the main window calls with the application object (a file of their own,
     // since YSN.cs builds without IG); each throws NotSupportedException, saying which rule is missing.
     public static partial class YSN
     {

@@ -2,7 +2,7 @@ using devDept.Eyeshot.Entities;
 
 namespace A
 {
-    // misc6: YSN members only misc6's files (TZN) call.
+    // YSN members only TZN calls.
     public static partial class YSN
     {
         /// <summary>

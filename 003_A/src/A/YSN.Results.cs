@@ -6,7 +6,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    // epn6: the result windows' (EPN, QJN) drawing-box helpers. What each does is in no file, so each throws.
+    // The result windows' (EPN, QJN) drawing-box helpers. What each does is in no file, so each throws.
     public static partial class YSN
     {
         /// <summary>The wide export of the distribution lines of a result type (EPN's exportar_amplia button).</summary>

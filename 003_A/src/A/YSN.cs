@@ -106,14 +106,13 @@ namespace A
             }
         }
 
-        // xw6:
         /// <summary>
         /// The segment as a line in stored units, from its start to its end point, or reversed, as
         /// O(Conductors, bool) makes a conductor's line (XW.12 turns the segments into lines so).
         /// </summary>
         public static Line O(Segments segment, bool reversed)
             => LineOf(segment.ly_Xs, segment.ly_Ys, segment.ly_Zs, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze, reversed);
-        // kzn6: the drawing helpers the CAD manager and its windows call.
+        // The drawing helpers the CAD manager and its windows call.
 
         /// <summary>Scales each entity for the drawing (UN) and keeps it in the list (the manager's entity conversion).</summary>
         public static void O(List<Entity> entities, bool toFeet)

@@ -83,7 +83,6 @@ namespace A
             // The same rule applies to the second slot: entries (3,0), (3,3) and (0,5) give [3,5].
             return entries.Where(t => t.Item2 > 0).Select(t => t.Item2).Distinct().ToList();
         }
-        // kzn6:
         /// <summary>Starts a batch of saves (the CAD manager's SaveCAD/SaveTridimensional): the ids
         /// of the batch before are dropped, so the saved event's readers see this batch's only.</summary>
         public void StartLoading()

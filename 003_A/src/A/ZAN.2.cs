@@ -4,7 +4,7 @@ using DevExpress.XtraBars;
 
 namespace A
 {
-	// epn6: the graph window's own steps that its designer and handlers call. Their bodies are in no file
+	// The graph window's own steps that its designer and handlers call. Their bodies are in no file
 	// (the window's zoom, pan, tips, snapshot, toggle, full screen and bar buttons): each throws.
 	public partial class ZAN
 	{
