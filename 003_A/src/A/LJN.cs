@@ -41,7 +41,7 @@ namespace A
         public static GridColumn column(GridView gv, string field_name) => gv.Columns.ColumnByFieldName(field_name);
 
         /// <summary>
-        /// Puts the filter panel in use: shown always (the lead's decision from the name). What the texts
+        /// Puts the filter panel in use: shown always (as the name says). What the texts
         /// and the column index stand for is not shown by any caller, so they are not read.
         /// </summary>
         public static void use_filter_panel(GridView gv, string text, string text1, int col)

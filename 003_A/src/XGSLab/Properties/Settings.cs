@@ -337,7 +337,6 @@ namespace XGSLab.Properties
             set { this["BackColor"] = value; }
         }
 
-        // epn6:
         /// <summary>
         /// The legend total FEX keeps (its totaLeg), which the graph window (ZAN) passed under the name NN
         /// (the metric flag). No caller reads it back; the type's default.
@@ -361,7 +360,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The reference width of the charts: XEX.O's referenceWidth (FD, SY), CEX.O's scaleY, XW.10's
-        /// slice count. The code shows no default but a comment's example; 500 is that example (lead).
+        /// slice count. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("500")]
@@ -373,7 +372,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The reference height of the charts: XEX.O's referenceHeight (FD, SY), CEX.O's scaleX, XW.10's
-        /// error slice. The code shows no default but a comment's example; 500 is that example (lead).
+        /// error slice. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("500")]
@@ -385,7 +384,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The number of levels of the profile and forces charts (ZAN.SetProfileData/SetForcesData's
-        /// levels) and of RPN's insulator colours. 10 by the lead's choice (no default in the code).
+        /// levels) and of RPN's insulator colours. 10 is chosen (no default in the code).
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("10")]
@@ -395,7 +394,7 @@ namespace XGSLab.Properties
             set { this["QN"] = value; }
         }
 
-        /// <summary>An index: FEX's delIndx (ZAN). 0 by the lead's choice (no default in the code).</summary>
+        /// <summary>An index: FEX's delIndx (ZAN). 0 is chosen (no default in the code).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int RN
@@ -404,7 +403,7 @@ namespace XGSLab.Properties
             set { this["RN"] = value; }
         }
 
-        /// <summary>The dash style of the chart marker line, a DashStyle value (XW.5). 0 (solid) by the lead's choice.</summary>
+        /// <summary>The dash style of the chart marker line, a DashStyle value (XW.5). 0 (solid) is chosen.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int VN
@@ -535,7 +534,6 @@ namespace XGSLab.Properties
             set { this["FontLegend"] = value; }
         }
 
-        // misc6:
         /// <summary>
         /// How the parameter forms are laid out (LD reads it as Settings.BN, which is the complex
         /// number format, so LD reads this named setting). No caller shows a default: the type's.
@@ -547,7 +545,6 @@ namespace XGSLab.Properties
             get { return (A.XGSLabSettings.ParForms)this["ParForms"]; }
             set { this["ParForms"] = value; }
         }
-        // calc6:
         /// <summary>
         /// The most steps of a transient calculation (NHN logs it as "Maximum number of Steps" and
         /// hands it to the run), where NHN read the palette O as a number. No default is shown.
@@ -572,7 +569,6 @@ namespace XGSLab.Properties
             get { return (double)this["SegmentLength"]; }
             set { this["SegmentLength"] = value; }
         }
-        // rest7:
         /// <summary>
         /// The fault calculation type MZImpedances shows its columns by: 0 shows magnitude and angle,
         /// any other value resistance and reactance. No default is shown.
