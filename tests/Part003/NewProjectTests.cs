@@ -16,7 +16,7 @@ namespace Tests.Part003
         [Fact]
         public void NewProjectStopsAtTheSaveDialogsHiddenFilter()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "prj7-new-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "project-new-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             BL app = null;
             try

@@ -17,7 +17,7 @@ namespace Tests.Part003
         [Fact]
         public void OpenClosesTheCurrentProjectLoadsTheChosenOneAndStopsAtTheHiddenConnectionString()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "project-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string other = Path.Combine(dir, "other.sdf");
             BL app = null;
@@ -49,7 +49,7 @@ namespace Tests.Part003
         [Fact]
         public void OpeningAMissingFileLeavesNoProjectOpen()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "project-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             BL app = null;
             try

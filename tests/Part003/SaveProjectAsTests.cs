@@ -17,7 +17,7 @@ namespace Tests.Part003
         [Fact]
         public void SaveAsWritesTheProjectWithItsNewRowToTheNewFile()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "prj7-saveas-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "project-saveas-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string copy = Path.Combine(dir, "copy.sdf");
             try
@@ -52,7 +52,7 @@ namespace Tests.Part003
         [Fact]
         public void SaveAsWithNoProjectOpenWarnsAndWritesNothing()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "prj7-saveas-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "project-saveas-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {
