@@ -12,7 +12,7 @@ namespace XGSLabGlobals.Enums
         Single = OneLayer, SingleLayer = OneLayer, Uniform = OneLayer, UniformM = OneLayer,
         UniformModel = OneLayer, Homogeneous = OneLayer, Ground = OneLayer,
         Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer,
-        /// <summary>Soil taken from geological data: XEX.6's soil chart skips the computed model curve for it.</summary>
+        /// <summary>Soil taken from geological data: the soil chart (XEX.SoilChart) skips the computed model curve for it.</summary>
         eDadosGeolbicos = MultiLayer + 101,
         // ZAN's name for the homogeneous (one-layer) model.
         HomogeneousSoil = OneLayer,

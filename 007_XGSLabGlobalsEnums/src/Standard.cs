@@ -13,7 +13,7 @@ namespace XGSLabGlobals.Enums
         EN2022,
         IEC60865,
         EN60865,
-        // Standards XEX.5 rates by its curve (values of their own, clear of the list above).
+        // Standards XEX.RatingsAndDistances rates by its curve (values of their own, clear of the list above).
         CEI0_17 = EN60865 + 101, MALTA_MODIFIED, MALTA_ORIGINAL, IEC62597, MIL_STD_461,
         // "No standard" as the main window's handlers name it.
         None = Null,
@@ -66,7 +66,7 @@ namespace XGSLabGlobals.Enums
         VibrationResponse, VibrationCorrelation, StationaryRandom, TransientRandom, RandomRSA,
         IEC_60364_7_721_2009, IEC_60364_5_561_2019, IEC_60364_5_562_2019,
         ISO17892, ISO17892_ASTM2850, EN13286_1_47, CLG, CLG2, ICNIRP2010, FranceRegulatory,
-        // XEX.3's standards that get the impedance-corrected second section: the editions above
+        // XEX.ElementPatches's standards that get the impedance-corrected second section: the editions above
         // under their titles (IEEE 80 2000 below, EN 50522, IEC 61936), then one of its own.
         EN50522 = EN2010, IEC61936 = IEC_61936_1_2010, IEEE80_2023 = FranceRegulatory + 1,
         // XEX_001's names for the same five (its twin of that section lists them in the same order).

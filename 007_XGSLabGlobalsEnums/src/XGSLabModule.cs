@@ -17,7 +17,7 @@ namespace XGSLabGlobals.Enums
         XGSLab5D,
         WindScan,
         WindUI,
-        // Modules XEX.5 draws lines for (values of their own, clear of the list above).
+        // Modules XEX.RatingsAndDistances draws lines for (values of their own, clear of the list above).
         TEM = WindUI + 101, AMP,
 
         None = Null, Shield = SHIELD, ShieldA = SHIELD_A,
@@ -102,7 +102,7 @@ namespace XGSLabGlobals.Enums
         // ahd icona_GSA, ahe _GSAfd, ahq _XGSAfd, aie _XGSAtd, aiz _NETS, ajx _SHIELD, akf _SHIELDa.
         Soil = GSA, Sorption = GSA_FD, PreLoaded = XGSA_FD, Sediment = XGSA_TD, PartialSat = NETS, AEM = SHIELD,
         AEMMultiLayer = SHIELD_A,
-        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.4 (FieldCalculation).
+        // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.ZoneOutlines (FieldCalculation).
         RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation,
         // Names A/BVN.11, XGSLab_Module/GuideProject/VNN, A/BVN.2, A/BVN.3, A/BVN, A/DebugProject ... use that match none above (own values).
         Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,

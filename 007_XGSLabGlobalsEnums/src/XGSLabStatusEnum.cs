@@ -15,13 +15,13 @@ namespace XGSLabGlobals.Enums
         // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
         // activities, not steps of the order above, so they have their own values.
         Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
-        // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, XGSLab/XW.4).
+        // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, A/XW.ResultsExport).
         Editing, EditingSegments, PlacingConductors, Notifying, Refreshing, Running,
 
         // Status names of the other windows that name none of the steps above: values of their own,
         // past every step (so a comparison with a step sees them as past the calculation). Each
         // group keeps the order its callers compare: A/XW.cs's ribbon ladder (Inactive ... Closed;
-        // its Calculated is the calculate step below), XGSLab/XW.2, A/XW.2, A/XW.8, XW.XR's
+        // its Calculated is the calculate step below), A/XW.ModelCheck, A/XW.2, A/XW.8, XW.XR's
         // ribbon, A/XW.7, JY, VNN.2, then names only set or tested for equality (YNN's View, Saved last).
         NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
         NetworkModelObtained, BuildEquationsSystem,
@@ -65,7 +65,7 @@ namespace XGSLabGlobals.Enums
         // More names of the calculate step: the project panel's soil guard asks before it drops
         // the results at or past Calculated (as the main window does at Realized), and A/XW.cs
         // marks the calculation unsaved at or below it; A/XW.12 sets WithResults when a run
-        // completes; XGSLab/XW.2 sets ComputeDone right after a computation (and tests the state
+        // completes; A/XW.ModelCheck sets ComputeDone right after a computation (and tests the state
         // "between the network model and compute-done" as ComputedDone); PK sends a change of a
         // Project_Calculated project through BVN.kwu ("changing a calculated project").
         Calculated = stCalculateOk,

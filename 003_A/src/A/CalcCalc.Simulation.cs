@@ -102,7 +102,7 @@ namespace A
 
 		}
 
-		// xwx5: the members the main window's nets check (XGSLab/XW.2, XW.cs) reads.
+		// xwx5: the members the main window's nets check (A/XW.ModelCheck, XW.cs) reads.
 		/// <summary>Whether the check's messages are shown as well as kept: EchoDebug (the window sets it to !silent).</summary>
 		public new bool XN
 		{

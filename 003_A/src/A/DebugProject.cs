@@ -665,7 +665,7 @@ namespace A
 			throw new NotSupportedException("DebugProject.kws: the filtered conductor checks are in no file.");
 		}
 		// xw6:
-		/// <summary>The main window's check handler once attached (XGSLab XW.2 attaches its handler to
+		/// <summary>The main window's check handler once attached (XW.ModelCheck attaches its handler to
 		/// the check's messages only while this is unset, so repeated checks subscribe it once).</summary>
 		public WL ffj;
 	}

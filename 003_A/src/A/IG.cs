@@ -475,7 +475,7 @@ namespace A
         /// <summary>A list the study reset clears (XW.9); what it holds no caller shows.</summary>
         List<object> rh { get; }
 
-        /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
+        /// <summary>A list whose entries make the main window ask before continuing its check (XW.ModelCheck); what it holds no caller shows.</summary>
         List<object> oc { get; }
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>

@@ -711,7 +711,7 @@ namespace A
             throw new NotSupportedException("KZN.kyz(bool): the last regeneration stage is in no file.");
         }
 
-        /// <summary>Compiles the project's drawing (XW.3's compiled save with NSN.NN; CN after writing the
+        /// <summary>Compiles the project's drawing (XW.FileTab's compiled save with NSN.NN; CN after writing the
         /// background design with NSN.AN); the message says what failed.</summary>
         public bool XN(out string O, NSN AN)
         {

@@ -5,7 +5,7 @@ namespace A
     /// <summary>
     /// A calculation line: its length (JN), its sampling step (EN) and whether the surface covering
     /// layer (SCL) applies (O); the start point (X, AN, NN), its heading (XN) and tilt (FN), as 005's
-    /// line drawing (XEX.6, BEX) reads them; the name, reference value and the last two application
+    /// line drawing (XEX.SoilChart, BEX) reads them; the name, reference value and the last two application
     /// values (ly, lz, mb, mc), which CEX's legend hands BEX's reference block. The injection is
     /// taken by the constructor but kept by nothing.
     /// </summary>
@@ -18,7 +18,7 @@ namespace A
         public double NN;
         public double XN;
         public double FN;
-        /// <summary>The start x (constructor parameter x), read by 005's line drawing (XEX.6, BEX).</summary>
+        /// <summary>The start x (constructor parameter x), read by 005's line drawing (XEX.SoilChart, BEX).</summary>
         public double X;
         /// <summary>
         /// The name, reference value and the two application flags (constructor parameters name,

@@ -227,8 +227,8 @@ namespace A
         /// <summary>
         /// Opens a new graph window (LT) of the type carrying a check's warnings and errors (the
         /// nodes and conductors its XKN holds, as ShowGraph hands them over), docks it as a
-        /// document and draws it as LT.RN redraws an open one: the model checks (XW.2) and the
-        /// debug pages (A/XW.6, XW.3) call it when no window of the type is open.
+        /// document and draws it as LT.RN redraws an open one: the model checks (XW.ModelCheck) and the
+        /// debug pages (A/XW.6, XW.FileTab) call it when no window of the type is open.
         /// </summary>
         public void O(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number)
         {
@@ -325,11 +325,11 @@ namespace A
 
         public void EndProcessingData() => EndWait();
 
-        // XW.2 and XW.4.
+        // XW.ModelCheck and XW.ResultsExport.
 
         /// <summary>
         /// Runs the Antifraud module's step after a computation when its results are to be shown
-        /// (XW.2: the other modules run XW.9's CN, UN or EN at the same point).
+        /// (XW.ModelCheck: the other modules run XW.9's CN, UN or EN at the same point).
         /// </summary>
         private void RN(bool silent)
         {

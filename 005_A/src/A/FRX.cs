@@ -24,7 +24,7 @@ namespace A
 
         /// <summary>
         /// The model's fit error as a fraction (PEX prints it times 100 under the user model's layers;
-        /// XEX.6's soil chart reads it too). Nothing in the files sets it yet.
+        /// the soil chart (XEX.SoilChart) reads it too). Nothing in the files sets it yet.
         /// </summary>
         public double NN;
 

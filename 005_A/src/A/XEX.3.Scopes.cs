@@ -1,8 +1,8 @@
 namespace A
 {
     /// <summary>
-    /// XEX.3's zone selector (the compiler's closure class of its zone fill): a zone's outline
-    /// segments are those XEX.4 built under its ID (JLX.fg = ELX.ID; "each kept piece is added
+    /// XEX.ElementPatches's zone selector (the compiler's closure class of its zone fill): a zone's outline
+    /// segments are those XEX.ZoneOutlines built under its ID (JLX.fg = ELX.ID; "each kept piece is added
     /// twice, once under each owning ID, so that each zone's outline gets the shared edge").
     /// </summary>
     public class SLX
@@ -14,7 +14,7 @@ namespace A
 
     /// <summary>
     /// The same selector in XEX_001's twin of that zone fill (Windows: "only segments that match
-    /// this material's predicate are filled"): the segments XEX.4 built under the element's ID.
+    /// this material's predicate are filled"): the segments XEX.ZoneOutlines built under the element's ID.
     /// </summary>
     public class ZLX
     {

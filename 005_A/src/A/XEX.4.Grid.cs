@@ -4,7 +4,7 @@ namespace A
 {
     public static partial class XEX
     {
-        // Grid point (i, j) of an area grid in world x and y, for XEX.4's cell readers, as the
+        // Grid point (i, j) of an area grid in world x and y, for XEX.ZoneOutlines's cell readers, as the
         // readable WorkBench.GetX/GetY/GetXF/GetYF do it (WorkBench is left out: its FieldArea and
         // other types are in no file). i steps along the area length at the area heading, j along
         // the width at the heading + pi/2; the grid's length, width and heading are TCX's UN, RN and

@@ -4,7 +4,7 @@ using PRIROBEXLibrary.Classes.Matrix;
 namespace A
 {
     /// <summary>
-    /// One candidate of the line-to-cell assignment (XEX.5): a value at a grid cell, the distance of
+    /// One candidate of the line-to-cell assignment (XEX.RatingsAndDistances): a value at a grid cell, the distance of
     /// the cell's point from the line, and the line's element index (JLX.UN).
     /// </summary>
     public class RC
@@ -22,7 +22,7 @@ namespace A
     }
 
     /// <summary>
-    /// Limits.LimitsSelection values. IEX reads the curve-corrected touch value (XEX.3's second
+    /// Limits.LimitsSelection values. IEX reads the curve-corrected touch value (XEX.ElementPatches's second
     /// section) for 1 and the plain field value (the first section) for 2.
     /// </summary>
     public static class LimitsSelection
@@ -32,7 +32,7 @@ namespace A
     }
 
     /// <summary>
-    /// The selectors of XEX.5's queries. An entry's key is its distance, its second key the line
+    /// The selectors of XEX.RatingsAndDistances's queries. An entry's key is its distance, its second key the line
     /// index ("the entry with the smallest key is picked, and ties are broken by the larger second
     /// key"); a distance list is ordered by itself.
     /// </summary>
@@ -55,7 +55,7 @@ namespace A
         public double O(JLX item) => throw new NotSupportedException();
     }
 
-    /// <summary>Shared state of XEX.5's line-to-cell assignment.</summary>
+    /// <summary>Shared state of XEX.RatingsAndDistances's line-to-cell assignment.</summary>
     public class KLX
     {
         /// <summary>The target distance passed in.</summary>

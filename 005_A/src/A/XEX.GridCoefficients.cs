@@ -10,7 +10,7 @@ using ValvoZa.Classes.Support;
 
 namespace A
 {
-    // Moved out of XEX.8.cs unchanged: XEX.8 also holds the bilinear cell coefficients over a three-key
+    // Moved out of XEX.MatrixCoefficients.cs unchanged: XEX.MatrixCoefficients also holds the bilinear cell coefficients over a three-key
     // CompactMatrix (I, IJ, J with the XX.*_SEISM_* quantity keys) that no class of the files has, so that
     // file stays out of the build; these methods need none of it.
     public static partial class XEX

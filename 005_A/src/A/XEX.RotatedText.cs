@@ -18,7 +18,7 @@ namespace A
         }
 
         /// <summary>
-        /// Writes text turned by angle degrees about (x, y), aligned there as asked (XEX.2 writes
+        /// Writes text turned by angle degrees about (x, y), aligned there as asked (XEX.LogGrids writes
         /// the vertical axis titles and labels with -90).
         /// </summary>
         public static void O(System.Drawing.Graphics graphics, int angle, string text, int x, int y, System.Drawing.Font font, System.Drawing.Brush brush, System.Drawing.StringAlignment alignment)

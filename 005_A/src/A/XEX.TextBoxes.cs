@@ -10,7 +10,7 @@ namespace A
     public static partial class XEX
     {
         /// <summary>
-        /// Places the result text boxes of a chart (CEX, before XEX.4's box painter draws them), as
+        /// Places the result text boxes of a chart (CEX, before XEX.ZoneOutlines's box painter draws them), as
         /// the readable WorkBench.UpdateTextBoxes does: each anchor is projected with
         /// ProjectToSection (WorkBench's ProjectPoint, columns 0 and 2) and the box set beside it,
         /// by its orientation or, without one, on the side facing the chart's centre; InVolViz

@@ -52,7 +52,7 @@ namespace A
 
         /// <summary>
         /// The number part of a distribution text box line goes through this with 15 before its type
-        /// is appended (XEX.4); whether it pads, cuts or formats the text to 15 is shown nowhere, so
+        /// is appended (XEX.ZoneOutlines); whether it pads, cuts or formats the text to 15 is shown nowhere, so
         /// it is not supported.
         /// </summary>
         public static string AN(string text, int width)
