@@ -15,7 +15,7 @@ namespace A
     /// <summary>
     /// This class is a maker that splits the selected lines, linear paths and arcs at their midpoints
     /// </summary>
-    internal class MI : ModifyMaker
+    internal class XglSplitHalfMaker : ModifyMaker
     {
         private XglDrawBox drawBox;
 
@@ -24,7 +24,7 @@ namespace A
         /// </summary>
         /// <param name="DrawBox">Used XglDrawBox</param>
         /// <param name="hasSelection">True if the entities are already selected</param>
-        public MI(XglDrawBox DrawBox, bool hasSelection)
+        public XglSplitHalfMaker(XglDrawBox DrawBox, bool hasSelection)
             : base(false, false, null)
         {
             this.drawBox = DrawBox;

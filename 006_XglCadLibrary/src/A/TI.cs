@@ -14,7 +14,7 @@ namespace A
     /// <summary>
     /// This class is a maker that splits an entity with an intersection (one or multiple) of the selected entities
     /// </summary>
-    internal class TI : ModifyMaker
+    internal class XglSplitIntersectionMaker : ModifyMaker
     {
         private XglDrawBox drawBox;
 
@@ -23,7 +23,7 @@ namespace A
         /// </summary>
         /// <param name="DrawBox">Used XglDrawBox</param>
         /// <param name="hasSelection">True if the entities are already selected</param>
-        public TI(XglDrawBox DrawBox, bool hasSelection)
+        public XglSplitIntersectionMaker(XglDrawBox DrawBox, bool hasSelection)
             : base(false, false, null)
         {
             this.drawBox = DrawBox;

@@ -59,10 +59,10 @@ namespace XglCadLibrary.Controls
         public void DrawConnection() => model.Maker.SetMaker(new XglConnectionMaker(box));
 
         /// <summary>Splits the selected curves in half.</summary>
-        public void SplitHalf() => model.Maker.SetMaker(new A.MI(box, model.GetSelected().Count > 0));
+        public void SplitHalf() => model.Maker.SetMaker(new A.XglSplitHalfMaker(box, model.GetSelected().Count > 0));
 
         /// <summary>Splits the selected curves at their intersections.</summary>
-        public void SplitIntersection() => model.Maker.SetMaker(new A.TI(box, model.GetSelected().Count > 0));
+        public void SplitIntersection() => model.Maker.SetMaker(new A.XglSplitIntersectionMaker(box, model.GetSelected().Count > 0));
 
         /// <summary>Reverses the direction of the selected curves.</summary>
         public void Reverse() => model.Maker.SetMaker(new XglReverseMaker(box, model.GetSelected().Count > 0));
