@@ -3,11 +3,6 @@ namespace XglCadLibrary
     // The part's resource table under the other names its callers use; every member is the
     // one of Properties.Resources.
 
-    /// <summary>Texts of the draw box dialogs and messages.</summary>
-    internal class TE : Properties.Resources
-    {
-    }
-
     /// <summary>Texts of the draw box status bar.</summary>
     internal class Labels : Properties.Resources
     {

@@ -386,7 +386,7 @@ namespace XglCadLibrary.Controls
              }
 
              else
-                XglMessageWin.Error( TE.MSG_ShapeError, shape3DForm.Properties.Name );
+                XglMessageWin.Error( Properties.Resources.MSG_ShapeError, shape3DForm.Properties.Name );
           }
 
           if ( OnButtonClick != null )
@@ -402,7 +402,7 @@ namespace XglCadLibrary.Controls
           if ( shapes.Count > 0 )
           {
              // The selection dialog opens with the first shape preselected.
-             var sForm = new Forms.XglSelect3DForm( TE.TXT_EditShape, shapes, shapes[0] );
+             var sForm = new Forms.XglSelect3DForm( Properties.Resources.TXT_EditShape, shapes, shapes[0] );
 
              if ( sForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
              {
@@ -463,7 +463,7 @@ namespace XglCadLibrary.Controls
              this.ValueAdded( shapeNew, ObjectOperations.Modified, null );
           }
           else
-             XglMessageWin.Error( TE.MSG_ShapeError, shapeInfos.Name );
+             XglMessageWin.Error( Properties.Resources.MSG_ShapeError, shapeInfos.Name );
        }
 
        /// <summary></summary>
@@ -473,7 +473,7 @@ namespace XglCadLibrary.Controls
 
           if ( shapes.Count > 0 )
           {
-             var sForm = new Forms.XglSelect3DForm( TE.TXT_DeleteShape, shapes, shapes[0] );
+             var sForm = new Forms.XglSelect3DForm( Properties.Resources.TXT_DeleteShape, shapes, shapes[0] );
 
              if ( sForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
              {
