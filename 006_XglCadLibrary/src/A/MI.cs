@@ -39,7 +39,7 @@ namespace A
             }
             
             this.Status = OperationStatus.SplitHalt;
-            Description = II.TXT_SplitHalt;
+            Description = XglCadLibrary.Properties.Resources.TXT_SplitHalt;
         }
 
         private void AddNewEntityInformation(IXglEntity originalEntity, ICurve first, ICurve second, out List<Entity> splitedEntities)

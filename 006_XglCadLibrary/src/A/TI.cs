@@ -37,7 +37,7 @@ namespace A
             }
             
             this.Status = OperationStatus.SplitIntersection;
-            Description = II.TXT_SplitIntersection;
+            Description = XglCadLibrary.Properties.Resources.TXT_SplitIntersection;
         }
 
         /// <summary>

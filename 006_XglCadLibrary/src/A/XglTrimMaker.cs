@@ -22,7 +22,7 @@ namespace A
             _drawBox = drawBox;
 
             Status = TalsaFen.ModelGl.Makers.OperationStatus.Trim;
-            Description = II.TXT_Trim;
+            Description = XglCadLibrary.Properties.Resources.TXT_Trim;
         }
  
         protected override (List<Entity>, List<Entity>) ModifyEntity(ModelDesign md, EntityProperties p)

@@ -350,7 +350,7 @@ namespace XglCadLibrary.Controls {
 			pb.Id = 9;
 			// Images taken from the resource class are shared instances, unlike the ones loaded
 			// through the resource manager.
-			pb.ImageOptions.Image = A.II.xgl_polyline;
+			pb.ImageOptions.Image = Properties.Resources.xgl_polyline;
 			pb.Name = A.LB.O(10868);
 			pb.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnPolylineClick);
 			//
@@ -359,7 +359,7 @@ namespace XglCadLibrary.Controls {
 			pc.Caption = A.LB.O(10891);
 			pc.CategoryGuid = new Guid(A.LB.O(10568));
 			pc.Id = 11;
-			pc.ImageOptions.Image = A.II.xgl_rectangle;
+			pc.ImageOptions.Image = Properties.Resources.xgl_rectangle;
 			pc.Name = A.LB.O(10910);
 			pc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(JN);
 			//
@@ -368,7 +368,7 @@ namespace XglCadLibrary.Controls {
 			pd.Caption = A.LB.O(10935);
 			pd.CategoryGuid = new Guid(A.LB.O(10568));
 			pd.Id = 110;
-			pd.ImageOptions.Image = A.II.xgl_arc;
+			pd.ImageOptions.Image = Properties.Resources.xgl_arc;
 			pd.Name = A.LB.O(10942);
 			pd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(UN);
 			//
@@ -377,7 +377,7 @@ namespace XglCadLibrary.Controls {
 			pe.Caption = A.LB.O(10955);
 			pe.CategoryGuid = new Guid(A.LB.O(10568));
 			pe.Id = 10;
-			pe.ImageOptions.Image = A.II.xgl_circle;
+			pe.ImageOptions.Image = Properties.Resources.xgl_circle;
 			pe.Name = A.LB.O(10968);
 			pe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(RN);
 			//
@@ -386,7 +386,7 @@ namespace XglCadLibrary.Controls {
 			pf.Caption = A.LB.O(10987);
 			pf.CategoryGuid = new Guid(A.LB.O(10568));
 			pf.Id = 83;
-			pf.ImageOptions.Image = A.II.xgl_rod_16;
+			pf.ImageOptions.Image = Properties.Resources.xgl_rod_16;
 			pf.Name = A.LB.O(11004);
 			// This handler is attached by name to the same method that builds the bars. A click
 			// invokes whatever method carries that name with the click signature.
@@ -410,7 +410,7 @@ namespace XglCadLibrary.Controls {
 			//
 			tw.Caption = A.LB.O(11027);
 			tw.Id = 142;
-			tw.ImageOptions.Image = A.II.xgl_catenary;
+			tw.ImageOptions.Image = Properties.Resources.xgl_catenary;
 			tw.Name = A.LB.O(11044);
 			tw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(IN);
 			//
@@ -418,7 +418,7 @@ namespace XglCadLibrary.Controls {
 			//
 			GF.Caption = A.LB.O(11067);
 			GF.Id = 161;
-			GF.ImageOptions.Image = A.II.EditConn2;
+			GF.ImageOptions.Image = Properties.Resources.EditConn2;
 			GF.Name = A.LB.O(11088);
 			GF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(AF);
 			//
@@ -953,14 +953,14 @@ namespace XglCadLibrary.Controls {
 			//
 			ua.Hint = A.LB.O(15715);
 			ua.Id = 145;
-			ua.ImageOptions.Image = A.II.kml_globe_24;
+			ua.ImageOptions.Image = Properties.Resources.kml_globe_24;
 			ua.Name = A.LB.O(15758);
 			ua.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
 			//
 			// WF
 			//
 			WF.Id = 174;
-			WF.ImageOptions.Image = A.II.ExpCsv_32x32;
+			WF.ImageOptions.Image = Properties.Resources.ExpCsv_32x32;
 			WF.Name = A.LB.O(15787);
 			WF.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
 			WF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonItemClick);
@@ -1006,7 +1006,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ti.Caption = A.LB.O(15310);
 			ti.Id = 129;
-			ti.ImageOptions.Image = A.II.MoveCol_16x16;
+			ti.ImageOptions.Image = Properties.Resources.MoveCol_16x16;
 			ti.Name = A.LB.O(16164);
 			ti.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditMove);
 			//
@@ -1014,7 +1014,7 @@ namespace XglCadLibrary.Controls {
 			//
 			tj.Caption = A.LB.O(3907);
 			tj.Id = 130;
-			tj.ImageOptions.Image = A.II.Copy_16x16;
+			tj.ImageOptions.Image = Properties.Resources.Copy_16x16;
 			tj.Name = A.LB.O(6630);
 			tj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditCopy);
 			//
@@ -1022,7 +1022,7 @@ namespace XglCadLibrary.Controls {
 			//
 			tk.Caption = A.LB.O(10159);
 			tk.Id = 131;
-			tk.ImageOptions.Image = A.II.Rotate2;
+			tk.ImageOptions.Image = Properties.Resources.Rotate2;
 			tk.Name = A.LB.O(16179);
 			tk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditRotate);
 			//
@@ -1030,7 +1030,7 @@ namespace XglCadLibrary.Controls {
 			//
 			tl.Caption = A.LB.O(1445);
 			tl.Id = 132;
-			tl.ImageOptions.Image = A.II.Scale;
+			tl.ImageOptions.Image = Properties.Resources.Scale;
 			tl.Name = A.LB.O(16198);
 			tl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonEditScale);
 			//
@@ -1038,7 +1038,7 @@ namespace XglCadLibrary.Controls {
 			//
 			tm.Caption = A.LB.O(16215);
 			tm.Id = 133;
-			tm.ImageOptions.Image = A.II.Array_16x16;
+			tm.ImageOptions.Image = Properties.Resources.Array_16x16;
 			tm.Name = A.LB.O(16226);
 			tm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(DX);
 			//
@@ -1175,8 +1175,8 @@ namespace XglCadLibrary.Controls {
 			//
 			tz.Caption = A.LB.O(16429);
 			tz.Id = 144;
-			tz.ImageOptions.Image = A.II.cut_16x16;
-			tz.ImageOptions.LargeImage = A.II.cut_32x32;
+			tz.ImageOptions.Image = Properties.Resources.cut_16x16;
+			tz.ImageOptions.LargeImage = Properties.Resources.cut_32x32;
 			tz.Name = A.LB.O(16438);
 			tz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonTrimPart);
 			//
@@ -1184,7 +1184,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ty.Caption = A.LB.O(16453);
 			ty.Id = 143;
-			ty.ImageOptions.Image = A.II.xgl_chamfer;
+			ty.ImageOptions.Image = Properties.Resources.xgl_chamfer;
 			ty.Name = A.LB.O(16466);
 			ty.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonAdjust);
 			//
@@ -1192,7 +1192,7 @@ namespace XglCadLibrary.Controls {
 			//
 			uc.Caption = A.LB.O(1125);
 			uc.Id = 147;
-			uc.ImageOptions.Image = A.II.Extend;
+			uc.ImageOptions.Image = Properties.Resources.Extend;
 			uc.Name = A.LB.O(16485);
 			uc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonExtend);
 			//
@@ -1200,7 +1200,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ue.Caption = A.LB.O(16504);
 			ue.Id = 149;
-			ue.ImageOptions.Image = A.II.SplitHalf;
+			ue.ImageOptions.Image = Properties.Resources.SplitHalf;
 			ue.Name = A.LB.O(16533);
 			ue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(RX);
 			//
@@ -1208,7 +1208,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ud.Caption = A.LB.O(16558);
 			ud.Id = 148;
-			ud.ImageOptions.Image = A.II.SplitInt;
+			ud.ImageOptions.Image = Properties.Resources.SplitInt;
 			ud.Name = A.LB.O(16605);
 			ud.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(UX);
 			//
@@ -1216,7 +1216,7 @@ namespace XglCadLibrary.Controls {
 			//
 			uf.Caption = A.LB.O(16646);
 			uf.Id = 150;
-			uf.ImageOptions.Image = A.II.Convert_16x16;
+			uf.ImageOptions.Image = Properties.Resources.Convert_16x16;
 			uf.Name = A.LB.O(16685);
 			uf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(VX);
 			//
@@ -1224,7 +1224,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ug.Caption = A.LB.O(16706);
 			ug.Id = 151;
-			ug.ImageOptions.Image = A.II.Round;
+			ug.ImageOptions.Image = Properties.Resources.Round;
 			ug.Name = A.LB.O(16731);
 			ug.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonFillet);
 			//
@@ -1232,7 +1232,7 @@ namespace XglCadLibrary.Controls {
 			//
 			uh.Caption = A.LB.O(980);
 			uh.Id = 152;
-			uh.ImageOptions.Image = A.II.Chamfer;
+			uh.ImageOptions.Image = Properties.Resources.Chamfer;
 			uh.Name = A.LB.O(16750);
 			uh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonChamfer);
 			//
@@ -1240,7 +1240,7 @@ namespace XglCadLibrary.Controls {
 			//
 			ub.Caption = A.LB.O(16771);
 			ub.Id = 146;
-			ub.ImageOptions.Image = A.II.offset_16;
+			ub.ImageOptions.Image = Properties.Resources.offset_16;
 			ub.Name = A.LB.O(16784);
 			ub.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnButtonOffset);
 			//
@@ -1293,7 +1293,7 @@ namespace XglCadLibrary.Controls {
 			// HF
 			//
 			HF.Id = 188;
-			HF.ImageOptions.Image = A.II.MoveCol_16x16;
+			HF.ImageOptions.Image = Properties.Resources.MoveCol_16x16;
 			HF.Name = A.LB.O(17314);
 			HF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnCopyMoveClick);
 			//

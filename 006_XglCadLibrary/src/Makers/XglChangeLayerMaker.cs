@@ -27,7 +27,7 @@ namespace XglCadLibrary.Makers
             InSession = onSelected ? new InputSession(InputSession.InputParamsType.Null)
                                    : new InputSession(InputSession.InputParamsType.Entity);
             Status = OperationStatus.SelectEntity;
-            Description = A.II.TXT_ChangeLayer;
+            Description = Properties.Resources.TXT_ChangeLayer;
         }
 
         public (List<Entity>, List<Entity>) ChangeLayer(ModelDesign md, EntityProperties p)

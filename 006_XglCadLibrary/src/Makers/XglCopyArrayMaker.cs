@@ -29,7 +29,7 @@ namespace XglCadLibrary.Makers
                 InputSession.InputParamsType.ScreenPoint
             }));
             base.Status = OperationStatus.CopyArray;
-            base.Description = A.II.TXT_CopyArray;
+            base.Description = Properties.Resources.TXT_CopyArray;
         }
         private List<Entity> TransformCopies(List<Entity> entities, Transformation transformation)
         {

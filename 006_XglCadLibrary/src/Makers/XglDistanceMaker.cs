@@ -27,7 +27,7 @@ namespace XglCadLibrary.Makers
         {
             this.drawBox = drawBox;
             base.Status = OperationStatus.Distance;
-            base.Description = A.II.TXT_Distance;
+            base.Description = Properties.Resources.TXT_Distance;
         }
         public override void Reset()
         {

@@ -26,7 +26,7 @@ namespace XglCadLibrary.Makers
                 InputSession.InputParamsType.ScreenPoint
             }));
             base.Status = OperationStatus.ExplodePolyline;
-            base.Description = A.II.TXT_ExplodePolyline;
+            base.Description = Properties.Resources.TXT_ExplodePolyline;
         }
 
         private (List<Entity>, List<Entity>) ExplodePolylines(ModelDesign model)

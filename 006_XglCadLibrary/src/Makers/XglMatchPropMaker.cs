@@ -33,7 +33,7 @@ namespace XglCadLibrary.Makers
 
             InSession.SessionName = "matchprop";
             Status = OperationStatus.SelectEntity;
-            Description = A.II.TXT_MatchProp;
+            Description = Properties.Resources.TXT_MatchProp;
             _drawBox = drawBox;
         }
 

@@ -34,7 +34,7 @@ namespace XglCadLibrary.Makers
             this.drawBox = drawBox;
             this.type = type;
             Status = OperationStatus.Symbol;
-            Description = II.TXT_Symbol;
+            Description = Properties.Resources.TXT_Symbol;
 
         }
 

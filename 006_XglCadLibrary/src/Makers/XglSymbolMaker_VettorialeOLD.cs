@@ -42,7 +42,7 @@ namespace XglCadLibrary.Makers
             _type = type;
 
             Status = OperationStatus.Symbol;
-            Description = A.II.TXT_Symbol;
+            Description = Properties.Resources.TXT_Symbol;
         }
         #endregion Constructors
 

@@ -25,7 +25,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             this.drawBox = drawBox;
             Status = OperationStatus.IN_PROGRESS_INFO_ONLY;            
 
-            Description = II.TXT_Connection;
+            Description = Properties.Resources.TXT_Connection;
 
             ShowInfo();
         }

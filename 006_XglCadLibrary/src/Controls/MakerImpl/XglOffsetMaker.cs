@@ -26,7 +26,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             XglGlobalVars.CurrentInput = InputBoxValues.Offset;
             Status = OperationStatus.IN_PROGRESS_ADD_END;
 
-            string descrInfo = drawBox.Language?.RetString(II.TXT_Offset);
+            string descrInfo = drawBox.Language?.RetString(Properties.Resources.TXT_Offset);
 
             if (!string.IsNullOrEmpty(descrInfo))
             {

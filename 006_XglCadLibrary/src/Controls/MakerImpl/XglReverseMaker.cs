@@ -28,7 +28,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             InSession = (useSelection) ? new TalsaFen.ModelGl.InputSession(new TalsaFen.ModelGl.InputSession.InputParamsType[1]) : new TalsaFen.ModelGl.InputSession(TalsaFen.ModelGl.InputSession.InputParamsType.IsReversed);
             Status = OperationStatus.IN_PROGRESS_MODIFY;
 
-            Description = II.TXT_Reverse;
+            Description = Properties.Resources.TXT_Reverse;
         }
 
         public (List<Entity> Old, List<Entity> New) ReverseSelected(ModelDesign md)

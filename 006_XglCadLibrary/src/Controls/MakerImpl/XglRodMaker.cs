@@ -43,7 +43,7 @@ namespace XglCadLibrary.Controls.MakerImpl
 
             Status = OperationStatus.IN_PROGRESS_VERTICALLINE;
 
-            string[] values = drawBox.Language.RetString(II.TXT_VERTICALLINE).Split('|');
+            string[] values = drawBox.Language.RetString(Properties.Resources.TXT_VERTICALLINE).Split('|');
             if (values != null && values.Length > 0)
             {
                 Description = values[0];
