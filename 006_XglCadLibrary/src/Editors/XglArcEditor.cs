@@ -29,8 +29,8 @@ namespace XglCadLibrary.Editors
 		{
 			// Grip match tolerance; a point farther than this from all three grips restarts no
 			// maker.
-			double num = 1E-05;
-			if (pt.DistanceTo((EditedEntity as Arc).MidPoint) < num)
+			double tolerance = 1E-05;
+			if (pt.DistanceTo((EditedEntity as Arc).MidPoint) < tolerance)
 			{
 				// Mid grip dragged: start and end stay fixed and the arc is redrawn through them.
 				md.Maker.SetMaker(new XglArcMaker(dbox, false, ArcMaker.MakeType.ArcCenter)
@@ -43,7 +43,7 @@ namespace XglCadLibrary.Editors
 					(EditedEntity as Arc).EndPoint
 				});
 			}
-			else if (pt.DistanceTo((EditedEntity as Arc).EndPoint) < num)
+			else if (pt.DistanceTo((EditedEntity as Arc).EndPoint) < tolerance)
 			{
 				md.Maker.SetMaker(new XglArcMaker(dbox, false, ArcMaker.MakeType.ArcEnd)
 				{
@@ -55,7 +55,7 @@ namespace XglCadLibrary.Editors
 					(EditedEntity as Arc).MidPoint
 				});
 			}
-			else if (pt.DistanceTo((EditedEntity as Arc).StartPoint) < num)
+			else if (pt.DistanceTo((EditedEntity as Arc).StartPoint) < tolerance)
 			{
 				// Start grip dragged: the end point is passed first, so the maker drives in
 				// reverse from it.

@@ -28,19 +28,19 @@ namespace XglCadLibrary.Editors
 		/// </summary>
 		private Point3D FarthestPoint(List<Point3D> points, Point3D reference)
 		{
-			double num = reference.DistanceTo(points[0]);
-			int num2 = 0;
-			int num3 = 1;
-			while (num3 < Enumerable.Count(points))
+			double maxDistance = reference.DistanceTo(points[0]);
+			int farthestIndex = 0;
+			int i = 1;
+			while (i < Enumerable.Count(points))
 			{
-				if (reference.DistanceTo(points[num3]) > num)
+				if (reference.DistanceTo(points[i]) > maxDistance)
 				{
-					num = reference.DistanceTo(points[num3]);
-					num2 = num3;
+					maxDistance = reference.DistanceTo(points[i]);
+					farthestIndex = i;
 				}
-				num3++;
+				i++;
 			}
-			return points[num2];
+			return points[farthestIndex];
 		}
 
 		/// <summary>
@@ -51,14 +51,14 @@ namespace XglCadLibrary.Editors
 		{
 			int point_index = -1;
 			List<Point3D> list = NotEditedPoints(pt, out point_index);
-			Point3D point3D = FarthestPoint(list, pt);
+			Point3D farthest = FarthestPoint(list, pt);
 			md.Maker.SetMaker(new XglRectangleMaker(dbox, false, true, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = base.EditedEntity
 			}, new List<Point3D>
 			{
-				point3D
+				farthest
 			});
 		}
 	}

@@ -26,8 +26,8 @@ namespace XglCadLibrary.Editors
 		{
 			int point_index = -1;
 			List<Point3D> list = NotEditedPoints(pt, out point_index);
-			List<Point3D> list2 = EditPoints();
-			md.Maker.SetMaker(new XglRodMaker(dbox, list2, pt, point_index)
+			List<Point3D> editPoints = EditPoints();
+			md.Maker.SetMaker(new XglRodMaker(dbox, editPoints, pt, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity

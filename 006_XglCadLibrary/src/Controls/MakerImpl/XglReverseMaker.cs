@@ -34,21 +34,21 @@ namespace XglCadLibrary.Controls.MakerImpl
         public (List<Entity> Old, List<Entity> New) ReverseSelected(ModelDesign md)
         {
             List<Entity> entities = md.GetSelected();
-            List<Entity> list = new List<Entity>();
-            List<Entity> list2 = new List<Entity>();
+            List<Entity> reversed = new List<Entity>();
+            List<Entity> originals = new List<Entity>();
             foreach (Entity selectedItem in entities)
             {
-                list2.Add(selectedItem);
+                originals.Add(selectedItem);
                 // Clones are reversed so the selected entities stay unchanged until the
                 // replacement is accepted; each selected entity must be both an ICurve and an
                 // IXglEntity.
                 Entity item = (Entity)selectedItem.Clone();
                 (item as ICurve).Reverse();
                 (item as IXglEntity).SourceID = (selectedItem as IXglEntity).SourceID;
-                list.Add(item);
+                reversed.Add(item);
             }
 
-            return (list2, list);
+            return (originals, reversed);
         }
 
         protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
