@@ -111,8 +111,8 @@ namespace TalsaFen.ModelGl.Makers
                 {
                     // The starting best distance is int.MaxValue so the first non-null candidate
                     // always replaces it.
-                    double num = int.MaxValue;
-                    int num2 = 0;
+                    double bestDistance = int.MaxValue;
+                    int bestIndex = 0;
                     for (int i = 0; i < linesTangentToTwoCircles.Length; i++)
                     {
                         if ((object)linesTangentToTwoCircles[i] != null)
@@ -120,17 +120,17 @@ namespace TalsaFen.ModelGl.Makers
                             Segment3D segment3D = new Segment3D(linesTangentToTwoCircles[i].StartPoint, linesTangentToTwoCircles[i].EndPoint);
                             // Summing the distances from both pick points selects the tangent
                             // lying nearest to where each circle was clicked.
-                            double num3 = firstPick.DistanceTo(segment3D) + secondPick.DistanceTo(segment3D);
-                            if (num3 < num)
+                            double distance = firstPick.DistanceTo(segment3D) + secondPick.DistanceTo(segment3D);
+                            if (distance < bestDistance)
                             {
-                                num2 = i;
-                                num = num3;
+                                bestIndex = i;
+                                bestDistance = distance;
                             }
                         }
                     }
                     // If every candidate is null, index 0 stays chosen and reading its points
                     // throws.
-                    entity = new Line(linesTangentToTwoCircles[num2].StartPoint, linesTangentToTwoCircles[num2].EndPoint);
+                    entity = new Line(linesTangentToTwoCircles[bestIndex].StartPoint, linesTangentToTwoCircles[bestIndex].EndPoint);
                 }
             }
             return entity;
@@ -145,23 +145,23 @@ namespace TalsaFen.ModelGl.Makers
             Line[] linesTangentToCircleFromPoint = Utility.GetLinesTangentToCircleFromPoint(circle, fromPoint);
             if (linesTangentToCircleFromPoint.Length != 0)
             {
-                double num = int.MaxValue;
-                int num2 = 0;
+                double bestDistance = int.MaxValue;
+                int bestIndex = 0;
                 for (int i = 0; i < linesTangentToCircleFromPoint.Length; i++)
                 {
                     if ((object)linesTangentToCircleFromPoint[i] != null)
                     {
-                        double num3 = pick.DistanceTo(new Segment3D(linesTangentToCircleFromPoint[i].StartPoint, linesTangentToCircleFromPoint[i].EndPoint));
-                        if (num3 < num)
+                        double distance = pick.DistanceTo(new Segment3D(linesTangentToCircleFromPoint[i].StartPoint, linesTangentToCircleFromPoint[i].EndPoint));
+                        if (distance < bestDistance)
                         {
-                            num2 = i;
-                            num = num3;
+                            bestIndex = i;
+                            bestDistance = distance;
                         }
                     }
                 }
                 // The candidate closest to the pick point on the circle wins, choosing between the
                 // two tangents from an outside point.
-                entity = new Line(linesTangentToCircleFromPoint[num2].StartPoint, linesTangentToCircleFromPoint[num2].EndPoint);
+                entity = new Line(linesTangentToCircleFromPoint[bestIndex].StartPoint, linesTangentToCircleFromPoint[bestIndex].EndPoint);
             }
             return entity;
         }

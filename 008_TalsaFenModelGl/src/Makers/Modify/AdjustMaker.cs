@@ -74,27 +74,27 @@ namespace TalsaFen.ModelGl.Makers.Modify
 		/// </summary>
 		public static (List<Entity> toRemove, List<Entity> toAdd) AdjustEntities(Entity firstEntity, Point3D firstPt, Entity secondEntity, Point3D secondPt, bool first, bool applySwap = true)
 		{
-			List<Entity> empty = new List<Entity>();
+			List<Entity> toRemove = new List<Entity>();
 			List<Entity> toAdd = new List<Entity>();
-			List<Entity> toAdd2 = new List<Entity>();
+			List<Entity> reversed = new List<Entity>();
 			if (firstEntity != null)
 				if (secondEntity != null)
 					if (firstEntity is ICurve && secondEntity is ICurve && firstEntity != secondEntity)
 					{
-						empty.Add(firstEntity);
+						toRemove.Add(firstEntity);
 						// With first set the second curve stays in the model, so it is not
 						// removed.
 						if (!first)
-							empty.Add(secondEntity);
+							toRemove.Add(secondEntity);
 						if (Utility.Intersection(firstEntity as ICurve, secondEntity as ICurve).Length == 0)
 						{
 							// With no intersection, first try extending the second curve toward
 							// the first; if that gives nothing, extend the first toward the second
 							// instead.
-							var (item, list3) = ExtendMaker.ExtendEntity(secondEntity, firstEntity, firstPt);
-							if (list3.Count == 0)
+							var (item, extended) = ExtendMaker.ExtendEntity(secondEntity, firstEntity, firstPt);
+							if (extended.Count == 0)
 							{
-								(item, list3) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
+								(item, extended) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
 								// After the fallback the extended curve is the old first one, so
 								// the roles and pick points are swapped to keep "firstEntity" as
 								// the extended one.
@@ -108,25 +108,25 @@ namespace TalsaFen.ModelGl.Makers.Modify
 									firstPt = point3D;
 								}
 							}
-							if (list3.Count > 0)
-								if (Utility.Intersection(list3[0] as ICurve, secondEntity as ICurve).Length != 0)
+							if (extended.Count > 0)
+								if (Utility.Intersection(extended[0] as ICurve, secondEntity as ICurve).Length != 0)
 								{
-									toAdd.Add(list3[0]);
+									toAdd.Add(extended[0]);
 									if (!first)
-										toAdd.AddRange(TrimAtIntersection(secondEntity as ICurve, list3[0] as ICurve, secondPt));
+										toAdd.AddRange(TrimAtIntersection(secondEntity as ICurve, extended[0] as ICurve, secondPt));
 								}
 								else
 								{
-									var (item2, list5) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
-									if (list5.Count > 0)
+									var (item2, otherExtended) = ExtendMaker.ExtendEntity(firstEntity, secondEntity, secondPt);
+									if (otherExtended.Count > 0)
 									{
-										List<Entity> list6 = TrimAtIntersection(firstEntity as ICurve, list5[0] as ICurve, firstPt);
-										if (list6.Count > 0)
-											toAdd.AddRange(list6);
+										List<Entity> trimmedFirst = TrimAtIntersection(firstEntity as ICurve, otherExtended[0] as ICurve, firstPt);
+										if (trimmedFirst.Count > 0)
+											toAdd.AddRange(trimmedFirst);
 										else
-											toAdd.Add(list3[0]);
+											toAdd.Add(extended[0]);
 										if (!first)
-											toAdd.Add(list5[0]);
+											toAdd.Add(otherExtended[0]);
 									}
 								}
 						}
@@ -135,32 +135,32 @@ namespace TalsaFen.ModelGl.Makers.Modify
 							// The curves already cross, so each is only trimmed at the crossing on
 							// the picked side; if trimming yields nothing, an unchanged copy
 							// stands in so the count stays the same.
-							List<Entity> list7 = TrimAtIntersection(firstEntity as ICurve, secondEntity as ICurve, firstPt);
-							if (list7.Count > 0)
-								toAdd.AddRange(list7);
+							List<Entity> trimmed = TrimAtIntersection(firstEntity as ICurve, secondEntity as ICurve, firstPt);
+							if (trimmed.Count > 0)
+								toAdd.AddRange(trimmed);
 							else
 								toAdd.Add(firstEntity.Clone() as Entity);
 							if (!first)
 							{
-								list7 = TrimAtIntersection(secondEntity as ICurve, firstEntity as ICurve, secondPt);
-								if (list7.Count > 0)
-									toAdd.AddRange(list7);
+								trimmed = TrimAtIntersection(secondEntity as ICurve, firstEntity as ICurve, secondPt);
+								if (trimmed.Count > 0)
+									toAdd.AddRange(trimmed);
 								else
 									toAdd.Add(secondEntity.Clone() as Entity);
 							}
 						}
 						if (toAdd.Count == 0)
-							empty.Clear();
+							toRemove.Clear();
 					}
 			if (applySwap)
 			{
-				for (int num = toAdd.Count - 1; num >= 0; num--)
+				for (int i = toAdd.Count - 1; i >= 0; i--)
 				{
-					toAdd2.Add(toAdd[num]);
+					reversed.Add(toAdd[i]);
 				}
-				return (empty, toAdd2);
+				return (toRemove, reversed);
 			}
-			return (empty, toAdd);
+			return (toRemove, toAdd);
 		}
 
 		/// <summary>
@@ -169,23 +169,23 @@ namespace TalsaFen.ModelGl.Makers.Modify
 		/// </summary>
 		private static List<Entity> TrimAtIntersection(ICurve curve, ICurve other, Point3D pickPoint)
 		{
-			List<Entity> list = new List<Entity>();
-			Point3D[] array = Utility.Intersection(curve, other);
-			List<Point3D> list2 = new List<Point3D>();
-			for (int i = 0; i < array.Length; i++)
+			List<Entity> piece = new List<Entity>();
+			Point3D[] intersections = Utility.Intersection(curve, other);
+			List<Point3D> intersectionList = new List<Point3D>();
+			for (int i = 0; i < intersections.Length; i++)
 			{
-				list2.Add(array[i]);
+				intersectionList.Add(intersections[i]);
 			}
-			(List<Point3D>, int) tuple = TrimPartMaker.SplitNearestEnd(curve, list2, pickPoint);
-			List<Point3D> item = tuple.Item1;
-			int item2 = tuple.Item2;
-			if (curve.SplitBy(item, out var results))
+			(List<Point3D>, int) tuple = TrimPartMaker.SplitNearestEnd(curve, intersectionList, pickPoint);
+			List<Point3D> splitPoints = tuple.Item1;
+			int pieceIndex = tuple.Item2;
+			if (curve.SplitBy(splitPoints, out var results))
 			{
 				for (int j = 0; j < results.Count(); j++)
-					if (j == item2)
-						list.Add(results[j] as Entity);
+					if (j == pieceIndex)
+						piece.Add(results[j] as Entity);
 			}
-			return list;
+			return piece;
 		}
 
 		/// <summary>

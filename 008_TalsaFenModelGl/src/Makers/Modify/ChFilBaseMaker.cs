@@ -120,8 +120,8 @@ namespace TalsaFen.ModelGl.Makers.Modify
 			{
 				// Centers a square pick box on the mouse; with a box size of 5 the half width is
 				// 2.
-				int num = (md.PickBoxSize - 1) / 2;
-				Rectangle pickArea = new Rectangle(md.MouseLocation.X - num, md.MouseLocation.Y - num, md.PickBoxSize, md.PickBoxSize);
+				int halfSize = (md.PickBoxSize - 1) / 2;
+				Rectangle pickArea = new Rectangle(md.MouseLocation.X - halfSize, md.MouseLocation.Y - halfSize, md.PickBoxSize, md.PickBoxSize);
 				md.GetCrossingEntities(pickArea, true, out var indices, true);
 				// Previews only when exactly one entity is under the cursor, so overlapping
 				// candidates show nothing.

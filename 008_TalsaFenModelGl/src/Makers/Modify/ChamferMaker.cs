@@ -25,49 +25,49 @@ namespace TalsaFen.ModelGl.Makers.Modify
 
 		private static (List<Entity> toRemove, List<Entity> toAdd) ChamferEntities(Entity firstEntity, Point3D firstPt, Entity secondEntity, Point3D secondPt, double length)
 		{
-			List<Entity> list = new List<Entity>();
-			List<Entity> list2 = new List<Entity>();
+			List<Entity> toRemove = new List<Entity>();
+			List<Entity> toAdd = new List<Entity>();
 			if (firstEntity is ICurve && secondEntity is ICurve && firstEntity != secondEntity)
 			{
 				// Clones are adjusted so the picked entities stay unchanged until the result is
 				// applied.
 				Entity entity = firstEntity.Clone() as Entity;
 				Entity entity2 = secondEntity.Clone() as Entity;
-				var (item, list3) = AdjustMaker.AdjustEntities(entity, firstPt, entity2, secondPt, false, false);
+				var (item, adjusted) = AdjustMaker.AdjustEntities(entity, firstPt, entity2, secondPt, false, false);
 				// A chamfer needs both adjusted curves; any other result leaves both lists empty.
-				if (list3.Count == 2 && list3[0] is ICurve && list3[1] is ICurve)
+				if (adjusted.Count == 2 && adjusted[0] is ICurve && adjusted[1] is ICurve)
 				{
 					// The four calls try every combination of the two flipping flags in turn and
 					// keep the first that succeeds.
-					if (Curve.Chamfer(list3[0] as ICurve, list3[1] as ICurve, length, false, false, true, true, out Line item2))
+					if (Curve.Chamfer(adjusted[0] as ICurve, adjusted[1] as ICurve, length, false, false, true, true, out Line chamferLine))
 					{
-						list2.Add(item2);
+						toAdd.Add(chamferLine);
 					}
-					else if (Curve.Chamfer(list3[0] as ICurve, list3[1] as ICurve, length, false, true, true, true, out item2))
+					else if (Curve.Chamfer(adjusted[0] as ICurve, adjusted[1] as ICurve, length, false, true, true, true, out chamferLine))
 					{
-						list2.Add(item2);
+						toAdd.Add(chamferLine);
 					}
-					else if (Curve.Chamfer(list3[0] as ICurve, list3[1] as ICurve, length, true, false, true, true, out item2))
+					else if (Curve.Chamfer(adjusted[0] as ICurve, adjusted[1] as ICurve, length, true, false, true, true, out chamferLine))
 					{
-						list2.Add(item2);
+						toAdd.Add(chamferLine);
 					}
-					else if (Curve.Chamfer(list3[0] as ICurve, list3[1] as ICurve, length, true, true, true, true, out item2))
+					else if (Curve.Chamfer(adjusted[0] as ICurve, adjusted[1] as ICurve, length, true, true, true, true, out chamferLine))
 					{
-						list2.Add(item2);
+						toAdd.Add(chamferLine);
 					}
 					else
 					{
-						return (list, list2);
+						return (toRemove, toAdd);
 					}
 					// Output order is chamfer line, then first and second curve;
 					// SetModifyProperties relies on this order of three.
-					list2.Add(list3[0]);
-					list2.Add(list3[1]);
-					list.Add(firstEntity);
-					list.Add(secondEntity);
+					toAdd.Add(adjusted[0]);
+					toAdd.Add(adjusted[1]);
+					toRemove.Add(firstEntity);
+					toRemove.Add(secondEntity);
 				}
 			}
-			return (list, list2);
+			return (toRemove, toAdd);
 		}
 	}
 }
