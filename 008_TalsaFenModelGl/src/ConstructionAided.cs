@@ -389,7 +389,7 @@ namespace TalsaFen.ModelGl
             return consArgu;
         }
         // Key down event
-        private void Model_OnKeyDown(object O, KeyEventArgs AN)
+        private void Model_OnKeyDown(object sender, KeyEventArgs e)
         {
             if (Enable == false)
                 return;
@@ -403,58 +403,58 @@ namespace TalsaFen.ModelGl
             else if (separator == StringTable.Get(4)) localDecimalSeparator = Keys.OemPeriod;
             if (!LockTab)
             {
-                if (AN.KeyCode == Keys.Tab)
+                if (e.KeyCode == Keys.Tab)
                 {
                     // Leaving a field by Tab clears its lock, so the value follows the mouse
                     // again.
                     if(_PolarDim[_AreaCursor].IsLocked)
                         _PolarDim[_AreaCursor].IsLocked = false;
                     int answer = NextArea();
-                    AN.Handled = true;
+                    e.Handled = true;
                     return;
                 }
             }
             if(!LockType)
             {
-                if(AN.KeyCode == Keys.Up || AN.KeyCode == Keys.Down)
+                if(e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
                 {
-                    SwitchActiveType(AN.KeyCode == Keys.Up);
-                    AN.Handled = true;
+                    SwitchActiveType(e.KeyCode == Keys.Up);
+                    e.Handled = true;
                     return;
                 }
             }
-            if (AN.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 InputValues();
-                AN.Handled = true;
+                e.Handled = true;
                 return;
             }
-            else if ((AN.KeyCode >= Keys.D0 && AN.KeyCode <= Keys.D9) ||
-              AN.KeyCode == Keys.Subtract ||
-              AN.KeyCode == Keys.Add ||
-              AN.KeyCode == localDecimalSeparator)
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) ||
+              e.KeyCode == Keys.Subtract ||
+              e.KeyCode == Keys.Add ||
+              e.KeyCode == localDecimalSeparator)
             {
                 string loLoad = "";
-                if (AN.KeyCode == Keys.Subtract) loLoad = StringTable.Get(7);
-                else if (AN.KeyCode == Keys.Add) loLoad = StringTable.Get(10);
-                else if (AN.KeyCode == Keys.Oemcomma) loLoad = StringTable.Get(1);
-                else if (AN.KeyCode == Keys.OemPeriod) loLoad = StringTable.Get(4);
-                else loLoad = new KeysConverter().ConvertToString(AN.KeyCode);
+                if (e.KeyCode == Keys.Subtract) loLoad = StringTable.Get(7);
+                else if (e.KeyCode == Keys.Add) loLoad = StringTable.Get(10);
+                else if (e.KeyCode == Keys.Oemcomma) loLoad = StringTable.Get(1);
+                else if (e.KeyCode == Keys.OemPeriod) loLoad = StringTable.Get(4);
+                else loLoad = new KeysConverter().ConvertToString(e.KeyCode);
                 editBox.InputElement(loLoad);
                 // Mouse events stay off while typing so the live values do not change under the
                 // typed text. The edit-box handlers turn them back on.
                 Model.EnableMouseEvents = false;
-                AN.Handled = true;
+                e.Handled = true;
                 return;
             }
-            else if (AN.KeyCode >= Keys.NumPad0 && AN.KeyCode <= Keys.NumPad9)
+            else if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
             {
-                string num = AN.KeyCode.ToString();
+                string digit = e.KeyCode.ToString();
                 // Keys.NumPadN names are "NumPad" plus a digit, so index 6 is the digit.
-                num = num.TrimEnd().Substring(6, 1);
-                editBox.InputElement(num);
+                digit = digit.TrimEnd().Substring(6, 1);
+                editBox.InputElement(digit);
                 Model.EnableMouseEvents = false;
-                AN.Handled = true;
+                e.Handled = true;
                 return;
             }
         }
@@ -486,7 +486,7 @@ namespace TalsaFen.ModelGl
         }
 
         // Camera move begins, hide
-        private void Model_CameraMoveBegin(object O, CameraMoveEventArgs AN)
+        private void Model_CameraMoveBegin(object sender, CameraMoveEventArgs e)
         {
             if (Enable)
             {
@@ -495,7 +495,7 @@ namespace TalsaFen.ModelGl
             }
         }
         // Camera move ends, show
-        private void Model_CameraMoveEnd(object O, CameraMoveEventArgs AN)
+        private void Model_CameraMoveEnd(object sender, CameraMoveEventArgs e)
         {
             if (Enable)
             {
@@ -506,9 +506,9 @@ namespace TalsaFen.ModelGl
         /// <summary>
         /// Commit handler: it applies the typed text and then places the point at once.
         /// </summary>
-        private void NextX_CoordBox(object O, EventArgs AN)
+        private void NextX_CoordBox(object sender, EventArgs e)
         {
-            (O as EditBox).Visibility();
+            (sender as EditBox).Visibility();
             Model.EnableMouseEvents = true;
             Unlocked_LostFocus();
             InputValues();
@@ -517,9 +517,9 @@ namespace TalsaFen.ModelGl
         /// <summary>
         /// Only restores mouse events. Text is not applied when focus is lost.
         /// </summary>
-        private void NextY_CoordBox(object O, EventArgs AN) 
+        private void NextY_CoordBox(object sender, EventArgs e) 
         {
-            (O as EditBox).Visibility();
+            (sender as EditBox).Visibility();
             Model.EnableMouseEvents = true;
             Model.Refresh();
         }
@@ -527,9 +527,9 @@ namespace TalsaFen.ModelGl
         /// Tab inside the box applies the value and moves to the other field without placing the
         /// point.
         /// </summary>
-        private void UltimaAction_Console(object O, EventArgs AN)
+        private void UltimaAction_Console(object sender, EventArgs e)
         {
-            (O as EditBox).Visibility();
+            (sender as EditBox).Visibility();
             Model.EnableMouseEvents = true;
             this.Unlocked_LostFocus();
             int i = NextArea();
@@ -601,19 +601,19 @@ namespace TalsaFen.ModelGl
                 { new Point(0, 0), new Point(viewport.ParentFrameLayout.Width, viewport.ParentFrameLayout.Height) }, viewport.ParentFrameLayout.WorkPlane);
                 // The label offset is 1.4% of the visible diagonal on the work plane, so the
                 // spacing keeps the same screen size at any zoom.
-                double num = 1.4e-2 * Point3D.Distance(extents[0], extents[1]);
+                double labelOffset = 1.4e-2 * Point3D.Distance(extents[0], extents[1]);
                 var position1 = Point3D.MidPoint(StartPoint, _EndPoint3D);
                 // The perpendicular to the segment within the plane pushes the length label to one
                 // side of the line.
-                var vector2 = Vector3D.Cross(viewport.ParentFrameLayout.WorkPlane.AxisZ, new Vector3D(StartPoint, _EndPoint3D));
-                var flag = vector2.Normalize();
-                position1 = viewport.WorldToScreen(position1 + 2 * num * vector2);
+                var perpendicular = Vector3D.Cross(viewport.ParentFrameLayout.WorkPlane.AxisZ, new Vector3D(StartPoint, _EndPoint3D));
+                var flag = perpendicular.Normalize();
+                position1 = viewport.WorldToScreen(position1 + 2 * labelOffset * perpendicular);
                 vector.Normalize();
                 // The angle label sits along the bisector of the X axis and the segment, just
                 // beyond the segment's length.
-                var vector3 = viewport.ParentFrameLayout.WorkPlane.AxisX + vector;
-                var flag2 = vector3.Normalize();
-                var point6 = viewport.WorldToScreen(StartPoint + (num + length) * vector3);
+                var bisector = viewport.ParentFrameLayout.WorkPlane.AxisX + vector;
+                var flag2 = bisector.Normalize();
+                var point6 = viewport.WorldToScreen(StartPoint + (labelOffset + length) * bisector);
                 var point9 = new Point((int)position1.X, (int)position1.Y);
                 var point10 = new Point((int)position1.X, (int)(Model.Height - position1.Y));
                 var point17 = new Point((int)point6.X, (int)point6.Y);
