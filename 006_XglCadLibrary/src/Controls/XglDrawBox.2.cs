@@ -170,42 +170,42 @@ namespace XglCadLibrary.Controls
        }
 
        /// <summary></summary>
-       void OnButtonCopyHighlight(object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonCopyHighlight(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).CopyHighlight();
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
        }
 
        /// <summary></summary>
-       void OnButtonOffset(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonOffset(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).Offset( true );
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
        }
 
-       void OnButtonCreatePath(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonCreatePath(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           if (OnButtonClick != null)
-            OnButtonClick( O, e );
+            OnButtonClick( sender, e );
        }
 
        /// <summary></summary>
-       void OnButtonAdjust(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonAdjust(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).Adjust( true );
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
       }
 
        /// <summary></summary>

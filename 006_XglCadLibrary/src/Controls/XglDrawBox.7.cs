@@ -361,7 +361,7 @@ namespace XglCadLibrary.Controls {
 			pc.Id = 11;
 			pc.ImageOptions.Image = Properties.Resources.xgl_rectangle;
 			pc.Name = A.LB.O(10910);
-			pc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(JN);
+			pc.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnRectangleClick);
 			//
 			// pd
 			//
@@ -370,7 +370,7 @@ namespace XglCadLibrary.Controls {
 			pd.Id = 110;
 			pd.ImageOptions.Image = Properties.Resources.xgl_arc;
 			pd.Name = A.LB.O(10942);
-			pd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(UN);
+			pd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnArcClick);
 			//
 			// pe
 			//
@@ -379,7 +379,7 @@ namespace XglCadLibrary.Controls {
 			pe.Id = 10;
 			pe.ImageOptions.Image = Properties.Resources.xgl_circle;
 			pe.Name = A.LB.O(10968);
-			pe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(RN);
+			pe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnCircleClick);
 			//
 			// pf
 			//
@@ -390,7 +390,7 @@ namespace XglCadLibrary.Controls {
 			pf.Name = A.LB.O(11004);
 			// This handler is attached by name to the same method that builds the bars. A click
 			// invokes whatever method carries that name with the click signature.
-			pf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(VN);
+			pf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnRodClick);
 			//
 			// barLayers
 			//
@@ -412,7 +412,7 @@ namespace XglCadLibrary.Controls {
 			tw.Id = 142;
 			tw.ImageOptions.Image = Properties.Resources.xgl_catenary;
 			tw.Name = A.LB.O(11044);
-			tw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(IN);
+			tw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnCatenaryClick);
 			//
 			// GF
 			//
@@ -420,7 +420,7 @@ namespace XglCadLibrary.Controls {
 			GF.Id = 161;
 			GF.ImageOptions.Image = Properties.Resources.EditConn2;
 			GF.Name = A.LB.O(11088);
-			GF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(AF);
+			GF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnConnectionClick);
 			//
 			// YF
 			//
@@ -1040,7 +1040,7 @@ namespace XglCadLibrary.Controls {
 			tm.Id = 133;
 			tm.ImageOptions.Image = Properties.Resources.Array_16x16;
 			tm.Name = A.LB.O(16226);
-			tm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(DX);
+			tm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnArrayClick);
 			//
 			// tn
 			//
@@ -1202,7 +1202,7 @@ namespace XglCadLibrary.Controls {
 			ue.Id = 149;
 			ue.ImageOptions.Image = Properties.Resources.SplitHalf;
 			ue.Name = A.LB.O(16533);
-			ue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(RX);
+			ue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSplitHalfClick);
 			//
 			// ud
 			//
@@ -1210,7 +1210,7 @@ namespace XglCadLibrary.Controls {
 			ud.Id = 148;
 			ud.ImageOptions.Image = Properties.Resources.SplitInt;
 			ud.Name = A.LB.O(16605);
-			ud.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(UX);
+			ud.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSplitIntersectionClick);
 			//
 			// uf
 			//
@@ -1218,7 +1218,7 @@ namespace XglCadLibrary.Controls {
 			uf.Id = 150;
 			uf.ImageOptions.Image = Properties.Resources.Convert_16x16;
 			uf.Name = A.LB.O(16685);
-			uf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(VX);
+			uf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnReverseClick);
 			//
 			// ug
 			//

@@ -19,34 +19,34 @@ namespace XglCadLibrary.Controls
         #region Toolbar clicks (designer names)
 
         /// <summary>Rectangle.</summary>
-        private void JN(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.XLine());
+        private void OnRectangleClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.XLine());
 
         /// <summary>Arc.</summary>
-        private void UN(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Arc());
+        private void OnArcClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Arc());
 
         /// <summary>Circle.</summary>
-        private void RN(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Circle());
+        private void OnCircleClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Circle());
 
         /// <summary>Rod (vertical line).</summary>
-        private void VN(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawRod());
+        private void OnRodClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawRod());
 
         /// <summary>Catenary.</summary>
-        private void IN(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawCatenary());
+        private void OnCatenaryClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawCatenary());
 
         /// <summary>Connection.</summary>
-        private void AF(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawConnection());
+        private void OnConnectionClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.DrawConnection());
 
         /// <summary>Array of the selection.</summary>
-        private void DX(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Copy());
+        private void OnArrayClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Copy());
 
         /// <summary>Split in half.</summary>
-        private void RX(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.SplitHalf());
+        private void OnSplitHalfClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.SplitHalf());
 
         /// <summary>Split at the intersections.</summary>
-        private void UX(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.SplitIntersection());
+        private void OnSplitIntersectionClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.SplitIntersection());
 
         /// <summary>Reverse the direction.</summary>
-        private void VX(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Reverse());
+        private void OnReverseClick(object sender, ItemClickEventArgs e) => Start(sender, e, b => b.Reverse());
 
         /// <summary>As the other toolbar clicks: focus to the model, start the command, tell the host.</summary>
         private void Start(object sender, ItemClickEventArgs e, System.Action<XglBuilder> command)
