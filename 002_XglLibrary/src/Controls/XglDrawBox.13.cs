@@ -391,11 +391,11 @@ namespace XglLibrary.Controls
                             _modes.Update(param.Mode.Key, EditPhase.Phase1);
 
                             float vLen = 0;
-                            var num = _vars.GetInfos(DrawingInfo.LineLength);
+                            var lastLength = _vars.GetInfos(DrawingInfo.LineLength);
 
-                            if (num != null)
+                            if (lastLength != null)
                             {
-                                vLen = (float)num;
+                                vLen = (float)lastLength;
 
                                 // With ReverseZ the length proposed in the input box has its sign
                                 // flipped, so 250 is shown as -250.
@@ -405,7 +405,7 @@ namespace XglLibrary.Controls
                                 }
                             }
 
-                            ShowInputBox(num == null ? "" : vLen.ToString());
+                            ShowInputBox(lastLength == null ? "" : vLen.ToString());
                         }
                     }
                     break;

@@ -302,11 +302,11 @@ namespace XglLibrary.Controls
 						_params.Zdraw = xglLine.AnchorPoint != null ? xglLine.AnchorPoint.Z : xglLine.Ps.Z;
 					}
 				}
-				// num is 1 unless Zdraw is exactly -1, where it becomes 2, so the z value of inter
+				// zOffset is 1 unless Zdraw is exactly -1, where it becomes 2, so the z value of inter
 				// is never 0. For example, Zdraw = -1 gives -1 + 2 = 1 instead of 0, and Zdraw = 3
 				// gives 4.
-				int num = ((_params.Zdraw + 1f != 0f) ? 1 : 2);
-				vec3 inter = new vec3(0f, 0f, _params.Zdraw + (float)num);
+				int zOffset = ((_params.Zdraw + 1f != 0f) ? 1 : 2);
+				vec3 inter = new vec3(0f, 0f, _params.Zdraw + (float)zOffset);
 				vec3 inter2 = new vec3(1f, 1f, _params.Zdraw);
 				// When R.X is ±90 the drawing plane is no longer horizontal, so the Zdraw offset
 				// moves to another axis. If R.Z is also ±90 it goes on X, otherwise on Y. Only
@@ -315,12 +315,12 @@ namespace XglLibrary.Controls
 				{
 					if (Math.Abs(_params.Transform.R.Z) == 90f)
 					{
-						inter = new vec3(_params.Zdraw + (float)num, 0f, 0f);
+						inter = new vec3(_params.Zdraw + (float)zOffset, 0f, 0f);
 						inter2 = new vec3(_params.Zdraw, 1f, 1f);
 					}
 					else
 					{
-						inter = new vec3(0f, _params.Zdraw + (float)num, 0f);
+						inter = new vec3(0f, _params.Zdraw + (float)zOffset, 0f);
 						inter2 = new vec3(1f, _params.Zdraw, 1f);
 					}
 				}
@@ -362,20 +362,20 @@ namespace XglLibrary.Controls
 
 		private void openGLControl1_MouseWheel(object sender, MouseEventArgs e)
 		{
-			bool flag = ModifierKeys.HasFlag(Keys.Control) || ModifierKeys.HasFlag(Keys.Shift);
+			bool modifierHeld = ModifierKeys.HasFlag(Keys.Control) || ModifierKeys.HasFlag(Keys.Shift);
 			// Wheel steps are scaled by the system scroll-line setting, with integer division. For
 			// example, Delta 120 with 3 lines gives 120*3/120/3 = 1 step. With 1 line it gives 0,
 			// and Delta -240 with 3 lines gives -2.
-			int num = e.Delta * SystemInformation.MouseWheelScrollLines / 120 / 3;
-			if (!flag)
+			int zoomSteps = e.Delta * SystemInformation.MouseWheelScrollLines / 120 / 3;
+			if (!modifierHeld)
 			{
 				if (e.Delta > 0)
 				{
-					CmdZoomPlus(num);
+					CmdZoomPlus(zoomSteps);
 				}
 				else
 				{
-					CmdZoomMinus(Math.Abs(num));
+					CmdZoomMinus(Math.Abs(zoomSteps));
 				}
 			}
 			else if (ModifierKeys.HasFlag(Keys.Control) && ModifierKeys.HasFlag(Keys.Shift))
@@ -491,7 +491,7 @@ namespace XglLibrary.Controls
 			};
 			// Prism width follows the frustum width divided by the scale, so the hover outline
 			// keeps a roughly constant on-screen thickness while zooming.
-			float num = _scene.ViewPorts[vp_name].Frustum.Size.Width / XglGlobalVars.LINE_WIDTH_FACTOR / _params.Transform.Scale;
+			float prismWidth = _scene.ViewPorts[vp_name].Frustum.Size.Width / XglGlobalVars.LINE_WIDTH_FACTOR / _params.Transform.Scale;
 			foreach (XglHoveredItem line in lines)
 			{
 				// Hovered entries without an item are skipped.
@@ -500,7 +500,7 @@ namespace XglLibrary.Controls
 					continue;
 				}
 				Color newColor = ((vp_name == ViewPortNames.CadScreen) ? line.Item.Layer.Color : (line.Item as XglLine).Ps.Color.GetColor(true));
-				foreach (XglVertex vertex in XglHelper.DrawLinePrismWidth((XglLine)line.Item, num, new XglColor(newColor, 1f), vp_name).Vertices)
+				foreach (XglVertex vertex in XglHelper.DrawLinePrismWidth((XglLine)line.Item, prismWidth, new XglColor(newColor, 1f), vp_name).Vertices)
 				{
 					xglObject.Vertices.Add(vertex);
 				}
@@ -587,9 +587,9 @@ namespace XglLibrary.Controls
 			List<XglObject> list = new List<XglObject>();
 			_ = _scene.ViewPorts[ViewPortNames.CadScreen];
 			float mrk_size = _mrk_size;
-			double num = XglHelper.Distance2D(v1, v2);
+			double distance = XglHelper.Distance2D(v1, v2);
 			double degrees = XglHelper.Angle(v1, v2);
-			_vars.AddInfos(DrawingInfo.LineLength, num);
+			_vars.AddInfos(DrawingInfo.LineLength, distance);
 			_vars.AddInfos(DrawingInfo.LineAngle1, degrees);
 			XglObject xglObject = new XglObject
 			{
@@ -610,8 +610,8 @@ namespace XglLibrary.Controls
 			xglObject.Vertices.AddRange(gl_vertices);
 			xglObject.Vertices.AddRange(gl_vertices2);
 			list.Add(xglObject);
-			float val = mrk_size * 2f;
-			float val2 = 2f * _mrk_size;
+			float extensionLength = mrk_size * 2f;
+			float fontSize = 2f * _mrk_size;
 			XglObject xglObject2 = new XglObject
 			{
 				Mode = GLMode.GL_LINES,
@@ -621,8 +621,8 @@ namespace XglLibrary.Controls
 			XglVertex p = v1.CloneEx();
 			// Adding 90 degrees makes the extension lines perpendicular to the measured segment.
 			// Both start at the ends and run the same length, twice the marker size.
-			float num2 = XglHelper.Angle(p, v2) + 90f;
-			XglVertex pointEx = XglHelper.GetPointEx(p, num2, val);
+			float extensionAngle = XglHelper.Angle(p, v2) + 90f;
+			XglVertex pointEx = XglHelper.GetPointEx(p, extensionAngle, extensionLength);
 			xglObject2.Append(p, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
 			xglObject2.Append(pointEx, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
 			list.Add(xglObject2);
@@ -633,7 +633,7 @@ namespace XglLibrary.Controls
 				Marker = ElementsMarker.Temporary
 			};
 			XglVertex xglVertex = v2.CloneEx();
-			XglVertex pointEx2 = XglHelper.GetPointEx(xglVertex, num2, val);
+			XglVertex pointEx2 = XglHelper.GetPointEx(xglVertex, extensionAngle, extensionLength);
 			xglObject3.Append(xglVertex, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
 			xglObject3.Append(pointEx2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
 			list.Add(xglObject3);
@@ -648,18 +648,18 @@ namespace XglLibrary.Controls
 			list.Add(xglObject4);
 			XglVertex position = XglHelper.MiddlePoint(pointEx, pointEx2);
 			float heightVal;
-			List<XglObject> list2 = XglHelper.DrawString(new XglStringParameters(num.ToString("0.00"), position, val2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f), out heightVal);
-			foreach (XglObject item in list2)
+			List<XglObject> textObjects = XglHelper.DrawString(new XglStringParameters(distance.ToString("0.00"), position, fontSize, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f), out heightVal);
+			foreach (XglObject item in textObjects)
 			{
-				for (int num3 = 0; num3 < item.Vertices.Count; num3++)
+				for (int i = 0; i < item.Vertices.Count; i++)
 				{
 					// The text vertices are cloned and every item is marked Temporary, so they are
 					// handled with the other temporary dimension parts.
-					item.Vertices[num3] = item.Vertices[num3].CloneEx();
+					item.Vertices[i] = item.Vertices[i].CloneEx();
 					item.Marker = ElementsMarker.Temporary;
 				}
 			}
-			list.AddRange(list2);
+			list.AddRange(textObjects);
 			return list;
 		}
 	}

@@ -267,13 +267,13 @@ namespace XglLibrary.Forms
                 // made non-negative with Math.Abs, and a negative entry is written back into its
                 // box, so a typed "-5" becomes "5".
                 var angle = double.TryParse(txtAngle.Text, out double xAngle) ? xAngle : 0;
-                var iNX = Math.Abs(int.TryParse(txtColumns.Text, out int num) ? num : 0);
+                var iNX = Math.Abs(int.TryParse(txtColumns.Text, out int parsed) ? parsed : 0);
                 // Writing the text back raises TextChanged, which calls EventCalculate and so
                 // PlotArray again. The second pass finds the text already non-negative, so it
                 // writes nothing.
-                if (num < 0) txtColumns.Text = iNX.ToString();
-                var iNY = Math.Abs(int.TryParse(txtRows.Text, out num) ? num : 0);
-                if (num < 0) txtRows.Text = iNY.ToString();
+                if (parsed < 0) txtColumns.Text = iNX.ToString();
+                var iNY = Math.Abs(int.TryParse(txtRows.Text, out parsed) ? parsed : 0);
+                if (parsed < 0) txtRows.Text = iNY.ToString();
 
                 var spacX = Math.Abs(double.TryParse(txtCd.Text, out double val) ? val : 0); // spaziatura di base X
                 if (val < 0) txtCd.Text = spacX.ToString();
