@@ -159,13 +159,13 @@ namespace XglCadLibrary.Entities
             // text saved on a system with another line ending will not split.
             if (str == null)
                 return;
-            string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] elements = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             // int.Parse throws on null, empty or non-numeric lines, and fewer than four lines
             // throws an index error.
-            ID = int.Parse(obj[0]);
-            SourceID = int.Parse(obj[1]);
-            ParentID = int.Parse(obj[2]);
-            GroupID = int.Parse(obj[3]);
+            ID = int.Parse(elements[0]);
+            SourceID = int.Parse(elements[1]);
+            ParentID = int.Parse(elements[2]);
+            GroupID = int.Parse(elements[3]);
         }
 
         /// <summary>

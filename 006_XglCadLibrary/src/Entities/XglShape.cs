@@ -489,14 +489,14 @@ namespace XglCadLibrary.Entities
             {
                 try
                 {
-                    var vector3D = new Vector3D[]
+                    var axes = new Vector3D[]
                     {
                         Vector3D.AxisX, Vector3D.AxisY, Vector3D.AxisZ
                     };
                     // Angles are stored in degrees and converted to radians here, so a Gamma of 90
                     // gives 90 * PI / 180 = PI / 2. Gamma turns the solid about the world Z axis
                     // first.
-                    var rotationAlpha = (new Rotation(properties.Gamma*Math.PI/180, vector3D[2]));
+                    var gammaRotation = (new Rotation(properties.Gamma*Math.PI/180, axes[2]));
 
                     shape = new XglShape(brep, properties, id)
                     {
@@ -506,32 +506,32 @@ namespace XglCadLibrary.Entities
                         Visible = properties.Visible,
                     };
 
-                    shape.TransformBy(rotationAlpha);
+                    shape.TransformBy(gammaRotation);
 
                     // The axis vectors are turned with the solid, so each later rotation spins
                     // about the solid's own turned axes rather than the world axes. Changing the
                     // order of the three rotations, or skipping these updates, gives a different
                     // final orientation for the same angles.
-                    vector3D.ForEach(obj =>
+                    axes.ForEach(axis =>
                     {
-                        obj.TransformBy(rotationAlpha);
+                        axis.TransformBy(gammaRotation);
                     });
 
                     // Alpha turns the solid about the X axis as it stands after the Gamma
                     // rotation.
-                    var rotationBeta = new Rotation(properties.Alpha*Math.PI/180, vector3D[0]);
-                    shape.TransformBy(rotationBeta);
-                    vector3D.ForEach(obj =>
+                    var alphaRotation = new Rotation(properties.Alpha*Math.PI/180, axes[0]);
+                    shape.TransformBy(alphaRotation);
+                    axes.ForEach(axis =>
                     {
-                        obj.TransformBy(rotationBeta);
+                        axis.TransformBy(alphaRotation);
                     });
                     // Beta turns the solid about the Y axis as it stands after the Gamma and Alpha
                     // rotations.
-                    var rotationGamma = new Rotation(properties.Beta*Math.PI/180, vector3D[1]);
-                    shape.TransformBy(rotationGamma);
-                    vector3D.ForEach(obj =>
+                    var betaRotation = new Rotation(properties.Beta*Math.PI/180, axes[1]);
+                    shape.TransformBy(betaRotation);
+                    axes.ForEach(axis =>
                     {
-                        obj.TransformBy(rotationGamma);
+                        axis.TransformBy(betaRotation);
                     });
 
                     // The solid is moved only after all rotations, so it always rotates about the
