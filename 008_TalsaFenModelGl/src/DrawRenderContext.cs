@@ -42,7 +42,7 @@ namespace TalsaFen.ModelGl
                 }
                 else if (e is LinearPath)
                 {
-                    DrawLines(((Entity)e).Vertices, renderContext, vp);
+                    DrawLines(e.Vertices, renderContext, vp);
                 }
                 else if (e is ICurve)
                 {
@@ -118,7 +118,7 @@ namespace TalsaFen.ModelGl
             // Composite curves are exploded so that each segment is sampled on its own.
             if ((theCurve as CompositeCurve) is not null)
             {
-                CompositeCurve cc = (CompositeCurve)theCurve as CompositeCurve;
+                CompositeCurve cc = (CompositeCurve)theCurve;
                 var segments = cc.Explode();
                 foreach (Entity item in segments)
                 {

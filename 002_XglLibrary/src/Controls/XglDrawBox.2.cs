@@ -472,7 +472,7 @@ namespace XglLibrary.Controls
             OnChangeLine?.Invoke(this, ln2, ObjectOperations.Modified);
             OnChangeLine?.Invoke(this, ln3, ObjectOperations.Added);
             _history.Append(ln3, ObjectOperations.Added, NOW);
-            (_elements as List<XglDrawObject>).Add(ln3);
+            _elements.Add(ln3);
             _modes.Clear();
             RTreeInit();
             ForceRepaint(true);
@@ -569,7 +569,7 @@ namespace XglLibrary.Controls
                 // The shape geometry is generated before it is added and reported.
                 bshape.Generate(ViewPortNames.CadScreen, true);
 
-                (_elements as List<XglDrawObject>).Add(bshape);
+                _elements.Add(bshape);
                 OnChangeSolid?.Invoke(this, bshape, ObjectOperations.Added);
 
                 _history.Append(bshape, ObjectOperations.Added, NOW);
@@ -630,11 +630,11 @@ namespace XglLibrary.Controls
                         // The old shape is recorded as removed and the new one as added under one
                         // timestamp, so undo can swap them back.
                         _history.Append(select.Shape, ObjectOperations.Removed, time);
-                        (_elements as List<XglDrawObject>).Remove(select.Shape);
+                        _elements.Remove(select.Shape);
 
 
                         _history.Append(bshape, ObjectOperations.Added, time);
-                        (_elements as List<XglDrawObject>).Add(bshape);
+                        _elements.Add(bshape);
                         OnChangeSolid?.Invoke(this, bshape, ObjectOperations.Modified);
 
                     }

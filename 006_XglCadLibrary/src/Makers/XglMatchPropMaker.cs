@@ -92,7 +92,7 @@ namespace XglCadLibrary.Makers
             {
                 foreach (var e in oldEnts)
                 {
-                    Entity es = (Entity)e;
+                    Entity es = e;
                     IXglEntity xe = es as IXglEntity;
                     if (xe != null)
                     {

@@ -182,7 +182,7 @@ namespace TalsaFen.ModelGl.Converters
                 {
                     // The base export's result is set once the export is started, so this copies
                     // that result rather than anything about the finished write.
-                    Result = (MessageResult)export.Result;
+                    Result = export.Result;
                 }
                 Frame.WorkCompleted -= new WorkUnit.WorkCompletedEventHandler(frm_WorkCompleted);
             }
@@ -207,7 +207,7 @@ namespace TalsaFen.ModelGl.Converters
                 if (beforeEvent == null || beforeEvent != null && beforeEvent(export, this))
                 {
                     export.RunExport(Frame, FileName, Async);
-                    Result = (MessageResult)export.Result;
+                    Result = export.Result;
                 }
                 else
                     Result = new ErrorMessageResult((int)MessageLabel.ErrUnknown, new object[] { });

@@ -209,7 +209,7 @@ namespace XglLibrary.Classes.General
         public void ProcessMouseScroll(float yoffset)
         {
             // Scrolling up narrows the field; the value is held between 1 and 45.
-            _zoom -= (float)yoffset;
+            _zoom -= yoffset;
             if (_zoom < 1.0f)
             {
                 _zoom = 1.0f;

@@ -26,7 +26,7 @@ namespace XglLibrary.Classes.General
         {
             if (_filestore == "") return;
             if (!System.IO.File.Exists(_filestore)) return;
-            List<XglView> _loaded_items = (List<XglView>)XglUtility.Load<List<XglView>>(_filestore);
+            List<XglView> _loaded_items = XglUtility.Load<List<XglView>>(_filestore);
             foreach (XglView v in _loaded_items)
             {
                 if (!Items.Any(i => i.Name == v.Name))

@@ -334,7 +334,7 @@ namespace XglLibrary.Classes.Scenes
             if (_inizializing) return;
 
             // Resource Pointer
-            OpenGL gl = _glcontrol.OpenGL as OpenGL;
+            OpenGL gl = _glcontrol.OpenGL;
 
             // Make active DC
             gl.MakeCurrent();
@@ -898,7 +898,7 @@ namespace XglLibrary.Classes.Scenes
             vec4 vp = _viewports[viewport].GetVPVector();
             int yy = (int)vp[3] - y;
 
-            OpenGL gl = _glcontrol.OpenGL as OpenGL;
+            OpenGL gl = _glcontrol.OpenGL;
 
             byte[] data = new byte[3];
             gl.ReadPixels(x, yy, 1, 1, OpenGL.GL_RGB, OpenGL.GL_UNSIGNED_BYTE, data);
