@@ -60,8 +60,7 @@ namespace XglCadLibrary
         }
         private List<TalsaFen.ModelGl.Node> GetNodes_XglRod(XglRod rod)
         {
-            List<TalsaFen.ModelGl.Node> t = new List<TalsaFen.ModelGl.Node>() { new TalsaFen.ModelGl.Node(rod.StartPoint), new TalsaFen.ModelGl.Node(rod.EndPoint) };
-            return t;
+            return new List<TalsaFen.ModelGl.Node>() { new TalsaFen.ModelGl.Node(rod.StartPoint), new TalsaFen.ModelGl.Node(rod.EndPoint) };
         }
         #endregion
         #region public methods

@@ -381,8 +381,7 @@ namespace XglCadLibrary
         public int GetDeltaY()
         {
             int txtheight = _font.Height;
-            int linespace = (int)((double)txtheight * _linespace);
-            return linespace;
+            return (int)((double)txtheight * _linespace);
         }
 
         /// <summary>

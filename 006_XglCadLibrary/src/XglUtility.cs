@@ -212,7 +212,7 @@ namespace XglCadLibrary
             // The result is the product of a radius factor and an angle factor, each at least 1.
             // For example, dR = 10 and dAngle = 90 give round(1 + ln 10) = 3 and ceil(90 / 30) =
             // 3, so 9 divisions. Any dR below about 0.61 gives a radius factor of 1.
-            int n1 = (int)Math.Round(
+            return (int)Math.Round(
                 Math.Max(
                     1,    // at least 1 division by radius
                     Math.Round(1 + Math.Log(dR)) // division based on radius
@@ -223,7 +223,6 @@ namespace XglCadLibrary
                     Math.Ceiling(dAngle / dAngleStep) // division based on angle rounded up
                 )
             );
-            return n1;
         }
         #endregion
         /// <summary>

@@ -256,8 +256,7 @@ namespace TalsaFen.ModelGl
 		protected Point3D SnappedPoint(Point3D pt)
 		{
 			// Falls back to the raw picked point when snapping is off or no snap node is current.
-			Point3D res = IsSnapEnable() && Snap.ExistSnap()? Snap.SnapNode: pt ;
-			return res;
+			return IsSnapEnable() && Snap.ExistSnap()? Snap.SnapNode: pt ;
 		}
 
 		/// <summary>

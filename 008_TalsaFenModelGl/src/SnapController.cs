@@ -577,8 +577,7 @@ namespace TalsaFen.ModelGl
         {
             Vector3D vector = new Vector3D(line.StartPoint, line.EndPoint);
             Vector3D v1 = new Vector3D(line.StartPoint, p);
-            double t = Vector3D.Dot(v1, vector) / (Vector3D.Dot(vector, vector));
-            return t;
+            return Vector3D.Dot(v1, vector) / (Vector3D.Dot(vector, vector));
         }
 
         /// <summary>
@@ -593,8 +592,7 @@ namespace TalsaFen.ModelGl
             double l = v2.Length * v1.Length;
             double acos = Math.Acos(dot / l);
             double amp = ArcAmplitude(arc);
-            double t = acos / amp;
-            return t;
+            return acos / amp;
         }
 
         private double ArcAmplitude(Arc arc)

@@ -45,8 +45,7 @@ namespace XglLibrary.Classes
             {
                 // Parses with the current thread culture, not the culture argument. Text that is
                 // not a number throws FormatException.
-                double d = double.Parse((string)value);
-                return d;
+                return double.Parse((string)value);
             }
 
             // Values that are neither double nor string yield null.

@@ -63,8 +63,7 @@ namespace XglLibrary.Classes
         }
         public static XglVertex operator *(XglVertex a, float b)
         {
-            XglVertex vx = new XglVertex(a.X * b, a.Y * b, a.Z * b);
-            return vx;
+            return new XglVertex(a.X * b, a.Y * b, a.Z * b);
         }
 
         /// <summary>

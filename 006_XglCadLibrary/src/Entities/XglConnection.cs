@@ -75,8 +75,7 @@ namespace XglCadLibrary.Entities
             {
                 // A connection shorter than 0.0001 drawing units counts as collapsed, for example
                 // two ends 0.00005 apart.
-                bool low = Length() < 0.0001;
-                return low;
+                return Length() < 0.0001;
             }
         }       
 
@@ -255,8 +254,7 @@ namespace XglCadLibrary.Entities
         {
             // Linked means both references exist and their first items differ, for example (3,1)
             // to (5,2) is linked and (3,1) to (3,2) is not.
-            bool res = FromRef == null || ToRef == null ? false : FromRef.Item1 != ToRef.Item1;
-            return res;
+            return FromRef == null || ToRef == null ? false : FromRef.Item1 != ToRef.Item1;
         }
 
         public void Unlink()

@@ -414,8 +414,7 @@ namespace XglCadLibrary.Forms
         }
         public GridColumn GetColumnByName(string asFieldName)
         {
-            GridColumn Lo_GridColumn = View.Columns.FirstOrDefault(x => x.FieldName == asFieldName);
-            return Lo_GridColumn;
+            return View.Columns.FirstOrDefault(x => x.FieldName == asFieldName);
         }
         /// <summary>
         /// An existing column is reused and made visible. An empty caption keeps the current

@@ -967,12 +967,11 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         }
         public static List<XglVertex> DrawLine(XglVertex v1, XglVertex v2, Color color, float alpha = 1.0f)
         {
-            List<XglVertex> verts = new List<XglVertex>
+            return new List<XglVertex>
             {
                 new XglVertex(v1.X,v1.Y,v1.Z,color,alpha),
                 new XglVertex(v2.X,v2.Y,v2.Z,color,alpha)
             };
-            return verts;
         }
         /// <summary>
         /// Box as 12 triangles (36 vertices) sharing 8 corner objects with IDs 1 to 8. The colour
@@ -1474,15 +1473,13 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             {
                 return 0;
             }
-            double dist = Math.Sqrt(Math.Pow((double)(p2.X - p1.X), 2)
+            return Math.Sqrt(Math.Pow((double)(p2.X - p1.X), 2)
             + Math.Pow((double)(p2.Y - p1.Y), 2));
-            return dist;
         }
         public static double Distance2D(this vec3 p1, vec3 p2)
         {
-            double dist = Math.Sqrt(Math.Pow((double)(p2.x - p1.x), 2)
+            return Math.Sqrt(Math.Pow((double)(p2.x - p1.x), 2)
            + Math.Pow((double)(p2.y - p1.y), 2));
-            return dist;
         }
         /// <summary>
         /// Throws on null. Use Distance2D when a missing vertex should count as 0.
@@ -1493,10 +1490,9 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             {
                 throw new Exception("Distance3D() vertex not passed!");
             }
-            double dist = Math.Sqrt(Math.Pow((double)(p2.X - p1.X), 2)
+            return Math.Sqrt(Math.Pow((double)(p2.X - p1.X), 2)
             + Math.Pow((double)(p2.Y - p1.Y), 2)
             + Math.Pow((double)(p2.Z - p1.Z), 2));
-            return dist;
         }
         /// <summary>
         /// Distance from a point to the segment. If the projection falls outside the segment, the
@@ -1537,8 +1533,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         /// </summary>
         public static bool StrictlyBelong(this XglLine l, XglVertex p)
         {
-            bool b = p.X >= Math.Min(l.Ps.X, l.Pe.X) && p.X <= Math.Max(l.Ps.X, l.Pe.X) && p.Y >= Math.Min(l.Ps.Y, l.Pe.Y) && p.Y <= Math.Max(l.Ps.Y, l.Pe.Y);
-            return b;
+            return p.X >= Math.Min(l.Ps.X, l.Pe.X) && p.X <= Math.Max(l.Ps.X, l.Pe.X) && p.Y >= Math.Min(l.Ps.Y, l.Pe.Y) && p.Y <= Math.Max(l.Ps.Y, l.Pe.Y);
         }
         /// <summary>
         /// Direction from v1 to v2 in degrees, from -180 to 180, measured from +X. Coincident
@@ -1568,8 +1563,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             double dist = Math.Sqrt(cross_n.x * cross_n.x + cross_n.y * cross_n.y + cross_n.z * cross_n.z);
             double sin = dist / module;
             double angle = Math.Atan2(sin, cos);
-            double angle_deg = Deg(angle);
-            return angle_deg;
+            return Deg(angle);
         }
         /// <summary>
         /// Returns the "nearest_point" of two lines. It is understandable as the two points next to ortho intersection
@@ -1635,8 +1629,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             double ang = Rad(angle);
             double cosa = Math.Cos(ang);
             double sina = Math.Sin(ang);
-            XglVertex rotated = new XglVertex((float)((cosa * v.X) - (sina * v.Y)), (float)((sina * v.X) + (cosa * v.Y)), v.Z) { Color = v.Color, ID = v.ID };
-            return rotated;
+            return new XglVertex((float)((cosa * v.X) - (sina * v.Y)), (float)((sina * v.X) + (cosa * v.Y)), v.Z) { Color = v.Color, ID = v.ID };
         }
         /// <summary>
         /// Foot of the perpendicular from point to the infinite line. With strictlyBelong it is
@@ -1802,8 +1795,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             float y = viewport[3] - pos.y;
             float z = pos.z;
             vec3 tmp = new vec3(x, y, z);
-            vec3 v2 = glm.unProject(tmp, modelView, projection, viewport);
-            return v2;
+            return glm.unProject(tmp, modelView, projection, viewport);
         }
         /// <summary>
         /// A picking ray: window depth 0 gives the near-plane point, depth 1 the far-plane point.
@@ -1870,8 +1862,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         /// </summary>
         public static vec3 GetTranlation(mat4 modelView)
         {
-            vec3 alltransl = new vec3(modelView[3, 0], modelView[3, 1], modelView[3, 2]);
-            return alltransl;
+            return new vec3(modelView[3, 0], modelView[3, 1], modelView[3, 2]);
         }
         /// <summary>
         /// Copies element by element with the same [i, j] order both ways; there is no transpose.
@@ -1898,8 +1889,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
                     mtx4[i, j] = matrix[i, j];
                 }
             }
-            SharpGL.SceneGraph.Matrix mtx_ret = new SharpGL.SceneGraph.Matrix(mtx4);
-            return mtx_ret;
+            return new SharpGL.SceneGraph.Matrix(mtx4);
         }
         /// <summary>
         /// Rounds size / minstep to 1, 2 or 5 times a power of ten. For example, 3700 / 100 = 37 →
