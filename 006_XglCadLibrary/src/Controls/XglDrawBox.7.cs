@@ -19,7 +19,7 @@ namespace XglCadLibrary.Controls {
 		/// its construction here, the manager's Items list, and the LinksPersistInfo of the bar
 		/// that shows it. An item missing from the Items list has no manager to draw or route it.
 		/// </summary>
-		private void VN() {
+		private void InitializeComponent() {
 
 			// Components created with this container (the image collection, the bar manager and
 			// the tooltip controller) are disposed together when the container is disposed.

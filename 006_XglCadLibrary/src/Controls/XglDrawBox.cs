@@ -371,7 +371,7 @@ namespace XglCadLibrary.Controls
 
             // VN must run before Initialize, because the draw box setup uses the controls
             // and bars that VN creates.
-            this.VN();
+            this.InitializeComponent();
             this.Initialize(viewMode, backColor, dTransparency, rotStep);
         }
         #endregion

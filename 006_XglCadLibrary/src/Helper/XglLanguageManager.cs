@@ -22,7 +22,7 @@ namespace XglCadLibrary.Helper
     private ResourceManager _mReM;
     private string _mCulture;
     private string _m_objName;
-    private string XN = ""; // Language file prefix
+    private string _mResPrefix = ""; // Language file prefix
     private const string LanguageRef = "LanguageRef";
 
     private CultureInfo _mOriginalCulture;
@@ -40,8 +40,8 @@ namespace XglCadLibrary.Helper
     public XglLanguageManager(Assembly assembly, string culture_string = "", string app_prefix = "")
     {      
       _mAssembly = assembly;
-      XN = app_prefix;
-      // Any non-empty app_prefix pins XN. SetLanguage will then never replace it with the assembly
+      _mResPrefix = app_prefix;
+      // Any non-empty app_prefix pins _mResPrefix. SetLanguage will then never replace it with the assembly
       // name.
       ResFixed = (app_prefix != ""); // 이 값이 입력되었다면, 응용 프로그램이 자신의 resource 소속 url 을 만들때 사용하므로, 프로젝트 이름으로 prefix 를 만들지 않고, ResFixed 를 true 로 해둔다
 
@@ -68,7 +68,7 @@ namespace XglCadLibrary.Helper
 
     public string ResPrefix
     {
-      get { return XN; }
+      get { return _mResPrefix; }
     }
     #endregion Properties
 
@@ -103,11 +103,11 @@ namespace XglCadLibrary.Helper
       // FullName reads like "Name, Version=..., Culture=...". The part before the first comma is
       // the simple assembly name.
       string[] As = _mAssembly.FullName.Split(',');
-      if (!ResFixed) XN = As[0];
+      if (!ResFixed) _mResPrefix = As[0];
       // The base name has the form prefix.LanguageRef.culture, for example
       // "MyApp.LanguageRef.en-US". Each culture is its own embedded resource rather than a
       // satellite of one neutral set.
-      _mReM = new ResourceManager(XN + ".LanguageRef." + _mCulture,
+      _mReM = new ResourceManager(_mResPrefix + ".LanguageRef." + _mCulture,
                 _mAssembly);
     }
 
@@ -128,7 +128,7 @@ namespace XglCadLibrary.Helper
         string obj_name = container.Name;
         // An unnamed container falls back to its type name without the prefix. The last dot
         // segment is then taken, so "A.B.MainForm" gives "MainForm".
-        if (obj_name == "") obj_name = container.GetType().ToString().Replace(XN + ".", "");
+        if (obj_name == "") obj_name = container.GetType().ToString().Replace(_mResPrefix + ".", "");
         string[] Objs = obj_name.Split('.');
         if (Objs.Length == 0) return;
         obj_name = Objs[Objs.Length - 1];

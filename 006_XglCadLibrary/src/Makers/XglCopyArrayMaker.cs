@@ -51,8 +51,8 @@ namespace XglCadLibrary.Makers
             List<Entity> selected = workspace.GetSelected();
             // Columns run along the angle and rows at right angles to it; at 90 degrees a column
             // spacing of 10 gives (0, 10, 0) and a row spacing of 10 gives (-10, 0, 0).
-            double cos = System.Math.Cos(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
-            double sin = System.Math.Sin(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
+            double cos = System.Math.Cos(System.Math.PI * (double)this.arrayForm.Angle / 180.0);
+            double sin = System.Math.Sin(System.Math.PI * (double)this.arrayForm.Angle / 180.0);
             this.columnTranslation = null;
             this.rowTranslation = null;
             this.layerTranslation = null;
