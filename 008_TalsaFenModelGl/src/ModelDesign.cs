@@ -1768,25 +1768,25 @@ namespace TalsaFen.ModelGl
                 {
                     switch (vp.ShowRulerMode)
                     {
-                        case RulerMode.XY: vp.et = Plane.XY; break;
-                        case RulerMode.XZ: vp.et = Plane.XZ; break;
-                        case RulerMode.YZ: vp.et = Plane.YZ; break;
+                        case RulerMode.XY: vp.rulerPlane = Plane.XY; break;
+                        case RulerMode.XZ: vp.rulerPlane = Plane.XZ; break;
+                        case RulerMode.YZ: vp.rulerPlane = Plane.YZ; break;
                     }
 
                     Point3D pr;
                     // The top-right corner of the viewport gives the maximum world coordinates
                     // shown by the rulers.
-                    ScreenToPlane(new System.Drawing.Point(vp.Location.X + vp.Size.Width, vp.Location.Y), vp.et, out pr);  // Punto destro
+                    ScreenToPlane(new System.Drawing.Point(vp.Location.X + vp.Size.Width, vp.Location.Y), vp.rulerPlane, out pr);  // Punto destro
                     Point3D pb;
                     // The corner just inside both rulers, RulerThickness px in from the left and
                     // up from the bottom, gives the minimum world coordinates. The ruler bands
                     // themselves are excluded.
-                    bool ok = ScreenToPlane(new System.Drawing.Point(vp.Location.X + RulerThickness, vp.Location.Y + vp.Size.Height - RulerThickness), vp.et, out pb);  // Punto basso
+                    bool ok = ScreenToPlane(new System.Drawing.Point(vp.Location.X + RulerThickness, vp.Location.Y + vp.Size.Height - RulerThickness), vp.rulerPlane, out pb);  // Punto basso
                     
                     Point3D zeroPoint = vp.WorldToScreen(0, 0, 0);
-                    // NN is the screen position of the world origin relative to the viewport, with
+                    // originOnScreen is the screen position of the world origin relative to the viewport, with
                     // Y counted from the bottom of the control, as the overlay drawing expects.
-                    vp.NN = new Point2D(zeroPoint.X - vp.Location.X, zeroPoint.Y - (Size.Height - (vp.Location.Y + vp.Size.Height)));
+                    vp.originOnScreen = new Point2D(zeroPoint.X - vp.Location.X, zeroPoint.Y - (Size.Height - (vp.Location.Y + vp.Size.Height)));
                     // Point 3D in 2 dimensioni (seleziono quelle che mi corripondono)
                     switch (vp.ShowRulerMode)
                     {
@@ -1889,14 +1889,14 @@ namespace TalsaFen.ModelGl
                 // 15.
                 double temp = (rulerStep * Math.Ceiling(vp.pb2.Y / rulerStep));
 
-                Point2D currentYPointStep = new Point2D(vp.Location.X, Size.Height - vp.Location.Y - vp.Size.Height + vp.NN.Y + (temp * yScale));
+                Point2D currentYPointStep = new Point2D(vp.Location.X, Size.Height - vp.Location.Y - vp.Size.Height + vp.originOnScreen.Y + (temp * yScale));
 
                 // VERTICAL Numeric Text
                 double yLocation = currentYPointStep.Y;
                 double xLocationIni = currentYPointStep.X + RulerThickness / 2;
 
                 // Step Counter per segmento che variano 1->5->...
-                int stepCountV = ((int)Math.Round((yLocation - vp.NN.Y) / scaledRulerStep)) % 5;
+                int stepCountV = ((int)Math.Round((yLocation - vp.originOnScreen.Y) / scaledRulerStep)) % 5;
 
                 float lwidth = RenderContext.SetLineSize(1 , true, false);
                 
@@ -1921,11 +1921,11 @@ namespace TalsaFen.ModelGl
                 // orizontal
                 double s = (rulerStep * Math.Ceiling(vp.pb2.X / rulerStep));
 
-                Point2D currentXPointStep = new Point2D(vp.NN.X + (s * yScale), Size.Height - vp.Location.Y - vp.Size.Height);
+                Point2D currentXPointStep = new Point2D(vp.originOnScreen.X + (s * yScale), Size.Height - vp.Location.Y - vp.Size.Height);
 
                 double xLocation = currentXPointStep.X + vp.Location.X;
                 double yLocationIni = currentXPointStep.Y + RulerThickness / 2;
-                int stepCountH = (int)Math.Round((xLocation - vp.NN.X) / scaledRulerStep ) % 5;
+                int stepCountH = (int)Math.Round((xLocation - vp.originOnScreen.X) / scaledRulerStep ) % 5;
 
                 for (double h2 = s; h2 < vp.pr2.X; h2 += rulerStep)
                 {

@@ -59,10 +59,10 @@ namespace TalsaFen.ModelGl
 			set { rulerBackgroundColor = value; }
 		}
 
-		internal Point2D NN;
+		internal Point2D originOnScreen;
 		internal Point2D pr2;
 		internal Point2D pb2;
-		internal Plane et;
+		internal Plane rulerPlane;
 
 		/// <summary>
 		/// Sets a flat 2D look: parallel projection, plain background, hidden grid and origin
