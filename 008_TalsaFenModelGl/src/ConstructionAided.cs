@@ -278,7 +278,7 @@ namespace TalsaFen.ModelGl
 
             var ptemp = Model.WorkPlane.PointAt(point);
             // Read before Reset, because Reset sets ActiveType back to Point.
-            var flag = ActiveType == ContructionType.Point;
+            var wasPointType = ActiveType == ContructionType.Point;
             _onInput3DPoint?.Invoke(this, _modelViewport, ptemp, _mouseEvent);
             // Keeps the previous StartPoint and stays visible. The lines below may then move
             // StartPoint to the new point so the next input chains from it.
@@ -289,7 +289,7 @@ namespace TalsaFen.ModelGl
             // The new point becomes the start of the next input only in two cases: the session is
             // at its first single-click point and this input was absolute, or the session's next
             // parameter expects multiple clicks.
-            if((flag && (mSession.CurrentParams == InputSession.InputParamsType.SingleClickPoint && mSession.NExecutedParams == 1))
+            if((wasPointType && (mSession.CurrentParams == InputSession.InputParamsType.SingleClickPoint && mSession.NExecutedParams == 1))
                 || mSession.NextParams == InputSession.InputParamsType.MultipleClickPoint)
             {
                 StartPoint = ptemp;
@@ -375,7 +375,7 @@ namespace TalsaFen.ModelGl
                 case ContructionType.Polar:
                     var vector = new Vector2D(_StartPoint2D, _EndPoint2D);
                     consArgu.Item1 = vector.Length;
-                    var flag = vector.Normalize();
+                    vector.Normalize();
                     var value = vector.X;
                     // Acos alone only covers 0..180. Below the axis the angle is mirrored; for
                     // example, a direction of (0, -1) gives 270.
@@ -466,7 +466,7 @@ namespace TalsaFen.ModelGl
         /// </summary>
         protected bool Model_MouseMove3D(ModelViewport vp, Point3D pt, MouseEvent e, bool changeVp)
         {
-            bool flag = false;
+            bool shown = false;
             if (Enable)
             {
                 if (LockMouseMoveEvent == false)
@@ -478,11 +478,11 @@ namespace TalsaFen.ModelGl
                         _modelViewport = vp;
                         _mouseEvent = e;
                         _EndPoint3D = pt;
-                        flag = true;
+                        shown = true;
                     }
                 }
             }
-            return flag;
+            return shown;
         }
 
         // Camera move begins, hide
@@ -553,14 +553,14 @@ namespace TalsaFen.ModelGl
             Point posPoint2 = new Point((int)wPoint.X + 10, (int)wPoint.Y - 30);
             Point posPoint3 = new Point((int)wPoint.X + 10, (int)(Model.Height - wPoint.Y) + 30);
             // A georeferenced display is used only when an X or Y offset is positive.
-            var flag = GeorefTranslation.X > 0 || GeorefTranslation.Y > 0;
+            var georef = GeorefTranslation.X > 0 || GeorefTranslation.Y > 0;
             _MeasureDim(
                 viewport, renderContext, 
                 posPoint, posPoint2,
                 posPoint1, posPoint3,
                 StringTable.Get(13), StringTable.Get(36),
                 false, ContentAlignment.TopLeft,
-                flag
+                georef
                 );
         }
         private void DrawIncrementalType(ModelViewport viewport, RenderContextBase renderContext)
@@ -606,22 +606,22 @@ namespace TalsaFen.ModelGl
                 // The perpendicular to the segment within the plane pushes the length label to one
                 // side of the line.
                 var perpendicular = Vector3D.Cross(viewport.ParentFrameLayout.WorkPlane.AxisZ, new Vector3D(StartPoint, _EndPoint3D));
-                var flag = perpendicular.Normalize();
+                perpendicular.Normalize();
                 position1 = viewport.WorldToScreen(position1 + 2 * labelOffset * perpendicular);
                 vector.Normalize();
                 // The angle label sits along the bisector of the X axis and the segment, just
                 // beyond the segment's length.
                 var bisector = viewport.ParentFrameLayout.WorkPlane.AxisX + vector;
-                var flag2 = bisector.Normalize();
-                var point6 = viewport.WorldToScreen(StartPoint + (labelOffset + length) * bisector);
-                var point9 = new Point((int)position1.X, (int)position1.Y);
-                var point10 = new Point((int)position1.X, (int)(Model.Height - position1.Y));
-                var point17 = new Point((int)point6.X, (int)point6.Y);
-                var point18 = new Point((int)point6.X, (int)(Model.Height - point6.Y));
+                bisector.Normalize();
+                var angleLabelPos = viewport.WorldToScreen(StartPoint + (labelOffset + length) * bisector);
+                var lengthTextPos = new Point((int)position1.X, (int)position1.Y);
+                var lengthEditPos = new Point((int)position1.X, (int)(Model.Height - position1.Y));
+                var angleTextPos = new Point((int)angleLabelPos.X, (int)angleLabelPos.Y);
+                var angleEditPos = new Point((int)angleLabelPos.X, (int)(Model.Height - angleLabelPos.Y));
                 _MeasureDim(
                     viewport, renderContext, 
-                    point9, point17,
-                    point10, point18,
+                    lengthTextPos, angleTextPos,
+                    lengthEditPos, angleEditPos,
                     StringTable.Get(109), StringTable.Get(126),
                     true, ContentAlignment.MiddleCenter
                     );
