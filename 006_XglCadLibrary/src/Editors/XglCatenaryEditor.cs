@@ -39,12 +39,12 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			int point_index = 0;
-			List<Point3D> list = NotEditedPoints(pt, out point_index);
+			List<Point3D> fixedPoints = NotEditedPoints(pt, out point_index);
 			md.Maker.SetMaker(new XglCatenaryMaker(dbox, fixstart: false, (base.EditedEntity as XglCatenary).CatenaryParameter, point_index == 0)
 			{
 				ExeOnEditor = true,
 				Tag = base.EditedEntity
-			}, list);
+			}, fixedPoints);
 		}
 	}
 }

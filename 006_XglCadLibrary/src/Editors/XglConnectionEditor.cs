@@ -24,12 +24,12 @@ namespace XglCadLibrary.Editors
 		/// </summary>
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
-			List<Point3D> list = NotEditedPoints(pt);
+			List<Point3D> fixedPoints = NotEditedPoints(pt);
 			md.Maker.SetMaker(new XglConnectionMaker(dbox)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity
-			}, list);
+			}, fixedPoints);
 		}
 	}
 }

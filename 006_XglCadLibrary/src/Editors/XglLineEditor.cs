@@ -25,12 +25,12 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			int point_index = -1;
-			List<Point3D> list = NotEditedPoints(pt, out point_index);
-			md.Maker.SetMaker(new XglLineMaker(dbox, list[0], point_index)
+			List<Point3D> fixedPoints = NotEditedPoints(pt, out point_index);
+			md.Maker.SetMaker(new XglLineMaker(dbox, fixedPoints[0], point_index)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity
-			}, list);
+			}, fixedPoints);
 		}
 	}
 }

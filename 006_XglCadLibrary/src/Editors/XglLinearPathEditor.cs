@@ -25,11 +25,11 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			int point_index = -1;
-			List<Point3D> list = NotEditedPoints(pt, out point_index);
+			List<Point3D> fixedPoints = NotEditedPoints(pt, out point_index);
 			// Seeds the maker input with the grip's current position before the maker starts;
 			// point_index must come from NotEditedPoints.
 			md.Maker.Input.LastPoint = EditPoints()[point_index];
-			md.Maker.SetMaker(new XglLineMaker(dbox, list, point_index)
+			md.Maker.SetMaker(new XglLineMaker(dbox, fixedPoints, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity

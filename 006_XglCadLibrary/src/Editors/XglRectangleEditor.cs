@@ -50,8 +50,8 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			int point_index = -1;
-			List<Point3D> list = NotEditedPoints(pt, out point_index);
-			Point3D farthest = FarthestPoint(list, pt);
+			List<Point3D> fixedPoints = NotEditedPoints(pt, out point_index);
+			Point3D farthest = FarthestPoint(fixedPoints, pt);
 			md.Maker.SetMaker(new XglRectangleMaker(dbox, false, true, point_index)
 			{
 				ExeOnEditor = true,

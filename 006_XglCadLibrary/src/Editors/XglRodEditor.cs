@@ -25,13 +25,13 @@ namespace XglCadLibrary.Editors
 		public override void MoveEditPoint(ModelDesign md, Point3D pt)
 		{
 			int point_index = -1;
-			List<Point3D> list = NotEditedPoints(pt, out point_index);
+			List<Point3D> fixedPoints = NotEditedPoints(pt, out point_index);
 			List<Point3D> editPoints = EditPoints();
 			md.Maker.SetMaker(new XglRodMaker(dbox, editPoints, pt, point_index)
 			{
 				ExeOnEditor = true,
 				Tag = EditedEntity
-			}, list);
+			}, fixedPoints);
 		}
 	}
 }

@@ -91,51 +91,51 @@ namespace XglCadLibrary.Controls.MakerImpl
         /// </summary>
         private Point3D[] ReorderCorners(Point3D[] corners, Point3D point, int startIndex, bool reversed)
         {
-            Point3D[] array = new Point3D[5];
+            Point3D[] reordered = new Point3D[5];
 
             // Example: dragging corner 2 keeps corner 0 as start, and the list runs 0,1,2,3,0 or
             // 0,3,2,1,0 when reversed.
             if (startIndex == 2)
             {
-                array[0] = corners[0];
-                array[1] = ((reversed) ? corners[3] : corners[1]);
-                array[2] = corners[2];
-                array[3] = ((reversed) ? corners[1] : corners[3]);
-                array[4] = array[0];
+                reordered[0] = corners[0];
+                reordered[1] = ((reversed) ? corners[3] : corners[1]);
+                reordered[2] = corners[2];
+                reordered[3] = ((reversed) ? corners[1] : corners[3]);
+                reordered[4] = reordered[0];
             }
             else if (startIndex == 0)
             {
-                array[0] = corners[2];
-                array[1] = ((reversed) ? corners[1] : corners[3]);
-                array[2] = corners[0];
-                array[3] = ((reversed) ? corners[3] : corners[1]);
-                array[4] = array[0];
+                reordered[0] = corners[2];
+                reordered[1] = ((reversed) ? corners[1] : corners[3]);
+                reordered[2] = corners[0];
+                reordered[3] = ((reversed) ? corners[3] : corners[1]);
+                reordered[4] = reordered[0];
             }
             else if (startIndex == 1)
             {
-                array[0] = corners[3];
-                array[1] = ((reversed) ? corners[0] : corners[2]);
-                array[2] = corners[1];
-                array[3] = ((reversed) ? corners[2] : corners[0]);
-                array[4] = array[0];
+                reordered[0] = corners[3];
+                reordered[1] = ((reversed) ? corners[0] : corners[2]);
+                reordered[2] = corners[1];
+                reordered[3] = ((reversed) ? corners[2] : corners[0]);
+                reordered[4] = reordered[0];
             }
             else if (startIndex == 3)
             {
-                array[0] = corners[1];
-                array[1] = ((reversed) ? corners[2] : corners[0]);
-                array[2] = corners[3];
-                array[3] = ((reversed) ? corners[0] : corners[2]);
-                array[4] = array[0];
+                reordered[0] = corners[1];
+                reordered[1] = ((reversed) ? corners[2] : corners[0]);
+                reordered[2] = corners[3];
+                reordered[3] = ((reversed) ? corners[0] : corners[2]);
+                reordered[4] = reordered[0];
             }
             else
             {
                 for (int i = 0; i < corners.Count(); i++)
                 {
-                    array[i] = corners[i];
+                    reordered[i] = corners[i];
                 }
             }
 
-            return array;
+            return reordered;
         }
 
 
@@ -145,14 +145,14 @@ namespace XglCadLibrary.Controls.MakerImpl
 
             if (pts.Count == 2)
             {
-                Point3D[] array = FourPointRectangle(md, pts[0], pts[1]);
+                Point3D[] corners = FourPointRectangle(md, pts[0], pts[1]);
 
                 if (keepOrder && cornerIndex != -1)
                 {
-                    array = ReorderCorners(array, pts[1], cornerIndex, IsNegativeOrientation(pts[0], pts[1]));
+                    corners = ReorderCorners(corners, pts[1], cornerIndex, IsNegativeOrientation(pts[0], pts[1]));
                 }
 
-                entity = new XglRectangle(array, drawBox.GetNewID());
+                entity = new XglRectangle(corners, drawBox.GetNewID());
 
                 // The first build records the orientation; later builds in keepOrder mode reverse
                 // the rectangle if the drag crosses an axis, so its winding stays as it was first

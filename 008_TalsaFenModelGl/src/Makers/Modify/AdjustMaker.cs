@@ -103,9 +103,9 @@ namespace TalsaFen.ModelGl.Makers.Modify
 									Entity entity = secondEntity;
 									secondEntity = firstEntity;
 									firstEntity = entity;
-									Point3D point3D = secondPt;
+									Point3D swapPt = secondPt;
 									secondPt = firstPt;
-									firstPt = point3D;
+									firstPt = swapPt;
 								}
 							}
 							if (extended.Count > 0)
