@@ -24,12 +24,6 @@ namespace XglCadLibrary.Controls
         internal bool AddOrRemoveModified(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue, Entity oldValue)
             => Validating(sender, entities, operation, newValue, oldValue);
 
-        internal bool O(object sender, List<Entity> entities, ObjectOperations operation, Entity newValue, Entity oldValue)
-            => Validating(sender, entities, operation, newValue, oldValue);
-
-        internal void O(Entity entity, ObjectOperations operation, Entity oldEntity)
-            => ValueAdded(entity, operation, oldEntity);
-
         internal void AddOrRemoveAdded(Entity entity, ObjectOperations operation, Entity oldEntity)
             => ValueAdded(entity, operation, oldEntity);
 
@@ -56,9 +50,6 @@ namespace XglCadLibrary.Controls
 
         internal void Add(Entity entity, ObjectOperations operation)
             => ValueAdded(entity, operation);
-
-        internal void AN(List<Entity> entities, ObjectOperations operation, List<Entity> oldEntities)
-            => ValueAdded(entities, operation, oldEntities);
 
         internal void Update(Layer layer)
             => LayerChanged(layer);

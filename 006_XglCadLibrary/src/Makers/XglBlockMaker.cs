@@ -30,7 +30,7 @@ namespace XglCadLibrary.Makers
         protected override (List<Entity> toRemove, List<Entity> toAdd) ModifyEntity(ModelDesign md, EntityProperties p)
         {
             var selected = md.GetSelected();
-            if (selected.Count == 0 || !drawBox.O(this, selected, ObjectOperations.Modified, null, null))
+            if (selected.Count == 0 || !drawBox.Validating(this, selected, ObjectOperations.Modified, null, null))
                 return (null, null);
             int n = 1;
             while (md.Blocks.Contains("Block" + n)) n++;

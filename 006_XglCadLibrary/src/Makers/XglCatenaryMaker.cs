@@ -81,14 +81,14 @@ namespace XglCadLibrary.Makers
             entity.LayerName = md.Maker.Properties.LayerName;
             // The draw box is asked first; it is told Modified when editing an existing entity and
             // Added otherwise, with the tagged entity as context.
-            if (drawBox.O(this, new List<Entity> { entity }, base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added, null, base.Tag as Entity))
+            if (drawBox.Validating(this, new List<Entity> { entity }, base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added, null, base.Tag as Entity))
             {
                 Entity terminated = base.Terminate(md, p, entity);
                 if (base.Entity != null)
                 {
                     // The entity notified here is the one kept by the base class after Terminate,
                     // not necessarily the local instance.
-                    drawBox.O(base.Entity, base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added, base.Tag as Entity);
+                    drawBox.ValueAdded(base.Entity, base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added, base.Tag as Entity);
                 }
                 return base.Entity;
             }

@@ -43,7 +43,7 @@ namespace XglCadLibrary.Makers
             entity.LayerName = md.Maker.Properties.LayerName;
             // The draw box has to accept the circle before the base Terminate stores it; it is
             // told Modified when editing and Added otherwise.
-            bool accepted = drawBox.O(this, new List<Entity>
+            bool accepted = drawBox.Validating(this, new List<Entity>
             {
                 entity
             }, base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added, null, (base.Tag as Entity));
@@ -55,7 +55,7 @@ namespace XglCadLibrary.Makers
                     XglCadLibrary.Controls.XglDrawBox box = drawBox;
                     Entity madeEntity = base.Entity;
                     ObjectOperations operation = base.ExeOnEditor ? ObjectOperations.Modified : ObjectOperations.Added;
-                    box.O(madeEntity, operation, (base.Tag as Entity));
+                    box.ValueAdded(madeEntity, operation, (base.Tag as Entity));
                 }
                 return base.Entity;
             }

@@ -145,7 +145,7 @@ namespace XglCadLibrary.Makers
             // The originals are removed so only new entities are added and reported.
             result.RemoveRange(0, selected.Count);
             // Nothing is added unless the draw box approves the whole set.
-            if (this.drawBox.O(this, result, ObjectOperations.Added, null, null))
+            if (this.drawBox.Validating(this, result, ObjectOperations.Added, null, null))
             {
                 workspace.UndoRedo.EntityAdd(result);
                 workspace.InvokeAfterTransformation(result, true);

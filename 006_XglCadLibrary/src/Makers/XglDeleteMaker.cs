@@ -21,9 +21,9 @@ namespace XglCadLibrary.Makers
         public override Entity Terminate(ModelDesign md, EntityProperties p, Entity e)
         {
             var tuple = ModifyEntity(md, p);
-            if (drawBox.O(this, tuple.Item1, ObjectOperations.Removed, null, null))
+            if (drawBox.Validating(this, tuple.Item1, ObjectOperations.Removed, null, null))
             {
-                drawBox.AN(tuple.Item1, ObjectOperations.Removed, null);
+                drawBox.ValueAdded(tuple.Item1, ObjectOperations.Removed, null);
                 // Selection listeners are told only when something was actually removed.
                 if (tuple.Item1.Count > 0)
                 {

@@ -52,7 +52,7 @@ namespace XglCadLibrary.Makers
                 removed.Add(entity);
                 pieceLists.Add(pieces.Cast<Entity>().ToList());
             }
-            if (removed.Count == 0 || !drawBox.O(this, removed, ObjectOperations.Modified, null, null))
+            if (removed.Count == 0 || !drawBox.Validating(this, removed, ObjectOperations.Modified, null, null))
                 return (null, null);
             var added = new List<Entity>();
             for (int i = 0; i < removed.Count; i++)

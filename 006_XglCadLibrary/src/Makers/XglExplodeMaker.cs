@@ -65,7 +65,7 @@ namespace XglCadLibrary.Makers
         {
             var tuple = ExplodePolylines(md);
             // The original polylines are what get approved as modified.
-            if (this.drawBox.O(this, tuple.Item1, ObjectOperations.Modified, null, null))
+            if (this.drawBox.Validating(this, tuple.Item1, ObjectOperations.Modified, null, null))
             {
                 return XglUtility.AssignParent(this.drawBox, tuple);
             }

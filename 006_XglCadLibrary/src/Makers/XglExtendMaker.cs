@@ -20,7 +20,7 @@ namespace XglCadLibrary.Makers
         {
             // Only the entity being extended is submitted for approval; when refused, (null, null)
             // means nothing is changed.
-            if(drawBox.O(this, new List<Entity> {toExtendEntity}, ObjectOperations.Modified, null, null))
+            if(drawBox.Validating(this, new List<Entity> {toExtendEntity}, ObjectOperations.Modified, null, null))
             {
                 (List<Entity>, List<Entity>) tuple = base.ModifyEntity(md, p);
                 return XglCadLibrary.XglUtility.AssignParent(drawBox, tuple);

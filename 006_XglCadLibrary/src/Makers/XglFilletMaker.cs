@@ -31,7 +31,7 @@ namespace XglCadLibrary.Makers
         {
             // The whole selection must be approved before the base fillet runs; its result is then
             // passed through XglUtility.AssignParentExtrude.
-            if (drawBox.O(this, selEntities.ToList(), ObjectOperations.Modified, null, null))
+            if (drawBox.Validating(this, selEntities.ToList(), ObjectOperations.Modified, null, null))
             {
                 (List<Entity>, List<Entity>) tuple = base.ModifyEntity(md, p);
                 return XglCadLibrary.XglUtility.AssignParentExtrude(drawBox, tuple);

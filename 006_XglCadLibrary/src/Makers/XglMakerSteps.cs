@@ -18,11 +18,11 @@ namespace XglCadLibrary.Makers
         {
             if (entity == null) return null;
             entity.LayerName = md.Maker.Properties.LayerName;
-            if (!drawBox.O(maker, new List<Entity> { entity }, ObjectOperations.Added, null, null))
+            if (!drawBox.Validating(maker, new List<Entity> { entity }, ObjectOperations.Added, null, null))
                 return null;
             Entity stored = store(md, p, entity);
             if (stored != null)
-                drawBox.O(stored, ObjectOperations.Added, null);
+                drawBox.ValueAdded(stored, ObjectOperations.Added, null);
             return stored;
         }
     }
