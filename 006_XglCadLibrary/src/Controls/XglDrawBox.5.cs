@@ -158,11 +158,11 @@ namespace XglCadLibrary.Controls
         /// </summary>
         public void UpdateLayerGrid()
         {
-            if (LC == null)
+            if (_layersControl == null)
                 return;
 
-            LC.RefreshControls(this);
-            LC.UpdateLayerGrid();
+            _layersControl.RefreshControls(this);
+            _layersControl.UpdateLayerGrid();
         }
 
         /// <summary>

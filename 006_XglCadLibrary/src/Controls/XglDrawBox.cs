@@ -27,7 +27,7 @@ namespace XglCadLibrary.Controls
     /// </summary>
     public partial class XglDrawBox : DevExpress.XtraEditors.XtraUserControl
     {
-        private LayersControl LC;
+        private LayersControl _layersControl;
         private const int MIN_WIDTH = 380;
         private const int MIN_HEIGHT = 400;
 
@@ -391,11 +391,11 @@ namespace XglCadLibrary.Controls
 
         public void InitLayers()
         {
-            // The layers grid fills the popup container. It is kept in LC so OnControlPopup can
+            // The layers grid fills the popup container. It is kept in _layersControl so OnControlPopup can
             // size the popup from the grid's own width and height.
             LayersControl layersControl = new LayersControl(this) { Dock = DockStyle.Fill };
             layersControl.OnWorkLayerChanged += this.OnControlChange;
-            LC = layersControl;
+            _layersControl = layersControl;
             var pControl = new PopupContainerControl();
             pControl.Controls.Add(layersControl);
             ta.PopupControl = pControl;
@@ -447,10 +447,10 @@ namespace XglCadLibrary.Controls
             // wide and 520 high gives a popup of 380 by 520, and a grid 450 by 200 gives 450 by
             // 400.
             int layerGridWidth = 0;
-            ((Control)this.LC).Parent.Width = layerGridWidth = this.LC.WidthGrid > XglDrawBox.MIN_WIDTH
-                ? this.LC.WidthGrid : XglDrawBox.MIN_WIDTH;
-            ((Control)this.LC).Parent.Height = this.LC.HeigthGrid <= XglDrawBox.MIN_HEIGHT
-                ? XglDrawBox.MIN_HEIGHT : this.LC.HeigthGrid;
+            ((Control)this._layersControl).Parent.Width = layerGridWidth = this._layersControl.WidthGrid > XglDrawBox.MIN_WIDTH
+                ? this._layersControl.WidthGrid : XglDrawBox.MIN_WIDTH;
+            ((Control)this._layersControl).Parent.Height = this._layersControl.HeigthGrid <= XglDrawBox.MIN_HEIGHT
+                ? XglDrawBox.MIN_HEIGHT : this._layersControl.HeigthGrid;
         }
 
         /// <summary>
