@@ -100,10 +100,10 @@ namespace TalsaFen.ModelGl
         }
 
         /// <summary>
-        /// Samples the curve at NN+1 evenly spaced factors, start plus t = 1/NN … 1, and keeps the
-        /// closest; with NN = 20 the step is 0.05, so the result is approximate.
+        /// Samples the curve at steps+1 evenly spaced factors, start plus t = 1/steps … 1, and keeps the
+        /// closest; with steps = 20 the step is 0.05, so the result is approximate.
         /// </summary>
-        private Point3D FindNearestPointOnCurve(ICurve ic, Point3D currentPt, int NN = 20)
+        private Point3D FindNearestPointOnCurve(ICurve ic, Point3D currentPt, int steps = 20)
         {
             Point3D res = ic.StartPoint;
             // With no start point the mouse point is the starting candidate, at distance zero, so
@@ -113,9 +113,9 @@ namespace TalsaFen.ModelGl
             // Squared distances are compared throughout; no square root is needed to find the
             // minimum.
             double minDistSqrd = DistanceBetween(currentPt, res);
-            for (int i = 1; i <= NN; ++i)
+            for (int i = 1; i <= steps; ++i)
             {
-                double t = (double)i / (double)(NN);
+                double t = (double)i / (double)(steps);
                 if (PointAtFactor(ic, t, out Point3D pt))
                 {
                     if (pt == null)
