@@ -591,7 +591,7 @@ namespace XglLibrary.Controls
 			double degrees = XglHelper.Angle(v1, v2);
 			_vars.AddInfos(DrawingInfo.LineLength, distance);
 			_vars.AddInfos(DrawingInfo.LineAngle1, degrees);
-			XglObject xglObject = new XglObject
+			XglObject arrows = new XglObject
 			{
 				Mode = GLMode.GL_LINES,
 				Marker = ElementsMarker.Temporary
@@ -607,12 +607,12 @@ namespace XglLibrary.Controls
 				gl_vertices2[i] = XglHelper.Rotate(gl_vertices2[i], degrees);
 				gl_vertices2[i].Translate(v2);
 			}
-			xglObject.Vertices.AddRange(gl_vertices);
-			xglObject.Vertices.AddRange(gl_vertices2);
-			list.Add(xglObject);
+			arrows.Vertices.AddRange(gl_vertices);
+			arrows.Vertices.AddRange(gl_vertices2);
+			list.Add(arrows);
 			float extensionLength = mrk_size * 2f;
 			float fontSize = 2f * _mrk_size;
-			XglObject xglObject2 = new XglObject
+			XglObject startExtension = new XglObject
 			{
 				Mode = GLMode.GL_LINES,
 				LineStipple = true,
@@ -623,29 +623,31 @@ namespace XglLibrary.Controls
 			// Both start at the ends and run the same length, twice the marker size.
 			float extensionAngle = XglHelper.Angle(p, v2) + 90f;
 			XglVertex pointEx = XglHelper.GetPointEx(p, extensionAngle, extensionLength);
-			xglObject2.Append(p, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			xglObject2.Append(pointEx, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			list.Add(xglObject2);
-			XglObject xglObject3 = new XglObject
+			startExtension.Append(p, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			startExtension.Append(pointEx, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			list.Add(startExtension);
+			XglObject endExtension = new XglObject
 			{
 				Mode = GLMode.GL_LINES,
 				LineStipple = true,
 				Marker = ElementsMarker.Temporary
 			};
-			XglVertex xglVertex = v2.CloneEx();
-			XglVertex pointEx2 = XglHelper.GetPointEx(xglVertex, extensionAngle, extensionLength);
-			xglObject3.Append(xglVertex, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			xglObject3.Append(pointEx2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			list.Add(xglObject3);
-			XglObject xglObject4 = new XglObject
+			XglVertex end = v2.CloneEx();
+			XglVertex pointEx2 = XglHelper.GetPointEx(end, extensionAngle, extensionLength);
+			endExtension.Append(end, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			endExtension.Append(pointEx2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			list.Add(endExtension);
+			XglObject dimensionLine = new XglObject
 			{
 				Mode = GLMode.GL_LINES,
 				LineStipple = true,
 				Marker = ElementsMarker.Temporary
 			};
-			xglObject3.Append(pointEx, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			xglObject3.Append(pointEx2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
-			list.Add(xglObject4);
+			// The line between the two extension ends is appended to endExtension, so dimensionLine
+			// is added to the list empty.
+			endExtension.Append(pointEx, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			endExtension.Append(pointEx2, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f);
+			list.Add(dimensionLine);
 			XglVertex position = XglHelper.MiddlePoint(pointEx, pointEx2);
 			float heightVal;
 			List<XglObject> textObjects = XglHelper.DrawString(new XglStringParameters(distance.ToString("0.00"), position, fontSize, XglGlobalVars.UsedColors[ColorAliasNames.Distance], 0.6f), out heightVal);
