@@ -575,12 +575,12 @@ namespace TalsaFen.ModelGl
                 renderContext.SetLineStipple(1, _ushortLineStipple, viewport.Camera);
                 DrawRenderContext.DrawLines(points, renderContext, viewport);
                 renderContext.EnableLineStipple(enable: false);
-                var point1 = viewport.WorldToScreen(StartPoint);
-                var point2 = viewport.WorldToScreen(_EndPoint3D);
-                var posPoint = new Point((int)((point2.X + point1.X) * 0.5), (int)(point1.Y) - 3);
-                var posPoint1 = new Point((int)((point2.X + point1.X)*0.5), (int)(Model.Height - point1.Y + 3));
-                var posPoint2 = new Point((int)point2.X + 3, (int)((point2.Y + point1.Y)*0.5));
-                var posPoint3 = new Point((int)point2.X + 3, (int)(Model.Height - (point2.Y + point1.Y) * 0.5));
+                var startScreen = viewport.WorldToScreen(StartPoint);
+                var endScreen = viewport.WorldToScreen(_EndPoint3D);
+                var posPoint = new Point((int)((endScreen.X + startScreen.X) * 0.5), (int)(startScreen.Y) - 3);
+                var posPoint1 = new Point((int)((endScreen.X + startScreen.X)*0.5), (int)(Model.Height - startScreen.Y + 3));
+                var posPoint2 = new Point((int)endScreen.X + 3, (int)((endScreen.Y + startScreen.Y)*0.5));
+                var posPoint3 = new Point((int)endScreen.X + 3, (int)(Model.Height - (endScreen.Y + startScreen.Y) * 0.5));
                 _MeasureDim(
                     viewport, renderContext,
                     posPoint, posPoint2,

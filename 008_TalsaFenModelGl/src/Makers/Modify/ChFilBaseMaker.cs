@@ -128,16 +128,16 @@ namespace TalsaFen.ModelGl.Makers.Modify
 				if (indices.Count() == 1)
 				{
 					Entity entity = md.Entities[(indices)[0]];
-					var (item, list) = ChFilBaseEntities(selEntities[0], selPoints[0], entity, point, Length);
-					foreach (Entity item2 in list)
+					var (item, toAdd) = ChFilBaseEntities(selEntities[0], selPoints[0], entity, point, Length);
+					foreach (Entity added in toAdd)
 					{
-						Entity entity2 = item2;
-						if (item2 is ICurve)
+						Entity preview = added;
+						if (added is ICurve)
 						{
-							entity2 = (item2 as ICurve).ConvertToLinearPath(0.01);
+							preview = (added as ICurve).ConvertToLinearPath(0.01);
 						}
-						entity2.Selectable = false;
-						md.TempEntities.Add(entity2, md.Maker.PreviewColor);
+						preview.Selectable = false;
+						md.TempEntities.Add(preview, md.Maker.PreviewColor);
 					}
 					md.Invalidate();
 				}
