@@ -15,7 +15,7 @@ namespace A
     /// <summary>
     /// This class is a maker that splits the selected lines, linear paths and arcs at their midpoints
     /// </summary>
-    internal class MI : ModifyMaker
+    internal class XglSplitHalfMaker : ModifyMaker
     {
         private XglDrawBox drawBox;
 
@@ -24,7 +24,7 @@ namespace A
         /// </summary>
         /// <param name="DrawBox">Used XglDrawBox</param>
         /// <param name="hasSelection">True if the entities are already selected</param>
-        public MI(XglDrawBox DrawBox, bool hasSelection)
+        public XglSplitHalfMaker(XglDrawBox DrawBox, bool hasSelection)
             : base(false, false, null)
         {
             this.drawBox = DrawBox;
@@ -39,7 +39,7 @@ namespace A
             }
             
             this.Status = OperationStatus.SplitHalt;
-            Description = II.TXT_SplitHalt;
+            Description = XglCadLibrary.Properties.Resources.TXT_SplitHalt;
         }
 
         private void AddNewEntityInformation(IXglEntity originalEntity, ICurve first, ICurve second, out List<Entity> splitedEntities)

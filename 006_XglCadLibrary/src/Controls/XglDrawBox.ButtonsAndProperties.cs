@@ -170,42 +170,42 @@ namespace XglCadLibrary.Controls
        }
 
        /// <summary></summary>
-       void OnButtonCopyHighlight(object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonCopyHighlight(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).CopyHighlight();
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
        }
 
        /// <summary></summary>
-       void OnButtonOffset(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonOffset(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).Offset( true );
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
        }
 
-       void OnButtonCreatePath(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonCreatePath(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           if (OnButtonClick != null)
-            OnButtonClick( O, e );
+            OnButtonClick( sender, e );
        }
 
        /// <summary></summary>
-       void OnButtonAdjust(Object O, DevExpress.XtraBars.ItemClickEventArgs e)
+       void OnButtonAdjust(Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
        {
           CADFrame.Focus();
 
           new Operations.XglOperations( this ).Adjust( true );
 
           if ( OnButtonClick != null )
-             OnButtonClick( O, e );
+             OnButtonClick( sender, e );
       }
 
        /// <summary></summary>
@@ -386,7 +386,7 @@ namespace XglCadLibrary.Controls
              }
 
              else
-                XglMessageWin.Error( TE.MSG_ShapeError, shape3DForm.Properties.Name );
+                XglMessageWin.Error( Properties.Resources.MSG_ShapeError, shape3DForm.Properties.Name );
           }
 
           if ( OnButtonClick != null )
@@ -402,7 +402,7 @@ namespace XglCadLibrary.Controls
           if ( shapes.Count > 0 )
           {
              // The selection dialog opens with the first shape preselected.
-             var sForm = new Forms.XglSelect3DForm( TE.TXT_EditShape, shapes, shapes[0] );
+             var sForm = new Forms.XglSelect3DForm( Properties.Resources.TXT_EditShape, shapes, shapes[0] );
 
              if ( sForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
              {
@@ -463,7 +463,7 @@ namespace XglCadLibrary.Controls
              this.ValueAdded( shapeNew, ObjectOperations.Modified, null );
           }
           else
-             XglMessageWin.Error( TE.MSG_ShapeError, shapeInfos.Name );
+             XglMessageWin.Error( Properties.Resources.MSG_ShapeError, shapeInfos.Name );
        }
 
        /// <summary></summary>
@@ -473,7 +473,7 @@ namespace XglCadLibrary.Controls
 
           if ( shapes.Count > 0 )
           {
-             var sForm = new Forms.XglSelect3DForm( TE.TXT_DeleteShape, shapes, shapes[0] );
+             var sForm = new Forms.XglSelect3DForm( Properties.Resources.TXT_DeleteShape, shapes, shapes[0] );
 
              if ( sForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
              {

@@ -75,8 +75,7 @@ namespace XglCadLibrary.Entities
             {
                 // A connection shorter than 0.0001 drawing units counts as collapsed, for example
                 // two ends 0.00005 apart.
-                bool low = Length() < 0.0001;
-                return low;
+                return Length() < 0.0001;
             }
         }       
 
@@ -159,13 +158,13 @@ namespace XglCadLibrary.Entities
             // text saved on a system with another line ending will not split.
             if (str == null)
                 return;
-            string[] obj = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] elements = str.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             // int.Parse throws on null, empty or non-numeric lines, and fewer than four lines
             // throws an index error.
-            ID = int.Parse(obj[0]);
-            SourceID = int.Parse(obj[1]);
-            ParentID = int.Parse(obj[2]);
-            GroupID = int.Parse(obj[3]);
+            ID = int.Parse(elements[0]);
+            SourceID = int.Parse(elements[1]);
+            ParentID = int.Parse(elements[2]);
+            GroupID = int.Parse(elements[3]);
         }
 
         /// <summary>
@@ -255,8 +254,7 @@ namespace XglCadLibrary.Entities
         {
             // Linked means both references exist and their first items differ, for example (3,1)
             // to (5,2) is linked and (3,1) to (3,2) is not.
-            bool res = FromRef == null || ToRef == null ? false : FromRef.Item1 != ToRef.Item1;
-            return res;
+            return FromRef == null || ToRef == null ? false : FromRef.Item1 != ToRef.Item1;
         }
 
         public void Unlink()

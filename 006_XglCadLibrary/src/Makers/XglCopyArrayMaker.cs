@@ -29,7 +29,7 @@ namespace XglCadLibrary.Makers
                 InputSession.InputParamsType.ScreenPoint
             }));
             base.Status = OperationStatus.CopyArray;
-            base.Description = A.II.TXT_CopyArray;
+            base.Description = Properties.Resources.TXT_CopyArray;
         }
         private List<Entity> TransformCopies(List<Entity> entities, Transformation transformation)
         {
@@ -51,8 +51,8 @@ namespace XglCadLibrary.Makers
             List<Entity> selected = workspace.GetSelected();
             // Columns run along the angle and rows at right angles to it; at 90 degrees a column
             // spacing of 10 gives (0, 10, 0) and a row spacing of 10 gives (-10, 0, 0).
-            double cos = System.Math.Cos(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
-            double sin = System.Math.Sin(3.141592653589793 * (double)this.arrayForm.Angle / 180.0);
+            double cos = System.Math.Cos(System.Math.PI * (double)this.arrayForm.Angle / 180.0);
+            double sin = System.Math.Sin(System.Math.PI * (double)this.arrayForm.Angle / 180.0);
             this.columnTranslation = null;
             this.rowTranslation = null;
             this.layerTranslation = null;
@@ -145,7 +145,7 @@ namespace XglCadLibrary.Makers
             // The originals are removed so only new entities are added and reported.
             result.RemoveRange(0, selected.Count);
             // Nothing is added unless the draw box approves the whole set.
-            if (this.drawBox.O(this, result, ObjectOperations.Added, null, null))
+            if (this.drawBox.Validating(this, result, ObjectOperations.Added, null, null))
             {
                 workspace.UndoRedo.EntityAdd(result);
                 workspace.InvokeAfterTransformation(result, true);

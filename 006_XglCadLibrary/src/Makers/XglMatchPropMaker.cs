@@ -33,7 +33,7 @@ namespace XglCadLibrary.Makers
 
             InSession.SessionName = "matchprop";
             Status = OperationStatus.SelectEntity;
-            Description = A.II.TXT_MatchProp;
+            Description = Properties.Resources.TXT_MatchProp;
             _drawBox = drawBox;
         }
 
@@ -92,7 +92,7 @@ namespace XglCadLibrary.Makers
             {
                 foreach (var e in oldEnts)
                 {
-                    Entity es = (Entity)e;
+                    Entity es = e;
                     IXglEntity xe = es as IXglEntity;
                     if (xe != null)
                     {

@@ -120,24 +120,24 @@ namespace TalsaFen.ModelGl.Makers.Modify
 			{
 				// Centers a square pick box on the mouse; with a box size of 5 the half width is
 				// 2.
-				int num = (md.PickBoxSize - 1) / 2;
-				Rectangle pickArea = new Rectangle(md.MouseLocation.X - num, md.MouseLocation.Y - num, md.PickBoxSize, md.PickBoxSize);
+				int halfSize = (md.PickBoxSize - 1) / 2;
+				Rectangle pickArea = new Rectangle(md.MouseLocation.X - halfSize, md.MouseLocation.Y - halfSize, md.PickBoxSize, md.PickBoxSize);
 				md.GetCrossingEntities(pickArea, true, out var indices, true);
 				// Previews only when exactly one entity is under the cursor, so overlapping
 				// candidates show nothing.
 				if (indices.Count() == 1)
 				{
 					Entity entity = md.Entities[(indices)[0]];
-					var (item, list) = ChFilBaseEntities(selEntities[0], selPoints[0], entity, point, Length);
-					foreach (Entity item2 in list)
+					var (item, toAdd) = ChFilBaseEntities(selEntities[0], selPoints[0], entity, point, Length);
+					foreach (Entity added in toAdd)
 					{
-						Entity entity2 = item2;
-						if (item2 is ICurve)
+						Entity preview = added;
+						if (added is ICurve)
 						{
-							entity2 = (item2 as ICurve).ConvertToLinearPath(0.01);
+							preview = (added as ICurve).ConvertToLinearPath(0.01);
 						}
-						entity2.Selectable = false;
-						md.TempEntities.Add(entity2, md.Maker.PreviewColor);
+						preview.Selectable = false;
+						md.TempEntities.Add(preview, md.Maker.PreviewColor);
 					}
 					md.Invalidate();
 				}
