@@ -30,7 +30,7 @@ namespace Tests.Part005
             bool ended = false;
             var file = File("0", 13322, "L1", 13257, 13557, 13329, "0", 13336, "0", 13350, "0", 13560, "ATTRIB", 13573, 13598, 13257, 13616);
 
-            new RCX().O(file, data, new List<GSAImportData> { new GSAImportData { Layer = "L1" } }, ref ended);
+            new DxfReader().O(file, data, new List<GSAImportData> { new GSAImportData { Layer = "L1" } }, ref ended);
 
             Assert.Single(data.BlockRef);
             Assert.Equal("#13598", data.BlockRef[0].Ends);
@@ -45,7 +45,7 @@ namespace Tests.Part005
             string layer = "";
             var file = File("0", 13322, "L1", 13329, "0", 13336, "0", 13350, "0", 13454, "10", 13468, "0", 13475, "45.4", "0");
 
-            new RCX().O(file, lines, new List<OEX>(), new List<string> { "L1" }, ref ended, new List<GSAImportData>(), 1.0, ref complete, ref layer);
+            new DxfReader().O(file, lines, new List<OEX>(), new List<string> { "L1" }, ref ended, new List<GSAImportData>(), 1.0, ref complete, ref layer);
 
             Assert.True(lines.Count > 1);
             Assert.Equal(10 * Math.Cos(45.4 * Math.PI / 180), lines[lines.Count - 1].Xe, 3);
@@ -61,10 +61,10 @@ namespace Tests.Part005
             bool ended = false, normal = true, mirrored = true;
             string layer = "";
 
-            new RCX().O(File("0", 13322, "L1", 13329, "0", 13336, "0", 13350, "0", 13454, "10", 13461, "1", 13468, "0", 13475, "90", "0"),
+            new DxfReader().O(File("0", 13322, "L1", 13329, "0", 13336, "0", 13350, "0", 13454, "10", 13461, "1", 13468, "0", 13475, "90", "0"),
                 lines, new List<OEX>(), new List<string> { "L1" }, ref ended, new List<GSAImportData>(), 1.0, ref normal, ref layer);
             int drawn = lines.Count;
-            new RCX().O(File("0", 13322, "L1", 13329, "0", 13336, "0", 13350, "0", 13454, "10", 13461, "-1", 13468, "0", 13475, "90", "0"),
+            new DxfReader().O(File("0", 13322, "L1", 13329, "0", 13336, "0", 13350, "0", 13454, "10", 13461, "-1", 13468, "0", 13475, "90", "0"),
                 lines, new List<OEX>(), new List<string> { "L1" }, ref ended, new List<GSAImportData>(), 1.0, ref mirrored, ref layer);
 
             Assert.True(drawn > 0);
@@ -78,7 +78,7 @@ namespace Tests.Part005
         [Fact]
         public void HeaderEndingOnATaggedEntryIsReadToTheEnd()
         {
-            var read = Task.Run(() => new RCX().agi(File("0", 13786, 13811, "v", "$#13557")));
+            var read = Task.Run(() => new DxfReader().agi(File("0", 13786, 13811, "v", "$#13557")));
 
             Assert.True(read.Wait(TimeSpan.FromSeconds(20)));
             Assert.Empty(read.Result);

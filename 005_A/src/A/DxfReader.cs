@@ -12,9 +12,9 @@ using ValvoZa.Dxf;
 
 namespace A
 {
-    public class RCX : VCX
+    public class DxfReader : VCX
     {
-        public RCX()
+        public DxfReader()
             : base()
         {
         }
