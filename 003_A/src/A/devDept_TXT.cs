@@ -356,7 +356,7 @@ namespace A
         }
     }
     
-    public class DxfExporter : VCX
+    public class DxfExporter : DxfBase
     {
         string DimensionsLayerName = "Dimensiones";
 

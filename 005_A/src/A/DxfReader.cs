@@ -12,7 +12,7 @@ using ValvoZa.Dxf;
 
 namespace A
 {
-    public class DxfReader : VCX
+    public class DxfReader : DxfBase
     {
         public DxfReader()
             : base()

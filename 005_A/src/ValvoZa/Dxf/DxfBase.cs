@@ -1,6 +1,6 @@
 namespace ValvoZa.Dxf;
 
-public class VCX
+public class DxfBase
 {
     protected const string ImportErrorMessage = "Error in Data Import";
     protected const string SectionName = "SECTION";
