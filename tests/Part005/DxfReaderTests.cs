@@ -26,7 +26,7 @@ namespace Tests.Part005
         [Fact]
         public void ReferenceBlockKeepsItsEndsOption()
         {
-            var data = new XCX();
+            var data = new CadImportData();
             bool ended = false;
             var file = File("0", 13322, "L1", 13257, 13557, 13329, "0", 13336, "0", 13350, "0", 13560, "ATTRIB", 13573, 13598, 13257, 13616);
 

@@ -21,7 +21,7 @@ namespace A
     private List<ValvoZa.Classes.Support.GSAImportData> mlsGSAImport;
 
 
-    public XCX  fek = new XCX ();
+    public CadImportData  fek = new CadImportData ();
 
 
     private List<XGSLabData.db.LibMaterials>  mlsLibMaterials;

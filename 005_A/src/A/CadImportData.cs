@@ -6,9 +6,9 @@ namespace A {
     /// Container for one import's results; every list is created in the constructor and cleared in
     /// place by ClearAll, so callers that hold a list keep seeing the same object.
     /// </summary>
-    public class XCX {
+    public class CadImportData {
 
-        public XCX() {
+        public CadImportData() {
             BackLines = new List<OEX>();
             Lines = new List<OEX>();
             BlockSw = new List<SEX>();
@@ -66,7 +66,7 @@ namespace A {
         /// so a later ClearAll on either empties both. ImportError is not taken over. A null source
         /// throws NullReferenceException.
         /// </summary>
-        public void CopyFrom(XCX source) {
+        public void CopyFrom(CadImportData source) {
             BackLines = source.BackLines;
             Lines = source.Lines;
             BlockSw = source.BlockSw;

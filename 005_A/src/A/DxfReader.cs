@@ -26,7 +26,7 @@ namespace A
         /// recognised entity kind to its reader. JN and EN are cleared to false if any arc or
         /// circle is reported as incomplete. CN receives the layer of the last arc or circle.
         /// </summary>
-        public void O(StreamReader O, XCX AN, List<GSAImportData> NN, double XN, int FN, ref bool JN, ref bool EN, ref string CN)
+        public void O(StreamReader O, CadImportData AN, List<GSAImportData> NN, double XN, int FN, ref bool JN, ref bool EN, ref string CN)
         {
             try
             {
@@ -1310,7 +1310,7 @@ namespace A
         }
 
         //AutoCAD2000
-        public void O(StreamReader O, XCX AN, List<GSAImportData> NN, ref bool XN) //Leer Figuras AutoCAD2000
+        public void O(StreamReader O, CadImportData AN, List<GSAImportData> NN, ref bool XN) //Leer Figuras AutoCAD2000
         {
             #region Declaración de Variables
             string xValue = "", yValue = "", zValue = "", line;
