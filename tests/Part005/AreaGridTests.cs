@@ -34,7 +34,7 @@ namespace Tests.Part005
         [Fact]
         public void LineOfAKindTheRecordHoldsNoFrameForStaysAtTheOrigin()
         {
-            var line = new CUX(new PpvLc(), EnumPPRes.EXIT_FRAME, false).ToLocalSystemBent();
+            var line = new ResultLineFrame(new PpvLc(), EnumPPRes.EXIT_FRAME, false).ToLocalSystemBent();
 
             Assert.Equal(0.0, line.StartPoint.X, 9);
             Assert.Equal(0.0, line.EndPoint.X, 9);

@@ -222,7 +222,7 @@ namespace A
 				drawn = xglLine;
 				if (this.lineBuilder == null)
 				{
-					this.lineBuilder = new CUX(xglLine, units);
+					this.lineBuilder = new ResultLineFrame(xglLine, units);
 				}
 				else
 				{

@@ -31,7 +31,7 @@ namespace A
 		private readonly XglDrawBox drawBox;
 		private readonly bool isRegion;
 		private VUX regionBuilder;
-		private CUX lineBuilder;
+		private ResultLineFrame lineBuilder;
 		private EnumPPRes resultType;
 		private RegionCalcForm calcForm;
 		private EnumerationGraph graph;
@@ -330,7 +330,7 @@ namespace A
 					{
 						if (this.lineBuilder == null)
 						{
-							this.lineBuilder = new CUX(obj as PpvLc, this.resultType, diy.Settings.NN);
+							this.lineBuilder = new ResultLineFrame(obj as PpvLc, this.resultType, diy.Settings.NN);
 						}
 						else
 						{

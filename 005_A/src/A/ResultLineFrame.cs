@@ -16,7 +16,7 @@ namespace A
     /// Local frame for a result line: the frame's X axis runs along the line, first tilted by beta
     /// about Y, then turned by alpha about Z, then moved to the origin.
     /// </summary>
-    public class CUX
+    public class ResultLineFrame
     {
         private  Point3D originAsAbsRef;
 
@@ -43,12 +43,12 @@ namespace A
         /// Bare frame with no transforms built; Transform and Untransform do nothing until
         /// Initialize has run.
         /// </summary>
-        public CUX(bool mmMode = true)
+        public ResultLineFrame(bool mmMode = true)
         {
             _mmMode = mmMode;
         }
 
-        public CUX(XglLine pLine, PRIROBEXLibrary.Enums.ProjectUnits PrjUnits)
+        public ResultLineFrame(XglLine pLine, PRIROBEXLibrary.Enums.ProjectUnits PrjUnits)
         {
             // Only mm projects count as mm mode; every other unit is handled as metres for
             // conversion.
@@ -58,7 +58,7 @@ namespace A
             Initialize();
         }
 
-        public CUX(PpvLc ppvLc, EnumPPRes ppRes, Boolean mmMode = true )
+        public ResultLineFrame(PpvLc ppvLc, EnumPPRes ppRes, Boolean mmMode = true )
         {
             _mmMode = mmMode;
 
