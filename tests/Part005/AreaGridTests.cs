@@ -16,7 +16,7 @@ namespace Tests.Part005
         {
             var area = new TCX("area", 10, 20, 0, 0, 0.5, Math.PI / 2, 0, 4, 2, 2, 1, 0, "", Complex.Zero, false, false, false);
 
-            var points = new VUX(area, true).GetGridPoints(false);
+            var points = new ResultAreaFrame(area, true).GetGridPoints(false);
 
             Assert.Equal(9, points.Count);
             Assert.Equal(10.0, points[0].X, 9);
@@ -43,7 +43,7 @@ namespace Tests.Part005
         [Fact]
         public void AreaOfAKindTheRecordHoldsNoFrameForStaysAtTheOrigin()
         {
-            var rectangle = new VUX(new PpvAc(), EnumPPRes.SECOND_MIRROR, false).ToRectangle();
+            var rectangle = new ResultAreaFrame(new PpvAc(), EnumPPRes.SECOND_MIRROR, false).ToRectangle();
 
             Assert.Equal(0.0, rectangle.Vertices[0].X, 9);
             Assert.Equal(0.0, rectangle.Vertices[2].Y, 9);

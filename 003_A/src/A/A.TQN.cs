@@ -16,7 +16,7 @@ namespace A
 
 		private Dictionary<string, ScalarMesh> _areaMeshEfield = new Dictionary<string, ScalarMesh>();
 
-		internal Dictionary<string, VUX> PlaneMaps = new Dictionary<string, VUX>();
+		internal Dictionary<string, ResultAreaFrame> PlaneMaps = new Dictionary<string, ResultAreaFrame>();
 
 		internal Dictionary<string, List<Point3D[]>> Polylines = new Dictionary<string, List<Point3D[]>>();
 
@@ -103,7 +103,7 @@ namespace A
 				}
 				return;
 			}
-			VUX planeMap = result as VUX;
+			ResultAreaFrame planeMap = result as ResultAreaFrame;
 			if (planeMap != null)
 			{
 				if (PlaneMaps.ContainsKey(ppv.Name))
@@ -216,7 +216,7 @@ namespace A
 			z = firstZ;
 			// Both the Z and angle comparisons are exact, so a floating-point difference makes the
 			// check fail.
-			return PlaneMaps.Values.All((VUX i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
+			return PlaneMaps.Values.All((ResultAreaFrame i) => i.OriginAsAbsRef.Z == firstZ && i.BetaDeg == 0.0);
 		}
 		// epn6:
 		/// <summary>
@@ -249,7 +249,7 @@ namespace A
 			return null;
 		}
 
-		internal static object Find(this Dictionary<string, VUX> source, XGSLabData.db.PpvAc ppv)
+		internal static object Find(this Dictionary<string, ResultAreaFrame> source, XGSLabData.db.PpvAc ppv)
 		{
 			if (source.ContainsKey(ppv.Name))
 			{

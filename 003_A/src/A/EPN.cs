@@ -241,7 +241,7 @@ namespace A
 			}
 		}
 
-		protected VUX moAreaSize
+		protected ResultAreaFrame moAreaSize
 		{
 			get
 			{
@@ -1484,7 +1484,7 @@ namespace A
 			}
 		}
 
-		private List<XglLine> XN(string layerName = "", VUX areaSize = null)
+		private List<XglLine> XN(string layerName = "", ResultAreaFrame areaSize = null)
 		{
 			bool flag = areaSize == null;
 			if (flag)
@@ -1549,7 +1549,7 @@ namespace A
 		/// <summary>
 		/// The same grid as above, but in local coordinates, with no rotation or origin shift.
 		/// </summary>
-		private List<Entity> kyg(string layerName, VUX areaSize)
+		private List<Entity> kyg(string layerName, ResultAreaFrame areaSize)
 		{
 			List<Entity> list = new List<Entity>();
 			bool showAreaCalc = this.Params.ShowAreaCalc;
@@ -1722,7 +1722,7 @@ namespace A
 			return list;
 		}
 
-		private void XN(IBN parameters, VUX areaSize)
+		private void XN(IBN parameters, ResultAreaFrame areaSize)
 		{
 			List<Tuple<double, string>> list = parameters.GetLegendValues();
 			int num = (int)(areaSize.Length / areaSize.StepLength);
@@ -2694,7 +2694,7 @@ namespace A
 
 		private ScalarMesh fje;
 
-		private VUX fjf;
+		private ResultAreaFrame fjf;
 
 		private XWN[,] fjg;
 

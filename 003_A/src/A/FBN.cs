@@ -20,14 +20,14 @@ namespace A
         public Font Font { get; set; }
         public bool Flag { get; set; }
         public bool IsMetric { get; set; }
-        public VUX Area { get; set; }
+        public ResultAreaFrame Area { get; set; }
         public EnumerationGraph XgsLabKind { get; set; }
         public XglResultExport ViewerKind { get; set; }
         public List<object> DebugLabels { get; set; }
         public bool ShowGrid { get; set; }
         public Action Callback { get; set; }
 
-        public FBN(XglDrawBox box, IBN parameters, QF colCode, SR ccap, Font font, bool flag, bool isMetric, VUX area, EnumerationGraph xgsLabKind, XglResultExport viewerKind, List<object> debugLabels, bool showGrid, Action callback)
+        public FBN(XglDrawBox box, IBN parameters, QF colCode, SR ccap, Font font, bool flag, bool isMetric, ResultAreaFrame area, EnumerationGraph xgsLabKind, XglResultExport viewerKind, List<object> debugLabels, bool showGrid, Action callback)
         {
             Box = box;
             Parameters = parameters;

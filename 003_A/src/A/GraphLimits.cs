@@ -370,7 +370,7 @@ namespace A
         /// <summary>LoadLimits, SetZNormMax, SetMeshExtrusion and UpdateLabelLimits under the names their callers use.</summary>
         public bool O(EnumerationGraph graph, XGSLab.Calculator.CalcSettings results) => LoadLimits(graph, results);
 
-        public void O(VUX vufTerrains) => SetZNormMax(vufTerrains);
+        public void O(ResultAreaFrame vufTerrains) => SetZNormMax(vufTerrains);
 
         public void O(EnumerationGraph selection, IG eyeshotGraphics) => SetMeshExtrusion(selection, eyeshotGraphics);
 
@@ -439,7 +439,7 @@ namespace A
         /// Drawing height is 60% of the larger terrain side, rounded up. For example, 100 × 40
         /// gives ceiling(60) = 60.
         /// </summary>
-        public void SetZNormMax(VUX vufTerrains)
+        public void SetZNormMax(ResultAreaFrame vufTerrains)
         {
             //Do the variable
             ZNormMax = System.Math.Ceiling(System.Math.Max(vufTerrains.Length, vufTerrains.Width)*0.60);

@@ -176,7 +176,7 @@ namespace A
 				}
 				if (this.regionBuilder == null)
 				{
-					this.regionBuilder = new VUX(rectangle, units, false);
+					this.regionBuilder = new ResultAreaFrame(rectangle, units, false);
 				}
 				else
 				{

@@ -30,7 +30,7 @@ namespace A
 		protected string title = "";
 		private readonly XglDrawBox drawBox;
 		private readonly bool isRegion;
-		private VUX regionBuilder;
+		private ResultAreaFrame regionBuilder;
 		private ResultLineFrame lineBuilder;
 		private EnumPPRes resultType;
 		private RegionCalcForm calcForm;
@@ -317,7 +317,7 @@ namespace A
 						// One builder is created and then reused for every item and every refresh.
 						if (this.regionBuilder == null)
 						{
-							this.regionBuilder = new VUX(obj as PpvAc, this.resultType, diy.Settings.NN);
+							this.regionBuilder = new ResultAreaFrame(obj as PpvAc, this.resultType, diy.Settings.NN);
 						}
 						else
 						{

@@ -410,7 +410,7 @@ namespace A
             try
             {
 
-                VUX areaSize = this.GetAreaSize(this.XGSLabKind);
+                ResultAreaFrame areaSize = this.GetAreaSize(this.XGSLabKind);
                 IBN areaParams = new IBN();
                 areaParams.ZNormMax = 0;
                 areaParams.ShowGradation = true;
@@ -769,7 +769,7 @@ namespace A
                     }
                     if (fio.PostPro.ktw(ppRes, point.Name))
                     {
-                        VUX mAreaSize = this.GetAreaSize(this.XGSLabKind, point);
+                        ResultAreaFrame mAreaSize = this.GetAreaSize(this.XGSLabKind, point);
                         mAreaSize?.O(!this.fio.Settings.NN);
                         mAreaSize?.O();
                         IBN Params = new IBN();
@@ -1025,7 +1025,7 @@ namespace A
                     // ktw is called with 0 here, while the area routine passes the result kind.
                     if (this.fio.PostPro.ktw(0, point.Name))
                     {
-                        VUX mAreaSize = this.GetAreaSize(this.XGSLabKind, point);
+                        ResultAreaFrame mAreaSize = this.GetAreaSize(this.XGSLabKind, point);
                         mAreaSize?.O(!this.fio.Settings.NN);
                         mAreaSize?.O();
                         // The tiles are taken and the source cleared at once, so each tile set is
@@ -1343,9 +1343,9 @@ namespace A
         /// Potential and voltage kinds use the p fields with beta 0; field kinds use their own mf
         /// or ef fields. Kinds not listed return null.
         /// </summary>
-        private VUX GetAreaSize(XGSLabGlobals.Enums.EnumerationGraph kind, XGSLabData.db.PpvAc pointArea = null)
+        private ResultAreaFrame GetAreaSize(XGSLabGlobals.Enums.EnumerationGraph kind, XGSLabData.db.PpvAc pointArea = null)
         {
-            VUX result = null;
+            ResultAreaFrame result = null;
             XGSLabData.db.PpvAc pap = pointArea;
             if ((object)pointArea == null)
             {
@@ -1361,7 +1361,7 @@ namespace A
                     x = pointArea.ac_p_x3d;
                     y = pointArea.ac_p_y3d;
                     z = -pointArea.ac_p_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_p_alfa,
                         BetaDeg = 0,
@@ -1377,7 +1377,7 @@ namespace A
                     x = pointArea.ac_p_x3d;
                     y = pointArea.ac_p_y3d;
                     z = -pointArea.ac_p_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_p_alfa,
                         BetaDeg = 0,
@@ -1392,7 +1392,7 @@ namespace A
                     x = pointArea.ac_p_x3d;
                     y = pointArea.ac_p_y3d;
                     z = -pointArea.ac_p_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_p_alfa,
                         BetaDeg = 0.0,
@@ -1408,7 +1408,7 @@ namespace A
                     x = pointArea.ac_p_x3d;
                     y = pointArea.ac_p_y3d;
                     z = -pointArea.ac_p_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_p_alfa,
                         BetaDeg = 0.0,
@@ -1424,7 +1424,7 @@ namespace A
                     x = pointArea.ac_p_x3d;
                     y = pointArea.ac_p_y3d;
                     z = -pointArea.ac_p_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_p_alfa,
                         BetaDeg = 0.0,
@@ -1439,7 +1439,7 @@ namespace A
                     x = pointArea.ac_mf_x3d;
                     y = pointArea.ac_mf_y3d;
                     z = -pointArea.ac_mf_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_mf_alfa,
                         BetaDeg = pointArea.ac_mf_beta,
@@ -1456,7 +1456,7 @@ namespace A
                     x = pointArea.ac_mf_x3d;
                     y = pointArea.ac_mf_y3d;
                     z = -pointArea.ac_mf_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_mf_alfa,
                         BetaDeg = pointArea.ac_mf_beta,
@@ -1471,7 +1471,7 @@ namespace A
                     x = pointArea.ac_ef_x3d;
                     y = pointArea.ac_ef_y3d;
                     z = -pointArea.ac_ef_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_ef_alfa,
                         BetaDeg = pointArea.ac_ef_beta,
@@ -1488,7 +1488,7 @@ namespace A
                     x = pointArea.ac_ef_x3d;
                     y = pointArea.ac_ef_y3d;
                     z = -pointArea.ac_ef_z3d;
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = pointArea.ac_ef_alfa,
                         BetaDeg = pointArea.ac_ef_beta,
@@ -1505,7 +1505,7 @@ namespace A
                     // Shield areas are square, with length used for both sides and the length step
                     // for both steps.
                     XGSLabData.db.CalcRegion Param = YB.O(fio, HFX.IL, 4);
-                    result = new VUX(true)
+                    result = new ResultAreaFrame(true)
                     {
                         AlphaDeg = 0.0,
                         BetaDeg = 0.0,

@@ -24,12 +24,12 @@ namespace A
         private Mesh mesh;
         private List<double> nodeValues;
         private List<(double value, uint flag)> flaggedValues;
-        private readonly VUX gridInfo;
+        private readonly ResultAreaFrame gridInfo;
         private readonly XWN[,] gridNodes;
         private readonly IBN settings;
         private readonly List<VBN> scatteredPoints;
 
-        internal ScalarMesh(IBN settings, VUX gridInfo, XWN[,] gridNodes)
+        internal ScalarMesh(IBN settings, ResultAreaFrame gridInfo, XWN[,] gridNodes)
         {
             this.settings = settings;
             this.gridInfo = gridInfo;

@@ -144,7 +144,7 @@ namespace XGSLab.Controls
         /// <summary>The value of the named property of the entity (EntityHelper.GetPropValue).</summary>
         public static T GetValue<T>(this object entity, string name) => (T)PRIROBEXLibrary.Classes.EntityHelper.GetPropValue(entity, name);
 
-        /// <summary>The step of the volume for the units (XEX.O, as ResultLineFrame and VUX derive their steps).</summary>
+        /// <summary>The step of the volume for the units (XEX.O, as ResultLineFrame and ResultAreaFrame derive their steps).</summary>
         public static double MakeStep_1D(this VolumeVisualization volume, PRIROBEXLibrary.Enums.ProjectUnits units, bool flag1, bool flag2) => A.XEX.O(volume, units, flag1, flag2);
 
         /// <summary>Stores the EM effects reference standard (XGSLab.Utilities.BVN.StdEMFX).</summary>

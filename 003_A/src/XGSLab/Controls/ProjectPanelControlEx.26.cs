@@ -62,7 +62,7 @@ namespace XGSLab.Controls
             throw new NotSupportedException("ProjectPanelControlEx.CheckFrequency: the frequency check is in no file.");
         }
 
-        /// <summary>The step of the volume for the units (XEX.O, as VUX derives a region's step from (width + length) / 2).</summary>
+        /// <summary>The step of the volume for the units (XEX.O, as ResultAreaFrame derives a region's step from (width + length) / 2).</summary>
         private double AdjustAreaSizeUnits(VolumeVisualization volume, PRIROBEXLibrary.Enums.ProjectUnits units, bool flag1, bool flag2) => A.XEX.O(volume, units, flag1, flag2);
 
         /// <summary>Fills the transient type combo with the TDType values in their order (the panel casts the selected index to TDType).</summary>

@@ -15,7 +15,7 @@ namespace XGSLab.Projects
         private bool _exponentialNotation;
         private bool _isMetric;
         private bool _showGrid;
-        private VUX _area;
+        private ResultAreaFrame _area;
         private XGSLabGlobals.Enums.EnumerationGraph _xgsLabKind;
         private XGSLabGlobals.Enums.XglResultExport _viewerKind;
         /// <summary>
@@ -60,7 +60,7 @@ namespace XGSLab.Projects
         /// currPpvAc is optional and stays null when omitted. DebugLabels is stored as given, so a
         /// null argument replaces the default empty list.
         /// </summary>
-        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, QF colCode, SR ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, VUX area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
+        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, QF colCode, SR ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, ResultAreaFrame area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
         {
             Box = box;
             Parameters = parameters;
@@ -164,7 +164,7 @@ namespace XGSLab.Projects
                 _showGrid = value;
             }
         }
-        public VUX Area
+        public ResultAreaFrame Area
         {
             get
             {

@@ -113,7 +113,7 @@ namespace ValvoZa.Classes.Support
 
             // The point list must hold at least nRows * nCols points in row-major order, since it
             // is read with one running index pp.
-            List<Point3D>? calc_pointsCartesian = new VUX(calcRegion, true).GetGridPoints(false);
+            List<Point3D>? calc_pointsCartesian = new ResultAreaFrame(calcRegion, true).GetGridPoints(false);
             int pp = 0;
 
             for (int nn = 1; nn <= nRows; nn++)

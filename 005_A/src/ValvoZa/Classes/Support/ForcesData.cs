@@ -203,7 +203,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new VUX(settings, true).GetGridPoints(false);
+            List<devDept.Geometry.Point3D> list = new ResultAreaFrame(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;
@@ -354,7 +354,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new VUX(settings, true).GetGridPoints(false);
+            List<devDept.Geometry.Point3D> list = new ResultAreaFrame(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;

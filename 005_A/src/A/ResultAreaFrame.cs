@@ -13,7 +13,7 @@ namespace A {
 
     #region CLASSI
 
-    public partial class VUX {
+    public partial class ResultAreaFrame {
         #region ATTRIBUTI
 
         private Translation originTranslation;
@@ -40,16 +40,16 @@ namespace A {
         #endregion
         #region COSTRUTTORI
 
-        public VUX(bool meters = true) {
+        public ResultAreaFrame(bool meters = true) {
             this.useMeters = meters;
         }
-        public VUX(XglCadLibrary.Entities.XglRectangle Rectangle, PRIROBEXLibrary.Enums.ProjectUnits pUdM, bool adjustQuad = false) {
+        public ResultAreaFrame(XglCadLibrary.Entities.XglRectangle Rectangle, PRIROBEXLibrary.Enums.ProjectUnits pUdM, bool adjustQuad = false) {
             this.useMeters = pUdM == PRIROBEXLibrary.Enums.ProjectUnits.Metri;
 
             this.ComputeFromRectangle(Rectangle, pUdM, adjustQuad);
             this.BuildTransformations();
         }
-        public VUX(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType, bool toMms = true) {
+        public ResultAreaFrame(XGSLabData.db.PpvAc PAc, XGSLabGlobals.Enums.EnumPPRes resType, bool toMms = true) {
             this.useMeters = toMms;
  
             switch (resType) {
@@ -93,7 +93,7 @@ namespace A {
             this.ConvertUnits(!this.useMeters && (resType == XGSLabGlobals.Enums.EnumPPRes.PHMax || resType == XGSLabGlobals.Enums.EnumPPRes.FLMax || resType == XGSLabGlobals.Enums.EnumPPRes.ELMax));
             this.BuildTransformations();
         }
-        public VUX(TCX Grid, bool toMms = true) {
+        public ResultAreaFrame(TCX Grid, bool toMms = true) {
             this.useMeters = toMms;
 
             this.OriginAsAbsRef = new Point3D(Grid.O, Grid.AN, -Grid.NN);
