@@ -12,7 +12,7 @@ namespace Tests.Part005
 {
     public class AreaSafetyDrawingTests
     {
-        // The area-map safety drawing as ZAN makes it (new IEX on the graph's FEX) and XW.10's Ust
+        // The area-map safety drawing as ZAN makes it (new IEX on the graph's ChartSettings) and XW.10's Ust
         // run calls it: a 4 x 4 map of 1 m cells whose surface potential rises 1 V per row under a
         // 10 V reference, so touch falls from 9 V (row 1) to 8 V (row 2), steps are 1 V. With a
         // touch limit of 8.5 V and a step limit of 5 V the one scanned cell is mixed: its
@@ -31,7 +31,7 @@ namespace Tests.Part005
             var area = new TCX("area", 0, 0, 0, 0, 0, 0, 0, 3, 3, 1, 1, 0, "", Complex.Zero, false, false, false);
             var limits = new List<Limits> { new Limits { LimitsSelection = 2, el_Ustp = 8.5, el_Ussp = 5 } };
             var zones = new List<URX> { new URX(0, Complex.Zero, Complex.Zero, Complex.Zero, Complex.Zero) };
-            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+            var fex = new ChartSettings(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
             var drawing = new IEX(fex);
             double unused = 0;

@@ -12,7 +12,7 @@ namespace A
         public EnumerationGraph AN;
         public int RN;
         public int CN;
-        public FEX foo;
+        public ChartSettings foo;
 
         public AKN(EnumerationGraph graphType)
         {

@@ -150,7 +150,7 @@ namespace A
 
 		public IEX Iex;
 
-		public FEX Fex;
+		public ChartSettings Fex;
 
 		public BEX Bex;
 

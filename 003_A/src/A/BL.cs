@@ -437,7 +437,7 @@ namespace A
         // calc6:
         public object rl { get; set; }
         // epn6:
-        /// <summary>The index of the current model (FEX's CurrentModelIndex; ZAN).</summary>
+        /// <summary>The index of the current model (ChartSettings's CurrentModelIndex; ZAN).</summary>
         public int rk { get; set; }
         // imp1:
         /// <summary>The path of the CAD file the import window is reading.</summary>

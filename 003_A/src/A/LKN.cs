@@ -43,7 +43,7 @@ namespace A
         public double KN;
         public VolumeVisualization fts;
 
-        public FEX ftu;
+        public ChartSettings ftu;
         public IEX ftt;
         public BEX ftv;
         public List<ULX> ftx;

@@ -15,7 +15,7 @@ namespace A
 
         // epn6:
         /// <summary>
-        /// The program's designation, which the charts print in their header (FEX's Desig, drawn by XEX_B);
+        /// The program's designation, which the charts print in their header (ChartSettings's Desig, drawn by XEX_B);
         /// the product name, as the program's message captions (VL) show it.
         /// </summary>
         public string AN => System.Windows.Forms.Application.ProductName;

@@ -19,7 +19,7 @@ namespace A
     /// </summary>
     public class CEX : QEX
     {
-        public CEX(FEX O)
+        public CEX(ChartSettings O)
             : base(O)
         {
         }

@@ -17,7 +17,7 @@ namespace A
     {
         private VolumeVisualization volumeVisualization;
 
-        public IEX(FEX O, VolumeVisualization AN = null) : base(O)
+        public IEX(ChartSettings O, VolumeVisualization AN = null) : base(O)
         {
             volumeVisualization = AN ?? new VolumeVisualization();
         }

@@ -10,7 +10,7 @@ namespace A
 {
     public class PEX : QEX
     {
-        public PEX(FEX settings)
+        public PEX(ChartSettings settings)
             : base(settings)
         {
         }

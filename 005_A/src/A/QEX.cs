@@ -12,7 +12,7 @@ namespace A
 	/// </summary>
 	public class QEX
 	{
-		public QEX(FEX owner)
+		public QEX(ChartSettings owner)
 		{
 			// This must be set before LoadTexts, which reads the owner at once.
 			this.ha = owner;
@@ -397,7 +397,7 @@ namespace A
 			return factor;
 		}
 
-		protected FEX ha;
+		protected ChartSettings ha;
 
 		protected string hk;
 

@@ -10,7 +10,7 @@ namespace A
 {
     public static partial class XEX
     {
-        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, FEX palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
+        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Point[] triangle = new System.Drawing.Point[3];
@@ -165,7 +165,7 @@ namespace A
         /// corners are added in the order (r,c), (r,c+1), (r+1,c+1), (r+1,c), so values must follow
         /// the same order. row+1 and column+1 must be inside the arrays.
         /// </summary>
-        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, FEX palette, int colorIndex, int margin, int row, int column, Double[] values)
+        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
         {
             PointRGB_Value PointRGB_Value = new PointRGB_Value();
             try
@@ -204,7 +204,7 @@ namespace A
         #endregion
 
         #region Drawing Point
-        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, FEX palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
+        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
         {
             Cell(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
         }

@@ -706,7 +706,7 @@ namespace A
         /// array read here. The screen x is index·EN·norm and the screen y is oScr.NN minus (value
         /// − yMinAxis), because screen y grows downward.
         /// </summary>
-        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, VF oPart, System.Drawing.Graphics objGraph, FEX moParam)
+        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, VF oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
         {
             System.Drawing.Pen dashDashPen, dashPen, objPen1;
             objPen1 = new System.Drawing.Pen(System.Drawing.Color.Black);

@@ -902,7 +902,7 @@ namespace A
         /// The module and end-cap rules are applied afterwards on top.
         /// </summary>
         public static Pen O ( 
-            FEX palette , 
+            ChartSettings palette , 
 
             JLX line ,
 

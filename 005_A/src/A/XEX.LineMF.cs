@@ -14,11 +14,11 @@ namespace A
         /// Options types are in no file). Here the line's step is line.EN, the chart's bottom is
         /// screen.NN and the pens are palette.AN[1..12] in row-major order, the colours CEX's
         /// magnetic legend gives the same rows (XEX.O(1..12, ..., ha, ...) sets its pen from
-        /// FEX.AN). The screen x is i * line.EN * norm, the screen y is screen.NN minus (value *
+        /// ChartSettings.AN). The screen x is i * line.EN * norm, the screen y is screen.NN minus (value *
         /// scale * factor - yMin); the z component is taken with its sign flipped. With logScale 1,
         /// minMax grows to the last drawn curve's values (divided by scale) and is returned.
         /// </summary>
-        public static double[] O(int factor, int i, double norm, double scale, double yMin, WUX line, FD_LC_MF results, GEX screen, Graphics graphics, FEX palette, bool[,] shown, int logScale = 0, double[] minMax = null)
+        public static double[] O(int factor, int i, double norm, double scale, double yMin, WUX line, FD_LC_MF results, GEX screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
         {
             double value = 0.0;
             double next = 0.0;
@@ -59,7 +59,7 @@ namespace A
         /// E2d_zInterfaceAir for z), with a vertical stroke at an interface top sample. With
         /// logScale 1, minMax grows to the last drawn curve's values divided by scale.
         /// </summary>
-        public static double[] O(int i, double norm, double scale, double yMin, WUX line, FD_LC_EF results, GEX screen, Graphics graphics, FEX palette, bool[,] shown, int logScale = 0, double[] minMax = null)
+        public static double[] O(int i, double norm, double scale, double yMin, WUX line, FD_LC_EF results, GEX screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
         {
             double value = 0.0;
             double next = 0.0;

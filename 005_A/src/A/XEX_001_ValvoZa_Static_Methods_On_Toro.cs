@@ -218,7 +218,7 @@ namespace A
 
         }
 
-        public static void SKEW_SILL(double hr, double hd, double wr, GEX origin, Graphics g, FEX ColorScheme, double coef, Bitmap ImagetGf)
+        public static void SKEW_SILL(double hr, double hd, double wr, GEX origin, Graphics g, ChartSettings ColorScheme, double coef, Bitmap ImagetGf)
         {
             Pen BriefPen = new Pen(Color.Brown);
             SolidBrush brush = new SolidBrush(Color.Black);
@@ -235,7 +235,7 @@ namespace A
             g.DrawLine(BriefPen, origin.AN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0), origin.XN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0));
         }
 
-        public static void Windows(VolumeVisualization windowVisualisation, GEX origin, Graphics g, FEX ColorScheme, List<ELX> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
+        public static void Windows(VolumeVisualization windowVisualisation, GEX origin, Graphics g, ChartSettings ColorScheme, List<ELX> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
         {
             int index = 0;
             int x1, x2, x3, y1, y2, y3;
@@ -320,7 +320,7 @@ namespace A
             g.FillRectangle(brush, (int)Math.Round(origin.AN + coef * windowVisualisation.zd2, 0), (int)Math.Ceiling(origin.NN - coef * Math.Abs(windowVisualisation.zd2 - windowVisualisation.zd1 + windowVisualisation.yd2 - windowVisualisation.yd1)), (int)Math.Ceiling(coef * Math.Abs(Math.Min(windowVisualisation.zd1, 0))), (int)Math.Ceiling(coef * Math.Abs(windowVisualisation.yd2 - windowVisualisation.yd1)));
         }
 
-        public static List<PointRGB> Triangle(FEX colorScheme, double[,] OZCA, double[,] OZSA, double[,] OZBA, int _SurfNumber, int j, int i, bool Zcounduse = false)
+        public static List<PointRGB> Triangle(ChartSettings colorScheme, double[,] OZCA, double[,] OZSA, double[,] OZBA, int _SurfNumber, int j, int i, bool Zcounduse = false)
         {
             List<PointRGB> ListPointsRGB = new List<PointRGB>();
             Color clr;
@@ -344,7 +344,7 @@ namespace A
             return ListPointsRGB;
         }
 
-        public static void Cell(Graphics g, FEX colorScheme, TCX NZ, VolumeVisualization visualization, float[,] TB, float[,] B, GEX nd, double C1, int j, int i, int k, float Ring, bool Boley, int Surf)
+        public static void Cell(Graphics g, ChartSettings colorScheme, TCX NZ, VolumeVisualization visualization, float[,] TB, float[,] B, GEX nd, double C1, int j, int i, int k, float Ring, bool Boley, int Surf)
         {
             float[,] buffer = new Single[TB.GetLength(0), TB.GetLength(1)];
             Point A00Pc, A01Pc, A11Pc, A10Pc;

@@ -18,7 +18,7 @@ public static partial class XEX
     /// Draws conductor markers in the axonometric view. Only conductors whose key is in BN are
     /// drawn. The marker radius is a quarter of the display unit and is scaled by IN.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, FEX GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         int steps;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -92,7 +92,7 @@ public static partial class XEX
     /// Same as the overload above, except the marker scale comes from the renderer instead of a
     /// caller-supplied factor.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, FEX GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         double scale = 0.0;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -154,7 +154,7 @@ public static partial class XEX
     /// Draws markers in the plan views. Each point is drawn three times, using the x/y pairs (0,2),
     /// (0,3) and (1,2) from the projected coordinates.
     /// </summary>
-    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, FEX CN, VolumeVisualization UN, GEX RN, Graphics VN, Pen IN)
+    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, ChartSettings CN, VolumeVisualization UN, GEX RN, Graphics VN, Pen IN)
     {
         double[] screen = new double[4];
         double unit = XEX.O(UN, CN.Units, false, false);
@@ -229,7 +229,7 @@ public static partial class XEX
     /// Chooses the pen for a conductor. The colour-by-index mode applies only when both FN and EN
     /// are false. FN takes precedence over EN, and JN has no effect in this overload.
     /// </summary>
-    public static Pen O(FEX O, NLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
+    public static Pen O(ChartSettings O, NLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
     {
         Pen pen1 = new(Color.Blue);
         int colorIndex = 0;
@@ -281,7 +281,7 @@ public static partial class XEX
     /// Same selection as the overload above, with arrow caps added. FN always puts an arrow on the
     /// line end, and JN adds one in every mode.
     /// </summary>
-    public static Pen O(FEX O, XLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
+    public static Pen O(ChartSettings O, XLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
     {
         int colorIndex = 0;
         Pen pen1 = new(Color.Blue);
@@ -357,7 +357,7 @@ public static partial class XEX
     /// this order so that the text starts from the bitmap's bottom-right corner. The transform is
     /// left on the Graphics afterwards.
     /// </summary>
-    public static void O(Graphics O, Bitmap AN, FEX NN)
+    public static void O(Graphics O, Bitmap AN, ChartSettings NN)
     {
         SolidBrush brush = new(Color.Black);
         StringFormat format = new();
@@ -798,7 +798,7 @@ public static partial class XEX
     /// <summary>
     /// Draws one legend row: a 30 px line and its label. The row position then advances by 20 px.
     /// </summary>
-    public static void O(int O, ref int AN, int NN, int XN, string FN, Font JN, StringFormat EN, FEX CN, Pen UN, SolidBrush RN, Graphics VN)
+    public static void O(int O, ref int AN, int NN, int XN, string FN, Font JN, StringFormat EN, ChartSettings CN, Pen UN, SolidBrush RN, Graphics VN)
     {
         UN.Color = CN.AN[O];
         VN.DrawLine(UN, NN, AN + 12, NN + 30, AN + 12);

@@ -38,9 +38,9 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The width of the result images in pixels: FEX's impWidth (ZAN passes XN there), the
+        /// The width of the result images in pixels: ChartSettings's impWidth (ZAN passes XN there), the
         /// result maps' area and bitmap (GEX(0, 0, ImpHeight, XN), Bitmap(ImpHeight + 1, XN + 1)).
-        /// The default is FEX's own (780).
+        /// The default is ChartSettings's own (780).
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("780")]
@@ -51,8 +51,8 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The height of the result images in pixels: FEX's impHeight, read as an int under the name
-        /// FN (the unit system) by the result maps. The default is FEX's own (1040).
+        /// The height of the result images in pixels: ChartSettings's impHeight, read as an int under the name
+        /// FN (the unit system) by the result maps. The default is ChartSettings's own (1040).
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("1040")]
@@ -62,7 +62,7 @@ namespace XGSLab.Properties
             set { this["ImpHeight"] = value; }
         }
 
-        /// <summary>The resolution of the printed result images: FEX's impres. The default is FEX's own (5).</summary>
+        /// <summary>The resolution of the printed result images: ChartSettings's impres. The default is ChartSettings's own (5).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("5")]
         public int ImpRes
@@ -339,7 +339,7 @@ namespace XGSLab.Properties
 
         // epn6:
         /// <summary>
-        /// The legend total FEX keeps (its totaLeg), which the graph window (ZAN) passed under the name NN
+        /// The legend total ChartSettings keeps (its totaLeg), which the graph window (ZAN) passed under the name NN
         /// (the metric flag). No caller reads it back; the type's default.
         /// </summary>
         [UserScopedSetting]
@@ -395,7 +395,7 @@ namespace XGSLab.Properties
             set { this["QN"] = value; }
         }
 
-        /// <summary>An index: FEX's delIndx (ZAN). 0 by the lead's choice (no default in the code).</summary>
+        /// <summary>An index: ChartSettings's delIndx (ZAN). 0 by the lead's choice (no default in the code).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int RN
@@ -420,7 +420,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The scale palette (16; RPN's result maps take their levels from the slots before the
-        /// last, with slot 0 or 15 as the defect colour; FEX's KColor, first of FEX's three tables as
+        /// last, with slot 0 or 15 as the defect colour; ChartSettings's KColor, first of ChartSettings's three tables as
         /// PaletteColors is GraphicSettings' first), at GraphicSettings' default palette 0
         /// (white, 14 colours, black). Kept for the session.
         /// </summary>
@@ -439,8 +439,8 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The object colours (16; the trace lines take slots 1-14, the scalar graphs 0-14; FEX's
-        /// MsColor, second of FEX's three tables as ObjectColors is GraphicSettings' second), at
+        /// The object colours (16; the trace lines take slots 1-14, the scalar graphs 0-14; ChartSettings's
+        /// MsColor, second of ChartSettings's three tables as ObjectColors is GraphicSettings' second), at
         /// GraphicSettings' defaults (SetDefaultColors). Kept for the session.
         /// </summary>
         public System.Drawing.Color[] AN
@@ -458,7 +458,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The interface colours (25; [2] text, [3] background of the graphs, FEX's mbColor), at
+        /// The interface colours (25; [2] text, [3] background of the graphs, ChartSettings's mbColor), at
         /// GraphicSettings' defaults (SetDefaultColors). Read under the name NN by the graph windows.
         /// Kept for the session.
         /// </summary>

@@ -19,7 +19,7 @@ namespace A
     /// text, run time, six icons and the unit system. Apart from Units, every value is fixed at
     /// construction.
     /// </summary>
-    public class FEX
+    public class ChartSettings
     {
         #region Private Attributes
 
@@ -59,7 +59,7 @@ namespace A
 
         #region Constructors
 
-        public FEX(SL oSL, Color[] KColor, Color[] MsColor, Color[] mbColor, int delIndx,
+        public ChartSettings(SL oSL, Color[] KColor, Color[] MsColor, Color[] mbColor, int delIndx,
             int impWidth, int impHeight, int impres, int totaLeg,
             XGSLabGlobals.Enums.EnumSoilLayers TypeVis,
             XGSLabGlobals.Enums.EnumSoilZones TypeZone,
@@ -218,7 +218,7 @@ namespace A
 
         /// <summary>
         /// Units is the only setter, so the report's unit system can be switched without building a
-        /// new FEX.
+        /// new ChartSettings.
         /// </summary>
         public PRIROBEXLibrary.Enums.ProjectUnits Units
         {
