@@ -16,8 +16,8 @@ namespace A
             string innerMaterialType = "";
             new GJX();
             List<LLX> removedCentres = new List<LLX>();
-            CLX outerVector = new CLX();
-            CLX innerVector = new CLX();
+            DirectionVector outerVector = new DirectionVector();
+            DirectionVector innerVector = new DirectionVector();
             JLX link = new JLX();
             double outerStep = (double)0.0;
             double innerStep = (double)0.0;

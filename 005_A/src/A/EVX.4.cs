@@ -124,8 +124,8 @@ namespace A
                                         conductor_2.ly_Ye,
                                         conductor_2.ly_Ze)).Item1 > HFXCalc.NX) 
                                     {
-                                        CLX conductorVector_1 = VectorFromConductor(conductor_1);
-                                        CLX conductorVector_2 = VectorFromConductor(conductor_2);
+                                        DirectionVector conductorVector_1 = VectorFromConductor(conductor_1);
+                                        DirectionVector conductorVector_2 = VectorFromConductor(conductor_2);
 
                                         // The pair is treated as crossing unless both the
                                         // difference and the sum of the direction vectors are
@@ -899,8 +899,8 @@ namespace A
                     if (O(firstConductor, secondConductor) <
                         0.5 * (firstConductor.ly_L + secondConductor.ly_L))
                     {
-                        CLX conductorVector = VectorFromConductor(firstConductor);
-                        CLX conductorVector_2 = VectorFromConductor(secondConductor);
+                        DirectionVector conductorVector = VectorFromConductor(firstConductor);
+                        DirectionVector conductorVector_2 = VectorFromConductor(secondConductor);
 
                         if (Math.Abs(conductorVector.X - conductorVector_2.X)
                             > HFXCalc.NX

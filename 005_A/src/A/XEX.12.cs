@@ -224,11 +224,11 @@ namespace A
         /// other line's direction with MT and intersecting that plane with the line. If the lines
         /// are parallel, MT is zero and both divisions are by zero.
         /// </summary>
-        public static JLX O(CLX O, CLX AN, LLX HRVD, LLX HRVRD)
+        public static JLX O(DirectionVector O, DirectionVector AN, LLX HRVD, LLX HRVRD)
         {
             double Orb=0, Gra=0, Hor=0, Ver=0, Id=0,  W=0, Mh=0;
-            CLX MT = new CLX();
-            CLX Az = new CLX();
+            DirectionVector MT = new DirectionVector();
+            DirectionVector Az = new DirectionVector();
 
             MT.X =(O.Y * AN.Z) - (O.Z * AN.Y);
             MT.Y =(O.Z * AN.X) - (O.X * AN.Z);
@@ -270,7 +270,7 @@ namespace A
         /// direction component × tolerance. A product of at least 0 means the value lies between
         /// the bounds, whichever order they come in.
         /// </summary>
-        public static bool O(LLX point, double minX, double minY, double minZ, double maxX, double maxY, double maxZ, CLX direction, double tolerance)
+        public static bool O(LLX point, double minX, double minY, double minZ, double maxX, double maxY, double maxZ, DirectionVector direction, double tolerance)
         {
             if ((point.X - (minX - direction.X * tolerance)) * (maxX + direction.X * tolerance - point.X) >= 0)
             {

@@ -352,7 +352,7 @@ namespace A
             sizeY = Math.Abs ( ( (double)y1 - (double)y2 ) / scaleY / factor );
         }
 
-        public static CLX O (
+        public static DirectionVector O (
                 double x1 ,
                 double x2 ,
                 double y1 ,
@@ -364,7 +364,7 @@ namespace A
         {
             // Unit direction components plus the length. A zero length gives infinite or NaN
             // components.
-            return new CLX ( ( x2 - x1 ) / length , ( y2 - y1 ) / length , ( z2 - z1 ) / length , length );
+            return new DirectionVector ( ( x2 - x1 ) / length , ( y2 - y1 ) / length , ( z2 - z1 ) / length , length );
         }
 
         /// <summary>

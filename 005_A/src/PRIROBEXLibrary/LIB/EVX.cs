@@ -54,14 +54,14 @@ public static partial class EVX
         O.el_refEnd = temp_el_refStart;
     }
 
-    public static CLX VectorFromConductor(dynamic oC)
+    public static DirectionVector VectorFromConductor(dynamic oC)
     {
         // Only Conductors or Segments are accepted. Any other type is reported and gives null.
         if (CheckIfCondOrSeg(oC))
         {
             // The components are divided by ly_L, so a zero length gives infinity or NaN
             // components. The length itself is passed as the fourth value.
-            return new CLX((oC.ly_Xe - oC.ly_Xs) / oC.ly_L,
+            return new DirectionVector((oC.ly_Xe - oC.ly_Xs) / oC.ly_L,
                 (oC.ly_Ye - oC.ly_Ys) / oC.ly_L,
                 (oC.ly_Ze - oC.ly_Zs) / oC.ly_L, oC.ly_L);
         }
@@ -69,19 +69,19 @@ public static partial class EVX
         return null;
     }
 
-    public static CLX VectorFromConductor(Background O)
+    public static DirectionVector VectorFromConductor(Background O)
     {
         // A zero distance between the two points gives NaN components.
         double DistanceTwoPoints = MMX.CalculateLength(O.Xs, O.Ys, O.Zs, O.Xe, O.Ye, O.Ze);
 
-        return new CLX((O.Xe - O.Xs) / DistanceTwoPoints, (O.Ye - O.Ys) / DistanceTwoPoints,
+        return new DirectionVector((O.Xe - O.Xs) / DistanceTwoPoints, (O.Ye - O.Ys) / DistanceTwoPoints,
             (O.Ze - O.Zs) / DistanceTwoPoints, DistanceTwoPoints);
     }
 
-    public static LineRoute LineFromPlane(CLX vNormal, objPoint2 pPlan, objPoint2 pTarget)
+    public static LineRoute LineFromPlane(DirectionVector vNormal, objPoint2 pPlan, objPoint2 pTarget)
     {
         var k = 0.0;
-        var v1 = new CLX();
+        var v1 = new DirectionVector();
         var oPt1 = new objPoint2();
         var oPt2 = new objPoint2();
 

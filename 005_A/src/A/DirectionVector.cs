@@ -1,18 +1,18 @@
 namespace A
 {
     /// <summary>A direction vector (X, Y, Z) with the length it was taken from.</summary>
-    public class CLX
+    public class DirectionVector
     {
         public double X { get; set; }
         public double Y { get; set; }
         public double Z { get; set; }
         public double Length { get; set; }
 
-        public CLX()
+        public DirectionVector()
         {
         }
 
-        public CLX(double x, double y, double z, double length)
+        public DirectionVector(double x, double y, double z, double length)
         {
             X = x;
             Y = y;
