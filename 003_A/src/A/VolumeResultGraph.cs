@@ -147,9 +147,9 @@ namespace A
 			}
 		}
 
-		public List<SUX> Points = new List<SUX>();
+		public List<BilinearPatch> Points = new List<BilinearPatch>();
 
-		public SUX SelectedPoint;
+		public BilinearPatch SelectedPoint;
 
 		public Complex ComplexX;
 
@@ -183,6 +183,6 @@ namespace A
 
 		public double ModuleRef;
 
-		public SUX Origin = new SUX(0, 0, 0, 0);
+		public BilinearPatch Origin = new BilinearPatch(0, 0, 0, 0);
 	}
 }

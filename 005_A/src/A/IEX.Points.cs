@@ -35,7 +35,7 @@ namespace A
         /// sub-point (offsets as IEX's own evaluation: VN and IN per subdivision), handed to the
         /// point grid in the standard (safety) and voltage views. Returns previous unchanged.
         /// </summary>
-        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, SUX coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
+        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
         {
             Limits limits;
             YUX thresholds;
@@ -70,7 +70,7 @@ namespace A
         /// the value in the voltage view. The twin leaves xStep and yStep unchanged, so they are
         /// handed back as received (yStep arrives as yStep - 1).
         /// </summary>
-        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<SUX> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
+        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<BilinearPatch> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
         {
             xStep = xIn;
             yStep = yInLess1 + 1;

@@ -68,8 +68,8 @@ namespace A
             O.VtMin = 1000000000.0;
             bool tileDrawn = false;
             bool farFromConductors = false;
-            List<SUX> interpolation = new List<SUX>();
-            SUX stepInterpolation = new SUX(0.0, 0.0, 0.0, 0.0);
+            List<BilinearPatch> interpolation = new List<BilinearPatch>();
+            BilinearPatch stepInterpolation = new BilinearPatch(0.0, 0.0, 0.0, 0.0);
             URX zone;
             URX zoneRight;
             URX zoneUp;
@@ -190,13 +190,13 @@ namespace A
                             // empty, and indexing it later throws.
                             if (limits.LimitsSelection == 1)
                             {
-                                interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
+                                interpolation.Add(new BilinearPatch(0.0, 0.0, 0.0, 0.0));
                                 interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                             }
                             if (limits.LimitsSelection == 2)
                             {
                                 interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
-                                interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
+                                interpolation.Add(new BilinearPatch(0.0, 0.0, 0.0, 0.0));
                             }
                         }
                         else if (FN.jw || (FN.jx && !useConductorGrid))
@@ -519,7 +519,7 @@ namespace A
             int cellResult = 0;
             int margin;
             Complex[,] fieldArray = O.FieldArray;
-            List<SUX> interpolation = new List<SUX>();
+            List<BilinearPatch> interpolation = new List<BilinearPatch>();
             O.VtMax = double.MinValue;
             O.VtMin = double.MaxValue;
             Limits limits;
@@ -628,13 +628,13 @@ namespace A
                                 interpolation.Clear();
                                 if (limits.LimitsSelection == 1)
                                 {
-                                    interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
+                                    interpolation.Add(new BilinearPatch(0.0, 0.0, 0.0, 0.0));
                                     interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
                                 }
                                 if (limits.LimitsSelection == 2)
                                 {
                                     interpolation.Add(XEX.AN(touchVoltages, row, column, FN.VN, FN.IN));
-                                    interpolation.Add(new SUX(0.0, 0.0, 0.0, 0.0));
+                                    interpolation.Add(new BilinearPatch(0.0, 0.0, 0.0, 0.0));
                                 }
                             }
                             else if (FN.jw || (FN.jx && !useConductorGrid))
@@ -725,7 +725,7 @@ namespace A
             int columns;
             bool isZoneBoundary;
             bool tileDrawn = false;
-            SUX interpolation = new SUX(0.0, 0.0, 0.0, 0.0);
+            BilinearPatch interpolation = new BilinearPatch(0.0, 0.0, 0.0, 0.0);
             IN = new double[O.FieldArray.GetLength(0), O.FieldArray.GetLength(1)];
             Limits limits;
             PointRGB_Value tile = new PointRGB_Value();

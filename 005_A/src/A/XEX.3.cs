@@ -216,9 +216,9 @@ namespace A
         /// grid potentials. The second entry is computed after O combines each difference with the
         /// per-corner added impedance and the spectrum.
         /// </summary>
-        public static List<SUX> O(SortedList<double, double> spectrum, Complex[,] potentials, Complex value00, Complex value10, Complex value01, Complex value11, Standard standard, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
+        public static List<BilinearPatch> O(SortedList<double, double> spectrum, Complex[,] potentials, Complex value00, Complex value10, Complex value01, Complex value11, Standard standard, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
         {
-            List<SUX> sections = new List<SUX>();
+            List<BilinearPatch> sections = new List<BilinearPatch>();
             try
             {
                 Complex difference00 = value00 - potentials[row, column];
@@ -230,7 +230,7 @@ namespace A
                 double third = 0.0;
                 double fourth = 0.0;
                 AN(difference00, difference10, difference01, difference11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
-                SUX section = new SUX(first, second, third, fourth);
+                BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
                 double num = 0.0;
                 double num2 = 0.0;
@@ -267,11 +267,11 @@ namespace A
                                 total11 = O(difference11, corner11.cZaddt, spectrum);
                             }
                             AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
-                            section = new SUX(num, num2, num3, num4);
+                            section = new BilinearPatch(num, num2, num3, num4);
                             break;
                         }
                     default:
-                        section = new SUX(0.0, 0.0, 0.0, 0.0);
+                        section = new BilinearPatch(0.0, 0.0, 0.0, 0.0);
                         break;
                 }
                 sections.Add(section);
@@ -286,9 +286,9 @@ namespace A
         /// This real-valued overload uses the raw potentials directly, without subtracting them
         /// from corner values. It also computes the second entry for any standard.
         /// </summary>
-        public static List<SUX> O(SortedList<double, double> spectrum, Double[,] potentials, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
+        public static List<BilinearPatch> O(SortedList<double, double> spectrum, Double[,] potentials, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
         {
-            List<SUX> sections = new List<SUX>();
+            List<BilinearPatch> sections = new List<BilinearPatch>();
             try
             {
                 Complex potential00 = potentials[row, column];
@@ -304,7 +304,7 @@ namespace A
                 double num3 = 0.0;
                 double num4 = 0.0;
                 AN(potential00, potential10, potential01, potential11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
-                SUX section = new SUX(first, second, third, fourth);
+                BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
                 if (settings.jy)
                 {
@@ -322,7 +322,7 @@ namespace A
                     Complex total11 = O(potential11, corner11.cZaddt, spectrum);
                     AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
                 }
-                section = new SUX(num, num2, num3, num4);
+                section = new BilinearPatch(num, num2, num3, num4);
                 sections.Add(section);
             }
             catch (Exception ex)

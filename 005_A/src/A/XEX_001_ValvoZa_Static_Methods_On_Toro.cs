@@ -18,17 +18,17 @@ namespace A
         /// the magnitudes from AN, or all zeros when the standard is not one of the listed ones.
         /// Callers can therefore index the second entry without a count check.
         /// </summary>
-        public static List<SUX> TRIANGLE_DESCRETIZATION(SortedList<double, double> SinAndCosList, double[,] NZ, URX AAU, URX BBU, URX CCU, URX DDU, Standard etalon, double dx, double dy, double L, bool cound_use, int j, int i)
+        public static List<BilinearPatch> TRIANGLE_DESCRETIZATION(SortedList<double, double> SinAndCosList, double[,] NZ, URX AAU, URX BBU, URX CCU, URX DDU, Standard etalon, double dx, double dy, double L, bool cound_use, int j, int i)
         {
-            List<SUX> Surfs = new List<SUX>();
+            List<BilinearPatch> Surfs = new List<BilinearPatch>();
 
-            SUX Surf;
+            BilinearPatch Surf;
             // The first patch is the bilinear fit of the raw grid cell: z(x,y) = a + b·x + c·y +
             // d·x·y, with x and y measured from node [j,i]. For corners 1 at [j,i], 3 at [j+1,i],
             // 2 at [j,i+1], 6 at [j+1,i+1] and dx = dy = 1, this gives a = 1, b = 2, c = 1, d =
             // 1+6-3-2 = 2, and z(1,1) = 6 matches the far corner. Indices j+1 and i+1 are read, so
             // j and i must stop one short of the last row and column.
-            Surf = new SUX(NZ[j, i], (NZ[j + 1, i] - NZ[j, i]) / dx, (NZ[j, i + 1] - NZ[j, i]) / dy, (NZ[j, i] + NZ[j + 1, i + 1] - NZ[j + 1, i] - NZ[j, i + 1]) / (dx * dy));
+            Surf = new BilinearPatch(NZ[j, i], (NZ[j + 1, i] - NZ[j, i]) / dx, (NZ[j, i + 1] - NZ[j, i]) / dy, (NZ[j, i] + NZ[j + 1, i + 1] - NZ[j + 1, i] - NZ[j, i + 1]) / (dx * dy));
             Surfs.Add(Surf);
 
 
@@ -64,9 +64,9 @@ namespace A
                     - Complex.Abs(A.XEX.AN(NZ[j + 1, i], BBU.cZadds, SinAndCosList))
                     - Complex.Abs(A.XEX.AN(NZ[j, i + 1], CCU.cZadds, SinAndCosList))) / (dx * dy); ;
                 }
-                Surf = new SUX(Z00, Zdx, Zdy, Zdxdy);
+                Surf = new BilinearPatch(Z00, Zdx, Zdy, Zdxdy);
             }
-            else Surf = new SUX(0, 0, 0, 0);
+            else Surf = new BilinearPatch(0, 0, 0, 0);
             Surfs.Add(Surf);
             return Surfs;
         }
@@ -74,13 +74,13 @@ namespace A
         /// Same bilinear fit as the first patch of TRIANGLE_DESCRETIZATION. dx or dy of zero yields
         /// infinities, not an exception, because this is double division.
         /// </summary>
-        public static SUX O(double[,] Surf, int _j, int _i, double dx, double dy)
+        public static BilinearPatch O(double[,] Surf, int _j, int _i, double dx, double dy)
         {
-            return new SUX(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
+            return new BilinearPatch(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
         }
-        public static SUX AN(double[,] Surf, int _j, int _i, double dx, double dy)
+        public static BilinearPatch AN(double[,] Surf, int _j, int _i, double dx, double dy)
         {
-            return new SUX(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
+            return new BilinearPatch(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
         }
 
         public static void WindowBoard(Graphics g, GEX origin, VolumeVisualization windowVisualisation, double XDS, double YDS, BEX nodes, double CoefWindowScale, double[] OZCenterMatr, AxonometricParams AxonometricParams, Pen BriefPen, double angle = 0)
