@@ -38,7 +38,7 @@ namespace A
         public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
         {
             Limits limits;
-            YUX thresholds;
+            AdmissibleVoltages thresholds;
             O(out double x, out double y, out double z, study.Xarray, study.Yarray, study.Zarray, row, column, xStep, yStep, subdivisions, area);
             LLX position = new LLX(x, y, z);
             if (byPosition)
@@ -83,7 +83,7 @@ namespace A
             O(out double x, out double y, out double z, study.Xarray, study.Yarray, study.Zarray, row, column, xStep, yStep, subdivisions, area);
             LLX position = new LLX(x, y, z);
             Limits limits;
-            YUX thresholds;
+            AdmissibleVoltages thresholds;
             if (byPosition)
             {
                 limits = O(limitsList, x, y);

@@ -59,7 +59,7 @@ namespace A
             double firstValue;
             double touchVoltage = 0.0;
             double stepVoltage = 0.0;
-            YUX thresholds;
+            AdmissibleVoltages thresholds;
             double[] vtMaxPosition = new double[2];
             double[] vsMaxPosition = new double[2];
             // The sentinels make the first compared touch voltage become both the maximum and the
@@ -523,7 +523,7 @@ namespace A
             O.VtMax = double.MinValue;
             O.VtMin = double.MaxValue;
             Limits limits;
-            YUX thresholds;
+            AdmissibleVoltages thresholds;
             bool tileDrawn = false;
             int[,] idZone = O.IdZone;
             List<RC> segmentsA = new List<RC>();
@@ -768,7 +768,7 @@ namespace A
                             {
                                 limits = XN[0];
                             }
-                            YUX thresholds = XEX.O(limits, NN.jy);
+                            AdmissibleVoltages thresholds = XEX.O(limits, NN.jy);
                             int stepClass = -1;
                             // -1 means the cell is not uniform and must be sampled point by point.
                             int classResult = XEX.O(thresholds, VN, stepSize, minValue, IN, row, column, rows, columns, UN, ref stepClass);

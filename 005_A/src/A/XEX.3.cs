@@ -338,19 +338,19 @@ namespace A
         /// LimitsSelection 1 takes el_Utp and el_Usp no matter whether the surface is covered.
         /// Selection 2 picks the covered or uncovered pair. Any other selection returns null.
         /// </summary>
-        public static YUX O(Limits limits, bool covered)
+        public static AdmissibleVoltages O(Limits limits, bool covered)
         {
-            YUX Litp = null;
+            AdmissibleVoltages Litp = null;
             if (limits.LimitsSelection == 1)
             {
-                Litp = new YUX(limits.el_Utp, limits.el_Usp);
+                Litp = new AdmissibleVoltages(limits.el_Utp, limits.el_Usp);
             }
             else if (limits.LimitsSelection == 2)
             {
                 if (!covered)
-                    Litp = new YUX(limits.el_Ustp, limits.el_Ussp);
+                    Litp = new AdmissibleVoltages(limits.el_Ustp, limits.el_Ussp);
                 else if (covered)
-                    Litp = new YUX(limits.el_Ustp_cov, limits.el_Ussp_cov);
+                    Litp = new AdmissibleVoltages(limits.el_Ustp_cov, limits.el_Ussp_cov);
             }
             return Litp;
         }

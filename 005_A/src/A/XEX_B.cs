@@ -515,7 +515,7 @@ public static partial class XEX
     /// Evaluates the four corners of grid cell (HN, MN). It returns the shared colour level if all
     /// four corners match, -1 if they differ, -2 if nothing is found, and 0 after an exception.
     /// </summary>
-    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, YUX CN, QF UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
+    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, AdmissibleVoltages CN, QF UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
     {
         try
         {
@@ -759,7 +759,7 @@ public static partial class XEX
     /// Gets the colour level for a cell from precomputed values. Levels are computed only inside
     /// the CN x UN limits. Outside them the three corner levels stay -1, so the method returns -1.
     /// </summary>
-    public static int O(YUX O, QF AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
+    public static int O(AdmissibleVoltages O, QF AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
     {
         int level10 = -1;
         int level01 = -1;

@@ -1,12 +1,12 @@
 namespace A
 {
     /// <summary>Admissible touch (O) and step (AN) voltages.</summary>
-    public class YUX
+    public class AdmissibleVoltages
     {
         public double O;
         public double AN;
 
-        public YUX(double touch, double step)
+        public AdmissibleVoltages(double touch, double step)
         {
             O = touch;
             AN = step;
