@@ -13,7 +13,7 @@ namespace Tests.Part005
         {
             var lr = new List<double> { 100, 400 }; var lt = new List<double> { 3.0 }; var data = new List<NRX>(); int id = 1;
             foreach (double a in new[] { 0.5, 1, 2, 3, 5, 7, 10, 15, 20, 30, 50 })
-                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, CJX.NN, CJX.O, CJX.AN), true));
+                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
             var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
             Assert.True(fit.Fit(data, 2, Constraints.FIXED));
             Assert.Equal(100, fit.Solution[0], 0); Assert.Equal(400, fit.Solution[1], 0); Assert.Equal(3.0, fit.Solution[2], 1);
@@ -26,7 +26,7 @@ namespace Tests.Part005
         {
             var lr = new List<double> { 100, 400, 50 }; var lt = new List<double> { 2.0, 6.0 }; var data = new List<NRX>(); int id = 1;
             foreach (double a in new[] { 0.5, 1, 2, 3, 5, 7, 10, 15, 20, 30, 50, 70, 100 })
-                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, CJX.NN, CJX.O, CJX.AN), true));
+                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
             var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
             Assert.True(fit.Fit(data, 3, Constraints.FIXED));
             Assert.Equal(5, fit.Solution.Length);

@@ -25,7 +25,7 @@ namespace Tests.Part005
         [InlineData(500.0, 50.0, 1.5, 6.0)]
         public void ApparentResistivityMatchesTwoLayerWenner(double rho1, double rho2, double h, double a)
         {
-            double rho = LayeredSoilModel.ApparentResistivity(a, a, new List<double> { rho1, rho2 }, new List<double> { h }, CJX.NN, CJX.O, CJX.AN);
+            double rho = LayeredSoilModel.ApparentResistivity(a, a, new List<double> { rho1, rho2 }, new List<double> { h }, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN);
             Assert.Equal(Wenner(rho1, rho2, h, a), rho, 4);
         }
     }

@@ -116,9 +116,9 @@ namespace A
             // Starting at 1 with firstResidual at 0 makes the loop test |1 - 0/1| = 1, which is
             // above the tolerance, so the first cycle always runs.
             double lastResidual = 1.0;
-            this.integrationLimits = CJX.NN;
-            this.quadratureNodes = CJX.O;
-            this.quadratureWeights = CJX.AN;
+            this.integrationLimits = ApparentResistivityQuadrature.NN;
+            this.quadratureNodes = ApparentResistivityQuadrature.O;
+            this.quadratureWeights = ApparentResistivityQuadrature.AN;
             TE.O();
             while (Math.Abs(1.0 - firstResidual / lastResidual) > tolerance)
             {

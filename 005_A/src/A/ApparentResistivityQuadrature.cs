@@ -7,7 +7,7 @@ namespace A
     /// zeros of J0, and each interval is integrated with Gauss-Lobatto nodes and weights on [-1, 1]
     /// (the J0 zeros at the interval ends make the end nodes contribute nothing there).
     /// </summary>
-    public static class CJX
+    public static class ApparentResistivityQuadrature
     {
         const int LimitCount = 200;
         const int NodeCount = 32;
@@ -21,7 +21,7 @@ namespace A
         /// <summary>Gauss-Lobatto weights matching <see cref="O"/>.</summary>
         public static readonly double[] AN;
 
-        static CJX()
+        static ApparentResistivityQuadrature()
         {
             O = new double[NodeCount];
             AN = new double[NodeCount];
