@@ -6,7 +6,7 @@ namespace A
 	/// Estimates, by random sampling inside the spheres' bounding box, the volume inside all
 	/// spheres and the volume inside any sphere.
 	/// </summary>
-	public static class ALX
+	public static class SphereVolumeEstimator
 	{
 		/// <summary>
 		/// Returns 2 when no sample hit any sphere, 1 when no sample hit all spheres, and 0
@@ -49,7 +49,7 @@ namespace A
 			{
 				for (int n = 0; n < dimensionCount; n++)
 				{
-					samplePoint[n] = ALX.O(boxMin[n], boxMax[n]);
+					samplePoint[n] = SphereVolumeEstimator.O(boxMin[n], boxMax[n]);
 				}
 				insideAll = true;
 				insideAny = false;
