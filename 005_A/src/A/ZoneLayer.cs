@@ -3,7 +3,7 @@ namespace A
     /// <summary>
     /// One layer of a zone, with both input and effective resistivity and permittivity.
     /// </summary>
-    public class ARX
+    public class ZoneLayer
     {
         #region Properties
 
@@ -111,12 +111,12 @@ namespace A
         /// <summary>
         /// Leaves every property at zero, so callers must set them before use.
         /// </summary>
-        public ARX()
+        public ZoneLayer()
         {
 
         }
 
-        public ARX(int id, int IDZone, double dh, double dRho_lf_Ohm_x_m, double depsrHF, double dRho_eff_Ohm_x_m, double depsr_eff)
+        public ZoneLayer(int id, int IDZone, double dh, double dRho_lf_Ohm_x_m, double depsrHF, double dRho_eff_Ohm_x_m, double depsr_eff)
         {
             idx = id;
             this.IDZone = IDZone;
