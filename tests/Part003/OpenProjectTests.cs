@@ -8,7 +8,7 @@ namespace Tests.Part003
     /// <summary>
     /// The main window's open (XW.FN, as the history menu and the start page's history call it, and
     /// OpenProjectFile below its dialog): the open project is closed, the chosen one loaded into a working copy,
-    /// then the database check ZAX runs, whose connection string is a hidden text (KFX.O(1183)), so the open
+    /// then the database check DatabaseUpgrader runs, whose connection string is a hidden text (KFX.O(1183)), so the open
     /// stops there.
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
@@ -29,7 +29,7 @@ namespace Tests.Part003
                     string first = app.Project.WorkingDatabasePath;
                     Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
                     var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
-                    Assert.Contains("A.ZAX..ctor", stop.StackTrace);
+                    Assert.Contains("A.DatabaseUpgrader..ctor", stop.StackTrace);
                     Assert.Contains("SqlCeConnection", stop.StackTrace);
                     Assert.False(File.Exists(first));
                     Assert.Equal(other, app.Project.DatabasePath);

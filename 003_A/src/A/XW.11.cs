@@ -487,7 +487,7 @@ namespace A
                     // A read error goes to the catch block and is reported, not rethrown.
                     List<string> filePath = File.ReadAllLines(openFileDialog.FileName).ToList();
 
-                    ZAX mydSmk = new ZAX(moApp.Project.QN);
+                    DatabaseUpgrader mydSmk = new DatabaseUpgrader(moApp.Project.QN);
 
                     // The database connection is opened on the project file before the lines are
                     // passed to the importer. A false result means the import failed, and no
@@ -731,7 +731,7 @@ namespace A
             {
                 // The database object is created before the file check, but it is only used when
                 // the project file exists.
-                ZAX mydSmk = new ZAX(moApp.Project.QN);
+                DatabaseUpgrader mydSmk = new DatabaseUpgrader(moApp.Project.QN);
                 if (!File.Exists(moApp.Project.GN))
                 {
                     A.VL.AN("PROF_2442");

@@ -500,9 +500,9 @@ namespace A
             }
             if (checkConcurrency)
             {
-                ZAX zAX = new ZAX(moApp.Project.QN);
+                DatabaseUpgrader zAX = new DatabaseUpgrader(moApp.Project.QN);
                 zAX.O(moApp.Project.GN, true);
-                // If another user changed the project, it is closed and the open is refused. ZAX.AN
+                // If another user changed the project, it is closed and the open is refused. DatabaseUpgrader.AN
                 // reads the stored flag (0 with no row, -1 on a read error): a positive value is a change.
                 if (zAX.AN() > 0)
                 {

@@ -212,7 +212,7 @@ namespace A
         /// <summary>The parameters an export record takes over: the translation of the project's
         /// header row, whether the project's unit system (Settings.FN, as the exporting windows
         /// read it) is metric, and the schema version its Version table holds (the newest row by
-        /// date, as XGSLab.EFExtensions.CDBVersion reads it; 0 with no row, as ZAX.hu).</summary>
+        /// date, as XGSLab.EFExtensions.CDBVersion reads it; 0 with no row, as DatabaseUpgrader.hu).</summary>
         public static XmlExportParams kru(IG app)
         {
             ProjectInfo info = krv(app);

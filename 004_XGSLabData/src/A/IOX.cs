@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// String table of the database upgrade (ZAX calls it KFX). The hidden texts are not decoded:
+    /// String table of the database upgrade (DatabaseUpgrader calls it KFX). The hidden texts are not decoded:
     /// each entry is a placeholder made from its number.
     /// </summary>
     internal static class IOX

@@ -612,14 +612,14 @@ namespace A
         public string ZN => WorkingRoot;
 
         /// <summary>
-        /// The database the main window's open upgrades in place as it builds its ZAX (new ZAX(QN),
+        /// The database the main window's open upgrades in place as it builds its DatabaseUpgrader (new DatabaseUpgrader(QN),
         /// with no library migration): the project file itself (DatabasePath). The open runs after
         /// LoadProject, whose working copy (GN) is then checked and upgraded on its own.
         /// </summary>
         public string QN => DatabasePath;
 
         /// <summary>
-        /// The database the main window checks after the upgrade (ZAX.O(GN, true): another user's
+        /// The database the main window checks after the upgrade (DatabaseUpgrader.O(GN, true): another user's
         /// change, the version handed to InitializeProject, the upgrade with the library migration,
         /// which reads and writes the same database) and that the import and the version change
         /// write to (the version change then saves the project, JN): the working copy the context

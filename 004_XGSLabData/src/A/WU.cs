@@ -2,7 +2,7 @@ using System.Data.SqlServerCe;
 
 namespace A
 {
-    /// <summary>Reads from one SQL CE database file on its own connection (ZAX reads the old library through it).</summary>
+    /// <summary>Reads from one SQL CE database file on its own connection (DatabaseUpgrader reads the old library through it).</summary>
     internal class WU
     {
         private readonly SqlCeConnection connection;

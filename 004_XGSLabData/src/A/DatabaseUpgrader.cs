@@ -20,7 +20,7 @@ namespace A
 	/// command goes through AN(string, bool), which turns failures into a false return, so a
 	/// failing statement never stops a step.
 	/// </summary>
-	public class ZAX
+	public class DatabaseUpgrader
 	{
 		private string sql = "";
 		/// <summary>
@@ -42,7 +42,7 @@ namespace A
 
 		private string libraryPath = "";
 
-		public ZAX()
+		public DatabaseUpgrader()
 		{
 			this.O();
 		}
@@ -52,7 +52,7 @@ namespace A
 		/// at O and runs the full upgrade through NN before returning. An exception that escapes an
 		/// upgrade step also escapes the constructor.
 		/// </summary>
-		public ZAX(string O)
+		public DatabaseUpgrader(string O)
 		{
 			databasePath = O;
 			this.O();
