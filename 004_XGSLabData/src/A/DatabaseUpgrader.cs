@@ -4166,7 +4166,7 @@ namespace A
 					return;
 				}
 				string connectionString = RFX.O(libraryPath);
-				WU source = new WU(WU.AN(libraryPath, KFX.O(157947)));
+				SqlCeFileReader source = new SqlCeFileReader(SqlCeFileReader.AN(libraryPath, KFX.O(157947)));
 				SqlCeDataReader sqlCeDataReader = source.O(KFX.O(157958));
 				using (GsDataEntities gsDataEntities = new GsDataEntities(connectionString, false))
 				{

@@ -3,11 +3,11 @@ using System.Data.SqlServerCe;
 namespace A
 {
     /// <summary>Reads from one SQL CE database file on its own connection (DatabaseUpgrader reads the old library through it).</summary>
-    internal class WU
+    internal class SqlCeFileReader
     {
         private readonly SqlCeConnection connection;
 
-        public WU(string connectionString)
+        public SqlCeFileReader(string connectionString)
         {
             connection = new SqlCeConnection(connectionString);
             connection.Open();
