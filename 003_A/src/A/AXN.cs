@@ -363,7 +363,7 @@ namespace A {
 				if (libMaterials == null) {
 					return;
 				}
-				string color = GL.O((Color)e.Value);
+				string color = ColorText.O((Color)e.Value);
 				libMaterials.Color = color;
 			} catch (Exception ex) {
 				this.RN(ex);
@@ -381,7 +381,7 @@ namespace A {
 				LibMaterials libMaterials = (LibMaterials)(e.Row);
 				if (e.IsGetData) {
 					string color = libMaterials.Color;
-					e.Value = GL.AN(color);
+					e.Value = ColorText.AN(color);
 				}
 			} catch (Exception) {
 			}

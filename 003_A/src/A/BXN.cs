@@ -244,8 +244,8 @@ namespace A
                 }
 
                 // The colour picked in the editor is written back to the layer as a string through
-                // GL.O, the reverse of the conversion used when the cell is displayed.
-                string color = GL.O((System.Drawing.Color)e.Value);
+                // ColorText.O, the reverse of the conversion used when the cell is displayed.
+                string color = ColorText.O((System.Drawing.Color)e.Value);
                 layer.Color = color;
             }
             catch (Exception ex)
@@ -257,7 +257,7 @@ namespace A
         private void GridView_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
             // Only the Color column is filled here. The layer stores the colour as a string, and
-            // GL.AN turns it into the value the colour editor shows; any conversion error is
+            // ColorText.AN turns it into the value the colour editor shows; any conversion error is
             // ignored and the cell keeps its default value.
             if (e.Column.Name != "Color")
             {
@@ -269,7 +269,7 @@ namespace A
                 if (e.IsGetData)
                 {
                     string color = layer.Color;
-                    e.Value = GL.AN(color);
+                    e.Value = ColorText.AN(color);
                 }
             }
             catch (Exception)

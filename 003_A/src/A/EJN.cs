@@ -957,7 +957,7 @@ namespace A {
                 if (diy.Settings.GraphicsMode == EnhancedGraphics.Auto)
                     enhanced = null;
 
-                this.drawBox = new XglDrawBox(ViewMode.TopLeftIsom, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD),
+                this.drawBox = new XglDrawBox(ViewMode.TopLeftIsom, ColorText.AN(XGSLab.Properties.Settings.Default.BackColorCAD),
                                               enhanced, 0d,
                                               diy.CadManager.CustomViews, (double)diy.Settings.CN)
                 {
@@ -1342,7 +1342,7 @@ namespace A {
                         {
                             Line line = YSN.UN(YSN.O(con, false), !diy.Settings.NN);
                             CadLayers layer = layers.SingleOrDefault(d => d.ID == con.IDLayer.Value);
-                            line.Color = layer != null ? GL.AN(layer.Color) : Color.White;
+                            line.Color = layer != null ? ColorText.AN(layer.Color) : Color.White;
                             line.Color = con.Enabled ? line.Color : XglGlobalVars.DisabledColor;
                             // Lines on hidden layers, or on layers that cannot be found, receive
                             // no arrow.
@@ -1356,7 +1356,7 @@ namespace A {
                         foreach (Conductors con in cnds)
                         {
                             CadLayers layer = layers.SingleOrDefault(d => d.ID == con.IDLayer.Value);
-                            Color color = layer != null ? GL.AN(layer.Color) : Color.White;
+                            Color color = layer != null ? ColorText.AN(layer.Color) : Color.White;
                             color = con.Enabled ? color : XglGlobalVars.DisabledColor;
                             XglCatenary catenary = catenaries.FirstOrDefault(d => d.SourceID == con.IdCad);
                             // A low conductor without a drawn catenary adds no lines.
@@ -1452,7 +1452,7 @@ namespace A {
                 switch (property)
                 {
                     case CadProperty.BackColor:
-                        XGSLab.Properties.Settings.Default.BackColorCAD = GL.O(this.drawBox.Parameters.BackColor);
+                        XGSLab.Properties.Settings.Default.BackColorCAD = ColorText.O(this.drawBox.Parameters.BackColor);
                         break;
                     case CadProperty.Symbols:
                         diy.CadManager.XN(ASN.EN);
@@ -1824,7 +1824,7 @@ namespace A {
         {
             if (sender is Layer layer)
             {
-                UFX.JN(diy.Project.ctx, layer.Name, GL.O(layer.Color), layer.Visible, true);
+                UFX.JN(diy.Project.ctx, layer.Name, ColorText.O(layer.Color), layer.Visible, true);
             }
             // Arrows follow layer visibility, so they are redrawn whenever a layer changes while
             // they are shown.
@@ -2128,7 +2128,7 @@ namespace A {
                     // The label is taken from the conductor end matching the anchor: SiteS when
                     // anchored, SiteE otherwise.
                     string label = anchor ? conductor.SiteS : conductor.SiteE;
-                    Color backColor = GL.NN(XGSLab.Properties.Settings.Default.BackColorCAD);
+                    Color backColor = ColorText.NN(XGSLab.Properties.Settings.Default.BackColorCAD);
                     symbol.SetLabel(label, backColor);
                 }
                 return accepted;

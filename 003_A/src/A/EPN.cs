@@ -725,7 +725,7 @@ namespace A
 				bool flag = this.fip.ViewMode != XglCadLibrary.ViewMode.Normal;
 				if (!flag)
 				{
-					XGSLab.Properties.Settings.Default.BackColor = GL.O(this.fip.Parameters.BackColor);
+					XGSLab.Properties.Settings.Default.BackColor = ColorText.O(this.fip.Parameters.BackColor);
 					this.Legend?.O((FBN)null);
 				}
 				break;
@@ -1430,7 +1430,7 @@ namespace A
 					bool visible = layer.Visible;
 					if (visible)
 					{
-						layer.Color = GL.AN(layer.Color, 80);
+						layer.Color = ColorText.AN(layer.Color, 80);
 					}
 				}
 				else
@@ -1643,7 +1643,7 @@ namespace A
 
 		private List<Layer> XN(object layerKind)
 		{
-			Color color = GL.AN(Color.Green, 80);
+			Color color = ColorText.AN(Color.Green, 80);
 			List<Layer> list = new List<Layer>
 			{
 				this.XN<XGSLabGlobals.Enums.XglViewerLayers>(XGSLabGlobals.Enums.XglViewerLayers._0_AxisXYZ, Color.White, this.XN(XGSLabGlobals.Enums.XglViewerLayers._0_AxisXYZ, true), true),
@@ -1673,8 +1673,8 @@ namespace A
 					if (flag3)
 					{
 						bool flag4 = this.ColCode == QF.NORMAL_SPEED || this.ColCode == QF.SPEED_VECTOR;
-						Color color2 = GL.AN(Color.LightSeaGreen, 80);
-						Color color3 = GL.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
+						Color color2 = ColorText.AN(Color.LightSeaGreen, 80);
+						Color color3 = ColorText.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, Color.Red, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, color3, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, color2, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, false), true));

@@ -240,7 +240,7 @@ namespace A
                             // is used.
                             if (this.O.Settings.LayerColors.Any(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()))
                             {
-                                layerClr = GL.AN(this.O.Settings.LayerColors.FirstOrDefault(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()).Value);
+                                layerClr = ColorText.AN(this.O.Settings.LayerColors.FirstOrDefault(x => x.Key.ToLower() == MasterKeys.LayerColor.AN.ToLower()).Value);
                             }
                         }
                         design.Layers.Add(new Layer(item.LayerName, layerClr) { Locked = true });

@@ -472,7 +472,7 @@ namespace A
                 if (fla.Any(o => o.Name == O.Name))
                     return;
 
-                var _nlay = UFX.O(fjs, O.Name, GL.O(O.Color), O.Visible, O.Background, false, false, AN, O.FragmLevel);
+                var _nlay = UFX.O(fjs, O.Name, ColorText.O(O.Color), O.Visible, O.Background, false, false, AN, O.FragmLevel);
 
                 fla.Add(_nlay);
 
@@ -538,7 +538,7 @@ namespace A
                 }
 
                 _lay.Name = O.Name;
-                _lay.Color = GL.O(O.Color);
+                _lay.Color = ColorText.O(O.Color);
 
                 _lay.Background = O.Background;
                 _lay.Visible = O.Visible;

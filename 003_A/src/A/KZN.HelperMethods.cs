@@ -545,7 +545,7 @@ namespace A
                 symbol.LinkedIdCad = infos.LinkedIdCad;
                 symbol.LinkedIdCond = infos.LinkedIdCond;
 
-                Color labelColor = GL.NN(XGSLab.Properties.Settings.Default.BackColorCAD);
+                Color labelColor = ColorText.NN(XGSLab.Properties.Settings.Default.BackColorCAD);
 
                 string label = GetSymbolLabel(infos, entity.IdCad);
 
@@ -665,8 +665,8 @@ namespace A
                     Alpha = infos.Alpha,
                     Beta = infos.Beta,
                     Gamma = infos.Gamma,
-                    Color = GL.AN(infos.Color),
-                    EdgeColor = GL.AN(infos.EdgeColor),
+                    Color = ColorText.AN(infos.Color),
+                    EdgeColor = ColorText.AN(infos.EdgeColor),
                     X1 = (float)PE.XN(infos.X1, !fjt),
                     X2 = (float)PE.XN(infos.X2, !fjt),
                     Visible = infos.Visible,

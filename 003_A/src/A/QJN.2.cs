@@ -103,11 +103,11 @@ namespace A
 						// and the legend is then redrawn against the new colour.
 						if (this.drawBox.ViewMode == ViewMode.ROVER)
 						{
-							XGSLab.Properties.Settings.Default.BackColorCAD = GL.O(this.drawBox.Parameters.BackColor);
+							XGSLab.Properties.Settings.Default.BackColorCAD = ColorText.O(this.drawBox.Parameters.BackColor);
 						}
 						else if (this.drawBox.ViewMode == ViewMode.REMOTE)
 						{
-							XGSLab.Properties.Settings.Default.BackColor = GL.O(this.drawBox.Parameters.BackColor);
+							XGSLab.Properties.Settings.Default.BackColor = ColorText.O(this.drawBox.Parameters.BackColor);
 						}
 						this.legend?.O(null);
 						break;

@@ -101,7 +101,7 @@ namespace A
 				{
 					twoSidedRendering = null;
 				}
-				this.drawBox = new XglDrawBox(ViewMode.REMOTE, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.CustomViews, (double)diy.Settings.CN)
+				this.drawBox = new XglDrawBox(ViewMode.REMOTE, ColorText.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.CustomViews, (double)diy.Settings.CN)
 				{
 					Dock = DockStyle.Fill,
 					Location = new Point(0, 0),

@@ -241,7 +241,7 @@ namespace A
                 vwLibInstallationMaterial = materials.SingleOrDefault(matcher.O);
                 if (vwLibInstallationMaterial != null)
                 {
-                    cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                    cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                     inter = (int)Math.Round(scale * (armrDiameter / 2 + armrThk));
                     inter2 = (int)Math.Round(scale * armrDiameter / 2);
                     XEX.AN(ImageWidth / 2, (double)(ImageHeight / 2), cBrush, graphics, (double)inter, (double)inter2);
@@ -252,7 +252,7 @@ namespace A
                 vwLibInstallationMaterial = materials.SingleOrDefault(matcher.AN);
                 if (vwLibInstallationMaterial != null)
                 {
-                    cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                    cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                     // aux is the diameter that encloses the conductors. It is the larger of the
                     // conductor's outer radius and the screen's outer radius, each offset by
                     // cndrRC, then doubled.
@@ -278,7 +278,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.NN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         AX = (int)Math.Round(scale * (cndrRC + scrnDiameter / 2 + scrnThk));
                         XEX.AN(ImageWidth / 2, (double)(ImageHeight / 2), cBrush, graphics, (double)AX);
                     }
@@ -288,7 +288,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.XN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         AX = (int)Math.Round(scale * (cndrRC + cndrDiameter / 2 + cndrThk));
                         XEX.AN((double)(ImageWidth / 2), (double)(ImageHeight / 2), cBrush, graphics, (double)AX);
                     }
@@ -308,7 +308,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.FN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         AX = (int)Math.Round(scale * scrnDiameter / 2);
                         FG = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                         aux = (cndrDiameter + 2 * cndrThk);
@@ -335,7 +335,7 @@ namespace A
                         vwLibInstallationMaterial = materials.SingleOrDefault(matcher.JN);
                         if (vwLibInstallationMaterial != null)
                         {
-                            cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                            cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                             LLRadius = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                             XEX.AN((double)CenterX, (double)CenterY, cBrush, graphics, (double)LLRadius);
                         }
@@ -344,7 +344,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.EN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         aux2 = Math.Round(scale * cndrDiameter * 0.5);
                         // The core area is cleared to white before the conductor is drawn, because
                         // the covering drawn just before fills the same circle.
@@ -374,7 +374,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.CN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         AX = (int)Math.Round(scale * scrnDiameter / 2);
                         FG = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                         aux = (cndrDiameter + 2 * cndrThk);
@@ -396,7 +396,7 @@ namespace A
                         vwLibInstallationMaterial = materials.SingleOrDefault(matcher.UN);
                         if (vwLibInstallationMaterial != null)
                         {
-                            cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                            cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                             LLRadius = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                             XEX.AN((double)CenterX, (double)CenterY, cBrush, graphics, (double)LLRadius);
                         }
@@ -405,7 +405,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.RN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         aux2 = Math.Round(scale * cndrDiameter * 0.5);
                         XEX.AN((double)CenterX, (double)CenterY, whiteBrush, graphics, aux2);
                         XEX.O((double)CenterX, (double)CenterY, cBrush, cBrush, graphics, aux2);
@@ -422,7 +422,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.VN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         AX = (int)Math.Round(scale * scrnDiameter / 2);
                         FG = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                         aux = (cndrDiameter + 2 * cndrThk);
@@ -444,7 +444,7 @@ namespace A
                         vwLibInstallationMaterial = materials.SingleOrDefault(matcher.IN);
                         if (vwLibInstallationMaterial != null)
                         {
-                            cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                            cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                             LLRadius = (int)Math.Round(scale * (cndrDiameter / 2 + cndrThk));
                             XEX.AN((double)CenterX, (double)CenterY, cBrush, graphics, (double)LLRadius);
                         }
@@ -453,7 +453,7 @@ namespace A
                     vwLibInstallationMaterial = materials.SingleOrDefault(matcher.QN);
                     if (vwLibInstallationMaterial != null)
                     {
-                        cBrush.Color = GL.AN(vwLibInstallationMaterial.Color);
+                        cBrush.Color = ColorText.AN(vwLibInstallationMaterial.Color);
                         aux2 = Math.Round(scale * cndrDiameter * 0.5);
                         XEX.AN((double)CenterX, (double)CenterY, whiteBrush, graphics, aux2);
                         XEX.O((double)CenterX, (double)CenterY, cBrush, cBrush, graphics, aux2);

@@ -264,7 +264,7 @@ namespace A {
                 // Cubierta exterior de la pantalla
                 material = materials.SingleOrDefault(m => m.ID == scrnInsulation);
                 if (material != null) {
-                    brush.Color = GL.AN(material.Color);
+                    brush.Color = ColorText.AN(material.Color);
                     outer = (int)Math.Round(scale * ((scrnD / 2) + scrnT));
                     inner = (int)Math.Round(scale * scrnD / 2);
                     XEX.AN(bmp.Width / 2, (double)(bmp.Height / 2), brush, graphics, (double)outer, (double)inner);
@@ -273,7 +273,7 @@ namespace A {
                 // Pantalla
                 material = materials.SingleOrDefault(m => m.ID == scrnMaterial);
                 if (material != null) {
-                    brush.Color = GL.AN(material.Color);
+                    brush.Color = ColorText.AN(material.Color);
                     outer = (int)Math.Round(scale * scrnD / 2);
                     // The inner radius is capped at two pixels less than the outer radius, so the
                     // screen ring keeps some visible width even when the insulation radius reaches
@@ -289,7 +289,7 @@ namespace A {
                 // Aislamiento del conductor
                 material = materials.SingleOrDefault(m => m.ID == cndrInsulation);
                 if (material != null) {
-                    brush.Color = GL.AN(material.Color);
+                    brush.Color = ColorText.AN(material.Color);
                     XEX.AN(bmp.Width / 2, (double)(bmp.Height / 2), brush, graphics, (double)inner);
                     // The conductor radius is only set when an insulation material is found, so
                     // without one the conductors are drawn with radius 0.
@@ -299,7 +299,7 @@ namespace A {
                 // Conductores de cada circuito
                 material = materials.SingleOrDefault(m => m.ID == cndrMaterial);
                 if (material != null) {
-                    brush.Color = GL.AN(material.Color);
+                    brush.Color = ColorText.AN(material.Color);
                     if (condType == CondType.Sinleconductor) {
                         // Circuit n is drawn when the core count is at least n. Counts outside 1
                         // to 3 draw no conductors.

@@ -164,13 +164,13 @@ namespace A
 			Color color = Color.Orange;
 			if (diy.Settings.LayerColors.ContainsKey("Settings_Predef_MFM_Fill"))
 			{
-				color = GL.AN(diy.Settings.LayerColors["Settings_Predef_MFM_Fill"]);
+				color = ColorText.AN(diy.Settings.LayerColors["Settings_Predef_MFM_Fill"]);
 			}
 			Color color2 = Color.Gray;
 			Color color3 = Color.Orange;
 			if (diy.Settings.LayerColors.ContainsKey("Settings_Predef_TSV_Cond_Fill"))
 			{
-				color3 = GL.AN(diy.Settings.LayerColors["Settings_Predef_TSV_Cond_Fill"]);
+				color3 = ColorText.AN(diy.Settings.LayerColors["Settings_Predef_TSV_Cond_Fill"]);
 			}
 			// Colour order: conductor fill, gray, blue and then MFM fill, matching the four labels
 			// added below.

@@ -552,7 +552,7 @@ namespace A
                 // A negative colour number marks a hidden layer, so invisible layers get a leading
                 // minus.
                 bool nV = !cCadLayer.Visible;
-                int sIndex = GL.AN(cCadLayer.Color);
+                int sIndex = ColorText.AN(cCadLayer.Color);
                 nColor = sIndex.ToString();
 
                 if (nV)

@@ -315,7 +315,7 @@ namespace A
 
             public static LayerEx O(this CadLayers layer)
             {
-                return new LayerEx(layer.Name, layer.Visible, GL.AN(layer.Color), false, "", 1f)
+                return new LayerEx(layer.Name, layer.Visible, ColorText.AN(layer.Color), false, "", 1f)
                 {
                     ID = layer.ID,
                     Hidden = layer.Hidden,

@@ -495,14 +495,14 @@ namespace A
         }
 
         /// <summary>
-        /// Returns the colour parsed by GL.AN when the layer has an entry, otherwise the caller's
+        /// Returns the colour parsed by ColorText.AN when the layer has an entry, otherwise the caller's
         /// fallback. The lookup is case-sensitive.
         /// </summary>
         public Color GetLayerColor(string layerName, Color defaultColor)
         {
             if (this.mLayerColors.ContainsKey(layerName))
             {
-                return GL.AN(this.mLayerColors[layerName]);
+                return ColorText.AN(this.mLayerColors[layerName]);
             }
 
             return defaultColor;

@@ -194,7 +194,7 @@ namespace A
             if (!YSN.O(symbol))
                 label = conductor.SiteE;
 
-            newSymbol.SetLabel(label, GL.NN(XGSLab.Properties.Settings.Default.BackColorCAD));
+            newSymbol.SetLabel(label, ColorText.NN(XGSLab.Properties.Settings.Default.BackColorCAD));
 
             // The rebuilt symbol is added first and then handed to EN; the old cadSymbol is only
             // used as a template here and is not removed in this method.

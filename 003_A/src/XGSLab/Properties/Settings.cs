@@ -319,7 +319,7 @@ namespace XGSLab.Properties
             set { this["FEM_MaxLevels"] = value; }
         }
 
-        /// <summary>The background colour of the drawing windows, as a colour text (GL).</summary>
+        /// <summary>The background colour of the drawing windows, as a colour text (ColorText).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("White")]
         public string BackColorCAD
@@ -328,7 +328,7 @@ namespace XGSLab.Properties
             set { this["BackColorCAD"] = value; }
         }
 
-        /// <summary>The background colour the result views keep, as a colour text (GL).</summary>
+        /// <summary>The background colour the result views keep, as a colour text (ColorText).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("White")]
         public string BackColor
@@ -518,7 +518,7 @@ namespace XGSLab.Properties
         {
             if (layerColors.ContainsKey(layerName))
             {
-                return A.GL.AN(layerColors[layerName]);
+                return A.ColorText.AN(layerColors[layerName]);
             }
             return defaultColor;
         }

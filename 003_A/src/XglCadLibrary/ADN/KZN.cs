@@ -895,10 +895,10 @@ namespace A
 
             private static readonly Random random = new Random();
 
-            /// <summary>Colour text of a colour, as layers store it (GL.O).</summary>
+            /// <summary>Colour text of a colour, as layers store it (ColorText.O).</summary>
             public static string ColorToFormatHtml(Color color)
             {
-                return GL.O(color);
+                return ColorText.O(color);
             }
 
             /// <summary>A random opaque colour for a new layer.</summary>

@@ -6,7 +6,7 @@ namespace A
     /// Colour of a stored colour text (a colour name, "#RRGGBB", or an ARGB number), as the
     /// layers and materials keep it in the project database.
     /// </summary>
-    public static class GL
+    public static class ColorText
     {
         public static Color AN(string color)
         {
