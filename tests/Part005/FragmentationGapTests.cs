@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.Part005
 {
-    /// <summary>The fragmentation's gap step (EVX), on a project made from the shipped template.</summary>
+    /// <summary>The fragmentation's gap step (Fragmentation), on a project made from the shipped template.</summary>
     public class FragmentationGapTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "p005frag-" + Guid.NewGuid().ToString("N"));
@@ -21,8 +21,8 @@ namespace Tests.Part005
 
         /// <summary>
         /// Two buried conductors: (0,0)-(10,0) and a second one from (x, 0.05) to (x, 10), at -0.5 m. Their
-        /// segments are built by EVX's own builder and handed to the gap step (gap 0.1 m, in memory) as
-        /// EVX.O's in-memory overload does.
+        /// segments are built by Fragmentation's own builder and handed to the gap step (gap 0.1 m, in memory) as
+        /// Fragmentation.O's in-memory overload does.
         /// </summary>
         private List<Segments> GapStep(double x)
         {
@@ -43,8 +43,8 @@ namespace Tests.Part005
                 ctx.SaveChanges();
 
                 int i = 0;
-                List<Segments> segments = conductors.Select(c => EVX.O(c, i++, c.IDMain, 0)).ToList();
-                EVX.O(ctx, conductors, segments, segments, 0.1, false, i, HFXCalc.XX, true);
+                List<Segments> segments = conductors.Select(c => Fragmentation.O(c, i++, c.IDMain, 0)).ToList();
+                Fragmentation.O(ctx, conductors, segments, segments, 0.1, false, i, HFXCalc.XX, true);
                 return segments;
             }
         }

@@ -539,7 +539,7 @@ namespace A
 						// A cheap distance pre-check runs before the four endpoint distances.
 						// Pairs whose separation exceeds half their summed length plus the
 						// tolerance cannot overlap end to end.
-						if (EVX.O(other, current) < (current.ly_L + other.ly_L) / 2.0 + HFX.AX)
+						if (Fragmentation.O(other, current) < (current.ly_L + other.ly_L) / 2.0 + HFX.AX)
 						{
 							double startStart = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xs, current.ly_Ys, current.ly_Zs);
 							double startEnd = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xe, current.ly_Ye, current.ly_Ze);

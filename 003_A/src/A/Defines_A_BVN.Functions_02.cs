@@ -321,11 +321,11 @@ namespace A
           {
             XL.O(app.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as HG and QJN show it
           }
-          // VN runs both before and after EVX, so the recompute sees a refreshed state and its own
+          // VN runs both before and after Fragmentation, so the recompute sees a refreshed state and its own
           // changes are refreshed afterwards.
           VN(app);
 
-          EVX.O(app.Project.ctx, conductors, app.Module, prjVar, null);
+          Fragmentation.O(app.Project.ctx, conductors, app.Module, prjVar, null);
           VN(app);
 
           // Nodes is created on first use, so XN always has an instance to run on.

@@ -738,7 +738,7 @@ namespace A {
                 {
                     List<UWN> nodeInfo = new List<UWN>();
                     List<Connections> con_tmp = new List<Connections>();
-                    segs.AddRange(EVX.O(diy.Project.ctx, selected, diy.Module, YB.krx(diy)));
+                    segs.AddRange(Fragmentation.O(diy.Project.ctx, selected, diy.Module, YB.krx(diy)));
 
                     List<int> ids = selected.Select(d => d.ID).ToList();
                     foreach (var coni in conn)

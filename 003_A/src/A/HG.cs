@@ -374,7 +374,7 @@ namespace A
                     {
                         if (O[i].el_V_Re_source != 0.0 || O[i].el_V_Im_source != 0.0 || O[i].el_I_Re_source != 0.0 || O[i].el_I_Im_source != 0.0 || O[i].el_J_Re_source != 0.0 || O[i].el_J_Im_source != 0.0)
                         {
-                            EVX.ResetConductorEl(O[i], true, true);
+                            Fragmentation.ResetConductorEl(O[i], true, true);
                         }
                         else
                         {
@@ -413,7 +413,7 @@ namespace A
                         {
                             if (current3.el_V_Re_source != 0.0 || current3.el_V_Im_source != 0.0 || current3.el_I_Re_source != 0.0 || current3.el_I_Im_source != 0.0 || current3.el_J_Re_source != 0.0 || current3.el_J_Im_source != 0.0)
                             {
-                                EVX.ResetConductorEl(current3, true, true);
+                                Fragmentation.ResetConductorEl(current3, true, true);
                             }
                             else
                             {
@@ -475,7 +475,7 @@ namespace A
                         {
                             O[i].E = 2;
                         }
-                        EVX.ResetConductorEl(O[i], true, O[i].source_type);
+                        Fragmentation.ResetConductorEl(O[i], true, O[i].source_type);
                         O[i].el_J_Re_source = 0.0;
                         O[i].el_J_Im_source = 0.0;
                         if (O[i].ly_a > 1000000.0)
@@ -494,7 +494,7 @@ namespace A
                         foreach (XGSLabData.db.Segments current4 in segments)
                         {
                             current4.E = O[i].E;
-                            EVX.ResetConductorEl(current4, true, current4.source_type);
+                            Fragmentation.ResetConductorEl(current4, true, current4.source_type);
                             current4.el_J_Re_source = 0.0;
                             current4.el_J_Im_source = 0.0;
                             // A segment with ly_a outside 1 to 1000000 takes the conductor's

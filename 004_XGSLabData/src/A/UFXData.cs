@@ -56,7 +56,7 @@ namespace A
         }
 
         /// <summary>
-        /// Called by the fragmentation (EVX.O) with project 1 before it builds the segments anew.
+        /// Called by the fragmentation (Fragmentation.O) with project 1 before it builds the segments anew.
         /// Its name and arguments match UFX.6's per-project clear-outs (UN: ZItems, RN: NetsResults),
         /// but nothing tells which table it clears, or whether it clears at all: it stops here.
         /// </summary>

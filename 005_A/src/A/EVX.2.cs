@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         // 계통을 확장해 줌
         public static void O(XGSLabData.db.GsDataEntities context, List<XGSLabData.db.Conductors> conductors, List<XGSLabData.db.Segments> targetSegments, List<XGSLabData.db.Segments> sourceSegments, double tolerance, bool compareMaterials, int lastIdx, double segmentSize, bool inMemoryOnly = false, BackgroundWorker worker = null)
@@ -99,11 +99,11 @@ namespace A
                         if (inner.idx != outer.idx)
                         {
                             // 두 도체의 중점 거리가 두 도체 길이 합의 반을 넘는다면 거리 계산이 의미가 없음.
-                            if (EVX.AN(outer, inner) < (outer.ly_L + inner.ly_L) / 2)
+                            if (Fragmentation.AN(outer, inner) < (outer.ly_L + inner.ly_L) / 2)
                             {
                                 // Item1 must exceed the tiny threshold NX. Pairs that fail this
                                 // test are not processed further.
-                                if (EVX.O(new JLX(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze),
+                                if (Fragmentation.O(new JLX(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze),
                                         new JLX(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze)).Item1 > HFXCalc.NX)
                                 {
                                     outerVector = VectorFromConductor(outer);
@@ -194,7 +194,7 @@ namespace A
                                                     // two-way split below needs it, and the one-sided
                                                     // splits accept it as an alternative to a
                                                     // non-insulator material.
-                                                    canSplit = EVX.CheckDifferentEarthGrid(compareMaterials, outerMaterialType, innerMaterialType);
+                                                    canSplit = Fragmentation.CheckDifferentEarthGrid(compareMaterials, outerMaterialType, innerMaterialType);
 
                                                     // 대상도체, 내부도체 둘 다 거리가 FN보다 클 때
                                                     if (outerStartDist > tolerance && outerEndDist > tolerance && innerStartDist > tolerance && innerEndDist > tolerance && canSplit)
@@ -457,13 +457,13 @@ namespace A
                     }
                 }
 
-                // A first clean-up pass hands each short segment, with the full list, to EVX.O.
+                // A first clean-up pass hands each short segment, with the full list, to Fragmentation.O.
                 // The second loop below then removes anything still shorter than tolerance.
                 List<XGSLabData.db.Segments> shortSegments = targetSegments.Where(s => s.ly_L < tolerance).ToList();
 
                 for (int i = 0; i < shortSegments.Count; i++)
                 {
-                    EVX.SplitSegment(shortSegments[i], targetSegments);
+                    Fragmentation.SplitSegment(shortSegments[i], targetSegments);
                 }
 
                 if (!inMemoryOnly)
@@ -571,11 +571,11 @@ namespace A
                     foreach (int id in remainingIds)
                     {
                         // SingleOrDefault can return null if no conductor matches the id. That
-                        // null is passed to EVX.O unchanged.
+                        // null is passed to Fragmentation.O unchanged.
                         conductor = conductors.SingleOrDefault(c => c.ID == id);
 
                         existingSegments.Clear();
-                        existingSegments = EVX.SortSegmentsAlongConductor(orderedSegments, conductor);
+                        existingSegments = Fragmentation.SortSegmentsAlongConductor(orderedSegments, conductor);
 
                         foreach (XGSLabData.db.Segments segment in existingSegments)
                         {
@@ -591,9 +591,9 @@ namespace A
 
                         // targetSegments is passed by ref, so this call can replace the list that
                         // the next line filters for this conductor.
-                        EVX.ReduceSegmentDivisions(ref targetSegments, conductor);
+                        Fragmentation.ReduceSegmentDivisions(ref targetSegments, conductor);
                         newSegments.Clear();
-                        newSegments = EVX.SortSegmentsAlongConductor(targetSegments, conductor);
+                        newSegments = Fragmentation.SortSegmentsAlongConductor(targetSegments, conductor);
 
                         foreach (XGSLabData.db.Segments segment in newSegments)
                         {

@@ -7,7 +7,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         /// <summary>
         /// Lowers dv_N on this conductor's segments, one per pass over the shortest first, until

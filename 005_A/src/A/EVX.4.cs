@@ -10,7 +10,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         /// <summary>
         /// Splits pairs of conductors that cross or nearly meet at their common point, moves nearby

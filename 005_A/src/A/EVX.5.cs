@@ -11,7 +11,7 @@ using devDept.Serialization;
 
 namespace A
 {
-	public static partial class EVX
+	public static partial class Fragmentation
     {
 		//-------------------------------------------------------------------------------------------------------
 		// Минимальное и максимальное расстояние между концами двух векторов

@@ -5,7 +5,7 @@ using Microsoft.CSharp.RuntimeBinder;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         /// <summary>
         /// Resets settings on a dynamically typed conductor. bSource takes priority over bStart,
@@ -90,10 +90,10 @@ namespace A
 
         private static bool CheckConductorEl(object cd)
         {
-            // Calls the static method named by SIX.O(18171) on EVX, passing cd as a dynamic
+            // Calls the static method named by SIX.O(18171) on Fragmentation, passing cd as a dynamic
             // argument.
             CallSite<Func<CallSite, Type, object, object>> invoke = CallSite<Func<CallSite, Type, object, object>>.Create(
-                Binder.InvokeMember(CSharpBinderFlags.None, SIX.O(18171), null, typeof(EVX), new CSharpArgumentInfo[]
+                Binder.InvokeMember(CSharpBinderFlags.None, SIX.O(18171), null, typeof(Fragmentation), new CSharpArgumentInfo[]
                 {
                     CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType | CSharpArgumentInfoFlags.IsStaticType, null),
                     CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null)
@@ -101,11 +101,11 @@ namespace A
             // Applies C# truth semantics to the dynamic result, so a bool, or a type that defines
             // operator true, both work.
             CallSite<Func<CallSite, object, bool>> isTrue = CallSite<Func<CallSite, object, bool>>.Create(
-                Binder.UnaryOperation(CSharpBinderFlags.None, ExpressionType.IsTrue, typeof(EVX), new CSharpArgumentInfo[]
+                Binder.UnaryOperation(CSharpBinderFlags.None, ExpressionType.IsTrue, typeof(Fragmentation), new CSharpArgumentInfo[]
                 {
                     CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null)
                 }));
-            return isTrue.Target(isTrue, invoke.Target(invoke, typeof(EVX), cd));
+            return isTrue.Target(isTrue, invoke.Target(invoke, typeof(Fragmentation), cd));
         }
 
         private static void SetConductorMember<T>(object cd, string name, T value)
@@ -113,7 +113,7 @@ namespace A
             // A new call site is created on every call, so its binding cache is not reused across
             // the many assignments.
             CallSite<Func<CallSite, object, T, object>> setter = CallSite<Func<CallSite, object, T, object>>.Create(
-                Binder.SetMember(CSharpBinderFlags.None, name, typeof(EVX), new CSharpArgumentInfo[]
+                Binder.SetMember(CSharpBinderFlags.None, name, typeof(Fragmentation), new CSharpArgumentInfo[]
                 {
                     CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null),
                     CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType | CSharpArgumentInfoFlags.Constant, null)

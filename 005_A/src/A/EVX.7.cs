@@ -12,7 +12,7 @@ using devDept.Eyeshot.Entities;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         /// <summary>
         /// Makes every conductor split from the same original (same IDMain) share the first piece's

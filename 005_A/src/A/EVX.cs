@@ -7,7 +7,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public static partial class EVX
+    public static partial class Fragmentation
     {
         public static void O(List<Conductors> conductors, out double maxX, out double minX, out double maxY, out double minY, out double maxZ, out double minZ)
         {

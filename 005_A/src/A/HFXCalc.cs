@@ -19,7 +19,7 @@ namespace A
         public const double XN = 5.0;      // far/near split, in filament lengths
         public const double IN = 0.001;    // plan distance below which the vertical image correction is skipped
 
-        // Fragmentation (EVX, Classes_Fragmentation).
+        // Fragmentation (Fragmentation, Classes_Fragmentation).
         public const double NX = 0.001;    // geometric tolerance, m
         public const double XX = 1.0;      // segment size
         public const double QX = 1.0;      // horizontal fragment length at level 3

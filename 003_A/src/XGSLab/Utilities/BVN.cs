@@ -403,8 +403,8 @@ namespace XGSLab.Utilities
             condTemp.idx = id;
 
             // New Points with Respect Origin (xmid, ymid, zmid)
-                EVX.AssignConductorCoords(condTemp, xmid, ymid, zmid, true);
-                EVX.AssignConductorCoords(con, xmid, ymid, zmid, false);
+                Fragmentation.AssignConductorCoords(condTemp, xmid, ymid, zmid, true);
+                Fragmentation.AssignConductorCoords(con, xmid, ymid, zmid, false);
 
             // L1 and L2 are computed from the original end points before the coordinates change,
             // so the order of these steps matters.
@@ -416,8 +416,8 @@ namespace XGSLab.Utilities
             condTemp.dv_Nref = Math.Max(1, (int)Math.Ceiling(condTemp.ly_L / meshLen));
             condTemp.dv_N = Math.Max(1, (int)Math.Ceiling(condTemp.ly_L / meshLen));
 
-            EVX.ResetConductorEl(con, false, con.source_type);
-            EVX.ResetConductorEl(condTemp, true, condTemp.source_type);
+            Fragmentation.ResetConductorEl(con, false, con.source_type);
+            Fragmentation.ResetConductorEl(condTemp, true, condTemp.source_type);
 
             // Only the clone is added to the context; the original is changed in place.
             ig.Project.ctx.Conductors.Local.Add(condTemp);
@@ -435,10 +435,10 @@ namespace XGSLab.Utilities
 
             // The start coordinates are kept first because the next call overwrites them; the two
             // calls swap the conductor's direction.
-            EVX.AssignConductorCoords(con, con.ly_Xe, con.ly_Ye, con.ly_Ze, true);
-            EVX.AssignConductorCoords(con, x1, y1, z1, false);
+            Fragmentation.AssignConductorCoords(con, con.ly_Xe, con.ly_Ye, con.ly_Ze, true);
+            Fragmentation.AssignConductorCoords(con, x1, y1, z1, false);
 
-            EVX.SwapConductorEl(con);
+            Fragmentation.SwapConductorEl(con);
         }
 
         public static void FixBodyBetaOptions(this IG ig)

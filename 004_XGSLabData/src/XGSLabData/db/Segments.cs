@@ -159,7 +159,7 @@ namespace XGSLabData.db
         public int IDMain { set { SetProperty(ref _IDMain, value); } get => _IDMain; }
         #endregion
 
-        // Read by the fragmentation (EVX): midpoint of the segment and length of one division.
+        // Read by Fragmentation: midpoint of the segment and length of one division.
         // Computed, not stored.
         public double sg_Xm => (ly_Xs + ly_Xe) / 2;
         public double sg_Ym => (ly_Ys + ly_Ye) / 2;

@@ -9,7 +9,7 @@ using XGSLabGlobals.Enums;
 
 namespace A;
 
-public static partial class EVX
+public static partial class Fragmentation
 {
     /// <summary>
     ///     Swaps the entry and exit electrical parameters in a given Conductors object, ensuring that the entry data is moved
