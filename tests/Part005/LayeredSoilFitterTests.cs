@@ -11,9 +11,9 @@ namespace Tests.Part005
         [Fact]
         public void FitsTwoLayerSoilFromMeasurements()
         {
-            var lr = new List<double> { 100, 400 }; var lt = new List<double> { 3.0 }; var data = new List<NRX>(); int id = 1;
+            var lr = new List<double> { 100, 400 }; var lt = new List<double> { 3.0 }; var data = new List<ResistivityMeasurement>(); int id = 1;
             foreach (double a in new[] { 0.5, 1, 2, 3, 5, 7, 10, 15, 20, 30, 50 })
-                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
+                data.Add(new ResistivityMeasurement(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
             var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
             Assert.True(fit.Fit(data, 2, Constraints.FIXED));
             Assert.Equal(100, fit.Solution[0], 0); Assert.Equal(400, fit.Solution[1], 0); Assert.Equal(3.0, fit.Solution[2], 1);
@@ -24,9 +24,9 @@ namespace Tests.Part005
         [Fact]
         public void FitsThreeLayerSoilWithoutBoundsSetBeforehand()
         {
-            var lr = new List<double> { 100, 400, 50 }; var lt = new List<double> { 2.0, 6.0 }; var data = new List<NRX>(); int id = 1;
+            var lr = new List<double> { 100, 400, 50 }; var lt = new List<double> { 2.0, 6.0 }; var data = new List<ResistivityMeasurement>(); int id = 1;
             foreach (double a in new[] { 0.5, 1, 2, 3, 5, 7, 10, 15, 20, 30, 50, 70, 100 })
-                data.Add(new NRX(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
+                data.Add(new ResistivityMeasurement(id++, a, a, LayeredSoilModel.ApparentResistivity(a, a, lr, lt, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN), true));
             var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
             Assert.True(fit.Fit(data, 3, Constraints.FIXED));
             Assert.Equal(5, fit.Solution.Length);
@@ -38,7 +38,7 @@ namespace Tests.Part005
         [Fact]
         public void TimedFitWithTooFewMeasurementsThrowsToTheCaller()
         {
-            var data = new List<NRX> { new NRX(1, 1, 1, 100, true), new NRX(2, 2, 2, 120, true) };
+            var data = new List<ResistivityMeasurement> { new ResistivityMeasurement(1, 1, 1, 100, true), new ResistivityMeasurement(2, 2, 2, 120, true) };
             var fit = new LayeredSoilFitter(false); fit.SetReferenceMeasurements(data);
             Assert.ThrowsAny<Exception>(() => fit.FitWithTimeout(data, 2, Constraints.FIXED));
         }

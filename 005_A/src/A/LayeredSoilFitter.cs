@@ -19,9 +19,9 @@ namespace A
 
         private ME residualFunction;
 
-        private List<NRX> measurements = new List<NRX>();
+        private List<ResistivityMeasurement> measurements = new List<ResistivityMeasurement>();
 
-        private List<NRX> referenceMeasurements = new List<NRX>();
+        private List<ResistivityMeasurement> referenceMeasurements = new List<ResistivityMeasurement>();
 
         public event UJX ProgressChanged;
 
@@ -71,7 +71,7 @@ namespace A
         /// Runs Fit on a worker thread and gives it at most 60 seconds. Past that the thread is
         /// aborted and an exception is raised, so Solution may then hold a partial result.
         /// </summary>
-        public void FitWithTimeout(List<NRX> data, int layerCount, Constraints constraints, double[] initialGuess = null)
+        public void FitWithTimeout(List<ResistivityMeasurement> data, int layerCount, Constraints constraints, double[] initialGuess = null)
         {
             Exception error = null;
             Thread thread = new Thread(() =>
@@ -102,7 +102,7 @@ namespace A
         /// when the residual at the start of a cycle matches the residual at its end to within 1e-6
         /// (relative), or after 20 cycles. Returns true if any run lowered the residual.
         /// </summary>
-        public bool Fit(List<NRX> data, int layerCount, Constraints constraints, double[] initialGuess = null, bool option = false)
+        public bool Fit(List<ResistivityMeasurement> data, int layerCount, Constraints constraints, double[] initialGuess = null, bool option = false)
         {
             double tolerance = 1E-06;
             int maxCycles = 20;
@@ -164,7 +164,7 @@ namespace A
         /// any failure. On success it copies the solved parameters into Solution and records the
         /// initial and final residuals.
         /// </summary>
-        private bool RunSolver(List<NRX> data, int layerCount, double regionSize, Constraints constraints, double[] initialGuess = null, bool option = false)
+        private bool RunSolver(List<ResistivityMeasurement> data, int layerCount, double regionSize, Constraints constraints, double[] initialGuess = null, bool option = false)
         {
             int parameterCount = ParameterCount(layerCount);
             base.XN();
@@ -450,7 +450,7 @@ namespace A
                 // with 5 groups the weights are 9, 5, 1, 5, 9, so the shortest and longest
                 // spacings count most.
                 double weight = (this.useWeights ? ((double)(1.0 + 10.0 / (double)groupCount * (double)Math.Abs(2 * (j + 1) - groupCount - 1))) : 1.0);
-                int count = this.measurements.Where((NRX x) => x.A == this.referenceMeasurements[j].A && x.C == this.referenceMeasurements[j].C).Count();
+                int count = this.measurements.Where((ResistivityMeasurement x) => x.A == this.referenceMeasurements[j].A && x.C == this.referenceMeasurements[j].C).Count();
                 for (int k = 0; k < count; k++)
                 {
                     result[index] = (1.0 - LayeredSoilModel.ApparentResistivity(this.measurements[index].A, this.measurements[index].C, resistivities, thicknesses, this.integrationLimits, this.quadratureNodes, this.quadratureWeights) / this.measurements[index].RhoM) * Math.Sqrt((double)this.measurements[index].NumAC * weight);
@@ -593,7 +593,7 @@ namespace A
         /// </summary>
         public double[] ComputeLowerBounds(int layerCount, Constraints constraints)
         {
-            double minResistivity = ((referenceMeasurements.Count != 0) ? referenceMeasurements.Select((NRX x) => x.RhoM).Min() : 0.1);
+            double minResistivity = ((referenceMeasurements.Count != 0) ? referenceMeasurements.Select((ResistivityMeasurement x) => x.RhoM).Min() : 0.1);
             double firstResistivity = ((referenceMeasurements.Count != 0) ? (0.2 * referenceMeasurements[0].RhoM) : 0.1);
             double lastResistivity = ((referenceMeasurements.Count != 0) ? (0.2 * referenceMeasurements[referenceMeasurements.Count - 1].RhoM) : 0.1);
             double fixedResistivity = 0.1 * minResistivity;
@@ -671,8 +671,8 @@ namespace A
         public double[] ComputeUpperBounds(int layerCount, Constraints constraints)
         {
             int sum = 0;
-            double maxSpacing = 1.0 * ((referenceMeasurements.Count != 0) ? referenceMeasurements.Max((NRX x) => x.C) : 0.1);
-            double maxResistivity = 1.0 * ((referenceMeasurements.Count != 0) ? referenceMeasurements.Select((NRX x) => x.RhoM).Max() : 0.1);
+            double maxSpacing = 1.0 * ((referenceMeasurements.Count != 0) ? referenceMeasurements.Max((ResistivityMeasurement x) => x.C) : 0.1);
+            double maxResistivity = 1.0 * ((referenceMeasurements.Count != 0) ? referenceMeasurements.Select((ResistivityMeasurement x) => x.RhoM).Max() : 0.1);
             double firstResistivity = ((referenceMeasurements.Count != 0) ? (5.0 * referenceMeasurements[0].RhoM) : 0.1);
             double lastResistivity = ((referenceMeasurements.Count != 0) ? (5.0 * referenceMeasurements[referenceMeasurements.Count - 1].RhoM) : 0.1);
             double fixedResistivity = 10.0 * maxResistivity;
@@ -812,7 +812,7 @@ namespace A
         /// <summary>
         /// Copies the input, renumbering entries from 1. Passing null leaves the list empty.
         /// </summary>
-        public void SetMeasurements(List<NRX> data = null)
+        public void SetMeasurements(List<ResistivityMeasurement> data = null)
         {
             measurements.Clear();
             if (data == null)
@@ -821,14 +821,14 @@ namespace A
             }
 
             int number = 1;
-            measurements = new List<NRX>();
-            foreach (NRX current in data)
+            measurements = new List<ResistivityMeasurement>();
+            foreach (ResistivityMeasurement current in data)
             {
-                measurements.Add(new NRX(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
+                measurements.Add(new ResistivityMeasurement(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
             }
         }
 
-        public void SetReferenceMeasurements(List<NRX> data = null)
+        public void SetReferenceMeasurements(List<ResistivityMeasurement> data = null)
         {
             referenceMeasurements.Clear();
             if (data == null)
@@ -837,10 +837,10 @@ namespace A
             }
 
             int number = 1;
-            referenceMeasurements = new List<NRX>();
-            foreach (NRX current in data)
+            referenceMeasurements = new List<ResistivityMeasurement>();
+            foreach (ResistivityMeasurement current in data)
             {
-                referenceMeasurements.Add(new NRX(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
+                referenceMeasurements.Add(new ResistivityMeasurement(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
             }
         }
 
@@ -910,7 +910,7 @@ namespace A
         /// Relative RMS error of the current Solution against data. An empty list divides by zero,
         /// and a RhoM of 0 does too.
         /// </summary>
-        public double RmsError(int layerCount, List<NRX> data)
+        public double RmsError(int layerCount, List<ResistivityMeasurement> data)
         {
             double sum = 0.0;
             double computed = 0.0;
@@ -935,7 +935,7 @@ namespace A
             return sum;
         }
 
-        public double[] PercentErrors(List<NRX> data, int layerCount)
+        public double[] PercentErrors(List<ResistivityMeasurement> data, int layerCount)
         {
             double[] errors = new double[data.Count];
             double computed = 0.0;

@@ -33,7 +33,7 @@ namespace A
         /// On log axes, all positions are log10 values scaled by logScaleX and logScaleY, so depths
         /// and rho values must be positive.
         /// </summary>
-        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, GEX area, FRX model, List<XRX> ResistivityCurve, List<NRX> measurements)
+        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, GEX area, FRX model, List<XRX> ResistivityCurve, List<ResistivityMeasurement> measurements)
         {
             int top = area.O;
             int height = area.NN;
@@ -274,7 +274,7 @@ namespace A
             {
                 if (measurements.Count > 0)
                 {
-                    foreach (NRX measurement in measurements)
+                    foreach (ResistivityMeasurement measurement in measurements)
                     {
                         if (!logScale)
                         {

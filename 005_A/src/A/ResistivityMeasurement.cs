@@ -3,7 +3,7 @@ namespace A
     /// <summary>
     /// Record with an id, two values A and C, a resistivity in ohm metres and an enabled flag.
     /// </summary>
-    public class NRX
+    public class ResistivityMeasurement
     {
         #region Properties
 
@@ -95,7 +95,7 @@ namespace A
         /// <summary>
         /// nNumAC defaults to 1 when the caller leaves it out.
         /// </summary>
-        public NRX(int id, double dA, double dC, double dRho_m, bool lEnabled, int nNumAC = 1)
+        public ResistivityMeasurement(int id, double dA, double dC, double dRho_m, bool lEnabled, int nNumAC = 1)
         {
             ID = id;
             A = dA;
