@@ -107,7 +107,7 @@ namespace Tests.Part005
             using (var bitmap = new Bitmap(400, 300))
             using (var font = new Font(FontFamily.GenericSansSerif, 8))
             {
-                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<XRX>(), null);
+                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<SoilLayer>(), null);
 
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
             }

@@ -13,8 +13,8 @@ namespace A
         
         public double thick;
         
-        public List<XRX> laysL = new List<XRX>();
-        public List<XRX> ni { get => laysL; set => laysL = value; }
+        public List<SoilLayer> laysL = new List<SoilLayer>();
+        public List<SoilLayer> ni { get => laysL; set => laysL = value; }
 
         /// <summary>
         /// Both depths start at -1e9 to mark them as not yet set.

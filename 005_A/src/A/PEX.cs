@@ -20,7 +20,7 @@ namespace A
         /// legend helper advances the shared top offset by what it drew, so the call order fixes
         /// the vertical layout.
         /// </summary>
-        public void O(Bitmap chart, Bitmap legend, List<XRX> layers, List<ResistivityMeasurement> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, GEX layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
+        public void O(Bitmap chart, Bitmap legend, List<SoilLayer> layers, List<ResistivityMeasurement> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, GEX layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
         {
             // Fails before any drawing when ha is unset, since the colours (the chart palette,
             // ha.NN) and layer mode are all read from it; this exception is thrown outside the try
@@ -276,7 +276,7 @@ namespace A
         /// Draws the title, two header rows, then one row per layer. It adds 20 for each of these,
         /// so n layers take 60 + 20n pixels.
         /// </summary>
-        private void DrawLayerTable(Graphics graphics, List<XRX> layers, string title, ref int top)
+        private void DrawLayerTable(Graphics graphics, List<SoilLayer> layers, string title, ref int top)
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             int offset = 20;
@@ -310,7 +310,7 @@ namespace A
             graphics.DrawString(base.DU, base.hc, solidBrush, QEX.gw, top - 3, QEX.hg);
             graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gw - offset, top, QEX.hg);
             top += 20;
-            foreach (XRX item in layers)
+            foreach (SoilLayer item in layers)
             {
                 graphics.DrawString(index.ToString(), base.hb, solidBrush, QEX.gu, top, QEX.hg);
                 graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gv - offset, top, QEX.hg);

@@ -33,7 +33,7 @@ namespace A
         /// On log axes, all positions are log10 values scaled by logScaleX and logScaleY, so depths
         /// and rho values must be positive.
         /// </summary>
-        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, GEX area, FRX model, List<XRX> ResistivityCurve, List<ResistivityMeasurement> measurements)
+        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, GEX area, FRX model, List<SoilLayer> ResistivityCurve, List<ResistivityMeasurement> measurements)
         {
             int top = area.O;
             int height = area.NN;
@@ -65,7 +65,7 @@ namespace A
 
             List<double> rhoValues = new List<double>();
             List<double> thicknesses = new List<double>();
-            List<XRX> Resistivities = new List<XRX>();
+            List<SoilLayer> Resistivities = new List<SoilLayer>();
 
             Pen pen = new Pen(Color.Black);
             SolidBrush DefaultBrush = new SolidBrush(Color.Black);
@@ -147,7 +147,7 @@ namespace A
 
             if (model != null)
             {
-                foreach (XRX layer in model.ni)
+                foreach (SoilLayer layer in model.ni)
                 {
                     int i = model.ni.IndexOf(layer);
 
@@ -226,7 +226,7 @@ namespace A
                 previousDepth = 0;
             }
 
-            foreach (XRX layer in ResistivityCurve)
+            foreach (SoilLayer layer in ResistivityCurve)
             {
                 int i = ResistivityCurve.IndexOf(layer);
 

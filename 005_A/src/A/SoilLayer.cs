@@ -3,7 +3,7 @@ namespace A
     /// <summary>
     /// One soil layer, with an optional superficial layer described by rhos and hs_m.
     /// </summary>
-    public class XRX
+    public class SoilLayer
     {
         #region Properties
 
@@ -119,7 +119,7 @@ namespace A
 
         #region Constructors
 
-        public XRX()
+        public SoilLayer()
         {
 
         }
@@ -127,7 +127,7 @@ namespace A
         /// <summary>
         /// All lengths are in metres except dhs_mm, which is in millimetres.
         /// </summary>
-        public XRX(int idlayer, int idzone, double dRho_Ohm_x_m, double
+        public SoilLayer(int idlayer, int idzone, double dRho_Ohm_x_m, double
           depsr, double dh, double dz, double dRhos_Ohm_x_m, double dhs_mm)
         {
             this.idlayer = idlayer;
