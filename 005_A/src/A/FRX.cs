@@ -23,7 +23,7 @@ namespace A
         public double maxDepth = -1e9;
 
         /// <summary>
-        /// The model's fit error as a fraction (PEX prints it times 100 under the user model's layers;
+        /// The model's fit error as a fraction (SoilChart prints it times 100 under the user model's layers;
         /// XEX.6's soil chart reads it too). Nothing in the files sets it yet.
         /// </summary>
         public double NN;

@@ -8,9 +8,9 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public class PEX : QEX
+    public class SoilChart : QEX
     {
-        public PEX(ChartSettings settings)
+        public SoilChart(ChartSettings settings)
             : base(settings)
         {
         }
