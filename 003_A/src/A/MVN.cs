@@ -20,7 +20,7 @@ namespace A
         /// whenever their branch is reached.
         /// </summary>
         public static FD_LC_TSV XN(FD_LC_TSV result, WUX options, List<URX> impedances,
-            List<DUX> factors, Standard standard, XGSLabModule module, SortedList<double, double> curve = null)
+            List<ZoneTouchStepFactors> factors, Standard standard, XGSLabModule module, SortedList<double, double> curve = null)
         {
             int index;
             Complex[] reference = result.Vrif;
@@ -101,7 +101,7 @@ namespace A
         }
 
         public static TD_LC_TSV XN(TD_LC_TSV result, WUX options,
-            List<DUX> factors, double[,] values)
+            List<ZoneTouchStepFactors> factors, double[,] values)
         {
             try
             {
@@ -134,7 +134,7 @@ namespace A
         }
 
         public static FD_LC_TSV FN(FD_LC_TSV result, WUX options, List<URX> impedances,
-            List<DUX> factors, Standard standard, XGSLabModule module, SortedList<double, double> curve = null)
+            List<ZoneTouchStepFactors> factors, Standard standard, XGSLabModule module, SortedList<double, double> curve = null)
         {
             int index;
             Complex[] reference = result.Vrif;
@@ -199,7 +199,7 @@ namespace A
         }
 
         public static TD_LC_TSV FN(TD_LC_TSV result, WUX options,
-            List<DUX> factors, double[,] values)
+            List<ZoneTouchStepFactors> factors, double[,] values)
         {
             try
             {

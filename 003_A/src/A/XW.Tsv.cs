@@ -7,11 +7,11 @@ namespace A
     {
         // epn6:
         /// <summary>
-        /// The touch and step factors of each soil zone (DUX: Ft, Fs and their covered-surface variants),
+        /// The touch and step factors of each soil zone (ZoneTouchStepFactors: Ft, Fs and their covered-surface variants),
         /// which the graph window's TSV line animation hands to MVN. How they are worked out from the
         /// project is in no file.
         /// </summary>
-        public static List<DUX> kug(IG app)
+        public static List<ZoneTouchStepFactors> kug(IG app)
         {
             throw new NotSupportedException("XW.kug: the zones' touch and step factor rule is in no file");
         }

@@ -1907,7 +1907,7 @@ namespace A
 		/// </summary>
 		public void DrawTsvFrame(int frame)
 		{
-			List<DUX> junctions = XW.kug(this.diy);
+			List<ZoneTouchStepFactors> junctions = XW.kug(this.diy);
 			if (this.diy.oy.Count<TD_LC_TSV>() == 0)
 			{
 				this.StopAnimation();

@@ -5,14 +5,14 @@ namespace A
     /// <summary>
     /// Holds four complex results for one zone, two of them in the Cov variant.
     /// </summary>
-    public class DUX
+    public class ZoneTouchStepFactors
     {
         #region Constructors
 
         /// <summary>
         /// The values are stored as given; nothing here checks that ZoneID matches any zone.
         /// </summary>
-        public DUX(int ZoneID, Complex cFt, Complex cFs, Complex cFtCov, Complex cFsCov)
+        public ZoneTouchStepFactors(int ZoneID, Complex cFt, Complex cFs, Complex cFtCov, Complex cFsCov)
         {
             this.ZoneID = ZoneID;
             this.cFt = cFt;
