@@ -26,7 +26,7 @@ namespace XGSLab.Controls
 
         private string[] mlPhases;
         private string[] mlLineCodes;
-        private List<TUX> mlParts = new List<TUX>();
+        private List<CablePartItem> mlParts = new List<CablePartItem>();
 
         private int miNPorts;
 
@@ -258,9 +258,9 @@ namespace XGSLab.Controls
             {
                 var pc = PRIROBEXLibrary.Reg.L.getGridColumn(gvPorts, "Part");
                 
-                mlParts.Add(new TUX(CablePart.Center, 'C', moApp.L["Phase_Shield_0"]));
-                mlParts.Add(new TUX(CablePart.Pipe, 'F', moApp.L["Phase_Pipe_0"]));
-                mlParts.Add(new TUX(CablePart.Tension, 'T', moApp.L["Phase_Tension_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Center, 'C', moApp.L["Phase_Shield_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Pipe, 'F', moApp.L["Phase_Pipe_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Tension, 'T', moApp.L["Phase_Tension_0"]));
                 if (pc != null)
                 {
                     pc.ColumnEdit = PRIROBEXLibrary.Reg.L.getGridItemCombo(mlParts, "Part","Description");
@@ -270,9 +270,9 @@ namespace XGSLab.Controls
             {
                 var ph = PRIROBEXLibrary.Reg.L.getGridColumn(gvPorts, "Part");
 
-                mlParts.Add(new TUX(CablePart.Center, 'C', moApp.L["Phase_Shield_0"]));
-                mlParts.Add(new TUX(CablePart.Pipe, 'F', moApp.L["Phase_Pipe_0"]));
-                mlParts.Add(new TUX(CablePart.Tension, 'T', moApp.L["Phase_Tension_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Center, 'C', moApp.L["Phase_Shield_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Pipe, 'F', moApp.L["Phase_Pipe_0"]));
+                mlParts.Add(new CablePartItem(CablePart.Tension, 'T', moApp.L["Phase_Tension_0"]));
                 if (ph != null)
                 {
                     ph.ColumnEdit = PRIROBEXLibrary.Reg.L.getGridItemCombo(mlParts, "Part", "Description");

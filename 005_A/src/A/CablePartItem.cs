@@ -6,11 +6,11 @@ namespace A
     /// <summary>
     /// Pairs a cable part with a one-character value and a text description.
     /// </summary>
-    public class TUX
+    public class CablePartItem
     {
         #region Constructors
 
-        public TUX(CablePart CablePart, char nLayer, string Description)
+        public CablePartItem(CablePart CablePart, char nLayer, string Description)
         {
             Part = CablePart;
             Value = nLayer;
@@ -21,7 +21,7 @@ namespace A
         /// Default instance is the Core part; the value and description come from SIX.O, and
         /// char.Parse throws unless that string is exactly one character.
         /// </summary>
-        public TUX()
+        public CablePartItem()
         {
             Part = CablePart.Core;
             Value = char.Parse(SIX.O(17253));
