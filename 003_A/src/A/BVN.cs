@@ -696,17 +696,17 @@ namespace A
         /// <param name="project"></param>
         /// <param name="module"></param>
         /// <returns></returns>
-        public static List<MUX> O(IG project, XGSLabModule module)
+        public static List<CellPortResult> O(IG project, XGSLabModule module)
         {
-            List<MUX> mUXS = null;
+            List<CellPortResult> mUXS = null;
             if (project.Results.gei != null)
             {
                 if (project.Results.gei.Count > 0)
                 {
-                    mUXS = new List<MUX>();
+                    mUXS = new List<CellPortResult>();
                     foreach (NETSResItem ni in project.Results.gei)
                     {
-                        mUXS.Add(new MUX(ni.CellNum, ni.PortNum, ni.Phase, ni.CablePart, ni.InOut,
+                        mUXS.Add(new CellPortResult(ni.CellNum, ni.PortNum, ni.Phase, ni.CablePart, ni.InOut,
                             ni.CellTag, ni.CellName, new Complex(ni.I_Re, ni.I_Im),
                             new Complex(ni.U_Re, ni.U_Im),
                        new Complex(ni.P, ni.Q)));

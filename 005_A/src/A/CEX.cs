@@ -822,7 +822,7 @@ namespace A
         /// ports. Each quantity is scaled so that its largest magnitude reaches radius. The legend
         /// describes measures[0], so measures must not be empty.
         /// </summary>
-        public void O(List<MUX> measures, GEX area, XGSLabModule module, List<string> quantities, List<string> ports, Bitmap chart, Bitmap legend)
+        public void O(List<CellPortResult> measures, GEX area, XGSLabModule module, List<string> quantities, List<string> ports, Bitmap chart, Bitmap legend)
         {
             double currentScale = 1, voltageScale = 1, powerScale = 1;
             double sectorAngle, offsetX = -10, offsetY = 10;
@@ -882,7 +882,7 @@ namespace A
 
             try
             {
-                foreach (MUX measure in measures)
+                foreach (CellPortResult measure in measures)
                 {
                     maxCurrent = Math.Max(measure.I, maxCurrent);
                     maxVoltage = Math.Max(measure.U, maxVoltage);
@@ -1093,7 +1093,7 @@ namespace A
                     // The value rows list every measure that shares the CellNum and InOut of
                     // measures[0], whether or not its port is in ports.
                     var sameCell = measures.Where(w => w.CellNum == measures[0].CellNum && w.InOut == measures[0].InOut);
-                    foreach (MUX m in sameCell)
+                    foreach (CellPortResult m in sameCell)
                     {
                         painter.AN(legendGraphics, m.Phase, m.I, m.PhiI, ref textPos);
                     }
@@ -1105,7 +1105,7 @@ namespace A
                     painter.FN(legendGraphics, SIX.O(7451), SIX.O(7462), ref textPos);
 
                     var sameCell = measures.Where(w => w.CellNum == measures[0].CellNum && w.InOut == measures[0].InOut);
-                    foreach (MUX m in sameCell)
+                    foreach (CellPortResult m in sameCell)
                     {
                         painter.AN(legendGraphics, m.Phase, m.U, m.PhiU, ref textPos);
                     }
@@ -1118,7 +1118,7 @@ namespace A
 
                     var sameCell = measures.Where(w => w.CellNum == measures[0].CellNum && w.InOut == measures[0].InOut);
 
-                    foreach (MUX m in sameCell)
+                    foreach (CellPortResult m in sameCell)
                     {
                         painter.AN(legendGraphics, m.Phase, m.S, m.PhiS, ref textPos);
                     }

@@ -8,7 +8,7 @@ namespace A
     /// Flattened record of one cell port's results, built once from complex phasors; it keeps no
     /// complex values, only their parts.
     /// </summary>
-    public class MUX
+    public class CellPortResult
     {
         #region Constructors
 
@@ -16,7 +16,7 @@ namespace A
         /// Each of I, U and S is split into magnitude, phase, real and imaginary parts, so the
         /// parts always agree at construction but setting one later does not update the others.
         /// </summary>
-        public MUX(int CellNum, int PortNum,
+        public CellPortResult(int CellNum, int PortNum,
           string Phase, string CablePart, int InOut,
           string CellTag, string CellName,
           Complex I, Complex U, Complex S)
