@@ -14,7 +14,7 @@ namespace A
     {
         private QVX unit = QVX.XN;
         private OVX network = new OVX();
-        private AIX soilModel = new AIX();
+        private SoilModel soilModel = new SoilModel();
         private DVX soilMeasures = new DVX();
         private List<RVX> energization = new List<RVX>();
         private List<UVX> conductorMat = new List<UVX>();
@@ -30,7 +30,7 @@ namespace A
         // Circuit network...
         public OVX Network { get { return network; } set { network = value; } }
         // Soil model...
-        public AIX SoilModel { get { return soilModel; } set { soilModel = value; } }
+        public SoilModel SoilModel { get { return soilModel; } set { soilModel = value; } }
         // Soil measures...
         public DVX SoilMeasures { get { return soilMeasures; } set { soilMeasures = value; } }
         // Sources of energization...

@@ -6,7 +6,7 @@ namespace A
     /// Plain holder with no checks: SoilType and Orientation default to Uniform and Horizontal, and
     /// Layers is not kept consistent with SoilType.
     /// </summary>
-    public class AIX
+    public class SoilModel
     {
         private BVX soilType;
         private GVX orientation;
