@@ -10,7 +10,7 @@ namespace A
 
     // Model type definitions...
 
-    public class HVX
+    public class ModelImporter
     {
         private QVX unit = QVX.XN;
         private OVX network = new OVX();
@@ -23,7 +23,7 @@ namespace A
         private double frequency;
         private VVX blockType;
         private IVX module;
-        public HVX() { }
+        public ModelImporter() { }
 
         // Variable units...
         public QVX Unit { get { return unit; } set { unit = value; } }
