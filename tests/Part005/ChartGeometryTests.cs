@@ -82,7 +82,7 @@ namespace Tests.Part005
         [Fact]
         public void CaptionFontsKeepOnePointInATinyChartArea()
         {
-            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+            var fex = new ChartSettings(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
             Font[] kept = { QEX.hh, QEX.hi, QEX.hj, QEX.hd };
             try
@@ -107,7 +107,7 @@ namespace Tests.Part005
             using (var bitmap = new Bitmap(400, 300))
             using (var font = new Font(FontFamily.GenericSansSerif, 8))
             {
-                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, CJX.NN, CJX.O, CJX.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<XRX>(), null);
+                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<SoilLayer>(), null);
 
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
             }

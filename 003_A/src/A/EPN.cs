@@ -241,7 +241,7 @@ namespace A
 			}
 		}
 
-		protected VUX moAreaSize
+		protected ResultAreaFrame moAreaSize
 		{
 			get
 			{
@@ -725,7 +725,7 @@ namespace A
 				bool flag = this.fip.ViewMode != XglCadLibrary.ViewMode.Normal;
 				if (!flag)
 				{
-					XGSLab.Properties.Settings.Default.BackColor = GL.O(this.fip.Parameters.BackColor);
+					XGSLab.Properties.Settings.Default.BackColor = ColorText.O(this.fip.Parameters.BackColor);
 					this.Legend?.O((FBN)null);
 				}
 				break;
@@ -1430,7 +1430,7 @@ namespace A
 					bool visible = layer.Visible;
 					if (visible)
 					{
-						layer.Color = GL.AN(layer.Color, 80);
+						layer.Color = ColorText.AN(layer.Color, 80);
 					}
 				}
 				else
@@ -1484,7 +1484,7 @@ namespace A
 			}
 		}
 
-		private List<XglLine> XN(string layerName = "", VUX areaSize = null)
+		private List<XglLine> XN(string layerName = "", ResultAreaFrame areaSize = null)
 		{
 			bool flag = areaSize == null;
 			if (flag)
@@ -1549,7 +1549,7 @@ namespace A
 		/// <summary>
 		/// The same grid as above, but in local coordinates, with no rotation or origin shift.
 		/// </summary>
-		private List<Entity> kyg(string layerName, VUX areaSize)
+		private List<Entity> kyg(string layerName, ResultAreaFrame areaSize)
 		{
 			List<Entity> list = new List<Entity>();
 			bool showAreaCalc = this.Params.ShowAreaCalc;
@@ -1643,7 +1643,7 @@ namespace A
 
 		private List<Layer> XN(object layerKind)
 		{
-			Color color = GL.AN(Color.Green, 80);
+			Color color = ColorText.AN(Color.Green, 80);
 			List<Layer> list = new List<Layer>
 			{
 				this.XN<XGSLabGlobals.Enums.XglViewerLayers>(XGSLabGlobals.Enums.XglViewerLayers._0_AxisXYZ, Color.White, this.XN(XGSLabGlobals.Enums.XglViewerLayers._0_AxisXYZ, true), true),
@@ -1673,8 +1673,8 @@ namespace A
 					if (flag3)
 					{
 						bool flag4 = this.ColCode == QF.NORMAL_SPEED || this.ColCode == QF.SPEED_VECTOR;
-						Color color2 = GL.AN(Color.LightSeaGreen, 80);
-						Color color3 = GL.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
+						Color color2 = ColorText.AN(Color.LightSeaGreen, 80);
+						Color color3 = ColorText.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, Color.Red, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, color3, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaCalc, true), true));
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, color2, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaGrid, false), true));
@@ -1722,7 +1722,7 @@ namespace A
 			return list;
 		}
 
-		private void XN(IBN parameters, VUX areaSize)
+		private void XN(IBN parameters, ResultAreaFrame areaSize)
 		{
 			List<Tuple<double, string>> list = parameters.GetLegendValues();
 			int num = (int)(areaSize.Length / areaSize.StepLength);
@@ -2694,7 +2694,7 @@ namespace A
 
 		private ScalarMesh fje;
 
-		private VUX fjf;
+		private ResultAreaFrame fjf;
 
 		private XWN[,] fjg;
 

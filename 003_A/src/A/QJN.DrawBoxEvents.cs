@@ -103,11 +103,11 @@ namespace A
 						// and the legend is then redrawn against the new colour.
 						if (this.drawBox.ViewMode == ViewMode.ROVER)
 						{
-							XGSLab.Properties.Settings.Default.BackColorCAD = GL.O(this.drawBox.Parameters.BackColor);
+							XGSLab.Properties.Settings.Default.BackColorCAD = ColorText.O(this.drawBox.Parameters.BackColor);
 						}
 						else if (this.drawBox.ViewMode == ViewMode.REMOTE)
 						{
-							XGSLab.Properties.Settings.Default.BackColor = GL.O(this.drawBox.Parameters.BackColor);
+							XGSLab.Properties.Settings.Default.BackColor = ColorText.O(this.drawBox.Parameters.BackColor);
 						}
 						this.legend?.O(null);
 						break;
@@ -176,7 +176,7 @@ namespace A
 				}
 				if (this.regionBuilder == null)
 				{
-					this.regionBuilder = new VUX(rectangle, units, false);
+					this.regionBuilder = new ResultAreaFrame(rectangle, units, false);
 				}
 				else
 				{
@@ -222,7 +222,7 @@ namespace A
 				drawn = xglLine;
 				if (this.lineBuilder == null)
 				{
-					this.lineBuilder = new CUX(xglLine, units);
+					this.lineBuilder = new ResultLineFrame(xglLine, units);
 				}
 				else
 				{

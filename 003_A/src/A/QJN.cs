@@ -30,8 +30,8 @@ namespace A
 		protected string title = "";
 		private readonly XglDrawBox drawBox;
 		private readonly bool isRegion;
-		private VUX regionBuilder;
-		private CUX lineBuilder;
+		private ResultAreaFrame regionBuilder;
+		private ResultLineFrame lineBuilder;
 		private EnumPPRes resultType;
 		private RegionCalcForm calcForm;
 		private EnumerationGraph graph;
@@ -101,7 +101,7 @@ namespace A
 				{
 					twoSidedRendering = null;
 				}
-				this.drawBox = new XglDrawBox(ViewMode.REMOTE, GL.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.CustomViews, (double)diy.Settings.CN)
+				this.drawBox = new XglDrawBox(ViewMode.REMOTE, ColorText.AN(XGSLab.Properties.Settings.Default.BackColorCAD), twoSidedRendering, 0.0, diy.CadManager.CustomViews, (double)diy.Settings.CN)
 				{
 					Dock = DockStyle.Fill,
 					Location = new Point(0, 0),
@@ -317,7 +317,7 @@ namespace A
 						// One builder is created and then reused for every item and every refresh.
 						if (this.regionBuilder == null)
 						{
-							this.regionBuilder = new VUX(obj as PpvAc, this.resultType, diy.Settings.NN);
+							this.regionBuilder = new ResultAreaFrame(obj as PpvAc, this.resultType, diy.Settings.NN);
 						}
 						else
 						{
@@ -330,7 +330,7 @@ namespace A
 					{
 						if (this.lineBuilder == null)
 						{
-							this.lineBuilder = new CUX(obj as PpvLc, this.resultType, diy.Settings.NN);
+							this.lineBuilder = new ResultLineFrame(obj as PpvLc, this.resultType, diy.Settings.NN);
 						}
 						else
 						{

@@ -13,8 +13,8 @@ namespace A
         
         public double thick;
         
-        public List<XRX> laysL = new List<XRX>();
-        public List<XRX> ni { get => laysL; set => laysL = value; }
+        public List<SoilLayer> laysL = new List<SoilLayer>();
+        public List<SoilLayer> ni { get => laysL; set => laysL = value; }
 
         /// <summary>
         /// Both depths start at -1e9 to mark them as not yet set.
@@ -23,7 +23,7 @@ namespace A
         public double maxDepth = -1e9;
 
         /// <summary>
-        /// The model's fit error as a fraction (PEX prints it times 100 under the user model's layers;
+        /// The model's fit error as a fraction (SoilChart prints it times 100 under the user model's layers;
         /// the soil chart (XEX.SoilChart) reads it too). Nothing in the files sets it yet.
         /// </summary>
         public double NN;

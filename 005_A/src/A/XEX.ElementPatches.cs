@@ -10,7 +10,7 @@ namespace A
 {
     public static partial class XEX
     {
-        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, FEX palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
+        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Point[] triangle = new System.Drawing.Point[3];
@@ -165,7 +165,7 @@ namespace A
         /// corners are added in the order (r,c), (r,c+1), (r+1,c+1), (r+1,c), so values must follow
         /// the same order. row+1 and column+1 must be inside the arrays.
         /// </summary>
-        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, FEX palette, int colorIndex, int margin, int row, int column, Double[] values)
+        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
         {
             PointRGB_Value PointRGB_Value = new PointRGB_Value();
             try
@@ -204,7 +204,7 @@ namespace A
         #endregion
 
         #region Drawing Point
-        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, FEX palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
+        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
         {
             Cell(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
         }
@@ -216,9 +216,9 @@ namespace A
         /// grid potentials. The second entry is computed after O combines each difference with the
         /// per-corner added impedance and the spectrum.
         /// </summary>
-        public static List<SUX> O(SortedList<double, double> spectrum, Complex[,] potentials, Complex value00, Complex value10, Complex value01, Complex value11, Standard standard, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
+        public static List<BilinearPatch> O(SortedList<double, double> spectrum, Complex[,] potentials, Complex value00, Complex value10, Complex value01, Complex value11, Standard standard, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
         {
-            List<SUX> sections = new List<SUX>();
+            List<BilinearPatch> sections = new List<BilinearPatch>();
             try
             {
                 Complex difference00 = value00 - potentials[row, column];
@@ -230,7 +230,7 @@ namespace A
                 double third = 0.0;
                 double fourth = 0.0;
                 AN(difference00, difference10, difference01, difference11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
-                SUX section = new SUX(first, second, third, fourth);
+                BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
                 double num = 0.0;
                 double num2 = 0.0;
@@ -267,11 +267,11 @@ namespace A
                                 total11 = O(difference11, corner11.cZaddt, spectrum);
                             }
                             AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
-                            section = new SUX(num, num2, num3, num4);
+                            section = new BilinearPatch(num, num2, num3, num4);
                             break;
                         }
                     default:
-                        section = new SUX(0.0, 0.0, 0.0, 0.0);
+                        section = new BilinearPatch(0.0, 0.0, 0.0, 0.0);
                         break;
                 }
                 sections.Add(section);
@@ -286,9 +286,9 @@ namespace A
         /// This real-valued overload uses the raw potentials directly, without subtracting them
         /// from corner values. It also computes the second entry for any standard.
         /// </summary>
-        public static List<SUX> O(SortedList<double, double> spectrum, Double[,] potentials, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
+        public static List<BilinearPatch> O(SortedList<double, double> spectrum, Double[,] potentials, TCX settings, URX corner00, URX corner10, URX corner01, URX corner11, int row, int column)
         {
-            List<SUX> sections = new List<SUX>();
+            List<BilinearPatch> sections = new List<BilinearPatch>();
             try
             {
                 Complex potential00 = potentials[row, column];
@@ -304,7 +304,7 @@ namespace A
                 double num3 = 0.0;
                 double num4 = 0.0;
                 AN(potential00, potential10, potential01, potential11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
-                SUX section = new SUX(first, second, third, fourth);
+                BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
                 if (settings.jy)
                 {
@@ -322,7 +322,7 @@ namespace A
                     Complex total11 = O(potential11, corner11.cZaddt, spectrum);
                     AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
                 }
-                section = new SUX(num, num2, num3, num4);
+                section = new BilinearPatch(num, num2, num3, num4);
                 sections.Add(section);
             }
             catch (Exception ex)
@@ -338,19 +338,19 @@ namespace A
         /// LimitsSelection 1 takes el_Utp and el_Usp no matter whether the surface is covered.
         /// Selection 2 picks the covered or uncovered pair. Any other selection returns null.
         /// </summary>
-        public static YUX O(Limits limits, bool covered)
+        public static AdmissibleVoltages O(Limits limits, bool covered)
         {
-            YUX Litp = null;
+            AdmissibleVoltages Litp = null;
             if (limits.LimitsSelection == 1)
             {
-                Litp = new YUX(limits.el_Utp, limits.el_Usp);
+                Litp = new AdmissibleVoltages(limits.el_Utp, limits.el_Usp);
             }
             else if (limits.LimitsSelection == 2)
             {
                 if (!covered)
-                    Litp = new YUX(limits.el_Ustp, limits.el_Ussp);
+                    Litp = new AdmissibleVoltages(limits.el_Ustp, limits.el_Ussp);
                 else if (covered)
-                    Litp = new YUX(limits.el_Ustp_cov, limits.el_Ussp_cov);
+                    Litp = new AdmissibleVoltages(limits.el_Ustp_cov, limits.el_Ussp_cov);
             }
             return Litp;
         }

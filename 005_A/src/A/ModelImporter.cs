@@ -10,11 +10,11 @@ namespace A
 
     // Model type definitions...
 
-    public class HVX
+    public class ModelImporter
     {
         private QVX unit = QVX.XN;
         private OVX network = new OVX();
-        private AIX soilModel = new AIX();
+        private SoilModel soilModel = new SoilModel();
         private DVX soilMeasures = new DVX();
         private List<RVX> energization = new List<RVX>();
         private List<UVX> conductorMat = new List<UVX>();
@@ -23,14 +23,14 @@ namespace A
         private double frequency;
         private VVX blockType;
         private IVX module;
-        public HVX() { }
+        public ModelImporter() { }
 
         // Variable units...
         public QVX Unit { get { return unit; } set { unit = value; } }
         // Circuit network...
         public OVX Network { get { return network; } set { network = value; } }
         // Soil model...
-        public AIX SoilModel { get { return soilModel; } set { soilModel = value; } }
+        public SoilModel SoilModel { get { return soilModel; } set { soilModel = value; } }
         // Soil measures...
         public DVX SoilMeasures { get { return soilMeasures; } set { soilMeasures = value; } }
         // Sources of energization...
