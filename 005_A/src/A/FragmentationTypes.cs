@@ -3,14 +3,14 @@ using System;
 namespace A
 {
     /// <summary>
-    /// Made by the gap step of the fragmentation (EVX.SegmentCrossings), which makes one and reads nothing of it.
+    /// Made by the gap step of the fragmentation (Fragmentation.SegmentCrossings), which makes one and reads nothing of it.
     /// </summary>
     public class GJX
     {
     }
 
     /// <summary>
-    /// Called by the fragmentation's database pass (EVX.SegmentCrossings) before and after it deletes the changed
+    /// Called by the fragmentation's database pass (Fragmentation.SegmentCrossings) before and after it deletes the changed
     /// conductors' segments; 003's NHN formats a stopwatch with GJ.O(watch, format, scale).
     /// </summary>
     public static partial class GJ
@@ -46,7 +46,7 @@ namespace A
     }
 
     /// <summary>
-    /// The names of the default materials the gap step (EVX.SegmentCrossings) falls back on when a conductor's link
+    /// The names of the default materials the gap step (Fragmentation.SegmentCrossings) falls back on when a conductor's link
     /// names neither a core nor a steel core material. They belong to another version of the
     /// library; this one has no default material, so reading them stops.
     /// </summary>
