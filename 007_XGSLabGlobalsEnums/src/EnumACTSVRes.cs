@@ -11,9 +11,9 @@ namespace XGSLabGlobals.Enums
         nete = TV, ninf = SV,
         // BVN's reference lookup skips its module checks for Old (its default); JBN asks for TOTAL.
         Old, TOTAL,
-        // XW.CalculateAcSafetyVoltages' three maps (graphs BMPG_ATS, BMPG_S, BMPG_UST).
+        // MainWindow.CalculateAcSafetyVoltages' three maps (graphs BMPG_ATS, BMPG_S, BMPG_UST).
         Ust, OnlyUs, OnlyUst,
-        // XW's result views: soil resistivity points, probes, cross section.
+        // MainWindow's result views: soil resistivity points, probes, cross section.
         SOILRES, PROBES, CROSSSECTION,
     }
 }

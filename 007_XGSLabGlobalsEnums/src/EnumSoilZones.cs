@@ -25,7 +25,7 @@ namespace XGSLabGlobals.Enums
         Delimitation = Zone3 + 1, ZonaA, AsPlan, TWO_ZONES, Layer3, Layer3MHS,
         // The project panel's soil boxes (ProjectPanelControlEx.5): the multizone box stores Zone and opens the zone
         // selectors for it; the multilayer box stores Layer, the one zone of a layered soil (as the ribbon's
-        // multilayer button, XW.ZN: layers multi, zones single).
+        // multilayer button, MainWindow.ZN: layers multi, zones single).
         Zone = MultiZone, Layer = OneZone,
         // misc6:
         Zoned = MultiZone

@@ -10,8 +10,8 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The GPR result table of a calculated project: the window's load of the saved results (XW.kuf, as the
-    /// project's open runs it), then the ribbon's GPR button (aft: XW.QX, XW.MN). The calculation itself stops
+    /// The GPR result table of a calculated project: the window's load of the saved results (MainWindow.kuf, as the
+    /// project's open runs it), then the ribbon's GPR button (aft: MainWindow.QX, MainWindow.MN). The calculation itself stops
     /// before it stores results (MainCalculationTests), so the project holds the rows a calculation stores:
     /// its elements and their GPR items.
     /// </summary>

@@ -15,9 +15,9 @@ namespace Tests.Part003
     /// test runs side by side share one working copy and break each other's database.
     /// </summary>
     /// <summary>
-    /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: XW.UX, which
-    /// runs XW.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
-    /// calculation start XW.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
+    /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: MainWindow.UX, which
+    /// runs MainWindow.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
+    /// calculation start MainWindow.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
     /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, NHN, is in no file.)
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
@@ -53,7 +53,7 @@ namespace Tests.Part003
                     // kind and stores nothing.
                     string reason = "";
                     Assert.False(new ZJX().O(app.O, app.Project.ctx, app.PrLic, 0, 0, true, ref reason));
-                    VE refusal = Assert.Single(XW.Messages.Entries);
+                    VE refusal = Assert.Single(MainWindow.Messages.Entries);
                     Assert.Equal(OF.Info, refusal.Type);
                     Assert.Equal(reason, refusal.Message);
                     Assert.Equal(0, app.qs);

@@ -53,12 +53,12 @@ namespace Tests.Part003
         {
             var app = new BL();
             // The project panel is static and made by the first window's set-up: each window here is a program's first.
-            XW.DetailPanel = null;
+            MainWindow.DetailPanel = null;
             typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
-            app.MainWindow = new XW(projectFile);
+            app.MainWindow = new MainWindow(projectFile);
             // The load's steps after the licence check: the message panel, the translation (texts, graph titles).
-            typeof(XW).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(app.MainWindow, null);
-            typeof(XW).GetMethod("ApplyTranslation", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.MainWindow, null);
+            typeof(MainWindow).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+            typeof(MainWindow).GetMethod("ApplyTranslation", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.MainWindow, null);
             return app;
         }
 

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The main window's New (the start page's lblNew calls XW.GX): the project open in the window is written
+    /// The main window's New (the start page's lblNew calls MainWindow.GX): the project open in the window is written
     /// under a name picked in a save dialog and opened. The dialog's filter is a hidden text (GDN.O(29228)),
     /// which the dialog refuses, so the job stops there: one error box, nothing written, the project kept.
     /// </summary>

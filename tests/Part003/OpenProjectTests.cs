@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The main window's open (XW.FN, as the history menu and the start page's history call it, and
+    /// The main window's open (MainWindow.FN, as the history menu and the start page's history call it, and
     /// OpenProjectFile below its dialog): the open project is closed, the chosen one loaded into a working copy,
     /// then the database check ZAX runs, whose connection string is a hidden text (KFX.O(1183)), so the open
     /// stops there.

@@ -29,7 +29,7 @@ namespace Tests.Part003
         {
             MainWindowHarness.WithProject(app =>
             {
-                ProjectPanelControlEx panel = XW.DetailPanel;
+                ProjectPanelControlEx panel = MainWindow.DetailPanel;
                 Assert.NotNull(panel);
                 Assert.Same(app, Field<IG>(panel, "_app"));
                 Assert.False(panel.Initializing);
@@ -55,16 +55,16 @@ namespace Tests.Part003
             {
                 MainWindowHarness.WithProject(app =>
                 {
-                    PpvAc area = XW.DetailPanel.CurrPpvAc;
+                    PpvAc area = MainWindow.DetailPanel.CurrPpvAc;
                     Assert.Equal((int)EnumPPRes.TSV, area.TypeAc);
-                    Assert.Same(area, Field<System.Windows.Forms.BindingSource>(XW.DetailPanel, "bsPpvAc").DataSource);
+                    Assert.Same(area, Field<System.Windows.Forms.BindingSource>(MainWindow.DetailPanel, "bsPpvAc").DataSource);
                     using (var stored = Stored(app))
                     {
                         Assert.Equal(area.ID, stored.PpvAc.Single(a => a.TypeAc == (int)EnumPPRes.TSV).ID);
                     }
-                    int messages = XW.Messages.Entries.Count;
+                    int messages = MainWindow.Messages.Entries.Count;
                     Item(app, "afa").PerformClick();
-                    Assert.Equal(messages, XW.Messages.Entries.Count);
+                    Assert.Equal(messages, MainWindow.Messages.Entries.Count);
                 });
                 Assert.Empty(boxes.Answered);
             }
@@ -77,7 +77,7 @@ namespace Tests.Part003
         {
             MainWindowHarness.WithProject(app =>
             {
-                PpvAc area = XW.DetailPanel.CurrPpvAc;
+                PpvAc area = MainWindow.DetailPanel.CurrPpvAc;
                 area.Name = "Area 1";
                 app.Project.ctx.SaveChanges();
                 app.PostPro.StoreAcResult(EnumPPRes.TSV, area.Name);
@@ -120,7 +120,7 @@ namespace Tests.Part003
             {
                 YB.krx(app).od_Fq = 50.0;
                 Item(app, "aeq").PerformClick();
-                ProjectPanelControlEx panel = XW.DetailPanel;
+                ProjectPanelControlEx panel = MainWindow.DetailPanel;
                 Assert.True(Field<LayoutControlGroup>(panel, "grpSine").Enabled);
                 Assert.True(Field<LayoutControlGroup>(panel, "grpSine").Expanded);
                 Assert.Equal(50.0, System.Convert.ToDouble(Field<NumericEdit>(panel, "txtFq").Value));
@@ -139,7 +139,7 @@ namespace Tests.Part003
                 PpvLc line = app.GetPpvLc();
                 line.lc_p_len = line.lc_mf_len = line.lc_ef_len = 10;
                 line.lc_p_step = line.lc_mf_step = line.lc_ef_step = 2;
-                ProjectPanelControlEx panel = XW.DetailPanel;
+                ProjectPanelControlEx panel = MainWindow.DetailPanel;
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     foreach (var (page, box) in new[] { (PanelPages.LineTSV, "cmbstepTsv"), (PanelPages.LineMF, "cmbstepmf"), (PanelPages.LineEF, "cmbstepef") })
@@ -165,7 +165,7 @@ namespace Tests.Part003
         {
             MainWindowHarness.WithProject(app =>
             {
-                ProjectPanelControlEx panel = XW.DetailPanel;
+                ProjectPanelControlEx panel = MainWindow.DetailPanel;
                 var levels = Field<DevExpress.XtraEditors.ComboBoxEdit>(panel, "cmbCustLevels").Properties.Items;
                 Field<NumericEdit>(panel, "txtNewLevel").Text = "abc";
                 Field<DevExpress.XtraEditors.SimpleButton>(panel, "btnAddLevel").PerformClick();
@@ -185,12 +185,12 @@ namespace Tests.Part003
                 app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 1 });
                 app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2 });
                 app.Project.ctx.SaveChanges();
-                XW.DetailPanel.RefreshZone();
-                var zones = Field<DevExpress.XtraEditors.LookUpEdit>(XW.DetailPanel, "cmbZoneMZ");
+                MainWindow.DetailPanel.RefreshZone();
+                var zones = Field<DevExpress.XtraEditors.LookUpEdit>(MainWindow.DetailPanel, "cmbZoneMZ");
                 zones.EditValue = null;
                 zones.ShowPopup();
                 zones.ClosePopup();
-                Assert.Null(Field<NumericEdit>(XW.DetailPanel, "txtx_zone").Value);
+                Assert.Null(Field<NumericEdit>(MainWindow.DetailPanel, "txtx_zone").Value);
             });
         }
 
@@ -210,7 +210,7 @@ namespace Tests.Part003
                     ctx.SaveChanges();
                     app.SoilModelZone = EnumSoilZones.MultiZone;
                     Assert.Empty(YB.ksl(app));
-                    NumericEdit box = Field<NumericEdit>(XW.DetailPanel, "txtEwrn");
+                    NumericEdit box = Field<NumericEdit>(MainWindow.DetailPanel, "txtEwrn");
                     box.Text = "5";
                     box.Text = "7";
                     Assert.Empty(boxes.Answered);

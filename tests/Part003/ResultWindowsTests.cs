@@ -20,7 +20,7 @@ namespace Tests.Part003
     public class ResultWindowsTests
     {
         // The graph titles are set by the load's translation step (the harness runs it as the load does): the
-        // window's graph opener (XW.O(graph, view, activate), as its graph manager calls it) reads the title and
+        // window's graph opener (MainWindow.O(graph, view, activate), as its graph manager calls it) reads the title and
         // builds the graph window RPN, which reads it again. Its drawing then stops at the result lines (MMN),
         // reported to the message panel; with no title the opener ends in its error box.
         [Fact]
@@ -31,13 +31,13 @@ namespace Tests.Part003
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     Assert.Equal(app.O.O("#296975"), app.Properties.Graphics.GraphTitles[EnumerationGraph.MagneticField]);
-                    int messages = XW.Messages.Entries.Count;
+                    int messages = MainWindow.Messages.Entries.Count;
 
-                    typeof(XW).GetMethod("O", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EnumerationGraph), typeof(XglCadLibrary.XglCustomView), typeof(bool) }, null)
+                    typeof(MainWindow).GetMethod("O", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EnumerationGraph), typeof(XglCadLibrary.XglCustomView), typeof(bool) }, null)
                         .Invoke(app.MainWindow, new object[] { EnumerationGraph.MagneticField, null, true });
 
                     Assert.Empty(boxes.Answered);
-                    Assert.True(XW.Messages.Entries.Skip(messages).Single().IsError);
+                    Assert.True(MainWindow.Messages.Entries.Skip(messages).Single().IsError);
                 }
             });
         }

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The main window's save-as to a path (XW.O(string, bool)): the working copy, with its unsaved rows, goes to
+    /// The main window's save-as to a path (MainWindow.O(string, bool)): the working copy, with its unsaved rows, goes to
     /// the new file and the project is closed. (The ribbon's save-as JF builds its dialog with the same hidden
     /// filter as New, GDN.O(29228), and stops there.)
     /// </summary>

@@ -84,7 +84,7 @@ namespace Tests.Part003
             });
         }
 
-        // The soil zones window (XW.NN's zones command, GDN.O(29529): FX, ONN): a zone added beside a disabled zone 2 takes the
+        // The soil zones window (MainWindow.NN's zones command, GDN.O(29529): FX, ONN): a zone added beside a disabled zone 2 takes the
         // next free IDZone, 3, not the disabled zone's.
         [Fact]
         public void NewZoneSkipsTheIdOfADisabledZone()

@@ -49,7 +49,7 @@ namespace Tests.Part003
             }
         }
 
-        // Conductor sizing (ribbon agk: XW.IX, GD) on the IEEE panel: the material's constants fill the inputs, the
+        // Conductor sizing (ribbon agk: MainWindow.IX, GD) on the IEEE panel: the material's constants fill the inputs, the
         // section follows IEEE 80's formula and is stored in the project's CSResults row.
         [Fact]
         public void ConductorSizingStoresTheIeeeSection()
@@ -83,7 +83,7 @@ namespace Tests.Part003
             });
         }
 
-        // The RLC matrix tool (ribbon ajv: XW.PJ, PK): a balanced impedance matrix keeps its R and X through the
+        // The RLC matrix tool (ribbon ajv: MainWindow.PJ, PK): a balanced impedance matrix keeps its R and X through the
         // sequence transform, and L is X / (2 pi f).
         [Fact]
         public void RlcToolComputesInductanceFromTheImpedanceMatrix()
@@ -140,7 +140,7 @@ namespace Tests.Part003
             });
         }
 
-        // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, XW.ZN, FD): three points of
+        // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, MainWindow.ZN, FD): three points of
         // y = 100 cosh((x - 50) / 100) + 5 give back its parameters C, A and B.
         [Fact]
         public void CatenaryToolFitsTheCurveThroughThreePoints()
@@ -164,14 +164,14 @@ namespace Tests.Part003
             });
         }
 
-        // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
+        // The stroke current tool (MainWindow.EX, NM): the corona radius, surge impedance, critical current and its
         // probability are computed and stored as the project's StrokeCurrent row, which holds the latest calculation.
         [Fact]
         public void StrokeCurrentToolStoresTheCriticalCurrent()
         {
             OnProject(app =>
             {
-                typeof(XW).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+                typeof(MainWindow).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
                 NM form = FormsHelper.GetForm<NM>(app.MainWindow);
                 Field<UJ>(form, "heightEdit").Value = 20.0;
                 Field<UJ>(form, "diameterEdit").Value = 30.0;
@@ -203,7 +203,7 @@ namespace Tests.Part003
             });
         }
 
-        // The impedance table (ribbon aid: XW.BX, TN, LD) lists the stored impedances the project's results load.
+        // The impedance table (ribbon aid: MainWindow.BX, TN, LD) lists the stored impedances the project's results load.
         [Fact]
         public void ImpedanceTableListsTheStoredImpedances()
         {
@@ -226,7 +226,7 @@ namespace Tests.Part003
             });
         }
 
-        // The report (ribbon afb: XW.RX): the sections dialog (LM) answered with its offer, then the report (IZ) built
+        // The report (ribbon afb: MainWindow.RX): the sections dialog (LM) answered with its offer, then the report (IZ) built
         // with them, as RX builds it; its first section shows the project's info row. (RX keeps the report to itself
         // and the stand-in preview is no window, so the report is built here as RX does.)
         [Fact]
@@ -258,7 +258,7 @@ namespace Tests.Part003
             });
         }
 
-        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, XW.KN, EAN) lists the graph images in the
+        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, MainWindow.KN, EAN) lists the graph images in the
         // project's folder, each under the group of the graph its file name names.
         [Fact]
         public void GraphGalleryListsTheProjectsGraphImages()

@@ -40,7 +40,7 @@ namespace A
             Calc = new NHN(this);
         }
 
-        public XW MainWindow { get; set; }
+        public MainWindow MainWindow { get; set; }
         public QAX Project { get; set; }
         public AQX PrLic { get; set; }
         public AppSettings Properties { get; private set; }
@@ -60,7 +60,7 @@ namespace A
         public SL RMan => O;
         public SL Rm => O;
         public SL LH => O;
-        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => XW.DetailPanel;
+        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => MainWindow.DetailPanel;
         public SL lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
@@ -334,7 +334,7 @@ namespace A
         public List<object> oc { get; } = new List<object>();
 
         // lic:
-        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         public TOLic TOLic { get; } = new TOLic();
         // io:
         /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>

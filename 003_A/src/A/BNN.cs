@@ -4,8 +4,8 @@ namespace A
 {
     /// <summary>
     /// The soil layers window: the project's layer rows (SoilLayerItems) in the grid of RD, the
-    /// sibling of the soil zones window ONN (XW.NX closes ONN and opens it once a multilayer
-    /// analysis has built the layers; XW.FX brings it forward instead of opening ONN).
+    /// sibling of the soil zones window ONN (MainWindow.NX closes ONN and opens it once a multilayer
+    /// analysis has built the layers; MainWindow.FX brings it forward instead of opening ONN).
     /// </summary>
     public class BNN : RD
     {
@@ -30,7 +30,7 @@ namespace A
             djj.RefreshData();
         }
 
-        /// <summary>Commits the grid's pending edit when the main window loses focus (XGSLab XW.DN).</summary>
+        /// <summary>Commits the grid's pending edit when the main window loses focus (XGSLab MainWindow.DN).</summary>
         public void BN()
         {
             djj.PostEditor();

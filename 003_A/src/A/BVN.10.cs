@@ -640,7 +640,7 @@ namespace A
                     }
                 }
 
-                XW.DetailPanel.RefreshInjPointsLcAcTSV(false, true);
+                MainWindow.DetailPanel.RefreshInjPointsLcAcTSV(false, true);
 
             }
 

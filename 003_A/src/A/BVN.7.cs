@@ -102,7 +102,7 @@ public static partial class BVN
                     {
                         if(O.Properties.Gui.AcPot.PlotScaleType != UF.Linear)
                         {
-                            XW.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.TSV, UF.Linear);
+                            MainWindow.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.TSV, UF.Linear);
                         }
                     }
                     
@@ -132,7 +132,7 @@ public static partial class BVN
                 {
                     if(O.PostPro.FD_AC_MF.Field != null && O.Properties.Gui.AcMF.PlotScaleType != UF.Linear)
                     {
-                        XW.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.MF, UF.Linear);
+                        MainWindow.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.MF, UF.Linear);
                     }
                     
                     if(O.PostPro.FD_AC_MF.Field != null && O.PostPro.FD_AC_MF.FieldArray != null)
@@ -216,7 +216,7 @@ public static partial class BVN
                     {
                         if(O.Properties.Gui.AcEF.PlotScaleType != UF.Linear)
                         {
-                            XW.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.EF, UF.Linear);
+                            MainWindow.DetailPanel?.SetLinLogAc(XGE.EnumPPRes.EF, UF.Linear);
                         }
                     }
                         

@@ -16,7 +16,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// Caption of the main window's licence item (aea) for the modules that show it (XW.CN):
+		/// Caption of the main window's licence item (aea) for the modules that show it (MainWindow.CN):
 		/// the name of the licence's edition.
 		/// </summary>
 		public static string kxa(IG ig)
@@ -25,7 +25,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// Caption of the main window's licence item (aea) when it is always shown (XW.UN): the
+		/// Caption of the main window's licence item (aea) when it is always shown (MainWindow.UN): the
 		/// name of the licence's edition, as kxa.
 		/// </summary>
 		public static string kxe(IG ig)

@@ -130,7 +130,7 @@ namespace A
             }
 
             VQN.NN(project);
-            XW.DetailPanel.SoilMZGrpRefresh(soilZoneItem);
+            MainWindow.DetailPanel.SoilMZGrpRefresh(soilZoneItem);
         }
 
 
@@ -850,8 +850,8 @@ namespace A
         /// </summary>
         public static void JN(IG ig)
         {
-            XW.DetailPanel?.ActivateGroupBox(XGSLab.Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
-            XW.DetailPanel?.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.TouchAndStep, false);
+            MainWindow.DetailPanel?.ActivateGroupBox(XGSLab.Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
+            MainWindow.DetailPanel?.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.TouchAndStep, false);
         }
     }
 }

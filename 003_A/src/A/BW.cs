@@ -349,7 +349,7 @@ namespace A
             }
         }
         /// <summary>
-        /// XW
+        /// MainWindow
         /// </summary>
         private void OnValueChangedFlagHandler(object sender, EventArgs e)
         {

@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>
-    /// Input form opened by the main window's third input opener (XW.kui); the main window
+    /// Input form opened by the main window's third input opener (MainWindow.kui); the main window
     /// listens to RN to learn that the project data changed.
     /// </summary>
     public class CT : CD

@@ -126,7 +126,7 @@ namespace A
             XGSLabData.db.LibLines line = view.GetRow(selectedRows[0]) as XGSLabData.db.LibLines;
             if (line == null)
                 return;
-            XW.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), line.ID);
+            MainWindow.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), line.ID);
         }
 
         private void EditRecord_Click(object sender, System.EventArgs e)
@@ -336,11 +336,11 @@ namespace A
             // again about changes already saved.
             this.eoi = true;
             base.SaveRecord(e);
-            XW.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_2856"), true);
+            MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_2856"), true);
             // The grid is reloaded after the save, and the detail panel's type and description
             // combo is updated to match.
             this.RefreshData((DevExpress.XtraEditors.NavigatorButtonClickEventArgs)null);
-            XW.DetailPanel.UpdateComboTypeAndDescription();
+            MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
 
         private void ApplyChanges()
@@ -361,7 +361,7 @@ namespace A
                         // the configured state and CalcSaved is cleared. This marks the previous
                         // results as no longer matching the library.
                         this.diy.Storage.FN(false, true);
-                        XW.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
+                        MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
                         this.diy.Calc.CalcSaved = false;
                     }
                     else
@@ -370,7 +370,7 @@ namespace A
                 else
                 {
                     this.CN();
-                    XW.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
+                    MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
                 }
                 // eoi is set at the end of both branches, so that the prompt on Leave is not
                 // raised twice.
@@ -419,7 +419,7 @@ namespace A
                     return;
                 if (!this.diy.ZN)
                 {
-                    XW.Messages.O(OF.Question, HFX.TF, box1, false);
+                    MainWindow.Messages.O(OF.Question, HFX.TF, box1, false);
                     if (!VL.O(box1, ""))
                         this.DiscardChanges();
                     else

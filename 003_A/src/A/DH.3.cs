@@ -134,7 +134,7 @@ namespace A
 
             if (enable)
             {
-                XW.DetailPanel.PopulateComboConductorList(ceg, ceh);
+                MainWindow.DetailPanel.PopulateComboConductorList(ceg, ceh);
                 // Conductors has no LengthUnit/Name (another schema): the list is the conductor tags
                 // (what cei's CondTag binding shows), sorted, as the project panel's tag list.
                 List<string> conductorNames = YB.ksq(diy).OrderBy(conductor => conductor.Tag).

@@ -302,8 +302,8 @@ namespace A
                     // cleared and CalcSaved is reset, so results computed from the old records
                     // cannot be kept alongside the edited ones.
                     z_Shell.Status.Value = XGSLabStatusEnum.ReadyToCalculate;
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     z_Shell.Storage.FN(false, true);
                     z_Shell.Calc.CalcSaved = false;
                     // Subscribers to SGRefresh_Event are told the results were reset, and the grid
@@ -391,7 +391,7 @@ namespace A
             // message is shown whether or not anything changed.
             z_Shell.Properties.Counters[CounterEnum.SG_RecordSaved]++;
             z_Shell.Properties.Counters[CounterEnum.RecordSaved]++;
-            XW.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
         }
 
         public void gridView_Grid_SaveData_click()

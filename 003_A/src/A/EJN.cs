@@ -926,9 +926,9 @@ namespace A {
 
             if (diy.Project.ctx.Conductors.Local.Any())
             {
-                XW.DetailPanel.RefreshDataElements();
-                XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, true, true);
-                XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.SetConn, true, true);
+                MainWindow.DetailPanel.RefreshDataElements();
+                MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, true, true);
+                MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.SetConn, true, true);
             }
             portal.Close();
         }
@@ -2020,7 +2020,7 @@ namespace A {
                 if (conductor.source_type)
                 {
                     VL.AN(((BL)diy).O.O(GDN.O(229606)));
-                    XW.Messages.O(OF.Warning, HFX.HF, ((BL)diy).O.O(GDN.O(229606)), true);
+                    MainWindow.Messages.O(OF.Warning, HFX.HF, ((BL)diy).O.O(GDN.O(229606)), true);
                     return false;
                 }
                 // This loop assumes every entity in the symbol list is an XglSymbol, because Cast

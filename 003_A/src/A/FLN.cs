@@ -448,7 +448,7 @@ public class FLN : YIN
 	}
 	// vnn6:
 	/// <summary>
-	/// Saves the project as the main window's save command does (XW.JN); true when the project's
+	/// Saves the project as the main window's save command does (MainWindow.JN); true when the project's
 	/// database holds no unsaved change afterwards (the mechanical data library then offers to update
 	/// the project).
 	/// </summary>

@@ -384,8 +384,8 @@ namespace A
                 // Close runs before the detail panel refresh, so the combos are repopulated from
                 // the updated model.
                 Close();
-                XW.DetailPanel.PopulateComboTag();
-                XW.DetailPanel.PopulateComboChck();
+                MainWindow.DetailPanel.PopulateComboTag();
+                MainWindow.DetailPanel.PopulateComboChck();
                 base.VN();
             }
             catch (Exception ex)

@@ -34,7 +34,7 @@ namespace A
             XN(O, AN, BVN.O(AN, O), projectVariable.od_Fq);
             if (!this.ffh.Properties.Scheduler.On)
             {
-                XW.DetailPanel?.RefreshDataElements();
+                MainWindow.DetailPanel?.RefreshDataElements();
             }
             // The node set is created on first use and then fed the connections read before the
             // elements were cleared.
@@ -458,7 +458,7 @@ namespace A
                     // A single warning is shown for all conductors whose J source was cleared.
                     if (flag)
                     {
-                        XW.Messages.O(OF.Warning, HFX.TF, ((BL)this.ffh).O.O(GDN.O(5315)), false);
+                        MainWindow.Messages.O(OF.Warning, HFX.TF, ((BL)this.ffh).O.O(GDN.O(5315)), false);
                     }
                 }
                 else if (this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.EHVHarmonics || this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Sockets)

@@ -5,7 +5,7 @@ namespace A
 {
     /// <summary>
     /// The soil medium BVN's image formulas take: 005's WrapperPPData under the name its callers use
-    /// (XW builds it with the same thirteen arguments); O and AN are its two complex values.
+    /// (MainWindow builds it with the same thirteen arguments); O and AN are its two complex values.
     /// </summary>
     public class HUX : WrapperPPData
     {

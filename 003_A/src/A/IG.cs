@@ -13,7 +13,7 @@ namespace A
     /// </summary>
     public interface IG
     {
-        XW MainWindow { get; set; }
+        MainWindow MainWindow { get; set; }
 
         QAX Project { get; set; }
 
@@ -63,7 +63,7 @@ namespace A
         SL Rm { get; }
         SL LH { get; }
 
-        /// <summary>The main window's detail panel (XW.DetailPanel).</summary>
+        /// <summary>The main window's detail panel (MainWindow.DetailPanel).</summary>
         XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
 
         XGSLab.Properties.Settings Settings { get; }
@@ -478,7 +478,7 @@ namespace A
         /// <summary>A list whose entries make the main window ask before continuing its check (XW.2); what it holds no caller shows.</summary>
         List<object> oc { get; }
         // lic:
-        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
             // panel6:
         /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as XW.9's study reset does).</summary>
@@ -550,10 +550,10 @@ namespace A
         /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>
         QAX CurrentProject { get; }
 
-        /// <summary>The program's instance registration, released when the main window has closed (XGSLab XW.AN).</summary>
+        /// <summary>The program's instance registration, released when the main window has closed (XGSLab MainWindow.AN).</summary>
         InstanceManager InstanceManager { get; }
 
-        /// <summary>The results of the last calculation: its parts' results by name (XGSLab XW.AddPartResults).</summary>
+        /// <summary>The results of the last calculation: its parts' results by name (XGSLab MainWindow.AddPartResults).</summary>
         XGSResults XGSResult { get; }
         // vnn6:
         /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>

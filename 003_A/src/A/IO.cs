@@ -6,9 +6,8 @@ using DevExpress.XtraReports.UI;
 using PRIROBEXLibrary;
 using PRIROBEXLibrary.Enums;
 using XGSLabGlobals.Enums;
-// The report base and the application object under the names this page uses.
+// The report base under the name this page uses.
 using ReportBase = A.QZ;
-using MainWindow = A.IG;
 
 namespace A
 {
@@ -26,7 +25,7 @@ namespace A
         /// IO Class constructor with main window reference argument
         /// </summary>
         /// <param name="MW"></param>
-        public IO(MainWindow MW)
+        public IO(IG MW)
             : base(MW)
         {
             InitializeComponent();

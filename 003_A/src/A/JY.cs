@@ -164,7 +164,7 @@ namespace A
                 // The status is set again after saving so that the calculated path also ends at
                 // CreateAuraConnections.
                 diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
-                XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
+                MainWindow.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
 
             }
             finally
@@ -234,8 +234,8 @@ namespace A
                     diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
 
                     // Expand study groupbox
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     diy.Storage.FN(false, true);
                     diy.Calc.CalcSaved = false;
 
@@ -364,7 +364,7 @@ namespace A
             diy.Properties.Counters[CounterEnum.save] = (++tmp);
             diy.Properties.Counters[CounterEnum.LinksCreated]++;
 
-            XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 
         }
 
@@ -465,10 +465,10 @@ namespace A
         {
             if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
-                XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                 bool c = CheckChangedData(sender);
             }
-            XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
+            MainWindow.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
         }
 
         /// <summary>
@@ -510,7 +510,7 @@ namespace A
             this.CheckStatusOnChange(sender, e);
             // After any edit, pu is reset and undo is disabled.
             diy.pu = 0;
-            XW.DetailPanel.EnablebtnUndo(false);
+            MainWindow.DetailPanel.EnablebtnUndo(false);
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace A
                     this.CheckStatusOnChange(sender, e);
                     this.SaveRecord(null);
                     diy.pu = 0;
-                    XW.DetailPanel.EnablebtnUndo(false);
+                    MainWindow.DetailPanel.EnablebtnUndo(false);
                 }
             }
             finally

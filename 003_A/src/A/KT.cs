@@ -196,7 +196,7 @@ namespace A
 			dji.DataSource = djd;
 			djj.RefreshData();
 			diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
-			XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
+			MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
 		}
 
 		private void OnEditorDataChanged(object sender, EventArgs e)
@@ -280,8 +280,8 @@ namespace A
 				if (flag)
 				{
 					diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
-					XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
-					XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
+					MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
+					MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
 					diy.Storage.FN(false, true);
 					diy.Calc.CalcSaved = false;
 					ResultsDiscarded?.Invoke(sender, EventArgs.Empty);
@@ -354,7 +354,7 @@ namespace A
 			if (!diy.Project.ctx.NetsCell.Local.Any())
 			{
 				diy.Status.Value = XGSLabStatusEnum.ModelCreated;
-				XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+				MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
 			}
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
 		}
@@ -364,7 +364,7 @@ namespace A
 			AN();
 			// The status is set to ModelPrepared after AN even when AN returned early.
 			diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
-			XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
+			MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
 			e.Handled = true;
 		}
 
@@ -375,7 +375,7 @@ namespace A
 				HandleCellValueChange(sender, e);
 				// Editing clears the undo state and disables the undo button.
 				diy.pu = 0;
-				XW.DetailPanel.EnablebtnUndo(false);
+				MainWindow.DetailPanel.EnablebtnUndo(false);
 			}
 			catch (Exception ex)
 			{
@@ -390,7 +390,7 @@ namespace A
 			{
 				HandleCellValueChange(sender, e);
 				diy.pu = 0;
-				XW.DetailPanel.EnablebtnUndo(false);
+				MainWindow.DetailPanel.EnablebtnUndo(false);
 			}
 			catch (Exception ex)
 			{
@@ -418,7 +418,7 @@ namespace A
 			// Each save advances both building counters.
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT2D]++;
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT3D]++;
-			XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 		}
 
 		public void VN()
@@ -587,12 +587,12 @@ namespace A
 			// every Tag edit, loaded or not.
 			if (e.Column == colTag)
 			{
-				XW.DetailPanel.PopulateComboTag();
-				XW.DetailPanel.PopulateComboChck();
+				MainWindow.DetailPanel.PopulateComboTag();
+				MainWindow.DetailPanel.PopulateComboChck();
 			}
 			if (diy.Status.Value >= XGSLabStatusEnum.Loading && e.Column != colTag)
 			{
-				XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+				MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
 				diy.qk = false;
 				diy.ql = false;
 				RN(sender);

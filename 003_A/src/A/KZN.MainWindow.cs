@@ -21,7 +21,7 @@ namespace A
         }
 
         // xw6:
-        /// <summary>The drawing's refresh after the debug filters are reset (XGSLab XW.AJ, after XN(app)); the flag it hands back is not read there.</summary>
+        /// <summary>The drawing's refresh after the debug filters are reset (XGSLab MainWindow.AJ, after XN(app)); the flag it hands back is not read there.</summary>
         public void FN(out bool changed)
         {
             // What the drawing refreshes here, and what the flag reports, is in no file.

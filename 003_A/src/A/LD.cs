@@ -110,7 +110,7 @@ namespace A
 		public override void SaveRecord(NavigatorButtonClickEventArgs e)
 		{
 			SaveChanges();
-			XW.Messages.O(OF.Information, HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 		}
 
 		private void OnCurrentChanged(object sender, System.EventArgs e)
@@ -260,7 +260,7 @@ namespace A
 			// isSaved still false.
 			if (!diy.ZN)
 			{
-				XW.Messages.O(OF.Question, HFX.TF, text, false);
+				MainWindow.Messages.O(OF.Question, HFX.TF, text, false);
 				// Only a yes answer saves; any other answer discards edits by copying each alias
 				// back from the database context.
 				if (VL.O(text, ""))
@@ -291,7 +291,7 @@ namespace A
 				CN();
 			}
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			XW.DetailPanel.SaveZListNames();
+			MainWindow.DetailPanel.SaveZListNames();
 			isSaved = true;
 			// The cursor is reset only on the normal path; if saving throws, the wait cursor
 			// stays.

@@ -100,7 +100,7 @@ namespace A
 
         // xw6:
         /// <summary>
-        /// The results of the calculation's parts (XGSLab XW.AddPartResults stores them by name and
+        /// The results of the calculation's parts (XGSLab MainWindow.AddPartResults stores them by name and
         /// shows them). No calculation in the files makes part results, so it stays empty.
         /// </summary>
         public List<PartResult> Parts = new List<PartResult>();

@@ -117,7 +117,7 @@ namespace A
             if (array.Length > 1) return;
             var libConductors = gridView.GetRow(array[0]) as LibConductors;
             if (libConductors == null) return;
-            XW.DetailPanel.SetConductorFromLib(((BL)diy).O.O(81607), libConductors.ID);
+            MainWindow.DetailPanel.SetConductorFromLib(((BL)diy).O.O(81607), libConductors.ID);
         }
         private void Calculate_Click(object sender, EventArgs e)
         {
@@ -297,8 +297,8 @@ namespace A
             eoi = true;
             base.SaveRecord(e);
             RefreshData(null);
-            XW.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), true);
-            XW.DetailPanel.UpdateComboTypeAndDescription();
+            MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), true);
+            MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void SaveChanges()
         {
@@ -320,7 +320,7 @@ namespace A
                                     CN();
                                     diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr;
                                     diy.Storage.FN(false);
-                                    XW.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
+                                    MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
                                     diy.Calc.CalcSaved = false;
                                 }
                                 else
@@ -333,7 +333,7 @@ namespace A
                             else
                             {
                                 CN();
-                                XW.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
+                                MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
                             }
                             // eoi is set on every path through here, including the revert, so
                             // leaving again does not prompt.
@@ -363,7 +363,7 @@ namespace A
                 // The prompt appears only for unsaved edits, and only while diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
-                    XW.Messages.O(OF.LibConductorsChangedQuestion, HFX.TF, text, false);
+                    MainWindow.Messages.O(OF.LibConductorsChangedQuestion, HFX.TF, text, false);
                     if (!VL.O(text, ""))
                     {
                         // eoi is set before reloading so that a second Leave during the reload

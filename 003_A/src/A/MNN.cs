@@ -163,7 +163,7 @@ namespace A
             LibSC record = gv.GetRow(selRow[0]) as LibSC;
             if (record == null)
                 return;
-            XW.DetailPanel.SetConductorFromLib((IgRef as IG).Lang.O(GDN.O(17442)), record.ID);
+            MainWindow.DetailPanel.SetConductorFromLib((IgRef as IG).Lang.O(GDN.O(17442)), record.ID);
         }
         public void LanguageRefresh()
         {
@@ -368,14 +368,14 @@ namespace A
             {
                 IG.Status.Value = XGSLabStatusEnum.Edited;
             }
-            XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
             // AllowEdits is reset before saving, so the later Leave event does not ask to save
             // again.
             AllowEdits = true;
             base.SaveRecord(e);
             RefreshData(null);
-            XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
-            XW.DetailPanel.UpdateComboTypeAndDescription();
+            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
+            MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void ModifyConductor(object sender, EventArgs e)
         {
@@ -421,7 +421,7 @@ namespace A
                                     SaveChanges();
                                     IG.Status.Value = XGSLabStatusEnum.Edited;
                                     IG.Storage.FN(false);
-                                    XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
+                                    MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
                                     IG.Calc.CalcSaved = false;
                                 }
                                 else
@@ -432,7 +432,7 @@ namespace A
                             else
                             {
                                 SaveChanges();
-                                XW.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
+                                MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
                             }
 
                             dataBindingSource.EndEdit();
@@ -461,7 +461,7 @@ namespace A
                 string header = (IgRef as IG).Lang.O(GDN.O(72760));
                 if (!AllowEdits && !IG.ZN)
                 {
-                    XW.Messages.O(OF.Warning, HFX.WarningColor, header, false);
+                    MainWindow.Messages.O(OF.Warning, HFX.WarningColor, header, false);
                     if (!VL.O(header, ""))
                     {
                         UndoChanges();

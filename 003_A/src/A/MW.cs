@@ -4,8 +4,8 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// The 3D results visualization window (XW.DN): the impedance items it is handed (RN), in the
-    /// grid of RD. QN commits a pending grid edit when the main window loses focus (XGSLab XW.DN),
+    /// The 3D results visualization window (MainWindow.DN): the impedance items it is handed (RN), in the
+    /// grid of RD. QN commits a pending grid edit when the main window loses focus (XGSLab MainWindow.DN),
     /// as the other data windows do.
     /// </summary>
     public class MW : RD

@@ -795,7 +795,7 @@ namespace A
         private System.ComponentModel.RunWorkerCompletedEventHandler backworkerFinished;
 
         /// <summary>
-        /// A handler of the calculation worker's end (XGSLab XW.PostproResults adds its own while
+        /// A handler of the calculation worker's end (XGSLab MainWindow.PostproResults adds its own while
         /// none is set): setting it makes the worker (XN) if there is none and hooks the handler to
         /// the worker's RunWorkerCompleted in place of the one set before.
         /// </summary>

@@ -384,7 +384,7 @@ namespace A
       this.CN();
 
       // Refreshes the data page so bound views show the new shielding values.
-      XW.DetailPanel.RefreshBinds(PanelPages.Data);
+      MainWindow.DetailPanel.RefreshBinds(PanelPages.Data);
     }
 
     private void BuildUnitEditors()

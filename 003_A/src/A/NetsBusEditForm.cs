@@ -244,9 +244,9 @@ namespace A
                 if (!TagOnly)
                 {
                     diy.Status.Value = XGSLabStatusEnum.Modifying;
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
-                    XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                 }
 
                 if (!TagOnly)
@@ -352,8 +352,8 @@ namespace A
                         Cursor = Cursors.Default;
                     }
 
-                    XW.DetailPanel.PopulateComboTag();
-                    XW.DetailPanel.PopulateComboChck();
+                    MainWindow.DetailPanel.PopulateComboTag();
+                    MainWindow.DetailPanel.PopulateComboChck();
                     BVN.O(diy.Lines.On3D, diy.OnElements);
 
                     Close();
@@ -428,7 +428,7 @@ namespace A
             {
                 diy.pu = 0;
                 diy.NetsSchemeHistory.O();
-                XW.DetailPanel.EnablebtnUndo(false);
+                MainWindow.DetailPanel.EnablebtnUndo(false);
             }
         }
 
@@ -510,8 +510,8 @@ namespace A
                     bus.Tag = txtTag.NN;
                     // The tag and check combos are repopulated for every bus, because the new tag
                     // may add a new entry.
-                    XW.DetailPanel.PopulateComboTag();
-                    XW.DetailPanel.PopulateComboChck();
+                    MainWindow.DetailPanel.PopulateComboTag();
+                    MainWindow.DetailPanel.PopulateComboChck();
                 }
             }
 

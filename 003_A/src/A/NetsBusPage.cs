@@ -124,7 +124,7 @@ namespace A
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             LeavePage();
-            XW.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
+            MainWindow.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
         }
 
         private void LeavePage()
@@ -148,7 +148,7 @@ namespace A
                 {
                     diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                     diy.Storage.FN(false, true);
-                    XW.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
+                    MainWindow.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
                     diy.Calc.CalcSaved = false;
                 }
                 // Commits the current cell edit to the bound list before the grid is marked as
@@ -228,14 +228,14 @@ namespace A
                 }
                 if (e.Column == colName)
                 {
-                    XW.DetailPanel.PopulateComboTag();
-                    XW.DetailPanel.PopulateComboChck();
+                    MainWindow.DetailPanel.PopulateComboTag();
+                    MainWindow.DetailPanel.PopulateComboChck();
                 }
                 // Edits to any other column after an edit go through HandleCellEdit, which may
                 // reload the project and discard the edit.
                 if ((diy.Status.Value >= XGSLabStatusEnum.Edited) && (e.Column != colName))
                 {
-                    XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                    MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                     diy.qk = false;
                     diy.ql = false;
                     HandleCellEdit(sender);
@@ -267,8 +267,8 @@ namespace A
                     if (flag)
                     {
                         diy.Status.Value = XGSLabStatusEnum.EditLoaded;
-                        XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
-                        XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
+                        MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
+                        MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
                         diy.Storage.FN(false, true);
                         diy.Calc.CalcSaved = false;
                         // Only subscribers present at this point are notified. The event is raised
@@ -311,7 +311,7 @@ namespace A
                 {
                     return;
                 }
-                XW.Messages.O(OF.TF, HFX.TF, text, CloseItAfter: false);
+                MainWindow.Messages.O(OF.TF, HFX.TF, text, CloseItAfter: false);
                 // Accepting here goes through LeavePage, which discards the edits. Declining
                 // writes every bus and reloads the grid.
                 if (VL.O(text, ""))
@@ -382,7 +382,7 @@ namespace A
             dji.DataSource = djd;
             djj.RefreshData();
             diy.Status.Value = XGSLabStatusEnum.EditLoaded;
-            XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, newStatus: false, ReplaceAllChkBox: true);
+            MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, newStatus: false, ReplaceAllChkBox: true);
         }
 
         private void EditDescriptions_Click(object sender, System.EventArgs e)

@@ -48,7 +48,7 @@ namespace A
         }
 
         /// <summary>
-        /// Writes a table of values as delimited text (added for XW's point and matrix exports):
+        /// Writes a table of values as delimited text (added for MainWindow's point and matrix exports):
         /// the title, the coordinates header, the coordinates and the values header, each on its
         /// own line as the callers build them (already ending in the list separator), then one
         /// line per table row, each cell followed by the current culture's list separator. The

@@ -4,7 +4,7 @@ using DevExpress.XtraReports.UI;
 namespace A
 {
     /// <summary>
-    /// The safety tables report the main window previews (XW.IX, module SafetyTables). Its bands
+    /// The safety tables report the main window previews (MainWindow.IX, module SafetyTables). Its bands
     /// and content are in no file.
     /// </summary>
     public class PZ : XtraReport

@@ -58,31 +58,31 @@ namespace A
 				case EnumPPRes.T:
 					if (this.isRegion)
 					{
-						XW.DetailPanel.ShowPage(PanelPages.AreaTSV);
+						MainWindow.DetailPanel.ShowPage(PanelPages.AreaTSV);
 					}
 					else
 					{
-						XW.DetailPanel.ShowPage(PanelPages.LineTSV);
+						MainWindow.DetailPanel.ShowPage(PanelPages.LineTSV);
 					}
 					break;
 				case EnumPPRes.M:
 					if (this.isRegion)
 					{
-						XW.DetailPanel.ShowPage(PanelPages.AreaMF);
+						MainWindow.DetailPanel.ShowPage(PanelPages.AreaMF);
 					}
 					else
 					{
-						XW.DetailPanel.ShowPage(PanelPages.LineMF);
+						MainWindow.DetailPanel.ShowPage(PanelPages.LineMF);
 					}
 					break;
 				case EnumPPRes.EF:
 					if (this.isRegion)
 					{
-						XW.DetailPanel.ShowPage(PanelPages.AreaEF);
+						MainWindow.DetailPanel.ShowPage(PanelPages.AreaEF);
 					}
 					else
 					{
-						XW.DetailPanel.ShowPage(PanelPages.LineEF);
+						MainWindow.DetailPanel.ShowPage(PanelPages.LineEF);
 					}
 					break;
 			}
@@ -186,11 +186,11 @@ namespace A
 				if (operation != ObjectOperations.Add)
 				{
 					string text = rectangle.EntityData as string ?? "";
-					XW.DetailPanel.SwitchPpv(text, this.resultType);
+					MainWindow.DetailPanel.SwitchPpv(text, this.resultType);
 					if (operation == ObjectOperations.Delete)
 					{
 						// On delete the area is removed from the panel and nothing is rebound.
-						XW.DetailPanel.RemoveAcFromPanel(this.CurrentAc, (EnumPPRes)this.CurrentAc.TypeAc);
+						MainWindow.DetailPanel.RemoveAcFromPanel(this.CurrentAc, (EnumPPRes)this.CurrentAc.TypeAc);
 						return;
 					}
 				}
@@ -237,8 +237,8 @@ namespace A
 				// the stored item.
 				this.drawBox.CADFrame.Model.Entities.Remove(drawn);
 			}
-			XW.DetailPanel.RefreshBinds(page);
-			XW.DetailPanel.ForceRoundAreaParams(page);
+			MainWindow.DetailPanel.RefreshBinds(page);
+			MainWindow.DetailPanel.ForceRoundAreaParams(page);
 		}
 		private void XglDrawBox_OnLeftDoubleClickEntity(object sender, List<Entity> entities, MouseEventArgs e)
 		{
@@ -308,7 +308,7 @@ namespace A
 				if (xglRectangle != null && xglRectangle.EntityData != null)
 				{
 					string text = xglRectangle.EntityData as string;
-					XW.DetailPanel.SwitchPpv(text, this.resultType);
+					MainWindow.DetailPanel.SwitchPpv(text, this.resultType);
 				}
 			}
 		}

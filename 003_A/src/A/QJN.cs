@@ -144,14 +144,14 @@ namespace A
 		{
 			get
 			{
-				return XW.DetailPanel.CurrPpvAc;
+				return MainWindow.DetailPanel.CurrPpvAc;
 			}
 		}
 		private PpvLc CurrentLc
 		{
 			get
 			{
-				return XW.DetailPanel.PpvLc;
+				return MainWindow.DetailPanel.PpvLc;
 			}
 		}
 		public RegionCalcForm CalcForm
@@ -352,7 +352,7 @@ namespace A
 								this.lastWarnedName = name;
 								string text = ((BL)diy).O.O("Msg.999223");
 								text = text + " « " + name + " » ";
-								XW.Messages.O(OF.Warning, HFX.KF, text, false);
+								MainWindow.Messages.O(OF.Warning, HFX.KF, text, false);
 								VL.NN(text);
 							}
 						}

@@ -2,8 +2,8 @@ namespace A
 {
 	/// <summary>
 	/// A build switch of the program (QL.O): On lifts the element limit of a calculation (XGSLab
-	/// XW.IsCalculationAllowed: "with this switch on, the element limit does not apply") and marks
-	/// the build as the internal one (XW.kum: O equal to 1, as a debugger attached); the licence
+	/// MainWindow.IsCalculationAllowed: "with this switch on, the element limit does not apply") and marks
+	/// the build as the internal one (MainWindow.kum: O equal to 1, as a debugger attached); the licence
 	/// form and the about box print its number beside the release, and the about box compares it
 	/// with the published release's number. This build is not the switched one and its number is
 	/// in no file: O is 0 (not On; printed and compared as "0").
@@ -13,7 +13,7 @@ namespace A
 		public static readonly PF O = default(PF);
 	}
 
-	/// <summary>The build switch QL.O: On is 1, as XW.kum compares it; other values have no name.</summary>
+	/// <summary>The build switch QL.O: On is 1, as MainWindow.kum compares it; other values have no name.</summary>
 	public enum PF
 	{
 		On = 1

@@ -131,7 +131,7 @@ namespace A
             }
             // Reached when UFX.O returns false or after defaults were applied; the early return
             // skips it after a plain save.
-            XW.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.hss), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.hss), true);
         }
 
         private void SetupColumns()
@@ -221,7 +221,7 @@ namespace A
                 // dataSaved stays false.
                 if (!diy.ZN)
                 {
-                    XW.Messages.O(OF.Warning, HFX.TF, sQns, false);
+                    MainWindow.Messages.O(OF.Warning, HFX.TF, sQns, false);
                     // A false result from VL.O writes every row; any other result applies the
                     // automatic defaults, which also clear dataSaved.
                     if (!VL.O(sQns, ""))
@@ -269,7 +269,7 @@ namespace A
             //overwrite values that are set to zero
             if (diy.Standard == Standard.CLG || diy.Standard == Standard.CLG2)
             {
-                XW.Messages.O(OF.Warning, HFX.CF, ((BL)diy).O.O(Tr.htj), false);
+                MainWindow.Messages.O(OF.Warning, HFX.CF, ((BL)diy).O.O(Tr.htj), false);
                 VL.AN(((BL)diy).O.O(Tr.htj));
                 foreach (Limits item in YB.ksl(diy))
                 {
@@ -289,9 +289,9 @@ namespace A
             dataSaved = true;
             // Marks the limits as applied so the detail panel refresh below reads the new values.
             diy.AreTSVLimitsApplied = true;
-            XW.DetailPanel.RefreshZone();
-            XW.DetailPanel.LimitValueAssign(null, null);
-            XW.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.htl), false);
+            MainWindow.DetailPanel.RefreshZone();
+            MainWindow.DetailPanel.LimitValueAssign(null, null);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.htl), false);
         }
         #region "Designer"
 

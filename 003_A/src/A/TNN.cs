@@ -464,12 +464,12 @@ namespace A
         /// <summary>Reloads the grid from the project (RefreshData).</summary>
         private void ReloadData() => RefreshData(null);
 
-        /// <summary>The main window's message list (XW.Messages) under the name this naming reaches it by.</summary>
+        /// <summary>The main window's message list (MainWindow.Messages) under the name this naming reaches it by.</summary>
         private static readonly MessagesOwner Messages = new MessagesOwner();
 
         private sealed class MessagesOwner
         {
-            public QJ Messages => XW.Messages;
+            public QJ Messages => MainWindow.Messages;
         }
 
         /// <summary>

@@ -5,14 +5,14 @@ namespace A
 {
 	/// <summary>
 	/// The trial ("time-out", TO) licence the main window checks after the licence itself when the
-	/// licence has its trial on (AQX.TOEnable; XW.CheckSpecificLicenses): its status O is Good only
+	/// licence has its trial on (AQX.TOEnable; MainWindow.CheckSpecificLicenses): its status O is Good only
 	/// while the licence is present and valid, its trial is on and today lies within the trial
 	/// window (AQX.TODateStart plus AQX.TODays days, in the short date format AQX.InitTimeOut
 	/// writes). Anything else, and with no key present, is not Good.
 	/// </summary>
 	public class TOLic
 	{
-		/// <summary>Status of the last check (XW.VF); not Good until a check passes.</summary>
+		/// <summary>Status of the last check (MainWindow.VF); not Good until a check passes.</summary>
 		public OQX O { get; private set; } = OQX.O;
 
 		/// <summary>Checks the trial of the given licence and keeps the status in O.</summary>

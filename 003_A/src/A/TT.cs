@@ -1014,12 +1014,12 @@ namespace A {
                 {
                     (FormsHelper.GetForm<ResultForm>((Form)globals.MainWindow) as ResultForm).PopulateGrid();
                 }
-                if (XW.DetailPanel != null)
+                if (MainWindow.DetailPanel != null)
                 {
-                    XW.DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Soil);
-                    XW.DetailPanel.RefreshLayer();
-                    XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Multilayer, true);
-                    XW.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Results, true);
+                    MainWindow.DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Soil);
+                    MainWindow.DetailPanel.RefreshLayer();
+                    MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Multilayer, true);
+                    MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.SoilBoxes.Results, true);
                 }
             }
         }

@@ -243,8 +243,8 @@ namespace A
                 {
                     this.diy.Lines.On3D.Clear();
                 }
-                XW.DetailPanel.PopulateComboTag();
-                XW.DetailPanel.PopulateComboChck();
+                MainWindow.DetailPanel.PopulateComboTag();
+                MainWindow.DetailPanel.PopulateComboChck();
                 BVN.O(this.diy.Lines.On3D, this.diy.OnElements);
             }
             else if (!O)
@@ -271,7 +271,7 @@ namespace A
                 // Any other edit moves the status back to PropertiesSaved, which is below
                 // CableTypesSaved.
                 this.diy.Status.Value = XGSLabStatusEnum.PropertiesSaved;
-                XW.DetailPanel.RefreshDataElements();
+                MainWindow.DetailPanel.RefreshDataElements();
                 this.VN();
             }
             // Status was lowered above unless O was true or the column was HN. So this block runs
@@ -285,7 +285,7 @@ namespace A
                     {
                         if (NN.Column != this.HN)
                         {
-                            XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                            MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                             this.diy.qk = false;
                             this.diy.ql = false;
                             bool flag = this.RN(AN);
@@ -577,9 +577,9 @@ namespace A
                 // old-to-new ID map, so related data can be remapped to the new conductor IDs.
                 O = O.Replace(GDN.O(301), "");
                 new JY(this.diy, null).ImportConnections(O + GDN.O(208708), dictionary);
-                XW.DetailPanel.PopulateComboTag();
-                XW.DetailPanel.PopulateComboChck();
-                XW.Messages.O(global::A.OF.Hours, HFX.CF, ((BL)this.diy).O.O(GDN.O(208741)), true);
+                MainWindow.DetailPanel.PopulateComboTag();
+                MainWindow.DetailPanel.PopulateComboChck();
+                MainWindow.Messages.O(global::A.OF.Hours, HFX.CF, ((BL)this.diy).O.O(GDN.O(208741)), true);
                 this.ekl.RefreshData();
                 this.ekl.LayoutChanged();
             }

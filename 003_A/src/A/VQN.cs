@@ -88,7 +88,7 @@ namespace A
             throw new System.NotSupportedException();
         }
 
-        /// <summary>Rebuilds the zone data for the given zone count once the model is set to multizone (XW.ON).</summary>
+        /// <summary>Rebuilds the zone data for the given zone count once the model is set to multizone (MainWindow.ON).</summary>
         public static void O(IG app, int zonesCount)
         {
             // The rule that builds a multizone model's zone data is in no file.

@@ -14,17 +14,17 @@ namespace A
 
         private IG App => diy;
 
-        private XW MainWindow => diy.MainWindow;
+        private MainWindow MainWindow => diy.MainWindow;
 
         private void HandleException(Exception ex) => RN(ex);
 
         /// <summary>The message helpers WAN's code calls as VL.*.</summary>
         private static class VL
         {
-            /// <summary>Shows an error hint in the main window's message list (XW.Messages), as CD.RN(Exception) does.</summary>
+            /// <summary>Shows an error hint in the main window's message list (MainWindow.Messages), as CD.RN(Exception) does.</summary>
             public static void StsErrorHint(string message)
             {
-                XW.Messages?.O(OF.Error, HFX.ZF, message, false);
+                MainWindow.Messages?.O(OF.Error, HFX.ZF, message, false);
             }
 
             /// <summary>Shows the project's plan (WAN's plan button).</summary>

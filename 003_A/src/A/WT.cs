@@ -3,27 +3,27 @@ using System;
 namespace A
 {
     /// <summary>
-    /// The frequency data window the main window opens from the ribbon (XW.HN), kept open when the
-    /// study is reset (XW.O(typeof(WT))). Its data is in no file; it holds the two operations its
-    /// pair of bar items starts (XGSLab XW.FJ: QN, XW.JJ: GN) and the crn event XW.HN listens to.
+    /// The frequency data window the main window opens from the ribbon (MainWindow.HN), kept open when the
+    /// study is reset (MainWindow.O(typeof(WT))). Its data is in no file; it holds the two operations its
+    /// pair of bar items starts (XGSLab MainWindow.FJ: QN, MainWindow.JJ: GN) and the crn event MainWindow.HN listens to.
     /// </summary>
     public class WT : CD
     {
-        /// <summary>Raised by the window's data operation (XW.HN hands it to the UI thread, XW.UJ); what raises it is in no file.</summary>
+        /// <summary>Raised by the window's data operation (MainWindow.HN hands it to the UI thread, MainWindow.UJ); what raises it is in no file.</summary>
         public event EventHandler crn;
 
         public WT(IG app) : base(app)
         {
         }
 
-        /// <summary>The first bar item's operation (XGSLab XW.FJ).</summary>
+        /// <summary>The first bar item's operation (XGSLab MainWindow.FJ).</summary>
         public void QN()
         {
             // What the frequency data window does is in no file.
             throw new NotSupportedException("WT.QN: the frequency data operation is in no file.");
         }
 
-        /// <summary>The second bar item's operation (XGSLab XW.JJ).</summary>
+        /// <summary>The second bar item's operation (XGSLab MainWindow.JJ).</summary>
         public void GN()
         {
             // What the frequency data window does is in no file.

@@ -7,8 +7,8 @@ namespace A
 {
     /// <summary>
     /// The soil analysis window: the layer model the user chooses (SoilModelLayer), which the main
-    /// window reads when the analysis it sends ends (XW.EN). GN commits the pending choice when
-    /// the main window loses focus (XGSLab XW.DN), as the other data windows do.
+    /// window reads when the analysis it sends ends (MainWindow.EN). GN commits the pending choice when
+    /// the main window loses focus (XGSLab MainWindow.DN), as the other data windows do.
     /// </summary>
     public class XD : CD
     {

@@ -21,7 +21,7 @@ using System.Windows.Forms ;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 
 		/// <summary>

@@ -17,7 +17,7 @@ using ValvoZa.Classes.Support;
 
 namespace A
 {
-  public partial class XW : DevExpress.XtraEditors.XtraForm
+  public partial class MainWindow : DevExpress.XtraEditors.XtraForm
   {
     /// <summary>
     /// Builds the electric-field profile along the line set in the detail panel, then opens it as a
@@ -30,7 +30,7 @@ namespace A
       {
         ProjectUnits projectUnits = (ProjectUnits) Enum.Parse(typeof (ProjectUnits), this.moApp.Settings.FN);
         List<Limits> limits = YB.ksl(this.moApp);
-        PpvLc ppVlc = XW.DetailPanel.PpvLc;
+        PpvLc ppVlc = MainWindow.DetailPanel.PpvLc;
         GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         VolumeVisualization renderobjects = YB.krs(this.moApp);
         WUX segment3dForGira;
@@ -261,7 +261,7 @@ namespace A
               }
               else
               {
-                XW.Messages.O(OF.OF_Error, HFX.OF, ((BL) this.moApp).O.O(GDN.O(37793)), false);
+                MainWindow.Messages.O(OF.OF_Error, HFX.OF, ((BL) this.moApp).O.O(GDN.O(37793)), false);
                 A.VL.NN(((BL) this.moApp).O.O(GDN.O(37793)));
               }
             }
@@ -269,7 +269,7 @@ namespace A
         }
         txt = "Calculate Points: " + string.Format(GDN.O(37978), (object) count, (object) count);
         this.CN(count, count, txt);
-        XW.DetailPanel.RefreshAcTSVFilters(true);
+        MainWindow.DetailPanel.RefreshAcTSVFilters(true);
         // LJ also runs in the finally block, so it runs twice on success; anything placed in LJ
         // must tolerate a repeated call.
         this.LJ();
@@ -301,7 +301,7 @@ namespace A
       bool option2 = false,
       bool option3 = false)
     {
-      XW.GS gs = new XW.GS();
+      MainWindow.GS gs = new MainWindow.GS();
       gs.gwz = this;
       gs.gxa = form;
       if (graphType == EnumerationGraph.BMPG_Scenario3Safevoltus)
@@ -339,7 +339,7 @@ namespace A
       bool flagC = false,
       List<ULX> items = null)
     {
-      XW.OS os = new XW.OS();
+      MainWindow.OS os = new MainWindow.OS();
       os.gxb = this;
       os.gxc = form;
       // This value is compared later by HighlightSelectedFieldGraphs to decide which windows stay

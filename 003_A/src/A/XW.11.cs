@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 
 namespace A
 {
-    public partial class XW : XtraForm
+    public partial class MainWindow : XtraForm
     {
 
 		// Module

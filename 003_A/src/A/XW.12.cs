@@ -11,11 +11,11 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-	public partial class XW : DevExpress.XtraEditors.XtraForm
+	public partial class MainWindow : DevExpress.XtraEditors.XtraForm
 	{
 		private sealed partial class LS
 		{
-			public XW gwk;
+			public MainWindow gwk;
 
 			public bool gwm;
 
@@ -29,7 +29,7 @@ namespace A
 					gwk.LJ();
 					// Each calculation message is forwarded with its own AddOnlyIfNew flag, so
 					// repeated entries may be dropped by the message list.
-					gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => XW.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+					gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 					// These three types set the status directly here, before the switch also
 					// handles them.
 					if (gwk.moApp.Calc.CalcType == CalculationType.CPPUCalc || gwk.moApp.Calc.CalcType == CalculationType.CPCRCalc || gwk.moApp.Calc.CalcType == CalculationType.CPPUCalcResidual)
@@ -38,12 +38,12 @@ namespace A
 					}
 					if (gwk.moApp.Calc.CalcType == CalculationType.TSVLineInduced || gwk.moApp.Calc.CalcType == CalculationType.TSVLinePoints || gwk.moApp.Calc.CalcType == CalculationType.TSVArea || gwk.moApp.Calc.CalcType == CalculationType.TSVLpLp)
 					{
-						XW.DetailPanel?.RefreshInjPointsLcAcTSV(true, true);
+						MainWindow.DetailPanel?.RefreshInjPointsLcAcTSV(true, true);
 					}
 					if (gwk.moApp.Calc.CalcType == CalculationType.DebugAncho || gwk.moApp.Calc.CalcType == CalculationType.DebugProteccion)
 					{
-						XW.DetailPanel?.ActivateGroupBox(StudyBoxes.Debug, true, true);
-						XW.DetailPanel?.ActivateGroupBox(StudyBoxes.Compute, true, true);
+						MainWindow.DetailPanel?.ActivateGroupBox(StudyBoxes.Debug, true, true);
+						MainWindow.DetailPanel?.ActivateGroupBox(StudyBoxes.Compute, true, true);
 					}
 					if (gwk.moApp.Calc.CalcType == CalculationType.DebugAncho)
 					{
@@ -51,38 +51,38 @@ namespace A
 						// The point cloud scale is read only after YSN.O has run on the same app
 						// instance.
 						gwk.moApp.PostPro.AC_Shield.ScalePointCloudView = YSN.kze(gwk.moApp);
-						XW.DetailPanel?.UpdateScalePCloud();
-						XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+						MainWindow.DetailPanel?.UpdateScalePCloud();
+						MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 						// Both debug calculation types clear ON once their panels are activated.
 						gwk.moApp.ON = false;
 					}
 					if (gwk.moApp.Calc.CalcType == CalculationType.DebugProteccion)
 					{
-						XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
+						MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
 						gwk.moApp.ON = false;
 					}
 					// Boxes are made editable again only after every group box above is activated.
-					XW.DetailPanel?.ReadOnlyAllBoxes(false);
+					MainWindow.DetailPanel?.ReadOnlyAllBoxes(false);
 				}
 				// Runs whether or not the scheduler is on; cases that must not touch the GUI under
 				// the scheduler check Scheduler.On themselves.
 				switch (gwk.moApp.Calc.CalcType)
 				{
 				case CalculationType.CPPUCalc:
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 					gwk.O(PanelPages.Results);
 					gwk.O(XGSLabStatusEnum.WithResults);
 					break;
 				case CalculationType.CPCRCalc:
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.HarmImpedance, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 					gwk.O(PanelPages.Results);
 					gwk.O(XGSLabStatusEnum.WithResults);
 					break;
@@ -98,14 +98,14 @@ namespace A
 					{
 						gwk.SavePostProcessingResults(EnumPPRes.Conducted, false, true, false, false);
 					}
-					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					if (MainWindow.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
-						XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
+						MainWindow.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
 						if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
 						{
 							gwk.AN(EnumPPRes.Conducted, false, false);
 						}
-						XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
+						MainWindow.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
 					}
 					break;
 				case CalculationType.TSVLinePoints:
@@ -120,14 +120,14 @@ namespace A
 					}
 					// As in the TSVLineInduced case, the panel is updated only when it exists and
 					// the scheduler is off.
-					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					if (MainWindow.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
-						XW.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
+						MainWindow.DetailPanel.ActivateGroupBox(LineBoxesTSV.Results, true);
 						if (gwk.moApp.Module != XGSLabModule.AEDTool && !gwk.kuo(RegionCalcForm.TSV))
 						{
 							gwk.AN(EnumPPRes.Conducted, false, false);
 						}
-						XW.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
+						MainWindow.DetailPanel?.RefreshBinds(PanelPages.LineTSV);
 					}
 					break;
 				case CalculationType.TSVArea:
@@ -182,17 +182,17 @@ namespace A
 					{
 						gwk.SavePostProcessingResults(EnumPPRes.Radiated, false, true, false, false);
 					}
-					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					if (MainWindow.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
-						XW.DetailPanel.ActivateGroupBox(LineBoxesM.Results, true);
+						MainWindow.DetailPanel.ActivateGroupBox(LineBoxesM.Results, true);
 						if (gwk.moApp.Module != XGSLabModule.AEDTool)
 						{
 							if (!gwk.kuo(RegionCalcForm.Microshock))
 							{
 								gwk.AN(EnumPPRes.Radiated, false, false);
 							}
-							XW.DetailPanel?.ActivateGroupBox(LineBoxesM.Results, true);
-							XW.DetailPanel?.RefreshBinds(PanelPages.LineMF);
+							MainWindow.DetailPanel?.ActivateGroupBox(LineBoxesM.Results, true);
+							MainWindow.DetailPanel?.RefreshBinds(PanelPages.LineMF);
 						}
 					}
 					break;
@@ -220,9 +220,9 @@ namespace A
 					{
 						gwk.SavePostProcessingResults(EnumPPRes.EF, false, true, false, false);
 					}
-					if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+					if (MainWindow.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 					{
-						XW.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
+						MainWindow.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
 						if (gwk.moApp.Module != XGSLabModule.AEDTool)
 						{
 							if (!gwk.kuo(RegionCalcForm.ELF))
@@ -231,10 +231,10 @@ namespace A
 							}
 							// This repeats the outer null and scheduler check; both still hold at
 							// this point.
-							if (XW.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
+							if (MainWindow.DetailPanel != null && !gwk.moApp.Properties.Scheduler.On)
 							{
-								XW.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
-								XW.DetailPanel.RefreshBinds(PanelPages.LineEF);
+								MainWindow.DetailPanel.ActivateGroupBox(LineBoxesE.Results, true);
+								MainWindow.DetailPanel.RefreshBinds(PanelPages.LineEF);
 							}
 						}
 					}
@@ -242,25 +242,25 @@ namespace A
 				// Unlike CPPUCalc, no HarmImpedance box is activated and the status is left to the
 				// earlier block.
 				case CalculationType.CPPUCalcResidual:
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Scale, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Distributions, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.NetsSol, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 					gwk.O(PanelPages.Results);
 					break;
 				case CalculationType.DebugAncho:
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield, true);
 					gwk.O(PanelPages.Results);
 					gwk.SavePostProcessingResults(EnumPPRes.DebugAnchor, true, true, false, false);
 					break;
 				case CalculationType.DebugProteccion:
-					XW.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(DBoxes.Shield_A, true);
 					gwk.O(PanelPages.Results);
 					gwk.moApp.Status.Value = XGSLabStatusEnum.WithResults;
 					gwk.SavePostProcessingResults(EnumPPRes.DebugShield, true, true, false, false);
 					break;
 				case CalculationType.CTAMDCalc:
-					XW.DetailPanel?.ActivateGroupBox(EMForcesBoxes.Results, true);
+					MainWindow.DetailPanel?.ActivateGroupBox(EMForcesBoxes.Results, true);
 					break;
 				default:
 					break;
@@ -277,7 +277,7 @@ namespace A
 				{
 					gwk.EN(gwm);
 				}
-				gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => XW.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+				gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 				gwk.LJ();
 			}
 		}
@@ -307,14 +307,14 @@ namespace A
 						// Every gwn item is passed to the app before it is posted as an extended
 						// message.
 						ApplicationHost.App.O(item, false);
-						XW.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
+						MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
 					}
 				}
 				if (AN != null)
 				{
 					foreach (string item2 in AN)
 					{
-						XW.Messages.O(OF.Warning, GDN.O(324660), item2, true);
+						MainWindow.Messages.O(OF.Warning, GDN.O(324660), item2, true);
 					}
 				}
 				if (NN == null)
@@ -323,7 +323,7 @@ namespace A
 				}
 				foreach (string item3 in NN)
 				{
-					XW.Messages.O(OF.MessageExt, GDN.O(324660), item3, true);
+					MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item3, true);
 				}
 			}
 		}
@@ -340,14 +340,14 @@ namespace A
 			{
 				foreach (string item in gwo.gjf)
 				{
-					XW.Messages.O(OF.Warning, GDN.O(324660), item, true);
+					MainWindow.Messages.O(OF.Warning, GDN.O(324660), item, true);
 				}
 			}
 		}
 
 		private sealed class RS
 		{
-			public XW gwp;
+			public MainWindow gwp;
 
 			public System.ComponentModel.ProgressChangedEventArgs gwq;
 
@@ -391,16 +391,16 @@ namespace A
 
 			internal void O()
 			{
-				if (XW.Messages != null)
+				if (MainWindow.Messages != null)
 				{
-					XW.Messages.O(gwr.Type, gwr.Code, gwr.Message, gwr.AddOnlyIfNew);
+					MainWindow.Messages.O(gwr.Type, gwr.Code, gwr.Message, gwr.AddOnlyIfNew);
 				}
 			}
 		}
 
 		private sealed class IS
 		{
-			public XW gws;
+			public MainWindow gws;
 
 			public string gwt;
 
@@ -471,7 +471,7 @@ namespace A
 
 		private sealed class GS
 		{
-			public XW gwz;
+			public MainWindow gwz;
 
 			public LT gxa;
 
@@ -483,7 +483,7 @@ namespace A
 
 		private sealed class OS
 		{
-			public XW gxb;
+			public MainWindow gxb;
 
 			public ZAN gxc;
 
@@ -505,7 +505,7 @@ namespace A
 
 		private sealed class SS
 		{
-			public XW gxe;
+			public MainWindow gxe;
 
 			public ElementEx gxf;
 
@@ -527,7 +527,7 @@ namespace A
 
 		private sealed class WS
 		{
-			public XW gxg;
+			public MainWindow gxg;
 
 			public List<int> gxh;
 
@@ -618,7 +618,7 @@ namespace A
 		{
 			public HTN gxp;
 
-			public XW gxq;
+			public MainWindow gxq;
 
 			public string gxr;
 
@@ -697,7 +697,7 @@ namespace A
 
 		private sealed class AS
 		{
-			public XW gwc;
+			public MainWindow gwc;
 
 			public int gwd;
 
@@ -749,7 +749,7 @@ namespace A
 		public bool ComprobarVersion()
 		{
 			// What the check does (its name: "check version") is in no file.
-			throw new NotSupportedException("XW.ComprobarVersion: the check after a CAD import is in no file.");
+			throw new NotSupportedException("MainWindow.ComprobarVersion: the check after a CAD import is in no file.");
 		}
 	}
 }

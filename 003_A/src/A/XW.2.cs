@@ -22,7 +22,7 @@ using VeldaVik;
 namespace A {
 
 
-public partial class XW : XtraForm {
+public partial class MainWindow : XtraForm {
 
 
 
@@ -214,7 +214,7 @@ public partial class XW : XtraForm {
             }
             moApp.Storage.FN(false, true);
             // The licence's two element counts (ItemDim_ and ItemDim_DM below 0, as XGSLab's
-            // XW.Calculate counts them) are compared against the licence limit separately, so
+            // MainWindow.Calculate counts them) are compared against the licence limit separately, so
             // either one alone exceeding it triggers the warning.
             if (moApp.OnElements.Where((ElementEx x) => x.ItemDim_ < 0).ToList().Count > moApp.PrLic.SizeLimit
                 || moApp.OnElements.Where((ElementEx x) => x.ItemDim_DM < 0).ToList().Count > moApp.PrLic.SizeLimit)

@@ -6,7 +6,7 @@ using XGSLabGlobals.Enums;
 using Linq = System.Linq.Enumerable;
 
 namespace A {
-    public partial class XW : DevExpress.XtraEditors.XtraForm {
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm {
 
         /// <summary>
         /// Computes current, voltage or electromotive force at each span boundary of one line,

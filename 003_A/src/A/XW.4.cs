@@ -21,7 +21,7 @@ using XGSLab.Properties;
 
 namespace A;
 
-public partial class XW : XtraForm
+public partial class MainWindow : XtraForm
 {
     /// <summary>The results bar editor ResultsEditItem hands out; the designer part that would place it is in no file.</summary>
     private readonly BarEditItem ius = new BarEditItem();
@@ -338,20 +338,20 @@ public partial class XW : XtraForm
     public List<string> O(AcPicVariable acPic)
     {
         // The AC area runs are only in XW.Procedures.cs (POL/POF/POFF_CheckAndCalc), another version's code that stays out.
-        throw new NotSupportedException("XW.O(AcPicVariable): the AC area run is in no built file.");
+        throw new NotSupportedException("MainWindow.O(AcPicVariable): the AC area run is in no built file.");
     }
 
     /// <summary>The AC area post-process run of the vector results (XW.4, XW.6); true when it ran.</summary>
     private bool kus(AcPicVariable acPic)
     {
         // See O(AcPicVariable): the run is only in another version's code.
-        throw new NotSupportedException("XW.kus(AcPicVariable): the AC area run is in no built file.");
+        throw new NotSupportedException("MainWindow.kus(AcPicVariable): the AC area run is in no built file.");
     }
 
     /// <summary>The AC area post-process run of the coil groups (XW.4, XW.6); true when it ran.</summary>
     public bool AN(AcPicVariable acPic)
     {
         // See O(AcPicVariable): the run is only in another version's code.
-        throw new NotSupportedException("XW.AN(AcPicVariable): the AC area run is in no built file.");
+        throw new NotSupportedException("MainWindow.AN(AcPicVariable): the AC area run is in no built file.");
     }
 }

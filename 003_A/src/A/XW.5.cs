@@ -16,7 +16,7 @@ using Properties = XGSLab.Properties;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
 
         /// <summary>

@@ -15,7 +15,7 @@ using VeldaVik;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 		/// <summary>
 		/// Dispatches one menu command key to its handler; an unmatched key is logged and, whatever
@@ -24,7 +24,7 @@ namespace A
 		/// </summary>
 		public void NN(string O)
 		{
-			XW.AS state = new XW.AS();
+			MainWindow.AS state = new MainWindow.AS();
 			state.gwc = this;
 			try
 			{
@@ -166,7 +166,7 @@ namespace A
 					}
 					else
 					{
-						XW mainWindow = this.moApp.MainWindow;
+						MainWindow mainWindow = this.moApp.MainWindow;
 						mainWindow.moApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					// An open debug list is closed before the network view is rebuilt.
@@ -984,7 +984,7 @@ namespace A
 						{
 							// A fresh closure object per name keeps each predicate bound to its
 							// own name, unlike the shared state object in the branch above.
-							XW.NS match = new XW.NS();
+							MainWindow.NS match = new MainWindow.NS();
 							match.gwf = name;
 							selected.Add(cells.SingleOrDefault(new Func<NetsCell, bool>(match.O)));
 						}

@@ -23,10 +23,10 @@ using Complex = System.Numerics.Complex;
 namespace A
 {
     /// <summary>
-    /// Class XW
+    /// Class MainWindow
     /// </summary>
     /// Inherits from DevExpress.XtraEditors.XtraForm
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         #region Properties
 
@@ -649,7 +649,7 @@ namespace A
                         {
                             // A new scope per foot holds the current element for the footScope.O
                             // predicate, used in the result filters below.
-                            XW.XS footScope = new XW.XS();
+                            MainWindow.XS footScope = new MainWindow.XS();
                             footScope.gwg = enumerator.Current;
                             Elements el = YB.O(footScope.gwg);
                             currentElements.Clear();

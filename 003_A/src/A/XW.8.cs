@@ -10,7 +10,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
 
         /// <summary>

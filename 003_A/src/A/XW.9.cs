@@ -15,7 +15,7 @@ using VeldaVik;
 
 namespace A
 {
-	public partial class XW : DevExpress.XtraEditors.XtraForm
+	public partial class MainWindow : DevExpress.XtraEditors.XtraForm
 	{
         public BarEditItem DisciplineResistance { get; }
 

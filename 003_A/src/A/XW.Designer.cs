@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-    partial class XW
+    partial class MainWindow
     {
         ///<summary>XG- This method is required for Windows Forms designer support</summary>
         void CJ()
@@ -17,7 +17,7 @@ namespace A
             /*XG- DATI*/
 
             this.abp = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(XW));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindow));
             this.abq = new System.Windows.Forms.ContextMenuStrip(this.abp);
             this.abr = new System.Windows.Forms.ToolTip(this.abp);
             this.abx = new DevExpress.XtraEditors.LabelControl();
@@ -2413,7 +2413,7 @@ namespace A
         this.EL.Name = GDN.O(60512);
 
             // 
-            // XW
+            // MainWindow
             // 
             this.Appearance.Options.UseFont = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;

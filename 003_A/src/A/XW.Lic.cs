@@ -1,6 +1,6 @@
 namespace A
 {
-	public partial class XW
+	public partial class MainWindow
 	{
 		/// <summary>
 		/// Checks the trial licence again (IG.TOLic) against the current licence; XW.9's add-on

@@ -3,7 +3,7 @@ using XGSLab.Controls;
 namespace A
 {
     // Members of the main window that the project panel calls (panel5).
-    public partial class XW
+    public partial class MainWindow
     {
         /// <summary>
         /// Holds the main window in its wait state while the project panel runs a long command
@@ -70,7 +70,7 @@ namespace A
             // The callers pass the session's stored line records, which no file sets; what a stored
             // record would change in the view is in no file.
             if (stored != null)
-                throw new System.NotSupportedException("XW.UpdatePPVResultsLC: redrawing a line view from a stored record is in no file.");
+                throw new System.NotSupportedException("MainWindow.UpdatePPVResultsLC: redrawing a line view from a stored record is in no file.");
             AN(kind, pinned, true);
         }
 
@@ -81,14 +81,14 @@ namespace A
         public void EnableEditorAndZoomToFitCAD()
         {
             // The CAD editor of the main window is in no file.
-            throw new System.NotSupportedException("XW.EnableEditorAndZoomToFitCAD: the main window's CAD editor is in no file.");
+            throw new System.NotSupportedException("MainWindow.EnableEditorAndZoomToFitCAD: the main window's CAD editor is in no file.");
         }
 
         /// <summary>Selects the entities and activates the CAD editor (the project panel's zoom button).</summary>
         public void SelectEntitiesAndActivateEditor()
         {
             // The CAD editor of the main window is in no file.
-            throw new System.NotSupportedException("XW.SelectEntitiesAndActivateEditor: the main window's CAD editor is in no file.");
+            throw new System.NotSupportedException("MainWindow.SelectEntitiesAndActivateEditor: the main window's CAD editor is in no file.");
         }
 
         /// <summary>The start page's Open: with no path, the project file dialog (OpenProjectFile).</summary>
@@ -100,7 +100,7 @@ namespace A
                 return;
             }
             // Opening a given path with these flags is called by no file.
-            throw new System.NotSupportedException("XW.JN(path, ...): opening a given path from the start page is in no file.");
+            throw new System.NotSupportedException("MainWindow.JN(path, ...): opening a given path from the start page is in no file.");
         }
     }
 }

@@ -23,7 +23,7 @@ using DevExpress.XtraEditors;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 
         #region Public Methods

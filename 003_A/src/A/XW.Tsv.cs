@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace A
 {
-    public partial class XW
+    public partial class MainWindow
     {
         // epn6:
         /// <summary>
@@ -13,7 +13,7 @@ namespace A
         /// </summary>
         public static List<DUX> kug(IG app)
         {
-            throw new NotSupportedException("XW.kug: the zones' touch and step factor rule is in no file");
+            throw new NotSupportedException("MainWindow.kug: the zones' touch and step factor rule is in no file");
         }
     }
 }

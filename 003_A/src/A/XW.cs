@@ -15,7 +15,7 @@ using XGSLabStatusEnum = XGSLabGlobals.Enums.XGSLabStatusEnum;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Handles a project status change: refreshes ribbon and panel state, clears per-project

@@ -13,7 +13,7 @@ using PRIROBEXLibrary;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         private IG application;
         private static QJ messages;
@@ -276,7 +276,7 @@ namespace A
         private DevExpress.XtraBars.BarButtonItem PL;
         private DevExpress.XtraBars.BarButtonItem GL;
 
-        public XW(string projectFile)
+        public MainWindow(string projectFile)
         {
 
             // The dictionary is created before CJ runs, so handlers wired during initialisation
@@ -330,11 +330,11 @@ namespace A
         {
             get
             {
-                return XW.messages;
+                return MainWindow.messages;
             }
             set
             {
-                XW.messages = value;
+                MainWindow.messages = value;
             }
         }
 
@@ -345,11 +345,11 @@ namespace A
         {
             get
             {
-                return XW.detailPanel;
+                return MainWindow.detailPanel;
             }
             set
             {
-                XW.detailPanel = value;
+                MainWindow.detailPanel = value;
             }
         }
 

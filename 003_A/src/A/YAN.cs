@@ -5,9 +5,9 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>
-    /// The preferences dialog (XW._openStudy): the language and the unit system the user enters,
+    /// The preferences dialog (MainWindow._openStudy): the language and the unit system the user enters,
     /// stored in the settings on accept; RN is raised then, and the main window applies them
-    /// (XW.XW_OnAccept reads Settings.Language and Settings.FN).
+    /// (MainWindow.XW_OnAccept reads Settings.Language and Settings.FN).
     /// </summary>
     public class YAN : XtraForm
     {

@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>
-    /// The limits window the main window opens when a standard is chosen (XW.AN(Standard)) and
+    /// The limits window the main window opens when a standard is chosen (MainWindow.AN(Standard)) and
     /// the project panel closes when its reference combo is left. Its content is in no file.
     /// </summary>
     public class YD : CD

@@ -19,7 +19,7 @@ using PRIROBEXLibrary.Classes;
 using G = ValvoZa.EntityHelpers;
 #endregion
 // vnn6: the main window and its message kinds under the other naming's names
-using Shell = A.XW;
+using Shell = A.MainWindow;
 using MessageType = A.OF;
 using DevExpress.XtraGrid.Views.BandedGrid;
 

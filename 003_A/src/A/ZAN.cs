@@ -713,32 +713,32 @@ namespace A
 		{
 			if (this.graph.fsb == EnumerationGraph.LineProfileLine || this.graph.fsb == EnumerationGraph.LineProfileLineEmagn || this.graph.fsb == EnumerationGraph.LineProfileLineBetween || this.graph.fsb == EnumerationGraph.LineProfileLineMonit)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.LineTSV);
+				MainWindow.DetailPanel.ShowPage(PanelPages.LineTSV);
 				return;
 			}
 			if (this.graph.fsb == EnumerationGraph.MFLineProfile || this.graph.fsb == EnumerationGraph.MFLineProfileEmagn || this.graph.fsb == EnumerationGraph.MFLineProfileBetween || this.graph.fsb == EnumerationGraph.MFLineProfileMonit)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.LineMF);
+				MainWindow.DetailPanel.ShowPage(PanelPages.LineMF);
 				return;
 			}
 			if (this.graph.fsb == EnumerationGraph.EFLineProfile || this.graph.fsb == EnumerationGraph.EFLineProfileEmagn || this.graph.fsb == EnumerationGraph.EFLineProfileBetween || this.graph.fsb == EnumerationGraph.EFLineProfileMonit)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.LineEF);
+				MainWindow.DetailPanel.ShowPage(PanelPages.LineEF);
 				return;
 			}
 			if (this.graph.fsb == EnumerationGraph.Soil)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.Soil);
+				MainWindow.DetailPanel.ShowPage(PanelPages.Soil);
 				return;
 			}
 			if (this.graph.fsb == EnumerationGraph.TSVLine || this.graph.fsb == EnumerationGraph.TSVMagSurfGraph || this.graph.fsb == EnumerationGraph.MMGLine || this.graph.fsb == EnumerationGraph.MMGMagnSurfGraph || this.graph.fsb == EnumerationGraph.MFLineXComp || this.graph.fsb == EnumerationGraph.EFLine || this.graph.fsb == EnumerationGraph.EFLineXComp || this.graph.fsb == EnumerationGraph.MMGCurLine || this.graph.fsb == EnumerationGraph.MMGMgnCurLine || this.graph.fsb == EnumerationGraph.OPPLine || this.graph.fsb == EnumerationGraph.OPPMagnSurfGraph || this.graph.fsb == EnumerationGraph.MMGForcesLine || this.graph.fsb == EnumerationGraph.MMGForcesMagnSurfGraph || this.graph.fsb == EnumerationGraph.TSVTransGraph || this.graph.fsb == EnumerationGraph.TSVTransmissionGraph || this.graph.fsb == EnumerationGraph.TSVMagCurrLineGraph)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.Results);
+				MainWindow.DetailPanel.ShowPage(PanelPages.Results);
 				return;
 			}
 			if (this.graph.fsb == EnumerationGraph.MMGVibrationsLine || this.graph.fsb == EnumerationGraph.MMGVibrationsForceParallel || this.graph.fsb == EnumerationGraph.MMGVibrationsForcePerpendicular || this.graph.fsb == EnumerationGraph.MMGVibrationsElectricField)
 			{
-				XW.DetailPanel.ShowPage(PanelPages.EMagnForce);
+				MainWindow.DetailPanel.ShowPage(PanelPages.EMagnForce);
 			}
 		}
 		 
@@ -1907,7 +1907,7 @@ namespace A
 		/// </summary>
 		public void DrawTsvFrame(int frame)
 		{
-			List<DUX> junctions = XW.kug(this.diy);
+			List<DUX> junctions = MainWindow.kug(this.diy);
 			if (this.diy.oy.Count<TD_LC_TSV>() == 0)
 			{
 				this.StopAnimation();
@@ -2482,7 +2482,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// Shows a chart drawn outside the window (XW's ShowGraph hands over the graph and legend
+		/// Shows a chart drawn outside the window (MainWindow's ShowGraph hands over the graph and legend
 		/// bitmaps, the value and the owner), as LT.RN does for its charts: the graph keeps the
 		/// bitmaps (frr the chart, frs its legend, as SaveImageWithLegend reads them; frt the image
 		/// shown), the picture boxes show them and the value goes to the status text.
@@ -2503,7 +2503,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// Starts the time animation of the EF line graph (XW.RefreshEFieldGraph: a non-zero value
+		/// Starts the time animation of the EF line graph (MainWindow.RefreshEFieldGraph: a non-zero value
 		/// shows BMPG_TEF over the time-domain EF lines pa and calls QN(value)): StartEfAnimation,
 		/// the animation that steps through pa.
 		/// </summary>

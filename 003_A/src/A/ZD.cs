@@ -3,7 +3,7 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The time-domain window the main window opens for a time-domain kind (XW.O(TDType)) and
+    /// The time-domain window the main window opens for a time-domain kind (MainWindow.O(TDType)) and
     /// closes before a calculation (XW.9). Its content is in no file; it keeps the kind it was
     /// opened for.
     /// </summary>

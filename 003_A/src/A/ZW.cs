@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace A
 {
     /// <summary>
-    /// The settings window (XW.XX): the program's settings (IG.Settings) in a property grid,
+    /// The settings window (MainWindow.XX): the program's settings (IG.Settings) in a property grid,
     /// saved when the window closes.
     /// </summary>
     public class ZW : CD

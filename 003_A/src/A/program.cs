@@ -44,7 +44,7 @@ namespace A
         /// </summary>
         public static void Run(String fileName)
         {
-            App.MainWindow = new XW(fileName);
+            App.MainWindow = new MainWindow(fileName);
             Application.Run(App.MainWindow);
 
         }
@@ -73,7 +73,7 @@ namespace A
 
         private static void OnDoWork(Object sender, DoWorkEventArgs e)
         {
-            XW.O(App);
+            MainWindow.O(App);
             string sText = App.MainWindow.Text;
             bool found = VL.O(VL.O(IntPtr.Zero, sText));
         }

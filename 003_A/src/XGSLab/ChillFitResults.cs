@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// The results of one part of the calculation (XW.AddPartResults stores one per part name):
+    /// The results of one part of the calculation (MainWindow.AddPartResults stores one per part name):
     /// the largest and smallest touch, step and tensile values, the A and B values with their
     /// uncertainties, and the largest and smallest Z, in the order the constructor takes them.
     /// </summary>

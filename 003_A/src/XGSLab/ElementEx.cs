@@ -43,7 +43,7 @@ namespace XGSLab
 
         // lic:
         /// <summary>
-        /// The licence's element counts (XW.9's calculation starts, XGSLab XW.Calculate) count the
+        /// The licence's element counts (XW.9's calculation starts, XGSLab MainWindow.Calculate) count the
         /// elements with aok false, ItemDim_ below 0 and ItemDim_DM below 0 against AQX.SizeLimit.
         /// Which elements the licence exempts is in no file; as the calculation commands' own check
         /// (ZJX, XW.6) counts every element, nothing marks an element exempt: aok starts false and

@@ -22,8 +22,8 @@ namespace A
     /// <summary>
     /// Main form for this application
     /// </summary>
-    // Part of the main window XW (it reads XW's dock manager ajr, moApp, DocumentsHelper, DetailPanel).
-    public partial class XW : XtraForm
+    // Part of the main window MainWindow (it reads MainWindow's dock manager ajr, moApp, DocumentsHelper, DetailPanel).
+    public partial class MainWindow : XtraForm
     {
         /// <summary>
         /// Exposes the bar editor that drives the common-fit resize of the linear graph, so other

@@ -62,14 +62,14 @@ public class ImportExport
     // rest7:
     /// <summary>
     /// The message window under the name this class's code uses: a warning goes to the main
-    /// window's messages (XW.Messages.O) with the warning caption, as QJN reports its warnings; the
+    /// window's messages (MainWindow.Messages.O) with the warning caption, as QJN reports its warnings; the
     /// last flag is the messages' CloseItAfter.
     /// </summary>
     private static class Notifier
     {
         public static class Messages
         {
-            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => XW.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
+            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => MainWindow.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
         }
     }
 

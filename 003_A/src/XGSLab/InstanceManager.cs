@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// The program's instance registration (IG.InstanceManager): the main window's closing
-    /// (XGSLab XW.AN on FormClosed) calls O.
+    /// (XGSLab MainWindow.AN on FormClosed) calls O.
     /// </summary>
     public class InstanceManager
     {

@@ -14,8 +14,8 @@ using CellIO = XGSLab.Classes.NETSResItem;
 
 namespace A
 {
-    // Part of the main window XW: its handlers of the statistics windows (A/XW.2 hooks UN and O), under XW's names.
-    public partial class XW : XtraForm
+    // Part of the main window MainWindow: its handlers of the statistics windows (A/XW.2 hooks UN and O), under MainWindow's names.
+    public partial class MainWindow : XtraForm
     {
         // EditItem is declared once, in A/XW.10.cs.
 
@@ -58,7 +58,7 @@ namespace A
         }
 
         /// <summary>
-        /// The profile results view of the other naming: XW.AN(EnumPPRes, bool, bool) prepares the
+        /// The profile results view of the other naming: MainWindow.AN(EnumPPRes, bool, bool) prepares the
         /// line-calculation view for the result kind and opens its legend region.
         /// </summary>
         private void ShowProfileResults(EnumPPRes kind, bool pinned, bool keepLine) => AN(kind, pinned, keepLine);

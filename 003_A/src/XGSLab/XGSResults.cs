@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// The results of the last calculation kept on the application (IG.XGSResult): the parts'
-    /// results by part name (XW.AddPartResults keeps the first one stored for a name).
+    /// results by part name (MainWindow.AddPartResults keeps the first one stored for a name).
     /// </summary>
     public class XGSResults
     {
@@ -22,7 +22,7 @@ namespace A
 
     /// <summary>
     /// One part's results as a calculation hands them to the main window (LTN.Parts, read by
-    /// XW.AddPartResults): the part's name and the sixteen values ChillFitResults keeps.
+    /// MainWindow.AddPartResults): the part's name and the sixteen values ChillFitResults keeps.
     /// </summary>
     public class PartResult
     {

@@ -14,7 +14,7 @@ using ValvoZa.Classes.Graphic;
 
 namespace A
 {
-    public partial class XW : XtraForm
+    public partial class MainWindow : XtraForm
     {
         public BarEditItem StatusEditItem { get; }
 

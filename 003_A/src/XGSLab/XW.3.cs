@@ -28,7 +28,7 @@ using A;
 
 namespace A
 {
-    public partial class XW : XtraForm
+    public partial class MainWindow : XtraForm
     {
         public BarEditItem BackGround { get; }
 

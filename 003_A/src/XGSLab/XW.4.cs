@@ -16,7 +16,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 		#region Prog Menu
 		public void LoadPostProcessingResults(EnumPPRes resultType, bool farField)
@@ -78,7 +78,7 @@ namespace A
 					{
 						// Handler messages are forwarded before the success check, so warnings
 						// appear even when loading fails.
-						projectHandler.Messages.ForEach(new Action<VE>(XW.Messages.NN));
+						projectHandler.Messages.ForEach(new Action<VE>(MainWindow.Messages.NN));
 					}
 					if (loaded)
 					{
@@ -86,18 +86,18 @@ namespace A
 						{
 							string str = ((BL)moApp).O.O(GDN.O(35205));
 
-							XW.Messages.O(VE.O(str, HFX.CF));
+							MainWindow.Messages.O(VE.O(str, HFX.CF));
 						}
 						else
 						{
-							XW.Messages.O(VE.O(((BL)moApp).O.O(GDN.O(33622)), HFX.CF));
+							MainWindow.Messages.O(VE.O(((BL)moApp).O.O(GDN.O(33622)), HFX.CF));
 						}
 					}
 					else
 					{
 						if (!string.IsNullOrEmpty(message))
 						{
-							XW.Messages.O(VE.NN(message, HFX.OF));
+							MainWindow.Messages.O(VE.NN(message, HFX.OF));
 						}
 					}
 					if (loaded)
@@ -184,7 +184,7 @@ namespace A
 					}
 				}
 				string caption = ((BL)moApp).O.O(GDN.O(60878)) ?? "";
-				XW.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
+				MainWindow.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
 				PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 				{
 					FormatType = FileFormat.JSON
@@ -193,7 +193,7 @@ namespace A
 				// where to write. Saving always uses JSON, whatever format was loaded.
 				projectHandler.ExportResults(farField, resultType, option, path);
 				string text = caption + GDN.O(3360) + ((BL)moApp).O.O(GDN.O(60901));
-				XW.Messages.O(OF.O, HFX.PF, text, true);
+				MainWindow.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)
 				{
 					A.VL.EN(moApp.Project.WorkingFolder);

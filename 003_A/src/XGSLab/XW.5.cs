@@ -6,7 +6,7 @@ using BasePanelEx = XGSLab.Controls.BasePanelEx;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         #region Properties
 

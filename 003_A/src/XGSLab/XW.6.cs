@@ -9,7 +9,7 @@ namespace A
 {
     // xwx5: members the main window's XGSLab half (XW.cs, XW.XR.cs) calls and that no file holds,
     // written from their callers and names.
-    public partial class XW
+    public partial class MainWindow
     {
         /// <summary>
         /// The report a calculation's worker hands to ReportProgress (OnCalculationProgressChanged
@@ -273,7 +273,7 @@ namespace A
             DetailPanel?.RefreshSoilEffectiveValues();
         }
 
-        // HomeForm (the other naming's home window, joined to XW).
+        // HomeForm (the other naming's home window, joined to MainWindow).
 
         /// <summary>The bar editor of the linear graph's common-fit resize (GraphLinearGridCommonFit).</summary>
         private readonly BarEditItem groupResizeLinearCommon = new BarEditItem();
@@ -284,7 +284,7 @@ namespace A
             internal static void ShowError(Exception ex) => A.VL.NN(ex.Message);
         }
 
-        /// <summary>Shows a graph (with a view, bringing it forward): XW.O(graph, view, activate).</summary>
+        /// <summary>Shows a graph (with a view, bringing it forward): MainWindow.O(graph, view, activate).</summary>
         private void ShowGraph(EnumerationGraph graph, XglCadLibrary.XglCustomView view, bool activate) => O(graph, view, activate);
 
         /// <summary>Shows the graph a home-page button stands for (named by the button).</summary>

@@ -4,7 +4,7 @@ namespace A
 {
     // xw6: the message console of another naming that the XGSLab half's OnMessageEx calls (XYh, v31,
     // ConstantsArchives), joined to this version's plain windows and named texts in the fewest lines.
-    public partial class XW
+    public partial class MainWindow
     {
         /// <summary>The message windows of a project (OnMessageEx's ForError and Block messages).</summary>
         private static class XYh

@@ -13,7 +13,7 @@ using System.IO;
 
 namespace A
 {
-    public partial class XW
+    public partial class MainWindow
     {
         // The ribbon's lookups of its named texts (FormsTexts, PrjTexts, MessageText: XWTexts.cs)
         // are this program's translator under other names.

@@ -17,7 +17,7 @@ using PRIROBEXLibrary.Enums;
 
 namespace A
 {
-    public partial class XW : XtraForm
+    public partial class MainWindow : XtraForm
     {
         /// <summary>
         /// Editor item on the ribbon bar, exposed read-only; its meaning is not evident from this
@@ -735,7 +735,7 @@ namespace A
         private void CX(object sender, ItemClickEventArgs e)
         {
             // The first commit calls XFI(typeof(ChillDebugInfo)): the debug information step is in no file.
-            throw new NotSupportedException("XW.XFI(ChillDebugInfo): the debug information step is in no file.");
+            throw new NotSupportedException("MainWindow.XFI(ChillDebugInfo): the debug information step is in no file.");
         }
 
         private void UX(object sender, ItemClickEventArgs e)

@@ -33,7 +33,7 @@ namespace A
 
         /// <summary>
         /// The working window while it is shown (FF.MyForm in XW.12 and XW.XR: FF is this class's
-        /// name there, which XW's method FF() hides), null otherwise.
+        /// name there, which MainWindow's method FF() hides), null otherwise.
         /// </summary>
         public static XWMF MyForm { get; private set; }
 

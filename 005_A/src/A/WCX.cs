@@ -5,7 +5,7 @@ using VeldaVik;
 namespace A
 {
 	/// <summary>
-	/// The licence server's start files, as the licence form (PJX) and the start check (XW.kuj)
+	/// The licence server's start files, as the licence form (PJX) and the start check (MainWindow.kuj)
 	/// use them: O(licence, out message) checks the files of the licence, O(licence) tells whether
 	/// they are current, AN(licence, out message) whether the server's list changed, O(port, key)
 	/// downloads them, O(status) brings them up to date, O(code) applies a code the user entered,

@@ -187,7 +187,7 @@ namespace XGSLab.Calculator
     /// </summary>
     public List<XGSLabData.db.GPRItems> GprsLcSubset { get; set; }
 
-    /// <summary>The LC subset under the name XW clears it by (next to GprsAcSubset).</summary>
+    /// <summary>The LC subset under the name MainWindow clears it by (next to GprsAcSubset).</summary>
     public List<XGSLabData.db.GPRItems> AN
     {
       get { return GprsLcSubset; }

@@ -85,26 +85,26 @@ namespace XGSLab.Controls
             /// <summary>Lists an error; with onlyIfNew an equal entry already listed is not added again.</summary>
             public void Show(MessageType type, string code, string text, bool onlyIfNew)
             {
-                A.XW.Messages?.O(A.OF.Error, code, text, onlyIfNew);
+                A.MainWindow.Messages?.O(A.OF.Error, code, text, onlyIfNew);
             }
 
             // imp1:
-            /// <summary>Lists an entry of the given kind (XW.Messages.O) under the name the CAD import window uses.</summary>
+            /// <summary>Lists an entry of the given kind (MainWindow.Messages.O) under the name the CAD import window uses.</summary>
             public void AddMessage(A.OF type, string code, string text, bool onlyIfNew)
             {
-                A.XW.Messages?.O(type, code, text, onlyIfNew);
+                A.MainWindow.Messages?.O(type, code, text, onlyIfNew);
             }
 
-            /// <summary>Lists a built entry (its kind, code and text; XW.Messages.O) as the CAD import window does.</summary>
+            /// <summary>Lists a built entry (its kind, code and text; MainWindow.Messages.O) as the CAD import window does.</summary>
             public void AddMessage(VE message)
             {
-                A.XW.Messages?.O(message.Type, message.Code, message.Message, message.AddOnlyIfNew);
+                A.MainWindow.Messages?.O(message.Type, message.Code, message.Message, message.AddOnlyIfNew);
             }
         }
 
         // imp1:
-        /// <summary>The main window's project panel (XW.DetailPanel), which the CAD import window refreshes.</summary>
-        public static ProjectPanelControlEx DetailPanel => A.XW.DetailPanel;
+        /// <summary>The main window's project panel (MainWindow.DetailPanel), which the CAD import window refreshes.</summary>
+        public static ProjectPanelControlEx DetailPanel => A.MainWindow.DetailPanel;
     }
 
     /// <summary>Notices shown as message boxes.</summary>
@@ -177,13 +177,13 @@ namespace XGSLab.Controls
             if (destination == EnumDestinationUi.MsgBox)
                 Box(type, text);
             else
-                XW.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, "", text, false);
+                MainWindow.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, "", text, false);
         }
 
         /// <summary>A notice with its source (the method that raised it), listed in the Messages panel.</summary>
         public void SM(EnumMessageType type, string source, string text, bool fUseLineString)
         {
-            XW.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, source, text, false);
+            MainWindow.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, source, text, false);
         }
 
         /// <summary>Shows an information box. (What the flag its one caller passes selects is in no file.)</summary>

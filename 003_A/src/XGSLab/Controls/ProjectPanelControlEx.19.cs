@@ -380,7 +380,7 @@ namespace XGSLab.Controls
 				bsZoneItem.DataSource = _soilZones;
 				bsZoneItem.ResetBindings(false);
 				bool multipleZones = _soilZones.Count > 1;
-				A.XW.DetailPanel.ActivateGroupBox(SoilBoxes.Results, multipleZones);
+				A.MainWindow.DetailPanel.ActivateGroupBox(SoilBoxes.Results, multipleZones);
 			}
 		}
 

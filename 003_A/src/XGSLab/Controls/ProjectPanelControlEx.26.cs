@@ -40,7 +40,7 @@ namespace XGSLab.Controls
             /// </summary>
             public static void Refresh(A.IG app)
             {
-                ProjectPanelControlEx panel = A.XW.DetailPanel;
+                ProjectPanelControlEx panel = A.MainWindow.DetailPanel;
                 if (panel == null || app?.Project?.ctx == null)
                     return;
                 Fill(panel._acRecordsTSV, A.YB.ksy(app, "", (int)EnumPPRes.TSV));

@@ -47,12 +47,12 @@ namespace XGSLab.Controls
 			// switched off and the limits stay untouched.
 			if (layerItems.Count() <= 1)
 			{
-				A.XW.DetailPanel.ActivateGroupBox(SoilBoxes.Results, false);
+				A.MainWindow.DetailPanel.ActivateGroupBox(SoilBoxes.Results, false);
 				return;
 			}
 			if (soilParameter.rhomax == 0.0 && soilParameter.amax == 0.0)
 			{
-				A.XW.DetailPanel.ActivateGroupBox(SoilBoxes.Results, true);
+				A.MainWindow.DetailPanel.ActivateGroupBox(SoilBoxes.Results, true);
 				DbSet<SoilResistivity> soilResistivity = _app.Project.ctx.SoilResistivity;
 				// Load pulls this project's resistivity rows into the context, so the Local query
 				// below also sees unsaved edits. Rows of other projects already tracked in Local
@@ -83,7 +83,7 @@ namespace XGSLab.Controls
 			}
 			else
 			{
-				A.XW.DetailPanel.ActivateGroupBox(SoilBoxes.Results, false);
+				A.MainWindow.DetailPanel.ActivateGroupBox(SoilBoxes.Results, false);
 			}
 		}
 

@@ -3,7 +3,7 @@ using System;
 namespace XGSLab.Controls
 {
     // xw6: the results of a calculation's parts, which the main window hands the panel
-    // (XW.AddPartResults); what the panel shows for them is in no file.
+    // (MainWindow.AddPartResults); what the panel shows for them is in no file.
     public partial class ProjectPanelControlEx
     {
         /// <summary>Shows one part's results in the results page.</summary>

@@ -61,7 +61,7 @@ namespace XGSLab.UserControls
             InitializeComponent();
         }
 
-        public MZImpedances(global::A.XW owner)
+        public MZImpedances(global::A.MainWindow owner)
             : base(owner.moApp)
         {
             this.ImpedanceList = new List<ImpedanceType>();
@@ -107,7 +107,7 @@ namespace XGSLab.UserControls
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             this.StatusPanelSave();
-            XW.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
+            MainWindow.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
         }
 
         private void ZBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace XGSLab.UserControls
             // writable. Otherwise leaving the control changes nothing.
             if (!this.flgConfigLoaded && !parent.ZN)
             {
-                XW.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
+                MainWindow.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
 
                 if (!VL.O(msgConfirm, ""))
                 {
@@ -317,7 +317,7 @@ namespace XGSLab.UserControls
 
             Cursor.Current = Cursors.WaitCursor;
 
-            XW.DetailPanel.SaveZListNames();
+            MainWindow.DetailPanel.SaveZListNames();
 
             // The flag is reset after saving names, so leaving the control right after a save asks
             // nothing.

@@ -446,8 +446,8 @@ namespace XGSLab.Utilities
             ig.AreTSVLimitsApplied = false;
             ApplyTouchAndStepLimitsControls(ig);
             List<Limits> limits = ig.Project.ctx.Limits.Local.ToList();
-            XW.DetailPanel.ActivateGroupBox(Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
-            XW.DetailPanel.ActivateGroupBox(Controls.LimitsBoxes.TouchAndStep, false);
+            MainWindow.DetailPanel.ActivateGroupBox(Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
+            MainWindow.DetailPanel.ActivateGroupBox(Controls.LimitsBoxes.TouchAndStep, false);
         }
 
         public static string selectStdName(IG ig)
@@ -676,7 +676,7 @@ namespace XGSLab.Utilities
                     ig.StandardShield = StandardShield.IEEE80;
                 }
             }
-            XW.DetailPanel?.ActivateGroupBox(Controls.StandardBoxes.RefStd);
+            MainWindow.DetailPanel?.ActivateGroupBox(Controls.StandardBoxes.RefStd);
             return iStd;
         }
 

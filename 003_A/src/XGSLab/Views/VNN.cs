@@ -182,7 +182,7 @@ namespace A
 			if (projectVariable.IdCondType == 5 || projectVariable.IdCondType == 6)
 			{
                 VL.NN(((BL)diy).O.O("MsgEditLibCondType"));
-				XW.DetailPanel.SetDefaultTypAndDescr();
+				MainWindow.DetailPanel.SetDefaultTypAndDescr();
 			}
             // Builds the default conductors the new-conductor editor starts from; the fourth
             // argument is 10.0 and the others are zero, false or null.
@@ -218,8 +218,8 @@ namespace A
 					{
                         SendKeys.Send(GDN.O(115866));
 						diy.Status.O = XGSLabStatusEnum.NotSolved;
-						XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                        XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+						MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                        MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
 						diy.Storage.FN(false, true);
 						diy.Calc.CalcSaved = false;
 						EventHandler eventHandler = this.ejw;
@@ -365,7 +365,7 @@ namespace A
                         if (flag10)
                         {
                             diy.Status.O = XGSLabStatusEnum.NotChanged;
-                            XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                            MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                         }
                         view.RefreshData();
                         RefreshData(null);
@@ -490,7 +490,7 @@ namespace A
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;
 				diy.Properties.Counters[CounterEnum.ProjectSaved]++;
-				XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+				MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
 			}
 			catch (Exception ex)
 			{

@@ -197,8 +197,8 @@ namespace XGSLab.gDefinition.Dialogs
                     // count as discarded and later calls skip the prompt.
                     diy.Status.O = XGSLabStatusEnum.Editing;
 
-                    XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 1);
 
                     diy.Storage.FN(false, true);
                     // Marks the calculation as unsaved, so the results it held must be produced
@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            XW.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O("strMapSaved"), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O("strMapSaved"), true);
         }
 
         public void SaveData()
