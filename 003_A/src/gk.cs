@@ -12,9 +12,9 @@ private RepositoryItemLookUpEdit lookUpEditConductor,lookUpEditLayout,lookUpEdit
 /// Constructor
 /// </summary> 
 public GK(){InitializeComponent();}/// <summary>
-/// Constructor with IG parameter set
+/// Constructor with IApplication parameter set
 /// </summary> 
-public GK(IG ig):base(ig){typeItems=new List<OVN>();InitializeComponent();((BL)diy).O.O(this);((BL)diy).O.O(djp,GDN.O(71144));ProjectInfo projectInfo=YB.krv(diy);module=(XGSLabGlobals.Enums.XGSLabModule)projectInfo.Module;projectUnits=(PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits),diy.Settings.FN);dje.Items.Clear();}
+public GK(IApplication ig):base(ig){typeItems=new List<OVN>();InitializeComponent();((BL)diy).O.O(this);((BL)diy).O.O(djp,GDN.O(71144));ProjectInfo projectInfo=YB.krv(diy);module=(XGSLabGlobals.Enums.XGSLabModule)projectInfo.Module;projectUnits=(PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits),diy.Settings.FN);dje.Items.Clear();}
 /// <summary>
 /// DataUpdated is declared but never raised here.
 /// </summary>

@@ -31,7 +31,7 @@ namespace Tests.Part003
             {
                 ProjectPanelControlEx panel = MainWindow.DetailPanel;
                 Assert.NotNull(panel);
-                Assert.Same(app, Field<IG>(panel, "_app"));
+                Assert.Same(app, Field<IApplication>(panel, "_app"));
                 Assert.False(panel.Initializing);
                 Assert.Same(app.Project.ctx.ProjectVariable.Local.Single(), Field<ProjectVariable>(panel, "_prjVar"));
                 Assert.Same(app.Project.ctx.SoilParameter.Local.Single(), Field<SoilParameter>(panel, "_soilParams"));

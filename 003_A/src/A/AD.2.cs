@@ -39,6 +39,6 @@ namespace A
 		/// <summary>
 		/// Opens the form on the project context (XW.2 calls new AD(moApp)), as the other CD forms do; GN builds the controls.
 		/// </summary>
-		public AD(IG parent) : base(parent) { GN(); }
+		public AD(IApplication parent) : base(parent) { GN(); }
 	}
 }

@@ -78,7 +78,7 @@ namespace A {
 			this.InitializeComponent();
 		}
 
-		public AXN(IG O)
+		public AXN(IApplication O)
 			: base(O, LibFormsType.materials) {
 			this.InitializeComponent();
 		}
@@ -285,7 +285,7 @@ namespace A {
 			e.Valid = this.RN(this.diy, sender, supplier);
 		}
 
-		public bool RN(IG owner, object view, LibMaterials material) {
+		public bool RN(IApplication owner, object view, LibMaterials material) {
 			// With no project context there is nothing to compare against, so the row is accepted.
 			if (this.diy?.Project?.ctx == null) {
 				return true;

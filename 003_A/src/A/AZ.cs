@@ -11,7 +11,7 @@ namespace A
 		{
 		}
 
-		public AZ(IG owner) : base(owner)
+		public AZ(IApplication owner) : base(owner)
 		{
 		}
 

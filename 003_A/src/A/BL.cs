@@ -13,7 +13,7 @@ namespace A
     /// The application object: holds the open project, the licence, the settings, the state of
     /// the session and the results of the last calculation, and the translator O.
     /// </summary>
-    public class BL : IG
+    public class BL : IApplication
     {
         /// <summary>The translator every window uses for its texts.</summary>
         public SL O;
@@ -169,7 +169,7 @@ namespace A
         public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>
-        void IG.O()
+        void IApplication.O()
         {
             PrLic.Read();
         }
@@ -183,14 +183,14 @@ namespace A
             }
         }
 
-        void IG.O(string message, bool show)
+        void IApplication.O(string message, bool show)
         {
-            ((IG)this).O(message, LogType.Info, show);
+            ((IApplication)this).O(message, LogType.Info, show);
         }
 
-        public void ShowMessage(string message, bool show) => ((IG)this).O(message, show);
+        public void ShowMessage(string message, bool show) => ((IApplication)this).O(message, show);
 
-        void IG.O(string message, LogType type, bool show)
+        void IApplication.O(string message, LogType type, bool show)
         {
             Log.Add(Tuple.Create(DateTime.Now, type, message));
             if (show)
@@ -255,7 +255,7 @@ namespace A
 
         public bool BrinotiaIsHere { get; set; }
         // panel5:
-        BL IG.BL => this;
+        BL IApplication.BL => this;
 
         public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
 
@@ -450,7 +450,7 @@ namespace A
         public XGSLab.Controls.NetsPortEditApp U => new XGSLab.Controls.NetsPortEditApp(this);
 
         /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
-        public IG Core => this;
+        public IApplication Core => this;
 
         /// <summary>The navigator layouts the grid windows register their navigators with (NodesForm).</summary>
         public XGSLab.Forms.NavigatorLayouts NavigatorLayouts { get; } = new XGSLab.Forms.NavigatorLayouts();

@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public class BNN : RD
     {
-        public BNN(IG app) : base(app)
+        public BNN(IApplication app) : base(app)
         {
             VN();
         }

@@ -15,7 +15,7 @@ namespace A
     public static partial class BVN
     {
 
-        public static void O(string conType, IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter)
+        public static void O(string conType, IApplication main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter)
         {
 
      
@@ -127,7 +127,7 @@ namespace A
         }
 
 
-        public static CondLib kxq(IG main, string text)
+        public static CondLib kxq(IApplication main, string text)
         {
 
             // An empty or unrecognised text returns the zero value of CondLib.
@@ -169,7 +169,7 @@ namespace A
         }
 
 
-        public static void O(IG main, CondLib lib, ComboBoxEdit combo)
+        public static void O(IApplication main, CondLib lib, ComboBoxEdit combo)
 
         {
             try
@@ -252,7 +252,7 @@ namespace A
 
         }
 
-        public static XGSLabData.db.Connections O(IG main, Conductors first, Conductors second)
+        public static XGSLabData.db.Connections O(IApplication main, Conductors first, Conductors second)
         {
 
 
@@ -352,7 +352,7 @@ namespace A
         /// <summary>
         /// Actualiza elementos conecatdos a un nodo
         /// </summary>
-        public static void O(IG main, List<XGSLab.ElementEx> elements, Conductors node, bool atStart)
+        public static void O(IApplication main, List<XGSLab.ElementEx> elements, Conductors node, bool atStart)
         {
             ElementEx ee = null;
 

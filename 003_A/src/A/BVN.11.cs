@@ -105,7 +105,7 @@ namespace A
         /// Library type choices; the keys follow the CondLib order used elsewhere, with cables as 3
         /// and lines as 2, and 0 as the first entry.
         /// </summary>
-        public static List<KeyValuePair<int, string>> kwz(IG app)
+        public static List<KeyValuePair<int, string>> kwz(IApplication app)
         {
             return new List<KeyValuePair<int, string>>()
       {
@@ -118,7 +118,7 @@ namespace A
         }
 
         public static void O(
-          IG app,
+          IApplication app,
           BindingSource libraryTypeSource,
           BindingSource conductorTypeSource,
           BindingSource descriptionSource)
@@ -249,7 +249,7 @@ namespace A
             }
         }
 
-        public static void O(object sender, CustomColumnDataEventArgs e, IG app)
+        public static void O(object sender, CustomColumnDataEventArgs e, IApplication app)
         {
             try
             {
@@ -474,7 +474,7 @@ namespace A
         /// </summary>
         private static void O<T>(
           List<T> ports,
-          IG app,
+          IApplication app,
           NetsCell cell,
           int sections,
           bool mutual,

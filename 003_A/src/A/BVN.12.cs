@@ -18,7 +18,7 @@ namespace A
         /// </summary>
         /// <param name="model"></param>
         /// <param name="conductors"></param>
-        public static void XN(this IG model, List<Conductors> conductors = null) 
+        public static void XN(this IApplication model, List<Conductors> conductors = null) 
         {
             try
             {
@@ -133,7 +133,7 @@ namespace A
         /// <param name="toId"></param>
         /// <param name="fromSide"></param>
         /// <param name="toSide"></param>
-        public static void CN(IG model, int fromId, int toId ,int fromSide ,int toSide)
+        public static void CN(IApplication model, int fromId, int toId ,int fromSide ,int toSide)
         {
             try
             {
@@ -176,7 +176,7 @@ namespace A
         /// This returns false for an empty list. Otherwise it is true only if every split conductor
         /// passes, and it stops at the first one that fails.
         /// </summary>
-        public static bool kxj(IG model, List<Conductors> conductors)
+        public static bool kxj(IApplication model, List<Conductors> conductors)
         {
             bool result = false;
             foreach (Conductors conductor in conductors)
@@ -226,7 +226,7 @@ namespace A
         internal static List<XGSLabData.db.LibLines> fdo;
         internal static List<XGSLabData.db.LibCables> fdp;
 
-        public static void UN(IG model)
+        public static void UN(IApplication model)
         {
             fdm = model.Project.ctx.LibMaterials.Local.ToList();
             fdn = model.Project.ctx.LibConductors.Local.ToList();
@@ -390,7 +390,7 @@ namespace A
         /// <param name="prefix"></param>
         /// <param name="model"></param>
         /// <returns></returns>
-        public static int XN(string prefix, IG model)
+        public static int XN(string prefix, IApplication model)
         {
             int max = 0;
             if (Directory.Exists(model.Project.CN))

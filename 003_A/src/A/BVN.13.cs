@@ -24,7 +24,7 @@ namespace A
         /// back to -10..10. Any exception is caught and reported as a message, so the context may
         /// keep values from an earlier call.
         /// </summary>
-        public static void O(IG context, ResultsGraphType graphType, bool resetRange = false, bool checkComplex = false)
+        public static void O(IApplication context, ResultsGraphType graphType, bool resetRange = false, bool checkComplex = false)
         {
             try
             {

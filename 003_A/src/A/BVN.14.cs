@@ -131,7 +131,7 @@ namespace A
         /// conductor and on its first or last segment, so both stay in agreement. Any failure is
         /// logged and then rethrown.
         /// </summary>
-        public static void RN(IG geometry)
+        public static void RN(IApplication geometry)
         {
             try
             {
@@ -195,7 +195,7 @@ namespace A
         /// it is enabled only when both of its conductors are enabled. Returns _False and appends
         /// any tag that matched no conductor to missingTags.
         /// </summary>
-        public static SchedParamStatus O(IG geometry, string[] tags, ref List<string> missingTags, bool enabled)
+        public static SchedParamStatus O(IApplication geometry, string[] tags, ref List<string> missingTags, bool enabled)
         {
             // Loads conductors into the context first, because the lists below read Local, which
             // holds only loaded entities.
@@ -255,7 +255,7 @@ namespace A
         /// Same tag rule as for conductors, applied to net cells and buses. A tag counts as found
         /// if either collection holds it. No connection pass is needed here.
         /// </summary>
-        public static SchedParamStatus AN(IG geometry, string[] tags, ref List<string> missingTags, bool enabled)
+        public static SchedParamStatus AN(IApplication geometry, string[] tags, ref List<string> missingTags, bool enabled)
         {
             List<NetsCell> list = YB.ksu(geometry);
             SchedParamStatus schedParamStatus;
@@ -305,7 +305,7 @@ namespace A
         /// Current at the element is voltage divided by impedance. An infinite R or X means an open
         /// circuit, so the result is zero.
         /// </summary>
-        public static System.Numerics.Complex O(ElementEx element, IG geometry, double resistance, double reactance)
+        public static System.Numerics.Complex O(ElementEx element, IApplication geometry, double resistance, double reactance)
         {
             System.Numerics.Complex result = new System.Numerics.Complex(0.0, 0.0);
             if (resistance == double.PositiveInfinity || reactance == double.PositiveInfinity)
@@ -368,7 +368,7 @@ namespace A
         /// from both segment sources, elements, and GPR results when they exist. VQN.NN runs once
         /// at the end.
         /// </summary>
-        public static void O(this List<Conductors> conductors, IG geometry, string tag)
+        public static void O(this List<Conductors> conductors, IApplication geometry, string tag)
         {
             List<Segments> list = YB.ksr(geometry).Concat(YB.ktb(geometry)).ToList();
             foreach (Conductors item in conductors)
@@ -393,7 +393,7 @@ namespace A
             VQN.NN(geometry);
         }
 
-        public static void VN(this IG geometry)
+        public static void VN(this IApplication geometry)
         {
             UFX.UN(geometry.Project.ctx);
         }
@@ -461,7 +461,7 @@ namespace A
         /// tower-foot export, EPN's 3D pick). Which result value each quantity reads and how the
         /// arrays are built is in no file.
         /// </summary>
-        public static List<System.Numerics.Complex[,]> O(IG app, EnumerationGraph quantity, List<XGSLab.Classes.TDResItem> results, XGSLab.ElementEx element)
+        public static List<System.Numerics.Complex[,]> O(IApplication app, EnumerationGraph quantity, List<XGSLab.Classes.TDResItem> results, XGSLab.ElementEx element)
         {
             // The quantity-to-arrays rule is in no file.
             throw new NotSupportedException();
@@ -496,7 +496,7 @@ namespace A
         /// NN, phase in degrees in FN (as the program shows phases, e.g. CP). An edit whose parts
         /// do not both read as numbers (mixed selection) is left as it is.
         /// </summary>
-        public static void O(IG app, VJ edit)
+        public static void O(IApplication app, VJ edit)
         {
             if (double.TryParse(edit.NN, out double re) && double.TryParse(edit.FN, out double im))
             {

@@ -24,7 +24,7 @@ namespace A
 			/// for one cell at frequency settings.VN. Conductors are ordered by the layers sequence
 			/// built below, and both matrices come out symmetric.
 			/// </summary>
-			public void O(IG settings, XGSLabData.db.NetsCell cell)
+			public void O(IApplication settings, XGSLabData.db.NetsCell cell)
 			{
 				Complex jUnit = settings.nk.O;
 				double permeability = HFX.ZX;

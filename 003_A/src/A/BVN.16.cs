@@ -226,7 +226,7 @@ namespace A
 
 		private sealed class XRN
 		{
-			public IG jle;
+			public IApplication jle;
 
 			internal bool O(XGSLabDB.Conductors conductor)
 			{
@@ -566,7 +566,7 @@ namespace A
 
 		private sealed class AVN
 		{
-			public IG jml;
+			public IApplication jml;
 
 			internal bool O(XGSLabDB.Conductors conductor)
 			{

@@ -22,7 +22,7 @@ namespace A
         /// sourceZ. Each case has its own distance formula and its own evaluator. A source exactly
         /// at zero is treated as its own case, separate from positive and negative.
         /// </summary>
-        public static Complex O(IG Ig, HUX medium, double x, double y, double z, double sourceX, double sourceY, double sourceZ, double frequency)
+        public static Complex O(IApplication Ig, HUX medium, double x, double y, double z, double sourceX, double sourceY, double sourceZ, double frequency)
         {
             double value = 0.0;
             double value2 = 0.0;
@@ -71,7 +71,7 @@ namespace A
         /// zero. Both are then overwritten together, with the permittivity fixed at 10. The project
         /// is saved in either case.
         /// </summary>
-        public static void AN(IG Ig)
+        public static void AN(IApplication Ig)
         {
             // The minimum search starts from HFX.ON. If no layer or zone is lower, or the list is
             // empty, HFX.ON becomes the reference.
@@ -118,7 +118,7 @@ namespace A
         /// model the frequency comes from the transient samples; otherwise it comes from
         /// variable.od_Fq.
         /// </summary>
-        public static double O(IG Ig, List<SoilLayerItems> layers, ProjectVariable variable, SoilParameter soil)
+        public static double O(IApplication Ig, List<SoilLayerItems> layers, ProjectVariable variable, SoilParameter soil)
         {
             double result = 0.0;
             double num = 0.0;
@@ -197,7 +197,7 @@ namespace A
         /// Returns the wavelength from the frequency alone using Ig.nk.O with HFX.ZX and HFX.OX,
         /// without any soil layers. The transient model uses the largest sample frequency.
         /// </summary>
-        public static double O(IG Ig, ProjectVariable variable)
+        public static double O(IApplication Ig, ProjectVariable variable)
         {
             double result = 0.0;
             double num = 0.0;
@@ -370,7 +370,7 @@ namespace A
         /// Each GSA row is added to the context only and is not saved here. The tag is trimmed, so
         /// a null Tag throws.
         /// </summary>
-        public static void O(IG Ig, List<GSAImportData> imports)
+        public static void O(IApplication Ig, List<GSAImportData> imports)
         {
             foreach (GSAImportData gsaimportData in imports)
             {
@@ -403,7 +403,7 @@ namespace A
         /// first, so the final order is by Length alone; IsVertical has no effect. Only the stable
         /// sort keeps the incoming order for equal lengths.
         /// </summary>
-        public static void NN(IG Ig)
+        public static void NN(IApplication Ig)
         {
             BVN.AVN avn = new BVN.AVN();
             avn.jml = Ig;
@@ -429,7 +429,7 @@ namespace A
         /// by width and Y by height; at any other rotation the two are swapped. Results are rounded
         /// to 2 decimals. An equal column or row counts as a decrease.
         /// </summary>
-        public static ProjectVariable O(IG Ig, int currentColumn, int previousColumn, int currentRow, int previousRow, double rotation, double width, double height, ProjectVariable variable = null, bool invertRows = false)
+        public static ProjectVariable O(IApplication Ig, int currentColumn, int previousColumn, int currentRow, int previousRow, double rotation, double width, double height, ProjectVariable variable = null, bool invertRows = false)
         {
             if (variable == null)
             {
@@ -516,7 +516,7 @@ namespace A
         /// Returns the last open chart window that matches. A later match overwrites an earlier
         /// one. Returns null when none matches.
         /// </summary>
-        public static ZAN O(IG Ig, LKN graph)
+        public static ZAN O(IApplication Ig, LKN graph)
         {
             ZAN zan = null;
             foreach (Form form in FormsHelper.GetForms<ZAN>(Ig.MainWindow))
@@ -541,7 +541,7 @@ namespace A
             return zan;
         }
 
-        public static LT O(IG Ig, AKN graph)
+        public static LT O(IApplication Ig, AKN graph)
         {
             LT lt = null;
             foreach (Form form in FormsHelper.GetForms<LT>(Ig.MainWindow))
@@ -560,7 +560,7 @@ namespace A
             return lt;
         }
 
-        public static LT AN(IG Ig, AKN graph)
+        public static LT AN(IApplication Ig, AKN graph)
         {
             LT lt = null;
             // When the main window owns no LT forms, the search falls back to the application-wide
@@ -595,7 +595,7 @@ namespace A
             return lt;
         }
 
-        public static void O(IG Ig, EnumerationGraph graphType)
+        public static void O(IApplication Ig, EnumerationGraph graphType)
         {
             // Chart windows of both kinds whose graph type (fsb) equals graphType are closed.
             List<Form> forms = FormsHelper.GetForms<ZAN>(Ig.MainWindow);
@@ -621,7 +621,7 @@ namespace A
         /// Returns only the LT windows whose AN equals graphType. The non-matching ones are removed
         /// in a second pass so that the list being iterated is not modified.
         /// </summary>
-        public static List<Form> kxf(IG Ig, EnumerationGraph graphType)
+        public static List<Form> kxf(IApplication Ig, EnumerationGraph graphType)
         {
             List<Form> forms = FormsHelper.GetForms<LT>(Ig.MainWindow);
             List<Form> list = new List<Form>();
@@ -640,7 +640,7 @@ namespace A
             return forms;
         }
 
-        public static void AN(IG Ig, EnumerationGraph graphType)
+        public static void AN(IApplication Ig, EnumerationGraph graphType)
         {
             foreach (Form form in FormsHelper.GetForms<LT>(Ig.MainWindow))
             {
@@ -651,7 +651,7 @@ namespace A
             }
         }
 
-        public static void XN(IG Ig)
+        public static void XN(IApplication Ig)
         {
             if (FormsHelper.Exists<NetsResForm>(Ig.MainWindow))
             {
@@ -675,7 +675,7 @@ namespace A
         /// Returns the last open ZAN window only when graphType is GraphXYZBox; for any other type
         /// it returns null. Errors are logged and also give null.
         /// </summary>
-        public static ZAN kxg(IG Ig, EnumerationGraph graphType)
+        public static ZAN kxg(IApplication Ig, EnumerationGraph graphType)
         {
             try
             {
@@ -702,7 +702,7 @@ namespace A
         /// connectionsList is loaded from the project. On an exception it logs the error and
         /// returns null.
         /// </summary>
-        public static List<JLX> O(IG Ig, List<Conductors> conductors, List<Connections> connectionsList)
+        public static List<JLX> O(IApplication Ig, List<Conductors> conductors, List<Connections> connectionsList)
         {
             try
             {

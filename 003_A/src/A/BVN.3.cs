@@ -45,7 +45,7 @@ namespace A
       /// <param name="Project"></param>
       /// <param name="CN">Lista de conductores en la base de datos.</param>
       /// <returns>Lista de líneas de transmisión.</returns>
-      public static List<JLX> ConductorsToLines(this IG Project, List<Conductors> CN = null)
+      public static List<JLX> ConductorsToLines(this IApplication Project, List<Conductors> CN = null)
       {
          try
          {
@@ -120,7 +120,7 @@ namespace A
       /// <param name="Project"></param>
       /// <param name="CN">Lista de conductores en la base de datos.</param>
       /// <returns>Lista de líneas de transmisión.</returns>
-      public static List<JLX> ElementsToLines(IG Project, List<Conductors> CN)
+      public static List<JLX> ElementsToLines(IApplication Project, List<Conductors> CN)
       {
          try
          {
@@ -193,14 +193,14 @@ namespace A
       /// order (XW.10's conductor lines by O, RPN's not-shown lines of conductors without values
       /// by AN, one line per element).
       /// </summary>
-      public static List<JLX> O(IG Project, List<Conductors> CN) => ConductorsToLines(Project, CN);
+      public static List<JLX> O(IApplication Project, List<Conductors> CN) => ConductorsToLines(Project, CN);
 
-      public static List<JLX> AN(IG Project, List<Conductors> CN) => ElementsToLines(Project, CN);
+      public static List<JLX> AN(IApplication Project, List<Conductors> CN) => ElementsToLines(Project, CN);
 
       /// <summary>
       /// Rebuilds a line list from the elements: the list is emptied and gets one line per element,
       /// made as BVN.13's result graphs make an element's line (VNN.2, FNN and NetsBusEditForm
-      /// rebuild IG.Lines.On3D so after an edit). A list not built yet (null) is left alone.
+      /// rebuild IApplication.Lines.On3D so after an edit). A list not built yet (null) is left alone.
       /// </summary>
       public static void O(List<JLX> lines, List<ElementEx> elements)
       {
@@ -218,7 +218,7 @@ namespace A
       /// <param name="SEG">Lista de segmentos en la base de datos.</param>
       /// <returns>Lista de líneas de transmisión.</returns>
       public static List<JLX> SegmentsToLines(
-         IG Project,
+         IApplication Project,
          List<Segments> SEG = null,
          List<Conductors> CN = null)
       {
@@ -275,7 +275,7 @@ namespace A
       /// ajustarlo a la resolución temporal deseada.
       /// </summary>
       public static Complex[,] SpectrumToTimeResolution(
-         IG Project,
+         IApplication Project,
          TDParameter varComputation,
          List<TimeSample> tsmpl,
          Complex[,] Ys)
@@ -377,7 +377,7 @@ namespace A
       /// <param name="Project">La referencia al <paramref name="Project">proyecto</paramref>.</param>
       /// <param name="Type">Especifica el tipo de gráfica sobre el que se solicitará la referencia.</param>
       /// <returns>La referencia del formulario de acuerdo al <paramref name="Type">tipo de gráfica</paramref> especificado.</returns>
-      public static T O<T>(IG Project, EnumerationGraph Type)
+      public static T O<T>(IApplication Project, EnumerationGraph Type)
       {
          Form Result = null;
          foreach (var F in FormsHelper.GetForms<T>(Project.MainWindow))
@@ -413,7 +413,7 @@ namespace A
       /// 2: LayersBoundingBox.
       /// </param>
       /// <returns></returns>
-      public static ProjectVariable GetProjectEnvelope(IG Project, int ARX)
+      public static ProjectVariable GetProjectEnvelope(IApplication Project, int ARX)
       {
          double FBVN, FNVN;
 
@@ -462,7 +462,7 @@ namespace A
       /// <param name="CenterX">La posición 'X' del mouse cuando se coloca en el centro del mapa de distribución.</param>
       /// <param name="CenterY">La posición 'Y' del mouse cuando se coloca en el centro del mapa de distribución.</param>
       /// <returns>Un objeto del tipo <see cref="ProjectVariable"/> con las nuevas coordenadas de los límites del mapa de distribución.</returns>
-      public static ProjectVariable GetZoomedBounds(IG Project, int AspectWidth, int AspectHeight, double Zoom, double CenterX, double CenterY)
+      public static ProjectVariable GetZoomedBounds(IApplication Project, int AspectWidth, int AspectHeight, double Zoom, double CenterX, double CenterY)
       {
          // On failure the error is reported and null is returned, so callers must check for it.
          try

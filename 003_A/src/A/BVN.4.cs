@@ -8,7 +8,7 @@ namespace A
 {
     public static partial class BVN
     {
-        public static XGSLabData.db.ProjectVariable kwt(IG context)//set input project view limits for LY calculation
+        public static XGSLabData.db.ProjectVariable kwt(IApplication context)//set input project view limits for LY calculation
         {
             try
             {
@@ -185,7 +185,7 @@ namespace A
         /// optionally limited to one IDMain. Only entities already tracked in Local are read, and
         /// no database query is made. An empty set returns 0.
         /// </summary>
-        public static double kxl(IG context, int mainId)//set max distance between conductors
+        public static double kxl(IApplication context, int mainId)//set max distance between conductors
         {
             double endEnd, endStart, startEnd;
             double maxDistance = 0;
@@ -231,7 +231,7 @@ namespace A
                 target[i, column] = source[i, 1];
             }
         }
-        public static void O(IG context, XGSLabData.db.ProjectVariable variables, ref Conductors conductor)//Set IDMain of conductor
+        public static void O(IApplication context, XGSLabData.db.ProjectVariable variables, ref Conductors conductor)//Set IDMain of conductor
         {
 
             // Only condition types 5 and 6 receive an IDMain here. Other types leave the conductor
@@ -254,7 +254,7 @@ namespace A
         /// subCount is cndr_n + 1 for library items with 1 to 3 conductors and stays 1 otherwise.
         /// newId continues after the highest ID of the same type, shifted by offset.
         /// </summary>
-        public static void O(IG context, XGSLabData.db.ProjectVariable variables, out int subCount, out int newId, int offset)//Set new Id
+        public static void O(IApplication context, XGSLabData.db.ProjectVariable variables, out int subCount, out int newId, int offset)//Set new Id
         {
             subCount = 1;
             newId = 1;
@@ -295,7 +295,7 @@ namespace A
         /// Builds the display label for item index out of count. With no current name, it uses a
         /// single-item name, the default name for index 0, or an indexed name.
         /// </summary>
-        public static string O(IG context, int count, int index)
+        public static string O(IApplication context, int count, int index)
         {
             string current = context.pp;
             string defaultName = ((BL)context).O.O(GDN.O(65202));

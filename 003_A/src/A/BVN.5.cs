@@ -13,7 +13,7 @@ namespace A
 
         #region fuction of return decription For Conductors
 
-        static List<object> O(List<XGSLabData.db.Conductors> conductors, IG owner)
+        static List<object> O(List<XGSLabData.db.Conductors> conductors, IApplication owner)
         {
             var rvl = (from C in owner.Project.ctx.LibConductors.Local select C).ToList();
             var mll = (from C in owner.Project.ctx.LibLines.Local select C).ToList();
@@ -74,7 +74,7 @@ namespace A
 
         #region fuction of return decription For ALL
 
-        static List<object> AN(List<XGSLabData.db.Conductors> conductors, IG owner)
+        static List<object> AN(List<XGSLabData.db.Conductors> conductors, IApplication owner)
         {
             var rvl = (from C in owner.Project.ctx.LibConductors.Local select C).ToList();
             var mll = (from C in owner.Project.ctx.LibLines.Local select C).ToList();
@@ -127,7 +127,7 @@ namespace A
 
         #region Specal Droudown Element
 
-        static List<object> kwv(IG owner)
+        static List<object> kwv(IApplication owner)
         {
             List<object> ApplyFilter = new List<object>();
             List<int> Consti = new List<int>();
@@ -163,7 +163,7 @@ namespace A
 
         #region Specal Droudown Element
 
-        public static List<object> kxb(IG O)
+        public static List<object> kxb(IApplication O)
         {
             List<string> ConductorTypestr = new List<string>();
             List<object> ApplyFilter = new List<object>();

@@ -4,7 +4,7 @@ using System.Linq;
 using PRIROBEXLibrary.Classes;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using KJN = A.AppSettings; // the type of IG.Properties, under the name this file uses
+using KJN = A.AppSettings; // the type of IApplication.Properties, under the name this file uses
 
 namespace A
 {
@@ -14,7 +14,7 @@ namespace A
         /// Builds the tag list for colouring by tag: distinct tags of enabled buses and enabled
         /// cells, merged without duplicates.
         /// </summary>
-        static private List<string> GetNetsBus(IG O)
+        static private List<string> GetNetsBus(IApplication O)
         {
             List<string> returnList = new List<string>();
             List<string> ncellList = new List<string>();
@@ -39,7 +39,7 @@ namespace A
         /// Maps each distinct type of enabled cells to a display label. Types not listed, including
         /// None, add nothing.
         /// </summary>
-        static private List<string> GetNetsCellsClass(IG O)
+        static private List<string> GetNetsCellsClass(IApplication O)
         {
             List<int> returnList = new List<int>();
             List<string> colList = new List<string>();
@@ -90,16 +90,16 @@ namespace A
         }
 
         /// <summary>The tag list of GetNetsBus as the colour categories (objects).</summary>
-        static private List<object> GetNetsBusObjects(IG O) => GetNetsBus(O).Cast<object>().ToList();
+        static private List<object> GetNetsBusObjects(IApplication O) => GetNetsBus(O).Cast<object>().ToList();
 
         /// <summary>The cell class labels of GetNetsCellsClass as the colour categories (objects).</summary>
-        static private List<object> GetNetsCellsClassObjects(IG O) => GetNetsCellsClass(O).Cast<object>().ToList();
+        static private List<object> GetNetsCellsClassObjects(IApplication O) => GetNetsCellsClass(O).Cast<object>().ToList();
 
         /// <summary>
         /// Fills the conductor colour categories for the current colour-by mode. In every mode but
         /// conductor type, NN is replaced rather than appended to, so earlier items are lost.
         /// </summary>
-        static public void O(IG O, List<Conductors> AN, ref List<object> NN)
+        static public void O(IApplication O, List<Conductors> AN, ref List<object> NN)
         {
             switch (O.Properties.Gui.SystColBy)
             {
@@ -132,7 +132,7 @@ namespace A
         /// The conductor colour mode is cast to the nets enum, so this only works if both enums
         /// share numeric values for these cases.
         /// </summary>
-        static public void O(IG O, ref List<string> AN)
+        static public void O(IApplication O, ref List<string> AN)
         {
             KJN properties = O.Properties;
             EnumLYColBy colBy = properties.Gui.SystColBy;
@@ -163,7 +163,7 @@ namespace A
         /// Adds a copy of the conductor AN as a new segment with the next free idx and ID 0, so the
         /// context treats it as a new row.
         /// </summary>
-        static public void AN(IG O, Conductors AN)
+        static public void AN(IApplication O, Conductors AN)
         {
             ProjectVariable projectVariable = YB.GetProjectVariable(O);
             List<object> colc = new List<object>();
@@ -296,7 +296,7 @@ namespace A
         /// Flags each row as triggered if any entry whose bus or cell ID matches the row's Item has
         /// Triggered set. The row objects are changed in place and returned in the same order.
         /// </summary>
-        static public List<XLX> O(IG O, List<XLX> AN)
+        static public List<XLX> O(IApplication O, List<XLX> AN)
         {
             List<XLX> result = new List<XLX>
             {

@@ -17,7 +17,7 @@ public static partial class BVN
     /// / O.IN, where O.IN is still the old current. For example, going from 1000 A to 2500 A
     /// multiplies all voltages, currents and fields by 2.5.
     /// </summary>
-    public static void O(this IG O, double AN)
+    public static void O(this IApplication O, double AN)
     {
         try
         {
@@ -338,7 +338,7 @@ public static partial class BVN
     /// with z = 0.
     /// </summary>
     public static LLX O(
-        IG O,
+        IApplication O,
         XGD.SoilZoneItems AN, XGD.SoilZoneItems NN,
         double XN, double FN,
         double JN)
@@ -398,7 +398,7 @@ public static partial class BVN
     /// the bad value.
     /// </summary>
     public static bool O(
-        IG O,
+        IApplication O,
         int AN,
         object NN, string XN, string FN,
         string JN, string EN, string CN,

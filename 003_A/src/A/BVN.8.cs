@@ -17,7 +17,7 @@ namespace A
 {
 	public static partial class BVN
 	{
-		public static Complex[,] O(IG project, XGSLabData.db.NetsCell cell, List<XGSLabData.db.NetsCablePorts> ports, int mode = 0)
+		public static Complex[,] O(IApplication project, XGSLabData.db.NetsCell cell, List<XGSLabData.db.NetsCablePorts> ports, int mode = 0)
 		{
 			// Every matrix here is indexed from 1, as the loops show; group offsets (AN) hold the
 			// 1-based index of the group's first port.

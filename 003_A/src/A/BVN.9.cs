@@ -15,7 +15,7 @@ namespace A
 {
 	public static partial class BVN
 	{
-		public static TextBoxDistrib O(int Idx, CellSide Side, double X, double Y, double Zoom, double ReferenceZoom, string[] Lines, IG Context, LKN View, XKN PrintView, LLX Parent = null, bool ScaleCoordinates = false)
+		public static TextBoxDistrib O(int Idx, CellSide Side, double X, double Y, double Zoom, double ReferenceZoom, string[] Lines, IApplication Context, LKN View, XKN PrintView, LLX Parent = null, bool ScaleCoordinates = false)
 		{
 			try
 			{
@@ -141,7 +141,7 @@ namespace A
 		/// Series impedance of one span of an overhead line or hybrid link with earth return at
 		/// angular frequency Omega. Any Item that is not NetsLinePorts is treated as a hybrid port.
 		/// </summary>
-		public static Complex O<T>(IG Context, NetsCell NetCell, T Item, double Omega)
+		public static Complex O<T>(IApplication Context, NetsCell NetCell, T Item, double Omega)
 		{
 			int spans;
 			if (Item is NetsLinePorts)
@@ -239,7 +239,7 @@ namespace A
 			return (impedance + earthImpedance) * length / spans;
 		}
 
-		public static List<VWN> O(IG Context, List<NetsCablePorts> Ports)
+		public static List<VWN> O(IApplication Context, List<NetsCablePorts> Ports)
 		{
 			int lastCable = 0;
 			List<VWN> list = new List<VWN>();
@@ -284,7 +284,7 @@ namespace A
 		/// Replaces Cell with a fresh copy built from Template while keeping its geometry, rotation
 		/// and name. The caller's reference then points to the new entity.
 		/// </summary>
-		public static void O(IG Context, NetsCell Template, ref NetsCell Cell)
+		public static void O(IApplication Context, NetsCell Template, ref NetsCell Cell)
 		{
 			double xs = Cell.Xs;
 			double ys = Cell.Ys;
@@ -329,7 +329,7 @@ namespace A
 		/// only conductors with IdCondType 2 are used, and only connections whose two ends are both
 		/// in the selection are kept.
 		/// </summary>
-		public static List<ChainConductor> O(IG Context, List<XGSLabData.db.Conductors> ConductorList, bool Filter)
+		public static List<ChainConductor> O(IApplication Context, List<XGSLabData.db.Conductors> ConductorList, bool Filter)
 		{
 			List<XGSLabData.db.Segments> segments = new List<XGSLabData.db.Segments>();
 			List<ConvertedConductor> converted = new List<ConvertedConductor>();
@@ -761,7 +761,7 @@ namespace A
 		/// Divides by ω at the context frequency. At or below the HFX.NX threshold, any nonzero
 		/// Value becomes +∞.
 		/// </summary>
-		public static double O(IG Context, double Unused, double Value)
+		public static double O(IApplication Context, double Unused, double Value)
 		{
 			double omega = 2.0 * Math.PI * Context.VN;
 			double result = 0.0;

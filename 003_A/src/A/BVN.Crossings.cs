@@ -14,7 +14,7 @@ namespace A
         /// (diameter and coating thickness in metres). True when at least one is crossed. The flag (true at
         /// HG's only call) changes nothing that any file shows.
         /// </summary>
-        public static bool O(IG app, List<SoilLayerItems> layers, ref int crossings, double zMax, double zMin, double diameter, double thickness, bool flag)
+        public static bool O(IApplication app, List<SoilLayerItems> layers, ref int crossings, double zMax, double zMin, double diameter, double thickness, bool flag)
         {
             double margin = System.Math.Max(HFX.CX * diameter, HFX.RX * (diameter + 2.0 * thickness));
             crossings = 0;

@@ -17,7 +17,7 @@ namespace A
         /// the midpoint (BVN.O(ig, zones, x, y), as HG does), multilayer soil the layer at the
         /// midpoint's depth (BVN.O(depth, layers); z is positive above ground), else the uniform soil.
         /// </summary>
-        public static Complex O(IG ig, SoilParameter soil, ElementEx element, List<SoilLayerItems> layers, List<SoilZoneItems> zones)
+        public static Complex O(IApplication ig, SoilParameter soil, ElementEx element, List<SoilLayerItems> layers, List<SoilZoneItems> zones)
         {
             double x = (element.ly_xs + element.ly_xe) / 2.0;
             double y = (element.ly_ys + element.ly_ye) / 2.0;
@@ -37,13 +37,13 @@ namespace A
         }
 
         /// <summary>
-        /// The injection's result table (BVN.cs's transferred-potential message reads row IG.om,
+        /// The injection's result table (BVN.cs's transferred-potential message reads row IApplication.om,
         /// column 1 as the injection's potential V).
         /// </summary>
-        public static double[,] O(GPRItems injection, IG project)
+        public static double[,] O(GPRItems injection, IApplication project)
         {
             // Which table the injection's rows come from is in no file.
-            throw new NotSupportedException("BVN.O(GPRItems, IG): the injection's result table is in no file");
+            throw new NotSupportedException("BVN.O(GPRItems, IApplication): the injection's result table is in no file");
         }
     }
 }

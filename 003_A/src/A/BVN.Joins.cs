@@ -51,7 +51,7 @@ namespace A
         /// The time span and sample count of the time axis (BVN.3's spectrum-to-time step): the
         /// readable ClsCalcs.CalcCntSamples.
         /// </summary>
-        public static void O(IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count)
+        public static void O(IApplication project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count)
         {
             XGSLab.Classes.Calculation.ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
         }
@@ -74,7 +74,7 @@ namespace A
             /// Takes one of the group's ports (BVN.8 hands each cable port to its cable's group):
             /// its position and the cable's layer radii and materials.
             /// </summary>
-            public void O<T>(IG project, NetsCell cell, T port)
+            public void O<T>(IApplication project, NetsCell cell, T port)
             {
                 // Which port and library values fill the group's fields is in no file.
                 throw new NotSupportedException("BVN.IEN.O<T>(project, cell, port): the port-to-group rule is in no file");
@@ -85,7 +85,7 @@ namespace A
         /// A new cell built from a template cell at (x, y) (BVN.9's cell replacement, which then
         /// sets the old cell's geometry, rotation and name on it).
         /// </summary>
-        public static NetsCell JN(NetsCell template, IG project, double x, double y)
+        public static NetsCell JN(NetsCell template, IApplication project, double x, double y)
         {
             // How a cell and its component rows are built from a template is in no file.
             throw new NotSupportedException("BVN.JN(template, project, x, y): building a cell from a template is in no file");
@@ -99,10 +99,10 @@ namespace A
         }
 
         /// <summary>Field kernel for a buried source seen from a buried point (BVN.2).</summary>
-        public static Complex O(IG project, HUX propagation, double frequency, double distance)
+        public static Complex O(IApplication project, HUX propagation, double frequency, double distance)
         {
             // The kernel of a buried source at a buried point is in no file.
-            throw new NotSupportedException("BVN.O(IG, HUX, double, double): the buried source field kernel is in no file");
+            throw new NotSupportedException("BVN.O(IApplication, HUX, double, double): the buried source field kernel is in no file");
         }
     }
 }

@@ -10,7 +10,7 @@ namespace A
 		/// layer limit (AQX.Layers: 2, 3 or the multilayer count of its edition). It refuses
 		/// whenever the licence refuses; the callers go back without a message of their own.
 		/// </summary>
-		public static bool kxm(IG ig, int layers)
+		public static bool kxm(IApplication ig, int layers)
 		{
 			return ig.PrLic != null && ig.PrLic.LicensePresent && layers <= ig.PrLic.Layers;
 		}
@@ -19,7 +19,7 @@ namespace A
 		/// Caption of the main window's licence item (aea) for the modules that show it (MainWindow.CN):
 		/// the name of the licence's edition.
 		/// </summary>
-		public static string kxa(IG ig)
+		public static string kxa(IApplication ig)
 		{
 			return ig.PrLic.VersionName();
 		}
@@ -28,7 +28,7 @@ namespace A
 		/// Caption of the main window's licence item (aea) when it is always shown (MainWindow.UN): the
 		/// name of the licence's edition, as kxa.
 		/// </summary>
-		public static string kxe(IG ig)
+		public static string kxe(IApplication ig)
 		{
 			return ig.PrLic.VersionName();
 		}

@@ -24,14 +24,14 @@ namespace A
         /// Whether the stored network results complete the calculation of the network cells, with
         /// the text shown when they don't (XW.2: "incomplete calculation" + text).
         /// </summary>
-        public static bool O(IG app, List<NetsResults> results, List<NetsCell> cells, out string message)
+        public static bool O(IApplication app, List<NetsResults> results, List<NetsCell> cells, out string message)
         {
             // The completeness rule of the network results is in no file.
             throw new NotSupportedException("BVN.O(results, cells): the network results' completeness rule is in no file.");
         }
 
         /// <summary>The layered soil's propagation constants and values, one slot per layer and one more (XW.11's soil limits).</summary>
-        public static void O(IG app, List<SoilLayerItems> layers, ref Complex[] constants, ref double[] values)
+        public static void O(IApplication app, List<SoilLayerItems> layers, ref Complex[] constants, ref double[] values)
         {
             // The layered-soil constants' formulas are in no file.
             throw new NotSupportedException("BVN.O(layers, ref constants, ref values): the layered-soil constants are in no file.");
@@ -39,10 +39,10 @@ namespace A
 
         // xw6:
         /// <summary>The node lines of the power-frequency (AC) touch voltages that may continue (XW.10's CalculateAcSafetyVoltages).</summary>
-        public static List<JLX> kwy(IG app)
+        public static List<JLX> kwy(IApplication app)
         {
             // Which node lines continue is in no file.
-            throw new NotSupportedException("BVN.kwy(IG): the AC touch voltages' continuing node lines are in no file.");
+            throw new NotSupportedException("BVN.kwy(IApplication): the AC touch voltages' continuing node lines are in no file.");
         }
 
         /// <summary>The node lines and integration lengths of the AC touch voltages for the listed element ids (XW.10: the project's list, or the elements' own ids).</summary>

@@ -6,7 +6,7 @@ namespace A
     public static partial class BVN
     {
         /// <summary>Loads the default values of the touch and step standard after the project panel stored a new one.</summary>
-        public static void FN(IG app)
+        public static void FN(IApplication app)
         {
             // Which values a standard loads by default is in no file.
             throw new NotSupportedException("BVN.FN(app): the default values of a standard are in no file.");

@@ -8,8 +8,8 @@ namespace A
     {
         // bvn6: the conductor and trace plots' helpers (RPN), written from their calls; what each one
         // computes is shown in no file, so each throws.
-        /// <summary>The conductors the conductor plot draws (RPN's addOffConductors) from the shown tags (IG.oa) and the enabled conductors.</summary>
-        public static List<Conductors> NN(IG app, List<string> tags, List<Conductors> conductors)
+        /// <summary>The conductors the conductor plot draws (RPN's addOffConductors) from the shown tags (IApplication.oa) and the enabled conductors.</summary>
+        public static List<Conductors> NN(IApplication app, List<string> tags, List<Conductors> conductors)
         {
             // Which switched-off conductors are added to the plot is in no file.
             throw new NotSupportedException("BVN.NN(app, tags, conductors): the conductor plot's added conductors are in no file.");

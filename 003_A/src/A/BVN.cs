@@ -118,7 +118,7 @@ namespace A
         /// <param name="project"></param>
         /// <param name="idx"></param>
         /// <param name="pt"></param>
-        public static void O(this IG project, int idx, Point3D pt)
+        public static void O(this IApplication project, int idx, Point3D pt)
         {
             // SingleOrDefault throws if two zones share idx. The refresh calls below run even when
             // no zone or point is found.
@@ -140,7 +140,7 @@ namespace A
         /// <param name="project"></param>
         /// <param name="ppr"></param>
         /// <returns></returns>
-        public static List<PpvAc> O (this IG project, XGSLabGlobals.Enums.EnumPPRes ppr)
+        public static List<PpvAc> O (this IApplication project, XGSLabGlobals.Enums.EnumPPRes ppr)
         {
             List <string> list = [];
 
@@ -211,7 +211,7 @@ namespace A
         /// <param name="RefValAcTV"></param>
         /// <param name="ActSVRes"></param>
         /// <returns></returns>
-        public static string O(this IG project, ref GPRItems gPR, List<GPRItems> GPRs, ORX RefValAcTV, EnumACTSVRes ActSVRes = EnumACTSVRes.Old)
+        public static string O(this IApplication project, ref GPRItems gPR, List<GPRItems> GPRs, ORX RefValAcTV, EnumACTSVRes ActSVRes = EnumACTSVRes.Old)
         {
             var RefVal = RefValAcTV.RefValAcTV;
             var NumInjection = RefValAcTV.NumInjectionRef;
@@ -273,7 +273,7 @@ namespace A
             return message;
         }
 
-        public static string O(IG project, ref GPRItems gPR, List<GPRItems> GPRs, Complex RefVal, int NumInjection, bool isAllElements, bool IsAllPoints, EnumACTSVRes ActSVRes = EnumACTSVRes.Old)
+        public static string O(IApplication project, ref GPRItems gPR, List<GPRItems> GPRs, Complex RefVal, int NumInjection, bool isAllElements, bool IsAllPoints, EnumACTSVRes ActSVRes = EnumACTSVRes.Old)
         {
             string message = "";
 
@@ -337,7 +337,7 @@ namespace A
         /// <param name="isAllElements"></param>
         /// <param name="IsAllPoints"></param>
         /// <returns></returns>
-        public static string O(IG project, GPRItems gPR, Complex RefVal, bool isAllElements, bool IsAllPoints)
+        public static string O(IApplication project, GPRItems gPR, Complex RefVal, bool isAllElements, bool IsAllPoints)
         {
             var message = "";
             if (gPR != null && RefVal == 1e09)
@@ -362,7 +362,7 @@ namespace A
         /// <param name="gPR"></param>
         /// <param name="RefValAcTV"></param>
         /// <returns></returns>
-        public static string O(IG project, GPRItems gPR, ORX RefValAcTV)
+        public static string O(IApplication project, GPRItems gPR, ORX RefValAcTV)
         {
             var RefVal = RefValAcTV.RefValAcTV;
             var isAllElements = RefValAcTV.IsAllElements;
@@ -466,7 +466,7 @@ namespace A
         /// Loads the imported data into the context. Only when it is still empty is the data read
         /// through NYN, then it is stored and refreshed.
         /// </summary>
-        public static void O(IG project)
+        public static void O(IApplication project)
         {
             project.Project.ctx.ImportData.Load();
 
@@ -487,7 +487,7 @@ namespace A
         /// <param name="project"></param>
         /// <param name="ZT"></param>
         /// <param name="eLS"></param>
-        public static void O(ElementEx item, Conductors cn, IG project, EnumZTyp ZT, string eLS)
+        public static void O(ElementEx item, Conductors cn, IApplication project, EnumZTyp ZT, string eLS)
         {
             if (project.Results.geg == null) project.Results.geg = new List<ZItems>() { };
 
@@ -572,7 +572,7 @@ namespace A
         /// element iCurr+1 and the end terminal on element iCurr, after iCurr has advanced by the
         /// conductor's dv_N.
         /// </summary>
-        public static void O(int elementCount, int pointCount, int lineCount, double minFrequency, double frequency, double refFrequency, ref CC zMatrix, ref CC cMatrix, ref CC uMatrix, ref CC rMatrix, ref CC vMatrix, List<Conductors> conductors, List<ElementEx> elements, List<SPDItem> spds, IG project)
+        public static void O(int elementCount, int pointCount, int lineCount, double minFrequency, double frequency, double refFrequency, ref CC zMatrix, ref CC cMatrix, ref CC uMatrix, ref CC rMatrix, ref CC vMatrix, List<Conductors> conductors, List<ElementEx> elements, List<SPDItem> spds, IApplication project)
         {
             Complex Complex = new Complex(0.0, 0.0);
             Complex Complex2 = new Complex(0.0, 0.0);
@@ -696,7 +696,7 @@ namespace A
         /// <param name="project"></param>
         /// <param name="module"></param>
         /// <returns></returns>
-        public static List<MUX> O(IG project, XGSLabModule module)
+        public static List<MUX> O(IApplication project, XGSLabModule module)
         {
             List<MUX> mUXS = null;
             if (project.Results.gei != null)
@@ -774,7 +774,7 @@ namespace A
         /// list is empty, a new empty zone is returned rather than null. On equal distances, the
         /// first zone wins.
         /// </summary>
-        public static SoilZoneItems O(IG project, List<SoilZoneItems> zones, double x, double y)
+        public static SoilZoneItems O(IApplication project, List<SoilZoneItems> zones, double x, double y)
         {
             SoilZoneItems result = new SoilZoneItems();
             double minDistance = HFX.QN;
@@ -808,7 +808,7 @@ namespace A
         /// Whether a change of the project may go ahead (the windows abandon their save unless this
         /// approves). The readable XGSLab.Utilities.BVN.ChangeState, which forwards here.
         /// </summary>
-        public static bool kwu(IG ig)
+        public static bool kwu(IApplication ig)
         {
             // Status is lifted to ReadyToCalculate if below it. Past CalculationCompleted the user
             // must confirm; on confirmation the status goes back to ReadyToCalculate, the stored
@@ -836,7 +836,7 @@ namespace A
         /// The volume shown in the results: the one YB.krs builds from the project's variables (as
         /// EFExtensions.CVVDefault does), or from the variables row the caller has already read.
         /// </summary>
-        public static ValvoZa.Classes.Graphic.VolumeVisualization kxd(IG app, ProjectVariable variables = null)
+        public static ValvoZa.Classes.Graphic.VolumeVisualization kxd(IApplication app, ProjectVariable variables = null)
         {
             return variables == null ? YB.krs(app) : new ValvoZa.Classes.Graphic.VolumeVisualization(variables);
         }
@@ -848,7 +848,7 @@ namespace A
         /// the cleared flag and the touch/step limits box is switched off, as the readable
         /// XGSLab.Utilities.BVN.FixBodyBetaOptions does after clearing the same flag.
         /// </summary>
-        public static void JN(IG ig)
+        public static void JN(IApplication ig)
         {
             MainWindow.DetailPanel?.ActivateGroupBox(XGSLab.Controls.AreaBoxesTSV.TouchAndStepVoltages, ig.AreTSVLimitsApplied);
             MainWindow.DetailPanel?.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.TouchAndStep, false);

@@ -49,7 +49,7 @@ namespace A
         /// is still true. That handler first overwrites TBS and TBT with the solid-disc values; the
         /// two lines that follow then restore the stored area and the derived wall thickness.
         /// </summary>
-        public BW(IG imain, LibMechanicalData rMchn = null) : base(imain)
+        public BW(IApplication imain, LibMechanicalData rMchn = null) : base(imain)
         {
             tipoRectangular = true;
             InitializeCompents();

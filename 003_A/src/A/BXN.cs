@@ -51,7 +51,7 @@ namespace A
             this.djh.Image = OZ.Clear_16x16;
         }
 
-        public BXN(IG owner) : 
+        public BXN(IApplication owner) : 
                 base(owner)
         {
             this.InitializeComponent();
@@ -436,7 +436,7 @@ namespace A
         /// the grid in those states. Otherwise the row fails on a name shared with another layer, a
         /// reserved name, an empty or null name, or when PR.O reports the name.
         /// </summary>
-        public bool RN(IG owner, object view, CadLayer layer)
+        public bool RN(IApplication owner, object view, CadLayer layer)
         {
             if (this.diy == null 
                         || this.diy.Project == null 

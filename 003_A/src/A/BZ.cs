@@ -24,7 +24,7 @@ namespace A
         
         /// <summary>
         /// The parameterless constructor leaves yt unset, so O must receive an
-        /// IG before it reads any project values.
+        /// IApplication before it reads any project values.
         /// </summary>
         public BZ()
         {
@@ -36,7 +36,7 @@ namespace A
         
         
         
-        public BZ(IG objProject)
+        public BZ(IApplication objProject)
             : base(objProject)
         {
             this.InitializeComponent();

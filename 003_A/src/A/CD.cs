@@ -12,7 +12,7 @@ namespace A
     /// </summary>
     public class CD : DevExpress.XtraEditors.XtraForm
     {
-        protected IG diy;
+        protected IApplication diy;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolTip toolTip;
 
@@ -23,7 +23,7 @@ namespace A
 
         }
 
-        public CD(IG context)
+        public CD(IApplication context)
         {
             RN(context);
             ((BL)this.diy).O.O(this);
@@ -32,7 +32,7 @@ namespace A
             this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
         }
 
-        public void RN(IG context)
+        public void RN(IApplication context)
         {
             this.diy = context;
         }

@@ -236,7 +236,7 @@ namespace A
             }
         }
 
-        public void IDN(XGSLabData.db.NetsLongImpPorts z, IG Data)
+        public void IDN(XGSLabData.db.NetsLongImpPorts z, IApplication Data)
         {
             base.ID = z.ID;
             base.IDLongImp = z.IDLongImp;

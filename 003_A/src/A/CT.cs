@@ -10,7 +10,7 @@ namespace A
     {
         public new event EventHandler RN;
 
-        public CT(IG owner) : base(owner)
+        public CT(IApplication owner) : base(owner)
         {
         }
     }

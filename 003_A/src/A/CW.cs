@@ -25,7 +25,7 @@ namespace A
 
         public event EventHandler ValueChanged;
 
-        public CW(IG owner, Conductors conductor, bool isSending, bool isLongitudinal) : base(owner)
+        public CW(IApplication owner, Conductors conductor, bool isSending, bool isLongitudinal) : base(owner)
         {
             // These defaults are set before the try block, so the fields hold values even if
             // initialisation throws and the exception is only logged.

@@ -71,7 +71,7 @@ namespace A
             this.InitializeComponent();
         }
 
-        public CXN(IG owner)
+        public CXN(IApplication owner)
             : base(owner, LibFormsType.Condtype_lib)
         {
             this.InitializeComponent();
@@ -510,7 +510,7 @@ namespace A
         /// passes, and also when there is no context or no row. BVN.O clears the flag through ref,
         /// so all checks still run and every error is shown at once.
         /// </summary>
-        public bool RN(IG owner, object sender, XGSLabData.db.LibLines line)
+        public bool RN(IApplication owner, object sender, XGSLabData.db.LibLines line)
         {
             if (this.diy?.Project?.ctx == null)
                 return true;

@@ -10,7 +10,7 @@ namespace A
 		{
 		}
 
-		public CZ(IG owner) : base(owner)
+		public CZ(IApplication owner) : base(owner)
 		{
 		}
 

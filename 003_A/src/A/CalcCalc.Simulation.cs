@@ -14,7 +14,7 @@ namespace A
 		private List<GUX> errors = new List<GUX>();
 		private List<VE> messages = new List<VE>();
 		
-		public UEN(IG project) : base(project)
+		public UEN(IApplication project) : base(project)
 		{
 		}
 

@@ -687,7 +687,7 @@ namespace A
 
 		private readonly Font largeFont;
 
-        public DH(IG host)
+        public DH(IApplication host)
 			: base(host)
 		{
 			unitControls = new List<QWN>();

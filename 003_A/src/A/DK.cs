@@ -62,7 +62,7 @@ namespace A
         /// and adds its item to the grid's context menu dje. GK (gk.cs), an RD window written the same
         /// way, makes DK's constructor, refresh and save calls under RD's and CD's names.
         /// </summary>
-        private IG z_Shell => diy;
+        private IApplication z_Shell => diy;
         private BindingSource controlBindingSource => djd;
         private GridControl controlGrid => dji;
         private GridView gridView => djj;
@@ -82,8 +82,8 @@ namespace A
         /// </summary>
         private sealed class Shell
         {
-            private readonly IG app;
-            public Shell(IG app) { this.app = app; }
+            private readonly IApplication app;
+            public Shell(IApplication app) { this.app = app; }
             public Shell Language => this;
             public Shell UI => this;
             public void Translate_Form(Control control) => ((BL)app).O.O(control);
@@ -122,7 +122,7 @@ namespace A
             InitializeComponent();
         }
 
-        public DK(IG o_Shell)
+        public DK(IApplication o_Shell)
             : base(o_Shell)
         {
             InitializeComponent();

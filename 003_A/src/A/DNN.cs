@@ -32,7 +32,7 @@ namespace A {
 		{
 			InitializeComponent();
 		}
-		public DNN(IG project) : base(project, XGSLabGlobals.Enums.LibFormsType.Thermocouple)
+		public DNN(IApplication project) : base(project, XGSLabGlobals.Enums.LibFormsType.Thermocouple)
 		{
 			InitializeComponent();
 		}
@@ -43,7 +43,7 @@ namespace A {
 		/// djd, dji, djj, djk and djp (same grid appearance, same navigator image indexes and image
 		/// list djn), and navPrint gets the text and image FXN gives djh.
 		/// </summary>
-		IG Project => diy;
+		IApplication Project => diy;
 		/// <summary>Flags the unsaved change of the rows just removed (the project's MarkModified).</summary>
 		void SetModified() => Project.MarkModified();
 		BindingSource bsMain => djd;

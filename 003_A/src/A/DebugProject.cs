@@ -151,7 +151,7 @@ namespace A
 			}
 		}
 
-		public DebugProject(IG project)
+		public DebugProject(IApplication project)
 			: base(project)
 		{
 			IndexGroups = new List<List<int>>();
@@ -514,7 +514,7 @@ namespace A
 			}
 		}
 
-		public static List<string> FindDuplicateConductors(IG project, bool detailed = false)
+		public static List<string> FindDuplicateConductors(IApplication project, bool detailed = false)
 		{
 			List<string> list = new List<string>();
 			try

@@ -26,7 +26,7 @@ namespace A
     /// <param name="maxValue">Maximum allowed value</param>
     /// <param name="strText">The message to be shown if it is out of the allowed range</param>
     /// <param name="prms">Various parameters</param>
-    public static void O(ref bool bRes, IG app, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
+    public static void O(ref bool bRes, IApplication app, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
     {
       // When column is null nothing is checked and bRes is left as it was.
       if (column != null)
@@ -117,7 +117,7 @@ namespace A
     /// <param name="maxValue">Maximum allowed value</param>
     /// <param name="strText">The message to be shown if it is out of the allowed range</param>
     /// <param name="prms">Various parameters</param>
-    public static bool O(IG app, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
+    public static bool O(IApplication app, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
     {
       bool result = true;
       // This is the same rule set as the grid version above, but it shows the message through
@@ -191,7 +191,7 @@ namespace A
     /// <param name="strText">The custom message to be shown if the object is NULL</param>
     /// <param name="checkDefault">If true, the default material is not accepted</param>
     /// <param name="materialId">ID of the material to compare with the default one</param>
-    public static bool O(IG app, object o, string strText, bool checkDefault, int materialId = 0)
+    public static bool O(IApplication app, object o, string strText, bool checkDefault, int materialId = 0)
     {
       bool result = true;
       List<XGSLabData.db.LibMaterials> source = app.Project.ctx.LibMaterials.Local.ToList();
@@ -295,7 +295,7 @@ namespace A
 
       return string.Format(text, prms.ToArray());
     }
-    public static void EN(this IG app)
+    public static void EN(this IApplication app)
     {
       try
       {
@@ -397,7 +397,7 @@ namespace A
     /// Elements are concatenated segment by segment in ascending N, and within each segment by se.
     /// A conductor with no segments yields an empty list.
     /// </summary>
-    public static List<ElementEx> O(IG app, Conductors cond)
+    public static List<ElementEx> O(IApplication app, Conductors cond)
     {
       #region Variables
       List<ElementEx> list = new List<ElementEx>();
@@ -414,7 +414,7 @@ namespace A
 
       return list;
     }
-    public static void O(IG app, List<Segments> segments, List<Conductors> conductors, int elementId, string siteName)
+    public static void O(IApplication app, List<Segments> segments, List<Conductors> conductors, int elementId, string siteName)
     {
       #region Variables
       List<ElementEx> list = new List<ElementEx>();
@@ -458,7 +458,7 @@ namespace A
         }
       }
     }
-    public static void AN(IG app, string fileName, bool silent = false)
+    public static void AN(IApplication app, string fileName, bool silent = false)
     {
       int num = 0;
       string text = "";
@@ -545,7 +545,7 @@ namespace A
       }
       return text;
     }
-    public static int kxi(IG app, List<Conductors> conductors)
+    public static int kxi(IApplication app, List<Conductors> conductors)
     {
       bool flag = false;
       List<int> list = new List<int>();

@@ -85,7 +85,7 @@ namespace A
             InitializeComponent();
         }
 
-        public EAN(IG O) : base(O)
+        public EAN(IApplication O) : base(O)
         {
             InitializeComponent();
         }

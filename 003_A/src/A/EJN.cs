@@ -51,7 +51,7 @@ namespace A {
         private System.Windows.Forms.ToolStripMenuItem mnuTurnOn;
         private System.Windows.Forms.ToolStripMenuItem mnuTurnOff;
 
-        public EJN(IG project) : base(project) {
+        public EJN(IApplication project) : base(project) {
             this.InitializeComponent();
             try {
                 this.ShowMenuItems(PXN.O, true);
@@ -2461,7 +2461,7 @@ namespace A {
 
         // kzn6: the design window's own steps its symbol and connection checks call.
 
-        /// <summary>Applies a Lec symbol's edit to the conductor at the given end (after YSN.O(IG, Conductors, bool) allows it).</summary>
+        /// <summary>Applies a Lec symbol's edit to the conductor at the given end (after YSN.O(IApplication, Conductors, bool) allows it).</summary>
         private void RN(Conductors conductor, bool start)
         {
             // What a Lec edit changes on the conductor is in no file.

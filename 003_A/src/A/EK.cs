@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class EK : OkCancelForm
     {
-        public EK(IG owner, LibConductors conductor, bool addOnNotExisting) : base(Editor(conductor))
+        public EK(IApplication owner, LibConductors conductor, bool addOnNotExisting) : base(Editor(conductor))
         {
         }
     }

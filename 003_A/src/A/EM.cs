@@ -32,7 +32,7 @@ namespace A
         /// </summary>
         /// <param name="eCadModule">Módulo de aplicação que será utilizado como fonte dos relatórios</param>
         /// <param name="txtBoxDistrib">Desenho associado</param>
-        public EM(IG eCadModule, TextBoxDistrib txtBoxDistrib) : base(eCadModule)
+        public EM(IApplication eCadModule, TextBoxDistrib txtBoxDistrib) : base(eCadModule)
         {
             try
             {

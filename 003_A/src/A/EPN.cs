@@ -65,7 +65,7 @@ namespace A
 			}
 		}
 
-		public EPN(IG O)
+		public EPN(IApplication O)
 		{
 			this.fio = O;
 			this.fjn = new VKN(O);
@@ -2656,7 +2656,7 @@ namespace A
 
 		private TFX<XglCustomView> O;
 
-		protected IG fio;
+		protected IApplication fio;
 
 		internal XglDrawBox fip;
 

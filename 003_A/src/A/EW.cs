@@ -18,7 +18,7 @@ namespace A
     /// </summary>
     public class EW : CD
     {
-        public EW(IG App, Conductors Cndtr, bool ReqIsStart, bool Ptyp)
+        public EW(IApplication App, Conductors Cndtr, bool ReqIsStart, bool Ptyp)
             : base(App)
         {
             // These defaults hold if the try block fails before the real values are assigned, so

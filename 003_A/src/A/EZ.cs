@@ -10,7 +10,7 @@ namespace A
 		{
 		}
 
-		public EZ(IG owner) : base(owner)
+		public EZ(IApplication owner) : base(owner)
 		{
 		}
 

@@ -21,7 +21,7 @@ namespace A
     /// <summary>The TSV region load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
     public static class CalculationComputingUtils
     {
-        public static void GetTMaxSamples(IG project, List<TimeSample> samples, TDParameter parameter, ref double maxTime, ref int count) =>
+        public static void GetTMaxSamples(IApplication project, List<TimeSample> samples, TDParameter parameter, ref double maxTime, ref int count) =>
             ClsCalcs.CalcCntSamples(project, samples, parameter, ref maxTime, ref count);
     }
 
@@ -29,7 +29,7 @@ namespace A
     public static class CalculationSupport
     {
         /// <summary>Computes the exposure integrals along the line and stores them: the rule is in no file.</summary>
-        public static void ExecuteExposurePointTDCalcIntegralListAndSaveBand(IG project, ExposurePointTD line)
+        public static void ExecuteExposurePointTDCalcIntegralListAndSaveBand(IApplication project, ExposurePointTD line)
         {
             throw new System.NotSupportedException("CalculationSupport.ExecuteExposurePointTDCalcIntegralListAndSaveBand: the exposure integral rule is in no file");
         }

@@ -51,7 +51,7 @@ namespace A
         // ── ctors ─────────────────────────────────────────────────────────────
         public FD() { InitializeComponent(); }
 
-        public FD(IG P) : base(P)
+        public FD(IApplication P) : base(P)
         {
             InitializeComponent();
             // Enum.Parse throws if the setting text is not a ProjectUnits name.

@@ -21,7 +21,7 @@ public class FLN : YIN
 		return ffh.Project.ctx.Elements.Any();
 	}
 
-	public FLN(IG owner)
+	public FLN(IApplication owner)
 		: base(owner)
 	{
 	}

@@ -16,7 +16,7 @@ namespace A
         /// kept in reservedFlag, the one flag no code of the form sets or reads. The lists the form
         /// fills are made here; editedConductors stays null, so Apply edits the selection.
         /// </summary>
-        public FNN(IG host, List<Conductors> conductors, bool flag)
+        public FNN(IApplication host, List<Conductors> conductors, bool flag)
             : base(host)
         {
             connectedIndices = new List<int>();

@@ -6,7 +6,7 @@
 // wired; OnApplyClick and OnCancelClick (one button, simpleButton1, for two handlers),
 // AllowValidation and OnValidatingNonNegative (no edit named) are not, nor the handlers of the
 // shapes (object, bool) and (object, string), which no event of IJ, VJ or JJ has.
-// FNN's constructor FNN(IG, List<Conductors>, bool) (EJN, VNN) is not written: which field its
+// FNN's constructor FNN(IApplication, List<Conductors>, bool) (EJN, VNN) is not written: which field its
 // bool sets is not shown.
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -11,7 +11,7 @@ namespace A
 {
     public class FQN : YIN
     {
-        public FQN(IG host) : base(host)
+        public FQN(IApplication host) : base(host)
         {
             
         }
@@ -951,7 +951,7 @@ namespace A
         /// to 0; when several buses match, the last one scanned wins; one bus binds at most one port
         /// (the input first).
         /// </summary>
-        private static void BindBuses(IG app, NetsCell cell)
+        private static void BindBuses(IApplication app, NetsCell cell)
         {
             int idBusIn = 0, idBusOut = 0, idBusOut2 = 0;
             foreach (NetsBus bus in YB.ktf(app))
@@ -969,7 +969,7 @@ namespace A
         /// Recomputes every cell's links to one bus and appends each cell to cells, changed or not. A
         /// port is unbound only when it was bound to this same bus, so links to other buses survive.
         /// </summary>
-        private static void BindAllCells(IG app, NetsBus bus, ref List<NetsCell> cells)
+        private static void BindAllCells(IApplication app, NetsBus bus, ref List<NetsCell> cells)
         {
             foreach (NetsCell cell in YB.ksu(app))
             {

@@ -17,7 +17,7 @@ namespace A {
         private DevExpress.XtraEditors.LabelControl Label3;
         private DevExpress.XtraEditors.LabelControl Label1;
         private DevExpress.XtraEditors.LabelControl XtraFormLevel;
-        public FW(IG owner, List<Conductors> conductors) : base(owner) {
+        public FW(IApplication owner, List<Conductors> conductors) : base(owner) {
             conductorList = conductors;
             // An empty list closes the form before its controls exist, yet construction carries
             // on; the sum below then yields 0.

@@ -20,7 +20,7 @@ namespace A
             InitializeComponent();
         }
 
-        public FXN(IG globals) : base(globals, XGSLabGlobals.Enums.LibFormsType.Transformer)
+        public FXN(IApplication globals) : base(globals, XGSLabGlobals.Enums.LibFormsType.Transformer)
         {
             InitializeComponent();
 
@@ -296,7 +296,7 @@ namespace A
             e.Valid = RN(diy, sender, transformer);
         }
 
-        public bool RN(IG globals, object sender, LibTransformers2W transformer)
+        public bool RN(IApplication globals, object sender, LibTransformers2W transformer)
         {
             // Without a project context nothing can be checked, so the row is accepted and editing
             // is not blocked.

@@ -16,7 +16,7 @@ namespace A
 			this.InitializeComponent();
 		}
 
-		public FormLogs(IG owner) : base(owner)
+		public FormLogs(IApplication owner) : base(owner)
 		{
 			this.InitializeComponent();
 			this.VN(false);

@@ -13,7 +13,7 @@ namespace A
         private readonly CheckedListBox list;
         private List<ImportCalc> calcs = new List<ImportCalc>();
 
-        public FrmImportCalcDetail(IG owner) : this(new CheckedListBox { CheckOnClick = true })
+        public FrmImportCalcDetail(IApplication owner) : this(new CheckedListBox { CheckOnClick = true })
         {
         }
 

@@ -76,7 +76,7 @@ namespace A
 		private LabelControl lblRes;
 
 		public GD() { InitializeComponent(); }
-		public GD(IG parent) : base(parent) { InitializeComponent(); }
+		public GD(IApplication parent) : base(parent) { InitializeComponent(); }
 
 		/// <summary>
 		/// The edit bound checks under the names this window's code uses: IL's, true (cancel) when the
@@ -109,8 +109,8 @@ namespace A
 		/// </summary>
 		private static class Functions
 		{
-			public static CSResults R410(IG app) => UFX.iw(app.Project.ctx, app.Project.IDProject);
-			public static void R040(IG app, bool flag) => YB.O(app, flag);
+			public static CSResults R410(IApplication app) => UFX.iw(app.Project.ctx, app.Project.IDProject);
+			public static void R040(IApplication app, bool flag) => YB.O(app, flag);
 		}
 
 		public void ShowPanel(Standard standard)

@@ -44,7 +44,7 @@ namespace A
         /// Only the designer controls are created here. The real table content is built when O
         /// receives data.
         /// </summary>
-        public GO(IG parent) : base(parent)
+        public GO(IApplication parent) : base(parent)
 		{
 			InitializeBands_();
 		}

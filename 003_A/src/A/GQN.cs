@@ -12,8 +12,8 @@ namespace A
         public class GQN
         {
         
-        private IG app;
-        public GQN(IG O)
+        private IApplication app;
+        public GQN(IApplication O)
         {
             this.app = O;
         }

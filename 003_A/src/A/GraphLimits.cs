@@ -372,7 +372,7 @@ namespace A
 
         public void O(VUX vufTerrains) => SetZNormMax(vufTerrains);
 
-        public void O(EnumerationGraph selection, IG eyeshotGraphics) => SetMeshExtrusion(selection, eyeshotGraphics);
+        public void O(EnumerationGraph selection, IApplication eyeshotGraphics) => SetMeshExtrusion(selection, eyeshotGraphics);
 
         public void kyc() => UpdateLabelLimits();
 
@@ -446,7 +446,7 @@ namespace A
         }
 
 
-        public void SetMeshExtrusion(EnumerationGraph selection, IG eyeshotGraphics)
+        public void SetMeshExtrusion(EnumerationGraph selection, IApplication eyeshotGraphics)
         {
             // Only potential, magnetic and electric field graphs 1 and 2 take extrusion from the
             // graphics settings; every other graph turns it off.

@@ -6,7 +6,7 @@ namespace A
 {
     public class HG : YIN
     {
-        public HG(IG O) : base(O)
+        public HG(IApplication O) : base(O)
         {
         }
 

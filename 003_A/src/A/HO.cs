@@ -26,7 +26,7 @@ namespace A {
             this.InitializeComponent();
         }
 
-        public HO(IG O)
+        public HO(IApplication O)
           : base(O)
         {
             this.InitializeComponent();

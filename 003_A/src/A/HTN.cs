@@ -19,7 +19,7 @@ namespace A
     /// </summary>
     public class HTN : YIN
     {
-        public HTN(IG postDialog) : base(postDialog)
+        public HTN(IApplication postDialog) : base(postDialog)
         {
             // The separator follows the culture of the thread that builds this exporter, so
             // columns split the way spreadsheet tools in that locale expect.

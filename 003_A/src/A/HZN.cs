@@ -14,12 +14,12 @@ namespace A
     /// </summary>
     public class HZN
     {
-        private readonly IG model;
+        private readonly IApplication model;
         private bool noTransform;
         private bool hasLayers;
         private List<Entity> soilLayers;
 
-        public HZN(IG model, bool useTransform = true)
+        public HZN(IApplication model, bool useTransform = true)
         {
             this.model = model;
             this.noTransform = !useTransform;

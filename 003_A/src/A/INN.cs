@@ -19,7 +19,7 @@ namespace A
         /// <summary>
         /// The parameterless constructor never initializes the start page control.
         /// </summary>
-        public INN(IG context)
+        public INN(IApplication context)
             : base(context)
         {
             InitializeComponent();

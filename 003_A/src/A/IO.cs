@@ -25,7 +25,7 @@ namespace A
         /// IO Class constructor with main window reference argument
         /// </summary>
         /// <param name="MW"></param>
-        public IO(IG MW)
+        public IO(IApplication MW)
             : base(MW)
         {
             InitializeComponent();
@@ -285,10 +285,10 @@ namespace A
             FillBRT(data);
         }
 
-        /// <summary>The project soil (the project's soil parameters row, IG.GetSoilParameter).</summary>
+        /// <summary>The project soil (the project's soil parameters row, IApplication.GetSoilParameter).</summary>
         private static class SoilHelper
         {
-            public static XGSLabData.db.SoilParameter GetProjectSoil(IG app) => app.GetSoilParameter();
+            public static XGSLabData.db.SoilParameter GetProjectSoil(IApplication app) => app.GetSoilParameter();
         }
 
         #region DISEÑO

@@ -71,7 +71,7 @@ namespace A
         /// set to true when either given conductor has source_type set; the caller reads it after
         /// construction to decide whether to use the dialog.
         /// </summary>
-        public IY(IG owner, Connections existing, Conductors fromConductor, Conductors toConductor, ref bool invalid, List<Connections> connections = null) : base(owner)
+        public IY(IApplication owner, Connections existing, Conductors fromConductor, Conductors toConductor, ref bool invalid, List<Connections> connections = null) : base(owner)
         {
             try
             {
@@ -139,7 +139,7 @@ namespace A
         /// Opens the dialog for a selection of conductors that SplitConductors divides into the two
         /// ends.
         /// </summary>
-        public IY(IG owner, List<Conductors> conductors, ref bool invalid) : base(owner)
+        public IY(IApplication owner, List<Conductors> conductors, ref bool invalid) : base(owner)
         {
             try
             {

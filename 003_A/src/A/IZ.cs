@@ -24,7 +24,7 @@ namespace A
 			this.InitializeComponent();
 		}
 
-		public IZ(IG reportContext)
+		public IZ(IApplication reportContext)
 		{
 			this.InitializeComponent();
 			this.reportContext = reportContext;
@@ -526,7 +526,7 @@ namespace A
 			((global::System.ComponentModel.ISupportInitialize)this).EndInit();
 		}
 
-		private IG reportContext;
+		private IApplication reportContext;
 
 		private IContainer components;
 

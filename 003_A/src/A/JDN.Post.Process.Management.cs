@@ -36,7 +36,7 @@ namespace A
         /// Constructeur
         /// </summary>
         /// <param name="owner">Propriétaire</param>
-        public PostProcessManagement(IG owner) : base(owner) { }
+        public PostProcessManagement(IApplication owner) : base(owner) { }
         #endregion
 
         #region Public Fonctionss

@@ -12,7 +12,7 @@ namespace A
     {
         public event EventHandler RN;
 
-        public JK(IG owner, LibLines line, bool isNew) : base(Editor(line))
+        public JK(IApplication owner, LibLines line, bool isNew) : base(Editor(line))
         {
             FormClosed += (s, e) =>
             {

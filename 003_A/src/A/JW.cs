@@ -39,7 +39,7 @@ public class JW : CD {
   /// Shows the start end when forceStart is set or dv_N is 1, otherwise the end end. Any exception
   /// is reported, not rethrown.
   /// </summary>
-  public JW(IG owner, XGSLabData.db.Conductors conductor, bool forceStart)
+  public JW(IApplication owner, XGSLabData.db.Conductors conductor, bool forceStart)
     : base(owner) {
     try {
       WJ.AN();

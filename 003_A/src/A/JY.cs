@@ -43,7 +43,7 @@ namespace A
         /// A null connections list means all connections are shown. Otherwise, deletes are mirrored
         /// into the list that was passed in.
         /// </summary>
-        public JY(IG owner, List<XGSLabData.db.Connections> connections = null) : base(owner)
+        public JY(IApplication owner, List<XGSLabData.db.Connections> connections = null) : base(owner)
         {
             InitializeComponent();
             ((BL)diy).O.O(this);

@@ -15,7 +15,7 @@ namespace A
     /// </summary>
     public class JZ : DevExpress.XtraReports.UI.XtraReport
     {
-        private IG businessLayer;
+        private IApplication businessLayer;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
@@ -50,7 +50,7 @@ namespace A
         /// <summary>
         /// Only this constructor sets businessLayer, and O needs it to load captions.
         /// </summary>
-        public JZ(IG owner)
+        public JZ(IApplication owner)
         {
             InitializeComponent();
             businessLayer = owner;

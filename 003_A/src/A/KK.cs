@@ -10,11 +10,11 @@ namespace A
     /// </summary>
     public class KK : OkCancelForm
     {
-        public KK(IG owner, LibConductors conductor) : this(owner, conductor ?? new LibConductors(), conductor == null)
+        public KK(IApplication owner, LibConductors conductor) : this(owner, conductor ?? new LibConductors(), conductor == null)
         {
         }
 
-        private KK(IG owner, LibConductors conductor, bool isNew) : base(Editor(conductor))
+        private KK(IApplication owner, LibConductors conductor, bool isNew) : base(Editor(conductor))
         {
             if (isNew)
             {

@@ -35,7 +35,7 @@ namespace A
         /// Base for library grid forms; use this constructor, since the parameterless one leaves
         /// formType, eoh and formKey unset.
         /// </summary>
-        public KNN(IG context, LibFormsType type) : base(context)
+        public KNN(IApplication context, LibFormsType type) : base(context)
         {
             this.eoi = true;
             this.eok = new List<Int32>();

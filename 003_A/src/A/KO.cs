@@ -24,7 +24,7 @@ namespace A
 			InitializeComponent();
 		}
 		
-		public KO(IG owner):
+		public KO(IApplication owner):
 			base(owner)
 		{
 			InitializeComponent();

@@ -69,7 +69,7 @@ namespace A
 			InitializeComponent();
 		}
 
-		public KT(IG owner)
+		public KT(IApplication owner)
 			: base(owner)
 		{
 			InitializeComponent();

@@ -484,7 +484,7 @@ namespace A
         /// <summary>One sphere per collapsed connection, built anew on each read.</summary>
         public List<Entity> CollapsedSpheres => CreateCollapsedConnectionSpheres();
 
-        public bool Initialize(IG host = null)
+        public bool Initialize(IApplication host = null)
         {
             // This check sits outside the try, so a call with no host and none stored throws to
             // the caller instead of being logged to Errors.
@@ -559,7 +559,7 @@ namespace A
             }
         }
 
-        public bool Initialize(XGSLabData.db.ImportData data, IG host = null, bool loadLocal = false)
+        public bool Initialize(XGSLabData.db.ImportData data, IApplication host = null, bool loadLocal = false)
         {
             if (host == null)
             {

@@ -31,7 +31,7 @@ namespace A
                 // generation.
                 O = O.Distinct().ToList();
 
-                // When every conductor is requested, the whole drawing is rebuilt through the IG
+                // When every conductor is requested, the whole drawing is rebuilt through the IApplication
                 // path and the open layout design window is closed, instead of regenerating
                 // conductor by conductor.
                 var _IsFullGeneration = O.Count == fkx.Count;
@@ -43,7 +43,7 @@ namespace A
                 {
                     YB.UN(this.O);
 
-                    _res = this.XN((IG)null);
+                    _res = this.XN((IApplication)null);
 
                     var _frmLayoutDesign = this.O.MainWindow.DocumentsHelper.O<EJN>("")?.FirstOrDefault();
 

@@ -174,7 +174,7 @@ namespace A
 
         #region Reset Conductor References
 
-        private void RemoveConductorReference(IG project, Conductors conductor, bool atStart)
+        private void RemoveConductorReference(IApplication project, Conductors conductor, bool atStart)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace A
 {
 	public partial class KZN : KL
 	{
-		private new IG O;
+		private new IApplication O;
 
 		private GsDataEntities fjs;
 
@@ -110,7 +110,7 @@ namespace A
 		public XSN Settings;
 
 		/// <summary>Initialize under the name the main window calls after opening or saving a project.</summary>
-		public bool XN(IG host) => Initialize(host);
+		public bool XN(IApplication host) => Initialize(host);
 
 		/// <summary>LoadFromDatabase and Load under the name their callers (and Load itself) use.</summary>
 		public bool XN(ASN kind) => LoadFromDatabase(kind);
@@ -127,7 +127,7 @@ namespace A
 		/// <summary>LoadSoil under the name its callers use (KZN.4 before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
 		public void XN(bool reload) => LoadSoil(reload);
 
-		public KZN(IG owner, bool editable)
+		public KZN(IApplication owner, bool editable)
 		{
 			// The editable field is set to true here and then overwritten by the parameter further
 			// down, so only the parameter value takes effect.

@@ -77,7 +77,7 @@ namespace A
 			InitializeComponent();
 		}
 
-		public LD(IG O)
+		public LD(IApplication O)
 			: base(O)
 		{
 			impedanceTypes = new List<XGSLab.Classes.ImpedanceType>();

@@ -12,7 +12,7 @@ namespace A
         /// <summary>
         /// Módulo de aplicação que será utilizado como fonte dos relatórios
         /// </summary>
-        private IG cadModule = null;
+        private IApplication cadModule = null;
         /// <summary>
         /// Listagem de opções de exportação de relatórios
         /// </summary>
@@ -37,7 +37,7 @@ namespace A
         /// Construtor padrão personalizado
         /// </summary>
         /// <param name="eCadModule">Módulo de aplicação que será utilizado como fonte dos relatórios</param>
-        public LM(IG eCadModule)
+        public LM(IApplication eCadModule)
         {
             InitializeComponent();
             // Must be set before the form loads: LoadReportOptions casts this module to BL to

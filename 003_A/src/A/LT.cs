@@ -20,7 +20,7 @@ namespace A
         private readonly PictureBox picture = new PictureBox();
         private readonly Label status = new Label();
 
-        public LT(IG app, AreaVisualization area, EnumerationGraph graphType) : base(app)
+        public LT(IApplication app, AreaVisualization area, EnumerationGraph graphType) : base(app)
         {
             this.area = area;
             // Callers read node and conductor lists (XKN) from touch-voltage and network graphs.

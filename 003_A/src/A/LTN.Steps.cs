@@ -21,21 +21,21 @@ namespace A
         }
 
         /// <summary>The soil data of the elements at the current frequency (NHN's transient steps, after the layers' effective values are set).</summary>
-        public void O(IG app, List<SoilLayerItems> layers, SoilParameter soil)
+        public void O(IApplication app, List<SoilLayerItems> layers, SoilParameter soil)
         {
             // How the soil values of the elements (ghw, gia, gij ...) are assembled is in no file.
             throw new NotSupportedException("LTN.O(app, layers, soil): the assembly of the elements' soil data is in no file.");
         }
 
         /// <summary>The element geometry of the conductors and their library data (NHN's transient steps): fills the gir/gis element sets.</summary>
-        public void O(IG app, int firstSet, int secondSet, List<Conductors> conductors, List<LibConductors> libConductors, List<LibLines> libLines, List<LibCables> libCables, List<LibSC> libSC, List<LibMaterials> libMaterials)
+        public void O(IApplication app, int firstSet, int secondSet, List<Conductors> conductors, List<LibConductors> libConductors, List<LibLines> libLines, List<LibCables> libCables, List<LibSC> libSC, List<LibMaterials> libMaterials)
         {
             // How the conductors are cut into elements (ghl ... ghs, gir, gis, git) is in no file.
             throw new NotSupportedException("LTN.O(app, sets, conductors, libraries): the assembly of the element geometry is in no file.");
         }
 
         /// <summary>The right-hand side of the step for the per-unit injection pu (NHN's transient steps).</summary>
-        public void O(Complex pu, IG app, int elements)
+        public void O(Complex pu, IApplication app, int elements)
         {
             // How the injection vector is built from the project is in no file.
             throw new NotSupportedException("LTN.O(pu, app, n): the assembly of the right-hand side is in no file.");

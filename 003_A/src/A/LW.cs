@@ -55,7 +55,7 @@ namespace A
 
 		private TextEdit edSide;
 
-		public LW(IG owner, XGSLabData.db.Conductors conductor, bool isStart) : base(owner)
+		public LW(IApplication owner, XGSLabData.db.Conductors conductor, bool isStart) : base(owner)
 		{
 			this.isStartSide = true;
 			this.conductor = new XGSLabData.db.Conductors();

@@ -68,7 +68,7 @@ namespace A
         {
             InitializeComponent();
         }
-        public LXN(IG project) : base(project, XGSLabGlobals.Enums.LibFormsType.Conductors)
+        public LXN(IApplication project) : base(project, XGSLabGlobals.Enums.LibFormsType.Conductors)
         {
             InitializeComponent();
             AddNavigatorButtons();
@@ -471,7 +471,7 @@ namespace A
             var libConductors = (LibConductors)row;
             e.Valid = RN(diy, gridView, libConductors);
         }
-        public bool RN(IG project, object view, LibConductors conductor)
+        public bool RN(IApplication project, object view, LibConductors conductor)
         {
             // Without a context there is nothing to compare against, so the row is accepted.
             if (diy?.Project?.ctx == null)

@@ -21,7 +21,7 @@ namespace A
     /// </summary>
     public class MMN
     {
-        public MMN(IG sintcadLab)
+        public MMN(IApplication sintcadLab)
         {
             this.sintcadLab = sintcadLab;
 
@@ -31,7 +31,7 @@ namespace A
             EMagnF2Arrows_MIN = new ERX<float>(new List<string> {GDN.O(320693), GDN.O(320712), GDN.O(320729), GDN.O(320746)});
         }
 
-        private readonly IG sintcadLab;
+        private readonly IApplication sintcadLab;
 
 		private List<ValvoZa.Classes.Support.TextBoxDistrib> textBoxs = new List<ValvoZa.Classes.Support.TextBoxDistrib>();
         public List<ValvoZa.Classes.Support.TextBoxDistrib> TextBoxs

@@ -84,22 +84,22 @@ namespace A
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonLibSCError;
 
         /// <summary>
-        /// This parameterless constructor is used by the designer. Use the IG constructor at
+        /// This parameterless constructor is used by the designer. Use the IApplication constructor at
         /// runtime so the base form and copy button are set up.
         /// </summary>
         public MNN()
         {
             InitializeComponent();
         }
-        public MNN(IG ig) : base(ig, LibFormsType.LibSC)
+        public MNN(IApplication ig) : base(ig, LibFormsType.LibSC)
         {
             InitializeComponent();
             InitButtonCustomEventHandler();
         }
 
         // This form's code and designer name the base form's members (CD/RD) as follows.
-        private IG IG => diy;
-        private IG IgRef => diy;
+        private IApplication IG => diy;
+        private IApplication IgRef => diy;
         private DevExpress.XtraGrid.GridControl dataGrid => dji;
         private GridView gridView => djj;
         private BindingSource dataBindingSource => djd;
@@ -127,18 +127,18 @@ namespace A
             // Only condition types 5 and 6 are offered. These are the same types the in-use checks
             // in CellValueChanging look for.
             condTypesBindingSource.DataSource = IG.Properties.Lang.ConTypeMap.Where(p => p.CType == 5 || p.CType == 6).ToList();
-            barStaticItemThisLayout.Text = (IgRef as IG).Lang.O(GDN.O(69087));
+            barStaticItemThisLayout.Text = (IgRef as IApplication).Lang.O(GDN.O(69087));
             barStaticItemThisLayout.Image = OZ.Clear_16x16;
 
-            ToolStripMenuItem ct2 = new ToolStripMenuItem((IgRef as IG).Lang.O(GDN.O(216371)), null, new EventHandler(CopyConductor));
+            ToolStripMenuItem ct2 = new ToolStripMenuItem((IgRef as IApplication).Lang.O(GDN.O(216371)), null, new EventHandler(CopyConductor));
             ct2.Image = OZ.SetRec_16x16;
             int index = ctx_universal.Items.Add(ct2);
 
-            ToolStripMenuItem ct1 = new ToolStripMenuItem((IgRef as IG).Lang.O(GDN.O(183468)), null, new EventHandler(ModifyConductor));
+            ToolStripMenuItem ct1 = new ToolStripMenuItem((IgRef as IApplication).Lang.O(GDN.O(183468)), null, new EventHandler(ModifyConductor));
             ct1.Image = OZ.Edit_16x16;
             int index1 = ctx_universal.Items.Add(ct1);
 
-            this.Text = (IgRef as IG).Lang.O(GDN.O(17442));
+            this.Text = (IgRef as IApplication).Lang.O(GDN.O(17442));
         }
         private void ChangeTypeDisplayMemberAndValueMember()
         {
@@ -163,7 +163,7 @@ namespace A
             LibSC record = gv.GetRow(selRow[0]) as LibSC;
             if (record == null)
                 return;
-            MainWindow.DetailPanel.SetConductorFromLib((IgRef as IG).Lang.O(GDN.O(17442)), record.ID);
+            MainWindow.DetailPanel.SetConductorFromLib((IgRef as IApplication).Lang.O(GDN.O(17442)), record.ID);
         }
         public void LanguageRefresh()
         {
@@ -203,7 +203,7 @@ namespace A
         {
             NavigatorCustomButton copyRecord = dataGridEmbededNavigator.Buttons.CustomButtons.Add();
             copyRecord.ImageIndex = 13;
-            copyRecord.Hint = (IgRef as IG).Lang.O(GDN.O(147769));
+            copyRecord.Hint = (IgRef as IApplication).Lang.O(GDN.O(147769));
             copyRecord.Tag = (object)"cpR";
         }
         private void MNN_Enter(object sender, EventArgs e)
@@ -222,7 +222,7 @@ namespace A
                 LibSC newLibSC = EntityHelper.Clone<LibSC>((LibSC)this.dataBindingSource.Current);
                 // The suffix keeps the copy from breaking the unique-description rule in
                 // ValidateRow.
-                newLibSC.Description += (IgRef as IG).Lang.O(GDN.O(115781));
+                newLibSC.Description += (IgRef as IApplication).Lang.O(GDN.O(115781));
                 IG.Project.ctx.LibSC.Add(newLibSC);
                 YB.O(IG, false);
                 // The copy is added at the end, so moving last focuses it.
@@ -232,117 +232,117 @@ namespace A
         private void SetColumnCaptions()
         {
             BandedGridView view = libSCDGV;
-            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Errors").Caption = (IgRef as IG).Lang.O(GDN.O(80906));
-            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Conductor").Caption = (IgRef as IG).Lang.O(GDN.O(83608));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217754)).Caption = (IgRef as IG).Lang.O(GDN.O(216394));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217950)).Caption = (IgRef as IG).Lang.O(GDN.O(216417));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218233)).Caption = (IgRef as IG).Lang.O(GDN.O(65202));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218535)).Caption = (IgRef as IG).Lang.O(GDN.O(216440));
-            view.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = (IgRef as IG).Lang.O(GDN.O(96829));
+            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Errors").Caption = (IgRef as IApplication).Lang.O(GDN.O(80906));
+            view.Bands.SingleOrDefault(b => b.Name == "bandedGridBand_Conductor").Caption = (IgRef as IApplication).Lang.O(GDN.O(83608));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217754)).Caption = (IgRef as IApplication).Lang.O(GDN.O(216394));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(217950)).Caption = (IgRef as IApplication).Lang.O(GDN.O(216417));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218233)).Caption = (IgRef as IApplication).Lang.O(GDN.O(65202));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(218535)).Caption = (IgRef as IApplication).Lang.O(GDN.O(216440));
+            view.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = (IgRef as IApplication).Lang.O(GDN.O(96829));
 
-            view.Columns.ColumnByFieldName(GDN.O(90674)).Caption = (IgRef as IG).Lang.O(GDN.O(8431)) + GDN.O(27005);
-            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = (IgRef as IG).Lang.O(GDN.O(214644));
-            view.Columns.ColumnByFieldName("Description").Caption = (IgRef as IG).Lang.O(GDN.O(13359)) + GDN.O(27005);
-            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = (IgRef as IG).Lang.O(GDN.O(214692));
+            view.Columns.ColumnByFieldName(GDN.O(90674)).Caption = (IgRef as IApplication).Lang.O(GDN.O(8431)) + GDN.O(27005);
+            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = (IgRef as IApplication).Lang.O(GDN.O(214644));
+            view.Columns.ColumnByFieldName("Description").Caption = (IgRef as IApplication).Lang.O(GDN.O(13359)) + GDN.O(27005);
+            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = (IgRef as IApplication).Lang.O(GDN.O(214692));
 
             GridColumn column = view.Columns.ColumnByFieldName(GDN.O(216463));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(216488));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216511));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(216488));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216511));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216534));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(216559));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216582)) + "." + (IgRef as IG).Lang.O(GDN.O(216605));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(216559));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216582)) + "." + (IgRef as IApplication).Lang.O(GDN.O(216605));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216628));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(13405)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216655));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(13405)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216655));
 
-            view.Columns.ColumnByFieldName(GDN.O(216678)).ToolTip = (IgRef as IG).Lang.O(GDN.O(84685));
+            view.Columns.ColumnByFieldName(GDN.O(216678)).ToolTip = (IgRef as IApplication).Lang.O(GDN.O(84685));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216691));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(80952));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(80952));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216704));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(13451));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(13451));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Area, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216717));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(84839)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216748));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(84839)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216748));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216771));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(86752));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(86752));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216786));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88511));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88511));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216799));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88667));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88667));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216812));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88745));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88745));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216825));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65248);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(84708)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65248);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216840)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65248);
+            view.Columns.ColumnByFieldName(GDN.O(216840)).ToolTip = (IgRef as IApplication).Lang.O(GDN.O(86775)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65248);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216855));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65253);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(84708)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65253);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216870)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65253);
+            view.Columns.ColumnByFieldName(GDN.O(216870)).ToolTip = (IgRef as IApplication).Lang.O(GDN.O(86775)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65253);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216885));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84708)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65258);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(84708)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65258);
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(216900)).ToolTip = (IgRef as IG).Lang.O(GDN.O(86775)) + " " + (IgRef as IG).Lang.O(GDN.O(83608)) + GDN.O(65258);
+            view.Columns.ColumnByFieldName(GDN.O(216900)).ToolTip = (IgRef as IApplication).Lang.O(GDN.O(86775)) + " " + (IgRef as IApplication).Lang.O(GDN.O(83608)) + GDN.O(65258);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216915));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(13405)) + GDN.O(27005);
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216942));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(13405)) + GDN.O(27005);
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216942));
 
             column = view.Columns.ColumnByFieldName(GDN.O(216965));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(80952));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(80952));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216978));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(13451));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(13451));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Area, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(216991));
-            column.Caption = (IgRef as IG).Lang.O(GDN.O(84839));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(216748));
+            column.Caption = (IgRef as IApplication).Lang.O(GDN.O(84839));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(216748));
 
             column = view.Columns.ColumnByFieldName(GDN.O(217022));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(84816));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(84816));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Length, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217035));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88511));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88511));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217048));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88667));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88667));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(217061));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(88745));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(88745));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.PerLength, 0d, 1d);
 
             column = view.Columns.ColumnByFieldName(GDN.O(81482));
-            column.ToolTip = (IgRef as IG).Lang.O(GDN.O(165629)) + (Units == ProjectUnits.Metric ? GDN.O(215100) : GDN.O(215087));
+            column.ToolTip = (IgRef as IApplication).Lang.O(GDN.O(165629)) + (Units == ProjectUnits.Metric ? GDN.O(215100) : GDN.O(215087));
             VR.SetColumnFormat(column, Units == ProjectUnits.Metric ? EJ.None : EJ.Depth, 0d, 1d);
 
-            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = (IgRef as IG).Lang.O(GDN.O(215041));
-            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = (IgRef as IG).Lang.O(GDN.O(215064));
+            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = (IgRef as IApplication).Lang.O(GDN.O(215041));
+            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = (IgRef as IApplication).Lang.O(GDN.O(215064));
 
             gridView.Invalidate();
         }
@@ -368,13 +368,13 @@ namespace A
             {
                 IG.Status.Value = XGSLabStatusEnum.Edited;
             }
-            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
             // AllowEdits is reset before saving, so the later Leave event does not ask to save
             // again.
             AllowEdits = true;
             base.SaveRecord(e);
             RefreshData(null);
-            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void ModifyConductor(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace A
             // message instead.
             if (index.Length > 1)
             {
-                VL.NN((IgRef as IG).Lang.O(GDN.O(145843), new object[] { 1 }));
+                VL.NN((IgRef as IApplication).Lang.O(GDN.O(145843), new object[] { 1 }));
                 this.Cursor = Cursors.Default;
                 return;
             }
@@ -416,12 +416,12 @@ namespace A
                             // storage.
                             if (IG.Storage.XN() && ConfirmSave)
                             {
-                                if (VL.O((IgRef as IG).Lang.O(GDN.O(71190)) + " " + (IgRef as IG).Lang.O(GDN.O(71213)), ""))
+                                if (VL.O((IgRef as IApplication).Lang.O(GDN.O(71190)) + " " + (IgRef as IApplication).Lang.O(GDN.O(71213)), ""))
                                 {
                                     SaveChanges();
                                     IG.Status.Value = XGSLabStatusEnum.Edited;
                                     IG.Storage.FN(false);
-                                    MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
+                                    MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
                                     IG.Calc.CalcSaved = false;
                                 }
                                 else
@@ -432,7 +432,7 @@ namespace A
                             else
                             {
                                 SaveChanges();
-                                MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IG).Lang.O(GDN.O(105280)), false);
+                                MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
                             }
 
                             dataBindingSource.EndEdit();
@@ -458,7 +458,7 @@ namespace A
         {
             try
             {
-                string header = (IgRef as IG).Lang.O(GDN.O(72760));
+                string header = (IgRef as IApplication).Lang.O(GDN.O(72760));
                 if (!AllowEdits && !IG.ZN)
                 {
                     MainWindow.Messages.O(OF.Warning, HFX.WarningColor, header, false);
@@ -483,7 +483,7 @@ namespace A
             GridView gridView1 = libSCDGV;
             int[] fromIndex = gridView1.GetSelectedRows();
             if (fromIndex.Length == 0) return;
-            if (!VL.O((IgRef as IG).Lang.O(GDN.O(71236)), "")) return;
+            if (!VL.O((IgRef as IApplication).Lang.O(GDN.O(71236)), "")) return;
             ProjectInfo projectInfo = YB.krv(IG);
             IG.MainWindow.BeginWait();
 
@@ -1549,7 +1549,7 @@ namespace A
             XGSLabData.db.LibSC record = (XGSLabData.db.LibSC)(sender as GridView).GetRow(e.RowHandle);
             e.Valid = ValidateRow(IG, sender, record);
         }
-        public bool ValidateRow(IG ig, object row, XGSLabData.db.LibSC item) {
+        public bool ValidateRow(IApplication ig, object row, XGSLabData.db.LibSC item) {
             // Without a loaded project every row counts as valid, so the grid never blocks editing
             // in that state.
             if (IG?.Project?.ctx == null) return true;
@@ -1809,7 +1809,7 @@ namespace A
                 // this record. The data is reloaded to discard the pending value.
                 if (e.Column.FieldName == GDN.O(216678)) {
                     if (IG.Project.ctx.Conductors.Local.Where(p => p.IdCondType == 5 || p.IdCondType == 6).Select(o => o.IdCond).ToList().Contains(record.ID)) {
-                        VL.NN((IgRef as IG).Lang.O(GDN.O(217207)));
+                        VL.NN((IgRef as IApplication).Lang.O(GDN.O(217207)));
                         RefreshData(null);
                         return;
                     }

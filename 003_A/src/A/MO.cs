@@ -26,7 +26,7 @@ namespace A {
             this.InitializeComponent();
         }
 
-        public MO(IG O)
+        public MO(IApplication O)
           : base(O)
         {
             this.InitializeComponent();

@@ -18,7 +18,7 @@ namespace A
         }
 
         /// <summary>What is done at start and close is in no file.</summary>
-        internal static void O(IG app, HSN step)
+        internal static void O(IApplication app, HSN step)
         {
             // The start/close step's work is in no file.
             throw new NotSupportedException("MSN.O: the main window's start/close step is in no file.");

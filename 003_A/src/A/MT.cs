@@ -10,10 +10,10 @@ namespace A
     /// </summary>
     public class MT : DevExpress.XtraEditors.XtraForm
     {
-        private readonly IG application;
+        private readonly IApplication application;
         private readonly Timer timer;
 
-        public MT(IG application)
+        public MT(IApplication application)
         {
             this.application = application;
             FormBorderStyle = FormBorderStyle.None;

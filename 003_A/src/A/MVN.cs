@@ -10,7 +10,7 @@ namespace A
 {
     public class MVN : YIN
     {
-        public MVN(IG parent)
+        public MVN(IApplication parent)
             : base(parent)
         {
         }

@@ -10,7 +10,7 @@ namespace A
     /// </summary>
     public class MW : RD
     {
-        public MW(IG app) : base(app)
+        public MW(IApplication app) : base(app)
         {
         }
 

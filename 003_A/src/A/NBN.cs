@@ -56,7 +56,7 @@ namespace A
         /// Returns the tooltip for element AN; NN, when not null, is the reference element whose
         /// voltage feeds the GPR lines. XN is overwritten here, so the value passed in is ignored.
         /// </summary>
-        public static string O(IG O, ElementEx AN, ElementEx NN, Conductors XN, ProjectUnits FN, EnumerationGraph JN)
+        public static string O(IApplication O, ElementEx AN, ElementEx NN, Conductors XN, ProjectUnits FN, EnumerationGraph JN)
         {
             // The graph enum is mapped to a result type, and that type chooses both the labels and
             // the complex value shown.
@@ -209,7 +209,7 @@ namespace A
         /// Sets the three value labels, or for force plots the seven force labels, according to the
         /// graph type. Unit tags depend on the project units setting.
         /// </summary>
-        private static void O(UKN O, IG AN, EnumerationGraph NN)
+        private static void O(UKN O, IApplication AN, EnumerationGraph NN)
         {
             string sa = "; ";
             // Enum.Parse throws if the stored units string is not a ProjectUnits name.

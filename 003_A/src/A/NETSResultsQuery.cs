@@ -4,7 +4,7 @@ using XGSLab.Classes;
 namespace A
 {
     /// <summary>
-    /// The network results query (IG.NETSResults): the common query settings plus the port chosen
+    /// The network results query (IApplication.NETSResults): the common query settings plus the port chosen
     /// (by tag or number), the value range of the curves and their manual scale, and the lines,
     /// cables or hybrids shown.
     /// </summary>
@@ -25,7 +25,7 @@ namespace A
         public List<string> lLineOrCableOrHybrid { get; set; } = new List<string>();
 
         /// <summary>
-        /// The network result shown (potential, current ...): every reader of IG.NETSResults.Type
+        /// The network result shown (potential, current ...): every reader of IApplication.NETSResults.Type
         /// (XW.6's network result commands, the panel's max/min update) takes it as a
         /// ResultsNetsType, Null while no network result is chosen.
         /// </summary>

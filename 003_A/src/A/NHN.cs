@@ -24,7 +24,7 @@ namespace A
     /// </summary>
     public partial class NHN : KL, IDisposable
     {
-        private IG simulator;
+        private IApplication simulator;
         private bool workingFormActivated;// IsCalcFormActivated.
         private bool useProgressBar = true;
         private CalculationType calcType;
@@ -54,7 +54,7 @@ namespace A
         /// ENGLISH: Class constructor.;
         /// ESPAÑOL: Constructor de la clase.
         /// </summary>
-        public NHN(IG simulator)
+        public NHN(IApplication simulator)
         {
             this.simulator = simulator;
             XN();

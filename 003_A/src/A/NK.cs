@@ -32,7 +32,7 @@ namespace A
         /// Builds the dialog over the caller's list. Edits apply to that same list in place, so the
         /// caller sees them without any copy back.
         /// </summary>
-        public NK(IG sysVar, List<DistribPicVariable> data) : base(sysVar)
+        public NK(IApplication sysVar, List<DistribPicVariable> data) : base(sysVar)
         {
             YB.krv(diy);
             InitializeComponent();
@@ -94,7 +94,7 @@ namespace A
         /// styles the columns through the GridView overload. Adding rows is switched off after
         /// Initialize, so anything Initialize sets is overridden.
         /// </summary>
-        public static void RN(IG sysVar, StandardGrid grid1)
+        public static void RN(IApplication sysVar, StandardGrid grid1)
         {
             string valueCaption, keyCaption, columns;
             valueCaption = ((BL)sysVar).O.O(GDN.O(8431));
@@ -121,7 +121,7 @@ namespace A
         /// Orders and styles the columns. i only grows for columns that exist, so the visible
         /// indexes stay packed with no gaps. For example, if V12 is missing, V2 takes index 2.
         /// </summary>
-        public static void RN(IG sysVar, GridView grid1)
+        public static void RN(IApplication sysVar, GridView grid1)
         {
             int i = 0;
             // These strings must match ResultsGraphType member names exactly, because the

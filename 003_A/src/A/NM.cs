@@ -59,7 +59,7 @@ namespace A
     private UJ heightEdit;
     private DevExpress.XtraEditors.XtraScrollableControl scrollControl;
 
-    public NM(IG project)
+    public NM(IApplication project)
       : base(project)
     {
       InitializeComponent();

@@ -29,7 +29,7 @@ namespace A
 			this.InitializeComponent();
 		}
 
-		public NXN(IG context) : base(context, LibFormsType.LibConstantsIEEE)
+		public NXN(IApplication context) : base(context, LibFormsType.LibConstantsIEEE)
 		{
 			this.InitializeComponent();
 		}

@@ -72,7 +72,7 @@ namespace A
         RepositoryItemLookUpEdit lookUpDirection;
         LabelControl lblInfo;
 
-        public NetsBusEditForm(IG project, GridView view, List<NetsBus> buses, int targetId) : base(project)
+        public NetsBusEditForm(IApplication project, GridView view, List<NetsBus> buses, int targetId) : base(project)
         {
             selectedRows = new int[0];
             directionItems = new List<KeyValuePair<int, string>>();

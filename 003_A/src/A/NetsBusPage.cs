@@ -44,7 +44,7 @@ namespace A
             InitializeComponent();
         }
 
-        public NetsBusPage(IG owner) : base(owner)
+        public NetsBusPage(IApplication owner) : base(owner)
         {
             try
             {

@@ -32,7 +32,7 @@ namespace A
         private CheckEdit endCheckEdit;
         private CheckEdit startCheckEdit;
 
-        public OK(IG owner, XGSLabData.db.Conductors input_conductor, bool? input_atStart = null)
+        public OK(IApplication owner, XGSLabData.db.Conductors input_conductor, bool? input_atStart = null)
             :base(owner)
         {            
             try

@@ -57,7 +57,7 @@ namespace A
         private RepositoryItemLookUpEdit soilLookUpEdit;
 
         private GridColumn enabledColumn;
-        public ONN(IG O) : base(O)
+        public ONN(IApplication O) : base(O)
         {
             // isSaved starts true so that a freshly opened form does not prompt on leave.
             isSaved = true;

@@ -35,7 +35,7 @@ namespace A
 			InitializeBands_();
 		}
 
-        public OO(IG parent) : base(parent)
+        public OO(IApplication parent) : base(parent)
 		{
 			InitializeBands_();
 		}

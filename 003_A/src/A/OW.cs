@@ -34,7 +34,7 @@ namespace A {
       InitializeComponent();
     }
 
-    public OW(IG activeWindow) : base(activeWindow) {
+    public OW(IApplication activeWindow) : base(activeWindow) {
       InitializeComponent();
 
       ((BL)diy).O.O(this);

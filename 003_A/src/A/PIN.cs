@@ -19,7 +19,7 @@ namespace A
 
 		public event VG MessageReported;
 
-		public PIN(IG O) : base(O)
+		public PIN(IApplication O) : base(O)
 		{
 			this._scheduler = new FE(ffh.Settings.O);
 		}
@@ -67,7 +67,7 @@ namespace A
 			}
 		}
 
-		public static Complex XN(IG owner, double resistance, double capacitance, double frequency)
+		public static Complex XN(IApplication owner, double resistance, double capacitance, double frequency)
 		{
 			// Angular frequency, ω = 2π·f.
 			double omega = 6.283185307179586 * frequency;

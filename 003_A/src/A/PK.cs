@@ -57,7 +57,7 @@ namespace A {
         private DevExpress.XtraEditors.LabelControl lblPort2;
         private DevExpress.XtraEditors.LabelControl lblPort3;
 
-        public PK(IG O): base(O) {
+        public PK(IApplication O): base(O) {
             InitializeComponent();
             this.impedances = new List<LJX>();
 

@@ -28,7 +28,7 @@ namespace A
         {
             this.InitializeComponent();
         }
-        public PO(IG owner)
+        public PO(IApplication owner)
           : base(owner)
         {
             this.InitializeComponent();

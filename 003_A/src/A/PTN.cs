@@ -24,7 +24,7 @@ namespace A
         public Complex[] AN;
         Double tolerance;
 
-        public PTN(IG owner) : base(owner)
+        public PTN(IApplication owner) : base(owner)
         {
             // Small value used on otherwise empty diagonals and neutral rows so the matrices stay
             // invertible. It also sizes the large neutral admittances.

@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public class PZ : XtraReport
     {
-        public PZ(IG app)
+        public PZ(IApplication app)
         {
         }
 

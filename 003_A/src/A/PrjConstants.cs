@@ -3,7 +3,7 @@ using System.Numerics;
 namespace A
 {
     /// <summary>
-    /// The constants the calculations read from the application object (IG.nk).
+    /// The constants the calculations read from the application object (IApplication.nk).
     /// </summary>
     public class PrjConstants
     {

@@ -5,7 +5,7 @@ using Microsoft.Win32;
 namespace A
 {
     /// <summary>
-    /// The recently opened projects (IG.HistoryFiles): entries "path|name", newest first, kept in
+    /// The recently opened projects (IApplication.HistoryFiles): entries "path|name", newest first, kept in
     /// the user's registry. O is the list the menus read; Add puts a project first, Save stores it.
     /// </summary>
     public class PrjHistoryFiles

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace A
 {
     /// <summary>
-    /// The drawing lines of the open project (IG.Lines): the lines of the "on" and "off" elements
+    /// The drawing lines of the open project (IApplication.Lines): the lines of the "on" and "off" elements
     /// and of the conductors' screens, as the result windows (RPN, HG, MainWindow) draw them. A list is
     /// null until it is built; the editors call O() after a change so that the next drawing builds
     /// them again (HG builds a missing list before it filters it).

@@ -4,7 +4,7 @@ using Microsoft.Win32;
 namespace A
 {
     /// <summary>
-    /// Values the program keeps between sessions in the user's registry (IG.Registry): the folder
+    /// Values the program keeps between sessions in the user's registry (IApplication.Registry): the folder
     /// of the last opened or saved project, where the file dialogs start.
     /// </summary>
     public class PrjRegistry

@@ -5,7 +5,7 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Results of the last calculation held in memory (IG.Results): GPR items (gef), impedance
+    /// Results of the last calculation held in memory (IApplication.Results): GPR items (gef), impedance
     /// items (geg), time-domain items (geh) and network items (gei). FLN fills them from the
     /// project database.
     /// </summary>

@@ -12,7 +12,7 @@ namespace A
     public class QJ : UserControl
     {
         private readonly ListView list;
-        private IG application;
+        private IApplication application;
 
         public QJ()
         {
@@ -28,7 +28,7 @@ namespace A
         public List<VE> Entries { get; } = new List<VE>();
 
         /// <summary>Ties the panel to the application object, whose translator names the columns.</summary>
-        public void O(IG app)
+        public void O(IApplication app)
         {
             application = app;
             if (app is BL bl)

@@ -47,7 +47,7 @@ namespace A
 		private IContainer components;
 		private System.Windows.Forms.Timer timer;
 		private DockManager dockManager;
-        public QJN(IG owner, RegionCalcForm form) : base(owner)
+        public QJN(IApplication owner, RegionCalcForm form) : base(owner)
 		{
 			base.RN();
 			this.InitializeComponent();
@@ -134,7 +134,7 @@ namespace A
 		{
 			get
 			{
-				IG owner = diy;
+				IApplication owner = diy;
 				// With no owner the window assumes metres, so the unit conversions below are
 				// skipped.
 				return owner == null || owner.Settings.NN;

@@ -9,14 +9,14 @@ namespace A
     /// </summary>
     public class QKN
     {
-        private readonly IG owner;
+        private readonly IApplication owner;
         private EnumerationGraph graphType;
 
         public bool AN;
 
         public event EventHandler fxt;
 
-        public QKN(IG owner)
+        public QKN(IApplication owner)
         {
             this.owner = owner;
         }

@@ -26,7 +26,7 @@ namespace A
         {
             InitializeComponent();
         }    
-        public QNN(IG mdiParentForm) : base(mdiParentForm)
+        public QNN(IApplication mdiParentForm) : base(mdiParentForm)
         {
             InitializeComponent();
             ((BL)diy).O.O((Form)this);

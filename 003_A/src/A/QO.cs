@@ -10,7 +10,7 @@ namespace A
 		{
 		}
 
-		public QO(IG owner) : base(owner)
+		public QO(IApplication owner) : base(owner)
 		{
 		}
 

@@ -105,7 +105,7 @@ namespace A
 			InitializeComponent();
 		}
 
-		public QW(XGSLabData.db.GsDataEntities dataEntities, IG host, string chainRefs)
+		public QW(XGSLabData.db.GsDataEntities dataEntities, IApplication host, string chainRefs)
 		{
 			siteNames = new System.Collections.Generic.List<string>();
 			// diy must be set before InitializeComponent, because OnFormLoad casts it to BL; the

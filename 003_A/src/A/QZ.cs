@@ -80,7 +80,7 @@ namespace A
         }
 
         //Metodo Contstructor
-        public QZ(IG objProject)
+        public QZ(IApplication objProject)
         {
             //Iniciamos las varibales a base de datos
             ReportsMargins = Declare.ReportsMargins;
@@ -112,11 +112,11 @@ namespace A
         //Metodo principal de llamada de impresion
         public virtual void O(object objProject)
         {
-            // A null or non-IG argument keeps the current yt; the unit parse
+            // A null or non-IApplication argument keeps the current yt; the unit parse
             // below then needs one to have been set earlier, or it fails.
             if (objProject != null)
             {               
-                if (objProject is IG)
+                if (objProject is IApplication)
                 {
                     yt = (BL)objProject;
                 }

@@ -62,7 +62,7 @@ namespace A
         /// <summary>
         /// Runtime constructor that passes net to QZ before building the labels.
         /// </summary>
-        public RO(IG net) : base(net) => InitializeComponent();
+        public RO(IApplication net) : base(net) => InitializeComponent();
 
         /// <summary>
         /// The application object under the name this page's code uses: QZ's yt, which base.O sets

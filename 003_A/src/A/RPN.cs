@@ -11,7 +11,7 @@ namespace A
     /// </summary>
     public class RPN : EPN
     {
-        public RPN(IG p, XGSLabGlobals.Enums.EnumerationGraph graph) :base(p)
+        public RPN(IApplication p, XGSLabGlobals.Enums.EnumerationGraph graph) :base(p)
         {
             this.XGSLabKind = graph;
             this.FormCaption = p.Properties.Graphics.GraphTitles[graph];

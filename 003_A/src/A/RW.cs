@@ -57,7 +57,7 @@ namespace A
             this.InitializeComponent();
         }
 
-        public RW(IG owner, string chainParams)
+        public RW(IApplication owner, string chainParams)
         {
             // RW_Load casts diy to BL, so the owner passed here must be a BL.
             this.diy = owner;

@@ -35,7 +35,7 @@ namespace A
         /// Constructor form not modal.
         /// </summary>
         /// <param name="baseGlobals"></param>
-        public RXN(IG baseGlobals) : base(baseGlobals, LibFormsType.Cables)
+        public RXN(IApplication baseGlobals) : base(baseGlobals, LibFormsType.Cables)
         {
             InitializeComponent();
         }
@@ -511,7 +511,7 @@ namespace A
         /// <summary>
         /// Gridview update Event. Edit Row Validation.
         /// </summary>
-        public bool ValidateRow(IG globals, object sender, XGSLabData.db.LibCables record)
+        public bool ValidateRow(IApplication globals, object sender, XGSLabData.db.LibCables record)
         {
             // With no open project, every row is accepted so the grid is not blocked.
             if (diy?.Project?.ctx == null) return true;

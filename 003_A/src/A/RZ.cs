@@ -20,7 +20,7 @@ namespace A
 			InitializeComponent();
 		}
 
-		public RZ(IG owner) : base(owner)
+		public RZ(IApplication owner) : base(owner)
 		{
 			InitializeComponent();
 		}

@@ -3,7 +3,7 @@ using XGSLab.Classes;
 namespace A
 {
     /// <summary>
-    /// The electromagnetic forces results query (IG.EMagnForcesResults): the common query settings
+    /// The electromagnetic forces results query (IApplication.EMagnForcesResults): the common query settings
     /// plus which force components and the vector field are plotted, and the conductor shown.
     /// </summary>
     public class ResultsEMagnForcesQueryClass : ResultsQueryClass

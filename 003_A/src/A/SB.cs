@@ -17,7 +17,7 @@ namespace A;
 
 public class SB : MX
 {
-    IG host;
+    IApplication host;
     OCX chatClient = new OCX();
     string licenseId;
     int messageIndex;
@@ -33,7 +33,7 @@ public class SB : MX
     /// The parameterless constructor leaves host and licenseId unset and does not hook the
     /// Shift+wheel zoom.
     /// </summary>
-    public SB(IG host)
+    public SB(IApplication host)
     {
         chatClient = new OCX();
         chatItems = new List<ZCX>();

@@ -24,7 +24,7 @@ namespace A
 			InitializeComponent();
 		}
 		
-		public SO(IG owner):
+		public SO(IApplication owner):
 			base(owner)
 		{
 			InitializeComponent();

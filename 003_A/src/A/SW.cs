@@ -29,7 +29,7 @@ namespace A
             InitializeComponent();
         }
 
-        public SW(IG owner) : base(owner)
+        public SW(IApplication owner) : base(owner)
         {
             InitializeComponent();
         }

@@ -157,7 +157,7 @@ namespace A
         /// <summary>
         /// The parameterless constructor only builds the controls, while this one also calls VN.
         /// </summary>
-        public SY(IG O)
+        public SY(IApplication O)
             : base(O)
         {
             QN();

@@ -45,7 +45,7 @@ namespace A
 			this.InitializeComponent();
 		}
 
-		public SelectSeveralCalculations(IG owner) : base(owner)
+		public SelectSeveralCalculations(IApplication owner) : base(owner)
 		{
 			this.InitializeComponent();
 		}

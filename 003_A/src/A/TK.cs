@@ -91,7 +91,7 @@ namespace A
 
         private EmptySpaceItem emptySpaceItem2;
 
-        public TK(IG owner, GridView grid, List<Background> source, int first, int second, bool flag = false, bool keepModified = false, bool reserved = false)
+        public TK(IApplication owner, GridView grid, List<Background> source, int first, int second, bool flag = false, bool keepModified = false, bool reserved = false)
             : base(owner)
         {
             ProjectInfo projectInfo = YB.krv(owner);

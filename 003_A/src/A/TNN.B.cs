@@ -13,7 +13,7 @@ namespace A.B
     public static class DLL
     {
         /// <summary>BVN.O(ref result, app, view, column, value, comparison, min, max, text, args): checks a cell and marks its column.</summary>
-        public static void IsGreater(ref bool result, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
+        public static void IsGreater(ref bool result, IApplication app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
             => BVN.O(ref result, app, view, column, value, comparison, minValue, maxValue, text, args);
 
         /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
@@ -40,21 +40,21 @@ namespace A.B
     public static class LibUFX
     {
         /// <summary>Adds the library's selected rows of the kind to the open project.</summary>
-        public static bool AddLibraryToProject(IG app, LibFormsType kind)
+        public static bool AddLibraryToProject(IApplication app, LibFormsType kind)
         {
             // Which rows go over, and how the project's copies are made, is in no file.
             throw new NotSupportedException();
         }
 
         /// <summary>Merges the library of the kind with the open project's library.</summary>
-        public static bool MergeToProject(IG app, LibFormsType kind)
+        public static bool MergeToProject(IApplication app, LibFormsType kind)
         {
             // The merge rule of a library with the project's is in no file.
             throw new NotSupportedException();
         }
 
         /// <summary>Unsubscribes the library's change events before a bulk removal.</summary>
-        public static void UnCheckSuscribeEvents(IG app)
+        public static void UnCheckSuscribeEvents(IApplication app)
         {
             // Which events the library windows subscribe is in no file.
             throw new NotSupportedException();

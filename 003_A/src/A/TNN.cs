@@ -69,7 +69,7 @@ namespace A
             InitializeComponent();
         }
 
-        public TNN(IG o) : base(o, LibFormsType.SoilsLib)
+        public TNN(IApplication o) : base(o, LibFormsType.SoilsLib)
         {
             InitializeComponent();
         }
@@ -248,7 +248,7 @@ namespace A
             e.Valid = ValidateLibSoilRow(Owner, sender, row);
         }
 
-        public bool ValidateLibSoilRow(IG Owner, object sender, LibSoils row)
+        public bool ValidateLibSoilRow(IApplication Owner, object sender, LibSoils row)
         {
             // Without a context, every row counts as valid.
             if (this.Owner?.Project?.ctx == null) return true;
@@ -451,7 +451,7 @@ namespace A
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
         // Owner, RD's grid, view, binding source, navigator and its panel, images and the hidden
         // extra menu item, KNN's list of edited ids.
-        private new IG Owner => diy;
+        private new IApplication Owner => diy;
         private BindingSource gridLibSoilsBindingSource => djd;
         private DevExpress.XtraGrid.GridControl gridLibSoilsControl => dji;
         private GridView gridLibSoilsView => djj;

@@ -171,13 +171,13 @@ namespace A {
         /// <summary>
         /// Window for the seasonal ground-temperature analysis of the project's soil model.
         /// </summary>
-        public TT(IG globals) : base(globals)
+        public TT(IApplication globals) : base(globals)
         {
             InitializeComponent();
         }
 
         /// <summary>The application object under the name this window's code uses (CD's diy).</summary>
-        private IG globals => diy;
+        private IApplication globals => diy;
 
         /// <summary>
         /// The messages under the names this window's code uses: VL's, called in the same shapes
@@ -205,7 +205,7 @@ namespace A {
         /// </summary>
         private static class DielectricHelper
         {
-            public static JQN Computation(IG app, double rho, double eps, SoilFreqDep model, double frequency) => VQN.O(app, rho, eps, model, frequency);
+            public static JQN Computation(IApplication app, double rho, double eps, SoilFreqDep model, double frequency) => VQN.O(app, rho, eps, model, frequency);
         }
 
         /// <summary>
@@ -352,19 +352,19 @@ namespace A {
         /// </summary>
         private static class ProjectHelper
         {
-            public static SeasonalAnalysisParam GetSeasonalParam(IG app) => UFX.iu(app.Project.ctx, app.Project.IDProject);
-            public static SoilParameter GetParametersSoil(IG app) => UFX.O(app.Project.ctx, app.Project.IDProject);
+            public static SeasonalAnalysisParam GetSeasonalParam(IApplication app) => UFX.iu(app.Project.ctx, app.Project.IDProject);
+            public static SoilParameter GetParametersSoil(IApplication app) => UFX.O(app.Project.ctx, app.Project.IDProject);
             /// <summary>The project's current soil layers (the context's loaded rows), in layer order.</summary>
-            public static List<SoilLayerItems> GetListOfSoilItemsLocal(IG app)
+            public static List<SoilLayerItems> GetListOfSoilItemsLocal(IApplication app)
                 => app.Project.ctx.SoilLayerItems.Local.Where(f => f.IDProject == app.Project.IDProject).OrderBy(f => f.idx).ToList();
             /// <summary>The project's reference snapshot of the layers, in layer order (empty when none was taken).</summary>
-            public static List<SoilLayerItemInit> GetListOfSoilItemsInit(IG app)
+            public static List<SoilLayerItemInit> GetListOfSoilItemsInit(IApplication app)
                 => app.Project.ctx.SoilLayerItemInit.Where(f => f.IDProject == app.Project.IDProject).OrderBy(f => f.idx).ToList();
             /// <summary>Removes the project's snapshot rows before a new snapshot is added (UpdateMultilayerTable).</summary>
-            public static void RemoveTemporarySoilLayers(IG app)
+            public static void RemoveTemporarySoilLayers(IApplication app)
                 => app.Project.ctx.SoilLayerItemInit.RemoveRange(app.Project.ctx.SoilLayerItemInit.Where(f => f.IDProject == app.Project.IDProject).ToList());
             /// <summary>Removes the project's current layers before the rebuilt ones are added (Apply).</summary>
-            public static void ClearTemporarySoilLayers(IG app)
+            public static void ClearTemporarySoilLayers(IApplication app)
                 => app.Project.ctx.SoilLayerItems.RemoveRange(app.Project.ctx.SoilLayerItems.Where(f => f.IDProject == app.Project.IDProject).ToList());
         }
 

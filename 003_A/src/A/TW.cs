@@ -223,7 +223,7 @@ namespace A
         /// </summary>
         /// <param name="parent">m_DesktopForm parent</param>
         /// <param name="item">Item pic list</param>
-        public DW(IG parent, XGSLab.Classes.Support.ProjectsItem item) : base(parent)
+        public DW(IApplication parent, XGSLab.Classes.Support.ProjectsItem item) : base(parent)
         {
             InitializeComponent();
             projectItem = item;
@@ -281,7 +281,7 @@ namespace A
         /// <summary>
         /// Inizializza la grigli per disegnatore
         /// </summary>
-        public static void RN(IG parent, XGSLab.Controls.StandardGrid standardGrid)
+        public static void RN(IApplication parent, XGSLab.Controls.StandardGrid standardGrid)
         {
             string caption1 = ((BL)parent).O.O(GDN.O(10118));
             string caption2 = ((BL)parent).O.O(GDN.O(73372));
@@ -313,7 +313,7 @@ namespace A
         /// Imposta ordine e aspetto delle colonne
         /// </summary>
         /// <param name="view"></param>
-        public static void RN(IG parent, DevExpress.XtraGrid.Views.Grid.GridView view)
+        public static void RN(IApplication parent, DevExpress.XtraGrid.Views.Grid.GridView view)
         {
             List<XGSLab.Classes.CustomVariable> typeItems = new List<XGSLab.Classes.CustomVariable>();
             XGSLab.Classes.CustomVariable typeItem = new XGSLab.Classes.CustomVariable();

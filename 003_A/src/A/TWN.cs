@@ -17,7 +17,7 @@ namespace A
         /// <summary>
         /// Owner passed to YB.ksu to get the cells that are searched for connections to the bus.
         /// </summary>
-        private IG source;
+        private IApplication source;
 
         List<NetsCell> inCells = new List<NetsCell>();
         List<NetsCell> outCells = new List<NetsCell>();
@@ -26,7 +26,7 @@ namespace A
         List<YJN> rows = new List<YJN>();
 
         #endregion
-        public TWN(IG owner)
+        public TWN(IApplication owner)
         {
             source = owner;
 

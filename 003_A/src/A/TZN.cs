@@ -16,13 +16,13 @@ namespace A
     /// </summary>
     public class TZN
     {
-        private readonly IG model;
+        private readonly IApplication model;
         private bool noTransform;
         private bool hasZones;
         private List<Entity> soilZones;
         private List<Point3D> zonePoints;
 
-        public TZN(IG model, bool useTransform = true)
+        public TZN(IApplication model, bool useTransform = true)
         {
             this.model = model;
             this.noTransform = !useTransform;

@@ -14,7 +14,7 @@ namespace A
     /// Call this after any change to L, C, Z_Re or settings.VN, because Xl, Xc, Z_Mod and Z_Phi are
     /// only recomputed here.
     /// </summary>
-    public void CopyFrom(NetsTransImpPorts source, IG settings)
+    public void CopyFrom(NetsTransImpPorts source, IApplication settings)
     {
       ID = source.ID;
       IDTransImp = source.IDTransImp;

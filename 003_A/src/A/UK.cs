@@ -114,7 +114,7 @@ namespace A
             ON();
         }
 
-        public UK(IG owner, LibCables cable, bool view = false) : base(owner)
+        public UK(IApplication owner, LibCables cable, bool view = false) : base(owner)
         {
             AMAX = 1000;
             Layers = new List<QWN>();

@@ -23,7 +23,7 @@ namespace A {
         public List<Conductors> amt = new List<Conductors> ();
         private List<string> options = new List<string> ();
 
-        public UW (IG owner, List<Conductors> conductors) : base (owner) {
+        public UW (IApplication owner, List<Conductors> conductors) : base (owner) {
             try {
                 InitializeComponent ();
 

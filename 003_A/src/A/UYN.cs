@@ -24,7 +24,7 @@ namespace A
         private Dictionary<string, Queue<int>> scElemsGroups;
         #endregion Fields
         #region Constructors
-        public UYN(IG O) : base(O)
+        public UYN(IApplication O) : base(O)
         {
             this.scElemsGroups = new Dictionary<string, Queue<int>>();
             processor = new FE(ffh.Settings);
@@ -342,7 +342,7 @@ namespace A
                 target[3][position] = (float)source[3].Max();
             }
         }
-        protected internal void ComputeForces(IG project, bool magneticOnly)
+        protected internal void ComputeForces(IApplication project, bool magneticOnly)
         {
             double eleFactor = magneticOnly ? 0.0 : 1.0;
             // The length vector comes from element 0 only and is applied to every time step. This
@@ -472,7 +472,7 @@ namespace A
         }
 
         #endregion Methods
-        public static void JN(IG O)
+        public static void JN(IApplication O)
         {
             O.ok.Clear();
             TD_MF_EF_EMagnForces ResEMaF_TD = O.PostPro.ResEMaF_TD;

@@ -10,7 +10,7 @@ namespace A
 		{
 		}
 
-		public UZ(IG owner) : base(owner)
+		public UZ(IApplication owner) : base(owner)
 		{
 		}
 

@@ -129,7 +129,7 @@ namespace A {
             InitializeComponent();
         }
 
-        public VK(IG main, LibSC row, bool isNew = false)
+        public VK(IApplication main, LibSC row, bool isNew = false)
             : base(main) {
             // Inicializar variables
             drawingSize = 1000;

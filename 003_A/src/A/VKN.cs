@@ -16,14 +16,14 @@ namespace A
     /// </summary>
     public class VKN
     {
-        private IG owner;
+        private IApplication owner;
         public EventHandler fxk;
 
         /// <summary>
         /// The owner is used as the dialog parent and is cast to BL to look up the completion
         /// message.
         /// </summary>
-        public VKN(IG O) => owner = O;
+        public VKN(IApplication O) => owner = O;
 
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace A
             InitializeComponent();
         }//fim contrutor padrão
 
-        public VO(IG parametro):base(parametro)
+        public VO(IApplication parametro):base(parametro)
         {
             InitializeComponent();
         }//fim construtor(parametro)

@@ -10,7 +10,7 @@ namespace A
     /// </summary>
     public static class VQN
     {
-        public static void NN(IG app)
+        public static void NN(IApplication app)
         {
             YB.O(app);
         }
@@ -20,7 +20,7 @@ namespace A
         /// with low-frequency resistivity rho and high-frequency permittivity eps, under the soil's
         /// frequency-dependence model.
         /// </summary>
-        public static JQN O(IG app, double rho, double eps, SoilFreqDep model, double frequency)
+        public static JQN O(IApplication app, double rho, double eps, SoilFreqDep model, double frequency)
         {
             // A frequency-independent soil keeps its low-frequency resistivity and its
             // high-frequency permittivity at every frequency.
@@ -36,7 +36,7 @@ namespace A
         /// the project frequency (VN) with the parameter's model, as the project panel does when the
         /// frequency changes (the callers call it once new layers are built).
         /// </summary>
-        public static void AN(IG app)
+        public static void AN(IApplication app)
         {
             O(app, app.VN);
         }
@@ -47,7 +47,7 @@ namespace A
         /// works them out at a frequency); null when the project has none. The multilayer choice and
         /// the panel's soil refresh pass the project's frequency and read rhoe_eff after.
         /// </summary>
-        public static XGSLabData.db.SoilParameter O(IG app, double frequency)
+        public static XGSLabData.db.SoilParameter O(IApplication app, double frequency)
         {
             XGSLabData.db.SoilParameter param = YB.ksg(app);
             if (param == null)
@@ -74,7 +74,7 @@ namespace A
         }
         // xwa2:
         /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
-        public static bool O(IG app, List<XGSLabData.db.SoilZoneItems> zones)
+        public static bool O(IApplication app, List<XGSLabData.db.SoilZoneItems> zones)
         {
             // The soil zones' validation rule is in no file.
             throw new NotSupportedException("VQN.O(zones): the soil zones' validation is in no file.");
@@ -82,14 +82,14 @@ namespace A
 
         // xwx5:
         /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
-        public static void O(IG app)
+        public static void O(IApplication app)
         {
             // Which soil data the uniform switch resets is in no file.
             throw new System.NotSupportedException();
         }
 
         /// <summary>Rebuilds the zone data for the given zone count once the model is set to multizone (MainWindow.ON).</summary>
-        public static void O(IG app, int zonesCount)
+        public static void O(IApplication app, int zonesCount)
         {
             // The rule that builds a multizone model's zone data is in no file.
             throw new System.NotSupportedException();
@@ -97,7 +97,7 @@ namespace A
 
         // panel6:
         /// <summary>Whether a soil value edited in the project panel's box (at the session's frequency) makes the soil a new single layer (the panel then rebuilds the layers).</summary>
-        public static bool O(IG app, UJ editor, double frequency)
+        public static bool O(IApplication app, UJ editor, double frequency)
         {
             // When an edited value rebuilds the soil as one layer is in no file.
             throw new NotSupportedException("VQN.O(app, editor, frequency): the rule for rebuilding the soil layer is in no file.");

@@ -40,7 +40,7 @@ namespace A
         /// Builds the dialog for a caller that owns the data context, and preloads the result box
         /// with the existing chain references so new entries extend them.
         /// </summary>
-        public VW(XGSLabData.db.GsDataEntities db, IG owner, string chainRefs)
+        public VW(XGSLabData.db.GsDataEntities db, IApplication owner, string chainRefs)
         {
             sites = new List<string>();
             diy = owner;

@@ -12,7 +12,7 @@ namespace A
     {
         private QAX Project => diy.Project;
 
-        private IG App => diy;
+        private IApplication App => diy;
 
         private MainWindow MainWindow => diy.MainWindow;
 
@@ -82,7 +82,7 @@ namespace A
         private static class ES
         {
             /// <summary>The project's information row (YB.krv), or null.</summary>
-            public static XGSLabData.db.ProjectInfo FirstRecordDefault(IG app)
+            public static XGSLabData.db.ProjectInfo FirstRecordDefault(IApplication app)
             {
                 return YB.krv(app);
             }
@@ -101,7 +101,7 @@ namespace A
         private static class BOL
         {
             /// <summary>Creates the project's information row if it has none (UFX.O(context, name, id), which also saves it).</summary>
-            public static void CreateDefaultProject(IG app)
+            public static void CreateDefaultProject(IApplication app)
             {
                 UFX.O(app.Project.ctx, app.Project.ProjectName ?? "", 1);
             }

@@ -103,7 +103,7 @@ namespace A
 		}
 
 		//******************************************<< FORM >>******************************************//
-		public WAN(IG MainWindow) : base(MainWindow)
+		public WAN(IApplication MainWindow) : base(MainWindow)
 		{
 			InitializeComponent();
 		}

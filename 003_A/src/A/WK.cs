@@ -68,7 +68,7 @@ namespace A
         /// tipo picks the library table and the caption in tAcero. soloFavoritos limits the list to
         /// favourite entries.
         /// </summary>
-        public WK(IG parent, bool soloFavoritos, CondLib tipo) : base(parent)
+        public WK(IApplication parent, bool soloFavoritos, CondLib tipo) : base(parent)
         {
             InitializeComponent();
 

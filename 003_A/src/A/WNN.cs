@@ -27,7 +27,7 @@ namespace A
             InitializeComponent();
         }
 
-        public WNN(IG context) : base(context)
+        public WNN(IApplication context) : base(context)
         {
             InitializeComponent();
         }

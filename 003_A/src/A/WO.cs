@@ -23,7 +23,7 @@ namespace A
 			InitializeComponent();
 		}
 		
-		public WO(IG owner):
+		public WO(IApplication owner):
 			base(owner)
 		{
 			InitializeComponent();

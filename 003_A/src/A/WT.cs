@@ -12,7 +12,7 @@ namespace A
         /// <summary>Raised by the window's data operation (MainWindow.HN hands it to the UI thread, MainWindow.UJ); what raises it is in no file.</summary>
         public event EventHandler crn;
 
-        public WT(IG app) : base(app)
+        public WT(IApplication app) : base(app)
         {
         }
 

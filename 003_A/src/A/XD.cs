@@ -14,7 +14,7 @@ namespace A
     {
         private readonly ComboBox layerBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
 
-        public XD(IG app) : base(app)
+        public XD(IApplication app) : base(app)
         {
             layerBox.Items.AddRange(Enum.GetValues(typeof(EnumSoilLayers)).Cast<object>().Distinct().ToArray());
             layerBox.SelectedItem = app.SoilModelLayer;

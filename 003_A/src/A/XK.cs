@@ -39,9 +39,9 @@ namespace A
 
         /// <summary>
         /// The app object under the name this window's code uses: the one its constructor passes to
-        /// the base (CD's diy); ApplyTheme takes it as an IG.
+        /// the base (CD's diy); ApplyTheme takes it as an IApplication.
         /// </summary>
-        private IG GlobalOptions => diy;
+        private IApplication GlobalOptions => diy;
 
         #endregion
 
@@ -68,7 +68,7 @@ namespace A
         /// _Globals supplies the base form and the language strings. _Global supplies the parameter
         /// statistics used for the item count.
         /// </summary>
-        public XK(IG _Globals, ProjectsItem _Project, GQN _Global) : base(_Globals)
+        public XK(IApplication _Globals, ProjectsItem _Project, GQN _Global) : base(_Globals)
         {
             InitializeComponent();
             _mGlobals = _Global;
@@ -167,12 +167,12 @@ namespace A
 
         #region Grid
 
-        public void ApplyTheme(IG _Globals, GridView view)
+        public void ApplyTheme(IApplication _Globals, GridView view)
         {
             ApplyLanguages(_Globals, view);
         }
 
-        public void ApplyLanguages(IG _Globals, GridView view)
+        public void ApplyLanguages(IApplication _Globals, GridView view)
         {
             int _miIndex = 0;
 

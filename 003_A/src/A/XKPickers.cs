@@ -14,7 +14,7 @@ namespace A
     /// <summary>The export references picker (QW).</summary>
     public class FrmGetExportItems : QW
     {
-        public FrmGetExportItems(GsDataEntities dataEntities, IG host, string chainRefs) : base(dataEntities, host, chainRefs)
+        public FrmGetExportItems(GsDataEntities dataEntities, IApplication host, string chainRefs) : base(dataEntities, host, chainRefs)
         {
         }
 
@@ -25,7 +25,7 @@ namespace A
     /// <summary>The model file references picker (VW).</summary>
     public class FrmGetModelsFile : VW
     {
-        public FrmGetModelsFile(GsDataEntities db, IG owner, string chainRefs) : base(db, owner, chainRefs)
+        public FrmGetModelsFile(GsDataEntities db, IApplication owner, string chainRefs) : base(db, owner, chainRefs)
         {
         }
 
@@ -36,7 +36,7 @@ namespace A
     /// <summary>The multilayer parameters picker (RW).</summary>
     public class FrmSelLayers : RW
     {
-        public FrmSelLayers(IG owner, string chainParams) : base(owner, chainParams)
+        public FrmSelLayers(IApplication owner, string chainParams) : base(owner, chainParams)
         {
         }
 
@@ -54,7 +54,7 @@ namespace A
         private readonly TextEdit tagsEdit = new TextEdit { Dock = DockStyle.Top };
         private readonly SimpleButton okButton = new SimpleButton { Dock = DockStyle.Bottom };
 
-        public FrmGetFeatureItems(GsDataEntities dataEntities, IG host, string chainTags) : base(host)
+        public FrmGetFeatureItems(GsDataEntities dataEntities, IApplication host, string chainTags) : base(host)
         {
             tagsEdit.Text = chainTags;
             Controls.Add(tagsEdit);

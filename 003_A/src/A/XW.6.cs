@@ -212,7 +212,7 @@ namespace A
 					}
 					else
 					{
-						IG mainApp = this.moApp.MainWindow.moApp;
+						IApplication mainApp = this.moApp.MainWindow.moApp;
 						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
@@ -234,7 +234,7 @@ namespace A
 					}
 					else
 					{
-						IG mainApp = this.moApp.MainWindow.moApp;
+						IApplication mainApp = this.moApp.MainWindow.moApp;
 						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
@@ -1013,7 +1013,7 @@ namespace A
 						}
 						else
 						{
-							IG mainApp = this.moApp.MainWindow.moApp;
+							IApplication mainApp = this.moApp.MainWindow.moApp;
 							mainApp.Status.Value = XGSLabStatusEnum.Loads;
 						}
 						// The gate and status rule match the network commands above, then JJ,

@@ -466,7 +466,7 @@ namespace A
             }
         }
 
-        public static void Plot3DForcePositionMaps(IG moApp, string FullPath)
+        public static void Plot3DForcePositionMaps(IApplication moApp, string FullPath)
         {
             string sInfo = "";
 

@@ -11,7 +11,7 @@ namespace A
         /// which the graph window's TSV line animation hands to MVN. How they are worked out from the
         /// project is in no file.
         /// </summary>
-        public static List<DUX> kug(IG app)
+        public static List<DUX> kug(IApplication app)
         {
             throw new NotSupportedException("MainWindow.kug: the zones' touch and step factor rule is in no file");
         }

@@ -15,7 +15,7 @@ namespace A
 {
     public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
-        private IG application;
+        private IApplication application;
         private static QJ messages;
         private static XGSLab.Controls.ProjectPanelControlEx detailPanel;
         private OJX documentsHelper;
@@ -311,7 +311,7 @@ namespace A
             this.startupProjectPath = projectFile;
         }
 
-        public IG moApp
+        public IApplication moApp
         {
             get
             {
@@ -459,7 +459,7 @@ namespace A
             this.adv.Enabled = true;
         }
 
-        public static void O(IG application)
+        public static void O(IApplication application)
         {
             MT form;
 

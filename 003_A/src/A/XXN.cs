@@ -29,7 +29,7 @@ namespace A
             InitializeComponent();
         }
 
-        public XXN(IG iG): base(iG, LibFormsType.U3WLib)
+        public XXN(IApplication iG): base(iG, LibFormsType.U3WLib)
         {
             InitializeComponent();
         }
@@ -39,7 +39,7 @@ namespace A
         /// dialog base (CD) hold; FXN, the two-winding twin of this window, uses the same controls
         /// in the same places under RD's names (same navigator image indexes, same grid setup).
         /// </summary>
-        private IG iG => diy;
+        private IApplication iG => diy;
         private BindingSource bsiGridControl => djd;
         private GridControl gcALlLine => dji;
         private GridView gridView => djj;
@@ -64,7 +64,7 @@ namespace A
         {
             public static void LoadLookup(BindingSource source, int windings) => BVN.O(source, windings);
             public static GridColumn TDN(GridView view, string fieldName) => VR.O(view, fieldName);
-            public static void XG(ref bool valid, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] prms)
+            public static void XG(ref bool valid, IApplication app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] prms)
                 => BVN.O(ref valid, app, view, column, value, comparison, minValue, maxValue, text, prms);
             public static void Project_RowIndicator(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
         }
@@ -342,7 +342,7 @@ namespace A
         /// </summary>
         /// <param name="u3w"></param>
         /// <returns></returns>
-        public bool ValidateTransformer(IG globals, object sender, LibTransformers3W u3w)
+        public bool ValidateTransformer(IApplication globals, object sender, LibTransformers3W u3w)
         {
             if (iG?.Project?.ctx == null)
                 return true;

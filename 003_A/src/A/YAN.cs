@@ -11,14 +11,14 @@ namespace A
     /// </summary>
     public class YAN : XtraForm
     {
-        private readonly IG app;
+        private readonly IApplication app;
         private readonly TextBox languageBox = new TextBox { Dock = DockStyle.Top };
         private readonly ComboBox unitsBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
 
         /// <summary>Raised when the user accepts.</summary>
         public event EventHandler RN;
 
-        public YAN(IG app)
+        public YAN(IApplication app)
         {
             this.app = app;
             languageBox.Text = app.Settings.Language;

@@ -7,42 +7,42 @@ using PRIROBEXLibrary.Enums;
 namespace A
 {
     /// <summary>
-    /// Reads the rows of the open project (the context of <see cref="IG.Project"/>) and saves it.
+    /// Reads the rows of the open project (the context of <see cref="IApplication.Project"/>) and saves it.
     /// Lists of elements come in pairs: the enabled rows, and the switched-off ones.
     /// </summary>
     public static class YB
     {
-        private static GsDataEntities Ctx(IG app)
+        private static GsDataEntities Ctx(IApplication app)
         {
             return app.Project.ctx;
         }
 
         /// <summary>The project's header row.</summary>
-        public static ProjectInfo krv(IG app)
+        public static ProjectInfo krv(IApplication app)
         {
             return Ctx(app).O("", app.Project.IDProject);
         }
 
         /// <summary>The project's variables (calculation settings) row.</summary>
-        public static ProjectVariable krx(IG app)
+        public static ProjectVariable krx(IApplication app)
         {
             return Ctx(app).iq(app.Project.IDProject);
         }
 
         // The same rows under the readable names some callers use.
-        public static ProjectInfo GetProjectInfo(IG app) => krv(app);
-        public static ProjectVariable GetProjectVariable(IG app) => krx(app);
-        public static List<Conductors> GetConductors(IG app) => ksq(app);
-        public static List<Connections> GetConnections(IG app) => kss(app);
+        public static ProjectInfo GetProjectInfo(IApplication app) => krv(app);
+        public static ProjectVariable GetProjectVariable(IApplication app) => krx(app);
+        public static List<Conductors> GetConductors(IApplication app) => ksq(app);
+        public static List<Connections> GetConnections(IApplication app) => kss(app);
 
         /// <summary>The volume shown in the 3D results, from the corners in the project's variables.</summary>
-        public static ValvoZa.Classes.Graphic.VolumeVisualization krs(IG app)
+        public static ValvoZa.Classes.Graphic.VolumeVisualization krs(IApplication app)
         {
             return new ValvoZa.Classes.Graphic.VolumeVisualization(krx(app));
         }
 
         /// <summary>The plan area of the view, from the variables' visualization corners (as AVGetVVArea).</summary>
-        public static ValvoZa.Classes.Graphic.AreaVisualization krt(IG app)
+        public static ValvoZa.Classes.Graphic.AreaVisualization krt(IApplication app)
         {
             ProjectVariable variables = krx(app);
             return new ValvoZa.Classes.Graphic.AreaVisualization(variables.ly_vv_x1, variables.ly_vv_y1, variables.ly_vv_x2, variables.ly_vv_y2);
@@ -53,7 +53,7 @@ namespace A
         /// the greatest X and Y and the lowest Z; null without a project or conductors. The readable
         /// EFExtensions.CLimitsEnabled, which the panel (PPCEx.3) stores in CondsDiag at the same step.
         /// </summary>
-        public static double[,] ksw(IG app)
+        public static double[,] ksw(IApplication app)
         {
             if (app?.Project?.ctx == null) return null;
             List<Conductors> conductors = ksq(app);
@@ -66,137 +66,137 @@ namespace A
         }
 
         /// <summary>The soil parameters row.</summary>
-        public static SoilParameter ksg(IG app)
+        public static SoilParameter ksg(IApplication app)
         {
             return Ctx(app).O(app.Project.IDProject);
         }
 
         /// <summary>The line calculation settings row.</summary>
-        public static PpvLc kse(IG app)
+        public static PpvLc kse(IApplication app)
         {
             return Ctx(app).iz(app.Project.IDProject);
         }
 
         /// <summary>The reference points chosen for the results.</summary>
-        public static RefSelection krz(IG app)
+        public static RefSelection krz(IApplication app)
         {
             return Ctx(app).ir(app.Project.IDProject);
         }
 
         /// <summary>The time-domain settings row.</summary>
-        public static TDParameter krw(IG app)
+        public static TDParameter krw(IApplication app)
         {
             return Ctx(app).TDParameter.FirstOrDefault();
         }
 
         /// <summary>The enabled conductors.</summary>
-        public static List<Conductors> ksq(IG app)
+        public static List<Conductors> ksq(IApplication app)
         {
             return Ctx(app).Conductors.Where(c => c.Enabled).ToList();
         }
 
         /// <summary>The switched-off conductors.</summary>
-        public static List<Conductors> kta(IG app)
+        public static List<Conductors> kta(IApplication app)
         {
             return Ctx(app).Conductors.Where(c => !c.Enabled).ToList();
         }
 
         /// <summary>The enabled segments.</summary>
-        public static List<Segments> ksr(IG app)
+        public static List<Segments> ksr(IApplication app)
         {
             return Ctx(app).Segments.Where(s => s.Enabled == true).ToList();
         }
 
         /// <summary>The switched-off segments.</summary>
-        public static List<Segments> ktb(IG app)
+        public static List<Segments> ktb(IApplication app)
         {
             return Ctx(app).Segments.Where(s => s.Enabled != true).ToList();
         }
 
         /// <summary>The enabled connections.</summary>
-        public static List<Connections> kss(IG app)
+        public static List<Connections> kss(IApplication app)
         {
             return Ctx(app).Connections.Where(c => c.Enabled == true).ToList();
         }
 
         /// <summary>The connections of switched-off lines.</summary>
-        public static List<Connections> ktc(IG app)
+        public static List<Connections> ktc(IApplication app)
         {
             return Ctx(app).Connections.Where(c => c.Enabled != true).ToList();
         }
 
         /// <summary>The enabled cells of the network.</summary>
-        public static List<NetsCell> ksu(IG app)
+        public static List<NetsCell> ksu(IApplication app)
         {
             return Ctx(app).NetsCell.Where(c => c.Enabled).ToList();
         }
 
         /// <summary>The switched-off cells of the network.</summary>
-        public static List<NetsCell> kte(IG app)
+        public static List<NetsCell> kte(IApplication app)
         {
             return Ctx(app).NetsCell.Where(c => !c.Enabled).ToList();
         }
 
         /// <summary>The enabled buses of the network.</summary>
-        public static List<NetsBus> ktf(IG app)
+        public static List<NetsBus> ktf(IApplication app)
         {
             return Ctx(app).NetsBus.Where(b => b.Enabled).ToList();
         }
 
         /// <summary>The switched-off buses of the network.</summary>
-        public static List<NetsBus> NN(IG app)
+        public static List<NetsBus> NN(IApplication app)
         {
             return Ctx(app).NetsBus.Where(b => !b.Enabled).ToList();
         }
 
         /// <summary>The soil zones.</summary>
-        public static List<SoilZoneItems> ksm(IG app)
+        public static List<SoilZoneItems> ksm(IApplication app)
         {
             return Ctx(app).SoilZoneItems.ToList();
         }
 
         /// <summary>The soil layers.</summary>
-        public static List<SoilLayerItems> ksh(IG app)
+        public static List<SoilLayerItems> ksh(IApplication app)
         {
             return Ctx(app).SoilLayerItems.ToList();
         }
 
         /// <summary>The safety limits.</summary>
-        public static List<Limits> ksl(IG app)
+        public static List<Limits> ksl(IApplication app)
         {
             return Ctx(app).Limits.ToList();
         }
 
         /// <summary>The area calculation records of one kind (TypeAc), all of them when name is
         /// empty, else those of that name.</summary>
-        public static List<PpvAc> ksy(IG app, string name, int type)
+        public static List<PpvAc> ksy(IApplication app, string name, int type)
         {
             return Ctx(app).PpvAc.Where(p => p.TypeAc == type && (name == "" || p.Name == name)).ToList();
         }
 
         /// <summary>The first area calculation record of that name (any when empty) and kind (any
         /// when negative); null when the project has none.</summary>
-        public static PpvAc ksx(IG app, string name = "", int type = -1)
+        public static PpvAc ksx(IApplication app, string name = "", int type = -1)
         {
             return Ctx(app).PpvAc.FirstOrDefault(p => (type < 0 || p.TypeAc == type) && (name == "" || p.Name == name));
         }
 
         /// <summary>Writes the pending changes of the project to its database.</summary>
-        public static void O(IG app)
+        public static void O(IApplication app)
         {
             Ctx(app).SaveChanges();
         }
 
         /// <summary>Writes the pending changes of the project to its database. The flag (false at
         /// all callers but one) is not read: what it chose is not known from its callers.</summary>
-        public static void O(IG app, bool flag)
+        public static void O(IApplication app, bool flag)
         {
             O(app);
         }
 
         /// <summary>Whether the project holds unsaved changes: of any row when entity is empty,
         /// else of the rows of that class.</summary>
-        public static bool O(IG app, string entity)
+        public static bool O(IApplication app, string entity)
         {
             return Ctx(app).ChangeTracker.Entries().Any(e => e.State != EntityState.Unchanged
                 && (entity == "" || e.Entity.GetType().Name == entity));
@@ -204,7 +204,7 @@ namespace A
 
         /// <summary>The stored calculation region of that name and kind (Type, an EnumPPRes value;
         /// the shield's is HFX.IL with 4); null when the project has none.</summary>
-        public static CalcRegion O(IG app, string name, int type)
+        public static CalcRegion O(IApplication app, string name, int type)
         {
             return Ctx(app).CalcRegion.FirstOrDefault(r => r.Name == name && r.Type == type);
         }
@@ -213,7 +213,7 @@ namespace A
         /// header row, whether the project's unit system (Settings.FN, as the exporting windows
         /// read it) is metric, and the schema version its Version table holds (the newest row by
         /// date, as XGSLab.EFExtensions.CDBVersion reads it; 0 with no row, as ZAX.hu).</summary>
-        public static XmlExportParams kru(IG app)
+        public static XmlExportParams kru(IApplication app)
         {
             ProjectInfo info = krv(app);
             XGSLabData.db.Version version = Ctx(app).Version.OrderByDescending(v => v.DateVersion).FirstOrDefault();
@@ -228,7 +228,7 @@ namespace A
 
         /// <summary>The project's shield parameters row (RPN reads its safety tolerance), through part
         /// 004's get-or-create reader of that row by project id.</summary>
-        public static ShieldParams ksa(IG app)
+        public static ShieldParams ksa(IApplication app)
         {
             return Ctx(app).iv(app.Project.IDProject);
         }
@@ -248,7 +248,7 @@ namespace A
         /// Exports the library of the given kind to a file (the library windows' export button; the
         /// main window runs it for every kind). True when it was exported.
         /// </summary>
-        public static bool O(IG app, XGSLabGlobals.Enums.LibFormsType kind)
+        public static bool O(IApplication app, XGSLabGlobals.Enums.LibFormsType kind)
         {
             // The library file format is in no file.
             throw new System.NotSupportedException();
@@ -259,7 +259,7 @@ namespace A
         /// the main window runs it for the electrodes, then for every kind). True when it was
         /// imported.
         /// </summary>
-        public static bool AN(IG app, XGSLabGlobals.Enums.LibFormsType kind)
+        public static bool AN(IApplication app, XGSLabGlobals.Enums.LibFormsType kind)
         {
             // The library file format is in no file.
             throw new System.NotSupportedException();
@@ -267,35 +267,35 @@ namespace A
 
         // xwa2: the main window's project steps whose work is in no file.
         /// <summary>The Results3D module's step when a save finds no designed network (XW.2).</summary>
-        public static void QN(IG app)
+        public static void QN(IApplication app)
         {
             // What Results3D does here is in no file.
             throw new System.NotSupportedException("YB.QN: the Results3D step of a save is in no file.");
         }
 
         /// <summary>The ShieldA module's step before its conductors are removed from the context (XW.8).</summary>
-        public static void BN(IG app)
+        public static void BN(IApplication app)
         {
             // What ShieldA does here is in no file.
             throw new System.NotSupportedException("YB.BN: the ShieldA step before the conductors' removal is in no file.");
         }
 
         /// <summary>Creates the DXF options of the project before its raster image is made (XW.8).</summary>
-        public static void JN(IG app)
+        public static void JN(IApplication app)
         {
             // The DXF options' content is in no file.
             throw new System.NotSupportedException("YB.JN: the project's DXF options are in no file.");
         }
 
         /// <summary>The first of the two project steps a calculation start runs (XW.9 EN).</summary>
-        public static void VN(IG app)
+        public static void VN(IApplication app)
         {
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.VN: the first step of a calculation start is in no file.");
         }
 
         /// <summary>The second of the two project steps a calculation start runs (XW.9 EN).</summary>
-        public static void IN(IG app)
+        public static void IN(IApplication app)
         {
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.IN: the second step of a calculation start is in no file.");
@@ -307,7 +307,7 @@ namespace A
         /// the default limits rows of the project's zone model (XGSEntitiesBase.LoadLimits, under its callers' guard:
         /// only when the project has zones and the Limits table is completely empty), saved.
         /// </summary>
-        public static void AN(IG app)
+        public static void AN(IApplication app)
         {
             if (ksm(app).Any() && !ksl(app).Any())
             {
@@ -317,17 +317,17 @@ namespace A
         }
         // misc6:
         /// <summary>The library check MNN runs before it makes a new short-circuit conductor (LibSC) row.</summary>
-        public static void CheckLibrary(IG app)
+        public static void CheckLibrary(IApplication app)
         {
             // What the check looks at is in no file.
             throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
         }
         // bvn6:
         /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
-        public static List<NetsBus> ksv(IG app) => ktf(app);
+        public static List<NetsBus> ksv(IApplication app) => ktf(app);
         // kzn6:
         /// <summary>The project step before the CAD manager rebuilds the whole drawing (KZN.JN when every conductor is asked for).</summary>
-        public static void UN(IG app)
+        public static void UN(IApplication app)
         {
             // What this step does before the full rebuild is in no file.
             throw new System.NotSupportedException("YB.UN: the step before the drawing's full rebuild is in no file.");
@@ -339,7 +339,7 @@ namespace A
         /// that the list read back below holds the layers from this text"), as TT's
         /// ClearTemporarySoilLayers does before its rebuilt layers.
         /// </summary>
-        public static void ktg(IG app)
+        public static void ktg(IApplication app)
         {
             Ctx(app).SoilLayerItems.RemoveRange(Ctx(app).SoilLayerItems.Where(f => f.IDProject == app.Project.IDProject).ToList());
         }

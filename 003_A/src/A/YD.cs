@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class YD : CD
     {
-        public YD(IG app) : base(app)
+        public YD(IApplication app) : base(app)
         {
         }
 

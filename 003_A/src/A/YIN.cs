@@ -16,13 +16,13 @@ namespace A
 {
   public class YIN : KL, XGSLab.IMessagesOwner
   {
-    protected IG _oApp;
+    protected IApplication _oApp;
     /// <summary>The application object under the name the calculation classes read it by.</summary>
-    protected IG ffh => _oApp;
+    protected IApplication ffh => _oApp;
     public KIN Validators;
     private List<VE> mlsMessages = new List<VE>();
 
-    public YIN(IG oApp)
+    public YIN(IApplication oApp)
     {
       _oApp = oApp;
     }

@@ -11,14 +11,14 @@ namespace A
     internal static class GridViewHelper
     {
         /// <summary>BVN.O(ref valid, app, view, column, value, comparison, min, max, text, args): checks a cell and marks its column.</summary>
-        public static void IsNullable(ref bool valid, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
+        public static void IsNullable(ref bool valid, IApplication app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
             => BVN.O(ref valid, app, view, column, value, comparison, minValue, maxValue, text, args);
 
         /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
         public static void UnBoundRowIndicatorDraw(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
 
         /// <summary>Whether the library's changes may be saved while the project is only viewed.</summary>
-        public static bool CanSaveChanges(IG app)
+        public static bool CanSaveChanges(IApplication app)
         {
             // When a viewed project's library changes may be saved is in no file.
             throw new NotSupportedException();

@@ -42,7 +42,7 @@ namespace A
             this.InitializeComponent();
         }
         // Constructor
-        public YNN(IG ctx) : base(ctx, LibFormsType.Mechanical)
+        public YNN(IApplication ctx) : base(ctx, LibFormsType.Mechanical)
         {
             this.InitializeComponent();
             this.AddButtonNavigator();
@@ -495,7 +495,7 @@ e)
             e.Valid = gridView1_ValidateRow_Local(ctx, sender, curRow);
         }
         // Loads the validation of all the Cross-Section types
-        private bool gridView1_ValidateRow_Local(IG ctx, object sender, LibMechanicalData cur_row)
+        private bool gridView1_ValidateRow_Local(IApplication ctx, object sender, LibMechanicalData cur_row)
         {
             // With no open project context, every row is treated as valid so editing is not
             // blocked.
@@ -721,7 +721,7 @@ e)
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
         // ctx, RD's grid, view, binding source, navigator and its panel, images, context menu and
         // the hidden extra menu item.
-        private IG ctx => diy;
+        private IApplication ctx => diy;
         private DevExpress.XtraGrid.GridControl gridControl1 => dji;
         private GridView gridView => djj;
         private System.Windows.Forms.BindingSource bindingSource5 => djd;
@@ -1536,10 +1536,10 @@ e)
         private static class ProjectHelper
         {
             /// <summary>Before the removal: LXN reads the project's information row at that step (YB.krv).</summary>
-            public static void BeginProjectChange(IG app) => YB.krv(app);
+            public static void BeginProjectChange(IApplication app) => YB.krv(app);
 
-            /// <summary>Marks the project modified (IG.MarkModified); the flag's role no caller shows.</summary>
-            public static void SetProjectModified(IG app, bool flag) => app.MarkModified();
+            /// <summary>Marks the project modified (IApplication.MarkModified); the flag's role no caller shows.</summary>
+            public static void SetProjectModified(IApplication app, bool flag) => app.MarkModified();
         }
     }
 }

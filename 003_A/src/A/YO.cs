@@ -26,7 +26,7 @@ namespace A {
             this.InitializeComponent();
         }
 
-        public YO(IG O)
+        public YO(IApplication O)
           : base(O)
         {
             this.InitializeComponent();

@@ -10,13 +10,13 @@ namespace A
 {
     public class YQN
     {
-    IG _dao;
+    IApplication _dao;
     Stack<IWN> _undoStack = new Stack<IWN>(100);
 
     public EventHandler fgd;
     public EventHandler fge;
 
-    public YQN(IG DAO)
+    public YQN(IApplication DAO)
     {
         _dao = DAO;
     }

@@ -3,14 +3,14 @@ using System;
 namespace A
 {
     // xw6: YSN members the main window calls with the application object (a file of their own,
-    // since YSN.cs builds without IG); each throws NotSupportedException, saying which rule is missing.
+    // since YSN.cs builds without IApplication); each throws NotSupportedException, saying which rule is missing.
     public static partial class YSN
     {
         /// <summary>The step XW.12 runs on the project after the anchor debug calculation, before it reads the point cloud's scale.</summary>
-        public static void O(IG app)
+        public static void O(IApplication app)
         {
             // What this step builds is in no file.
-            throw new NotSupportedException("YSN.O(IG): the step after the anchor debug calculation is in no file.");
+            throw new NotSupportedException("YSN.O(IApplication): the step after the anchor debug calculation is in no file.");
         }
     }
 }

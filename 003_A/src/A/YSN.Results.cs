@@ -10,7 +10,7 @@ namespace A
     public static partial class YSN
     {
         /// <summary>The wide export of the distribution lines of a result type (EPN's exportar_amplia button).</summary>
-        public static void O(IG app, List<JLX> lines, EnumerationGraph graph)
+        public static void O(IApplication app, List<JLX> lines, EnumerationGraph graph)
         {
             throw new NotSupportedException("YSN.O(app, lines, graph): the wide export of the distribution lines is in no file");
         }
@@ -34,7 +34,7 @@ namespace A
         }
 
         /// <summary>The default scale of the shield's point cloud view (EPN and XW.12 read it when the stored scale is 0).</summary>
-        public static double kze(IG app)
+        public static double kze(IApplication app)
         {
             throw new NotSupportedException("YSN.kze: the default point cloud scale is in no file");
         }

@@ -12,7 +12,7 @@ namespace A
     /// </summary>
     public class YT : NetsBusEditForm
     {
-        public YT(IG project, GridView view, List<NetsBus> buses, int targetId) : base(project, view, buses, targetId)
+        public YT(IApplication project, GridView view, List<NetsBus> buses, int targetId) : base(project, view, buses, targetId)
         {
         }
 

@@ -28,7 +28,7 @@ namespace A
     public UC CN = new UC(1000, 0);
     public UC UN = new UC(1000, 0);
 
-    public YVN(IG O) : base(O)
+    public YVN(IApplication O) : base(O)
     {
     }
 

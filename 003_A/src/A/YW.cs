@@ -44,7 +44,7 @@ namespace A {
             this.InitializeComponent();
         }
 
-        public YW(IG O) :
+        public YW(IApplication O) :
                 base(O) {
             this.InitializeComponent();
             ((BL)base.diy).O.O(this);

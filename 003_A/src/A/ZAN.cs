@@ -138,7 +138,7 @@ namespace A
 		private DevExpress.XtraBars.BarSubItem backgroundImageItem;
 		private DevExpress.XtraBars.BarButtonItem exportCsvButton;
 
-		public ZAN(IG owner, EnumerationGraph graphType) : base(owner)
+		public ZAN(IApplication owner, EnumerationGraph graphType) : base(owner)
 		{
 			this.InitializeComponent();
 			ProjectInfo projectInfo = YB.krv(owner);

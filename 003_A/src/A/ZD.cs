@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public class ZD : CD
     {
-        public ZD(IG app, TDType type) : base(app)
+        public ZD(IApplication app, TDType type) : base(app)
         {
             Type = type;
         }

@@ -24,7 +24,7 @@ namespace A
         /// <summary>Permette l'inizializzazione del componente con i dati relativi alla rete passata</summary>
         /// <param name="network">Rappresenta la rete manipolata al momento</param>
         /// <param name="cells">Celle di rete da gestire</param>
-        public ZH(IG network, System.Collections.Generic.List<XGSLabData.db.NetsCell> cells) : base(network)
+        public ZH(IApplication network, System.Collections.Generic.List<XGSLabData.db.NetsCell> cells) : base(network)
         {
             InitializeComponent();
             cellEditControl.Initialize(network, cells);

@@ -78,7 +78,7 @@ namespace A
     /// Builds the calculation helper and the electrode analysis from the same application object,
     /// so both read one project context and its results.
     /// </summary>
-    public ZIN (IG  oApp) : base(oApp)
+    public ZIN (IApplication  oApp) : base(oApp)
 
     {
       fei = new  FQN(this._oApp);

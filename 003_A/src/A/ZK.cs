@@ -32,7 +32,7 @@ namespace A
         {
             InitializeComponent();
         }
-        public ZK(IG owner):base(owner)
+        public ZK(IApplication owner):base(owner)
         {
             SelectedItems = new bool[2];
             InitializeComponent();

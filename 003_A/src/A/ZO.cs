@@ -24,7 +24,7 @@ namespace A
 			InitializeComponent();
 		}
 		
-		public ZO(IG owner):
+		public ZO(IApplication owner):
 			base(owner)
 		{
 			InitializeComponent();

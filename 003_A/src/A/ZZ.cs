@@ -15,7 +15,7 @@ namespace A
 {
   public partial class ZZ : XtraForm
   {
-    private IG host;
+    private IApplication host;
     private System.ComponentModel.IContainer components;
     private Timer closeTimer;
     private MemoEdit descriptionMemo;
@@ -51,7 +51,7 @@ namespace A
       this.O(isSplash);
     }
 
-    public ZZ(IG host, bool isSplash)
+    public ZZ(IApplication host, bool isSplash)
     {
       this.InitializeComponent();
       this.host = host;

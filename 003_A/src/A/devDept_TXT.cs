@@ -366,7 +366,7 @@ namespace A
         /// Writes the points as a minimal ENTITIES-only DXF. Null or empty lists write nothing and
         /// leave any existing file untouched.
         /// </summary>
-        public void ExportPoints(IG app,
+        public void ExportPoints(IApplication app,
             string fileName, List<ULX> points)
         {
             try

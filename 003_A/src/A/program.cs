@@ -13,7 +13,7 @@ namespace A
 {
     static class ApplicationHost
     {
-        private static IG application;
+        private static IApplication application;
 
         [STAThread]
         static void Main(string[] args)
@@ -27,7 +27,7 @@ namespace A
             Run(args.Length > 0 ? args[0] : "");
         }
 
-        public static IG App
+        public static IApplication App
         {
             get
             {

@@ -68,7 +68,7 @@ public class DO : QZ {
         InitializeComponent();
 
 
-    public DO(IG O) : base(O) =>
+    public DO(IApplication O) : base(O) =>
         InitializeComponent();
 
 

@@ -18,7 +18,7 @@ using XGSLab.Classes;
 namespace XGSLab
 {
     /// <summary>
-    /// Extension helpers on IG that read, shift, save and clear project data in the
+    /// Extension helpers on IApplication that read, shift, save and clear project data in the
     /// project's Entity Framework context. Most of them return null, or do nothing, when the
     /// import, its Project or the context is missing.
     /// </summary>
@@ -29,7 +29,7 @@ namespace XGSLab
         /// there are no rows, the value is not a DBVersions name or number, or any exception is
         /// thrown.
         /// </summary>
-        public static DBVersions CDBVersion(this IG @this)
+        public static DBVersions CDBVersion(this IApplication @this)
         {
             DBVersions CurVersion = DBVersions.Unknown;
             try
@@ -67,7 +67,7 @@ namespace XGSLab
         /// WorkingDBChanged. Otherwise it first asks the change checks what is pending, then saves,
         /// then ORs those results into the flags so an earlier true is never cleared.
         /// </summary>
-        public static void CSaveAll(this IG @this, bool setIsLocalUpdate = false)
+        public static void CSaveAll(this IApplication @this, bool setIsLocalUpdate = false)
         {
             try
             {
@@ -124,7 +124,7 @@ namespace XGSLab
         /// An empty PropertyName asks about any change in the context. Otherwise it asks about the
         /// named property only.
         /// </summary>
-        public static bool CheckChanges(this IG @this, string PropertyName = "")
+        public static bool CheckChanges(this IApplication @this, string PropertyName = "")
         {
             if (@this == null)
                 return false;
@@ -143,7 +143,7 @@ namespace XGSLab
         /// Moves every soil zone by (-X, -Y). For example, a zone at (120, 50) with X = 20 and Y =
         /// 10 ends up at (100, 40). A zero offset returns without loading or saving anything.
         /// </summary>
-        public static void CUpdateDataBase(this IG @this, double X, double Y, bool updateLocal = true)
+        public static void CUpdateDataBase(this IApplication @this, double X, double Y, bool updateLocal = true)
         {
             if (X == 0 && Y == 0)
                 return;
@@ -164,7 +164,7 @@ namespace XGSLab
                 CSaveAll(@this);
         }
 
-        public static VolumeVisualization CVVDefault(this IG @this)
+        public static VolumeVisualization CVVDefault(this IApplication @this)
         {
             var res = DataQueries.GetVariables(@this.Project.ctx, @this.Project.IDProject);
 
@@ -178,7 +178,7 @@ namespace XGSLab
         /// Conversion flags are passed as !conversionCM, so the values are converted only when the
         /// CAD unit is not centimetres.
         /// </summary>
-        public static void CVVLimit(this IG @this, out Point2D p1, out Point2D p2, out double minZ, out double scale)
+        public static void CVVLimit(this IApplication @this, out Point2D p1, out Point2D p2, out double minZ, out double scale)
         {
             // Enum.Parse throws when Settings.UnitsCad is not a ProjectUnits name or number.
             var unitcad = (ProjectUnits)(Enum.Parse(typeof(ProjectUnits), @this.Settings.UnitsCad));
@@ -200,7 +200,7 @@ namespace XGSLab
             return;
         }
 
-        public static AreaVisualization AVGetVVArea(this IG @this)
+        public static AreaVisualization AVGetVVArea(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -236,7 +236,7 @@ namespace XGSLab
         /// Builds a CAD_Helper from the DB version and the project translation. Missing project
         /// info gives a translation of 0.
         /// </summary>
-        public static CAD_Helper CCADHelper(this IG @this)
+        public static CAD_Helper CCADHelper(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -252,7 +252,7 @@ namespace XGSLab
             return cadHelper;
         }
 
-        public static XGSLabData.db.ProjectInfo CProjectInfo(this IG @this)
+        public static XGSLabData.db.ProjectInfo CProjectInfo(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -267,7 +267,7 @@ namespace XGSLab
             return project;
         }
 
-        public static XGSLabData.db.TDParameter CTDParameter(this IG @this)
+        public static XGSLabData.db.TDParameter CTDParameter(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -282,7 +282,7 @@ namespace XGSLab
             return project;
         }
 
-        public static XGSLabData.db.ProjectVariable CProjectVariable(this IG @this)
+        public static XGSLabData.db.ProjectVariable CProjectVariable(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -297,7 +297,7 @@ namespace XGSLab
             return variables;
         }
 
-        public static XGSLabData.db.SeasonalAnalysisParam CSeasonalAnalysisParam(this IG @this)
+        public static XGSLabData.db.SeasonalAnalysisParam CSeasonalAnalysisParam(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -312,7 +312,7 @@ namespace XGSLab
             return varsealsonal;
         }
 
-        public static XGSLabData.db.RefSelection CRefSelection(this IG @this)
+        public static XGSLabData.db.RefSelection CRefSelection(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -328,7 +328,7 @@ namespace XGSLab
             return variables;
         }
 
-        public static XGSLabData.db.CalcRegion CCalcRegion(this IG @this, string OverLayer = "", int Case = -1)
+        public static XGSLabData.db.CalcRegion CCalcRegion(this IApplication @this, string OverLayer = "", int Case = -1)
         {
             if (@this == null)
                 return null;
@@ -343,7 +343,7 @@ namespace XGSLab
             return calcReg;
         }
 
-        public static PpvAc CPpvAcLimit(this IG @this, string OverLayer = "", int Case = -1)
+        public static PpvAc CPpvAcLimit(this IApplication @this, string OverLayer = "", int Case = -1)
         {
             if (@this == null)
                 return null;
@@ -363,7 +363,7 @@ namespace XGSLab
         /// Never returns null. A null result from the query becomes an empty list. Only a null
         /// import is checked, so a null Project throws.
         /// </summary>
-        public static List<PpvAc> CPpvAcLimits(this IG @this, string OverLayer = "", int Case = -1)
+        public static List<PpvAc> CPpvAcLimits(this IApplication @this, string OverLayer = "", int Case = -1)
         {
             var limit = new List<PpvAc>();
 
@@ -378,7 +378,7 @@ namespace XGSLab
             return limit;
         }
 
-        public static XGSLabData.db.ShieldParams CShieldParams(this IG @this)
+        public static XGSLabData.db.ShieldParams CShieldParams(this IApplication @this)
         {
             if (@this == null)
                 return null;
@@ -397,7 +397,7 @@ namespace XGSLab
         /// Only the import is checked for null from here on, so a null Project or ctx throws
         /// instead of returning null.
         /// </summary>
-        public static XGSLabData.db.CSResults CCSResults(this IG @this)
+        public static XGSLabData.db.CSResults CCSResults(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetCSResults(@this.Project.ctx, @this.Project.IDProject);
@@ -405,7 +405,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.ECCData_IEC CECCData_IEC(this IG @this)
+        public static XGSLabData.db.ECCData_IEC CECCData_IEC(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetECCData_IEC(@this.Project.ctx, @this.Project.IDProject);
@@ -413,7 +413,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.ECCData_IEE CECCData_IEE(this IG @this)
+        public static XGSLabData.db.ECCData_IEE CECCData_IEE(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetECCData_IEE(@this.Project.ctx, @this.Project.IDProject);
@@ -421,7 +421,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.PpvLc CPpvLcLimit(this IG @this)
+        public static XGSLabData.db.PpvLc CPpvLcLimit(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetPpvLcLimit(@this.Project.ctx, @this.Project.IDProject);
@@ -429,7 +429,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilZoneItems CSoilZoneItems(this IG @this)
+        public static XGSLabData.db.SoilZoneItems CSoilZoneItems(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilZoneItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -437,7 +437,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilParameter CSoilParameters(this IG @this)
+        public static XGSLabData.db.SoilParameter CSoilParameters(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilParametersOrCreated(@this.Project.ctx, @this.Project.IDProject);
@@ -445,7 +445,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItems> CSoilLayerItem(this IG @this)
+        public static List<XGSLabData.db.SoilLayerItems> CSoilLayerItem(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -453,7 +453,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.CadLayers> CCadLayersItem(this IG @this)
+        public static List<XGSLabData.db.CadLayers> CCadLayersItem(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetCadLayersItems(@this.Project.ctx, @this.Project.IDProject);
@@ -461,7 +461,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItemInit> CSoilLayerItems(this IG @this)
+        public static List<XGSLabData.db.SoilLayerItemInit> CSoilLayerItems(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItemsInit(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -469,7 +469,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static XGSLabData.db.SoilLayerItems CSoilLayerItemColor(this IG @this)
+        public static XGSLabData.db.SoilLayerItems CSoilLayerItemColor(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilLayerItemColor(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -477,13 +477,13 @@ namespace XGSLab
                 return null;
         }
 
-        public static void CNewSoilLayerItemColor(this IG @this)
+        public static void CNewSoilLayerItemColor(this IApplication @this)
         {
             if (@this != null)
                 DataQueries.AddNewSoilLayerItemColor(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
         }
 
-        public static List<XGSLabData.db.Limits> CLimits(this IG @this)
+        public static List<XGSLabData.db.Limits> CLimits(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetLimits(@this.Project.ctx, @this.Project.IDProject);
@@ -491,7 +491,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilZoneItems> CEachSoilZoneItems(this IG @this)
+        public static List<XGSLabData.db.SoilZoneItems> CEachSoilZoneItems(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachSoilZoneItems(@this.Project.ctx, @this.SoilModelZone, @this.Project.IDProject);
@@ -499,7 +499,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilLayerItems> CEachSoilLayerItems(this IG @this)
+        public static List<XGSLabData.db.SoilLayerItems> CEachSoilLayerItems(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachSoilLayerItems(@this.Project.ctx, @this.Project.IDProject);
@@ -507,7 +507,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Background> CBackgrounds(this IG @this)
+        public static List<XGSLabData.db.Background> CBackgrounds(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetBackgrounds(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -519,7 +519,7 @@ namespace XGSLab
         /// Unlike its neighbours, this returns an empty list rather than null when anything along
         /// the chain is missing.
         /// </summary>
-        public static List<XGSLabData.db.GPRItems> CEachGPRItems(this IG @this)
+        public static List<XGSLabData.db.GPRItems> CEachGPRItems(this IApplication @this)
         {
             if (@this != null)
                 if (@this.Project != null)
@@ -529,7 +529,7 @@ namespace XGSLab
             return new List<XGSLabData.db.GPRItems>();
         }
 
-        public static List<XGSLabData.db.ZItems> CEachZItems(this IG @this)
+        public static List<XGSLabData.db.ZItems> CEachZItems(this IApplication @this)
         {
             if (@this != null)
                 if (@this.Project != null)
@@ -539,7 +539,7 @@ namespace XGSLab
             return new List<XGSLabData.db.ZItems>();
         }
 
-        public static List<XGSLabData.db.Conductors> CConductors(this IG @this)
+        public static List<XGSLabData.db.Conductors> CConductors(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetConductors(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -547,7 +547,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Segments> CSegments(this IG @this)
+        public static List<XGSLabData.db.Segments> CSegments(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSegments(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -555,7 +555,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Connections> CConnectors(this IG @this)
+        public static List<XGSLabData.db.Connections> CConnectors(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetConnections(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -563,7 +563,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Conductors> CConductorsNoEnabled(this IG @this)
+        public static List<XGSLabData.db.Conductors> CConductorsNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetConductorsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -571,7 +571,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Segments> CSegmentsNoEnabled(this IG @this)
+        public static List<XGSLabData.db.Segments> CSegmentsNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSegmentsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -579,7 +579,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.Connections> CConnectorsNoEnabled(this IG @this)
+        public static List<XGSLabData.db.Connections> CConnectorsNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetConnectionsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -587,7 +587,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityEnabled(this IG @this)
+        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilResistivity(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -595,7 +595,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityNoEnabled(this IG @this)
+        public static List<XGSLabData.db.SoilResistivity> CSoilResistivityNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetSoilResistivityNoenabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -603,7 +603,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsCell> CEachCells(this IG @this)
+        public static List<XGSLabData.db.NetsCell> CEachCells(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachCells(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -611,7 +611,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPoints(this IG @this)
+        public static List<XGSLabData.db.NetsBus> CEachPoints(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPoints(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -619,7 +619,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsCell> CEachCellsNoEnabled(this IG @this)
+        public static List<XGSLabData.db.NetsCell> CEachCellsNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachCellsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -627,7 +627,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPointsNoEnabled(this IG @this)
+        public static List<XGSLabData.db.NetsBus> CEachPointsNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPointsNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -635,7 +635,7 @@ namespace XGSLab
                 return null;
         }
 
-        public static List<XGSLabData.db.NetsBus> CEachPointsInNoEnabled(this IG @this)
+        public static List<XGSLabData.db.NetsBus> CEachPointsInNoEnabled(this IApplication @this)
         {
             if (@this != null)
                 return DataQueries.GetEachPointsInNoEnabled(@this.Project.ctx, @this.Module, @this.Project.IDProject);
@@ -647,7 +647,7 @@ namespace XGSLab
         /// Returns a 2x3 bounding box of the enabled conductors: row 0 holds min X, Y, Z and row 1
         /// holds max X, Y, Z. It returns null when there are no conductors.
         /// </summary>
-        public static double[,] CLimitsEnabled(this IG @this)
+        public static double[,] CLimitsEnabled(this IApplication @this)
         {
             double[,] limits = null;
 
@@ -687,7 +687,7 @@ namespace XGSLab
             return limits;
         }
 
-        public static void ClearSoilZoneItems(this IG @this)
+        public static void ClearSoilZoneItems(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -695,7 +695,7 @@ namespace XGSLab
             DataQueries.ClearSoilZoneItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearSoilLayerItems(this IG @this)
+        public static void ClearSoilLayerItems(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -703,7 +703,7 @@ namespace XGSLab
             DataQueries.ClearSoilLayerItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearGPRItems(this IG @this)
+        public static void ClearGPRItems(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -711,7 +711,7 @@ namespace XGSLab
             DataQueries.ClearGPRItems(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearLimits(this IG @this)
+        public static void ClearLimits(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -719,7 +719,7 @@ namespace XGSLab
             DataQueries.ClearLimits(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearNetsCell(this IG @this)
+        public static void ClearNetsCell(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -727,7 +727,7 @@ namespace XGSLab
             DataQueries.ClearNetsCell(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void ClearNetsBus(this IG @this)
+        public static void ClearNetsBus(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -739,7 +739,7 @@ namespace XGSLab
         /// Clears the cells, buses and GPR items before filling them again from storage, then saves
         /// and refreshes the context so the new rows are read back.
         /// </summary>
-        public static void ImportDataIntoDB(this IG @this)
+        public static void ImportDataIntoDB(this IApplication @this)
         {
             string missingparam;
             // The validity result and the missing parameter are not used. The import goes ahead
@@ -754,7 +754,7 @@ namespace XGSLab
             DataQueries.RefreshData(@this.Project.ctx);
         }
 
-        public static void ClearConductors(this IG @this)
+        public static void ClearConductors(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -762,7 +762,7 @@ namespace XGSLab
             DataQueries.ClearConductors(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearSegments(this IG @this)
+        public static void CClearSegments(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -770,7 +770,7 @@ namespace XGSLab
             DataQueries.ClearSegments(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearConnections(this IG @this)
+        public static void CClearConnections(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -778,7 +778,7 @@ namespace XGSLab
             DataQueries.ClearConnections(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CClearSoilResistivity(this IG @this)
+        public static void CClearSoilResistivity(this IApplication @this)
         {
             if (@this == null)
                 return;
@@ -786,7 +786,7 @@ namespace XGSLab
             DataQueries.ClearSoilResistivity(@this.Project.ctx, @this.Project.IDProject);
         }
 
-        public static void CSetByDefaultSelectItemDepth(this IG @this)
+        public static void CSetByDefaultSelectItemDepth(this IApplication @this)
         {
             if (@this != null)
             {
@@ -800,7 +800,7 @@ namespace XGSLab
         /// Copies a library from the library database when no library items have changed. Otherwise
         /// it lists the changed items. It returns false only for ElecUnits when changes are found.
         /// </summary>
-        public static bool CAddLibrary(this IG @this, LibFormsType Type)
+        public static bool CAddLibrary(this IApplication @this, LibFormsType Type)
         {
             bool @continue = true;
 
@@ -903,7 +903,7 @@ namespace XGSLab
         /// Works like CAddLibrary but copies references and uses the reference message. Note that
         /// GetStartedLibrary takes the two contexts in the opposite order.
         /// </summary>
-        public static bool CAddReferences(this IG @this, LibFormsType Type)
+        public static bool CAddReferences(this IApplication @this, LibFormsType Type)
         {
             bool @continue = true;
 
@@ -998,7 +998,7 @@ namespace XGSLab
         /// <summary>
         /// Adds the layer to the context without saving, so it is stored only by a later save.
         /// </summary>
-        public static void CAddCadLayer(this IG @this, CADLayers layer)
+        public static void CAddCadLayer(this IApplication @this, CADLayers layer)
         {
             var color = Colors.BoxFromArray((short)layer.Color);
 
@@ -1010,7 +1010,7 @@ namespace XGSLab
         /// Returns the localized module name for a library type. Conductors, XSplit and SCs have no
         /// case here and give an empty string.
         /// </summary>
-        private static string GetMessageForkBs(LibFormsType kb, IG e)
+        private static string GetMessageForkBs(LibFormsType kb, IApplication e)
         {
             string modulo = "";
 
@@ -1057,7 +1057,7 @@ namespace XGSLab
         /// For each distinct type it writes a header, then the names separated by commas and ended
         /// with a period.
         /// </summary>
-        public static string CShowName(List<KeyValuePair<string, int>> list, IG ctx)
+        public static string CShowName(List<KeyValuePair<string, int>> list, IApplication ctx)
         {
             try
             {

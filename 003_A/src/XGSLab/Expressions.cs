@@ -87,7 +87,7 @@ namespace XGSLab
         /// Recomputes every cell's links to a single bus and appends each cell to newCellList,
         /// whether or not it changed.
         /// </summary>
-        public static void BindAllCells(IG prj, NetsBus bus, ref List<NetsCell> newCellList)
+        public static void BindAllCells(IApplication prj, NetsBus bus, ref List<NetsCell> newCellList)
         {
             double offset1, offset2;
             foreach (var nc in DbQuery.GetNetsCells(prj))
@@ -129,7 +129,7 @@ namespace XGSLab
         /// Rebinds every port of one cell by scanning all buses. A port with no matching bus is
         /// reset to 0. When several buses match, the last one scanned wins.
         /// </summary>
-        public static void BindBuses(IG prj, NetsCell nc)
+        public static void BindBuses(IApplication prj, NetsCell nc)
         {
             // All three start at 0, so ports the cell class does not use are always cleared.
             int idBusIn = 0, idBusOut = 0, idBusOut2 = 0;
@@ -201,7 +201,7 @@ namespace XGSLab
         /// Reverse of CalcPhase2: rectangular text is converted to magnitude and angle, with the
         /// angle shown in degrees. Unparsable text leaves the fields unchanged.
         /// </summary>
-        public static void CalcPhase1(IG prj, UCCoord uc)
+        public static void CalcPhase1(IApplication prj, UCCoord uc)
         {
             double bPhase1 = 0, bPhase2 = 0, bPhase3 = 0, bPhase4 = 0;
             bool resbPhase3 = double.TryParse(uc.X, out bPhase1);
@@ -220,7 +220,7 @@ namespace XGSLab
         /// Text0 is always filled. alternate shows fields 3 and 4, otherwise fields 1 and 2 are
         /// shown. Field 5 is hidden in both cases.
         /// </summary>
-        public static void SetFields(IG prj, UCFields uc, double value0, double value1, double value2, double value3, double value4, bool alternate)
+        public static void SetFields(IApplication prj, UCFields uc, double value0, double value1, double value2, double value3, double value4, bool alternate)
         {
             uc.Flag1 = false;
             uc.Flag2 = true;
@@ -305,7 +305,7 @@ namespace XGSLab
             return _C;
         }
 
-        public static void MakeZ(IG prj, UCCoord uc, double xx, double xy, ref bool Re, ref bool Im)
+        public static void MakeZ(IApplication prj, UCCoord uc, double xx, double xy, ref bool Re, ref bool Im)
         {
             // In polar mode the display is refreshed only when both parts were edited, because a
             // single part cannot give magnitude and angle.
@@ -342,7 +342,7 @@ namespace XGSLab
         /// tag. Callers index by this order. Any exception, such as an unknown idCell or no
         /// matching port, returns null instead. With idBus 0 only the tag and name are filled.
         /// </summary>
-        public static List <string> ConnStatus(IG prj, int idCell, int idBus, int tinyCell, ref double Vth_value)
+        public static List <string> ConnStatus(IApplication prj, int idCell, int idBus, int tinyCell, ref double Vth_value)
         {            
             try
             {
@@ -491,7 +491,7 @@ namespace XGSLab
         /// <summary>
         /// Offsets the Bus for drawing purpose
         /// </summary>
-        public static NetsBus OffsetBus(NetsBus bus, IG ig, double offsetX = 0.0, double offsetY = 0.0)
+        public static NetsBus OffsetBus(NetsBus bus, IApplication ig, double offsetX = 0.0, double offsetY = 0.0)
         {
             NetsBus offBus = new();
 
@@ -518,7 +518,7 @@ namespace XGSLab
         /// <summary>
         /// Calc of bus for canvas
         /// </summary>
-        public static NetsBus CalcLocalBus(NetsBus bus, IG ig, double x1, double y1, double x2, double y2, double xText, double yTExt)
+        public static NetsBus CalcLocalBus(NetsBus bus, IApplication ig, double x1, double y1, double x2, double y2, double xText, double yTExt)
         {
             NetsBus localBus = new()
             {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace A
 {
     /// <summary>
-    /// The windows the calculation keeps beside the main window (IG.FormsManage): its progress
+    /// The windows the calculation keeps beside the main window (IApplication.FormsManage): its progress
     /// windows, one per kind of count.
     /// </summary>
     public class FormsManager
@@ -12,7 +12,7 @@ namespace A
         public ProgressBarForms ProgressBars { get; } = new ProgressBarForms();
 
         /// <summary>Updates the windows that show the selected part's results, in the unit notation given.</summary>
-        public void UpdatePartSelectedData(IG app, string unitNotation)
+        public void UpdatePartSelectedData(IApplication app, string unitNotation)
         {
             // Which windows show a part's results, and what they show of it, is in no file.
             throw new NotSupportedException();

@@ -23,7 +23,7 @@ namespace XGSLab
 /// </summary>
 public class ImportExport
 {
-    private IG _Objeto;
+    private IApplication _Objeto;
     private GsDataEntities _ctx;
     private string _maт_folder;
     private ProjectUnits _En;
@@ -32,7 +32,7 @@ public class ImportExport
     /// lLibs gets every LibFormsType value in declaration order, and that order is the order in
     /// which libraries are exported and imported.
     /// </summary>
-    public ImportExport(IG O)
+    public ImportExport(IApplication O)
     {
         lLibs = new List<LibFormsType>();
         _Objeto = O;

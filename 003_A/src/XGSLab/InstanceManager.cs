@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>
-    /// The program's instance registration (IG.InstanceManager): the main window's closing
+    /// The program's instance registration (IApplication.InstanceManager): the main window's closing
     /// (XGSLab MainWindow.AN on FormClosed) calls O.
     /// </summary>
     public class InstanceManager

@@ -40,7 +40,7 @@ namespace XGSLab
     {
         /// <summary>
         /// Every CAD element carries its calculation metadata and can be written to and read back
-        /// from IG data.
+        /// from IApplication data.
         /// </summary>
         string Name { get; set; }
         System.DateTime CalculationTime { get; set; }
@@ -51,8 +51,8 @@ namespace XGSLab
         /// The calculation kind is passed in separately from the data, so Load relies on the caller
         /// to supply it.
         /// </summary>
-        void Load(IG aData, XGSLabGlobals.Enums.EnumPPRes aCalcType);
-        void Save(IG aData);
+        void Load(IApplication aData, XGSLabGlobals.Enums.EnumPPRes aCalcType);
+        void Save(IApplication aData);
     }
 
     /// <summary>

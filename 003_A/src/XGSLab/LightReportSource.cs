@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>The report's console (IG.LightReportSource): holds the last message the calculation library sent to it.</summary>
+    /// <summary>The report's console (IApplication.LightReportSource): holds the last message the calculation library sent to it.</summary>
     public class LightReportSource
     {
         public string MessageConsole { get; set; }

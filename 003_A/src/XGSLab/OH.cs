@@ -614,7 +614,7 @@ namespace XGSLab
         /// its magnitude and phase into the phasor control; any exception is logged rather than
         /// rethrown.
         /// </summary>
-        private void UpdateImpedancePhasor(IG project, RJ phasor, double resistance, double inductance, double capacitance, double frequency)
+        private void UpdateImpedancePhasor(IApplication project, RJ phasor, double resistance, double inductance, double capacitance, double frequency)
         {
             try
             {
@@ -688,7 +688,7 @@ namespace XGSLab
         /// Draws a horizontal scale bar with end ticks near the top-left corner of the bitmap,
         /// labelled with its length and unit.
         /// </summary>
-        private void DrawScaleBar(IG project, Graphics graphics, Bitmap bitmap, double scale, double width, double height)
+        private void DrawScaleBar(IApplication project, Graphics graphics, Bitmap bitmap, double scale, double width, double height)
         {
             ProjectUnits projectUnits = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), project.Settings.FN);
             string value;

@@ -8,9 +8,9 @@ namespace A
     /// </summary>
     public class OP
     {
-        private readonly IG app;
+        private readonly IApplication app;
 
-        public OP(IG app)
+        public OP(IApplication app)
         {
             this.app = app;
         }

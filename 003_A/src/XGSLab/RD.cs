@@ -47,7 +47,7 @@ namespace A
             InitializeComponent();
         }
 
-        public RD(IG P): base(P)
+        public RD(IApplication P): base(P)
         {
             _name = "";
             InitializeComponent();
@@ -70,7 +70,7 @@ namespace A
 
         public GridControl MainGridControl { get => dji; }
 
-        private void form_init(IG P)
+        private void form_init(IApplication P)
         {
             try
             {

@@ -14,14 +14,14 @@ namespace A
     public static class ResultsHelper
     {
         /// <summary>Prepares the profile graph of the given kind before the window shows it.</summary>
-        public static void PrepareGraph(IG app, EnumerationGraph graph)
+        public static void PrepareGraph(IApplication app, EnumerationGraph graph)
         {
             // What is prepared for a profile graph before it is shown is in no file.
             throw new NotSupportedException();
         }
 
         /// <summary>The cells' in/out results of the last calculation: the project's NETS result items.</summary>
-        public static List<NETSResItem> GetCellIOs(IG app, XGSLabModule module)
+        public static List<NETSResItem> GetCellIOs(IApplication app, XGSLabModule module)
         {
             return app.Results.gei;
         }
@@ -30,7 +30,7 @@ namespace A
         /// A cell's matrix over its ports in port order, 1-based up to twice the port count: mode 0
         /// the base matrix, 1 the longitudinal current's, 2 and 3 the electromotive force's two.
         /// </summary>
-        public static Complex[,] GetCellMatrix<TPort>(IG app, NetsCell cell, List<TPort> ports, int mode)
+        public static Complex[,] GetCellMatrix<TPort>(IApplication app, NetsCell cell, List<TPort> ports, int mode)
         {
             // The formulas of a cell's port matrices are in no file.
             throw new NotSupportedException();

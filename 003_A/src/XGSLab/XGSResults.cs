@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 namespace A
 {
     /// <summary>
-    /// The results of the last calculation kept on the application (IG.XGSResult): the parts'
+    /// The results of the last calculation kept on the application (IApplication.XGSResult): the parts'
     /// results by part name (MainWindow.AddPartResults keeps the first one stored for a name).
     /// </summary>
     public class XGSResults

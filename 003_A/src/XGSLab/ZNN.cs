@@ -11,10 +11,10 @@ namespace A
     /// </summary>
     public class ZNN : XtraForm
     {
-        private readonly IG app;
+        private readonly IApplication app;
         private readonly TextBox text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
 
-        public ZNN(IG app)
+        public ZNN(IApplication app)
         {
             this.app = app;
             Controls.Add(text);

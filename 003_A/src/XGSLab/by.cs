@@ -52,7 +52,7 @@ namespace XGSLab
         ///   Constructor con el Objeto Base del Formulario
         /// </summary>
         /// <param name="owner">Objeto base del formulario</param>
-        public BY(IG owner) : base(owner)
+        public BY(IApplication owner) : base(owner)
         {
 
             //Eventual

@@ -134,7 +134,7 @@ namespace A
 		}
 
         // bvn6:
-        /// <summary>The bus or cell the record draws (BVN.6 matches it with IG.ps' IDBus/IDCell) and whether its device has triggered.</summary>
+        /// <summary>The bus or cell the record draws (BVN.6 matches it with IApplication.ps' IDBus/IDCell) and whether its device has triggered.</summary>
         public int Item;
         public bool FN;
 	}

@@ -177,7 +177,7 @@ namespace XGSLab.Classes
         private double _translationX { get; set; }
         private double _translationY { get; set; }
 
-        public void Refresh(IG model)
+        public void Refresh(IApplication model)
         {
         }
 

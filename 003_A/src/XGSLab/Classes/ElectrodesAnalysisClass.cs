@@ -13,7 +13,7 @@ namespace XGSLab.Classes
     private List<XGSLabData.db.Electrodes> _lElectrodes = new List<Electrodes>();
     #region Accessors_Mutators__Properties
 
-    public ElectrodesAnalysisClass(A.IG aoApp)
+    public ElectrodesAnalysisClass(A.IApplication aoApp)
         : base(aoApp)
     {
     }

@@ -13,7 +13,7 @@ namespace XGSLab.Controls
         {
         }
 
-        public BasePanelEx(IG app) : base(app)
+        public BasePanelEx(IApplication app) : base(app)
         {
         }
 

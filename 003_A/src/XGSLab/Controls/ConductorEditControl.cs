@@ -25,7 +25,7 @@ namespace XGSLab.Controls
             InitializeComponent();
         }
 
-        public ConductorEditControl(IG aoApp) : base(aoApp)
+        public ConductorEditControl(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
         }

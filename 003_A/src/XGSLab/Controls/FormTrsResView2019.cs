@@ -11,16 +11,16 @@ namespace XGSLab.Controls
 {
     /// <summary>
     /// The transient results view (opened by the main window for a time-domain kind): a grid of the
-    /// session's time series (IG.ok), one row per sample, the series number first and the series'
+    /// session's time series (IApplication.ok), one row per sample, the series number first and the series'
     /// columns after it. No captions: the texts are hidden.
     /// </summary>
     public class FormTrsResView2019 : XtraForm
     {
-        readonly IG app;
+        readonly IApplication app;
         readonly GridControl grid = new GridControl { Dock = DockStyle.Fill };
         readonly GridView view;
 
-        public FormTrsResView2019(IG app, TDType type)
+        public FormTrsResView2019(IApplication app, TDType type)
         {
             this.app = app;
             TdType = type;

@@ -22,7 +22,7 @@ namespace XGSLab.Controls
 {
     public class LayersOptionsControl : XtraUserControl
     {
-        private IG _app;
+        private IApplication _app;
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraGrid.GridControl gcLayersFragm;
@@ -53,7 +53,7 @@ namespace XGSLab.Controls
         /// <summary>
         ///				Initialize data
         /// </summary>
-        public void InitData(IG app)
+        public void InitData(IApplication app)
             {
             _app = app;
             // Clearing before adding keeps exactly five entries when InitData runs again.

@@ -165,7 +165,7 @@ namespace XGSLab.Controls
 
 namespace XGSLab.Controls
 {
-    /// <summary>The application object's messages (IG.Messages): notices, warnings and questions.</summary>
+    /// <summary>The application object's messages (IApplication.Messages): notices, warnings and questions.</summary>
     public class AppMessages
     {
         /// <summary>

@@ -16,7 +16,7 @@ namespace XGSLab.Controls
 {
     public partial class NetsCableEdit : DevExpress.XtraEditors.XtraUserControl
     {
-        IG moApp;
+        IApplication moApp;
 
         public List<SP> mlCablePorts = new List<SP>();
 
@@ -79,7 +79,7 @@ namespace XGSLab.Controls
         /// DataSource must already hold a List of VWN. It is cached here for the
         /// remove and duplicate actions.
         /// </summary>
-        public void Initialize(IG aoApp, bool bCableDescrFav = false)
+        public void Initialize(IApplication aoApp, bool bCableDescrFav = false)
         {
             mUnit = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), aoApp.Settings.Units);
 
@@ -498,7 +498,7 @@ namespace XGSLab.Controls
         /// A drop-down editor over the given rows: shows their displayMember column and stores their
         /// valueMember in the cell.
         /// </summary>
-        private static DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit getRepositoryLookupCombo<T>(List<T> rows, string displayMember, string valueMember, IG app)
+        private static DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit getRepositoryLookupCombo<T>(List<T> rows, string displayMember, string valueMember, IApplication app)
         {
             var editor = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             editor.DataSource = rows;

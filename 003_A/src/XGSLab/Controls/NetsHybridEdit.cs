@@ -22,7 +22,7 @@ namespace XGSLab.Controls
 {
     public partial class NetsHybridEdit : DevExpress.XtraEditors.XtraUserControl
     {
-        A.IG moApp;
+        A.IApplication moApp;
         public NavigatorButtonClickEventHandler OnCustomButton;
         public List < A.ZP > mlHybridPorts = new List<A.ZP>();
         ProjectUnits mUnit;
@@ -91,7 +91,7 @@ namespace XGSLab.Controls
 
         #region ---- Methods ---- 
 
-        public void Initialize(A.IG aoApp,  bool bHybridDescrFav=false)
+        public void Initialize(A.IApplication aoApp,  bool bHybridDescrFav=false)
         {
             // Units are parsed before the null check on the application, so a null application
             // throws here instead of returning.

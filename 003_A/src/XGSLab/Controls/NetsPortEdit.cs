@@ -18,7 +18,7 @@ namespace XGSLab.Controls
     public partial class NetsPortEdit : DevExpress.XtraEditors.XtraUserControl
     {
         #region VARIABLES LOCALES
-        IG moApp;
+        IApplication moApp;
         CellType moType;
         PRIROBEXLibrary.Enums.ProjectUnits mUnit;
 
@@ -158,7 +158,7 @@ namespace XGSLab.Controls
         /// combos, then takes the typed port list from DataSource. Set DataSource before calling
         /// this.
         /// </summary>
-        public void Initialize(IG aoApp, string sSettings, CellType oType, bool bLineDescrFav = false)
+        public void Initialize(IApplication aoApp, string sSettings, CellType oType, bool bLineDescrFav = false)
         {
             moApp = aoApp;
             moType = oType;

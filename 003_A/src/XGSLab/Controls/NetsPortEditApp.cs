@@ -10,9 +10,9 @@ namespace XGSLab.Controls
     /// </summary>
     public class NetsPortEditApp
     {
-        private readonly IG app;
+        private readonly IApplication app;
 
-        public NetsPortEditApp(IG app)
+        public NetsPortEditApp(IApplication app)
         {
             this.app = app;
         }

@@ -16,13 +16,13 @@ namespace XGSLab.Controls
 {
     // The helpers the project panel and its grid call under names that no file holds (panel6).
 
-    /// <summary>The target kinds of the calculation regions the project panel fetches (IG.CurrCalcRegionByIdx).</summary>
+    /// <summary>The target kinds of the calculation regions the project panel fetches (IApplication.CurrCalcRegionByIdx).</summary>
     public enum TARGET_TYPE
     {
         SHIELDS_3D
     }
 
-    /// <summary>Named hidden texts the application object gives (IG.GetString): each is "#"+name.</summary>
+    /// <summary>Named hidden texts the application object gives (IApplication.GetString): each is "#"+name.</summary>
     public enum EnumStringTable
     {
         Multilingual_ScaleExceedFieldScaleResetingFieldScale
@@ -34,12 +34,12 @@ namespace XGSLab.Controls
         public const string PROPERTY_NAME = nameof(ColMethod);
     }
 
-    /// <summary>The project's cached objects the project panel filters (IG.FilteredCachedObjs).</summary>
+    /// <summary>The project's cached objects the project panel filters (IApplication.FilteredCachedObjs).</summary>
     public class CachedObjects
     {
-        private readonly IG _app;
+        private readonly IApplication _app;
 
-        public CachedObjects(IG app) { _app = app; }
+        public CachedObjects(IApplication app) { _app = app; }
 
         /// <summary>The post-processing records.</summary>
         public CachedPostPro PostPro => new CachedPostPro(_app);
@@ -48,9 +48,9 @@ namespace XGSLab.Controls
     /// <summary>The post-processing records of the open project.</summary>
     public class CachedPostPro
     {
-        private readonly IG _app;
+        private readonly IApplication _app;
 
-        public CachedPostPro(IG app) { _app = app; }
+        public CachedPostPro(IApplication app) { _app = app; }
 
         /// <summary>The project's area records (PpvAc) as the context holds them.</summary>
         public IEnumerable<PpvAc> PpvAc => _app?.Project?.ctx == null ? Enumerable.Empty<PpvAc>() : _app.Project.ctx.PpvAc.Local;
@@ -71,17 +71,17 @@ namespace XGSLab.Controls
         /// are worked out again at the project frequency (VQN.AN), as the panel does when the frequency
         /// changes, so the run uses the current soil.
         /// </summary>
-        public static void ApplySoil(IG app) => VQN.AN(app);
+        public static void ApplySoil(IApplication app) => VQN.AN(app);
     }
 
     /// <summary>Application helpers of the project panel.</summary>
     internal static class AppHelper
     {
         /// <summary>The project's transient (time-domain) settings: its TDParameter row, whose Model the panel sets.</summary>
-        public static TDParameter GetTransientSettings(IG app) => YB.krw(app);
+        public static TDParameter GetTransientSettings(IApplication app) => YB.krw(app);
 
         /// <summary>Refreshes the project browser's tree.</summary>
-        public static void RefreshProjectBrowser(IG app, bool flag)
+        public static void RefreshProjectBrowser(IApplication app, bool flag)
         {
             // The project browser (its tree and refresh) is in no file.
             throw new NotSupportedException("AppHelper.RefreshProjectBrowser: the project browser is in no file.");
@@ -92,7 +92,7 @@ namespace XGSLab.Controls
     internal static class SmkHelper
     {
         /// <summary>Marks the results as stale after a model value changed: not saved, a new calculation requested (as the panel's soil guard does).</summary>
-        public static void Invalidate(IG app)
+        public static void Invalidate(IApplication app)
         {
             app.Calc.CalcSaved = false;
             app.RecalcRequested = true;
@@ -148,7 +148,7 @@ namespace XGSLab.Controls
         public static double MakeStep_1D(this VolumeVisualization volume, PRIROBEXLibrary.Enums.ProjectUnits units, bool flag1, bool flag2) => A.XEX.O(volume, units, flag1, flag2);
 
         /// <summary>Stores the EM effects reference standard (XGSLab.Utilities.BVN.StdEMFX).</summary>
-        public static void SelectRefMatIdxEMEffects(this string standard, IG app) => XGSLab.Utilities.BVN.StdEMFX(standard, app);
+        public static void SelectRefMatIdxEMEffects(this string standard, IApplication app) => XGSLab.Utilities.BVN.StdEMFX(standard, app);
     }
 
     /// <summary>The machine's processor.</summary>
@@ -173,7 +173,7 @@ namespace XGSLab.Controls
     internal static class LabFunctions
     {
         /// <summary>Whether the summary may be edited in the tree view status.</summary>
-        public static bool IsSummaryEditable(IG app)
+        public static bool IsSummaryEditable(IApplication app)
         {
             // When the summary is editable is in no file.
             throw new NotSupportedException("LabFunctions.IsSummaryEditable: the summary's edit rule is in no file.");

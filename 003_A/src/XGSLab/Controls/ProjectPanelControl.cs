@@ -19,7 +19,7 @@ namespace XGSLab.Controls
 
     public class CellEditControl : XGsLabPropertiesBaseControl
     {
-        A.IG _app = null;
+        A.IApplication _app = null;
         List<XGSLabData.db.NetsCell> _cells = null;
 
         public CellEditControl()
@@ -31,7 +31,7 @@ namespace XGSLab.Controls
         /// The base constructor stores the app in fbe and reads the project; Initialize stores the
         /// same app again in _app, which RefreshGrid uses.
         /// </summary>
-        public CellEditControl(A.IG app) : base(app)
+        public CellEditControl(A.IApplication app) : base(app)
         {
             InitializeComponent();
         }
@@ -40,7 +40,7 @@ namespace XGSLab.Controls
         /// Call this before the control is shown: RefreshGrid reads _app.Project and throws while
         /// _app is still null.
         /// </summary>
-        public void Initialize(A.IG aoApp, List<XGSLabData.db.NetsCell> cells)
+        public void Initialize(A.IApplication aoApp, List<XGSLabData.db.NetsCell> cells)
         {
             try
             {
@@ -167,7 +167,7 @@ namespace XGSLab.Controls
 
     public class XGsLabPropertiesBaseControl : BaseOF.PropertiesControl
     {
-        protected A.IG fbe;
+        protected A.IApplication fbe;
         protected A.QAX _project;
         #region - dispose & init code -
         #region - constructors - 
@@ -180,7 +180,7 @@ namespace XGSLab.Controls
         /// The project is read from the app once here; a later change of project in the app is not
         /// seen by this control.
         /// </summary>
-        public XGsLabPropertiesBaseControl(A.IG app)
+        public XGsLabPropertiesBaseControl(A.IApplication app)
         {
             InitializeComponent();
             fbe = app;
@@ -261,7 +261,7 @@ namespace XGSLab.Controls
             InitializeComponent();
         }
 
-        public ProjectShieldSoilSurfaceControl(A.IG aoApp) : base(aoApp)
+        public ProjectShieldSoilSurfaceControl(A.IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
         }

@@ -527,7 +527,7 @@ namespace XGSLab.Controls
 
 
 
-        public CondLib EnableDrawingFeatures(IG aoApp)
+        public CondLib EnableDrawingFeatures(IApplication aoApp)
         {
             CondLib CondLibrary = CondAccessHelper.ConvertToCondLibEnum(aoApp, cmbLibrary.Text);
 
@@ -751,9 +751,9 @@ namespace XGSLab.Controls
         /// library; O: the descriptions of a type, filtered when the flag is set).</summary>
         private static class CondAccessHelper
         {
-            public static CondLib ConvertToCondLibEnum(IG main, string text) => A.BVN.kxq(main, text);
-            public static void ReloadLibCondTypList(IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
-            public static void ReloadLibCondDescriptionList(string conType, IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
+            public static CondLib ConvertToCondLibEnum(IApplication main, string text) => A.BVN.kxq(main, text);
+            public static void ReloadLibCondTypList(IApplication main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
+            public static void ReloadLibCondDescriptionList(string conType, IApplication main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
         }
     }
 }

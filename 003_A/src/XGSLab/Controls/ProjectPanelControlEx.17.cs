@@ -756,9 +756,9 @@ namespace XGSLab.Controls
         /// file calls them by.</summary>
         private static class LookupHelper
         {
-            public static CondLib GetLibraries(A.IG main, string text) => A.BVN.kxq(main, text);
-            public static void PopulateCondType(A.IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
-            public static void FillConductorsDescription(string conType, A.IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
+            public static CondLib GetLibraries(A.IApplication main, string text) => A.BVN.kxq(main, text);
+            public static void PopulateCondType(A.IApplication main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
+            public static void FillConductorsDescription(string conType, A.IApplication main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
         }
 
         /// <summary>The contour display asked for with the area results (no file reads it back yet).</summary>

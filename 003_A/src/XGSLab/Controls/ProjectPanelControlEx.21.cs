@@ -149,7 +149,7 @@ namespace XGSLab.Controls {
         /// and 4 and 8 are also turned off when the scale combo is at index 1. Otherwise items 0 to
         /// 3 are always on and the rest are on only when that combo is not at index 1.
         /// </summary>
-        public void SetMFNormalOnly(IG aoApp) {
+        public void SetMFNormalOnly(IApplication aoApp) {
 
             int x = 0;
             foreach (RadioGroupItem item in rdGrpMFAc.Properties.Items) {

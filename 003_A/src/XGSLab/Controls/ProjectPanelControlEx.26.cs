@@ -38,7 +38,7 @@ namespace XGSLab.Controls
             /// EF, as the panel creates them), before the panel indexes them; the lists keep their
             /// identity, since the panel's check lists are bound to them.
             /// </summary>
-            public static void Refresh(A.IG app)
+            public static void Refresh(A.IApplication app)
             {
                 ProjectPanelControlEx panel = A.MainWindow.DetailPanel;
                 if (panel == null || app?.Project?.ctx == null)

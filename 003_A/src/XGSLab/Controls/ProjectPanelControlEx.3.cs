@@ -22,7 +22,7 @@ namespace XGSLab.Controls
         /// left at PanelPages.Null every tab page is prepared, otherwise only the page whose index
         /// equals (int)aoPage is selected and prepared.
         /// </summary>
-        public void Initialize(A.IG aoApp, PanelPages aoPage = PanelPages.Null)
+        public void Initialize(A.IApplication aoApp, PanelPages aoPage = PanelPages.Null)
         {
             try
             {

@@ -21,10 +21,10 @@ namespace XGSLab.Controls
 	{
         #region Variables
         /// <summary>
-        /// The panel depends only on the members that IG declares. Like every reference-typed
+        /// The panel depends only on the members that IApplication declares. Like every reference-typed
         /// field below without an initializer, it is null until something assigns it.
         /// </summary>
-        private IG _app;
+        private IApplication _app;
         private RefSelection _selectedStandard;
 
         /// <summary>

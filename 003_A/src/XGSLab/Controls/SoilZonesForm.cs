@@ -7,15 +7,15 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace XGSLab.Controls
 {
     /// <summary>
-    /// The soil zones window of a multizone soil: a grid of the project's soil zones (IG.GetSoilZones),
+    /// The soil zones window of a multizone soil: a grid of the project's soil zones (IApplication.GetSoilZones),
     /// read again when the project panel changes a zone. No captions: the texts are hidden.
     /// </summary>
     public class SoilZonesForm : XtraForm
     {
-        readonly IG app;
+        readonly IApplication app;
         readonly GridControl grid = new GridControl { Dock = DockStyle.Fill };
 
-        public SoilZonesForm(IG app)
+        public SoilZonesForm(IApplication app)
         {
             this.app = app;
             grid.MainView = new GridView(grid);

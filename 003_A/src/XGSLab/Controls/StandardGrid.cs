@@ -18,7 +18,7 @@ namespace XGSLab.Controls
 {
 	public class StandardGrid : DevExpress.XtraEditors.XtraUserControl
 	{
-		IG moApp= null;
+		IApplication moApp= null;
 		public EventHandler OnChangeGridCell;
 		public EventHandler OnAddRecord;
         public EventHandler OnDeleteSelection;
@@ -123,7 +123,7 @@ namespace XGSLab.Controls
           * LastName,LastName,Apellido Paterno,True,,80|
           * MothersName,MothersName,Apellido Materno,False,,80"
            */
-        public void Initialize(IG aoApp, string sFields = "")
+        public void Initialize(IApplication aoApp, string sFields = "")
         {
             moApp = aoApp;
 

@@ -8,7 +8,7 @@ namespace XGSLab.Controls
         /// Binds the page to the application (and its open project) and lists the recent projects
         /// of its history in the left panel.
         /// </summary>
-        public void Initialize(IG app)
+        public void Initialize(IApplication app)
         {
             _app = app;
             _project = app?.Project;

@@ -20,7 +20,7 @@ namespace XGSLab.Controls
 {
   public partial class StartPageControl : XtraUserControl
   {
-    private IG _app;
+    private IApplication _app;
     private QAX _project;
     private bool _webReady;
     private bool _notificaOff;
@@ -96,7 +96,7 @@ namespace XGSLab.Controls
     /// Designer-only construction uses the parameterless constructor; runtime use passes the
     /// application so Initialize can run.
     /// </summary>
-    public StartPageControl(IG app)
+    public StartPageControl(IApplication app)
     {
       this.InitializeComponent();
       this.Initialize(app);

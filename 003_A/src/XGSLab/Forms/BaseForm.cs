@@ -14,16 +14,16 @@ namespace XGSLab.Forms
         {
         }
 
-        public BaseForm(IG app)
+        public BaseForm(IApplication app)
         {
             App = app;
         }
 
         /// <summary>The application object; set by the constructor or SetApplication.</summary>
-        public IG App { get; private set; }
+        public IApplication App { get; private set; }
 
         /// <summary>Hands the form another application object (after the project was reopened).</summary>
-        public virtual void SetApplication(IG app)
+        public virtual void SetApplication(IApplication app)
         {
             App = app;
         }

@@ -26,7 +26,7 @@ namespace XGSLab.Forms
         {
         }
 
-        public BaseGridForm(IG app)
+        public BaseGridForm(IApplication app)
             : base(app)
         {
             dsData = new BindingSource(baseComponents);
@@ -46,7 +46,7 @@ namespace XGSLab.Forms
         }
 
         /// <summary>The application object under the name the grid forms use.</summary>
-        protected IG NamespaceX => App;
+        protected IApplication NamespaceX => App;
 
         /// <summary>
         /// The same base controls under the names other grid forms' designers give them: binding

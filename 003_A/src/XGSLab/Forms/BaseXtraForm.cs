@@ -11,7 +11,7 @@ namespace XGSLab.Forms
     {
         public BaseXtraForm() { }
 
-        public BaseXtraForm(IG app) : base(app) { }
+        public BaseXtraForm(IApplication app) : base(app) { }
 
         /// <summary>Shows an error (CD.RN(Exception)) under the name the import window uses.</summary>
         public void ShowException(Exception exception) => RN(exception);
@@ -34,7 +34,7 @@ namespace XGSLab.Forms
         }
 
         /// <summary>Clears what depends on the project's data and moves to the first row after a read ("limpiamos y nos posicionamos en la primera fila").</summary>
-        protected static void RefreshDepends(IG app)
+        protected static void RefreshDepends(IApplication app)
         {
             // What depends on the read data, and how it is refreshed, is in no file.
             throw new NotSupportedException("BaseXtraForm.RefreshDepends: what is refreshed after a CAD read is in no file.");

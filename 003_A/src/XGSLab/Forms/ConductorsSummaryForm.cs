@@ -35,7 +35,7 @@ namespace XGSLab.Forms
             InitializeComponent();
         }
 
-        public ConductorsSummaryForm(IG aoApp) : base(aoApp)
+        public ConductorsSummaryForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
 

@@ -31,7 +31,7 @@ namespace XGSLab.Forms
         /// </summary>
         private bool bApplied = true;
 
-        public ElectrodesForm(IG aoApp) : base(aoApp)
+        public ElectrodesForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
 

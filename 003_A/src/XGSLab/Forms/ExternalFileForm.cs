@@ -56,7 +56,7 @@ namespace A
         /// The colour passed in replaces the designer default of white. Altitude items are rebuilt
         /// from AltitudeModeEnum so the names match what SetAltitudeMode selects.
         /// </summary>
-        public AM(IG application, Color color) : base(application)
+        public AM(IApplication application, Color color) : base(application)
         {
             InitializeComponent();
             App.Language.TranslateForm(this);

@@ -54,7 +54,7 @@ namespace XGSLab.Forms
             InitializeComponent();
         }
 
-        public GPRForm(A.IG aoApp)
+        public GPRForm(A.IApplication aoApp)
             : base(aoApp)
         {
             bApplied = true;

@@ -131,7 +131,7 @@ namespace XGSLab.Forms
         #endregion ------------------------------
 
         #region constructor ------------------------------
-        public ImportForm(IG aoApp) : base(aoApp)
+        public ImportForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
 

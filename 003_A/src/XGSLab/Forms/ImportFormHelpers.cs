@@ -29,34 +29,34 @@ namespace XGSLab.Forms
     /// <summary>The project's rows, save and clearing steps the import window calls (YB and UFX under the names it uses).</summary>
     internal static class Functions
     {
-        public static XGSLabData.db.ProjectVariable ReadSelectedProjectVariable(IG app) => YB.krx(app);
+        public static XGSLabData.db.ProjectVariable ReadSelectedProjectVariable(IApplication app) => YB.krx(app);
 
-        public static XGSLabData.db.XmlExportParams ReadProjectSettings(IG app) => YB.kru(app);
+        public static XGSLabData.db.XmlExportParams ReadProjectSettings(IApplication app) => YB.kru(app);
 
-        public static void GuardarProyecto(IG app, bool flag) => YB.O(app, flag);
+        public static void GuardarProyecto(IApplication app, bool flag) => YB.O(app, flag);
 
-        public static void DeleteAllGPR(IG app) => UFX.DeleteGPRItems(app.Project.ctx);
+        public static void DeleteAllGPR(IApplication app) => UFX.DeleteGPRItems(app.Project.ctx);
 
         // Which rows hold the legend graphs is in no file.
-        public static void DeleteAllGraphLegend(IG app) => throw new NotSupportedException("Functions.DeleteAllGraphLegend: which rows hold the legend graphs is in no file.");
+        public static void DeleteAllGraphLegend(IApplication app) => throw new NotSupportedException("Functions.DeleteAllGraphLegend: which rows hold the legend graphs is in no file.");
 
         // Which rows hold the potential graphs is in no file.
-        public static void DeleteAllGraphPotenciales(IG app) => throw new NotSupportedException("Functions.DeleteAllGraphPotenciales: which rows hold the potential graphs is in no file.");
+        public static void DeleteAllGraphPotenciales(IApplication app) => throw new NotSupportedException("Functions.DeleteAllGraphPotenciales: which rows hold the potential graphs is in no file.");
 
         // Which rows hold the impedance (ZT) graphs is in no file.
-        public static void DeleteAllGraphZT(IG app) => throw new NotSupportedException("Functions.DeleteAllGraphZT: which rows hold the ZT graphs is in no file.");
+        public static void DeleteAllGraphZT(IApplication app) => throw new NotSupportedException("Functions.DeleteAllGraphZT: which rows hold the ZT graphs is in no file.");
 
         // Which rows hold the 2D GPR screen graph is in no file.
-        public static void DeleteScreenGraphGPR2D(IG app) => throw new NotSupportedException("Functions.DeleteScreenGraphGPR2D: which rows hold the 2D GPR graph is in no file.");
+        public static void DeleteScreenGraphGPR2D(IApplication app) => throw new NotSupportedException("Functions.DeleteScreenGraphGPR2D: which rows hold the 2D GPR graph is in no file.");
 
         // Which tables make up "all the project's data" is in no file.
-        public static void DeleteAll(IG app) => throw new NotSupportedException("Functions.DeleteAll: which tables hold the project's data is in no file.");
+        public static void DeleteAll(IApplication app) => throw new NotSupportedException("Functions.DeleteAll: which tables hold the project's data is in no file.");
     }
 
     /// <summary>Saves the open project (YB.O under the name the import window uses).</summary>
     internal static class ProjectManager
     {
-        public static void SaveProject(IG app) => YB.O(app);
+        public static void SaveProject(IApplication app) => YB.O(app);
     }
 
     /// <summary>The named texts of the import window's messages and default description: each is "#" and its name (hidden texts, not decoded).</summary>

@@ -30,14 +30,14 @@ namespace XGSLab.Forms
         }
 
         /// <summary>The lookups of the library, conductor type and description columns.</summary>
-        public static void PopulateConductorLibs(IG app, BindingSource libraries, BindingSource conductorTypes, BindingSource descriptions)
+        public static void PopulateConductorLibs(IApplication app, BindingSource libraries, BindingSource conductorTypes, BindingSource descriptions)
         {
             // Which libraries, types and descriptions the lookups list is in no file.
             throw new NotSupportedException("Funciones.PopulateConductorLibs: the entries of the library lookups are in no file.");
         }
 
         /// <summary>Fills the editor of the library conductors.</summary>
-        public static void FillComboRepoLibConductors(IG app)
+        public static void FillComboRepoLibConductors(IApplication app)
         {
             // Which editor is filled, and with what, is in no file.
             throw new NotSupportedException("Funciones.FillComboRepoLibConductors: the editor it fills is in no file.");
@@ -92,7 +92,7 @@ namespace XGSLab.Forms
     internal static class LibErrorManager
     {
         /// <summary>The conductors the import refers to that its libraries lack.</summary>
-        public static List<string> GetCondLibMissingMessages(IG app, bool flag)
+        public static List<string> GetCondLibMissingMessages(IApplication app, bool flag)
         {
             // Which conductors count as missing, and the texts, are in no file.
             throw new NotSupportedException("LibErrorManager.GetCondLibMissingMessages: the check of missing library conductors is in no file.");
@@ -103,7 +103,7 @@ namespace XGSLab.Forms
     public class ImportAutodeskHandler
     {
         /// <summary>The app, the drawing read, whether rows are appended, whether only the background is imported, and the scale's text.</summary>
-        public ImportAutodeskHandler(IG app, devDept.Eyeshot.Translators.ReadAutodesk content, bool appendRecords, bool backgroundOnly, string scale)
+        public ImportAutodeskHandler(IApplication app, devDept.Eyeshot.Translators.ReadAutodesk content, bool appendRecords, bool backgroundOnly, string scale)
         {
         }
 
@@ -129,7 +129,7 @@ namespace XGSLab.Forms
     /// <summary>The new-row and edit-row dialog of the CAD import window.</summary>
     public class NewImportFormDialog : BaseXtraForm
     {
-        public NewImportFormDialog(IG app, devDept.Eyeshot.Translators.ReadAutodesk content, ImportData item) : base(app)
+        public NewImportFormDialog(IApplication app, devDept.Eyeshot.Translators.ReadAutodesk content, ImportData item) : base(app)
         {
             // The dialog's fields and layout are in no file.
             throw new NotSupportedException("NewImportFormDialog: the dialog's fields and layout are in no file.");

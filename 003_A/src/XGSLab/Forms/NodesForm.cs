@@ -18,7 +18,7 @@ namespace XGSLab.Forms
         /// Saves and restores the navigator's layout under the "NodesManager" key, so other forms
         /// must not reuse that key.
         /// </summary>
-        public NodesForm(IG aoApp) : base(aoApp)
+        public NodesForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
             ((MainApplication)App).NavigatorLayouts.Register(dataNavigator, "NodesManager");

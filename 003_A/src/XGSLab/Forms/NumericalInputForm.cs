@@ -19,7 +19,7 @@ namespace XGSLab.Forms
         public CadEntitiesForm moCadEntitiesForm;
         public CondSymbolsForm moCondSymbolsForm;
 
-        public NumericalInputForm(IG aoApp) : base(aoApp)
+        public NumericalInputForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
         }
@@ -41,7 +41,7 @@ namespace XGSLab.Forms
         /// Gives the same application to this form and to every child page form already created;
         /// pages not yet created are skipped.
         /// </summary>
-        public void RestoreDB(IG aoApp)
+        public void RestoreDB(IApplication aoApp)
         {
             SetApplication(aoApp);
             moConductorForm?.SetApplication(aoApp);

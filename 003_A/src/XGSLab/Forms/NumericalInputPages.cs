@@ -12,7 +12,7 @@ namespace XGSLab.Forms
     /// </summary>
     public abstract class NumericalInputPage<T> : BaseGridForm where T : class
     {
-        protected NumericalInputPage(IG app)
+        protected NumericalInputPage(IApplication app)
             : base(app)
         {
         }
@@ -67,7 +67,7 @@ namespace XGSLab.Forms
 
     public class ConductorsForm : NumericalInputPage<XGSLabData.db.Conductors>
     {
-        public ConductorsForm(IG app) : base(app)
+        public ConductorsForm(IApplication app) : base(app)
         {
             gvData.FocusedRowChanged += (s, e) =>
             {
@@ -98,31 +98,31 @@ namespace XGSLab.Forms
 
     public class SegmentsForm : NumericalInputPage<XGSLabData.db.Segments>
     {
-        public SegmentsForm(IG app) : base(app) { }
+        public SegmentsForm(IApplication app) : base(app) { }
         protected override DbSet<XGSLabData.db.Segments> Table(GsDataEntities ctx) => ctx.Segments;
     }
 
     public class ConnectionsForm : NumericalInputPage<XGSLabData.db.Connections>
     {
-        public ConnectionsForm(IG app) : base(app) { }
+        public ConnectionsForm(IApplication app) : base(app) { }
         protected override DbSet<XGSLabData.db.Connections> Table(GsDataEntities ctx) => ctx.Connections;
     }
 
     public class BackgroundForm : NumericalInputPage<XGSLabData.db.Background>
     {
-        public BackgroundForm(IG app) : base(app) { }
+        public BackgroundForm(IApplication app) : base(app) { }
         protected override DbSet<XGSLabData.db.Background> Table(GsDataEntities ctx) => ctx.Background;
     }
 
     public class CadEntitiesForm : NumericalInputPage<XGSLabData.db.CadEntities>
     {
-        public CadEntitiesForm(IG app) : base(app) { }
+        public CadEntitiesForm(IApplication app) : base(app) { }
         protected override DbSet<XGSLabData.db.CadEntities> Table(GsDataEntities ctx) => ctx.CadEntities;
     }
 
     public class CondSymbolsForm : NumericalInputPage<XGSLabData.db.ConductorSymbols>
     {
-        public CondSymbolsForm(IG app) : base(app) { }
+        public CondSymbolsForm(IApplication app) : base(app) { }
         protected override DbSet<XGSLabData.db.ConductorSymbols> Table(GsDataEntities ctx) => ctx.ConductorSymbols;
     }
 }

@@ -41,7 +41,7 @@ namespace XGSLab.Forms
         /// Constructor extendido con aplicación Globals.
         /// </summary>
         /// <param name="aoApp">Contexto Globals de la aplicación.</param>
-        public NetsResForm(IG aoApp) : base(aoApp)
+        public NetsResForm(IApplication aoApp) : base(aoApp)
         {
             InitializeComponent();
         }

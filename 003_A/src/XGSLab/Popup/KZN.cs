@@ -327,7 +327,7 @@ namespace A
                 return;
 
             // This state check runs before the operation, and its result is not used afterwards.
-            bool wasLoaded = this.XN((IG)null);
+            bool wasLoaded = this.XN((IApplication)null);
 
             switch (operation)
             {
@@ -480,10 +480,10 @@ namespace A
         }
 
         /// <summary>Resets a conductor's Je value at the given end (ResetSymbolValues).</summary>
-        private void XN(IG app, Conductors conductor, bool start)
+        private void XN(IApplication app, Conductors conductor, bool start)
         {
             // How the Je value is reset is in no file.
-            throw new NotSupportedException("KZN.XN(IG, Conductors, bool): the Je reset is in no file.");
+            throw new NotSupportedException("KZN.XN(IApplication, Conductors, bool): the Je reset is in no file.");
         }
     }
 }

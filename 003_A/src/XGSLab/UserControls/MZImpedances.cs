@@ -33,7 +33,7 @@ namespace XGSLab.UserControls
         /// (App), taken from the main window that opens it. LD, the RD twin of this window (the
         /// same ZItems grid, alias reload and save), reads the same members from diy.
         /// </summary>
-        private IG parent => App;
+        private IApplication parent => App;
 
         /// <summary>Shows the column of the field (RD.RN(field, "", -1), as LD shows its columns).</summary>
         private void ShowColumn(string fieldName)

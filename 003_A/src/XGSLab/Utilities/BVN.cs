@@ -34,7 +34,7 @@ namespace XGSLab.Utilities
         /// <param name="pv">Variables from the database</param>
         /// <returns>Conductor Object</returns>
         public static List<Conductors> ToConductors(
-            IG pv,
+            IApplication pv,
             double xs = 0, double ys = 0, double zs = 0, double xe = 10, double ye = 0, double ze = 0, bool isYStation = false,
             int idx = 0,
             ProjectVariable rv = null
@@ -232,7 +232,7 @@ namespace XGSLab.Utilities
         /// </summary>
         /// <returns></returns>
         public static NetsBus ToNetsBus(
-            IG ig,
+            IApplication ig,
             double xs = 0, double ys = 0, double xe = 0, double ye = 0, int idx = 0,
             ProjectVariable pv = null
         )
@@ -357,7 +357,7 @@ namespace XGSLab.Utilities
             }
         }
 
-        public static bool IsTSUSTUSSActive(IG ig, int numCond)
+        public static bool IsTSUSTUSSActive(IApplication ig, int numCond)
         {
             // Licence status 2 limits this option to at most two conductors; above that a warning
             // is shown and logged and false is returned.
@@ -376,10 +376,10 @@ namespace XGSLab.Utilities
         }
 
         /// <summary>The project's change gate; its body is A.BVN.kwu, the name the windows call.</summary>
-        public static bool ChangeState(IG ig) => A.BVN.kwu(ig);
+        public static bool ChangeState(IApplication ig) => A.BVN.kwu(ig);
 
 
-        public static Conductors cloneConductor(Conductors con, int id, IG ig)
+        public static Conductors cloneConductor(Conductors con, int id, IApplication ig)
         {
             Conductors condTemp;
 
@@ -427,7 +427,7 @@ namespace XGSLab.Utilities
         }
 
 
-        public static void cloneSplitBath(Conductors con, IG ig)
+        public static void cloneSplitBath(Conductors con, IApplication ig)
         {
             double x1 = con.ly_Xs;
             double y1 = con.ly_Ys;
@@ -441,7 +441,7 @@ namespace XGSLab.Utilities
             EVX.SwapConductorEl(con);
         }
 
-        public static void FixBodyBetaOptions(this IG ig)
+        public static void FixBodyBetaOptions(this IApplication ig)
         {
             ig.AreTSVLimitsApplied = false;
             ApplyTouchAndStepLimitsControls(ig);
@@ -450,7 +450,7 @@ namespace XGSLab.Utilities
             MainWindow.DetailPanel.ActivateGroupBox(Controls.LimitsBoxes.TouchAndStep, false);
         }
 
-        public static string selectStdName(IG ig)
+        public static string selectStdName(IApplication ig)
         {
             if (ig.Standard == Standard.IEEE80_2000)
                 return SSR.Std_IEEE_80_2000;
@@ -470,7 +470,7 @@ namespace XGSLab.Utilities
                 return SSR.StdUndefined;
         }
 
-        public static string selectStdS(IG ig)
+        public static string selectStdS(IApplication ig)
         {
             if (ig.StandardShield == StandardShield.IEC62949)
                 return SSR.StdIEC62949;
@@ -481,7 +481,7 @@ namespace XGSLab.Utilities
 
         }
 
-        public static void RefReset(string std, IG ig, Standard rang)
+        public static void RefReset(string std, IApplication ig, Standard rang)
         {
             try
             {
@@ -583,7 +583,7 @@ namespace XGSLab.Utilities
             }
         }
 
-        public static void StdCompensation(string std, IG ig)
+        public static void StdCompensation(string std, IApplication ig)
         {
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
@@ -591,7 +591,7 @@ namespace XGSLab.Utilities
             YB.O(ig, false);
         }
 
-        public static void StdCS(string std, IG ig)
+        public static void StdCS(string std, IApplication ig)
         {
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
@@ -599,7 +599,7 @@ namespace XGSLab.Utilities
             YB.O(ig, false);
         }
 
-        public static void StdEMFX(string std, IG ig)
+        public static void StdEMFX(string std, IApplication ig)
         {
             RefSelection refs = ig.GetRefSelection();
             refs.IDProject = ig.Project.IDProject;
@@ -607,7 +607,7 @@ namespace XGSLab.Utilities
             YB.O(ig, false);
         }
 
-        public static int SelectStddardShield(this IG ig, string std)
+        public static int SelectStddardShield(this IApplication ig, string std)
         {
             int iStd = 0;
             string confirmMsg = ig.LH.O(GDN.O(9066));
@@ -684,7 +684,7 @@ namespace XGSLab.Utilities
         /// The codes match the RefStd values set by RefReset, with 8 and 9 added for standards
         /// RefReset does not handle; 0 means no match.
         /// </summary>
-        public static int selectStd(string std, IG ig)
+        public static int selectStd(string std, IApplication ig)
         {
             int iStd = 0;
             if (std.Contains(SSR.Std_IEEE_80_2000))
@@ -724,7 +724,7 @@ namespace XGSLab.Utilities
         /// conditions, give an empty list. The returned list is the stored one, not a copy, for the
         /// listed standards.
         /// </summary>
-        public static SortedList<double, double> SetTouchMaxDefValues(this IG ig, Conditions cond, BodyRes res)
+        public static SortedList<double, double> SetTouchMaxDefValues(this IApplication ig, Conditions cond, BodyRes res)
         {
             SortedList<double, double> lCol = new SortedList<double, double>();
             if (ig.Standard == Standard.IEEE80_2000)

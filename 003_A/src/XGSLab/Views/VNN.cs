@@ -48,7 +48,7 @@ namespace A
 		/// a screened selection): the grid shows that list (eke stays false, see QN), in the
 		/// project's unit setting as the other library windows read it.
 		/// </summary>
-		public VNN(IG P, List<Conductors> conductors) : base(P)
+		public VNN(IApplication P, List<Conductors> conductors) : base(P)
 		{
 			YN();
 			ekd = conductors;

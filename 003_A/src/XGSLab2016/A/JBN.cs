@@ -35,7 +35,7 @@ namespace A
         //
         // God Object
         //
-        readonly IG _god;
+        readonly IApplication _god;
 
         //
         // Box
@@ -71,7 +71,7 @@ namespace A
 
         #region [ Constructors ]
 
-        public JBN(IG god)
+        public JBN(IApplication god)
         {
             _god = god;
         }

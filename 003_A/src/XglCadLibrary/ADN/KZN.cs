@@ -862,7 +862,7 @@ namespace A
         /// <summary>Writes the project's context (the working database), as KZN's own layer saves do.</summary>
         private static class ProjectSaver
         {
-            public static void Save(IG app)
+            public static void Save(IApplication app)
             {
                 app.Project.ctx.SaveChanges();
             }
@@ -871,7 +871,7 @@ namespace A
         /// <summary>Saves the colours of the backgrounds after the first save (SaveJson).</summary>
         private static class FormSaveColors
         {
-            public static void SaveColors(IG app)
+            public static void SaveColors(IApplication app)
             {
                 // Which colours are stored after the first save, and where, is in no file.
                 throw new NotSupportedException("KZN.FormSaveColors.SaveColors: the background colours' store is in no file.");

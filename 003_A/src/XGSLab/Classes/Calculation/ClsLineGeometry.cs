@@ -50,13 +50,13 @@ namespace XGSLab.Classes.Calculation
     public static class ClsLineCalcs
     {
         /// <summary>The magnetic field along a line: its formula is in no file.</summary>
-        public static void calcLineMagnetic(A.IG module, ClsLineGeometry line)
+        public static void calcLineMagnetic(A.IApplication module, ClsLineGeometry line)
         {
             throw new NotSupportedException("ClsLineCalcs.calcLineMagnetic: the line magnetic field calculation is in no file");
         }
 
         /// <summary>The touch safety voltage along a line: its formula is in no file.</summary>
-        public static void calcLineTouchSafetyVoltage(A.IG module, ClsLineGeometry line)
+        public static void calcLineTouchSafetyVoltage(A.IApplication module, ClsLineGeometry line)
         {
             throw new NotSupportedException("ClsLineCalcs.calcLineTouchSafetyVoltage: the line touch safety voltage calculation is in no file");
         }
@@ -71,7 +71,7 @@ namespace XGSLab.Classes.Calculation
         /// shown elsewhere (XW.7, EPN: the largest sample time for model -1, tc otherwise), the
         /// sample count is in no file, so the rule is not written.
         /// </summary>
-        public static void CalcCntSamples(A.IG module, List<TimeSample> samples, TDParameter parameter, ref double timeIni, ref int cntSamples)
+        public static void CalcCntSamples(A.IApplication module, List<TimeSample> samples, TDParameter parameter, ref double timeIni, ref int cntSamples)
         {
             throw new NotSupportedException("ClsCalcs.CalcCntSamples: the rule for the time axis sample count is in no file");
         }
@@ -80,7 +80,7 @@ namespace XGSLab.Classes.Calculation
     /// <summary>The EF line load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
     internal static class MyCalculationProject
     {
-        public static void CreateTimeContinuum(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+        public static void CreateTimeContinuum(A.IApplication project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
             ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
     }
 
@@ -88,7 +88,7 @@ namespace XGSLab.Classes.Calculation
     public static class FrmEFLinePostPro
     {
         /// <summary>Draws the revolution of the EF line (time-domain module): the drawing rule is in no file.</summary>
-        public static void DrawRevolution(A.IG project, ClsLineGeometry line)
+        public static void DrawRevolution(A.IApplication project, ClsLineGeometry line)
         {
             throw new NotSupportedException("FrmEFLinePostPro.DrawRevolution: the EF line revolution drawing is in no file");
         }
@@ -98,7 +98,7 @@ namespace XGSLab.Classes.Calculation
     public static class RISmanager
     {
         /// <summary>The EF region line's time-domain evaluation: its rule is in no file.</summary>
-        public static void EA_OI_EF(A.IG project, ClsLineGeometry line)
+        public static void EA_OI_EF(A.IApplication project, ClsLineGeometry line)
         {
             throw new NotSupportedException("RISmanager.EA_OI_EF: the EF region time-domain evaluation is in no file");
         }
@@ -108,7 +108,7 @@ namespace XGSLab.Classes.Calculation
     public static class TimeStepsFromFreqDomain
     {
         /// <summary>Converts the MF region's vector results to the time domain: the rule is in no file.</summary>
-        public static void FromFDtoTDVectorResults(A.IG project, ClsLineGeometry zone)
+        public static void FromFDtoTDVectorResults(A.IApplication project, ClsLineGeometry zone)
         {
             throw new NotSupportedException("TimeStepsFromFreqDomain.FromFDtoTDVectorResults: the MF region frequency-to-time conversion is in no file");
         }
@@ -120,14 +120,14 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
     /// <summary>The EF region load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
     internal static class PostProHelper
     {
-        public static void GetTimeData(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+        public static void GetTimeData(A.IApplication project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
             ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
     }
 
     /// <summary>The MF region load's time axis (ClsCalcs.CalcCntSamples under the name it calls).</summary>
     internal static class Utils
     {
-        public static void GetNumOfNewSamples(A.IG project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
+        public static void GetNumOfNewSamples(A.IApplication project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count) =>
             ClsCalcs.CalcCntSamples(project, samples, parameter, ref span, ref count);
     }
 }

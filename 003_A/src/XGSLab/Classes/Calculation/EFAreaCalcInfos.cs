@@ -137,13 +137,13 @@ namespace XGSLab.Classes.Calculation
         /// NotSupportedException. Use AN instead.
         /// </summary>
         [Obsolete("This method is deprecated and should not be used.")]
-        public void RestoreArea(IG parent, XGSLabGlobals.Enums.EnumPPRes calcType) { throw new NotSupportedException(); }
+        public void RestoreArea(IApplication parent, XGSLabGlobals.Enums.EnumPPRes calcType) { throw new NotSupportedException(); }
 
         /// <summary>
         /// New version forcing a restore area scale for EF restored.
         /// Output dispCalcID.
         /// </summary>
-        public string AN(IG Parent, string name = "")
+        public string AN(IApplication Parent, string name = "")
         {
 
             // Forcing a restore area scale for EF restored.

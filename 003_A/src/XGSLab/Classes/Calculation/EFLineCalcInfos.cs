@@ -49,12 +49,12 @@ namespace XGSLab.Classes.Calculation
 		public double TranslationY { get; set; }
 
 		[Obsolete("This method is deprecated and should not be used.")]
-		public void Apply(A.IG currProject, EnumPPRes PPRes)
+		public void Apply(A.IApplication currProject, EnumPPRes PPRes)
 		{
 			throw new NotSupportedException();
 		}
 
-		public void AN(A.IG currProject, double currProjTraslX = 0.0, double currProjTraslY = 0.0)
+		public void AN(A.IApplication currProject, double currProjTraslX = 0.0, double currProjTraslY = 0.0)
 		{
 			// Works out the X and Y shift to remove from the line coordinates, from calculation
 			// time, database version and both translations.

@@ -108,7 +108,7 @@ namespace XGSLab.Classes.Calculation
         /// <summary>
         /// Updates current progject with input values. It also restores input df values
         /// </summary>
-        public string RestoreToProject(IG parent, double offsetX = 0.0f, double offsetY = 0.0f)
+        public string RestoreToProject(IApplication parent, double offsetX = 0.0f, double offsetY = 0.0f)
         {
             // Update volume 
             ProjectVariable objPV = YB.krx(parent);

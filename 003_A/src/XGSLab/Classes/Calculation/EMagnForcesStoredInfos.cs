@@ -50,7 +50,7 @@ namespace XGSLab.Classes.Calculation
         /// Captures the bounds from the project variables. X and Y are shifted by the offsets; Z is
         /// copied unshifted.
         /// </summary>
-        public void O(IG project, double offsetX = 0, double offsetY = 0)
+        public void O(IApplication project, double offsetX = 0, double offsetY = 0)
         {
             XGSLabData.db.ProjectVariable variables = YB.krx(project);
             this.ly_vv_BackGround = variables.ly_vv_BackGround;
@@ -65,7 +65,7 @@ namespace XGSLab.Classes.Calculation
         /// Inverse of O. Restoring with the same offsets gives back the original values. For
         /// example, x1 = 10 with offsetX = 5 is stored as 15 and restored as 10.
         /// </summary>
-        public void AN(IG project, double offsetX = 0, double offsetY = 0)
+        public void AN(IApplication project, double offsetX = 0, double offsetY = 0)
         {
             XGSLabData.db.ProjectVariable variables = YB.krx(project);
             variables.ly_vv_BackGround = this.ly_vv_BackGround;

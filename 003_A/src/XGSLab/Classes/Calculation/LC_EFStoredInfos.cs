@@ -52,7 +52,7 @@ namespace XGSLab.Classes.Calculation
 		/// Overwrites the existing line entry instead of adding one. Only plan X and Y are shifted;
 		/// the range limits are copied without scaling by the current.
 		/// </summary>
-		public void Apply(A.IG currProject, double currProjTraslX = 0, double currProjTraslY = 0)
+		public void Apply(A.IApplication currProject, double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
 			ProjectVariable ly = A.YB.GetProjectVariable(currProject);

@@ -74,7 +74,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="deltaX"></param>
         /// <param name="deltaY"></param>
-        public void Load(IG module, double deltaX = 0, double deltaY = 0)
+        public void Load(IApplication module, double deltaX = 0, double deltaY = 0)
         {
             // Volume
             ProjectVariable ppv = YB.GetProjectVariable(module);

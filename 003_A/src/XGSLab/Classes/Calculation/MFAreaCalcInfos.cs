@@ -126,11 +126,11 @@ namespace XGSLab.Classes.Calculation
         /// NotSupportedException.
         /// </summary>
         [Obsolete("This method is deprecated and should not be used.")]
-        public void RestoreArea(IG parent, XGSLabGlobals.Enums.EnumPPRes calcType) { throw new NotSupportedException(); }
+        public void RestoreArea(IApplication parent, XGSLabGlobals.Enums.EnumPPRes calcType) { throw new NotSupportedException(); }
         /// <summary>
         /// New version forcing a restore area scale for MF restored.
         /// </summary>
-        public string AN(IG Parent)
+        public string AN(IApplication Parent)
         {
             // Forcing a restore area scale for MF restored.
             ProjectInfo ProjInfo = YB.krv(Parent);

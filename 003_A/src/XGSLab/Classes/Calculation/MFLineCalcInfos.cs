@@ -110,7 +110,7 @@ namespace XGSLab.Classes.Calculation
         /// </summary>
         /// <param name="Module"></param>
         [Obsolete("This method is deprecated and should not be used.")]
-        public void Load(IG Module, EnumPPRes calculationType)
+        public void Load(IApplication Module, EnumPPRes calculationType)
         {
             throw new NotSupportedException();
         }
@@ -121,7 +121,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="translationX"></param>
         /// <param name="translationY"></param>
-        public void AN(IG module, double translationX = 0, double translationY = 0)
+        public void AN(IApplication module, double translationX = 0, double translationY = 0)
         {
             // Offsets are taken from the stored and current translations, so points saved in one
             // project origin land in the current one.

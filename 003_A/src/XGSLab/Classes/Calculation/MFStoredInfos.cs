@@ -59,7 +59,7 @@ namespace XGSLab.Classes.Calculation
 		/// Subtracts the translation only from plan X and Y; heights, angles, lengths and steps are
 		/// stored unshifted. Returns the name of the area entry that was added.
 		/// </summary>
-		public string Apply(A.IG currProject, double currProjTraslX = 0, double currProjTraslY = 0)
+		public string Apply(A.IApplication currProject, double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
 			ProjectVariable ly = A.YB.GetProjectVariable(currProject);

@@ -38,7 +38,7 @@ namespace XGSLab.Classes.Calculation
         /// Restores the stored region (shifted by the offsets) and the H0 grid with its
         /// coordinates into the project's shield results, as CalcInfosShield.AN does.
         /// </summary>
-        public void AN(IG project, double deltaX = 0, double deltaY = 0)
+        public void AN(IApplication project, double deltaX = 0, double deltaY = 0)
         {
             StoredInfos.Load(project, deltaX, deltaY);
             int numRow = mofH0.Count;

@@ -49,12 +49,12 @@ namespace XGSLab.Classes.Calculation
 		public double TranslationY { get; set; }
 
 		[Obsolete("This method is deprecated and should not be used.", true)]
-		public void Apply(A.IG currProject, EnumPPRes PPRes)
+		public void Apply(A.IApplication currProject, EnumPPRes PPRes)
 		{
 			throw new NotSupportedException();
 		}
 
-		public string AN(A.IG currProject)
+		public string AN(A.IApplication currProject)
 		{
 			ProjectInfo projInfo = A.YB.GetProjectInfo(currProject);
 			double currProjTraslX = projInfo.TranslationX;
@@ -171,7 +171,7 @@ namespace XGSLab.Classes.Calculation
 		{
 		}
 
-		public string Apply(A.IG currProject, double currProjTraslX = 0, double currProjTraslY = 0)
+		public string Apply(A.IApplication currProject, double currProjTraslX = 0, double currProjTraslY = 0)
 		{
 			// Applico traslazione e metri
 			ProjectVariable ly = A.YB.GetProjectVariable(currProject);

@@ -103,7 +103,7 @@ namespace XGSLab.Classes.Calculation
         /// </summary>
         /// <param name="Module"></param>
         [Obsolete("This method is deprecated and should not be used.")]
-        public void Load(IG Module, EnumPPRes calculationType)
+        public void Load(IApplication Module, EnumPPRes calculationType)
         {
             throw new NotSupportedException();
         }
@@ -114,7 +114,7 @@ namespace XGSLab.Classes.Calculation
         /// <param name="module"></param>
         /// <param name="translationX"></param>
         /// <param name="translationY"></param>
-        public void AN(IG module, double translationX = 0, double translationY = 0)
+        public void AN(IApplication module, double translationX = 0, double translationY = 0)
         {
             // Offsets map points saved under the stored translation onto the current project
             // origin.

@@ -10,7 +10,7 @@ namespace XGSLab.Classes.ItemsList
 		/// <summary>
 		/// Initialize runs once, after the base constructor has received aoApp.
 		/// </summary>
-		public ClampsSummary(IG aoApp) : base(aoApp)
+		public ClampsSummary(IApplication aoApp) : base(aoApp)
 		{
 			this.Initialize();
 		}

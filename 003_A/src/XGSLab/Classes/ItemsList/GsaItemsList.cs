@@ -8,7 +8,7 @@ namespace XGSLab.Classes.ItemsList
 		/// <summary>
 		/// Only forwards aoApp to the base class.
 		/// </summary>
-		public GsaItemsList(IG aoApp) : base(aoApp)
+		public GsaItemsList(IApplication aoApp) : base(aoApp)
 		{
 
 		}

@@ -21,7 +21,7 @@ namespace XGSLab.Classes.ItemsList
     /// </summary>
     public class HorizontalSummary : YIN
     {
-        public HorizontalSummary(IG aoApp) : base(aoApp)
+        public HorizontalSummary(IApplication aoApp) : base(aoApp)
         {
             this.Initialize();
         }

@@ -24,7 +24,7 @@ namespace XGSLab.gDefinition.Dialogs
             InitializeComponent();
         }
 
-        public frmMapEdit(IG element) : base(element)
+        public frmMapEdit(IApplication element) : base(element)
         {
             InitializeComponent();
 

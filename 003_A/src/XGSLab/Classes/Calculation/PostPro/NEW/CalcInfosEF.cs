@@ -109,7 +109,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of SetData: 3D Calculation
         /// </summary>
-        public void O(IG xc, EnumPPRes typ)
+        public void O(IApplication xc, EnumPPRes typ)
         {
             // Common data
             var TP = YB.kru(xc);
@@ -233,7 +233,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// <summary>
         /// new Method of Get: new with CalcParameters
         /// </summary>
-        public void AN(IG xc)
+        public void AN(IApplication xc)
         {
             // Original Scale
             var pDb = YB.GetProjectInfo(xc);

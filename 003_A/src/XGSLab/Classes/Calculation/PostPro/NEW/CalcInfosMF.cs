@@ -80,7 +80,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             }
         }
 
-        public void O(A.IG prj, EnumPPRes typ)
+        public void O(A.IApplication prj, EnumPPRes typ)
         {
             var prirobex = A.YB.kru(prj);
             this.TranslationX = prirobex.TranslationX;
@@ -200,7 +200,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
             this.CalcRegion.Set(prj.Project.ctx, IsArea, CalcTyp);
         }
 
-        public void AN(A.IG prj)
+        public void AN(A.IApplication prj)
 		{
             ProjectInfo stored = A.YB.GetProjectInfo(prj);
             double currProjTraslX = stored.TranslationX;

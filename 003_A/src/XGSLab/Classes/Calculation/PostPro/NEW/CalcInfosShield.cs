@@ -62,7 +62,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
 
         #region |   CALC INFO   |
 
-        public void O(IG project, EnumPPRes calcTyp)
+        public void O(IApplication project, EnumPPRes calcTyp)
         {
             XmlExportParams projectSettings = YB.kru(project);
 
@@ -177,7 +177,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         #region |   EXTRACT DATA   |
 
 
-        public void AN(IG project)
+        public void AN(IApplication project)
         {
             try
             {

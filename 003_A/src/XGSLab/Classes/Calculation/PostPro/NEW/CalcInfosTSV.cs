@@ -90,7 +90,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// </summary>
         /// <param name="igCtx"></param>
         /// <param name="resType"></param>
-        public void O(IG igCtx, XGSLabGlobals.Enums.EnumPPRes resType)
+        public void O(IApplication igCtx, XGSLabGlobals.Enums.EnumPPRes resType)
         {
             //salvataggi di traslazione e versione database
             XmlExportParams vfxInfo = A.YB.kru(igCtx);
@@ -203,7 +203,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
         /// Apply calculation regions (Shifts X,Y values) of that calculation before to save data
         /// </summary>
         /// <param name="projCtx">Project context</param>
-        public void AN(IG projCtx)
+        public void AN(IApplication projCtx)
         {
             try
             {

@@ -22,7 +22,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// The job is set at the start of each run and used by the progress handler and the batch
         /// callback.
         /// </summary>
-        public DMN(IG oPar) : base(oPar)
+        public DMN(IApplication oPar) : base(oPar)
         {
             integration = new FE(ffh.Settings.O);
         }

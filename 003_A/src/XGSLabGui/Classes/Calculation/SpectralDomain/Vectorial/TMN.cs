@@ -31,7 +31,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         private readonly object interfaceLock = new object();
 
-        public TMN(IG oPar)
+        public TMN(IApplication oPar)
             : base(oPar)
         {
             integration = new FE(ffh.Settings.O);

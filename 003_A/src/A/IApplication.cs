@@ -11,7 +11,7 @@ namespace A
     /// The application object the windows, calculations and reports share. <see cref="BL"/> is
     /// the one implementation; code that needs its translator casts to BL.
     /// </summary>
-    public interface IG
+    public interface IApplication
     {
         MainWindow MainWindow { get; set; }
 
@@ -575,7 +575,7 @@ namespace A
         XGSLab.Controls.NetsPortEditApp U { get; }
 
         /// <summary>The application under the name frmMapEdit's code uses (diy.Core.Language is its translator).</summary>
-        IG Core { get; }
+        IApplication Core { get; }
 
         /// <summary>The project database's schema version, which ImportExport hands to each library record it exports and imports (their dbVersion).</summary>
         int Project_User();
