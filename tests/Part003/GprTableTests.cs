@@ -19,7 +19,7 @@ namespace Tests.Part003
     public class GprTableTests
     {
         /// <summary>The rows a calculation stores: an element of conductor 1 and its GPR item.</summary>
-        private static void StoreResults(BL app)
+        private static void StoreResults(MainApplication app)
         {
             GsDataEntities ctx = app.Project.ctx;
             UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;

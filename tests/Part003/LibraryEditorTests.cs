@@ -19,7 +19,7 @@ namespace Tests.Part003
     public class LibraryEditorTests
     {
         /// <summary>The library window as the ribbon/panel opens it; the pending window messages are handled as the program's loop does.</summary>
-        private static LXN OpenConductorsLibrary(BL app)
+        private static LXN OpenConductorsLibrary(MainApplication app)
         {
             app.MainWindow.OpenNewForm("Conductors", LibFormsType.LibConductors);
             Application.DoEvents();

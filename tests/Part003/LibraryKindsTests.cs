@@ -19,7 +19,7 @@ namespace Tests.Part003
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class LibraryKindsTests
     {
-        private static T Open<T>(BL app, LibFormsType kind)
+        private static T Open<T>(MainApplication app, LibFormsType kind)
         {
             app.MainWindow.OpenNewForm("Library", kind);
             Application.DoEvents();
@@ -48,7 +48,7 @@ namespace Tests.Part003
         }
 
         /// <summary>A job on the editor of the kind, opened on a harness project (after the seed's rows are saved), boxes answered.</summary>
-        private static void WithEditor<T>(LibFormsType kind, Action<BL, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD
+        private static void WithEditor<T>(LibFormsType kind, Action<MainApplication, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD
         {
             MainWindowHarness.WithProject(app =>
             {

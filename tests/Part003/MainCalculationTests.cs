@@ -27,7 +27,7 @@ namespace Tests.Part003
         /// One buried conductor of 10 m at 0.5 m with 1000 A injected, in a uniform 100 ohm-m soil of a grounding
         /// project, written through the project's own get-or-create rows (soil, variables, project info).
         /// </summary>
-        private static void AddOneConductor(BL app)
+        private static void AddOneConductor(MainApplication app)
         {
             GsDataEntities ctx = app.Project.ctx;
             UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;

@@ -44,17 +44,17 @@ namespace Tests.Part003
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>A click on the main window's ribbon item of that designer name.</summary>
-        public static void Click(BL app, string item) => Field<DevExpress.XtraBars.BarItem>(app.MainWindow, item).PerformClick();
+        public static void Click(MainApplication app, string item) => Field<DevExpress.XtraBars.BarItem>(app.MainWindow, item).PerformClick();
 
         /// <summary>The project's working database read anew: what a job stored, not what the window's context holds.</summary>
-        public static XGSLabData.db.GsDataEntities Stored(BL app) => new XGSLabData.db.GsDataEntities(RFX.O(app.Project.WorkingDatabasePath));
+        public static XGSLabData.db.GsDataEntities Stored(MainApplication app) => new XGSLabData.db.GsDataEntities(RFX.O(app.Project.WorkingDatabasePath));
 
-        public static BL Start(string projectFile = "")
+        public static MainApplication Start(string projectFile = "")
         {
-            var app = new BL();
+            var app = new MainApplication();
             // The project panel is static and made by the first window's set-up: each window here is a program's first.
             MainWindow.DetailPanel = null;
-            typeof(BL).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
+            typeof(MainApplication).Assembly.GetType("A.ApplicationHost").GetProperty("App", BindingFlags.Static | BindingFlags.Public).SetValue(null, app);
             app.MainWindow = new MainWindow(projectFile);
             // The load's steps after the licence check: the message panel, the translation (texts, graph titles).
             typeof(MainWindow).GetMethod("ON", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(app.MainWindow, null);
@@ -67,12 +67,12 @@ namespace Tests.Part003
         /// application object's QAX, then the window's own project set-up. (The window's open path first runs the
         /// database's version and lock check, which needs a hidden connection string: README.)
         /// </summary>
-        public static BL StartWithProject(string dir)
+        public static MainApplication StartWithProject(string dir)
         {
             // The working copy's folder is named after the project: each test's project has its own name.
             string file = Path.Combine(dir, Path.GetFileName(dir) + ".sdf");
             Assert.True(new QAX { TemplateFilePath = Template }.CreateProject(file));
-            BL app = Start();
+            MainApplication app = Start();
             Assert.True(app.Project.LoadProject(file, true, false));
             Assert.True(app.Project.OpenProject(true));
             // The project's snap, as the user sets it in the drawing editor (EJN stores its snap step in the project's
@@ -86,12 +86,12 @@ namespace Tests.Part003
         /// Runs a job on a harness project in a folder of its own (the program writes files beside the project's
         /// folder too), then closes the project (its working copy is dropped) and deletes the folder.
         /// </summary>
-        public static void WithProject(Action<BL> job)
+        public static void WithProject(Action<MainApplication> job)
         {
             string root = Path.Combine(Path.GetTempPath(), "p003-" + Guid.NewGuid().ToString("N"));
             string dir = Path.Combine(root, Path.GetFileName(root));
             Directory.CreateDirectory(dir);
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = StartWithProject(dir);

@@ -18,7 +18,7 @@ namespace Tests.Part003
         {
             string dir = Path.Combine(Path.GetTempPath(), "prj7-new-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = MainWindowHarness.StartWithProject(dir);

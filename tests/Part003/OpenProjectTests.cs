@@ -20,7 +20,7 @@ namespace Tests.Part003
             string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string other = Path.Combine(dir, "other.sdf");
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = MainWindowHarness.StartWithProject(dir);
@@ -51,7 +51,7 @@ namespace Tests.Part003
         {
             string dir = Path.Combine(Path.GetTempPath(), "prj7-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = MainWindowHarness.StartWithProject(dir);

@@ -18,7 +18,7 @@ namespace Tests.Part003
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class ProjectSetupTests
     {
-        private static BarItem Item(BL app, string name) => Field<BarItem>(app.MainWindow, name);
+        private static BarItem Item(MainApplication app, string name) => Field<BarItem>(app.MainWindow, name);
 
         // A new project: the set-up makes the project's own rows (stored in the project), builds the panel on them
         // and runs past the panel's steps (its initialising flag is cleared after the last refresh). The panel's

@@ -22,7 +22,7 @@ namespace Tests.Part003
             string copy = Path.Combine(dir, "copy.sdf");
             try
             {
-                BL app = MainWindowHarness.StartWithProject(dir);
+                MainApplication app = MainWindowHarness.StartWithProject(dir);
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     app.Project.ctx.SoilLayerItems.Add(new XGSLabData.db.SoilLayerItems { IDProject = 1, idx = 7, h = 2.5, Rho_lf = 123 });
@@ -58,7 +58,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    BL app = MainWindowHarness.Start();
+                    MainApplication app = MainWindowHarness.Start();
                     app.MainWindow.O(Path.Combine(dir, "copy.sdf"), true);
                     Assert.Single(boxes.Answered);
                     Assert.Empty(Directory.GetFileSystemEntries(dir));

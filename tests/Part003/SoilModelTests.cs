@@ -19,7 +19,7 @@ namespace Tests.Part003
         /// them), its soil zone and the two layers the user entered in it; the job runs with message boxes answered, then the project is
         /// closed and its folder deleted.
         /// </summary>
-        private static void WithLayeredSoil(Action<BL, SoilParameter, MessageBoxAnswerer> job)
+        private static void WithLayeredSoil(Action<MainApplication, SoilParameter, MessageBoxAnswerer> job)
         {
             MainWindowHarness.WithProject(app =>
             {
@@ -37,7 +37,7 @@ namespace Tests.Part003
         }
 
         /// <summary>The ribbon's multilayer button (designer: aif.ItemClick += ZN).</summary>
-        private static void ClickMultilayer(BL app) => MainWindowHarness.Click(app, "aif");
+        private static void ClickMultilayer(MainApplication app) => MainWindowHarness.Click(app, "aif");
 
         // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
         // application object does; the handler switches the project panel's soil boxes to the multilayer one, saves

@@ -24,7 +24,7 @@ namespace Tests.Part003
     public class ToolWindowTests
     {
         /// <summary>A job on a harness project; no message box may be shown on the way.</summary>
-        private static void OnProject(Action<BL> job)
+        private static void OnProject(Action<MainApplication> job)
         {
             MainWindowHarness.WithProject(app =>
             {
@@ -41,7 +41,7 @@ namespace Tests.Part003
         private static void Raise(Control control, string onEvent) =>
             typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
-        private static StoredT Stored<StoredT>(BL app, Func<GsDataEntities, StoredT> read)
+        private static StoredT Stored<StoredT>(MainApplication app, Func<GsDataEntities, StoredT> read)
         {
             using (var stored = MainWindowHarness.Stored(app))
             {

@@ -56,7 +56,7 @@ namespace A
 
         private void SetInvalidText(InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
         }
 
         private static void CheckNumber(object sender, CancelEventArgs e)

@@ -90,8 +90,8 @@ namespace A {
 			// The new-item row is hidden once the data is loaded, so rows are not appended from
 			// the grid here.
 			this.djj.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-			this.Text = ((BL)this.diy).O.O(GDN.O(2446));
-			this.djh.Text = ((BL)this.diy).O.O(GDN.O(69087));
+			this.Text = ((MainApplication)this.diy).O.O(GDN.O(2446));
+			this.djh.Text = ((MainApplication)this.diy).O.O(GDN.O(69087));
 			this.djh.Image = (Image)OZ.Clear_16x16;
 		}
 
@@ -156,26 +156,26 @@ namespace A {
 				return;
 			}
 			foreach (GridColumn gridColumn in gridView.Columns) {
-				string caption = ((BL)this.diy).O.O(this.Name + GDN.O(5813) + gridColumn.Name + GDN.O(221028));
+				string caption = ((MainApplication)this.diy).O.O(this.Name + GDN.O(5813) + gridColumn.Name + GDN.O(221028));
 				// An empty or missing translation keeps the caption set in the designer.
 				if (caption != "" && caption != null) {
 					gridColumn.Caption = caption;
 				}
 			}
-			gridView.Columns.ColumnByFieldName(GDN.O(14406)).Caption = ((BL)this.diy).O.O(GDN.O(13359)) + GDN.O(218846);
-			gridView.Columns.ColumnByFieldName(GDN.O(4939)).Caption = ((BL)this.diy).O.O(GDN.O(13632)) + GDN.O(218846);
-			gridView.Columns.ColumnByFieldName(GDN.O(81544)).ToolTip = ((BL)this.diy).O.O(GDN.O(218851));
-			gridView.Columns.ColumnByFieldName(GDN.O(81508)).ToolTip = ((BL)this.diy).O.O(GDN.O(221039));
-			gridView.Columns.ColumnByFieldName(GDN.O(81551)).ToolTip = ((BL)this.diy).O.O(GDN.O(218874));
-			gridView.Columns.ColumnByFieldName(GDN.O(81560)).ToolTip = ((BL)this.diy).O.O(GDN.O(218897));
-			gridView.Columns.ColumnByFieldName(GDN.O(81452)).Caption = ((BL)this.diy).O.O(GDN.O(215041));
-			gridView.Columns.ColumnByFieldName(GDN.O(81463)).Caption = ((BL)this.diy).O.O(GDN.O(215064));
-			gridView.Columns.ColumnByFieldName(GDN.O(81599)).Caption = ((BL)this.diy).O.O(GDN.O(221062));
-			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219225)).Caption = ((BL)this.diy).O.O(GDN.O(80906));
-			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219332)).Caption = ((BL)this.diy).O.O(GDN.O(218851));
-			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219400)).Caption = ((BL)this.diy).O.O(GDN.O(218874));
-			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(221256)).Caption = ((BL)this.diy).O.O(GDN.O(218897));
-			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(220836)).Caption = ((BL)this.diy).O.O(GDN.O(96829));
+			gridView.Columns.ColumnByFieldName(GDN.O(14406)).Caption = ((MainApplication)this.diy).O.O(GDN.O(13359)) + GDN.O(218846);
+			gridView.Columns.ColumnByFieldName(GDN.O(4939)).Caption = ((MainApplication)this.diy).O.O(GDN.O(13632)) + GDN.O(218846);
+			gridView.Columns.ColumnByFieldName(GDN.O(81544)).ToolTip = ((MainApplication)this.diy).O.O(GDN.O(218851));
+			gridView.Columns.ColumnByFieldName(GDN.O(81508)).ToolTip = ((MainApplication)this.diy).O.O(GDN.O(221039));
+			gridView.Columns.ColumnByFieldName(GDN.O(81551)).ToolTip = ((MainApplication)this.diy).O.O(GDN.O(218874));
+			gridView.Columns.ColumnByFieldName(GDN.O(81560)).ToolTip = ((MainApplication)this.diy).O.O(GDN.O(218897));
+			gridView.Columns.ColumnByFieldName(GDN.O(81452)).Caption = ((MainApplication)this.diy).O.O(GDN.O(215041));
+			gridView.Columns.ColumnByFieldName(GDN.O(81463)).Caption = ((MainApplication)this.diy).O.O(GDN.O(215064));
+			gridView.Columns.ColumnByFieldName(GDN.O(81599)).Caption = ((MainApplication)this.diy).O.O(GDN.O(221062));
+			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219225)).Caption = ((MainApplication)this.diy).O.O(GDN.O(80906));
+			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219332)).Caption = ((MainApplication)this.diy).O.O(GDN.O(218851));
+			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(219400)).Caption = ((MainApplication)this.diy).O.O(GDN.O(218874));
+			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(221256)).Caption = ((MainApplication)this.diy).O.O(GDN.O(218897));
+			this.bandedGridView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(220836)).Caption = ((MainApplication)this.diy).O.O(GDN.O(96829));
 			gridView.Invalidate();
 			this.colorEdit.CloseUp += this.OnColorCloseUp;
 			this.colorPickEdit.CloseUp += this.OnColorCloseUp;
@@ -186,7 +186,7 @@ namespace A {
 				if (libMaterials.Description != null && !(libMaterials.Description.Trim() == "")) {
 					continue;
 				}
-				VL.NN(((BL)this.diy).O.O(GDN.O(62640)));
+				VL.NN(((MainApplication)this.diy).O.O(GDN.O(62640)));
 				return;
 			}
 			if (this.diy.Project.ctx.LibMaterials.Local.ToList<LibMaterials>().Any((LibMaterials material) => material.Description == "")) {
@@ -208,7 +208,7 @@ namespace A {
 			} else {
 				this.diy.Status.Value = XGSLabStatusEnum.saved;
 			}
-			MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(71259)), true);
 			List<LibMaterials> materialsLibrary = this.diy.Project.ctx.LibMaterials.Local.ToList<LibMaterials>();
 			List<LibConductors> list = this.diy.Project.ctx.LibConductors.Local.ToList<LibConductors>();
 			List<LibCables> list2 = this.diy.Project.ctx.LibCables.Local.ToList<LibCables>();
@@ -256,7 +256,7 @@ namespace A {
 			if (selectedRows.Length == 0) {
 				return;
 			}
-			if (!VL.O(((BL)this.diy).O.O(GDN.O(71236)), "")) {
+			if (!VL.O(((MainApplication)this.diy).O.O(GDN.O(71236)), "")) {
 				return;
 			}
 			this.diy.MainWindow.JJ();
@@ -313,7 +313,7 @@ namespace A {
 				// A row is not compared with itself.
 				if (!ReferenceEquals(material, libMaterials)) {
 					if (material.Description == libMaterials.Description) {
-						gridView.SetColumnError(gridColumn, ((BL)owner).O.O(GDN.O(80747)));
+						gridView.SetColumnError(gridColumn, ((MainApplication)owner).O.O(GDN.O(80747)));
 						flag = false;
 						break;
 					}
@@ -321,7 +321,7 @@ namespace A {
 			}
 			// An empty or null description is rejected even when no other row shares it.
 			if (material.Description == "" || material.Description == null) {
-				gridView.SetColumnError(gridColumn, ((BL)owner).O.O(GDN.O(106600)));
+				gridView.SetColumnError(gridColumn, ((MainApplication)owner).O.O(GDN.O(106600)));
 				flag = false;
 			}
 			return flag;
@@ -393,16 +393,16 @@ namespace A {
 					this.CN();
 				}
 				// If the user declines here, eoi stays false and the next leave asks again.
-				if (!VL.O(((BL)this.diy).O.O(GDN.O(221178)), "")) {
+				if (!VL.O(((MainApplication)this.diy).O.O(GDN.O(221178)), "")) {
 					return;
 				}
 				// The project storage is saved only after a second confirmation. Completing it
 				// clears CalcSaved.
 				if (this.diy.Storage.XN()) {
-					if (VL.O(((BL)this.diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)this.diy).O.O(GDN.O(71213)), "")) {
+					if (VL.O(((MainApplication)this.diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((MainApplication)this.diy).O.O(GDN.O(71213)), "")) {
 						this.diy.Status.Value = XGSLabStatusEnum.saved;
 						this.diy.Storage.FN(false, true);
-						MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O(GDN.O(105280)), false);
+						MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(105280)), false);
 						this.diy.Calc.CalcSaved = false;
 					}
 				}
@@ -423,7 +423,7 @@ namespace A {
 
 		public void BN() {
 			try {
-				string text = ((BL)this.diy).O.O(GDN.O(72760));
+				string text = ((MainApplication)this.diy).O.O(GDN.O(72760));
 				// eoi is true while nothing has been edited since the last save or discard.
 				// OnCellValueChanging sets it to false. The question is asked only when there are
 				// edits and diy.ZN is false.

@@ -42,7 +42,7 @@ namespace A
 
                 // The library is recognised by comparing the combo's displayed, translated text,
                 // so these keys must match the ones used to fill libCombo.
-                if (libCombo.Text == ((BL)main).O.O(GDN.O(95074))) //CONDUCTORS
+                if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95074))) //CONDUCTORS
                 {
                     Con_lib = main.Project.ctx.LibConductors.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -58,7 +58,7 @@ namespace A
 
 
                 }
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(95097))) //CABLES
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95097))) //CABLES
                 {
                     Cab_lib= main.Project.ctx.LibCables.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -74,7 +74,7 @@ namespace A
 
                 }
 
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(95120))) //LINES
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95120))) //LINES
                 {
                     Lines_lib = main.Project.ctx.LibLines.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -89,7 +89,7 @@ namespace A
 
                 }
 
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(17442))) //SUPPORTS
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(17442))) //SUPPORTS
                 {
                     SC_lib = main.Project.ctx.LibSC.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
                     if (filter)
@@ -140,10 +140,10 @@ namespace A
             List<string> item = new List<string>()
             {
                 "",
-                ((BL)main).O.O(GDN.O(95074)),
-                ((BL)main).O.O(GDN.O(95097)),
-                ((BL)main).O.O(GDN.O(95120)),
-                ((BL)main).O.O(GDN.O(17442))
+                ((MainApplication)main).O.O(GDN.O(95074)),
+                ((MainApplication)main).O.O(GDN.O(95097)),
+                ((MainApplication)main).O.O(GDN.O(95120)),
+                ((MainApplication)main).O.O(GDN.O(17442))
             };
 
             if (text == item[1])

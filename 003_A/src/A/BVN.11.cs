@@ -110,10 +110,10 @@ namespace A
             return new List<KeyValuePair<int, string>>()
       {
         new KeyValuePair<int, string>(0, GDN.O(5807)),
-        new KeyValuePair<int, string>(1, ((BL)app).O.O(GDN.O(95074))),
-        new KeyValuePair<int, string>(3, ((BL)app).O.O(GDN.O(95097))),
-        new KeyValuePair<int, string>(2, ((BL)app).O.O(GDN.O(95120))),
-        new KeyValuePair<int, string>(4, ((BL)app).O.O(GDN.O(17442)))
+        new KeyValuePair<int, string>(1, ((MainApplication)app).O.O(GDN.O(95074))),
+        new KeyValuePair<int, string>(3, ((MainApplication)app).O.O(GDN.O(95097))),
+        new KeyValuePair<int, string>(2, ((MainApplication)app).O.O(GDN.O(95120))),
+        new KeyValuePair<int, string>(4, ((MainApplication)app).O.O(GDN.O(17442)))
       };
         }
 

@@ -298,21 +298,21 @@ namespace A
         public static string O(IApplication context, int count, int index)
         {
             string current = context.pp;
-            string defaultName = ((BL)context).O.O(GDN.O(65202));
+            string defaultName = ((MainApplication)context).O.O(GDN.O(65202));
             string result;
             if (current == "")
             {
                 if (count == 1 && index == 0)
                 {
-                    result = ((BL)context).O.O(GDN.O(303026));
+                    result = ((MainApplication)context).O.O(GDN.O(303026));
                 }
                 else if (index == 0)
                 {
-                    result = ((BL)context).O.O(GDN.O(65202));
+                    result = ((MainApplication)context).O.O(GDN.O(65202));
                 }
                 else
                 {
-                    result = ((BL)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
+                    result = ((MainApplication)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
                 }
             }
             else if (count > 1)
@@ -323,7 +323,7 @@ namespace A
                     // name, so repeated calls do not stack it.
                     if (!current.Contains(defaultName))
                     {
-                        result = context.pp + GDN.O(5434) + ((BL)context).O.O(GDN.O(65202));
+                        result = context.pp + GDN.O(5434) + ((MainApplication)context).O.O(GDN.O(65202));
                     }
                     else
                     {
@@ -334,13 +334,13 @@ namespace A
                 {
                     if (!current.Contains(defaultName))
                     {
-                        result = context.pp + GDN.O(5434) + ((BL)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
+                        result = context.pp + GDN.O(5434) + ((MainApplication)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
                     }
                     else
                     {
                         // The default name is removed before the indexed suffix is added, so index
                         // 0 and the others share one base.
-                        result = context.pp.Replace(defaultName, "") + ((BL)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
+                        result = context.pp.Replace(defaultName, "") + ((MainApplication)context).O.O(GDN.O(65225)) + GDN.O(5807) + index.ToString();
                     }
                 }
             }

@@ -148,12 +148,12 @@ namespace A
                 Linei = Linei.Distinct().OrderBy(t => t).ToList();
                 // For example, Cint values 3, 1, 3 give two entries, ending in ".transformer1" and
                 // ".transformer3", each after the translated "Transformer" prefix.
-                foreach (var item in Linei) ApplyFilter.Add(((BL)owner).O.O("Transformer") + ".transformer" + item);
+                foreach (var item in Linei) ApplyFilter.Add(((MainApplication)owner).O.O("Transformer") + ".transformer" + item);
             }
             else
             {
-                ApplyFilter.Add(((BL)owner).O.O("Main Transformer"));
-                ApplyFilter.Add(((BL)owner).O.O("Grounding Transformer"));
+                ApplyFilter.Add(((MainApplication)owner).O.O("Main Transformer"));
+                ApplyFilter.Add(((MainApplication)owner).O.O("Grounding Transformer"));
             }
 
             return ApplyFilter;
@@ -177,7 +177,7 @@ namespace A
                 // holds that text, not the empty string.
                 if (ConductorTypestr[i] == "")
                 {
-                    ConductorTypestr[i] = ((BL)O).O.O("157");
+                    ConductorTypestr[i] = ((MainApplication)O).O.O("157");
                 }
                 if (!O.oa.Contains(ConductorTypestr[i]))
                 {

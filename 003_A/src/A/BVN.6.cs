@@ -49,36 +49,36 @@ namespace A
                 switch ((CellType)element)
                 {
                     case CellType.NetsPortL:
-                        colList.Add(((BL)O).O.O("CELL-1p"));
+                        colList.Add(((MainApplication)O).O.O("CELL-1p"));
                         break;
                     case CellType.NetsPortU:
-                        colList.Add(((BL)O).O.O("CELL-2p"));
+                        colList.Add(((MainApplication)O).O.O("CELL-2p"));
                         break;
                     case CellType.NetsEarthL:
-                        colList.Add(((BL)O).O.O("CELL-1e"));
+                        colList.Add(((MainApplication)O).O.O("CELL-1e"));
                         break;
                     case CellType.NetsEarthU:
-                        colList.Add(((BL)O).O.O("CELL-2e"));
+                        colList.Add(((MainApplication)O).O.O("CELL-2e"));
                         break;
                     case CellType.NetsEarthJ:
-                        colList.Add(((BL)O).O.O("CELL-3e"));
+                        colList.Add(((MainApplication)O).O.O("CELL-3e"));
                         break;
                     case CellType.NetsSinglePole:
-                        colList.Add(((BL)O).O.O("CELL-1"));
+                        colList.Add(((MainApplication)O).O.O("CELL-1"));
                         break;
                     // Double pole and fused switch share one label, so the result can hold the
                     // same string twice.
                     case CellType.NetsDoublePole:
-                        colList.Add(((BL)O).O.O("CELL-MULT"));
+                        colList.Add(((MainApplication)O).O.O("CELL-MULT"));
                         break;
                     case CellType.NetsFusedSwitch:
-                        colList.Add(((BL)O).O.O("CELL-MULT"));
+                        colList.Add(((MainApplication)O).O.O("CELL-MULT"));
                         break;
                     case CellType.NetsThreePhase:
-                        colList.Add(((BL)O).O.O("CELL-3"));
+                        colList.Add(((MainApplication)O).O.O("CELL-3"));
                         break;
                     case CellType.NetsTriphasic:
-                        colList.Add(((BL)O).O.O("CELL-3t"));
+                        colList.Add(((MainApplication)O).O.O("CELL-3t"));
                         break;
                     case CellType.None:
                         break;
@@ -104,7 +104,7 @@ namespace A
             switch (O.Properties.Gui.SystColBy)
             {
                 case EnumLYColBy.AA_ConductorType:
-                    NN.Add(((BL)O).O.O("CODUCTOR"));
+                    NN.Add(((MainApplication)O).O.O("CODUCTOR"));
                     break;
 
                 case EnumLYColBy.BB_Tag:

@@ -79,7 +79,7 @@ namespace A
 				{
 					// Only the interactive view asks the user for text. An empty answer, or a
 					// cancelled dialog, aborts creation.
-					text = Microsoft.VisualBasic.Interaction.InputBox(((BL)Context).O.O(GDN.O(138675)), ((BL)Context).O.O(GDN.O(138698)), GDN.O(5807), Cursor.Position.X, Cursor.Position.Y);
+					text = Microsoft.VisualBasic.Interaction.InputBox(((MainApplication)Context).O.O(GDN.O(138675)), ((MainApplication)Context).O.O(GDN.O(138698)), GDN.O(5807), Cursor.Position.X, Cursor.Position.Y);
 					if (text == string.Empty)
 					{
 						return null;
@@ -165,7 +165,7 @@ namespace A
 
 			if (libLines == null)
 			{
-				VL.NN(((BL)Context).O.O(GDN.O(303698), itemId, NetCell.Idx));
+				VL.NN(((MainApplication)Context).O.O(GDN.O(303698), itemId, NetCell.Idx));
 				// A missing library line is logged and reported as NaN instead of throwing, so
 				// callers must check for NaN.
 				return double.NaN;
@@ -536,7 +536,7 @@ namespace A
 			// is discarded and null is returned.
 			if (segments.Count > 0)
 			{
-				VL.NN(((BL)Context).O.O(GDN.O(303721)));
+				VL.NN(((MainApplication)Context).O.O(GDN.O(303721)));
 				chain = null;
 			}
 

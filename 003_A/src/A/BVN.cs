@@ -235,7 +235,7 @@ namespace A
                     case XGSLabModule.Transferred:
                         if (gPR == null && RefVal == 1e09 && !isAllElements)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(37484)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(37484)));
                             return message;
                         }
                         break;
@@ -243,7 +243,7 @@ namespace A
                     case XGSLabModule.Magnetic:
                         if (gPR == null &&  RefVal == 1e09 && !isAllElements && !IsAllPoints)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                             return message;
                         }
                         break;
@@ -251,7 +251,7 @@ namespace A
                     case XGSLabModule.Electric:
                         if (gPR == null && RefVal  == 1e09 && !isAllElements && !IsAllPoints)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                             return message;
                         }
                         break;
@@ -262,7 +262,7 @@ namespace A
                     case XGSLabModule.Potential:
                         if (gPR == null)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                         }
                         else gPR.V = BVN.O(gPR, project)[project.om, 1];
                         break;
@@ -293,7 +293,7 @@ namespace A
                     case XGSLabModule.Transferred:
                         if (gPR == null && RefVal == 1e09 && !isAllElements)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(37484)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(37484)));
                             return message;
                         }
                         break;
@@ -301,7 +301,7 @@ namespace A
                     case XGSLabModule.Magnetic:
                         if (gPR == null && RefVal == 1e09 && !isAllElements && !IsAllPoints)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                             return message;
                         }
                         break;
@@ -309,7 +309,7 @@ namespace A
                     case XGSLabModule.Electric:
                         if (gPR == null && RefVal == 1e09 && !isAllElements && !IsAllPoints)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                             return message;
                         }
                         break;
@@ -317,7 +317,7 @@ namespace A
                     case XGSLabModule.Potential:
                         if (gPR == null)
                         {
-                            VL.AN(((BL)project).O.O(GDN.O(29088)));
+                            VL.AN(((MainApplication)project).O.O(GDN.O(29088)));
                         }
                         else gPR.V = BVN.O(gPR, project)[project.om, 1];
                         break;
@@ -346,11 +346,11 @@ namespace A
             }
             else if (RefVal != 1e09)
             {
-                message = ((BL)project).O.O(GDN.O(233068));
+                message = ((MainApplication)project).O.O(GDN.O(233068));
             }
 
-            if (isAllElements) message = ((BL)project).O.O(GDN.O(95438));
-            if (IsAllPoints) message = ((BL)project).O.O(GDN.O(302666));
+            if (isAllElements) message = ((MainApplication)project).O.O(GDN.O(95438));
+            if (IsAllPoints) message = ((MainApplication)project).O.O(GDN.O(302666));
 
             return message;
         }
@@ -374,11 +374,11 @@ namespace A
             }
             else if (RefVal != 1e09)
             {
-                message = ((BL)project).O.O(GDN.O(233068));
+                message = ((MainApplication)project).O.O(GDN.O(233068));
             }
 
-            if (isAllElements) message = ((BL)project).O.O(GDN.O(95438));
-            if (IsAllPoints) message = ((BL)project).O.O(GDN.O(302666));
+            if (isAllElements) message = ((MainApplication)project).O.O(GDN.O(95438));
+            if (IsAllPoints) message = ((MainApplication)project).O.O(GDN.O(302666));
             return message;
         }
 

@@ -109,7 +109,7 @@ namespace A
         /// </summary>
         private void OnLoadEventHandler(object sender, EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
 
             // Only editors placed directly in MPT are reset to no unit and a four-decimal numeric
             // display. Editors placed anywhere else keep their own format.
@@ -164,7 +164,7 @@ namespace A
             // round.
             QR.O(this.cmbCableType,new string[]
             {
-                ((BL)diy).O.O("Round"),((BL)diy).O.O("Rectangular")
+                ((MainApplication)diy).O.O("Round"),((MainApplication)diy).O.O("Rectangular")
             });
 
             // An existing record selects the entry matching its stored shape first.
@@ -185,17 +185,17 @@ namespace A
 
         private void OnInvalidValueRectHandler(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("MsgErrVcM");
+            e.ErrorText = ((MainApplication)diy).O.O("MsgErrVcM");
         }
 
         private void OnInvalidValueDiameterHandler(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("MsgErrVcmM");
+            e.ErrorText = ((MainApplication)diy).O.O("MsgErrVcmM");
         }
 
         private void OnInvalidValueAreaHandler(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("MsgErrVcmA");
+            e.ErrorText = ((MainApplication)diy).O.O("MsgErrVcmA");
         }
 
         private void OnValidatingHandler(object sender, CancelEventArgs e)
@@ -227,7 +227,7 @@ namespace A
                 // Ok.
                 if (!BVN.O(TBR, TBS, TBT) && tipoRectangular)
                 {
-                    VL.NN(((BL)diy).O.O("MsgErrPvr"));
+                    VL.NN(((MainApplication)diy).O.O("MsgErrPvr"));
                     this.CMDOk.Enabled = false;
                     return;
                 }
@@ -262,7 +262,7 @@ namespace A
                     {
                         if (!BVN.AN(TBR, TBS, TBT))
                         {
-                            VL.NN(((BL)diy).O.O("MsgErrPvr"));
+                            VL.NN(((MainApplication)diy).O.O("MsgErrPvr"));
                             this.CMDOk.Enabled = false;
                         }
                         else
@@ -285,7 +285,7 @@ namespace A
                             // has already been filtered out above.
                             if (!SetValue_Area(mvFlag, mvFlagX, mvResult))
                             {
-                                VL.NN(((BL)diy).O.O("MsgErrPvr"));
+                                VL.NN(((MainApplication)diy).O.O("MsgErrPvr"));
                                 this.CMDOk.Enabled = false;
                             }
                             else

@@ -46,8 +46,8 @@ namespace A
                 base()
         {
             this.InitializeComponent();
-            ((BL)this.diy).O.O(this);
-            this.djh.Text = ((BL)this.diy).O.O("Clear");
+            ((MainApplication)this.diy).O.O(this);
+            this.djh.Text = ((MainApplication)this.diy).O.O("Clear");
             this.djh.Image = OZ.Clear_16x16;
         }
 
@@ -55,16 +55,16 @@ namespace A
                 base(owner)
         {
             this.InitializeComponent();
-            ((BL)this.diy).O.O(this);
-            ((BL)this.diy).O.O(this.djp, "Navigator");
+            ((MainApplication)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this.djp, "Navigator");
         }
         
         private void LayerEditor_Load(object sender, System.EventArgs e)
         {
-            this.Text = ((BL)this.diy).O.O("Layer editor");
+            this.Text = ((MainApplication)this.diy).O.O("Layer editor");
             this.RefreshData(null);
             this.SetupGridColumns();
-            this.djh.Text = ((BL)this.diy).O.O("Clear");
+            this.djh.Text = ((MainApplication)this.diy).O.O("Clear");
             this.djh.Image = OZ.Clear_16x16;
             // The new-item row is turned off at load time, overriding the Bottom position set in
             // InitializeComponent, so layers are only added through FN and get a unique name.
@@ -79,10 +79,10 @@ namespace A
                 VR.O(this.djj);
                 VR.O(this.djj, "Id");
                 this.djj.Invalidate();
-                this.djj.Columns.ColumnByFieldName("Name").Caption = ((BL)this.diy).O.O("Name");
-                this.djj.Columns.ColumnByFieldName("Color").Caption = ((BL)this.diy).O.O("Color");
-                this.djj.Columns.ColumnByFieldName("Visible").Caption = ((BL)this.diy).O.O("Visible");
-                this.djj.Columns.ColumnByFieldName("BaseTableName").Caption = ((BL)this.diy).O.O("Base table");
+                this.djj.Columns.ColumnByFieldName("Name").Caption = ((MainApplication)this.diy).O.O("Name");
+                this.djj.Columns.ColumnByFieldName("Color").Caption = ((MainApplication)this.diy).O.O("Color");
+                this.djj.Columns.ColumnByFieldName("Visible").Caption = ((MainApplication)this.diy).O.O("Visible");
+                this.djj.Columns.ColumnByFieldName("BaseTableName").Caption = ((MainApplication)this.diy).O.O("Base table");
                 // This subscribes on every call, and SetupGridColumns runs twice during load, so
                 // the handler is attached more than once.
                 this.repositoryItemColorEdit2.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.ColorEdit_CloseUp);
@@ -169,14 +169,14 @@ namespace A
                                 || layer.Name == XglCadLayers.ParametricGeometryBase.ToString() 
                                 || layer.Name == XglViewerLayers.Boundingbox.ToString())
                     {
-                        VL.NN(((BL)this.diy).O.O("Required layer. Cannot be deleted."));
+                        VL.NN(((MainApplication)this.diy).O.O("Required layer. Cannot be deleted."));
                         return;
                     }
 
                     layersToDelete.Add(layer);
                 }
 
-                if (!VL.O(((BL)this.diy).O.O("Are you sure you want to delete selected item?"), ""))
+                if (!VL.O(((MainApplication)this.diy).O.O("Are you sure you want to delete selected item?"), ""))
                 {
                     return;
                 }
@@ -205,7 +205,7 @@ namespace A
 
                     if (inUse)
                     {
-                        VL.AN(((BL)this.diy).O.O("Another object depends on layer (%1)", new object[] { layer.Name }));
+                        VL.AN(((MainApplication)this.diy).O.O("Another object depends on layer (%1)", new object[] { layer.Name }));
                     }
                     else
                     {
@@ -466,7 +466,7 @@ namespace A
                 {
                     if (layer.Name == other.Name)
                     {
-                        gridView.SetColumnError(nameColumn, ((BL)owner).O.O("Cad layer with similar name already exists!"));
+                        gridView.SetColumnError(nameColumn, ((MainApplication)owner).O.O("Cad layer with similar name already exists!"));
                         valid = false;
                         break;
                     }
@@ -474,7 +474,7 @@ namespace A
                     if (layer.Name == "U" 
                                 || layer.Name == "S")
                     {
-                        gridView.SetColumnError(nameColumn, ((BL)owner).O.O("U and S names are reserved and cannot be used!"));
+                        gridView.SetColumnError(nameColumn, ((MainApplication)owner).O.O("U and S names are reserved and cannot be used!"));
                         valid = false;
                         break;
                     }
@@ -486,11 +486,11 @@ namespace A
             if (layer.Name == "" 
                         || layer.Name == null)
             {
-                gridView.SetColumnError(nameColumn, ((BL)owner).O.O("Please enter a valid name!"));
+                gridView.SetColumnError(nameColumn, ((MainApplication)owner).O.O("Please enter a valid name!"));
                 return false;
             }
 
-            if (PR.O(layer.Name, ((BL)this.diy).O.O("Cad layer"), true))
+            if (PR.O(layer.Name, ((MainApplication)this.diy).O.O("Cad layer"), true))
             {
                 return false;
             }

@@ -26,7 +26,7 @@ namespace A
         public CD(IApplication context)
         {
             RN(context);
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
 
             InitializeComponent();
             this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
@@ -46,7 +46,7 @@ namespace A
             {
                 return;
             }
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
         }
 
         public virtual void CN()

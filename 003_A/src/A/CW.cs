@@ -38,7 +38,7 @@ namespace A
                 this.conductor = conductor;
                 this.isLongitudinal = isLongitudinal;
                 this.SetCaptions(isLongitudinal);
-                base.Text = ((BL)owner).O.O("كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة");
+                base.Text = ((MainApplication)owner).O.O("كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة كلمة");
                 string text = conductor.idx.ToString();
                 // A conductor with dv_N == 1 is always edited at its sending end, even when the
                 // caller asks for the receiving end. OkButton_Click writes back through
@@ -75,11 +75,11 @@ namespace A
                 this.indexTextEdit.Text = conductor.idx.ToString();
                 if (this.isSendingEnd)
                 {
-                    this.sideTextEdit.Text = ((BL)diy).O.O("SN");
+                    this.sideTextEdit.Text = ((MainApplication)diy).O.O("SN");
                 }
                 else
                 {
-                    this.sideTextEdit.Text = ((BL)diy).O.O("RE");
+                    this.sideTextEdit.Text = ((MainApplication)diy).O.O("RE");
                 }
                 this.tagTextEdit.Text = conductor.Tag.ToString();
                 Complex complex;
@@ -170,7 +170,7 @@ namespace A
 
                     if (flag && num5 == 0.0)
                     {
-                        VL.AN(((BL)diy).O.O("Value must be different than zero."));
+                        VL.AN(((MainApplication)diy).O.O("Value must be different than zero."));
                         return;
                     }
 
@@ -185,7 +185,7 @@ namespace A
                                 bool flag2 = num == double.PositiveInfinity || num2 == double.PositiveInfinity;
                                 if (flag2)
                                 {
-                                    VL.AN(((BL)diy).O.O("Impedance for {0} is infinity", new object[]
+                                    VL.AN(((MainApplication)diy).O.O("Impedance for {0} is infinity", new object[]
                                     {
                                         this.nameTextEdit.Text
                                     }));
@@ -193,7 +193,7 @@ namespace A
                             }
                             else if (diy.Settings.BN == 1 && num == double.PositiveInfinity)
                             {
-                                VL.AN(((BL)diy).O.O("Impedance for {0} is infinity", new object[]
+                                VL.AN(((MainApplication)diy).O.O("Impedance for {0} is infinity", new object[]
                                 {
                                     this.nameTextEdit.Text
                                 }));
@@ -266,14 +266,14 @@ namespace A
         {
             if (isLongitudinal)
             {
-                this.Text = GDN.O(64543) + ((BL)diy).O.O("Conductors SideS");
+                this.Text = GDN.O(64543) + ((MainApplication)diy).O.O("Conductors SideS");
             }
             else
             {
-                this.Text = GDN.O(64543) + ((BL)diy).O.O("Conductors SideE");
+                this.Text = GDN.O(64543) + ((MainApplication)diy).O.O("Conductors SideE");
             }
-            this.sideInfoLabel.Text = GDN.O(64556) + ((BL)diy).O.O(GDN.O(64561)) + GDN.O(64584);
-            string text = ((BL)diy).O.O(GDN.O(64593));
+            this.sideInfoLabel.Text = GDN.O(64556) + ((MainApplication)diy).O.O(GDN.O(64561)) + GDN.O(64584);
+            string text = ((MainApplication)diy).O.O(GDN.O(64593));
             // BN == 1 uses one pair of label texts. All other BN values fall through to the other
             // pair.
             if (diy.Settings.BN == 1)
@@ -299,8 +299,8 @@ namespace A
                 this.impedanceReLabel.Text = GDN.O(64706) + text + GDN.O(64676);
                 this.impedanceImLabel.Text = GDN.O(64706) + text + GDN.O(64691);
             }
-            this.voltageLabel.Text = ((BL)diy).O.O(GDN.O(64561));
-            this.voltageLabel.ToolTip = ((BL)diy).O.O("Use values of this Conductors");
+            this.voltageLabel.Text = ((MainApplication)diy).O.O(GDN.O(64561));
+            this.voltageLabel.ToolTip = ((MainApplication)diy).O.O("Use values of this Conductors");
         }
 
         /// <summary>
@@ -380,17 +380,17 @@ namespace A
 
         private void VoltageTextEdit_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("Enter correct value");
+            e.ErrorText = ((MainApplication)diy).O.O("Enter correct value");
         }
 
         private void ImpedanceReTextEdit_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("Enter correct value");
+            e.ErrorText = ((MainApplication)diy).O.O("Enter correct value");
         }
 
         private void ImpedanceImTextEdit_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O("Enter correct value");
+            e.ErrorText = ((MainApplication)diy).O.O("Enter correct value");
         }
 
         private void ImpedanceReTextEdit_KeyDown(object sender, KeyEventArgs e)

@@ -89,15 +89,15 @@ namespace A
             // Only entries with CType 4 are offered. This matches IdCondType = 4, which
             // CreateNewLine gives every new row.
             this.condTypeBindingSource.DataSource = (object)this.diy.Properties.Lang.ConTypeMap.Where<BUX>((System.Func<BUX, bool>)(ct => ct.CType == 4)).ToList<BUX>();
-            this.djh.Text = ((BL)this.diy).O.O("UD_565");
+            this.djh.Text = ((MainApplication)this.diy).O.O("UD_565");
             this.djh.Image = (System.Drawing.Image)OZ.Clear_16x16;
-            System.Windows.Forms.ToolStripMenuItem menuItem = new System.Windows.Forms.ToolStripMenuItem(((BL)this.diy).O.O("UD_1746"), (System.Drawing.Image)null, new System.EventHandler(this.SetConductorFromLibrary_Click));
+            System.Windows.Forms.ToolStripMenuItem menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1746"), (System.Drawing.Image)null, new System.EventHandler(this.SetConductorFromLibrary_Click));
             menuItem.Image = (System.Drawing.Image)OZ.SetRec_16x16;
             int num1 = (int)this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
-            menuItem = new System.Windows.Forms.ToolStripMenuItem(((BL)this.diy).O.O("UD_1279"), (System.Drawing.Image)null, new System.EventHandler(this.EditRecord_Click));
+            menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1279"), (System.Drawing.Image)null, new System.EventHandler(this.EditRecord_Click));
             menuItem.Image = (System.Drawing.Image)OZ.Edit_16x16;
             int num2 = (int)this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
-            this.Text = ((BL)this.diy).O.O("UD_1368");
+            this.Text = ((MainApplication)this.diy).O.O("UD_1368");
             this.AddCustomButtons();
         }
 
@@ -126,7 +126,7 @@ namespace A
             XGSLabData.db.LibLines line = view.GetRow(selectedRows[0]) as XGSLabData.db.LibLines;
             if (line == null)
                 return;
-            MainWindow.DetailPanel.SetConductorFromLib(((BL)this.diy).O.O("UD_1368"), line.ID);
+            MainWindow.DetailPanel.SetConductorFromLib(((MainApplication)this.diy).O.O("UD_1368"), line.ID);
         }
 
         private void EditRecord_Click(object sender, System.EventArgs e)
@@ -139,7 +139,7 @@ namespace A
                 return;
             if (selectedRows.Length > 1)
             {
-                VL.NN(((BL)this.diy).O.O("UD_1965", new object[1]
+                VL.NN(((MainApplication)this.diy).O.O("UD_1965", new object[1]
                 {
                     (object) 1
                 }));
@@ -195,17 +195,17 @@ namespace A
         {
             DevExpress.XtraEditors.NavigatorCustomButton navigatorCustomButton1 = this.djp.Buttons.CustomButtons.Add();
             navigatorCustomButton1.Tag = (object)"BTN_DuplicateRecord";
-            navigatorCustomButton1.Hint = ((BL)this.diy).O.O("UD_1351");
+            navigatorCustomButton1.Hint = ((MainApplication)this.diy).O.O("UD_1351");
             navigatorCustomButton1.ImageIndex = 13;
             DevExpress.XtraEditors.NavigatorCustomButton navigatorCustomButton2 = this.djp.Buttons.CustomButtons.Add();
             navigatorCustomButton2.Tag = (object)"BTN_NEW_CONDTYPE";
-            navigatorCustomButton2.Hint = ((BL)this.diy).O.O("UD_669") + " - " + ((BL)this.diy).O.O("UD_1552");
+            navigatorCustomButton2.Hint = ((MainApplication)this.diy).O.O("UD_669") + " - " + ((MainApplication)this.diy).O.O("UD_1552");
             navigatorCustomButton2.ImageIndex = 21;
         }
 
         private void ShowNewConductorTypeInfo()
         {
-            Control control = (Control)new CM(ImageType.Cond_New, ((BL)this.diy).O.O("UD_670") + " - " + ((BL)this.diy).O.O("UD_1552"));
+            Control control = (Control)new CM(ImageType.Cond_New, ((MainApplication)this.diy).O.O("UD_670") + " - " + ((MainApplication)this.diy).O.O("UD_1552"));
             control.Show();
             control.BringToFront();
         }
@@ -223,7 +223,7 @@ namespace A
                 // rows with the same description. It then goes straight into the context, and the
                 // cursor moves to the last row, where the copy appears.
                 XGSLabData.db.LibLines entity = EntityHelper.Clone<XGSLabData.db.LibLines>((XGSLabData.db.LibLines)this.djd.Current);
-                entity.Description = entity.Description + ((BL)this.diy).O.O("UD_390");
+                entity.Description = entity.Description + ((MainApplication)this.diy).O.O("UD_390");
                 XGSLabData.db.LibLines added = this.diy.Project.ctx.LibLines.Add(entity);
                 YB.O(this.diy, false);
                 this.djd.MoveLast();
@@ -241,63 +241,63 @@ namespace A
             // The band names must match the Name values set in InitializeComponent.
             // SingleOrDefault returns null for a missing name, and setting Caption on it would
             // then throw.
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_CONDUCTOR")).Caption = ((BL)this.diy).O.O("UD_1453");
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_PROFILE_CONTROL")).Caption = ((BL)this.diy).O.O("UD_1496");
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_B1")).Caption = ((BL)this.diy).O.O("UD_258");
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_B2")).Caption = ((BL)this.diy).O.O("UD_258");
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_STRANDING")).Caption = ((BL)this.diy).O.O("UD_267");
-            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_BUNDLE")).Caption = ((BL)this.diy).O.O("UD_329");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_CONDUCTOR")).Caption = ((MainApplication)this.diy).O.O("UD_1453");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_PROFILE_CONTROL")).Caption = ((MainApplication)this.diy).O.O("UD_1496");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_B1")).Caption = ((MainApplication)this.diy).O.O("UD_258");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_B2")).Caption = ((MainApplication)this.diy).O.O("UD_258");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_STRANDING")).Caption = ((MainApplication)this.diy).O.O("UD_267");
+            this.bandedGridView.Bands.SingleOrDefault<DevExpress.XtraGrid.Views.BandedGrid.GridBand>((System.Func<DevExpress.XtraGrid.Views.BandedGrid.GridBand, bool>)(band => band.Name == "BND_BUNDLE")).Caption = ((MainApplication)this.diy).O.O("UD_329");
             // A single asterisk marks a required field. The double asterisk on material 1 marks a
             // field checked separately, not by number range.
-            this.bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((BL)this.diy).O.O("UD_643") + " *";
-            this.bandedGridView.Columns.ColumnByFieldName("MatName").Caption = ((BL)this.diy).O.O("UD_661") + " *";
-            this.bandedGridView.Columns.ColumnByFieldName("IdCond").Caption = ((BL)this.diy).O.O("UD_539");
-            this.bandedGridView.Columns.ColumnByFieldName("MatType").Caption = ((BL)this.diy).O.O("UD_554");
+            this.bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((MainApplication)this.diy).O.O("UD_643") + " *";
+            this.bandedGridView.Columns.ColumnByFieldName("MatName").Caption = ((MainApplication)this.diy).O.O("UD_661") + " *";
+            this.bandedGridView.Columns.ColumnByFieldName("IdCond").Caption = ((MainApplication)this.diy).O.O("UD_539");
+            this.bandedGridView.Columns.ColumnByFieldName("MatType").Caption = ((MainApplication)this.diy).O.O("UD_554");
             GridColumn gridColumn1 = this.bandedGridView.Columns.ColumnByFieldName("IdCondType");
-            gridColumn1.Caption = ((BL)this.diy).O.O("UD_707");
-            gridColumn1.ToolTip = ((BL)this.diy).O.O("UD_710");
+            gridColumn1.Caption = ((MainApplication)this.diy).O.O("UD_707");
+            gridColumn1.ToolTip = ((MainApplication)this.diy).O.O("UD_710");
             GridColumn gridColumn2 = this.bandedGridView.Columns.ColumnByFieldName("cndr_material1");
-            gridColumn2.Caption = ((BL)this.diy).O.O("UD_719") + " " + ((BL)this.diy).O.O("UD_614") + " **";
-            gridColumn2.ToolTip = ((BL)this.diy).O.O("UD_731");
+            gridColumn2.Caption = ((MainApplication)this.diy).O.O("UD_719") + " " + ((MainApplication)this.diy).O.O("UD_614") + " **";
+            gridColumn2.ToolTip = ((MainApplication)this.diy).O.O("UD_731");
             GridColumn gridColumn3 = this.bandedGridView.Columns.ColumnByFieldName("cndr_d1");
-            gridColumn3.ToolTip = ((BL)this.diy).O.O("UD_888");
+            gridColumn3.ToolTip = ((MainApplication)this.diy).O.O("UD_888");
             // The number of decimals depends on the unit system. For example, SYSTEM units show no
             // decimals, and the other units show two for this column.
             VR.O(gridColumn3, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn gridColumn4 = this.bandedGridView.Columns.ColumnByFieldName("cndr_material2");
-            gridColumn4.ToolTip = ((BL)this.diy).O.O("UD_889");
+            gridColumn4.ToolTip = ((MainApplication)this.diy).O.O("UD_889");
             VR.O(gridColumn4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
             GridColumn gridColumn5 = this.bandedGridView.Columns.ColumnByFieldName("cndr_s1");
-            gridColumn5.Caption = ((BL)this.diy).O.O("UD_1385") + " " + ((BL)this.diy).O.O("UD_614");
-            gridColumn5.ToolTip = ((BL)this.diy).O.O("UD_1403");
+            gridColumn5.Caption = ((MainApplication)this.diy).O.O("UD_1385") + " " + ((MainApplication)this.diy).O.O("UD_614");
+            gridColumn5.ToolTip = ((MainApplication)this.diy).O.O("UD_1403");
             GridColumn index1 = this.bandedGridView.Columns.ColumnByFieldName("cndr_d2");
-            index1.ToolTip = ((BL)this.diy).O.O("UD_1452");
+            index1.ToolTip = ((MainApplication)this.diy).O.O("UD_1452");
             VR.O(index1, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn index2 = this.bandedGridView.Columns.ColumnByFieldName("cndr_s2");
-            index2.ToolTip = ((BL)this.diy).O.O("UD_325");
+            index2.ToolTip = ((MainApplication)this.diy).O.O("UD_325");
             VR.O(index2, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal3, 0.0, 1.0);
-            this.bandedGridView.Columns.ColumnByFieldName("StdStranding").ToolTip = ((BL)this.diy).O.O("UD_325");
+            this.bandedGridView.Columns.ColumnByFieldName("StdStranding").ToolTip = ((MainApplication)this.diy).O.O("UD_325");
             GridColumn index4 = this.bandedGridView.Columns.ColumnByFieldName("CoreGapLay");
-            index4.ToolTip = ((BL)this.diy).O.O("UD_325");
+            index4.ToolTip = ((MainApplication)this.diy).O.O("UD_325");
             VR.O(index4, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal2, 0.0, 1.0);
             GridColumn index5 = this.bandedGridView.Columns.ColumnByFieldName("MantleLay");
-            index5.ToolTip = ((BL)this.diy).O.O("UD_1553");
+            index5.ToolTip = ((MainApplication)this.diy).O.O("UD_1553");
             VR.O(index5, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index6 = this.bandedGridView.Columns.ColumnByFieldName("Stpitch");
-            index6.ToolTip = ((BL)this.diy).O.O("UD_1552");
+            index6.ToolTip = ((MainApplication)this.diy).O.O("UD_1552");
             VR.O(index6, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index7 = this.bandedGridView.Columns.ColumnByFieldName("WireDs");
-            index7.ToolTip = ((BL)this.diy).O.O("UD_1657");
+            index7.ToolTip = ((MainApplication)this.diy).O.O("UD_1657");
             VR.O(index7, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal4, 0.0, 1.0);
             GridColumn index8 = this.bandedGridView.Columns.ColumnByFieldName("crc");
-            index8.ToolTip = ((BL)this.diy).O.O("UD_1663");
+            index8.ToolTip = ((MainApplication)this.diy).O.O("UD_1663");
             VR.O(index8, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal1, 0.0, 1.0);
             GridColumn index12 = this.bandedGridView.Columns.ColumnByFieldName("bndl_d");
             // The tooltip carries the unit text for the active unit system.
-            index12.ToolTip = ((BL)this.diy).O.O("UD_1381") + (this.eoh == ProjectUnits.SYSTEM ? " [•C/W/m]" : " [•C/W/mil]");
+            index12.ToolTip = ((MainApplication)this.diy).O.O("UD_1381") + (this.eoh == ProjectUnits.SYSTEM ? " [•C/W/m]" : " [•C/W/mil]");
             VR.O(index12, this.eoh == ProjectUnits.SYSTEM ? EJ.Decimal0 : EJ.Decimal5, 0.0, 1.0);
-            this.bandedGridView.Columns.ColumnByFieldName("bndl_n").Caption = ((BL)this.diy).O.O("UD_289");
-            this.bandedGridView.Columns.ColumnByFieldName("bndl_D").Caption = ((BL)this.diy).O.O("UD_287");
+            this.bandedGridView.Columns.ColumnByFieldName("bndl_n").Caption = ((MainApplication)this.diy).O.O("UD_289");
+            this.bandedGridView.Columns.ColumnByFieldName("bndl_D").Caption = ((MainApplication)this.diy).O.O("UD_287");
             this.djj.Invalidate();
         }
 
@@ -310,7 +310,7 @@ namespace A
             {
                 if (local.Description == null || local.Description.Trim() == "")
                 {
-                    VL.NN(((BL)this.diy).O.O("UD_2150"));
+                    VL.NN(((MainApplication)this.diy).O.O("UD_2150"));
                     return;
                 }
             }
@@ -336,7 +336,7 @@ namespace A
             // again about changes already saved.
             this.eoi = true;
             base.SaveRecord(e);
-            MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_2856"), true);
+            MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_2856"), true);
             // The grid is reloaded after the save, and the detail panel's type and description
             // combo is updated to match.
             this.RefreshData((DevExpress.XtraEditors.NavigatorButtonClickEventArgs)null);
@@ -353,7 +353,7 @@ namespace A
                 // edited (eoj). If the user declines, every pending library change is discarded.
                 if (this.diy.Storage.XN() && this.eoj)
                 {
-                    if ((bool)VL.O(((BL)this.diy).O.O("UD_1997") + " " + ((BL)this.diy).O.O("UD_2796"), ""))
+                    if ((bool)VL.O(((MainApplication)this.diy).O.O("UD_1997") + " " + ((MainApplication)this.diy).O.O("UD_2796"), ""))
                     {
                         this.CN();
                         this.diy.Status.Value = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
@@ -361,7 +361,7 @@ namespace A
                         // the configured state and CalcSaved is cleared. This marks the previous
                         // results as no longer matching the library.
                         this.diy.Storage.FN(false, true);
-                        MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
+                        MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
                         this.diy.Calc.CalcSaved = false;
                     }
                     else
@@ -370,7 +370,7 @@ namespace A
                 else
                 {
                     this.CN();
-                    MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)this.diy).O.O("UD_1292"), false);
+                    MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
                 }
                 // eoi is set at the end of both branches, so that the prompt on Leave is not
                 // raised twice.
@@ -414,7 +414,7 @@ namespace A
         {
             try
             {
-                string box1 = ((BL)this.diy).O.O("UD_2803");
+                string box1 = ((MainApplication)this.diy).O.O("UD_2803");
                 if (this.eoi)
                     return;
                 if (!this.diy.ZN)
@@ -441,7 +441,7 @@ namespace A
                 return;
             // Nothing is removed unless the user confirms. MainWindow.JJ and LJ are called before
             // and after the deletion.
-            if ((bool)VL.O(((BL)this.diy).O.O("UD_1285"), ""))
+            if ((bool)VL.O(((MainApplication)this.diy).O.O("UD_1285"), ""))
             {
                 XGSLabData.db.ProjectInfo projectInfo = YB.krv(this.diy);
                 this.diy.MainWindow.JJ();
@@ -547,7 +547,7 @@ namespace A
             BVN.O(ref flag, this.diy, gridView, gridColumn4, line.cndr_s1, Comparisons.LowAndEqualThan, 0.0, num1, "UD_2850", "UD_706", "UD_708 " + str2, "UD_2852", num1.ToString("0.00###") + " " + str2);
             if (gridColumn5 != null && !line.cndr_material1.HasValue)
             {
-                gridView.SetColumnError(gridColumn5, ((BL)owner).O.O("UD_2848"));
+                gridView.SetColumnError(gridColumn5, ((MainApplication)owner).O.O("UD_2848"));
                 flag = false;
             }
             // The row counts as having a second layer if any one of three things is set: a nonzero
@@ -568,7 +568,7 @@ namespace A
                 BVN.O(ref flag, this.diy, gridView, gridColumn6, line.cndr_s2, Comparisons.LowAndEqualThan, 0.0, num2, "UD_2850", "UD_706", "UD_2104 " + str2, "UD_2852", num2.ToString("0.00###") + " " + str2);
                 if (!line.cndr_material2.HasValue)
                 {
-                    gridView.SetColumnError(gridColumn7, ((BL)owner).O.O("UD_2848"));
+                    gridView.SetColumnError(gridColumn7, ((MainApplication)owner).O.O("UD_2848"));
                     flag = false;
                 }
             }
@@ -596,14 +596,14 @@ namespace A
             {
                 if (line.ID != libLines.ID && line.Description == libLines.Description)
                 {
-                    gridView.SetColumnError(gridColumn1, ((BL)owner).O.O("UD_615"));
+                    gridView.SetColumnError(gridColumn1, ((MainApplication)owner).O.O("UD_615"));
                     flag = false;
                     break;
                 }
             }
             if (line.Description == "" || line.Description == null)
             {
-                gridView.SetColumnError(gridColumn1, ((BL)owner).O.O("UD_2837"));
+                gridView.SetColumnError(gridColumn1, ((MainApplication)owner).O.O("UD_2837"));
                 flag = false;
             }
             return flag;

@@ -91,7 +91,7 @@ namespace A
                 // loading stops here, so the fields below keep whatever they held before.
                 if (diy.PostPro.ResEMaF == null)
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(121728)));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(121728)));
                     this.SET_ENABLE(false);
                     return;
                 }
@@ -234,7 +234,7 @@ namespace A
             // items from index 1 on are accepted.
             if (i < 1)
             {
-                VL.NN(this.cdy.Text + ((BL)diy).O.O(GDN.O(121551)));
+                VL.NN(this.cdy.Text + ((MainApplication)diy).O.O(GDN.O(121551)));
                 this.SET_ENABLE(false);
                 return;
             }

@@ -495,11 +495,11 @@ namespace A
 
             if (cdi.Checked)
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cda.Text + VL.UN() + line + VL.UN();
 
@@ -552,11 +552,11 @@ namespace A
 
             if (ConductorWithstand)
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cbv.Text + VL.UN() + line + VL.UN();
             rows.Add(line);
@@ -629,7 +629,7 @@ namespace A
 
             if (MechDataDbSelected.Thickn != null)
             {
-                rows.Add(((BL)diy).O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
+                rows.Add(((MainApplication)diy).O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
                       separator);
             }
 

@@ -47,8 +47,8 @@ namespace A
 
                 string[] labels = new string[]
                 {
-                    string.Concat(((BL)diy).O.O(GDN.O(120760)), GDN.O(120783)),
-                    string.Concat(((BL)diy).O.O(GDN.O(120760)), GDN.O(120788))
+                    string.Concat(((MainApplication)diy).O.O(GDN.O(120760)), GDN.O(120783)),
+                    string.Concat(((MainApplication)diy).O.O(GDN.O(120760)), GDN.O(120788))
                 };
 
                 brush.Color = diy.Settings.InterfaceColors[21];
@@ -99,12 +99,12 @@ namespace A
                 string title;
                 if (!isBundle)
                 {
-                    title = string.Concat(((BL)diy).O.O(GDN.O(120793)), GDN.O(120816));
-                    title += ((BL)diy).O.O(GDN.O(120823));
+                    title = string.Concat(((MainApplication)diy).O.O(GDN.O(120793)), GDN.O(120816));
+                    title += ((MainApplication)diy).O.O(GDN.O(120823));
                 }
                 else
                 {
-                    title = ((BL)diy).O.O(GDN.O(120793));
+                    title = ((MainApplication)diy).O.O(GDN.O(120793));
                 }
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;

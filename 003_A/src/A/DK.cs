@@ -76,7 +76,7 @@ namespace A
         private Shell S => new Shell(diy);
 
         /// <summary>
-        /// Forwards to the app's translator (BL.O) and to VL's yes/no prompt, as GK and RD call them:
+        /// Forwards to the app's translator (MainApplication.O) and to VL's yes/no prompt, as GK and RD call them:
         /// the form and navigator translation (GK's constructor), the text by key, and the
         /// confirmation RD.AN asks before a delete.
         /// </summary>
@@ -86,9 +86,9 @@ namespace A
             public Shell(IApplication app) { this.app = app; }
             public Shell Language => this;
             public Shell UI => this;
-            public void Translate_Form(Control control) => ((BL)app).O.O(control);
-            public void Translate_Form(DataNavigator navigator, string prefix) => ((BL)app).O.O(navigator, prefix);
-            public string GetComponentValue(string key) => ((BL)app).O.O(key);
+            public void Translate_Form(Control control) => ((MainApplication)app).O.O(control);
+            public void Translate_Form(DataNavigator navigator, string prefix) => ((MainApplication)app).O.O(navigator, prefix);
+            public string GetComponentValue(string key) => ((MainApplication)app).O.O(key);
             public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
         }
         // rest7:

@@ -261,10 +261,10 @@ namespace A
 				// recorded instead of building elements.
 				if (!ffh.Project.ctx.Conductors.Local.Any())
 				{
-					Messages.Add(new VE(OF.AN, HFX.WF, ((BL)ffh).O.O(GDN.O(301908))));
+					Messages.Add(new VE(OF.AN, HFX.WF, ((MainApplication)ffh).O.O(GDN.O(301908))));
 					if (showDialogs)
 					{
-						VL.NN(((BL)ffh).O.O(GDN.O(301908)));
+						VL.NN(((MainApplication)ffh).O.O(GDN.O(301908)));
 					}
 					ffh.OnElements.Clear();
 					ffh.OffElements.Clear();
@@ -278,7 +278,7 @@ namespace A
 					base.FN(1);
 					foreach (string item in FindDuplicateConductors(ffh))
 					{
-						string message = ((BL)ffh).O.O(GDN.O(185481)) + item;
+						string message = ((MainApplication)ffh).O.O(GDN.O(185481)) + item;
 						Messages.Add(new VE(OF.O, HFX.TF, message));
 					}
 					base.FN(1);
@@ -305,11 +305,11 @@ namespace A
 					// half of that limit.
 					if (num > AQX.SizeProfessional || num2 > AQX.SizeProfessional)
 					{
-						string message = ((BL)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2);
+						string message = ((MainApplication)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2);
 						Messages.Add(new VE(OF.O, HFX.TF, message));
 						// With dialogs on, the user can decline here and abort before the
 						// remaining steps. With dialogs off, the check always continues.
-						if (showDialogs && !VL.O(((BL)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2)))
+						if (showDialogs && !VL.O(((MainApplication)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2)))
 						{
 							return;
 						}

@@ -35,7 +35,7 @@ namespace A
         // gets the generic column error instead of strText, and no comparison is made.
         if (doubleValue.ToString() == GDN.O(106586) || !float.TryParse(doubleValue.ToString(), out float result))
         {
-          view.SetColumnError(column, ((BL)app).O.O(GDN.O(106600)));
+          view.SetColumnError(column, ((MainApplication)app).O.O(GDN.O(106600)));
           // bRes is only ever cleared, never set back to true, so the caller starts it at true and
           // can run several checks in a row, reading one combined result at the end.
           bRes = false;
@@ -52,7 +52,7 @@ namespace A
               if (doubleValue <= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -60,7 +60,7 @@ namespace A
               if (doubleValue < minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -68,7 +68,7 @@ namespace A
               if (doubleValue >= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -76,7 +76,7 @@ namespace A
               if (doubleValue > minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -84,7 +84,7 @@ namespace A
               if (doubleValue <= minValue || doubleValue >= maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -92,7 +92,7 @@ namespace A
               if (doubleValue < minValue || doubleValue > maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -102,7 +102,7 @@ namespace A
               if (doubleValue != minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
           }
@@ -129,7 +129,7 @@ namespace A
           if (doubleValue <= minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -137,7 +137,7 @@ namespace A
           if (doubleValue < minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -145,7 +145,7 @@ namespace A
           if (doubleValue >= minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -153,7 +153,7 @@ namespace A
           if (doubleValue > minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -161,7 +161,7 @@ namespace A
           if (doubleValue <= minValue || doubleValue >= maxValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -169,7 +169,7 @@ namespace A
           if (doubleValue < minValue || doubleValue > maxValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -177,7 +177,7 @@ namespace A
           if (doubleValue != minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
       }
@@ -200,7 +200,7 @@ namespace A
       if (o == null)
       {
         result = false;
-        VL.NN(((BL)app).O.O(strText));
+        VL.NN(((MainApplication)app).O.O(strText));
       }
       else if (checkDefault)
       {
@@ -477,7 +477,7 @@ namespace A
         // and pk[num][1].
         string text3 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37266);
         string text4 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37301);
-        string text5 = ((BL)app).O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + ((BL)app).O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
+        string text5 = ((MainApplication)app).O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + ((MainApplication)app).O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
         // For distributions not listed here, text2 stays empty in the headers.
         if (app.pf.iCaseDistrib == Distributions.Old_FIt)
         {

@@ -102,12 +102,12 @@ namespace A
             graphFiles.Clear();
             if (diy.Module == XGSLabModule.XGSLPM)
             {
-                AddGroup(((BL)diy).O.O("22722"));
+                AddGroup(((MainApplication)diy).O.O("22722"));
             }
             else if (diy.Module == XGSLabModule.XGSLCDM)
             {
-                AddGroup(((BL)diy).O.O("6989"));
-                AddGroup("2D, " + ((BL)diy).O.O("28173"));
+                AddGroup(((MainApplication)diy).O.O("6989"));
+                AddGroup("2D, " + ((MainApplication)diy).O.O("28173"));
             }
             else
             {
@@ -117,75 +117,75 @@ namespace A
                 {
                     if (btn == EnumGroupsNames.Soil_Model)
                     {
-                        AddGroup(((BL)diy).O.O("22723"));
+                        AddGroup(((MainApplication)diy).O.O("22723"));
                     }
                     if (btn == EnumGroupsNames.Volume_Visualization)
                     {
-                        AddGroup(((BL)diy).O.O("6989"));
+                        AddGroup(((MainApplication)diy).O.O("6989"));
                     }
                     if (btn == EnumGroupsNames.Leakage_Current)
                     {
-                        AddGroup(((BL)diy).O.O("22724"));
+                        AddGroup(((MainApplication)diy).O.O("22724"));
                     }
                     if (btn == EnumGroupsNames.Potential)
                     {
-                        AddGroup(((BL)diy).O.O("3121"));
+                        AddGroup(((MainApplication)diy).O.O("3121"));
                     }
                     if (btn == EnumGroupsNames.Potential_Difference)
                     {
-                        AddGroup(((BL)diy).O.O("22725"));
+                        AddGroup(((MainApplication)diy).O.O("22725"));
                     }
                     if (btn == EnumGroupsNames.Current)
                     {
-                        AddGroup(((BL)diy).O.O("21939"));
+                        AddGroup(((MainApplication)diy).O.O("21939"));
                     }
                     if (btn == EnumGroupsNames.Electromotive_Force)
                     {
-                        AddGroup(((BL)diy).O.O("22726"));
+                        AddGroup(((MainApplication)diy).O.O("22726"));
                     }
                     if (btn == EnumGroupsNames.Covering_Stress_Voltage)
                     {
-                        AddGroup(((BL)diy).O.O("22727"));
+                        AddGroup(((MainApplication)diy).O.O("22727"));
                     }
                     if (btn == EnumGroupsNames.Touch_and_Step_Voltage_AC)
                     {
-                        AddGroup(((BL)diy).O.O("22728"));
+                        AddGroup(((MainApplication)diy).O.O("22728"));
                     }
                     if (btn == EnumGroupsNames.Touch_and_Step_Voltage_LC)
                     {
-                        AddGroup(((BL)diy).O.O("22729"));
+                        AddGroup(((MainApplication)diy).O.O("22729"));
                     }
                     if (btn == EnumGroupsNames.Magnetic_Field_AC)
                     {
-                        AddGroup(((BL)diy).O.O("22730"));
+                        AddGroup(((MainApplication)diy).O.O("22730"));
                     }
                     if (btn == EnumGroupsNames.Magnetic_Field_LC)
                     {
-                        AddGroup(((BL)diy).O.O("22731"));
+                        AddGroup(((MainApplication)diy).O.O("22731"));
                     }
                     if (btn == EnumGroupsNames.Electric_Field_AC)
                     {
-                        AddGroup(((BL)diy).O.O("22732"));
+                        AddGroup(((MainApplication)diy).O.O("22732"));
                     }
                     if (btn == EnumGroupsNames.Electric_Field_LC)
                     {
-                        AddGroup(((BL)diy).O.O("22733"));
+                        AddGroup(((MainApplication)diy).O.O("22733"));
                     }
                     if (btn == EnumGroupsNames.ComplexPower)
                     {
-                        AddGroup(((BL)diy).O.O("21600"));
+                        AddGroup(((MainApplication)diy).O.O("21600"));
                     }
                     if (btn == EnumGroupsNames.Touch_and_Step_Voltage_Limits)
                     {
-                        AddGroup(((BL)diy).O.O("22734"));
+                        AddGroup(((MainApplication)diy).O.O("22734"));
                     }
                     if (btn == EnumGroupsNames.EMagnForce)
                     {
-                        AddGroup(((BL)diy).O.O("22736"));
+                        AddGroup(((MainApplication)diy).O.O("22736"));
                     }
                     if (btn == EnumGroupsNames.HarmImpedance)
                     {
-                        AddGroup(((BL)diy).O.O("22737"));
+                        AddGroup(((MainApplication)diy).O.O("22737"));
                     }
                 }
             }
@@ -323,10 +323,10 @@ namespace A
             switch (btn)
             {
                 case XGSLabGlobals.Enums.EnumerationGraph.Soil_Model:
-                    tag = ((BL)diy).O.O("22723");
+                    tag = ((MainApplication)diy).O.O("22723");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.ZeroCMDGraph:
-                    tag = ((BL)diy).O.O("6989");
+                    tag = ((MainApplication)diy).O.O("6989");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.ThreeCSGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.FourCSGraph:
@@ -340,59 +340,59 @@ namespace A
                 case XGSLabGlobals.Enums.EnumerationGraph.FourteenCSGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.SixteenCSGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.FifteenCSGraph:
-                    tag = ((BL)diy).O.O("22724");
+                    tag = ((MainApplication)diy).O.O("22724");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.Potential:
                 case XGSLabGlobals.Enums.EnumerationGraph.GroundPotential:
                 case XGSLabGlobals.Enums.EnumerationGraph.EarthPotential_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.EarthPotential_ACM:
-                    tag = ((BL)diy).O.O("3121");
+                    tag = ((MainApplication)diy).O.O("3121");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.PotDiff_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.PotDiff_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_PotentialDifference:
-                    tag = ((BL)diy).O.O("22725");
+                    tag = ((MainApplication)diy).O.O("22725");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_GroundPotential:
-                    tag = ((BL)diy).O.O("3121");
+                    tag = ((MainApplication)diy).O.O("3121");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.ACCurrent:
                 case XGSLabGlobals.Enums.EnumerationGraph.DCCurrent:
                 case XGSLabGlobals.Enums.EnumerationGraph.CurrentFlowAlongConductors:
                 case XGSLabGlobals.Enums.EnumerationGraph.CurrentMagnitude:
-                    tag = ((BL)diy).O.O("21939");
+                    tag = ((MainApplication)diy).O.O("21939");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.Amplitudes_SubConductors_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.ForceResults_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.EMForce:
                 case XGSLabGlobals.Enums.EnumerationGraph.EMForce_ACM:
-                    tag = ((BL)diy).O.O("22736");
+                    tag = ((MainApplication)diy).O.O("22736");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.GPR_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.GPR_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_Potential:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_GPR:
-                    tag = ((BL)diy).O.O("22726");
+                    tag = ((MainApplication)diy).O.O("22726");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.ComplexPower_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.ComplexPower_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_ComplexPower:
-                    tag = ((BL)diy).O.O("21600");
+                    tag = ((MainApplication)diy).O.O("21600");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.CSV_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.CSV_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_CoveringStressVoltage:
-                    tag = ((BL)diy).O.O("22727");
+                    tag = ((MainApplication)diy).O.O("22727");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.BfRGrdn_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.ZfRGrdn_ACM:
-                    tag = ((BL)diy).O.O("22737");
+                    tag = ((MainApplication)diy).O.O("22737");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.StepV_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.Safe_Mesh_Potential_Step_DS_15000_ohm:
                 case XGSLabGlobals.Enums.EnumerationGraph.StepAndTouchVoltage_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.TouchV_LCM:
-                    tag = ((BL)diy).O.O("22729");
+                    tag = ((MainApplication)diy).O.O("22729");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.StepV_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.StepAndTouchVoltage_ACM:
@@ -402,34 +402,34 @@ namespace A
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_StepVoltage:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_TouchVoltage:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_StepAndTouchVoltage:
-                    tag = ((BL)diy).O.O("22728");
+                    tag = ((MainApplication)diy).O.O("22728");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.MagneticField_LCM2:
                 case XGSLabGlobals.Enums.EnumerationGraph.MagneticField_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.MagneticField:
                 case XGSLabGlobals.Enums.EnumerationGraph.MagneticField_FEM:
-                    tag = ((BL)diy).O.O("22731");
+                    tag = ((MainApplication)diy).O.O("22731");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.MField_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_MagneticField2:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_MagneticField:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_MagneticField_FEM:
-                    tag = ((BL)diy).O.O("22730");
+                    tag = ((MainApplication)diy).O.O("22730");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.ElectricalField_LCM2:
                 case XGSLabGlobals.Enums.EnumerationGraph.ElectricalField_LCM:
                 case XGSLabGlobals.Enums.EnumerationGraph.ElectricalField:
                 case XGSLabGlobals.Enums.EnumerationGraph.ElectricalField_FEM:
-                    tag = ((BL)diy).O.O("22733");
+                    tag = ((MainApplication)diy).O.O("22733");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.EField_ACM:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_ElectricalField2:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_ElectricalField:
                 case XGSLabGlobals.Enums.EnumerationGraph.AC_ElectricalField_FEM:
-                    tag = ((BL)diy).O.O("22732");
+                    tag = ((MainApplication)diy).O.O("22732");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.DS_15000_SafeValue:
-                    tag = ((BL)diy).O.O("22734");
+                    tag = ((MainApplication)diy).O.O("22734");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.FourPMGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.FivePMGraph:
@@ -438,12 +438,12 @@ namespace A
                 case XGSLabGlobals.Enums.EnumerationGraph.ThreePMGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.ZeroPMGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.SixPMGraph:
-                    tag = ((BL)diy).O.O("22722");
+                    tag = ((MainApplication)diy).O.O("22722");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.OneCMDGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.TwoCMDGraph:
                 case XGSLabGlobals.Enums.EnumerationGraph.ThreeCMDGraph:
-                    tag = "2D, " + ((BL)diy).O.O("28173");
+                    tag = "2D, " + ((MainApplication)diy).O.O("28173");
                     break;
                 case XGSLabGlobals.Enums.EnumerationGraph.none:
                     break;
@@ -693,8 +693,8 @@ namespace A
 
         private void Form_Load(object sender, EventArgs e)
         {
-            Text = ((BL)diy).O.O("22738");
-            navBarGroup.Caption = ((BL)diy).O.O("22739"); previewDockPanel.Text = ((BL)diy).O.O("22740"); filterDockPanel.Text = ((BL)diy).O.O("22741"); dateFilterPanel.limitByDateCheckEdit.Text = ((BL)diy).O.O("22742");
+            Text = ((MainApplication)diy).O.O("22738");
+            navBarGroup.Caption = ((MainApplication)diy).O.O("22739"); previewDockPanel.Text = ((MainApplication)diy).O.O("22740"); filterDockPanel.Text = ((MainApplication)diy).O.O("22741"); dateFilterPanel.limitByDateCheckEdit.Text = ((MainApplication)diy).O.O("22742");
         }
 
         private void NavBarItemAll_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)

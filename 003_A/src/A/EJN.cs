@@ -210,7 +210,7 @@ namespace A {
                 // its own property panel.
                 if (cnd.IDMain > 0)
                 {
-                    XglScreenedProp sProp = new XglScreenedProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                    XglScreenedProp sProp = new XglScreenedProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
 
                     sProp.SetProperty(cnd);
                     elementGrid.SelectedObject = sProp;
@@ -224,11 +224,11 @@ namespace A {
                 // arithmetic elsewhere.
                 if (diy.Settings.NN)
                 {
-                    vProp = new XglConductorProp_metric(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN)
+                    vProp = new XglConductorProp_metric(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN)
                     { MultiSelection = environments };
                 }
                 else
-                    vProp = new XglConductorProp_imperial(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN)
+                    vProp = new XglConductorProp_imperial(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN)
                     { MultiSelection = environments };
 
                 vProp.SetProperty(cnd);
@@ -243,7 +243,7 @@ namespace A {
                 if (con == null)
                     return;
 
-                var vProp = new XglConnectionProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                var vProp = new XglConnectionProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 vProp.SetProperty(con);
                 if (vProp != null)
                     elementGrid.SelectedObject = vProp;
@@ -255,7 +255,7 @@ namespace A {
                 if (sim == null)
                     return; // Validate if the symbol exists
 
-                var vProp = new XglSymbolProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                var vProp = new XglSymbolProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 vProp.SetProperty(sim);
                 if (vProp != null)
                     elementGrid.SelectedObject = vProp;
@@ -263,14 +263,14 @@ namespace A {
             #endregion << CONNECTIONS >>
             else if (entt is XglLine line)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 vProp.SetProperty(line);
 
                 elementGrid.SelectedObject = vProp;
             }
             else if (entt is XglRod rod)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 XglLine ln = new XglLine((Line)rod, 1d, 0) { SourceID = rod.SourceID };
                 ln.LayerName = ((Entity)rod).LayerName;
                 ln.ID = rod.ID;
@@ -280,7 +280,7 @@ namespace A {
             }
             else if (entt is XglArc arc)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 XglLine ln = new XglLine(((Circle)arc).StartPoint, ((Circle)arc).EndPoint, 0) { SourceID = arc.SourceID };
                 ln.LayerName = ((Entity)arc).LayerName;
                 ln.ID = arc.ID;
@@ -290,7 +290,7 @@ namespace A {
             }
             else if (entt is XglCircle circ)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 XglLine ln = new XglLine(((Circle)circ).StartPoint, ((Circle)circ).EndPoint, 0) { SourceID = circ.SourceID };
                 ln.LayerName = ((Entity)circ).LayerName;
                 ln.ID = circ.ID;
@@ -300,7 +300,7 @@ namespace A {
             }
             else if (entt is XglRectangle rect)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 XglLine ln = new XglLine(((LinearPath)rect).StartPoint, ((LinearPath)rect).EndPoint, 0) { SourceID = rect.SourceID };
                 ln.LayerName = ((Entity)rect).LayerName;
                 ln.ID = rect.ID;
@@ -310,7 +310,7 @@ namespace A {
             }
             else if (entt is XglLinearPath path)
             {
-                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((BL)diy).O, diy.Settings.NN);
+                XglBackgroundProp vProp = new XglBackgroundProp(diy.Project.ctx, ((MainApplication)diy).O, diy.Settings.NN);
                 XglLine ln = new XglLine(((LinearPath)path).StartPoint, ((LinearPath)path).EndPoint, 0) { SourceID = path.SourceID };
                 ln.LayerName = ((Entity)path).LayerName;
                 ln.ID = path.ID;
@@ -717,7 +717,7 @@ namespace A {
                 // Fewer than two conductors give no pairs to test, so the user is warned.
                 if (selected.Count < 2)
                 {
-                    VL.AN(((BL)diy).O.O(GDN.O(228750)));
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(228750)));
                     base.VN();
                     return;
                 }
@@ -772,21 +772,21 @@ namespace A {
                             // IDMain. A value of 0 marks the main conductor itself.
                             offset = selected[first].ID - selected[first].IDMain;
                             if (offset == 0)
-                                firstLabel = string.Concat(GDN.O(67652), ((BL)diy).O.O(GDN.O(65202)), GDN.O(228773));
+                                firstLabel = string.Concat(GDN.O(67652), ((MainApplication)diy).O.O(GDN.O(65202)), GDN.O(228773));
                             else
-                                firstLabel = GDN.O(67652) + ((BL)diy).O.O(GDN.O(65225)) + GDN.O(5807) + offset.ToString() + GDN.O(228773);
+                                firstLabel = GDN.O(67652) + ((MainApplication)diy).O.O(GDN.O(65225)) + GDN.O(5807) + offset.ToString() + GDN.O(228773);
                         }
 
                         if (selected[second].IDMain > 0)
                         {
                             offset = selected[second].ID - selected[second].IDMain;
                             if (offset == 0)
-                                secondLabel = string.Concat(GDN.O(67652), ((BL)diy).O.O(GDN.O(65202)), GDN.O(228773));
+                                secondLabel = string.Concat(GDN.O(67652), ((MainApplication)diy).O.O(GDN.O(65202)), GDN.O(228773));
                             else
-                                secondLabel = GDN.O(67652) + ((BL)diy).O.O(GDN.O(65225)) + GDN.O(5807) + offset.ToString() + GDN.O(228773);
+                                secondLabel = GDN.O(67652) + ((MainApplication)diy).O.O(GDN.O(65225)) + GDN.O(5807) + offset.ToString() + GDN.O(228773);
                         }
 
-                        report = report + ((BL)diy).O.O(GDN.O(95074)) + GDN.O(5807)
+                        report = report + ((MainApplication)diy).O.O(GDN.O(95074)) + GDN.O(5807)
                             + XL.O<int>(selected[first].idx, GDN.O(4300)) + GDN.O(5807) + firstLabel
                             + XL.O<int>(selected[second].idx, GDN.O(4300)) + GDN.O(5807) + secondLabel;
 
@@ -818,13 +818,13 @@ namespace A {
                             }
 
                             if (connected)
-                                report += ((BL)diy).O.O(GDN.O(228778));
+                                report += ((MainApplication)diy).O.O(GDN.O(228778));
                             else
-                                report += ((BL)diy).O.O(GDN.O(228801));
+                                report += ((MainApplication)diy).O.O(GDN.O(228801));
                         }
                         else
                         {
-                            report += ((BL)diy).O.O(GDN.O(228824));
+                            report += ((MainApplication)diy).O.O(GDN.O(228824));
                         }
                         report += GDN.O(34165);
                     }
@@ -936,8 +936,8 @@ namespace A {
         private void Form_Load(object sender, EventArgs e)
         {
             try {
-                ((BL)diy).O.O(this);
-                ((BL)diy).O.O(this.contextMenu, (ToolTip)null);
+                ((MainApplication)diy).O.O(this);
+                ((MainApplication)diy).O.O(this.contextMenu, (ToolTip)null);
 
                 ProjectInfo digitm = YB.krv(diy);
                 // NN selects metres. Otherwise the georeference translation is converted to feet
@@ -970,7 +970,7 @@ namespace A {
                     Parent = this,
                     ContextMenuStrip = this.contextMenu,
                     GeorefTranslation = new Point3D(zvalue[0], zvalue[1], 0),
-                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), XglGlobalVars.DEF_NAMESPACE),
+                    Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((MainApplication)diy).O.NN(), XglGlobalVars.DEF_NAMESPACE),
                     Units = dinU
                 };
 
@@ -988,7 +988,7 @@ namespace A {
                 this.drawBox.Units = diy.Settings.NN ? linearUnitsType.Meters : linearUnitsType.Feet;
                 this.drawBox.CADFrame.Model.CurrentBlock.Units = dinU;
 
-                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), HFX.NN);
+                this.drawBox.Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((MainApplication)diy).O.NN(), HFX.NN);
                 this.TranslateParameters(this.drawBox.Language);
                 bool marshalled;
                 // A marshalled drawing moves the project status to Marshalled, even if the drawing
@@ -1546,7 +1546,7 @@ namespace A {
             // is elsewhere passes this guard.
             if (firstLayer == XglCadLayers.Calculation.ToString() & hasConductors)
             {
-                VL.AN(((BL)diy).O.O(GDN.O(229237)));
+                VL.AN(((MainApplication)diy).O.O(GDN.O(229237)));
                 return false;
             }
             // The user's confirmation is asked before the type checks. A refusal here stops the
@@ -1575,17 +1575,17 @@ namespace A {
                         {
                             if (parentId != 0)
                             {
-                                VL.AN(((BL)diy).O.O(GDN.O(229260)));
+                                VL.AN(((MainApplication)diy).O.O(GDN.O(229260)));
                                 return false;
                             }
                             if (target == null)
                             {
-                                VL.AN(((BL)diy).O.O(GDN.O(229283)));
+                                VL.AN(((MainApplication)diy).O.O(GDN.O(229283)));
                                 return false;
                             }
                             if (layer.Background)
                             {
-                                VL.AN(((BL)diy).O.O(GDN.O(229306)));
+                                VL.AN(((MainApplication)diy).O.O(GDN.O(229306)));
                                 return false;
                             }
                             // The symbol is bound to the conductor it was dropped on before
@@ -1600,7 +1600,7 @@ namespace A {
                     }
                     if (!allowed && parentId == 0 && !layer.Background)
                     {
-                        VL.AN(((BL)diy).O.O(GDN.O(229329)));
+                        VL.AN(((MainApplication)diy).O.O(GDN.O(229329)));
                         valid = false;
                     }
                     // For insulated and insulated-screened conductor types, curved or closed
@@ -1609,7 +1609,7 @@ namespace A {
                     {
                         if (entities.Any(d => d is XglRectangle || d is XglCircle || d is XglArc || d is XglCatenary))
                         {
-                            VL.NN(((BL)diy).O.O(GDN.O(229352)));
+                            VL.NN(((MainApplication)diy).O.O(GDN.O(229352)));
                             valid = false;
                         }
                     }
@@ -1744,7 +1744,7 @@ namespace A {
                 {
                     if (diy.CadManager.XN(ref this.pendingSymbolUpdate))
                     {
-                        VL.O(((BL)diy).O.O(GDN.O(229375)));
+                        VL.O(((MainApplication)diy).O.O(GDN.O(229375)));
                     }
                 }
                 // If the CAD manager recorded errors, the removed entities are not synchronised,
@@ -1844,10 +1844,10 @@ namespace A {
             this.cadDockPanel.Visibility = DockVisibility.Visible;
             this.cadGrid.Visible = true;
             this.cadGrid.SelectedObject = this.drawBox?.Parameters;
-            this.cadGrid.Text = ((BL)diy).O.O(GDN.O(229398));
+            this.cadGrid.Text = ((MainApplication)diy).O.O(GDN.O(229398));
             this.cadGrid.Rows[GDN.O(228674)].Expanded = true;
             this.elementGrid.Visible = true;
-            this.elementGrid.Text = ((BL)diy).O.O(GDN.O(229453));
+            this.elementGrid.Text = ((MainApplication)diy).O.O(GDN.O(229453));
             this.elementGrid.OptionsBehavior.PropertySort = DevExpress.XtraVerticalGrid.PropertySort.NoSort;
             this.cadDockPanel.Text = this.cadGrid.Text;
             this.propDockPanel.Text = this.elementGrid.Text;
@@ -1881,7 +1881,7 @@ namespace A {
                 bool result = allRegular | allInsulated;
                 if (!result)
                 {
-                    VL.AN(((BL)diy).O.O(GDN.O(229514)));
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(229514)));
                 }
                 return result;
             }
@@ -1916,7 +1916,7 @@ namespace A {
                         CadEntities cadEntity = cadEntities.FirstOrDefault(d => d.IdCad == sourceId);
                         if (cadEntity == null)
                         {
-                            VL.AN(((BL)diy).O.O(GDN.O(229537), new object[] { sourceId }));
+                            VL.AN(((MainApplication)diy).O.O(GDN.O(229537), new object[] { sourceId }));
                             return false;
                         }
                         if (!(entt is XglSymbol || entt is XglShape || entt is XglMesh || entt is XglConnection))
@@ -1933,12 +1933,12 @@ namespace A {
                             {
                                 if (isSystemLayer)
                                 {
-                                    VL.AN(((BL)diy).O.O(GDN.O(229237)));
+                                    VL.AN(((MainApplication)diy).O.O(GDN.O(229237)));
                                     return false;
                                 }
                                 if (conductorToBackground | elementToConductors)
                                 {
-                                    VL.AN(((BL)diy).O.O(GDN.O(229560)));
+                                    VL.AN(((MainApplication)diy).O.O(GDN.O(229560)));
                                     return false;
                                 }
                             }
@@ -2015,12 +2015,12 @@ namespace A {
                 Conductors conductor = diy.Project.ctx.Conductors.FirstOrDefault(d => d.ID == cndSymbol.IdCond);
                 if (conductor == null)
                 {
-                    throw new Exception(((BL)diy).O.O(GDN.O(229583), new object[] { cndSymbol.IdCond }));
+                    throw new Exception(((MainApplication)diy).O.O(GDN.O(229583), new object[] { cndSymbol.IdCond }));
                 }
                 if (conductor.source_type)
                 {
-                    VL.AN(((BL)diy).O.O(GDN.O(229606)));
-                    MainWindow.Messages.O(OF.Warning, HFX.HF, ((BL)diy).O.O(GDN.O(229606)), true);
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(229606)));
+                    MainWindow.Messages.O(OF.Warning, HFX.HF, ((MainApplication)diy).O.O(GDN.O(229606)), true);
                     return false;
                 }
                 // This loop assumes every entity in the symbol list is an XglSymbol, because Cast
@@ -2038,7 +2038,7 @@ namespace A {
                     // only after the user confirms.
                     if (symbol.Anchor == other.Anchor && symbol.LinkedIdCond == other.LinkedIdCond)
                     {
-                        if (!VL.O(((BL)diy).O.O(GDN.O(229629)), ""))
+                        if (!VL.O(((MainApplication)diy).O.O(GDN.O(229629)), ""))
                         {
                             return false;
                         }
@@ -2229,7 +2229,7 @@ namespace A {
                 {
                     // The message gives the number of removed layers followed by one name per
                     // line.
-                    string message = ((BL)diy).O.O(GDN.O(229675), new object[] { removed.Count }) + GDN.O(34165);
+                    string message = ((MainApplication)diy).O.O(GDN.O(229675), new object[] { removed.Count }) + GDN.O(34165);
                     removed.ForEach(name => message = message + GDN.O(5212) + name + GDN.O(34165));
                     VL.O(message);
                 }

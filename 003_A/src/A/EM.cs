@@ -38,16 +38,16 @@ namespace A
             {
                 // Controls must exist before the localized texts below are assigned to them.
                 InitializeComponent();                
-                // diy comes from the base class and is cast to BL to resolve localized captions by
+                // diy comes from the base class and is cast to MainApplication to resolve localized captions by
                 // key. This overrides the designer's title.
-                this.Text = ((BL)diy).O.O(GDN.O(138675));
+                this.Text = ((MainApplication)diy).O.O(GDN.O(138675));
                 // Idioma do label Title
-                label_Title.Text = ((BL)diy).O.O(GDN.O(138698));
+                label_Title.Text = ((MainApplication)diy).O.O(GDN.O(138698));
                 // Idioma do label Headers and Footers
-                labelHeaderFooter.Text = ((BL)diy).O.O(GDN.O(138721));               
+                labelHeaderFooter.Text = ((MainApplication)diy).O.O(GDN.O(138721));               
                 
                 // Idiomaniza o Form
-                ((BL)diy).O.O((Form)this);
+                ((MainApplication)diy).O.O((Form)this);
                 // The text box is stored last, so it is never assigned if localization throws. The
                 // Ok handler writes the title into it and passes it by ref to BVN, which may
                 // replace the reference.

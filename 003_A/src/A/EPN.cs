@@ -584,7 +584,7 @@ namespace A
 				if (!flag2)
 				{
 					PRIROBEXLibrary.Enums.ProjectUnits projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.fio.Settings.FN);
-					string text = string.Format(((BL)this.fio).O.O(GDN.O(37347)) + GDN.O(312710), jlx.UN);
+					string text = string.Format(((MainApplication)this.fio).O.O(GDN.O(37347)) + GDN.O(312710), jlx.UN);
 					Conductors conductors = (from conductor in YB.ksq(this.fio)
 					where conductor.idx == jlx.UN
 					select conductor).SingleOrDefault<Conductors>();

@@ -58,11 +58,11 @@ namespace A
                 this.indexEdit.Text = Cndtr.idx.ToString();
                 if (ReqIsStart || Cndtr.dv_N == 1)
                 {
-                    this.sideEdit.Text = ((BL)this.diy).O.O(GDN.O(63319));
+                    this.sideEdit.Text = ((MainApplication)this.diy).O.O(GDN.O(63319));
                 }
                 else
                 {
-                    this.sideEdit.Text = ((BL)this.diy).O.O(GDN.O(63342));
+                    this.sideEdit.Text = ((MainApplication)this.diy).O.O(GDN.O(63342));
                 }
                 this.tagEdit.Text = Cndtr.Tag.ToString();
                 Complex complex;
@@ -95,7 +95,7 @@ namespace A
                 // saving resets that value to zero.
                 if (flag)
                 {
-                    VL.AN(((BL)this.diy).O.O(GDN.O(64440)));
+                    VL.AN(((MainApplication)this.diy).O.O(GDN.O(64440)));
                 }
                 // BN 0 shows rectangular parts; any other value shows the pair produced by BVN.O,
                 // with the second value passed through XL.O before display.
@@ -177,14 +177,14 @@ namespace A
                     // naming the site.
                     if (this.diy.Settings.BN == 0 && (num == double.PositiveInfinity || num2 == double.PositiveInfinity))
                     {
-                        VL.AN(((BL)this.diy).O.O(GDN.O(63839), new object[]
+                        VL.AN(((MainApplication)this.diy).O.O(GDN.O(63839), new object[]
                         {
                             this.siteEdit.Text
                         }));
                     }
                     if (this.diy.Settings.BN == 1 && num == double.PositiveInfinity)
                     {
-                        VL.AN(((BL)this.diy).O.O(GDN.O(63839), new object[]
+                        VL.AN(((MainApplication)this.diy).O.O(GDN.O(63839), new object[]
                         {
                             this.siteEdit.Text
                         }));
@@ -288,12 +288,12 @@ namespace A
 
         private void realEdit_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
         }
 
         private void imaginaryEdit_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
         }
 
         /// <summary>
@@ -304,14 +304,14 @@ namespace A
         {
             if (ptyp)
             {
-                this.Text = ((BL)this.diy).O.O(GDN.O(11124)) + GDN.O(36408) + ((BL)this.diy).O.O(GDN.O(63965));
+                this.Text = ((MainApplication)this.diy).O.O(GDN.O(11124)) + GDN.O(36408) + ((MainApplication)this.diy).O.O(GDN.O(63965));
             }
             else
             {
-                this.Text = ((BL)this.diy).O.O(GDN.O(11124)) + GDN.O(36408) + ((BL)this.diy).O.O(GDN.O(63988));
+                this.Text = ((MainApplication)this.diy).O.O(GDN.O(11124)) + GDN.O(36408) + ((MainApplication)this.diy).O.O(GDN.O(63988));
             }
-            this.realLabel.ToolTip = ((BL)this.diy).O.O(GDN.O(64011)) + GDN.O(36408);
-            this.imaginaryLabel.ToolTip = ((BL)this.diy).O.O(GDN.O(64011)) + GDN.O(36408);
+            this.realLabel.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(64011)) + GDN.O(36408);
+            this.imaginaryLabel.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(64011)) + GDN.O(36408);
             if (this.diy.Settings.BN == 1)
             {
                 if (ptyp)
@@ -324,8 +324,8 @@ namespace A
                     this.realLabel.Text = GDN.O(64070);
                     this.imaginaryLabel.Text = GDN.O(64087);
                 }
-                this.realLabel.ToolTip += ((BL)this.diy).O.O(GDN.O(64106));
-                this.imaginaryLabel.ToolTip += ((BL)this.diy).O.O(GDN.O(64129));
+                this.realLabel.ToolTip += ((MainApplication)this.diy).O.O(GDN.O(64106));
+                this.imaginaryLabel.ToolTip += ((MainApplication)this.diy).O.O(GDN.O(64129));
             }
             else
             {
@@ -339,8 +339,8 @@ namespace A
                     this.realLabel.Text = GDN.O(64190);
                     this.imaginaryLabel.Text = GDN.O(64209);
                 }
-                this.realLabel.ToolTip += ((BL)this.diy).O.O(GDN.O(63273));
-                this.imaginaryLabel.ToolTip += ((BL)this.diy).O.O(GDN.O(63296));
+                this.realLabel.ToolTip += ((MainApplication)this.diy).O.O(GDN.O(63273));
+                this.imaginaryLabel.ToolTip += ((MainApplication)this.diy).O.O(GDN.O(63296));
             }
         }
 

@@ -260,9 +260,9 @@ namespace A
 
             // The x values must all differ. Equal x values would divide by zero in the start
             // estimates and make the Jacobian singular.
-            if (x1 == x2) { VL.NN(((BL)diy).O.O(GDN.O(62640)) + GDN.O(162460)); return; }
-            if (x3 == x2) { VL.NN(((BL)diy).O.O(GDN.O(62640)) + GDN.O(162477)); return; }
-            if (x1 == x3) { VL.NN(((BL)diy).O.O(GDN.O(62640)) + GDN.O(162494)); return; }
+            if (x1 == x2) { VL.NN(((MainApplication)diy).O.O(GDN.O(62640)) + GDN.O(162460)); return; }
+            if (x3 == x2) { VL.NN(((MainApplication)diy).O.O(GDN.O(62640)) + GDN.O(162477)); return; }
+            if (x1 == x3) { VL.NN(((MainApplication)diy).O.O(GDN.O(62640)) + GDN.O(162494)); return; }
 
             double c, a;
             // When all three heights are nearly equal, the curve is treated as flat. c = 1e06
@@ -372,13 +372,13 @@ namespace A
 
         private void FD_Load(object s, EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
             QR.O(panel1);
         }
 
         private void textBox_InvalidValue(object s, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
         }
 
         private void simpleButton1_Click(object s, EventArgs e)

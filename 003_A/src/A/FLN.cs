@@ -145,7 +145,7 @@ public class FLN : YIN
 			LoadCalcType();
 			if (showMessage)
 			{
-				VL.O(((BL)ffh).O.O("Datos cargados correctamente."));
+				VL.O(((MainApplication)ffh).O.O("Datos cargados correctamente."));
 			}
 			return true;
 		}

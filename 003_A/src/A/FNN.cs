@@ -410,11 +410,11 @@ namespace A
             {
                 formatRadioGroup.SelectedIndex = 1;
             }
-            ((BL)diy).O.O(this);
-            ((BL)diy).O.O(rootGroup);
-            Text = ((BL)diy).O.O(GDN.O(202630));
-            formatRadioGroup.Properties.Items[0].Description = ((BL)diy).O.O(GDN.O(202653));
-            formatRadioGroup.Properties.Items[1].Description = ((BL)diy).O.O(GDN.O(202724));
+            ((MainApplication)diy).O.O(this);
+            ((MainApplication)diy).O.O(rootGroup);
+            Text = ((MainApplication)diy).O.O(GDN.O(202630));
+            formatRadioGroup.Properties.Items[0].Description = ((MainApplication)diy).O.O(GDN.O(202653));
+            formatRadioGroup.Properties.Items[1].Description = ((MainApplication)diy).O.O(GDN.O(202724));
 
             validationResult = BVN.kxj(diy, selectedConductors);
             RN(module, false);
@@ -552,7 +552,7 @@ namespace A
 
                 if (grounded.Count() > 0 & loading == false & switchingFormat == false)
                 {
-                    VL.AN(((BL)diy).O.O(GDN.O(202787)));
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(202787)));
                     foreach (var conductor in grounded)
                     {
                         allConductors.SingleOrDefault(c => c.ID == conductor.ID).el_Z0s = false;
@@ -598,7 +598,7 @@ namespace A
 
                 if (grounded.Count() > 0 & loading == false & switchingFormat == false)
                 {
-                    VL.AN(((BL)diy).O.O(GDN.O(202787)));
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(202787)));
                     foreach (var conductor in grounded)
                     {
                         allConductors.SingleOrDefault(c => c.ID == conductor.ID).el_Z0e = false;

@@ -47,18 +47,18 @@ namespace A {
             }
         }
         void FW_Load(object sender, EventArgs e) {
-            XtraFormLevel.Text = ((BL)diy).O.O(GDN.O(62051));
+            XtraFormLevel.Text = ((MainApplication)diy).O.O(GDN.O(62051));
             LevelCombo.Properties.Items.Clear();
             LevelCombo.Properties.Items.Add("");
             if (diy.Module != XGSLabGlobals.Enums.XGSLabModule.Box) {
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62074)));
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62097)));
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62120)));
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62143)));
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62166)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62074)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62097)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62120)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62143)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62166)));
             }
             else {
-                LevelCombo.Properties.Items.Add(((BL)diy).O.O(GDN.O(62166)));
+                LevelCombo.Properties.Items.Add(((MainApplication)diy).O.O(GDN.O(62166)));
             }
             // Selecting index 0 fires SelectedIndexChanged, which replaces the initial sum with
             // the computed count for that level.

@@ -43,10 +43,10 @@ namespace A
 
             djj.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
 
-            djh.Text = ((BL)diy).O.O(GDN.O(69087));
+            djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
             djh.Image = (System.Drawing.Image)OZ.Clear_16x16;
 
-            Text = ((BL)diy).O.O(GDN.O(2790));
+            Text = ((MainApplication)diy).O.O(GDN.O(2790));
 
             InitializeCustomButtons();
         }
@@ -98,7 +98,7 @@ namespace A
         {
             var copyButton = djp.Buttons.CustomButtons.Add();
             copyButton.ImageIndex = 13;
-            copyButton.Hint = ((BL)diy).O.O(GDN.O(147769));
+            copyButton.Hint = ((MainApplication)diy).O.O(GDN.O(147769));
             copyButton.Tag = GDN.O(147792);
         }
 
@@ -118,7 +118,7 @@ namespace A
                     // the duplicate-description check against the original.
                     LibTransformers2W copy = PRIROBEXLibrary.Classes.EntityHelper.Clone<LibTransformers2W>((LibTransformers2W)djd.Current);
 
-                    copy.Description = copy.Description + ((BL)diy).O.O(GDN.O(115781));
+                    copy.Description = copy.Description + ((MainApplication)diy).O.O(GDN.O(115781));
                     diy.Project.ctx.LibTransformers2W.Add(copy);
 
                     YB.O(diy, false);
@@ -145,33 +145,33 @@ namespace A
         {
             BandedGridView view = bandedGridView;
 
-            view.Bands.SingleOrDefault(o => o.Name == GDN.O(219225)).Caption = ((BL)diy).O.O(GDN.O(80906));
-            bandedGridView.Bands.SingleOrDefault(o => o.Name == GDN.O(224064)).Caption = ((BL)diy).O.O(GDN.O(220207));
-            bandedGridView.Bands.SingleOrDefault(o => o.Name == GDN.O(220836)).Caption = ((BL)diy).O.O(GDN.O(96829));
+            view.Bands.SingleOrDefault(o => o.Name == GDN.O(219225)).Caption = ((MainApplication)diy).O.O(GDN.O(80906));
+            bandedGridView.Bands.SingleOrDefault(o => o.Name == GDN.O(224064)).Caption = ((MainApplication)diy).O.O(GDN.O(220207));
+            bandedGridView.Bands.SingleOrDefault(o => o.Name == GDN.O(220836)).Caption = ((MainApplication)diy).O.O(GDN.O(96829));
 
-            view.Columns.ColumnByFieldName(GDN.O(14406)).Caption = ((BL)diy).O.O(GDN.O(13359)) + GDN.O(27005);
-            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = ((BL)diy).O.O(GDN.O(214644));
-            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = ((BL)diy).O.O(GDN.O(214692));
+            view.Columns.ColumnByFieldName(GDN.O(14406)).Caption = ((MainApplication)diy).O.O(GDN.O(13359)) + GDN.O(27005);
+            view.Columns.ColumnByFieldName(GDN.O(175057)).Caption = ((MainApplication)diy).O.O(GDN.O(214644));
+            view.Columns.ColumnByFieldName(GDN.O(214667)).Caption = ((MainApplication)diy).O.O(GDN.O(214692));
 
             GridColumn phases = view.Columns.ColumnByFieldName(GDN.O(146283));
-            phases.Caption = ((BL)diy).O.O(GDN.O(223253)) + GDN.O(27005);
-            phases.ToolTip = ((BL)diy).O.O(GDN.O(223276));
+            phases.Caption = ((MainApplication)diy).O.O(GDN.O(223253)) + GDN.O(27005);
+            phases.ToolTip = ((MainApplication)diy).O.O(GDN.O(223276));
 
-            view.Columns.ColumnByFieldName(GDN.O(225141)).ToolTip = ((BL)diy).O.O(GDN.O(223324));
-            view.Columns.ColumnByFieldName(GDN.O(223370)).ToolTip = ((BL)diy).O.O(GDN.O(89107));
-            view.Columns.ColumnByFieldName(GDN.O(223399)).ToolTip = ((BL)diy).O.O(GDN.O(223406));
-            view.Columns.ColumnByFieldName(GDN.O(225162)).ToolTip = ((BL)diy).O.O(GDN.O(223440));
-            view.Columns.ColumnByFieldName(GDN.O(225171)).ToolTip = ((BL)diy).O.O(GDN.O(223497));
-            view.Columns.ColumnByFieldName(GDN.O(225178)).ToolTip = ((BL)diy).O.O(GDN.O(223600));
-            view.Columns.ColumnByFieldName(GDN.O(223673)).ToolTip = ((BL)diy).O.O(GDN.O(223678));
-            view.Columns.ColumnByFieldName(GDN.O(223701)).ToolTip = ((BL)diy).O.O(GDN.O(223706));
+            view.Columns.ColumnByFieldName(GDN.O(225141)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223324));
+            view.Columns.ColumnByFieldName(GDN.O(223370)).ToolTip = ((MainApplication)diy).O.O(GDN.O(89107));
+            view.Columns.ColumnByFieldName(GDN.O(223399)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223406));
+            view.Columns.ColumnByFieldName(GDN.O(225162)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223440));
+            view.Columns.ColumnByFieldName(GDN.O(225171)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223497));
+            view.Columns.ColumnByFieldName(GDN.O(225178)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223600));
+            view.Columns.ColumnByFieldName(GDN.O(223673)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223678));
+            view.Columns.ColumnByFieldName(GDN.O(223701)).ToolTip = ((MainApplication)diy).O.O(GDN.O(223706));
 
             GridColumn connGroup = view.Columns.ColumnByFieldName(GDN.O(223729));
-            connGroup.Caption = ((BL)diy).O.O(GDN.O(223748));
-            connGroup.ToolTip = ((BL)diy).O.O(GDN.O(223771));
+            connGroup.Caption = ((MainApplication)diy).O.O(GDN.O(223748));
+            connGroup.ToolTip = ((MainApplication)diy).O.O(GDN.O(223771));
 
-            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = ((BL)diy).O.O(GDN.O(215041));
-            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = ((BL)diy).O.O(GDN.O(215064));
+            view.Columns.ColumnByFieldName(GDN.O(81452)).Caption = ((MainApplication)diy).O.O(GDN.O(215041));
+            view.Columns.ColumnByFieldName(GDN.O(81463)).Caption = ((MainApplication)diy).O.O(GDN.O(215064));
             djj.Invalidate();
 
         }
@@ -184,7 +184,7 @@ namespace A
             {
                 if (transformer.Description == null || transformer.Description.Trim() == "")
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(62640)));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(62640)));
                     return;
                 }
             }
@@ -218,7 +218,7 @@ namespace A
             base.SaveRecord(e);
 
             MainWindow.Messages.O(OF.Info, HFX.CF,
-                ((BL)diy).O.O(GDN.O(71259)), true);
+                ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
             RefreshData(null);
 
@@ -241,7 +241,7 @@ namespace A
             // Nothing is selected, so no confirmation is shown and nothing changes.
             if (selectedRows.Length == 0)
                 return;
-            if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+            if (!VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
                 return;
             YB.krv(diy);
             diy.MainWindow.JJ();
@@ -344,7 +344,7 @@ namespace A
                 // values are accepted.
                 if (transformer.vsc < transformer.psc)
                 {
-                    view.SetColumnError(vscCol, ((BL)globals).O.O(GDN.O(223912)));
+                    view.SetColumnError(vscCol, ((MainApplication)globals).O.O(GDN.O(223912)));
                     valid = false;
                 }
             }
@@ -359,7 +359,7 @@ namespace A
                 // check above accepts equal values.
                 if (transformer.i0 <= transformer.p0)
                 {
-                    view.SetColumnError(i0Col, ((BL)globals).O.O(GDN.O(223935)));
+                    view.SetColumnError(i0Col, ((MainApplication)globals).O.O(GDN.O(223935)));
                     valid = false;
                 }
             }
@@ -373,14 +373,14 @@ namespace A
                 // is the 1-or-3 test below.
                 if (value.ToString() == "" || !float.TryParse(value.ToString(), out float parsed))
                 {
-                    view.SetColumnError(phasesCol, ((BL)globals).O.O(GDN.O(106600)));
+                    view.SetColumnError(phasesCol, ((MainApplication)globals).O.O(GDN.O(106600)));
                     valid = false;
                 }
                 else
                 {
                     if (transformer.Phases != 3 && transformer.Phases != 1)
                     {
-                        view.SetColumnError(phasesCol, ((BL)globals).O.O(GDN.O(223889)));
+                        view.SetColumnError(phasesCol, ((MainApplication)globals).O.O(GDN.O(223889)));
                         valid = false;
                     }
                 }
@@ -394,7 +394,7 @@ namespace A
 
                 if (value.ToString() == "" || !float.TryParse(value.ToString(), out float parsed))
                 {
-                    view.SetColumnError(connGroupCol, ((BL)globals).O.O(GDN.O(106600)));
+                    view.SetColumnError(connGroupCol, ((MainApplication)globals).O.O(GDN.O(106600)));
                     valid = false;
                 }
 
@@ -402,7 +402,7 @@ namespace A
                 // later SetColumnError on the same column replaces the earlier message.
                 if (transformer.ConnGroup < 0)
                 {
-                    view.SetColumnError(connGroupCol, ((BL)globals).O.O(GDN.O(98721)));
+                    view.SetColumnError(connGroupCol, ((MainApplication)globals).O.O(GDN.O(98721)));
                     valid = false;
                 }
                 else
@@ -411,7 +411,7 @@ namespace A
                     {
                         if (transformer.ConnGroup > 0)
                         {
-                            view.SetColumnError(connGroupCol, ((BL)globals).O.O(GDN.O(225185)));
+                            view.SetColumnError(connGroupCol, ((MainApplication)globals).O.O(GDN.O(225185)));
                             valid = false;
                         }
                     }
@@ -420,7 +420,7 @@ namespace A
                     {
                         if (transformer.ConnGroup <= 0)
                         {
-                            view.SetColumnError(connGroupCol, ((BL)globals).O.O(GDN.O(225208)));
+                            view.SetColumnError(connGroupCol, ((MainApplication)globals).O.O(GDN.O(225208)));
                             valid = false;
                         }
                     }
@@ -436,7 +436,7 @@ namespace A
                 {
                     if (transformer.Description == other.Description)
                     {
-                        view.SetColumnError(descriptionCol, ((BL)globals).O.O(GDN.O(80747)));
+                        view.SetColumnError(descriptionCol, ((MainApplication)globals).O.O(GDN.O(80747)));
                         valid = false;
                         break;
                     }
@@ -446,7 +446,7 @@ namespace A
             // Empty description not allowed
             if (transformer.Description == "" || transformer.Description == null)
             {
-                view.SetColumnError(descriptionCol, ((BL)globals).O.O(GDN.O(106600)));
+                view.SetColumnError(descriptionCol, ((MainApplication)globals).O.O(GDN.O(106600)));
                 valid = false;
             }
 
@@ -562,18 +562,18 @@ namespace A
 
                 // The user can stop here after CN has already run, so the context changes from CN
                 // are kept even when the dialog is declined.
-                if (!VL.O(((BL)diy).O.O(GDN.O(224041), 2), ""))
+                if (!VL.O(((MainApplication)diy).O.O(GDN.O(224041), 2), ""))
                     return;
 
                 if (diy.Storage.XN())
                 {
-                    if (VL.O(((BL)diy).O.O(GDN.O(71190))
-                        + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), ""))
+                    if (VL.O(((MainApplication)diy).O.O(GDN.O(71190))
+                        + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(71213)), ""))
                     {
                         diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
                         diy.Storage.FN(false, true);
                         MainWindow.Messages.O(OF.Info, HFX.CF,
-                           ((BL)diy).O.O(GDN.O(105280)), false);
+                           ((MainApplication)diy).O.O(GDN.O(105280)), false);
                         diy.Calc.CalcSaved = false;
 
                     }
@@ -605,7 +605,7 @@ namespace A
             try
             {
 
-                string question = ((BL)diy).O.O(GDN.O(72760));
+                string question = ((MainApplication)diy).O.O(GDN.O(72760));
 
                 // The prompt appears only when there are unsaved edits (eoi is false) and diy.ZN
                 // is not set. Answering no reloads every entry through UFX.O and rebinds the grid.

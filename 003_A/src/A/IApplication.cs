@@ -8,8 +8,8 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The application object the windows, calculations and reports share. <see cref="BL"/> is
-    /// the one implementation; code that needs its translator casts to BL.
+    /// The application object the windows, calculations and reports share. <see cref="MainApplication"/> is
+    /// the one implementation; code that needs its translator casts to MainApplication.
     /// </summary>
     public interface IApplication
     {
@@ -47,7 +47,7 @@ namespace A
         /// <summary>Query settings of the electromagnetic forces results.</summary>
         ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; }
 
-        /// <summary>The translator under the other names callers use (BL.O).</summary>
+        /// <summary>The translator under the other names callers use (MainApplication.O).</summary>
         SL Translator { get; }
 
         SL Language { get; }
@@ -317,16 +317,16 @@ namespace A
         /// <summary>The value of the project panel's DSR box (txtDSR): written when the box changes, shown again when it is created.</summary>
         double Dsr { get; set; }
 
-        /// <summary>The translator under the name XXN's code uses (BL.O).</summary>
+        /// <summary>The translator under the name XXN's code uses (MainApplication.O).</summary>
         SL CF { get; }
 
-        /// <summary>The translator under the name TT's code uses (BL.O).</summary>
+        /// <summary>The translator under the name TT's code uses (MainApplication.O).</summary>
         SL Languages { get; }
 
-        /// <summary>The translator under the name XK's code uses (BL.O).</summary>
+        /// <summary>The translator under the name XK's code uses (MainApplication.O).</summary>
         SL General { get; }
 
-        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
+        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], MainApplication.O).</summary>
         SL L { get; }
         // xwa1:
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
@@ -365,8 +365,8 @@ namespace A
         bool BrinotiaIsHere { get; set; }
 
         // panel5:
-        /// <summary>The application object as its class (BL.PagesMng, BL.Log), under the name the project panel uses.</summary>
-        BL BL { get; }
+        /// <summary>The application object as its class (MainApplication.PagesMng, MainApplication.Log), under the name the project panel uses.</summary>
+        MainApplication BL { get; }
 
         /// <summary>Notices, warnings and questions (SM, ShowInformation, ShowWarning, ShowQuestion).</summary>
         XGSLab.Controls.AppMessages Messages { get; }

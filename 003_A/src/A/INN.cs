@@ -33,12 +33,12 @@ namespace A
         {
             // Sets the same caption as RN; without this the title stays the designer placeholder
             // if RN is not called.
-            Text = ((BL)diy).O.O(GDN.O(209929));
+            Text = ((MainApplication)diy).O.O(GDN.O(209929));
         }
 
         public void RN()
         {
-            Text = ((BL)diy).O.O(GDN.O(209929));
+            Text = ((MainApplication)diy).O.O(GDN.O(209929));
             startPageControl.Initialize(diy);
         }
 

@@ -87,7 +87,7 @@ namespace A
                     // pair that includes one is flagged and reported here instead.
                     if (fromConductor.source_type)
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(96981), fromConductor.idx));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(96981), fromConductor.idx));
                         invalid = true;
                     }
                 }
@@ -96,7 +96,7 @@ namespace A
                 {
                     if (toConductor.source_type)
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(96981), toConductor.idx));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(96981), toConductor.idx));
                         invalid = true;
                     }
                 }
@@ -116,15 +116,15 @@ namespace A
                 if (connection != null)
                     {
                         
-                        this.connectionCaptionLabel.Text = ((BL)diy).O.O(GDN.O(105178));
+                        this.connectionCaptionLabel.Text = ((MainApplication)diy).O.O(GDN.O(105178));
                         this.connectionIdLabel.Text = connection.ID.ToString(HFX.JJ);
                     }
 
                 var tablet = YB.krv(owner);
                 module = (XGSLabModule)tablet.Module;
 
-                ((BL)diy).O.O(this);
-                ((BL)diy).O.O(layoutControl, this.Name);
+                ((MainApplication)diy).O.O(this);
+                ((MainApplication)diy).O.O(layoutControl, this.Name);
                 // Runs last because the lookups are bound in InitializeForm and the module is set
                 // just above.
                 SelectConductors(fromConductor, toConductor);
@@ -164,8 +164,8 @@ namespace A
                 var tablet = YB.krv(owner);
                 module = (XGSLabModule)tablet.Module;
 
-                ((BL)diy).O.O(this);
-                ((BL)diy).O.O(layoutControl, this.Name);
+                ((MainApplication)diy).O.O(this);
+                ((MainApplication)diy).O.O(layoutControl, this.Name);
                 SetTypeConnection(conductors);
             }
             finally
@@ -183,9 +183,9 @@ namespace A
         {
             try
             {
-                ((BL)diy).O.O(this);
-                ((BL)diy).O.O(layoutRoot);
-				Text = ((BL)diy).O.O(GDN.O(98651));
+                ((MainApplication)diy).O.O(this);
+                ((MainApplication)diy).O.O(layoutRoot);
+				Text = ((MainApplication)diy).O.O(GDN.O(98651));
                 VN(connections);
             }
             catch (Exception e)
@@ -230,7 +230,7 @@ namespace A
         /// </summary>
         private void InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O(GDN.O(98721));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(98721));
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace A
                 // dialog closes without changing the project.
                 if (!selectCond1.Enabled || !selectCond2.Enabled)
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(98628)));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(98628)));
                     Close();
                     return;
                 }
@@ -360,8 +360,8 @@ namespace A
 
             // Cleared before refill so calling VN again does not duplicate the two side entries.
             sideItems.Clear();
-            sideItems.Add(new KeyValuePair<int, string>(1, ((BL)diy).O.O(GDN.O(63319))));
-            sideItems.Add(new KeyValuePair<int, string>(-1, ((BL)diy).O.O(GDN.O(63342))));
+            sideItems.Add(new KeyValuePair<int, string>(1, ((MainApplication)diy).O.O(GDN.O(63319))));
+            sideItems.Add(new KeyValuePair<int, string>(-1, ((MainApplication)diy).O.O(GDN.O(63342))));
             sidesBindingSource.DataSource = sideItems;
 
             // With a connections list, the conductors at both ends of each connection are looked

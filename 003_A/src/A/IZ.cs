@@ -46,7 +46,7 @@ namespace A
 				Standard standard = (Standard)refSelection.EC;
 				ProjectInfo projectInfo = YB.krv(this.reportContext);
 				XGSLabModule xgslabModule = (XGSLabModule)projectInfo.Module;
-				this.tableOfContents.LevelTitle.Text = ((BL)this.reportContext).O.O(GDN.O(17734));
+				this.tableOfContents.LevelTitle.Text = ((MainApplication)this.reportContext).O.O(GDN.O(17734));
 				XRSubreport xrsubreport = null;
 				// The first subreport is always added and seeds the position chain. If any
 				// creation returns null, the next position read throws, and the outer catch ends

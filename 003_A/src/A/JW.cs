@@ -45,7 +45,7 @@ public class JW : CD {
       WJ.AN();
       InitializeComponent();
       this.conductor = conductor;
-      Text = ((BL)owner).O.O(GDN.O(63105));
+      Text = ((MainApplication)owner).O.O(GDN.O(63105));
       var s = conductor.idx.ToString();
       // This flag decides which Site and el_Ee* fields are read here and written on OK.
       isStart = forceStart || conductor.dv_N == 1;
@@ -69,25 +69,25 @@ public class JW : CD {
       if (diy.Settings.BN == 1) {
         lblVoltageRe.Text = GDN.O(63138);
         lblVoltageIm.Text = GDN.O(63155);
-        lblVoltageRe.ToolTip = ((BL)diy).O.O(GDN.O(63174));
-        lblVoltageIm.ToolTip = ((BL)diy).O.O(GDN.O(63209));
+        lblVoltageRe.ToolTip = ((MainApplication)diy).O.O(GDN.O(63174));
+        lblVoltageIm.ToolTip = ((MainApplication)diy).O.O(GDN.O(63209));
       }
       else {
         lblVoltageRe.Text = GDN.O(62756);
         lblVoltageIm.Text = GDN.O(62724);
-        lblVoltageRe.ToolTip = ((BL)diy).O.O(GDN.O(63250)) + GDN.O(36408) +
-                     ((BL)diy).O.O(GDN.O(63273));
-        lblVoltageIm.ToolTip = ((BL)diy).O.O(GDN.O(63250)) + GDN.O(36408) +
-                     ((BL)diy).O.O(GDN.O(63296));
+        lblVoltageRe.ToolTip = ((MainApplication)diy).O.O(GDN.O(63250)) + GDN.O(36408) +
+                     ((MainApplication)diy).O.O(GDN.O(63273));
+        lblVoltageIm.ToolTip = ((MainApplication)diy).O.O(GDN.O(63250)) + GDN.O(36408) +
+                     ((MainApplication)diy).O.O(GDN.O(63296));
       }
 
       txtSite.Text = s;
       txtIndex.Text = conductor.idx.ToString();
       if (isStart) {
-        txtEnd.Text = ((BL)diy).O.O(GDN.O(63319));
+        txtEnd.Text = ((MainApplication)diy).O.O(GDN.O(63319));
       }
       else {
-        txtEnd.Text = ((BL)diy).O.O(GDN.O(63342));
+        txtEnd.Text = ((MainApplication)diy).O.O(GDN.O(63342));
       }
 
       txtTag.Text = conductor.Tag.ToString();
@@ -189,13 +189,13 @@ public class JW : CD {
   private void txtVoltageRe_InvalidValue(
     object sender,
     InvalidValueExceptionEventArgs e) {
-    e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+    e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
   }
 
   private void txtVoltageIm_InvalidValue(
     object sender,
     InvalidValueExceptionEventArgs e) {
-    e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+    e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
   }
 
   protected override void Dispose(bool disposing) {

@@ -46,8 +46,8 @@ namespace A
         public JY(IApplication owner, List<XGSLabData.db.Connections> connections = null) : base(owner)
         {
             InitializeComponent();
-            ((BL)diy).O.O(this);
-            ((BL)diy).O.O(djp, GDN.O(71144));
+            ((MainApplication)diy).O.O(this);
+            ((MainApplication)diy).O.O(djp, GDN.O(71144));
             connectionsFilter = connections;
             showAllConnections = connectionsFilter == null;
             XGSLabData.db.ProjectInfo projectInfo = YB.krv(diy);
@@ -57,18 +57,18 @@ namespace A
         {
             RefreshData(null);
 
-            djh.Text = ((BL)diy).O.O(GDN.O(69087));
+            djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
             djh.Image = A.OZ.Clear_16x16;
 
-            ToolStripMenuItem item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(69152)), null, SelectAllRows);
+            ToolStripMenuItem item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(69152)), null, SelectAllRows);
             item.Image = A.OZ.Select_all_16x16;
             dje.Items.Add(item);
 
-            item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96594)), null, CreateConnections);
+            item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96594)), null, CreateConnections);
             item.Image = A.OZ.Light_bulb_16x16;
             int createIndex = dje.Items.Add(item);
 
-            item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96617)), null, EditConnection);
+            item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96617)), null, EditConnection);
             item.Image = A.OZ.EditConn2;
             int editIndex = dje.Items.Add(item);
 
@@ -151,7 +151,7 @@ namespace A
                 diy.Lines.O();
 
                 // Evaluate selected connections
-                bool valid = BVN.O((from i in bandedGridView.GetSelectedRows() select bandedGridView.GetRow(i) as XGSLabData.db.Connections).ToList(), YB.ksq(diy), ((BL)diy).O);
+                bool valid = BVN.O((from i in bandedGridView.GetSelectedRows() select bandedGridView.GetRow(i) as XGSLabData.db.Connections).ToList(), YB.ksq(diy), ((MainApplication)diy).O);
 
                 // Save
                 this.SaveRecord(null);
@@ -228,7 +228,7 @@ namespace A
 
             if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
-                bool delete = VL.O(((BL)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), "");
+                bool delete = VL.O(((MainApplication)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(71213)), "");
                 if (delete)
                 {
                     diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
@@ -275,7 +275,7 @@ namespace A
 
                 string CloneID = DateTime.Now.ToString(GDN.O(5105));
 
-                if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+                if (!VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
                 {
                     return;
                 }
@@ -364,7 +364,7 @@ namespace A
             diy.Properties.Counters[CounterEnum.save] = (++tmp);
             diy.Properties.Counters[CounterEnum.LinksCreated]++;
 
-            MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
         }
 
@@ -380,26 +380,26 @@ namespace A
         private void LocalizeGrid()
         {
 
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(90772)).Caption = ((BL)diy).O.O(GDN.O(96766));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97230)).Caption = ((BL)diy).O.O(GDN.O(75156));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97460)).Caption = ((BL)diy).O.O(GDN.O(75224));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = ((BL)diy).O.O(GDN.O(96829));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(90772)).Caption = ((MainApplication)diy).O.O(GDN.O(96766));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97230)).Caption = ((MainApplication)diy).O.O(GDN.O(75156));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97460)).Caption = ((MainApplication)diy).O.O(GDN.O(75224));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = ((MainApplication)diy).O.O(GDN.O(96829));
 
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(10890)).ToolTip = ((BL)diy).O.O(GDN.O(96852));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(10890)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96852));
             var optionColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(71907));
-            optionColumn.Caption = ((BL)diy).O.O(GDN.O(9050));
-            optionColumn.ToolTip = ((BL)diy).O.O(GDN.O(9050));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96875)).ToolTip = ((BL)diy).O.O(GDN.O(84685));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96890)).Caption = ((BL)diy).O.O(GDN.O(16985));
+            optionColumn.Caption = ((MainApplication)diy).O.O(GDN.O(9050));
+            optionColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(9050));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96875)).ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96890)).Caption = ((MainApplication)diy).O.O(GDN.O(16985));
             var fromQuantityColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96712));
-            fromQuantityColumn.Caption = ((BL)diy).O.O(GDN.O(96909));
-            fromQuantityColumn.ToolTip = ((BL)diy).O.O(GDN.O(96932));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96955)).ToolTip = ((BL)diy).O.O(GDN.O(84685));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96966)).Caption = ((BL)diy).O.O(GDN.O(16985));
+            fromQuantityColumn.Caption = ((MainApplication)diy).O.O(GDN.O(96909));
+            fromQuantityColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(96932));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96955)).ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96966)).Caption = ((MainApplication)diy).O.O(GDN.O(16985));
             var toQuantityColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96685));
-            toQuantityColumn.Caption = ((BL)diy).O.O(GDN.O(96909));
-            toQuantityColumn.ToolTip = ((BL)diy).O.O(GDN.O(96932));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(14613)).Caption = ((BL)diy).O.O(GDN.O(13548));
+            toQuantityColumn.Caption = ((MainApplication)diy).O.O(GDN.O(96909));
+            toQuantityColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(96932));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(14613)).Caption = ((MainApplication)diy).O.O(GDN.O(13548));
 
             this.bandedGridView.Invalidate();
         }
@@ -452,8 +452,8 @@ namespace A
         public void VN()
         {
             bundleOptions.Clear();
-            bundleOptions.Add(new KeyValuePair<int, string>(1, ((BL)diy).O.O(GDN.O(63319))));
-            bundleOptions.Add(new KeyValuePair<int, string>(-1, ((BL)diy).O.O(GDN.O(63342))));
+            bundleOptions.Add(new KeyValuePair<int, string>(1, ((MainApplication)diy).O.O(GDN.O(63319))));
+            bundleOptions.Add(new KeyValuePair<int, string>(-1, ((MainApplication)diy).O.O(GDN.O(63342))));
 
             this.bundleBindingSource.DataSource = bundleOptions;
 
@@ -494,14 +494,14 @@ namespace A
                 {
                     if (ConductorFrom.source_type)
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(96981), new object[] { ConductorFrom.idx }));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(96981), new object[] { ConductorFrom.idx }));
                         line.Enabled = false;
                         CN();
                     }
                 }
                 if (ConductorTo != null && ConductorTo.source_type)
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(96981), new object[] { ConductorTo.idx }));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(96981), new object[] { ConductorTo.idx }));
                     line.Enabled = false;
                     CN();
                 }
@@ -544,7 +544,7 @@ namespace A
                         xList.Add(li);
                     }
 
-                    valid = BVN.O(xList, YB.ksq(diy), ((BL)diy).O);
+                    valid = BVN.O(xList, YB.ksq(diy), ((MainApplication)diy).O);
                 }
 
 
@@ -702,7 +702,7 @@ namespace A
             }
             if (tmpRows.Length > 1)
             {
-                VL.AN(((BL)diy).O.O(GDN.O(97074)));
+                VL.AN(((MainApplication)diy).O.O(GDN.O(97074)));
             }
             var line = (XGSLabData.db.Connections)bandedGridView.GetRow(tmpRows[0]);
 

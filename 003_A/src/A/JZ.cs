@@ -66,11 +66,11 @@ namespace A
         {
             // Enum.Parse throws if the setting is not a ProjectUnits name.
             ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), businessLayer.Settings.FN);
-            this.lblDescriptionHeader.Text = ((BL)businessLayer).O.O("XGSLab_Etiquetas_eDescripcion");
-            this.lblUnitPriceHeader.Text = ((BL)businessLayer).O.O("XGSLab_Etiquetas_eP_U__PNZGlEg");
-            this.lblTitle.Text = ((BL)businessLayer).O.O("XGSLab_Etiquetas_ePeso_Total__BmZvH");
-            string unitWeightCaption = ((BL)businessLayer).O.O("XGSLab_Etiquetas_ePeso_Unitario__FaUscIc");
-            string unitCostCaption = ((BL)businessLayer).O.O("XGSLab_Etiquetas_eUnitario__PNZGlEg");
+            this.lblDescriptionHeader.Text = ((MainApplication)businessLayer).O.O("XGSLab_Etiquetas_eDescripcion");
+            this.lblUnitPriceHeader.Text = ((MainApplication)businessLayer).O.O("XGSLab_Etiquetas_eP_U__PNZGlEg");
+            this.lblTitle.Text = ((MainApplication)businessLayer).O.O("XGSLab_Etiquetas_ePeso_Total__BmZvH");
+            string unitWeightCaption = ((MainApplication)businessLayer).O.O("XGSLab_Etiquetas_ePeso_Unitario__FaUscIc");
+            string unitCostCaption = ((MainApplication)businessLayer).O.O("XGSLab_Etiquetas_eUnitario__PNZGlEg");
             // Only the exact text "(kg)" is swapped, so "Peso (kg)" becomes "Peso (lb)" while a
             // caption without it stays unchanged.
             this.lblUnitWeightHeader.Text = units != ProjectUnits.inches ? unitWeightCaption : unitWeightCaption.Replace("(kg)", "(lb)");

@@ -46,8 +46,8 @@ namespace A
 
             this.formType = type;
 
-            ((BL)this.diy).O.O(this);
-            ((BL)this.diy).O.O(this.djp, GDN.O(71144));
+            ((MainApplication)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this.djp, GDN.O(71144));
 
             // Enum.Parse throws if the project's unit setting is not a ProjectUnits name, so a bad
             // value stops construction.

@@ -73,8 +73,8 @@ namespace A
 			: base(owner)
 		{
 			InitializeComponent();
-			((BL)diy).O.O((Form)this);
-			((BL)diy).O.O(djp, GDN.O(71144));
+			((MainApplication)diy).O.O((Form)this);
+			((MainApplication)diy).O.O(djp, GDN.O(71144));
 			ProjectInfo projectInfo = YB.krv(diy);
 			module = (XGSLabModule)projectInfo.Module;
 			ConfigureDetailView(detailView);
@@ -85,21 +85,21 @@ namespace A
 		{
 			// Data is loaded before the menus and captions are set up.
 			RefreshData(null);
-			djh.Text = ((BL)diy).O.O(GDN.O(69087));
+			djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
 			djh.Image = OZ.Clear_16x16;
 			ToolStripMenuItem item;
-			string text = ((BL)diy).O.O(GDN.O(69152));
+			string text = ((MainApplication)diy).O.O(GDN.O(69152));
 			item = new ToolStripMenuItem(text, null, OnSelectAllClick);
 			item.Image = OZ.Select_all_16x16;
 			dje.Items.Add(item);
 
-			item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96594)), null, OnToggleEnabledClick);
+			item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96594)), null, OnToggleEnabledClick);
 			item.Image = OZ.Light_bulb_16x16;
 			dje.Items.Add(item);
 			string separator = GDN.O(5810);
 			dje.Items.Add(separator, null, null);
 
-			item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(110221)), null, OnEditClick);
+			item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(110221)), null, OnEditClick);
 			item.Image = OZ.Edit_16x16;
 
 			dje.Items.Add(item);
@@ -116,7 +116,7 @@ namespace A
 		{
 			NavigatorCustomButton navigatorCustomButton = djp.Buttons.CustomButtons.Add();
 			navigatorCustomButton.ImageIndex = 13;
-			navigatorCustomButton.Hint = ((BL)diy).O.O(GDN.O(147769));
+			navigatorCustomButton.Hint = ((MainApplication)diy).O.O(GDN.O(147769));
 			navigatorCustomButton.Tag = GDN.O(147792);
 		}
 
@@ -140,7 +140,7 @@ namespace A
 			int[] selectedRows = cellsView.GetSelectedRows();
 			if (selectedRows.Length == 0)
 			{
-				VL.AN(((BL)diy).O.O(GDN.O(105433)));
+				VL.AN(((MainApplication)diy).O.O(GDN.O(105433)));
 				Cursor = Cursors.Default;
 			}
 			else
@@ -273,7 +273,7 @@ namespace A
 			// returns true, so callers go ahead without a prompt.
 			if (diy.Status.Value >= XGSLabStatusEnum.Loading)
 			{
-				bool flag = VL.O(((BL)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), "");
+				bool flag = VL.O(((MainApplication)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(71213)), "");
 				// Accepting drops the model back to ModelPrepared, clears stored results, marks
 				// the calculation unsaved and raises ResultsDiscarded. The return value tells the
 				// caller whether to continue.
@@ -318,7 +318,7 @@ namespace A
 			// carries the same time.
 			DateTime now = DateTime.Now;
 			string timestamp = now.ToString(GDN.O(5105));
-			if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+			if (!VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
 			{
 				return;
 			}
@@ -418,7 +418,7 @@ namespace A
 			// Each save advances both building counters.
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT2D]++;
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT3D]++;
-			MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 		}
 
 		public void VN()
@@ -529,21 +529,21 @@ namespace A
 
 		private void TranslateCaptions()
 		{
-			cellsView.Columns.ColumnByFieldName(GDN.O(71907)).Caption = ((BL)diy).O.O(GDN.O(9050));
-			cellsView.Columns.ColumnByFieldName(GDN.O(147939)).Caption = ((BL)diy).O.O(GDN.O(8431));
-			cellsView.Columns.ColumnByFieldName(GDN.O(147954)).Caption = ((BL)diy).O.O(GDN.O(147967));
-			cellsView.Columns.ColumnByFieldName(GDN.O(14442)).Caption = ((BL)diy).O.O(GDN.O(13382));
-			cellsView.Columns.ColumnByFieldName(GDN.O(62685)).Caption = ((BL)diy).O.O(GDN.O(10118));
-			cellsView.Columns.ColumnByFieldName(GDN.O(96035)).ToolTip = ((BL)diy).O.O(GDN.O(96040));
-			cellsView.Columns.ColumnByFieldName(GDN.O(96099)).ToolTip = ((BL)diy).O.O(GDN.O(96104));
-			cellsView.Columns.ColumnByFieldName(GDN.O(96227)).ToolTip = ((BL)diy).O.O(GDN.O(96232));
-			cellsView.Columns.ColumnByFieldName(GDN.O(96291)).ToolTip = ((BL)diy).O.O(GDN.O(96296));
-			cellsView.Columns.ColumnByFieldName(GDN.O(147990)).Caption = ((BL)diy).O.O(GDN.O(148005));
-			cellsView.Columns.ColumnByFieldName(GDN.O(148028)).Caption = ((BL)diy).O.O(GDN.O(148045));
-			cellsView.Columns.ColumnByFieldName(GDN.O(148068)).ToolTip = ((BL)diy).O.O(GDN.O(148073));
-			cellsView.Columns.ColumnByFieldName(GDN.O(148096)).ToolTip = ((BL)diy).O.O(GDN.O(148101));
-			cellsView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(90772)).Caption = ((BL)diy).O.O(GDN.O(96766));
-			cellsView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(91000)).Caption = ((BL)diy).O.O(GDN.O(148124));
+			cellsView.Columns.ColumnByFieldName(GDN.O(71907)).Caption = ((MainApplication)diy).O.O(GDN.O(9050));
+			cellsView.Columns.ColumnByFieldName(GDN.O(147939)).Caption = ((MainApplication)diy).O.O(GDN.O(8431));
+			cellsView.Columns.ColumnByFieldName(GDN.O(147954)).Caption = ((MainApplication)diy).O.O(GDN.O(147967));
+			cellsView.Columns.ColumnByFieldName(GDN.O(14442)).Caption = ((MainApplication)diy).O.O(GDN.O(13382));
+			cellsView.Columns.ColumnByFieldName(GDN.O(62685)).Caption = ((MainApplication)diy).O.O(GDN.O(10118));
+			cellsView.Columns.ColumnByFieldName(GDN.O(96035)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96040));
+			cellsView.Columns.ColumnByFieldName(GDN.O(96099)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96104));
+			cellsView.Columns.ColumnByFieldName(GDN.O(96227)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96232));
+			cellsView.Columns.ColumnByFieldName(GDN.O(96291)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96296));
+			cellsView.Columns.ColumnByFieldName(GDN.O(147990)).Caption = ((MainApplication)diy).O.O(GDN.O(148005));
+			cellsView.Columns.ColumnByFieldName(GDN.O(148028)).Caption = ((MainApplication)diy).O.O(GDN.O(148045));
+			cellsView.Columns.ColumnByFieldName(GDN.O(148068)).ToolTip = ((MainApplication)diy).O.O(GDN.O(148073));
+			cellsView.Columns.ColumnByFieldName(GDN.O(148096)).ToolTip = ((MainApplication)diy).O.O(GDN.O(148101));
+			cellsView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(90772)).Caption = ((MainApplication)diy).O.O(GDN.O(96766));
+			cellsView.Bands.SingleOrDefault((GridBand band) => band.Name == GDN.O(91000)).Caption = ((MainApplication)diy).O.O(GDN.O(148124));
 			cellsView.Invalidate();
 		}
 
@@ -604,16 +604,16 @@ namespace A
 			typeItems.Clear();
 			// The keys 1 to 10 are the stored Type values that the read-only lookup maps to
 			// translated names.
-			typeItems.Add(new KeyValuePair<int, string>(1, ((BL)diy).O.O(GDN.O(110313))));
-			typeItems.Add(new KeyValuePair<int, string>(2, ((BL)diy).O.O(GDN.O(110336))));
-			typeItems.Add(new KeyValuePair<int, string>(3, ((BL)diy).O.O(GDN.O(110359))));
-			typeItems.Add(new KeyValuePair<int, string>(4, ((BL)diy).O.O(GDN.O(110382))));
-			typeItems.Add(new KeyValuePair<int, string>(5, ((BL)diy).O.O(GDN.O(110405))));
-			typeItems.Add(new KeyValuePair<int, string>(6, ((BL)diy).O.O(GDN.O(110428))));
-			typeItems.Add(new KeyValuePair<int, string>(7, ((BL)diy).O.O(GDN.O(110451))));
-			typeItems.Add(new KeyValuePair<int, string>(8, ((BL)diy).O.O(GDN.O(110474))));
-			typeItems.Add(new KeyValuePair<int, string>(9, ((BL)diy).O.O(GDN.O(110497))));
-			typeItems.Add(new KeyValuePair<int, string>(10, ((BL)diy).O.O(GDN.O(110520))));
+			typeItems.Add(new KeyValuePair<int, string>(1, ((MainApplication)diy).O.O(GDN.O(110313))));
+			typeItems.Add(new KeyValuePair<int, string>(2, ((MainApplication)diy).O.O(GDN.O(110336))));
+			typeItems.Add(new KeyValuePair<int, string>(3, ((MainApplication)diy).O.O(GDN.O(110359))));
+			typeItems.Add(new KeyValuePair<int, string>(4, ((MainApplication)diy).O.O(GDN.O(110382))));
+			typeItems.Add(new KeyValuePair<int, string>(5, ((MainApplication)diy).O.O(GDN.O(110405))));
+			typeItems.Add(new KeyValuePair<int, string>(6, ((MainApplication)diy).O.O(GDN.O(110428))));
+			typeItems.Add(new KeyValuePair<int, string>(7, ((MainApplication)diy).O.O(GDN.O(110451))));
+			typeItems.Add(new KeyValuePair<int, string>(8, ((MainApplication)diy).O.O(GDN.O(110474))));
+			typeItems.Add(new KeyValuePair<int, string>(9, ((MainApplication)diy).O.O(GDN.O(110497))));
+			typeItems.Add(new KeyValuePair<int, string>(10, ((MainApplication)diy).O.O(GDN.O(110520))));
 			typeLookUpEdit.DataSource = typeItems;
 		}
 

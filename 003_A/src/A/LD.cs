@@ -99,7 +99,7 @@ namespace A
 			djp.Buttons.Remove.Visible = false;
 			djp.Buttons.Prev.Visible = false;
 			djp.Buttons.CancelEdit.Visible = false;
-			djj.Columns.ColumnByFieldName("ZType").Caption = ((BL)diy).O.O(GDN.O(8431));
+			djj.Columns.ColumnByFieldName("ZType").Caption = ((MainApplication)diy).O.O(GDN.O(8431));
 			LoadImpedanceTypes();
 			// The error columns are set up again after each rebind, together with the new data
 			// source.
@@ -110,7 +110,7 @@ namespace A
 		public override void SaveRecord(NavigatorButtonClickEventArgs e)
 		{
 			SaveChanges();
-			MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 		}
 
 		private void OnCurrentChanged(object sender, System.EventArgs e)
@@ -143,7 +143,7 @@ namespace A
 		private void StdZbsForm_Load(object sender, System.EventArgs e)
 		{
 			djh.Visible = false;
-			this.Text = ((BL)diy).O.O(GDN.O(11124));
+			this.Text = ((MainApplication)diy).O.O(GDN.O(11124));
 			SetupColumns();
 			// The designer puts a new-item row at the bottom; it is removed at load, so no rows
 			// can be appended here.
@@ -155,8 +155,8 @@ namespace A
 			impedanceTypes.Clear();
 			// The index passed first (0, 1) is the value the ZType lookup column matches on; the
 			// bool is set only on the first entry.
-			impedanceTypes.Add(new XGSLab.Classes.ImpedanceType(0, EnumZTyp.GLB_ZPRU.ToString(), ((BL)diy).O.O(GDN.O(63988)), true));
-			impedanceTypes.Add(new XGSLab.Classes.ImpedanceType(1, EnumZTyp.GLB_ZPRD.ToString(), ((BL)diy).O.O(GDN.O(63965)), false));
+			impedanceTypes.Add(new XGSLab.Classes.ImpedanceType(0, EnumZTyp.GLB_ZPRU.ToString(), ((MainApplication)diy).O.O(GDN.O(63988)), true));
+			impedanceTypes.Add(new XGSLab.Classes.ImpedanceType(1, EnumZTyp.GLB_ZPRD.ToString(), ((MainApplication)diy).O.O(GDN.O(63965)), false));
 			impedanceTypeBindingSource.DataSource = impedanceTypes;
 		}
 
@@ -170,34 +170,34 @@ namespace A
 			double num = projectInfo?.TranslationX ?? 0.0;
 			double num2 = projectInfo?.TranslationY ?? 0.0;
 			GridColumn gridColumn = djj.Columns.ColumnByFieldName("ZBaseIN");
-			gridColumn.ToolTip = ((BL)diy).O.O(GDN.O(72252));
-			gridColumn.Caption = ((BL)diy).O.O(GDN.O(72295));
-			djj.Columns.ColumnByFieldName("ZType").Caption = ((BL)diy).O.O(GDN.O(72336));
+			gridColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(72252));
+			gridColumn.Caption = ((MainApplication)diy).O.O(GDN.O(72295));
+			djj.Columns.ColumnByFieldName("ZType").Caption = ((MainApplication)diy).O.O(GDN.O(72336));
 			GridColumn x = djj.Columns.ColumnByFieldName("R_A");
-			x.ToolTip = ((BL)diy).O.O(GDN.O(72379));
+			x.ToolTip = ((MainApplication)diy).O.O(GDN.O(72379));
 			VR.O(x, metricUnits, num, 1.0);
 			GridColumn gridColumn2 = djj.Columns.ColumnByFieldName("X_A");
-			gridColumn2.ToolTip = ((BL)diy).O.O(GDN.O(72414));
+			gridColumn2.ToolTip = ((MainApplication)diy).O.O(GDN.O(72414));
 			VR.O(gridColumn2, metricUnits, num2, 1.0);
 			GridColumn gridColumn3 = djj.Columns.ColumnByFieldName("L_A");
-			gridColumn3.ToolTip = ((BL)diy).O.O(GDN.O(72449));
+			gridColumn3.ToolTip = ((MainApplication)diy).O.O(GDN.O(72449));
 			// L passes a fixed 0.0 and -1.0 where R and X pass a translation and 1.0.
 			VR.O(gridColumn3, metricUnits, 0.0, -1.0);
-			djj.Columns.ColumnByFieldName("R_A_Unc").ToolTip = ((BL)diy).O.O(GDN.O(72503)) + " " + ((BL)diy).O.O(GDN.O(63273));
-			djj.Columns.ColumnByFieldName("Rp_A_Unc_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72503)) + " " + ((BL)diy).O.O(GDN.O(63296));
-			djj.Columns.ColumnByFieldName("Rr_A_Unc_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72503)) + " " + ((BL)diy).O.O(GDN.O(64106));
-			djj.Columns.ColumnByFieldName("Rq_A_Unc_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72503)) + " " + ((BL)diy).O.O(GDN.O(64129));
-			djj.Columns.ColumnByFieldName("R_A_Err").ToolTip = ((BL)diy).O.O(GDN.O(72611)) + " " + ((BL)diy).O.O(GDN.O(64106));
-			djj.Columns.ColumnByFieldName("Rq_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72611)) + " " + ((BL)diy).O.O(GDN.O(64129));
-			djj.Columns.ColumnByFieldName("Rp_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72611)) + " " + ((BL)diy).O.O(GDN.O(63273));
-			djj.Columns.ColumnByFieldName("Rr_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72611)) + " " + ((BL)diy).O.O(GDN.O(63296));
-			djj.Columns.ColumnByFieldName("L_A_Err").ToolTip = ((BL)diy).O.O(GDN.O(72661)) + " " + ((BL)diy).O.O(GDN.O(64106));
-			djj.Columns.ColumnByFieldName("Lq_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72661)) + " " + ((BL)diy).O.O(GDN.O(64129));
-			djj.Columns.ColumnByFieldName("Lp_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72661)) + " " + ((BL)diy).O.O(GDN.O(63273));
-			djj.Columns.ColumnByFieldName("Lr_A_Err_Lab").ToolTip = ((BL)diy).O.O(GDN.O(72661)) + " " + ((BL)diy).O.O(GDN.O(63296));
-			djj.Columns.ColumnByFieldName("SourceYears").Caption = ((BL)diy).O.O(GDN.O(72718), "");
-			djj.Columns.ColumnByFieldName("LabName").ToolTip = ((BL)diy).O.O(GDN.O(64713)) + " " + ((BL)diy).O.O(GDN.O(63296));
-			djj.Columns.ColumnByFieldName("MA").ToolTip = ((BL)diy).O.O(GDN.O(163258));
+			djj.Columns.ColumnByFieldName("R_A_Unc").ToolTip = ((MainApplication)diy).O.O(GDN.O(72503)) + " " + ((MainApplication)diy).O.O(GDN.O(63273));
+			djj.Columns.ColumnByFieldName("Rp_A_Unc_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72503)) + " " + ((MainApplication)diy).O.O(GDN.O(63296));
+			djj.Columns.ColumnByFieldName("Rr_A_Unc_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72503)) + " " + ((MainApplication)diy).O.O(GDN.O(64106));
+			djj.Columns.ColumnByFieldName("Rq_A_Unc_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72503)) + " " + ((MainApplication)diy).O.O(GDN.O(64129));
+			djj.Columns.ColumnByFieldName("R_A_Err").ToolTip = ((MainApplication)diy).O.O(GDN.O(72611)) + " " + ((MainApplication)diy).O.O(GDN.O(64106));
+			djj.Columns.ColumnByFieldName("Rq_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72611)) + " " + ((MainApplication)diy).O.O(GDN.O(64129));
+			djj.Columns.ColumnByFieldName("Rp_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72611)) + " " + ((MainApplication)diy).O.O(GDN.O(63273));
+			djj.Columns.ColumnByFieldName("Rr_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72611)) + " " + ((MainApplication)diy).O.O(GDN.O(63296));
+			djj.Columns.ColumnByFieldName("L_A_Err").ToolTip = ((MainApplication)diy).O.O(GDN.O(72661)) + " " + ((MainApplication)diy).O.O(GDN.O(64106));
+			djj.Columns.ColumnByFieldName("Lq_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72661)) + " " + ((MainApplication)diy).O.O(GDN.O(64129));
+			djj.Columns.ColumnByFieldName("Lp_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72661)) + " " + ((MainApplication)diy).O.O(GDN.O(63273));
+			djj.Columns.ColumnByFieldName("Lr_A_Err_Lab").ToolTip = ((MainApplication)diy).O.O(GDN.O(72661)) + " " + ((MainApplication)diy).O.O(GDN.O(63296));
+			djj.Columns.ColumnByFieldName("SourceYears").Caption = ((MainApplication)diy).O.O(GDN.O(72718), "");
+			djj.Columns.ColumnByFieldName("LabName").ToolTip = ((MainApplication)diy).O.O(GDN.O(64713)) + " " + ((MainApplication)diy).O.O(GDN.O(63296));
+			djj.Columns.ColumnByFieldName("MA").ToolTip = ((MainApplication)diy).O.O(GDN.O(163258));
 			SetColumnsVisibility(diy.Module);
 		}
 
@@ -250,7 +250,7 @@ namespace A
 
 		public void QN()
 		{
-			string text = ((BL)diy).O.O(GDN.O(72760));
+			string text = ((MainApplication)diy).O.O(GDN.O(72760));
 			// Nothing is asked when no edit has cleared isSaved.
 			if (isSaved)
 			{

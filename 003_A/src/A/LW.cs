@@ -92,26 +92,26 @@ namespace A
 				if (this.diy.Settings.BN == 1)
 				{
 					this.lbFirstComponent.Text = GDN.O(63675);
-					this.lbFirstComponent.ToolTip = ((BL)owner).O.O(GDN.O(63692));
+					this.lbFirstComponent.ToolTip = ((MainApplication)owner).O.O(GDN.O(63692));
 					this.lbSecondComponent.Text = GDN.O(63727);
-					this.lbSecondComponent.ToolTip = ((BL)owner).O.O(GDN.O(63746));
+					this.lbSecondComponent.ToolTip = ((MainApplication)owner).O.O(GDN.O(63746));
 				}
 				else
 				{
 					this.lbFirstComponent.Text = GDN.O(63526);
-					this.lbFirstComponent.ToolTip = ((BL)this.diy).O.O(GDN.O(63787)) + GDN.O(36408) + ((BL)this.diy).O.O(GDN.O(63273));
+					this.lbFirstComponent.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(63787)) + GDN.O(36408) + ((MainApplication)this.diy).O.O(GDN.O(63273));
 					this.lbSecondComponent.Text = GDN.O(63494);
-					this.lbSecondComponent.ToolTip = ((BL)this.diy).O.O(GDN.O(63787)) + GDN.O(36408) + ((BL)this.diy).O.O(GDN.O(63296));
+					this.lbSecondComponent.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(63787)) + GDN.O(36408) + ((MainApplication)this.diy).O.O(GDN.O(63296));
 				}
 				this.edSite.Text = siteName;
 				this.edId.Text = conductor.idx.ToString();
 				if (this.isStartSide)
 				{
-					this.edSide.Text = ((BL)this.diy).O.O(GDN.O(63319));
+					this.edSide.Text = ((MainApplication)this.diy).O.O(GDN.O(63319));
 				}
 				else
 				{
-					this.edSide.Text = ((BL)this.diy).O.O(GDN.O(63342));
+					this.edSide.Text = ((MainApplication)this.diy).O.O(GDN.O(63342));
 				}
 				this.edTag.Text = conductor.Tag.ToString();
 				Complex value;
@@ -256,12 +256,12 @@ namespace A
 
 		private void edFirstComponent_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+			e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
 		}
 
 		private void edSecondComponent_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+			e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
 		}
 
 		protected override void Dispose(bool disposing)

@@ -85,18 +85,18 @@ namespace A
             // Only conductor types 0–2 are offered, the same set that CellValueChanging checks for
             // usage.
             conductorTypesSource.DataSource = diy.Properties.Lang.ConTypeMap.Where(m => m.CType == 0 || m.CType == 1 || m.CType == 2).ToList();
-            djh.Text = ((BL)diy).O.O(79195);
+            djh.Text = ((MainApplication)diy).O.O(79195);
             djh.Image = OZ.Clear_16x16;
-            var ToolStripMenu = new ToolStripMenuItem(((BL)diy).O.O(126896), null, SetFromLibrary_Click);
+            var ToolStripMenu = new ToolStripMenuItem(((MainApplication)diy).O.O(126896), null, SetFromLibrary_Click);
             ToolStripMenu.Image = OZ.SetRec_16x16;
             dje.Items.Add(ToolStripMenu);
-            ToolStripMenu = new ToolStripMenuItem(((BL)diy).O.O(125496), null, Calculate_Click);
+            ToolStripMenu = new ToolStripMenuItem(((MainApplication)diy).O.O(125496), null, Calculate_Click);
             ToolStripMenu.Image = OZ.btnCALC16x16;
             dje.Items.Add(ToolStripMenu);
-            ToolStripMenu = new ToolStripMenuItem(((BL)diy).O.O(161065), null, Edit_Click);
+            ToolStripMenu = new ToolStripMenuItem(((MainApplication)diy).O.O(161065), null, Edit_Click);
             ToolStripMenu.Image = OZ.Edit_16x16;
             dje.Items.Add(ToolStripMenu);
-            Text = ((BL)diy).O.O(81607);
+            Text = ((MainApplication)diy).O.O(81607);
         }
         private void LoadMaterials()
         {
@@ -117,7 +117,7 @@ namespace A
             if (array.Length > 1) return;
             var libConductors = gridView.GetRow(array[0]) as LibConductors;
             if (libConductors == null) return;
-            MainWindow.DetailPanel.SetConductorFromLib(((BL)diy).O.O(81607), libConductors.ID);
+            MainWindow.DetailPanel.SetConductorFromLib(((MainApplication)diy).O.O(81607), libConductors.ID);
         }
         private void Calculate_Click(object sender, EventArgs e)
         {
@@ -175,20 +175,20 @@ namespace A
             // Image indexes refer to djn: 13 is a copy icon, and 20 and 21 are the remaining set
             // icons.
             customButton.ImageIndex = 13;
-            customButton.Hint = ((BL)diy).O.O(149177);
+            customButton.Hint = ((MainApplication)diy).O.O(149177);
             customButton.Tag = "Copy";
             var newButton = djp.Buttons.CustomButtons.Add();
             newButton.Tag = "New";
-            newButton.Hint = ((BL)diy).O.O(125496);
+            newButton.Hint = ((MainApplication)diy).O.O(125496);
             newButton.ImageIndex = 20;
             var sortButton = djp.Buttons.CustomButtons.Add();
             sortButton.Tag = "btnsort";
-            sortButton.Hint = ((BL)diy).O.O(126874) + "	Alt+O";
+            sortButton.Hint = ((MainApplication)diy).O.O(126874) + "	Alt+O";
             sortButton.ImageIndex = 21;
         }
         private void ShowSortInfo()
         {
-            var control = new CM(XGSLabGlobals.Enums.ImageType.CablesData_64x64, ((BL)diy).O.O(126873) + "	Alt+O");
+            var control = new CM(XGSLabGlobals.Enums.ImageType.CablesData_64x64, ((MainApplication)diy).O.O(126873) + "	Alt+O");
             control.Show();
             control.BringToFront();
         }
@@ -205,7 +205,7 @@ namespace A
                     // The clone's description gets a suffix so that it does not fail the
                     // uniqueness check in RN against its source.
                     var libConductors2 = EntityHelper.Clone(libConductors);
-                    libConductors2.Description += ((BL)diy).O.O(119878);
+                    libConductors2.Description += ((MainApplication)diy).O.O(119878);
                     diy.Project.ctx.LibConductors.Add(libConductors2);
                     YB.O(diy, false);
                     // The copy is added last, so moving to the last record focuses it.
@@ -232,41 +232,41 @@ namespace A
             BandedGridView bandedGridView = conductorsView;
             // The band names must match the designer names. If a band is renamed, SingleOrDefault
             // returns null and setting Caption throws.
-            bandedGridView.Bands.SingleOrDefault(b => b.Name == "bdgCondData").Caption = ((BL)diy).O.O(84138);
-            conductorsView.Bands.SingleOrDefault(b => b.Name == "bdgMatData").Caption = ((BL)diy).O.O(126896);
-            conductorsView.Bands.SingleOrDefault(b => b.Name == "bdgElecCharData").Caption = ((BL)diy).O.O(127945);
-            bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((BL)diy).O.O(89964) + " *";
-            bandedGridView.Columns.ColumnByFieldName("cndr_material").Caption = ((BL)diy).O.O(148227);
-            bandedGridView.Columns.ColumnByFieldName("cndr_ac").Caption = ((BL)diy).O.O(88837) + " *";
-            bandedGridView.Columns.ColumnByFieldName("cndr_ss").Caption = ((BL)diy).O.O(148249);
+            bandedGridView.Bands.SingleOrDefault(b => b.Name == "bdgCondData").Caption = ((MainApplication)diy).O.O(84138);
+            conductorsView.Bands.SingleOrDefault(b => b.Name == "bdgMatData").Caption = ((MainApplication)diy).O.O(126896);
+            conductorsView.Bands.SingleOrDefault(b => b.Name == "bdgElecCharData").Caption = ((MainApplication)diy).O.O(127945);
+            bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((MainApplication)diy).O.O(89964) + " *";
+            bandedGridView.Columns.ColumnByFieldName("cndr_material").Caption = ((MainApplication)diy).O.O(148227);
+            bandedGridView.Columns.ColumnByFieldName("cndr_ac").Caption = ((MainApplication)diy).O.O(88837) + " *";
+            bandedGridView.Columns.ColumnByFieldName("cndr_ss").Caption = ((MainApplication)diy).O.O(148249);
             GridColumn gridColumn = bandedGridView.Columns.ColumnByFieldName("cndr_d");
-            gridColumn.Caption = ((BL)diy).O.O(148279) + " *";
-            gridColumn.ToolTip = ((BL)diy).O.O(148305);
+            gridColumn.Caption = ((MainApplication)diy).O.O(148279) + " *";
+            gridColumn.ToolTip = ((MainApplication)diy).O.O(148305);
             // The number of decimal places depends on the unit system. English units show fewer
             // decimals.
             VR.O(gridColumn, eoh == ProjectUnits.English ? XGSLabGlobals.Enums.DecimalPlaces.TwoDecimals : XGSLabGlobals.Enums.DecimalPlaces.FourDecimals, 0.0, 1.0);
             GridColumn gridColumn2 = bandedGridView.Columns.ColumnByFieldName("cndr_s");
-            gridColumn2.ToolTip = ((BL)diy).O.O(148332);
+            gridColumn2.ToolTip = ((MainApplication)diy).O.O(148332);
             VR.O(gridColumn2, (eoh == ProjectUnits.English) ? XGSLabGlobals.Enums.DecimalPlaces.Integral : XGSLabGlobals.Enums.DecimalPlaces.ZeroDecimals, 0.0, 1.0);
             GridColumn gridColumn3 = bandedGridView.Columns.ColumnByFieldName("cndr_cscnsd");
-            gridColumn3.Caption = ((BL)diy).O.O(148368);
-            gridColumn3.ToolTip = ((BL)diy).O.O(126804);
+            gridColumn3.Caption = ((MainApplication)diy).O.O(148368);
+            gridColumn3.ToolTip = ((MainApplication)diy).O.O(126804);
             GridColumn gridColumn4 = bandedGridView.Columns.ColumnByFieldName("cndr_inv");
-            gridColumn4.ToolTip = ((BL)diy).O.O(148432);
+            gridColumn4.ToolTip = ((MainApplication)diy).O.O(148432);
             VR.O(gridColumn4, (eoh == ProjectUnits.English) ? XGSLabGlobals.Enums.DecimalPlaces.Integral : XGSLabGlobals.Enums.DecimalPlaces.ZeroDecimals, 0.0, 1.0);
             GridColumn gridColumn5 = bandedGridView.Columns.ColumnByFieldName("cndr_di");
-            gridColumn5.ToolTip = ((BL)diy).O.O(148456);
+            gridColumn5.ToolTip = ((MainApplication)diy).O.O(148456);
             VR.O(gridColumn5, (eoh == ProjectUnits.English) ? XGSLabGlobals.Enums.DecimalPlaces.Integral : XGSLabGlobals.Enums.DecimalPlaces.ZeroDecimals, 0.0, 1.0);
             GridColumn gridColumn6 = bandedGridView.Columns.ColumnByFieldName("cndr_ci");
-            gridColumn6.ToolTip = ((BL)diy).O.O(148480);
+            gridColumn6.ToolTip = ((MainApplication)diy).O.O(148480);
             VR.O(gridColumn6, (eoh == ProjectUnits.English) ? XGSLabGlobals.Enums.DecimalPlaces.Integral : XGSLabGlobals.Enums.DecimalPlaces.ZeroDecimals, 0.0, 1.0);
             GridColumn gridColumn7 = bandedGridView.Columns.ColumnByFieldName("cndr_R");
             // The tooltip gives resistance per 1000 ft or per 1000 m, according to the project
             // units.
-            gridColumn7.ToolTip = ((BL)diy).O.O(126827) + ((eoh == ProjectUnits.English) ? "]/1000 [ft]" : "]/1000 [m]");
+            gridColumn7.ToolTip = ((MainApplication)diy).O.O(126827) + ((eoh == ProjectUnits.English) ? "]/1000 [ft]" : "]/1000 [m]");
             VR.O(gridColumn7, (eoh == ProjectUnits.English) ? XGSLabGlobals.Enums.DecimalPlaces.Integral : XGSLabGlobals.Enums.DecimalPlaces.ZeroDecimals, 0.0, 1.0);
-            bandedGridView.Columns.ColumnByFieldName("cndr_t").Caption = ((BL)diy).O.O(149308);
-            bandedGridView.Columns.ColumnByFieldName("cndr_r").Caption = ((BL)diy).O.O(149345);
+            bandedGridView.Columns.ColumnByFieldName("cndr_t").Caption = ((MainApplication)diy).O.O(149308);
+            bandedGridView.Columns.ColumnByFieldName("cndr_r").Caption = ((MainApplication)diy).O.O(149345);
             bandedGridView.Invalidate();
         }
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
@@ -297,7 +297,7 @@ namespace A
             eoi = true;
             base.SaveRecord(e);
             RefreshData(null);
-            MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), true);
+            MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), true);
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void SaveChanges()
@@ -315,12 +315,12 @@ namespace A
                             // clears CalcSaved, so existing results count as out of date.
                             if (diy.Storage.XN() && eoj)
                             {
-                                if (VL.O(((BL)diy).O.O(126805) + "	" + ((BL)diy).O.O(126828)))
+                                if (VL.O(((MainApplication)diy).O.O(126805) + "	" + ((MainApplication)diy).O.O(126828)))
                                 {
                                     CN();
                                     diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr;
                                     diy.Storage.FN(false);
-                                    MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
+                                    MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
                                     diy.Calc.CalcSaved = false;
                                 }
                                 else
@@ -333,7 +333,7 @@ namespace A
                             else
                             {
                                 CN();
-                                MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((BL)diy).O.O(67073), false);
+                                MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
                             }
                             // eoi is set on every path through here, including the revert, so
                             // leaving again does not prompt.
@@ -359,7 +359,7 @@ namespace A
         {
             try
             {
-                var text = ((BL)diy).O.O(127053);
+                var text = ((MainApplication)diy).O.O(127053);
                 // The prompt appears only for unsaved edits, and only while diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
@@ -401,7 +401,7 @@ namespace A
             // shown.
             if (array.Length == 0) return;
 
-            var question = ((BL)diy).O.O(126849);
+            var question = ((MainApplication)diy).O.O(126849);
             if (!VL.O(question, "")) return;
             YB.krv(diy);
             diy.MainWindow.JJ();
@@ -520,7 +520,7 @@ namespace A
             {
                 if (!conductor.cndr_material.HasValue)
                 {
-                    gridView.SetColumnError(gridColumn2, ((BL)diy).O.O(86871));
+                    gridView.SetColumnError(gridColumn2, ((MainApplication)diy).O.O(86871));
                     flag = false;
                 }
             }
@@ -569,7 +569,7 @@ namespace A
                     {
                         if (conductor.Description == libConductors.Description)
                         {
-                            gridView.SetColumnError(gridColumn, ((BL)diy).O.O(71407));
+                            gridView.SetColumnError(gridColumn, ((MainApplication)diy).O.O(71407));
                             flag = false;
                             break;
                         }
@@ -580,7 +580,7 @@ namespace A
             // instead of the duplicate one.
             if (conductor.Description == "" || conductor.Description == null)
             {
-                gridView.SetColumnError(gridColumn, ((BL)diy).O.O(68111));
+                gridView.SetColumnError(gridColumn, ((MainApplication)diy).O.O(68111));
                 flag = false;
             }
             return flag;
@@ -634,7 +634,7 @@ namespace A
             // Editing accepts only one row. Selecting several shows a message instead.
             if (array.Length > 1)
             {
-                VL.NN(((BL)diy).O.O(88968, 1));
+                VL.NN(((MainApplication)diy).O.O(88968, 1));
                 this.Cursor = Cursors.Default;
                 return;
             }

@@ -376,7 +376,7 @@ namespace A
                         }
                         else
                         {
-                            Errors.Add(new VE(OF.Err, GDN.O(320267), ((BL)sintcadLab).O.O(GDN.O(303721))));
+                            Errors.Add(new VE(OF.Err, GDN.O(320267), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
                             return;
                         }
                     }
@@ -1081,7 +1081,7 @@ namespace A
                 // this point stays in place.
                 if (this.Lines.Count == 0)
                 {
-                    Errors.Add(new VE(OF.Err, GDN.O(320442), ((BL)sintcadLab).O.O(GDN.O(320507))));
+                    Errors.Add(new VE(OF.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
                 }
                 return;
             }
@@ -1232,7 +1232,7 @@ namespace A
                         }
                         else
                         {
-                            Errors.Add(new VE(OF.Err, GDN.O(320530), ((BL)sintcadLab).O.O(GDN.O(303721))));
+                            Errors.Add(new VE(OF.Err, GDN.O(320530), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
                             return;
                         }
                     }
@@ -1468,7 +1468,7 @@ namespace A
 
                 if (this.Lines.Count == 0)
                 {
-                    Errors.Add(new VE(OF.Err, GDN.O(320442), ((BL)sintcadLab).O.O(GDN.O(320507))));
+                    Errors.Add(new VE(OF.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
                 }
                 return;
 

@@ -129,15 +129,15 @@ namespace A
             // Fills the label fields for this graph type; it must run before those fields are read
             // when the text is assembled.
             NBN.O(toolTips, O, JN);
-            d = XL.O(((BL)O).O.O("Element"), 15) + s;
+            d = XL.O(((MainApplication)O).O.O("Element"), 15) + s;
             toolTips.UN = d;
-            e = XL.O(((BL)O).O.O("X"), 20) + s;
+            e = XL.O(((MainApplication)O).O.O("X"), 20) + s;
             toolTips.VN = e;
-            f = XL.O(((BL)O).O.O("Y"), 20) + s;
+            f = XL.O(((MainApplication)O).O.O("Y"), 20) + s;
             toolTips.IN = f;
-            i = XL.O(((BL)O).O.O("Z"), 20) + s;
+            i = XL.O(((MainApplication)O).O.O("Z"), 20) + s;
             toolTips.QN = i;
-            k = XL.O(((BL)O).O.O("Tag"), 15) + s;
+            k = XL.O(((MainApplication)O).O.O("Tag"), 15) + s;
             toolTips.CN = k;
 
             // Picks which computed quantity the graph type displays; types without a case give

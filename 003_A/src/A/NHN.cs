@@ -322,7 +322,7 @@ namespace A
                     // A cancelled run logs the message, raises OnTerminated with the original
                     // arguments and returns early. The finally block still sets the status to FN
                     // and resets the progress display.
-                    Message = ((BL)simulator).O.O("mss_User_Canceled");
+                    Message = ((MainApplication)simulator).O.O("mss_User_Canceled");
 
                     // Guardar registro del evento.
                     Logs.Add("    " + Message);
@@ -337,11 +337,11 @@ namespace A
                 // skipped.
                 if (Messages.Any(x => x.Type == OF.AN) || CalcStatus == KYN.JN)
                 {
-                    Message = ((BL)simulator).O.O("mss_Calculating_Faults");
+                    Message = ((MainApplication)simulator).O.O("mss_Calculating_Faults");
                     // Guardar registro del evento.
                     Logs.Add("    " + Message);
                     // Guardar incidencia de cálculo.
-                    Messages.Add(new VE(OF.AN, HFX.KF, ((BL)simulator).O.O("mss_MF_Calculating_Faults")));
+                    Messages.Add(new VE(OF.AN, HFX.KF, ((MainApplication)simulator).O.O("mss_MF_Calculating_Faults")));
                     OnTerminated?.Invoke(this, e);
                     return;
                 }
@@ -376,7 +376,7 @@ namespace A
                         if (Elements.Count> 0)
                         {
                             // Los resultados se calculan pero no se guardan en DB.
-                            Messages.Add(new VE(OF.FN, HFX.HF, ((BL)simulator).O.O("mss_Data_Not_Saved")));
+                            Messages.Add(new VE(OF.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
                         }
                          break;
 
@@ -387,7 +387,7 @@ namespace A
                         if (Elements.Count > 0)
                         {
                             // Los resultados se calculan pero no se guardan en DB.
-                            Messages.Add(new VE(OF.FN, HFX.HF, ((BL)simulator).O.O("mss_Data_Not_Saved")));
+                            Messages.Add(new VE(OF.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
                         }
                         break;
                     case CalculationType.calcOfv3DFIELD:
@@ -407,13 +407,13 @@ namespace A
                 // reads Messages at this point will not see the success entries yet.
                 OnTerminated?.Invoke(this, EventArgs.Empty);
 
-                Message = ((BL)simulator).O.O("mss_Success_End");
+                Message = ((MainApplication)simulator).O.O("mss_Success_End");
                 // Guardar registro del evento.
                 Logs.Add("    " + Message);
                 // Guardar registro de final del proceso
                 Logs.Add(DateTime.Now.ToLongTimeString() + " - Simulation Ended - Exit Result");
 
-                Messages.Add(new VE(OF.DF, HFX.CF, ((BL)simulator).O.O("mss_Simulation_Successfully")));
+                Messages.Add(new VE(OF.DF, HFX.CF, ((MainApplication)simulator).O.O("mss_Simulation_Successfully")));
             }
             catch (Exception Ex)
             {
@@ -750,7 +750,7 @@ namespace A
                     {
                         Zitem.Triggered = true;
 
-                        string msg = ((BL)simulator).O.O("mss_Trigger_Activated", Zitem.Alias, Zitem.Type);
+                        string msg = ((MainApplication)simulator).O.O("mss_Trigger_Activated", Zitem.Alias, Zitem.Type);
                         Messages.Add(new VE(OF.DF, HFX.CF, msg));
                     }
                 }

@@ -97,19 +97,19 @@ namespace A
         public static void RN(IApplication sysVar, StandardGrid grid1)
         {
             string valueCaption, keyCaption, columns;
-            valueCaption = ((BL)sysVar).O.O(GDN.O(8431));
-            keyCaption = ((BL)sysVar).O.O(GDN.O(74968));
+            valueCaption = ((MainApplication)sysVar).O.O(GDN.O(8431));
+            keyCaption = ((MainApplication)sysVar).O.O(GDN.O(74968));
             columns = GDN.O(75043) + keyCaption + GDN.O(75070) + valueCaption +
-                GDN.O(75103) + ((BL)sysVar).O.O(GDN.O(75156)) +
-                GDN.O(75179) + ((BL)sysVar).O.O(GDN.O(75224)) +
-                GDN.O(75247) + ((BL)sysVar).O.O(GDN.O(75304)) +
-                GDN.O(75389) + ((BL)sysVar).O.O(GDN.O(75454)) +
-                GDN.O(75477) + ((BL)sysVar).O.O(GDN.O(75522)) +
-                GDN.O(75595) + ((BL)sysVar).O.O(GDN.O(75652)) +
-                GDN.O(75675) + ((BL)sysVar).O.O(GDN.O(66766)) +
-                GDN.O(75712) + ((BL)sysVar).O.O(GDN.O(66789)) +
-                GDN.O(75769) + ((BL)sysVar).O.O(GDN.O(75814)) +
-                GDN.O(75887) + ((BL)sysVar).O.O(GDN.O(75932));
+                GDN.O(75103) + ((MainApplication)sysVar).O.O(GDN.O(75156)) +
+                GDN.O(75179) + ((MainApplication)sysVar).O.O(GDN.O(75224)) +
+                GDN.O(75247) + ((MainApplication)sysVar).O.O(GDN.O(75304)) +
+                GDN.O(75389) + ((MainApplication)sysVar).O.O(GDN.O(75454)) +
+                GDN.O(75477) + ((MainApplication)sysVar).O.O(GDN.O(75522)) +
+                GDN.O(75595) + ((MainApplication)sysVar).O.O(GDN.O(75652)) +
+                GDN.O(75675) + ((MainApplication)sysVar).O.O(GDN.O(66766)) +
+                GDN.O(75712) + ((MainApplication)sysVar).O.O(GDN.O(66789)) +
+                GDN.O(75769) + ((MainApplication)sysVar).O.O(GDN.O(75814)) +
+                GDN.O(75887) + ((MainApplication)sysVar).O.O(GDN.O(75932));
             grid1.Initialize(sysVar, columns);
             RN(sysVar, grid1.gvData);
 
@@ -136,7 +136,7 @@ namespace A
             GridColumn column1 = grid1.Columns.ColumnByFieldName("Key");
             if (column1 != null)
             {
-                column1.Caption = ((BL)sysVar).O.O(GDN.O(74968));
+                column1.Caption = ((MainApplication)sysVar).O.O(GDN.O(74968));
                 column1.VisibleIndex = i;
                 column1.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column1.ColumnEdit = VR.O(ItemKey, true);
@@ -146,7 +146,7 @@ namespace A
             GridColumn column2 = grid1.Columns.ColumnByFieldName("V1");
             if (column2 != null)
             {
-                column2.Caption = ((BL)sysVar).O.O(GDN.O(8431));
+                column2.Caption = ((MainApplication)sysVar).O.O(GDN.O(8431));
                 column2.VisibleIndex = i;
                 column2.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column2.ColumnEdit = VR.O(ItemValue, true);
@@ -157,7 +157,7 @@ namespace A
 
             if (column3 != null)
             {
-                column3.Caption = ((BL)sysVar).O.O(GDN.O(75156));
+                column3.Caption = ((MainApplication)sysVar).O.O(GDN.O(75156));
                 column3.VisibleIndex = i;
                 column3.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 i++;
@@ -167,7 +167,7 @@ namespace A
 
             if (column4 != null)
             {
-                column4.Caption = ((BL)sysVar).O.O(GDN.O(75224));
+                column4.Caption = ((MainApplication)sysVar).O.O(GDN.O(75224));
                 column4.VisibleIndex = i;
                 column4.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 i++;
@@ -177,7 +177,7 @@ namespace A
 
             if (column5 != null)
             {
-                column5.Caption = ((BL)sysVar).O.O(GDN.O(75304));
+                column5.Caption = ((MainApplication)sysVar).O.O(GDN.O(75304));
                 column5.VisibleIndex = i;
                 column5.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 i++;
@@ -187,7 +187,7 @@ namespace A
 
             if (column6 != null)
             {
-                column6.Caption = ((BL)sysVar).O.O(GDN.O(75454));
+                column6.Caption = ((MainApplication)sysVar).O.O(GDN.O(75454));
                 column6.VisibleIndex = i;
                 column6.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column6.ColumnEdit = VR.O("", "", true);
@@ -197,7 +197,7 @@ namespace A
             GridColumn column7 = grid1.Columns.ColumnByFieldName(GDN.O(76084));
             if (column7 != null)
             {
-                column7.Caption = ((BL)sysVar).O.O(GDN.O(75522));
+                column7.Caption = ((MainApplication)sysVar).O.O(GDN.O(75522));
                 column7.VisibleIndex = i;
                 column7.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column7.ColumnEdit = VR.O("", "", true);
@@ -208,7 +208,7 @@ namespace A
 
             if (column8 != null)
             {
-                column8.Caption = ((BL)sysVar).O.O(GDN.O(75652));
+                column8.Caption = ((MainApplication)sysVar).O.O(GDN.O(75652));
                 column8.VisibleIndex = i;
                 column8.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column8.ColumnEdit = VR.O("", "", true);
@@ -219,7 +219,7 @@ namespace A
 
             if (column9 != null)
             {
-                column9.Caption = ((BL)sysVar).O.O(GDN.O(66766));
+                column9.Caption = ((MainApplication)sysVar).O.O(GDN.O(66766));
                 column9.VisibleIndex = i;
                 column9.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column9.ColumnEdit = VR.O("", "", true);
@@ -230,7 +230,7 @@ namespace A
 
             if (column10 != null)
             {
-                column10.Caption = ((BL)sysVar).O.O(GDN.O(66789));
+                column10.Caption = ((MainApplication)sysVar).O.O(GDN.O(66789));
                 column10.VisibleIndex = i;
                 column10.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 column10.ColumnEdit = VR.O("", "", true);
@@ -241,7 +241,7 @@ namespace A
 
             if (column11 != null)
             {
-                column11.Caption = ((BL)sysVar).O.O(GDN.O(75814));
+                column11.Caption = ((MainApplication)sysVar).O.O(GDN.O(75814));
                 column11.VisibleIndex = i;
                 column11.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 i++;
@@ -251,7 +251,7 @@ namespace A
 
             if (column12 != null)
             {
-                column12.Caption = ((BL)sysVar).O.O(GDN.O(75932));
+                column12.Caption = ((MainApplication)sysVar).O.O(GDN.O(75932));
                 column12.VisibleIndex = i;
                 column12.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
                 i++;
@@ -334,7 +334,7 @@ namespace A
                     object editedRow = this.standardGrid1.gvData.GetRow(e.RowHandle);
                     if (this.m_Data.Where(x => !ReferenceEquals(x, editedRow)).Select(x => x.Key).ToList().Contains(resultsGraphType))
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(76170)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(76170)));
                         m_isAdding = true;
                     }
                 }

@@ -106,7 +106,7 @@ namespace A
     /// </summary>
     private void OnFormLoad(object sender, EventArgs e)
     {
-      ((BL)this.diy).O.O(this);
+      ((MainApplication)this.diy).O.O(this);
       this.LoadStrokeCurrent();
     }
 
@@ -149,7 +149,7 @@ namespace A
 
     private void OnInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(134037));
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(134037));
     }
 
     private void OnMaxValidating(object sender, CancelEventArgs e)
@@ -159,7 +159,7 @@ namespace A
 
     private void OnInvalidMaxValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(134037));
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(134037));
     }
 
     private void OnMinValidating(object sender, CancelEventArgs e)
@@ -169,7 +169,7 @@ namespace A
 
     private void OnInvalidMinValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(134037));
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(134037));
     }
 
     /// <summary>
@@ -335,42 +335,42 @@ namespace A
 
     private void OnHeightInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134162), GDN.O(65919), GDN.O(134169) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134162), GDN.O(65919), GDN.O(134169) });
     }
 
     private void OnDiameterInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134180), GDN.O(65919), GDN.O(134189) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134180), GDN.O(65919), GDN.O(134189) });
     }
 
     private void OnVoltageInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
     }
 
     private void OnGradientInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134230), GDN.O(65919), GDN.O(134245) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134230), GDN.O(65919), GDN.O(134245) });
     }
 
     private void OnConductorCountInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(5929), GDN.O(65919), GDN.O(2142) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(5929), GDN.O(65919), GDN.O(2142) });
     }
 
     private void OnSpacingInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134180), GDN.O(65919), GDN.O(134260) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134180), GDN.O(65919), GDN.O(134260) });
     }
 
     private void OnBilInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
     }
 
     private void OnCfoInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
     {
-      e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
+      e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[] { GDN.O(65916), GDN.O(134202), GDN.O(65919), GDN.O(134213) });
     }
 
     private void OnApplyClick(object sender, EventArgs e)

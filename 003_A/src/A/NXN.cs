@@ -41,8 +41,8 @@ namespace A
 			// This hides the new-item row at load, overriding the Bottom position set at design
 			// time.
 			this.djj.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-			this.Text = ((BL)this.diy).O.O(GDN.O(2568));
-			this.djh.Text = ((BL)this.diy).O.O(GDN.O(69087));
+			this.Text = ((MainApplication)this.diy).O.O(GDN.O(2568));
+			this.djh.Text = ((MainApplication)this.diy).O.O(GDN.O(69087));
 			this.djh.Image = OZ.Clear_16x16;
 		}
 
@@ -90,27 +90,27 @@ namespace A
 		private void ApplyCaptions()
 		{
 			BandedGridView bandedGridView = this.dgvLibConstantsIEEE;
-			bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((BL)this.diy).O.O(GDN.O(13359)) + " *";
-			bandedGridView.Columns.ColumnByFieldName("AlphaTr").Caption = ((BL)this.diy).O.O(GDN.O(215064));
-			bandedGridView.Columns.ColumnByFieldName("RhoTr").Caption = ((BL)this.diy).O.O(GDN.O(215041));
-			bandedGridView.Columns.ColumnByFieldName("SigmaPercent").Caption = ((BL)this.diy).O.O(GDN.O(221615));
-			bandedGridView.Columns.ColumnByFieldName("TCAP").ToolTip = ((BL)this.diy).O.O(GDN.O(221711));
+			bandedGridView.Columns.ColumnByFieldName("Description").Caption = ((MainApplication)this.diy).O.O(GDN.O(13359)) + " *";
+			bandedGridView.Columns.ColumnByFieldName("AlphaTr").Caption = ((MainApplication)this.diy).O.O(GDN.O(215064));
+			bandedGridView.Columns.ColumnByFieldName("RhoTr").Caption = ((MainApplication)this.diy).O.O(GDN.O(215041));
+			bandedGridView.Columns.ColumnByFieldName("SigmaPercent").Caption = ((MainApplication)this.diy).O.O(GDN.O(221615));
+			bandedGridView.Columns.ColumnByFieldName("TCAP").ToolTip = ((MainApplication)this.diy).O.O(GDN.O(221711));
 			// The AlphaTr and RhoTr captions set above are replaced here with the starred
 			// versions.
 			GridColumn alphaColumn = bandedGridView.Columns.ColumnByFieldName("AlphaTr");
-			alphaColumn.Caption = ((BL)this.diy).O.O(GDN.O(221811)) + " *";
-			alphaColumn.ToolTip = ((BL)this.diy).O.O(GDN.O(221876));
+			alphaColumn.Caption = ((MainApplication)this.diy).O.O(GDN.O(221811)) + " *";
+			alphaColumn.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(221876));
 			GridColumn rhoColumn = bandedGridView.Columns.ColumnByFieldName("RhoTr");
-			rhoColumn.Caption = ((BL)this.diy).O.O(GDN.O(221950)) + " *";
-			rhoColumn.ToolTip = ((BL)this.diy).O.O(GDN.O(222013));
-			bandedGridView.Columns.ColumnByFieldName("Tambient").ToolTip = ((BL)this.diy).O.O(GDN.O(222074));
-			bandedGridView.Columns.ColumnByFieldName("Tmax").ToolTip = ((BL)this.diy).O.O(GDN.O(222133));
-			bandedGridView.Columns.ColumnByFieldName("K0").ToolTip = ((BL)this.diy).O.O(GDN.O(222197));
+			rhoColumn.Caption = ((MainApplication)this.diy).O.O(GDN.O(221950)) + " *";
+			rhoColumn.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(222013));
+			bandedGridView.Columns.ColumnByFieldName("Tambient").ToolTip = ((MainApplication)this.diy).O.O(GDN.O(222074));
+			bandedGridView.Columns.ColumnByFieldName("Tmax").ToolTip = ((MainApplication)this.diy).O.O(GDN.O(222133));
+			bandedGridView.Columns.ColumnByFieldName("K0").ToolTip = ((MainApplication)this.diy).O.O(GDN.O(222197));
 			// The band names must match the names set in InitializeComponent. SingleOrDefault
 			// returns null for an unknown name, and setting Caption on it then throws.
-			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgdDefaultLibConstantsIEEE").Caption = ((BL)this.diy).O.O(GDN.O(80906));
-			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgrConductors").Caption = ((BL)this.diy).O.O(GDN.O(220207));
-			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgrDerivedCoefficientsLibConstantsIEEE").Caption = ((BL)this.diy).O.O(GDN.O(96829));
+			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgdDefaultLibConstantsIEEE").Caption = ((MainApplication)this.diy).O.O(GDN.O(80906));
+			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgrConductors").Caption = ((MainApplication)this.diy).O.O(GDN.O(220207));
+			this.dgvLibConstantsIEEE.Bands.SingleOrDefault(band => band.Name == "bgrDerivedCoefficientsLibConstantsIEEE").Caption = ((MainApplication)this.diy).O.O(GDN.O(96829));
 			bandedGridView.Invalidate();
 		}
 
@@ -124,7 +124,7 @@ namespace A
 				return;
 			}
 			// If the user declines, nothing is removed.
-			if (!VL.O(((BL)this.diy).O.O(GDN.O(71236)), ""))
+			if (!VL.O(((MainApplication)this.diy).O.O(GDN.O(71236)), ""))
 			{
 				return;
 			}
@@ -170,7 +170,7 @@ namespace A
 			// DisplayError shows the message and keeps focus on the invalid row until it is
 			// corrected or the edit is cancelled.
 			e.ExceptionMode = ExceptionMode.DisplayError;
-			e.ErrorText = ((BL)this.diy).O.O(GDN.O(106600));
+			e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(106600));
 		}
 
 		private bool ValidateLibConstant(object sender, LibConstantsIEEE row)
@@ -189,7 +189,7 @@ namespace A
 				if (row.Description == "" || row.Description == null)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}
@@ -200,7 +200,7 @@ namespace A
 				if (row.AlphaTr < 0f)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}
@@ -209,7 +209,7 @@ namespace A
 				if (row.RhoTr < 0f)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}
@@ -218,7 +218,7 @@ namespace A
 				if (row.SigmaPercent < 0f)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}
@@ -227,7 +227,7 @@ namespace A
 				if (row.TCAP < 0f)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}
@@ -237,7 +237,7 @@ namespace A
 				if (row.K0.GetValueOrDefault(-1f) < 0f)
 				{
 					GridColumn errorColumn = VR.O(gridView, gridView.FocusedColumn.FieldName);
-					gridView.SetColumnError(errorColumn, ((BL)this.diy).O.O(GDN.O(106600)));
+					gridView.SetColumnError(errorColumn, ((MainApplication)this.diy).O.O(GDN.O(106600)));
 					return false;
 				}
 			}

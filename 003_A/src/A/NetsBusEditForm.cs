@@ -82,7 +82,7 @@ namespace A
             this.TargetId = targetId;
             QN();
             busList = buses;
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
             txtTag.O += HandleValidating;
             txtName.O += HandleValidating;
             busData = new TWN(diy);
@@ -101,7 +101,7 @@ namespace A
 
                 if (editedBuses.Count > 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(149973));
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(149973));
                     // With several buses the value label shows how many are being edited. With one
                     // bus it shows that bus's Idx.
                     lblValue.Text = editedBuses.Count.ToString(HFX.JJ);
@@ -120,7 +120,7 @@ namespace A
             {
                 if (buses.Count > 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(149973));
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(149973));
                     lblValue.Text = buses.Count.ToString();
                     // The detail grid shows only a single bus, so it is disabled when several are
                     // edited.
@@ -387,7 +387,7 @@ namespace A
             // and the counters stay as they are.
             if (count == 0)
             {
-                VL.AN(((BL)diy).O.O(GDN.O(95524)));
+                VL.AN(((MainApplication)diy).O.O(GDN.O(95524)));
                 return;
             }
             // An unchanged dialog returns before any history entry or counter increment, so
@@ -473,15 +473,15 @@ namespace A
         /// </summary>
         void HandleLoad(object sender, EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
             // The title is the localized caption with the GDN.O(5813) text removed.
-            this.Text = ((BL)diy).O.O(GDN.O(105201)).Replace(GDN.O(5813), string.Empty);
+            this.Text = ((MainApplication)diy).O.O(GDN.O(105201)).Replace(GDN.O(5813), string.Empty);
             FillDirections();
         }
 
         void HandleInvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)diy).O.O(GDN.O(98721));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(98721));
         }
 
         /// <summary>
@@ -535,7 +535,7 @@ namespace A
         void SetColumnToolTips()
         {
             var columns = viewBus.Columns;
-            var language = ((BL)diy).O;
+            var language = ((MainApplication)diy).O;
             columns.ColumnByFieldName(GDN.O(148566)).ToolTip = language.O(GDN.O(17248));
             GridColumn nameColumn = columns.ColumnByFieldName(GDN.O(138938));
             nameColumn.Caption = language.O(GDN.O(16985));
@@ -578,8 +578,8 @@ namespace A
             {
                 directionItems.Clear();
                 // The direction lookup offers two keys, 1 and -1, each with a localized caption.
-                directionItems.Add(new KeyValuePair<int, string>(1, ((BL)diy).O.O(GDN.O(15663))));
-                directionItems.Add(new KeyValuePair<int, string>(-1, ((BL)diy).O.O(GDN.O(15686))));
+                directionItems.Add(new KeyValuePair<int, string>(1, ((MainApplication)diy).O.O(GDN.O(15663))));
+                directionItems.Add(new KeyValuePair<int, string>(-1, ((MainApplication)diy).O.O(GDN.O(15686))));
                 directionBindingSource.DataSource = directionItems;
             }
             catch (Exception ee)

@@ -50,8 +50,8 @@ namespace A
             {
                 InitializeComponent();
                 ((NavigatorButtonBase)djp.Buttons.Remove).Visible = false;
-                ((BL)diy).O.O((Form)this);
-                ((BL)diy).O.O(djp, "Grids_Generic_GridNavigator");
+                ((MainApplication)diy).O.O((Form)this);
+                ((MainApplication)diy).O.O(djp, "Grids_Generic_GridNavigator");
             }
             catch (System.Exception ex)
             {
@@ -65,13 +65,13 @@ namespace A
             try
             {
                 djh.Image = OZ.Clear_16x16;
-                ToolStripMenuItem clearItem = new ToolStripMenuItem(((BL)diy).O.O("XGS_Common_ClearContent"), null, ToggleEnabled_Click)
+                ToolStripMenuItem clearItem = new ToolStripMenuItem(((MainApplication)diy).O.O("XGS_Common_ClearContent"), null, ToggleEnabled_Click)
                 {
                     Image = OZ.Light_bulb_16x16
                 };
                 dje.Items.Add(clearItem);
                 _ = dje.Items.Add("-", null);
-                string text = ((BL)diy).O.O("XGS_Common_EditDescriptions");
+                string text = ((MainApplication)diy).O.O("XGS_Common_EditDescriptions");
                 _ = dje.Items.Add(new ToolStripMenuItem(text, null, EditDescriptions_Click)
                 {
                     Image = OZ.Edit_16x16
@@ -124,7 +124,7 @@ namespace A
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             LeavePage();
-            MainWindow.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
+            MainWindow.Messages.O(OF.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
         }
 
         private void LeavePage()
@@ -137,18 +137,18 @@ namespace A
                 }
                 // If the user declines the open-cell prompt, the method returns before EndEdit, so
                 // gridSaved keeps its value and the pending edit stays in place.
-                if (!VL.O(((BL)diy).O.O("Study_MSG_EditCellOpen"), ""))
+                if (!VL.O(((MainApplication)diy).O.O("Study_MSG_EditCellOpen"), ""))
                 {
                     return;
                 }
                 // Both conditions must hold: storage must report that it can reload and the user
                 // must accept leaving without saving. Only then is the project reloaded and the
                 // calculation marked as unsaved.
-                if (diy.Storage.XN() && VL.O(((BL)diy).O.O("Study_DB_Object") + " '" + ((BL)diy).O.O("Study_DB_LabelExitNoSave"), ""))
+                if (diy.Storage.XN() && VL.O(((MainApplication)diy).O.O("Study_DB_Object") + " '" + ((MainApplication)diy).O.O("Study_DB_LabelExitNoSave"), ""))
                 {
                     diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                     diy.Storage.FN(false, true);
-                    MainWindow.Messages.O(OF.CF, HFX.CF, ((BL)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
+                    MainWindow.Messages.O(OF.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
                     diy.Calc.CalcSaved = false;
                 }
                 // Commits the current cell edit to the bound list before the grid is marked as
@@ -193,13 +193,13 @@ namespace A
 
         private void SetColumnCaptions()
         {
-            djj.Columns.ColumnByFieldName("NetID").Caption = ((BL)diy).O.O("XGS_Common_ColID");
-            djj.Columns.ColumnByFieldName("NetName").Caption = ((BL)diy).O.O("XGS_Common_Name");
-            djj.Columns.ColumnByFieldName("NetDescr").Caption = ((BL)diy).O.O("XGS_Common_Description");
-            djj.Columns.ColumnByFieldName("A00p").ToolTip = ((BL)diy).O.O("XGS_Common_A");
-            djj.Columns.ColumnByFieldName("B00p").ToolTip = ((BL)diy).O.O("XGS_Common_B");
-            djj.Columns.ColumnByFieldName("A05p").ToolTip = ((BL)diy).O.O("XGS_Common_A");
-            djj.Columns.ColumnByFieldName("B05p").ToolTip = ((BL)diy).O.O("XGS_Common_B");
+            djj.Columns.ColumnByFieldName("NetID").Caption = ((MainApplication)diy).O.O("XGS_Common_ColID");
+            djj.Columns.ColumnByFieldName("NetName").Caption = ((MainApplication)diy).O.O("XGS_Common_Name");
+            djj.Columns.ColumnByFieldName("NetDescr").Caption = ((MainApplication)diy).O.O("XGS_Common_Description");
+            djj.Columns.ColumnByFieldName("A00p").ToolTip = ((MainApplication)diy).O.O("XGS_Common_A");
+            djj.Columns.ColumnByFieldName("B00p").ToolTip = ((MainApplication)diy).O.O("XGS_Common_B");
+            djj.Columns.ColumnByFieldName("A05p").ToolTip = ((MainApplication)diy).O.O("XGS_Common_A");
+            djj.Columns.ColumnByFieldName("B05p").ToolTip = ((MainApplication)diy).O.O("XGS_Common_B");
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace A
                                       select i).ToList();
                 if (diy.Status.Value >= XGSLabStatusEnum.Edited)
                 {
-                    bool flag = VL.O(((BL)diy).O.O("Study_DB_Object") + " '" + ((BL)diy).O.O("Study_DB_LabelExitNoSave"), "");
+                    bool flag = VL.O(((MainApplication)diy).O.O("Study_DB_Object") + " '" + ((MainApplication)diy).O.O("Study_DB_LabelExitNoSave"), "");
                     if (flag)
                     {
                         diy.Status.Value = XGSLabStatusEnum.EditLoaded;
@@ -300,7 +300,7 @@ namespace A
         {
             try
             {
-                string text = ((BL)diy).O.O("Study_DB_AskSave");
+                string text = ((MainApplication)diy).O.O("Study_DB_AskSave");
                 // No prompt is shown when nothing changed since the last save, or when diy.ZN is
                 // set.
                 if (gridSaved)
@@ -393,7 +393,7 @@ namespace A
             // because the normal reset at the end is skipped.
             if (selectedRows.Length == 0)
             {
-                VL.AN(((BL)diy).O.O("XGS_Common_NoRowSelection"));
+                VL.AN(((MainApplication)diy).O.O("XGS_Common_NoRowSelection"));
                 this.Cursor = Cursors.Default;
                 return;
             }

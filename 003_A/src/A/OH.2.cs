@@ -108,7 +108,7 @@ namespace A {
 			IN(diy);
 		}
 		private void RN(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) {
-			e.ErrorText = ((BL)diy).O.O(GDN.O(98721));
+			e.ErrorText = ((MainApplication)diy).O.O(GDN.O(98721));
 		}
 		private void RN(object sender, System.ComponentModel.CancelEventArgs e) {
 			if (sender is DevExpress.XtraEditors.TextEdit) {
@@ -361,21 +361,21 @@ namespace A {
 			// bwo follow the selected notation, and any other index leaves them unchanged.
 			if (bww.SelectedIndex == 2) {
 				bwm.O = GDN.O(111122);
-				bwm.AN = ((BL)diy).O.O(GDN.O(111153));
+				bwm.AN = ((MainApplication)diy).O.O(GDN.O(111153));
 				bwo.O = GDN.O(111122);
-				bwo.AN = ((BL)diy).O.O(GDN.O(111153));
+				bwo.AN = ((MainApplication)diy).O.O(GDN.O(111153));
 			}
 			if (bww.SelectedIndex == 1) {
 				bwm.O = GDN.O(111176);
-				bwm.AN = ((BL)diy).O.O(GDN.O(111205));
+				bwm.AN = ((MainApplication)diy).O.O(GDN.O(111205));
 				bwo.O = GDN.O(111176);
-				bwo.AN = ((BL)diy).O.O(GDN.O(111205));
+				bwo.AN = ((MainApplication)diy).O.O(GDN.O(111205));
 			}
 			if (bww.SelectedIndex == 0) {
 				bwm.O = GDN.O(111228);
-				bwm.AN = ((BL)diy).O.O(GDN.O(111261));
+				bwm.AN = ((MainApplication)diy).O.O(GDN.O(111261));
 				bwo.O = GDN.O(111228);
-				bwo.AN = ((BL)diy).O.O(GDN.O(111261));
+				bwo.AN = ((MainApplication)diy).O.O(GDN.O(111261));
 			}
 		}
 		private void RN(object sender, System.Windows.Forms.KeyEventArgs e) {

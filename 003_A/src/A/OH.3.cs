@@ -132,16 +132,16 @@ namespace A
             // changes the SQL.
             string strSQL = string.Concat(new string[]
             {
-                GDN.O(88364), ((BL)diy).O.O(GDN.O(88373)),
-                GDN.O(9278), ((BL)diy).O.O(GDN.O(88396)),
-                GDN.O(88419), ((BL)diy).O.O(GDN.O(88436)),
-                GDN.O(9278), ((BL)diy).O.O(GDN.O(88459)),
-                GDN.O(115033), ((BL)diy).O.O(GDN.O(115064)),
-                GDN.O(5807), ((BL)diy).O.O(GDN.O(88511)),
-                GDN.O(115087), ((BL)diy).O.O(GDN.O(115064)),
-                GDN.O(5807), ((BL)diy).O.O(GDN.O(88667)),
-                GDN.O(115144), ((BL)diy).O.O(GDN.O(115064)),
-                GDN.O(5807), ((BL)diy).O.O(GDN.O(88745)),
+                GDN.O(88364), ((MainApplication)diy).O.O(GDN.O(88373)),
+                GDN.O(9278), ((MainApplication)diy).O.O(GDN.O(88396)),
+                GDN.O(88419), ((MainApplication)diy).O.O(GDN.O(88436)),
+                GDN.O(9278), ((MainApplication)diy).O.O(GDN.O(88459)),
+                GDN.O(115033), ((MainApplication)diy).O.O(GDN.O(115064)),
+                GDN.O(5807), ((MainApplication)diy).O.O(GDN.O(88511)),
+                GDN.O(115087), ((MainApplication)diy).O.O(GDN.O(115064)),
+                GDN.O(5807), ((MainApplication)diy).O.O(GDN.O(88667)),
+                GDN.O(115144), ((MainApplication)diy).O.O(GDN.O(115064)),
+                GDN.O(5807), ((MainApplication)diy).O.O(GDN.O(88745)),
                 GDN.O(115201)
             });
 

@@ -416,16 +416,16 @@ namespace A
         {
             List<string> list = new List<string>();
             list.Add("");
-            list.Add(((BL)diy).O.O(GDN.O(110313)));
-            list.Add(((BL)diy).O.O(GDN.O(110336)));
-            list.Add(((BL)diy).O.O(GDN.O(110359)));
-            list.Add(((BL)diy).O.O(GDN.O(110382)));
-            list.Add(((BL)diy).O.O(GDN.O(110405)));
-            list.Add(((BL)diy).O.O(GDN.O(110428)));
-            list.Add(((BL)diy).O.O(GDN.O(110451)));
-            list.Add(((BL)diy).O.O(GDN.O(110474)));
-            list.Add(((BL)diy).O.O(GDN.O(110497)));
-            list.Add(((BL)diy).O.O(GDN.O(110520)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110313)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110336)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110359)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110382)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110405)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110428)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110451)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110474)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110497)));
+            list.Add(((MainApplication)diy).O.O(GDN.O(110520)));
             // There are only 10 names after the placeholder. If more than 10 cell types are
             // loaded, list[i] for i = 11 throws ArgumentOutOfRangeException. If fewer are loaded,
             // the extra names are ignored. The order of Local sets which row gets which name.

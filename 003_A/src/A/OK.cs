@@ -42,7 +42,7 @@ namespace A
                 // stays empty with OK disabled.
                 if (input_conductor.IDMain > 0)
                 {
-                    VL.NN(((BL)this.diy).O.O(GDN.O(94483)));
+                    VL.NN(((MainApplication)this.diy).O.O(GDN.O(94483)));
                     return;
                 }               
 
@@ -87,7 +87,7 @@ namespace A
         }
         private void OK_Load(object sender, EventArgs e)
         {
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
         }
         private void OkButton_Click(object sender, EventArgs e)
         {

@@ -62,8 +62,8 @@ namespace A
             // isSaved starts true so that a freshly opened form does not prompt on leave.
             isSaved = true;
             InitializeComponent();
-            ((BL)diy).O.O((Form)this);
-            ((BL)diy).O.O(djp, GDN.O(71144));
+            ((MainApplication)diy).O.O((Form)this);
+            ((MainApplication)diy).O.O(djp, GDN.O(71144));
             // The unit setting is stored as text. Enum.Parse throws if it is not a ProjectUnits
             // name.
             units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
@@ -105,14 +105,14 @@ namespace A
             {
                 djj.OptionsBehavior.ReadOnly = false;
             }
-            djh.Text = ((BL)diy).O.O(GDN.O(69087));
+            djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
             djh.Image = OZ.Clear_16x16;
-            ToolStripMenuItem value = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(69152)), null, OnSelectAll)
+            ToolStripMenuItem value = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(69152)), null, OnSelectAll)
             {
                 Image = OZ.Select_all_16x16
             };
             dje.Items.Add(value);
-            ToolStripMenuItem value2 = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96594)), null, OnToggleEnabled)
+            ToolStripMenuItem value2 = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96594)), null, OnToggleEnabled)
             {
                 Image = OZ.Light_bulb_16x16
             };
@@ -121,7 +121,7 @@ namespace A
             // The designer places the new-item row at the bottom, and this line hides it, so zones
             // are added only through OnAddingNew.
             djj.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-            Text = ((BL)diy).O.O(GDN.O(211057));
+            Text = ((MainApplication)diy).O.O(GDN.O(211057));
             AddImportExportButtons();
         }
 
@@ -187,7 +187,7 @@ namespace A
             {
                 return;
             }
-            if (VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+            if (VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
             {
                 ProjectInfo prj = YB.krv(diy);
                 Cursor.Current = Cursors.WaitCursor;
@@ -234,7 +234,7 @@ namespace A
                                      select zone.name).Distinct().ToList();
                 if (num != list.Count)
                 {
-                    VL.O(((BL)diy).O.O(GDN.O(211084)));
+                    VL.O(((MainApplication)diy).O.O(GDN.O(211084)));
                     // When names collide, every enabled zone is passed to UFX.O with the context
                     // and the grid is rebound. Nothing is saved, and e.Handled stops the default
                     // save.
@@ -256,11 +256,11 @@ namespace A
             {
                 if (modifiedLasts)
                 {
-                    text = ((BL)diy).O.O(GDN.O(211107)) + ((BL)diy).O.O(GDN.O(71213));
+                    text = ((MainApplication)diy).O.O(GDN.O(211107)) + ((MainApplication)diy).O.O(GDN.O(71213));
                 }
                 else
                 {
-                    text = ((BL)diy).O.O(GDN.O(211107));
+                    text = ((MainApplication)diy).O.O(GDN.O(211107));
                 }
                 if (!VL.O(text, ""))
                 {
@@ -277,7 +277,7 @@ namespace A
                 BN();
                 e.Handled = true;
             }
-            MainWindow.Messages.O(OF.Information, HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
         }
 
         public override void FN(NavigatorButtonClickEventArgs e)
@@ -291,22 +291,22 @@ namespace A
             ProjectInfo prj = YB.krv(diy);
             double translationX = prj?.TranslationX ?? 0.0;
             double num = prj?.TranslationY ?? 0.0;
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(71288)).ToolTip = ((BL)diy).O.O(GDN.O(136045));
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(211927)).ToolTip = ((BL)diy).O.O(GDN.O(211130));
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(211978)).ToolTip = ((BL)diy).O.O(GDN.O(211207));
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212033)).ToolTip = ((BL)diy).O.O(GDN.O(211286));
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212082)).ToolTip = ((BL)diy).O.O(GDN.O(211365));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(71288)).ToolTip = ((MainApplication)diy).O.O(GDN.O(136045));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(211927)).ToolTip = ((MainApplication)diy).O.O(GDN.O(211130));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(211978)).ToolTip = ((MainApplication)diy).O.O(GDN.O(211207));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212033)).ToolTip = ((MainApplication)diy).O.O(GDN.O(211286));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212082)).ToolTip = ((MainApplication)diy).O.O(GDN.O(211365));
             GridColumn gridColumn = djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(71354));
-            gridColumn.ToolTip = ((BL)diy).O.O(GDN.O(211440));
+            gridColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(211440));
             // The X and Y columns are set up with the project's translation offsets. The length
             // column gets an offset of zero.
             VR.O(gridColumn, unit, translationX, 1.0);
             GridColumn gridColumn2 = djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(71374));
-            gridColumn2.ToolTip = ((BL)diy).O.O(GDN.O(211513));
+            gridColumn2.ToolTip = ((MainApplication)diy).O.O(GDN.O(211513));
             VR.O(gridColumn2, unit, num, 1.0);
-            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212116)).ToolTip = ((BL)diy).O.O(GDN.O(211586));
+            djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212116)).ToolTip = ((MainApplication)diy).O.O(GDN.O(211586));
             GridColumn gridColumn3 = djj.Columns.SingleOrDefault((GridColumn column) => column.Name == GDN.O(212187));
-            gridColumn3.ToolTip = ((BL)diy).O.O(GDN.O(211661));
+            gridColumn3.ToolTip = ((MainApplication)diy).O.O(GDN.O(211661));
             VR.O(gridColumn3, unit, 0.0, 1.0);
         }
 
@@ -441,7 +441,7 @@ namespace A
 
         public void QN()
         {
-            string text = ((BL)diy).O.O(GDN.O(72760));
+            string text = ((MainApplication)diy).O.O(GDN.O(72760));
             // The keep-or-discard prompt appears only when there are unsaved edits and diy.ZN is
             // false. If changes are kept, BN() runs. If they are discarded, each enabled zone is
             // passed to UFX.O and the grid is rebound.
@@ -564,7 +564,7 @@ namespace A
                 saveFileDialog.FilterIndex = 1;
                 saveFileDialog.RestoreDirectory = true;
                 // Export runs only when PR.O returns false for the chosen file name.
-                if (saveFileDialog.ShowDialog() == DialogResult.OK && !PR.O(saveFileDialog.FileName, ((BL)diy).O.O(GDN.O(32976)), true))
+                if (saveFileDialog.ShowDialog() == DialogResult.OK && !PR.O(saveFileDialog.FileName, ((MainApplication)diy).O.O(GDN.O(32976)), true))
                 {
                     ExportZones(saveFileDialog.FileName);
                 }
@@ -587,11 +587,11 @@ namespace A
                 // Image indices 19 and 18 refer to entries in the navigator's image list. Import
                 // and export are told apart by their Tag, which XN compares.
                 navigatorCustomButton.ImageIndex = 19;
-                navigatorCustomButton.Hint = ((BL)diy).O.O(GDN.O(144907));
+                navigatorCustomButton.Hint = ((MainApplication)diy).O.O(GDN.O(144907));
                 navigatorCustomButton.Tag = GDN.O(74145);
                 NavigatorCustomButton navigatorCustomButton2 = djp.Buttons.CustomButtons.Add();
                 navigatorCustomButton2.ImageIndex = 18;
-                navigatorCustomButton2.Hint = ((BL)diy).O.O(GDN.O(144884));
+                navigatorCustomButton2.Hint = ((MainApplication)diy).O.O(GDN.O(144884));
                 navigatorCustomButton2.Tag = GDN.O(122034);
             }
             catch (Exception ex)

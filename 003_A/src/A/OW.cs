@@ -37,8 +37,8 @@ namespace A {
     public OW(IApplication activeWindow) : base(activeWindow) {
       InitializeComponent();
 
-      ((BL)diy).O.O(this);
-      ((BL)diy).O.O(djp, GDN.O(71144));
+      ((MainApplication)diy).O.O(this);
+      ((MainApplication)diy).O.O(djp, GDN.O(71144));
 
       // Get the unit measurement of the project.
       ProjectInfo pi = YB.krv(diy);
@@ -59,12 +59,12 @@ namespace A {
     private void OW_Load(object sender, EventArgs e) {
       RefreshData(null);
 
-      djh.Text = ((BL)diy).O.O(GDN.O(69087));
+      djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
       djh.Image = OZ.Clear_16x16;
       djh.Click += ClearItem_Click;
 
 
-      ToolStripMenuItem ctsm = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(69152)), null, SelectAllItem_Click) { Image = OZ.Select_all_16x16 };
+      ToolStripMenuItem ctsm = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(69152)), null, SelectAllItem_Click) { Image = OZ.Select_all_16x16 };
 
       var menuBy = dje.Items.Add(ctsm);
 

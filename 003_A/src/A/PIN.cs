@@ -59,7 +59,7 @@ namespace A
 				}
 				if (this._data.gji != null)
 				{
-					this._data.gji.ReportProgress(percent, ((BL)ffh).O.O(GDN.O(145396)));
+					this._data.gji.ReportProgress(percent, ((MainApplication)ffh).O.O(GDN.O(145396)));
 				}
 			}
 			catch (Exception)
@@ -137,7 +137,7 @@ namespace A
 					// aborted.
 					if (this._scheduler.NN)
 					{
-						throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+						throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
 					}
 				}
 				if (this._data.ghb != DBCalcType.Density)

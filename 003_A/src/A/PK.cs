@@ -89,8 +89,8 @@ namespace A {
 
         private void PK_Load(object sender, EventArgs e) {
             SetInputMode(0);
-            radioFormat.Properties.Items[0].Description = ((BL)diy).O.O("Z labels") + "";
-            radioFormat.Properties.Items[1].Description = ((BL)diy).O.O("Module and  Phase") + "";
+            radioFormat.Properties.Items[0].Description = ((MainApplication)diy).O.O("Z labels") + "";
+            radioFormat.Properties.Items[1].Description = ((MainApplication)diy).O.O("Module and  Phase") + "";
 
 
             List<XGSLabData.db.NetsCell> cells = YB.ksu(diy);
@@ -112,21 +112,21 @@ namespace A {
             portNumbers.Add(2);
             portNumbers.Add(3);
 
-            lblPort1.Text = ((BL)diy).O.O("Port") + " 1";
-            lblPort2.Text = ((BL)diy).O.O("Port") + " 2";
-            lblPort3.Text = ((BL)diy).O.O("Port") + " 3";
+            lblPort1.Text = ((MainApplication)diy).O.O("Port") + " 1";
+            lblPort2.Text = ((MainApplication)diy).O.O("Port") + " 2";
+            lblPort3.Text = ((MainApplication)diy).O.O("Port") + " 3";
         }
 
         private void SetupRlcColumns(DevExpress.XtraGrid.Views.Grid.GridView view) {
             string columnsXml =
                 @"
                 <columns>
-                    <column id=""1"" caption=""" + ((BL)diy).O.O("Port") + " " + ((BL)diy).O.O("i") + @""" width=""80"" /> 
-                    <column id=""2"" caption=""" + ((BL)diy).O.O("Port") + " " + ((BL)diy).O.O("j") + @"""  width=""80"" /> 
-                    <column id=""3"" caption=""" + ((BL)diy).O.O("Z") + ": " + ((BL)diy).O.O("R") + @"""  width=""85"" />
-                    <column id=""4"" caption=""" + ((BL)diy).O.O("Z") + ": " + ((BL)diy).O.O("X") + @""" width=""85""  /> 
-                    <column id=""5"" caption=""" + ((BL)diy).O.O("Z") + ": " + ((BL)diy).O.O("L") + @""" width=""89""  /> 
-                    <column id=""6"" caption=""" + ((BL)diy).O.O("Z") + ": " + ((BL)diy).O.O("C") + @"""  width=""112"" />
+                    <column id=""1"" caption=""" + ((MainApplication)diy).O.O("Port") + " " + ((MainApplication)diy).O.O("i") + @""" width=""80"" /> 
+                    <column id=""2"" caption=""" + ((MainApplication)diy).O.O("Port") + " " + ((MainApplication)diy).O.O("j") + @"""  width=""80"" /> 
+                    <column id=""3"" caption=""" + ((MainApplication)diy).O.O("Z") + ": " + ((MainApplication)diy).O.O("R") + @"""  width=""85"" />
+                    <column id=""4"" caption=""" + ((MainApplication)diy).O.O("Z") + ": " + ((MainApplication)diy).O.O("X") + @""" width=""85""  /> 
+                    <column id=""5"" caption=""" + ((MainApplication)diy).O.O("Z") + ": " + ((MainApplication)diy).O.O("L") + @""" width=""89""  /> 
+                    <column id=""6"" caption=""" + ((MainApplication)diy).O.O("Z") + ": " + ((MainApplication)diy).O.O("C") + @"""  width=""112"" />
 	            </columns>
             ";
 
@@ -137,12 +137,12 @@ namespace A {
             string columnsXml =
                 @"
                 <columns>
-                    <column id=""1"" caption=""" + ((BL)diy).O.O("Port") + " " + ((BL)diy).O.O("i") + @""" width=""80"" /> 
-                    <column id=""2"" caption=""" + ((BL)diy).O.O("Port") + " " + ((BL)diy).O.O("j") + @"""  width=""80"" /> 
-                    <column id=""3"" caption=""" + ((BL)diy).O.O("Rectangular") + " - " + ((BL)diy).O.O("R") + @"""  width=""150"" />
-                    <column id=""4"" caption=""" + ((BL)diy).O.O("Rectangular") + " - " + ((BL)diy).O.O("X") + @""" width=""150""  /> 
-                    <column id=""5"" caption=""" + ((BL)diy).O.O("Polar") + " - " + ((BL)diy).O.O("Module") + @""" width=""150""  /> 
-                    <column id=""6"" caption=""" + ((BL)diy).O.O("Polar") + " - " + ((BL)diy).O.O("Phase") + @"""  width=""150"" />
+                    <column id=""1"" caption=""" + ((MainApplication)diy).O.O("Port") + " " + ((MainApplication)diy).O.O("i") + @""" width=""80"" /> 
+                    <column id=""2"" caption=""" + ((MainApplication)diy).O.O("Port") + " " + ((MainApplication)diy).O.O("j") + @"""  width=""80"" /> 
+                    <column id=""3"" caption=""" + ((MainApplication)diy).O.O("Rectangular") + " - " + ((MainApplication)diy).O.O("R") + @"""  width=""150"" />
+                    <column id=""4"" caption=""" + ((MainApplication)diy).O.O("Rectangular") + " - " + ((MainApplication)diy).O.O("X") + @""" width=""150""  /> 
+                    <column id=""5"" caption=""" + ((MainApplication)diy).O.O("Polar") + " - " + ((MainApplication)diy).O.O("Module") + @""" width=""150""  /> 
+                    <column id=""6"" caption=""" + ((MainApplication)diy).O.O("Polar") + " - " + ((MainApplication)diy).O.O("Phase") + @"""  width=""150"" />
 	            </columns>
             ";
 
@@ -154,7 +154,7 @@ namespace A {
             Complex[,] result = new Complex[matrixSize, matrixSize];
 
             if (frequency < 0) {
-                VL.NN(((BL)diy).O.O("Frequency must be a non-negative number"));
+                VL.NN(((MainApplication)diy).O.O("Frequency must be a non-negative number"));
                 return;
             }
 
@@ -162,7 +162,7 @@ namespace A {
             // frequency. The frequency is only parsed when the text box loses focus, so a value
             // typed without leaving the box is not used yet.
             if (frequency < .1) {
-                VL.NN(((BL)diy).O.O("Frequency must be greater than 0.1Hz"));
+                VL.NN(((MainApplication)diy).O.O("Frequency must be greater than 0.1Hz"));
                 return;
             }
 
@@ -174,7 +174,7 @@ namespace A {
 
             for (int i = 0; i < this.impedances.Count(); i++) {
                 if (this.impedances[i].Zre < 0) {
-                    VL.NN(((BL)diy).O.O("The real part of the impedance must be a non-negative number"));
+                    VL.NN(((MainApplication)diy).O.O("The real part of the impedance must be a non-negative number"));
                     return;
                 }
 
@@ -233,7 +233,7 @@ namespace A {
             // On a failed parse TryParse sets frequency to zero, so a later Calculate is stopped
             // by the frequency check rather than using the previous value.
             if (!double.TryParse(txtFrequency.Text, out frequency)) {
-                VL.NN(((BL)diy).O.O("Invalid frequency") + ((BL)diy).O.O(";"));
+                VL.NN(((MainApplication)diy).O.O("Invalid frequency") + ((MainApplication)diy).O.O(";"));
                 return;
             }
         }
@@ -364,7 +364,7 @@ namespace A {
             NetsCell cell= cells.SingleOrDefault(c => c.Name == this.lookUpCell.Text);
 
             if (cell == null) {
-                VL.NN(((BL)diy).O.O("You must select a cell."));
+                VL.NN(((MainApplication)diy).O.O("You must select a cell."));
                 return;
             }
 
@@ -380,14 +380,14 @@ namespace A {
             }
 
             if (this.cboPort1.Text == ""  || this.cboPort2.Text == "" || this.cboPort3.Text == "") {
-                VL.NN(((BL)diy).O.O("You must select the Ports in a sequence from the dropdownlist."));
+                VL.NN(((MainApplication)diy).O.O("You must select the Ports in a sequence from the dropdownlist."));
                 return;
             }
             
             // Ports must be distinct, otherwise BuildRlcMatrix would treat a mutual term as a
             // diagonal one and overwrite it.
             if (this.cboPort1.Text == this.cboPort2.Text || this.cboPort1.Text == this.cboPort3.Text || this.cboPort2.Text == this.cboPort3.Text) {
-                VL.NN(((BL)diy).O.O("The values of the three dropdownlists must be different."));
+                VL.NN(((MainApplication)diy).O.O("The values of the three dropdownlists must be different."));
                 return;
             }
 
@@ -424,7 +424,7 @@ namespace A {
                     break;
             }
 
-            VL.O(((BL)diy).O.O("The Matrix has been transferred to cell ") + ": " + lookUpCell.Text);
+            VL.O(((MainApplication)diy).O.O("The Matrix has been transferred to cell ") + ": " + lookUpCell.Text);
             CN();
         }
 

@@ -4,10 +4,10 @@ namespace XGSLabGlobals
 {
     /// <summary>
     /// The translator SelectSeveralCalculations calls by a static name: the application's
-    /// translator (BL.O) for the key, as WAN's _ML.Text hands its texts on.
+    /// translator (MainApplication.O) for the key, as WAN's _ML.Text hands its texts on.
     /// </summary>
     public static class PRIROBEXLib
     {
-        public static string GetValueLanguage(string key) => ((BL)ApplicationHost.App).O.O(key);
+        public static string GetValueLanguage(string key) => ((MainApplication)ApplicationHost.App).O.O(key);
     }
 }

@@ -66,7 +66,7 @@ namespace A
             if (calculation.Worker.CancellationPending)
             {
                 calculation.Worker = null;
-                throw (new ApplicationException(((BL)ffh).O.O(GDN.O(317540))));
+                throw (new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540))));
             }
         }
 
@@ -297,7 +297,7 @@ namespace A
             maxLength = (Int32)(Math.Log10(HFX.TN) / (-Math.Log10(norm)));
             if (maxLength <= 1)
             {
-                warnings.Add(((BL)ffh).O.O(GDN.O(322728)));
+                warnings.Add(((MainApplication)ffh).O.O(GDN.O(322728)));
                 maxLength = 1;
             }
 

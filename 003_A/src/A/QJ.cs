@@ -31,7 +31,7 @@ namespace A
         public void O(IApplication app)
         {
             application = app;
-            if (app is BL bl)
+            if (app is MainApplication bl)
             {
                 list.Columns[0].Text = bl.O.O("Time");
                 list.Columns[1].Text = bl.O.O("Type");

@@ -87,7 +87,7 @@ namespace A
 				// Only the three RegionCalc forms work on check areas (PpvAc); the linear forms
 				// work on a single check line (PpvLc).
 				this.isRegion = (form == RegionCalcForm.RegionCalcEF || form == RegionCalcForm.RegionCalcMF || form == RegionCalcForm.RegionCalcTSV);
-				((BL)diy).O.O(this);
+				((MainApplication)diy).O.O(this);
 				ProjectInfo projectInfo = YB.krv(diy);
                 double[] translation = new double[]
 				{
@@ -111,7 +111,7 @@ namespace A
 					TabIndex = 0,
 					Parent = this,
 					GeorefTranslation = new Point3D(translation[0], translation[1], 0.0),
-					Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((BL)diy).O.NN(), HFX.NN)
+					Language = new XglLanguageManager(Assembly.GetExecutingAssembly(), ((MainApplication)diy).O.NN(), HFX.NN)
 				};
 				// The model units follow the project setting, so drawn geometry is in metres or
 				// feet to match it.
@@ -180,11 +180,11 @@ namespace A
 				this.Top = screen.Bounds.Top + screen.Bounds.Height / 2 - this.Height / 2;
 				if (this.isRegion)
 				{
-					this.Text = ((BL)diy).O.O("RegionCalc") + " - " + this.resultType.ToString();
+					this.Text = ((MainApplication)diy).O.O("RegionCalc") + " - " + this.resultType.ToString();
 				}
 				else
 				{
-					this.Text = ((BL)diy).O.O("LinearCalc") + " - " + this.resultType.ToString();
+					this.Text = ((MainApplication)diy).O.O("LinearCalc") + " - " + this.resultType.ToString();
 				}
 				YSN.O(diy);
 				diy.CadManager.XN(diy);
@@ -350,7 +350,7 @@ namespace A
 							if (this.lastWarnedName != name)
 							{
 								this.lastWarnedName = name;
-								string text = ((BL)diy).O.O("Msg.999223");
+								string text = ((MainApplication)diy).O.O("Msg.999223");
 								text = text + " « " + name + " » ";
 								MainWindow.Messages.O(OF.Warning, HFX.KF, text, false);
 								VL.NN(text);

@@ -29,9 +29,9 @@ namespace A
         public QNN(IApplication mdiParentForm) : base(mdiParentForm)
         {
             InitializeComponent();
-            ((BL)diy).O.O((Form)this);
-            ((BL)diy).O.O(djp, Tr.hst);
-            Text = ((BL)diy).O.O(Tr.hsu);
+            ((MainApplication)diy).O.O((Form)this);
+            ((MainApplication)diy).O.O(djp, Tr.hst);
+            Text = ((MainApplication)diy).O.O(Tr.hsu);
             RN();
         }
 
@@ -81,7 +81,7 @@ namespace A
             SetupColumns();
             // Overrides the designer's Bottom position, so no new-item row is offered.
             djj.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-            Text = ((BL)diy).O.O(Tr.hsu);
+            Text = ((MainApplication)diy).O.O(Tr.hsu);
         }
         public override void RefreshData(NavigatorButtonClickEventArgs e)
         {
@@ -111,7 +111,7 @@ namespace A
 
                 // Same branch as QN: a false result from VL.O writes each row and reloads the
                 // grid, otherwise defaults are applied.
-                if (!VL.O(((BL)diy).O.O(Tr.hsv), ""))
+                if (!VL.O(((MainApplication)diy).O.O(Tr.hsv), ""))
                 {
 
                     foreach (Limits item in diy.Project.ctx.Limits.Local.ToList())
@@ -131,7 +131,7 @@ namespace A
             }
             // Reached when UFX.O returns false or after defaults were applied; the early return
             // skips it after a plain save.
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.hss), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.hss), true);
         }
 
         private void SetupColumns()
@@ -172,10 +172,10 @@ namespace A
                 gerColRobSlopeSN.AppearanceCell.BackColor = Color.White;
             }
 
-            gerColSN.Caption = ((BL)diy).O.O(Tr.hsw);
-            gerColCodeSN.ToolTip = ((BL)diy).O.O(Tr.hsx);
-            gerColRobInterceptSN.ToolTip = ((BL)diy).O.O(Tr.hsy);
-            gerColRobSlopeSN.ToolTip = ((BL)diy).O.O(Tr.hsz);
+            gerColSN.Caption = ((MainApplication)diy).O.O(Tr.hsw);
+            gerColCodeSN.ToolTip = ((MainApplication)diy).O.O(Tr.hsx);
+            gerColRobInterceptSN.ToolTip = ((MainApplication)diy).O.O(Tr.hsy);
+            gerColRobSlopeSN.ToolTip = ((MainApplication)diy).O.O(Tr.hsz);
 
             // Under these two standards the RA columns carry no tooltip, and the BM and nominal
             // thickness tooltips shift to the htb/htc texts.
@@ -183,19 +183,19 @@ namespace A
             {
                 gerColRobInterceptRA.ToolTip = "";
                 gerColRobSlopeRA.ToolTip = "";
-                gerColRobInterceptBM.ToolTip = ((BL)diy).O.O(Tr.htb);
-                gerColRobSlopeBM.ToolTip = ((BL)diy).O.O(Tr.htc);
-                gerColNominalThicknessSN.ToolTip = ((BL)diy).O.O(Tr.htb) + ((BL)diy).O.O(Tr.htd);
-                gerColNominalThicknessRA.ToolTip = ((BL)diy).O.O(Tr.htc) + ((BL)diy).O.O(Tr.htd);
+                gerColRobInterceptBM.ToolTip = ((MainApplication)diy).O.O(Tr.htb);
+                gerColRobSlopeBM.ToolTip = ((MainApplication)diy).O.O(Tr.htc);
+                gerColNominalThicknessSN.ToolTip = ((MainApplication)diy).O.O(Tr.htb) + ((MainApplication)diy).O.O(Tr.htd);
+                gerColNominalThicknessRA.ToolTip = ((MainApplication)diy).O.O(Tr.htc) + ((MainApplication)diy).O.O(Tr.htd);
             }
             else
             {
-                gerColRobInterceptRA.ToolTip = ((BL)diy).O.O(Tr.htb);
-                gerColRobSlopeRA.ToolTip = ((BL)diy).O.O(Tr.htc);
-                gerColRobInterceptBM.ToolTip = ((BL)diy).O.O(Tr.htf);
-                gerColRobSlopeBM.ToolTip = ((BL)diy).O.O(Tr.htg);
-                gerColNominalThicknessSN.ToolTip = ((BL)diy).O.O(Tr.htf) + ((BL)diy).O.O(Tr.htd);
-                gerColNominalThicknessRA.ToolTip = ((BL)diy).O.O(Tr.htg) + ((BL)diy).O.O(Tr.htd);
+                gerColRobInterceptRA.ToolTip = ((MainApplication)diy).O.O(Tr.htb);
+                gerColRobSlopeRA.ToolTip = ((MainApplication)diy).O.O(Tr.htc);
+                gerColRobInterceptBM.ToolTip = ((MainApplication)diy).O.O(Tr.htf);
+                gerColRobSlopeBM.ToolTip = ((MainApplication)diy).O.O(Tr.htg);
+                gerColNominalThicknessSN.ToolTip = ((MainApplication)diy).O.O(Tr.htf) + ((MainApplication)diy).O.O(Tr.htd);
+                gerColNominalThicknessRA.ToolTip = ((MainApplication)diy).O.O(Tr.htg) + ((MainApplication)diy).O.O(Tr.htd);
             }
         }
 
@@ -214,7 +214,7 @@ namespace A
         }
         public void QN()
         {
-            string sQns = ((BL)diy).O.O(Tr.hth);
+            string sQns = ((MainApplication)diy).O.O(Tr.hth);
             if (!dataSaved)
             {
                 // When diy.ZN is set, unsaved edits are neither prompted for nor written here, and
@@ -269,8 +269,8 @@ namespace A
             //overwrite values that are set to zero
             if (diy.Standard == Standard.CLG || diy.Standard == Standard.CLG2)
             {
-                MainWindow.Messages.O(OF.Warning, HFX.CF, ((BL)diy).O.O(Tr.htj), false);
-                VL.AN(((BL)diy).O.O(Tr.htj));
+                MainWindow.Messages.O(OF.Warning, HFX.CF, ((MainApplication)diy).O.O(Tr.htj), false);
+                VL.AN(((MainApplication)diy).O.O(Tr.htj));
                 foreach (Limits item in YB.ksl(diy))
                 {
                     // A zero in any one of the three values resets all three to 2, so a row keeps
@@ -291,7 +291,7 @@ namespace A
             diy.AreTSVLimitsApplied = true;
             MainWindow.DetailPanel.RefreshZone();
             MainWindow.DetailPanel.LimitValueAssign(null, null);
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O(Tr.htl), false);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.htl), false);
         }
         #region "Designer"
 

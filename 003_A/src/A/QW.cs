@@ -108,7 +108,7 @@ namespace A
 		public QW(XGSLabData.db.GsDataEntities dataEntities, IApplication host, string chainRefs)
 		{
 			siteNames = new System.Collections.Generic.List<string>();
-			// diy must be set before InitializeComponent, because OnFormLoad casts it to BL; the
+			// diy must be set before InitializeComponent, because OnFormLoad casts it to MainApplication; the
 			// parameterless constructor leaves it unset.
 			diy = host;
 			InitializeComponent();
@@ -139,18 +139,18 @@ namespace A
 
 		private void OnFormLoad(object sender, System.EventArgs e)
 		{
-			((BL)diy).O.O(this);
+			((MainApplication)diy).O.O(this);
 			// Items 0 and 1 must match the order added in InitializeComponent, because
 			// BtnGeneratePath_Click maps index 0 to "Circuit" and every other index to "Span".
-			rbgrpSpanCircuit.Properties.Items[0].Description = ((BL)diy).O.O("Circuit");
-			rbgrpSpanCircuit.Properties.Items[1].Description = ((BL)diy).O.O("Span");
+			rbgrpSpanCircuit.Properties.Items[0].Description = ((MainApplication)diy).O.O("Circuit");
+			rbgrpSpanCircuit.Properties.Items[1].Description = ((MainApplication)diy).O.O("Span");
 			// Setting index 0 here may raise SelectedIndexChanged. The explicit enable calls that
 			// follow keep the initial state correct either way.
 			rbgrpSpanCircuit.SelectedIndex = 0;
-			lblCircuitSpanStat1.Text = ((BL)diy).O.O("End M905") + ":";
-			lblCircuitSpanStat2.Text = ((BL)diy).O.O("Station") + " mFt";
-			lblSpanStat2.Text = ((BL)diy).O.O("End M905") + ":";
-			lblSpanStation.Text = ((BL)diy).O.O("Station") + " mFt";
+			lblCircuitSpanStat1.Text = ((MainApplication)diy).O.O("End M905") + ":";
+			lblCircuitSpanStat2.Text = ((MainApplication)diy).O.O("Station") + " mFt";
+			lblSpanStat2.Text = ((MainApplication)diy).O.O("End M905") + ":";
+			lblSpanStation.Text = ((MainApplication)diy).O.O("Station") + " mFt";
 			SetCircuitInputsEnabled(true);
 			SetSpanInputsEnabled(false);
 		}
@@ -209,17 +209,17 @@ namespace A
 
 		private void TbCircuitSpanAngle_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = ((BL)diy).O.O("Need numeric input");
+			e.ErrorText = ((MainApplication)diy).O.O("Need numeric input");
 		}
 
 		private void TbCircuitSpanStat1_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = ((BL)diy).O.O("Need numeric input");
+			e.ErrorText = ((MainApplication)diy).O.O("Need numeric input");
 		}
 
 		private void TbCircuitSpanStat2_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
 		{
-			e.ErrorText = ((BL)diy).O.O("Need numeric input");
+			e.ErrorText = ((MainApplication)diy).O.O("Need numeric input");
 		}
 
 		private void TextEdit_Validating(object sender, System.ComponentModel.CancelEventArgs e)

@@ -21,7 +21,7 @@ namespace A
         protected DetailBand BF => zi;
 
         /// <summary>The application object (yt).</summary>
-        protected BL MW => yt;
+        protected MainApplication MW => yt;
 
         /// <summary>The project's units (yu).</summary>
         protected ProjectUnits Project_Units => yu;

@@ -37,7 +37,7 @@ namespace A
         /// Set by the project constructor or by O; every unit and help lookup reads through
         /// it.
         /// </summary>
-        protected BL yt;
+        protected MainApplication yt;
 
         
         /// <summary>
@@ -93,7 +93,7 @@ namespace A
             NGInicioVariablesGraficos();
 
             //Instanciamos las variables globales
-            yt = (BL)objProject;
+            yt = (MainApplication)objProject;
 
             //Sacamos la unidad por defecto
             yu = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), yt.Settings.FN);
@@ -118,7 +118,7 @@ namespace A
             {               
                 if (objProject is IApplication)
                 {
-                    yt = (BL)objProject;
+                    yt = (MainApplication)objProject;
                 }
             }
 

@@ -68,7 +68,7 @@ namespace A
         /// The application object under the name this page's code uses: QZ's yt, which base.O sets
         /// from its argument before the page reads it.
         /// </summary>
-        private BL Global => yt;
+        private MainApplication Global => yt;
 
         /// <summary>The detail band under the name this page's designer uses (QZ's Detail).</summary>
         private DetailBand detail => Detail;
@@ -80,7 +80,7 @@ namespace A
         /// <summary>The project helpers under the name this page's code uses: the project's folder (QAX.ProjectFolder).</summary>
         private static class Globals
         {
-            public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(BL app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);
+            public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(MainApplication app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);
         }
 
         /// <summary>

@@ -525,7 +525,7 @@ namespace A
                         {
                              c = 'A';
                         }
-                        list.Add(string.Concat(((BL)this.fio).O.O("ImpedanceTypeShort"),
+                        list.Add(string.Concat(((MainApplication)this.fio).O.O("ImpedanceTypeShort"),
                             "N.",
                             num.ToString(), c.ToString()));
                         c = (char)(c + 1);
@@ -545,12 +545,12 @@ namespace A
                 {
                     if (list.Count > 1)
                     {
-                        list[0] = ((BL)this.fio).O.O("InFrequencyDomain");
-                        list[1] = ((BL)this.fio).O.O("InTimeDomain");
+                        list[0] = ((MainApplication)this.fio).O.O("InFrequencyDomain");
+                        list[1] = ((MainApplication)this.fio).O.O("InTimeDomain");
                     }
                     else if (list.Count > 0)
                     {
-                        list[0] = ((BL)this.fio).O.O("InTimeDomain");
+                        list[0] = ((MainApplication)this.fio).O.O("InTimeDomain");
                     }
                 }
                 if (fio.Lines.On3D != null)
@@ -566,7 +566,7 @@ namespace A
                 // placeholder only affects the legend.
                 if (!list.Any())
                 {
-                    list.Add(((BL)fio).O.O("Other"));
+                    list.Add(((MainApplication)fio).O.O("Other"));
                 }
                 List<double> list3 = BVN.O(fio.DebugPrj.Warnings, fio.DebugPrj.Errors, fio.DebugPrj.fcr, list2, new List<JLX>(), fio.Module);
                 FN(list2, new List<JLX>(), list, list3, GetGraphColors(this.XGSLabKind, out fiw));
@@ -761,7 +761,7 @@ namespace A
                         string warningText;
                         if (this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.SegmentStepVoltage)
                         {
-                            warningText = ((BL)fio).O.O("BasePointStepNotAcceptable", point.Name);
+                            warningText = ((MainApplication)fio).O.O("BasePointStepNotAcceptable", point.Name);
                             VL.AN(warningText);
                             MainWindow.Messages.O(VE.AN(warningText, HFX.HF));
                             continue;
@@ -781,7 +781,7 @@ namespace A
                         // skipped as well, since this returns rather than continues.
                         if (!Params.O(XGSLabKind, fio.Properties.Gui))
                         {
-                            VL.AN((((BL)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
+                            VL.AN((((MainApplication)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
                             return;
                         }
 
@@ -896,7 +896,7 @@ namespace A
                         // filter entirely above or below the data only warns for this point.
                         if (XL.O(Params.QuantityMinFilter, isDecibel) >= maxValue || XL.O(Params.QuantityMaxFilter, isDecibel) <= minValue)
                         {
-                            string s2 = ((BL)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
+                            string s2 = ((MainApplication)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
                             MainWindow.Messages.O(VE.AN(s2, HFX.HF));
                         }
                         else
@@ -970,13 +970,13 @@ namespace A
                 // Caradonna, full voltage names for UstussENAOC.
                 if (limitChoice == XGSLabGlobals.Enums.LimitsType.Caradonna)
                 {
-                    fio.PostPro.FD_AC_TSV.touch = ((BL)fio).O.O("Touch");
-                    fio.PostPro.FD_AC_TSV.step = ((BL)fio).O.O("Step");
+                    fio.PostPro.FD_AC_TSV.touch = ((MainApplication)fio).O.O("Touch");
+                    fio.PostPro.FD_AC_TSV.step = ((MainApplication)fio).O.O("Step");
                 }
                 if (limitChoice == XGSLabGlobals.Enums.LimitsType.UstussENAOC)
                 {
-                    fio.PostPro.FD_AC_TSV.touch = ((BL)fio).O.O("TouchVoltage");
-                    fio.PostPro.FD_AC_TSV.step = ((BL)fio).O.O("StepVoltage");
+                    fio.PostPro.FD_AC_TSV.touch = ((MainApplication)fio).O.O("TouchVoltage");
+                    fio.PostPro.FD_AC_TSV.step = ((MainApplication)fio).O.O("StepVoltage");
                 }
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(this.fio), (int)limitChoice);
                 this.Legend.Limits = accessParams;
@@ -1016,7 +1016,7 @@ namespace A
                         string warningText;
                         if (this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea || this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.SegmentStepVoltage)
                         {
-                            warningText = ((BL)fio).O.O("BasePointStepNotAcceptable", point.Name);
+                            warningText = ((MainApplication)fio).O.O("BasePointStepNotAcceptable", point.Name);
                             VL.AN(warningText);
                             MainWindow.Messages.O(VE.AN(warningText, HFX.HF));
                             continue;
@@ -1042,7 +1042,7 @@ namespace A
                             // In two-level mode, equal min and max do not stop the plot.
                             if (!Params.O(XGSLabKind, fio.Properties.Gui) && ColCode != QF.HzLevels)
                             {
-                                VL.AN((((BL)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
+                                VL.AN((((MainApplication)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
                                 return;
                             }
                             Params.kyc();
@@ -1059,7 +1059,7 @@ namespace A
                                 // within the given tolerances, skips only this point.
                                 if (XL.CN(Params.QuantityMinFilter, max, 1e-06, 1e-12) || XL.EN(Params.QuantityMaxFilter, min, 1e-06, 1e-12))
                                 {
-                                    string s2 = ((BL)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
+                                    string s2 = ((MainApplication)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
                                     MainWindow.Messages.O(VE.AN(s2, HFX.HF));
                                     continue;
                                 }
@@ -1126,7 +1126,7 @@ namespace A
                 }
                 else
                 {
-                    VL.AN((((BL)fio).O.O("MsgMinMaxEquals", XL.O(areaParams.QuantityMin, 6), XL.O(areaParams.QuantityMax, 6))));
+                    VL.AN((((MainApplication)fio).O.O("MsgMinMaxEquals", XL.O(areaParams.QuantityMin, 6), XL.O(areaParams.QuantityMax, 6))));
                     return false;
                 }
             }

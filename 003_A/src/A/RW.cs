@@ -59,7 +59,7 @@ namespace A
 
         public RW(IApplication owner, string chainParams)
         {
-            // RW_Load casts diy to BL, so the owner passed here must be a BL.
+            // RW_Load casts diy to MainApplication, so the owner passed here must be a MainApplication.
             this.diy = owner;
             this.InitializeComponent();
             this.txtChainFunction.Text = chainParams;
@@ -104,7 +104,7 @@ namespace A
 
         private void RW_Load(object sender, EventArgs e)
         {
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
             QR.O(this.cboFrequencyDependence, new string[]
             {
                 XGSLabGlobals.Enums.SoilFreqDep.FrequencyConstant.ToString(),
@@ -116,9 +116,9 @@ namespace A
             // Selecting the first entry ensures the combo always has text when Add Layer Params
             // reads it.
             this.cboFrequencyDependence.SelectedIndex = 0;
-            this.lblLayerName.ToolTip = ((BL)this.diy).O.O(GDN.O(65620)) + GDN.O(65699);
-            this.lblPoissonRatio.ToolTip = ((BL)this.diy).O.O(GDN.O(65710));
-            this.lblLayerThickness.ToolTip = ((BL)this.diy).O.O(GDN.O(65791)) + GDN.O(18088);
+            this.lblLayerName.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(65620)) + GDN.O(65699);
+            this.lblPoissonRatio.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(65710));
+            this.lblLayerThickness.ToolTip = ((MainApplication)this.diy).O.O(GDN.O(65791)) + GDN.O(18088);
         }
 
         private void btnConfirm_Click(object sender, EventArgs e)
@@ -145,7 +145,7 @@ namespace A
             // parts.
             if (this.txtLayerThickness.Text.Split('&').GetLength(0) > 19)
             {
-                VL.NN(((BL)this.diy).O.O(GDN.O(65864)));
+                VL.NN(((MainApplication)this.diy).O.O(GDN.O(65864)));
                 return;
             }
             string text = this.txtLayerName.Text + GDN.O(65887) + this.txtPoissonRatio.Text + GDN.O(65887) + this.txtLayerThickness.Text;
@@ -190,17 +190,17 @@ namespace A
 
         private void txtLayerThickness_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
         }
 
         private void txtLayerName_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
         }
 
         private void txtPoissonRatio_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((BL)this.diy).O.O(GDN.O(65893), new object[]
+            e.ErrorText = ((MainApplication)this.diy).O.O(GDN.O(65893), new object[]
             {
                 GDN.O(65916),
                 GDN.O(5929),

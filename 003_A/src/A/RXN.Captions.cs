@@ -16,12 +16,12 @@ namespace A
             foreach (GridBand band in gvMain.Bands)
                 PN(band);
             foreach (GridColumn column in gvMain.Columns)
-                column.Caption = ((BL)diy).O.O(column.Caption);
+                column.Caption = ((MainApplication)diy).O.O(column.Caption);
         }
 
         private void PN(GridBand band)
         {
-            band.Caption = ((BL)diy).O.O(band.Caption);
+            band.Caption = ((MainApplication)diy).O.O(band.Caption);
             foreach (GridBand child in band.Children)
                 PN(child);
         }

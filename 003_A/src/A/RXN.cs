@@ -71,21 +71,21 @@ namespace A
             bsConTypeMap.DataSource = diy.Properties.Lang.ConTypeMap.Where(ct => ct.CType == 3).ToList();
 
             // Save menu item text and image
-            djh.Text = ((BL)diy).O.O(GDN.O(69087));
+            djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
             djh.Image = OZ.Clear_16x16;
 
             // Create a new contextual button to update data from the predefined conductors library
-            var setConductor = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(216371)), null, e_setRecord);
+            var setConductor = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(216371)), null, e_setRecord);
             setConductor.Image = OZ.SetRec_16x16;
             dje.Items.Add(setConductor);
 
             // Create a new contextual button to edit the selected cable in the detail form
-            var editCable = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(183468)), null, cmEditCable_Click);
+            var editCable = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(183468)), null, cmEditCable_Click);
             editCable.Image = OZ.Edit_16x16;
             dje.Items.Add(editCable);
 
             // Update the Form title
-            this.Text = ((BL)diy).O.O(GDN.O(95097));
+            this.Text = ((MainApplication)diy).O.O(GDN.O(95097));
 
             // Toolbar buttons
             CustomNavigatorStyle();
@@ -131,7 +131,7 @@ namespace A
             var rec = gvMain.GetRow(selectedRows[0]) as XGSLabData.db.LibCables;
             if (rec == null) return;
 
-            MainWindow.DetailPanel.SetConductorFromLib(((BL)diy).O.O(GDN.O(95097)), rec.ID);
+            MainWindow.DetailPanel.SetConductorFromLib(((MainApplication)diy).O.O(GDN.O(95097)), rec.ID);
         }
 
         /// <summary>
@@ -197,13 +197,13 @@ namespace A
             // Create a button for create a new cable with the same values
             NavigatorCustomButton btnCopyRow = djp.Buttons.CustomButtons.Add();
             btnCopyRow.Tag = GDN.O(147792);
-            btnCopyRow.Hint = ((BL)diy).O.O(GDN.O(147769));
+            btnCopyRow.Hint = ((MainApplication)diy).O.O(GDN.O(147769));
             btnCopyRow.ImageIndex = 13;
 
             // Create a button that shows the description of the custom buttons
             NavigatorCustomButton btnSetRec = djp.Buttons.CustomButtons.Add();
             btnSetRec.Tag = GDN.O(225550);
-            btnSetRec.Hint = ((BL)diy).O.O(GDN.O(141179)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(13451));
+            btnSetRec.Hint = ((MainApplication)diy).O.O(GDN.O(141179)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(13451));
             btnSetRec.ImageIndex = 21;
         }
 
@@ -212,7 +212,7 @@ namespace A
         /// </summary>
         private void ShowButtonStyles()
         {
-            Control f = new CM(ImageType.XLControls16, ((BL)diy).O.O(GDN.O(110428)) + GDN.O(5810) + ((BL)diy).O.O(GDN.O(13451)));
+            Control f = new CM(ImageType.XLControls16, ((MainApplication)diy).O.O(GDN.O(110428)) + GDN.O(5810) + ((MainApplication)diy).O.O(GDN.O(13451)));
             f.Show();
             f.BringToFront();
         }
@@ -233,7 +233,7 @@ namespace A
                     // The clone gets the suffixed description so it does not collide with its
                     // source in the duplicate-name check. MoveLast focuses the new row.
                     var rec = EntityHelper.Clone((XGSLabData.db.LibCables)djd.Current);
-                    rec.Description = rec.Description + ((BL)diy).O.O(GDN.O(115781));
+                    rec.Description = rec.Description + ((MainApplication)diy).O.O(GDN.O(115781));
                     diy.Project.ctx.LibCables.Add(rec);
                     YB.O(diy, false);
                     djd.MoveLast();
@@ -257,7 +257,7 @@ namespace A
             {
                 if (ele.Description == null || ele.Description.Trim() == "")
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(62640)));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(62640)));
                     return;
                 }
             }
@@ -298,7 +298,7 @@ namespace A
             // forzar refresco del control
             this.RefreshData(null);
 
-            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
             // Ensures to load data on conductor library update
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
@@ -319,12 +319,12 @@ namespace A
                     // to editing. Refusing discards the edits.
                     if (diy.Storage.XN() && eoj)
                     {
-                        if (VL.O(string.Concat(((BL)diy).O.O(GDN.O(71190)), GDN.O(5807), ((BL)diy).O.O(GDN.O(71213))), ""))
+                        if (VL.O(string.Concat(((MainApplication)diy).O.O(GDN.O(71190)), GDN.O(5807), ((MainApplication)diy).O.O(GDN.O(71213))), ""))
                         {
                             CN();
                             diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
                             diy.Storage.FN(false, true);
-                            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((BL)diy).O.O(GDN.O(105280)), false);
+                            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
                             diy.Calc.CalcSaved = false;
                         }
                         else
@@ -335,7 +335,7 @@ namespace A
                     else
                     {
                         CN();
-                        MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((BL)diy).O.O(GDN.O(105280)), false);
+                        MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
                     }
                     // The pending grid edit is closed and the library is marked as saved on every
                     // path that reaches here.
@@ -367,7 +367,7 @@ namespace A
         {
             try
             {
-                string message = ((BL)diy).O.O(GDN.O(72760));
+                string message = ((MainApplication)diy).O.O(GDN.O(72760));
                 // The user is prompted only when there are unsaved edits and diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
@@ -406,7 +406,7 @@ namespace A
             if (selectedRows.Length == 0) return;
 
             // Mensage confirm delete           
-            if (VL.O(((BL)diy).O.O(GDN.O(71236)), "") == false) return;
+            if (VL.O(((MainApplication)diy).O.O(GDN.O(71236)), "") == false) return;
 
             // gete the actual projectinfo
             XGSLabData.db.ProjectInfo prInfo = YB.krv(diy);
@@ -587,7 +587,7 @@ namespace A
             // The conductor material is required
             if (cndrMaterialColumn != null && !record.cndr_material.HasValue)
             {
-                view.SetColumnError(cndrMaterialColumn, ((BL)globals).O.O(GDN.O(84429)));
+                view.SetColumnError(cndrMaterialColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                 valid = false;
             }
 
@@ -602,7 +602,7 @@ namespace A
                 // SingleOrDefault throws when several match, and the ID lookup needs one to exist.
                 if (record.cndr_insulation == diy.Project.ctx.LibMaterials.SingleOrDefault(p => p.Description == trialacDescription).ID)
                 {
-                    view.SetColumnError(cndrInsulationColumn, ((BL)globals).O.O(GDN.O(84429)));
+                    view.SetColumnError(cndrInsulationColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                     valid = false;
                 }
             }
@@ -639,9 +639,9 @@ namespace A
             // Checks that the conductors fit around the distance between centres
             if (BVN.O(Math.Max(record.cndr_d, record.scrn_d), radius1, XL.AN(angle1), radius2, XL.AN(angle2), radius3, XL.AN(angle3), record.cndr_n) == false)
             {
-                view.SetColumnError(cndrRcColumn, ((BL)globals).O.O(GDN.O(84465)));
-                view.SetColumnError(cndrDColumn, ((BL)globals).O.O(GDN.O(84465)));
-                view.SetColumnError(scrnDColumn, ((BL)globals).O.O(GDN.O(84465)));
+                view.SetColumnError(cndrRcColumn, ((MainApplication)globals).O.O(GDN.O(84465)));
+                view.SetColumnError(cndrDColumn, ((MainApplication)globals).O.O(GDN.O(84465)));
+                view.SetColumnError(scrnDColumn, ((MainApplication)globals).O.O(GDN.O(84465)));
                 valid = false;
             }
 
@@ -659,14 +659,14 @@ namespace A
                 // The screen material is required
                 if (!record.scrn_material.HasValue)
                 {
-                    view.SetColumnError(scrnMaterialColumn, ((BL)globals).O.O(GDN.O(84429)));
+                    view.SetColumnError(scrnMaterialColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                     valid = false;
                 }
 
                 // The screen insulation is required and must not be the reserved material
                 if (record.scrn_insulation == 0 || record.scrn_insulation == diy.Project.ctx.LibMaterials.SingleOrDefault(p => p.Description == trialacDescription).ID)
                 {
-                    view.SetColumnError(scrnInsulationColumn, ((BL)globals).O.O(GDN.O(84429)));
+                    view.SetColumnError(scrnInsulationColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                     valid = false;
                 }
 
@@ -695,14 +695,14 @@ namespace A
                 // The armour material is required
                 if (!record.armr_material.HasValue)
                 {
-                    view.SetColumnError(armrMaterialColumn, ((BL)globals).O.O(GDN.O(84429)));
+                    view.SetColumnError(armrMaterialColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                     valid = false;
                 }
 
                 // The armour insulation is required and must not be the reserved material
                 if (record.armr_insulation == 0 || record.armr_insulation == diy.Project.ctx.LibMaterials.SingleOrDefault(p => p.Description == trialacDescription).ID)
                 {
-                    view.SetColumnError(armrInsulationColumn, ((BL)globals).O.O(GDN.O(84429)));
+                    view.SetColumnError(armrInsulationColumn, ((MainApplication)globals).O.O(GDN.O(84429)));
                     valid = false;
                 }
 
@@ -731,7 +731,7 @@ namespace A
                     // Validate if another item has the same information in the grid
                     if (record.Description == item.Description)
                     {
-                        view.SetColumnError(descriptionColumn, ((BL)globals).O.O(GDN.O(80747)));
+                        view.SetColumnError(descriptionColumn, ((MainApplication)globals).O.O(GDN.O(80747)));
                         valid = false;
                         break;
                     }
@@ -741,7 +741,7 @@ namespace A
             // Validate if the value is empty
             if (record.Description == "" || record.Description == null)
             {
-                view.SetColumnError(descriptionColumn, ((BL)globals).O.O(GDN.O(106600)));
+                view.SetColumnError(descriptionColumn, ((MainApplication)globals).O.O(GDN.O(106600)));
                 valid = false;
             }
             return valid;
@@ -777,7 +777,7 @@ namespace A
                     // It only skips the code update.
                     if (diy.Project.ctx.NetsCablePorts.Local.Select(cp => cp.IDItem).ToList().Contains(rec.ID))
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(217207)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(217207)));
                         return;
                     }
                 }
@@ -837,7 +837,7 @@ namespace A
             if (selectedRows.Length == 0) return;
             if (selectedRows.Length > 1)
             {
-                VL.NN(((BL)diy).O.O(GDN.O(145843), new object[] { 1 }));
+                VL.NN(((MainApplication)diy).O.O(GDN.O(145843), new object[] { 1 }));
 
                 // Restore the mouse cursor to standard arrow cursor
                 this.Cursor = Cursors.Default;
@@ -890,7 +890,7 @@ namespace A
                     // Controla los valores numericos y entre posibilidades
                     if (!double.TryParse(Convert.ToString(e.Value), out value))
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(62640)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(62640)));
                         RefreshData(null);
                         return;
                     }
@@ -901,7 +901,7 @@ namespace A
                     // reloading the grid.
                     if (numConductos < 1 || numConductos > 3)
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(65893), new object[] { GDN.O(80804), GDN.O(80807), GDN.O(80846), GDN.O(48620) }));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(65893), new object[] { GDN.O(80804), GDN.O(80807), GDN.O(80846), GDN.O(48620) }));
                         RefreshData(null);
                         return;
                     }
@@ -910,7 +910,7 @@ namespace A
                     // change, because those ports depend on it.
                     if (diy.Project.ctx.NetsCablePorts.Local.Select(cp => cp.IDItem).ToList().Contains(rec.ID))
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(217207)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(217207)));
                         RefreshData(null);
                         return;
                     }

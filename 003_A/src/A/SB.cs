@@ -248,7 +248,7 @@ public class SB : MX
     void btClear_Click(object? sender, EventArgs e)
     {
         // Wired to buttonGetHistory; clears only after the confirmation call returns true.
-        if (VL.O(((BL)host).O.O(GDN.O(617)), ""))
+        if (VL.O(((MainApplication)host).O.O(GDN.O(617)), ""))
         {
             Clear();
         }

@@ -38,7 +38,7 @@ namespace A
         {
             try
             {
-                ((BL)diy).O.O(this);
+                ((MainApplication)diy).O.O(this);
                 // The editor is built from diy after the O call above, so it sees whatever state
                 // that call leaves on the window's data object.
                 electrodesForm = new XGSLab.Forms.ElectrodesForm(diy);

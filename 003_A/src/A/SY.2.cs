@@ -519,7 +519,7 @@ namespace A
             // not the current culture's double still passes the check.
             if (!float.TryParse(A, out float x))
             {
-                throw new Exception(((BL)this.diy).O.O(GDN.O(106600)));
+                throw new Exception(((MainApplication)this.diy).O.O(GDN.O(106600)));
             }
             return double.Parse(A);
         }
@@ -712,7 +712,7 @@ namespace A
 
 		private void RN(object O, InvalidValueExceptionEventArgs AN)
 		{
-			((ExceptionEventArgs)AN).ErrorText = ((BL)this.diy).O.O(GDN.O(62640));
+			((ExceptionEventArgs)AN).ErrorText = ((MainApplication)this.diy).O.O(GDN.O(62640));
 		}
 
 		protected override void Dispose(bool disposing)

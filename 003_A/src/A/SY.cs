@@ -339,8 +339,8 @@ namespace A
             items = new string[] { "", GDN.O(106573), GDN.O(106482), GDN.O(106497) };
 
             QR.O(bpe, items);
-            ((BL)diy).O.O((Form)this);
-            ((BL)diy).O.O(bpj);
+            ((MainApplication)diy).O.O((Form)this);
+            ((MainApplication)diy).O.O(bpj);
 
         }
 

@@ -113,12 +113,12 @@ namespace A
                 }
                 if (backgrounds.Count > 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(95914));
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(95914));
                     lblValue.Text = backgrounds.Count.ToString("0");
                 }
                 else if (backgrounds.Count == 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(95937));
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(95937));
                     lblValue.Text = backgrounds[0].ID.ToString("0");
                 }
             }
@@ -129,12 +129,12 @@ namespace A
             {
                 if (source.Count > 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(95960));
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(95960));
                     lblValue.Text = source.Count.ToString();
                 }
                 else if (source.Count == 1)
                 {
-                    lblCaption.Text = ((BL)diy).O.O(GDN.O(95960)) + ":";
+                    lblCaption.Text = ((MainApplication)diy).O.O(GDN.O(95960)) + ":";
                     lblValue.Text = source[0].ID.ToString();
                 }
                 using (List<Background>.Enumerator enumerator = source.GetEnumerator())
@@ -256,7 +256,7 @@ namespace A
             // With nothing to edit, a message is shown and the dialog stays open.
             if (count == 0)
             {
-                VL.AN(((BL)diy).O.O(GDN.O(95524)));
+                VL.AN(((MainApplication)diy).O.O(GDN.O(95524)));
                 return;
             }
             // With no field touched, nothing is written and the dialog stays open.
@@ -288,9 +288,9 @@ namespace A
 
         private void TK_Load(object sender, EventArgs e)
         {
-            ((BL)diy).O.O(this);
-            ((BL)diy).O.O(layoutControlGroupRoot);
-            Text = ((BL)diy).O.O(GDN.O(95547)).Replace("...", string.Empty);
+            ((MainApplication)diy).O.O(this);
+            ((MainApplication)diy).O.O(layoutControlGroupRoot);
+            Text = ((MainApplication)diy).O.O(GDN.O(95547)).Replace("...", string.Empty);
         }
 
         // rest7:

@@ -75,7 +75,7 @@ namespace A
         }
 
         /// <summary>
-        /// Captions and menu text go through the owner's translator, so Owner must be a BL once the
+        /// Captions and menu text go through the owner's translator, so Owner must be a MainApplication once the
         /// form loads.
         /// </summary>
         private void SoilsLibrary_load(object sender, EventArgs e)
@@ -86,8 +86,8 @@ namespace A
             // Hides the grid's new-item row, so new soils come only from AddRecord with its
             // defaults.
             gridLibSoilsView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-            Text = ((BL) Owner).O.O("Library of soils");
-            libActualizarBDUnDiToolStripMenuItem.Text = ((BL) Owner).O.O("Actualizar Base de Datos del Proyecto");
+            Text = ((MainApplication) Owner).O.O("Library of soils");
+            libActualizarBDUnDiToolStripMenuItem.Text = ((MainApplication) Owner).O.O("Actualizar Base de Datos del Proyecto");
             libActualizarBDUnDiToolStripMenuItem.Image = Imagenes.Clear_16x16;
         }
 
@@ -122,12 +122,12 @@ namespace A
         {
             NavigatorCustomButton custBtn = dataNavigator.Buttons.CustomButtons.Add();
             custBtn.Tag = "AddToProject";
-            custBtn.Hint = ((BL) Owner).O.O("Add selected soils into current project");
+            custBtn.Hint = ((MainApplication) Owner).O.O("Add selected soils into current project");
             custBtn.ImageIndex = 12;
             NavigatorCustomButton custBtnReplaceProject = dataNavigator.Buttons.CustomButtons.Add();
             custBtnReplaceProject.Tag = "ReplaceOnProject";
             custBtnReplaceProject.Hint =
-                ((BL) Owner).O.O(
+                ((MainApplication) Owner).O.O(
                     "Merge Soil Library Database with current project Soil Library (Warning: settings will be lost)");
             custBtnReplaceProject.ImageIndex = 13;
         }
@@ -158,24 +158,24 @@ namespace A
             // captions are skipped.
             if (gview.Columns.Count == 0) return;
             gview.Columns.ColumnByFieldName("No").Visible = false;
-            gview.Columns.ColumnByFieldName("GNo").Caption = ((BL) Owner).O.O("Sample No.") + ":";
-            gview.Columns.ColumnByFieldName("Type").Caption = ((BL) Owner).O.O("Material name") + ":";
-            gview.Columns.ColumnByFieldName("Tcut").ToolTip = ((BL) Owner).O.O("Temperature Cut [ªC]");
-            gview.Columns.ColumnByFieldName("Notes").ToolTip = ((BL) Owner).O.O("Notes");
-            gview.Columns.ColumnByFieldName("Reference").ToolTip = ((BL) Owner).O.O("References");
-            gview.Columns.ColumnByFieldName("T0").ToolTip = ((BL) Owner).O.O("Parameter T0");
-            gview.Columns.ColumnByFieldName("Rho0").ToolTip = ((BL) Owner).O.O("Parameter Rho0");
-            gview.Columns.ColumnByFieldName("Alpha").ToolTip = ((BL) Owner).O.O("Parameter Alpha");
-            gview.Columns.ColumnByFieldName("Beta").ToolTip = ((BL) Owner).O.O("Parameter Beta");
-            gview.Columns.ColumnByFieldName("F").ToolTip = ((BL) Owner).O.O("Brittleness of the soil [%]");
-            gview.Columns.ColumnByFieldName("Epsr").Caption = ((BL) Owner).O.O("Electrical Permittivity");
-            gview.Columns.ColumnByFieldName("Mur").Caption = ((BL) Owner).O.O("Magnetic Permeability");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand1").Caption = ((BL) Owner).O.O("ID");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand2").Caption = ((BL) Owner).O.O("Temperature Cut [ªC]");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand3").Caption = ((BL) Owner).O.O("Notes");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand4").Caption = ((BL) Owner).O.O("References");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand5").Caption = ((BL) Owner).O.O("Martian");
-            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand6").Caption = ((BL) Owner).O.O("Constants");
+            gview.Columns.ColumnByFieldName("GNo").Caption = ((MainApplication) Owner).O.O("Sample No.") + ":";
+            gview.Columns.ColumnByFieldName("Type").Caption = ((MainApplication) Owner).O.O("Material name") + ":";
+            gview.Columns.ColumnByFieldName("Tcut").ToolTip = ((MainApplication) Owner).O.O("Temperature Cut [ªC]");
+            gview.Columns.ColumnByFieldName("Notes").ToolTip = ((MainApplication) Owner).O.O("Notes");
+            gview.Columns.ColumnByFieldName("Reference").ToolTip = ((MainApplication) Owner).O.O("References");
+            gview.Columns.ColumnByFieldName("T0").ToolTip = ((MainApplication) Owner).O.O("Parameter T0");
+            gview.Columns.ColumnByFieldName("Rho0").ToolTip = ((MainApplication) Owner).O.O("Parameter Rho0");
+            gview.Columns.ColumnByFieldName("Alpha").ToolTip = ((MainApplication) Owner).O.O("Parameter Alpha");
+            gview.Columns.ColumnByFieldName("Beta").ToolTip = ((MainApplication) Owner).O.O("Parameter Beta");
+            gview.Columns.ColumnByFieldName("F").ToolTip = ((MainApplication) Owner).O.O("Brittleness of the soil [%]");
+            gview.Columns.ColumnByFieldName("Epsr").Caption = ((MainApplication) Owner).O.O("Electrical Permittivity");
+            gview.Columns.ColumnByFieldName("Mur").Caption = ((MainApplication) Owner).O.O("Magnetic Permeability");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand1").Caption = ((MainApplication) Owner).O.O("ID");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand2").Caption = ((MainApplication) Owner).O.O("Temperature Cut [ªC]");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand3").Caption = ((MainApplication) Owner).O.O("Notes");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand4").Caption = ((MainApplication) Owner).O.O("References");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand5").Caption = ((MainApplication) Owner).O.O("Martian");
+            grdSoils.Bands.SingleOrDefault(n => n.Name == "gridBand6").Caption = ((MainApplication) Owner).O.O("Constants");
             gview.Invalidate();
         }
 
@@ -190,7 +190,7 @@ namespace A
             int[] selRows = gview.GetSelectedRows();
             // An empty selection returns before any confirmation prompt or wait cursor.
             if (selRows.Length == 0) return;
-            if (A.B.ViewUFX.Confirm(((BL) Owner).O.O("Delete selected Soil from database?"), "") == false) return;
+            if (A.B.ViewUFX.Confirm(((MainApplication) Owner).O.O("Delete selected Soil from database?"), "") == false) return;
             A.B.LibUFX.UnCheckSuscribeEvents(Owner);
             Owner.MainWindow.DoWait();
             // Row objects are gathered before removal, because removing items shifts the grid's
@@ -341,7 +341,7 @@ namespace A
             {
                 if (ReferenceEquals(row, otro)) continue;
                 if (row.Description != otro.Description) continue;
-                view.SetColumnError(sDescription, ((BL) Owner).O.O("Already exist an item with the same name"));
+                view.SetColumnError(sDescription, ((MainApplication) Owner).O.O("Already exist an item with the same name"));
                 result = false;
                 break;
             }
@@ -350,7 +350,7 @@ namespace A
             // column instead.
             if (row.Description == "" || row.Description == null)
             {
-                view.SetColumnError(sDescription, ((BL) Owner).O.O("Please enter a Material name"));
+                view.SetColumnError(sDescription, ((MainApplication) Owner).O.O("Please enter a Material name"));
                 result = false;
             }
 
@@ -402,7 +402,7 @@ namespace A
             {
                 if (row.Description == null || row.Description.Trim() == "")
                 {
-                    A.B.ViewUFX.ShowWarning(((BL) Owner).O.O("Please check data. All scenarios have to have a name"));
+                    A.B.ViewUFX.ShowWarning(((MainApplication) Owner).O.O("Please check data. All scenarios have to have a name"));
                     updateMods.Clear();
                     return;
                 }
@@ -433,7 +433,7 @@ namespace A
 
             // The base save runs only after every name check has passed.
             base.SaveRecord(e);
-            Messages.Messages.O(DLL.vMsgType.Information, HFX.CF, ((BL) Owner).O.O("Save Ok!"), true);
+            Messages.Messages.O(DLL.vMsgType.Information, HFX.CF, ((MainApplication) Owner).O.O("Save Ok!"), true);
 
             // Reloading after the save replaces the list with the stored state before updateMods
             // is cleared.

@@ -283,13 +283,13 @@ namespace A
         /// </summary>
         public static void RN(IApplication parent, XGSLab.Controls.StandardGrid standardGrid)
         {
-            string caption1 = ((BL)parent).O.O(GDN.O(10118));
-            string caption2 = ((BL)parent).O.O(GDN.O(73372));
-            string caption3 = ((BL)parent).O.O(GDN.O(73449));
-            string caption4 = ((BL)parent).O.O(GDN.O(73526));
-            string caption5 = ((BL)parent).O.O(GDN.O(73603));
-            string caption6 = ((BL)parent).O.O(GDN.O(73626));
-            String keyCaption = ((BL)parent).O.O(GDN.O(8431));
+            string caption1 = ((MainApplication)parent).O.O(GDN.O(10118));
+            string caption2 = ((MainApplication)parent).O.O(GDN.O(73372));
+            string caption3 = ((MainApplication)parent).O.O(GDN.O(73449));
+            string caption4 = ((MainApplication)parent).O.O(GDN.O(73526));
+            string caption5 = ((MainApplication)parent).O.O(GDN.O(73603));
+            string caption6 = ((MainApplication)parent).O.O(GDN.O(73626));
+            String keyCaption = ((MainApplication)parent).O.O(GDN.O(8431));
 
             string columnsDefinition = GDN.O(73649)
                 + keyCaption + GDN.O(9278) + keyCaption + GDN.O(73668)
@@ -317,11 +317,11 @@ namespace A
         {
             List<XGSLab.Classes.CustomVariable> typeItems = new List<XGSLab.Classes.CustomVariable>();
             XGSLab.Classes.CustomVariable typeItem = new XGSLab.Classes.CustomVariable();
-            typeItem = new XGSLab.Classes.CustomVariable(((BL)parent).O.O(GDN.O(73929)), XGSLabGlobals.Enums.EnumACParamsType.Int);
+            typeItem = new XGSLab.Classes.CustomVariable(((MainApplication)parent).O.O(GDN.O(73929)), XGSLabGlobals.Enums.EnumACParamsType.Int);
             typeItems.Add(typeItem);
-            typeItem = new XGSLab.Classes.CustomVariable(((BL)parent).O.O(GDN.O(73952)), XGSLabGlobals.Enums.EnumACParamsType.Float);
+            typeItem = new XGSLab.Classes.CustomVariable(((MainApplication)parent).O.O(GDN.O(73952)), XGSLabGlobals.Enums.EnumACParamsType.Float);
             typeItems.Add(typeItem);
-            typeItem = new XGSLab.Classes.CustomVariable(((BL)parent).O.O(GDN.O(74013)), XGSLabGlobals.Enums.EnumACParamsType.String);
+            typeItem = new XGSLab.Classes.CustomVariable(((MainApplication)parent).O.O(GDN.O(74013)), XGSLabGlobals.Enums.EnumACParamsType.String);
             typeItems.Add(typeItem);
 
             int visibleIndex = 0;
@@ -498,7 +498,7 @@ namespace A
                     }
                     else
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(74268)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(74268)));
                     }
                     // The underlying list raises no change notifications, so the grid shows the
                     // new row only after this refresh.
@@ -529,7 +529,7 @@ namespace A
             {
                 // On any exception the dialog stays open, and the exception message is appended to
                 // the localized text.
-                VL.NN(((BL)diy).O.O(GDN.O(74291)) + ex.Message);
+                VL.NN(((MainApplication)diy).O.O(GDN.O(74291)) + ex.Message);
             }
         }
 
@@ -551,7 +551,7 @@ namespace A
                 // and keeps the dialog open.
                 if (!isValid(item))
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(74314)));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(74314)));
                     return false;
                 }
             }
@@ -571,7 +571,7 @@ namespace A
 
             DevExpress.XtraEditors.NavigatorCustomButton loadButton = grid.navData.Buttons.CustomButtons.Add();
             loadButton.ImageIndex = 19;
-            loadButton.Hint = ((BL)diy).O.O(GDN.O(74337));
+            loadButton.Hint = ((MainApplication)diy).O.O(GDN.O(74337));
             loadButton.Tag = GDN.O(74145);
         }
 
@@ -586,8 +586,8 @@ namespace A
                 {
                     //verifica unsaved
                     if (DevExpress.XtraEditors.XtraMessageBox.Show(
-                        this, ((BL)diy).O.O(GDN.O(74360)),
-                        ((BL)diy).O.O(GDN.O(74383)),
+                        this, ((MainApplication)diy).O.O(GDN.O(74360)),
+                        ((MainApplication)diy).O.O(GDN.O(74383)),
                         System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning)
                         == System.Windows.Forms.DialogResult.No)
                     {

@@ -64,7 +64,7 @@ namespace A
         {
           if (diy.Project.ctx.LibCables.Local.OrderBy(x => x.ID).Last().Description != txtDescription.Text)
           {
-            VL.NN(((BL)diy).O.O(GDN.O(80747)));
+            VL.NN(((MainApplication)diy).O.O(GDN.O(80747)));
             return;
           }
         }
@@ -81,13 +81,13 @@ namespace A
         return;
 
       //Material Conductor
-      if (!BVN.O(diy, lkpConductorsMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
+      if (!BVN.O(diy, lkpConductorsMaterial.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), false, 0)) return;
 
       if (!BVN.O(diy, x0, Comparisons.Greater, 0, 0, GDN.O(80770),
         new object[] {GDN.O(84452), GDN.O(80804), GDN.O(80807) + r}))
         return;
 
-      if (!BVN.O(diy, lkpConductorsTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpConductorsTempInfo.EditValue is null ? 0 : (int)lkpConductorsTempInfo.EditValue)) return;
+      if (!BVN.O(diy, lkpConductorsTempInfo.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), true, lkpConductorsTempInfo.EditValue is null ? 0 : (int)lkpConductorsTempInfo.EditValue)) return;
 
       // Conductors sit at radius d. One conductor uses a single position, two are placed opposite
       // each other at 0° and 180°, and three are spaced 120° apart. Unused slots get distance 0.
@@ -126,7 +126,7 @@ namespace A
       // also covers screened cores.
       if (!BVN.O(Math.Max(a, j0), dst1, XL.AN(ang1), dst2, XL.AN(ang2), dst3, XL.AN(ang3), f_trs))
       {
-        VL.NN(((BL)diy).O.O(GDN.O(84465)));
+        VL.NN(((MainApplication)diy).O.O(GDN.O(84465)));
         return;
       }
 
@@ -166,7 +166,7 @@ namespace A
           new object[] {GDN.O(84577), GDN.O(80804), t2 + GDN.O(5807) + r})) return;
         if (!BVN.O(j0, dst1, XL.AN(ang1), dst2, XL.AN(ang2), dst3, XL.AN(ang3), f_trs))
         {
-          VL.NN(((BL)diy).O.O(GDN.O(84465)));
+          VL.NN(((MainApplication)diy).O.O(GDN.O(84465)));
           return;
         }
 
@@ -196,14 +196,14 @@ namespace A
           new object[] {GDN.O(84590), GDN.O(80804), GDN.O(80807) + k, GDN.O(80846), t3.ToString(GDN.O(9039)) + GDN.O(5807) + k}))
           return;
 
-        if (!BVN.O(diy, lkpScreenMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0)) return;
+        if (!BVN.O(diy, lkpScreenMaterial.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), false, 0)) return;
 
         //Espesor de Pantalla
 
         if (!BVN.O(diy, l0, Comparisons.Greater, 0, 0, GDN.O(80770),
           new object[] {GDN.O(84603), GDN.O(80804), GDN.O(80807) + r}))
           return;
-        if (!BVN.O(diy, lkpScreenTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpScreenTempInfo.EditValue is null ? 0 : (int)lkpScreenTempInfo.EditValue))
+        if (!BVN.O(diy, lkpScreenTempInfo.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), true, lkpScreenTempInfo.EditValue is null ? 0 : (int)lkpScreenTempInfo.EditValue))
           return;
 
         // t2 is reused here as the outer diameter of the whole screened bundle around the centre.
@@ -239,14 +239,14 @@ namespace A
           return;
 
         //Material Aramadura
-        if (!BVN.O(diy, lkpArmorMaterial.EditValue, ((BL)diy).O.O(GDN.O(84429)), false, 0))
+        if (!BVN.O(diy, lkpArmorMaterial.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), false, 0))
           return;
 
         //Espesor de Aramadura
         if (!BVN.O(diy, r0, Comparisons.Greater, 0, 0, GDN.O(84616),
           new object[] {GDN.O(84672), GDN.O(80804), GDN.O(80807) + r}))
           return;
-        if (!BVN.O(diy, lkpArmorTempInfo.EditValue, ((BL)diy).O.O(GDN.O(84429)), true, lkpArmorTempInfo.EditValue is null ? 0 : (int)lkpArmorTempInfo.EditValue))
+        if (!BVN.O(diy, lkpArmorTempInfo.EditValue, ((MainApplication)diy).O.O(GDN.O(84429)), true, lkpArmorTempInfo.EditValue is null ? 0 : (int)lkpArmorTempInfo.EditValue))
           return;
       }
 
@@ -304,29 +304,29 @@ namespace A
 
     private void LocalizeTexts()
     {
-      layoutControlGroup2.Text = ((BL)diy).O.O(GDN.O(80906));
-      UN.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13359));
-      emptySpaceItem21.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84685));
-      emptySpaceItem22.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(65225));
-      layoutControlGroup1.Text = ((BL)diy).O.O(GDN.O(84731));
-      emptySpaceItem1.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      emptySpaceItem13.Text = ((BL)diy).O.O(GDN.O(83631));
-      emptySpaceItem2.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      emptySpaceItem3.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      emptySpaceItem14.Text = ((BL)diy).O.O(GDN.O(84839));
-      lcgScreen.Text = ((BL)diy).O.O(GDN.O(65202));
-      emptySpaceItem4.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      emptySpaceItem15.Text = ((BL)diy).O.O(GDN.O(83631));
-      emptySpaceItem5.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      emptySpaceItem6.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      emptySpaceItem16.Text = ((BL)diy).O.O(GDN.O(84839));
-      lcgArmor.Text = ((BL)diy).O.O(GDN.O(84862));
-      emptySpaceItem10.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-      emptySpaceItem17.Text = ((BL)diy).O.O(GDN.O(83631));
-      emptySpaceItem11.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-      emptySpaceItem12.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-      emptySpaceItem18.Text = ((BL)diy).O.O(GDN.O(84839));
-      CN.Text = ((BL)diy).O.O(GDN.O(81159));
+      layoutControlGroup2.Text = ((MainApplication)diy).O.O(GDN.O(80906));
+      UN.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13359));
+      emptySpaceItem21.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+      emptySpaceItem22.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(65225));
+      layoutControlGroup1.Text = ((MainApplication)diy).O.O(GDN.O(84731));
+      emptySpaceItem1.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(80952));
+      emptySpaceItem13.Text = ((MainApplication)diy).O.O(GDN.O(83631));
+      emptySpaceItem2.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13451));
+      emptySpaceItem3.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84816));
+      emptySpaceItem14.Text = ((MainApplication)diy).O.O(GDN.O(84839));
+      lcgScreen.Text = ((MainApplication)diy).O.O(GDN.O(65202));
+      emptySpaceItem4.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(80952));
+      emptySpaceItem15.Text = ((MainApplication)diy).O.O(GDN.O(83631));
+      emptySpaceItem5.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13451));
+      emptySpaceItem6.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84816));
+      emptySpaceItem16.Text = ((MainApplication)diy).O.O(GDN.O(84839));
+      lcgArmor.Text = ((MainApplication)diy).O.O(GDN.O(84862));
+      emptySpaceItem10.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(80952));
+      emptySpaceItem17.Text = ((MainApplication)diy).O.O(GDN.O(83631));
+      emptySpaceItem11.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13451));
+      emptySpaceItem12.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84816));
+      emptySpaceItem18.Text = ((MainApplication)diy).O.O(GDN.O(84839));
+      CN.Text = ((MainApplication)diy).O.O(GDN.O(81159));
     }
 
     /// <summary>

@@ -496,7 +496,7 @@ namespace A
 
         private void Form_Load(object sender, EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
             // The fields must be populated before GenerateUpdate, which reads every value back
             // from the editors.
             PopulateGridFields(selectedItem);
@@ -507,7 +507,7 @@ namespace A
         private void Spin_InvalidValue(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
             // The error text shown for a rejected spin value is looked up by id.
-            e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
         }
 
         private void CopyImage_Click(object sender, EventArgs e)

@@ -38,11 +38,11 @@ namespace A {
                     // 7, 3 and 7 give [3, 7] and two options.
                     ids = conductors.Select (c => c.ID).Distinct ().ToList ().OrderBy (id => id).ToList ();
                     if (ids.Count < 3) {
-                        options = new List<string> { ((BL)diy).O.O (GDN.O (65202)), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65248) };
+                        options = new List<string> { ((MainApplication)diy).O.O (GDN.O (65202)), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65248) };
                     } else if (ids.Count < 4) {
-                        options = new List<string> { ((BL)diy).O.O (GDN.O (65202)), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65248), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65253) };
+                        options = new List<string> { ((MainApplication)diy).O.O (GDN.O (65202)), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65248), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65253) };
                     } else {
-                        options = new List<string> { ((BL)diy).O.O (GDN.O (65202)), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65248), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65253), ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65258) };
+                        options = new List<string> { ((MainApplication)diy).O.O (GDN.O (65202)), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65248), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65253), ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65258) };
                     }
                 }
 
@@ -77,16 +77,16 @@ namespace A {
                 // constructor. The option texts must be composed exactly alike in both places for
                 // a match.
                 foreach (string item in items) {
-                    if (item == ((BL)diy).O.O (GDN.O (65202))) {
+                    if (item == ((MainApplication)diy).O.O (GDN.O (65202))) {
                         selected [ 0 ] = true;
                         continue;
-                    } else if (item == ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65248)) {
+                    } else if (item == ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65248)) {
                         selected [ 1 ] = true;
                         continue;
-                    } else if (item == ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65253)) {
+                    } else if (item == ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65253)) {
                         selected [ 2 ] = true;
                         continue;
-                    } else if (item == ((BL)diy).O.O (GDN.O (65225)) + GDN.O (65258)) {
+                    } else if (item == ((MainApplication)diy).O.O (GDN.O (65225)) + GDN.O (65258)) {
                         selected [ 3 ] = true;
                         continue;
                     }

@@ -102,7 +102,7 @@ namespace A
             {
                 this.analysis.gaa = null;
 
-                throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
+                throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540)));
             }
         }
 
@@ -196,7 +196,7 @@ namespace A
                 processor.O(null);
 
                 if (processor.NN)
-                    throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+                    throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
 
                 if (refreshWindow)
                     ffh.MainWindow.GF();

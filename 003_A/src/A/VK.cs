@@ -379,7 +379,7 @@ namespace A {
         #region Validaciones
         // Carga los parámetros del diálogo
         private void VK_Load(object sender, EventArgs e) {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
             // Fields are filled before the first drawing, because UpdateDrawing returns early
             // while any required value is empty.
             LoadRecord(record);
@@ -399,7 +399,7 @@ namespace A {
         }
         // Mensaje de error para valores no válidos
         private void Value_InvalidValue(object sender, InvalidValueExceptionEventArgs e) {
-            e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+            e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
         }
         // Valida el valor introducido en el campo '_cndrS'
         private void CndrS_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsNumeric(_cndrS); }
@@ -543,7 +543,7 @@ namespace A {
                     // Last() cannot see an empty sequence here, because Contains has already found
                     // a match.
                     if (diy.Project.ctx.LibSC.Local.OrderBy(sc => sc.ID).Last().Description != _description.Text) {
-                        VL.NN(((BL)diy).O.O(GDN.O(80747)));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(80747)));
                         return;
                     }
                 }
@@ -558,7 +558,7 @@ namespace A {
             // The insulation value must lie within half of the screen diameter.
             if (!BVN.O(diy, cndrI, Comparisons.GT, 0, scrnD / 2, GDN.O(80812), GDN.O(86749), GDN.O(80804), GDN.O(80807) + areaUnit, GDN.O(80846), (scrnD / 2).ToString(GDN.O(9039)) + GDN.O(5807) + lengthUnit)) { return; }
             // Calcula las distancias entre los centros de los conductores de cada circuito para no cruzarse entre ellos
-            if (!BVN.O(cndrD, r1, XL.AN(a1), r2, XL.AN(a2), r3, XL.AN(a3), cndrN)) { VL.NN(((BL)diy).O.O(GDN.O(84465))); return; }
+            if (!BVN.O(cndrD, r1, XL.AN(a1), r2, XL.AN(a2), r3, XL.AN(a3), cndrN)) { VL.NN(((MainApplication)diy).O.O(GDN.O(84465))); return; }
             // Calcula si los conductores de cada circuito se salen de la pantalla
             if (!BVN.O(cndrD, cndrI, r1, r2, r3, (CondType)record.IdCondType, ref ok1, ref ok2, ref ok3)) {
                 // Calcula si el conductor del circuito 1 se sale
@@ -600,7 +600,7 @@ namespace A {
             // When this check fails, the numeric fields and description above have already been
             // written to the record, even though the dialog stays open.
             if (_cndrMaterial.EditValue == null || _cndrInsulation.EditValue == null || _scrnMaterial.EditValue == null || _scrnInsulation.EditValue == null) {
-                VL.NN(((BL)diy).O.O(GDN.O(62640)));
+                VL.NN(((MainApplication)diy).O.O(GDN.O(62640)));
                 return;
             }
             // A null material cannot reach these lines because of the check above, so the 0
@@ -678,13 +678,13 @@ namespace A {
                         // Math.Round without a digit count rounds this area to a whole number,
                         // unlike the three-decimal rounding used elsewhere.
                         _scrnS.Value = Math.Round(scrnS);
-                        VL.AN(((BL)diy).O.O(GDN.O(83500)));
+                        VL.AN(((MainApplication)diy).O.O(GDN.O(83500)));
                     }
                 } else if ((Math.Pow(scrnD, 2) * Math.PI * 0.25 - scrnS) < Math.Pow((Math.Max(Math.Max(r1, r2), r3) * 2 + cndrD), 2) * Math.PI * 0.25) {
                     // Actualiza el área bajo pantalla
                     scrnS = Math.Max((Math.Pow(scrnD, 2) * Math.PI * 0.25) - Math.Pow((Math.Max(Math.Max(r1, r2), r3) * 2 + cndrD), 2) * Math.PI * 0.25, 0);
                     _scrnS.Value = Math.Round(scrnS);
-                    VL.AN(((BL)diy).O.O(GDN.O(83500)));
+                    VL.AN(((MainApplication)diy).O.O(GDN.O(83500)));
                 }
                 // Actualiza el espesor de aislamiento
                 cndrI = Math.Sqrt(Math.Pow(scrnD, 2) - 4 * scrnS / Math.PI) / 2;
@@ -715,30 +715,30 @@ namespace A {
 
         // Carga los textos de la ventana
         private void LoadStrings() {
-            descriptionGroup.Text = ((BL)diy).O.O(GDN.O(80906));
-            descriptionLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13359));
-            conductorGroup.Text = ((BL)diy).O.O(GDN.O(84731));
-            cndrNLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84685));
-            cndrDLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-            cndrDIntLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(83654));
-            cndrSLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-            cndrMaterialLabel.Text = ((BL)diy).O.O(GDN.O(83631));
-            cndrInsulationLabel.Text = ((BL)diy).O.O(GDN.O(84839));
-            cndrILabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(86752));
-            cndrR1Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65248);
-            cndrA1Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65248);
-            cndrR2Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65253);
-            cndrA2Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65253);
-            cndrR3Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65258);
-            cndrA3Label.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(83608)) + GDN.O(65258);
-            screenGroup.Text = ((BL)diy).O.O(GDN.O(65202));
-            scrnDLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(80952));
-            scrnDIntLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(83654));
-            scrnSLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(13451));
-            scrnMaterialLabel.Text = ((BL)diy).O.O(GDN.O(83631));
-            scrnTLabel.OptionsToolTip.ToolTip = ((BL)diy).O.O(GDN.O(84816));
-            scrnInsulationLabel.Text = ((BL)diy).O.O(GDN.O(84839));
-            showDimensionsLabel.Text = ((BL)diy).O.O(GDN.O(81159));
+            descriptionGroup.Text = ((MainApplication)diy).O.O(GDN.O(80906));
+            descriptionLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13359));
+            conductorGroup.Text = ((MainApplication)diy).O.O(GDN.O(84731));
+            cndrNLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+            cndrDLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(80952));
+            cndrDIntLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(83654));
+            cndrSLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13451));
+            cndrMaterialLabel.Text = ((MainApplication)diy).O.O(GDN.O(83631));
+            cndrInsulationLabel.Text = ((MainApplication)diy).O.O(GDN.O(84839));
+            cndrILabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(86752));
+            cndrR1Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65248);
+            cndrA1Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65248);
+            cndrR2Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65253);
+            cndrA2Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65253);
+            cndrR3Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84708)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65258);
+            cndrA3Label.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(86775)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(83608)) + GDN.O(65258);
+            screenGroup.Text = ((MainApplication)diy).O.O(GDN.O(65202));
+            scrnDLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(80952));
+            scrnDIntLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(83654));
+            scrnSLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(13451));
+            scrnMaterialLabel.Text = ((MainApplication)diy).O.O(GDN.O(83631));
+            scrnTLabel.OptionsToolTip.ToolTip = ((MainApplication)diy).O.O(GDN.O(84816));
+            scrnInsulationLabel.Text = ((MainApplication)diy).O.O(GDN.O(84839));
+            showDimensionsLabel.Text = ((MainApplication)diy).O.O(GDN.O(81159));
         }
 
         // Dibuja las cotas del conductor sobre el dibujo

@@ -20,7 +20,7 @@ namespace A
         public EventHandler fxk;
 
         /// <summary>
-        /// The owner is used as the dialog parent and is cast to BL to look up the completion
+        /// The owner is used as the dialog parent and is cast to MainApplication to look up the completion
         /// message.
         /// </summary>
         public VKN(IApplication O) => owner = O;
@@ -141,7 +141,7 @@ namespace A
             if (dialog.Kmz)
                 ZipFile.CreateFromDirectory(outputDir, dialog.FileName);
 
-            VL.O(((BL)owner).O.O(GDN.O(316652)));
+            VL.O(((MainApplication)owner).O.O(GDN.O(316652)));
 
             if (dialog.Kmz)
                 VL.JN(dialog.FileName);

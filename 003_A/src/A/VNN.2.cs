@@ -256,7 +256,7 @@ namespace A
                     // same for el_Z0e.
                     if (ctx.hym.el_Z0s)
                     {
-                        VL.AN(((BL)this.diy).O.O(GDN.O(202787)));
+                        VL.AN(((MainApplication)this.diy).O.O(GDN.O(202787)));
                         ctx.hym.el_Z0s = false;
                     }
                 }
@@ -264,7 +264,7 @@ namespace A
                 {
                     if (ctx.hym.el_Z0e)
                     {
-                        VL.AN(((BL)this.diy).O.O(GDN.O(202787)));
+                        VL.AN(((MainApplication)this.diy).O.O(GDN.O(202787)));
                         ctx.hym.el_Z0e = false;
                     }
                 }
@@ -485,7 +485,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208570), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208570), new object[]
                         {
                             text
                         }));
@@ -501,7 +501,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list4).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208593), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208593), new object[]
                         {
                             text
                         }));
@@ -519,7 +519,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list2).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208616), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208616), new object[]
                         {
                             text
                         }));
@@ -535,7 +535,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list5).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208639), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208639), new object[]
                         {
                             text
                         }));
@@ -551,7 +551,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list3).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208662), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208662), new object[]
                         {
                             text
                         }));
@@ -567,7 +567,7 @@ namespace A
                             }
                         }
                         text += Enumerable.Last<int>(list6).ToString() + GDN.O(5807);
-                        VL.NN(((BL)this.diy).O.O(GDN.O(208685), new object[]
+                        VL.NN(((MainApplication)this.diy).O.O(GDN.O(208685), new object[]
                         {
                             text
                         }));
@@ -579,7 +579,7 @@ namespace A
                 new JY(this.diy, null).ImportConnections(O + GDN.O(208708), dictionary);
                 MainWindow.DetailPanel.PopulateComboTag();
                 MainWindow.DetailPanel.PopulateComboChck();
-                MainWindow.Messages.O(global::A.OF.Hours, HFX.CF, ((BL)this.diy).O.O(GDN.O(208741)), true);
+                MainWindow.Messages.O(global::A.OF.Hours, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(208741)), true);
                 this.ekl.RefreshData();
                 this.ekl.LayoutChanged();
             }

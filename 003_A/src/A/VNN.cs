@@ -38,8 +38,8 @@ namespace A
 
                 // Captions and tooltips go through the project's localization, so the text follows
                 // the active language.
-                string Text(int key) => ((BL)diy).O.O(GDN.O(key));
-                string Format(int key, int argumentKey) => ((BL)diy).O.O(GDN.O(key), new object[] { GDN.O(argumentKey) });
+                string Text(int key) => ((MainApplication)diy).O.O(GDN.O(key));
+                string Format(int key, int argumentKey) => ((MainApplication)diy).O.O(GDN.O(key), new object[] { GDN.O(argumentKey) });
                 // Keeps only the part of the localized text before the first hyphen and appends a
                 // separator and a suffix text; text with no hyphen is used whole.
                 string ShortText(int key, int suffixKey) => Text(key).Split(new char[] { '-' }).First() + GDN.O(36408) + Text(suffixKey);

@@ -78,17 +78,17 @@ namespace A
 
         void VW_Load(object sender, EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
 
             // The item order must match buttonAdd_Click, which treats index 0 as the first method
             // and any other index as the second.
-            radioMethod.Properties.Items[0].Description = ((BL)diy).O.O(GDN.O(63988));
-            radioMethod.Properties.Items[1].Description = ((BL)diy).O.O(GDN.O(63965));
+            radioMethod.Properties.Items[0].Description = ((MainApplication)diy).O.O(GDN.O(63988));
+            radioMethod.Properties.Items[1].Description = ((MainApplication)diy).O.O(GDN.O(63965));
 
             radioMethod.SelectedIndex = 0;
-            labelTitle.Text = ((BL)diy).O.O(GDN.O(64011)).ToUpper();
-            labelParamA.Text = ((BL)diy).O.O(GDN.O(66766)) + GDN.O(64584);
-            labelParamB.Text = ((BL)diy).O.O(GDN.O(66789)) + GDN.O(64584);
+            labelTitle.Text = ((MainApplication)diy).O.O(GDN.O(64011)).ToUpper();
+            labelParamA.Text = ((MainApplication)diy).O.O(GDN.O(66766)) + GDN.O(64584);
+            labelParamB.Text = ((MainApplication)diy).O.O(GDN.O(66789)) + GDN.O(64584);
         }
         void buttonOk_Click(object sender, EventArgs e)
         {
@@ -117,7 +117,7 @@ namespace A
 
         }
 
-        void textLength_InvalidValue(object sender, InvalidValueExceptionEventArgs e) => e.ErrorText = ((BL)diy).O.O(GDN.O(62640));
+        void textLength_InvalidValue(object sender, InvalidValueExceptionEventArgs e) => e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640));
 
         void textEdit_Validating(object sender, CancelEventArgs e)
         {

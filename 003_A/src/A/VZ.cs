@@ -6,7 +6,7 @@ namespace A{public class VZ:DevExpress.XtraReports.UI.XtraReport{private IApplic
 public VZ(){InitializeComponent();}public VZ(IApplication data){InitializeComponent();this.data=data;}public void O(){try{AN();XGSLabData.db.RefSelection selection=YB.krz(data);int tsv=selection.TSV;int ec=selection.EC;XGSLabData.db.ProjectInfo info=YB.krv(data);short module=info.Module;
 // Each logo is replaced only when its file exists; a missing path keeps the image set at design
 // time.
-tableOfContents.LevelTitle.Text=((BL)data).O.O(GDN.O(17442));if(System.IO.File.Exists(info.CusLogo)){customerLogo.BackColor=System.Drawing.Color.White;customerLogo.Image=System.Drawing.Image.FromFile(info.CusLogo);
+tableOfContents.LevelTitle.Text=((MainApplication)data).O.O(GDN.O(17442));if(System.IO.File.Exists(info.CusLogo)){customerLogo.BackColor=System.Drawing.Color.White;customerLogo.Image=System.Drawing.Image.FromFile(info.CusLogo);
 }if(System.IO.File.Exists(info.DesLogo)){
 designerLogo.BackColor=System.Drawing.Color.White;designerLogo.Image=System.Drawing.Image.FromFile(info.DesLogo);
 }

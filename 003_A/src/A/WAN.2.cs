@@ -34,12 +34,12 @@ namespace A
             }
         }
 
-        /// <summary>The translator (_ML.Text): the application's translator (BL.O) for the text and its arguments.</summary>
+        /// <summary>The translator (_ML.Text): the application's translator (MainApplication.O) for the text and its arguments.</summary>
         private static class _ML
         {
             public static string Text(string text, params object[] args)
             {
-                return ((BL)ApplicationHost.App).O.O(text, args);
+                return ((MainApplication)ApplicationHost.App).O.O(text, args);
             }
         }
 

@@ -28,7 +28,7 @@ namespace A
 
         private void WK_Load(object sender, System.EventArgs e)
         {
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
         }
 
 
@@ -80,7 +80,7 @@ namespace A
             switch (tipo)
             {
                 case CondLib.Conductors:
-                    tAcero.Text = ((BL)diy).O.O(GDN.O(95074));
+                    tAcero.Text = ((MainApplication)diy).O.O(GDN.O(95074));
                     if (soloFavoritos)
                     {
                         // soloFavoritos is always true in this branch, so the filter keeps only
@@ -95,7 +95,7 @@ namespace A
                     break;
 
                 case CondLib.Cables:
-                    tAcero.Text = ((BL)diy).O.O(GDN.O(95097));
+                    tAcero.Text = ((MainApplication)diy).O.O(GDN.O(95097));
                     if (soloFavoritos)
                     {
                         lPrincipal.Properties.DataSource = diy.Project.ctx.LibCables.Where((XGSLabData.db.LibCables x) => x.Favorite == soloFavoritos).ToList();
@@ -107,7 +107,7 @@ namespace A
 
                     break;
                 case CondLib.Lines:
-                    tAcero.Text = ((BL)diy).O.O(GDN.O(95120));
+                    tAcero.Text = ((MainApplication)diy).O.O(GDN.O(95120));
                     if (soloFavoritos)
                     {
                         lPrincipal.Properties.DataSource = diy.Project.ctx.LibLines.Where((XGSLabData.db.LibLines x) => x.Favorite == soloFavoritos).ToList();
@@ -118,7 +118,7 @@ namespace A
                     }
                     break;
                 case CondLib.SC:
-                    tAcero.Text = ((BL)diy).O.O(GDN.O(17442));
+                    tAcero.Text = ((MainApplication)diy).O.O(GDN.O(17442));
                     if (soloFavoritos)
                     {
                         lPrincipal.Properties.DataSource = diy.Project.ctx.LibSC.Where((XGSLabData.db.LibSC x) => x.Favorite == soloFavoritos).ToList();

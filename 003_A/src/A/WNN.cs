@@ -81,14 +81,14 @@ namespace A
 
 
             // The localized texts set here replace the designer captions and tooltips.
-            this.folderLabel.Text = ((BL)diy).O.O(GDN.O(213399));
-            this.folderLabel.ToolTip = ((BL)diy).O.O(GDN.O(213474));
+            this.folderLabel.Text = ((MainApplication)diy).O.O(GDN.O(213399));
+            this.folderLabel.ToolTip = ((MainApplication)diy).O.O(GDN.O(213474));
 
-            this.formatLabel.Text = ((BL)diy).O.O(GDN.O(213547));
-            this.formatLabel.ToolTip = ((BL)diy).O.O(GDN.O(213622));
+            this.formatLabel.Text = ((MainApplication)diy).O.O(GDN.O(213547));
+            this.formatLabel.ToolTip = ((MainApplication)diy).O.O(GDN.O(213622));
 
-            this.Text = ((BL)diy).O.O(GDN.O(213695));
-            this.browseButton.ToolTip = ((BL)diy).O.O(GDN.O(213750));
+            this.Text = ((MainApplication)diy).O.O(GDN.O(213695));
+            this.browseButton.ToolTip = ((MainApplication)diy).O.O(GDN.O(213750));
         }
 
         protected override void Dispose(bool disposing)

@@ -416,7 +416,7 @@ namespace A
 				// Controllo che ogni step di calcolo non sia minore di un tot
 				if ((int)(lineCalc.lc_p_len/lineCalc.lc_p_step) >= HFX.ZN - 1)
 				{
-					string message = ((A.BL)moApp).O.O(
+					string message = ((A.MainApplication)moApp).O.O(
 						GDN.O(36415) ,
 						Math.Round(lineCalc.lc_p_len / HFX.ZN , 2)
 					) ;
@@ -477,13 +477,13 @@ namespace A
 								Messages.O(
 									OF.OXI ,
 									HFX.KF ,
-									((A.BL)moApp).O.O(GDN.O(36438)) ,
+									((A.MainApplication)moApp).O.O(GDN.O(36438)) ,
 									false
 								) ;
 
 								if (O == null)
 								{
-									A.VL.NN(((A.BL)moApp).O.O(GDN.O(36438))) ;
+									A.VL.NN(((A.MainApplication)moApp).O.O(GDN.O(36438))) ;
 								}
 
 								// Mi segno il calcolo fallito
@@ -584,7 +584,7 @@ namespace A
 				if (moApp.VN > (double)HFX.BN*1e+6)
 				{
 					double limit = HFX.BN ;
-					string message = ((A.BL)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
+					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
 					Messages.O(OF.OXI , HFX.OF , message , true) ;
 
@@ -601,7 +601,7 @@ namespace A
 				else if (moApp.VN > (double)HFX.PN*1e+6)
 				{
 					double limit = HFX.PN ;
-					string message = ((A.BL)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
+					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
 					Messages.O(OF.OXI , HFX.HF , message , true) ;
 
@@ -614,7 +614,7 @@ namespace A
 				// Controllo che ogni step di calcolo non sia minore di un tot
 				if ((int)(lineCalc.lc_mf_len/lineCalc.lc_mf_step) >= HFX.ZN - 1)
 				{
-					string message = ((A.BL)moApp).O.O(
+					string message = ((A.MainApplication)moApp).O.O(
 						GDN.O(36415) ,
 						Math.Round(lineCalc.lc_mf_len / HFX.ZN , 2)
 					) ;
@@ -725,7 +725,7 @@ namespace A
 				if (moApp.VN > (double)HFX.BN*1e+6)
 				{
 					double limit = HFX.BN ;
-					string message = ((A.BL)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
+					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
 					Messages.O(OF.OXI , HFX.OF , message , true) ;
 
@@ -742,7 +742,7 @@ namespace A
 				else if (moApp.VN > (double)HFX.PN*1e+6)
 				{
 					double limit = HFX.PN ;
-					string message = ((A.BL)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
+					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
 					Messages.O(OF.OXI , HFX.HF , message , true) ;
 
@@ -757,7 +757,7 @@ namespace A
 				{
 					if (lineCalc.lc_ef_beta == 0)
 					{
-						string warning = ((A.BL)moApp).O.O(GDN.O(36653)) ;
+						string warning = ((A.MainApplication)moApp).O.O(GDN.O(36653)) ;
 						Messages.O(OF.YF , HFX.HF , warning , true) ;
 
 						if (O == null)
@@ -770,7 +770,7 @@ namespace A
 				// Controllo che ogni step di calcolo non sia minore di un tot
 				if ((int)(lineItem.JN/lineItem.EN) >= HFX.ZN - 1)
 				{
-					string message = ((A.BL)moApp).O.O(
+					string message = ((A.MainApplication)moApp).O.O(
 						GDN.O(36415) ,
 						Math.Round(lineItem.JN/HFX.ZN , 2)
 					) ;

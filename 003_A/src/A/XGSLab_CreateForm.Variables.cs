@@ -154,7 +154,7 @@ namespace A
             // A new legend is built on every refresh, so it always shows the current colours and
             // mode.
             this.legend = new JBN(diy);
-			string Caption = (this.isRegion ? ((BL)diy).O.O("Label.RegionCalc") : ((BL)diy).O.O("Label.LinearCalc")).ToUpper();
+			string Caption = (this.isRegion ? ((MainApplication)diy).O.O("Label.RegionCalc") : ((MainApplication)diy).O.O("Label.LinearCalc")).ToUpper();
             IBN header = new IBN
             {
                 Caption = Caption,
@@ -182,10 +182,10 @@ namespace A
 				color
 			}, 4);
 			List<object> listObjects = new List<object>();
-			listObjects.Add(this.isRegion ? ((BL)diy).O.O("Label.RegionCalc") : ((BL)diy).O.O("Label.LinearCalc"));
-			listObjects.Add(((BL)diy).O.O("Label.MaterialMesh"));
-			listObjects.Add(this.isRegion ? ((BL)diy).O.O("Label.RegionMesh") : ((BL)diy).O.O("Label.LineMesh"));
-			listObjects.Add(((BL)diy).O.O("Label.Gradation"));
+			listObjects.Add(this.isRegion ? ((MainApplication)diy).O.O("Label.RegionCalc") : ((MainApplication)diy).O.O("Label.LinearCalc"));
+			listObjects.Add(((MainApplication)diy).O.O("Label.MaterialMesh"));
+			listObjects.Add(this.isRegion ? ((MainApplication)diy).O.O("Label.RegionMesh") : ((MainApplication)diy).O.O("Label.LineMesh"));
+			listObjects.Add(((MainApplication)diy).O.O("Label.Gradation"));
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
 			this.legend.O(new FBN(this.drawBox, header, default(QF), colorRange, new Font("Verdana", 12f), false, units == ProjectUnits.Millimeters, null, this.graph, XglResultExport.CsvSave, listObjects, this.drawBox.Parameters.ShowGrid, this.RN));
 		}

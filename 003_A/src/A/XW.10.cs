@@ -229,7 +229,7 @@ namespace A
             // point and the loop moves on to the next one instead of aborting the run.
             if (fdAcTsv == null || !Enumerable.Any<CompactMatrix>((IEnumerable<CompactMatrix>) ((YCX) fdAcTsv).Field))
             {
-              A.VL.NN(((BL) this.moApp).O.O(GDN.O(37926)));
+              A.VL.NN(((MainApplication) this.moApp).O.O(GDN.O(37926)));
             }
             else
             {
@@ -261,8 +261,8 @@ namespace A
               }
               else
               {
-                MainWindow.Messages.O(OF.OF_Error, HFX.OF, ((BL) this.moApp).O.O(GDN.O(37793)), false);
-                A.VL.NN(((BL) this.moApp).O.O(GDN.O(37793)));
+                MainWindow.Messages.O(OF.OF_Error, HFX.OF, ((MainApplication) this.moApp).O.O(GDN.O(37793)), false);
+                A.VL.NN(((MainApplication) this.moApp).O.O(GDN.O(37793)));
               }
             }
           }
@@ -755,7 +755,7 @@ namespace A
       string str = A.VL.FN() + GDN.O(33498) + HFX.WX;
       if (!File.Exists(str))
       {
-        A.VL.AN(((BL) this.moApp).O.O(GDN.O(35502)));
+        A.VL.AN(((MainApplication) this.moApp).O.O(GDN.O(35502)));
       }
       else
       {

@@ -60,7 +60,7 @@ namespace A
             // has and nothing else changes.
             if (moApp.Status.Value >= XGSLabStatusEnum.Initialized)
             {
-                if (!A.VL.O(((BL)moApp).O.O("PROF_2026"), ""))
+                if (!A.VL.O(((MainApplication)moApp).O.O("PROF_2026"), ""))
                 {
                     //don't want use this option for the change of module
                     foreach (var kvpItem in dictionary)
@@ -395,7 +395,7 @@ namespace A
             string path = A.VL.FN() + "PROF_2085" + HFX.KX;
             if (!File.Exists(path))
             {
-                A.VL.AN(((BL)moApp).O.O("PROF_2755"));
+                A.VL.AN(((MainApplication)moApp).O.O("PROF_2755"));
                 return;
             }
             A.VL.JN(path);
@@ -406,7 +406,7 @@ namespace A
             string path = A.VL.FN() + "PROF_2085" + HFX.YX;
             if (!File.Exists(path))
             {
-                A.VL.AN(((BL)moApp).O.O("PROF_2755"));
+                A.VL.AN(((MainApplication)moApp).O.O("PROF_2755"));
                 return;
             }
             A.VL.JN(path);
@@ -417,7 +417,7 @@ namespace A
             string path = A.VL.FN() + "PROF_2085" + HFX.HX;
             if (!File.Exists(path))
             {
-                A.VL.AN(((BL)moApp).O.O("PROF_2755"));
+                A.VL.AN(((MainApplication)moApp).O.O("PROF_2755"));
                 return;
             }
             A.VL.JN(path);
@@ -428,7 +428,7 @@ namespace A
             string path = A.VL.FN() + "PROF_2085" + HFX.MX;
             if (!File.Exists(path))
             {
-                A.VL.AN(((BL)moApp).O.O("PROF_2755"));
+                A.VL.AN(((MainApplication)moApp).O.O("PROF_2755"));
                 return;
             }
             A.VL.JN(path);
@@ -445,7 +445,7 @@ namespace A
             string settingValue = "FieldsProjectLimitsLike";
             if(JJX.O(XGSLab.Properties.Settings.Default, settingValue))
             {
-                JJX settingsDialog = new JJX(XGSLab.Properties.Settings.Default, ((BL)moApp).O.O("PROF_2749"), ((BL)moApp).O.O("PROF_2758"), ((BL)moApp).O.O("PROF_2750"), "FieldsProjectLimitsLike");
+                JJX settingsDialog = new JJX(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O("PROF_2749"), ((MainApplication)moApp).O.O("PROF_2758"), ((MainApplication)moApp).O.O("PROF_2750"), "FieldsProjectLimitsLike");
                 DialogResult dialogResult = settingsDialog.ShowDialog();
             }
         }

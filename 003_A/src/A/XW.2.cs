@@ -199,10 +199,10 @@ public partial class MainWindow : XtraForm {
 
     private void EN(object sender, EventArgs e)
     {
-        string question = ((BL)moApp).O.O("STR_OUT_EXC_NET_SIZE");
-        string sizeMessage = ((BL)moApp).O.O("STR_EXC_NET_SIZE_SUB");
-        string timeMessage = ((BL)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.CountLimit.ToString());
-        string limitedMessage = ((BL)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
+        string question = ((MainApplication)moApp).O.O("STR_OUT_EXC_NET_SIZE");
+        string sizeMessage = ((MainApplication)moApp).O.O("STR_EXC_NET_SIZE_SUB");
+        string timeMessage = ((MainApplication)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.CountLimit.ToString());
+        string limitedMessage = ((MainApplication)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
         // The size and time checks only run when a network is already designed. Declining the
         // first question keeps the design and sets PN without redoing the soil model.
         if (moApp.Status.Value == XGSLabStatusEnum.NetworkDesigned)
@@ -315,7 +315,7 @@ public partial class MainWindow : XtraForm {
         DetailPanel.ActivateGroupBox(SoilBoxes.Multilayer, true);
         DetailPanel.ActivateGroupBox(SoilBoxes.Results, true);
         NX();
-        Messages.O(0, HFX.CF, ((BL)moApp).O.O("str_finished_process"), false);
+        Messages.O(0, HFX.CF, ((MainApplication)moApp).O.O("str_finished_process"), false);
         // The status moves from ItCanBeCalculated to PermittedCalculation only after the panels
         // and units window are refreshed.
         moApp.Status.Value = XGSLabStatusEnum.PermittedCalculation;

@@ -112,14 +112,14 @@ namespace A {
                 }
 
                 if (noPort) {
-                    A.VL.NN(((BL)moApp).O.O(GDN.O(28910), cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((BL)moApp).O.O(GDN.O(28910), cell.Name), false);
+                    A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28910), cell.Name));
+                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28910), cell.Name), false);
                     return false;
                 }
 
                 if (multiplePorts) {
-                    A.VL.NN(((BL)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((BL)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
+                    A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name));
+                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
                     return false;
                 }
 
@@ -290,8 +290,8 @@ namespace A {
                                 realValues.Add(sign * currents[port, 1].Real);
                                 imaginaryValues.Add(sign * currents[port, 1].Imaginary);
                             } else {
-                                A.VL.NN(((BL)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((BL)moApp).O.O(GDN.O(28956)), false);
+                                A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
+                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -306,8 +306,8 @@ namespace A {
                                 realValues.Add(voltages[port, 1].Real);
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
-                                A.VL.NN(((BL)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((BL)moApp).O.O(GDN.O(28956)), false);
+                                A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
+                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -339,8 +339,8 @@ namespace A {
                                 realValues.Add(voltages[port, 1].Real);
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
-                                A.VL.NN(((BL)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((BL)moApp).O.O(GDN.O(28956)), false);
+                                A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
+                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }

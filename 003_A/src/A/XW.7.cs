@@ -201,7 +201,7 @@ namespace A
                 // mesh, it is built without asking.
                 if (moApp.Status.Value >= XGSLabStatusEnum.MESH_CREATED)
                 {
-                    if (A.VL.O(((A.BL)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
+                    if (A.VL.O(((A.MainApplication)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
                     {
                         HX();
                     }
@@ -262,7 +262,7 @@ namespace A
                         }.ImportCalcFile(openFileDialog.FileName, false, EnumPPRes.INPUT_DATA, out error);
                         if (imported)
                         {
-                            Messages.O(OF.INFORMATION, HFX.CF, ((A.BL)moApp).O.O(Resources.GridMakerAdvancedimportingsucceeded), false);
+                            Messages.O(OF.INFORMATION, HFX.CF, ((A.MainApplication)moApp).O.O(Resources.GridMakerAdvancedimportingsucceeded), false);
                         }
                         else
                         {
@@ -325,7 +325,7 @@ namespace A
             {
                 if (moApp.Status.Value < XGSLabStatusEnum.MESH_CREATED)
                 {
-                    if (A.VL.O(((A.BL)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
+                    if (A.VL.O(((A.MainApplication)moApp).O.O(Resources.In_order_to_proceed_with_the_fragmentationandmeshinga_), ""))
                     {
                         HX();
                     }
@@ -448,7 +448,7 @@ namespace A
             // session and its unsaved state are kept.
             if (moApp.Project.IsOpen && moApp.Project.DatabasePath == array[0] && moApp.Project.ProjectName == array[1])
             {
-                A.VL.AN(((A.BL)moApp).O.O(Resources.Project_unmodified));
+                A.VL.AN(((A.MainApplication)moApp).O.O(Resources.Project_unmodified));
                 LJ();
                 return;
             }
@@ -469,7 +469,7 @@ namespace A
                 {
                     return;
                 }
-                moApp.Project.Translator = ((A.BL)moApp).O;
+                moApp.Project.Translator = ((A.MainApplication)moApp).O;
                 this.InitializeProject(lockInfo, true);
                 FN(false);
                 LJ();
@@ -508,7 +508,7 @@ namespace A
                 {
                     zAX.AN();
                     moApp.Project.CloseProject(false, false);
-                    A.VL.AN(((A.BL)moApp).O.O(Resources.Projectmodifiedbyanotheruser2_p));
+                    A.VL.AN(((A.MainApplication)moApp).O.O(Resources.Projectmodifiedbyanotheruser2_p));
                     return false;
                 }
                 DBStatus dBStatus = DBStatus.OK;
@@ -789,7 +789,7 @@ namespace A
             if (moApp.Project.IsOpen)
             {
                 O(typeof(WT));
-                moApp.Project.Translator = ((A.BL)moApp).O;
+                moApp.Project.Translator = ((A.MainApplication)moApp).O;
                 moApp.Project.CloseProject(saveChanges, askUser);
                 FF();
             }

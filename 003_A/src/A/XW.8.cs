@@ -241,8 +241,8 @@ namespace A
                         {
                             // h keeps the answer to this prompt. A true answer later raises the
                             // status to SolutionsFound2.
-                            h = A.VL.O(((A.BL)moApp).O.O("CadErrorTitle") + "\r\n\r\n" +
-                                ((A.BL)moApp).O.O("CadErrorMsg2"), "");
+                            h = A.VL.O(((A.MainApplication)moApp).O.O("CadErrorTitle") + "\r\n\r\n" +
+                                ((A.MainApplication)moApp).O.O("CadErrorMsg2"), "");
                             if (h == false)
                             {
                                 Boolean loi = XN(false, true);
@@ -819,7 +819,7 @@ namespace A
             // Additional Messages
             Messages.O(OF.Info,
                 "PController04",
-                ((A.BL)moApp).O.O("PController05", new Object[] { Path.GetFileName(c.FileName).Replace(".xgs", "") }),
+                ((A.MainApplication)moApp).O.O("PController05", new Object[] { Path.GetFileName(c.FileName).Replace(".xgs", "") }),
                 false
                 );
 
@@ -833,7 +833,7 @@ namespace A
 
                 // The language object is passed to the project before initialization, so that
                 // messages shown during the load use it.
-                moApp.Project.Translator = ((A.BL)moApp).O;
+                moApp.Project.Translator = ((A.MainApplication)moApp).O;
 
                 InitializeProject(mode, true);
 

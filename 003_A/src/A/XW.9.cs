@@ -57,7 +57,7 @@ namespace A
 				}
 			}
 
-			Messages.O(OF.Info, GDN.O(34368), ((BL)moApp).O.O(GDN.O(34389)), false);
+			Messages.O(OF.Info, GDN.O(34368), ((MainApplication)moApp).O.O(GDN.O(34389)), false);
 			#endregion
 
 
@@ -289,7 +289,7 @@ namespace A
                 {
                     string text;
 
-                    text = ((BL)moApp).O.O(GDN.O(34610));
+                    text = ((MainApplication)moApp).O.O(GDN.O(34610));
 
                     if (showMessages)
                     {
@@ -311,7 +311,7 @@ namespace A
 
                 moApp.Project.SaveProject(true);
 
-                Messages.O(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {
@@ -332,7 +332,7 @@ namespace A
             {
                 if (moApp.Project.ProjectName == "")
                 {
-                    var text = ((BL)moApp).O.O(GDN.O(34610));
+                    var text = ((MainApplication)moApp).O.O(GDN.O(34610));
 
                     if (showMessages)
                     {
@@ -355,7 +355,7 @@ namespace A
 
                 moApp.Project.CloseProject(false, false);
 
-                Messages.O(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {
@@ -378,7 +378,7 @@ namespace A
             {
                 if (text.Contains(name[i]))
                 {
-                    A.VL.AN(((BL)moApp).O.O(GDN.O(32976)) + GDN.O(24466) + name[i] + GDN.O(34727));
+                    A.VL.AN(((MainApplication)moApp).O.O(GDN.O(32976)) + GDN.O(24466) + name[i] + GDN.O(34727));
 
                     return false;
                 }
@@ -420,7 +420,7 @@ namespace A
                 {
                     // When PR.O returns true, the save-as stops before any registry or project
                     // change is made.
-                    if (PR.O(o.FileName, ((BL)moApp).O.O(GDN.O(32976)), true))
+                    if (PR.O(o.FileName, ((MainApplication)moApp).O.O(GDN.O(32976)), true))
                     {
                         A.WJ.AN();
                         return;
@@ -469,7 +469,7 @@ namespace A
 
                     O(typeof(WT));
 
-                    moApp.Project.Translator = ((BL)moApp).O;
+                    moApp.Project.Translator = ((MainApplication)moApp).O;
                     var saved = moApp.Project.CloseProject(false, false);
 
                     // FF clears everything before the saved file is reopened. Because of this, the
@@ -525,7 +525,7 @@ namespace A
 
         private void XW_OnAccept(object sender, EventArgs e)
         {
-            ((BL)moApp).O.NN(moApp.Settings.Language);
+            ((MainApplication)moApp).O.NN(moApp.Settings.Language);
 
             JN();
 
@@ -622,16 +622,16 @@ namespace A
                 // after the message.
                 if (moApp.PrLic.LicenceId != 3.ToString())
                 { 
-                    A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
-                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
+                    A.VL.NN(((MainApplication)moApp).O.O(GDN.O(34819)));
+                    ApplicationHost.App.O(((MainApplication)moApp).O.O(GDN.O(34819)), false);
                     
                     KillTmrAndThreadWorker();
                 }
 
                 if (!moApp.PrLic.LicensePresent)
                 {
-                    A.VL.NN(((BL)moApp).O.O(GDN.O(34819)));
-                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34819)), false);
+                    A.VL.NN(((MainApplication)moApp).O.O(GDN.O(34819)));
+                    ApplicationHost.App.O(((MainApplication)moApp).O.O(GDN.O(34819)), false);
                     KillTmrAndThreadWorker();
                 }              
 
@@ -676,14 +676,14 @@ namespace A
 
                 if (CompileDateHour > DataLicense)
                 {
-                    A.VL.NN(((BL)moApp).O.O(GDN.O(34842)));
-                    ApplicationHost.App.O(((BL)moApp).O.O(GDN.O(34842)), false);
+                    A.VL.NN(((MainApplication)moApp).O.O(GDN.O(34842)));
+                    ApplicationHost.App.O(((MainApplication)moApp).O.O(GDN.O(34842)), false);
 
                     // After the licence form is shown, the process exits whatever the dialog
                     // returns.
                     moApp.PrLic.Close();
 
-                    var form = new PJX(moApp.PrLic, ((BL)moApp).O,false);
+                    var form = new PJX(moApp.PrLic, ((MainApplication)moApp).O,false);
 
                     var result = form.ShowDialog();
 
@@ -719,7 +719,7 @@ namespace A
 
                 if (moApp.TOLic.O != OQX.Good)
                 {
-                    PJX licenseForm = new PJX(moApp.PrLic, ((BL)moApp).O,true);
+                    PJX licenseForm = new PJX(moApp.PrLic, ((MainApplication)moApp).O,true);
                     licenseForm.BringToFront();
                     var DlgRes = licenseForm.ShowDialog();
 
@@ -729,7 +729,7 @@ namespace A
 
                     if (moApp.TOLic.O != OQX.Good)
                     {
-                        A.VL.NN(((BL)moApp).O.O(GDN.O(34898)));
+                        A.VL.NN(((MainApplication)moApp).O.O(GDN.O(34898)));
                         return false;
                     }
                 }
@@ -883,7 +883,7 @@ namespace A
             // element limit in PrLic.SizeLimit.
             if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
+                string text = ((MainApplication)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);
@@ -978,7 +978,7 @@ namespace A
                     {
                         if (!silent)
                         {
-                            A.VL.O(((BL)moApp).O.O(GDN.O(35038)));
+                            A.VL.O(((MainApplication)moApp).O.O(GDN.O(35038)));
                         }
 
                         adu?.CancelAsync();
@@ -1006,7 +1006,7 @@ namespace A
 
             if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
+                string text = ((MainApplication)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);
@@ -1068,7 +1068,7 @@ namespace A
 
             if (moApp.OnElements.Where(i => i.aok == false).ToList().Count > moApp.PrLic.SizeLimit || moApp.OnElements.Where(od => od.aok == false).ToList().Count > moApp.PrLic.SizeLimit)
             {
-                string text = ((BL)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
+                string text = ((MainApplication)moApp).O.O(GDN.O(28524), new object[] { moApp.PrLic.Version, moApp.PrLic.SizeLimit });
                 if (!silent)
                 {
                     A.VL.NN(text);

@@ -313,7 +313,7 @@ namespace A
                 if (Messages == null)
                     Messages = new QJ();
 
-                string caption = ((BL)moApp).O.O(GDN.O(27977));
+                string caption = ((MainApplication)moApp).O.O(GDN.O(27977));
                 Messages.O(moApp);
                 int height = Height / 6;
                 DocumentsHelper.O(Messages, 0, caption, GDN.O(2125), DevExpress.XtraBars.Docking.DockingStyle.Bottom, 0, height);

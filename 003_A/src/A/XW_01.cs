@@ -494,7 +494,7 @@ namespace A
                 }
                 // The shared object from the application is attached to the project before the
                 // status messages and the progress step that follow.
-                moApp.Project.Translator = ((BL)moApp).O;
+                moApp.Project.Translator = ((MainApplication)moApp).O;
                 moApp.O(GDN.O(27059), false);
                 this.InitializeProject(progress, true);
                 moApp.O(GDN.O(27100), false);
@@ -555,7 +555,7 @@ namespace A
                 {
 
                     JJX reminder;
-                    reminder = new JJX(XGSLab.Properties.Settings.Default, ((BL)moApp).O.O(GDN.O(27158)), ((BL)moApp).O.O(GDN.O(27181)), ((BL)moApp).O.O(GDN.O(27204)), GDN.O(24368));
+                    reminder = new JJX(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O(GDN.O(27158)), ((MainApplication)moApp).O.O(GDN.O(27181)), ((MainApplication)moApp).O.O(GDN.O(27204)), GDN.O(24368));
 
                     var result = reminder.ShowDialog();
                 }
@@ -617,21 +617,21 @@ namespace A
                 return;
             }
 
-            if (((BL)moApp).O == null)
+            if (((MainApplication)moApp).O == null)
             {
                 return;
             }
 
-            ((BL)moApp).O.O(this);
-            ((BL)moApp).O.O(this, this.abr);
-            ((BL)moApp).O.AN(this.ady);
-            ((BL)moApp).O.O(this.ady);
+            ((MainApplication)moApp).O.O(this);
+            ((MainApplication)moApp).O.O(this, this.abr);
+            ((MainApplication)moApp).O.AN(this.ady);
+            ((MainApplication)moApp).O.O(this.ady);
             // Graphics settings are refreshed after the ribbon texts are replaced.
             moApp.Properties.Graphics.O();
 
             // The UI culture is changed last, on the current thread only. It affects resources and
             // formatting looked up on this thread from here on.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CreateSpecificCulture(((BL)moApp).O.NN());
+            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CreateSpecificCulture(((MainApplication)moApp).O.NN());
         }
 
 
@@ -671,7 +671,7 @@ namespace A
             // visible.
             if (moApp.SoilModelLayer == EnumSoilLayers.Multilayer && moApp.SoilModelZone == EnumSoilZones.z1)
             {
-                this.agg.Caption = ((BL)moApp).O.O(GDN.O(27562));
+                this.agg.Caption = ((MainApplication)moApp).O.O(GDN.O(27562));
                 // The image index refers to the status bar's image list. A different list would
                 // change which picture appears.
                 this.agg.ImageOptions.ImageIndex = 13;
@@ -680,14 +680,14 @@ namespace A
             {
                 if (moApp.SoilModelLayer == EnumSoilLayers.Multilayer && moApp.SoilModelZone == EnumSoilZones.z2)
                 {
-                    this.agg.Caption = ((BL)moApp).O.O(GDN.O(27585));
+                    this.agg.Caption = ((MainApplication)moApp).O.O(GDN.O(27585));
                     this.agg.ImageOptions.ImageIndex = 18;
                 }
                 else
                 {
                     if (moApp.SoilModelLayer == EnumSoilLayers.OneLayer && moApp.SoilModelZone == EnumSoilZones.z1)
                     {
-                        this.agg.Caption = ((BL)moApp).O.O(GDN.O(27608));
+                        this.agg.Caption = ((MainApplication)moApp).O.O(GDN.O(27608));
                         this.agg.ImageOptions.ImageIndex = 4;
                     }
                 }
@@ -730,7 +730,7 @@ namespace A
             // GetEntryAssembly can be null when the code is not started from a managed executable.
             // The call on it would then throw.
             string appName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
-            this.adz.Caption = ((BL)moApp).O.O(GDN.O(27631), new object[]
+            this.adz.Caption = ((MainApplication)moApp).O.O(GDN.O(27631), new object[]
             {
                 moApp.Project.ProjectName
             });
@@ -759,25 +759,25 @@ namespace A
                     this.aeb.Caption = GDN.O(7398);
                     break;
                 case XGSLabStatusEnum.Initializing:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27662));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27662));
                     break;
                 case XGSLabStatusEnum.ModifyingData:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27685));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27685));
                     break;
                 case XGSLabStatusEnum.Calculating:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27708));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27708));
                     break;
                 case XGSLabStatusEnum.Designing:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27731));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27731));
                     break;
                 case XGSLabStatusEnum.Checking:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27754));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27754));
                     break;
                 case XGSLabStatusEnum.Freezing:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27777));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27777));
                     break;
                 case XGSLabStatusEnum.ShowingMessage:
-                    this.aeb.Caption = ((BL)moApp).O.O(GDN.O(27800));
+                    this.aeb.Caption = ((MainApplication)moApp).O.O(GDN.O(27800));
                     break;
                 default:
                     this.aeb.Caption = GDN.O(7398);

@@ -41,7 +41,7 @@ namespace A
         int x = 1;
         int y = 0;
         // Progress caption, fetched once and passed with every ReportProgress call.
-        string IDr = ((BL)ffh).O.O(GDN.O(145396));
+        string IDr = ((MainApplication)ffh).O.O(GDN.O(145396));
 
         int sOuterDiagonal = 1; // diagonal counter for outer diagonal
         int nodeCounter = 1; // number of the node whose relations are collected
@@ -505,7 +505,7 @@ namespace A
         int x = 1;
         int y = 0;
 
-        string IDr = ((BL)ffh).O.O(GDN.O(145396));
+        string IDr = ((MainApplication)ffh).O.O(GDN.O(145396));
 
         int sOuterDiagonal = 1; // diagonal counter for outer diagonal
         int nodeCounter = 1; // number of the node whose relations are collected
@@ -1044,7 +1044,7 @@ namespace A
 
       int iProgress = O; // Index for progress bar
       int iProgress1 = 0;  // Index for progress bar
-      string progressMessage = ((BL)ffh).O.O(GDN.O(145396));
+      string progressMessage = ((MainApplication)ffh).O.O(GDN.O(145396));
 
       // Progress reaches 100 on the last row because iProgress equals the row count. Cancellation
       // is polled only when FN is true and a worker exists, and it returns null.
@@ -1178,7 +1178,7 @@ namespace A
       int iProgress = O; // Index for progress bar
       int iProgress1 = 0;  // Index for progress bar
 
-      string progressMessage = ((BL)ffh).O.O(GDN.O(145396));
+      string progressMessage = ((MainApplication)ffh).O.O(GDN.O(145396));
 
       for (int N1 = 1; N1 < O + 1; N1++)
       {

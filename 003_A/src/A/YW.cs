@@ -47,8 +47,8 @@ namespace A {
         public YW(IApplication O) :
                 base(O) {
             this.InitializeComponent();
-            ((BL)base.diy).O.O(this);
-            ((BL)base.diy).O.O(this.djp, GDN.O(71144));
+            ((MainApplication)base.diy).O.O(this);
+            ((MainApplication)base.diy).O.O(this.djp, GDN.O(71144));
             XGSLabData.db.ProjectInfo info1 = YB.krv(base.diy);
             // FN must hold a ProjectUnits member name, otherwise Enum.Parse throws and the form is
             // not built.
@@ -64,10 +64,10 @@ namespace A {
 
         private void OnFormLoad(object sender, System.EventArgs e) {
             this.RefreshData(null);
-            this.djh.Text = ((BL)base.diy).O.O(GDN.O(69087));
+            this.djh.Text = ((MainApplication)base.diy).O.O(GDN.O(69087));
             this.djh.Image = OZ.Clear_16x16;
             this.djh.Click += new System.EventHandler(this.OnClearClick);
-            System.Windows.Forms.ToolStripMenuItem item1 = new System.Windows.Forms.ToolStripMenuItem(((BL)base.diy).O.O(GDN.O(69152)), null, new System.EventHandler(this.OnSelectAllClick));
+            System.Windows.Forms.ToolStripMenuItem item1 = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)base.diy).O.O(GDN.O(69152)), null, new System.EventHandler(this.OnSelectAllClick));
             item1.Image = OZ.Select_all_16x16;
             int num1 = this.dje.Items.Add(item1);
             this.dje.Items.Add(this.djh);

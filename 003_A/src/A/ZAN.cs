@@ -150,7 +150,7 @@ namespace A
 			this.CreateGraph(graphType);
 			this.InitCursors();
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
-			this.graph.ftu = new FEX(((BL)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.TotalLegend, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
+			this.graph.ftu = new FEX(((MainApplication)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.TotalLegend, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
 			this.graph.ftt = new IEX(this.graph.ftu, YB.krs(owner));
 			this.graph.ftv = new BEX(this.graph.ftu);
 			// CSV export is shown only for these graph types. A new type that should export must
@@ -684,7 +684,7 @@ namespace A
 		{
 			set
 			{
-				this.messageItem.Caption = ((BL)this.diy).O.O(GDN.O(142173)) + GDN.O(3360) + value;
+				this.messageItem.Caption = ((MainApplication)this.diy).O.O(GDN.O(142173)) + GDN.O(3360) + value;
 			}
 		}
 		 
@@ -783,9 +783,9 @@ namespace A
 				double imaginary = 0.0;
 				double distance = 0.0;
 				string separator = GDN.O(142322);
-				profile.CN = XL.O(((BL)this.diy).O.O(GDN.O(13382)), 15) + separator;
-				profile.RN = XL.O(((BL)this.diy).O.O(GDN.O(9255)), 15) + separator;
-				profile.UN = XL.O(((BL)this.diy).O.O(GDN.O(182359)), 15) + separator;
+				profile.CN = XL.O(((MainApplication)this.diy).O.O(GDN.O(13382)), 15) + separator;
+				profile.RN = XL.O(((MainApplication)this.diy).O.O(GDN.O(9255)), 15) + separator;
+				profile.UN = XL.O(((MainApplication)this.diy).O.O(GDN.O(182359)), 15) + separator;
 				// Each pass restarts from a tenth of the segment list and walks forward while the
 				// segment's start (midpoint distance minus half length) lies before the cursor.
 				// Only the i = 0 pass decides the final index. The walk stops at the last segment.
@@ -837,7 +837,7 @@ namespace A
 						real = profile.fvx[index];
 						imaginary = profile.fvy[index];
 					}
-					string distanceLabel = XL.O(((BL)this.diy).O.O(GDN.O(182382)), 15) + separator;
+					string distanceLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182382)), 15) + separator;
 					// The distance label's unit text is normalised to the project's unit system
 					// whichever unit the translation contained.
 					profile.fwn = ((this.projectUnits == ProjectUnits.SI) ? distanceLabel.Replace(GDN.O(9030), GDN.O(9023)) : distanceLabel.Replace(GDN.O(9023), GDN.O(9030)));
@@ -951,9 +951,9 @@ namespace A
 				float[] values = new float[profile.EMagnForcesGraphVals.ComponentsCount];
 				string separator = GDN.O(142322);
 				UKN ukn = this.graph as UKN;
-				ukn.CN = XL.O(((BL)this.diy).O.O(GDN.O(13382)), 15) + separator;
-				ukn.RN = XL.O(((BL)this.diy).O.O(GDN.O(9255)), 15) + separator;
-				ukn.UN = XL.O(((BL)this.diy).O.O(GDN.O(182359)), 15) + separator;
+				ukn.CN = XL.O(((MainApplication)this.diy).O.O(GDN.O(13382)), 15) + separator;
+				ukn.RN = XL.O(((MainApplication)this.diy).O.O(GDN.O(9255)), 15) + separator;
+				ukn.UN = XL.O(((MainApplication)this.diy).O.O(GDN.O(182359)), 15) + separator;
 				for (int i = 9; i >= 0; i--)
 				{
 					for (index = (int)Math.Ceiling((double)(lines.Count * i / 10)); distances[index] - lines[index].O / 2.0 < this.graph.WN; index++)
@@ -1002,7 +1002,7 @@ namespace A
 							component++;
 						}
 					}
-					string distanceLabel = XL.O(((BL)this.diy).O.O(GDN.O(182382)), 15) + separator;
+					string distanceLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182382)), 15) + separator;
 					ukn.fwn = ((this.projectUnits == ProjectUnits.SI) ? distanceLabel.Replace(GDN.O(9030), GDN.O(9023)) : distanceLabel.Replace(GDN.O(9023), GDN.O(9030)));
 					ukn = this.SetComponentLabels(ukn);
 					string text;
@@ -1087,13 +1087,13 @@ namespace A
 			double ut = 0.0;
 			double us = 0.0;
 			string separator = GDN.O(142322);
-			line.LX = XL.O(((BL)this.diy).O.O(GDN.O(182442)), 20) + separator;
-			string distanceLabel = (this.projectUnits == ProjectUnits.SI) ? ((BL)this.diy).O.O(GDN.O(182382)).Replace(GDN.O(9030), GDN.O(9023)) : ((BL)this.diy).O.O(GDN.O(182382)).Replace(GDN.O(9023), GDN.O(9030));
+			line.LX = XL.O(((MainApplication)this.diy).O.O(GDN.O(182442)), 20) + separator;
+			string distanceLabel = (this.projectUnits == ProjectUnits.SI) ? ((MainApplication)this.diy).O.O(GDN.O(182382)).Replace(GDN.O(9030), GDN.O(9023)) : ((MainApplication)this.diy).O.O(GDN.O(182382)).Replace(GDN.O(9023), GDN.O(9030));
 			distanceLabel = XL.O(distanceLabel, 20) + separator;
-			string ustLabel = XL.O(((BL)this.diy).O.O(GDN.O(182465)), 20) + separator;
-			string ussLabel = XL.O(((BL)this.diy).O.O(GDN.O(182488)), 20) + separator;
-			string utLabel = XL.O(((BL)this.diy).O.O(GDN.O(182511)), 20) + separator;
-			string usLabel = XL.O(((BL)this.diy).O.O(GDN.O(182534)), 20) + separator;
+			string ustLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182465)), 20) + separator;
+			string ussLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182488)), 20) + separator;
+			string utLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182511)), 20) + separator;
+			string usLabel = XL.O(((MainApplication)this.diy).O.O(GDN.O(182534)), 20) + separator;
 			// Sample index under the cursor. For example, WN 7.5 with spacing 2 gives index 3,
 			// with 1.5 into that interval.
 			index = (int)Math.Truncate(this.graph.WN / line.LcParam.EN);

@@ -46,11 +46,11 @@ namespace A
         }
         private void ZK_Load(object sender, EventArgs e)
         {
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
             // Descriptions are set on load so they appear in the current translation; Items must
             // already hold two entries.
-            this.optionsComboBox.Properties.Items[0].Description = ((BL)this.diy).O.O(GDN.O(94549));
-            this.optionsComboBox.Properties.Items[1].Description = ((BL)this.diy).O.O(GDN.O(94572));
+            this.optionsComboBox.Properties.Items[0].Description = ((MainApplication)this.diy).O.O(GDN.O(94549));
+            this.optionsComboBox.Properties.Items[1].Description = ((MainApplication)this.diy).O.O(GDN.O(94572));
             optionsComboBox.Refresh();
         }
         private void ZK_Paint(object sender, PaintEventArgs e)

@@ -61,11 +61,11 @@ namespace A
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-      // The host must be a BL for this call. If the cast or the call fails, the error is swallowed
+      // The host must be a MainApplication for this call. If the cast or the call fails, the error is swallowed
       // and the border change on the next line is skipped.
       try
       {
-        ((BL) this.host).O.O(this);
+        ((MainApplication) this.host).O.O(this);
         this.FormBorderStyle = FormBorderStyle.None;
       }
       catch (Exception)
@@ -168,7 +168,7 @@ namespace A
         // This form is TopMost, so it is hidden first to keep the licence dialog from opening
         // behind it.
         this.Hide();
-        PJX pjx = new PJX(this.host.PrLic, ((BL) this.host).O, false);
+        PJX pjx = new PJX(this.host.PrLic, ((MainApplication) this.host).O, false);
         pjx.BringToFront();
         pjx.FormBorderStyle = FormBorderStyle.None;
         pjx.ShowDialog();
@@ -203,9 +203,9 @@ namespace A
       // A negative result means the published release is newer than this one. Equal or older
       // releases both get the up-to-date message.
       if (num < 0)
-        msg = ((BL) this.host).O.O(GDN.O(25415), (object) str);
+        msg = ((MainApplication) this.host).O.O(GDN.O(25415), (object) str);
       else
-        msg = ((BL) this.host).O.O(GDN.O(25438));
+        msg = ((MainApplication) this.host).O.O(GDN.O(25438));
 
       DialogResult dialogResult = MessageBox.Show((IWin32Window)this, msg, GDN.O(25461));
     }
@@ -227,7 +227,7 @@ namespace A
         }
         else
         {
-          VL.NN(((BL) this.host).O.O(GDN.O(25490)));
+          VL.NN(((MainApplication) this.host).O.O(GDN.O(25490)));
           VL.JN(scx.FN);
         }
       }

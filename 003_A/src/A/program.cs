@@ -18,7 +18,7 @@ namespace A
         [STAThread]
         static void Main(string[] args)
         {
-            App = new BL();
+            App = new MainApplication();
             ApplySkin();
             // The splash runs on a second UI thread; under Mono text drawing (libgdiplus over pango)
             // is not thread-safe, and the two windows' text crashes the process, so Mono starts without it.

@@ -171,7 +171,7 @@ namespace A
                 DetailPanel?.Initialize(moApp, PanelPages.Null);
                 DetailPanel?.ShowPage(page);
                 DetailPanel.Visible = true;
-                string strPanelText = ((BL)moApp).O.O("ProjFolders");
+                string strPanelText = ((MainApplication)moApp).O.O("ProjFolders");
                 DocumentsHelper.O(DetailPanel, 0, strPanelText, "PanelProjectExplorer", DockingStyle.Left, 0, 0);
             }
             catch (Exception ex)
@@ -188,7 +188,7 @@ namespace A
                 // OpenDetailPanel uses when docking.
                 foreach (DockPanel dockpanel in this.ajr.Panels)
                 {
-                    if (dockpanel.Text != ((BL)moApp).O.O("ProjFolders")) continue;
+                    if (dockpanel.Text != ((MainApplication)moApp).O.O("ProjFolders")) continue;
                     dockpanel.Close();
                     moApp.IsAddingNewForm = false;
                 }

@@ -224,19 +224,19 @@ namespace A
                     {
                         if (io.InOut == -3)
                         {
-                            label = string.Concat(((BL)moApp).O.O(GDN.O(15686)), GDN.O(28907));
+                            label = string.Concat(((MainApplication)moApp).O.O(GDN.O(15686)), GDN.O(28907));
                         }
                         if (io.InOut == -2)
                         {
-                            label = string.Concat(((BL)moApp).O.O(GDN.O(15686)), GDN.O(5929));
+                            label = string.Concat(((MainApplication)moApp).O.O(GDN.O(15686)), GDN.O(5929));
                         }
                         if (io.InOut == -1)
                         {
-                            label = ((BL)moApp).O.O(GDN.O(15686));
+                            label = ((MainApplication)moApp).O.O(GDN.O(15686));
                         }
                         else if (io.InOut == 1)
                         {
-                            label = ((BL)moApp).O.O(GDN.O(15663));
+                            label = ((MainApplication)moApp).O.O(GDN.O(15663));
                         }
                         // An IO that matches several keys is added once for each of those keys.
                         if (io.CellName == cellName && label == direction)

@@ -748,8 +748,8 @@ namespace XGSLab
         private void EquivalentComboBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The entry is rejected while its text contains the marker string taken from diy; this
-            // requires diy to be a BL.
-            if (((TextEdit)sender).Text.Contains(((BL)diy).O.O(GDN.O(115781))))
+            // requires diy to be a MainApplication.
+            if (((TextEdit)sender).Text.Contains(((MainApplication)diy).O.O(GDN.O(115781))))
             {
                 e.Cancel = true;
             }

@@ -80,15 +80,15 @@ namespace A
                 {
                     if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(139233))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("Print")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((MainApplication)P).O.O("Print")!;
                     }
                     if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(74158))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("SaveData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((MainApplication)P).O.O("SaveData")!;
                     }
                     if (djp.Buttons.CustomButtons[i].Tag.ToString() == GDN.O(139244))
                     {
-                        djp.Buttons.CustomButtons[i].Hint = ((BL)P).O.O("RefreshData")!;
+                        djp.Buttons.CustomButtons[i].Hint = ((MainApplication)P).O.O("RefreshData")!;
                     }
                 }
             }
@@ -372,7 +372,7 @@ namespace A
         public virtual void AN()
         {
             // Rows are deleted only after the user confirms; otherwise the click does nothing.
-            if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+            if (!VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
                 return;
 
             RecycleBin(djj);

@@ -131,7 +131,7 @@ namespace A
             string text = A.VL.FN() + GDN.O(33498) + HFX.NF;
             if (!File.Exists(text))
             {
-                A.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                A.VL.AN(((MainApplication)moApp).O.O(GDN.O(35502)));
             }
             else
             {
@@ -165,7 +165,7 @@ namespace A
 
             // The caption is a label, a separator and the factor formatted with 4 decimals, so a
             // factor of 1.25 gives the label followed by 1.2500.
-            aiu.Caption = ((BL)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + A.XL.O(factor, 4);
+            aiu.Caption = ((MainApplication)moApp).O.O(GDN.O(39120)) + GDN.O(39143) + A.XL.O(factor, 4);
         }
 
         /// <summary>
@@ -232,13 +232,13 @@ namespace A
             moApp.PostPro.FD_AC_EF.AN(1, 1, 0.0, 0.0);
             // The validator checks the model against the licence, the count of active elements and
             // the count from YB.ksu; the message is filled by reference when validation fails.
-            if (!validator.O(((BL)moApp).O, moApp.Project.ctx, moApp.PrLic, moApp.OnElements.Count, YB.ksu(moApp).Count(), silent, ref message))
+            if (!validator.O(((MainApplication)moApp).O, moApp.Project.ctx, moApp.PrLic, moApp.OnElements.Count, YB.ksu(moApp).Count(), silent, ref message))
             {
                 Messages.O(OF.Info, HFX.CF, message, silent);
                 return message;
             }
 
-            Messages.O(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(36924)), silent);
+            Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(36924)), silent);
             // qs records the computation kind for each module, from 1 for Grounds to 7 for
             // HazardUHVDC; None leaves the earlier value unchanged.
             switch (module)
@@ -348,7 +348,7 @@ namespace A
 
                     if (!moApp.DebugNets.JN)
                     {
-                        Messages.O(new VE(OF.Info, HFX.CF, ((BL)moApp).O.O(GDN.O(39175))));
+                        Messages.O(new VE(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39175))));
                         moApp.Status.Value = XGSLabStatusEnum.BuildEquationsSystem;
                     }
                     else
@@ -392,7 +392,7 @@ namespace A
                 {
                     // When the model has entries in oc, the user must confirm before continuing;
                     // declining ends the check but still returns true.
-                    if (moApp.DebugPrj.ShowDialogs && !A.VL.O(((BL)moApp).O.O(GDN.O(39198))))
+                    if (moApp.DebugPrj.ShowDialogs && !A.VL.O(((MainApplication)moApp).O.O(GDN.O(39198))))
                     {
                         LJ();
                         return true;
@@ -405,10 +405,10 @@ namespace A
                 {
                     if (!silent)
                     {
-                        A.VL.AN(((BL)moApp).O.O(GDN.O(39221)));
+                        A.VL.AN(((MainApplication)moApp).O.O(GDN.O(39221)));
                     }
 
-                    Messages.O(OF.Warning, HFX.CF, ((BL)moApp).O.O(GDN.O(39221)), false);
+                    Messages.O(OF.Warning, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39221)), false);
                     moApp.Status.Value = XGSLabStatusEnum.NetworkModelObtained;
                     LJ();
                     return true;
@@ -749,7 +749,7 @@ namespace A
             string text = A.VL.FN() + GDN.O(33498) + HFX.DX;
             if (!File.Exists(text))
             {
-                A.VL.AN(((BL)moApp).O.O(GDN.O(35502)));
+                A.VL.AN(((MainApplication)moApp).O.O(GDN.O(35502)));
             }
             else
             {
@@ -764,7 +764,7 @@ namespace A
             if (moApp.Calc.CalcStatus != KYN.NN && moApp.Module == XGSLabModule.Grounds)
             {
                 kun(0);
-                Messages.O(new VE(OF.Info, HFX.QF, ((BL)moApp).O.O(GDN.O(39342))));
+                Messages.O(new VE(OF.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
             }
         }
 
@@ -808,7 +808,7 @@ namespace A
             }
             else
             {
-                A.VL.O(((BL)moApp).O.O(GDN.O(36263)));
+                A.VL.O(((MainApplication)moApp).O.O(GDN.O(36263)));
             }
         }
 
@@ -846,9 +846,9 @@ namespace A
             // the dialog appears.
             if (JJX.O(XGSLab.Properties.Settings.Default, text))
             {
-                string message = ((BL)moApp).O.O(GDN.O(35593));
-                string title = ((BL)moApp).O.O(GDN.O(35616));
-                string option = ((BL)moApp).O.O(GDN.O(35639));
+                string message = ((MainApplication)moApp).O.O(GDN.O(35593));
+                string title = ((MainApplication)moApp).O.O(GDN.O(35616));
+                string option = ((MainApplication)moApp).O.O(GDN.O(35639));
                 Form form = new JJX(XGSLab.Properties.Settings.Default, message, title, option, text);
                 form.ShowDialog();
             }

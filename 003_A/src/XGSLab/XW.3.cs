@@ -80,7 +80,7 @@ namespace A
             string pr0jectPath = A.VL.FN() + '\\' + HFX.AF;
             if (!File.Exists(pr0jectPath))
             {
-                A.VL.AN(((A.BL)moApp).O.O(GDN.O(35502)));
+                A.VL.AN(((A.MainApplication)moApp).O.O(GDN.O(35502)));
                 return;
             }
 
@@ -138,7 +138,7 @@ namespace A
             // debugger always bypasses the check.
             if (DateTime.Now > HoyEnDias && !Debugger.IsAttached)
             {
-                A.VL.NN(((A.BL)moApp).O.O(GDN.O(39694)));
+                A.VL.NN(((A.MainApplication)moApp).O.O(GDN.O(39694)));
                 return;
             }
 
@@ -367,7 +367,7 @@ namespace A
             // This uses the same licence date gate as the about dialog.
             if (DateTime.Now > HoyEnDias && !Debugger.IsAttached)
             {
-                A.VL.NN(((A.BL)moApp).O.O(GDN.O(39694)));
+                A.VL.NN(((A.MainApplication)moApp).O.O(GDN.O(39694)));
                 return;
             }
 

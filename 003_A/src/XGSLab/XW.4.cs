@@ -84,13 +84,13 @@ namespace A
 					{
 						if (projectHandler.Messages.Any((VE o) => o.CF))
 						{
-							string str = ((BL)moApp).O.O(GDN.O(35205));
+							string str = ((MainApplication)moApp).O.O(GDN.O(35205));
 
 							MainWindow.Messages.O(VE.O(str, HFX.CF));
 						}
 						else
 						{
-							MainWindow.Messages.O(VE.O(((BL)moApp).O.O(GDN.O(33622)), HFX.CF));
+							MainWindow.Messages.O(VE.O(((MainApplication)moApp).O.O(GDN.O(33622)), HFX.CF));
 						}
 					}
 					else
@@ -183,7 +183,7 @@ namespace A
 						path = dialog.FileName;
 					}
 				}
-				string caption = ((BL)moApp).O.O(GDN.O(60878)) ?? "";
+				string caption = ((MainApplication)moApp).O.O(GDN.O(60878)) ?? "";
 				MainWindow.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
 				PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 				{
@@ -192,7 +192,7 @@ namespace A
 				// An empty path is passed on when no file was chosen, and the handler then decides
 				// where to write. Saving always uses JSON, whatever format was loaded.
 				projectHandler.ExportResults(farField, resultType, option, path);
-				string text = caption + GDN.O(3360) + ((BL)moApp).O.O(GDN.O(60901));
+				string text = caption + GDN.O(3360) + ((MainApplication)moApp).O.O(GDN.O(60901));
 				MainWindow.Messages.O(OF.O, HFX.PF, text, true);
 				if (showResult)
 				{
@@ -366,7 +366,7 @@ namespace A
 				}
 				fileName = dialog.FileName;
 				// If this check returns true, fileFormat is left unchanged at its previous value.
-				if (PR.O(fileName, ((BL)moApp).O.O(GDN.O(32976)), true))
+				if (PR.O(fileName, ((MainApplication)moApp).O.O(GDN.O(32976)), true))
 				{
 					return;
 				}
@@ -550,7 +550,7 @@ namespace A
 			double z = 0.0;
 			string unitLabel = (projectUnits == ProjectUnits.SI) ? GDN.O(9023) : GDN.O(9030);
 			string listSeparator = Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
-			string title = ((BL)moApp).O.O(GDN.O(11218)) + listSeparator;
+			string title = ((MainApplication)moApp).O.O(GDN.O(11218)) + listSeparator;
 			string coordinates;
 			string valuesHeader = string.Concat(new string[]
 			{
@@ -706,7 +706,7 @@ namespace A
 					GDN.O(61398),
 					listSeparator
 				});
-				title = string.Concat(((BL)moApp).O.O(GDN.O(61588)), GDN.O(61611), listSeparator);
+				title = string.Concat(((MainApplication)moApp).O.O(GDN.O(61588)), GDN.O(61611), listSeparator);
 			}
 			for (int i = 0; i < count; i++)
 			{
@@ -770,7 +770,7 @@ namespace A
 			string listSeparator = Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
 			// The title is formatted with the unit label as an argument. The separator is added to
 			// the key before the lookup, not after it, unlike ExportPoints.
-			string title = ((BL)moApp).O.O(GDN.O(11218) + listSeparator, new object[]
+			string title = ((MainApplication)moApp).O.O(GDN.O(11218) + listSeparator, new object[]
 			{
 				unitLabel
 			});
@@ -907,7 +907,7 @@ namespace A
 					GDN.O(61227),
 					listSeparator
 				});
-				title = string.Concat(((BL)moApp).O.O(GDN.O(61588)), GDN.O(61611), listSeparator);
+				title = string.Concat(((MainApplication)moApp).O.O(GDN.O(61588)), GDN.O(61611), listSeparator);
 			}
 			for (int i = 0; i < count; i++)
 			{

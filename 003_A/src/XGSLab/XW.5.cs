@@ -32,7 +32,7 @@ namespace A
             // mark.
             String separator = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
 
-            string pointHeader = $"{((BL)moApp).O.O(GDN.O(11218))}{separator}";
+            string pointHeader = $"{((MainApplication)moApp).O.O(GDN.O(11218))}{separator}";
             string pointValues;
             string valueHeader = $"{GDN.O(61628)}{separator}{GDN.O(61227)}{separator}";
             string coordinateHeader = $"{GDN.O(61376)}{lengthUnit}{separator}{GDN.O(61379)}{lengthUnit}{separator}{GDN.O(61384)}{lengthUnit}{separator}";

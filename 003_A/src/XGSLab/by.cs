@@ -127,10 +127,10 @@ namespace XGSLab
         {
 
             //Propiedades del Objeto Visual
-            ((BL)diy).O.O(this);
+            ((MainApplication)diy).O.O(this);
 
             //Titulo
-            this.Text = ((BL)diy).O.O(GDN.O(105545));
+            this.Text = ((MainApplication)diy).O.O(GDN.O(105545));
 
             //Limpiamos
             QR.O(Panel4);
@@ -366,7 +366,7 @@ namespace XGSLab
         }
 
         //Control de Errores
-        private void Edit_InvalidValue(object sender, InvalidValueExceptionEventArgs e) { e.ErrorText = ((BL)diy).O.O(GDN.O(62640)); }
+        private void Edit_InvalidValue(object sender, InvalidValueExceptionEventArgs e) { e.ErrorText = ((MainApplication)diy).O.O(GDN.O(62640)); }
 
         //Copiamos en el visor
         private void CopyButton_Click(object sender, EventArgs e) { Clipboard.SetImage(PictureBox1.Image); }

@@ -186,9 +186,9 @@ namespace XGSLab.Controls
             // clicks.
             if (XGSLab.Properties.Settings.Default.IndicardepintarPropGrafi)
             {
-                string sTitle = ((A.BL)_app).O.O("Indicardepintar_PropGrafi_Title");
-                string sMensaj_1 = ((A.BL)_app).O.O("Indicardepintar_PropGrafi_Msg");
-                string sMensaj_2 = ((A.BL)_app).O.O("brsPropGrafi_Info");
+                string sTitle = ((A.MainApplication)_app).O.O("Indicardepintar_PropGrafi_Title");
+                string sMensaj_1 = ((A.MainApplication)_app).O.O("Indicardepintar_PropGrafi_Msg");
+                string sMensaj_2 = ((A.MainApplication)_app).O.O("brsPropGrafi_Info");
                 var f = new Controls.CadenaEnlibreria(XGSLab.Properties.Settings.Default,
                                                                             sTitle,
                                                                             sMensaj_1,
@@ -199,7 +199,7 @@ namespace XGSLab.Controls
             
             // This message is shown on every click, whether or not the reminder above appeared,
             // and before the command is forwarded.
-            XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.BL)_app).O.O("Indicardepintar_PulsaBotonDerecho"), false);
+            XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.MainApplication)_app).O.O("Indicardepintar_PulsaBotonDerecho"), false);
             NotifyButtonClick(sender);            
         }
 
@@ -275,7 +275,7 @@ namespace XGSLab.Controls
             // the user is told why with a message.
             if (_app.Module == XGSLabGlobals.Enums.XGSLabModule.Shield)
             {
-                XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.BL)_app).O.O("Exportar_DatosElpant"), false);
+                XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.MainApplication)_app).O.O("Exportar_DatosElpant"), false);
                 btnExportElements.Enabled = false;
                 btnTDExpAllPts.Enabled = false;
             }
@@ -301,7 +301,7 @@ namespace XGSLab.Controls
             NotifyButtonClick(sender);
             if (_app.Module == XGSLabGlobals.Enums.XGSLabModule.Shield)
             {
-                XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.BL)_app).O.O("Exportar_DatosElpant"), false);
+                XHelpers.XMessage.Messages(MessageTypeEnum.Message, ButtonsTypeEnum.Ok, ((A.MainApplication)_app).O.O("Exportar_DatosElpant"), false);
                 // Only the element export is disabled here; btnTDExpAllPts keeps its state, unlike
                 // the 2D handler.
                 btnExportElements.Enabled = false;
@@ -593,7 +593,7 @@ namespace XGSLab.Controls
             // must confirm. A No answer returns and releases the window.
             if (_app.Status.Status == XGSLabGlobals.Enums.XGSLabStatusEnum.NODESCALCULADOS)
             {
-                DialogResult d = XHelpers.XMessage.Messages(MessageTypeEnum.Question, ButtonsTypeEnum.YesNo, ((A.BL)_app).O.O("Global_hTdAusSuccs_Y_EliminarLosReusultados"));
+                DialogResult d = XHelpers.XMessage.Messages(MessageTypeEnum.Question, ButtonsTypeEnum.YesNo, ((A.MainApplication)_app).O.O("Global_hTdAusSuccs_Y_EliminarLosReusultados"));
                 if (d != DialogResult.Yes)
                 {
                     _app.MainWindow.Desbuclar();
@@ -644,9 +644,9 @@ namespace XGSLab.Controls
                 string sSettingKey = "BR_SCL_InsulatedSurface";
                 if (Properties.Settings.Default.BR_SCL_InsulatedSurface)
                 {
-                    string sTitulo = ((A.BL)this._app).O.O("brsSCL_title");
-                    string sMensaje_1 = ((A.BL)this._app).O.O("brsSCL_InfoText");
-                    string sMensaje_2 = ((A.BL)this._app).O.O("brsSCL_Info");
+                    string sTitulo = ((A.MainApplication)this._app).O.O("brsSCL_title");
+                    string sMensaje_1 = ((A.MainApplication)this._app).O.O("brsSCL_InfoText");
+                    string sMensaje_2 = ((A.MainApplication)this._app).O.O("brsSCL_Info");
                     Form f; f = new Controls.CadenaEnlibreria(Properties.Settings.Default,
                                                                sTitulo,
                                                                sMensaje_1,

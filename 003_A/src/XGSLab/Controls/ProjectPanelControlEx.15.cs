@@ -800,7 +800,7 @@ namespace XGSLab.Controls
             _app.px = (OrderType)this.cmbOrderTyp.SelectedIndex;
             if (_app.px == OrderType.Physics)
             {
-                A.MainWindow.Messages.O((A.OF)1, A.HFX.HF, ((A.BL)this._app).O.O(A.GDN.O(239346)), false);
+                A.MainWindow.Messages.O((A.OF)1, A.HFX.HF, ((A.MainApplication)this._app).O.O(A.GDN.O(239346)), false);
             }
         }
 
@@ -871,7 +871,7 @@ namespace XGSLab.Controls
         private void txtReachDistPot_InvalidValue(object sender,
             DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((A.BL)_app).O.O(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(239369),
+            e.ErrorText = ((A.MainApplication)_app).O.O(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(239369),
                 A.GDN.O(65919), A.GDN.O(239380));
         }
 
@@ -897,7 +897,7 @@ namespace XGSLab.Controls
         private void txtDSH_InvalidValue(object sender,
             DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            e.ErrorText = ((A.BL)_app).O.O(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(239393),
+            e.ErrorText = ((A.MainApplication)_app).O.O(A.GDN.O(65893), A.GDN.O(65916), A.GDN.O(239393),
                 A.GDN.O(65919), A.GDN.O(239406));
         }
 

@@ -116,15 +116,15 @@ namespace XGSLab.Controls
     {
       // A fixed sample value shows the active number format in the info text.
       double num = 123.45;
-      return ((BL) this._app).O.O(GDN.O(293360), new object[1]
+      return ((MainApplication) this._app).O.O(GDN.O(293360), new object[1]
       {
-        (object) num.ToString(GDN.O(195877), (IFormatProvider) ((BL) this._app).O.Culture)
-      }) + GDN.O(461) + ((BL) this._app).O.O(GDN.O(293383)) + GDN.O(461) + ((BL) this._app).O.O(GDN.O(293406));
+        (object) num.ToString(GDN.O(195877), (IFormatProvider) ((MainApplication) this._app).O.Culture)
+      }) + GDN.O(461) + ((MainApplication) this._app).O.O(GDN.O(293383)) + GDN.O(461) + ((MainApplication) this._app).O.O(GDN.O(293406));
     }
 
     private void StartPageControl_Load(object sender, EventArgs e)
     {
-      ((BL) this._app)?.O.O((Control) this);
+      ((MainApplication) this._app)?.O.O((Control) this);
     }
 
     private void lblNew_MouseHover(object sender, EventArgs e)
@@ -248,7 +248,7 @@ namespace XGSLab.Controls
     private void btnNotifica_Click(object sender, EventArgs e)
     {
       // Nothing happens when notifications are off or the checked setting is non-empty.
-      if (this._notificaOff || !VL.O(((BL) this._app).O.O(GDN.O(293489)), ""))
+      if (this._notificaOff || !VL.O(((MainApplication) this._app).O.O(GDN.O(293489)), ""))
         return;
       TSN tsn = new TSN();
       tsn.AN(tsn.XN);

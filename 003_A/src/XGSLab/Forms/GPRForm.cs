@@ -83,7 +83,7 @@ namespace XGSLab.Forms
                 // The column may be absent, so its caption is set only when it is found.
                 if (gridColumn != null)
                 {
-                    gridColumn.Caption = ((BL)diy).O.O(A.GDN.O(180264));
+                    gridColumn.Caption = ((MainApplication)diy).O.O(A.GDN.O(180264));
                 }
                 RN(A.GDN.O(61376));
                 RN(A.GDN.O(71282));
@@ -103,14 +103,14 @@ namespace XGSLab.Forms
             // The confirmation message is shown after ApplyChanges returns. If ApplyChanges
             // throws, no message appears.
             ApplyChanges();
-            A.MainWindow.Messages.O(A.OF.Information, A.HFX.CF, ((BL)diy).O.O(A.GDN.O(71259)), true);
+            A.MainWindow.Messages.O(A.OF.Information, A.HFX.CF, ((MainApplication)diy).O.O(A.GDN.O(71259)), true);
         }
 
         private void GPRForm_Load(object sender, EventArgs e)
         {
             // djh is hidden before the grid is configured.
             djh.Visible = false;
-            this.Text = ((BL)diy).O.O(A.GDN.O(11433));
+            this.Text = ((MainApplication)diy).O.O(A.GDN.O(11433));
             RefreshColumn();
             // Turns off the new-item row that the designer places at the bottom, so the user
             // cannot add results.
@@ -145,43 +145,43 @@ namespace XGSLab.Forms
             // With no project info, coordinates are shown without translation, using offsets of 0.
             double coTX = projectInfo?.TranslationX ?? 0;
             double coTY = projectInfo?.TranslationY ?? 0;
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(8666)).ToolTip = ((BL)diy).O.O(A.GDN.O(180319));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180296)).ToolTip = ((BL)diy).O.O(A.GDN.O(180360));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(8666)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180319));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180296)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180360));
             if (diy.Module == XGSLabModule.Engineering)
             {
-                ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72241)).Caption = ((BL)diy).O.O(A.GDN.O(176341));
+                ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72241)).Caption = ((MainApplication)diy).O.O(A.GDN.O(176341));
             }
             else
             {
-                ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72241)).Caption = ((BL)diy).O.O(A.GDN.O(180403)).Replace('p', 'P');
+                ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72241)).Caption = ((MainApplication)diy).O.O(A.GDN.O(180403)).Replace('p', 'P');
             }
             DevExpress.XtraGrid.Columns.GridColumn xColumn = ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(61376));
-            xColumn.ToolTip = ((BL)diy).O.O(A.GDN.O(72379));
+            xColumn.ToolTip = ((MainApplication)diy).O.O(A.GDN.O(72379));
             // X and Y take the project translation. Z takes no offset and a different last
             // argument.
             A.VR.O(xColumn, oUnits, coTX, 1);
             DevExpress.XtraGrid.Columns.GridColumn yColumn = ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(71282));
-            yColumn.ToolTip = ((BL)diy).O.O(A.GDN.O(72414));
+            yColumn.ToolTip = ((MainApplication)diy).O.O(A.GDN.O(72414));
             A.VR.O(yColumn, oUnits, coTY, 1);
             DevExpress.XtraGrid.Columns.GridColumn zColumn = ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(71285));
-            zColumn.ToolTip = ((BL)diy).O.O(A.GDN.O(72449));
+            zColumn.ToolTip = ((MainApplication)diy).O.O(A.GDN.O(72449));
             A.VR.O(zColumn, oUnits, 0, -1);
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(67646)).ToolTip = ((BL)diy).O.O(A.GDN.O(63692));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180426)).ToolTip = ((BL)diy).O.O(A.GDN.O(63787)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63273));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(176180)).ToolTip = ((BL)diy).O.O(A.GDN.O(63746));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180435)).ToolTip = ((BL)diy).O.O(A.GDN.O(63787)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63296));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(67649)).ToolTip = ((BL)diy).O.O(A.GDN.O(63174));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180444)).ToolTip = ((BL)diy).O.O(A.GDN.O(63250)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63273));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180287)).ToolTip = ((BL)diy).O.O(A.GDN.O(63209));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180453)).ToolTip = ((BL)diy).O.O(A.GDN.O(63250)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63296));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72228)).ToolTip = ((BL)diy).O.O(A.GDN.O(180462));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72643)).ToolTip = ((BL)diy).O.O(A.GDN.O(73929)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63273));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72634)).ToolTip = ((BL)diy).O.O(A.GDN.O(180497));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72652)).ToolTip = ((BL)diy).O.O(A.GDN.O(73929)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63296));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(96355)).ToolTip = ((BL)diy).O.O(A.GDN.O(180538));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180575)).ToolTip = ((BL)diy).O.O(A.GDN.O(180586)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63273));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180609)).ToolTip = ((BL)diy).O.O(A.GDN.O(180620));
-            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180663)).ToolTip = ((BL)diy).O.O(A.GDN.O(180586)) + A.GDN.O(36408) + ((BL)diy).O.O(A.GDN.O(63296));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(67646)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63692));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180426)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63787)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63273));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(176180)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63746));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180435)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63787)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63296));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(67649)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63174));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180444)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63250)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63273));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180287)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63209));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180453)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(63250)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63296));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72228)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180462));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72643)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(73929)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63273));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72634)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180497));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(72652)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(73929)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63296));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(96355)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180538));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180575)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180586)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63273));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180609)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180620));
+            ((ColumnView)djj).Columns.ColumnByFieldName(A.GDN.O(180663)).ToolTip = ((MainApplication)diy).O.O(A.GDN.O(180586)) + A.GDN.O(36408) + ((MainApplication)diy).O.O(A.GDN.O(63296));
             ShowHideCartesianPolar(diy.Module);
         }
 
@@ -248,7 +248,7 @@ namespace XGSLab.Forms
 
         public void LeaveForm()
         {
-            string text = ((BL)diy).O.O(A.GDN.O(72760));
+            string text = ((MainApplication)diy).O.O(A.GDN.O(72760));
             // Prompts only when there are unsaved edits and diy.ZN is false. In every other case,
             // leaving the form keeps the edits without asking.
             if (!bApplied && !diy.ZN)

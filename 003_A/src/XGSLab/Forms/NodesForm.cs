@@ -3,7 +3,6 @@ using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using XGSLab;
-using MainApplication = A.BL;
 
 namespace XGSLab.Forms
 {

@@ -11,7 +11,7 @@ namespace XGSLab.Forms
     }
 
     /// <summary>
-    /// The application's navigator layouts (BL.NavigatorLayouts): NodesForm registers its
+    /// The application's navigator layouts (MainApplication.NavigatorLayouts): NodesForm registers its
     /// navigator under a key so that its layout is saved and restored; where and how a layout is
     /// kept is in no file.
     /// </summary>

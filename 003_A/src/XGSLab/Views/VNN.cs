@@ -151,13 +151,13 @@ namespace A
 			// other pair. On is always listed first with true.
 			if (diy.Module == XGSLabModule.WorstCase || diy.Module == XGSLabModule.AlwaysCase)
 			{
-                this.eka.Add(new OVN(1, SVType.On, ((BL)diy).O.O(GDN.O(90599)), true));
-                this.eka.Add(new OVN(2, SVType.Off, ((BL)diy).O.O(GDN.O(90622)), false));
+                this.eka.Add(new OVN(1, SVType.On, ((MainApplication)diy).O.O(GDN.O(90599)), true));
+                this.eka.Add(new OVN(2, SVType.Off, ((MainApplication)diy).O.O(GDN.O(90622)), false));
 			}
 			else
 			{
-                this.eka.Add(new OVN(1, SVType.On, ((BL)diy).O.O(GDN.O(90553)), true));
-                this.eka.Add(new OVN(2, SVType.Off, ((BL)diy).O.O(GDN.O(90576)), false));
+                this.eka.Add(new OVN(1, SVType.On, ((MainApplication)diy).O.O(GDN.O(90553)), true));
+                this.eka.Add(new OVN(2, SVType.Off, ((MainApplication)diy).O.O(GDN.O(90576)), false));
             }
 			this.elj.DataSource = this.eka;
 		}
@@ -168,8 +168,8 @@ namespace A
 			// modules ekb stays empty and elx is bound to an empty list.
 			if (diy.Module == XGSLabModule.WorstCase || diy.Module == XGSLabModule.AlwaysCase)
 			{
-				this.ekb.Add(new KeyValuePair<string, int>(((BL)diy).O.O(GDN.O(202457)), 0));
-				this.ekb.Add(new KeyValuePair<string, int>(((BL)diy).O.O(GDN.O(202480)), 1));
+				this.ekb.Add(new KeyValuePair<string, int>(((MainApplication)diy).O.O(GDN.O(202457)), 0));
+				this.ekb.Add(new KeyValuePair<string, int>(((MainApplication)diy).O.O(GDN.O(202480)), 1));
 				this.elx.DataSource = null;
 			}
 			this.elx.DataSource = this.ekb;
@@ -181,7 +181,7 @@ namespace A
 			// description before the editor opens.
 			if (projectVariable.IdCondType == 5 || projectVariable.IdCondType == 6)
 			{
-                VL.NN(((BL)diy).O.O("MsgEditLibCondType"));
+                VL.NN(((MainApplication)diy).O.O("MsgEditLibCondType"));
 				MainWindow.DetailPanel.SetDefaultTypAndDescr();
 			}
             // Builds the default conductors the new-conductor editor starts from; the fourth
@@ -213,7 +213,7 @@ namespace A
 				List<Conductors> list = diy.Project.ctx.Conductors.Local.ToList<Conductors>();
 				if (diy.Status.O >= XGSLabStatusEnum.Solved)
 				{
-                    bool flag = VL.O(((BL)diy).O.O("MsgConfDelCostumLine") + " " + ((BL)diy).O.O("MsgOperationRecalcResultsConfirm"), "");
+                    bool flag = VL.O(((MainApplication)diy).O.O("MsgConfDelCostumLine") + " " + ((MainApplication)diy).O.O("MsgOperationRecalcResultsConfirm"), "");
 					if (flag)
 					{
                         SendKeys.Send(GDN.O(115866));
@@ -265,8 +265,8 @@ namespace A
                 bool flag = selectedRows.Length == 0;
                 if (!flag)
                 {
-                    string text = ((BL)diy).O.O("MsgConfRecalcTotalPowDelCondParticipate");
-                    bool flag2 = !VL.O(((BL)diy).O.O(GDN.O(71236)), "");
+                    string text = ((MainApplication)diy).O.O("MsgConfRecalcTotalPowDelCondParticipate");
+                    bool flag2 = !VL.O(((MainApplication)diy).O.O(GDN.O(71236)), "");
                     if (!flag2)
                     {
                         List<Conductors> conductorsFromIndex = new List<Conductors>();
@@ -417,7 +417,7 @@ namespace A
                 {
                     // A true result from PR.O cancels the export. VN is still called, so it stays
                     // paired with the RN above.
-                    bool flag3 = PR.O(dlg.FileName, ((BL)diy).O.O("MsgWhitespaceInFile"), true);
+                    bool flag3 = PR.O(dlg.FileName, ((MainApplication)diy).O.O("MsgWhitespaceInFile"), true);
                     if (flag3)
                     {
                         VN();
@@ -490,7 +490,7 @@ namespace A
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;
 				diy.Properties.Counters[CounterEnum.ProjectSaved]++;
-				MainWindow.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+				MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 			}
 			catch (Exception ex)
 			{
@@ -586,7 +586,7 @@ namespace A
                 bool flag6 = saveFileDialog.ShowDialog() == DialogResult.OK;
 				if (flag6)
 				{
-					bool flag7 = PR.O(saveFileDialog.FileName, ((BL)diy).O.O("MsgWhitespaceInFile"), true);
+					bool flag7 = PR.O(saveFileDialog.FileName, ((MainApplication)diy).O.O("MsgWhitespaceInFile"), true);
 					if (flag7)
 					{
 						this.VN();

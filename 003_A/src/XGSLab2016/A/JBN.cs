@@ -483,9 +483,9 @@ namespace A
                 // The list is cleared before these labels are added, because the range builder
                 // reads them by position from the start of the list.
                 _legendLabels.Clear();
-                _legendLabels.Add(((BL)_god).O.O(GDN.O(17878)));
-                _legendLabels.Add(((BL)_god).O.O(GDN.O(35593)) + GDN.O(310912) + ((BL)_god).O.O(GDN.O(13655)) + GDN.O(34727));
-                _legendLabels.Add(((BL)_god).O.O(GDN.O(17901)));
+                _legendLabels.Add(((MainApplication)_god).O.O(GDN.O(17878)));
+                _legendLabels.Add(((MainApplication)_god).O.O(GDN.O(35593)) + GDN.O(310912) + ((MainApplication)_god).O.O(GDN.O(13655)) + GDN.O(34727));
+                _legendLabels.Add(((MainApplication)_god).O.O(GDN.O(17901)));
                 legendItems = BuildLegendItemsFromRanges(_box.Ccap, false);
             }
 
@@ -613,13 +613,13 @@ namespace A
                 if (kind.Contains(GDN.O(311220)))
                 {
                     _legendLabels.Add(GDN.O(311227));
-                    _legendLabels.Add(((BL)_god).O.O(GDN.O(311236)));
+                    _legendLabels.Add(((MainApplication)_god).O.O(GDN.O(311236)));
                     _legendLabels.Add(GDN.O(311259));
                 }
                 else if (kind.Contains(GDN.O(311268)))
                 {
                     _legendLabels.Add(GDN.O(311275));
-                    _legendLabels.Add(((BL)_god).O.O(GDN.O(311284)));
+                    _legendLabels.Add(((MainApplication)_god).O.O(GDN.O(311284)));
                     _legendLabels.Add(GDN.O(311307));
                 }
             }
@@ -674,19 +674,19 @@ namespace A
             string tipoReferencia;
             string tipoParametro;
             string tipo;
-            string noLimits = ((BL)_god).O.O(GDN.O(310921));
-            string tvReferenceLimit2 = ((BL)_god).O.O(GDN.O(310944));
-            string tvLimit2 = ((BL)_god).O.O(GDN.O(310967));
-            string tvReferenceLimit1 = ((BL)_god).O.O(GDN.O(310990));
-            string tvLimit1 = ((BL)_god).O.O(GDN.O(311013));
-            string stReferenceLimit1 = ((BL)_god).O.O(GDN.O(311036));
-            string stReferenceLimit2 = ((BL)_god).O.O(GDN.O(311059));
-            string stLimit1 = ((BL)_god).O.O(GDN.O(311082));
-            string stLimit2 = ((BL)_god).O.O(GDN.O(311105));
-            string tfParameterLimit1 = ((BL)_god).O.O(GDN.O(311128));
-            string tfParameterLimit2 = ((BL)_god).O.O(GDN.O(311151));
-            string parameterLimit1 = ((BL)_god).O.O(GDN.O(311174));
-            string parameterLimit2 = ((BL)_god).O.O(GDN.O(311197));
+            string noLimits = ((MainApplication)_god).O.O(GDN.O(310921));
+            string tvReferenceLimit2 = ((MainApplication)_god).O.O(GDN.O(310944));
+            string tvLimit2 = ((MainApplication)_god).O.O(GDN.O(310967));
+            string tvReferenceLimit1 = ((MainApplication)_god).O.O(GDN.O(310990));
+            string tvLimit1 = ((MainApplication)_god).O.O(GDN.O(311013));
+            string stReferenceLimit1 = ((MainApplication)_god).O.O(GDN.O(311036));
+            string stReferenceLimit2 = ((MainApplication)_god).O.O(GDN.O(311059));
+            string stLimit1 = ((MainApplication)_god).O.O(GDN.O(311082));
+            string stLimit2 = ((MainApplication)_god).O.O(GDN.O(311105));
+            string tfParameterLimit1 = ((MainApplication)_god).O.O(GDN.O(311128));
+            string tfParameterLimit2 = ((MainApplication)_god).O.O(GDN.O(311151));
+            string parameterLimit1 = ((MainApplication)_god).O.O(GDN.O(311174));
+            string parameterLimit2 = ((MainApplication)_god).O.O(GDN.O(311197));
 
             #endregion
 
@@ -1062,7 +1062,7 @@ namespace A
                 {
                     items.Add(new XglLegendItem {
                         Color = Color.Empty,
-                        Text = ((BL)_god).O.O(GDN.O(96829)) });
+                        Text = ((MainApplication)_god).O.O(GDN.O(96829)) });
                 }
                 index++;
             }
@@ -1071,10 +1071,10 @@ namespace A
             // ranges hold.
             items.Add(new XglLegendItem {
                 Color = Color.DarkOrange,
-                Text = ((BL)_god).O.O(GDN.O(35593)) });
+                Text = ((MainApplication)_god).O.O(GDN.O(35593)) });
             items.Add(new XglLegendItem {
                 Color = Color.Red,
-                Text = ((BL)_god).O.O(GDN.O(167209)) });
+                Text = ((MainApplication)_god).O.O(GDN.O(167209)) });
 
             return items;
 
@@ -1151,7 +1151,7 @@ namespace A
                 {
                     items.Add(new XglLegendItem {
                         Color = Color.Empty,
-                        Text = ((BL)_god).O.O(GDN.O(96829)) });
+                        Text = ((MainApplication)_god).O.O(GDN.O(96829)) });
                 }
                 index++;
             }
@@ -1231,19 +1231,19 @@ namespace A
                         mts = GDN.O(9030);
                     }
 
-                    list.Add(((BL)_god).O.O(GDN.O(311366)) + GDN.O(3360) + _box.Parameters.LabelUnit + GDN.O(3388) + mts);
+                    list.Add(((MainApplication)_god).O.O(GDN.O(311366)) + GDN.O(3360) + _box.Parameters.LabelUnit + GDN.O(3388) + mts);
                     list2.Add("");
 
                     switch (_box.Parameters.NumPartShowed)
                     {
                         case NumParts.MarkN15:
-                            antena = ((BL)_god).O.O(GDN.O(75652));
+                            antena = ((MainApplication)_god).O.O(GDN.O(75652));
                             break;
                         case NumParts.MarkP15:
-                            antena = ((BL)_god).O.O(GDN.O(311389));
+                            antena = ((MainApplication)_god).O.O(GDN.O(311389));
                             break;
                         case NumParts.Integrity:
-                            antena = ((BL)_god).O.O(GDN.O(311412));
+                            antena = ((MainApplication)_god).O.O(GDN.O(311412));
                             break;
                     }
 
@@ -1261,11 +1261,11 @@ namespace A
 
                     if (_box.Parameters.PlotType == UF.LINEAR)
                     {
-                        scantype = ((BL)_god).O.O(GDN.O(233952));
+                        scantype = ((MainApplication)_god).O.O(GDN.O(233952));
                     }
                     if (_box.Parameters.PlotType == UF.LOGARITHMIC)
                     {
-                        scantype = ((BL)_god).O.O(GDN.O(233975));
+                        scantype = ((MainApplication)_god).O.O(GDN.O(233975));
                     }
 
                     // A second separator is added only when a direction was appended, so the scan
@@ -1293,7 +1293,7 @@ namespace A
             if (_god.Module == XGSLabModule.CBIOSAVART || _god.Module == XGSLabModule.CBIOSAVARTZ)
             {
 
-                spa = XL.O(((BL)_god).O.O(GDN.O(89107)), 20) + GDN.O(311435) + XL.O<double>(_god.VN, 4);
+                spa = XL.O(((MainApplication)_god).O.O(GDN.O(89107)), 20) + GDN.O(311435) + XL.O<double>(_god.VN, 4);
 
                 list.Add(spa);
                 list2.Add("");
@@ -1303,7 +1303,7 @@ namespace A
             // adds no line.
             if (_god.IN != 1.0)
             {
-                k1 = XL.O(((BL)_god).O.O(GDN.O(311450)), 20) + GDN.O(3360) + XL.O<double>(_god.IN, 4);
+                k1 = XL.O(((MainApplication)_god).O.O(GDN.O(311450)), 20) + GDN.O(3360) + XL.O<double>(_god.IN, 4);
                 list.Add(k1);
                 list2.Add("");
             }
@@ -1336,7 +1336,7 @@ namespace A
 
             if (_god.IN != 1.0)
             {
-                list.Add(XL.O(((BL)_god).O.O(GDN.O(311450)), 20));
+                list.Add(XL.O(((MainApplication)_god).O.O(GDN.O(311450)), 20));
                 list2.Add(XL.O<double>(_god.IN, 4));
             }
 
@@ -1359,13 +1359,13 @@ namespace A
             switch (_box.Parameters.NumPartShowed)
             {
                 case NumParts.MarkN15:
-                    antena = ((BL)_god).O.O(GDN.O(75652));
+                    antena = ((MainApplication)_god).O.O(GDN.O(75652));
                     break;
                 case NumParts.MarkP15:
-                    antena = ((BL)_god).O.O(GDN.O(66766));
+                    antena = ((MainApplication)_god).O.O(GDN.O(66766));
                     break;
                 case NumParts.Integrity:
-                    antena = ((BL)_god).O.O(GDN.O(66789));
+                    antena = ((MainApplication)_god).O.O(GDN.O(66789));
                     break;
             }
 
@@ -1384,19 +1384,19 @@ namespace A
             // caption lines are returned.
             if (_box.Parameters.LabelUnit != "")
             {
-                caption = ((BL)_god).O.O(GDN.O(311366)) + GDN.O(5807) + _box.Parameters.LabelUnit;
+                caption = ((MainApplication)_god).O.O(GDN.O(311366)) + GDN.O(5807) + _box.Parameters.LabelUnit;
 
                 list.Add(caption);
 
                 if (_box.Parameters.PlotType == UF.LINEAR)
                 {
-                    caption = ((BL)_god).O.O(GDN.O(311473)) + GDN.O(36408) + antena;
+                    caption = ((MainApplication)_god).O.O(GDN.O(311473)) + GDN.O(36408) + antena;
                 }
                 // Both the logarithmic and the hot-spot plot types share one scale caption; any
                 // other type keeps the unit caption and adds it a second time.
                 if (_box.Parameters.PlotType == UF.LOGARITHMIC || _box.Parameters.PlotType == UF.HOTSPOT)
                 {
-                    caption = ((BL)_god).O.O(GDN.O(311496)) + GDN.O(36408) + antena;
+                    caption = ((MainApplication)_god).O.O(GDN.O(311496)) + GDN.O(36408) + antena;
                 }
                 list.Add(caption);
             }
@@ -1438,18 +1438,18 @@ namespace A
             list.Add("");
             list2.Add("");
 
-            list.Add(((BL)_god).O.O(GDN.O(311887)) + GDN.O(3360));
+            list.Add(((MainApplication)_god).O.O(GDN.O(311887)) + GDN.O(3360));
             list2.Add(XL.AN(_reference.Reference, 9, GDN.O(177841)));
 
             // Magnitude and phase are shown only when the reference is neither of these two
             // special texts.
-            if (_reference.Reference != ((BL)_god).O.O(GDN.O(302666)))
+            if (_reference.Reference != ((MainApplication)_god).O.O(GDN.O(302666)))
             {
-                if (_reference.Reference != ((BL)_god).O.O(GDN.O(95438)))
+                if (_reference.Reference != ((MainApplication)_god).O.O(GDN.O(95438)))
                 {
-                    list.Add(((BL)_god).O.O(GDN.O(67605)) + GDN.O(67637));
+                    list.Add(((MainApplication)_god).O.O(GDN.O(67605)) + GDN.O(67637));
                     list2.Add(XL.O<double>(_reference.RefValue.Magnitude, 4));
-                    list.Add(((BL)_god).O.O(GDN.O(15640)) + GDN.O(64636));
+                    list.Add(((MainApplication)_god).O.O(GDN.O(15640)) + GDN.O(64636));
                     list2.Add(XL.NN(XL.O(_reference.RefValue.Phase)).ToString(HFX.CJ));
                 }
             }
@@ -1460,7 +1460,7 @@ namespace A
 
                 List<object> fileInfos = BVN.kxb(_god);
 
-                list.Add(((BL)_god).O.O(GDN.O(311910)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(311910)));
 
                 // Files are listed only when there are fewer of them than the whole set; otherwise
                 // a single all text is shown instead.
@@ -1487,12 +1487,12 @@ namespace A
                 }
                 else
                 {
-                    list2.Add(((BL)_god).O.O(GDN.O(311933)));
+                    list2.Add(((MainApplication)_god).O.O(GDN.O(311933)));
                 }
             }
             if (_god.Properties.Gui.AcTV.IsAllPoints)
             {
-                list.Add(((BL)_god).O.O(GDN.O(311956)) + GDN.O(3360));
+                list.Add(((MainApplication)_god).O.O(GDN.O(311956)) + GDN.O(3360));
 
                 // Points are listed only when the subset is smaller than the full result list; a
                 // full selection shows the all text instead.
@@ -1512,7 +1512,7 @@ namespace A
                 }
                 else
                 {
-                    list2.Add(((BL)_god).O.O(GDN.O(311933)));
+                    list2.Add(((MainApplication)_god).O.O(GDN.O(311933)));
                 }
             }
         }
@@ -1551,14 +1551,14 @@ namespace A
 
             if (_box.IsMetric)
             {
-                list.Add(((BL)_god).O.O(GDN.O(312033)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312033)));
                 list2.Add(XL.O<double>(_box.Area.OriginAsAbsRef.Z, 4));
             }
             else
             {
                 // For non-metric boxes the metric unit text inside the label is replaced with the
                 // imperial one; the depth value itself is not converted.
-                list.Add(((BL)_god).O.O(GDN.O(312033)).Replace(GDN.O(9023), GDN.O(9030)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312033)).Replace(GDN.O(9023), GDN.O(9030)));
                 list2.Add(XL.O<double>(_box.Area.OriginAsAbsRef.Z, 4));
             }
         }
@@ -1569,7 +1569,7 @@ namespace A
         private void AddTopLimit(ref List<string> list, ref List<string> list2, double depth)
         {
 
-            list.Add(((BL)_god).O.O(GDN.O(312056)));
+            list.Add(((MainApplication)_god).O.O(GDN.O(312056)));
 
             if (!_box.IsMetric)
             {
@@ -1587,8 +1587,8 @@ namespace A
         private void AddQuantityLimits(ref List<string> list, ref List<string> list2)
         {
 
-            list.Add(((BL)_god).O.O(GDN.O(312145)) + GDN.O(5807) + _box.Parameters.LabelUnit);
-            list.Add(((BL)_god).O.O(GDN.O(312168)) + GDN.O(5807) + _box.Parameters.LabelUnit);
+            list.Add(((MainApplication)_god).O.O(GDN.O(312145)) + GDN.O(5807) + _box.Parameters.LabelUnit);
+            list.Add(((MainApplication)_god).O.O(GDN.O(312168)) + GDN.O(5807) + _box.Parameters.LabelUnit);
 
             if (_box.Parameters.PlotType == UF.LINEAR)
             {
@@ -1610,13 +1610,13 @@ namespace A
 
             if (isBottom)
             {
-                list.Add(((BL)_god).O.O(GDN.O(312191)));
-                list.Add(((BL)_god).O.O(GDN.O(312214)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312191)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312214)));
             }
             else
             {
-                list.Add(((BL)_god).O.O(GDN.O(312237)));
-                list.Add(((BL)_god).O.O(GDN.O(312260)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312237)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312260)));
             }
 
             if (_box.Parameters.PlotType == UF.LINEAR)
@@ -1639,13 +1639,13 @@ namespace A
 
             if (isBottom)
             {
-                list.Add(((BL)_god).O.O(GDN.O(312283)));
-                list.Add(((BL)_god).O.O(GDN.O(312306)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312283)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312306)));
             }
             else
             {
-                list.Add(((BL)_god).O.O(GDN.O(312329)));
-                list.Add(((BL)_god).O.O(GDN.O(312352)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312329)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312352)));
             }
             if (_box.Parameters.PlotType == UF.LINEAR)
             {
@@ -1670,7 +1670,7 @@ namespace A
 
                 list.Add("");
                 list2.Add("");
-                list.Add(((BL)_god).O.O(GDN.O(312375)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312375)));
                 list2.Add(XL.O<double>(_god.GResults.EstMax, 4));
             }
         }
@@ -1715,14 +1715,14 @@ namespace A
             {
                 list.Add("");
                 list2.Add("");
-                list.Add(((BL)_god).O.O(GDN.O(312415)));
+                list.Add(((MainApplication)_god).O.O(GDN.O(312415)));
                 if (val)
                 {
-                    list2.Add(((BL)_god).O.O(GDN.O(132564)));
+                    list2.Add(((MainApplication)_god).O.O(GDN.O(132564)));
                 }
                 else
                 {
-                    list2.Add(((BL)_god).O.O(GDN.O(132618)));
+                    list2.Add(((MainApplication)_god).O.O(GDN.O(132618)));
                 }
             }
         }
@@ -1735,14 +1735,14 @@ namespace A
         {
             list.Add("");
             list2.Add("");
-            list.Add(((BL)_god).O.O(GDN.O(312438)));
+            list.Add(((MainApplication)_god).O.O(GDN.O(312438)));
             if (val)
             {
-                list2.Add(((BL)_god).O.O(GDN.O(132564)));
+                list2.Add(((MainApplication)_god).O.O(GDN.O(132564)));
             }
             else
             {
-                list2.Add(((BL)_god).O.O(GDN.O(132618)));
+                list2.Add(((MainApplication)_god).O.O(GDN.O(132618)));
             }
 
 
@@ -1760,11 +1760,11 @@ namespace A
                 list2.Add("");
                 if (_box.IsMetric)
                 {
-                    list.Add(((BL)_god).O.O(GDN.O(312461)));
+                    list.Add(((MainApplication)_god).O.O(GDN.O(312461)));
                 }
                 else
                 {
-                    list.Add(((BL)_god).O.O(GDN.O(312461)).Replace(GDN.O(9023), GDN.O(9030)));
+                    list.Add(((MainApplication)_god).O.O(GDN.O(312461)).Replace(GDN.O(9023), GDN.O(9030)));
                 }
                 // The label height is shown to two digits and is not converted for non-metric
                 // boxes; only its label text changes.

@@ -82,15 +82,15 @@ namespace XGSLab.Classes.ItemsList
 
                 if (OCondProp.Lib == 1)
                 {
-                    sLibrary = ((BL)ffh).O.O(GDN.O(95074));
+                    sLibrary = ((MainApplication)ffh).O.O(GDN.O(95074));
                 }
                 else if (OCondProp.Lib == 2)
                 {
-                    sLibrary = ((BL)ffh).O.O(GDN.O(95097));
+                    sLibrary = ((MainApplication)ffh).O.O(GDN.O(95097));
                 }
                 else if (OCondProp.Lib == 3)
                 {
-                    sLibrary = ((BL)ffh).O.O(GDN.O(95120));
+                    sLibrary = ((MainApplication)ffh).O.O(GDN.O(95120));
                     // For library 3, the second conductor material replaces the first whenever it
                     // is found.
                     ltmpMaterial2 = lsMaterial.SingleOrDefault(x => x.ID == OCondProp.IdCond2);
@@ -99,7 +99,7 @@ namespace XGSLab.Classes.ItemsList
                 }
                 else if (OCondProp.Lib == 4)
                 {
-                    sLibrary = ((BL)ffh).O.O(GDN.O(17442));
+                    sLibrary = ((MainApplication)ffh).O.O(GDN.O(17442));
                 }
 
                 if (ltmpMaterial != null)

@@ -28,8 +28,8 @@ namespace XGSLab.gDefinition.Dialogs
         {
             InitializeComponent();
 
-            ((BL)diy).O.O(this);
-            ((BL)diy).O.O(djp, "strGridDef_GroundMap");
+            ((MainApplication)diy).O.O(this);
+            ((MainApplication)diy).O.O(djp, "strGridDef_GroundMap");
 
             ProjectInfo pinfo = YB.GetProjectInfo(diy);
             iModule = (XGSLabModule)pinfo.Module;
@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((BL)diy).O.O("strMapSaved"), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O("strMapSaved"), true);
         }
 
         public void SaveData()

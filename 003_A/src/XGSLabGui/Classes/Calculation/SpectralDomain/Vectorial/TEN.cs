@@ -68,7 +68,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             {
                 workerCleared = true;
                 job.gbn = null;
-                throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
+                throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540)));
             }
         }
 
@@ -119,7 +119,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                 this.integration.O((BackgroundWorker)null);
                 // Set when any batch failed. Partial results are rejected.
                 if (this.integration.NN)
-                    throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+                    throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
 
                 ffh.MainWindow.GF();
                 ffh.O(GDN.O(321039), LogType.message, true);

@@ -84,7 +84,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             {
                 workerCleared = true;
                 job.gay = null;
-                throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
+                throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540)));
             }
         }
 
@@ -138,7 +138,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                 // post-processed.
                 if (this.integration.NN)
                 {
-                    throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+                    throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
                 }
                 ffh.MainWindow.GF();
 

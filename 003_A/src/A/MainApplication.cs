@@ -13,7 +13,7 @@ namespace A
     /// The application object: holds the open project, the licence, the settings, the state of
     /// the session and the results of the last calculation, and the translator O.
     /// </summary>
-    public class BL : IApplication
+    public class MainApplication : IApplication
     {
         /// <summary>The translator every window uses for its texts.</summary>
         public SL O;
@@ -21,7 +21,7 @@ namespace A
         /// <summary>The session log: time, kind and text of each line.</summary>
         public readonly List<Tuple<DateTime, LogType, string>> Log = new List<Tuple<DateTime, LogType, string>>();
 
-        public BL()
+        public MainApplication()
         {
             // The translator's language is the settings' culture name (as XW_OnAccept sets it); HFX.NN is the
             // application prefix the drawing boxes' language managers take beside it.
@@ -255,7 +255,7 @@ namespace A
 
         public bool BrinotiaIsHere { get; set; }
         // panel5:
-        BL IApplication.BL => this;
+        MainApplication IApplication.BL => this;
 
         public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
 
@@ -265,7 +265,7 @@ namespace A
 
         public bool isClosing { get; set; }
 
-        /// <summary>The pages manager that gives the project panel's texts (BL.PagesMng.Traduci).</summary>
+        /// <summary>The pages manager that gives the project panel's texts (MainApplication.PagesMng.Traduci).</summary>
         public XGSLab.Controls.PagesManager PagesMng { get; } = new XGSLab.Controls.PagesManager();
 
         public double m_dbTime { get; set; }
@@ -349,7 +349,7 @@ namespace A
         public void ResetInjections()
         {
             // Which injections the session keeps for a frequency (and where) is in no file.
-            throw new NotSupportedException("BL.ResetInjections: the injections of a frequency are kept in no file.");
+            throw new NotSupportedException("MainApplication.ResetInjections: the injections of a frequency are kept in no file.");
         }
 
         /// <summary>Clears the distribution results query (ResultsQueryClass.Clear).</summary>
@@ -361,18 +361,18 @@ namespace A
         /// <summary>Shows the text as a warning (VL.AN, as BVN shows its warnings).</summary>
         public void AcXgsLsMag(string text) => VL.AN(text);
 
-        public string NumInjRif => throw new NotSupportedException("BL.NumInjRif: the reference injection label of the line calculation is in no file.");
+        public string NumInjRif => throw new NotSupportedException("MainApplication.NumInjRif: the reference injection label of the line calculation is in no file.");
 
         public int GetRefPtForRc()
         {
             // Which reference-point kind the line calculation uses is in no file.
-            throw new NotSupportedException("BL.GetRefPtForRc: the line calculation's reference-point kind is in no file.");
+            throw new NotSupportedException("MainApplication.GetRefPtForRc: the line calculation's reference-point kind is in no file.");
         }
 
         public void ReloadBinds(bool flag)
         {
             // What the session rebinds (and what the flag selects) is in no file.
-            throw new NotSupportedException("BL.ReloadBinds: the session's rebinding is in no file.");
+            throw new NotSupportedException("MainApplication.ReloadBinds: the session's rebinding is in no file.");
         }
 
         /// <summary>The project's time-domain parameters (YB.krw); its tc is the solution time (Time_s), as BVN.13 sets the force results' range from it.</summary>
@@ -384,7 +384,7 @@ namespace A
         public void UpdateConsoleInfo()
         {
             // What the console shows after a numerical mode change is in no file.
-            throw new NotSupportedException("BL.UpdateConsoleInfo: the console information is in no file.");
+            throw new NotSupportedException("MainApplication.UpdateConsoleInfo: the console information is in no file.");
         }
 
         public XGSLabData.db.ShieldParams CurrShieldParamsByIdx() => YB.ksa(this);
@@ -397,7 +397,7 @@ namespace A
         public void smkNameAdd(List<XGSLabData.db.Segments> segments, List<XGSLabData.db.Conductors> conductors, int idElement, string alias)
         {
             // How an element id leads to its segments and conductors (and which name the alias sets) is in no file.
-            throw new NotSupportedException("BL.smkNameAdd: the element-to-segment naming is in no file.");
+            throw new NotSupportedException("MainApplication.smkNameAdd: the element-to-segment naming is in no file.");
         }
 
         /// <summary>Writes the project's pending changes (YB.O); no view of the project as HTML is in any file, so nothing else is refreshed.</summary>
@@ -465,7 +465,7 @@ namespace A
         public void Project_Sett_SetDataSource(bool value)
         {
             // What it sets is in no file.
-            throw new NotSupportedException("BL.Project_Sett_SetDataSource: what the step sets is in no file.");
+            throw new NotSupportedException("MainApplication.Project_Sett_SetDataSource: what the step sets is in no file.");
         }
     }
 }
