@@ -13,7 +13,7 @@ namespace XGSLabGlobals.Enums
         ctNETS,
         ctSHIELD,
         ctSHIELD_A,
-        // Names A/NHN, A/PIN use that match none above (own values).
+        // Names A/CalculationManager, A/PIN use that match none above (own values).
         aDTH, Density
     }
 }

@@ -18,7 +18,7 @@ namespace Tests.Part003
     /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: MainWindow.UX, which
     /// runs MainWindow.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
     /// calculation start MainWindow.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
-    /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, NHN, is in no file.)
+    /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, CalculationManager, is in no file.)
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class MainCalculationTests

@@ -11,7 +11,7 @@ namespace A
     /// Complex matrix sums, scaling, transposes and powers of the network calculations (PTN,
     /// BVN.8, XW.3, SY.2, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
     /// In namespace A this name hides System.GC, so the three calls the files make under it
-    /// (NHN, PIN, XW.2, XW.9, 004's VLData) are handed on to System.GC.
+    /// (CalculationManager, PIN, XW.2, XW.9, 004's VLData) are handed on to System.GC.
     /// </summary>
     public static class GC
     {

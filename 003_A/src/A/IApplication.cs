@@ -74,7 +74,7 @@ namespace A
 
         ResultsQueryClass GResults { get; set; }
 
-        NHN Calc { get; set; }
+        CalculationManager Calc { get; set; }
 
         KZN CadManager { get; set; }
 
@@ -332,7 +332,7 @@ namespace A
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
         UEN DebugNets { get; }
         // xwa2:
-        /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
+        /// <summary>The surge protection devices of the last transient run (CalculationManager sets it to its run's list, calcData.gig).</summary>
         List<SPDItem> pb { get; set; }
 
 

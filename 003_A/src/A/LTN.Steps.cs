@@ -7,7 +7,7 @@ namespace A
 {
     public partial class LTN
     {
-        // calc6: the steps NHN's transient run asks of its calculation data; how each assembles its
+        // calc6: the steps CalculationManager's transient run asks of its calculation data; how each assembles its
         // part from the project is in no file.
 
         /// <summary>Data PIN hands to UG.O with the layers (gii) for a soil that is neither four-layer nor multi-zone; no file shows its type or sets it.</summary>
@@ -20,28 +20,28 @@ namespace A
             throw new NotSupportedException("LTN.O(): what it does is in no file.");
         }
 
-        /// <summary>The soil data of the elements at the current frequency (NHN's transient steps, after the layers' effective values are set).</summary>
+        /// <summary>The soil data of the elements at the current frequency (CalculationManager's transient steps, after the layers' effective values are set).</summary>
         public void O(IApplication app, List<SoilLayerItems> layers, SoilParameter soil)
         {
             // How the soil values of the elements (ghw, gia, gij ...) are assembled is in no file.
             throw new NotSupportedException("LTN.O(app, layers, soil): the assembly of the elements' soil data is in no file.");
         }
 
-        /// <summary>The element geometry of the conductors and their library data (NHN's transient steps): fills the gir/gis element sets.</summary>
+        /// <summary>The element geometry of the conductors and their library data (CalculationManager's transient steps): fills the gir/gis element sets.</summary>
         public void O(IApplication app, int firstSet, int secondSet, List<Conductors> conductors, List<LibConductors> libConductors, List<LibLines> libLines, List<LibCables> libCables, List<LibSC> libSC, List<LibMaterials> libMaterials)
         {
             // How the conductors are cut into elements (ghl ... ghs, gir, gis, git) is in no file.
             throw new NotSupportedException("LTN.O(app, sets, conductors, libraries): the assembly of the element geometry is in no file.");
         }
 
-        /// <summary>The right-hand side of the step for the per-unit injection pu (NHN's transient steps).</summary>
+        /// <summary>The right-hand side of the step for the per-unit injection pu (CalculationManager's transient steps).</summary>
         public void O(Complex pu, IApplication app, int elements)
         {
             // How the injection vector is built from the project is in no file.
             throw new NotSupportedException("LTN.O(pu, app, n): the assembly of the right-hand side is in no file.");
         }
 
-        /// <summary>Starts a pass of NHN's trigger loop anew (before the data is rebuilt for the devices triggered so far).</summary>
+        /// <summary>Starts a pass of CalculationManager's trigger loop anew (before the data is rebuilt for the devices triggered so far).</summary>
         public void AN()
         {
             // What a pass resets (and what it keeps of the triggered devices) is in no file.

@@ -11,7 +11,7 @@ namespace A
     /// <summary>
     /// Calculation data of a grounding simulation: the element counts, the per-element geometry
     /// and soil values (1-based, column 1), the coefficient matrices and the message lists, as
-    /// NHN, PIN and YVN read and write them. The methods that assemble the geometry, the soil
+    /// CalculationManager, PIN and YVN read and write them. The methods that assemble the geometry, the soil
     /// data and the right-hand side from the project (O(simulator, ...), AN()) exist nowhere in
     /// the files: LTN.Steps.cs holds them, each stopping with NotSupportedException.
     /// </summary>

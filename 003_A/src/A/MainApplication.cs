@@ -37,7 +37,7 @@ namespace A
             NetsSchemeHistory = new YQN(this);
             // gpr7: the calculation manager every calculation command and the results' load use
             // (moApp.Calc) was made nowhere.
-            Calc = new NHN(this);
+            Calc = new CalculationManager(this);
         }
 
         public MainWindow MainWindow { get; set; }
@@ -66,7 +66,7 @@ namespace A
         public XGSLabModule Module { get; set; }
         public AcResultsCache PostPro { get; set; }
         public ResultsQueryClass GResults { get; set; }
-        public NHN Calc { get; set; }
+        public CalculationManager Calc { get; set; }
         public KZN CadManager { get; set; }
         public FQN Nodes { get; set; }
         public ElectrodesAnalysisClass ElectrodesEx { get; set; }

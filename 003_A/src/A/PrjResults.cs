@@ -42,7 +42,7 @@ namespace A
         public List<NETSResItem> NetsResults => gei;
 
         /// <summary>
-        /// Takes a finished run's GPR items and impedances as the results in memory (NHN, after
+        /// Takes a finished run's GPR items and impedances as the results in memory (CalculationManager, after
         /// O() emptied them before the run); FLN saves them from here.
         /// </summary>
         public void O(List<GPRItems> gprItems, List<ZItems> zItems)

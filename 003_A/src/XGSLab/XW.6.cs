@@ -148,7 +148,7 @@ namespace A
         /// </summary>
         private void HookBackgroundWorker(BackgroundWorker worker) => O(worker);
 
-        /// <summary>The calculation's library messages (NHN.OnNotifyMesssage): handled as the window's other library messages, by OnMessageEx.</summary>
+        /// <summary>The calculation's library messages (CalculationManager.OnNotifyMesssage): handled as the window's other library messages, by OnMessageEx.</summary>
         private void Calc_OnNotifyMesssage(object sender, PRIROBEXLibrary.Classes.Messages.MessageEventArgsEx e) => OnMessageEx(sender, e);
 
         /// <summary>Shows in the status bar that a calculation runs (CalcOnStart: false) or ended its sweep (true).</summary>

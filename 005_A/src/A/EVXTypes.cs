@@ -11,7 +11,7 @@ namespace A
 
     /// <summary>
     /// Called by the fragmentation's database pass (EVX.2) before and after it deletes the changed
-    /// conductors' segments; 003's NHN formats a stopwatch with GJ.O(watch, format, scale).
+    /// conductors' segments; 003's CalculationManager formats a stopwatch with GJ.O(watch, format, scale).
     /// </summary>
     public static partial class GJ
     {
@@ -35,7 +35,7 @@ namespace A
 
         // calc6:
         /// <summary>
-        /// The text of a stopwatch's time for the logs (NHN logs each transient step with
+        /// The text of a stopwatch's time for the logs (CalculationManager logs each transient step with
         /// (watch, "hh:mm:ss", the most steps); FLN would pass (watch, label, 1.0) but its watch is
         /// never set). Whether the text is a format or a label, and what the number scales, the
         /// callers don't agree on: it stops here.

@@ -549,8 +549,8 @@ namespace XGSLab.Properties
         }
         // calc6:
         /// <summary>
-        /// The most steps of a transient calculation (NHN logs it as "Maximum number of Steps" and
-        /// hands it to the run), where NHN read the palette O as a number. No default is shown.
+        /// The most steps of a transient calculation (CalculationManager logs it as "Maximum number of Steps" and
+        /// hands it to the run), where CalculationManager read the palette O as a number. No default is shown.
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]

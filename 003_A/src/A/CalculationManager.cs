@@ -22,7 +22,7 @@ namespace A
     /// ENGLISH: Class that manages the core calculation routines of the software.
     /// ESPAÑOL: Clase que gestiona las rutinas de cálculo del núcleo del software.
     /// </summary>
-    public partial class NHN : KL, IDisposable
+    public partial class CalculationManager : KL, IDisposable
     {
         private IApplication simulator;
         private bool workingFormActivated;// IsCalcFormActivated.
@@ -54,7 +54,7 @@ namespace A
         /// ENGLISH: Class constructor.;
         /// ESPAÑOL: Constructor de la clase.
         /// </summary>
-        public NHN(IApplication simulator)
+        public CalculationManager(IApplication simulator)
         {
             this.simulator = simulator;
             XN();
@@ -234,7 +234,7 @@ namespace A
                         break;
                     default:
                         // The run of this calculation type is in no file.
-                        throw new NotSupportedException("NHN: the run of calculation type " + CalcType + " is in no file.");
+                        throw new NotSupportedException("CalculationManager: the run of calculation type " + CalcType + " is in no file.");
                 }
             }
             catch (Exception ex)
