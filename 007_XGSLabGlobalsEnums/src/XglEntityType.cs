@@ -19,7 +19,7 @@ namespace XGSLabGlobals.Enums
         XglRod,
         XglConnection,
 
-        // Kinds the CAD manager (KZN) stores that have no value above.
+        // Kinds the CAD manager (CadManager) stores that have no value above.
         Image,
         Mesh,
         NotSupported,

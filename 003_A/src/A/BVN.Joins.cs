@@ -11,7 +11,7 @@ namespace A
         /// <summary>
         /// A connection drawn as a line between the two conductors it joins (BVN.2, BVN.6): from the
         /// "from" conductor's start (side greater than zero) or end to the "to" conductor's start or
-        /// end, as KZN's connection info takes them. Null when either conductor is not in the list.
+        /// end, as CadManager's connection info takes them. Null when either conductor is not in the list.
         /// </summary>
         public static JLX O(Connections connection, List<Conductors> conductors)
         {

@@ -319,7 +319,7 @@ namespace A
           List<int> list2 = app.Project.ctx.Conductors.Where((XGSLabData.db.Conductors m) => m.ly_L < prjVar.od_Gap).Select((XGSLabData.db.Conductors m) => m.ID).ToList();
           if (!app.CadManager.JN(list2, true, false, true))
           {
-            XL.O(app.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as HG and QJN show it
+            XL.O(app.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as HG and QJN show it
           }
           // VN runs both before and after EVX, so the recompute sees a refreshed state and its own
           // changes are refreshed afterwards.

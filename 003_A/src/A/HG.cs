@@ -304,7 +304,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }
@@ -364,7 +364,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }
@@ -452,7 +452,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                     // A single warning is shown for all conductors whose J source was cleared.
@@ -519,7 +519,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }

@@ -76,7 +76,7 @@ namespace A
 
         CalculationManager Calc { get; set; }
 
-        KZN CadManager { get; set; }
+        CadManager CadManager { get; set; }
 
         FQN Nodes { get; set; }
 

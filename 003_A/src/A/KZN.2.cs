@@ -12,7 +12,7 @@ using XglCadLibrary.Entities;
 
 namespace A
 {
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         private string GetConnectionInfo(XGSLabData.db.Connections connection)
         {

@@ -21,7 +21,7 @@ using devDept.Serialization;
 
 namespace A
 {
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         #region Properties
 

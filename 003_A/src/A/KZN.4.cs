@@ -16,7 +16,7 @@ using XglCadLibrary.Classes.Layers;
 
 namespace A
 {
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         public bool JN(List<int> O, bool AN = true, bool NN = true, bool XN = false)
         {
@@ -630,7 +630,7 @@ namespace A
         public bool FN(List<int> O, bool AN = true, bool NN = true, bool XN = false)
         {
             // What the first regeneration stage rebuilds for the given ids is in no file.
-            throw new NotSupportedException("KZN.FN(List<int>, ...): the records' regeneration stage is in no file.");
+            throw new NotSupportedException("CadManager.FN(List<int>, ...): the records' regeneration stage is in no file.");
         }
 
         // kzn: members the CAD windows (EJN, QJN, EPN) call.
@@ -656,35 +656,35 @@ namespace A
         private void EN(CadEntities O, bool AN)
         {
             // How a changed record updates the drawing's entity lists is in no file.
-            throw new NotSupportedException("KZN.EN(CadEntities, bool): the record-to-drawing update is in no file.");
+            throw new NotSupportedException("CadManager.EN(CadEntities, bool): the record-to-drawing update is in no file.");
         }
 
         /// <summary>Whether a connection or sphere record may be turned on (the turn on/off pass).</summary>
         private bool XN(CadEntities O)
         {
             // The rule that lets a connection be enabled is in no file.
-            throw new NotSupportedException("KZN.XN(CadEntities): the rule that lets a connection be enabled is in no file.");
+            throw new NotSupportedException("CadManager.XN(CadEntities): the rule that lets a connection be enabled is in no file.");
         }
 
         /// <summary>Stores an entity the draw box added (EJN's change handler, ObjectOperations.Add).</summary>
         public void XN(Entity O, bool AN, bool NN)
         {
             // How a drawn entity becomes its CadEntities/Conductors records is in no file.
-            throw new NotSupportedException("KZN.XN(Entity, bool, bool): the rule that stores a drawn entity is in no file.");
+            throw new NotSupportedException("CadManager.XN(Entity, bool, bool): the rule that stores a drawn entity is in no file.");
         }
 
         /// <summary>Stores an entity the draw box changed (EJN's change handler, ObjectOperations.Modify).</summary>
         public void FN(Entity O, bool AN, bool NN)
         {
             // How a changed entity updates its records is in no file.
-            throw new NotSupportedException("KZN.FN(Entity, bool, bool): the rule that updates a changed entity's records is in no file.");
+            throw new NotSupportedException("CadManager.FN(Entity, bool, bool): the rule that updates a changed entity's records is in no file.");
         }
 
         /// <summary>Deletes the records of an entity the draw box removed (EJN's change handler, ObjectOperations.Delete).</summary>
         public void kyy(Entity O, bool AN)
         {
             // Which records go with a removed entity (its conductor, symbols, connections) is in no file.
-            throw new NotSupportedException("KZN.kyy(Entity, bool): the rule that deletes a removed entity's records is in no file.");
+            throw new NotSupportedException("CadManager.kyy(Entity, bool): the rule that deletes a removed entity's records is in no file.");
         }
 
         /// <summary>Applies the symbol update EditSymbol left pending and clears the flag; true when
@@ -692,7 +692,7 @@ namespace A
         public bool XN(ref bool O)
         {
             // What the pending symbol update changes is in no file.
-            throw new NotSupportedException("KZN.XN(ref bool): the pending symbol update is in no file.");
+            throw new NotSupportedException("CadManager.XN(ref bool): the pending symbol update is in no file.");
         }
 
         // kzn6: members the CAD manager's own parts call.
@@ -701,14 +701,14 @@ namespace A
         private bool XN(List<int> O, bool AN, bool NN, bool XN)
         {
             // What the second regeneration stage redraws is in no file.
-            throw new NotSupportedException("KZN.XN(List<int>, ...): the drawing's regeneration stage is in no file.");
+            throw new NotSupportedException("CadManager.XN(List<int>, ...): the drawing's regeneration stage is in no file.");
         }
 
         /// <summary>JN's last regeneration stage.</summary>
         private bool kyz(bool O)
         {
             // What the last regeneration stage does is in no file.
-            throw new NotSupportedException("KZN.kyz(bool): the last regeneration stage is in no file.");
+            throw new NotSupportedException("CadManager.kyz(bool): the last regeneration stage is in no file.");
         }
 
         /// <summary>Compiles the project's drawing (XW.3's compiled save with NSN.NN; CN after writing the
@@ -716,7 +716,7 @@ namespace A
         public bool XN(out string O, NSN AN)
         {
             // What compiling the drawing produces is in no file.
-            throw new NotSupportedException("KZN.XN(out string, NSN): the drawing's compilation is in no file.");
+            throw new NotSupportedException("CadManager.XN(out string, NSN): the drawing's compilation is in no file.");
         }
 
         /// <summary>
@@ -727,14 +727,14 @@ namespace A
         public List<Entity>[] SourceLists
         {
             // Which four lists are meant is in no file.
-            get { throw new NotSupportedException("KZN.SourceLists: which four lists hold a removed source's entities is in no file."); }
+            get { throw new NotSupportedException("CadManager.SourceLists: which four lists hold a removed source's entities is in no file."); }
         }
 
         /// <summary>The entities now drawn (CurrentEntities; nothing reads it).</summary>
         private List<Entity> kyu()
         {
             // Which of the manager's lists make up the current entities is in no file.
-            throw new NotSupportedException("KZN.kyu(): the current entities' lists are in no file.");
+            throw new NotSupportedException("CadManager.kyu(): the current entities' lists are in no file.");
         }
 
         /// <summary>The fragmentation levels of the layers: VRXExtensions.SetLevel, which takes the same

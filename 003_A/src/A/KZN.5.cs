@@ -52,7 +52,7 @@ namespace A
 
     using db = XGSLabData.db;
 
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         #region Özellikler
 

@@ -19,7 +19,7 @@ using TalsaFen.ModelGl.Makers;
 
 namespace A
 {
-   public partial class KZN : KL
+   public partial class CadManager : KL
    {
         public List<devDept.Eyeshot.Entities.Entity> DrawnEntities { get; set; }
 

@@ -16,7 +16,7 @@ using XglCadLibrary.Entities;
 
 namespace A
 {
-	public partial class KZN : KL
+	public partial class CadManager : KL
 	{
 		private new IApplication O;
 
@@ -127,7 +127,7 @@ namespace A
 		/// <summary>LoadSoil under the name its callers use (KZN.4 before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
 		public void XN(bool reload) => LoadSoil(reload);
 
-		public KZN(IApplication owner, bool editable)
+		public CadManager(IApplication owner, bool editable)
 		{
 			// The editable field is set to true here and then overwritten by the parameter further
 			// down, so only the parameter value takes effect.
@@ -467,14 +467,14 @@ namespace A
 		private void XN(Conductors conductor, bool all, bool refresh)
 		{
 			// Which of the conductor's connections go with it, as the flag chooses, is in no file.
-			throw new NotSupportedException("KZN.XN(Conductors, bool, bool): the deletion of a conductor's connections is in no file.");
+			throw new NotSupportedException("CadManager.XN(Conductors, bool, bool): the deletion of a conductor's connections is in no file.");
 		}
 
 		/// <summary>Takes a deleted record's entity out of the drawing's lists.</summary>
 		private void CN(CadEntities entity, bool refresh)
 		{
 			// How a deleted record leaves the drawing's lists is in no file.
-			throw new NotSupportedException("KZN.CN(CadEntities, bool): the removal of a deleted record's drawn entity is in no file.");
+			throw new NotSupportedException("CadManager.CN(CadEntities, bool): the removal of a deleted record's drawn entity is in no file.");
 		}
 
 		private bool DeleteConnectionEntities(int id, bool refresh = false)

@@ -67,7 +67,7 @@ namespace A
         public AcResultsCache PostPro { get; set; }
         public ResultsQueryClass GResults { get; set; }
         public CalculationManager Calc { get; set; }
-        public KZN CadManager { get; set; }
+        public CadManager CadManager { get; set; }
         public FQN Nodes { get; set; }
         public ElectrodesAnalysisClass ElectrodesEx { get; set; }
         public List<ElementEx> OnElements { get; set; } = new List<ElementEx>();

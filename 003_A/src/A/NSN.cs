@@ -1,8 +1,8 @@
 namespace A
 {
     /// <summary>
-    /// What the CAD manager's compilation of the drawing (KZN.XN(out string, NSN)) is run for: NN for
-    /// the project's compiled save (XGSLab/XW.3), AN after the background design is written (KZN.CN).
+    /// What the CAD manager's compilation of the drawing (CadManager.XN(out string, NSN)) is run for: NN for
+    /// the project's compiled save (XGSLab/XW.3), AN after the background design is written (CadManager.CN).
     /// </summary>
     public enum NSN
     {

@@ -78,7 +78,7 @@ namespace A
         internal static string VFS_Errorcreatingthefragmentation => ResourceManager.GetString("VFS_Errorcreatingthefragmentation", Culture);
 
         /// <summary>
-        /// The CAD loader's texts (KZN's messages and the CAD-code field names), read by name from
+        /// The CAD loader's texts (CadManager's messages and the CAD-code field names), read by name from
         /// the resources "A.Resources.CadLibraryStrings", which are not in the sources either.
         /// </summary>
         internal static class CadLibraryStrings

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace A
 {
     /// <summary>
-    /// The alternate text form of the CAD entity descriptions (KZN.UseAlternateFormat): AN writes
+    /// The alternate text form of the CAD entity descriptions (CadManager.UseAlternateFormat): AN writes
     /// an object as XML, O reads it back.
     /// </summary>
     public static class SU

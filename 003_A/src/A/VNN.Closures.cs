@@ -36,7 +36,7 @@ namespace A
 
             // vnn6: the just-imported conductors are the ones with no drawing yet: an imported row is
             // added through ConductorsExp.CloneToBase, which sets IdCad 0, and the CAD code reads
-            // IdCad 0 as "not yet drawn" (KZN). Local keeps them in the order they were added.
+            // IdCad 0 as "not yet drawn" (CadManager). Local keeps them in the order they were added.
             public bool ldu(Conductors conductor) => conductor.IdCad == 0;
         }
 

@@ -25,7 +25,7 @@ namespace A
         }
 
         /// <summary>
-        /// The enum member named by the text (KZN reads a symbol's type back from the name its
+        /// The enum member named by the text (CadManager reads a symbol's type back from the name its
         /// infos were saved with).
         /// </summary>
         public static T O<T>(string name) where T : struct

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// CAD manager settings (KZN.Settings). Nothing in the files reads or writes a member of it.
+    /// CAD manager settings (CadManager.Settings). Nothing in the files reads or writes a member of it.
     /// </summary>
     public class XSN
     {

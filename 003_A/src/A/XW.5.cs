@@ -486,7 +486,7 @@ namespace A
         {
             if (null == moApp.CadManager)
             {
-                moApp.CadManager = new KZN(moApp, true);
+                moApp.CadManager = new CadManager(moApp, true);
                 ((KL)moApp.CadManager).O += new WL(O);
             }
             moApp.CadManager.EN();

@@ -645,7 +645,7 @@ namespace XGSLab.Classes.Xgl
 
         public Point3D ToPoint3D() => new Point3D(X, Y, Z);
 
-        /// <summary>ToPoint3D under the name KZN's loaders call it by.</summary>
+        /// <summary>ToPoint3D under the name CadManager's loaders call it by.</summary>
         public Point3D O() => ToPoint3D();
     }
 

@@ -326,7 +326,7 @@ namespace A
         /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
         public static List<NetsBus> ksv(IApplication app) => ktf(app);
         // kzn6:
-        /// <summary>The project step before the CAD manager rebuilds the whole drawing (KZN.JN when every conductor is asked for).</summary>
+        /// <summary>The project step before the CAD manager rebuilds the whole drawing (CadManager.JN when every conductor is asked for).</summary>
         public static void UN(IApplication app)
         {
             // What this step does before the full rebuild is in no file.

@@ -212,7 +212,7 @@ namespace A {
                     // When the flag is true, the text is rebuilt from the live Eyeshot entity
                     // instead of the stored Infos.
                     devDept.Eyeshot.Entities.Entity entity1 = base.diy.CadManager.kyi(entities1);
-                    var dictionary1 = new KZN(base.diy, true) {
+                    var dictionary1 = new CadManager(base.diy, true) {
                         VN = false
                     }.XN(entity1, true);
                     text1 = VL.EN(dictionary1);

@@ -17,7 +17,7 @@ using System.Linq;
 
 namespace A
 {
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         public List<Entity> SourceEntities { get; set; }
 
@@ -475,15 +475,15 @@ namespace A
         /// <summary>Adds the record of a rebuilt drawn symbol (EditConductorSymbol); commit saves it.</summary>
         private CadEntities JN(XglSymbol symbol, bool commit, bool raiseEvent)
         {
-            // How a drawn symbol becomes its CadEntities record is in no file (as KZN.XN(Entity, bool, bool)).
-            throw new NotSupportedException("KZN.JN(XglSymbol, bool, bool): the rule that stores a drawn symbol is in no file.");
+            // How a drawn symbol becomes its CadEntities record is in no file (as CadManager.XN(Entity, bool, bool)).
+            throw new NotSupportedException("CadManager.JN(XglSymbol, bool, bool): the rule that stores a drawn symbol is in no file.");
         }
 
         /// <summary>Resets a conductor's Je value at the given end (ResetSymbolValues).</summary>
         private void XN(IApplication app, Conductors conductor, bool start)
         {
             // How the Je value is reset is in no file.
-            throw new NotSupportedException("KZN.XN(IApplication, Conductors, bool): the Je reset is in no file.");
+            throw new NotSupportedException("CadManager.XN(IApplication, Conductors, bool): the Je reset is in no file.");
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>Which complement fields KZN.SaveCC formats.</summary>
+    /// <summary>Which complement fields CadManager.SaveCC formats.</summary>
     public enum FieldsToCC
     {
         CC_Elements,

@@ -20,7 +20,7 @@ using XglCadLibrary.Utility;
 
 namespace A
 {
-    public partial class KZN : KL
+    public partial class CadManager : KL
     {
         #region Properties
         //Layers
@@ -789,7 +789,7 @@ namespace A
             if (zone != null)
             {
                 // How a group member's record joins its group's zone is in no file.
-                throw new NotSupportedException("KZN.ProcessConductorLine: adding a group member to its zone record is in no file.");
+                throw new NotSupportedException("CadManager.ProcessConductorLine: adding a group member to its zone record is in no file.");
             }
             return CreateCadEntity(conductor, type, layerName, idCad);
         }
@@ -801,14 +801,14 @@ namespace A
         private bool SaveTridimensional(int id, bool save)
         {
             // What one entity's 3D record holds is in no file.
-            throw new NotSupportedException("KZN.SaveTridimensional(int, bool): one entity's 3D record is in no file.");
+            throw new NotSupportedException("CadManager.SaveTridimensional(int, bool): one entity's 3D record is in no file.");
         }
 
         /// <summary>Saves one drawn entity's CAD record (SaveCAD's loop; the flags say whether there are no symbols and no joins).</summary>
         private bool SaveCAD(int id, bool simple, bool noSymbols, bool noJoins, bool save)
         {
             // How one drawn entity becomes its CAD record is in no file (KZN.4's store of a drawn entity throws too).
-            throw new NotSupportedException("KZN.SaveCAD(int, ...): one drawn entity's CAD record is in no file.");
+            throw new NotSupportedException("CadManager.SaveCAD(int, ...): one drawn entity's CAD record is in no file.");
         }
 
         /// <summary>The zone record of a conductor group (IDMain), which its members join.</summary>
@@ -842,24 +842,24 @@ namespace A
         private bool SaveConductorStyle(bool trackChanges)
         {
             // What a conductor style holds and how it is stored is in no file.
-            throw new NotSupportedException("KZN.SaveConductorStyle: the conductor style rule is in no file.");
+            throw new NotSupportedException("CadManager.SaveConductorStyle: the conductor style rule is in no file.");
         }
 
         /// <summary>Saves the custom style of a conductor that has none (DeleteUnusedConductorStyles).</summary>
         private bool SaveConductorCustomStyle(Conductors conductor, bool save, bool raiseEvent)
         {
             // What a conductor's custom style holds is in no file.
-            throw new NotSupportedException("KZN.SaveConductorCustomStyle: the conductor style rule is in no file.");
+            throw new NotSupportedException("CadManager.SaveConductorCustomStyle: the conductor style rule is in no file.");
         }
 
         /// <summary>Formats one complement field (SaveCC).</summary>
         private void FormatFields(string field)
         {
             // The complement fields' format is in no file.
-            throw new NotSupportedException("KZN.FormatFields: the complement fields' format is in no file.");
+            throw new NotSupportedException("CadManager.FormatFields: the complement fields' format is in no file.");
         }
 
-        /// <summary>Writes the project's context (the working database), as KZN's own layer saves do.</summary>
+        /// <summary>Writes the project's context (the working database), as CadManager's own layer saves do.</summary>
         private static class ProjectSaver
         {
             public static void Save(IApplication app)
@@ -874,7 +874,7 @@ namespace A
             public static void SaveColors(IApplication app)
             {
                 // Which colours are stored after the first save, and where, is in no file.
-                throw new NotSupportedException("KZN.FormSaveColors.SaveColors: the background colours' store is in no file.");
+                throw new NotSupportedException("CadManager.FormSaveColors.SaveColors: the background colours' store is in no file.");
             }
         }
 
