@@ -37,7 +37,7 @@ namespace XGSLabGlobals.Enums
         PrjObjBr, Marshalled, Prepared, Project_Changed, RV, Resultado, ReticularData, STR_STATUS_CONFIGURED,
         STR_STATUS_PROCESSED, Treeview, Zenith, _template, saved, View, Saved,
 
-        // The name the status holder (GVN) starts from.
+        // The name the status holder (SessionStatus) starts from.
         None = stNull,
         // The name A/XW.9 sets when it resets everything to an empty study (as its Standard and
         // XGSLabModule NotDefined = Null).
@@ -90,7 +90,7 @@ namespace XGSLabGlobals.Enums
         // form step, as XW.8's WaveformFilled).
         Initialized = stModuleOk,
         Ready = stWaveFormOk,
-        // panel6: the project panel compares the status (read as GVN.Step / GVN.Data) with these
+        // panel6: the project panel compares the status (read as SessionStatus.Step / SessionStatus.Data) with these
         // steps: its TSV group may open once the study reached Computing, the check passed so a
         // calculation may start (as ReadyToCalculate); the element count is computed once the data
         // is Complete, the layout (the conductors it sums) being in.

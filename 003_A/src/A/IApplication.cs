@@ -22,7 +22,7 @@ namespace A
         AppSettings Properties { get; }
 
         /// <summary>State of the session (loaded, edited, calculated ...).</summary>
-        GVN Status { get; }
+        SessionStatus Status { get; }
 
         /// <summary>The results stored in the project database.</summary>
         FLN Storage { get; set; }

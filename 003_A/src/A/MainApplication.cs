@@ -31,7 +31,7 @@ namespace A
             PrLic = new AQX();
             PostPro = new AcResultsCache();
             GResults = new ResultsQueryClass();
-            Status = new GVN();
+            Status = new SessionStatus();
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
             NetsSchemeHistory = new YQN(this);
@@ -44,7 +44,7 @@ namespace A
         public QAX Project { get; set; }
         public AQX PrLic { get; set; }
         public AppSettings Properties { get; private set; }
-        public GVN Status { get; private set; }
+        public SessionStatus Status { get; private set; }
         public FLN Storage { get; set; }
         public DebugProject DebugPrj { get; set; }
         public YQN NetsSchemeHistory { get; private set; }

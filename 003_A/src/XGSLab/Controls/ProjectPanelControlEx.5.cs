@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using XGSLab.Forms;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
-using StudySteps = XGSLabGlobals.Enums.XGSLabStatusEnum; // GVN.Step is the status; Computing is its step alias
+using StudySteps = XGSLabGlobals.Enums.XGSLabStatusEnum; // SessionStatus.Step is the status; Computing is its step alias
 
 namespace XGSLab.Controls
 {

@@ -13,7 +13,7 @@ using System.Drawing;
 using System.Linq;
 using devDept.Geometry;
 using DevExpress.XtraGrid.Views.Grid;
-using StatusLevel = XGSLabGlobals.Enums.XGSLabStatusEnum; // GVN.Data is the status; Complete is its step alias
+using StatusLevel = XGSLabGlobals.Enums.XGSLabStatusEnum; // SessionStatus.Data is the status; Complete is its step alias
 
 
 

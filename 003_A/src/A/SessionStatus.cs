@@ -3,7 +3,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-	public class GVN
+	public class SessionStatus
 	{
 		private XGSLabStatusEnum _value = XGSLabStatusEnum.None;
 
