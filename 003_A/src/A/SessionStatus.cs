@@ -7,7 +7,7 @@ namespace A
 	{
 		private XGSLabStatusEnum _value = XGSLabStatusEnum.None;
 
-		public event EventHandler<PVN> OnStatusChange;
+		public event EventHandler<StatusChangedEventArgs> OnStatusChange;
 
 		public XGSLabStatusEnum Value
 		{
@@ -26,10 +26,10 @@ namespace A
 					_value = value;
 					// Copying the handler to a local avoids a race with unsubscription between the
 					// null check and the call.
-					EventHandler<PVN> eventHandler = OnStatusChange;
+					EventHandler<StatusChangedEventArgs> eventHandler = OnStatusChange;
 					if (eventHandler != null)
 					{
-						eventHandler(this, new PVN(xGSLabStatusEnum, value));
+						eventHandler(this, new StatusChangedEventArgs(xGSLabStatusEnum, value));
 					}
 				}
 			}

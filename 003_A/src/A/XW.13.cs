@@ -9,14 +9,14 @@ namespace A
     // NotSupportedException, saying which step it is.
     public partial class MainWindow
     {
-        /// <summary>Turns on the ribbon items of one status level (MainWindow.O(PVN) replays the levels up to the current status).</summary>
+        /// <summary>Turns on the ribbon items of one status level (MainWindow.O(StatusChangedEventArgs) replays the levels up to the current status).</summary>
         private void O(XGSLabStatusEnum status)
         {
             // Which ribbon items each status level turns on is in no file.
             throw new NotSupportedException("MainWindow.O(status): the ribbon items of the status level " + status + " are in no file.");
         }
 
-        /// <summary>The reset MainWindow.O(PVN) runs before the ribbon's base state (QN).</summary>
+        /// <summary>The reset MainWindow.O(StatusChangedEventArgs) runs before the ribbon's base state (QN).</summary>
         private void VN()
         {
             // What this reset puts back is in no file.

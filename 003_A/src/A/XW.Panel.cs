@@ -46,8 +46,8 @@ namespace A
         }
 
         // panel6:
-        /// <summary>Refreshes the ribbon for the current status, as a status change does (O(PVN) with the status as old and new).</summary>
-        public void RefreshMenus() => O(new PVN(moApp.Status.Value, moApp.Status.Value));
+        /// <summary>Refreshes the ribbon for the current status, as a status change does (O(StatusChangedEventArgs) with the status as old and new).</summary>
+        public void RefreshMenus() => O(new StatusChangedEventArgs(moApp.Status.Value, moApp.Status.Value));
 
         /// <summary>Shows the result of the current area's kind (the project panel, after it activated the area's result box): NN, which opens the region of the kind for the panel's current area record.</summary>
         public void ShowResultType(XGSLabGlobals.Enums.EnumPPRes kind) => NN(kind);

@@ -22,7 +22,7 @@ namespace A
         /// data when a closed project is reopened, and replays the status steps up to the current
         /// status. Any exception is written to the log and not thrown again.
         /// </summary>
-        public void O(PVN args)
+        public void O(StatusChangedEventArgs args)
         {
             try
             {
@@ -189,7 +189,7 @@ namespace A
             }
         }
         /// <summary>
-        /// Puts the ribbon into its base state before the status replay in O(PVN) turns items back
+        /// Puts the ribbon into its base state before the status replay in O(StatusChangedEventArgs) turns items back
         /// on. Most items are disabled, while ael, aev, aff and agd are hidden instead.
         /// </summary>
         private void QN()

@@ -412,7 +412,7 @@ namespace A
                 A.VL.NN(string.Concat(GDN.O(26925), ex.Message));
             }
         }
-        private void OnStartStateChanged(object sender, PVN state)
+        private void OnStartStateChanged(object sender, StatusChangedEventArgs state)
         {
             this.O(state);
         }

@@ -7,7 +7,7 @@ namespace A
 	/// Carries the previous and new status of a status change; both values are fixed at
 	/// construction.
 	/// </summary>
-	public class PVN : EventArgs
+	public class StatusChangedEventArgs : EventArgs
 	{
 		private readonly XGSLabStatusEnum _oldValue;
 
@@ -17,7 +17,7 @@ namespace A
 
 		public XGSLabStatusEnum NewValue => _newValue;
 
-		public PVN(XGSLabStatusEnum oldValue, XGSLabStatusEnum newValue)
+		public StatusChangedEventArgs(XGSLabStatusEnum oldValue, XGSLabStatusEnum newValue)
 		{
 			this._oldValue = oldValue;
 			this._newValue = newValue;
