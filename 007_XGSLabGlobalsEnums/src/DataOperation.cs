@@ -8,7 +8,7 @@ namespace XGSLabGlobals.Enums
         Add,
         Remove,
         Modify,
-        // The names the nets scheme history's callers and its undo (YQN) use.
+        // The names the nets scheme history's callers and its undo (NetsSchemeHistory) use.
         Create = Add, Insert = Add, Delete = Remove, Update = Modify, Modified = Modify
     }
 }

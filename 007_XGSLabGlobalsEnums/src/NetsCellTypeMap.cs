@@ -38,7 +38,7 @@ namespace XGSLabGlobals.Enums
         // fills from a new NetsTransImp.
         Longitudinal_Impedance = LongImp,
         Transmission_Line = TransImp,
-        // Names A/YQN use that match none above (own values).
+        // Names A/NetsSchemeHistory use that match none above (own values).
         Node = Calculadora + 1
     }
 }

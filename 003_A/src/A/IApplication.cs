@@ -30,7 +30,7 @@ namespace A
         /// <summary>The project check: its errors and warnings.</summary>
         DebugProject DebugPrj { get; set; }
         /// <summary>The undo history of the NETS scheme edits.</summary>
-        YQN NetsSchemeHistory { get; }
+        NetsSchemeHistory NetsSchemeHistory { get; }
 
         /// <summary>Results of the last calculation held in memory.</summary>
         PrjResults Results { get; set; }

@@ -34,7 +34,7 @@ namespace A
             Status = new SessionStatus();
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
-            NetsSchemeHistory = new YQN(this);
+            NetsSchemeHistory = new NetsSchemeHistory(this);
             // gpr7: the calculation manager every calculation command and the results' load use
             // (moApp.Calc) was made nowhere.
             Calc = new CalculationManager(this);
@@ -47,7 +47,7 @@ namespace A
         public SessionStatus Status { get; private set; }
         public FLN Storage { get; set; }
         public DebugProject DebugPrj { get; set; }
-        public YQN NetsSchemeHistory { get; private set; }
+        public NetsSchemeHistory NetsSchemeHistory { get; private set; }
         public PrjResults Results { get; set; } = new PrjResults();
         public PrjRegistry Registry { get; } = new PrjRegistry();
         public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();

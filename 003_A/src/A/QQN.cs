@@ -6,7 +6,7 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Copies of nets cells for the nets scheme history (YQN's undo, KT's delete): a snapshot of a
+    /// Copies of nets cells for the nets scheme history (NetsSchemeHistory's undo, KT's delete): a snapshot of a
     /// cell, and the copy of a snapshot's values back onto the tracked cell, its device and fresh
     /// ports. Only values are copied (numbers, texts, flags, enums); links to other entities and
     /// collections stay with their owner.

@@ -8,7 +8,7 @@ using ValvoZa.Classes;
 
 namespace A
 {
-    public class YQN
+    public class NetsSchemeHistory
     {
     IApplication _dao;
     Stack<IWN> _undoStack = new Stack<IWN>(100);
@@ -16,7 +16,7 @@ namespace A
     public EventHandler fgd;
     public EventHandler fge;
 
-    public YQN(IApplication DAO)
+    public NetsSchemeHistory(IApplication DAO)
     {
         _dao = DAO;
     }
