@@ -10,7 +10,7 @@ namespace Tests.Part004
     /// <summary>Library records: their checks and the link properties read from them.</summary>
     public class LibraryRecordsTests
     {
-        private static readonly SL Language = new SL(typeof(SL).Assembly, "Tests.Part004.None", "");
+        private static readonly Translator Language = new Translator(typeof(Translator).Assembly, "Tests.Part004.None", "");
 
         private static LibTransformers3WExp Transformer3W() => new LibTransformers3WExp
         {

@@ -31,7 +31,7 @@ namespace Tests.Part005
             var area = new TCX("area", 0, 0, 0, 0, 0, 0, 0, 3, 3, 1, 1, 0, "", Complex.Zero, false, false, false);
             var limits = new List<Limits> { new Limits { LimitsSelection = 2, el_Ustp = 8.5, el_Ussp = 5 } };
             var zones = new List<URX> { new URX(0, Complex.Zero, Complex.Zero, Complex.Zero, Complex.Zero) };
-            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+            var fex = new FEX(new Translator(typeof(Translator).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
             var drawing = new IEX(fex);
             double unused = 0;

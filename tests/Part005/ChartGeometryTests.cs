@@ -82,7 +82,7 @@ namespace Tests.Part005
         [Fact]
         public void CaptionFontsKeepOnePointInATinyChartArea()
         {
-            var fex = new FEX(new SL(typeof(SL).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
+            var fex = new FEX(new Translator(typeof(Translator).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
             Font[] kept = { QEX.hh, QEX.hi, QEX.hj, QEX.hd };
             try

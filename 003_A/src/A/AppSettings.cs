@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class AppSettings
     {
-        public AppSettings(SL owner)
+        public AppSettings(Translator owner)
         {
             // GraphicsSettings and Mapping keep the same owner for their translation lookups. The
             // graph titles still need InitGraphTitles before use.

@@ -307,7 +307,7 @@ namespace A
             return condLib;
         }
 
-        public static string O(CondType condType, SL lang)
+        public static string O(CondType condType, Translator lang)
         {
             string str = "";
             switch (condType)
@@ -337,7 +337,7 @@ namespace A
             return str;
         }
 
-        public static string O(CondLib condLib, SL lang)
+        public static string O(CondLib condLib, Translator lang)
         {
             string str = "";
             switch (condLib)

@@ -243,7 +243,7 @@ namespace A
         /// <param name="connections"></param>
         /// <param name="conductors"></param>
         /// <param name="messages"></param>
-        public static bool O(this List<Connections> connections, List<Conductors> conductors, SL messages)
+        public static bool O(this List<Connections> connections, List<Conductors> conductors, Translator messages)
         {
             bool result;
             try

@@ -9,12 +9,12 @@ namespace A
     /// </summary>
     public class GraphicsSettings
     {
-        public GraphicsSettings(SL owner)
+        public GraphicsSettings(Translator owner)
         {
             this._owner = owner;
         }
 
-        private SL _owner = null;
+        private Translator _owner = null;
         private bool _snapGridOn = false;
         public bool SnapGridOn
         {

@@ -48,20 +48,20 @@ namespace A
         ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; }
 
         /// <summary>The translator under the other names callers use (MainApplication.O).</summary>
-        SL Translator { get; }
+        Translator Translator { get; }
 
-        SL Language { get; }
+        Translator Language { get; }
 
-        SL Lang { get; }
+        Translator Lang { get; }
 
-        SL lenguaje { get; }
+        Translator lenguaje { get; }
 
-        SL Localizer { get; }
+        Translator Localizer { get; }
 
-        SL RMan { get; }
+        Translator RMan { get; }
 
-        SL Rm { get; }
-        SL LH { get; }
+        Translator Rm { get; }
+        Translator LH { get; }
 
         /// <summary>The main window's detail panel (MainWindow.DetailPanel).</summary>
         XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
@@ -318,16 +318,16 @@ namespace A
         double Dsr { get; set; }
 
         /// <summary>The translator under the name XXN's code uses (MainApplication.O).</summary>
-        SL CF { get; }
+        Translator CF { get; }
 
         /// <summary>The translator under the name TT's code uses (MainApplication.O).</summary>
-        SL Languages { get; }
+        Translator Languages { get; }
 
         /// <summary>The translator under the name XK's code uses (MainApplication.O).</summary>
-        SL General { get; }
+        Translator General { get; }
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], MainApplication.O).</summary>
-        SL L { get; }
+        Translator L { get; }
         // xwa1:
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
         UEN DebugNets { get; }
@@ -451,7 +451,7 @@ namespace A
         XGSLabData.db.ProjectInfo GetPptPointInPoints();
 
         /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
-        SL TransSvc { get; }
+        Translator TransSvc { get; }
 
         // calc:
         /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>

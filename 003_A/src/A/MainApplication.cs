@@ -16,7 +16,7 @@ namespace A
     public class MainApplication : IApplication
     {
         /// <summary>The translator every window uses for its texts.</summary>
-        public SL O;
+        public Translator O;
 
         /// <summary>The session log: time, kind and text of each line.</summary>
         public readonly List<Tuple<DateTime, LogType, string>> Log = new List<Tuple<DateTime, LogType, string>>();
@@ -25,7 +25,7 @@ namespace A
         {
             // The translator's language is the settings' culture name (as XW_OnAccept sets it); HFX.NN is the
             // application prefix the drawing boxes' language managers take beside it.
-            O = new SL(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
+            O = new Translator(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
             Properties = new AppSettings(O);
             Project = new QAX();
             PrLic = new AQX();
@@ -53,15 +53,15 @@ namespace A
         public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();
         public NETSResultsQuery NETSResults { get; set; } = new NETSResultsQuery();
         public ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; } = new ResultsEMagnForcesQueryClass();
-        public SL Translator => O;
-        public SL Language => O;
-        public SL Lang => O;
-        public SL Localizer => O;
-        public SL RMan => O;
-        public SL Rm => O;
-        public SL LH => O;
+        public Translator Translator => O;
+        public Translator Language => O;
+        public Translator Lang => O;
+        public Translator Localizer => O;
+        public Translator RMan => O;
+        public Translator Rm => O;
+        public Translator LH => O;
         public XGSLab.Controls.ProjectPanelControlEx DetailPanel => MainWindow.DetailPanel;
-        public SL lenguaje => O;
+        public Translator lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
         public AcResultsCache PostPro { get; set; }
@@ -208,19 +208,19 @@ namespace A
         public double Dsr { get; set; }
 
         /// <summary>The translator under the name XXN's code uses (iG.CF).</summary>
-        public SL CF => O;
+        public Translator CF => O;
 
         /// <summary>The translator under the name TT's code uses (globals.Languages).</summary>
-        public SL Languages => O;
+        public Translator Languages => O;
 
         /// <summary>The translator under the name XK's code uses (_Globals.General).</summary>
-        public SL General => O;
+        public Translator General => O;
 
         /// <summary>The translator under the name RO's code uses (Global.language).</summary>
-        public SL language => O;
+        public Translator language => O;
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
-        public SL L => O;
+        public Translator L => O;
 
         // xwa1:
         private UEN debugNets;
@@ -314,7 +314,7 @@ namespace A
 
         public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
 
-        public SL TransSvc => O;
+        public Translator TransSvc => O;
         // calc:
         public PrjLines Lines { get; } = new PrjLines();
 
@@ -338,7 +338,7 @@ namespace A
         public TOLic TOLic { get; } = new TOLic();
         // io:
         /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>
-        public SL LDN => O;
+        public Translator LDN => O;
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;

@@ -2,8 +2,8 @@ using System.Globalization;
 
 namespace A
 {
-    // misc6: SL members only misc6's files (LXN) call.
-    public partial class SL
+    // misc6: Translator members only misc6's files (LXN) call.
+    public partial class Translator
     {
         /// <summary>A numbered text with its values filled in (LXN's one-row-only message), as O(string, args).</summary>
         public string O(int key, params object[] args) => O(key.ToString(CultureInfo.InvariantCulture), args);

@@ -1,6 +1,6 @@
 namespace A
 {
-    public partial class SL
+    public partial class Translator
     {
         // rest7:
         /// <summary>The text for a key, under the name frmMapEdit's code uses (O(key)).</summary>

@@ -3,7 +3,7 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace A
 {
-    public partial class SL
+    public partial class Translator
     {
         /// <summary>Translates the texts of the ribbon's pages and page groups.</summary>
         public void AN(RibbonControl ribbon)

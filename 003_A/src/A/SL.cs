@@ -10,13 +10,13 @@ namespace A
     /// Translator: looks texts up by key in the string resources of an assembly, for the language
     /// chosen with NN. A key with no entry is returned as it is.
     /// </summary>
-    public partial class SL
+    public partial class Translator
     {
         private readonly ResourceManager resources;
         private string language;
         private CultureInfo culture = CultureInfo.InvariantCulture;
 
-        public SL(Assembly assembly, string baseName, string language)
+        public Translator(Assembly assembly, string baseName, string language)
         {
             this.resources = new ResourceManager(baseName, assembly);
             NN(language);
@@ -274,7 +274,7 @@ namespace A
 
         // xwx5:
         /// <summary>The translator's texts by key (its indexer) under the name the mechanical data library window uses (ctx.Lang.STR[key]).</summary>
-        public SL STR => this;
+        public Translator STR => this;
 
         // sweepa:
         /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>

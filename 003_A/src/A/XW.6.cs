@@ -303,7 +303,7 @@ namespace A
 					// network cell count; on failure the error is shown and nothing else runs.
 					ZJX checker = new ZJX();
 					string error = "";
-					SL strings = ((MainApplication)this.moApp).O;
+					Translator strings = ((MainApplication)this.moApp).O;
 					GsDataEntities ctx = this.moApp.Project.ctx;
 					AQX prLic = this.moApp.PrLic;
 					int elementCount = this.moApp.OnElements.Count;
@@ -341,7 +341,7 @@ namespace A
 				{
 					ZJX checker = new ZJX();
 					string error = "";
-					SL strings = ((MainApplication)this.moApp).O;
+					Translator strings = ((MainApplication)this.moApp).O;
 					GsDataEntities ctx = this.moApp.Project.ctx;
 					AQX prLic = this.moApp.PrLic;
 					int elementCount = this.moApp.OnElements.Count;
@@ -518,7 +518,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((MainApplication)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -556,7 +556,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((MainApplication)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -652,7 +652,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((MainApplication)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -690,7 +690,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((MainApplication)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -991,7 +991,7 @@ namespace A
 						if (saveFileDialog.ShowDialog() == DialogResult.OK)
 						{
 							string fileName = saveFileDialog.FileName;
-							SL strings = ((MainApplication)this.moApp).O;
+							Translator strings = ((MainApplication)this.moApp).O;
 							string message = strings.O(GDN.O(32976));
 							// When this check returns true the export stops without writing,
 							// before the file name is used.
@@ -1030,7 +1030,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((MainApplication)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;

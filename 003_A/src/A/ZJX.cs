@@ -17,7 +17,7 @@ namespace A
 		/// (the licence's own messages, or the limit text) and nothing is shown here; the callers
 		/// show it (silent is passed on to them as it is).
 		/// </summary>
-		public bool O(SL strings, GsDataEntities ctx, AQX licence, int elementCount, int cellCount, bool silent, ref string error)
+		public bool O(Translator strings, GsDataEntities ctx, AQX licence, int elementCount, int cellCount, bool silent, ref string error)
 		{
 			if (licence == null || !licence.LicensePresent || !licence.LicValid)
 			{

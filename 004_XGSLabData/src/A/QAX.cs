@@ -33,7 +33,7 @@ namespace A
         private string drawingFolder = "";
         private string dataFolder = "";
         private bool isOpen = false;
-        private SL translator = null;
+        private Translator translator = null;
 
         public QAX()
         {
@@ -91,7 +91,7 @@ namespace A
         public string DrawingFolder => drawingFolder;
         public string DataFolder => dataFolder;
         public string DataFile => dataFile;
-        public SL Translator { set => translator = value; }
+        public Translator Translator { set => translator = value; }
 
         
         public string UserFilesFolder => userFilesFolder;

@@ -23,7 +23,7 @@ namespace A
     {
         #region Private Attributes
 
-        private SL sl;
+        private Translator sl;
         private Color[] KColor;
         private Color[] MsColor;
         private Color[] mbColor;
@@ -59,7 +59,7 @@ namespace A
 
         #region Constructors
 
-        public FEX(SL oSL, Color[] KColor, Color[] MsColor, Color[] mbColor, int delIndx,
+        public FEX(Translator oSL, Color[] KColor, Color[] MsColor, Color[] mbColor, int delIndx,
             int impWidth, int impHeight, int impres, int totaLeg,
             XGSLabGlobals.Enums.EnumSoilLayers TypeVis,
             XGSLabGlobals.Enums.EnumSoilZones TypeZone,
@@ -101,13 +101,13 @@ namespace A
 
         #region Public Properties
 
-        public SL Sl
+        public Translator Sl
         {
             get { return sl; }
         }
 
         // Read by the charts as O (texts), AN and NN (colour tables).
-        public SL O => sl;
+        public Translator O => sl;
         public Color[] AN => KColor;
         public Color[] NN => MsColor;
 

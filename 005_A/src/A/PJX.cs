@@ -21,7 +21,7 @@ namespace A
         private const int ProgressStepCount = 3;
 
         private AQX _appData;
-        private SL _translator;
+        private Translator _translator;
         private bool _ignoreFilesCheck;
         private bool _forceDownload = true;
 
@@ -55,10 +55,10 @@ namespace A
         public PJX()
         {
             InitializeComponent();
-            _translator = new SL(Assembly.GetExecutingAssembly(), HFX.JN, HFX.NN);
+            _translator = new Translator(Assembly.GetExecutingAssembly(), HFX.JN, HFX.NN);
         }
 
-        public PJX(AQX appData, SL translator, bool forceDownload = false)
+        public PJX(AQX appData, Translator translator, bool forceDownload = false)
         {
             InitializeComponent();
             _appData = appData;
@@ -78,7 +78,7 @@ namespace A
             set { _appData = value; }
         }
 
-        public SL Translator
+        public Translator Translator
         {
             get { return _translator; }
             set { _translator = value; }

@@ -11,7 +11,7 @@ namespace XGSLab.BaseClasses
   /// </summary>
   public class Mapping
 	{
-		private A.SL _localizer;
+		private A.Translator _localizer;
     
     List<A.BUX> _conTypeMap = new List<A.BUX>();
     
@@ -27,7 +27,7 @@ namespace XGSLab.BaseClasses
     /// The lists are filled at construction with labels from the given localizer. The order of Add
     /// calls is the order the combos show.
     /// </summary>
-    public Mapping(A.SL localizer)
+    public Mapping(A.Translator localizer)
     {
       _localizer = localizer;
       ConductorTypeMapInit();

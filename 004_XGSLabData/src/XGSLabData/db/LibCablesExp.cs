@@ -155,7 +155,7 @@ namespace XGSLabData.db
         /// pushed first and popped again if no error follows it, so the header only appears when
         /// that section has errors.
         /// </summary>
-        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             string headerCndr = "CNDR";
             string headerScreen = "SCREEN";

@@ -114,7 +114,7 @@ namespace XGSLabData.db
         /// <summary>
         /// Errors are collected without section headers, since a conductor has one block only.
         /// </summary>
-        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             Boolean ret = true;
             string labelMetersDistance = unit == ProjectUnits.Metric ? "[m]" : "[Ft]";

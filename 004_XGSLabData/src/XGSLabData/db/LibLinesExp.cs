@@ -108,7 +108,7 @@ namespace XGSLabData.db
                 return false;
             }
         }
-        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language,out List<string> errors)
+        public Boolean Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language,out List<string> errors)
         {
             string labelMetersDistance = unit == ProjectUnits.Metric ? "[m]" : "[Ft]";
             string labelMm2 = unit == ProjectUnits.Metric ? "[mm^2]" : "[Inc^2]";

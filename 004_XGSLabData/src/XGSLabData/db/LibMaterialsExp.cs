@@ -71,7 +71,7 @@ namespace XGSLabData.db
         /// Every failing check adds a message, so one call can report several problems; the list is
         /// empty when all fields pass.
         /// </summary>
-        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             string MStrAddErrMessage = KFX.O(158835);
 

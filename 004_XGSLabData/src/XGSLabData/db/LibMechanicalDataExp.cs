@@ -91,7 +91,7 @@ namespace XGSLabData.db
         /// <summary>
         /// No checks are made; the errors list is always empty and the result is always true.
         /// </summary>
-        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             errors = new List<string>();
             return true;

@@ -183,7 +183,7 @@ namespace XGSLabData.db
         /// Checks conductor, bundle, screen and per-length fields, adding localized messages with
         /// unit labels chosen from the project units.
         /// </summary>
-        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             string MStrOutsideGroup = KFX.O(158289);
             string MStrInsideGroup = KFX.O(158312);

@@ -67,7 +67,7 @@ namespace XGSLabData.db
 
         }
 
-        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, SL Language, out List<string> errors)
+        public bool Validate(ProjectUnits unit, List<LibMaterials> lMaterials, Translator Language, out List<string> errors)
         {
             string MStrAddErrMessage = KFX.O(158835);
             string MStrVoltage = KFX.O(159146);

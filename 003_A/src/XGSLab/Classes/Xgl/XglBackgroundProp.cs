@@ -2,7 +2,7 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UserDesigner;
 using PRIROBEXLibrary.Classes.Graphics3D;
 using XGSLabData.db;
-using a = A.SL;
+using a = A.Translator;
 using XglLib = XglCadLibrary.Entities;
 using RX = A.XBN;
 using GR = A.GR;

@@ -26,7 +26,7 @@ namespace XGSLab.Classes.Xgl
 
         public XglConductorProp() { }
 
-        public XglConductorProp(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric)
+        public XglConductorProp(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric)
         {
         }
 

@@ -20,7 +20,7 @@ namespace XGSLab.Classes.Xgl
         {
         }
 
-        public XglConductorProp_imperial(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric)
+        public XglConductorProp_imperial(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric)
         {
         }
 

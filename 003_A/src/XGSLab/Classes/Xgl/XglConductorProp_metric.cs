@@ -24,7 +24,7 @@ namespace XGSLab.Classes.Xgl
         /// <summary>
         /// constructor
         /// </summary>
-        public XglConductorProp_metric(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric) { }
+        public XglConductorProp_metric(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric) { }
 
         [GV("n3")]
         [TypeConverter(typeof(PV))]

@@ -27,7 +27,7 @@ namespace XGSLab.Classes.Xgl
 
         }
 
-        public XglConnectionProp(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric)
+        public XglConnectionProp(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric)
         {
 
         }

@@ -15,7 +15,7 @@ namespace XGSLab.Classes.Xgl
     public class XglProp
     {
         protected GsDataEntities _ctx;
-        protected SL _lang;
+        protected Translator _lang;
         /// <summary>
         /// Metric stays the default when the parameterless constructor is used.
         /// </summary>
@@ -29,7 +29,7 @@ namespace XGSLab.Classes.Xgl
         /// <summary>
         /// lang must be non-null, because the language check below reads its Code.
         /// </summary>
-        public XglProp(GsDataEntities ctx, SL lang, bool isMetric)
+        public XglProp(GsDataEntities ctx, Translator lang, bool isMetric)
         {
             _ctx = ctx;
             _lang = lang;

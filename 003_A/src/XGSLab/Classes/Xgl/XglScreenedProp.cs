@@ -30,7 +30,7 @@ namespace XGSLab.Classes.Xgl
         /// <summary>
         /// The context constructor is required, because SetProperty uses _ctx and _lang.
         /// </summary>
-        public XglScreenedProp(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric)
+        public XglScreenedProp(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric)
         {
 
         }

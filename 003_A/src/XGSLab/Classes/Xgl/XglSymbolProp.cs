@@ -26,7 +26,7 @@ namespace XGSLab.Classes.Xgl
 
         }
 
-        public XglSymbolProp(GsDataEntities ctx, SL lang, bool isMetric) : base(ctx, lang, isMetric)
+        public XglSymbolProp(GsDataEntities ctx, Translator lang, bool isMetric) : base(ctx, lang, isMetric)
         {
 
         }
