@@ -66,7 +66,7 @@ namespace XGSLabGlobals.Enums
         // the results at or past Calculated (as the main window does at Realized), and A/XW.cs
         // marks the calculation unsaved at or below it; A/XW.12 sets WithResults when a run
         // completes; XGSLab/XW.2 sets ComputeDone right after a computation (and tests the state
-        // "between the network model and compute-done" as ComputedDone); PK sends a change of a
+        // "between the network model and compute-done" as ComputedDone); RlcMatrixForm sends a change of a
         // Project_Calculated project through BVN.kwu ("changing a calculated project").
         Calculated = stCalculateOk,
         WithResults = stCalculateOk,

@@ -83,7 +83,7 @@ namespace Tests.Part003
             });
         }
 
-        // The RLC matrix tool (ribbon ajv: MainWindow.PJ, PK): a balanced impedance matrix keeps its R and X through the
+        // The RLC matrix tool (ribbon ajv: MainWindow.PJ, RlcMatrixForm): a balanced impedance matrix keeps its R and X through the
         // sequence transform, and L is X / (2 pi f).
         [Fact]
         public void RlcToolComputesInductanceFromTheImpedanceMatrix()
@@ -91,7 +91,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 Click(app, "ajv");
-                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                RlcMatrixForm form = FormsHelper.GetForm<RlcMatrixForm>(app.MainWindow);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
                 foreach (int diagonal in new[] { 0, 4, 8 })
                 {
@@ -120,7 +120,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 Click(app, "ajv");
-                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                RlcMatrixForm form = FormsHelper.GetForm<RlcMatrixForm>(app.MainWindow);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
                 foreach (int diagonal in new[] { 0, 4, 8 })
                 {

@@ -131,7 +131,7 @@ namespace A
 
         /// <summary>
         /// Sets a grid's columns from an XML list (&lt;column id caption width /&gt;, id counted from 1
-        /// in the view's column order) and makes the columns at the given indexes read-only (PK: the
+        /// in the view's column order) and makes the columns at the given indexes read-only (RlcMatrixForm: the
         /// impedance grid's two port columns, the computed RLC grid's six).
         /// </summary>
         public static void O(GridView view, string columnsXml, int[] readOnlyColumns)

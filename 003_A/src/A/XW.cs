@@ -531,15 +531,15 @@ namespace A
         {
             try
             {
-                PK nextForm = null;
-                if (FormsHelper.Exists<PK>(this))
+                RlcMatrixForm nextForm = null;
+                if (FormsHelper.Exists<RlcMatrixForm>(this))
                 {
-                    nextForm = (PK)FormsHelper.GetForm<PK>(this);
+                    nextForm = (RlcMatrixForm)FormsHelper.GetForm<RlcMatrixForm>(this);
                     nextForm.BringToFront();
                 }
                 else
                 {
-                    nextForm = new PK(moApp);
+                    nextForm = new RlcMatrixForm(moApp);
                     nextForm.RN();
                     DocumentsHelper.O(nextForm);
                     nextForm.Show();

@@ -19,7 +19,7 @@ using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes;
 
 namespace A {
-    public class PK : CD {
+    public class RlcMatrixForm : CD {
         private List<LJX> impedances = default(List<LJX>);
         private List<EJX> rlcValues = default(List<EJX>);
         private double frequency = default(double);
@@ -57,7 +57,7 @@ namespace A {
         private DevExpress.XtraEditors.LabelControl lblPort2;
         private DevExpress.XtraEditors.LabelControl lblPort3;
 
-        public PK(IApplication O): base(O) {
+        public RlcMatrixForm(IApplication O): base(O) {
             InitializeComponent();
             this.impedances = new List<LJX>();
 
@@ -529,7 +529,7 @@ namespace A {
 
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PK));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RlcMatrixForm));
             this.gridImpedance = new DevExpress.XtraGrid.GridControl();
             this.gridViewImpedance = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridRlc = new DevExpress.XtraGrid.GridControl();
