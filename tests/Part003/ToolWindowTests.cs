@@ -164,7 +164,7 @@ namespace Tests.Part003
             });
         }
 
-        // The stroke current tool (MainWindow.EX, NM): the corona radius, surge impedance, critical current and its
+        // The stroke current tool (MainWindow.EX, StrokeCurrentForm): the corona radius, surge impedance, critical current and its
         // probability are computed and stored as the project's StrokeCurrent row, which holds the latest calculation.
         [Fact]
         public void StrokeCurrentToolStoresTheCriticalCurrent()
@@ -172,7 +172,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 typeof(MainWindow).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
-                NM form = FormsHelper.GetForm<NM>(app.MainWindow);
+                StrokeCurrentForm form = FormsHelper.GetForm<StrokeCurrentForm>(app.MainWindow);
                 Field<UJ>(form, "heightEdit").Value = 20.0;
                 Field<UJ>(form, "diameterEdit").Value = 30.0;
                 Field<TextEdit>(form, "voltageEdit").Text = "1000";

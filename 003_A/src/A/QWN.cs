@@ -24,7 +24,7 @@ namespace A
         /// <summary>True for entries that carry a unit (a required-value check carries none).</summary>
         public bool VN => Type != EJ.Required;
 
-        /// <summary>An input that stands in no layout group (NM's unit editors).</summary>
+        /// <summary>An input that stands in no layout group (StrokeCurrentForm's unit editors).</summary>
         public QWN(Control item, EJ type) : this(null, item, type)
         {
         }

@@ -187,11 +187,11 @@ public partial class MainWindow : XtraForm {
 
     private void EX()
     {
-        if (this.BringToFront<NM>())
+        if (this.BringToFront<StrokeCurrentForm>())
         {
             return;
         }
-        NM fC = new NM(moApp);
+        StrokeCurrentForm fC = new StrokeCurrentForm(moApp);
         DocumentsHelper.O(fC);
         fC.Show();
         fC.Refresh();

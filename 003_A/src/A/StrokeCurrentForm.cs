@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace A
 {
-  public partial class NM : CD
+  public partial class StrokeCurrentForm : CD
   {
     private StrokeCurrent strokeCurrent = new XGSLabData.db.StrokeCurrent();
 
@@ -59,7 +59,7 @@ namespace A
     private UJ heightEdit;
     private DevExpress.XtraEditors.XtraScrollableControl scrollControl;
 
-    public NM(IApplication project)
+    public StrokeCurrentForm(IApplication project)
       : base(project)
     {
       InitializeComponent();
@@ -451,7 +451,7 @@ namespace A
     private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NM));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StrokeCurrentForm));
       this.toolTip = new System.Windows.Forms.ToolTip(this.components);
       this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
       this.mainPanel = new DevExpress.XtraEditors.PanelControl();
@@ -1022,7 +1022,7 @@ namespace A
       this.scrollControl.Size = new System.Drawing.Size(299, 466);
       this.scrollControl.TabIndex = 477;
       // 
-      // NM
+      // StrokeCurrentForm
       // 
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
       this.ClientSize = new System.Drawing.Size(305, 473);
