@@ -258,7 +258,7 @@ namespace Tests.Part003
             });
         }
 
-        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, MainWindow.KN, EAN) lists the graph images in the
+        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, MainWindow.KN, GraphGalleryForm) lists the graph images in the
         // project's folder, each under the group of the graph its file name names.
         [Fact]
         public void GraphGalleryListsTheProjectsGraphImages()
@@ -273,7 +273,7 @@ namespace Tests.Part003
                 File.WriteAllText(Path.Combine(app.Project.CN, "notes.txt"), "");
 
                 Click(app, "ahy");
-                EAN form = FormsHelper.GetForm<EAN>(app.MainWindow);
+                GraphGalleryForm form = FormsHelper.GetForm<GraphGalleryForm>(app.MainWindow);
                 var gallery = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(form, "galleryControl").Gallery;
                 var item = Assert.Single(gallery.GetAllItems());
                 Assert.Equal(graph, item.Tag);

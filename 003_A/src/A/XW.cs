@@ -556,16 +556,16 @@ namespace A
         /// </summary>
         private void KN()
         {
-            EAN nextForm = null;
-            if (FormsHelper.Exists<EAN>(this))
+            GraphGalleryForm nextForm = null;
+            if (FormsHelper.Exists<GraphGalleryForm>(this))
             {
-                nextForm = (EAN)FormsHelper.GetForm<EAN>(this);
+                nextForm = (GraphGalleryForm)FormsHelper.GetForm<GraphGalleryForm>(this);
                 nextForm.BringToFront();
                 return;
             }
             try
             {
-                nextForm = new EAN(moApp);
+                nextForm = new GraphGalleryForm(moApp);
                 nextForm.RN();
                 DocumentsHelper.O(nextForm);
                 nextForm.Show();

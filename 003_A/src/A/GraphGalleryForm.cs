@@ -17,7 +17,7 @@ using Microsoft.Web.WebView2.WinForms;
 
 namespace A
 {
-    public partial class EAN : CD
+    public partial class GraphGalleryForm : CD
     {
         private System.ComponentModel.IContainer components;
 
@@ -80,12 +80,12 @@ namespace A
         private string selectedImagePath = "";
         private string tempFolder = "";
 
-        public EAN()
+        public GraphGalleryForm()
         {
             InitializeComponent();
         }
 
-        public EAN(IApplication O) : base(O)
+        public GraphGalleryForm(IApplication O) : base(O)
         {
             InitializeComponent();
         }
@@ -729,7 +729,7 @@ namespace A
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EAN));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GraphGalleryForm));
             DevExpress.Utils.ContextButton timeContextButton = new DevExpress.Utils.ContextButton();
             DevExpress.Utils.ContextButton explorerContextButton = new DevExpress.Utils.ContextButton();
             DevExpress.Utils.ContextButton copyContextButton = new DevExpress.Utils.ContextButton();
@@ -1128,7 +1128,7 @@ namespace A
             this.dateFilterPanel.TabIndex = 34;
             this.dateFilterPanel.DateFilterChanged += new System.EventHandler(this.DateFilterPanel_Changed);
             // 
-            // EAN
+            // GraphGalleryForm
             // 
             this.ClientSize = new System.Drawing.Size(1174, 661);
             this.Controls.Add(this.galleryPanel);
