@@ -76,7 +76,7 @@ namespace XGSLabGlobals.Enums
         // The field limits' names of the editions above (as IEEE80_2013) and of "no standard" (as NoStandart).
         IEEE80_2000 = IEEE2000,
         NoStandard = Null,
-        // Names A/GD, A/PO, XGSLab/Utilities/BVN use that match none above (own values).
+        // Names A/ConductorSizingForm, A/PO, XGSLab/Utilities/BVN use that match none above (own values).
         CENELEC = MIL_STD_461 + 1, Other, AN, UK, UA, UY, BBY, DE, UZ, VA, VN, IEC479_1_1994, IEEEGermany,
         IEC479_1_2020
     }

@@ -49,7 +49,7 @@ namespace Tests.Part003
             }
         }
 
-        // Conductor sizing (ribbon agk: MainWindow.IX, GD) on the IEEE panel: the material's constants fill the inputs, the
+        // Conductor sizing (ribbon agk: MainWindow.IX, ConductorSizingForm) on the IEEE panel: the material's constants fill the inputs, the
         // section follows IEEE 80's formula and is stored in the project's CSResults row.
         [Fact]
         public void ConductorSizingStoresTheIeeeSection()
@@ -62,7 +62,7 @@ namespace Tests.Part003
                 ctx.SaveChanges();
 
                 Click(app, "agk");
-                GD form = FormsHelper.GetForm<GD>(app.MainWindow);
+                ConductorSizingForm form = FormsHelper.GetForm<ConductorSizingForm>(app.MainWindow);
                 var material = Field<LookUpEdit>(form, "luMat");
                 material.ShowPopup();
                 material.EditValue = copper.ID;

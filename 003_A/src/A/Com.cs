@@ -2,7 +2,7 @@ namespace A
 {
     /// <summary>
     /// Table of hidden texts, keyed by name (standard names, notices, validation texts and number
-    /// format of GD). Their content is not in the sources: the texts are not decoded, and each entry
+    /// format of ConductorSizingForm). Their content is not in the sources: the texts are not decoded, and each entry
     /// is a placeholder made from its name.
     /// </summary>
     internal static class Com

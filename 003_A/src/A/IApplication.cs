@@ -461,7 +461,7 @@ namespace A
         PrjConstants nk { get; }
 
         // restbvn:
-        /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
+        /// <summary>The cross-section results ConductorSizingForm last computed and saved (ConductorSizingForm stores them here).</summary>
         XGSLabData.db.CSResults rg { get; set; }
 
         // draw:

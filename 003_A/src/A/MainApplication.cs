@@ -320,7 +320,7 @@ namespace A
 
         public PrjConstants nk { get; } = new PrjConstants();
         // restbvn:
-        /// <summary>The cross-section results GD last computed and saved.</summary>
+        /// <summary>The cross-section results ConductorSizingForm last computed and saved.</summary>
         public XGSLabData.db.CSResults rg { get; set; }
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>

@@ -449,15 +449,15 @@ namespace A
         {
             try
             {
-                GD nextForm = null;
-                if (FormsHelper.Exists<GD>(this))
+                ConductorSizingForm nextForm = null;
+                if (FormsHelper.Exists<ConductorSizingForm>(this))
                 {
-                    nextForm = (GD)FormsHelper.GetForm<GD>(this);
+                    nextForm = (ConductorSizingForm)FormsHelper.GetForm<ConductorSizingForm>(this);
                     nextForm.BringToFront();
                 }
                 else
                 {
-                    nextForm = new GD(moApp);
+                    nextForm = new ConductorSizingForm(moApp);
                     nextForm.ShowPanel(standard);
                     DocumentsHelper.O(nextForm);
                     nextForm.Show();

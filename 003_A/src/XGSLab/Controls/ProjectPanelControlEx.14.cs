@@ -300,7 +300,7 @@ namespace XGSLab.Controls
             {
                 try
                 {
-                    GD fc = (GD)FormsHelper.GetForm<GD>(_app.MainWindow);
+                    ConductorSizingForm fc = (ConductorSizingForm)FormsHelper.GetForm<ConductorSizingForm>(_app.MainWindow);
                     if (fc != null)
                     {
                         fc.Close();
@@ -320,7 +320,7 @@ namespace XGSLab.Controls
 
             try
             {
-                GD fc = (GD)FormsHelper.GetForm<GD>(_app.MainWindow);
+                ConductorSizingForm fc = (ConductorSizingForm)FormsHelper.GetForm<ConductorSizingForm>(_app.MainWindow);
                 if (fc != null)
                 {
                     fc.Close();

@@ -12,7 +12,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-	public class GD : CD
+	public class ConductorSizingForm : CD
 	{
 		private IContainer components;
 		private ToolTip toolTip;
@@ -75,8 +75,8 @@ namespace A
 		private LabelControl lblk0;
 		private LabelControl lblRes;
 
-		public GD() { InitializeComponent(); }
-		public GD(IApplication parent) : base(parent) { InitializeComponent(); }
+		public ConductorSizingForm() { InitializeComponent(); }
+		public ConductorSizingForm(IApplication parent) : base(parent) { InitializeComponent(); }
 
 		/// <summary>
 		/// The edit bound checks under the names this window's code uses: IL's, true (cancel) when the
@@ -717,7 +717,7 @@ namespace A
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(GD));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(ConductorSizingForm));
 			this.toolTip = new ToolTip(this.components);
 			this.bindingSourceEN = new BindingSource(this.components);
 			this.bindingSourceIEEE = new BindingSource(this.components);
@@ -908,7 +908,7 @@ namespace A
 			this.txttf.InvalidValue += new InvalidValueExceptionEventHandler(this.txttf_InvalidValue);
 			this.txttf.Validating += new CancelEventHandler(this.txtie_Validating);
 
-			// GD
+			// ConductorSizingForm
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AutoScroll = true;
