@@ -35,11 +35,11 @@ namespace XGSLabGlobals.Enums
         Different = Upper,
         // RXN: message 84616 with 80804 at bound 0 (or the diameter), as Coms_NotEqual
         NotEqualTo = Upper,
-        // LXN/RXN: R, L, C above 0, the name of Greater
+        // ConductorsLibraryForm/RXN: R, L, C above 0, the name of Greater
         GreaterThan = Upper,
-        // LXN: a diameter/thickness that "CantBeEmpty" at bound 0, as its GreaterThan checks
+        // ConductorsLibraryForm: a diameter/thickness that "CantBeEmpty" at bound 0, as its GreaterThan checks
         EqualTo = Upper,
-        // LXN: with an AIR covering the thickness must be 0 ("ValueMustBeZeroSinceMatIsAir")
+        // ConductorsLibraryForm: with an AIR covering the thickness must be 0 ("ValueMustBeZeroSinceMatIsAir")
         IsEmpty = Equal,
         // CXN: "the four electrical values may be zero or positive, but never negative" (bound 0)
         IsLesThan = UpperEqual,
@@ -47,7 +47,7 @@ namespace XGSLabGlobals.Enums
         LessOrEqual = InRangeWithEnds,
         // RXN: the same section check as MNN's LessOrEqual (message 65893 with 80846, bounds 0 and the area)
         GreaterOrEqualThreshold = InRangeWithEnds,
-        // LXN: the same section check against the disc area (bounds 0 and the area in maxValue)
+        // ConductorsLibraryForm: the same section check against the disc area (bounds 0 and the area in maxValue)
         GreaterThanEqualTo = InRangeWithEnds,
         // CXN: "the upper limit for the inner section" (bounds 0 and the disc area, message UD_2850 with UD_2852 and the limit)
         LowAndEqualThan = InRangeWithEnds,

@@ -23,7 +23,7 @@ namespace XGSLabGlobals.Enums
         ConductorCS,
         CableCS,
         LineCS,
-        // Names A/CXN, A/LXN, A/RXN, A/TT use that match none above (own values).
+        // Names A/CXN, A/ConductorsLibraryForm, A/RXN, A/TT use that match none above (own values).
         Cond_New, CablesData_64x64, XLControls16, Multilayer, ScenarioIncr10M, ScenarioDecr
 
     }

@@ -33,7 +33,7 @@ namespace XGSLabGlobals.Enums
         frmGSSec = LibSC,
         frmGSMach = LibMechanicalData,
         // The names the library forms pass to their base (AXN materials, FXN two-winding and XXN
-        // three-winding transformers, LXN conductors, RXN cables).
+        // three-winding transformers, ConductorsLibraryForm conductors, RXN cables).
         materials = LibMaterials,
         Transformer = LibTransformers2W,
         U3WLib = LibTransformers3W,
@@ -48,7 +48,7 @@ namespace XGSLabGlobals.Enums
         SistemasCanalizacion = LibSC, DatosMecánicos = LibMechanicalData,
         // The kinds the main window's library openers name. OpenNewForm (HomeForm.cs) opens, for each
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
-        // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable LXN
+        // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable ConductorsLibraryForm
         // (conductors), Graph FXN (two-winding), FastInsertString XXN (three-winding transformers),
         // Dgn MNN (LibSC), GraphN YNN (mechanical data), TrolleyData DNN (EN constants), CalculationRequests
         // CXN (lines); the other kinds are their own values.

@@ -12,21 +12,21 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The conductors library editor (LXN) as the main window opens it (OpenNewForm, which the project panel's
+    /// The conductors library editor (ConductorsLibraryForm) as the main window opens it (OpenNewForm, which the project panel's
     /// library button calls), on a project opened with the harness.
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class LibraryEditorTests
     {
         /// <summary>The library window as the ribbon/panel opens it; the pending window messages are handled as the program's loop does.</summary>
-        private static LXN OpenConductorsLibrary(MainApplication app)
+        private static ConductorsLibraryForm OpenConductorsLibrary(MainApplication app)
         {
             app.MainWindow.OpenNewForm("Conductors", LibFormsType.LibConductors);
             Application.DoEvents();
-            return app.MainWindow.GetForm<LXN>();
+            return app.MainWindow.GetForm<ConductorsLibraryForm>();
         }
 
-        private static DataNavigator Navigator(LXN form) => (DataNavigator)typeof(RD).GetField("djp").GetValue(form);
+        private static DataNavigator Navigator(ConductorsLibraryForm form) => (DataNavigator)typeof(RD).GetField("djp").GetValue(form);
 
         [Fact]
         public void AppendedConductorIsStoredInTheProjectDatabase()
@@ -35,7 +35,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    LXN form = OpenConductorsLibrary(app);
+                    ConductorsLibraryForm form = OpenConductorsLibrary(app);
                     // The conductor dialog (EK) the Append button opens: the user fills in the record and presses OK.
                     EventHandler fill = null;
                     fill = (s, e) =>
@@ -67,7 +67,7 @@ namespace Tests.Part003
             });
         }
 
-        // The row check LXN runs when a grid row is left (ValidateRow): a conductor with no diameter is refused.
+        // The row check ConductorsLibraryForm runs when a grid row is left (ValidateRow): a conductor with no diameter is refused.
         [Fact]
         public void ConductorRowWithoutDiameterIsRefused()
         {
@@ -84,7 +84,7 @@ namespace Tests.Part003
                     ctx.LibConductors.Add(new LibConductors { IdCondType = 0, Description = "Cu 50", cndr_d = 8.0, cndr_s = Math.PI * 16.0, cndr_material = copper.ID, cndr_covering = air.ID, cndr_r = 0.36, cndr_l = 1.0 });
                     ctx.SaveChanges();
 
-                    LXN form = OpenConductorsLibrary(app);
+                    ConductorsLibraryForm form = OpenConductorsLibrary(app);
                     var view = (GridView)form.dji.MainView;
                     view.FocusedRowHandle = 0;
                     Assert.True(view.UpdateCurrentRow());

@@ -99,7 +99,7 @@ namespace A
         private void gridV_Refresh_click() => RefreshData(null);
 
         /// <summary>
-        /// The column format by the project's unit system (metres or feet), as LXN and CXN choose a
+        /// The column format by the project's unit system (metres or feet), as ConductorsLibraryForm and CXN choose a
         /// column's decimals by it; which format each system gets here is in no file.
         /// </summary>
         private static class U_GridColumn_Format

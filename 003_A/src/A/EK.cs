@@ -3,7 +3,7 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Editor of one conductor of the conductors library (LXN's edit and new buttons; LXN adds a
+    /// Editor of one conductor of the conductors library (ConductorsLibraryForm's edit and new buttons; ConductorsLibraryForm adds a
     /// new conductor to the library when the dialog returns OK).
     /// </summary>
     public class EK : OkCancelForm

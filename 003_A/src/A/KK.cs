@@ -4,9 +4,9 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Conductor dialog of the conductors library (LXN's calculate and new buttons): edits the
+    /// Conductor dialog of the conductors library (ConductorsLibraryForm's calculate and new buttons): edits the
     /// selected conductor in place, or, given none, a new conductor that is added to the library
-    /// when the user confirms. LXN refreshes its grid after the dialog closes.
+    /// when the user confirms. ConductorsLibraryForm refreshes its grid after the dialog closes.
     /// </summary>
     public class KK : OkCancelForm
     {

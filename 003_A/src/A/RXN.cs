@@ -150,7 +150,7 @@ namespace A
             bsMaterialIsolation.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == isolationType).ToList();
         }
 
-        /// <summary>Reloads the material lookups, as LXN.VN and CXN.VN do (the main window calls it after a library reload).</summary>
+        /// <summary>Reloads the material lookups, as ConductorsLibraryForm.VN and CXN.VN do (the main window calls it after a library reload).</summary>
         public new void VN() => LookUpRefresh();
 
         /// <summary>

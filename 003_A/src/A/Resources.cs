@@ -106,7 +106,7 @@ namespace A
         }
 
         // xwx5:
-        /// <summary>The menu images of the mechanical data library window (YNN): the part's images of those names (OZ), as AXN and LXN read them.</summary>
+        /// <summary>The menu images of the mechanical data library window (YNN): the part's images of those names (OZ), as AXN and ConductorsLibraryForm read them.</summary>
         internal static System.Drawing.Image Clear_16x16 => OZ.Clear_16x16;
 
         internal static System.Drawing.Image btnCALC16x16 => OZ.btnCALC16x16;

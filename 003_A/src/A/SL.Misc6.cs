@@ -2,10 +2,10 @@ using System.Globalization;
 
 namespace A
 {
-    // misc6: Translator members only misc6's files (LXN) call.
+    // misc6: Translator members only misc6's files (ConductorsLibraryForm) call.
     public partial class Translator
     {
-        /// <summary>A numbered text with its values filled in (LXN's one-row-only message), as O(string, args).</summary>
+        /// <summary>A numbered text with its values filled in (ConductorsLibraryForm's one-row-only message), as O(string, args).</summary>
         public string O(int key, params object[] args) => O(key.ToString(CultureInfo.InvariantCulture), args);
     }
 }

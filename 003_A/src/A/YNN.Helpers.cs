@@ -57,7 +57,7 @@ namespace A
     // vnn6:
     /// <summary>
     /// The conductor types the mechanical data library offers (compared with BUX.CType): the three
-    /// the conductor library window (LXN) lists from the same map, 0, 1 and 2, in that order.
+    /// the conductor library window (ConductorsLibraryForm) lists from the same map, 0, 1 and 2, in that order.
     /// </summary>
     internal static class ConductorTypeEnum
     {

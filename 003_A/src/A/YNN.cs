@@ -1528,14 +1528,14 @@ e)
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItembtnGround;
         #endregion
 
-        // vnn6: the other naming's helpers, joined to this program's as the twin library window (LXN) does the same steps.
-        /// <summary>Writes the library's changes to the project database: CN, as LXN does after its removal.</summary>
+        // vnn6: the other naming's helpers, joined to this program's as the twin library window (ConductorsLibraryForm) does the same steps.
+        /// <summary>Writes the library's changes to the project database: CN, as ConductorsLibraryForm does after its removal.</summary>
         private void SetLibraryCursor() => CN();
 
         /// <summary>The project steps of the library window.</summary>
         private static class ProjectHelper
         {
-            /// <summary>Before the removal: LXN reads the project's information row at that step (YB.krv).</summary>
+            /// <summary>Before the removal: ConductorsLibraryForm reads the project's information row at that step (YB.krv).</summary>
             public static void BeginProjectChange(IApplication app) => YB.krv(app);
 
             /// <summary>Marks the project modified (IApplication.MarkModified); the flag's role no caller shows.</summary>

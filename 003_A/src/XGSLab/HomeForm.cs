@@ -227,7 +227,7 @@ namespace A
                     libForm = (CXN)GetLibFormByType<CXN>(title);
                     break;
                 case LibFormsType.ElementTable:
-                    libForm = (LXN)GetLibFormByType<LXN>(title);
+                    libForm = (ConductorsLibraryForm)GetLibFormByType<ConductorsLibraryForm>(title);
                     break;
                 case LibFormsType.Graph:
                     libForm = (FXN)GetLibFormByType<FXN>(title);

@@ -699,7 +699,7 @@ namespace A
                     bool flag = YB.O(moApp, (LibFormsType)value);
                 }
 
-                ((LXN)FormsHelper.GetForm<LXN>(this))?.VN();
+                ((ConductorsLibraryForm)FormsHelper.GetForm<ConductorsLibraryForm>(this))?.VN();
                 ((RXN)FormsHelper.GetForm<RXN>(this))?.VN();
                 ((CXN)FormsHelper.GetForm<CXN>(this))?.VN();
                 LJ();

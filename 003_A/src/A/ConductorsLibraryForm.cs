@@ -23,7 +23,7 @@ using System.Data.SqlTypes;
 
 namespace A
 {
-    public partial class LXN : KNN
+    public partial class ConductorsLibraryForm : KNN
     {
         private IContainer components;
         private BandedGridView conductorsView;
@@ -64,11 +64,11 @@ namespace A
         private BandedGridColumn colS;
         private BandedGridColumn colCi;
         private BandedGridColumn colResistance;
-        public LXN()
+        public ConductorsLibraryForm()
         {
             InitializeComponent();
         }
-        public LXN(IApplication project) : base(project, XGSLabGlobals.Enums.LibFormsType.Conductors)
+        public ConductorsLibraryForm(IApplication project) : base(project, XGSLabGlobals.Enums.LibFormsType.Conductors)
         {
             InitializeComponent();
             AddNavigatorButtons();
@@ -725,7 +725,7 @@ namespace A
             components = new Container();
             GridLevelNode gridLevelNode = new GridLevelNode();
             RepositoryItemButtonEdit repositoryItemButtonEdit = new RepositoryItemButtonEdit();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(LXN));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ConductorsLibraryForm));
             conductorsView = new BandedGridView();
             bandConductor = new GridBand();
             colType = new BandedGridColumn();
@@ -1269,7 +1269,7 @@ namespace A
             // 
             materialsSource.DataSource = typeof(LibMaterials);
             // 
-            // LXN
+            // ConductorsLibraryForm
             // 
             ClientSize = new Size(1228, 512);
             IconOptions.Icon = (Icon)resources.GetObject("LXN.IconOptions.Icon");
