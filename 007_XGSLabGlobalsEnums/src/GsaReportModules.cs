@@ -15,11 +15,11 @@ namespace XGSLabGlobals.Enums
             Conductor_Sizing,
             Earting_Currents,
             List_of_Items,
-            // Report modules of their own (the report list LM, the structural report IZ).
+            // Report modules of their own (the report list ReportOptionsForm, the structural report IZ).
             PriroBexPipeline, PowerFrequencyOverVoltagesCalc, EarthPotentialRise, TransientResponseEMTP,
             OverVoltagesEMTPATPDRAW, CommunicationIndution, AccessoryCalc,
             LoadsCases, Capacity, BucklingControl, Foundations, CentreofStiffness, FEMJoints,
-            // Names A/IZ, A/LM use that match none above (own values).
+            // Names A/IZ, A/ReportOptionsForm use that match none above (own values).
             Elements, Design, ProtectiveEarthConductors, GroundingCurrents, XGroundingElectrode
         }
 

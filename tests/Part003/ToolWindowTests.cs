@@ -226,7 +226,7 @@ namespace Tests.Part003
             });
         }
 
-        // The report (ribbon afb: MainWindow.RX): the sections dialog (LM) answered with its offer, then the report (IZ) built
+        // The report (ribbon afb: MainWindow.RX): the sections dialog (ReportOptionsForm) answered with its offer, then the report (IZ) built
         // with them, as RX builds it; its first section shows the project's info row. (RX keeps the report to itself
         // and the stand-in preview is no window, so the report is built here as RX does.)
         [Fact]
@@ -240,7 +240,7 @@ namespace Tests.Part003
                 info.Name = "North substation";
                 ctx.SaveChanges();
 
-                var sections = new LM(app);
+                var sections = new ReportOptionsForm(app);
                 EventHandler answer = null;
                 answer = (s, e) =>
                 {

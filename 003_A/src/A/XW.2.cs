@@ -478,7 +478,7 @@ public partial class MainWindow : XtraForm {
 
     private void RX()
     {
-        LM reportOptions = new LM(moApp);
+        ReportOptionsForm reportOptions = new ReportOptionsForm(moApp);
         reportOptions.ShowDialog();
         if (reportOptions.DialogResult != DialogResult.OK)
         {

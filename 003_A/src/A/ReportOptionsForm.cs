@@ -7,7 +7,7 @@ namespace A
     /// <summary>
     /// Formulário para seleção de relatórios a serem exportados
     /// </summary>
-    public class LM : DevExpress.XtraEditors.XtraForm
+    public class ReportOptionsForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Módulo de aplicação que será utilizado como fonte dos relatórios
@@ -26,7 +26,7 @@ namespace A
         /// <summary>
         /// Construtor padrão
         /// </summary>
-        public LM()
+        public ReportOptionsForm()
         {
             // Leaves cadModule unset, so the report options built on load have no application
             // module to read from.
@@ -37,7 +37,7 @@ namespace A
         /// Construtor padrão personalizado
         /// </summary>
         /// <param name="eCadModule">Módulo de aplicação que será utilizado como fonte dos relatórios</param>
-        public LM(IApplication eCadModule)
+        public ReportOptionsForm(IApplication eCadModule)
         {
             InitializeComponent();
             // Must be set before the form loads: LoadReportOptions casts this module to MainApplication to
