@@ -37,7 +37,7 @@ namespace XGSLabGlobals.Enums
         PrjObjBr, Marshalled, Prepared, Project_Changed, RV, Resultado, ReticularData, STR_STATUS_CONFIGURED,
         STR_STATUS_PROCESSED, Treeview, Zenith, _template, saved, View, Saved,
 
-        // The name the status holder (GVN) starts from.
+        // The name the status holder (SessionStatus) starts from.
         None = stNull,
         // The name A/XW.9 sets when it resets everything to an empty study (as its Standard and
         // XGSLabModule NotDefined = Null).
@@ -65,8 +65,8 @@ namespace XGSLabGlobals.Enums
         // More names of the calculate step: the project panel's soil guard asks before it drops
         // the results at or past Calculated (as the main window does at Realized), and A/XW.cs
         // marks the calculation unsaved at or below it; A/XW.12 sets WithResults when a run
-        // completes; A/XW.ModelCheck sets ComputeDone right after a computation (and tests the state
-        // "between the network model and compute-done" as ComputedDone); PK sends a change of a
+        // completes; XGSLab/XW.2 sets ComputeDone right after a computation (and tests the state
+        // "between the network model and compute-done" as ComputedDone); RlcMatrixForm sends a change of a
         // Project_Calculated project through BVN.kwu ("changing a calculated project").
         Calculated = stCalculateOk,
         WithResults = stCalculateOk,
@@ -90,7 +90,7 @@ namespace XGSLabGlobals.Enums
         // form step, as XW.8's WaveformFilled).
         Initialized = stModuleOk,
         Ready = stWaveFormOk,
-        // The project panel compares the status (read as GVN.Step / GVN.Data) with these
+        // The project panel compares the status (read as SessionStatus.Step / SessionStatus.Data) with these
         // steps: its TSV group may open once the study reached Computing, the check passed so a
         // calculation may start (as ReadyToCalculate); the element count is computed once the data
         // is Complete, the layout (the conductors it sums) being in.

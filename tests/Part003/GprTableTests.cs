@@ -10,8 +10,8 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The GPR result table of a calculated project: the window's load of the saved results (XW.kuf, as the
-    /// project's open runs it), then the ribbon's GPR button (aft: XW.QX, XW.MN). The calculation itself stops
+    /// The GPR result table of a calculated project: the window's load of the saved results (MainWindow.kuf, as the
+    /// project's open runs it), then the ribbon's GPR button (aft: MainWindow.QX, MainWindow.MN). The calculation itself stops
     /// before it stores results (MainCalculationTests), so the project holds the rows a calculation stores:
     /// its elements and their GPR items.
     /// </summary>
@@ -19,7 +19,7 @@ namespace Tests.Part003
     public class GprTableTests
     {
         /// <summary>The rows a calculation stores: an element of conductor 1 and its GPR item.</summary>
-        private static void StoreResults(BL app)
+        private static void StoreResults(MainApplication app)
         {
             GsDataEntities ctx = app.Project.ctx;
             UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;

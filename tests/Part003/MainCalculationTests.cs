@@ -15,10 +15,10 @@ namespace Tests.Part003
     /// test runs side by side share one working copy and break each other's database.
     /// </summary>
     /// <summary>
-    /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: XW.UX, which
-    /// runs XW.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
-    /// calculation start XW.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
-    /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, NHN, is in no file.)
+    /// The main calculation on a one-conductor project, from the ribbon's calculate button (ahb: MainWindow.UX, which
+    /// runs MainWindow.kuk). The calculation's own licence check (ZJX) refuses with the key stand-in, and behind it the
+    /// calculation start MainWindow.EN stops at its first step YB.VN, which is in no file. (Further on EN checks the
+    /// licence's layer limit, BVN.kxm, and the worker's run of a gridding calculation, CalculationManager, is in no file.)
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class MainCalculationTests
@@ -27,7 +27,7 @@ namespace Tests.Part003
         /// One buried conductor of 10 m at 0.5 m with 1000 A injected, in a uniform 100 ohm-m soil of a grounding
         /// project, written through the project's own get-or-create rows (soil, variables, project info).
         /// </summary>
-        private static void AddOneConductor(BL app)
+        private static void AddOneConductor(MainApplication app)
         {
             GsDataEntities ctx = app.Project.ctx;
             UFX.O(ctx, app.Project.IDProject).rhoe_lf = 100.0;
@@ -53,7 +53,7 @@ namespace Tests.Part003
                     // kind and stores nothing.
                     string reason = "";
                     Assert.False(new ZJX().O(app.O, app.Project.ctx, app.PrLic, 0, 0, true, ref reason));
-                    VE refusal = Assert.Single(XW.Messages.Entries);
+                    VE refusal = Assert.Single(MainWindow.Messages.Entries);
                     Assert.Equal(OF.Info, refusal.Type);
                     Assert.Equal(reason, refusal.Message);
                     Assert.Equal(0, app.qs);

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The main window's open (XW.FN, as the history menu and the start page's history call it, and
+    /// The main window's open (MainWindow.FN, as the history menu and the start page's history call it, and
     /// OpenProjectFile below its dialog): the open project is closed, the chosen one loaded into a working copy,
     /// then the database check DatabaseUpgrader runs, whose connection string is a hidden text (KFX.O(1183)), so the open
     /// stops there.
@@ -20,7 +20,7 @@ namespace Tests.Part003
             string dir = Path.Combine(Path.GetTempPath(), "project-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string other = Path.Combine(dir, "other.sdf");
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = MainWindowHarness.StartWithProject(dir);
@@ -51,7 +51,7 @@ namespace Tests.Part003
         {
             string dir = Path.Combine(Path.GetTempPath(), "project-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            BL app = null;
+            MainApplication app = null;
             try
             {
                 app = MainWindowHarness.StartWithProject(dir);

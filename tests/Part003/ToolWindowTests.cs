@@ -24,7 +24,7 @@ namespace Tests.Part003
     public class ToolWindowTests
     {
         /// <summary>A job on a harness project; no message box may be shown on the way.</summary>
-        private static void OnProject(Action<BL> job)
+        private static void OnProject(Action<MainApplication> job)
         {
             MainWindowHarness.WithProject(app =>
             {
@@ -41,7 +41,7 @@ namespace Tests.Part003
         private static void Raise(Control control, string onEvent) =>
             typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
-        private static StoredT Stored<StoredT>(BL app, Func<GsDataEntities, StoredT> read)
+        private static StoredT Stored<StoredT>(MainApplication app, Func<GsDataEntities, StoredT> read)
         {
             using (var stored = MainWindowHarness.Stored(app))
             {
@@ -49,7 +49,7 @@ namespace Tests.Part003
             }
         }
 
-        // Conductor sizing (ribbon agk: XW.IX, GD) on the IEEE panel: the material's constants fill the inputs, the
+        // Conductor sizing (ribbon agk: MainWindow.IX, ConductorSizingForm) on the IEEE panel: the material's constants fill the inputs, the
         // section follows IEEE 80's formula and is stored in the project's CSResults row.
         [Fact]
         public void ConductorSizingStoresTheIeeeSection()
@@ -62,7 +62,7 @@ namespace Tests.Part003
                 ctx.SaveChanges();
 
                 Click(app, "agk");
-                GD form = FormsHelper.GetForm<GD>(app.MainWindow);
+                ConductorSizingForm form = FormsHelper.GetForm<ConductorSizingForm>(app.MainWindow);
                 var material = Field<LookUpEdit>(form, "luMat");
                 material.ShowPopup();
                 material.EditValue = copper.ID;
@@ -83,7 +83,7 @@ namespace Tests.Part003
             });
         }
 
-        // The RLC matrix tool (ribbon ajv: XW.PJ, PK): a balanced impedance matrix keeps its R and X through the
+        // The RLC matrix tool (ribbon ajv: MainWindow.PJ, RlcMatrixForm): a balanced impedance matrix keeps its R and X through the
         // sequence transform, and L is X / (2 pi f).
         [Fact]
         public void RlcToolComputesInductanceFromTheImpedanceMatrix()
@@ -91,7 +91,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 Click(app, "ajv");
-                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                RlcMatrixForm form = FormsHelper.GetForm<RlcMatrixForm>(app.MainWindow);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
                 foreach (int diagonal in new[] { 0, 4, 8 })
                 {
@@ -120,7 +120,7 @@ namespace Tests.Part003
             OnProject(app =>
             {
                 Click(app, "ajv");
-                PK form = FormsHelper.GetForm<PK>(app.MainWindow);
+                RlcMatrixForm form = FormsHelper.GetForm<RlcMatrixForm>(app.MainWindow);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridImpedance").MainView;
                 foreach (int diagonal in new[] { 0, 4, 8 })
                 {
@@ -140,7 +140,7 @@ namespace Tests.Part003
             });
         }
 
-        // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, XW.ZN, FD): three points of
+        // The catenary tool (ribbon ahr: ProjectCommandA_ItemClick, MainWindow.ZN, FD): three points of
         // y = 100 cosh((x - 50) / 100) + 5 give back its parameters C, A and B.
         [Fact]
         public void CatenaryToolFitsTheCurveThroughThreePoints()
@@ -164,15 +164,15 @@ namespace Tests.Part003
             });
         }
 
-        // The stroke current tool (XW.EX, NM): the corona radius, surge impedance, critical current and its
+        // The stroke current tool (MainWindow.EX, StrokeCurrentForm): the corona radius, surge impedance, critical current and its
         // probability are computed and stored as the project's StrokeCurrent row, which holds the latest calculation.
         [Fact]
         public void StrokeCurrentToolStoresTheCriticalCurrent()
         {
             OnProject(app =>
             {
-                typeof(XW).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
-                NM form = FormsHelper.GetForm<NM>(app.MainWindow);
+                typeof(MainWindow).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+                StrokeCurrentForm form = FormsHelper.GetForm<StrokeCurrentForm>(app.MainWindow);
                 Field<UJ>(form, "heightEdit").Value = 20.0;
                 Field<UJ>(form, "diameterEdit").Value = 30.0;
                 Field<TextEdit>(form, "voltageEdit").Text = "1000";
@@ -203,7 +203,7 @@ namespace Tests.Part003
             });
         }
 
-        // The impedance table (ribbon aid: XW.BX, TN, LD) lists the stored impedances the project's results load.
+        // The impedance table (ribbon aid: MainWindow.BX, TN, LD) lists the stored impedances the project's results load.
         [Fact]
         public void ImpedanceTableListsTheStoredImpedances()
         {
@@ -226,7 +226,7 @@ namespace Tests.Part003
             });
         }
 
-        // The report (ribbon afb: XW.RX): the sections dialog (LM) answered with its offer, then the report (IZ) built
+        // The report (ribbon afb: MainWindow.RX): the sections dialog (ReportOptionsForm) answered with its offer, then the report (IZ) built
         // with them, as RX builds it; its first section shows the project's info row. (RX keeps the report to itself
         // and the stand-in preview is no window, so the report is built here as RX does.)
         [Fact]
@@ -240,7 +240,7 @@ namespace Tests.Part003
                 info.Name = "North substation";
                 ctx.SaveChanges();
 
-                var sections = new LM(app);
+                var sections = new ReportOptionsForm(app);
                 EventHandler answer = null;
                 answer = (s, e) =>
                 {
@@ -258,7 +258,7 @@ namespace Tests.Part003
             });
         }
 
-        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, XW.KN, EAN) lists the graph images in the
+        // The saved-graphs gallery (ribbon ahy: ProjectCommandB_ItemClick, MainWindow.KN, GraphGalleryForm) lists the graph images in the
         // project's folder, each under the group of the graph its file name names.
         [Fact]
         public void GraphGalleryListsTheProjectsGraphImages()
@@ -273,7 +273,7 @@ namespace Tests.Part003
                 File.WriteAllText(Path.Combine(app.Project.CN, "notes.txt"), "");
 
                 Click(app, "ahy");
-                EAN form = FormsHelper.GetForm<EAN>(app.MainWindow);
+                GraphGalleryForm form = FormsHelper.GetForm<GraphGalleryForm>(app.MainWindow);
                 var gallery = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(form, "galleryControl").Gallery;
                 var item = Assert.Single(gallery.GetAllItems());
                 Assert.Equal(graph, item.Tag);

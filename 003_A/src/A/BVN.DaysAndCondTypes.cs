@@ -105,20 +105,20 @@ namespace A
         /// Library type choices; the keys follow the CondLib order used elsewhere, with cables as 3
         /// and lines as 2, and 0 as the first entry.
         /// </summary>
-        public static List<KeyValuePair<int, string>> kwz(IG app)
+        public static List<KeyValuePair<int, string>> kwz(IApplication app)
         {
             return new List<KeyValuePair<int, string>>()
       {
         new KeyValuePair<int, string>(0, GDN.O(5807)),
-        new KeyValuePair<int, string>(1, ((BL)app).O.O(GDN.O(95074))),
-        new KeyValuePair<int, string>(3, ((BL)app).O.O(GDN.O(95097))),
-        new KeyValuePair<int, string>(2, ((BL)app).O.O(GDN.O(95120))),
-        new KeyValuePair<int, string>(4, ((BL)app).O.O(GDN.O(17442)))
+        new KeyValuePair<int, string>(1, ((MainApplication)app).O.O(GDN.O(95074))),
+        new KeyValuePair<int, string>(3, ((MainApplication)app).O.O(GDN.O(95097))),
+        new KeyValuePair<int, string>(2, ((MainApplication)app).O.O(GDN.O(95120))),
+        new KeyValuePair<int, string>(4, ((MainApplication)app).O.O(GDN.O(17442)))
       };
         }
 
         public static void O(
-          IG app,
+          IApplication app,
           BindingSource libraryTypeSource,
           BindingSource conductorTypeSource,
           BindingSource descriptionSource)
@@ -249,7 +249,7 @@ namespace A
             }
         }
 
-        public static void O(object sender, CustomColumnDataEventArgs e, IG app)
+        public static void O(object sender, CustomColumnDataEventArgs e, IApplication app)
         {
             try
             {
@@ -307,7 +307,7 @@ namespace A
             return condLib;
         }
 
-        public static string O(CondType condType, SL lang)
+        public static string O(CondType condType, Translator lang)
         {
             string str = "";
             switch (condType)
@@ -337,7 +337,7 @@ namespace A
             return str;
         }
 
-        public static string O(CondLib condLib, SL lang)
+        public static string O(CondLib condLib, Translator lang)
         {
             string str = "";
             switch (condLib)
@@ -474,7 +474,7 @@ namespace A
         /// </summary>
         private static void O<T>(
           List<T> ports,
-          IG app,
+          IApplication app,
           NetsCell cell,
           int sections,
           bool mutual,

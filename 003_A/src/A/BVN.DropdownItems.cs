@@ -13,7 +13,7 @@ namespace A
 
         #region fuction of return decription For Conductors
 
-        static List<object> O(List<XGSLabData.db.Conductors> conductors, IG owner)
+        static List<object> O(List<XGSLabData.db.Conductors> conductors, IApplication owner)
         {
             var rvl = (from C in owner.Project.ctx.LibConductors.Local select C).ToList();
             var mll = (from C in owner.Project.ctx.LibLines.Local select C).ToList();
@@ -74,7 +74,7 @@ namespace A
 
         #region fuction of return decription For ALL
 
-        static List<object> AN(List<XGSLabData.db.Conductors> conductors, IG owner)
+        static List<object> AN(List<XGSLabData.db.Conductors> conductors, IApplication owner)
         {
             var rvl = (from C in owner.Project.ctx.LibConductors.Local select C).ToList();
             var mll = (from C in owner.Project.ctx.LibLines.Local select C).ToList();
@@ -127,7 +127,7 @@ namespace A
 
         #region Specal Droudown Element
 
-        static List<object> kwv(IG owner)
+        static List<object> kwv(IApplication owner)
         {
             List<object> ApplyFilter = new List<object>();
             List<int> Consti = new List<int>();
@@ -148,12 +148,12 @@ namespace A
                 Linei = Linei.Distinct().OrderBy(t => t).ToList();
                 // For example, Cint values 3, 1, 3 give two entries, ending in ".transformer1" and
                 // ".transformer3", each after the translated "Transformer" prefix.
-                foreach (var item in Linei) ApplyFilter.Add(((BL)owner).O.O("Transformer") + ".transformer" + item);
+                foreach (var item in Linei) ApplyFilter.Add(((MainApplication)owner).O.O("Transformer") + ".transformer" + item);
             }
             else
             {
-                ApplyFilter.Add(((BL)owner).O.O("Main Transformer"));
-                ApplyFilter.Add(((BL)owner).O.O("Grounding Transformer"));
+                ApplyFilter.Add(((MainApplication)owner).O.O("Main Transformer"));
+                ApplyFilter.Add(((MainApplication)owner).O.O("Grounding Transformer"));
             }
 
             return ApplyFilter;
@@ -163,7 +163,7 @@ namespace A
 
         #region Specal Droudown Element
 
-        public static List<object> kxb(IG O)
+        public static List<object> kxb(IApplication O)
         {
             List<string> ConductorTypestr = new List<string>();
             List<object> ApplyFilter = new List<object>();
@@ -177,7 +177,7 @@ namespace A
                 // holds that text, not the empty string.
                 if (ConductorTypestr[i] == "")
                 {
-                    ConductorTypestr[i] = ((BL)O).O.O("157");
+                    ConductorTypestr[i] = ((MainApplication)O).O.O("157");
                 }
                 if (!O.oa.Contains(ConductorTypestr[i]))
                 {

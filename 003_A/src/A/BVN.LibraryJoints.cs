@@ -15,7 +15,7 @@ namespace A
     public static partial class BVN
     {
 
-        public static void O(string conType, IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter)
+        public static void O(string conType, IApplication main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter)
         {
 
      
@@ -42,7 +42,7 @@ namespace A
 
                 // The library is recognised by comparing the combo's displayed, translated text,
                 // so these keys must match the ones used to fill libCombo.
-                if (libCombo.Text == ((BL)main).O.O(GDN.O(95074))) //CONDUCTORS
+                if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95074))) //CONDUCTORS
                 {
                     Con_lib = main.Project.ctx.LibConductors.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -58,7 +58,7 @@ namespace A
 
 
                 }
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(95097))) //CABLES
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95097))) //CABLES
                 {
                     Cab_lib= main.Project.ctx.LibCables.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -74,7 +74,7 @@ namespace A
 
                 }
 
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(95120))) //LINES
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(95120))) //LINES
                 {
                     Lines_lib = main.Project.ctx.LibLines.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
 
@@ -89,7 +89,7 @@ namespace A
 
                 }
 
-                else if (libCombo.Text == ((BL)main).O.O(GDN.O(17442))) //SUPPORTS
+                else if (libCombo.Text == ((MainApplication)main).O.O(GDN.O(17442))) //SUPPORTS
                 {
                     SC_lib = main.Project.ctx.LibSC.Local.Where(xx => xx.IdCondType == tmpSel).ToList();
                     if (filter)
@@ -127,7 +127,7 @@ namespace A
         }
 
 
-        public static CondLib kxq(IG main, string text)
+        public static CondLib kxq(IApplication main, string text)
         {
 
             // An empty or unrecognised text returns the zero value of CondLib.
@@ -140,10 +140,10 @@ namespace A
             List<string> item = new List<string>()
             {
                 "",
-                ((BL)main).O.O(GDN.O(95074)),
-                ((BL)main).O.O(GDN.O(95097)),
-                ((BL)main).O.O(GDN.O(95120)),
-                ((BL)main).O.O(GDN.O(17442))
+                ((MainApplication)main).O.O(GDN.O(95074)),
+                ((MainApplication)main).O.O(GDN.O(95097)),
+                ((MainApplication)main).O.O(GDN.O(95120)),
+                ((MainApplication)main).O.O(GDN.O(17442))
             };
 
             if (text == item[1])
@@ -169,7 +169,7 @@ namespace A
         }
 
 
-        public static void O(IG main, CondLib lib, ComboBoxEdit combo)
+        public static void O(IApplication main, CondLib lib, ComboBoxEdit combo)
 
         {
             try
@@ -252,7 +252,7 @@ namespace A
 
         }
 
-        public static XGSLabData.db.Connections O(IG main, Conductors first, Conductors second)
+        public static XGSLabData.db.Connections O(IApplication main, Conductors first, Conductors second)
         {
 
 
@@ -352,7 +352,7 @@ namespace A
         /// <summary>
         /// Actualiza elementos conecatdos a un nodo
         /// </summary>
-        public static void O(IG main, List<XGSLab.ElementEx> elements, Conductors node, bool atStart)
+        public static void O(IApplication main, List<XGSLab.ElementEx> elements, Conductors node, bool atStart)
         {
             ElementEx ee = null;
 
@@ -640,7 +640,7 @@ namespace A
                     }
                 }
 
-                XW.DetailPanel.RefreshInjPointsLcAcTSV(false, true);
+                MainWindow.DetailPanel.RefreshInjPointsLcAcTSV(false, true);
 
             }
 

@@ -12,7 +12,7 @@ namespace A
     /// </summary>
     public class CD : DevExpress.XtraEditors.XtraForm
     {
-        protected IG diy;
+        protected IApplication diy;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolTip toolTip;
 
@@ -23,16 +23,16 @@ namespace A
 
         }
 
-        public CD(IG context)
+        public CD(IApplication context)
         {
             RN(context);
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
 
             InitializeComponent();
             this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
         }
 
-        public void RN(IG context)
+        public void RN(IApplication context)
         {
             this.diy = context;
         }
@@ -46,7 +46,7 @@ namespace A
             {
                 return;
             }
-            ((BL)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this);
         }
 
         public virtual void CN()
@@ -67,7 +67,7 @@ namespace A
             // instead of showing it.
             string text = this.diy.Project.ctx.ShowErrorDb(exception);
             VL.NN(text);
-            XW.Messages.O(OF.MF, HFX.ZF, text, false);
+            MainWindow.Messages.O(OF.MF, HFX.ZF, text, false);
         }
 
         /// <summary>RN(Exception) under the names some forms call it by.</summary>

@@ -3,14 +3,14 @@ using System;
 namespace A
 {
     /// <summary>
-    /// Input form opened by the main window's third input opener (XW.kui); the main window
+    /// Input form opened by the main window's third input opener (MainWindow.kui); the main window
     /// listens to RN to learn that the project data changed.
     /// </summary>
     public class CT : CD
     {
         public new event EventHandler RN;
 
-        public CT(IG owner) : base(owner)
+        public CT(IApplication owner) : base(owner)
         {
         }
     }

@@ -134,7 +134,7 @@ namespace A
 
             if (enable)
             {
-                XW.DetailPanel.PopulateComboConductorList(ceg, ceh);
+                MainWindow.DetailPanel.PopulateComboConductorList(ceg, ceh);
                 // Conductors has no LengthUnit/Name (another schema): the list is the conductor tags
                 // (what cei's CondTag binding shows), sorted, as the project panel's tag list.
                 List<string> conductorNames = YB.ksq(diy).OrderBy(conductor => conductor.Tag).
@@ -495,11 +495,11 @@ namespace A
 
             if (cdi.Checked)
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cda.Text + VL.UN() + line + VL.UN();
 
@@ -552,11 +552,11 @@ namespace A
 
             if (ConductorWithstand)
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ok);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ok);
             }
             else
             {
-                line = ((BL)diy).O.O(OP.NZ_Conductor_ko);
+                line = ((MainApplication)diy).O.O(OP.NZ_Conductor_ko);
             }
             line = cbv.Text + VL.UN() + line + VL.UN();
             rows.Add(line);
@@ -629,7 +629,7 @@ namespace A
 
             if (MechDataDbSelected.Thickn != null)
             {
-                rows.Add(((BL)diy).O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
+                rows.Add(((MainApplication)diy).O.O(OP.NZ_eqDia_datum_2) + lengthUnit + separator + U3.O(lengthFactor * (double)MechDataDbSelected.Thickn * 1000, 2) +
                       separator);
             }
 

@@ -62,7 +62,7 @@ namespace A
         /// and adds its item to the grid's context menu dje. GK (gk.cs), an RD window written the same
         /// way, makes DK's constructor, refresh and save calls under RD's and CD's names.
         /// </summary>
-        private IG z_Shell => diy;
+        private IApplication z_Shell => diy;
         private BindingSource controlBindingSource => djd;
         private GridControl controlGrid => dji;
         private GridView gridView => djj;
@@ -76,19 +76,19 @@ namespace A
         private Shell S => new Shell(diy);
 
         /// <summary>
-        /// Forwards to the app's translator (BL.O) and to VL's yes/no prompt, as GK and RD call them:
+        /// Forwards to the app's translator (MainApplication.O) and to VL's yes/no prompt, as GK and RD call them:
         /// the form and navigator translation (GK's constructor), the text by key, and the
         /// confirmation RD.AN asks before a delete.
         /// </summary>
         private sealed class Shell
         {
-            private readonly IG app;
-            public Shell(IG app) { this.app = app; }
+            private readonly IApplication app;
+            public Shell(IApplication app) { this.app = app; }
             public Shell Language => this;
             public Shell UI => this;
-            public void Translate_Form(Control control) => ((BL)app).O.O(control);
-            public void Translate_Form(DataNavigator navigator, string prefix) => ((BL)app).O.O(navigator, prefix);
-            public string GetComponentValue(string key) => ((BL)app).O.O(key);
+            public void Translate_Form(Control control) => ((MainApplication)app).O.O(control);
+            public void Translate_Form(DataNavigator navigator, string prefix) => ((MainApplication)app).O.O(navigator, prefix);
+            public string GetComponentValue(string key) => ((MainApplication)app).O.O(key);
             public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
         }
         /// <summary>The last step of the load: GK, written the same way, ends its load with RD's VN(view) where DK calls this.</summary>
@@ -98,7 +98,7 @@ namespace A
         private void gridV_Refresh_click() => RefreshData(null);
 
         /// <summary>
-        /// The column format by the project's unit system (metres or feet), as LXN and CXN choose a
+        /// The column format by the project's unit system (metres or feet), as ConductorsLibraryForm and CXN choose a
         /// column's decimals by it; which format each system gets here is in no file.
         /// </summary>
         private static class U_GridColumn_Format
@@ -121,7 +121,7 @@ namespace A
             InitializeComponent();
         }
 
-        public DK(IG o_Shell)
+        public DK(IApplication o_Shell)
             : base(o_Shell)
         {
             InitializeComponent();
@@ -301,8 +301,8 @@ namespace A
                     // cleared and CalcSaved is reset, so results computed from the old records
                     // cannot be kept alongside the edited ones.
                     z_Shell.Status.Value = XGSLabStatusEnum.ReadyToCalculate;
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     z_Shell.Storage.FN(false, true);
                     z_Shell.Calc.CalcSaved = false;
                     // Subscribers to SGRefresh_Event are told the results were reset, and the grid
@@ -390,7 +390,7 @@ namespace A
             // message is shown whether or not anything changed.
             z_Shell.Properties.Counters[CounterEnum.SG_RecordSaved]++;
             z_Shell.Properties.Counters[CounterEnum.RecordSaved]++;
-            XW.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
+            MainWindow.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
         }
 
         public void gridView_Grid_SaveData_click()

@@ -26,7 +26,7 @@ namespace A
     /// <param name="maxValue">Maximum allowed value</param>
     /// <param name="strText">The message to be shown if it is out of the allowed range</param>
     /// <param name="prms">Various parameters</param>
-    public static void O(ref bool bRes, IG app, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
+    public static void O(ref bool bRes, IApplication app, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
     {
       // When column is null nothing is checked and bRes is left as it was.
       if (column != null)
@@ -35,7 +35,7 @@ namespace A
         // gets the generic column error instead of strText, and no comparison is made.
         if (doubleValue.ToString() == GDN.O(106586) || !float.TryParse(doubleValue.ToString(), out float result))
         {
-          view.SetColumnError(column, ((BL)app).O.O(GDN.O(106600)));
+          view.SetColumnError(column, ((MainApplication)app).O.O(GDN.O(106600)));
           // bRes is only ever cleared, never set back to true, so the caller starts it at true and
           // can run several checks in a row, reading one combined result at the end.
           bRes = false;
@@ -52,7 +52,7 @@ namespace A
               if (doubleValue <= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -60,7 +60,7 @@ namespace A
               if (doubleValue < minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -68,7 +68,7 @@ namespace A
               if (doubleValue >= minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -76,7 +76,7 @@ namespace A
               if (doubleValue > minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -84,7 +84,7 @@ namespace A
               if (doubleValue <= minValue || doubleValue >= maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -92,7 +92,7 @@ namespace A
               if (doubleValue < minValue || doubleValue > maxValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
 
@@ -102,7 +102,7 @@ namespace A
               if (doubleValue != minValue)
               {
                 bRes = false;
-                view.SetColumnError(column, ((BL)app).O.O(strText, prms));
+                view.SetColumnError(column, ((MainApplication)app).O.O(strText, prms));
               }
               break;
           }
@@ -117,7 +117,7 @@ namespace A
     /// <param name="maxValue">Maximum allowed value</param>
     /// <param name="strText">The message to be shown if it is out of the allowed range</param>
     /// <param name="prms">Various parameters</param>
-    public static bool O(IG app, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
+    public static bool O(IApplication app, double doubleValue, XGSLabGlobals.Enums.Comparisons comparison, double minValue, double maxValue, string strText, params object[] prms)
     {
       bool result = true;
       // This is the same rule set as the grid version above, but it shows the message through
@@ -129,7 +129,7 @@ namespace A
           if (doubleValue <= minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -137,7 +137,7 @@ namespace A
           if (doubleValue < minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -145,7 +145,7 @@ namespace A
           if (doubleValue >= minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -153,7 +153,7 @@ namespace A
           if (doubleValue > minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -161,7 +161,7 @@ namespace A
           if (doubleValue <= minValue || doubleValue >= maxValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -169,7 +169,7 @@ namespace A
           if (doubleValue < minValue || doubleValue > maxValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
 
@@ -177,7 +177,7 @@ namespace A
           if (doubleValue != minValue)
           {
             result = false;
-            VL.NN(((BL)app).O.O(strText, prms));
+            VL.NN(((MainApplication)app).O.O(strText, prms));
           }
           break;
       }
@@ -191,7 +191,7 @@ namespace A
     /// <param name="strText">The custom message to be shown if the object is NULL</param>
     /// <param name="checkDefault">If true, the default material is not accepted</param>
     /// <param name="materialId">ID of the material to compare with the default one</param>
-    public static bool O(IG app, object o, string strText, bool checkDefault, int materialId = 0)
+    public static bool O(IApplication app, object o, string strText, bool checkDefault, int materialId = 0)
     {
       bool result = true;
       List<XGSLabData.db.LibMaterials> source = app.Project.ctx.LibMaterials.Local.ToList();
@@ -200,7 +200,7 @@ namespace A
       if (o == null)
       {
         result = false;
-        VL.NN(((BL)app).O.O(strText));
+        VL.NN(((MainApplication)app).O.O(strText));
       }
       else if (checkDefault)
       {
@@ -295,7 +295,7 @@ namespace A
 
       return string.Format(text, prms.ToArray());
     }
-    public static void EN(this IG app)
+    public static void EN(this IApplication app)
     {
       try
       {
@@ -319,7 +319,7 @@ namespace A
           List<int> list2 = app.Project.ctx.Conductors.Where((XGSLabData.db.Conductors m) => m.ly_L < prjVar.od_Gap).Select((XGSLabData.db.Conductors m) => m.ID).ToList();
           if (!app.CadManager.JN(list2, true, false, true))
           {
-            XL.O(app.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as HG and QJN show it
+            XL.O(app.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as HG and QJN show it
           }
           // VN runs both before and after Fragmentation, so the recompute sees a refreshed state and its own
           // changes are refreshed afterwards.
@@ -397,7 +397,7 @@ namespace A
     /// Elements are concatenated segment by segment in ascending N, and within each segment by se.
     /// A conductor with no segments yields an empty list.
     /// </summary>
-    public static List<ElementEx> O(IG app, Conductors cond)
+    public static List<ElementEx> O(IApplication app, Conductors cond)
     {
       #region Variables
       List<ElementEx> list = new List<ElementEx>();
@@ -414,7 +414,7 @@ namespace A
 
       return list;
     }
-    public static void O(IG app, List<Segments> segments, List<Conductors> conductors, int elementId, string siteName)
+    public static void O(IApplication app, List<Segments> segments, List<Conductors> conductors, int elementId, string siteName)
     {
       #region Variables
       List<ElementEx> list = new List<ElementEx>();
@@ -458,7 +458,7 @@ namespace A
         }
       }
     }
-    public static void AN(IG app, string fileName, bool silent = false)
+    public static void AN(IApplication app, string fileName, bool silent = false)
     {
       int num = 0;
       string text = "";
@@ -477,7 +477,7 @@ namespace A
         // and pk[num][1].
         string text3 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37266);
         string text4 = text.Replace(GDN.O(34133), string.Empty) + GDN.O(37301);
-        string text5 = ((BL)app).O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + ((BL)app).O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
+        string text5 = ((MainApplication)app).O.O(GDN.O(13382)) + VL.UN() + GDN.O(80887) + VL.UN() + ((MainApplication)app).O.O(GDN.O(37347)) + VL.UN() + GDN.O(37370) + VL.UN() + GDN.O(37379) + VL.UN() + GDN.O(37390);
         // For distributions not listed here, text2 stays empty in the headers.
         if (app.pf.iCaseDistrib == Distributions.Old_FIt)
         {
@@ -545,7 +545,7 @@ namespace A
       }
       return text;
     }
-    public static int kxi(IG app, List<Conductors> conductors)
+    public static int kxi(IApplication app, List<Conductors> conductors)
     {
       bool flag = false;
       List<int> list = new List<int>();

@@ -65,7 +65,7 @@ namespace A
 			}
 		}
 
-		public EPN(IG O)
+		public EPN(IApplication O)
 		{
 			this.fio = O;
 			this.fjn = new VKN(O);
@@ -584,7 +584,7 @@ namespace A
 				if (!flag2)
 				{
 					PRIROBEXLibrary.Enums.ProjectUnits projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.fio.Settings.FN);
-					string text = string.Format(((BL)this.fio).O.O(GDN.O(37347)) + GDN.O(312710), jlx.UN);
+					string text = string.Format(((MainApplication)this.fio).O.O(GDN.O(37347)) + GDN.O(312710), jlx.UN);
 					Conductors conductors = (from conductor in YB.ksq(this.fio)
 					where conductor.idx == jlx.UN
 					select conductor).SingleOrDefault<Conductors>();
@@ -2656,7 +2656,7 @@ namespace A
 
 		private TFX<XglCustomView> O;
 
-		protected IG fio;
+		protected IApplication fio;
 
 		internal XglDrawBox fip;
 

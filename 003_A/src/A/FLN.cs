@@ -21,7 +21,7 @@ public class FLN : YIN
 		return ffh.Project.ctx.Elements.Any();
 	}
 
-	public FLN(IG owner)
+	public FLN(IApplication owner)
 		: base(owner)
 	{
 	}
@@ -145,7 +145,7 @@ public class FLN : YIN
 			LoadCalcType();
 			if (showMessage)
 			{
-				VL.O(((BL)ffh).O.O("Datos cargados correctamente."));
+				VL.O(((MainApplication)ffh).O.O("Datos cargados correctamente."));
 			}
 			return true;
 		}
@@ -446,7 +446,7 @@ public class FLN : YIN
 		throw new NotSupportedException("FLN.FillSaveBuffers: the save buffers are in no file.");
 	}
 	/// <summary>
-	/// Saves the project as the main window's save command does (XW.JN); true when the project's
+	/// Saves the project as the main window's save command does (MainWindow.JN); true when the project's
 	/// database holds no unsaved change afterwards (the mechanical data library then offers to update
 	/// the project).
 	/// </summary>

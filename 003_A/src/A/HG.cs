@@ -6,7 +6,7 @@ namespace A
 {
     public class HG : YIN
     {
-        public HG(IG O) : base(O)
+        public HG(IApplication O) : base(O)
         {
         }
 
@@ -34,7 +34,7 @@ namespace A
             XN(O, AN, BVN.O(AN, O), projectVariable.od_Fq);
             if (!this.ffh.Properties.Scheduler.On)
             {
-                XW.DetailPanel?.RefreshDataElements();
+                MainWindow.DetailPanel?.RefreshDataElements();
             }
             // The node set is created on first use and then fed the connections read before the
             // elements were cleared.
@@ -304,7 +304,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }
@@ -364,7 +364,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }
@@ -452,13 +452,13 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                     // A single warning is shown for all conductors whose J source was cleared.
                     if (flag)
                     {
-                        XW.Messages.O(OF.Warning, HFX.TF, ((BL)this.ffh).O.O(GDN.O(5315)), false);
+                        MainWindow.Messages.O(OF.Warning, HFX.TF, ((MainApplication)this.ffh).O.O(GDN.O(5315)), false);
                     }
                 }
                 else if (this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.EHVHarmonics || this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Sockets)
@@ -519,7 +519,7 @@ namespace A
                     this.XN();
                     if (!this.ffh.CadManager.JN(removedIds, true, false, true))
                     {
-                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (KZN.Errors), as QJN shows it
+                        XL.O(this.ffh.CadManager.Errors, ""); // XN read as a value: the manager's error list (CadManager.Errors), as QJN shows it
                     }
                     removedIds.Clear();
                 }

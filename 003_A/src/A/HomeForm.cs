@@ -22,8 +22,8 @@ namespace A
     /// <summary>
     /// Main form for this application
     /// </summary>
-    // Part of the main window XW (it reads XW's dock manager ajr, moApp, DocumentsHelper, DetailPanel).
-    public partial class XW : XtraForm
+    // Part of the main window MainWindow (it reads MainWindow's dock manager ajr, moApp, DocumentsHelper, DetailPanel).
+    public partial class MainWindow : XtraForm
     {
         /// <summary>
         /// Exposes the bar editor that drives the common-fit resize of the linear graph, so other
@@ -171,7 +171,7 @@ namespace A
                 DetailPanel?.Initialize(moApp, PanelPages.Null);
                 DetailPanel?.ShowPage(page);
                 DetailPanel.Visible = true;
-                string strPanelText = ((BL)moApp).O.O("ProjFolders");
+                string strPanelText = ((MainApplication)moApp).O.O("ProjFolders");
                 DocumentsHelper.O(DetailPanel, 0, strPanelText, "PanelProjectExplorer", DockingStyle.Left, 0, 0);
             }
             catch (Exception ex)
@@ -188,7 +188,7 @@ namespace A
                 // OpenDetailPanel uses when docking.
                 foreach (DockPanel dockpanel in this.ajr.Panels)
                 {
-                    if (dockpanel.Text != ((BL)moApp).O.O("ProjFolders")) continue;
+                    if (dockpanel.Text != ((MainApplication)moApp).O.O("ProjFolders")) continue;
                     dockpanel.Close();
                     moApp.IsAddingNewForm = false;
                 }
@@ -227,7 +227,7 @@ namespace A
                     libForm = (CXN)GetLibFormByType<CXN>(title);
                     break;
                 case LibFormsType.ElementTable:
-                    libForm = (LXN)GetLibFormByType<LXN>(title);
+                    libForm = (ConductorsLibraryForm)GetLibFormByType<ConductorsLibraryForm>(title);
                     break;
                 case LibFormsType.Graph:
                     libForm = (FXN)GetLibFormByType<FXN>(title);

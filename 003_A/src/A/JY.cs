@@ -43,11 +43,11 @@ namespace A
         /// A null connections list means all connections are shown. Otherwise, deletes are mirrored
         /// into the list that was passed in.
         /// </summary>
-        public JY(IG owner, List<XGSLabData.db.Connections> connections = null) : base(owner)
+        public JY(IApplication owner, List<XGSLabData.db.Connections> connections = null) : base(owner)
         {
             InitializeComponent();
-            ((BL)diy).O.O(this);
-            ((BL)diy).O.O(djp, GDN.O(71144));
+            ((MainApplication)diy).O.O(this);
+            ((MainApplication)diy).O.O(djp, GDN.O(71144));
             connectionsFilter = connections;
             showAllConnections = connectionsFilter == null;
             XGSLabData.db.ProjectInfo projectInfo = YB.krv(diy);
@@ -57,18 +57,18 @@ namespace A
         {
             RefreshData(null);
 
-            djh.Text = ((BL)diy).O.O(GDN.O(69087));
+            djh.Text = ((MainApplication)diy).O.O(GDN.O(69087));
             djh.Image = A.OZ.Clear_16x16;
 
-            ToolStripMenuItem item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(69152)), null, SelectAllRows);
+            ToolStripMenuItem item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(69152)), null, SelectAllRows);
             item.Image = A.OZ.Select_all_16x16;
             dje.Items.Add(item);
 
-            item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96594)), null, CreateConnections);
+            item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96594)), null, CreateConnections);
             item.Image = A.OZ.Light_bulb_16x16;
             int createIndex = dje.Items.Add(item);
 
-            item = new ToolStripMenuItem(((BL)diy).O.O(GDN.O(96617)), null, EditConnection);
+            item = new ToolStripMenuItem(((MainApplication)diy).O.O(GDN.O(96617)), null, EditConnection);
             item.Image = A.OZ.EditConn2;
             int editIndex = dje.Items.Add(item);
 
@@ -151,7 +151,7 @@ namespace A
                 diy.Lines.O();
 
                 // Evaluate selected connections
-                bool valid = BVN.O((from i in bandedGridView.GetSelectedRows() select bandedGridView.GetRow(i) as XGSLabData.db.Connections).ToList(), YB.ksq(diy), ((BL)diy).O);
+                bool valid = BVN.O((from i in bandedGridView.GetSelectedRows() select bandedGridView.GetRow(i) as XGSLabData.db.Connections).ToList(), YB.ksq(diy), ((MainApplication)diy).O);
 
                 // Save
                 this.SaveRecord(null);
@@ -164,7 +164,7 @@ namespace A
                 // The status is set again after saving so that the calculated path also ends at
                 // CreateAuraConnections.
                 diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
-                XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
+                MainWindow.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
 
             }
             finally
@@ -228,14 +228,14 @@ namespace A
 
             if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
-                bool delete = VL.O(((BL)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((BL)diy).O.O(GDN.O(71213)), "");
+                bool delete = VL.O(((MainApplication)diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((MainApplication)diy).O.O(GDN.O(71213)), "");
                 if (delete)
                 {
                     diy.Status.Value = XGSLabStatusEnum.CreateAuraConnections;
 
                     // Expand study groupbox
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
-                    XW.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 0);
+                    MainWindow.DetailPanel.ExpandGrpBox(true, PanelPages.Study, 1);
                     diy.Storage.FN(false, true);
                     diy.Calc.CalcSaved = false;
 
@@ -275,7 +275,7 @@ namespace A
 
                 string CloneID = DateTime.Now.ToString(GDN.O(5105));
 
-                if (!VL.O(((BL)diy).O.O(GDN.O(71236)), ""))
+                if (!VL.O(((MainApplication)diy).O.O(GDN.O(71236)), ""))
                 {
                     return;
                 }
@@ -364,7 +364,7 @@ namespace A
             diy.Properties.Counters[CounterEnum.save] = (++tmp);
             diy.Properties.Counters[CounterEnum.LinksCreated]++;
 
-            XW.Messages.O(default(OF), HFX.CF, ((BL)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
         }
 
@@ -380,26 +380,26 @@ namespace A
         private void LocalizeGrid()
         {
 
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(90772)).Caption = ((BL)diy).O.O(GDN.O(96766));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97230)).Caption = ((BL)diy).O.O(GDN.O(75156));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97460)).Caption = ((BL)diy).O.O(GDN.O(75224));
-            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = ((BL)diy).O.O(GDN.O(96829));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(90772)).Caption = ((MainApplication)diy).O.O(GDN.O(96766));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97230)).Caption = ((MainApplication)diy).O.O(GDN.O(75156));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97460)).Caption = ((MainApplication)diy).O.O(GDN.O(75224));
+            this.bandedGridView.Bands.SingleOrDefault(b => b.Name == GDN.O(97580)).Caption = ((MainApplication)diy).O.O(GDN.O(96829));
 
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(10890)).ToolTip = ((BL)diy).O.O(GDN.O(96852));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(10890)).ToolTip = ((MainApplication)diy).O.O(GDN.O(96852));
             var optionColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(71907));
-            optionColumn.Caption = ((BL)diy).O.O(GDN.O(9050));
-            optionColumn.ToolTip = ((BL)diy).O.O(GDN.O(9050));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96875)).ToolTip = ((BL)diy).O.O(GDN.O(84685));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96890)).Caption = ((BL)diy).O.O(GDN.O(16985));
+            optionColumn.Caption = ((MainApplication)diy).O.O(GDN.O(9050));
+            optionColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(9050));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96875)).ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96890)).Caption = ((MainApplication)diy).O.O(GDN.O(16985));
             var fromQuantityColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96712));
-            fromQuantityColumn.Caption = ((BL)diy).O.O(GDN.O(96909));
-            fromQuantityColumn.ToolTip = ((BL)diy).O.O(GDN.O(96932));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96955)).ToolTip = ((BL)diy).O.O(GDN.O(84685));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96966)).Caption = ((BL)diy).O.O(GDN.O(16985));
+            fromQuantityColumn.Caption = ((MainApplication)diy).O.O(GDN.O(96909));
+            fromQuantityColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(96932));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96955)).ToolTip = ((MainApplication)diy).O.O(GDN.O(84685));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96966)).Caption = ((MainApplication)diy).O.O(GDN.O(16985));
             var toQuantityColumn = this.bandedGridView.Columns.ColumnByFieldName(GDN.O(96685));
-            toQuantityColumn.Caption = ((BL)diy).O.O(GDN.O(96909));
-            toQuantityColumn.ToolTip = ((BL)diy).O.O(GDN.O(96932));
-            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(14613)).Caption = ((BL)diy).O.O(GDN.O(13548));
+            toQuantityColumn.Caption = ((MainApplication)diy).O.O(GDN.O(96909));
+            toQuantityColumn.ToolTip = ((MainApplication)diy).O.O(GDN.O(96932));
+            this.bandedGridView.Columns.ColumnByFieldName(GDN.O(14613)).Caption = ((MainApplication)diy).O.O(GDN.O(13548));
 
             this.bandedGridView.Invalidate();
         }
@@ -452,8 +452,8 @@ namespace A
         public void VN()
         {
             bundleOptions.Clear();
-            bundleOptions.Add(new KeyValuePair<int, string>(1, ((BL)diy).O.O(GDN.O(63319))));
-            bundleOptions.Add(new KeyValuePair<int, string>(-1, ((BL)diy).O.O(GDN.O(63342))));
+            bundleOptions.Add(new KeyValuePair<int, string>(1, ((MainApplication)diy).O.O(GDN.O(63319))));
+            bundleOptions.Add(new KeyValuePair<int, string>(-1, ((MainApplication)diy).O.O(GDN.O(63342))));
 
             this.bundleBindingSource.DataSource = bundleOptions;
 
@@ -465,10 +465,10 @@ namespace A
         {
             if (diy.Status.Value >= XGSLabStatusEnum.AuraConductors)
             {
-                XW.DetailPanel.EnableAndSetDebug(0, 0, false);
+                MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                 bool c = CheckChangedData(sender);
             }
-            XW.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
+            MainWindow.DetailPanel.ActivateGroupBox(DataBoxes.Display, false, true);
         }
 
         /// <summary>
@@ -494,14 +494,14 @@ namespace A
                 {
                     if (ConductorFrom.source_type)
                     {
-                        VL.NN(((BL)diy).O.O(GDN.O(96981), new object[] { ConductorFrom.idx }));
+                        VL.NN(((MainApplication)diy).O.O(GDN.O(96981), new object[] { ConductorFrom.idx }));
                         line.Enabled = false;
                         CN();
                     }
                 }
                 if (ConductorTo != null && ConductorTo.source_type)
                 {
-                    VL.NN(((BL)diy).O.O(GDN.O(96981), new object[] { ConductorTo.idx }));
+                    VL.NN(((MainApplication)diy).O.O(GDN.O(96981), new object[] { ConductorTo.idx }));
                     line.Enabled = false;
                     CN();
                 }
@@ -510,7 +510,7 @@ namespace A
             this.CheckStatusOnChange(sender, e);
             // After any edit, pu is reset and undo is disabled.
             diy.pu = 0;
-            XW.DetailPanel.EnablebtnUndo(false);
+            MainWindow.DetailPanel.EnablebtnUndo(false);
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace A
                         xList.Add(li);
                     }
 
-                    valid = BVN.O(xList, YB.ksq(diy), ((BL)diy).O);
+                    valid = BVN.O(xList, YB.ksq(diy), ((MainApplication)diy).O);
                 }
 
 
@@ -554,7 +554,7 @@ namespace A
                     this.CheckStatusOnChange(sender, e);
                     this.SaveRecord(null);
                     diy.pu = 0;
-                    XW.DetailPanel.EnablebtnUndo(false);
+                    MainWindow.DetailPanel.EnablebtnUndo(false);
                 }
             }
             finally
@@ -702,7 +702,7 @@ namespace A
             }
             if (tmpRows.Length > 1)
             {
-                VL.AN(((BL)diy).O.O(GDN.O(97074)));
+                VL.AN(((MainApplication)diy).O.O(GDN.O(97074)));
             }
             var line = (XGSLabData.db.Connections)bandedGridView.GetRow(tmpRows[0]);
 

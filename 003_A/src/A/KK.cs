@@ -4,17 +4,17 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Conductor dialog of the conductors library (LXN's calculate and new buttons): edits the
+    /// Conductor dialog of the conductors library (ConductorsLibraryForm's calculate and new buttons): edits the
     /// selected conductor in place, or, given none, a new conductor that is added to the library
-    /// when the user confirms. LXN refreshes its grid after the dialog closes.
+    /// when the user confirms. ConductorsLibraryForm refreshes its grid after the dialog closes.
     /// </summary>
     public class KK : OkCancelForm
     {
-        public KK(IG owner, LibConductors conductor) : this(owner, conductor ?? new LibConductors(), conductor == null)
+        public KK(IApplication owner, LibConductors conductor) : this(owner, conductor ?? new LibConductors(), conductor == null)
         {
         }
 
-        private KK(IG owner, LibConductors conductor, bool isNew) : base(Editor(conductor))
+        private KK(IApplication owner, LibConductors conductor, bool isNew) : base(Editor(conductor))
         {
             if (isNew)
             {

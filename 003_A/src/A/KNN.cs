@@ -35,7 +35,7 @@ namespace A
         /// Base for library grid forms; use this constructor, since the parameterless one leaves
         /// formType, eoh and formKey unset.
         /// </summary>
-        public KNN(IG context, LibFormsType type) : base(context)
+        public KNN(IApplication context, LibFormsType type) : base(context)
         {
             this.eoi = true;
             this.eok = new List<Int32>();
@@ -46,8 +46,8 @@ namespace A
 
             this.formType = type;
 
-            ((BL)this.diy).O.O(this);
-            ((BL)this.diy).O.O(this.djp, GDN.O(71144));
+            ((MainApplication)this.diy).O.O(this);
+            ((MainApplication)this.diy).O.O(this.djp, GDN.O(71144));
 
             // Enum.Parse throws if the project's unit setting is not a ProjectUnits name, so a bad
             // value stops construction.

@@ -19,7 +19,7 @@ using TalsaFen.ModelGl.Makers;
 
 namespace A
 {
-   public partial class KZN : KL
+   public partial class CadManager : KL
    {
         public List<devDept.Eyeshot.Entities.Entity> DrawnEntities { get; set; }
 
@@ -174,7 +174,7 @@ namespace A
 
         #region Reset Conductor References
 
-        private void RemoveConductorReference(IG project, Conductors conductor, bool atStart)
+        private void RemoveConductorReference(IApplication project, Conductors conductor, bool atStart)
         {
             try
             {

@@ -56,7 +56,7 @@ namespace A
         /// Returns the tooltip for element AN; NN, when not null, is the reference element whose
         /// voltage feeds the GPR lines. XN is overwritten here, so the value passed in is ignored.
         /// </summary>
-        public static string O(IG O, ElementEx AN, ElementEx NN, Conductors XN, ProjectUnits FN, EnumerationGraph JN)
+        public static string O(IApplication O, ElementEx AN, ElementEx NN, Conductors XN, ProjectUnits FN, EnumerationGraph JN)
         {
             // The graph enum is mapped to a result type, and that type chooses both the labels and
             // the complex value shown.
@@ -129,15 +129,15 @@ namespace A
             // Fills the label fields for this graph type; it must run before those fields are read
             // when the text is assembled.
             NBN.O(toolTips, O, JN);
-            d = XL.O(((BL)O).O.O("Element"), 15) + s;
+            d = XL.O(((MainApplication)O).O.O("Element"), 15) + s;
             toolTips.UN = d;
-            e = XL.O(((BL)O).O.O("X"), 20) + s;
+            e = XL.O(((MainApplication)O).O.O("X"), 20) + s;
             toolTips.VN = e;
-            f = XL.O(((BL)O).O.O("Y"), 20) + s;
+            f = XL.O(((MainApplication)O).O.O("Y"), 20) + s;
             toolTips.IN = f;
-            i = XL.O(((BL)O).O.O("Z"), 20) + s;
+            i = XL.O(((MainApplication)O).O.O("Z"), 20) + s;
             toolTips.QN = i;
-            k = XL.O(((BL)O).O.O("Tag"), 15) + s;
+            k = XL.O(((MainApplication)O).O.O("Tag"), 15) + s;
             toolTips.CN = k;
 
             // Picks which computed quantity the graph type displays; types without a case give
@@ -209,7 +209,7 @@ namespace A
         /// Sets the three value labels, or for force plots the seven force labels, according to the
         /// graph type. Unit tags depend on the project units setting.
         /// </summary>
-        private static void O(UKN O, IG AN, EnumerationGraph NN)
+        private static void O(UKN O, IApplication AN, EnumerationGraph NN)
         {
             string sa = "; ";
             // Enum.Parse throws if the stored units string is not a ProjectUnits name.

@@ -19,7 +19,7 @@ namespace A
 
 		public event VG MessageReported;
 
-		public PIN(IG O) : base(O)
+		public PIN(IApplication O) : base(O)
 		{
 			this._scheduler = new FE(ffh.Settings.O);
 		}
@@ -59,7 +59,7 @@ namespace A
 				}
 				if (this._data.gji != null)
 				{
-					this._data.gji.ReportProgress(percent, ((BL)ffh).O.O(GDN.O(145396)));
+					this._data.gji.ReportProgress(percent, ((MainApplication)ffh).O.O(GDN.O(145396)));
 				}
 			}
 			catch (Exception)
@@ -67,7 +67,7 @@ namespace A
 			}
 		}
 
-		public static Complex XN(IG owner, double resistance, double capacitance, double frequency)
+		public static Complex XN(IApplication owner, double resistance, double capacitance, double frequency)
 		{
 			// Angular frequency, ω = 2π·f.
 			double omega = 6.283185307179586 * frequency;
@@ -137,7 +137,7 @@ namespace A
 					// aborted.
 					if (this._scheduler.NN)
 					{
-						throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+						throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
 					}
 				}
 				if (this._data.ghb != DBCalcType.Density)

@@ -5,7 +5,7 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Results of the last calculation held in memory (IG.Results): GPR items (gef), impedance
+    /// Results of the last calculation held in memory (IApplication.Results): GPR items (gef), impedance
     /// items (geg), time-domain items (geh) and network items (gei). FLN fills them from the
     /// project database.
     /// </summary>
@@ -42,7 +42,7 @@ namespace A
         public List<NETSResItem> NetsResults => gei;
 
         /// <summary>
-        /// Takes a finished run's GPR items and impedances as the results in memory (NHN, after
+        /// Takes a finished run's GPR items and impedances as the results in memory (CalculationManager, after
         /// O() emptied them before the run); FLN saves them from here.
         /// </summary>
         public void O(List<GPRItems> gprItems, List<ZItems> zItems)

@@ -37,7 +37,7 @@ namespace A
         /// Set by the project constructor or by O; every unit and help lookup reads through
         /// it.
         /// </summary>
-        protected BL yt;
+        protected MainApplication yt;
 
         
         /// <summary>
@@ -80,7 +80,7 @@ namespace A
         }
 
         //Metodo Contstructor
-        public QZ(IG objProject)
+        public QZ(IApplication objProject)
         {
             //Iniciamos las varibales a base de datos
             ReportsMargins = Declare.ReportsMargins;
@@ -93,7 +93,7 @@ namespace A
             NGInicioVariablesGraficos();
 
             //Instanciamos las variables globales
-            yt = (BL)objProject;
+            yt = (MainApplication)objProject;
 
             //Sacamos la unidad por defecto
             yu = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), yt.Settings.FN);
@@ -112,13 +112,13 @@ namespace A
         //Metodo principal de llamada de impresion
         public virtual void O(object objProject)
         {
-            // A null or non-IG argument keeps the current yt; the unit parse
+            // A null or non-IApplication argument keeps the current yt; the unit parse
             // below then needs one to have been set earlier, or it fails.
             if (objProject != null)
             {               
-                if (objProject is IG)
+                if (objProject is IApplication)
                 {
-                    yt = (BL)objProject;
+                    yt = (MainApplication)objProject;
                 }
             }
 

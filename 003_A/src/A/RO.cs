@@ -62,13 +62,13 @@ namespace A
         /// <summary>
         /// Runtime constructor that passes net to QZ before building the labels.
         /// </summary>
-        public RO(IG net) : base(net) => InitializeComponent();
+        public RO(IApplication net) : base(net) => InitializeComponent();
 
         /// <summary>
         /// The application object under the name this page's code uses: QZ's yt, which base.O sets
         /// from its argument before the page reads it.
         /// </summary>
-        private BL Global => yt;
+        private MainApplication Global => yt;
 
         /// <summary>The detail band under the name this page's designer uses (QZ's Detail).</summary>
         private DetailBand detail => Detail;
@@ -79,7 +79,7 @@ namespace A
         /// <summary>The project helpers under the name this page's code uses: the project's folder (QAX.ProjectFolder).</summary>
         private static class Globals
         {
-            public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(BL app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);
+            public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(MainApplication app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);
         }
 
         /// <summary>

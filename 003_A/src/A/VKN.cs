@@ -16,14 +16,14 @@ namespace A
     /// </summary>
     public class VKN
     {
-        private IG owner;
+        private IApplication owner;
         public EventHandler fxk;
 
         /// <summary>
-        /// The owner is used as the dialog parent and is cast to BL to look up the completion
+        /// The owner is used as the dialog parent and is cast to MainApplication to look up the completion
         /// message.
         /// </summary>
-        public VKN(IG O) => owner = O;
+        public VKN(IApplication O) => owner = O;
 
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace A
             if (dialog.Kmz)
                 ZipFile.CreateFromDirectory(outputDir, dialog.FileName);
 
-            VL.O(((BL)owner).O.O(GDN.O(316652)));
+            VL.O(((MainApplication)owner).O.O(GDN.O(316652)));
 
             if (dialog.Kmz)
                 VL.JN(dialog.FileName);

@@ -12,19 +12,19 @@ namespace A
     {
         private QAX Project => diy.Project;
 
-        private IG App => diy;
+        private IApplication App => diy;
 
-        private XW MainWindow => diy.MainWindow;
+        private MainWindow MainWindow => diy.MainWindow;
 
         private void HandleException(Exception ex) => RN(ex);
 
         /// <summary>The message helpers WAN's code calls as VL.*.</summary>
         private static class VL
         {
-            /// <summary>Shows an error hint in the main window's message list (XW.Messages), as CD.RN(Exception) does.</summary>
+            /// <summary>Shows an error hint in the main window's message list (MainWindow.Messages), as CD.RN(Exception) does.</summary>
             public static void StsErrorHint(string message)
             {
-                XW.Messages?.O(OF.Error, HFX.ZF, message, false);
+                MainWindow.Messages?.O(OF.Error, HFX.ZF, message, false);
             }
 
             /// <summary>Shows the project's plan (WAN's plan button).</summary>
@@ -34,12 +34,12 @@ namespace A
             }
         }
 
-        /// <summary>The translator (_ML.Text): the application's translator (BL.O) for the text and its arguments.</summary>
+        /// <summary>The translator (_ML.Text): the application's translator (MainApplication.O) for the text and its arguments.</summary>
         private static class _ML
         {
             public static string Text(string text, params object[] args)
             {
-                return ((BL)ApplicationHost.App).O.O(text, args);
+                return ((MainApplication)ApplicationHost.App).O.O(text, args);
             }
         }
 
@@ -82,7 +82,7 @@ namespace A
         private static class ES
         {
             /// <summary>The project's information row (YB.krv), or null.</summary>
-            public static XGSLabData.db.ProjectInfo FirstRecordDefault(IG app)
+            public static XGSLabData.db.ProjectInfo FirstRecordDefault(IApplication app)
             {
                 return YB.krv(app);
             }
@@ -101,7 +101,7 @@ namespace A
         private static class BOL
         {
             /// <summary>Creates the project's information row if it has none (UFX.O(context, name, id), which also saves it).</summary>
-            public static void CreateDefaultProject(IG app)
+            public static void CreateDefaultProject(IApplication app)
             {
                 UFX.O(app.Project.ctx, app.Project.ProjectName ?? "", 1);
             }

@@ -7,14 +7,14 @@ namespace A
 {
     /// <summary>
     /// The soil analysis window: the layer model the user chooses (SoilModelLayer), which the main
-    /// window reads when the analysis it sends ends (XW.EN). GN commits the pending choice when
-    /// the main window loses focus (XGSLab XW.DN), as the other data windows do.
+    /// window reads when the analysis it sends ends (MainWindow.EN). GN commits the pending choice when
+    /// the main window loses focus (XGSLab MainWindow.DN), as the other data windows do.
     /// </summary>
     public class XD : CD
     {
         private readonly ComboBox layerBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
 
-        public XD(IG app) : base(app)
+        public XD(IApplication app) : base(app)
         {
             layerBox.Items.AddRange(Enum.GetValues(typeof(EnumSoilLayers)).Cast<object>().Distinct().ToArray());
             layerBox.SelectedItem = app.SoilModelLayer;

@@ -15,7 +15,7 @@ using VeldaVik;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 		/// <summary>
 		/// Dispatches one menu command key to its handler; an unmatched key is logged and, whatever
@@ -24,7 +24,7 @@ namespace A
 		/// </summary>
 		public void NN(string O)
 		{
-			XW.AS state = new XW.AS();
+			MainWindow.AS state = new MainWindow.AS();
 			state.gwc = this;
 			try
 			{
@@ -166,7 +166,7 @@ namespace A
 					}
 					else
 					{
-						XW mainWindow = this.moApp.MainWindow;
+						MainWindow mainWindow = this.moApp.MainWindow;
 						mainWindow.moApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					// An open debug list is closed before the network view is rebuilt.
@@ -212,7 +212,7 @@ namespace A
 					}
 					else
 					{
-						IG mainApp = this.moApp.MainWindow.moApp;
+						IApplication mainApp = this.moApp.MainWindow.moApp;
 						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
@@ -234,7 +234,7 @@ namespace A
 					}
 					else
 					{
-						IG mainApp = this.moApp.MainWindow.moApp;
+						IApplication mainApp = this.moApp.MainWindow.moApp;
 						mainApp.Status.Value = XGSLabStatusEnum.Loads;
 					}
 					LT debugForm = BVN.O<LT>(this.moApp, EnumerationGraph.CAD_Debug);
@@ -303,7 +303,7 @@ namespace A
 					// network cell count; on failure the error is shown and nothing else runs.
 					ZJX checker = new ZJX();
 					string error = "";
-					SL strings = ((BL)this.moApp).O;
+					Translator strings = ((MainApplication)this.moApp).O;
 					GsDataEntities ctx = this.moApp.Project.ctx;
 					AQX prLic = this.moApp.PrLic;
 					int elementCount = this.moApp.OnElements.Count;
@@ -341,7 +341,7 @@ namespace A
 				{
 					ZJX checker = new ZJX();
 					string error = "";
-					SL strings = ((BL)this.moApp).O;
+					Translator strings = ((MainApplication)this.moApp).O;
 					GsDataEntities ctx = this.moApp.Project.ctx;
 					AQX prLic = this.moApp.PrLic;
 					int elementCount = this.moApp.OnElements.Count;
@@ -518,7 +518,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((BL)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -556,7 +556,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((BL)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -652,7 +652,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((BL)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -690,7 +690,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((BL)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;
@@ -963,14 +963,14 @@ namespace A
 							}
 							else
 							{
-								A.VL.NN(((BL)this.moApp).O.O(GDN.O(32794)));
-								Messages.O(new VE(A.OF.Info, HFX.OF, ((BL)this.moApp).O.O(GDN.O(32794))));
+								A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32794)));
+								Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
 							}
 						}
 						else
 						{
-							A.VL.NN(((BL)this.moApp).O.O(GDN.O(32817)));
-							Messages.O(new VE(A.OF.Info, HFX.OF, ((BL)this.moApp).O.O(GDN.O(32817))));
+							A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32817)));
+							Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
 						}
 					}
 					else if (O == GDN.O(32840))
@@ -984,14 +984,14 @@ namespace A
 						{
 							// A fresh closure object per name keeps each predicate bound to its
 							// own name, unlike the shared state object in the branch above.
-							XW.NS match = new XW.NS();
+							MainWindow.NS match = new MainWindow.NS();
 							match.gwf = name;
 							selected.Add(cells.SingleOrDefault(new Func<NetsCell, bool>(match.O)));
 						}
 						if (saveFileDialog.ShowDialog() == DialogResult.OK)
 						{
 							string fileName = saveFileDialog.FileName;
-							SL strings = ((BL)this.moApp).O;
+							Translator strings = ((MainApplication)this.moApp).O;
 							string message = strings.O(GDN.O(32976));
 							// When this check returns true the export stops without writing,
 							// before the file name is used.
@@ -1013,7 +1013,7 @@ namespace A
 						}
 						else
 						{
-							IG mainApp = this.moApp.MainWindow.moApp;
+							IApplication mainApp = this.moApp.MainWindow.moApp;
 							mainApp.Status.Value = XGSLabStatusEnum.Loads;
 						}
 						// The gate and status rule match the network commands above, then JJ,
@@ -1030,7 +1030,7 @@ namespace A
 					{
 						ZJX checker = new ZJX();
 						string error = "";
-						SL strings = ((BL)this.moApp).O;
+						Translator strings = ((MainApplication)this.moApp).O;
 						GsDataEntities ctx = this.moApp.Project.ctx;
 						AQX prLic = this.moApp.PrLic;
 						int elementCount = this.moApp.OnElements.Count;

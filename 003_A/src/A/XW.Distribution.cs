@@ -16,7 +16,7 @@ using Properties = XGSLab.Properties;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace A
         {
             if (null == moApp.CadManager)
             {
-                moApp.CadManager = new KZN(moApp, true);
+                moApp.CadManager = new CadManager(moApp, true);
                 ((KL)moApp.CadManager).O += new WL(O);
             }
             moApp.CadManager.EN();

@@ -23,7 +23,7 @@ using DevExpress.XtraEditors;
 
 namespace A
 {
-	public partial class XW : XtraForm
+	public partial class MainWindow : XtraForm
 	{
 
         #region Public Methods
@@ -466,7 +466,7 @@ namespace A
             }
         }
 
-        public static void Plot3DForcePositionMaps(IG moApp, string FullPath)
+        public static void Plot3DForcePositionMaps(IApplication moApp, string FullPath)
         {
             string sInfo = "";
 

@@ -22,7 +22,7 @@ using VeldaVik;
 namespace A {
 
 
-public partial class XW : XtraForm {
+public partial class MainWindow : XtraForm {
 
 
 
@@ -187,11 +187,11 @@ public partial class XW : XtraForm {
 
     private void EX()
     {
-        if (this.BringToFront<NM>())
+        if (this.BringToFront<StrokeCurrentForm>())
         {
             return;
         }
-        NM fC = new NM(moApp);
+        StrokeCurrentForm fC = new StrokeCurrentForm(moApp);
         DocumentsHelper.O(fC);
         fC.Show();
         fC.Refresh();
@@ -199,10 +199,10 @@ public partial class XW : XtraForm {
 
     private void EN(object sender, EventArgs e)
     {
-        string question = ((BL)moApp).O.O("STR_OUT_EXC_NET_SIZE");
-        string sizeMessage = ((BL)moApp).O.O("STR_EXC_NET_SIZE_SUB");
-        string timeMessage = ((BL)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.CountLimit.ToString());
-        string limitedMessage = ((BL)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
+        string question = ((MainApplication)moApp).O.O("STR_OUT_EXC_NET_SIZE");
+        string sizeMessage = ((MainApplication)moApp).O.O("STR_EXC_NET_SIZE_SUB");
+        string timeMessage = ((MainApplication)moApp).O.O("STR_EXC_TIME_ANALYSIS", moApp.PrLic.CountLimit.ToString());
+        string limitedMessage = ((MainApplication)moApp).O.O("STR_EXC_OUT_NET_SIZE_LIMITED");
         // The size and time checks only run when a network is already designed. Declining the
         // first question keeps the design and sets PN without redoing the soil model.
         if (moApp.Status.Value == XGSLabStatusEnum.NetworkDesigned)
@@ -214,7 +214,7 @@ public partial class XW : XtraForm {
             }
             moApp.Storage.FN(false, true);
             // The licence's two element counts (ItemDim_ and ItemDim_DM below 0, as XGSLab's
-            // XW.Calculate counts them) are compared against the licence limit separately, so
+            // MainWindow.Calculate counts them) are compared against the licence limit separately, so
             // either one alone exceeding it triggers the warning.
             if (moApp.OnElements.Where((ElementEx x) => x.ItemDim_ < 0).ToList().Count > moApp.PrLic.SizeLimit
                 || moApp.OnElements.Where((ElementEx x) => x.ItemDim_DM < 0).ToList().Count > moApp.PrLic.SizeLimit)
@@ -315,7 +315,7 @@ public partial class XW : XtraForm {
         DetailPanel.ActivateGroupBox(SoilBoxes.Multilayer, true);
         DetailPanel.ActivateGroupBox(SoilBoxes.Results, true);
         NX();
-        Messages.O(0, HFX.CF, ((BL)moApp).O.O("str_finished_process"), false);
+        Messages.O(0, HFX.CF, ((MainApplication)moApp).O.O("str_finished_process"), false);
         // The status moves from ItCanBeCalculated to PermittedCalculation only after the panels
         // and units window are refreshed.
         moApp.Status.Value = XGSLabStatusEnum.PermittedCalculation;
@@ -478,7 +478,7 @@ public partial class XW : XtraForm {
 
     private void RX()
     {
-        LM reportOptions = new LM(moApp);
+        ReportOptionsForm reportOptions = new ReportOptionsForm(moApp);
         reportOptions.ShowDialog();
         if (reportOptions.DialogResult != DialogResult.OK)
         {

@@ -15,14 +15,14 @@ using XGSLabStatusEnum = XGSLabGlobals.Enums.XGSLabStatusEnum;
 
 namespace A
 {
-    public partial class XW : DevExpress.XtraEditors.XtraForm
+    public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Handles a project status change: refreshes ribbon and panel state, clears per-project
         /// data when a closed project is reopened, and replays the status steps up to the current
         /// status. Any exception is written to the log and not thrown again.
         /// </summary>
-        public void O(PVN args)
+        public void O(StatusChangedEventArgs args)
         {
             try
             {
@@ -189,7 +189,7 @@ namespace A
             }
         }
         /// <summary>
-        /// Puts the ribbon into its base state before the status replay in O(PVN) turns items back
+        /// Puts the ribbon into its base state before the status replay in O(StatusChangedEventArgs) turns items back
         /// on. Most items are disabled, while ael, aev, aff and agd are hidden instead.
         /// </summary>
         private void QN()
@@ -313,7 +313,7 @@ namespace A
                 if (Messages == null)
                     Messages = new QJ();
 
-                string caption = ((BL)moApp).O.O(GDN.O(27977));
+                string caption = ((MainApplication)moApp).O.O(GDN.O(27977));
                 Messages.O(moApp);
                 int height = Height / 6;
                 DocumentsHelper.O(Messages, 0, caption, GDN.O(2125), DevExpress.XtraBars.Docking.DockingStyle.Bottom, 0, height);
@@ -449,15 +449,15 @@ namespace A
         {
             try
             {
-                GD nextForm = null;
-                if (FormsHelper.Exists<GD>(this))
+                ConductorSizingForm nextForm = null;
+                if (FormsHelper.Exists<ConductorSizingForm>(this))
                 {
-                    nextForm = (GD)FormsHelper.GetForm<GD>(this);
+                    nextForm = (ConductorSizingForm)FormsHelper.GetForm<ConductorSizingForm>(this);
                     nextForm.BringToFront();
                 }
                 else
                 {
-                    nextForm = new GD(moApp);
+                    nextForm = new ConductorSizingForm(moApp);
                     nextForm.ShowPanel(standard);
                     DocumentsHelper.O(nextForm);
                     nextForm.Show();
@@ -531,15 +531,15 @@ namespace A
         {
             try
             {
-                PK nextForm = null;
-                if (FormsHelper.Exists<PK>(this))
+                RlcMatrixForm nextForm = null;
+                if (FormsHelper.Exists<RlcMatrixForm>(this))
                 {
-                    nextForm = (PK)FormsHelper.GetForm<PK>(this);
+                    nextForm = (RlcMatrixForm)FormsHelper.GetForm<RlcMatrixForm>(this);
                     nextForm.BringToFront();
                 }
                 else
                 {
-                    nextForm = new PK(moApp);
+                    nextForm = new RlcMatrixForm(moApp);
                     nextForm.RN();
                     DocumentsHelper.O(nextForm);
                     nextForm.Show();
@@ -556,16 +556,16 @@ namespace A
         /// </summary>
         private void KN()
         {
-            EAN nextForm = null;
-            if (FormsHelper.Exists<EAN>(this))
+            GraphGalleryForm nextForm = null;
+            if (FormsHelper.Exists<GraphGalleryForm>(this))
             {
-                nextForm = (EAN)FormsHelper.GetForm<EAN>(this);
+                nextForm = (GraphGalleryForm)FormsHelper.GetForm<GraphGalleryForm>(this);
                 nextForm.BringToFront();
                 return;
             }
             try
             {
-                nextForm = new EAN(moApp);
+                nextForm = new GraphGalleryForm(moApp);
                 nextForm.RN();
                 DocumentsHelper.O(nextForm);
                 nextForm.Show();

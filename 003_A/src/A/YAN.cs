@@ -5,20 +5,20 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>
-    /// The preferences dialog (XW._openStudy): the language and the unit system the user enters,
+    /// The preferences dialog (MainWindow._openStudy): the language and the unit system the user enters,
     /// stored in the settings on accept; RN is raised then, and the main window applies them
-    /// (XW.XW_OnAccept reads Settings.Language and Settings.FN).
+    /// (MainWindow.XW_OnAccept reads Settings.Language and Settings.FN).
     /// </summary>
     public class YAN : XtraForm
     {
-        private readonly IG app;
+        private readonly IApplication app;
         private readonly TextBox languageBox = new TextBox { Dock = DockStyle.Top };
         private readonly ComboBox unitsBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
 
         /// <summary>Raised when the user accepts.</summary>
         public event EventHandler RN;
 
-        public YAN(IG app)
+        public YAN(IApplication app)
         {
             this.app = app;
             languageBox.Text = app.Settings.Language;

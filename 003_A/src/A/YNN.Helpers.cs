@@ -11,14 +11,14 @@ namespace A
     internal static class GridViewHelper
     {
         /// <summary>BVN.O(ref valid, app, view, column, value, comparison, min, max, text, args): checks a cell and marks its column.</summary>
-        public static void IsNullable(ref bool valid, IG app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
+        public static void IsNullable(ref bool valid, IApplication app, GridView view, GridColumn column, double value, Comparisons comparison, double minValue, double maxValue, string text, params object[] args)
             => BVN.O(ref valid, app, view, column, value, comparison, minValue, maxValue, text, args);
 
         /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
         public static void UnBoundRowIndicatorDraw(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
 
         /// <summary>Whether the library's changes may be saved while the project is only viewed.</summary>
-        public static bool CanSaveChanges(IG app)
+        public static bool CanSaveChanges(IApplication app)
         {
             // When a viewed project's library changes may be saved is in no file.
             throw new NotSupportedException();
@@ -56,7 +56,7 @@ namespace A
 
     /// <summary>
     /// The conductor types the mechanical data library offers (compared with BUX.CType): the three
-    /// the conductor library window (LXN) lists from the same map, 0, 1 and 2, in that order.
+    /// the conductor library window (ConductorsLibraryForm) lists from the same map, 0, 1 and 2, in that order.
     /// </summary>
     internal static class ConductorTypeEnum
     {

@@ -5,7 +5,7 @@ using XGSLabData.db;
 namespace A
 {
 	/// <summary>
-	/// The licence check a calculation command passes before it runs (XW.6, XW.kuk): the licence it
+	/// The licence check a calculation command passes before it runs (XW.6, MainWindow.kuk): the licence it
 	/// is handed must be present and valid, and the model must fit its limits, the active elements
 	/// within SizeLimit and the network cells within CountLimit (the limits XW.2 and XW.9 test the
 	/// same way). It refuses whenever the licence refuses.
@@ -17,7 +17,7 @@ namespace A
 		/// (the licence's own messages, or the limit text) and nothing is shown here; the callers
 		/// show it (silent is passed on to them as it is).
 		/// </summary>
-		public bool O(SL strings, GsDataEntities ctx, AQX licence, int elementCount, int cellCount, bool silent, ref string error)
+		public bool O(Translator strings, GsDataEntities ctx, AQX licence, int elementCount, int cellCount, bool silent, ref string error)
 		{
 			if (licence == null || !licence.LicensePresent || !licence.LicValid)
 			{

@@ -13,12 +13,12 @@ namespace A
 {
     static class ApplicationHost
     {
-        private static IG application;
+        private static IApplication application;
 
         [STAThread]
         static void Main(string[] args)
         {
-            App = new BL();
+            App = new MainApplication();
             ApplySkin();
             // The splash runs on a second UI thread; under Mono text drawing (libgdiplus over pango)
             // is not thread-safe, and the two windows' text crashes the process, so Mono starts without it.
@@ -27,7 +27,7 @@ namespace A
             Run(args.Length > 0 ? args[0] : "");
         }
 
-        public static IG App
+        public static IApplication App
         {
             get
             {
@@ -44,7 +44,7 @@ namespace A
         /// </summary>
         public static void Run(String fileName)
         {
-            App.MainWindow = new XW(fileName);
+            App.MainWindow = new MainWindow(fileName);
             Application.Run(App.MainWindow);
 
         }
@@ -73,7 +73,7 @@ namespace A
 
         private static void OnDoWork(Object sender, DoWorkEventArgs e)
         {
-            XW.O(App);
+            MainWindow.O(App);
             string sText = App.MainWindow.Text;
             bool found = VL.O(VL.O(IntPtr.Zero, sText));
         }

@@ -23,7 +23,7 @@ namespace XGSLab
 /// </summary>
 public class ImportExport
 {
-    private IG _Objeto;
+    private IApplication _Objeto;
     private GsDataEntities _ctx;
     private string _maт_folder;
     private ProjectUnits _En;
@@ -32,7 +32,7 @@ public class ImportExport
     /// lLibs gets every LibFormsType value in declaration order, and that order is the order in
     /// which libraries are exported and imported.
     /// </summary>
-    public ImportExport(IG O)
+    public ImportExport(IApplication O)
     {
         lLibs = new List<LibFormsType>();
         _Objeto = O;
@@ -61,14 +61,14 @@ public class ImportExport
 
     /// <summary>
     /// The message window under the name this class's code uses: a warning goes to the main
-    /// window's messages (XW.Messages.O) with the warning caption, as QJN reports its warnings; the
+    /// window's messages (MainWindow.Messages.O) with the warning caption, as QJN reports its warnings; the
     /// last flag is the messages' CloseItAfter.
     /// </summary>
     private static class Notifier
     {
         public static class Messages
         {
-            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => XW.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
+            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => MainWindow.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
         }
     }
 

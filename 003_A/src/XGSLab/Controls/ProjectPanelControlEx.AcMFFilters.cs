@@ -149,7 +149,7 @@ namespace XGSLab.Controls {
         /// and 4 and 8 are also turned off when the scale combo is at index 1. Otherwise items 0 to
         /// 3 are always on and the rest are on only when that combo is not at index 1.
         /// </summary>
-        public void SetMFNormalOnly(IG aoApp) {
+        public void SetMFNormalOnly(IApplication aoApp) {
 
             int x = 0;
             foreach (RadioGroupItem item in rdGrpMFAc.Properties.Items) {
@@ -273,7 +273,7 @@ namespace XGSLab.Controls {
             // Local colouring shows the custom level controls and locks the scale combo; every
             // other scheme hides them and unlocks it.
             if (_panelBindsAcMF.ColCode == ColSchema.LOCAL) {
-                A.XW.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.O(150257), false);
+                A.MainWindow.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.O(150257), false);
                 eslblLevelsMF.Visibility = LayoutVisibility.Always;
                 lycAddLevelMF.Visibility = LayoutVisibility.Always;
                 espLevelMF1.Visibility = LayoutVisibility.Always;

@@ -324,7 +324,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -344,7 +344,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -368,7 +368,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -386,7 +386,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    A.XW.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -527,7 +527,7 @@ namespace XGSLab.Controls
 
 
 
-        public CondLib EnableDrawingFeatures(IG aoApp)
+        public CondLib EnableDrawingFeatures(IApplication aoApp)
         {
             CondLib CondLibrary = CondAccessHelper.ConvertToCondLibEnum(aoApp, cmbLibrary.Text);
 
@@ -751,9 +751,9 @@ namespace XGSLab.Controls
         /// library; O: the descriptions of a type, filtered when the flag is set).</summary>
         private static class CondAccessHelper
         {
-            public static CondLib ConvertToCondLibEnum(IG main, string text) => A.BVN.kxq(main, text);
-            public static void ReloadLibCondTypList(IG main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
-            public static void ReloadLibCondDescriptionList(string conType, IG main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
+            public static CondLib ConvertToCondLibEnum(IApplication main, string text) => A.BVN.kxq(main, text);
+            public static void ReloadLibCondTypList(IApplication main, CondLib lib, ComboBoxEdit combo) => A.BVN.O(main, lib, combo);
+            public static void ReloadLibCondDescriptionList(string conType, IApplication main, ComboBoxEdit libCombo, ComboBoxEdit itemCombo, bool filter) => A.BVN.O(conType, main, libCombo, itemCombo, filter);
         }
     }
 }

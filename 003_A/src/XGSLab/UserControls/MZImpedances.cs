@@ -33,7 +33,7 @@ namespace XGSLab.UserControls
         /// (App), taken from the main window that opens it. LD, the RD twin of this window (the
         /// same ZItems grid, alias reload and save), reads the same members from diy.
         /// </summary>
-        private IG parent => App;
+        private IApplication parent => App;
 
         /// <summary>Shows the column of the field (RD.RN(field, "", -1), as LD shows its columns).</summary>
         private void ShowColumn(string fieldName)
@@ -61,7 +61,7 @@ namespace XGSLab.UserControls
             InitializeComponent();
         }
 
-        public MZImpedances(global::A.XW owner)
+        public MZImpedances(global::A.MainWindow owner)
             : base(owner.moApp)
         {
             this.ImpedanceList = new List<ImpedanceType>();
@@ -107,7 +107,7 @@ namespace XGSLab.UserControls
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             this.StatusPanelSave();
-            XW.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
+            MainWindow.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
         }
 
         private void ZBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace XGSLab.UserControls
             // writable. Otherwise leaving the control changes nothing.
             if (!this.flgConfigLoaded && !parent.ZN)
             {
-                XW.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
+                MainWindow.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
 
                 if (!VL.O(msgConfirm, ""))
                 {
@@ -317,7 +317,7 @@ namespace XGSLab.UserControls
 
             Cursor.Current = Cursors.WaitCursor;
 
-            XW.DetailPanel.SaveZListNames();
+            MainWindow.DetailPanel.SaveZListNames();
 
             // The flag is reset after saving names, so leaving the control right after a save asks
             // nothing.

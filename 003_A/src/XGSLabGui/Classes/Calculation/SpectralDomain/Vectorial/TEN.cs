@@ -22,7 +22,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// The job is set at the start of each run and used by the progress handler and the batch
         /// callback.
         /// </summary>
-        public DMN(IG oPar) : base(oPar)
+        public DMN(IApplication oPar) : base(oPar)
         {
             integration = new FE(ffh.Settings.O);
         }
@@ -68,7 +68,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             {
                 workerCleared = true;
                 job.gbn = null;
-                throw new ApplicationException(((BL)ffh).O.O(GDN.O(317540)));
+                throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540)));
             }
         }
 
@@ -119,7 +119,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
                 this.integration.O((BackgroundWorker)null);
                 // Set when any batch failed. Partial results are rejected.
                 if (this.integration.NN)
-                    throw new ApplicationException(((BL)ffh).O.O(GDN.O(305208)));
+                    throw new ApplicationException(((MainApplication)ffh).O.O(GDN.O(305208)));
 
                 ffh.MainWindow.GF();
                 ffh.O(GDN.O(321039), LogType.message, true);

@@ -13,61 +13,61 @@ namespace A
     /// The application object: holds the open project, the licence, the settings, the state of
     /// the session and the results of the last calculation, and the translator O.
     /// </summary>
-    public class BL : IG
+    public class MainApplication : IApplication
     {
         /// <summary>The translator every window uses for its texts.</summary>
-        public SL O;
+        public Translator O;
 
         /// <summary>The session log: time, kind and text of each line.</summary>
         public readonly List<Tuple<DateTime, LogType, string>> Log = new List<Tuple<DateTime, LogType, string>>();
 
-        public BL()
+        public MainApplication()
         {
             // The translator's language is the settings' culture name (as XW_OnAccept sets it); HFX.NN is the
             // application prefix the drawing boxes' language managers take beside it.
-            O = new SL(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
+            O = new Translator(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
             Properties = new AppSettings(O);
             Project = new QAX();
             PrLic = new AQX();
             PostPro = new AcResultsCache();
             GResults = new ResultsQueryClass();
-            Status = new GVN();
+            Status = new SessionStatus();
             Storage = new FLN(this);
             DebugPrj = new DebugProject(this);
-            NetsSchemeHistory = new YQN(this);
+            NetsSchemeHistory = new NetsSchemeHistory(this);
             // The calculation manager every calculation command and the results' load use
-            // (moApp.Calc); nothing else makes it.
-            Calc = new NHN(this);
+            // (moApp.Calc) was made nowhere.
+            Calc = new CalculationManager(this);
         }
 
-        public XW MainWindow { get; set; }
+        public MainWindow MainWindow { get; set; }
         public QAX Project { get; set; }
         public AQX PrLic { get; set; }
         public AppSettings Properties { get; private set; }
-        public GVN Status { get; private set; }
+        public SessionStatus Status { get; private set; }
         public FLN Storage { get; set; }
         public DebugProject DebugPrj { get; set; }
-        public YQN NetsSchemeHistory { get; private set; }
+        public NetsSchemeHistory NetsSchemeHistory { get; private set; }
         public PrjResults Results { get; set; } = new PrjResults();
         public PrjRegistry Registry { get; } = new PrjRegistry();
         public PrjHistoryFiles HistoryFiles { get; } = new PrjHistoryFiles();
         public NETSResultsQuery NETSResults { get; set; } = new NETSResultsQuery();
         public ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; } = new ResultsEMagnForcesQueryClass();
-        public SL Translator => O;
-        public SL Language => O;
-        public SL Lang => O;
-        public SL Localizer => O;
-        public SL RMan => O;
-        public SL Rm => O;
-        public SL LH => O;
-        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => XW.DetailPanel;
-        public SL lenguaje => O;
+        public Translator Translator => O;
+        public Translator Language => O;
+        public Translator Lang => O;
+        public Translator Localizer => O;
+        public Translator RMan => O;
+        public Translator Rm => O;
+        public Translator LH => O;
+        public XGSLab.Controls.ProjectPanelControlEx DetailPanel => MainWindow.DetailPanel;
+        public Translator lenguaje => O;
         public XGSLab.Properties.Settings Settings { get { return XGSLab.Properties.Settings.Default; } }
         public XGSLabModule Module { get; set; }
         public AcResultsCache PostPro { get; set; }
         public ResultsQueryClass GResults { get; set; }
-        public NHN Calc { get; set; }
-        public KZN CadManager { get; set; }
+        public CalculationManager Calc { get; set; }
+        public CadManager CadManager { get; set; }
         public FQN Nodes { get; set; }
         public ElectrodesAnalysisClass ElectrodesEx { get; set; }
         public List<ElementEx> OnElements { get; set; } = new List<ElementEx>();
@@ -169,7 +169,7 @@ namespace A
         public System.Data.Entity.DbSet<XGSLabData.db.Segments> Segments => Project.ctx.Segments;
 
         /// <summary>Reads the licence from the key.</summary>
-        void IG.O()
+        void IApplication.O()
         {
             PrLic.Read();
         }
@@ -183,14 +183,14 @@ namespace A
             }
         }
 
-        void IG.O(string message, bool show)
+        void IApplication.O(string message, bool show)
         {
-            ((IG)this).O(message, LogType.Info, show);
+            ((IApplication)this).O(message, LogType.Info, show);
         }
 
-        public void ShowMessage(string message, bool show) => ((IG)this).O(message, show);
+        public void ShowMessage(string message, bool show) => ((IApplication)this).O(message, show);
 
-        void IG.O(string message, LogType type, bool show)
+        void IApplication.O(string message, LogType type, bool show)
         {
             Log.Add(Tuple.Create(DateTime.Now, type, message));
             if (show)
@@ -208,19 +208,19 @@ namespace A
         public double Dsr { get; set; }
 
         /// <summary>The translator under the name XXN's code uses (iG.CF).</summary>
-        public SL CF => O;
+        public Translator CF => O;
 
         /// <summary>The translator under the name TT's code uses (globals.Languages).</summary>
-        public SL Languages => O;
+        public Translator Languages => O;
 
         /// <summary>The translator under the name XK's code uses (_Globals.General).</summary>
-        public SL General => O;
+        public Translator General => O;
 
         /// <summary>The translator under the name RO's code uses (Global.language).</summary>
-        public SL language => O;
+        public Translator language => O;
 
         /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"]).</summary>
-        public SL L => O;
+        public Translator L => O;
 
         private UEN debugNets;
         /// <summary>The NETS model check (UEN: warnings, errors, messages), made on first use.</summary>
@@ -251,7 +251,7 @@ namespace A
         public bool IsAddingNewForm { get; set; }
 
         public bool BrinotiaIsHere { get; set; }
-        BL IG.BL => this;
+        MainApplication IApplication.BL => this;
 
         public XGSLab.Controls.AppMessages Messages { get; } = new XGSLab.Controls.AppMessages();
 
@@ -261,7 +261,7 @@ namespace A
 
         public bool isClosing { get; set; }
 
-        /// <summary>The pages manager that gives the project panel's texts (BL.PagesMng.Traduci).</summary>
+        /// <summary>The pages manager that gives the project panel's texts (MainApplication.PagesMng.Traduci).</summary>
         public XGSLab.Controls.PagesManager PagesMng { get; } = new XGSLab.Controls.PagesManager();
 
         public double m_dbTime { get; set; }
@@ -310,13 +310,13 @@ namespace A
 
         public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
 
-        public SL TransSvc => O;
+        public Translator TransSvc => O;
         // calc:
         public PrjLines Lines { get; } = new PrjLines();
 
         public PrjConstants nk { get; } = new PrjConstants();
         // restbvn:
-        /// <summary>The cross-section results GD last computed and saved.</summary>
+        /// <summary>The cross-section results ConductorSizingForm last computed and saved.</summary>
         public XGSLabData.db.CSResults rg { get; set; }
         // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
@@ -330,11 +330,11 @@ namespace A
         public List<object> oc { get; } = new List<object>();
 
         // lic:
-        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         public TOLic TOLic { get; } = new TOLic();
         // io:
         /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>
-        public SL LDN => O;
+        public Translator LDN => O;
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
@@ -344,7 +344,7 @@ namespace A
         public void ResetInjections()
         {
             // Which injections the session keeps for a frequency (and where) is in no file.
-            throw new NotSupportedException("BL.ResetInjections: the injections of a frequency are kept in no file.");
+            throw new NotSupportedException("MainApplication.ResetInjections: the injections of a frequency are kept in no file.");
         }
 
         /// <summary>Clears the distribution results query (ResultsQueryClass.Clear).</summary>
@@ -356,18 +356,18 @@ namespace A
         /// <summary>Shows the text as a warning (VL.AN, as BVN shows its warnings).</summary>
         public void AcXgsLsMag(string text) => VL.AN(text);
 
-        public string NumInjRif => throw new NotSupportedException("BL.NumInjRif: the reference injection label of the line calculation is in no file.");
+        public string NumInjRif => throw new NotSupportedException("MainApplication.NumInjRif: the reference injection label of the line calculation is in no file.");
 
         public int GetRefPtForRc()
         {
             // Which reference-point kind the line calculation uses is in no file.
-            throw new NotSupportedException("BL.GetRefPtForRc: the line calculation's reference-point kind is in no file.");
+            throw new NotSupportedException("MainApplication.GetRefPtForRc: the line calculation's reference-point kind is in no file.");
         }
 
         public void ReloadBinds(bool flag)
         {
             // What the session rebinds (and what the flag selects) is in no file.
-            throw new NotSupportedException("BL.ReloadBinds: the session's rebinding is in no file.");
+            throw new NotSupportedException("MainApplication.ReloadBinds: the session's rebinding is in no file.");
         }
 
         /// <summary>The project's time-domain parameters (YB.krw); its tc is the solution time (Time_s), as BVN.13 sets the force results' range from it.</summary>
@@ -379,7 +379,7 @@ namespace A
         public void UpdateConsoleInfo()
         {
             // What the console shows after a numerical mode change is in no file.
-            throw new NotSupportedException("BL.UpdateConsoleInfo: the console information is in no file.");
+            throw new NotSupportedException("MainApplication.UpdateConsoleInfo: the console information is in no file.");
         }
 
         public XGSLabData.db.ShieldParams CurrShieldParamsByIdx() => YB.ksa(this);
@@ -392,7 +392,7 @@ namespace A
         public void smkNameAdd(List<XGSLabData.db.Segments> segments, List<XGSLabData.db.Conductors> conductors, int idElement, string alias)
         {
             // How an element id leads to its segments and conductors (and which name the alias sets) is in no file.
-            throw new NotSupportedException("BL.smkNameAdd: the element-to-segment naming is in no file.");
+            throw new NotSupportedException("MainApplication.smkNameAdd: the element-to-segment naming is in no file.");
         }
 
         /// <summary>Writes the project's pending changes (YB.O); no view of the project as HTML is in any file, so nothing else is refreshed.</summary>
@@ -438,7 +438,7 @@ namespace A
         public XGSLab.Controls.NetsPortEditApp U => new XGSLab.Controls.NetsPortEditApp(this);
 
         /// <summary>The application under the name frmMapEdit's code uses (Core.Language, the translator).</summary>
-        public IG Core => this;
+        public IApplication Core => this;
 
         /// <summary>The navigator layouts the grid windows register their navigators with (NodesForm).</summary>
         public XGSLab.Forms.NavigatorLayouts NavigatorLayouts { get; } = new XGSLab.Forms.NavigatorLayouts();
@@ -453,7 +453,7 @@ namespace A
         public void Project_Sett_SetDataSource(bool value)
         {
             // What it sets is in no file.
-            throw new NotSupportedException("BL.Project_Sett_SetDataSource: what the step sets is in no file.");
+            throw new NotSupportedException("MainApplication.Project_Sett_SetDataSource: what the step sets is in no file.");
         }
     }
 }

@@ -8,12 +8,12 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The application object the windows, calculations and reports share. <see cref="BL"/> is
-    /// the one implementation; code that needs its translator casts to BL.
+    /// The application object the windows, calculations and reports share. <see cref="MainApplication"/> is
+    /// the one implementation; code that needs its translator casts to MainApplication.
     /// </summary>
-    public interface IG
+    public interface IApplication
     {
-        XW MainWindow { get; set; }
+        MainWindow MainWindow { get; set; }
 
         QAX Project { get; set; }
 
@@ -22,7 +22,7 @@ namespace A
         AppSettings Properties { get; }
 
         /// <summary>State of the session (loaded, edited, calculated ...).</summary>
-        GVN Status { get; }
+        SessionStatus Status { get; }
 
         /// <summary>The results stored in the project database.</summary>
         FLN Storage { get; set; }
@@ -30,7 +30,7 @@ namespace A
         /// <summary>The project check: its errors and warnings.</summary>
         DebugProject DebugPrj { get; set; }
         /// <summary>The undo history of the NETS scheme edits.</summary>
-        YQN NetsSchemeHistory { get; }
+        NetsSchemeHistory NetsSchemeHistory { get; }
 
         /// <summary>Results of the last calculation held in memory.</summary>
         PrjResults Results { get; set; }
@@ -47,23 +47,23 @@ namespace A
         /// <summary>Query settings of the electromagnetic forces results.</summary>
         ResultsEMagnForcesQueryClass EMagnForcesResults { get; set; }
 
-        /// <summary>The translator under the other names callers use (BL.O).</summary>
-        SL Translator { get; }
+        /// <summary>The translator under the other names callers use (MainApplication.O).</summary>
+        Translator Translator { get; }
 
-        SL Language { get; }
+        Translator Language { get; }
 
-        SL Lang { get; }
+        Translator Lang { get; }
 
-        SL lenguaje { get; }
+        Translator lenguaje { get; }
 
-        SL Localizer { get; }
+        Translator Localizer { get; }
 
-        SL RMan { get; }
+        Translator RMan { get; }
 
-        SL Rm { get; }
-        SL LH { get; }
+        Translator Rm { get; }
+        Translator LH { get; }
 
-        /// <summary>The main window's detail panel (XW.DetailPanel).</summary>
+        /// <summary>The main window's detail panel (MainWindow.DetailPanel).</summary>
         XGSLab.Controls.ProjectPanelControlEx DetailPanel { get; }
 
         XGSLab.Properties.Settings Settings { get; }
@@ -74,9 +74,9 @@ namespace A
 
         ResultsQueryClass GResults { get; set; }
 
-        NHN Calc { get; set; }
+        CalculationManager Calc { get; set; }
 
-        KZN CadManager { get; set; }
+        CadManager CadManager { get; set; }
 
         FQN Nodes { get; set; }
 
@@ -317,20 +317,20 @@ namespace A
         /// <summary>The value of the project panel's DSR box (txtDSR): written when the box changes, shown again when it is created.</summary>
         double Dsr { get; set; }
 
-        /// <summary>The translator under the name XXN's code uses (BL.O).</summary>
-        SL CF { get; }
+        /// <summary>The translator under the name XXN's code uses (MainApplication.O).</summary>
+        Translator CF { get; }
 
-        /// <summary>The translator under the name TT's code uses (BL.O).</summary>
-        SL Languages { get; }
+        /// <summary>The translator under the name TT's code uses (MainApplication.O).</summary>
+        Translator Languages { get; }
 
-        /// <summary>The translator under the name XK's code uses (BL.O).</summary>
-        SL General { get; }
+        /// <summary>The translator under the name XK's code uses (MainApplication.O).</summary>
+        Translator General { get; }
 
-        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], BL.O).</summary>
-        SL L { get; }
+        /// <summary>The translator under the name NetsPortEdit's code uses (moApp.L["key"], MainApplication.O).</summary>
+        Translator L { get; }
         /// <summary>The NETS model check: its warnings, errors and messages (the network twin of DebugPrj).</summary>
         UEN DebugNets { get; }
-        /// <summary>The surge protection devices of the last transient run (NHN sets it to its run's list, calcData.gig).</summary>
+        /// <summary>The surge protection devices of the last transient run (CalculationManager sets it to its run's list, calcData.gig).</summary>
         List<SPDItem> pb { get; set; }
 
 
@@ -361,8 +361,8 @@ namespace A
         /// <summary>The main window's hidden mode (Ctrl+Shift+Alt and a click switch it on and off).</summary>
         bool BrinotiaIsHere { get; set; }
 
-        /// <summary>The application object as its class (BL.PagesMng, BL.Log), under the name the project panel uses.</summary>
-        BL BL { get; }
+        /// <summary>The application object as its class (MainApplication.PagesMng, MainApplication.Log), under the name the project panel uses.</summary>
+        MainApplication BL { get; }
 
         /// <summary>Notices, warnings and questions (SM, ShowInformation, ShowWarning, ShowQuestion).</summary>
         XGSLab.Controls.AppMessages Messages { get; }
@@ -447,7 +447,7 @@ namespace A
         XGSLabData.db.ProjectInfo GetPptPointInPoints();
 
         /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
-        SL TransSvc { get; }
+        Translator TransSvc { get; }
 
         // calc:
         /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>
@@ -457,7 +457,7 @@ namespace A
         PrjConstants nk { get; }
 
         // restbvn:
-        /// <summary>The cross-section results GD last computed and saved (GD stores them here).</summary>
+        /// <summary>The cross-section results ConductorSizingForm last computed and saved (ConductorSizingForm stores them here).</summary>
         XGSLabData.db.CSResults rg { get; set; }
 
         // draw:
@@ -474,7 +474,7 @@ namespace A
         /// <summary>A list whose entries make the main window ask before continuing its check (XW.ModelCheck); what it holds no caller shows.</summary>
         List<object> oc { get; }
         // lic:
-        /// <summary>The trial (time-out) licence the main window checks after the licence (XW.VF, XW.CheckSpecificLicenses).</summary>
+        /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
         /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as XW.9's study reset does).</summary>
         void ResetElectrodes();
@@ -543,10 +543,10 @@ namespace A
         /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>
         QAX CurrentProject { get; }
 
-        /// <summary>The program's instance registration, released when the main window has closed (XGSLab XW.AN).</summary>
+        /// <summary>The program's instance registration, released when the main window has closed (XGSLab MainWindow.AN).</summary>
         InstanceManager InstanceManager { get; }
 
-        /// <summary>The results of the last calculation: its parts' results by name (XGSLab XW.AddPartResults).</summary>
+        /// <summary>The results of the last calculation: its parts' results by name (XGSLab MainWindow.AddPartResults).</summary>
         XGSResults XGSResult { get; }
         /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>
         bool isDynamicSimulation { get; set; }
@@ -563,7 +563,7 @@ namespace A
         XGSLab.Controls.NetsPortEditApp U { get; }
 
         /// <summary>The application under the name frmMapEdit's code uses (diy.Core.Language is its translator).</summary>
-        IG Core { get; }
+        IApplication Core { get; }
 
         /// <summary>The project database's schema version, which ImportExport hands to each library record it exports and imports (their dbVersion).</summary>
         int Project_User();

@@ -8,15 +8,15 @@ using ValvoZa.Classes;
 
 namespace A
 {
-    public class YQN
+    public class NetsSchemeHistory
     {
-    IG _dao;
+    IApplication _dao;
     Stack<IWN> _undoStack = new Stack<IWN>(100);
 
     public EventHandler fgd;
     public EventHandler fge;
 
-    public YQN(IG DAO)
+    public NetsSchemeHistory(IApplication DAO)
     {
         _dao = DAO;
     }
