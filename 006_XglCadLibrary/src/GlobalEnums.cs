@@ -135,7 +135,7 @@ namespace XglCadLibrary
         btnCsvExp,
 
         btnLayersProp,
-        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        // Names A/EJN, A/EPN, A/QJN.DrawBoxEvents, A/QJN use that match none above (own values).
         clsFigure, rpstFigure, clsShape, finshShape, sldmnuZoom, lyMngr, pbdvFigure, pbtrShape, pbdvConnections,
         pbdvSymbols, expDrawing, rldDrawing, imprimir, actualizar, exportar, exportar_amplia, PASTEIMG, AREACALC,
         LINECALC, CHGOPACITY, SHOWGRAD, INSPABS, PMOVE, POINTCALC, PERIMCALC, TEMPCALC, TYPPCALC, FACTORCALC,
@@ -170,7 +170,7 @@ namespace XglCadLibrary
         Design = Cad,
 
         Worker = Cad,
-        // Names A/EJN, A/EPN, A/QJN.2, A/QJN use that match none above (own values).
+        // Names A/EJN, A/EPN, A/QJN.DrawBoxEvents, A/QJN use that match none above (own values).
         TopLeftIsom = Viewer + 1, Normal, ROVER, REMOTE
     }
 
@@ -328,7 +328,7 @@ namespace XglCadLibrary
         AutoOrtho,
 
         TextScale,
-        // Names A/EJN, A/EPN, A/QJN.2 use that match none above (own values).
+        // Names A/EJN, A/EPN, A/QJN.DrawBoxEvents use that match none above (own values).
         ShowRullers, Conductors, Connections, Symbols, GridSize, EditMode, BackgroundColor, StoredView, WorldScale,
         Scale
     }
@@ -363,7 +363,7 @@ namespace XglCadLibrary
         Square,
 
         Rect,
-        // Names XGSLab2016/A/JBN use that match none above (own values).
+        // Names A/JBN use that match none above (own values).
         NoneDiagonalLineEffect, DiagonalLine
     }
 
@@ -423,7 +423,7 @@ namespace XglCadLibrary
         InfiniteLength,
 
         XSymbol,
-        // Names A/EJN, A/KZN.5, XGSLab/Popup/KZN use that match none above (own values).
+        // Names A/EJN, A/CadManager.EntityEdits, A/CadManager.ConfirmCommands use that match none above (own values).
         Lec, Lpc, El, Gm, Cpc, Yaps, Yap, Merge, ConfiCC, İnjectionValve, Js, Je, DOT
     }
 

@@ -22,7 +22,7 @@ namespace XGSLabGlobals.Enums
         LongImp,
         Transformer3W,
         Hybrid,
-        // The element kinds A/XW.6's insert menu offers beside CABLE and HYBRID (their own values).
+        // The element kinds A/MainWindow.Commands's insert menu offers beside CABLE and HYBRID (their own values).
         BUS, AREA, HDBUS, HVBUS, MVBUS, LVBUS, LDBUS,
         // NetsPortEdit's case beside every type above; it adds no ports and shows no columns.
         SET,
@@ -41,10 +41,10 @@ namespace XGSLabGlobals.Enums
         // NetsPortEdit's short names: each case edits that type's ports (TImp: AG, the trans-impedance
         // ports; LImp: HP, the long impedance ports; Transf2W: DP; Transf3W: TP).
         TImp = TransImp, LImp = LongImp, Transf2W = Transformer2W, Transf3W = Transformer3W,
-        // Names A/BVN.6, A/XW.6 use that match none above (own values).
+        // Names A/BVN.ColourCategories, A/MainWindow.Commands use that match none above (own values).
         NetsPortL = SET + 1, NetsPortU, NetsEarthL, NetsEarthU, NetsSinglePole, NetsDoublePole, NetsFusedSwitch,
         NetsThreePhase, NetsTriphasic, NetsEarthJ, CIRCUIT,
-        // BVN.6's no-cell case, as NULL and NOTDEFINED
+        // BVN.ColourCategories's no-cell case, as NULL and NOTDEFINED
         None = Null,
         // Names CEX (the NETS/line charts, 005) uses that match none above (own values).
         BST = CIRCUIT + 1, BSH, BSE, BJN, BLK, BPR, BSC, BSW, BTN, BVO, BBW

@@ -26,7 +26,7 @@ namespace XGSLabGlobals.Enums
         SubCables,
         Cables = Cable,
         // Conductor arrangements of the project panel's type combo (Mapping.ConductorTypeMapInit): the stored
-        // IdCondType codes 0-6 (the panel's default type 0, BVN.10's map position as the code, CXN's type 4).
+        // IdCondType codes 0-6 (the panel's default type 0, BVN.LibraryJoints's map position as the code, CXN's type 4).
         SingleConductor = 0,
         TwinConductor,
         HorizBundleConductor,
@@ -38,7 +38,7 @@ namespace XGSLabGlobals.Enums
         Insulated = SubCables + 8, InsulatedScreened, Parallel,
         // VK's spelling of SingleConductor (its single-conductor layout branch beside Parallel)
         Sinleconductor = SingleConductor,
-        // BVN.13's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type
+        // BVN.ColourRange's conductor range counts the grounding conductors (EleLinType.Grounding, compared with IdCondType): the plain conductor type
         Grounding = Solid
     }
 }

@@ -8,7 +8,7 @@ namespace XGSLabGlobals.Enums
         Aligned,
         Update,
         Close,
-        // The concurrency check on opening a project (XW.7): the lock table answered, or not.
+        // The concurrency check on opening a project (MainWindow.OpenProject): the lock table answered, or not.
         OK,
         NO_CONNECTION
     }

@@ -22,9 +22,9 @@ namespace XGSLabGlobals.Enums
         // Distribution shapes and result kinds the charts (005 XEX, CEX) name.
         LINEAR, PARABOLIC, SCALLOP_SINE_ZERO, SCALLOP_SINE_CENTER, RECTANGULAR, SENOIDAL, TRIANGLE, ACTUAL, Gaussian, Twin_Triangle,
         AC_FD_RMS, AC_FD_PL, AC_FD_EIG, AC_FD_IMP, AC_TS_RMS, AC_TD_RMS, DC_TS, DC_TD, DC_FD,
-        // The field component curves of A/XW.7's foot export (electric x/y, magnetic x/y).
+        // The field component curves of A/MainWindow.OpenProject's foot export (electric x/y, magnetic x/y).
         EX, EY, BX, BY,
-        // Names A/Defines_A_BVN.Functions_02, A/XW.4, A/XW.7 use that match none above (own values).
+        // Names A/Defines_A_BVN.Functions_02, A/MainWindow.Results, A/MainWindow.OpenProject use that match none above (own values).
         Old_FIt, Old_R, Old_Rd, Old_Old_Log, Old_Normal, Impedance, Current, ElectromotiveE, PSX
     }
 }

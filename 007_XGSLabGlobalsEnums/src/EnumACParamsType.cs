@@ -11,7 +11,7 @@ namespace XGSLabGlobals.Enums
         Int,
         Float,
         String,
-        // Names A/XW.4 use that match none above (own values).
+        // Names A/MainWindow.Results use that match none above (own values).
         Scalar, Vector, CoilGroup
     }
 }

@@ -37,13 +37,13 @@ namespace XGSLabGlobals.Enums
         // Result files the project panel reads the line currents from.
         WeCalculateRyI,
         WeCalculateRyB,
-        // The main window's matrix and point exports (XW.4's export switch), own values.
+        // The main window's matrix and point exports (MainWindow.ResultsExport's export switch), own values.
         SegmentsPanelModel, CorrespondenceTable, XMatrix, ZMatrixControlPoins, ZMatrixRealControlPoins, SMatrix,
         Points, ResponsesNets, GreenFunctionValues, PlotDataFile,
-        // The AC and LC matrix and voltage assignment exports of A/XW.4 and the field magnitude and
+        // The AC and LC matrix and voltage assignment exports of A/MainWindow.Results and the field magnitude and
         // phase export of CalcInfosMF, own values.
         MatrixC, MatrixD, VoltageAssignment, LcMatrixC, LcMatrixD, LcVoltageAssignment, MAG_PHASE,
-        // Names A/XW.6, XGSLab/Classes/Calculation/EFLineCalcInfos, XGSLab/Classes/Calculation/MFLineCalcInfos, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosEF, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosTSV use that match none above (own values).
+        // Names A/MainWindow.Commands, XGSLab/Classes/Calculation/EFLineCalcInfos, XGSLab/Classes/Calculation/MFLineCalcInfos, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosEF, XGSLab/Classes/Calculation/PostPro/NEW/CalcInfosTSV use that match none above (own values).
         GeoRep, TsvRepPG, TsvRepAll, AreaTsvRepAll, AreaTsvRepPG, LineRepMF, AreaRepMF, AreaRepMFPG, LineRepEF,
         AreaVals, Computed, LCData, Electric_Field_3D, LC_TSV
     }

@@ -7,10 +7,10 @@ namespace XGSLabGlobals.Enums
         Tag,
         Material,
         Description,
-        // Colouring by the element's own colour (A/XW.9) and by layer (A/XW.11).
+        // Colouring by the element's own colour (A/MainWindow.SaveAndRun) and by layer (A/MainWindow.Ribbon).
         Color,
         Layer,
-        // Names A/BVN.6, A/XW.8 use that match none above (own values).
+        // Names A/BVN.ColourCategories, A/MainWindow.InitProject use that match none above (own values).
         AA_ConductorType, BB_Tag, CC_CellClasification, DD_CellSubClass, EE_WireLookup, Elements
     }
 }

@@ -15,7 +15,7 @@ namespace XGSLabGlobals.Enums
         Point,
         GroundMulti,
         Multiple_Gpr,
-        // Names A/XW.10 use that match none above (own values).
+        // Names A/MainWindow.Graphs use that match none above (own values).
         ByUser
     }
 }

@@ -11,7 +11,7 @@ namespace XGSLabGlobals.Enums
         // The result files of PostProcessManagement (JDN): OLD is the .tsv text form, NEW the .json one.
         OLD,
         NEW = JSON,
-        // Names A/XW.7 use that match none above (own values).
+        // Names A/MainWindow.OpenProject use that match none above (own values).
         AC_ADVANCED = OLD + 1
     }
 }

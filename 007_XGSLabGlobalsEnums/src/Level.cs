@@ -24,7 +24,7 @@ namespace XGSLabGlobals.Enums
         NiveauNormal = Normal,
         ByWire = VeryHigh + 1,
         NoCalcolo,
-        // Names A/FW, XGSLab/Utilities/BVN, XglCadLibrary/ADN/KZN use that match none above (own values).
+        // Names A/FW, XGSLab/Utilities/BVN, A/CadManager.SaveLoad use that match none above (own values).
         Direct, NoRefine, CAD,
         // The CAD import window's level column (own values).
         SDef, Level10e_1, Level10e_2, Level10e_3, Level10e_4, Level10e_5

@@ -16,7 +16,7 @@ namespace XGSLabGlobals.Enums
         Lightning_Scenario,
         frmGSMatsFlut,
         frmGSMatsFTAir,
-        // The library copy's (UFX.2) names for the libraries its cases' bodies copy.
+        // The library copy's (UFX.LibraryMerge) names for the libraries its cases' bodies copy.
         Lightning_Conductors_1 = LibCables, Lightning_Conductors_2 = LibLines, UE_MaterTechn = LibTransformers2W,
         UE_RDUE = LibTransformers3W, Lightning_Scenario_Extended = LibSC,
         System_Conductors = LibConductors,

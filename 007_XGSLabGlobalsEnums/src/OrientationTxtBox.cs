@@ -12,7 +12,7 @@ namespace XGSLabGlobals.Enums
         LR, // Vertical Bottom Right
         // XEX.ZoneOutlines's names (its switch takes them in this order; the leader runs to the box corner that faces the anchor).
         None = Null, TopRight = HR, TopLeft = HL, BottomLeft = LL, BottomRight = LR,
-        // Names A/BVN.9 use that match none above (own values).
+        // Names A/BVN.NetsChains use that match none above (own values).
         Horizontal = LR + 1, Horizontal_Below, Vertical_Up, Vertical_Down, Horizontal_Above
     }
 }

@@ -17,13 +17,13 @@ namespace XGSLabGlobals.Enums
         Forces = 9,
         Acumulative,
         Void,
-        // The region result kinds of A/XW.6's graph switch.
+        // The region result kinds of A/MainWindow.Commands's graph switch.
         LineTSV, AreaTSV, LineMF, AreaMF, LineEF,
-        // The distributions A/XW.5 draws beside Potential (each its own case there).
+        // The distributions A/MainWindow.Distribution draws beside Potential (each its own case there).
         CAbsorptionCurrent, IflGroundingSystem, PotentialGridStep, PotentialGridTouch, PotentialGround, Ep,
         // The label families of ZAN's surface and line graphs.
         TSV, MMG, MF, EF, TSVFlow, MMGFlow, OPP, TRAN, VIBRATION, Profile,
-        // Names A/BVN.10, A/BVN.13, A/MMN, A/NBN, A/NK, A/XW.5 ... use that match none above (own values).
+        // Names A/BVN.LibraryJoints, A/BVN.ColourRange, A/MMN, A/NBN, A/NK, A/MainWindow.Distribution ... use that match none above (own values).
         ImpedanceFD, Modulus, Grad, DC, V, J, touch, E, Impedance, step, MagneticForces, LeakageCurrent,
         LeakageCurrentDensity, Touch, CurrentDensity, ElectricField, CoatingVoltage, HolidayCurrentDensity,
         Resistance, ELECTRIC_FIELD, MAGNETIC_FIELD, SSP, VTHROWN, THROWN_CURRENT, LEAKAGE_CURRENT,
@@ -31,7 +31,7 @@ namespace XGSLabGlobals.Enums
         Densitycurrent, Faults_Ife_max, GPREMagn, Voltages, VoltagesEMagn, Points, 竖向加速度, 规格化因子, 动力放大系数, 加速度大值, Aω,
         角加速度大值, 烈度, 地震作用强度, X坐标位移大值, PotentialDifferenceTouch, PotentialDifferenceStep, MM, WEALTH, DEPH,
         HOLDING_SHOCK,
-        // A/XW.5's electromagnetic forces graph (its own KUX from EMagnForcesResults); nothing else uses ElectroMagneticForce
+        // A/MainWindow.Distribution's electromagnetic forces graph (its own KUX from EMagnForcesResults); nothing else uses ElectroMagneticForce
         EMagnForces = ElectroMagneticForce,
         // NBN's no-graph case, as the other enums' None = Null
         None = Null

@@ -7,7 +7,7 @@ namespace XGSLabGlobals.Enums
     {
         Victim,
         Source,
-        // Names XGSLab/Views/VNN, XGSLab_Module/GuideProject/VNN use that match none above (own values).
+        // Names A/VNN.ConductorSet, A/VNN.GuideExport use that match none above (own values).
         On, Off, Guide,
         // The CAD import window's column shows Peak or else rms (own value).
         Peak,

@@ -7,7 +7,7 @@ namespace XGSLabGlobals.Enums
     {
         Structure,
         Shielding,
-        // Names A/KZN.2, XGSLab_Module/GuideProject/VNN use that match none above (own values).
+        // Names A/CadManager.EntityInfoAndInit, A/VNN.GuideExport use that match none above (own values).
         Shield, Core, False, True
     }
 }

@@ -5,7 +5,7 @@ namespace XGSLabGlobals.Enums
         Null = 0,
         ProspectiveTSV,
         EffectiveTSV,
-        // Names A/XW.10 use that match none above (own values).
+        // Names A/MainWindow.Graphs use that match none above (own values).
         FromPoint, ResultTouchv, ResultTouchSteps
     }
 }

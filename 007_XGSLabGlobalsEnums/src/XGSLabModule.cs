@@ -94,17 +94,17 @@ namespace XGSLabGlobals.Enums
         Ferroresonance, FEMField, FDEF, ElectricArcEquipment, EasyEMagn, EHVHarmonics, EDM_Excavation,
         DocumentStatus, DesignTransmission, DesignDistribution, DPT, ConcreteCost, Column, CXL, CBIOSAVARTZ,
         CBIOSAVART, BOLTZBASE, BEPF, AutoDesign, ANCACE,
-        // The product modules of the ribbon's launcher (A/XW.9 modeLaunc), as its images name them:
+        // The product modules of the ribbon's launcher (A/MainWindow.SaveAndRun modeLaunc), as its images name them:
         // _01_gsa, _02_gsa_fd, _03_xgsa_fd, _04_xgsa_td, _05_nets, _06_shield, _07_shield_A.
         GsPro = GSA, GssPro = GSA_FD, XgsPro = XGSA_FD, TsPro = XGSA_TD, FDPro = NETS, ShieldPro = SHIELD,
         ShieldAPro = SHIELD_A,
-        // The ribbon's module check items (A/XW.11 SelectModule), as the designer's images name them:
+        // The ribbon's module check items (A/MainWindow.Ribbon SelectModule), as the designer's images name them:
         // ahd icona_GSA, ahe _GSAfd, ahq _XGSAfd, aie _XGSAtd, aiz _NETS, ajx _SHIELD, akf _SHIELDa.
         Soil = GSA, Sorption = GSA_FD, PreLoaded = XGSA_FD, Sediment = XGSA_TD, PartialSat = NETS, AEM = SHIELD,
         AEMMultiLayer = SHIELD_A,
         // Modules the charts test for (their own values): BEX (RF, XF), XEX_B (SIG), CEX (XSmk, XET), XEX.ZoneOutlines (FieldCalculation).
         RF = WindUI + 601, XF, SIG, XSmk, XET, FieldCalculation,
-        // Names A/BVN.11, XGSLab_Module/GuideProject/VNN, A/BVN.2, A/BVN.3, A/BVN, A/DebugProject ... use that match none above (own values).
+        // Names A/BVN.DaysAndCondTypes, A/VNN.GuideExport, A/BVN.SoilEditorsGraphs, A/BVN.Lines, A/BVN, A/DebugProject ... use that match none above (own values).
         Optimization, TransientModel, TransientDisturbances, TransientDisturbancesHFT, Transferred, Magnetic,
         Electric, Potential, SAFETY, TransientLines, BE, BM, HV, EHV, MV, LV, Grounding, Results, Design,
         Network, C, TSVArea, E, TSVLine, MF, EF, Forces, PostproTD, XGSLabSafety,

@@ -15,14 +15,14 @@ namespace XGSLabGlobals.Enums
         // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
         // activities, not steps of the order above, so they have their own values.
         Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
-        // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, A/XW.ResultsExport).
+        // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, A/MainWindow.ResultsExport).
         Editing, EditingSegments, PlacingConductors, Notifying, Refreshing, Running,
 
         // Status names of the other windows that name none of the steps above: values of their own,
         // past every step (so a comparison with a step sees them as past the calculation). Each
-        // group keeps the order its callers compare: A/XW.cs's ribbon ladder (Inactive ... Closed;
-        // its Calculated is the calculate step below), A/XW.ModelCheck, A/XW.2, A/XW.8, XW.XR's
-        // ribbon, A/XW.7, JY, VNN.2, then names only set or tested for equality (YNN's View, Saved last).
+        // group keeps the order its callers compare: A/MainWindow.cs's ribbon ladder (Inactive ... Closed;
+        // its Calculated is the calculate step below), A/MainWindow.ModelCheck, A/MainWindow.Windows, A/MainWindow.InitProject, MainWindow.XR's
+        // ribbon, A/MainWindow.OpenProject, JY, VNN.GridAndImport, then names only set or tested for equality (YNN's View, Saved last).
         NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
         NetworkModelObtained, BuildEquationsSystem,
         NetworkDesigned, Warning_2nd_7, ItCanBeCalculated, PermittedCalculation,
@@ -39,7 +39,7 @@ namespace XGSLabGlobals.Enums
 
         // The name the status holder (SessionStatus) starts from.
         None = stNull,
-        // The name A/XW.9 sets when it resets everything to an empty study (as its Standard and
+        // The name A/MainWindow.SaveAndRun sets when it resets everything to an empty study (as its Standard and
         // XGSLabModule NotDefined = Null).
         NotDefined = stNull,
 
@@ -57,15 +57,15 @@ namespace XGSLabGlobals.Enums
         Completed = stCalculateOk,
         Dirty = stDebugOk,
 
-        // The main window's soil model switches (XGSLab/XW.cs ON, ZN) ask before they clear the
+        // The main window's soil model switches (A/MainWindow.CalculationHandlers.cs ON, ZN) ask before they clear the
         // stored results once the status is at or past Realized, as BVN.kwu does at or past
         // CalculationCompleted: the step whose results exist.
         Realized = stCalculateOk,
 
         // More names of the calculate step: the project panel's soil guard asks before it drops
-        // the results at or past Calculated (as the main window does at Realized), and A/XW.cs
-        // marks the calculation unsaved at or below it; A/XW.12 sets WithResults when a run
-        // completes; XGSLab/XW.2 sets ComputeDone right after a computation (and tests the state
+        // the results at or past Calculated (as the main window does at Realized), and A/MainWindow.cs
+        // marks the calculation unsaved at or below it; A/MainWindow.Closures sets WithResults when a run
+        // completes; A/MainWindow.ModelCheck sets ComputeDone right after a computation (and tests the state
         // "between the network model and compute-done" as ComputedDone); RlcMatrixForm sends a change of a
         // Project_Calculated project through BVN.kwu ("changing a calculated project").
         Calculated = stCalculateOk,
@@ -74,7 +74,7 @@ namespace XGSLabGlobals.Enums
         ComputedDone = stCalculateOk,
         Project_Calculated = stCalculateOk,
         // The fall-backs after the results are dropped, as BVN.kwu falls back to ReadyToCalculate
-        // and the project panel to Dirty: XGSLab/XW.cs drops to NotSaved once it has cleared the
+        // and the project panel to Dirty: A/MainWindow.CalculationHandlers.cs drops to NotSaved once it has cleared the
         // results (status at or past Realized); the project panel's soil guard (PPCEx.19) drops
         // to ChkData, or for AcQSI to ImportedShield, the import step.
         NotSaved = stDebugOk,
@@ -83,11 +83,11 @@ namespace XGSLabGlobals.Enums
         // The project panel sets SoilUsable once the soil model is complete (a positive
         // resistivity, at least one layer or zone): the soil model step.
         SoilUsable = stSoilModelOk,
-        // A/XW.11's module switch (SelectModule) sets Initialized right after it has launched the
+        // A/MainWindow.Ribbon's module switch (SelectModule) sets Initialized right after it has launched the
         // chosen module and asks before a change of module once the status is at or past it (the
-        // module step, as XW.8's ModuleSet); its modules that work without a frequency then zero
+        // module step, as MainWindow.InitProject's ModuleSet); its modules that work without a frequency then zero
         // it, turn the wave form boxes off and set Ready before they show the soil page (the wave
-        // form step, as XW.8's WaveformFilled).
+        // form step, as MainWindow.InitProject's WaveformFilled).
         Initialized = stModuleOk,
         Ready = stWaveFormOk,
         // The project panel compares the status (read as SessionStatus.Step / SessionStatus.Data) with these

@@ -18,7 +18,7 @@ namespace XGSLabGlobals.Enums
         VectorField,
         Area,
         CadArea,
-        // Names A/EPN, A/QJN, A/XW.5 use that match none above (own values).
+        // Names A/EPN, A/QJN, A/MainWindow.Distribution use that match none above (own values).
         AreaLayer, AreaGrid, AreaRaw, AreaRawVect, RegionColor, VISIBLE
     }
 }

@@ -42,7 +42,7 @@ namespace Tests.Part003
         // The project's soil parameters take the multilayer model (layers: multi, zones: single), as the
         // application object does; the handler switches the project panel's soil boxes to the multilayer one, saves
         // the project, marks it edited and has the panel refresh the soil's effective values at the project's
-        // frequency (VQN.O(app, frequency)), by the first commit's formula on each layer (BVN.2: VQN.O(app, rho_lf,
+        // frequency (VQN.O(app, frequency)), by the first commit's formula on each layer (BVN.SoilEditorsGraphs: VQN.O(app, rho_lf,
         // eps_hf, model, frequency)).
         [Fact]
         public void MultilayerButtonSetsTheProjectsSoilModel()

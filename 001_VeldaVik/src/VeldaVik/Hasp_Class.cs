@@ -27,7 +27,7 @@ namespace VeldaVik
     {
         Light2, Standard2, Professional2, Educational, ResearchM, Demo, ProfessionalM, LightM, StandardM,
         DemoM, Light3, Standard3, Professional3,
-        // Names A/XW.9, XGSLab/Controls/ProjectPanelControlEx.17 use that match none above (own values).
+        // Names A/MainWindow.SaveAndRun, XGSLab/Controls/ProjectPanelControlEx.ParameterStudies use that match none above (own values).
         Forest, Junior, Senior, Profesional, Free, Free2, full, full_trial, full_academic, pro, std, pro_edu,
         full_edu,
         // panel6: the edition the project panel enables its Xgl plot buttons for (own value).
@@ -827,7 +827,7 @@ namespace A
     public enum OQX
     {
         O, AN, NN, XN,
-        // Names A/XW.9 use that match none above (own values).
+        // Names A/MainWindow.SaveAndRun use that match none above (own values).
         Good
     }
     /// <summary>

@@ -37,7 +37,7 @@ namespace A
 			return item.name == this.des.Text;
 		}
 		/// <summary>
-		/// Opens the form on the project context (XW.2 calls new AD(moApp)), as the other CD forms do; GN builds the controls.
+		/// Opens the form on the project context (MainWindow.Windows calls new AD(moApp)), as the other CD forms do; GN builds the controls.
 		/// </summary>
 		public AD(IApplication parent) : base(parent) { GN(); }
 	}

@@ -10,9 +10,9 @@ namespace A
     public static partial class BVN
     {
         /// <summary>
-        /// The complex soil resistivity at an element (BVN.13's and MMN's holiday current density
+        /// The complex soil resistivity at an element (BVN.ColourRange's and MMN's holiday current density
         /// divide by it): the soil where the element's midpoint lies, at the project frequency VN,
-        /// turned complex by PIN.XN as XW.11 does for a zone. Multizone soil takes the zone nearest
+        /// turned complex by PIN.XN as MainWindow.Ribbon does for a zone. Multizone soil takes the zone nearest
         /// the midpoint (BVN.O(ig, zones, x, y), as HG does), multilayer soil the layer at the
         /// midpoint's depth (BVN.O(depth, layers); z is positive above ground), else the uniform soil.
         /// </summary>

@@ -9,7 +9,7 @@ namespace A
     public static partial class BVN
     {
         /// <summary>
-        /// A connection drawn as a line between the two conductors it joins (BVN.2, BVN.6): from the
+        /// A connection drawn as a line between the two conductors it joins (BVN.SoilEditorsGraphs, BVN.ColourCategories): from the
         /// "from" conductor's start (side greater than zero) or end to the "to" conductor's start or
         /// end, as CadManager's connection info takes them. Null when either conductor is not in the list.
         /// </summary>
@@ -31,7 +31,7 @@ namespace A
         }
 
         /// <summary>
-        /// A cell's equation count (BVN.6's totals): cables and hybrids count their stored ports,
+        /// A cell's equation count (BVN.ColourCategories's totals): cables and hybrids count their stored ports,
         /// every other type its PortsOrCables (the readable NetsBase.EstimateEquationNumber).
         /// </summary>
         public static int O(NetsCell cell)
@@ -48,7 +48,7 @@ namespace A
         }
 
         /// <summary>
-        /// The time span and sample count of the time axis (BVN.3's spectrum-to-time step): the
+        /// The time span and sample count of the time axis (BVN.Lines's spectrum-to-time step): the
         /// readable ClsCalcs.CalcCntSamples.
         /// </summary>
         public static void O(IApplication project, List<TimeSample> samples, TDParameter parameter, ref double span, ref int count)
@@ -58,7 +58,7 @@ namespace A
 
         /// <summary>
         /// A region's name, the key its potential (AN), magnetic (NN) and electric (XN) results are
-        /// stored and loaded under (BVN.7's rescaling passes it to the post-processor's ktw).
+        /// stored and loaded under (BVN.ResultScaling's rescaling passes it to the post-processor's ktw).
         /// </summary>
         public static string AN(this PpvAc region) => region.Name;
 
@@ -71,7 +71,7 @@ namespace A
         public partial class IEN
         {
             /// <summary>
-            /// Takes one of the group's ports (BVN.8 hands each cable port to its cable's group):
+            /// Takes one of the group's ports (BVN.CableMatrix hands each cable port to its cable's group):
             /// its position and the cable's layer radii and materials.
             /// </summary>
             public void O<T>(IApplication project, NetsCell cell, T port)
@@ -82,7 +82,7 @@ namespace A
         }
 
         /// <summary>
-        /// A new cell built from a template cell at (x, y) (BVN.9's cell replacement, which then
+        /// A new cell built from a template cell at (x, y) (BVN.NetsChains's cell replacement, which then
         /// sets the old cell's geometry, rotation and name on it).
         /// </summary>
         public static NetsCell JN(NetsCell template, IApplication project, double x, double y)
@@ -91,14 +91,14 @@ namespace A
             throw new NotSupportedException("BVN.JN(template, project, x, y): building a cell from a template is in no file");
         }
 
-        /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.2).</summary>
+        /// <summary>Field kernel for a source above ground seen from a point above ground, with the mirrored and the scaled distances (BVN.SoilEditorsGraphs).</summary>
         public static Complex NN(HUX propagation, double frequency, double mirroredDistance, double scaledDistance, double depth, double sourceDepth)
         {
             // The kernel with two distances is in no file.
             throw new NotSupportedException("BVN.NN(HUX, ...): the two-distance field kernel is in no file");
         }
 
-        /// <summary>Field kernel for a buried source seen from a buried point (BVN.2).</summary>
+        /// <summary>Field kernel for a buried source seen from a buried point (BVN.SoilEditorsGraphs).</summary>
         public static Complex O(IApplication project, HUX propagation, double frequency, double distance)
         {
             // The kernel of a buried source at a buried point is in no file.

@@ -5,7 +5,7 @@ namespace A
 	public static partial class BVN
 	{
 		/// <summary>
-		/// The licence's check of a soil model's layer count (XW.8 on load, XW.9 before a soil
+		/// The licence's check of a soil model's layer count (MainWindow.InitProject on load, MainWindow.SaveAndRun before a soil
 		/// analysis, DebugProject): true when a licence is present and the layers are within its
 		/// layer limit (AQX.Layers: 2, 3 or the multilayer count of its edition). It refuses
 		/// whenever the licence refuses; the callers go back without a message of their own.

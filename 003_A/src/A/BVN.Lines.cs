@@ -190,7 +190,7 @@ namespace A
       /// <summary>
       /// The two conversions above under the names the result windows call them by: the callers
       /// use exactly two methods of this signature, O and AN, which are these two in declaration
-      /// order (XW.10's conductor lines by O, RPN's not-shown lines of conductors without values
+      /// order (MainWindow.Graphs's conductor lines by O, RPN's not-shown lines of conductors without values
       /// by AN, one line per element).
       /// </summary>
       public static List<JLX> O(IApplication Project, List<Conductors> CN) => ConductorsToLines(Project, CN);
@@ -199,7 +199,7 @@ namespace A
 
       /// <summary>
       /// Rebuilds a line list from the elements: the list is emptied and gets one line per element,
-      /// made as BVN.13's result graphs make an element's line (VNN.2, FNN and NetsBusEditForm
+      /// made as BVN.ColourRange's result graphs make an element's line (VNN.GridAndImport, FNN and NetsBusEditForm
       /// rebuild IApplication.Lines.On3D so after an edit). A list not built yet (null) is left alone.
       /// </summary>
       public static void O(List<JLX> lines, List<ElementEx> elements)

@@ -22,7 +22,7 @@ namespace A
 
         /// <summary>
         /// Whether the stored network results complete the calculation of the network cells, with
-        /// the text shown when they don't (XW.2: "incomplete calculation" + text).
+        /// the text shown when they don't (MainWindow.ModelCheck: "incomplete calculation" + text).
         /// </summary>
         public static bool O(IApplication app, List<NetsResults> results, List<NetsCell> cells, out string message)
         {
@@ -30,28 +30,28 @@ namespace A
             throw new NotSupportedException("BVN.O(results, cells): the network results' completeness rule is in no file.");
         }
 
-        /// <summary>The layered soil's propagation constants and values, one slot per layer and one more (XW.11's soil limits).</summary>
+        /// <summary>The layered soil's propagation constants and values, one slot per layer and one more (MainWindow.Ribbon's soil limits).</summary>
         public static void O(IApplication app, List<SoilLayerItems> layers, ref Complex[] constants, ref double[] values)
         {
             // The layered-soil constants' formulas are in no file.
             throw new NotSupportedException("BVN.O(layers, ref constants, ref values): the layered-soil constants are in no file.");
         }
 
-        /// <summary>The node lines of the power-frequency (AC) touch voltages that may continue (XW.10's CalculateAcSafetyVoltages).</summary>
+        /// <summary>The node lines of the power-frequency (AC) touch voltages that may continue (MainWindow.Graphs's CalculateAcSafetyVoltages).</summary>
         public static List<JLX> kwy(IApplication app)
         {
             // Which node lines continue is in no file.
             throw new NotSupportedException("BVN.kwy(IApplication): the AC touch voltages' continuing node lines are in no file.");
         }
 
-        /// <summary>The node lines and integration lengths of the AC touch voltages for the listed element ids (XW.10: the project's list, or the elements' own ids).</summary>
+        /// <summary>The node lines and integration lengths of the AC touch voltages for the listed element ids (MainWindow.Graphs: the project's list, or the elements' own ids).</summary>
         public static void O(List<string> ids, List<XGSLab.ElementEx> elements, ref List<JLX> nodeLines, ref List<Complex> integrationLengths)
         {
             // How the node lines and integration lengths are built is in no file.
             throw new NotSupportedException("BVN.O(ids, elements, ref lines, ref lengths): the AC touch voltages' integration lengths are in no file.");
         }
 
-        /// <summary>Sets each conductor's element count from its layer's fragmentation level (XW.7's YX without the global set).</summary>
+        /// <summary>Sets each conductor's element count from its layer's fragmentation level (MainWindow.OpenProject's YX without the global set).</summary>
         public static void O(List<Conductors> conductors)
         {
             // How each layer's level sets the conductors' element counts before the rebuild is in no file.

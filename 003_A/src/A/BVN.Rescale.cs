@@ -6,7 +6,7 @@ namespace A
     public static partial class BVN
     {
         // Line results rescaled from the injected current they were computed for to a new one
-        // (BVN.7, which scales every other result by the same ratio newCurrent / oldCurrent): the
+        // (BVN.ResultScaling, which scales every other result by the same ratio newCurrent / oldCurrent): the
         // field values are multiplied by the ratio, the point coordinates and distances are kept.
 
         /// <summary>Touch/step line results: reference, step, touch and prospective voltages and the field.</summary>
@@ -23,7 +23,7 @@ namespace A
             return results;
         }
 
-        /// <summary>Electric field line results: the field and its x, y, z components (BVN.7 scales the air-interface values itself).</summary>
+        /// <summary>Electric field line results: the field and its x, y, z components (BVN.ResultScaling scales the air-interface values itself).</summary>
         public static FD_LC_EF XN(FD_LC_EF results, double oldCurrent, double newCurrent)
         {
             ScaleField(results, newCurrent / oldCurrent);

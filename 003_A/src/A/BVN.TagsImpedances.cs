@@ -457,7 +457,7 @@ namespace A
 
         /// <summary>
         /// An element's time-domain arrays of one result quantity (the graph: potential, field
-        /// components ...) from its per-frequency results; index 1 holds the time samples (XW.7's
+        /// components ...) from its per-frequency results; index 1 holds the time samples (MainWindow.OpenProject's
         /// tower-foot export, EPN's 3D pick). Which result value each quantity reads and how the
         /// arrays are built is in no file.
         /// </summary>

@@ -6,14 +6,14 @@ namespace A
     // NotSupportedException, saying which step is missing.
     public partial class CadManager
     {
-        /// <summary>The drawing's step when the study is closed (XW.9, before the element lists are cleared).</summary>
+        /// <summary>The drawing's step when the study is closed (MainWindow.SaveAndRun, before the element lists are cleared).</summary>
         public void JN()
         {
             // What the drawing does when the study is closed is in no file.
             throw new NotSupportedException("CadManager.JN(): the drawing's step on closing the study is in no file.");
         }
 
-        /// <summary>Activates the drawing's elements once the solutions are found (XW.8).</summary>
+        /// <summary>Activates the drawing's elements once the solutions are found (MainWindow.InitProject).</summary>
         public void QN()
         {
             // How the drawing activates its elements is in no file.

@@ -635,10 +635,10 @@ namespace A
 
         // kzn: members the CAD windows (EJN, QJN, EPN) call.
 
-        /// <summary>The draw box's custom-view change handler: UpdateViews (Popup/KZN.cs) under the name the CAD windows call.</summary>
+        /// <summary>The draw box's custom-view change handler: UpdateViews (CadManager.ConfirmCommands.cs) under the name the CAD windows call.</summary>
         public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN) => UpdateViews(O, AN, NN);
 
-        /// <summary>ConvertEntities (KZN.cs) under the name UN calls.</summary>
+        /// <summary>ConvertEntities (CadManager.cs) under the name UN calls.</summary>
         private void XN(ref List<Entity> O, ASN AN) => ConvertEntities(ref O, AN);
 
         /// <summary>Layer rename (XN(string, string, out string)): whether a layer name is the renamed layer.</summary>
@@ -652,7 +652,7 @@ namespace A
         public ConductorSymbols XN(XglSymbol O, int AN) => fkz.FirstOrDefault(s => s.IdCad == AN);
 
         /// <summary>Passes a changed CadEntities record on to its drawn entity (the turn on/off pass,
-        /// Popup/KZN's rebuilt symbol).</summary>
+        /// CadManager.ConfirmCommands's rebuilt symbol).</summary>
         private void EN(CadEntities O, bool AN)
         {
             // How a changed record updates the drawing's entity lists is in no file.
@@ -711,7 +711,7 @@ namespace A
             throw new NotSupportedException("CadManager.kyz(bool): the last regeneration stage is in no file.");
         }
 
-        /// <summary>Compiles the project's drawing (XW.FileTab's compiled save with NSN.NN; CN after writing the
+        /// <summary>Compiles the project's drawing (MainWindow.FileTab's compiled save with NSN.NN; CN after writing the
         /// background design with NSN.AN); the message says what failed.</summary>
         public bool XN(out string O, NSN AN)
         {

@@ -807,7 +807,7 @@ namespace A
         /// <summary>Saves one drawn entity's CAD record (SaveCAD's loop; the flags say whether there are no symbols and no joins).</summary>
         private bool SaveCAD(int id, bool simple, bool noSymbols, bool noJoins, bool save)
         {
-            // How one drawn entity becomes its CAD record is in no file (KZN.4's store of a drawn entity throws too).
+            // How one drawn entity becomes its CAD record is in no file (CadManager.RegenerateAndLayers's store of a drawn entity throws too).
             throw new NotSupportedException("CadManager.SaveCAD(int, ...): one drawn entity's CAD record is in no file.");
         }
 

@@ -121,10 +121,10 @@ namespace A
 		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
 
 		/// <summary>ClearModel under the name its callers use: the step before the manager is loaded again
-		/// (XW.5 before Initialize, EJN as the design window opens); nothing else calls ClearModel.</summary>
+		/// (MainWindow.Distribution before Initialize, EJN as the design window opens); nothing else calls ClearModel.</summary>
 		public void EN() => ClearModel();
 
-		/// <summary>LoadSoil under the name its callers use (KZN.4 before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
+		/// <summary>LoadSoil under the name its callers use (CadManager.RegenerateAndLayers before adding the soil zones; EPN after a soil zone is picked, then reading Host.SoilZones).</summary>
 		public void XN(bool reload) => LoadSoil(reload);
 
 		public CadManager(IApplication owner, bool editable)

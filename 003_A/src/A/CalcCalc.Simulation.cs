@@ -102,7 +102,7 @@ namespace A
 
 		}
 
-		// The members the main window's nets check (A/XW.ModelCheck, XW.cs) reads.
+		// The members the main window's nets check (A/MainWindow.ModelCheck, MainWindow.cs) reads.
 		/// <summary>Whether the check's messages are shown as well as kept: EchoDebug (the window sets it to !silent).</summary>
 		public new bool XN
 		{

@@ -1,5 +1,5 @@
 // DH's designer part is not in the sources (DH.cs lists its fields under readable names, but no
-// file builds them, and DH.2/DH.3 use the controls under their obfuscated names). This is its
+// file builds them, and DH.RecordAndHandlers/DH.ForcesAndDrawing use the controls under their obfuscated names). This is its
 // plainest working form: one field per name the code uses that no file declares, of the type
 // whose members the code calls, created in GN(), the build method DH's constructor calls, and
 // laid out one row after another. No captions: the code names none.
@@ -13,10 +13,10 @@ namespace A
     public partial class DH : CD
     {
         // The unit edits. DH.cs lists unitLabel1..unitLabel25 right before `cal`, the picture box
-        // that kept its name, so they are bzm..cak; the quantities DH.2/DH.3 write into them are of
+        // that kept its name, so they are bzm..cak; the quantities DH.RecordAndHandlers/DH.ForcesAndDrawing write into them are of
         // the kinds InitializeUnitControls gives those labels (bzv, bzx, caa distances: Length; bzy
         // a mass: Mass; cai..cak the support versor, converted as a length: Length). bzr, which
-        // that order makes unitLabel6, is disposed by DH.2 as the components container (below).
+        // that order makes unitLabel6, is disposed by DH.RecordAndHandlers as the components container (below).
         private UJ bzt => unitLabel8;
         private UJ bzu => unitLabel9;
         private UJ bzv => unitLabel10;
@@ -36,16 +36,16 @@ namespace A
         private UJ caj => unitLabel24;
         private UJ cak => unitLabel25;
 
-        // DH.2's Dispose disposes bzr the way a designer disposes its components.
+        // DH.RecordAndHandlers's Dispose disposes bzr the way a designer disposes its components.
         private IContainer bzr => components;
 
-        // DH.cs's last three fields are values3, intValue and largeFont; DH.3 uses the last three
+        // DH.cs's last three fields are values3, intValue and largeFont; DH.ForcesAndDrawing uses the last three
         // names, cja (a two-element direction), cjb (an int) and cjc (the drawing font).
         private double[] cja => values3;
         private int cjb { get => intValue; set => intValue = value; }
         private System.Drawing.Font cjc => largeFont;
 
-        // comboBoxEdit6_TextChanged (DH.2) checks the text of cdz against cdz's own items.
+        // comboBoxEdit6_TextChanged (DH.RecordAndHandlers) checks the text of cdz against cdz's own items.
         private ComboBoxEdit cdz => comboBoxEdit6;
 
         private TextEdit cge;

@@ -9,21 +9,21 @@ namespace A
     public partial class DH : CD
     {
         /// <summary>
-        /// DH.3 reads its text table through the alias OP (XGSLabData.Properties.Resources), which
+        /// DH.ForcesAndDrawing reads its text table through the alias OP (XGSLabData.Properties.Resources), which
         /// the class A.OP now hides inside namespace A; this nested forwarder keeps those reads on
         /// the table.
         /// </summary>
         private sealed class OP : XGSLabData.Properties.Resources { }
 
         /// <summary>
-        /// The graphics of the illustration bitmap: DH.3's drawing helpers draw on it (the twin
+        /// The graphics of the illustration bitmap: DH.ForcesAndDrawing's drawing helpers draw on it (the twin
         /// EMEffectForm's Gfx), and RN(Bitmap, bool) makes it from the canvas it draws.
         /// </summary>
         private Graphics O { get => graphics; set => graphics = value; }
 
         /// <summary>
         /// Draws the two-conductor illustration on the canvas, as the twin EMEffectForm's
-        /// DrawIllustration does, with DH.3's helpers of the same signatures (supports, legend band,
+        /// DrawIllustration does, with DH.ForcesAndDrawing's helpers of the same signatures (supports, legend band,
         /// conductor passes, dimension, sub-conductors or single conductor, force arrows).
         /// </summary>
         private void RN(Bitmap bitmap, bool isBundle = false)
@@ -190,7 +190,7 @@ namespace A
 namespace A
 {
     /// <summary>
-    /// The delimiters DH.3 puts between the cells of its report rows and before unit texts. Their
+    /// The delimiters DH.ForcesAndDrawing puts between the cells of its report rows and before unit texts. Their
     /// values are not in the sources: like the hidden texts, each is a placeholder made from its name.
     /// </summary>
     internal static class D

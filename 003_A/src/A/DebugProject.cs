@@ -661,7 +661,7 @@ namespace A
 			// Which checks run and with which steps and sizes is in no file.
 			throw new NotSupportedException("DebugProject.kws: the filtered conductor checks are in no file.");
 		}
-		/// <summary>The main window's check handler once attached (XW.ModelCheck attaches its handler to
+		/// <summary>The main window's check handler once attached (MainWindow.ModelCheck attaches its handler to
 		/// the check's messages only while this is unset, so repeated checks subscribe it once).</summary>
 		public WL ffj;
 	}

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>
-    /// A window of the ribbon (XW.XR closes it, when it is open, before a calculation). Its callers
+    /// A window of the ribbon (MainWindow.XR closes it, when it is open, before a calculation). Its callers
     /// use none of its members.
     /// </summary>
     public class EnglishForm : XtraForm

@@ -1060,7 +1060,7 @@ namespace A
         private List<OIN> nodes = new List<OIN>();
 
         /// <summary>
-        /// The segment incidence (BuildSegmentIncidence) under BVN.9's naming: each start/end
+        /// The segment incidence (BuildSegmentIncidence) under BVN.NetsChains's naming: each start/end
         /// entry as a node (OldIdx the entry's row segment, NewIdx the segment met there, Direction
         /// the entry's sign) and each renumbered segment as its former and new idx.
         /// </summary>

@@ -9,16 +9,16 @@ namespace A
 {
     /// <summary>
     /// Complex matrix sums, scaling, transposes and powers of the network calculations (PTN,
-    /// BVN.8, XW.3, SY.2, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
+    /// BVN.CableMatrix, MainWindow.PortDistribution, SY.CoronaAndHandlers, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
     /// In namespace A this name hides System.GC, so the three calls the files make under it
-    /// (CalculationManager, PIN, XW.2, XW.9, 004's VLData) are handed on to System.GC.
+    /// (CalculationManager, PIN, MainWindow.Windows, MainWindow.SaveAndRun, 004's VLData) are handed on to System.GC.
     /// </summary>
     public static class GC
     {
         /// <summary>
-        /// The sum left + right. BVN.8: the inverse admittance "is in series with the potential
+        /// The sum left + right. BVN.CableMatrix: the inverse admittance "is in series with the potential
         /// matrix ..., and the sum is inverted again"; PTN: "adds the connection matrix", "adds
-        /// the stabilisation matrix"; SY.2 adds two levels in dB.
+        /// the stabilisation matrix"; SY.CoronaAndHandlers adds two levels in dB.
         /// </summary>
         public static Complex[,] XN(Complex[,] left, Complex[,] right, int firstIndex)
         {
@@ -37,7 +37,7 @@ namespace A
 
         /// <summary>
         /// The transpose (PTN: "the inverse of the transpose equals the transpose of the inverse";
-        /// SY.2's modal vectors C, applied as Cᵀ·P).
+        /// SY.CoronaAndHandlers's modal vectors C, applied as Cᵀ·P).
         /// </summary>
         public static Complex[,] NN(Complex[,] matrix, int firstIndex)
         {
@@ -53,7 +53,7 @@ namespace A
         }
 
         /// <summary>
-        /// The matrix times factor (BVN.8: "half the shunt admittance" is AN(admittance, 0.5, 1),
+        /// The matrix times factor (BVN.CableMatrix: "half the shunt admittance" is AN(admittance, 0.5, 1),
         /// and Span/L undoes the L/Span scaling).
         /// </summary>
         public static Complex[,] AN(Complex[,] matrix, double factor, int firstIndex)
@@ -87,7 +87,7 @@ namespace A
         }
 
         /// <summary>
-        /// The square matrix raised to power (XW.3: "inner points raise the span matrix to span - 1",
+        /// The square matrix raised to power (MainWindow.PortDistribution: "inner points raise the span matrix to span - 1",
         /// called with power 1 or more). Rows and columns the caller leaves unused are zero and
         /// stay so.
         /// </summary>
@@ -192,13 +192,13 @@ namespace A
         }
 
         /// <summary>
-        /// SY.2's step between the conductors' charges (potential coefficients times the phase
+        /// SY.CoronaAndHandlers's step between the conductors' charges (potential coefficients times the phase
         /// charges) and their scaling to surface gradients; its operation is not shown (the models
         /// after it read the result both as a complex value and by its magnitude).
         /// </summary>
         public static Complex[,] O(Complex[,] matrix, int firstIndex)
         {
-            throw new NotSupportedException("GC.O(Complex[,], int): SY.2's step from the charges to the gradients is in no file.");
+            throw new NotSupportedException("GC.O(Complex[,], int): SY.CoronaAndHandlers's step from the charges to the gradients is in no file.");
         }
         /// <summary>
         /// The one-matrix step after EYN/FYN/FHN sum their block products into A and C (scaling by

@@ -11,7 +11,7 @@ namespace A
         /// <summary>
         /// The reference value z0 of the injection results for the touch and step bindings: the
         /// injection numbered as the bindings' reference (NumInjectionRef), then BVN.O(injection,
-        /// bindings), as XW.10 builds the reference of its touch and step points.
+        /// bindings), as MainWindow.Graphs builds the reference of its touch and step points.
         /// </summary>
         public static Complex O(List<GPRItems> injections, ORX binds)
         {

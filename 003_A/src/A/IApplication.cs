@@ -242,7 +242,7 @@ namespace A
 
         /// <summary>
         /// A value of the EF line results, a double: the one FD_LC_EF is made with beside VN (as
-        /// XW.2 makes it with 0.0), the EF line chart's legend value, the EF export's header value.
+        /// MainWindow.ModelCheck makes it with 0.0), the EF line chart's legend value, the EF export's header value.
         /// </summary>
         double ow { get; set; }
 
@@ -468,15 +468,15 @@ namespace A
         /// <summary>The plots of the results (the project panel empties it with the results when the frequency changes; no caller shows their type).</summary>
         List<object> Plots { get; }
         // sweepb:
-        /// <summary>A list the study reset clears (XW.9); what it holds no caller shows.</summary>
+        /// <summary>A list the study reset clears (MainWindow.SaveAndRun); what it holds no caller shows.</summary>
         List<object> rh { get; }
 
-        /// <summary>A list whose entries make the main window ask before continuing its check (XW.ModelCheck); what it holds no caller shows.</summary>
+        /// <summary>A list whose entries make the main window ask before continuing its check (MainWindow.ModelCheck); what it holds no caller shows.</summary>
         List<object> oc { get; }
         // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
-        /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as XW.9's study reset does).</summary>
+        /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as MainWindow.SaveAndRun's study reset does).</summary>
         void ResetElectrodes();
 
         /// <summary>Resets the injections computed for the old frequency (project panel; what holds them is in no file).</summary>
@@ -528,7 +528,7 @@ namespace A
         string GetString(XGSLab.Controls.EnumStringTable key, params object[] args);
         /// <summary>The row of the injection result table read as the current injection's potential (BVN.cs); no file sets it.</summary>
         int om { get; set; }
-        /// <summary>The animation step of the parametric analysis window (XW.6 starts the open window's animation with it, or opens the window with it).</summary>
+        /// <summary>The animation step of the parametric analysis window (MainWindow.Commands starts the open window's animation with it, or opens the window with it).</summary>
         double op { get; set; }
 
         /// <summary>The animation step of the electric field area window, as op.</summary>
@@ -537,7 +537,7 @@ namespace A
         /// <summary>The animation step of the magnetic field area window, as op.</summary>
         double os { get; set; }
 
-        /// <summary>The NETS buses and cells marked as triggered (BVN.6 flags the result rows of the buses/cells listed here; the main window clears it with the shared data).</summary>
+        /// <summary>The NETS buses and cells marked as triggered (BVN.ColourCategories flags the result rows of the buses/cells listed here; the main window clears it with the shared data).</summary>
         List<TriggerItem> ps { get; }
 
         /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace A
 {
     /// <summary>
-    /// The list the form-view button shows (XW.FileTab's FormView_ItemClick shows its lines and copies
+    /// The list the form-view button shows (MainWindow.FileTab's FormView_ItemClick shows its lines and copies
     /// them to the clipboard).
     /// </summary>
     public class KJ

@@ -6,7 +6,7 @@ namespace A
     /// The values of a distribution chart along the conductors: module, real and imaginary value
     /// of each element (or the force components), the extreme values (me largest, mg smallest),
     /// the chart range (XN lower, mi upper) and the lines where the extremes lie (mf at me, mh at
-    /// mg). Built by the distribution views (XW.4, XW.5) and drawn by CEX and XEX.
+    /// mg). Built by the distribution views (MainWindow.Results, MainWindow.Distribution) and drawn by CEX and XEX.
     /// </summary>
     public class KUX
     {
@@ -35,7 +35,7 @@ namespace A
             Set(max, min, maxRange, minRange, lineMax, lineMin);
         }
 
-        // One element's row, as BVN.13's result-graph range builds them (UG.O folds the rows).
+        // One element's row, as BVN.ColourRange's result-graph range builds them (UG.O folds the rows).
         /// <summary>The element's value: module, real and imaginary part.</summary>
         public double Value;
         public double Real;
@@ -46,7 +46,7 @@ namespace A
         /// <summary>The element's force components per unit length: module, x, y, z.</summary>
         public float[] Forces;
 
-        /// <summary>One element's row (BVN.13): module, real and imaginary value, diameter and soil value.</summary>
+        /// <summary>One element's row (BVN.ColourRange): module, real and imaginary value, diameter and soil value.</summary>
         public KUX(double value, double real, double imaginary, double diameter, System.Numerics.Complex soil)
         {
             Value = value;
@@ -56,7 +56,7 @@ namespace A
             Soil = soil;
         }
 
-        /// <summary>One element's force row (BVN.13); the caller reuses its buffer, so it is copied.</summary>
+        /// <summary>One element's force row (BVN.ColourRange); the caller reuses its buffer, so it is copied.</summary>
         public KUX(float[] forces)
         {
             Forces = (float[])forces.Clone();

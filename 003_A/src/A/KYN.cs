@@ -13,7 +13,7 @@ namespace A
         JN,
         /// <summary>Cancelled.</summary>
         FN,
-        // Names XGSLab/XW.XR use that match none above (own values).
+        // Names A/MainWindow.XR use that match none above (own values).
         XN
     }
 }

@@ -1503,7 +1503,7 @@ namespace A
         }
 
         /// <summary>
-        /// TouchGraph under the name the result windows call it by (RPN, XW.5), with the same
+        /// TouchGraph under the name the result windows call it by (RPN, MainWindow.Distribution), with the same
         /// parameters: the distribution graph, or the force graph with its component flags.
         /// </summary>
         public void O(GraphView graphView, ResultsGraphType rgt, DistribPicVariable distVar = null, Boolean XOption = false, Boolean FOption = false, Boolean JOption = false)

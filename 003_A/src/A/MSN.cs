@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// The step the main window runs once the start-up project is open (XW_01.OnFormLoad, <see cref="HSN.AN"/>)
-    /// and once the project is saved on closing (XW.XR's FormClosing, <see cref="HSN.NN"/>).
+    /// and once the project is saved on closing (MainWindow.XR's FormClosing, <see cref="HSN.NN"/>).
     /// </summary>
     internal static class MSN
     {

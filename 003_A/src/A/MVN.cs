@@ -287,7 +287,7 @@ namespace A
 
         /// <summary>
         /// The touch and step limits of one soil zone (HUX) for the surface layer's resistance and
-        /// glove resistance and the standard's parameter, written into limits (XW.11's
+        /// glove resistance and the standard's parameter, written into limits (MainWindow.Ribbon's
         /// CalculateLimits).
         /// </summary>
         public static void XN(HUX soil, double rsh, double rgl, double parameter, ref URX limits)

@@ -231,7 +231,7 @@ namespace A
 
         public bool ShowCalcProgressInGraph { get; set; }
 
-        /// <summary>The calculation status NN is "a calculation is under way" (XW.2, QJN.2 and the ribbon's guards test it so).</summary>
+        /// <summary>The calculation status NN is "a calculation is under way" (MainWindow.ModelCheck, QJN.DrawBoxEvents and the ribbon's guards test it so).</summary>
         public bool IsComputing => Calc != null && Calc.CalcStatus == KYN.NN;
 
         /// <summary>The licence's version is one of the two demo versions.</summary>
@@ -338,7 +338,7 @@ namespace A
 
         /// <summary>The project's result graphs (ri) under the name the soil report page filters them by.</summary>
         public List<HIN> graph_structure_data => ri;
-        /// <summary>Empties the electrodes of the analysis, as XW.9's study reset does.</summary>
+        /// <summary>Empties the electrodes of the analysis, as MainWindow.SaveAndRun's study reset does.</summary>
         public void ResetElectrodes() => ElectrodesEx?.Electrodes.Clear();
 
         public void ResetInjections()
@@ -370,7 +370,7 @@ namespace A
             throw new NotSupportedException("MainApplication.ReloadBinds: the session's rebinding is in no file.");
         }
 
-        /// <summary>The project's time-domain parameters (YB.krw); its tc is the solution time (Time_s), as BVN.13 sets the force results' range from it.</summary>
+        /// <summary>The project's time-domain parameters (YB.krw); its tc is the solution time (Time_s), as BVN.ColourRange sets the force results' range from it.</summary>
         public XGSLabData.db.TDParameter TimeDomainSolution() => YB.krw(this);
 
         public double CalcError { get; set; }

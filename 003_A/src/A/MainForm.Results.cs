@@ -14,13 +14,13 @@ using CellIO = XGSLab.Classes.NETSResItem;
 
 namespace A
 {
-    // Part of the main window MainWindow: its handlers of the statistics windows (A/XW.2 hooks UN and O), under MainWindow's names.
+    // Part of the main window MainWindow: its handlers of the statistics windows (A/MainWindow.Windows hooks UN and O), under MainWindow's names.
     public partial class MainWindow : XtraForm
     {
-        // EditItem is declared once, in A/XW.10.cs.
+        // EditItem is declared once, in A/MainWindow.Graphs.cs.
 
         /// <summary>
-        /// The other naming's value converter of the touch/step profile: A/XW.6 builds the same
+        /// The other naming's value converter of the touch/step profile: A/MainWindow.Commands builds the same
         /// second series from the same uss values with Math.Abs.
         /// </summary>
         private static class ValueConverter

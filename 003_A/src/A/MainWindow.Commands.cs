@@ -1091,7 +1091,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// The line profile graph of a result at a picked point (XW.6's TSV/MF/EF profile commands,
+		/// The line profile graph of a result at a picked point (MainWindow.Commands's TSV/MF/EF profile commands,
 		/// MainForm.Results' picks): the series (rows of distance and value) of result index, the
 		/// point (ph/pi/pj) and the load case. Which chart, limits and scales draw it is in no file.
 		/// </summary>

@@ -567,7 +567,7 @@ namespace A
         /// <summary>
         /// Shows finished chart bitmaps (the graph and its legend) when the distribution was worked
         /// out before (O's FN given, "only the finished bitmaps are shown"): a new graph window of the
-        /// type, captioned with the time as O's own windows, gets them through ShowGraph, as XW.XR
+        /// type, captioned with the time as O's own windows, gets them through ShowGraph, as MainWindow.XR
         /// shows saved charts (a ZAN of the type, DisplayImage).
         /// </summary>
         private void O(Bitmap graph, Bitmap legend, EnumerationGraph graphType)

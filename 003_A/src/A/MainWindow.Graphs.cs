@@ -767,7 +767,7 @@ namespace A
 
     /// <summary>
     /// The touch limits per soil zone at a point's depth (CalculateAcSafetyVoltages' O(limits, z)):
-    /// XW.11's CalculateLimits, the one main window method with those parameters and result.
+    /// MainWindow.Ribbon's CalculateLimits, the one main window method with those parameters and result.
     /// </summary>
     private List<URX> O(List<Limits> limits, double parameter) => CalculateLimits(limits, parameter);
   }

@@ -493,7 +493,7 @@ namespace A
                                                         // this method.
                                                         List<Int32> s = moApp.OnElements.Select(el => el.idx).Distinct().ToList();
                                                         // Each element looks up its result by its idx (the
-                                                        // result's IDElement, as XW.7 looks up a foot's).
+                                                        // result's IDElement, as MainWindow.OpenProject looks up a foot's).
                                                         // SingleOrDefault throws if more than one result
                                                         // shares the same IDElement.
                                                         foreach (var oElemEx in moApp.OnElements.OrderBy(el => el.idx))

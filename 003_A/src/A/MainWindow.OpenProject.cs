@@ -773,7 +773,7 @@ namespace A
 
         /// <summary>
         /// The active view results of the kind O(EnumACTSVRes) lets through: CalculateAcSafetyVoltages
-        /// (XW.10), the one main window method on an EnumACTSVRes, which nothing else calls.
+        /// (MainWindow.Graphs), the one main window method on an EnumACTSVRes, which nothing else calls.
         /// </summary>
         private void AN(EnumACTSVRes resultType) => CalculateAcSafetyVoltages(resultType);
 
@@ -781,7 +781,7 @@ namespace A
         /// Closes the open project (before another is opened, after a load the user gives up, after
         /// a version change): the documents but WT are closed, the project is closed
         /// with the two flags its CloseProject takes (save changes, ask the user) and the window is
-        /// cleared (FF), the steps XW.9's save-as takes before it reopens a project. True when no
+        /// cleared (FF), the steps MainWindow.SaveAndRun's save-as takes before it reopens a project. True when no
         /// project is left open.
         /// </summary>
         private bool XN(bool saveChanges, bool askUser)

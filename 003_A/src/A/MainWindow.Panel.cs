@@ -54,7 +54,7 @@ namespace A
         /// <summary>
         /// Redraws the touch and step line view after the project panel loaded the results of a picked
         /// time (FD_LC_TSV replaced): AN with the stored line kept, as this window's own command does
-        /// before it refreshes the same panel page (XW.6, AN(TSVRes, false, true)).
+        /// before it refreshes the same panel page (MainWindow.Commands, AN(TSVRes, false, true)).
         /// </summary>
         public void RefreshResultsLC(bool pinned) => AN(XGSLabGlobals.Enums.EnumPPRes.QUO, pinned, true);
 

@@ -333,22 +333,22 @@ public partial class MainWindow : XtraForm
         ++moApp.Properties.Counters[CounterEnum.VRHACAN];
     }
 
-    // The AC area runs UpdateAcResults and XW.6 call; each throws NotSupportedException.
-    /// <summary>The AC area post-process run (POL) of a picture, or of every area with null (XW.4, XW.6); the names of the areas not calculated.</summary>
+    // The AC area runs UpdateAcResults and MainWindow.Commands call; each throws NotSupportedException.
+    /// <summary>The AC area post-process run (POL) of a picture, or of every area with null (MainWindow.Results, MainWindow.Commands); the names of the areas not calculated.</summary>
     public List<string> O(AcPicVariable acPic)
     {
-        // The AC area runs are only in XW.Procedures.cs (POL/POF/POFF_CheckAndCalc), another version's code that stays out.
+        // The AC area runs are only in MainWindow.Procedures.cs (POL/POF/POFF_CheckAndCalc), another version's code that stays out.
         throw new NotSupportedException("MainWindow.O(AcPicVariable): the AC area run is in no built file.");
     }
 
-    /// <summary>The AC area post-process run of the vector results (XW.4, XW.6); true when it ran.</summary>
+    /// <summary>The AC area post-process run of the vector results (MainWindow.Results, MainWindow.Commands); true when it ran.</summary>
     private bool kus(AcPicVariable acPic)
     {
         // See O(AcPicVariable): the run is only in another version's code.
         throw new NotSupportedException("MainWindow.kus(AcPicVariable): the AC area run is in no built file.");
     }
 
-    /// <summary>The AC area post-process run of the coil groups (XW.4, XW.6); true when it ran.</summary>
+    /// <summary>The AC area post-process run of the coil groups (MainWindow.Results, MainWindow.Commands); true when it ran.</summary>
     public bool AN(AcPicVariable acPic)
     {
         // See O(AcPicVariable): the run is only in another version's code.

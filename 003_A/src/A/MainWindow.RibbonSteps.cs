@@ -23,49 +23,49 @@ namespace A
             throw new NotSupportedException("MainWindow.VN(): the reset before the ribbon's base state is in no file.");
         }
 
-        /// <summary>The step before the layer check of a calculation start (XW.9).</summary>
+        /// <summary>The step before the layer check of a calculation start (MainWindow.SaveAndRun).</summary>
         private void ZF()
         {
             // What this step does is in no file.
             throw new NotSupportedException("MainWindow.ZF(): the step before a calculation's layer check is in no file.");
         }
 
-        /// <summary>The set-up of module E when a project is loaded (XW.8).</summary>
+        /// <summary>The set-up of module E when a project is loaded (MainWindow.InitProject).</summary>
         private void XF()
         {
             // What module E sets up on load is in no file.
             throw new NotSupportedException("MainWindow.XF(): module E's set-up on load is in no file.");
         }
 
-        /// <summary>The panel command A of the ribbon (XW.11 PanelCommandA_ItemClick).</summary>
+        /// <summary>The panel command A of the ribbon (MainWindow.Ribbon PanelCommandA_ItemClick).</summary>
         private void AF()
         {
             // What panel command A does is in no file.
             throw new NotSupportedException("MainWindow.AF(): panel command A is in no file.");
         }
 
-        /// <summary>The panel command B of the ribbon (XW.11 PanelCommandB_ItemClick).</summary>
+        /// <summary>The panel command B of the ribbon (MainWindow.Ribbon PanelCommandB_ItemClick).</summary>
         private void NF()
         {
             // What panel command B does is in no file.
             throw new NotSupportedException("MainWindow.NF(): panel command B is in no file.");
         }
 
-        /// <summary>The step after the detail panel's reset when the study is closed (XW.9).</summary>
+        /// <summary>The step after the detail panel's reset when the study is closed (MainWindow.SaveAndRun).</summary>
         private void KX()
         {
             // What this step does is in no file (the XGSLab half's KX is a ribbon click handler).
             throw new NotSupportedException("MainWindow.KX(): the step after the panel reset is in no file.");
         }
 
-        /// <summary>The step after a project's initialisation on load (XW.8).</summary>
+        /// <summary>The step after a project's initialisation on load (MainWindow.InitProject).</summary>
         private void FN(bool O)
         {
             // What this step does is in no file.
             throw new NotSupportedException("MainWindow.FN(bool): the step after a project's initialisation is in no file.");
         }
 
-        /// <summary>Follows a calculation worker (XW.9 and the post-processing, before or after it starts).</summary>
+        /// <summary>Follows a calculation worker (MainWindow.SaveAndRun and the post-processing, before or after it starts).</summary>
         private void O(BackgroundWorker worker)
         {
             // Whether it starts, waits for or shows the worker is in no file (its callers disagree).

@@ -7,7 +7,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    // Members the main window's XGSLab half (XW.cs, XW.XR.cs) calls and that no file holds,
+    // Members the main window's XGSLab half (MainWindow.CalculationHandlers.cs, MainWindow.XR.cs) calls and that no file holds,
     // written from their callers and names.
     public partial class MainWindow
     {
@@ -111,7 +111,7 @@ namespace A
             }
         }
 
-        /// <summary>ActivateSoilGroupBox under the name the ribbon's soil switch (XW.XR) uses.</summary>
+        /// <summary>ActivateSoilGroupBox under the name the ribbon's soil switch (MainWindow.XR) uses.</summary>
         private void SetSoilModel(EnumSoilLayers layers, EnumSoilZones zones, bool refresh) => ActivateSoilGroupBox(layers, zones, refresh);
 
         /// <summary>The parameters of the grounding-type view (HSVwires module).</summary>
@@ -120,16 +120,16 @@ namespace A
             return new GroundingTypeViewParameters();
         }
 
-        // The ribbon of XW.XR (its handlers are wired by no designer but FormPower_FormClosing).
+        // The ribbon of MainWindow.XR (its handlers are wired by no designer but FormPower_FormClosing).
 
         /// <summary>
-        /// The calculation's set-up before a run: XW.9's ZF, which CN (the twin of the ribbon's
+        /// The calculation's set-up before a run: MainWindow.SaveAndRun's ZF, which CN (the twin of the ribbon's
         /// Calculate: the same notice, size check, counter, read-only boxes and worker hook) calls
         /// at the same step.
         /// </summary>
         private void InitializeClass() => ZF();
 
-        /// <summary>The ribbon's notice of a calculation's launch: VL.RN, which XW.9's CN calls at the same step.</summary>
+        /// <summary>The ribbon's notice of a calculation's launch: VL.RN, which MainWindow.SaveAndRun's CN calls at the same step.</summary>
         private static class WM
         {
             internal static void RN(string message) => A.VL.RN(message);
@@ -143,7 +143,7 @@ namespace A
         }
 
         /// <summary>
-        /// Hooks the window to the calculation's worker: XW.9's O(BackgroundWorker), which CN (the
+        /// Hooks the window to the calculation's worker: MainWindow.SaveAndRun's O(BackgroundWorker), which CN (the
         /// twin of the ribbon's Calculate) calls with the same worker at the same step.
         /// </summary>
         private void HookBackgroundWorker(BackgroundWorker worker) => O(worker);
@@ -227,8 +227,8 @@ namespace A
         /// <summary>
         /// Opens a new graph window (LT) of the type carrying a check's warnings and errors (the
         /// nodes and conductors its XKN holds, as ShowGraph hands them over), docks it as a
-        /// document and draws it as LT.RN redraws an open one: the model checks (XW.ModelCheck) and the
-        /// debug pages (A/XW.6, XW.FileTab) call it when no window of the type is open.
+        /// document and draws it as LT.RN redraws an open one: the model checks (MainWindow.ModelCheck) and the
+        /// debug pages (A/MainWindow.Commands, MainWindow.FileTab) call it when no window of the type is open.
         /// </summary>
         public void O(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number)
         {
@@ -325,11 +325,11 @@ namespace A
 
         public void EndProcessingData() => EndWait();
 
-        // XW.ModelCheck and XW.ResultsExport.
+        // MainWindow.ModelCheck and MainWindow.ResultsExport.
 
         /// <summary>
         /// Runs the Antifraud module's step after a computation when its results are to be shown
-        /// (XW.ModelCheck: the other modules run XW.9's CN, UN or EN at the same point).
+        /// (MainWindow.ModelCheck: the other modules run MainWindow.SaveAndRun's CN, UN or EN at the same point).
         /// </summary>
         private void RN(bool silent)
         {
@@ -345,7 +345,7 @@ namespace A
         }
 
         /// <summary>
-        /// The nets collector of the CSV export: LoadPortDistribution (XW.3), which takes the same
+        /// The nets collector of the CSV export: LoadPortDistribution (MainWindow.PortDistribution), which takes the same
         /// cell, result kind, scale flag and running maximum, minimum, value lists, length and
         /// segments in the same order.
         /// </summary>

@@ -4,16 +4,16 @@ using System.Numerics;
 namespace A
 {
     /// <summary>
-    /// Complex matrix products, inverses and the solver of the network calculations (PTN, BVN.8,
-    /// XW.3, SY.2, PIN, EYN/FYN/FHN). As in ZC, the last argument firstIndex is the first index
-    /// the caller uses (1 for the 1-based tables, 0 in SY.2 and PTN's symmetrical components);
+    /// Complex matrix products, inverses and the solver of the network calculations (PTN, BVN.CableMatrix,
+    /// MainWindow.PortDistribution, SY.CoronaAndHandlers, PIN, EYN/FYN/FHN). As in ZC, the last argument firstIndex is the first index
+    /// the caller uses (1 for the 1-based tables, 0 in SY.CoronaAndHandlers and PTN's symmetrical components);
     /// rows and columns below it are left alone.
     /// </summary>
     public static class NC
     {
         /// <summary>
         /// The product left·right (PTN: "forward times inverse/3 is the identity", "the order
-        /// matters"; BVN.8: "the transfer matrix is inv(left)·right"), sized by left's rows and
+        /// matters"; BVN.CableMatrix: "the transfer matrix is inv(left)·right"), sized by left's rows and
         /// right's columns.
         /// </summary>
         public static Complex[,] AN(Complex[,] left, Complex[,] right, int firstIndex)
@@ -46,7 +46,7 @@ namespace A
         }
 
         /// <summary>
-        /// The inverse of a square matrix (SY.2 turns the potential coefficients Zx into the
+        /// The inverse of a square matrix (SY.CoronaAndHandlers turns the potential coefficients Zx into the
         /// matrix that gives the phase charges from the phase voltages q), or null when it is
         /// singular.
         /// </summary>
@@ -58,7 +58,7 @@ namespace A
 
         /// <summary>
         /// The inverse of a square matrix indexed from 1, as every caller builds it (ZC.AN(n, n,
-        /// 1)); null when the matrix is singular (BVN.8: "a null inverse signals a singular
+        /// 1)); null when the matrix is singular (BVN.CableMatrix: "a null inverse signals a singular
         /// impedance matrix"). determinant receives the modulus of its determinant (0 when singular).
         /// </summary>
         public static Complex[,] O(Complex[,] matrix, ref double determinant)

@@ -26,7 +26,7 @@ namespace A
 
         /// <summary>
         /// The network result shown (potential, current ...): every reader of IApplication.NETSResults.Type
-        /// (XW.6's network result commands, the panel's max/min update) takes it as a
+        /// (MainWindow.Commands's network result commands, the panel's max/min update) takes it as a
         /// ResultsNetsType, Null while no network result is chosen.
         /// </summary>
         public new ResultsNetsType Type { get; set; } = ResultsNetsType.Null;

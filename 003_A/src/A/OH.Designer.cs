@@ -1,5 +1,5 @@
 // OH's designer part is not in the sources: OH.cs lists its fields under readable names and calls
-// PX(), which no file declares, while OH.2, OH.3 and dlg_AppMain.Diagram use the controls and
+// PX(), which no file declares, while OH.HandlersAndValues, OH.MatrixRLC and dlg_AppMain.Diagram use the controls and
 // fields under their obfuscated names. This is its plainest working form: the obfuscated names are
 // OH.cs's fields (see below), PX() creates the fields the code uses and lays them out one row
 // after another, in the group the code shows each belongs to, else in the root group. No
@@ -91,10 +91,10 @@ namespace A
         private IJ byt => ijEdit19;
         private NetsPortEdit byz => netsPortEdit10;
 
-        // The only NetsMatrixRLC field of OH.cs; OH.3 replaces it with a matrix of the new size.
+        // The only NetsMatrixRLC field of OH.cs; OH.MatrixRLC replaces it with a matrix of the new size.
         private NetsMatrixRLC bst { get => matrixRlc; set => matrixRlc = value; }
 
-        // Compared with 1 in OH.2 (use the stored reactances); nothing sets it, and no field of
+        // Compared with 1 in OH.HandlersAndValues (use the stored reactances); nothing sets it, and no field of
         // OH.cs is settled for it.
         private int bso;
 

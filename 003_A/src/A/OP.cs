@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>
-    /// The job behind two ribbon buttons of the main window (XW.ModelCheck's LJ and EJ, on bar items BL and
+    /// The job behind two ribbon buttons of the main window (MainWindow.ModelCheck's LJ and EJ, on bar items BL and
     /// PL): made for the application object, run through AN or O.
     /// </summary>
     public class OP

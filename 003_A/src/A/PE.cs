@@ -19,15 +19,15 @@ namespace A
         }
 
         /// <summary>
-        /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.13's
-        /// force arrows, NBN's force tooltip, each called with 1): the same conversion DH.3's force
+        /// A force factor shown in imperial units when the project is not metric (MMN's and BVN.ColourRange's
+        /// force arrows, NBN's force tooltip, each called with 1): the same conversion DH.ForcesAndDrawing's force
         /// factor calls as UN.
         /// </summary>
         public static float CN(float value) => UN(value);
 
         /// <summary>
         /// A value shown in imperial units when the project is not metric (BEX's value line, with a
-        /// unit text other than the length's; JBN's hole size; DH.3's length factor). Which unit it
+        /// unit text other than the length's; JBN's hole size; DH.ForcesAndDrawing's length factor). Which unit it
         /// converts is a hidden text, so it is not supported.
         /// </summary>
         public static double AN(double value)
@@ -37,7 +37,7 @@ namespace A
 
         /// <summary>
         /// A length kept in metres, shown in feet when the flag asks for the imperial units (O under
-        /// the name KZN.2's shape sizes and the post-processing's snap step use, with the same
+        /// the name CadManager.EntityInfoAndInit's shape sizes and the post-processing's snap step use, with the same
         /// flag: convert, or the project is not metric).
         /// </summary>
         public static double AN(double value, bool displayInImperial)
@@ -47,7 +47,7 @@ namespace A
 
         /// <summary>
         /// Weights per length in imperial units (kg/m to lb/ft) when the flag asks for them: the
-        /// same export factor as XGSLabData.db.Scaler.EN, of which PE's XN/O are the twins (DH.3's
+        /// same export factor as XGSLabData.db.Scaler.EN, of which PE's XN/O are the twins (DH.ForcesAndDrawing's
         /// density factor).
         /// </summary>
         public static double EN(double value, bool imperial = true)
@@ -57,7 +57,7 @@ namespace A
 
         /// <summary>
         /// Stresses in imperial units (MPa to psi) when the flag asks for them: XGSLabData.db.Scaler.JN
-        /// (DH.3's stress factor, UYN's short-circuit stress).
+        /// (DH.ForcesAndDrawing's stress factor, UYN's short-circuit stress).
         /// </summary>
         public static double JN(double value, bool imperial = true)
         {
@@ -65,7 +65,7 @@ namespace A
         }
 
         /// <summary>
-        /// A force in pounds-force (DH.3's section force for English projects): newtons divided
+        /// A force in pounds-force (DH.ForcesAndDrawing's section force for English projects): newtons divided
         /// by the N per lbf that UJ/XglTextBoxUM use for EJ.Force.
         /// </summary>
         public static float UN(float value)
@@ -74,7 +74,7 @@ namespace A
         }
 
         /// <summary>
-        /// DH.3's cross-section area factor for English projects. Its unit is a hidden text (the
+        /// DH.ForcesAndDrawing's cross-section area factor for English projects. Its unit is a hidden text (the
         /// English area label is named DE_sect_mm2), so it is not supported.
         /// </summary>
         public static double NN(double value)

@@ -76,7 +76,7 @@ namespace A
 
         /// <summary>
         /// Writes a table of complex values (column 0 the position, column 1 the value) under a
-        /// one-line header to a CSV file (A/XW.ResultsExport's nets export). The header names four
+        /// one-line header to a CSV file (A/MainWindow.ResultsExport's nets export). The header names four
         /// columns: the position and three for the value.
         /// </summary>
         public static void O(System.Numerics.Complex[,] table, string header, string fileName)

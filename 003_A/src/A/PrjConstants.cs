@@ -8,8 +8,8 @@ namespace A
     public class PrjConstants
     {
         /// <summary>
-        /// The imaginary unit j: PIN's 1/(1/R + jωCε0), HG's and BVN.2's √(jωμ0·jωε0), BVN.8's
-        /// "imaginaryUnit", BVN.9's "_j".
+        /// The imaginary unit j: PIN's 1/(1/R + jωCε0), HG's and BVN.SoilEditorsGraphs's √(jωμ0·jωε0), BVN.CableMatrix's
+        /// "imaginaryUnit", BVN.NetsChains's "_j".
         /// </summary>
         public Complex O => Complex.ImaginaryOne;
 

@@ -45,7 +45,7 @@ namespace A
             throw new NotSupportedException();
         }
 
-        /// <summary>The node lines of the given lines (XW.10's nodesPowF).</summary>
+        /// <summary>The node lines of the given lines (MainWindow.Graphs's nodesPowF).</summary>
         public List<JLX> NN(List<JLX> O)
         {
             // The rule that turns lines into their nodes is in no file.

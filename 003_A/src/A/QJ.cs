@@ -105,7 +105,7 @@ namespace A
         }
 
         /// <summary>The text put before an error's message when the main window reports a failure
-        /// (XW.2's catch blocks: Messages.oe + ex.Message); a hidden text under its name, as the
+        /// (MainWindow.ModelCheck's catch blocks: Messages.oe + ex.Message); a hidden text under its name, as the
         /// named tables give.</summary>
         public string oe => "#" + nameof(oe);
         /// <summary>Lists a message (O) under the name the mechanical data library calls it by.</summary>

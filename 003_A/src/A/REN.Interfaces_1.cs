@@ -208,7 +208,7 @@ namespace A
 
     }
 
-    /// <summary>The manually placed cable the vertex belongs to (BVN.12 joins only vertices of none, 0); no builder sets one.</summary>
+    /// <summary>The manually placed cable the vertex belongs to (BVN.Connections joins only vertices of none, 0); no builder sets one.</summary>
     public int IDManualCable { get; set; }
     /// <summary>
     /// Whether the terminal joins the terminals near it (FQN groups only connected neighbours into a

@@ -216,7 +216,7 @@ namespace A {
                 => VR.SetColumnFormat(column, unit == LengthUnit.Meter ? EJ.None : EJ.Length, translation, multiply);
         }
 
-        /// <summary>The edit bound checks under the names this window's code uses (IL's, as QW/RW/SY.2 call them).</summary>
+        /// <summary>The edit bound checks under the names this window's code uses (IL's, as A/SY.CoronaAndHandlers call them).</summary>
         private static class ValidationHelper
         {
             public static bool IsLowerThan(TextEdit edit, double min) => IL.XN(edit, min);

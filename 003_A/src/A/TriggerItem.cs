@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// A NETS bus or cell marked as triggered (IApplication.ps): BVN.6 flags a result row whose item is the
+    /// A NETS bus or cell marked as triggered (IApplication.ps): BVN.ColourCategories flags a result row whose item is the
     /// bus or the cell with Triggered.
     /// </summary>
     public class TriggerItem

@@ -7,7 +7,7 @@ namespace A
     {
         /// <summary>
         /// Mutual earth-return impedance per unit length of two buried conductors at a distance,
-        /// at depths z1 and z2 (BVN.8's cable cell matrix).
+        /// at depths z1 and z2 (BVN.CableMatrix's cable cell matrix).
         /// </summary>
         public static Complex AN(IApplication project, double omega, double mu0, double rho, double distance, double z1, double z2, Complex propagation)
         {
@@ -17,7 +17,7 @@ namespace A
 
         /// <summary>
         /// A line conductor's impedance per unit length from its link properties at the line's
-        /// temperature, used when the library gives no r and l (BVN.9).
+        /// temperature, used when the library gives no r and l (BVN.NetsChains).
         /// </summary>
         public static Complex NN(IApplication project, XGSLabData.Classes.Support.LinkProperties link, double temperature)
         {

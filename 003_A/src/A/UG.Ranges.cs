@@ -5,7 +5,7 @@ namespace A
 {
     public static partial class UG
     {
-        // The range folds of BVN.13's result graphs (rows KUX, lines JLX at the same index).
+        // The range folds of BVN.ColourRange's result graphs (rows KUX, lines JLX at the same index).
         /// <summary>
         /// Folds the element rows into the range: for each row, each part asked for (module, real,
         /// imaginary) that is above max or below min replaces it, and the row's line becomes the line
@@ -39,7 +39,7 @@ namespace A
         }
 
         /// <summary>
-        /// The leakage current range (BVN.13): besides the range it gives the estimated maximum
+        /// The leakage current range (BVN.ColourRange): besides the range it gives the estimated maximum
         /// (GResults.EstMax) from the rows' diameters and soil values.
         /// </summary>
         public static void O(List<JLX> lines, List<KUX> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)
@@ -49,7 +49,7 @@ namespace A
         }
 
         /// <summary>
-        /// The leakage current density range (BVN.13): as the leakage current range, with its
+        /// The leakage current density range (BVN.ColourRange): as the leakage current range, with its
         /// estimated maximum.
         /// </summary>
         public static void AN(List<JLX> lines, List<KUX> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)

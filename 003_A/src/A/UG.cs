@@ -4,7 +4,7 @@ using System.Numerics;
 namespace A
 {
     /// <summary>
-    /// Integrals and interpolations of the grounding and transient calculations (PIN, BVN.3).
+    /// Integrals and interpolations of the grounding and transient calculations (PIN, BVN.Lines).
     /// Only the forms whose operation the callers show are here.
     /// </summary>
     public static partial class UG
@@ -24,7 +24,7 @@ namespace A
         }
 
         /// <summary>
-        /// Four-point (cubic) interpolation at x of the values y1..y4 taken at x1..x4 (BVN.3:
+        /// Four-point (cubic) interpolation at x of the values y1..y4 taken at x1..x4 (BVN.Lines:
         /// "four-point interpolation is used while three samples remain").
         /// </summary>
         public static Complex XN(double x1, double x2, double x3, double x4, double x, Complex y1, Complex y2, Complex y3, Complex y4)
@@ -36,7 +36,7 @@ namespace A
         }
 
         /// <summary>
-        /// Three-point (quadratic) interpolation at x of the values y1..y3 taken at x1..x3 (BVN.3:
+        /// Three-point (quadratic) interpolation at x of the values y1..y3 taken at x1..x3 (BVN.Lines:
         /// "near the end of the table it drops to three points").
         /// </summary>
         public static Complex NN(double x1, double x2, double x3, double x, Complex y1, Complex y2, Complex y3)
@@ -48,7 +48,7 @@ namespace A
 
         /// <summary>
         /// The time curve (rows of time and value up to endTime) of a result's samples, as the
-        /// time-domain exports and graphs take it (XW.7, EPN). The spectrum-to-time rule is in no file.
+        /// time-domain exports and graphs take it (MainWindow.OpenProject, EPN). The spectrum-to-time rule is in no file.
         /// </summary>
         public static double[,] O(double endTime, Complex[,] samples)
         {
@@ -57,7 +57,7 @@ namespace A
         }
 
         /// <summary>
-        /// Propagation constant of the layered soil at a frequency (BVN.2's wavelength), from the
+        /// Propagation constant of the layered soil at a frequency (BVN.SoilEditorsGraphs's wavelength), from the
         /// soil parameters, the layers, j, ε0, μ0 and the lowest frequency.
         /// </summary>
         public static Complex O(XGSLabData.db.SoilParameter soil, System.Collections.Generic.List<XGSLabData.db.SoilLayerItems> layers, double frequency, Complex j, double eps0, double mu0, double lowestFrequency)

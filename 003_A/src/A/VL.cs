@@ -256,7 +256,7 @@ namespace A
         }
 
         /// <summary>
-        /// The code of a library row's bytes (UFX.7's LibSC, line and cable checksums): the project's
+        /// The code of a library row's bytes (UFX.CrcCodes's LibSC, line and cable checksums): the project's
         /// row code hash (64-bit FNV-1a as 16 hex digits, as XGSLabData.Utils.Crc), so the same values
         /// give the same code.
         /// </summary>

@@ -27,7 +27,7 @@ namespace A
 {
     public partial class VNN : RD
 	{
-		// This file is part of A.VNN (its designer is A/VNN.3.cs); the fields it uses, typed from their uses.
+		// This file is part of A.VNN (its designer is A/VNN.Layout.cs); the fields it uses, typed from their uses.
 		private List<OVN> eka = new List<OVN>();
 		private List<KeyValuePair<string, int>> ekb = new List<KeyValuePair<string, int>>();
 		private ProjectUnits ekc;

@@ -72,14 +72,14 @@ namespace A
             }
             return param;
         }
-        /// <summary>Whether the project's soil zones make a valid multizone model (XW.8 on load; false marks the soil as not defined).</summary>
+        /// <summary>Whether the project's soil zones make a valid multizone model (MainWindow.InitProject on load; false marks the soil as not defined).</summary>
         public static bool O(IApplication app, List<XGSLabData.db.SoilZoneItems> zones)
         {
             // The soil zones' validation rule is in no file.
             throw new NotSupportedException("VQN.O(zones): the soil zones' validation is in no file.");
         }
 
-        /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (XW.XR).</summary>
+        /// <summary>Resets the project's soil model data before the ribbon forces the uniform model (MainWindow.XR).</summary>
         public static void O(IApplication app)
         {
             // Which soil data the uniform switch resets is in no file.

@@ -15,7 +15,7 @@ namespace A
         public bool fpt;
 
         /// <summary>
-        /// The print surface's offsets and graphics (BVN.9's text boxes read them as they read a
+        /// The print surface's offsets and graphics (BVN.NetsChains's text boxes read them as they read a
         /// window graph's LKN.frw, frx and ftw).
         /// </summary>
         public double fne;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace A
 {
     /// <summary>
-    /// The calculation's working window (FF.MyForm): shows the worker's progress text (AN; XW.12
+    /// The calculation's working window (FF.MyForm): shows the worker's progress text (AN; MainWindow.Closures
     /// sets it from each report's user state) in a row; EN switches its display language.
     /// </summary>
     public class XWMF : Form
@@ -32,7 +32,7 @@ namespace A
         }
 
         /// <summary>
-        /// The working window while it is shown (FF.MyForm in XW.12 and XW.XR: FF is this class's
+        /// The working window while it is shown (FF.MyForm in MainWindow.Closures and MainWindow.XR: FF is this class's
         /// name there, which MainWindow's method FF() hides), null otherwise.
         /// </summary>
         public static XWMF MyForm { get; private set; }

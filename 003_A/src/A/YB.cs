@@ -265,35 +265,35 @@ namespace A
         }
 
         // The main window's project steps whose work is in no file.
-        /// <summary>The Results3D module's step when a save finds no designed network (XW.2).</summary>
+        /// <summary>The Results3D module's step when a save finds no designed network (MainWindow.Windows).</summary>
         public static void QN(IApplication app)
         {
             // What Results3D does here is in no file.
             throw new System.NotSupportedException("YB.QN: the Results3D step of a save is in no file.");
         }
 
-        /// <summary>The ShieldA module's step before its conductors are removed from the context (XW.8).</summary>
+        /// <summary>The ShieldA module's step before its conductors are removed from the context (MainWindow.InitProject).</summary>
         public static void BN(IApplication app)
         {
             // What ShieldA does here is in no file.
             throw new System.NotSupportedException("YB.BN: the ShieldA step before the conductors' removal is in no file.");
         }
 
-        /// <summary>Creates the DXF options of the project before its raster image is made (XW.8).</summary>
+        /// <summary>Creates the DXF options of the project before its raster image is made (MainWindow.InitProject).</summary>
         public static void JN(IApplication app)
         {
             // The DXF options' content is in no file.
             throw new System.NotSupportedException("YB.JN: the project's DXF options are in no file.");
         }
 
-        /// <summary>The first of the two project steps a calculation start runs (XW.9 EN).</summary>
+        /// <summary>The first of the two project steps a calculation start runs (MainWindow.SaveAndRun EN).</summary>
         public static void VN(IApplication app)
         {
             // What this step does is in no file.
             throw new System.NotSupportedException("YB.VN: the first step of a calculation start is in no file.");
         }
 
-        /// <summary>The second of the two project steps a calculation start runs (XW.9 EN).</summary>
+        /// <summary>The second of the two project steps a calculation start runs (MainWindow.SaveAndRun EN).</summary>
         public static void IN(IApplication app)
         {
             // What this step does is in no file.
@@ -319,7 +319,7 @@ namespace A
             // What the check looks at is in no file.
             throw new System.NotSupportedException("YB.CheckLibrary: the library check before a new LibSC row is in no file.");
         }
-        /// <summary>The enabled buses of the network (ktf), under the name BVN.14's tag switch reads beside ksu's enabled cells.</summary>
+        /// <summary>The enabled buses of the network (ktf), under the name BVN.TagsImpedances's tag switch reads beside ksu's enabled cells.</summary>
         public static List<NetsBus> ksv(IApplication app) => ktf(app);
         /// <summary>The project step before the CAD manager rebuilds the whole drawing (CadManager.JN when every conductor is asked for).</summary>
         public static void UN(IApplication app)

@@ -6,7 +6,7 @@ namespace A
     // since YSN.cs builds without IApplication); each throws NotSupportedException, saying which rule is missing.
     public static partial class YSN
     {
-        /// <summary>The step XW.12 runs on the project after the anchor debug calculation, before it reads the point cloud's scale.</summary>
+        /// <summary>The step MainWindow.Closures runs on the project after the anchor debug calculation, before it reads the point cloud's scale.</summary>
         public static void O(IApplication app)
         {
             // What this step builds is in no file.

@@ -33,7 +33,7 @@ namespace A
             throw new NotSupportedException("YSN.O(box, conductors, layers, scale, metric): the conductor arrows are in no file");
         }
 
-        /// <summary>The default scale of the shield's point cloud view (EPN and XW.12 read it when the stored scale is 0).</summary>
+        /// <summary>The default scale of the shield's point cloud view (EPN and MainWindow.Closures read it when the stored scale is 0).</summary>
         public static double kze(IApplication app)
         {
             throw new NotSupportedException("YSN.kze: the default point cloud scale is in no file");

@@ -108,7 +108,7 @@ namespace A
 
         /// <summary>
         /// The segment as a line in stored units, from its start to its end point, or reversed, as
-        /// O(Conductors, bool) makes a conductor's line (XW.12 turns the segments into lines so).
+        /// O(Conductors, bool) makes a conductor's line (MainWindow.Closures turns the segments into lines so).
         /// </summary>
         public static Line O(Segments segment, bool reversed)
             => LineOf(segment.ly_Xs, segment.ly_Ys, segment.ly_Zs, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze, reversed);

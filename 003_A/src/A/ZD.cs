@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// The time-domain window the main window opens for a time-domain kind (MainWindow.O(TDType)) and
-    /// closes before a calculation (XW.9). Its content is in no file; it keeps the kind it was
+    /// closes before a calculation (MainWindow.SaveAndRun). Its content is in no file; it keeps the kind it was
     /// opened for.
     /// </summary>
     public class ZD : CD

@@ -5,9 +5,9 @@ using XGSLabData.db;
 namespace A
 {
 	/// <summary>
-	/// The licence check a calculation command passes before it runs (XW.6, MainWindow.kuk): the licence it
+	/// The licence check a calculation command passes before it runs (MainWindow.Commands, MainWindow.kuk): the licence it
 	/// is handed must be present and valid, and the model must fit its limits, the active elements
-	/// within SizeLimit and the network cells within CountLimit (the limits XW.2 and XW.9 test the
+	/// within SizeLimit and the network cells within CountLimit (the limits MainWindow.Windows and MainWindow.SaveAndRun test the
 	/// same way). It refuses whenever the licence refuses.
 	/// </summary>
 	public class ZJX

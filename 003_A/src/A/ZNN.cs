@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>
-    /// The terms window of the main window's menu (XW.FileTab's MenuTerm_ItemClick): made for the
+    /// The terms window of the main window's menu (MainWindow.FileTab's MenuTerm_ItemClick): made for the
     /// application object, filled by IN once its window is created, then shown as a dialog. Laid
     /// out in rows: the text it shows.
     /// </summary>

@@ -19,7 +19,7 @@ namespace ValvoZa
             ctx.Entry(entity).Reload();
         }
 
-        /// <summary>The row code of a mechanical data library row (UFX.O(LibMechanicalData), UFX.7).</summary>
+        /// <summary>The row code of a mechanical data library row (UFX.O(LibMechanicalData), UFX.CrcCodes).</summary>
         public static string CalculateCrcCode2(LibMechanicalData row) => A.UFX.O(row);
 
         public static void LoadLookupFormTypeData(GsDataEntities ctx, bool reload) => LoadLookup();

@@ -38,48 +38,48 @@ namespace XGSLab
             EntityHelper.CopyPropertiesTo(o.Clone() as ElementEx, this);
         }
 
-        /// <summary>The element's ID under the name BVN.7 matches result rows' IDElement with.</summary>
+        /// <summary>The element's ID under the name BVN.ResultScaling matches result rows' IDElement with.</summary>
         public int IDElement => ID;
 
         // lic:
         /// <summary>
-        /// The licence's element counts (XW.9's calculation starts, XGSLab MainWindow.Calculate) count the
+        /// The licence's element counts (MainWindow.SaveAndRun's calculation starts, XGSLab MainWindow.Calculate) count the
         /// elements with aok false, ItemDim_ below 0 and ItemDim_DM below 0 against AQX.SizeLimit.
         /// Which elements the licence exempts is in no file; as the calculation commands' own check
-        /// (ZJX, XW.6) counts every element, nothing marks an element exempt: aok starts false and
+        /// (ZJX, MainWindow.Commands) counts every element, nothing marks an element exempt: aok starts false and
         /// the two dimension indexes start at -1, so every element counts.
         /// </summary>
         public bool aok { get; set; }
         public int ItemDim_ { get; set; } = -1;
         public int ItemDim_DM { get; set; } = -1;
 
-        // The names the BVN helpers (BVN.3/.5/.14, Defines_A_BVN) read an element under.
-        /// <summary>The element's conductor (C, the conductor's idx), under the names BVN.14 and Defines_A_BVN read.</summary>
+        // The names the BVN helpers (BVN.Lines/.5/.14, Defines_A_BVN) read an element under.
+        /// <summary>The element's conductor (C, the conductor's idx), under the names BVN.TagsImpedances and Defines_A_BVN read.</summary>
         public int jXn => C;
         public int Idx_Conductor => C;
-        /// <summary>The element's segment (S, the segment's idx), under the name BVN.14 reads.</summary>
+        /// <summary>The element's segment (S, the segment's idx), under the name BVN.TagsImpedances reads.</summary>
         public int segmIdx => S;
-        /// <summary>The element's number (its index idx): the coil charts list it beside NP (XW.4), and Defines_A_BVN matches it with Segments.N.</summary>
+        /// <summary>The element's number (its index idx): the coil charts list it beside NP (MainWindow.Results), and Defines_A_BVN matches it with Segments.N.</summary>
         public int N => idx;
-        /// <summary>The main conductor of the element (CMain, which HG sets from its conductor's IDMain), under the name BVN.3 compares with the conductor's IDMain.</summary>
+        /// <summary>The main conductor of the element (CMain, which HG sets from its conductor's IDMain), under the name BVN.Lines compares with the conductor's IDMain.</summary>
         public int Cond_ID => CMain;
-        /// <summary>The element's conductor number as an int (C; the other naming's C was the conductor itself and Cint its number), under the name BVN.5's transformer filter reads.</summary>
+        /// <summary>The element's conductor number as an int (C; the other naming's C was the conductor itself and Cint its number), under the name BVN.DropdownItems's transformer filter reads.</summary>
         public int Cint => C;
-        /// <summary>The conductor type text of the element (BVN.5's type filter); nothing in this schema fills it.</summary>
+        /// <summary>The conductor type text of the element (BVN.DropdownItems's type filter); nothing in this schema fills it.</summary>
         public string _ConductorType { get; set; }
-        /// <summary>The element's ID under the name the AC safety voltages order the elements by (XW.10).</summary>
+        /// <summary>The element's ID under the name the AC safety voltages order the elements by (MainWindow.Graphs).</summary>
         public int Id => ID;
 
-        /// <summary>The element's ID as text (XW.10 lists the distinct ones for the node lines).</summary>
+        /// <summary>The element's ID as text (MainWindow.Graphs lists the distinct ones for the node lines).</summary>
         public string IdS => ID.ToString();
 
-        /// <summary>The element's name (its Tag, as XW.5 matches plotted lines with elements) the coil charts list (XW.4).</summary>
+        /// <summary>The element's name (its Tag, as MainWindow.Distribution matches plotted lines with elements) the coil charts list (MainWindow.Results).</summary>
         public string Name => Tag;
 
-        /// <summary>The first number the coil charts list per element (XW.4); no file shows where it comes from, so it is kept as set.</summary>
+        /// <summary>The first number the coil charts list per element (MainWindow.Results); no file shows where it comes from, so it is kept as set.</summary>
         public int NP { get; set; }
 
-        /// <summary>The kind of soil point the element is (XW.7 exports the tower feet); none until set.</summary>
+        /// <summary>The kind of soil point the element is (MainWindow.OpenProject exports the tower feet); none until set.</summary>
         public global::A.SOILPOINTTYPE FP { get; set; }
     }
 }

@@ -656,7 +656,7 @@ namespace A
         /// <summary>
         /// The folder of the saved result pictures (the gallery and the reports list its bitmaps, the
         /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly, as
-        /// A/XW.ResultsExport joins a result's type and index to OutputFolder for its pictures and CSV files.
+        /// A/MainWindow.ResultsExport joins a result's type and index to OutputFolder for its pictures and CSV files.
         /// </summary>
         public string CN => OutputFolder;
         /// <summary>

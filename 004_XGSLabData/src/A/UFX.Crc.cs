@@ -29,7 +29,7 @@ namespace A
 
 		/// <summary>
 		/// Runs the CrcCode on all missing or empty soils (the soil builder O(LibSoils)), as NN, XN ...
-		/// run the other libraries' builders and the main window runs them all in a row (XW.5); the
+		/// run the other libraries' builders and the main window runs them all in a row (MainWindow.Distribution); the
 		/// readable copy (GsDataEntityHelper.AddDefaultLibMaterials(entities, force)) does the same
 		/// for the soils. Can be forced on all items if force is set to true. No default for force:
 		/// UFX.AN(ctx) is UFX.CalcParameters.cs's region lookup.

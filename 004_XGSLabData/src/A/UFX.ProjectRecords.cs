@@ -409,7 +409,7 @@ namespace A
 			/// <summary>
 			/// The layer of this name: an existing one takes the colour and visibility given (as JN
 			/// updates them), a new one is added by O; the CAD manager's default and conductor layers
-			/// (XglCadLibrary/ADN/KZN) are kept this way.
+			/// (A/CadManager.SaveLoad) are kept this way.
 			/// </summary>
 			public static CadLayers AddOrUpdate(GsDataEntities context,string name,string color,bool visible,bool background,bool hidden = false,bool special = false,bool save = true,XGSLabGlobals.Enums.Level level = XGSLabGlobals.Enums.Level.Level)
 			{

@@ -10,7 +10,7 @@ namespace A
     }
 
     /// <summary>
-    /// Called by the fragmentation's database pass (EVX.2) before and after it deletes the changed
+    /// Called by the fragmentation's database pass (Fragmentation.SegmentCrossings) before and after it deletes the changed
     /// conductors' segments; 003's CalculationManager formats a stopwatch with GJ.O(watch, format, scale).
     /// </summary>
     public static partial class GJ
@@ -62,7 +62,7 @@ namespace A
         }
 
         /// <summary>
-        /// Id of the base material whose code every conductor and LibSC checksum (UFX.7) joins in:
+        /// Id of the base material whose code every conductor and LibSC checksum (UFX.CrcCodes) joins in:
         /// not in this library, so those builders give "" (their catch).
         /// </summary>
         public static int A_27 => throw new NotSupportedException("FX.A_27: the library has no base material.");

@@ -39,7 +39,7 @@ namespace A
         }
 
         /// <summary>
-        /// The depth scale of the complex image for a medium's propagation constant (BVN.2's field
+        /// The depth scale of the complex image for a medium's propagation constant (BVN.SoilEditorsGraphs's field
         /// kernel scales source and point depths by it).
         /// </summary>
         public static double FN(double frequency, System.Numerics.Complex propagation, double a, double b)
@@ -50,7 +50,7 @@ namespace A
 
         /// <summary>
         /// Apparent resistivity from a measured resistance and the array's spacing a, current and
-        /// potential electrode depths bA, bV and distance c (BVN.7's soil measurement rows).
+        /// potential electrode depths bA, bV and distance c (BVN.ResultScaling's soil measurement rows).
         /// </summary>
         public static double O(double resistance, double a, double bA, double bV, double c)
         {

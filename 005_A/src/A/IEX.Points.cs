@@ -15,7 +15,7 @@ namespace A
         /// Position of sub-point (xStep, yStep) of cell [row, column], for IEX's sub-point scans.
         /// The offsets inside the cell are the ones IEX's bilinear evaluation uses (x = xStep·VN /
         /// subdivisions along the length, y = yStep·IN / subdivisions along the width, from the cell
-        /// corner), turned to world axes as WorkBench.GetX/GetY (and XEX.4.Grid) do: length at the
+        /// corner), turned to world axes as WorkBench.GetX/GetY (and XEX.GridPoints) do: length at the
         /// heading EN, width at EN + π/2. z is the corner's height. Example: heading 0, VN 2,
         /// subdivisions 4, xStep 1 gives the corner's x + 0.5.
         /// </summary>

@@ -17,7 +17,7 @@ namespace A
         ImaginaryX,
         ImaginaryY,
         ImaginaryZ,
-        // Names A/EPN, A/RPN, A/XW.9 use that match none above (own values).
+        // Names A/EPN, A/RPN, A/MainWindow.SaveAndRun use that match none above (own values).
         NaN, Module, Absolute, uabsolute, nabsolute, Rabsolute, Rurms, Rnrms, Iabsolute, Iurms, Inrms, Dir, Value,
         // EPN's starting phasor part before one is chosen
         NONE = Undefined

@@ -860,7 +860,7 @@ namespace A
 		protected ProjectUnits ht;
 
 		/// <summary>
-		/// The font of the distribution text boxes' lines (XEX.ZoneOutlines draws them with he); BVN.9 measures
+		/// The font of the distribution text boxes' lines (XEX.ZoneOutlines draws them with he); BVN.NetsChains measures
 		/// a box's lines with it to size the box.
 		/// </summary>
 		public static Font XN => he;

@@ -15,7 +15,7 @@ namespace A
         IsFieldVisualizationThresholded,
         Raudales,
         RaudalesCov,
-        // Names A/EPN, A/RPN, A/XW.7, XGSLab/Controls/ProjectPanelControlEx.LevelsAndLibrary, XGSLab/Controls/ProjectPanelControlEx.ParameterStudies, XGSLab/Controls/ProjectPanelControlEx.AcMF ... use that match none above (own values).
+        // Names A/EPN, A/RPN, A/MainWindow.OpenProject, XGSLab/Controls/ProjectPanelControlEx.LevelsAndLibrary, XGSLab/Controls/ProjectPanelControlEx.ParameterStudies, XGSLab/Controls/ProjectPanelControlEx.AcMF ... use that match none above (own values).
         NORMAL_SPEED, SPEED_VECTOR, DX_DY_DZ, UNDEFINED, HzLevels, DEFAULT, PRB, QForce, Analytical, Custom, LIMITS,
         // Names the project panel (ProjectPanelControlEx.AcMFFilters, .FragmentationAndShields, .AcTsvFilters, .TsvReferences) uses under its ColCode/ColSchema/ShieldColCode names (own values).
         Direct, EMPTY, GLOBAL_LIMITS, LOCAL, Mod_Real_Imag, NONE, Nothing

@@ -18,7 +18,7 @@ namespace A
         // (WRX.PlotScaleType casts the index), linear first and logarithmic second, as in the
         // panels' PlotScaleType.
         Linear = NN, LINEAR = NN, LOGARITHMIC = MI, Logarithmic = MI,
-        // Names A/GraphLimits, A/RPN, XGSLab2016/A/JBN use that match none above (own values).
+        // Names A/GraphLimits, A/RPN, A/JBN use that match none above (own values).
         Exponential = Vertical + 1, dB_10, dB20, HOTSPOT
     }
 }

@@ -20,7 +20,7 @@ namespace A
         IN,
         I,
         CN,
-        // The main window's reset of the potential map's part (XW.9) names the real part so.
+        // The main window's reset of the potential map's part (MainWindow.SaveAndRun) names the real part so.
         RealPart = Real,
         // Names A/RPN, A/ZAN use that match none above (own values).
         NaN = CN + 1, Module, None

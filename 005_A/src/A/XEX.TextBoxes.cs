@@ -56,7 +56,7 @@ namespace A
         }
 
         /// <summary>
-        /// The readable WorkBench.PlaceTextBox (BVN.9 calls it under this name): the box goes on
+        /// The readable WorkBench.PlaceTextBox (BVN.NetsChains calls it under this name): the box goes on
         /// the side of the anchor that faces the centre of a width x height chart, at the given
         /// scale; force always uses the top-right rule; otherwise a NaN coordinate gives an empty rect.
         /// </summary>

@@ -24,7 +24,7 @@ namespace A
         }
 
         /// <summary>
-        /// The label of a result point's alias (CEX's point labels, BVN's reference text; XW.12
+        /// The label of a result point's alias (CEX's point labels, BVN's reference text; MainWindow.Closures
         /// compares it with an element's SiteName). How an alias turns into that text is in no file.
         /// </summary>
         public static string FN(string alias)

@@ -133,7 +133,7 @@ namespace A
 			ey = Underline;
 		}
 
-        /// <summary>The bus or cell the record draws (BVN.6 matches it with IApplication.ps' IDBus/IDCell) and whether its device has triggered.</summary>
+        /// <summary>The bus or cell the record draws (BVN.ColourCategories matches it with IApplication.ps' IDBus/IDCell) and whether its device has triggered.</summary>
         public int Item;
         public bool FN;
 	}

@@ -10,7 +10,7 @@ namespace XglCadLibrary.Utility
         Sphere,
         Cylinder,
         Circles,
-        // Names A/EJN, XGSLab/HomeForm use that match none above (own values).
+        // Names A/EJN, A/HomeForm use that match none above (own values).
         Start, CommonFit, Standard
     }
 }

@@ -186,7 +186,7 @@ namespace TalsaFen.ModelGl.Makers
     IN_PROGRESS_PASTE = 43,
     IN_PROGRESS_REGION = 44,
     IN_PROGRESS_VERTICALLINE = 45,
-    // Names A/EJN, A/KZN.HelperMethods use that match none above (own values).
+    // Names A/EJN, A/CadManager.HelperMethods use that match none above (own values).
     ASingleEntityIsSelected, JoiningEntities, ChangingLayer, ConnectEnd, ConnectStart
   }
 }

@@ -61,7 +61,7 @@ namespace A.B
         }
     }
 
-    /// <summary>The library database steps of the soil library window: UFX.7's soil row code and its fill loop.</summary>
+    /// <summary>The library database steps of the soil library window: UFX.CrcCodes's soil row code and its fill loop.</summary>
     public static class AlterDB
     {
         /// <summary>Fills in the soils' missing row codes, all of them when force is set (UFX.AN, the soils' loop

@@ -15,7 +15,7 @@ namespace XGSLab.Classes
         Current,
         Current_Long,
         Electromotive_E,
-        // The port impedances A/XW.4 draws beside the other three kinds.
+        // The port impedances A/MainWindow.Results draws beside the other three kinds.
         Impedance,
     }
 

@@ -31,7 +31,7 @@ namespace XGSLab.Controls
         Shield,
         Shield_A,
         HarmImpedance,
-        // The resonant mode boxes (A/XW.ResultsExport, after an AC or LC resonant mode result is loaded).
+        // The resonant mode boxes (A/MainWindow.ResultsExport, after an AC or LC resonant mode result is loaded).
         ACResonantModes,
         LCResonantModes,
     }
@@ -112,7 +112,7 @@ namespace XGSLab.Controls
         AreaEF,
         EMagnForce,
         AcAll,
-        // The static field result pages (A/XW.ResultsExport picks one by result kind and near/far field).
+        // The static field result pages (A/MainWindow.ResultsExport picks one by result kind and near/far field).
         EFNearFieldRes,
         EFFarFieldRes,
         MFNearFieldRes,

@@ -85,7 +85,7 @@ namespace XGSLab.Forms
         protected PanelControl editToolBar => pnlToolBar;
         protected DevExpress.Utils.ImageCollection navigationImageList => imgToolBar;
 
-        /// <summary>Shows an error's message, as the main window's ShowError (XW.6) does.</summary>
+        /// <summary>Shows an error's message, as the main window's ShowError (MainWindow.XGSLabHalfSupport) does.</summary>
         protected void ShowError(System.Exception ex) => VL.NN(ex.Message);
 
         /// <summary>Shows the grid's rows again from its data source.</summary>

@@ -132,7 +132,7 @@ namespace XGSLab.Forms
                                       NamespaceX.Language.GetEnglishItem("LOCALIZE", "ENGLISH_PROJECT"), ""))
                     {
                         NamespaceX.Status.SetChanged(XGSLabStatusEnum.DEFAULT);
-                        // Saved as the main window saves (XW.9): the pending rows, then the project file.
+                        // Saved as the main window saves (MainWindow.SaveAndRun): the pending rows, then the project file.
                         VQN.NN(NamespaceX); NamespaceX.Project.SaveProject(true);
                         NamespaceX.Messages.ShowWarning(NamespaceX.Language.GetEnglishItem("MANDATORY_ITEMS",
                             "PROJECT_SAVED_IN_ENGLISH"));

@@ -359,7 +359,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The reference width of the charts: XEX.O's referenceWidth (FD, SY), CEX.O's scaleY, XW.10's
+        /// The reference width of the charts: XEX.O's referenceWidth (FD, SY), CEX.O's scaleY, MainWindow.Graphs's
         /// slice count. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
@@ -371,7 +371,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The reference height of the charts: XEX.O's referenceHeight (FD, SY), CEX.O's scaleX, XW.10's
+        /// The reference height of the charts: XEX.O's referenceHeight (FD, SY), CEX.O's scaleX, MainWindow.Graphs's
         /// error slice. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
@@ -403,7 +403,7 @@ namespace XGSLab.Properties
             set { this["RN"] = value; }
         }
 
-        /// <summary>The dash style of the chart marker line, a DashStyle value (XW.5). 0 (solid) is chosen.</summary>
+        /// <summary>The dash style of the chart marker line, a DashStyle value (MainWindow.Distribution). 0 (solid) is chosen.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int VN

@@ -7,7 +7,7 @@ namespace XGSLabData.Properties
     /// </summary>
     internal class Resources
     {
-        /// <summary>Not made; DH's nested OP derives from it to read the entries by DH.3's alias name.</summary>
+        /// <summary>Not made; DH's nested OP derives from it to read the entries by DH.ForcesAndDrawing's alias name.</summary>
         protected Resources() { }
 
         internal static string DE_density_lbin3 => "#" + nameof(DE_density_lbin3);

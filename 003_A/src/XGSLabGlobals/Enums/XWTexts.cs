@@ -1,7 +1,7 @@
 namespace XGSLabGlobals.Enums
 {
     /// <summary>
-    /// Tables of hidden texts, keyed by name, that the main window's ribbon (XGSLab/XW.XR.cs) reads
+    /// Tables of hidden texts, keyed by name, that the main window's ribbon (A/MainWindow.XR.cs) reads
     /// through its lookups geti18n_Form, geti18n_DomPrj and geti18n_MenuItem, or passes to the
     /// translator: error notices, questions and the licence's size-limit notice. Their content is
     /// not in the sources: the texts are not decoded, and each entry is a placeholder made from its

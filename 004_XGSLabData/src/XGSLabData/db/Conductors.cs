@@ -751,13 +751,13 @@ namespace XGSLabData.db
         // The context a conductor is published to is in no file (the entity holds none, and no caller passes one).
         public void PoReg() => throw new NotSupportedException("Conductors.PoReg: the context it publishes to is in no file");
 
-        /// <summary>Vertical under the name BVN.2's renumbering sorts by; not stored.</summary>
+        /// <summary>Vertical under the name BVN.SoilEditorsGraphs's renumbering sorts by; not stored.</summary>
         public bool IsVertical => Vertical;
 
-        /// <summary>The conductor's length (ly_L) under the name BVN.2's renumbering sorts by; not stored.</summary>
+        /// <summary>The conductor's length (ly_L) under the name BVN.SoilEditorsGraphs's renumbering sorts by; not stored.</summary>
         public double Length => ly_L;
 
-        // The guide project's conductor grid columns (GuideProject/VNN names them with nameof)
+        // The guide project's conductor grid columns (A/VNN.GuideExport names them with nameof)
         /// <summary>Earth-return impedance (el_Ze), under the grid's names without the element prefix.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Re { get => el_Ze_Re; set => el_Ze_Re = value; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Ze_Im { get => el_Ze_Im; set => el_Ze_Im = value; }

@@ -246,9 +246,9 @@ namespace XGSLabData.db
             get { return _Triggered; }
         }
 
-        /// <summary>The element the row belongs to (IDElement, the element's idx as BVN.O(item, cn, ...) stores it), under the name BVN.14 reads.</summary>
+        /// <summary>The element the row belongs to (IDElement, the element's idx as BVN.O(item, cn, ...) stores it), under the name BVN.TagsImpedances reads.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int idxElement { get => IDElement; set => IDElement = value; }
-        /// <summary>The kind of element the row belongs to (BVN.14 reads the conductor rows, EnumElemType.Conductor).</summary>
+        /// <summary>The kind of element the row belongs to (BVN.TagsImpedances reads the conductor rows, EnumElemType.Conductor).</summary>
         public string Element { get; set; }
     }
 

@@ -261,7 +261,7 @@ namespace XGSLabData.db
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string CODIGO { get => Description; set => Description = value; }
         /// <summary>Cable number.</summary>
         private int _Cable_ID; public int Cable_ID { get => _Cable_ID; set => SetProperty(ref _Cable_ID, value); }
-        /// <summary>The sixth material of a cable's checksum (UFX.7), after the armour's insulation.</summary>
+        /// <summary>The sixth material of a cable's checksum (UFX.CrcCodes), after the armour's insulation.</summary>
         public int? armr_rpt { get; set; }
     }
 }

@@ -278,9 +278,9 @@ namespace XGSLabData.db
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int cond_idtype { get => IdCondType; set => IdCondType = value; }
         /// <summary>Code (the description).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string COD { get => Description; set => Description = value; }
-        /// <summary>Material of the first conductor, as the library checksum (UFX.7) reads it.</summary>
+        /// <summary>Material of the first conductor, as the library checksum (UFX.CrcCodes) reads it.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? cndr_r1 { get => cndr_material1; set => cndr_material1 = value; }
-        /// <summary>Material of the second conductor, as the library checksum (UFX.7) reads it.</summary>
+        /// <summary>Material of the second conductor, as the library checksum (UFX.CrcCodes) reads it.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int? cndr_r2 { get => cndr_material2; set => cndr_material2 = value; }
     }
 }

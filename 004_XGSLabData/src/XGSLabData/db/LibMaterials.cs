@@ -173,7 +173,7 @@ namespace XGSLabData.db
             }
         }
         #endregion
-        /// <summary>The material's id, as the library checksums (UFX.7) look materials up.</summary>
+        /// <summary>The material's id, as the library checksums (UFX.CrcCodes) look materials up.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int IdMaterial { get => ID; set => ID = value; }
     }
 }

@@ -366,7 +366,7 @@ namespace XGSLabData.db
             }
         }
 
-        /// <summary>The limit's soil zone (IDZone) under the name BVN.7's limits lookup reads it; not stored.</summary>
+        /// <summary>The limit's soil zone (IDZone) under the name BVN.ResultScaling's limits lookup reads it; not stored.</summary>
         public int zone => IDZone;
 
 

@@ -802,7 +802,7 @@ namespace XGSLabData.db
             get { return _fmax; }
             set { SetProperty(ref _fmax, value); }
         }
-        /// <summary>The calculation time tc under the name the project panel reads it by (the solution's span, as BVN.13 reads tc for the same range).</summary>
+        /// <summary>The calculation time tc under the name the project panel reads it by (the solution's span, as BVN.ColourRange reads tc for the same range).</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public double Time_s { get => tc; set => tc = value; }
     }
 
@@ -1048,7 +1048,7 @@ namespace XGSLabData.db
             set { SetProperty(ref _Snap, value); }
         }
 
-        /// <summary>The support library entry chosen (IdCond, for condition types 5 and 6 a LibSC ID), under the name BVN.4 reads.</summary>
+        /// <summary>The support library entry chosen (IdCond, for condition types 5 and 6 a LibSC ID), under the name BVN.ViewLimits reads.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public int IdPILibType { get => IdCond; set => IdCond = value; }
     }
 
@@ -1161,7 +1161,7 @@ namespace XGSLabData.db
         }
 
         /// <summary>
-        /// The bus ends under the names BVN.4's view limits read them (X1/Y1 the start, X2/Y2 the
+        /// The bus ends under the names BVN.ViewLimits's view limits read them (X1/Y1 the start, X2/Y2 the
         /// end); not stored.
         /// </summary>
         public double X1 => Xs;

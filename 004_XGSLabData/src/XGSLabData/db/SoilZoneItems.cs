@@ -138,7 +138,7 @@ namespace XGSLabData.db
             return this.MemberwiseClone(); // shallow copy
         }
 
-        /// <summary>The zone's key (IDZone) under the name BVN.7's limits lookup reads it; not stored.</summary>
+        /// <summary>The zone's key (IDZone) under the name BVN.ResultScaling's limits lookup reads it; not stored.</summary>
         public int id => IDZone;
 
         

@@ -17,7 +17,7 @@ namespace XglCommons.Classes
         /// <summary>Sets the point cloud view's zoom (the project panel's scale box).</summary>
         public void DefinirZoomX(double scale) => ZoomX = scale;
 
-        /// <summary>The viewer's step before an interconnection results file is read into its model (XW.7).</summary>
+        /// <summary>The viewer's step before an interconnection results file is read into its model (MainWindow.OpenProject).</summary>
         public void XN()
         {
             // What the viewer does before the import is in no file.

@@ -68,7 +68,7 @@ namespace XGSLab.Classes.Calculation
         /// <summary>
         /// The time span and sample count of the time axis from the time samples and the TD
         /// parameters (every loader then spreads the count evenly over the span). The end time is
-        /// shown elsewhere (XW.7, EPN: the largest sample time for model -1, tc otherwise), the
+        /// shown elsewhere (MainWindow.OpenProject, EPN: the largest sample time for model -1, tc otherwise), the
         /// sample count is in no file, so the rule is not written.
         /// </summary>
         public static void CalcCntSamples(A.IApplication module, List<TimeSample> samples, TDParameter parameter, ref double timeIni, ref int cntSamples)

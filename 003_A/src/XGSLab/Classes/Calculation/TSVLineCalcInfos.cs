@@ -176,7 +176,7 @@ namespace XGSLab.Classes.Calculation
                 if (i == 0)
                 {
                     FD = new FD_LC_TSV();
-                    // Time 0.0, as XW.2 sets up the TSV line result (no TSV line time is kept).
+                    // Time 0.0, as MainWindow.ModelCheck sets up the TSV line result (no TSV line time is kept).
                     FD.O(module.VN, 0.0, yField - 2);
                     for (int j = 0; j < yField; j++)
                     {

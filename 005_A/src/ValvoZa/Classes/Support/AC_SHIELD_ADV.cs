@@ -139,7 +139,7 @@ namespace ValvoZa.Classes.Support
             degree_infeasibility = new float[1];
         }
 
-        /// <summary>Reads an interconnection results file (XW.7's import of the interconnection studies' .o2p/.o2d results) into the model.</summary>
+        /// <summary>Reads an interconnection results file (MainWindow.OpenProject's import of the interconnection studies' .o2p/.o2d results) into the model.</summary>
         public void AN(String file)
         {
             // The interconnection results' file format is in no file (ReadLCA_OBJ_AS_ACFile reads OBJ vertices only).

@@ -30,7 +30,7 @@ namespace ValvoZa.Classes.Support
         public virtual void CalculateFieldInPoints(double freq, double timePicoSec, int numTimes) { }
         /// <summary>Sets the frequency and time; the derived classes also size their arrays.</summary>
         public virtual void Setting(double isFreq, double isTime, int iNN) { Freq = isFreq; Time = isTime; }
-        /// <summary>Setting under the name the main window calls it by (XW.2 resets the line results with it).</summary>
+        /// <summary>Setting under the name the main window calls it by (MainWindow.ModelCheck resets the line results with it).</summary>
         public void O(double isFreq, double isTime, int iNN) { Setting(isFreq, isTime, iNN); }
         ///<summary>
         ///Método para calcular la distancia entre el punto del sensor de medida, generalmente la línea 

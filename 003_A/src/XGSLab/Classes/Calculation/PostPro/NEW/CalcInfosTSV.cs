@@ -349,7 +349,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                         {
                             lc = new X.FD_LC_TSV();
                             // This passes the point count minus 2 as a parameter. The meaning of
-                            // the value belongs to FD_LC_TSV.O. Frequency and time 0.0, as XW.2 and
+                            // the value belongs to FD_LC_TSV.O. Frequency and time 0.0, as MainWindow.ModelCheck and
                             // TSVLineCalcInfos set up the TSV line result.
                             lc.O(projCtx.VN, 0.0, colCount - 2);
 
