@@ -449,31 +449,25 @@ namespace A
         /// <summary>The translator under the name the project panel's tab translation uses (TransSvc.TranslatePages).</summary>
         Translator TransSvc { get; }
 
-        // calc:
         /// <summary>The drawing lines of the project (on/off element and screen lines).</summary>
         PrjLines Lines { get; }
 
         /// <summary>The constants the calculations read (nk.O, the imaginary unit).</summary>
         PrjConstants nk { get; }
 
-        // restbvn:
         /// <summary>The cross-section results ConductorSizingForm last computed and saved (ConductorSizingForm stores them here).</summary>
         XGSLabData.db.CSResults rg { get; set; }
 
-        // draw:
         /// <summary>The source ids of the lines picked on the result map (EPN clears it, adds each picked line once and draws them).</summary>
         List<int> oo { get; }
 
-        // sweepa:
         /// <summary>The plots of the results (the project panel empties it with the results when the frequency changes; no caller shows their type).</summary>
         List<object> Plots { get; }
-        // sweepb:
         /// <summary>A list the study reset clears (MainWindow.SaveAndRun); what it holds no caller shows.</summary>
         List<object> rh { get; }
 
         /// <summary>A list whose entries make the main window ask before continuing its check (MainWindow.ModelCheck); what it holds no caller shows.</summary>
         List<object> oc { get; }
-        // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         TOLic TOLic { get; }
         /// <summary>Empties the electrodes of the analysis (the project panel resets them when the frequency changes, as MainWindow.SaveAndRun's study reset does).</summary>

@@ -311,28 +311,21 @@ namespace A
         public XGSLabData.db.ProjectInfo GetPptPointInPoints() => GetProjectInfo();
 
         public Translator TransSvc => O;
-        // calc:
         public PrjLines Lines { get; } = new PrjLines();
 
         public PrjConstants nk { get; } = new PrjConstants();
-        // restbvn:
         /// <summary>The cross-section results ConductorSizingForm last computed and saved.</summary>
         public XGSLabData.db.CSResults rg { get; set; }
-        // draw:
         /// <summary>The source ids of the lines picked on the result map.</summary>
         public List<int> oo { get; } = new List<int>();
-        // sweepa:
         /// <summary>The plots of the results.</summary>
         public List<object> Plots { get; } = new List<object>();
-        // sweepb:
         public List<object> rh { get; } = new List<object>();
 
         public List<object> oc { get; } = new List<object>();
 
-        // lic:
         /// <summary>The trial (time-out) licence the main window checks after the licence (MainWindow.VF, MainWindow.CheckSpecificLicenses).</summary>
         public TOLic TOLic { get; } = new TOLic();
-        // io:
         /// <summary>The translator under the name the soil report page reads texts by number with (LDN.Get(n)).</summary>
         public Translator LDN => O;
 

@@ -275,7 +275,6 @@ namespace A
         /// <summary>The translator's texts by key (its indexer) under the name the mechanical data library window uses (ctx.Lang.STR[key]).</summary>
         public Translator STR => this;
 
-        // sweepa:
         /// <summary>The culture of the chosen language (NN), which the start page formats its sample number with.</summary>
         public CultureInfo Culture => this.culture;
 

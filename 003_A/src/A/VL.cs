@@ -228,7 +228,6 @@ namespace A
             return lines;
         }
 
-        // sweepa:
         /// <summary>An SVG image drawn as a bitmap for a look and feel (the start page's notification
         /// button image); the drawing is the SVG image's own (DevExpress). No image gives null.</summary>
         public static System.Drawing.Bitmap O(DevExpress.Utils.Svg.SvgImage svg, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel)
@@ -236,7 +235,6 @@ namespace A
             System.Drawing.Image image = svg?.Render(null);
             return image == null ? null : new System.Drawing.Bitmap(image);
         }
-        // lic:
         /// <summary>
         /// Whether a network is available: the licence form syncs the licence server's start files
         /// only then (PJX.SyncStartFiles).

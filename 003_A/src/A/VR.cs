@@ -100,7 +100,6 @@ namespace A
             return columns;
         }
 
-        // sweepa:
         /// <summary>A check box editor for a grid column, with its name, caption and the value that
         /// counts as checked (NK's flag columns); made as ProjectPanelControl.NewCheck makes it.</summary>
         public static DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit O(string name, string caption, bool value)

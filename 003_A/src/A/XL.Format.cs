@@ -42,7 +42,6 @@ namespace A
             return values.ConvertAll(v => (double)v);
         }
 
-        // sweepa:
         /// <summary>
         /// Shows a list of messages as one block, after the given heading when there is one (HG and
         /// the gap step show the CAD manager's errors this way when a change fails; QJN shows them

@@ -25,7 +25,6 @@ namespace A
             append = true;
         }
 
-        // lic:
         /// <summary>The folder the log file is in (the licence form's "open log folder" button).</summary>
         public string LogDir => Path.GetDirectoryName(Path.GetFullPath(path));
     }

@@ -41,7 +41,6 @@ namespace XGSLab
         /// <summary>The element's ID under the name BVN.ResultScaling matches result rows' IDElement with.</summary>
         public int IDElement => ID;
 
-        // lic:
         /// <summary>
         /// The licence's element counts (MainWindow.SaveAndRun's calculation starts, XGSLab MainWindow.Calculate) count the
         /// elements with aok false, ItemDim_ below 0 and ItemDim_DM below 0 against AQX.SizeLimit.

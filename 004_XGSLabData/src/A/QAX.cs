@@ -652,7 +652,6 @@ namespace A
                 SaveProject(showMessages);
             }
         }
-        // sweepb:
         /// <summary>
         /// The folder of the saved result pictures (the gallery and the reports list its bitmaps, the
         /// chart viewer opens "name_1.jpg"/"name_2.jpg" in it); callers join names to it directly, as

@@ -487,7 +487,6 @@ namespace XGSLab.Properties
             get { return InterfaceColors; }
         }
 
-        // calc:
         /// <summary>
         /// EN and JN under the names TT's graphs read: TT passes GridTextColor and GridForeColor to
         /// its grid drawing (XEX.O / XEX.XN) where FD and SY pass EN and JN, the reference width and
@@ -522,7 +521,6 @@ namespace XGSLab.Properties
             return defaultColor;
         }
 
-        // sweepa:
         /// <summary>
         /// The legend font of the result maps (RPN sets its StdFont from it). Until one is saved it is
         /// the maps' own legend font, EPN's StdFont default (11 pt; its family is a hidden text).
