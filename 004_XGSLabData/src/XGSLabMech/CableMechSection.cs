@@ -388,13 +388,13 @@ namespace XGSLabMech
         {
             if (this.BundleSectionDirSelected.Equals(MechDataBundleArrang.AN))
             {
-                Wm_xx = Calcola_J(true,bn,(int)n);
-                Wm_yy = Calcola_J(false,false,(int)n);
+                Wm_xx = Calcola_J(true,bn,n);
+                Wm_yy = Calcola_J(false,false,n);
             }
             else
             {
-                Wm_xx = Calcola_J(true,false,(int)n);
-                Wm_yy = Calcola_J(false,bn,(int)n);
+                Wm_xx = Calcola_J(true,false,n);
+                Wm_yy = Calcola_J(false,bn,n);
             }
         }
 

@@ -521,16 +521,16 @@ namespace A
                                 case XGSLabGlobals.Enums.OrientationTxtBox.None:
                                     break;
                                 case XGSLabGlobals.Enums.OrientationTxtBox.TopRight:
-                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, (int)_txtBox.R.X, (int)(_txtBox.R.Y + _txtBox.R.Height));
+                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, _txtBox.R.X, _txtBox.R.Y + _txtBox.R.Height);
                                     break;
                                 case XGSLabGlobals.Enums.OrientationTxtBox.TopLeft:
-                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, (int)(_txtBox.R.X + _txtBox.R.Width), (int)(_txtBox.R.Y + _txtBox.R.Height));
+                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, _txtBox.R.X + _txtBox.R.Width, _txtBox.R.Y + _txtBox.R.Height);
                                     break;
                                 case XGSLabGlobals.Enums.OrientationTxtBox.BottomLeft:
-                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, (int)(_txtBox.R.X + _txtBox.R.Width), (int)_txtBox.R.Y);
+                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, _txtBox.R.X + _txtBox.R.Width, _txtBox.R.Y);
                                     break;
                                 case XGSLabGlobals.Enums.OrientationTxtBox.BottomRight:
-                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, (int)_txtBox.R.X, (int)_txtBox.R.Y);
+                                    UN.DrawLine(_pen, (float)_txtBox.X, (float)_txtBox.Y, _txtBox.R.X, _txtBox.R.Y);
                                     break;
                                 default:
                                     break;

@@ -220,7 +220,7 @@ namespace XGSLabData.db
         /// <summary>
         /// Shallow copy: reference fields stay shared with the source.
         /// </summary>
-        public object Clone() => MemberwiseClone() as object;
+        public object Clone() => MemberwiseClone();
         #endregion
 
         #region Properties

@@ -42,7 +42,7 @@ namespace XGSLabData.db
 
         #region Methods
         
-        public object Clone() => MemberwiseClone() as object;
+        public object Clone() => MemberwiseClone();
         
         #endregion
         

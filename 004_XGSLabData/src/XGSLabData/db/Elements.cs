@@ -85,7 +85,7 @@ namespace XGSLabData.db
         /// Shallow copy: Tag and SiteName strings are shared with the source, which is harmless
         /// since strings cannot change.
         /// </summary>
-        public object Clone() => MemberwiseClone() as object;
+        public object Clone() => MemberwiseClone();
 
         #endregion
 

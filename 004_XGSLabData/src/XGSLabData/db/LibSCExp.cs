@@ -133,7 +133,7 @@ namespace XGSLabData.db
                     }
                     // cndr_insulation is non-nullable and is always looked up, so a value of 0
                     // needs an entry in mapIDs.
-                    if(mapIDs.ContainsKey((int)cndr_insulation))
+                    if(mapIDs.ContainsKey(cndr_insulation))
                     {
                         cndr_insulation = mapIDs[cndr_insulation];
                     }
@@ -159,7 +159,7 @@ namespace XGSLabData.db
                     // mapping.
                     if (scrn_insulation > 0)
                     {
-                        if (mapIDs.ContainsKey((int)scrn_insulation))
+                        if (mapIDs.ContainsKey(scrn_insulation))
                         {
                             scrn_insulation = mapIDs[scrn_insulation];
                         }
