@@ -1202,7 +1202,7 @@ namespace A
 			{
 				sql = KFX.O(25681);
 				this.AN(sql, logErrors);
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(25726),
 					KFX.O(21982),
@@ -1223,7 +1223,7 @@ namespace A
 					KFX.O(26805),
 					KFX.O(26888)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(26971), list);
+				sql = this.BuildCreateTableSql(KFX.O(26971), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(26988);
 				this.AN(sql, logErrors);
@@ -1266,7 +1266,7 @@ namespace A
 			{
 				sql = KFX.O(28664);
 				this.AN(sql, logErrors);
-				List<string> list2 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(28727),
 					KFX.O(28802),
@@ -1291,7 +1291,7 @@ namespace A
 					KFX.O(30227),
 					KFX.O(30302)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(30377), list2);
+				sql = this.BuildCreateTableSql(KFX.O(30377), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(30412);
 				this.AN(sql, logErrors);
@@ -1313,14 +1313,14 @@ namespace A
 			{
 				sql = KFX.O(12604);
 				this.AN(sql, logErrors);
-				List<string> list3 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(12655),
 					KFX.O(1389),
 					KFX.O(12730),
 					KFX.O(31524)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(12929), list3);
+				sql = this.BuildCreateTableSql(KFX.O(12929), columns);
 				this.AN(sql, logErrors);
 				this.AN(KFX.O(31561), false);
 				this.AN(KFX.O(31719), false);
@@ -1339,7 +1339,7 @@ namespace A
 				this.AN(KFX.O(32322), false);
 				sql = KFX.O(32460);
 				this.AN(sql, logErrors);
-				List<string> list4 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(32507),
 					KFX.O(32612),
@@ -1372,7 +1372,7 @@ namespace A
 					KFX.O(35409),
 					KFX.O(35510)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(35611), list4);
+				sql = this.BuildCreateTableSql(KFX.O(35611), columns);
 				this.AN(sql, logErrors);
 				this.AN(KFX.O(35630), logErrors);
 				this.AN(KFX.O(35776), logErrors);
@@ -1393,7 +1393,7 @@ namespace A
 			{
 				sql = KFX.O(35819);
 				this.AN(sql, logErrors);
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(35858),
 					KFX.O(35945),
@@ -1429,7 +1429,7 @@ namespace A
 					KFX.O(38557),
 					KFX.O(38644)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(38731), list);
+				sql = this.BuildCreateTableSql(KFX.O(38731), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(38742);
 				this.AN(sql, logErrors);
@@ -1472,7 +1472,7 @@ namespace A
 			{
 				sql = KFX.O(39482);
 				this.AN(sql, logErrors);
-				List<string> list2 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(39529),
 					KFX.O(19991),
@@ -1480,7 +1480,7 @@ namespace A
 					KFX.O(39671),
 					KFX.O(39742)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(39813), list2);
+				sql = this.BuildCreateTableSql(KFX.O(39813), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(39832);
 				this.AN(sql, logErrors);
@@ -1550,7 +1550,7 @@ namespace A
 				this.AddColumn(KFX.O(6065), KFX.O(40440), KFX.O(1750), KFX.O(40455));
 				sql = KFX.O(25291);
 				this.AN(sql, logErrors);
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(23965),
 					KFX.O(40488),
@@ -1558,7 +1558,7 @@ namespace A
 					KFX.O(24178),
 					KFX.O(24233)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(16457), list);
+				sql = this.BuildCreateTableSql(KFX.O(16457), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(40569);
 				this.AN(sql, logErrors);
@@ -1571,7 +1571,7 @@ namespace A
 			{
 				sql = KFX.O(40830);
 				this.AN(sql, logErrors);
-				List<string> list2 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(40879),
 					KFX.O(40946),
@@ -1587,7 +1587,7 @@ namespace A
 					KFX.O(41672),
 					KFX.O(41751)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(41828), list2);
+				sql = this.BuildCreateTableSql(KFX.O(41828), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(41849);
 				this.AN(sql, logErrors);
@@ -1595,8 +1595,8 @@ namespace A
 				this.AN(sql, logErrors);
 				sql = KFX.O(42143);
 				this.AN(sql, logErrors);
-				list2.Clear();
-				list2 = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(6438),
 					KFX.O(42435),
@@ -1614,7 +1614,7 @@ namespace A
 					KFX.O(43183),
 					KFX.O(43246)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(43293), list2);
+				sql = this.BuildCreateTableSql(KFX.O(43293), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(43324);
 				this.AN(sql, logErrors);
@@ -1660,7 +1660,7 @@ namespace A
 			}
 			if (build <= 8)
 			{
-				List<string> list3 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(44393),
 					KFX.O(44482),
@@ -1679,7 +1679,7 @@ namespace A
 					KFX.O(45639),
 					KFX.O(45728)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(45817), list3);
+				sql = this.BuildCreateTableSql(KFX.O(45817), columns);
 				this.AN(sql, logErrors);
 				this.XN(version, ++build);
 			}
@@ -1693,7 +1693,7 @@ namespace A
 			}
 			if (build <= 10)
 			{
-				List<string> list4 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(45834),
 					KFX.O(45925),
@@ -1712,7 +1712,7 @@ namespace A
 					KFX.O(46802),
 					KFX.O(46869)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(46936), list4);
+				sql = this.BuildCreateTableSql(KFX.O(46936), columns);
 				this.AN(sql, logErrors);
 				this.XN(version, ++build);
 			}
@@ -1726,7 +1726,7 @@ namespace A
 				this.AN(sql, logErrors);
 				sql = KFX.O(47006);
 				this.AN(sql, logErrors);
-				List<string> list5 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(45834),
 					KFX.O(47049),
@@ -1744,12 +1744,12 @@ namespace A
 					KFX.O(47712),
 					KFX.O(47779)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(14460), list5);
+				sql = this.BuildCreateTableSql(KFX.O(14460), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(47874);
 				this.AN(sql, logErrors);
-				list5.Clear();
-				list5 = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(47929),
 					KFX.O(48024),
@@ -1763,7 +1763,7 @@ namespace A
 					KFX.O(39742),
 					KFX.O(47779)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(48385), list5);
+				sql = this.BuildCreateTableSql(KFX.O(48385), columns);
 				this.AN(sql, logErrors);
 				this.XN(version, ++build);
 			}
@@ -1786,14 +1786,14 @@ namespace A
 			}
 			if (build <= 15)
 			{
-				List<string> list6 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(48644),
 					KFX.O(48024),
 					KFX.O(48733),
 					KFX.O(48822)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(48911), list6);
+				sql = this.BuildCreateTableSql(KFX.O(48911), columns);
 				this.AN(sql, logErrors);
 				this.XN(version, ++build);
 			}
@@ -1853,7 +1853,7 @@ namespace A
 			{
 				sql = KFX.O(49249);
 				this.AN(sql, logErrors);
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(49292),
 					KFX.O(49359),
@@ -1917,12 +1917,12 @@ namespace A
 					KFX.O(52791),
 					KFX.O(52870)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(16487), list);
+				sql = this.BuildCreateTableSql(KFX.O(16487), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(52911);
 				this.AN(sql, logErrors);
-				list.Clear();
-				list = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(53049),
 					KFX.O(53142),
@@ -1942,14 +1942,14 @@ namespace A
 					KFX.O(54444),
 					KFX.O(54537)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(54630), list);
+				sql = this.BuildCreateTableSql(KFX.O(54630), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(54655);
 				this.AN(sql, logErrors);
 				sql = KFX.O(54815);
 				this.AN(sql, logErrors);
-				list.Clear();
-				list = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(54953),
 					KFX.O(55044),
@@ -1983,14 +1983,14 @@ namespace A
 					KFX.O(57592),
 					KFX.O(57683)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(57774), list);
+				sql = this.BuildCreateTableSql(KFX.O(57774), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(57801);
 				this.AN(sql, logErrors);
 				sql = KFX.O(57965);
 				this.AN(sql, logErrors);
-				list.Clear();
-				list = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(58105),
 					KFX.O(58178),
@@ -2008,7 +2008,7 @@ namespace A
 					KFX.O(59054),
 					KFX.O(59127)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(59200), list);
+				sql = this.BuildCreateTableSql(KFX.O(59200), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(59239);
 				this.AN(sql, logErrors);
@@ -2040,7 +2040,7 @@ namespace A
 			}
 			if (build <= 3)
 			{
-				List<string> list2 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(60791),
 					KFX.O(60858),
@@ -2057,7 +2057,7 @@ namespace A
 					KFX.O(61643),
 					KFX.O(61698)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(48964), list2);
+				sql = this.BuildCreateTableSql(KFX.O(48964), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(61759);
 				this.AN(sql, logErrors);
@@ -2140,7 +2140,7 @@ namespace A
 				this.RenameColumn(KFX.O(49008), KFX.O(65390), KFX.O(65395), KFX.O(6225), KFX.O(1757));
 				this.RenameColumn(KFX.O(49008), KFX.O(65416), KFX.O(65421), KFX.O(6225), KFX.O(1757));
 				this.RenameColumn(KFX.O(49008), KFX.O(65450), KFX.O(65465), KFX.O(1750), KFX.O(1757));
-				List<string> list3 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(65484),
 					KFX.O(65589),
@@ -2159,7 +2159,7 @@ namespace A
 					KFX.O(66954),
 					KFX.O(67059)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(49008), list3);
+				sql = this.BuildCreateTableSql(KFX.O(49008), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(67164);
 				this.AN(sql, logErrors);
@@ -2167,7 +2167,7 @@ namespace A
 				this.AN(sql, logErrors);
 				sql = KFX.O(65329);
 				this.AN(sql, logErrors);
-				list3 = new List<string>
+				columns = new List<string>
 				{
 					KFX.O(60791),
 					KFX.O(67524),
@@ -2192,7 +2192,7 @@ namespace A
 					KFX.O(69033),
 					KFX.O(69088)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(49043), list3);
+				sql = this.BuildCreateTableSql(KFX.O(49043), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(69149);
 				this.AN(sql, logErrors);
@@ -2204,14 +2204,14 @@ namespace A
 				// Splits on commas only. Each piece, spaces included, is formatted into the same
 				// command, and an empty list still yields one command with an empty name.
 				string str = KFX.O(69584);
-				char[] array = new char[]
+				char[] separators = new char[]
 				{
 					','
 				};
-				string[] array2 = str.Split(array);
-				for (int i = 0; i < array2.Length; i++)
+				string[] names = str.Split(separators);
+				for (int i = 0; i < names.Length; i++)
 				{
-					sql = string.Format(KFX.O(69788), array2[i]);
+					sql = string.Format(KFX.O(69788), names[i]);
 					this.AN(sql, logErrors);
 				}
 				this.RenameColumn(KFX.O(48932), KFX.O(69879), KFX.O(69520), KFX.O(6225), KFX.O(1757));
@@ -2335,13 +2335,13 @@ namespace A
 			{
 				sql = KFX.O(72210);
 				this.AN(sql, logErrors);
-				List<string> list4 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(49292),
 					KFX.O(72271),
 					KFX.O(72340)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(72415), list4);
+				sql = this.BuildCreateTableSql(KFX.O(72415), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(72450);
 				this.AN(sql, logErrors);
@@ -2351,8 +2351,8 @@ namespace A
 				this.AN(sql, logErrors);
 				sql = KFX.O(73106);
 				this.AN(sql, logErrors);
-				list4.Clear();
-				list4 = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(49292),
 					KFX.O(73177),
@@ -2362,7 +2362,7 @@ namespace A
 					KFX.O(73384),
 					KFX.O(43246)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(73443), list4);
+				sql = this.BuildCreateTableSql(KFX.O(73443), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(73488);
 				this.AN(sql, logErrors);
@@ -2421,7 +2421,7 @@ namespace A
 			{
 				sql = KFX.O(74645);
 				this.AN(sql, logErrors);
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(60791),
 					KFX.O(49359),
@@ -2494,7 +2494,7 @@ namespace A
 					KFX.O(52791),
 					KFX.O(52870)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(6065), list);
+				sql = this.BuildCreateTableSql(KFX.O(6065), columns);
 				this.AN(sql, logErrors);
 				sql = this.hw();
 				this.AN(sql, logErrors);
@@ -2508,7 +2508,7 @@ namespace A
 			{
 				sql = KFX.O(75673);
 				this.AN(sql, logErrors);
-				List<string> list2 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(75724),
 					KFX.O(75789),
@@ -2520,7 +2520,7 @@ namespace A
 					KFX.O(76185),
 					KFX.O(76234)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(16434), list2);
+				sql = this.BuildCreateTableSql(KFX.O(16434), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(76273);
 				this.AN(sql, logErrors);
@@ -2540,7 +2540,7 @@ namespace A
 			{
 				sql = KFX.O(76887);
 				this.AN(sql, logErrors);
-				List<string> list3 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(76950),
 					KFX.O(77015),
@@ -2554,7 +2554,7 @@ namespace A
 					KFX.O(77549),
 					KFX.O(77614)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(77683), list3);
+				sql = this.BuildCreateTableSql(KFX.O(77683), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(77718);
 				this.AN(sql, logErrors);
@@ -2584,7 +2584,7 @@ namespace A
 			{
 				sql = KFX.O(79470);
 				this.AN(sql, logErrors);
-				List<string> list4 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(6438),
 					KFX.O(6503),
@@ -2598,7 +2598,7 @@ namespace A
 					KFX.O(80052),
 					KFX.O(80125)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(44343), list4);
+				sql = this.BuildCreateTableSql(KFX.O(44343), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(80198);
 				this.AN(sql, logErrors);
@@ -2610,7 +2610,7 @@ namespace A
 			{
 				sql = KFX.O(80596);
 				this.AN(sql, logErrors);
-				List<string> list5 = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(6438),
 					KFX.O(6503),
@@ -2623,7 +2623,7 @@ namespace A
 					KFX.O(81079),
 					KFX.O(17741)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(81156), list5);
+				sql = this.BuildCreateTableSql(KFX.O(81156), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(81183);
 				this.AN(sql, logErrors);
@@ -2652,7 +2652,7 @@ namespace A
 			// The first block covers stored builds 0 and 1.
 			if (build <= 1)
 			{
-				List<string> list = new List<string>
+				List<string> columns = new List<string>
 				{
 					KFX.O(49292),
 					KFX.O(72271),
@@ -2661,7 +2661,7 @@ namespace A
 					KFX.O(82081),
 					KFX.O(82146)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(74098), list);
+				sql = this.BuildCreateTableSql(KFX.O(74098), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(82205);
 				this.AN(sql, logErrors);
@@ -2669,8 +2669,8 @@ namespace A
 				this.AN(sql, logErrors);
 				sql = KFX.O(82499);
 				this.AN(sql, logErrors);
-				list.Clear();
-				list = new List<string>
+				columns.Clear();
+				columns = new List<string>
 				{
 					KFX.O(49292),
 					KFX.O(82791),
@@ -2682,7 +2682,7 @@ namespace A
 					KFX.O(83116),
 					KFX.O(83179)
 				};
-				sql = this.BuildCreateTableSql(KFX.O(72138), list);
+				sql = this.BuildCreateTableSql(KFX.O(72138), columns);
 				this.AN(sql, logErrors);
 				sql = KFX.O(83242);
 				this.AN(sql, logErrors);
@@ -2739,32 +2739,32 @@ namespace A
 			}
 			if (build <= 2)
 			{
-				List<string> list = new List<string>();
-				list.Add(KFX.O(85258));
-				list.Add(KFX.O(85319));
-				list.Add(KFX.O(60939));
-				list.Add(KFX.O(85390));
-				list.Add(KFX.O(85459));
-				list.Add(KFX.O(85534));
-				list.Add(KFX.O(85625));
-				list.Add(KFX.O(85696));
-				list.Add(KFX.O(85777));
-				list.Add(KFX.O(85850));
-				list.Add(KFX.O(85923));
-				list.Add(KFX.O(86016));
-				list.Add(KFX.O(86083));
-				list.Add(KFX.O(86146));
-				list.Add(KFX.O(86227));
-				list.Add(KFX.O(86324));
-				list.Add(KFX.O(86393));
-				list.Add(KFX.O(86462));
-				list.Add(KFX.O(86531));
-				list.Add(KFX.O(86600));
-				list.Add(KFX.O(86669));
-				list.Add(KFX.O(86738));
-				list.Add(KFX.O(86831));
-				list.Add(KFX.O(86912));
-				sql = this.BuildCreateTableSql(KFX.O(86989), list);
+				List<string> columns = new List<string>();
+				columns.Add(KFX.O(85258));
+				columns.Add(KFX.O(85319));
+				columns.Add(KFX.O(60939));
+				columns.Add(KFX.O(85390));
+				columns.Add(KFX.O(85459));
+				columns.Add(KFX.O(85534));
+				columns.Add(KFX.O(85625));
+				columns.Add(KFX.O(85696));
+				columns.Add(KFX.O(85777));
+				columns.Add(KFX.O(85850));
+				columns.Add(KFX.O(85923));
+				columns.Add(KFX.O(86016));
+				columns.Add(KFX.O(86083));
+				columns.Add(KFX.O(86146));
+				columns.Add(KFX.O(86227));
+				columns.Add(KFX.O(86324));
+				columns.Add(KFX.O(86393));
+				columns.Add(KFX.O(86462));
+				columns.Add(KFX.O(86531));
+				columns.Add(KFX.O(86600));
+				columns.Add(KFX.O(86669));
+				columns.Add(KFX.O(86738));
+				columns.Add(KFX.O(86831));
+				columns.Add(KFX.O(86912));
+				sql = this.BuildCreateTableSql(KFX.O(86989), columns);
 				this.AN(sql, logErrors);
 				this.XN(version, ++build);
 			}
@@ -2832,10 +2832,10 @@ namespace A
 				this.AN(sql, logErrors);
 				// The derived commands run only when hv() reads above 0.0. The value is scaled by
 				// 2π: 50 gives about 314.16, and 60 about 376.99.
-				double current = this.hv();
-				if (current > 0.0)
+				double frequency = this.hv();
+				if (frequency > 0.0)
 				{
-					double omega = 2.0 * Math.PI * current;
+					double omega = 2.0 * Math.PI * frequency;
 					sql = this.AN(KFX.O(89772), KFX.O(89793), KFX.O(89798), omega);
 					this.AN(sql, logErrors);
 					sql = this.NN(KFX.O(89772), KFX.O(89809), KFX.O(89798), omega);
@@ -3331,52 +3331,52 @@ namespace A
 			this.AN(sql, logErrors);
 			sql = KFX.O(117775);
 			this.AN(sql, logErrors);
-			List<string> list = new List<string>();
-			list.Add(KFX.O(85258));
-			list.Add(KFX.O(85319));
-			list.Add(KFX.O(119175));
-			list.Add(KFX.O(119248));
-			list.Add(KFX.O(119301));
-			list.Add(KFX.O(119368));
-			list.Add(KFX.O(119421));
-			list.Add(KFX.O(119478));
-			list.Add(KFX.O(43246));
-			list.Add(KFX.O(119533));
-			list.Add(KFX.O(119590));
-			list.Add(KFX.O(119651));
-			list.Add(KFX.O(119714));
-			list.Add(KFX.O(119779));
-			list.Add(KFX.O(119844));
-			list.Add(KFX.O(119909));
-			list.Add(KFX.O(119974));
-			list.Add(KFX.O(120039));
-			list.Add(KFX.O(120104));
-			list.Add(KFX.O(120171));
-			list.Add(KFX.O(120240));
-			list.Add(KFX.O(120311));
-			list.Add(KFX.O(120374));
-			list.Add(KFX.O(120443));
-			list.Add(KFX.O(120512));
-			list.Add(KFX.O(120583));
-			list.Add(KFX.O(120654));
-			list.Add(KFX.O(120723));
-			list.Add(KFX.O(120792));
-			list.Add(KFX.O(120861));
-			list.Add(KFX.O(120930));
-			list.Add(KFX.O(120999));
-			list.Add(KFX.O(121068));
-			list.Add(KFX.O(121139));
-			list.Add(KFX.O(121210));
-			list.Add(KFX.O(121279));
-			list.Add(KFX.O(121348));
-			list.Add(KFX.O(121419));
-			list.Add(KFX.O(121490));
-			list.Add(KFX.O(121561));
-			list.Add(KFX.O(121632));
-			list.Add(KFX.O(121701));
-			list.Add(KFX.O(121770));
-			list.Add(KFX.O(121839));
-			sql = this.BuildCreateTableSql(KFX.O(16504), list);
+			List<string> columns = new List<string>();
+			columns.Add(KFX.O(85258));
+			columns.Add(KFX.O(85319));
+			columns.Add(KFX.O(119175));
+			columns.Add(KFX.O(119248));
+			columns.Add(KFX.O(119301));
+			columns.Add(KFX.O(119368));
+			columns.Add(KFX.O(119421));
+			columns.Add(KFX.O(119478));
+			columns.Add(KFX.O(43246));
+			columns.Add(KFX.O(119533));
+			columns.Add(KFX.O(119590));
+			columns.Add(KFX.O(119651));
+			columns.Add(KFX.O(119714));
+			columns.Add(KFX.O(119779));
+			columns.Add(KFX.O(119844));
+			columns.Add(KFX.O(119909));
+			columns.Add(KFX.O(119974));
+			columns.Add(KFX.O(120039));
+			columns.Add(KFX.O(120104));
+			columns.Add(KFX.O(120171));
+			columns.Add(KFX.O(120240));
+			columns.Add(KFX.O(120311));
+			columns.Add(KFX.O(120374));
+			columns.Add(KFX.O(120443));
+			columns.Add(KFX.O(120512));
+			columns.Add(KFX.O(120583));
+			columns.Add(KFX.O(120654));
+			columns.Add(KFX.O(120723));
+			columns.Add(KFX.O(120792));
+			columns.Add(KFX.O(120861));
+			columns.Add(KFX.O(120930));
+			columns.Add(KFX.O(120999));
+			columns.Add(KFX.O(121068));
+			columns.Add(KFX.O(121139));
+			columns.Add(KFX.O(121210));
+			columns.Add(KFX.O(121279));
+			columns.Add(KFX.O(121348));
+			columns.Add(KFX.O(121419));
+			columns.Add(KFX.O(121490));
+			columns.Add(KFX.O(121561));
+			columns.Add(KFX.O(121632));
+			columns.Add(KFX.O(121701));
+			columns.Add(KFX.O(121770));
+			columns.Add(KFX.O(121839));
+			sql = this.BuildCreateTableSql(KFX.O(16504), columns);
 			this.AN(sql, logErrors);
 			this.XN(14);
 			return true;
@@ -3398,12 +3398,12 @@ namespace A
 			this.AN(sql, logErrors);
 			sql = KFX.O(123051);
 			this.AN(sql, logErrors);
-			List<string> list3 = new List<string>();
-			string text = KFX.O(124097);
+			List<string> alterStatements = new List<string>();
+			string columnNames = KFX.O(124097);
 			// One statement per comma-separated name. These run through AN(string) with logging
 			// off, and failures are ignored.
-			list3 = this.BuildAlterStatements(KFX.O(2190), text);
-			foreach (string cmdText in list3)
+			alterStatements = this.BuildAlterStatements(KFX.O(2190), columnNames);
+			foreach (string cmdText in alterStatements)
 			{
 				this.AN(cmdText);
 			}
@@ -3414,113 +3414,113 @@ namespace A
 			this.AN(sql, logErrors);
 			sql = KFX.O(125801);
 			this.AN(sql, logErrors);
-			list3.Clear();
-			text = KFX.O(126479);
-			list3 = this.BuildAlterStatements(KFX.O(2190), text);
-			foreach (string cmdText2 in list3)
+			alterStatements.Clear();
+			columnNames = KFX.O(126479);
+			alterStatements = this.BuildAlterStatements(KFX.O(2190), columnNames);
+			foreach (string cmdText2 in alterStatements)
 			{
 				this.AN(cmdText2);
 			}
 
-			List<string> list4 = new List<string>();
-			list4.Add(KFX.O(85258));
-			list4.Add(KFX.O(126713));
-			list4.Add(KFX.O(126802));
-			list4.Add(KFX.O(126879));
-			list4.Add(KFX.O(126956));
-			list4.Add(KFX.O(127035));
-			list4.Add(KFX.O(127112));
-			list4.Add(KFX.O(127191));
-			list4.Add(KFX.O(127262));
-			list4.Add(KFX.O(127347));
-			list4.Add(KFX.O(127436));
-			list4.Add(KFX.O(127517));
-			list4.Add(KFX.O(127596));
-			list4.Add(KFX.O(127675));
-			list4.Add(KFX.O(127754));
-			list4.Add(KFX.O(127833));
-			list4.Add(KFX.O(127912));
-			list4.Add(KFX.O(127993));
-			list4.Add(KFX.O(128074));
-			list4.Add(KFX.O(128153));
-			list4.Add(KFX.O(128234));
-			list4.Add(KFX.O(128315));
-			list4.Add(KFX.O(128396));
-			list4.Add(KFX.O(128475));
-			list4.Add(KFX.O(128554));
-			list4.Add(KFX.O(128633));
-			list4.Add(KFX.O(128714));
-			list4.Add(KFX.O(128795));
-			list4.Add(KFX.O(128874));
-			list4.Add(KFX.O(128955));
-			list4.Add(KFX.O(129036));
-			sql = this.BuildCreateTableSql(KFX.O(2000), list4);
+			List<string> columns = new List<string>();
+			columns.Add(KFX.O(85258));
+			columns.Add(KFX.O(126713));
+			columns.Add(KFX.O(126802));
+			columns.Add(KFX.O(126879));
+			columns.Add(KFX.O(126956));
+			columns.Add(KFX.O(127035));
+			columns.Add(KFX.O(127112));
+			columns.Add(KFX.O(127191));
+			columns.Add(KFX.O(127262));
+			columns.Add(KFX.O(127347));
+			columns.Add(KFX.O(127436));
+			columns.Add(KFX.O(127517));
+			columns.Add(KFX.O(127596));
+			columns.Add(KFX.O(127675));
+			columns.Add(KFX.O(127754));
+			columns.Add(KFX.O(127833));
+			columns.Add(KFX.O(127912));
+			columns.Add(KFX.O(127993));
+			columns.Add(KFX.O(128074));
+			columns.Add(KFX.O(128153));
+			columns.Add(KFX.O(128234));
+			columns.Add(KFX.O(128315));
+			columns.Add(KFX.O(128396));
+			columns.Add(KFX.O(128475));
+			columns.Add(KFX.O(128554));
+			columns.Add(KFX.O(128633));
+			columns.Add(KFX.O(128714));
+			columns.Add(KFX.O(128795));
+			columns.Add(KFX.O(128874));
+			columns.Add(KFX.O(128955));
+			columns.Add(KFX.O(129036));
+			sql = this.BuildCreateTableSql(KFX.O(2000), columns);
 			this.AN(sql, logErrors);
-			list4.Clear();
-			list4.Add(KFX.O(85258));
-			list4.Add(KFX.O(126713));
-			list4.Add(KFX.O(129117));
-			list4.Add(KFX.O(129194));
-			list4.Add(KFX.O(129271));
-			list4.Add(KFX.O(129348));
-			list4.Add(KFX.O(129425));
-			list4.Add(KFX.O(129500));
-			list4.Add(KFX.O(129577));
-			list4.Add(KFX.O(129654));
-			list4.Add(KFX.O(129733));
-			list4.Add(KFX.O(129810));
-			list4.Add(KFX.O(129891));
-			list4.Add(KFX.O(129972));
-			list4.Add(KFX.O(130053));
-			list4.Add(KFX.O(130130));
-			list4.Add(KFX.O(130209));
-			list4.Add(KFX.O(130282));
-			list4.Add(KFX.O(130357));
-			list4.Add(KFX.O(130436));
-			list4.Add(KFX.O(130517));
-			list4.Add(KFX.O(130596));
-			list4.Add(KFX.O(130675));
-			list4.Add(KFX.O(130754));
-			list4.Add(KFX.O(130835));
-			list4.Add(KFX.O(130916));
-			list4.Add(KFX.O(130997));
-			list4.Add(KFX.O(131078));
-			list4.Add(KFX.O(131157));
-			list4.Add(KFX.O(131236));
-			list4.Add(KFX.O(131315));
-			list4.Add(KFX.O(131394));
-			list4.Add(KFX.O(131471));
-			list4.Add(KFX.O(131550));
-			list4.Add(KFX.O(131629));
-			list4.Add(KFX.O(131708));
-			list4.Add(KFX.O(131789));
-			list4.Add(KFX.O(131870));
-			list4.Add(KFX.O(131949));
-			list4.Add(KFX.O(132032));
-			list4.Add(KFX.O(132115));
-			list4.Add(KFX.O(132198));
-			list4.Add(KFX.O(132279));
-			list4.Add(KFX.O(132360));
-			list4.Add(KFX.O(132443));
-			list4.Add(KFX.O(132526));
-			list4.Add(KFX.O(132605));
-			list4.Add(KFX.O(132684));
-			list4.Add(KFX.O(132763));
-			list4.Add(KFX.O(132842));
-			list4.Add(KFX.O(132919));
-			list4.Add(KFX.O(132998));
-			list4.Add(KFX.O(133077));
-			list4.Add(KFX.O(133156));
-			list4.Add(KFX.O(133237));
-			list4.Add(KFX.O(133318));
-			list4.Add(KFX.O(133397));
-			list4.Add(KFX.O(133480));
-			list4.Add(KFX.O(133563));
-			list4.Add(KFX.O(133646));
-			list4.Add(KFX.O(133727));
-			list4.Add(KFX.O(133808));
-			list4.Add(KFX.O(133891));
-			sql = this.BuildCreateTableSql(KFX.O(1726), list4);
+			columns.Clear();
+			columns.Add(KFX.O(85258));
+			columns.Add(KFX.O(126713));
+			columns.Add(KFX.O(129117));
+			columns.Add(KFX.O(129194));
+			columns.Add(KFX.O(129271));
+			columns.Add(KFX.O(129348));
+			columns.Add(KFX.O(129425));
+			columns.Add(KFX.O(129500));
+			columns.Add(KFX.O(129577));
+			columns.Add(KFX.O(129654));
+			columns.Add(KFX.O(129733));
+			columns.Add(KFX.O(129810));
+			columns.Add(KFX.O(129891));
+			columns.Add(KFX.O(129972));
+			columns.Add(KFX.O(130053));
+			columns.Add(KFX.O(130130));
+			columns.Add(KFX.O(130209));
+			columns.Add(KFX.O(130282));
+			columns.Add(KFX.O(130357));
+			columns.Add(KFX.O(130436));
+			columns.Add(KFX.O(130517));
+			columns.Add(KFX.O(130596));
+			columns.Add(KFX.O(130675));
+			columns.Add(KFX.O(130754));
+			columns.Add(KFX.O(130835));
+			columns.Add(KFX.O(130916));
+			columns.Add(KFX.O(130997));
+			columns.Add(KFX.O(131078));
+			columns.Add(KFX.O(131157));
+			columns.Add(KFX.O(131236));
+			columns.Add(KFX.O(131315));
+			columns.Add(KFX.O(131394));
+			columns.Add(KFX.O(131471));
+			columns.Add(KFX.O(131550));
+			columns.Add(KFX.O(131629));
+			columns.Add(KFX.O(131708));
+			columns.Add(KFX.O(131789));
+			columns.Add(KFX.O(131870));
+			columns.Add(KFX.O(131949));
+			columns.Add(KFX.O(132032));
+			columns.Add(KFX.O(132115));
+			columns.Add(KFX.O(132198));
+			columns.Add(KFX.O(132279));
+			columns.Add(KFX.O(132360));
+			columns.Add(KFX.O(132443));
+			columns.Add(KFX.O(132526));
+			columns.Add(KFX.O(132605));
+			columns.Add(KFX.O(132684));
+			columns.Add(KFX.O(132763));
+			columns.Add(KFX.O(132842));
+			columns.Add(KFX.O(132919));
+			columns.Add(KFX.O(132998));
+			columns.Add(KFX.O(133077));
+			columns.Add(KFX.O(133156));
+			columns.Add(KFX.O(133237));
+			columns.Add(KFX.O(133318));
+			columns.Add(KFX.O(133397));
+			columns.Add(KFX.O(133480));
+			columns.Add(KFX.O(133563));
+			columns.Add(KFX.O(133646));
+			columns.Add(KFX.O(133727));
+			columns.Add(KFX.O(133808));
+			columns.Add(KFX.O(133891));
+			sql = this.BuildCreateTableSql(KFX.O(1726), columns);
 			this.AN(sql, logErrors);
 			sql = KFX.O(133974);
 			this.AN(sql, logErrors);
@@ -3556,59 +3556,59 @@ namespace A
 
 		private bool UpdateToVersion10()
 		{
-			List<string> list = new List<string>();
-			list.Add(KFX.O(135565));
-			list.Add(KFX.O(135582));
-			list.Add(KFX.O(135613));
-			list.Add(KFX.O(135644));
-			list.Add(KFX.O(135711));
-			list.Add(KFX.O(135778));
-			list.Add(KFX.O(135845));
-			list.Add(KFX.O(135914));
-			list.Add(KFX.O(135981));
-			list.Add(KFX.O(136050));
-			list.Add(KFX.O(136115));
-			list.Add(KFX.O(136182));
-			list.Add(KFX.O(136247));
-			list.Add(KFX.O(136314));
-			list.Add(KFX.O(136385));
-			list.Add(KFX.O(136458));
-			list.Add(KFX.O(136531));
-			list.Add(KFX.O(136604));
-			sql = this.BuildCreateTableSql(KFX.O(136677), list);
+			List<string> columns = new List<string>();
+			columns.Add(KFX.O(135565));
+			columns.Add(KFX.O(135582));
+			columns.Add(KFX.O(135613));
+			columns.Add(KFX.O(135644));
+			columns.Add(KFX.O(135711));
+			columns.Add(KFX.O(135778));
+			columns.Add(KFX.O(135845));
+			columns.Add(KFX.O(135914));
+			columns.Add(KFX.O(135981));
+			columns.Add(KFX.O(136050));
+			columns.Add(KFX.O(136115));
+			columns.Add(KFX.O(136182));
+			columns.Add(KFX.O(136247));
+			columns.Add(KFX.O(136314));
+			columns.Add(KFX.O(136385));
+			columns.Add(KFX.O(136458));
+			columns.Add(KFX.O(136531));
+			columns.Add(KFX.O(136604));
+			sql = this.BuildCreateTableSql(KFX.O(136677), columns);
 			this.AN(sql, false);
 			sql = KFX.O(136710);
 			this.AN(sql, false);
 			sql = KFX.O(136833);
 			this.AN(sql, false);
-			list.Clear();
-			list.Add(KFX.O(136886));
-			list.Add(KFX.O(49359));
-			list.Add(KFX.O(136955));
-			list.Add(KFX.O(137006));
-			list.Add(KFX.O(137077));
-			list.Add(KFX.O(137148));
-			list.Add(KFX.O(137221));
-			list.Add(KFX.O(137294));
-			list.Add(KFX.O(137369));
-			list.Add(KFX.O(137444));
-			list.Add(KFX.O(137515));
-			list.Add(KFX.O(137588));
-			list.Add(KFX.O(137661));
-			list.Add(KFX.O(137736));
-			list.Add(KFX.O(137807));
-			list.Add(KFX.O(137880));
-			list.Add(KFX.O(137953));
-			list.Add(KFX.O(138028));
-			list.Add(KFX.O(138089));
-			list.Add(KFX.O(138154));
-			list.Add(KFX.O(138215));
-			list.Add(KFX.O(138280));
-			list.Add(KFX.O(138349));
-			list.Add(KFX.O(138420));
-			list.Add(KFX.O(138491));
-			list.Add(KFX.O(138562));
-			sql = this.BuildCreateTableSql(KFX.O(138633), list);
+			columns.Clear();
+			columns.Add(KFX.O(136886));
+			columns.Add(KFX.O(49359));
+			columns.Add(KFX.O(136955));
+			columns.Add(KFX.O(137006));
+			columns.Add(KFX.O(137077));
+			columns.Add(KFX.O(137148));
+			columns.Add(KFX.O(137221));
+			columns.Add(KFX.O(137294));
+			columns.Add(KFX.O(137369));
+			columns.Add(KFX.O(137444));
+			columns.Add(KFX.O(137515));
+			columns.Add(KFX.O(137588));
+			columns.Add(KFX.O(137661));
+			columns.Add(KFX.O(137736));
+			columns.Add(KFX.O(137807));
+			columns.Add(KFX.O(137880));
+			columns.Add(KFX.O(137953));
+			columns.Add(KFX.O(138028));
+			columns.Add(KFX.O(138089));
+			columns.Add(KFX.O(138154));
+			columns.Add(KFX.O(138215));
+			columns.Add(KFX.O(138280));
+			columns.Add(KFX.O(138349));
+			columns.Add(KFX.O(138420));
+			columns.Add(KFX.O(138491));
+			columns.Add(KFX.O(138562));
+			sql = this.BuildCreateTableSql(KFX.O(138633), columns);
 			this.AN(sql, false);
 			sql = KFX.O(138660);
 			this.AN(sql, false);
@@ -3738,8 +3738,7 @@ namespace A
 		/// </summary>
 		public string hw()
 		{
-			string text = KFX.O(150275);
-			return text;
+			return KFX.O(150275);
 		}
 
 		/// <summary>
@@ -3794,7 +3793,7 @@ namespace A
 		{
 			string cmdText = KFX.O(154146);
 			cmdText = string.Format(cmdText, O);
-			bool flag = this.AN(cmdText);
+			_ = this.AN(cmdText);
 		}
 
 		/// <summary>
@@ -3814,8 +3813,8 @@ namespace A
 			cmdText3 = string.Format(cmdText3, O, AN);
 			try
 			{
-				int current = this.hu();
-				if (current < O)
+				int storedVersion = this.hu();
+				if (storedVersion < O)
 				{
 					if (O < 15)
 					{
@@ -3875,24 +3874,23 @@ namespace A
 		/// </summary>
 		public bool O(List<string> O, bool AN = false)
 		{
-			string text = "";
+			string command = "";
 			foreach (string item in O)
 			{
-				bool flag = item.TrimStart(System.Array.Empty<char>()).Substring(0, 2) == KFX.O(154715);
-				if (!flag)
+				bool skip = item.TrimStart(System.Array.Empty<char>()).Substring(0, 2) == KFX.O(154715);
+				if (!skip)
 				{
-					flag = item.Trim().Substring(0, 2) == KFX.O(154720);
+					skip = item.Trim().Substring(0, 2) == KFX.O(154720);
 				}
 
-				bool flag2 = flag;
-				if (!flag2)
+				if (!skip)
 				{
-					text = text + KFX.O(154725) + item;
+					command = command + KFX.O(154725) + item;
 					if (item.Contains(KFX.O(154728)))
 					{
-						bool flag3 = this.AN(text, AN);
-						text = "";
-						if (!flag3)
+						bool succeeded = this.AN(command, AN);
+						command = "";
+						if (!succeeded)
 						{
 							return false;
 						}
@@ -3910,17 +3908,17 @@ namespace A
 		/// </summary>
 		private string BuildCreateTableSql(string table, List<string> columns)
 		{
-			string text = KFX.O(154731) + table + KFX.O(154760);
+			string command = KFX.O(154731) + table + KFX.O(154760);
 			foreach (string item in columns)
 			{
-				text = text + item + KFX.O(154769);
+				command = command + item + KFX.O(154769);
 			}
 
 			if (columns.Count > 0)
-				text = text.Remove(text.Length - 2);
+				command = command.Remove(command.Length - 2);
 
-			text += KFX.O(154774);
-			return text;
+			command += KFX.O(154774);
+			return command;
 		}
 		
 		/// <summary>
@@ -3929,13 +3927,13 @@ namespace A
 		/// </summary>
 		private List<string> BuildAlterStatements(string table, string columns)
 		{
-			List<string> list = new List<string>();
-			string[] array = columns.Split(new char[] { ',' });
-			for (int i = 0; i < array.Length; i++)
+			List<string> statements = new List<string>();
+			string[] names = columns.Split(new char[] { ',' });
+			for (int i = 0; i < names.Length; i++)
 			{
-				list.Add(this.BuildAlterStatement(table, array[i]));
+				statements.Add(this.BuildAlterStatement(table, names[i]));
 			}
-			return list;
+			return statements;
 		}
 		
 		private string BuildAlterStatement(string table, string column)
@@ -3950,10 +3948,10 @@ namespace A
 		private void AlterEachColumn(string table, string columns)
 		{
 			sql = "";
-			string[] array = columns.Split(new char[] { ',' });
-			for (int i = 0; i < array.Length; i++)
+			string[] names = columns.Split(new char[] { ',' });
+			for (int i = 0; i < names.Length; i++)
 			{
-				sql = string.Format(KFX.O(154840), table, array[i]);
+				sql = string.Format(KFX.O(154840), table, names[i]);
 				this.AN(sql, logErrors);
 			}
 
@@ -3968,22 +3966,22 @@ namespace A
 		/// </summary>
 		private bool RenameColumn(string table, string oldColumn, string newColumn, string type = "float", string definition = "DEFAULT (0) NOT NULL")
 		{
-			string text = string.Format(KFX.O(154909), table, newColumn, type, definition);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			string command = string.Format(KFX.O(154909), table, newColumn, type, definition);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag = this.AN(text, false);
-			text = string.Format(KFX.O(154980), table, newColumn, oldColumn);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			bool firstSucceeded = this.AN(command, false);
+			command = string.Format(KFX.O(154980), table, newColumn, oldColumn);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag2 = this.AN(text, false);
-			text = string.Format(KFX.O(155041), table, oldColumn);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			bool secondSucceeded = this.AN(command, false);
+			command = string.Format(KFX.O(155041), table, oldColumn);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag3 = this.AN(text, false);
-			return flag && flag2 && flag3;
+			bool thirdSucceeded = this.AN(command, false);
+			return firstSucceeded && secondSucceeded && thirdSucceeded;
 		}
 		
 		/// <summary>
@@ -3995,21 +3993,21 @@ namespace A
 		private bool ChangeColumnType(string table, string column, string type = "float", string definition = "DEFAULT (0) NOT NULL")
 		{
 			string tempColumn = KFX.O(155112);
-			string text = string.Format(KFX.O(154909), table, tempColumn, type, definition);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			string command = string.Format(KFX.O(154909), table, tempColumn, type, definition);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag = this.AN(text, false);
-			text = string.Format(KFX.O(154980), table, tempColumn, column);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			_ = this.AN(command, false);
+			command = string.Format(KFX.O(154980), table, tempColumn, column);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag2 = this.AN(text, false);
-			text = string.Format(KFX.O(155041), table, column);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			_ = this.AN(command, false);
+			command = string.Format(KFX.O(155041), table, column);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag3 = this.AN(text, false);
+			_ = this.AN(command, false);
 			return this.RenameColumn(table, tempColumn, column, type, definition);
 		}
 		
@@ -4019,18 +4017,17 @@ namespace A
 		/// </summary>
 		private bool AddColumn(string table, string column, string type = "float", string definition = "DEFAULT (0) NOT NULL")
 		{
-			string text = string.Format(KFX.O(154909), table, column, type, definition);
-			if (!text.EndsWith(KFX.O(154728)))
-				text += KFX.O(154728);
+			string command = string.Format(KFX.O(154909), table, column, type, definition);
+			if (!command.EndsWith(KFX.O(154728)))
+				command += KFX.O(154728);
 
-			bool flag = this.AN(text, false);
-			return flag;
+			return this.AN(command, false);
 		}
 		
 		private void RunTableCommand(string table)
 		{
 			string cmdText = string.Format(KFX.O(155127), table);
-			bool flag = this.AN(cmdText, logErrors);
+			_ = this.AN(cmdText, logErrors);
 		}
 		
 		/// <summary>
@@ -4112,7 +4109,7 @@ namespace A
 		public void CN(string O, string AN = "UQ__PpvAc")
 		{
 			string cmdText = KFX.O(157668) + O + KFX.O(157840);
-			List<string> list = new List<string>();
+			List<string> constraintNames = new List<string>();
 			using (SqlCeCommand sqlCeCommand = new SqlCeCommand(cmdText, connection))
 			{
 				SqlCeDataReader sqlCeDataReader = sqlCeCommand.ExecuteReader();
@@ -4120,7 +4117,7 @@ namespace A
 				{
 					while (sqlCeDataReader.Read())
 					{
-						list.Add(sqlCeDataReader.GetString(0));
+						constraintNames.Add(sqlCeDataReader.GetString(0));
 					}
 				}
 				finally
@@ -4128,7 +4125,7 @@ namespace A
 					sqlCeDataReader?.Dispose();
 				}
 			}
-			foreach (string item in list)
+			foreach (string item in constraintNames)
 			{
 				if (string.IsNullOrEmpty(AN))
 				{
@@ -4172,8 +4169,8 @@ namespace A
 				{
 					// Loaded once. New entries are appended to these lists so later rows can match
 					// them without another query.
-					List<LibLines> list = gsDataEntities.LibLines.ToList();
-					List<LibConductors> list2 = gsDataEntities.LibConductors.ToList();
+					List<LibLines> knownLines = gsDataEntities.LibLines.ToList();
+					List<LibConductors> knownConductors = gsDataEntities.LibConductors.ToList();
 					while (sqlCeDataReader.Read())
 					{
 						double bundleCount = KU.O(sqlCeDataReader, KFX.O(158007));
@@ -4181,7 +4178,7 @@ namespace A
 						{
 							for (int i = 0; i < attempts; i++)
 							{
-								LibConductors libConductors = this.FindLibConductor(gsDataEntities, list2, sqlCeDataReader, i);
+								LibConductors libConductors = this.FindLibConductor(gsDataEntities, knownConductors, sqlCeDataReader, i);
 								if (libConductors == null)
 								{
 									libConductors = this.CreateLibConductor(gsDataEntities, sqlCeDataReader);
@@ -4190,7 +4187,7 @@ namespace A
 									{
 										break;
 									}
-									list2.Add(libConductors);
+									knownConductors.Add(libConductors);
 									string cmdText = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), this.GetConductorType(sqlCeDataReader), (object)libConductors.ID);
 									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText);
 									break;
@@ -4211,11 +4208,11 @@ namespace A
 						{
 							for (int j = 0; j < attempts; j++)
 							{
-								LibLines libLines = this.FindLibLine(gsDataEntities, list, sqlCeDataReader, j);
+								LibLines libLines = this.FindLibLine(gsDataEntities, knownLines, sqlCeDataReader, j);
 								if (libLines == null)
 								{
 									libLines = this.CreateLibLine(gsDataEntities, sqlCeDataReader);
-									list.Add(libLines);
+									knownLines.Add(libLines);
 									string cmdText3 = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), 4, (object)libLines.ID);
 									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText3);
 									break;
@@ -4271,11 +4268,11 @@ namespace A
 				}
 				// The first three characters of each material description go into the name. A
 				// description shorter than three characters throws, and the method returns null.
-				string text = ((libMaterials == null) ? KFX.O(158243) : libMaterials.Description.Substring(0, 3));
-				string text2 = ((libMaterials2 == null) ? KFX.O(158243) : libMaterials2.Description.Substring(0, 3));
+				string materialPrefix = ((libMaterials == null) ? KFX.O(158243) : libMaterials.Description.Substring(0, 3));
+				string coveringPrefix = ((libMaterials2 == null) ? KFX.O(158243) : libMaterials2.Description.Substring(0, 3));
 				// The trailing number is the current LibConductors row count plus one, counted in
 				// the database, not in the in-memory list.
-				string description = text + KFX.O(158248) + KU.O(reader, KFX.O(158165)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + text2 + KFX.O(158248) + (context.LibConductors.Count() + 1).ToString(KFX.O(158260));
+				string description = materialPrefix + KFX.O(158248) + KU.O(reader, KFX.O(158165)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + coveringPrefix + KFX.O(158248) + (context.LibConductors.Count() + 1).ToString(KFX.O(158260));
 				libConductors = new LibConductors
 				{
 					Description = description,
@@ -4324,9 +4321,9 @@ namespace A
 				{
 					libMaterials2 = context.LibMaterials.FirstOrDefault((LibMaterials V) => V.ID == coveringId);
 				}
-				string text = ((libMaterials == null) ? KFX.O(158243) : libMaterials.Description.Substring(0, 3));
-				string text2 = ((libMaterials2 == null) ? KFX.O(158243) : libMaterials2.Description.Substring(0, 3));
-				string description = text + KFX.O(158248) + KU.O(reader, KFX.O(158165)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + KU.O(reader, KFX.O(158278)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + (context.LibConductors.Count() + 1).ToString(KFX.O(158260));
+				string materialPrefix = ((libMaterials == null) ? KFX.O(158243) : libMaterials.Description.Substring(0, 3));
+				string coveringPrefix = ((libMaterials2 == null) ? KFX.O(158243) : libMaterials2.Description.Substring(0, 3));
+				string description = materialPrefix + KFX.O(158248) + KU.O(reader, KFX.O(158165)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + KU.O(reader, KFX.O(158278)).ToString(KFX.O(158251)).Replace(KFX.O(153468), KFX.O(422)) + KFX.O(158248) + (context.LibConductors.Count() + 1).ToString(KFX.O(158260));
 				libLines = new LibLines
 				{
 					Description = description,
