@@ -106,12 +106,12 @@ namespace A
             {
                 while (enumerator.MoveNext())
                 {
-                    LibMaterials current = enumerator.Current;
+                    LibMaterials sourceMaterial = enumerator.Current;
                     // TrimEnd with an empty array trims whitespace, so "Copper " and "copper" are
                     // treated as the same material.
-                    LibMaterials libMaterials = target.LibMaterials.FirstOrDefault((LibMaterials item) => item.CrcCode == current.CrcCode && item.Description.ToLower().TrimEnd(new char[]
+                    LibMaterials libMaterials = target.LibMaterials.FirstOrDefault((LibMaterials item) => item.CrcCode == sourceMaterial.CrcCode && item.Description.ToLower().TrimEnd(new char[]
                     {
-                    }) == current.Description.ToLower().TrimEnd(new char[]
+                    }) == sourceMaterial.Description.ToLower().TrimEnd(new char[]
                     {
                     }));
                     if (libMaterials == null)
@@ -120,30 +120,30 @@ namespace A
                         // row is inserted.
                         target.LibMaterials.Add(new LibMaterials
                         {
-                            Type = current.Type,
-                            Description = current.Description,
-                            Rho = current.Rho,
-                            AlphaRho = current.AlphaRho,
-                            Epsr = current.Epsr,
-                            Mur = current.Mur,
-                            Notes = (current.Notes ?? ""),
-                            Reference = (current.Reference ?? ""),
-                            CrcCode = current.CrcCode,
-                            Color = (current.Color ?? "Black")
+                            Type = sourceMaterial.Type,
+                            Description = sourceMaterial.Description,
+                            Rho = sourceMaterial.Rho,
+                            AlphaRho = sourceMaterial.AlphaRho,
+                            Epsr = sourceMaterial.Epsr,
+                            Mur = sourceMaterial.Mur,
+                            Notes = (sourceMaterial.Notes ?? ""),
+                            Reference = (sourceMaterial.Reference ?? ""),
+                            CrcCode = sourceMaterial.CrcCode,
+                            Color = (sourceMaterial.Color ?? "Black")
                         });
                     }
                     else
                     {
-                        libMaterials.Notes = (current.Notes ?? "");
-                        libMaterials.Reference = (current.Reference ?? "");
-                        libMaterials.Color = (current.Color ?? "");
+                        libMaterials.Notes = (sourceMaterial.Notes ?? "");
+                        libMaterials.Reference = (sourceMaterial.Reference ?? "");
+                        libMaterials.Color = (sourceMaterial.Color ?? "");
                     }
                 }
             }
             // All inserts and updates are written in one save after the loop. If it throws,
             // nothing from this pass is persisted. Pending adds are not visible to the
             // FirstOrDefault lookups, so duplicate descriptions in source are each inserted.
-            int num = target.SaveChanges();
+            _ = target.SaveChanges();
         }
 
         /// <summary>
@@ -157,30 +157,30 @@ namespace A
             {
                 while (enumerator.MoveNext())
                 {
-                    LibConstantsEN current = enumerator.Current;
+                    LibConstantsEN sourceConstant = enumerator.Current;
                     LibConstantsEN libConstantsEN = target.LibConstantsEN.FirstOrDefault((LibConstantsEN item) => item.Description.ToLower().TrimEnd(new char[]
                     {
-                    }) == current.Description.ToLower().TrimEnd(new char[]
+                    }) == sourceConstant.Description.ToLower().TrimEnd(new char[]
                     {
                     }));
                     if (libConstantsEN == null)
                     {
                         LibConstantsEN value = new LibConstantsEN
                         {
-                            Description = current.Description,
-                            K = current.K,
-                            Beta = current.Beta,
-                            Tambient = current.Tambient,
-                            Tmax = current.Tmax,
-                            Notes = (current.Notes ?? ""),
-                            Reference = (current.Reference ?? "")
+                            Description = sourceConstant.Description,
+                            K = sourceConstant.K,
+                            Beta = sourceConstant.Beta,
+                            Tambient = sourceConstant.Tambient,
+                            Tmax = sourceConstant.Tmax,
+                            Notes = (sourceConstant.Notes ?? ""),
+                            Reference = (sourceConstant.Reference ?? "")
                         };
                         target.LibConstantsEN.Add(value);
                     }
                     else
                     {
-                        libConstantsEN.Notes = (current.Notes ?? "");
-                        libConstantsEN.Reference = (current.Reference ?? "");
+                        libConstantsEN.Notes = (sourceConstant.Notes ?? "");
+                        libConstantsEN.Reference = (sourceConstant.Reference ?? "");
                     }
                 }
             }
@@ -197,37 +197,37 @@ namespace A
             {
                 while (enumerator.MoveNext())
                 {
-                    LibConstantsIEEE current = enumerator.Current;
+                    LibConstantsIEEE sourceConstant = enumerator.Current;
                     LibConstantsIEEE libConstantsIEEE = target.LibConstantsIEEE.FirstOrDefault((LibConstantsIEEE item) => item.Description.ToLower().TrimEnd(new char[]
                     {
-                    }) == current.Description.ToLower().TrimEnd(new char[]
+                    }) == sourceConstant.Description.ToLower().TrimEnd(new char[]
                     {
                     }));
                     if (libConstantsIEEE == null)
                     {
                         LibConstantsIEEE value = new LibConstantsIEEE
                         {
-                            Description = current.Description,
-                            SigmaPercent = current.SigmaPercent,
-                            TCAP = current.TCAP,
-                            AlphaTr = current.AlphaTr,
-                            RhoTr = current.RhoTr,
-                            Tambient = current.Tambient,
-                            Tmax = current.Tmax,
-                            K0 = current.K0,
-                            Notes = (current.Notes ?? ""),
-                            Reference = (current.Reference ?? "")
+                            Description = sourceConstant.Description,
+                            SigmaPercent = sourceConstant.SigmaPercent,
+                            TCAP = sourceConstant.TCAP,
+                            AlphaTr = sourceConstant.AlphaTr,
+                            RhoTr = sourceConstant.RhoTr,
+                            Tambient = sourceConstant.Tambient,
+                            Tmax = sourceConstant.Tmax,
+                            K0 = sourceConstant.K0,
+                            Notes = (sourceConstant.Notes ?? ""),
+                            Reference = (sourceConstant.Reference ?? "")
                         };
                         target.LibConstantsIEEE.Add(value);
                     }
                     else
                     {
-                        libConstantsIEEE.Notes = (current.Notes ?? "");
-                        libConstantsIEEE.Reference = (current.Reference ?? "");
+                        libConstantsIEEE.Notes = (sourceConstant.Notes ?? "");
+                        libConstantsIEEE.Reference = (sourceConstant.Reference ?? "");
                     }
                 }
             }
-            int num = target.SaveChanges();
+            _ = target.SaveChanges();
         }
 
         /// <summary>
@@ -241,41 +241,41 @@ namespace A
             {
                 while (enumerator.MoveNext())
                 {
-                    LibSoils current = enumerator.Current;
-                    LibSoils libSoils = target.LibSoils.FirstOrDefault((LibSoils item) => item.CrcCode == current.CrcCode && item.Description.ToLower().TrimEnd(new char[]
+                    LibSoils sourceSoil = enumerator.Current;
+                    LibSoils libSoils = target.LibSoils.FirstOrDefault((LibSoils item) => item.CrcCode == sourceSoil.CrcCode && item.Description.ToLower().TrimEnd(new char[]
                     {
-                    }) == current.Description.ToLower().TrimEnd(new char[]
+                    }) == sourceSoil.Description.ToLower().TrimEnd(new char[]
                     {
                     }));
                     if (libSoils == null)
                     {
                         target.LibSoils.Add(new LibSoils
                         {
-                            Favorite = current.Favorite,
-                            Description = current.Description,
-                            Rho = current.Rho,
-                            Epsr = current.Epsr,
-                            Mur = current.Mur,
-                            T0 = current.T0,
-                            Rho0 = current.Rho0,
-                            Alpha = current.Alpha,
-                            Beta = current.Beta,
-                            F = current.F,
-                            Type = (current.Type ?? ""),
-                            Notes = (current.Notes ?? ""),
-                            Reference = (current.Reference ?? ""),
-                            CrcCode = current.CrcCode
+                            Favorite = sourceSoil.Favorite,
+                            Description = sourceSoil.Description,
+                            Rho = sourceSoil.Rho,
+                            Epsr = sourceSoil.Epsr,
+                            Mur = sourceSoil.Mur,
+                            T0 = sourceSoil.T0,
+                            Rho0 = sourceSoil.Rho0,
+                            Alpha = sourceSoil.Alpha,
+                            Beta = sourceSoil.Beta,
+                            F = sourceSoil.F,
+                            Type = (sourceSoil.Type ?? ""),
+                            Notes = (sourceSoil.Notes ?? ""),
+                            Reference = (sourceSoil.Reference ?? ""),
+                            CrcCode = sourceSoil.CrcCode
                         });
                     }
                     else
                     {
-                        libSoils.Favorite = current.Favorite;
-                        libSoils.Notes = (current.Notes ?? "");
-                        libSoils.Reference = (current.Reference ?? "");
+                        libSoils.Favorite = sourceSoil.Favorite;
+                        libSoils.Notes = (sourceSoil.Notes ?? "");
+                        libSoils.Reference = (sourceSoil.Reference ?? "");
                     }
                 }
             }
-            int num = target.SaveChanges();
+            _ = target.SaveChanges();
         }
     }
 }
