@@ -97,53 +97,53 @@ public static partial class XEX
         double scale = 0.0;
         double unit = XEX.O(JN, GN.Units, false, false);
         double radius = unit / 4.0;
-        List<JLX> list = new();
+        List<JLX> segments = new();
         BEX renderer = new(GN);
         // The renderer fills in scale by reference. It must run before the loop, because scale
         // stays 0 until then and the markers would have zero size.
         renderer.O(JN, UN, ref scale);
         if (EN != null)
         {
-            list = EN;
+            segments = EN;
         }
 
         if (CN != null)
         {
-            list = CN;
+            segments = CN;
         }
 
-        foreach (JLX current in list)
+        foreach (JLX segment in segments)
         {
-            if (!BN.Contains(current.fd))
+            if (!BN.Contains(segment.fd))
             {
                 continue;
             }
 
-            RN = XEX.O(GN, current, PN, O, true, false, false, QN, false, false);
-            if (current.fa < (4.0 * unit))
+            RN = XEX.O(GN, segment, PN, O, true, false, false, QN, false, false);
+            if (segment.fa < (4.0 * unit))
             {
-                if (XEX.O(JN, current.Centre.X, current.Centre.Y, current.Centre.Z, 0.001, false, 0.0, 0.0, 0.0))
+                if (XEX.O(JN, segment.Centre.X, segment.Centre.Y, segment.Centre.Z, 0.001, false, 0.0, 0.0, 0.0))
                 {
                     continue;
                 }
 
-                LLX screenPoint = XEX.O(current.Centre.X, current.Centre.Y, current.Centre.Z, FN, NN, XN, UN.NN, AN);
+                LLX screenPoint = XEX.O(segment.Centre.X, segment.Centre.Y, segment.Centre.Z, FN, NN, XN, UN.NN, AN);
                 VN.DrawEllipse(RN, new RectangleF((float) (screenPoint.X - (radius * scale)), (float) (screenPoint.Y - (radius * scale)), (float) (2.0 * radius * scale), (float) (2.0 * radius * scale)));
             }
             else
             {
-                int steps = (int) Math.Round(current.fa / (3.0 * unit));
-                double stepX = (current.End.X - current.Start.X) / steps;
-                double stepY = (current.End.Y - current.Start.Y) / steps;
-                double stepZ = (current.End.Z - current.Start.Z) / steps;
+                int steps = (int) Math.Round(segment.fa / (3.0 * unit));
+                double stepX = (segment.End.X - segment.Start.X) / steps;
+                double stepY = (segment.End.Y - segment.Start.Y) / steps;
+                double stepZ = (segment.End.Z - segment.Start.Z) / steps;
                 for (int index = 1; index < steps; ++index)
                 {
-                    if (XEX.O(JN, current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ), 0.001, false, 0.0, 0.0, 0.0))
+                    if (XEX.O(JN, segment.Start.X + (index * stepX), segment.Start.Y + (index * stepY), segment.Start.Z + (index * stepZ), 0.001, false, 0.0, 0.0, 0.0))
                     {
                         continue;
                     }
 
-                    LLX screenPoint = XEX.O(current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ), FN, NN, XN, UN.NN, AN);
+                    LLX screenPoint = XEX.O(segment.Start.X + (index * stepX), segment.Start.Y + (index * stepY), segment.Start.Z + (index * stepZ), FN, NN, XN, UN.NN, AN);
                     VN.DrawEllipse(RN, new RectangleF((float) (screenPoint.X - (radius * scale)), (float) (screenPoint.Y - (radius * scale)), (float) (2.0 * radius * scale), (float) (2.0 * radius * scale)));
                 }
             }
@@ -161,20 +161,20 @@ public static partial class XEX
         // NN acts as a pixel scale here. For example, NN = 8 with a unit of 2 gives a marker
         // half-size of round(16/4) = 4 px.
         int markerSize = (int) Math.Round(((NN * unit) / 4.0));
-        List<JLX> list = new();
+        List<JLX> segments = new();
         if (O != null)
         {
-            list = O;
+            segments = O;
         }
 
         if (AN != null)
         {
-            list = AN;
+            segments = AN;
         }
 
-        foreach (JLX current in list)
+        foreach (JLX segment in segments)
         {
-            if (!EN.Contains(current.fd))
+            if (!EN.Contains(segment.fd))
             {
                 continue;
             }
@@ -184,39 +184,39 @@ public static partial class XEX
             // marker uses the supplied pen IN.
             if (O != null)
             {
-                color = XEX.O(CN, current, XN, FN, true, false, false, JN, false, false);
+                color = XEX.O(CN, segment, XN, FN, true, false, false, JN, false, false);
             }
             else
             {
                 color = IN;
             }
 
-            if (current.fa < (4.0 * unit))
+            if (segment.fa < (4.0 * unit))
             {
-                if (XEX.O(UN, current.Centre.X, current.Centre.Y, current.Centre.Z, 0.001, false, 0.0, 0.0, 0.0))
+                if (XEX.O(UN, segment.Centre.X, segment.Centre.Y, segment.Centre.Z, 0.001, false, 0.0, 0.0, 0.0))
                 {
                     continue;
                 }
 
-                screen = XEX.ProjectToSection(new LLX(current.Centre.X, current.Centre.Y, current.Centre.Z), UN, NN, RN);
+                screen = XEX.ProjectToSection(new LLX(segment.Centre.X, segment.Centre.Y, segment.Centre.Z), UN, NN, RN);
                 VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
                 VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[3] - markerSize), 2 * markerSize, 2 * markerSize));
                 VN.DrawEllipse(color, new RectangleF((float) (screen[1] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
             }
             else
             {
-                int steps = (int) Math.Round(current.fa / (3.0 * unit));
-                double stepX = (current.End.X - current.Start.X) / steps;
-                double stepY = (current.End.Y - current.Start.Y) / steps;
-                double stepZ = (current.End.Z - current.Start.Z) / steps;
+                int steps = (int) Math.Round(segment.fa / (3.0 * unit));
+                double stepX = (segment.End.X - segment.Start.X) / steps;
+                double stepY = (segment.End.Y - segment.Start.Y) / steps;
+                double stepZ = (segment.End.Z - segment.Start.Z) / steps;
                 for (int index = 1; index < steps; ++index)
                 {
-                    if (XEX.O(UN, current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ), 0.001, false, 0.0, 0.0, 0.0))
+                    if (XEX.O(UN, segment.Start.X + (index * stepX), segment.Start.Y + (index * stepY), segment.Start.Z + (index * stepZ), 0.001, false, 0.0, 0.0, 0.0))
                     {
                         continue;
                     }
 
-                    screen = XEX.ProjectToSection(new LLX(current.Start.X + (index * stepX), current.Start.Y + (index * stepY), current.Start.Z + (index * stepZ)), UN, NN, RN);
+                    screen = XEX.ProjectToSection(new LLX(segment.Start.X + (index * stepX), segment.Start.Y + (index * stepY), segment.Start.Z + (index * stepZ)), UN, NN, RN);
                     VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
                     VN.DrawEllipse(color, new RectangleF((float) (screen[0] - markerSize), (float) (screen[3] - markerSize), 2 * markerSize, 2 * markerSize));
                     VN.DrawEllipse(color, new RectangleF((float) (screen[1] - markerSize), (float) (screen[2] - markerSize), 2 * markerSize, 2 * markerSize));
