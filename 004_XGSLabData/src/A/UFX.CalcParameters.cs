@@ -317,7 +317,7 @@ namespace A
             }
             // Types outside -1 to 5 keep this default prefix.
             string o = KFX.O(169382);
-            int num = 0;
+            int existingCount = 0;
             switch (NN)
             {
                 case -1:
@@ -357,8 +357,8 @@ namespace A
             // The suffix number counts existing regions of this type whose name starts with the
             // prefix. For example, two regions already named with the prefix give a number of 3.
             // Gaps or renamed regions are not looked at.
-            num = O.CalcRegion.Local.Count(r => r.Type == NN && r.Name != null && r.Name.StartsWith(o));
-            o = string.Concat(o, KFX.O(169402), (num + 1).ToString(), KFX.O(154774));
+            existingCount = O.CalcRegion.Local.Count(r => r.Type == NN && r.Name != null && r.Name.StartsWith(o));
+            o = string.Concat(o, KFX.O(169402), (existingCount + 1).ToString(), KFX.O(154774));
             CalcRegion calcRegion = new CalcRegion()
             {
                 IsArea = true,
@@ -392,7 +392,7 @@ namespace A
             // is empty.
             O.PpvAc.Load();
             string o = KFX.O(169382);
-            int num = 0;
+            int candidateNumber = 0;
             switch (XN)
             {
                 case -1:
@@ -434,18 +434,18 @@ namespace A
             // The candidate number starts at the count of same-type entries in the project. The
             // names it is checked against are all project entries with the prefix, whatever their
             // type.
-            num = O.PpvAc.Local.Count(p => p.IDProject == AN && p.TypeAc == XN);
-            List<string> list = O.PpvAc.Local.Where(p => p.IDProject == AN && p.Name != null && p.Name.StartsWith(o)).Select(p => p.Name).ToList();
-            string str;
+            candidateNumber = O.PpvAc.Local.Count(p => p.IDProject == AN && p.TypeAc == XN);
+            List<string> takenNames = O.PpvAc.Local.Where(p => p.IDProject == AN && p.Name != null && p.Name.StartsWith(o)).Select(p => p.Name).ToList();
+            string candidate;
             do
             {
                 // Postfix increment, so the first candidate uses the count itself. For example,
                 // with a count of 2 where the name with 2 is taken, the candidates are 2 and then
                 // 3.
-                str = string.Concat(new string[] { o, KFX.O(169402), (num++).ToString(), KFX.O(154774) });
+                candidate = string.Concat(new string[] { o, KFX.O(169402), (candidateNumber++).ToString(), KFX.O(154774) });
             }
-            while (list.Any(s => s == str) && num < 1000);
-            o = str;
+            while (takenNames.Any(s => s == candidate) && candidateNumber < 1000);
+            o = candidate;
             PpvAc ppvAc = new PpvAc()
             {
                 IDProject = AN,
@@ -478,24 +478,24 @@ namespace A
                 {
                     O.PpvAc.Load();
                 }
-                List<PpvAc> list = null;
+                List<PpvAc> entries = null;
                 // The name filter applies only when the type is -1, and the type filter only when
                 // the name is empty. When both are given, only the project filters.
                 if (XN != "" && FN == -1)
                 {
-                    list = O.PpvAc.Local.Where(p => p.IDProject == NN && p.Name == XN).ToList();
+                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN && p.Name == XN).ToList();
                 }
                 else if (XN == "" && FN > -1)
                 {
-                    list = O.PpvAc.Local.Where(p => p.IDProject == NN && p.TypeAc == FN).ToList();
+                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN && p.TypeAc == FN).ToList();
                 }
                 else
                 {
-                    list = O.PpvAc.Local.Where(p => p.IDProject == NN).ToList();
+                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN).ToList();
                 }
                 // Never returns an empty list as null. Null comes only from a null context or a
                 // caught load error.
-                return list.OrderBy(p => p.Name).ToList();
+                return entries.OrderBy(p => p.Name).ToList();
             }
             catch (ReflectionTypeLoadException ex)
             {
