@@ -68,7 +68,7 @@ namespace A
 			}
 			// One save for the whole loop, so a failure rolls back every conductor added or
 			// changed in this call.
-			int num = target.SaveChanges();
+			_ = target.SaveChanges();
 		}
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace A
 					existing.Reference = data.Reference ?? "";
 				}
 			}
-			int num = target.SaveChanges();
+			_ = target.SaveChanges();
 		}
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace A
 					Message = message
 				};
 				Log log2 = context.Log.Add(log);
-				int num = context.SaveChanges();
+				_ = context.SaveChanges();
 			}
 			catch (Exception ex)
 			{ VL.O(KFX.O(169325), ex); }
@@ -166,7 +166,7 @@ namespace A
 				{ O<Log>(context.Log); }
 				if (context == null)
 				{ return; }
-				int num = context.SaveChanges();
+				_ = context.SaveChanges();
 			}
 			catch (Exception ex)
 			{ VL.O(KFX.O(169342), ex); }
@@ -341,7 +341,7 @@ namespace A
                     layer.Color = color;
                     layer.Visible = visible;
                     if (save)
-                    {int num = context.SaveChanges();}
+                    {_ = context.SaveChanges();}
                 }
                 catch (Exception)
                 {}
@@ -399,7 +399,7 @@ namespace A
 						}
 					}
 					if (save)
-					{int num = context.SaveChanges();}
+					{_ = context.SaveChanges();}
 
 					return layer;
 				}
