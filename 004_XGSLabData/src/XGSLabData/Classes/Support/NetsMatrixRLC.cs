@@ -79,16 +79,16 @@ namespace XGSLabData.Classes.Support
             {
                 return;
             }
-            string[] array1 = str.Split(MatrixSeparator);  // R,L,C matrices
-            if (array1.Length == 0)
+            string[] matrices = str.Split(MatrixSeparator);  // R,L,C matrices
+            if (matrices.Length == 0)
                 return;
-            string[] array2 = array1[0].Split(RowSeparator);  // rows
+            string[] rows = matrices[0].Split(RowSeparator);  // rows
             // The matrix size is the row count of the R block; the L and C blocks are read to that
             // same size.
-            Size(array2.Length);
-            ParseMat(ref _arrayR, array1[0]);
-            ParseMat(ref _arrayL, array1[1]);
-            ParseMat(ref _arrayC, array1[2]);
+            Size(rows.Length);
+            ParseMat(ref _arrayR, matrices[0]);
+            ParseMat(ref _arrayL, matrices[1]);
+            ParseMat(ref _arrayC, matrices[2]);
             RlcArrayToList();
 
         }
@@ -121,14 +121,14 @@ namespace XGSLabData.Classes.Support
         private void ParseMat(ref double[,] _mat, string s)
         {
             // ii rows, jj columns
-            string[] array3 = s.Split(RowSeparator);
+            string[] rows = s.Split(RowSeparator);
             for (int ii = 0; ii < _mat.GetLength(0); ii++)
             {
-                string[] array4 = array3[ii].Split(ValueSeparator);
+                string[] values = rows[ii].Split(ValueSeparator);
                 // Columns are bounded by the row count, since the matrix is square.
                 for (int jj = 0; jj < _mat.GetLength(0); jj++)
                 {
-                    _mat[ii, jj] = Double.Parse(array4[jj], System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
+                    _mat[ii, jj] = Double.Parse(values[jj], System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
                 }
             }
         }
