@@ -218,37 +218,37 @@ namespace XGSLabData.db
             // Only length, width and the length step are checked; the width step and position may
             // still be zero on a record that counts as initialized. An unknown type yields a list
             // holding one zero, so it always reports not initialized.
-            List<double> list = new List<double>();
+            List<double> valuesToCheck = new List<double>();
 
             // Define the values to check based on element type
             if (TypeAc == (int)EnumPPRes.TypePP)
             {
-                list = new List<double>
+                valuesToCheck = new List<double>
                 {
                    ac_p_width, ac_p_len, ac_p_stepL
                 };
             }
             else if (TypeAc == (int)EnumPPRes.TypeMF)
             {
-                list = new List<double>
+                valuesToCheck = new List<double>
                 {
                    ac_mf_width, ac_mf_len, ac_mf_stepL
                 };
             }
             else if (TypeAc == (int)EnumPPRes.TypeEF)
             {
-                list = new List<double>
+                valuesToCheck = new List<double>
                 {
                   ac_ef_width, ac_ef_len, ac_ef_stepL
                 };
             }
             else
             {
-                list = new List<double> { 0 };
+                valuesToCheck = new List<double> { 0 };
             }
 
             // Check if any value equals zero
-            return !list.Any(x => x == 0);
+            return !valuesToCheck.Any(x => x == 0);
         }
 
         /// <summary>
