@@ -112,24 +112,24 @@ namespace A
                 // WindScan; otherwise the segments are stored unchanged.
                 if (variables.od_GapFlag && module != XGSLabModule.WindScan)
                 {
-                    List<Segments> list = (from x in UFX.O(context, XGSLabModule.WindUI, 1)
+                    List<Segments> segments = (from x in UFX.O(context, XGSLabModule.WindUI, 1)
                                            where x.IDMain == 1
                                            select x).ToList();
-                    List<Conductors> list2 = (from u in context.Conductors.Local
+                    List<Conductors> loadedConductors = (from u in context.Conductors.Local
                                               where u.IDMain == 1
                                               select u).ToList();
                     // The same list is passed as both segment arguments, so the gap step reads and
                     // edits one collection.
-                    O(context, list2, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, false, worker);
+                    O(context, loadedConductors, segments, segments, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, false, worker);
                     // Saved again before the follow-up steps so they work on the rows the gap step
                     // produced.
                     UFX.UN(context, 1);
-                    EqualizeSplitConductorDivisions(context, (from z in list2
+                    EqualizeSplitConductorDivisions(context, (from z in loadedConductors
                           where z.el_refStart
                           select z).ToList());
                     // Reloads the segments from the context so the last step sees the rows added
                     // by the gap step.
-                    ApplyPartialResultsToConductors(context, UFX.O(context, XGSLabModule.WindUI, 1), list2);
+                    ApplyPartialResultsToConductors(context, UFX.O(context, XGSLabModule.WindUI, 1), loadedConductors);
                 }
                 UFX.NN(context);
                 return UFX.O(context, XGSLabModule.WindUI, 1);
@@ -154,28 +154,28 @@ namespace A
                 new Segments();
                 int i = 0;
                 List<Segments> c = new List<Segments>();
-                List<Segments> list = new List<Segments>();
-                List<Segments> list2 = new List<Segments>();
+                List<Segments> segments = new List<Segments>();
+                List<Segments> unsourcedSegments = new List<Segments>();
                 foreach (Conductors o in conductors)
                 {
                     c.Add(O(o, i++, o.IDMain, 0));
                 }
-                // When gaps are off, or the module is WindScan, list stays empty and this method
+                // When gaps are off, or the module is WindScan, segments stays empty and this method
                 // returns no segments.
                 if (variables.od_GapFlag && module != XGSLabModule.WindScan)
                 {
-                    list = (from x in c
+                    segments = (from x in c
                             where x.IDMain == 1
                             select x).ToList();
                     // Taken before the gap step runs, so it holds the segments with no source_type
                     // as they were first built.
-                    list2 = (from u in c
+                    unsourcedSegments = (from u in c
                              where u.IDMain == 1 && u.source_type == null
                              select u).ToList();
-                    O(context, conductors, list, list, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, true, null);
-                    list.AddRange(list2);
+                    O(context, conductors, segments, segments, variables.od_Gap, variables.od_InsulatedConnection, i, HFXCalc.XX, true, null);
+                    segments.AddRange(unsourcedSegments);
                 }
-                return list;
+                return segments;
             }
             catch (Exception ex)
             {
