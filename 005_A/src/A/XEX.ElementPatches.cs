@@ -232,10 +232,10 @@ namespace A
                 AN(difference00, difference10, difference01, difference11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
                 BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
-                double num = 0.0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
+                double totalFirst = 0.0;
+                double totalSecond = 0.0;
+                double totalThird = 0.0;
+                double totalFourth = 0.0;
                 // Only the listed standards produce the second entry. Every other standard adds a
                 // zero section, so callers still get two entries.
                 switch (standard)
@@ -266,8 +266,8 @@ namespace A
                                 total01 = O(difference01, corner01.cZaddt, spectrum);
                                 total11 = O(difference11, corner11.cZaddt, spectrum);
                             }
-                            AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
-                            section = new BilinearPatch(num, num2, num3, num4);
+                            AN(total00, total10, total01, total11, settings.VN, settings.IN, ref totalFirst, ref totalSecond, ref totalThird, ref totalFourth);
+                            section = new BilinearPatch(totalFirst, totalSecond, totalThird, totalFourth);
                             break;
                         }
                     default:
@@ -299,10 +299,10 @@ namespace A
                 double second = 0.0;
                 double third = 0.0;
                 double fourth = 0.0;
-                double num = 0.0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
+                double totalFirst = 0.0;
+                double totalSecond = 0.0;
+                double totalThird = 0.0;
+                double totalFourth = 0.0;
                 AN(potential00, potential10, potential01, potential11, settings.VN, settings.IN, ref first, ref second, ref third, ref fourth);
                 BilinearPatch section = new BilinearPatch(first, second, third, fourth);
                 sections.Add(section);
@@ -312,7 +312,7 @@ namespace A
                     Complex total10 = O(potential10, corner10.cZaddtCov, spectrum);
                     Complex total01 = O(potential01, corner01.cZaddtCov, spectrum);
                     Complex total11 = O(potential11, corner11.cZaddtCov, spectrum);
-                    AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
+                    AN(total00, total10, total01, total11, settings.VN, settings.IN, ref totalFirst, ref totalSecond, ref totalThird, ref totalFourth);
                 }
                 else
                 {
@@ -320,9 +320,9 @@ namespace A
                     Complex total10 = O(potential10, corner10.cZaddt, spectrum);
                     Complex total01 = O(potential01, corner01.cZaddt, spectrum);
                     Complex total11 = O(potential11, corner11.cZaddt, spectrum);
-                    AN(total00, total10, total01, total11, settings.VN, settings.IN, ref num, ref num2, ref num3, ref num4);
+                    AN(total00, total10, total01, total11, settings.VN, settings.IN, ref totalFirst, ref totalSecond, ref totalThird, ref totalFourth);
                 }
-                section = new BilinearPatch(num, num2, num3, num4);
+                section = new BilinearPatch(totalFirst, totalSecond, totalThird, totalFourth);
                 sections.Add(section);
             }
             catch (Exception ex)
