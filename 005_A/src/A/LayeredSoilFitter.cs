@@ -376,12 +376,12 @@ namespace A
         {
             Solution = new double[parameterCount];
             Marshal.Copy(source, Solution, 0, parameterCount);
-            string text = prefix;
+            string line = prefix;
             for (int i = 0; i < Solution.Length; i++)
             {
-                text += string.Format(SIX.O(1264), Solution[i]);
+                line += string.Format(SIX.O(1264), Solution[i]);
             }
-            Console.WriteLine(text);
+            Console.WriteLine(line);
         }
 
         /// <summary>
@@ -800,13 +800,13 @@ namespace A
 
         public void Print(double[] values, string prefix = "")
         {
-            string text = prefix;
+            string line = prefix;
             for (int i = 0; i < values.Length; i++)
             {
-                text += string.Format(SIX.O(1283), values[i]);
+                line += string.Format(SIX.O(1283), values[i]);
             }
 
-            Console.WriteLine(text);
+            Console.WriteLine(line);
         }
 
         /// <summary>
@@ -822,9 +822,9 @@ namespace A
 
             int number = 1;
             measurements = new List<ResistivityMeasurement>();
-            foreach (ResistivityMeasurement current in data)
+            foreach (ResistivityMeasurement measurement in data)
             {
-                measurements.Add(new ResistivityMeasurement(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
+                measurements.Add(new ResistivityMeasurement(number++, measurement.A, measurement.C, measurement.RhoM, measurement.Enabled, measurement.NumAC));
             }
         }
 
@@ -838,9 +838,9 @@ namespace A
 
             int number = 1;
             referenceMeasurements = new List<ResistivityMeasurement>();
-            foreach (ResistivityMeasurement current in data)
+            foreach (ResistivityMeasurement measurement in data)
             {
-                referenceMeasurements.Add(new ResistivityMeasurement(number++, current.A, current.C, current.RhoM, current.Enabled, current.NumAC));
+                referenceMeasurements.Add(new ResistivityMeasurement(number++, measurement.A, measurement.C, measurement.RhoM, measurement.Enabled, measurement.NumAC));
             }
         }
 
