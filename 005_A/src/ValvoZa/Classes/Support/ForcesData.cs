@@ -203,7 +203,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new ResultAreaFrame(settings, true).GetGridPoints(false);
+            List<devDept.Geometry.Point3D> gridPoints = new ResultAreaFrame(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;
@@ -212,13 +212,13 @@ namespace ValvoZa.Classes.Support
             {
                 for (int j = 1; j <= columns; j++)
                 {
-                    x = list[index].X;
-                    y = list[index].Y;
+                    x = gridPoints[index].X;
+                    y = gridPoints[index].Y;
                     // The point list is read row by row, one point per node, so it must hold at
                     // least rows*columns points in that order or the indexer throws. Z is stored
                     // with its sign flipped, so later readers of Zcompact see the negated
                     // coordinate.
-                    z = -1.0 * list[index++].Z;
+                    z = -1.0 * gridPoints[index++].Z;
                     Xcompact.Add(new(i - 1, j - 1, x));
                     Ycompact.Add(new(i - 1, j - 1, y));
                     Zcompact.Add(new(i - 1, j - 1, z));
@@ -354,7 +354,7 @@ namespace ValvoZa.Classes.Support
             Xcompact?.Clear();
             Ycompact?.Clear();
             Zcompact?.Clear();
-            List<devDept.Geometry.Point3D> list = new ResultAreaFrame(settings, true).GetGridPoints(false);
+            List<devDept.Geometry.Point3D> gridPoints = new ResultAreaFrame(settings, true).GetGridPoints(false);
             int index = 0;
             double x;
             double y;
@@ -363,11 +363,11 @@ namespace ValvoZa.Classes.Support
             {
                 for (int j = 1; j <= columns; j++)
                 {
-                    x = list[index].X;
-                    y = list[index].Y;
+                    x = gridPoints[index].X;
+                    y = gridPoints[index].Y;
                     // Z is negated here as in the AC field grid, so both result types store
                     // coordinates with the same sign convention.
-                    z = -1.0 * list[index++].Z;
+                    z = -1.0 * gridPoints[index++].Z;
                     Xcompact.Add(new(i - 1, j - 1, x));
                     Ycompact.Add(new(i - 1, j - 1, y));
                     Zcompact.Add(new(i - 1, j - 1, z));
