@@ -30,7 +30,7 @@ namespace A
                 // como en Y.
                 int position = (int)System.Math.Round((cycle - logMin) * scale, 0);
                 int subPosition;
-                string text;
+                string label;
 
                 if (showIntermediate)
                 {
@@ -49,15 +49,15 @@ namespace A
                             // margin+30 píxeles en cada extremo.
                             if (subPosition > (margin + 30) && subPosition < area.XN - (margin + 30) && narrowRange)
                             {
-                                text = XL.AN<double>(factor * System.Math.Pow(10, cycle + cycleOffset), decimals);
+                                label = XL.AN<double>(factor * System.Math.Pow(10, cycle + cycleOffset), decimals);
 
                                 if (atTop)
                                 {
-                                    graphics.DrawString(text, font, brush, subPosition, (float)System.Math.Round(offset * area.NN, 0), format);
+                                    graphics.DrawString(label, font, brush, subPosition, (float)System.Math.Round(offset * area.NN, 0), format);
                                 }
                                 else
                                 {
-                                    graphics.DrawString(text, font, brush, subPosition, (float)System.Math.Round(area.NN * (1 - 2.5 * (referenceSize / area.NN) * offset), 0), format);
+                                    graphics.DrawString(label, font, brush, subPosition, (float)System.Math.Round(area.NN * (1 - 2.5 * (referenceSize / area.NN) * offset), 0), format);
                                 }
                             }
                         }
@@ -68,15 +68,15 @@ namespace A
                 // para no pisar el título del eje.
                 if (position > (margin + 30) && position < area.XN - (margin + 30))
                 {
-                    text = XL.AN<double>(System.Math.Pow(10, cycle), decimals);
+                    label = XL.AN<double>(System.Math.Pow(10, cycle), decimals);
 
                     if (atTop)
                     {
-                        graphics.DrawString(text, font, brush, position, (float)System.Math.Round(offset * area.NN, 0), format);
+                        graphics.DrawString(label, font, brush, position, (float)System.Math.Round(offset * area.NN, 0), format);
                     }
                     else
                     {
-                        graphics.DrawString(text, font, brush, position, (float)System.Math.Round(area.NN * (1 - 2.5 * (referenceSize / area.NN) * offset), 0), format);
+                        graphics.DrawString(label, font, brush, position, (float)System.Math.Round(area.NN * (1 - 2.5 * (referenceSize / area.NN) * offset), 0), format);
                     }
                 }
             }
@@ -103,15 +103,15 @@ namespace A
                     // paso.
                     if (position + shift > margin + 35 && position + shift < area.NN - (margin + 10))
                     {
-                        string text = XL.AN<double>(step * stepValue, decimals);
+                        string label = XL.AN<double>(step * stepValue, decimals);
 
                         if (atStart)
                         {
-                            A.XEX.O(graphics, -90, text, (int)System.Math.Round(offset * area.XN, 0), position, font, brush, StringAlignment.Center);
+                            A.XEX.O(graphics, -90, label, (int)System.Math.Round(offset * area.XN, 0), position, font, brush, StringAlignment.Center);
                         }
                         else
                         {
-                            A.XEX.O(graphics, -90, text, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), position, font, brush, StringAlignment.Center);
+                            A.XEX.O(graphics, -90, label, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), position, font, brush, StringAlignment.Center);
                         }
                     }
                 }
@@ -216,7 +216,7 @@ namespace A
                 int position, subPosition;
                 int decimalReduction = 0;
                 position = area.NN - (int)System.Math.Round((cycle - logMin) * scale, 0);
-                string text;
+                string label;
 
                 if (showIntermediate)
                 {
@@ -235,15 +235,15 @@ namespace A
                                 // Los valores por debajo de 10 usan un decimal menos.
                                 if (value < 10) decimalReduction = 1;
 
-                                text = XL.AN<double>(value, decimals - decimalReduction);
+                                label = XL.AN<double>(value, decimals - decimalReduction);
 
                                 if (atStart)
                                 {
-                                    XEX.O(graphics, -90, text, (int)System.Math.Round(offset * area.XN, 0), subPosition, font, brush, StringAlignment.Center);
+                                    XEX.O(graphics, -90, label, (int)System.Math.Round(offset * area.XN, 0), subPosition, font, brush, StringAlignment.Center);
                                 }
                                 else
                                 {
-                                    XEX.O(graphics, -90, text, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), subPosition, font, brush, StringAlignment.Center);
+                                    XEX.O(graphics, -90, label, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), subPosition, font, brush, StringAlignment.Center);
                                 }
                             }
                         }
@@ -252,15 +252,15 @@ namespace A
 
                 if (position > margin + 30 && position < area.NN - (margin + 10))
                 {
-                    text = XL.AN<double>(System.Math.Pow(10, cycle), decimals);
+                    label = XL.AN<double>(System.Math.Pow(10, cycle), decimals);
 
                     if (atStart)
                     {
-                        XEX.O(graphics, -90, text, (int)System.Math.Round(offset * area.XN, 0), position, font, brush, StringAlignment.Center);
+                        XEX.O(graphics, -90, label, (int)System.Math.Round(offset * area.XN, 0), position, font, brush, StringAlignment.Center);
                     }
                     else
                     {
-                        XEX.O(graphics, -90, text, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), position, font, brush, StringAlignment.Center);
+                        XEX.O(graphics, -90, label, (int)System.Math.Round(area.XN * (1 - 2.5 * (referenceSize / area.XN) * offset), 0), position, font, brush, StringAlignment.Center);
                     }
                 }
             }
