@@ -171,10 +171,10 @@ namespace XGSLabData.Extensions
                           where !(p.State == EntityState.Unchanged || p.State == EntityState.Detached)
                           select p;
 
-            var list = entries.ToList();
+            var changedEntries = entries.ToList();
             // Only entries that IsModifiedAndNotValue accepts for the assembly are inspected for
             // modified properties.
-            var results = (from p in list
+            var results = (from p in changedEntries
                            where IsModifiedAndNotValue(p, assemblyName)
                            select p).ToList();
 
