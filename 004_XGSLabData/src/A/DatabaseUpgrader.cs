@@ -186,16 +186,16 @@ namespace A
 		}
 
 		/// <summary>
-		/// Returns the stored build for version O: 0 when that version has no row, and -1 on error.
+		/// Returns the stored build for version: 0 when that version has no row, and -1 on error.
 		/// The steps compare the result with "build &lt;= n", so both values run a step from its
 		/// first block. A -1 is raised by one at the first ++build.
 		/// </summary>
-		public int O(int O)
+		public int O(int version)
 		{
 			try
 			{
 				string cdtext02 = KFX.O(950);
-				cdtext02 = string.Format(cdtext02, O);
+				cdtext02 = string.Format(cdtext02, version);
 				SqlCeDataAdapter sqlCeDataAdapter = new SqlCeDataAdapter();
 				SqlCeCommand selectCommand = new SqlCeCommand(cdtext02, connection);
 				using (SqlCeDataReader sqlCeDataReader = selectCommand.ExecuteReader())
@@ -203,8 +203,7 @@ namespace A
 					if (!sqlCeDataReader.Read())
 						return 0;
 					
-					int build = sqlCeDataReader.GetInt32(0);
-					return build;
+					return sqlCeDataReader.GetInt32(0);
 				}
 			}
 			catch (Exception)
@@ -3797,26 +3796,26 @@ namespace A
 		}
 
 		/// <summary>
-		/// Records progress for version O, and hu() chooses the command. When the stored version is
-		/// below O: cmdText (version only) for versions under 15, otherwise cmdText2 (version and
-		/// build). When it is at or above O: cmdText3 for versions 15 and up, and nothing for older
+		/// Records progress for version, and hu() chooses the command. When the stored version is
+		/// below version: cmdText (version only) for versions under 15, otherwise cmdText2 (version and
+		/// build). When it is at or above version: cmdText3 for versions 15 and up, and nothing for older
 		/// ones. All failures are swallowed, so a progress write can be lost without the caller
 		/// knowing.
 		/// </summary>
-		public void XN(int O, int AN = 1)
+		public void XN(int version, int build = 1)
 		{
 			string cmdText = KFX.O(154229);
-			cmdText = string.Format(cmdText, O);
+			cmdText = string.Format(cmdText, version);
 			string cmdText2 = KFX.O(154383);
-			cmdText2 = string.Format(cmdText2, O, AN);
+			cmdText2 = string.Format(cmdText2, version, build);
 			string cmdText3 = KFX.O(154561);
-			cmdText3 = string.Format(cmdText3, O, AN);
+			cmdText3 = string.Format(cmdText3, version, build);
 			try
 			{
 				int storedVersion = this.hu();
-				if (storedVersion < O)
+				if (storedVersion < version)
 				{
-					if (O < 15)
+					if (version < 15)
 					{
 						_ = this.AN(cmdText);
 					}
@@ -3825,7 +3824,7 @@ namespace A
 						_ = this.AN(cmdText2);
 					}
 				}
-				else if (O >= 15)
+				else if (version >= 15)
 				{
 					_ = this.AN(cmdText3);
 				}
@@ -3837,14 +3836,14 @@ namespace A
 
 		/// <summary>
 		/// Runs one non-query on the shared connection. Returns true on success and false on any
-		/// exception, which is logged only when AN is true.
+		/// exception, which is logged only when logError is true.
 		/// </summary>
-		public bool AN(string O, bool AN = false)
+		public bool AN(string command, bool logError = false)
 		{
 			int affected = 0;
 			try
 			{
-				SqlCeCommand sqlCeCommand = new SqlCeCommand(O, connection);
+				SqlCeCommand sqlCeCommand = new SqlCeCommand(command, connection);
 				try
 				{
 					affected = sqlCeCommand.ExecuteNonQuery();
@@ -3857,7 +3856,7 @@ namespace A
 			}
 			catch (Exception ex)
 			{
-				if (AN)
+				if (logError)
 					VL.O(ex);
 
 				return false;
@@ -3872,10 +3871,10 @@ namespace A
 		/// empty list. Every line needs at least two characters after trimming, or Substring
 		/// throws.
 		/// </summary>
-		public bool O(List<string> O, bool AN = false)
+		public bool O(List<string> lines, bool logError = false)
 		{
 			string command = "";
-			foreach (string item in O)
+			foreach (string item in lines)
 			{
 				bool skip = item.TrimStart(System.Array.Empty<char>()).Substring(0, 2) == KFX.O(154715);
 				if (!skip)
@@ -3888,7 +3887,7 @@ namespace A
 					command = command + KFX.O(154725) + item;
 					if (item.Contains(KFX.O(154728)))
 					{
-						bool succeeded = this.AN(command, AN);
+						bool succeeded = this.AN(command, logError);
 						command = "";
 						if (!succeeded)
 						{
@@ -4102,13 +4101,13 @@ namespace A
 		}
 		
 		/// <summary>
-		/// Reads names from a query built around table O and drops each one starting with AN. A
-		/// null or empty AN drops all of them. The names are collected first and the reader
+		/// Reads names from a query built around table and drops each one starting with prefix. A
+		/// null or empty prefix drops all of them. The names are collected first and the reader
 		/// disposed, so no drop runs while the reader is open.
 		/// </summary>
-		public void CN(string O, string AN = "UQ__PpvAc")
+		public void CN(string table, string prefix = "UQ__PpvAc")
 		{
-			string cmdText = KFX.O(157668) + O + KFX.O(157840);
+			string cmdText = KFX.O(157668) + table + KFX.O(157840);
 			List<string> constraintNames = new List<string>();
 			using (SqlCeCommand sqlCeCommand = new SqlCeCommand(cmdText, connection))
 			{
@@ -4127,13 +4126,13 @@ namespace A
 			}
 			foreach (string item in constraintNames)
 			{
-				if (string.IsNullOrEmpty(AN))
+				if (string.IsNullOrEmpty(prefix))
 				{
-					DropConstraint(O, item);
+					DropConstraint(table, item);
 				}
-				else if (item.StartsWith(AN))
+				else if (item.StartsWith(prefix))
 				{
-					DropConstraint(O, item);
+					DropConstraint(table, item);
 				}
 			}
 		}
