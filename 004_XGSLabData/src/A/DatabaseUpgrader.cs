@@ -106,8 +106,7 @@ namespace A
 					{
 						return 0;
 					}
-					int version = sqlCeDataReader.GetInt32(sqlCeDataReader.GetOrdinal(KFX.O(765)));
-					return version;
+					return sqlCeDataReader.GetInt32(sqlCeDataReader.GetOrdinal(KFX.O(765)));
 				}
 				finally
 				{
@@ -227,8 +226,7 @@ namespace A
 					if (!sqlCeDataReader.Read())
 						return 0;
 
-					int value = sqlCeDataReader.GetInt16(0);
-					return value;
+					return sqlCeDataReader.GetInt16(0);
 				}
 			}
 			catch (Exception)

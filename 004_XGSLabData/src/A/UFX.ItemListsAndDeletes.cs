@@ -55,8 +55,7 @@ namespace A
 			{
 				// Unlike the other readers, nothing is seeded here; a project with no rows returns
 				// an empty list.
-				List<SoilLayerItemInit> members = db.SoilLayerItemInit.Where(f => f.IDProject == projectId).OrderBy(f => f.idx).ToList();
-				return members;
+				return db.SoilLayerItemInit.Where(f => f.IDProject == projectId).OrderBy(f => f.idx).ToList();
 			}
 			catch (global::System.Reflection.ReflectionTypeLoadException ex)
 			{
@@ -213,8 +212,7 @@ namespace A
 					db.CadLayers.Load();
 				}
 
-				List<CadLayers> layers = db.CadLayers.Where(d => d.IDProject == projectId).OrderBy(d => d.ID).ToList();
-				return layers;
+				return db.CadLayers.Where(d => d.IDProject == projectId).OrderBy(d => d.ID).ToList();
 			}
 			catch (global::System.Reflection.ReflectionTypeLoadException ex)
 			{

@@ -48,8 +48,7 @@ namespace XGSLabData.Extensions
                 log.AppendLine();
             }
 
-            var errorMessage = log.ToString();
-            return errorMessage;
+            return log.ToString();
         }
 
         /// <summary>

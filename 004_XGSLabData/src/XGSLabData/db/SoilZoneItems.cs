@@ -256,8 +256,7 @@ namespace XGSLabData.db
         public SoilZoneItems CloneToBase(double currProjTraslX = 0, double currProjTraslY = 0)
         {
             RemoveScaleAndGeoref(currProjTraslX, currProjTraslY);
-            var item = new SoilZoneItems(this);
-            return item;
+            return new SoilZoneItems(this);
         }
     }
 }
