@@ -14,117 +14,117 @@ namespace A
         /// the first child is carried over. That child is the same object as on the source cell and
         /// is not a copy, so edits to it show through both cells.
         /// </summary>
-        public static NetsCell O(NetsCell O)
+        public static NetsCell O(NetsCell source)
         {
             NetsCell netsCell = new NetsCell();
-            netsCell.IDProject = O.IDProject;
-            netsCell.ID = O.ID;
-            netsCell.Idx = O.Idx;
-            netsCell.Enabled = O.Enabled;
-            netsCell.Name = O.Name;
-            netsCell.Tag = O.Tag;
-            netsCell.Rotation = O.Rotation;
-            netsCell.IDBusIn = O.IDBusIn;
-            netsCell.IDBusOut = O.IDBusOut;
-            netsCell.IDBusOut2 = O.IDBusOut2;
-            netsCell.IDClass = O.IDClass;
-            netsCell.IDType = O.IDType;
-            netsCell.PortsOrCables = O.PortsOrCables;
-            netsCell.Xs = O.Xs;
-            netsCell.Ys = O.Ys;
-            netsCell.Xc = O.Xc;
-            netsCell.Yc = O.Yc;
-            netsCell.Xe = O.Xe;
-            netsCell.Ye = O.Ye;
+            netsCell.IDProject = source.IDProject;
+            netsCell.ID = source.ID;
+            netsCell.Idx = source.Idx;
+            netsCell.Enabled = source.Enabled;
+            netsCell.Name = source.Name;
+            netsCell.Tag = source.Tag;
+            netsCell.Rotation = source.Rotation;
+            netsCell.IDBusIn = source.IDBusIn;
+            netsCell.IDBusOut = source.IDBusOut;
+            netsCell.IDBusOut2 = source.IDBusOut2;
+            netsCell.IDClass = source.IDClass;
+            netsCell.IDType = source.IDType;
+            netsCell.PortsOrCables = source.PortsOrCables;
+            netsCell.Xs = source.Xs;
+            netsCell.Ys = source.Ys;
+            netsCell.Xc = source.Xc;
+            netsCell.Yc = source.Yc;
+            netsCell.Xe = source.Xe;
+            netsCell.Ye = source.Ye;
             // A cell with no child of a kind gets no child of that kind. Each kind is handled on
             // its own, so a cell can carry several kinds at once.
-            if (O.NetsHybrid.Count() > 0)
+            if (source.NetsHybrid.Count() > 0)
             {
-                NetsHybrid netsHybrid = O.NetsHybrid.First();
+                NetsHybrid netsHybrid = source.NetsHybrid.First();
                 // This enumerates the ports collection of the same object it adds into, because
-                // netsHybrid is O.NetsHybrid.First().
-                foreach (NetsHybridPorts netsHybridPorts in O.NetsHybrid.First().NetsHybridPorts)
+                // netsHybrid is source.NetsHybrid.First().
+                foreach (NetsHybridPorts netsHybridPorts in source.NetsHybrid.First().NetsHybridPorts)
                 {
                     netsHybrid.NetsHybridPorts.Add(netsHybridPorts);
                 }
                 netsCell.NetsHybrid.Add(netsHybrid);
             }
-            if (O.NetsCable.Count() > 0)
+            if (source.NetsCable.Count() > 0)
             {
-                NetsCable netsCable = O.NetsCable.First();
-                foreach (NetsCablePorts netsCablePorts in O.NetsCable.First().NetsCablePorts)
+                NetsCable netsCable = source.NetsCable.First();
+                foreach (NetsCablePorts netsCablePorts in source.NetsCable.First().NetsCablePorts)
                 {
                     netsCable.NetsCablePorts.Add(netsCablePorts);
                 }
                 netsCell.NetsCable.Add(netsCable);
             }
-            if (O.NetsSource.Count() > 0)
+            if (source.NetsSource.Count() > 0)
             {
-                NetsSource netsSource = O.NetsSource.First();
-                foreach (NetsSourcePorts netsSourcePorts in O.NetsSource.First().NetsSourcePorts)
+                NetsSource netsSource = source.NetsSource.First();
+                foreach (NetsSourcePorts netsSourcePorts in source.NetsSource.First().NetsSourcePorts)
                 {
                     netsSource.NetsSourcePorts.Add(netsSourcePorts);
                 }
                 netsCell.NetsSource.Add(netsSource);
             }
-            if (O.NetsICS.Count() > 0)
+            if (source.NetsICS.Count() > 0)
             {
-                NetsICS netsICS = O.NetsICS.First();
-                foreach (NetsICSPorts netsICSPorts in O.NetsICS.First().NetsICSPorts)
+                NetsICS netsICS = source.NetsICS.First();
+                foreach (NetsICSPorts netsICSPorts in source.NetsICS.First().NetsICSPorts)
                 {
                     netsICS.NetsICSPorts.Add(netsICSPorts);
                 }
                 netsCell.NetsICS.Add(netsICS);
             }
-            if (O.NetsIVS.Count() > 0)
+            if (source.NetsIVS.Count() > 0)
             {
-                NetsIVS netsIVS = O.NetsIVS.First();
-                foreach (NetsIVSPorts netsIVSPorts in O.NetsIVS.First().NetsIVSPorts)
+                NetsIVS netsIVS = source.NetsIVS.First();
+                foreach (NetsIVSPorts netsIVSPorts in source.NetsIVS.First().NetsIVSPorts)
                 {
                     netsIVS.NetsIVSPorts.Add(netsIVSPorts);
                 }
                 netsCell.NetsIVS.Add(netsIVS);
             }
-            if (O.NetsLine.Count() > 0)
+            if (source.NetsLine.Count() > 0)
             {
-                NetsLine netsLine = O.NetsLine.First();
-                foreach (NetsLinePorts netsLinePorts in O.NetsLine.First().NetsLinePorts)
+                NetsLine netsLine = source.NetsLine.First();
+                foreach (NetsLinePorts netsLinePorts in source.NetsLine.First().NetsLinePorts)
                 {
                     netsLine.NetsLinePorts.Add(netsLinePorts);
                 }
                 netsCell.NetsLine.Add(netsLine);
             }
-            if (O.NetsLongImp.Count() > 0)
+            if (source.NetsLongImp.Count() > 0)
             {
-                NetsLongImp netsLongImp = O.NetsLongImp.First();
-                foreach (NetsLongImpPorts netsLongImpPorts in O.NetsLongImp.First().NetsLongImpPorts)
+                NetsLongImp netsLongImp = source.NetsLongImp.First();
+                foreach (NetsLongImpPorts netsLongImpPorts in source.NetsLongImp.First().NetsLongImpPorts)
                 {
                     netsLongImp.NetsLongImpPorts.Add(netsLongImpPorts);
                 }
                 netsCell.NetsLongImp.Add(netsLongImp);
             }
-            if (O.NetsTransformer.Count() > 0)
+            if (source.NetsTransformer.Count() > 0)
             {
-                NetsTransformer netsTransformer = O.NetsTransformer.First();
-                foreach (NetsTransformerPorts netsTransformerPorts in O.NetsTransformer.First().NetsTransformerPorts)
+                NetsTransformer netsTransformer = source.NetsTransformer.First();
+                foreach (NetsTransformerPorts netsTransformerPorts in source.NetsTransformer.First().NetsTransformerPorts)
                 {
                     netsTransformer.NetsTransformerPorts.Add(netsTransformerPorts);
                 }
                 netsCell.NetsTransformer.Add(netsTransformer);
             }
-            if (O.NetsTransImp.Count() > 0)
+            if (source.NetsTransImp.Count() > 0)
             {
-                NetsTransImp netsTransImp = O.NetsTransImp.First();
-                foreach (NetsTransImpPorts netsTransImpPorts in O.NetsTransImp.First().NetsTransImpPorts)
+                NetsTransImp netsTransImp = source.NetsTransImp.First();
+                foreach (NetsTransImpPorts netsTransImpPorts in source.NetsTransImp.First().NetsTransImpPorts)
                 {
                     netsTransImp.NetsTransImpPorts.Add(netsTransImpPorts);
                 }
                 netsCell.NetsTransImp.Add(netsTransImp);
             }
-            if (O.NetsTransformer3W.Count() > 0)
+            if (source.NetsTransformer3W.Count() > 0)
             {
-                NetsTransformer3W netsTransformer3W = O.NetsTransformer3W.First();
-                foreach (NetsTransformerPorts3W netsTransformerPorts3W in O.NetsTransformer3W.First().NetsTransformerPorts3W)
+                NetsTransformer3W netsTransformer3W = source.NetsTransformer3W.First();
+                foreach (NetsTransformerPorts3W netsTransformerPorts3W in source.NetsTransformer3W.First().NetsTransformerPorts3W)
                 {
                     netsTransformer3W.NetsTransformerPorts3W.Add(netsTransformerPorts3W);
                 }
@@ -134,35 +134,35 @@ namespace A
         }
 
         /// <summary>
-        /// Returns the TDParameter for project AN, creating and registering one with Model 2 and
+        /// Returns the TDParameter for project projectId, creating and registering one with Model 2 and
         /// Filter 10 when none exists. Returns null for a null context or when the lookup throws
         /// ReflectionTypeLoadException. Other exceptions propagate.
         /// </summary>
-        public static TDParameter it(this GsDataEntities O, int AN = 1)
+        public static TDParameter it(this GsDataEntities context, int projectId = 1)
         {
             try
             {
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
                 // The set is loaded only when nothing is tracked yet. Rows added to the store
                 // since then by another context are not seen.
-                if (O.TDParameter.Local.Count == 0)
+                if (context.TDParameter.Local.Count == 0)
                 {
-                    O.TDParameter.Load();
+                    context.TDParameter.Load();
                 }
                 // SingleOrDefault throws InvalidOperationException if two rows share the project.
                 // That exception is not caught here.
-                TDParameter tDParameter = O.TDParameter.Local.SingleOrDefault(t => t.IDProject == AN);
+                TDParameter tDParameter = context.TDParameter.Local.SingleOrDefault(t => t.IDProject == projectId);
                 if (tDParameter == null)
                 {
                     tDParameter = new TDParameter();
-                    tDParameter.IDProject = AN;
+                    tDParameter.IDProject = projectId;
                     tDParameter.Model = 2;
                     tDParameter.Filter = 10;
-                    TDParameter tDParameter1 = O.TDParameter.Add(tDParameter);
-                    UFX.NN(O);
+                    TDParameter tDParameter1 = context.TDParameter.Add(tDParameter);
+                    UFX.NN(context);
                 }
                 return tDParameter;
             }
@@ -178,24 +178,24 @@ namespace A
         /// Returns the seasonal-analysis parameters for the project, creating them with zero
         /// temperatures and unit factors ts, tm and tc when missing.
         /// </summary>
-        public static SeasonalAnalysisParam iu(this GsDataEntities O, int AN = 1)
+        public static SeasonalAnalysisParam iu(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 SeasonalAnalysisParam seasonalAnalysisParam;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.SeasonalAnalysisParam.Local.Count == 0)
+                if (context.SeasonalAnalysisParam.Local.Count == 0)
                 {
-                    O.SeasonalAnalysisParam.Load();
+                    context.SeasonalAnalysisParam.Load();
                 }
-                SeasonalAnalysisParam seasonalAnalysisParam1 = O.SeasonalAnalysisParam.Local.SingleOrDefault(s => s.IDProject == AN);
+                SeasonalAnalysisParam seasonalAnalysisParam1 = context.SeasonalAnalysisParam.Local.SingleOrDefault(s => s.IDProject == projectId);
                 if (seasonalAnalysisParam1 == null)
                 {
                     seasonalAnalysisParam = new SeasonalAnalysisParam();
-                    seasonalAnalysisParam.IDProject = AN;
+                    seasonalAnalysisParam.IDProject = projectId;
                     seasonalAnalysisParam.tmaa = 0;
                     seasonalAnalysisParam.tadd = 0;
                     seasonalAnalysisParam.tmag = 0;
@@ -205,8 +205,8 @@ namespace A
                     seasonalAnalysisParam.tc = 1;
                     seasonalAnalysisParam.IDSoilMat = 0;
                     seasonalAnalysisParam.dff = 0;
-                    SeasonalAnalysisParam seasonalAnalysisParam2 = O.SeasonalAnalysisParam.Add(seasonalAnalysisParam);
-                    UFX.NN(O);
+                    SeasonalAnalysisParam seasonalAnalysisParam2 = context.SeasonalAnalysisParam.Add(seasonalAnalysisParam);
+                    UFX.NN(context);
                 }
                 else
                 {
@@ -223,35 +223,35 @@ namespace A
 
         /// <summary>
         /// Finds a region by name, by type, or by both. If none matches, a new one is created
-        /// through AN. With an empty name and NN of -1, only regions whose Type is -1 match.
+        /// through AN. With an empty name and type of -1, only regions whose Type is -1 match.
         /// </summary>
-        public static CalcRegion ip(this GsDataEntities O, string AN = "", int NN = -1)
+        public static CalcRegion ip(this GsDataEntities context, string name = "", int type = -1)
         {
             try
             {
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.CalcRegion.Local.Count == 0)
+                if (context.CalcRegion.Local.Count == 0)
                 {
-                    O.CalcRegion.Load();
+                    context.CalcRegion.Load();
                 }
                 CalcRegion calcRegion = null;
-                if (!string.IsNullOrEmpty(AN))
+                if (!string.IsNullOrEmpty(name))
                 {
-                    // A negative NN means the type is ignored when a name is given.
-                    calcRegion = (NN >= 0 ? O.CalcRegion.Local.FirstOrDefault(r => r.Name == AN && r.Type == NN) : O.CalcRegion.Local.FirstOrDefault(r => r.Name == AN));
+                    // A negative type means the type is ignored when a name is given.
+                    calcRegion = (type >= 0 ? context.CalcRegion.Local.FirstOrDefault(r => r.Name == name && r.Type == type) : context.CalcRegion.Local.FirstOrDefault(r => r.Name == name));
                 }
                 else
                 {
-                    calcRegion = O.CalcRegion.Local.FirstOrDefault(r => r.Type == NN);
+                    calcRegion = context.CalcRegion.Local.FirstOrDefault(r => r.Type == type);
                 }
                 if (calcRegion == null)
                 {
                     // The caller's name is passed on, so a missing named region is created under
                     // that exact name.
-                    calcRegion = UFX.AN(O, AN, NN);
+                    calcRegion = UFX.AN(context, name, type);
                 }
                 return calcRegion;
             }
@@ -263,34 +263,34 @@ namespace A
         }
 
         /// <summary>
-        /// Lookup by project, with an optional name and type. A negative XN ignores the type, and
-        /// an empty NN ignores the name. When nothing matches, an entry is created and tracked with
-        /// FN true.
+        /// Lookup by project, with an optional name and type. A negative type ignores the type, and
+        /// an empty name ignores the name. When nothing matches, an entry is created and tracked with
+        /// track true.
         /// </summary>
-        public static PpvAc O(this GsDataEntities O, int AN = 1, string NN = "", int XN = -1)
+        public static PpvAc O(this GsDataEntities context, int projectId = 1, string name = "", int type = -1)
         {
             try
             {
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.PpvAc.Local.Count == 0)
+                if (context.PpvAc.Local.Count == 0)
                 {
-                    O.PpvAc.Load();
+                    context.PpvAc.Load();
                 }
                 PpvAc ppvAc = null;
-                if (!string.IsNullOrEmpty(NN))
+                if (!string.IsNullOrEmpty(name))
                 {
-                    ppvAc = (XN >= 0 ? O.PpvAc.Local.FirstOrDefault(p => p.IDProject == AN && p.Name == NN && p.TypeAc == XN) : O.PpvAc.Local.FirstOrDefault(p => p.IDProject == AN && p.Name == NN));
+                    ppvAc = (type >= 0 ? context.PpvAc.Local.FirstOrDefault(p => p.IDProject == projectId && p.Name == name && p.TypeAc == type) : context.PpvAc.Local.FirstOrDefault(p => p.IDProject == projectId && p.Name == name));
                 }
                 else
                 {
-                    ppvAc = (XN >= 0 ? O.PpvAc.Local.FirstOrDefault(p => p.IDProject == AN && p.TypeAc == XN) : O.PpvAc.Local.FirstOrDefault(p => p.IDProject == AN));
+                    ppvAc = (type >= 0 ? context.PpvAc.Local.FirstOrDefault(p => p.IDProject == projectId && p.TypeAc == type) : context.PpvAc.Local.FirstOrDefault(p => p.IDProject == projectId));
                 }
                 if (ppvAc == null)
                 {
-                    ppvAc = UFX.O(O, AN, NN, XN, true);
+                    ppvAc = UFX.O(context, projectId, name, type, true);
                 }
                 return ppvAc;
             }
@@ -305,20 +305,20 @@ namespace A
         /// Creates and registers a CalcRegion. Without a name it gets a generated one of the form
         /// prefix, separator, number, suffix.
         /// </summary>
-        public static CalcRegion AN(this GsDataEntities O, string AN = "", int NN = -1)
+        public static CalcRegion AN(this GsDataEntities context, string name = "", int type = -1)
         {
-            if (O == null)
+            if (context == null)
             {
                 return null;
             }
-            if (O.CalcRegion.Local.Count == 0)
+            if (context.CalcRegion.Local.Count == 0)
             {
-                O.CalcRegion.Load();
+                context.CalcRegion.Load();
             }
             // Types outside -1 to 5 keep this default prefix.
             string o = KFX.O(169382);
             int existingCount = 0;
-            switch (NN)
+            switch (type)
             {
                 case -1:
                     {
@@ -357,43 +357,43 @@ namespace A
             // The suffix number counts existing regions of this type whose name starts with the
             // prefix. For example, two regions already named with the prefix give a number of 3.
             // Gaps or renamed regions are not looked at.
-            existingCount = O.CalcRegion.Local.Count(r => r.Type == NN && r.Name != null && r.Name.StartsWith(o));
+            existingCount = context.CalcRegion.Local.Count(r => r.Type == type && r.Name != null && r.Name.StartsWith(o));
             o = string.Concat(o, KFX.O(169402), (existingCount + 1).ToString(), KFX.O(154774));
             CalcRegion calcRegion = new CalcRegion()
             {
                 IsArea = true,
-                Name = (string.IsNullOrEmpty(AN) ? o : AN),
+                Name = (string.IsNullOrEmpty(name) ? o : name),
                 Enabled = true,
-                Type = NN
+                Type = type
             };
             // Only type 4 gets a default step of 0.5 in both directions. Other types keep the
             // entity defaults.
-            if (NN == 4)
+            if (type == 4)
             {
                 calcRegion.StepL = 0.5;
                 calcRegion.StepW = 0.5;
             }
-            CalcRegion calcRegion1 = O.CalcRegion.Add(calcRegion);
-            UFX.NN(O);
+            CalcRegion calcRegion1 = context.CalcRegion.Add(calcRegion);
+            UFX.NN(context);
             return calcRegion;
         }
 
         /// <summary>
-        /// Creates a PpvAc with a generated name unless NN is given. When FN is false the entity is
+        /// Creates a PpvAc with a generated name unless name is given. When track is false the entity is
         /// only built and returned. It is not tracked and UFX.NN is not called.
         /// </summary>
-        public static PpvAc O(this GsDataEntities O, int AN = 1, string NN = "", int XN = -1, bool FN = true)
+        public static PpvAc O(this GsDataEntities context, int projectId = 1, string name = "", int type = -1, bool track = true)
         {
-            if (O == null)
+            if (context == null)
             {
                 return null;
             }
             // This reloads the set on every call, unlike the lookups, which load only when Local
             // is empty.
-            O.PpvAc.Load();
+            context.PpvAc.Load();
             string o = KFX.O(169382);
             int candidateNumber = 0;
-            switch (XN)
+            switch (type)
             {
                 case -1:
                     {
@@ -434,8 +434,8 @@ namespace A
             // The candidate number starts at the count of same-type entries in the project. The
             // names it is checked against are all project entries with the prefix, whatever their
             // type.
-            candidateNumber = O.PpvAc.Local.Count(p => p.IDProject == AN && p.TypeAc == XN);
-            List<string> takenNames = O.PpvAc.Local.Where(p => p.IDProject == AN && p.Name != null && p.Name.StartsWith(o)).Select(p => p.Name).ToList();
+            candidateNumber = context.PpvAc.Local.Count(p => p.IDProject == projectId && p.TypeAc == type);
+            List<string> takenNames = context.PpvAc.Local.Where(p => p.IDProject == projectId && p.Name != null && p.Name.StartsWith(o)).Select(p => p.Name).ToList();
             string candidate;
             do
             {
@@ -448,17 +448,17 @@ namespace A
             o = candidate;
             PpvAc ppvAc = new PpvAc()
             {
-                IDProject = AN,
-                Name = (string.IsNullOrEmpty(NN) ? o : NN),
+                IDProject = projectId,
+                Name = (string.IsNullOrEmpty(name) ? o : name),
                 Enabled = true,
-                TypeAc = XN,
+                TypeAc = type,
                 IDLimit = 0
             };
-            if (FN)
+            if (track)
             {
                 // Adding to Local puts the entity in the Added state, the same as DbSet.Add.
-                O.PpvAc.Local.Add(ppvAc);
-                UFX.NN(O);
+                context.PpvAc.Local.Add(ppvAc);
+                UFX.NN(context);
             }
             return ppvAc;
         }
@@ -466,32 +466,32 @@ namespace A
         /// <summary>
         /// Returns the project's PpvAc entries sorted by name. AN is not read.
         /// </summary>
-        public static List<PpvAc> O(this GsDataEntities O, string AN, int NN = 1, string XN = "", int FN = -1)
+        public static List<PpvAc> O(this GsDataEntities context, string AN, int projectId = 1, string name = "", int type = -1)
         {
             try
             {
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.PpvAc.Local.Count == 0)
+                if (context.PpvAc.Local.Count == 0)
                 {
-                    O.PpvAc.Load();
+                    context.PpvAc.Load();
                 }
                 List<PpvAc> entries = null;
                 // The name filter applies only when the type is -1, and the type filter only when
                 // the name is empty. When both are given, only the project filters.
-                if (XN != "" && FN == -1)
+                if (name != "" && type == -1)
                 {
-                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN && p.Name == XN).ToList();
+                    entries = context.PpvAc.Local.Where(p => p.IDProject == projectId && p.Name == name).ToList();
                 }
-                else if (XN == "" && FN > -1)
+                else if (name == "" && type > -1)
                 {
-                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN && p.TypeAc == FN).ToList();
+                    entries = context.PpvAc.Local.Where(p => p.IDProject == projectId && p.TypeAc == type).ToList();
                 }
                 else
                 {
-                    entries = O.PpvAc.Local.Where(p => p.IDProject == NN).ToList();
+                    entries = context.PpvAc.Local.Where(p => p.IDProject == projectId).ToList();
                 }
                 // Never returns an empty list as null. Null comes only from a null context or a
                 // caught load error.
@@ -508,25 +508,25 @@ namespace A
         /// Returns the shielding parameters for the project. When missing, defaults are created:
         /// strike distance 20, FragmShieldA 1000, and zero for the rest.
         /// </summary>
-        public static ShieldParams iv(this GsDataEntities O, int AN = 1)
+        public static ShieldParams iv(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 ShieldParams shieldParam;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.ShieldParams.Local.Count == 0)
+                if (context.ShieldParams.Local.Count == 0)
                 {
-                    O.ShieldParams.Load();
+                    context.ShieldParams.Load();
                 }
-                ShieldParams shieldParam1 = O.ShieldParams.Local.SingleOrDefault(s => s.IDProject == AN);
+                ShieldParams shieldParam1 = context.ShieldParams.Local.SingleOrDefault(s => s.IDProject == projectId);
                 if (shieldParam1 == null)
                 {
                     shieldParam = new ShieldParams()
                     {
-                        IDProject = AN,
+                        IDProject = projectId,
                         CalcMethod = 0,
                         StrokeCurrent = 0,
                         StrikeDist = 20,
@@ -535,8 +535,8 @@ namespace A
                         FragmShieldA = 1000,
                         SoilTypeShieldA = 0
                     };
-                    O.ShieldParams.Add(shieldParam);
-                    UFX.NN(O);
+                    context.ShieldParams.Add(shieldParam);
+                    UFX.NN(context);
                 }
                 else
                 {
@@ -555,26 +555,26 @@ namespace A
         /// Returns the CS results record for the project, creating an empty one with only IDProject
         /// set when missing.
         /// </summary>
-        public static CSResults iw(this GsDataEntities O, int AN = 1)
+        public static CSResults iw(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 CSResults cSResult;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.CSResults.Local.Count == 0)
+                if (context.CSResults.Local.Count == 0)
                 {
-                    O.CSResults.Load();
+                    context.CSResults.Load();
                 }
-                CSResults cSResult1 = O.CSResults.Local.SingleOrDefault(c => c.IDProject == AN);
+                CSResults cSResult1 = context.CSResults.Local.SingleOrDefault(c => c.IDProject == projectId);
                 if (cSResult1 == null)
                 {
                     cSResult = new CSResults();
-                    cSResult.IDProject = AN;
-                    CSResults cSResult2 = O.CSResults.Add(cSResult);
-                    UFX.NN(O);
+                    cSResult.IDProject = projectId;
+                    CSResults cSResult2 = context.CSResults.Add(cSResult);
+                    UFX.NN(context);
                 }
                 else
                 {
@@ -593,26 +593,26 @@ namespace A
         /// Same get-or-create pattern as the other lookups, except the new record is added through
         /// Local.
         /// </summary>
-        public static ECCData_IEC ix(this GsDataEntities O, int AN = 1)
+        public static ECCData_IEC ix(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 ECCData_IEC eCCDataIEC;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.ECCData_IEC.Local.Count == 0)
+                if (context.ECCData_IEC.Local.Count == 0)
                 {
-                    O.ECCData_IEC.Load();
+                    context.ECCData_IEC.Load();
                 }
-                ECCData_IEC eCCDataIEC1 = O.ECCData_IEC.Local.SingleOrDefault(e => e.IDProject == AN);
+                ECCData_IEC eCCDataIEC1 = context.ECCData_IEC.Local.SingleOrDefault(e => e.IDProject == projectId);
                 if (eCCDataIEC1 == null)
                 {
                     eCCDataIEC = new ECCData_IEC();
-                    eCCDataIEC.IDProject = AN;
-                    O.ECCData_IEC.Local.Add(eCCDataIEC);
-                    UFX.NN(O);
+                    eCCDataIEC.IDProject = projectId;
+                    context.ECCData_IEC.Local.Add(eCCDataIEC);
+                    UFX.NN(context);
                 }
                 else
                 {
@@ -630,26 +630,26 @@ namespace A
         /// <summary>
         /// Get-or-create for the project's ECCData_IEE record, with only IDProject set on creation.
         /// </summary>
-        public static ECCData_IEE iy(this GsDataEntities O, int AN = 1)
+        public static ECCData_IEE iy(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 ECCData_IEE eCCDataIEE;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.ECCData_IEE.Local.Count == 0)
+                if (context.ECCData_IEE.Local.Count == 0)
                 {
-                    O.ECCData_IEE.Load();
+                    context.ECCData_IEE.Load();
                 }
-                ECCData_IEE eCCDataIEE1 = O.ECCData_IEE.Local.SingleOrDefault(e => e.IDProject == AN);
+                ECCData_IEE eCCDataIEE1 = context.ECCData_IEE.Local.SingleOrDefault(e => e.IDProject == projectId);
                 if (eCCDataIEE1 == null)
                 {
                     eCCDataIEE = new ECCData_IEE();
-                    eCCDataIEE.IDProject = AN;
-                    ECCData_IEE eCCDataIEE2 = O.ECCData_IEE.Add(eCCDataIEE);
-                    UFX.NN(O);
+                    eCCDataIEE.IDProject = projectId;
+                    ECCData_IEE eCCDataIEE2 = context.ECCData_IEE.Add(eCCDataIEE);
+                    UFX.NN(context);
                 }
                 else
                 {
@@ -668,32 +668,32 @@ namespace A
         /// Get-or-create for the project's single PpvLc. A new one is enabled and given a fixed
         /// name.
         /// </summary>
-        public static PpvLc iz(this GsDataEntities O, int AN = 1)
+        public static PpvLc iz(this GsDataEntities context, int projectId = 1)
         {
             try
             {
                 PpvLc ppvLc;
-                if (O == null)
+                if (context == null)
                 {
                     return null;
                 }
-                if (O.PpvLc.Local.Count == 0)
+                if (context.PpvLc.Local.Count == 0)
                 {
-                    O.PpvLc.Load();
+                    context.PpvLc.Load();
                 }
                 // Only one PpvLc per project is expected. A second row makes SingleOrDefault
                 // throw.
-                PpvLc ppvLc1 = O.PpvLc.Local.SingleOrDefault(p => p.IDProject == AN);
+                PpvLc ppvLc1 = context.PpvLc.Local.SingleOrDefault(p => p.IDProject == projectId);
                 if (ppvLc1 == null)
                 {
                     ppvLc = new PpvLc()
                     {
-                        IDProject = AN,
+                        IDProject = projectId,
                         Name = KFX.O(169424),
                         Enabled = true
                     };
-                    PpvLc ppvLc2 = O.PpvLc.Add(ppvLc);
-                    UFX.NN(O);
+                    PpvLc ppvLc2 = context.PpvLc.Add(ppvLc);
+                    UFX.NN(context);
                 }
                 else
                 {
