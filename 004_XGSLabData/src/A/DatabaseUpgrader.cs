@@ -49,12 +49,12 @@ namespace A
 
 		/// <summary>
 		/// Constructing with a path does real work: it fills the version table, opens the database
-		/// at O and runs the full upgrade through NN before returning. An exception that escapes an
+		/// at path and runs the full upgrade through NN before returning. An exception that escapes an
 		/// upgrade step also escapes the constructor.
 		/// </summary>
-		public DatabaseUpgrader(string O)
+		public DatabaseUpgrader(string path)
 		{
-			databasePath = O;
+			databasePath = path;
 			this.O();
 			XGSLabData.db.DBVersionItem item = versions.Last();
 			bool upToDate = this.NN();
@@ -248,17 +248,17 @@ namespace A
 		}
 
 		/// <summary>
-		/// AN chooses which path field records O (true: libraryPath, false: databasePath), but the
+		/// isLibrary chooses which path field records path (true: libraryPath, false: databasePath), but the
 		/// connection is replaced either way. Whichever database was opened last receives every
 		/// later command, including the upgrade steps.
 		/// </summary>
-		public void O(string O, bool AN = true)
+		public void O(string path, bool isLibrary = true)
 		{
-			if (AN)
-				libraryPath = O;
+			if (isLibrary)
+				libraryPath = path;
 			else
-				databasePath = O;
-			string connectionString = KFX.O(1183) + O + KFX.O(1208);
+				databasePath = path;
+			string connectionString = KFX.O(1183) + path + KFX.O(1208);
 			if (connection != null)
 			{
 				connection.Close();
@@ -268,12 +268,12 @@ namespace A
 			connection.Open();
 		}
 
-		public bool O(out int O, out int AN)
+		public bool O(out int version, out int build)
 		{
 			// Values returned when the row cannot be read: version 1, build 0. NN passes that
 			// version to hx, which then runs every step from the version 2 step onward.
-			O = 1;
-			AN = 0;
+			version = 1;
+			build = 0;
 			try
 			{
 				XGSLabData.db.DBVersionItem dBVersionItem = this.O(true);
@@ -289,12 +289,12 @@ namespace A
 					dBVersionItem.Build--;
 				}
 
-				O = dBVersionItem.Version;
-				AN = dBVersionItem.Build;
+				version = dBVersionItem.Version;
+				build = dBVersionItem.Build;
 				// Only an exact match with latestVersion counts. A newer database also returns
 				// false. hx then reruns the version 31 step when the stored version is 31, where
 				// the build gets clamped, and runs nothing for higher versions.
-				bool result = O == latestVersion.Version && AN == latestVersion.Build;
+				bool result = version == latestVersion.Version && build == latestVersion.Build;
 
 				return result;
 			}
@@ -351,177 +351,177 @@ namespace A
 
 		/// <summary>
 		/// Runs the upgrade steps in ascending order. Each step runs only while the stored version
-		/// is at or below its target. After each step O is read again from the database, so a step
-		/// that fails to record its version leaves O where it was, and the later guards still see
+		/// is at or below its target. After each step storedVersion is read again from the database, so a step
+		/// that fails to record its version leaves storedVersion where it was, and the later guards still see
 		/// the older value. Below 15 the guards are strict (&lt;) because those steps run in one go
 		/// and keep no build. From 15 on the guards are &lt;=, so the step for the version the
 		/// database is already at runs again and resumes at its stored build.
 		/// </summary>
-		public void hx(int O)
+		public void hx(int storedVersion)
 		{
 			// Databases older than 15 first get their version written with build 0. XN only writes
-			// here when hu() reads lower than O, for example 0 after the version row could not be
+			// here when hu() reads lower than storedVersion, for example 0 after the version row could not be
 			// read.
-			if (O < 15)
+			if (storedVersion < 15)
 			{
-				this.XN(O, 0);
+				this.XN(storedVersion, 0);
 			}
-			if (O < 1)
+			if (storedVersion < 1)
 			{
 				this.UpdateToVersion1();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 2)
+			if (storedVersion < 2)
 			{
 				this.UpdateToVersion2();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 3)
+			if (storedVersion < 3)
 			{
 				this.UpdateToVersion3();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 4)
+			if (storedVersion < 4)
 			{
 				this.UpdateToVersion4();
-				O = hu();
+				storedVersion = hu();
 			}
 			// A database at version 4 or at version 5 enters here.
-			if (O < 6)
+			if (storedVersion < 6)
 			{
 				this.UpdateToVersion6();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 7)
+			if (storedVersion < 7)
 			{
 				this.UpdateToVersion7();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 8)
+			if (storedVersion < 8)
 			{
 				this.UpdateToVersion8();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 9)
+			if (storedVersion < 9)
 			{
 				this.UpdateToVersion9();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 10)
+			if (storedVersion < 10)
 			{
 				this.UpdateToVersion10();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 11)
+			if (storedVersion < 11)
 			{
 				this.UpdateToVersion11();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 12)
+			if (storedVersion < 12)
 			{
 				this.UpdateToVersion12();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 13)
+			if (storedVersion < 13)
 			{
 				this.UpdateToVersion13();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O < 14)
+			if (storedVersion < 14)
 			{
 				this.UpdateToVersion14();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 15)
+			if (storedVersion <= 15)
 			{
 				this.UpdateToVersion15();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 16)
+			if (storedVersion <= 16)
 			{
 				this.UpdateToVersion16();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 17)
+			if (storedVersion <= 17)
 			{
 				this.UpdateToVersion17();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 18)
+			if (storedVersion <= 18)
 			{
 				this.UpdateToVersion18();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 19)
+			if (storedVersion <= 19)
 			{
 				this.UpdateToVersion19();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 20)
+			if (storedVersion <= 20)
 			{
 				this.UpdateToVersion20();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 21)
+			if (storedVersion <= 21)
 			{
 				this.UpdateToVersion21();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 22)
+			if (storedVersion <= 22)
 			{
 				this.UpdateToVersion22();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 23)
+			if (storedVersion <= 23)
 			{
 				this.UpdateToVersion23();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 24)
+			if (storedVersion <= 24)
 			{
 				this.UpdateToVersion24();
-				O = hu();
+				storedVersion = hu();
 			}
-			if (O <= 25)
+			if (storedVersion <= 25)
 			{
 				this.UpdateToVersion25();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 26)
+			if (storedVersion <= 26)
 			{
 				this.UpdateToVersion26();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 27)
+			if (storedVersion <= 27)
 			{
 				this.UpdateToVersion27();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 28)
+			if (storedVersion <= 28)
 			{
 				this.UpdateToVersion28();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 29)
+			if (storedVersion <= 29)
 			{
 				this.UpdateToVersion29();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 30)
+			if (storedVersion <= 30)
 			{
 				this.UpdateToVersion30();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
-			if (O <= 31)
+			if (storedVersion <= 31)
 			{
 				this.UpdateToVersion31();
-				O = hu();
+				storedVersion = hu();
 				Thread.Sleep(1000);
 			}
 		}
