@@ -3739,47 +3739,47 @@ namespace A
 		}
 
 		/// <summary>
-		/// Builds a command from two formats. The first combines NN with XN printed through
+		/// Builds a command from two formats. The first combines NN with value printed through
 		/// ToString(), which follows the current culture, and then applies a character replacement.
-		/// The second places table O, column AN, that text and NN.
+		/// The second places table, column, that text and NN.
 		/// </summary>
-		public string AN(string O, string AN, string NN, double XN)
+		public string AN(string table, string column, string NN, double value)
 		{
 			string cdtext01 = KFX.O(153345);
-			cdtext01 = string.Format(cdtext01, NN, XN.ToString().Replace(KFX.O(153468), KFX.O(422)));
+			cdtext01 = string.Format(cdtext01, NN, value.ToString().Replace(KFX.O(153468), KFX.O(422)));
 			string cdtext02 = KFX.O(153471);
-			cdtext02 = string.Format(cdtext02, O, AN, cdtext01, NN);
+			cdtext02 = string.Format(cdtext02, table, column, cdtext01, NN);
 			return cdtext02;
 		}
 
 		/// <summary>
 		/// Same shape as AN(string, string, string, double), with different formats.
 		/// </summary>
-		public string NN(string O, string AN, string NN, double XN)
+		public string NN(string table, string column, string NN, double value)
 		{
 			string cdtext01 = KFX.O(153564);
-			cdtext01 = string.Format(cdtext01, NN, XN.ToString().Replace(KFX.O(153468), KFX.O(422)));
+			cdtext01 = string.Format(cdtext01, NN, value.ToString().Replace(KFX.O(153468), KFX.O(422)));
 			string cdtext02 = KFX.O(153696);
-			cdtext02 = string.Format(cdtext02, O, AN, cdtext01, NN);
+			cdtext02 = string.Format(cdtext02, table, column, cdtext01, NN);
 			return cdtext02;
 		}
 
 		/// <summary>
 		/// Same outer shape; here the inner text is a fixed format.
 		/// </summary>
-		public string XN(string O, string AN, string NN, double XN)
+		public string XN(string table, string column, string NN, double value)
 		{
 			string cdtext01 = KFX.O(153787);
 			string cdtext02 = KFX.O(153919);
-			cdtext02 = string.Format(cdtext02, O, AN, cdtext01, NN);
+			cdtext02 = string.Format(cdtext02, table, column, cdtext01, NN);
 			return cdtext02;
 		}
 
-		public string FN(string O, string AN, string NN, double XN)
+		public string FN(string table, string column, string NN, double value)
 		{
 			string cdtext01 = KFX.O(154008);
 			string cdtext02 = KFX.O(154055);
-			cdtext02 = string.Format(cdtext02, O, AN, cdtext01, NN);
+			cdtext02 = string.Format(cdtext02, table, column, cdtext01, NN);
 			return cdtext02;
 		}
 
