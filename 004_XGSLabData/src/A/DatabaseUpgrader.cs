@@ -121,9 +121,9 @@ namespace A
 
 		/// <summary>
 		/// Reads version, build and date from the first row. With no row it throws into the local
-		/// catch, so that case also ends in null, logged only when O is true.
+		/// catch, so that case also ends in null, logged only when logError is true.
 		/// </summary>
-		public XGSLabData.db.DBVersionItem O(bool O = true)
+		public XGSLabData.db.DBVersionItem O(bool logError = true)
 		{
 			try
 			{
@@ -135,18 +135,17 @@ namespace A
 					if (!sqlCeDataReader.Read())
 						throw new Exception(KFX.O(780));
 					
-					XGSLabData.db.DBVersionItem result = new DBVersionItem
+					return new DBVersionItem
 					{
 						Version = sqlCeDataReader.GetInt32(sqlCeDataReader.GetOrdinal(KFX.O(765))),
 						Build = sqlCeDataReader.GetInt32(sqlCeDataReader.GetOrdinal(KFX.O(837))),
 						DateVersion = sqlCeDataReader.GetDateTime(sqlCeDataReader.GetOrdinal(KFX.O(848)))
 					};
-					return result;
 				}
 			}
 			catch (Exception ex)
 			{
-				if (O)
+				if (logError)
 					VL.O(ex);
 				return null;
 			}
