@@ -152,14 +152,14 @@ namespace Tests.Part003
                 Func<double, double> height = x => 100 * Math.Cosh((x - 50) / 100) + 5;
                 foreach (var (point, x) in new[] { ("1", 0.0), ("2", 50.0), ("3", 120.0) })
                 {
-                    Field<UJ>(form, "textBoxX" + point).Value = x;
-                    Field<UJ>(form, "textBoxY" + point).Value = height(x);
+                    Field<UnitTextEdit>(form, "textBoxX" + point).Value = x;
+                    Field<UnitTextEdit>(form, "textBoxY" + point).Value = height(x);
                 }
                 Field<SimpleButton>(form, "buttonCalculate").PerformClick();
 
-                Assert.Equal(100.0, Convert.ToDouble(Field<UJ>(form, "textBoxC").Value));
-                Assert.Equal(50.0, Convert.ToDouble(Field<UJ>(form, "textBoxA").Value));
-                Assert.Equal(5.0, Convert.ToDouble(Field<UJ>(form, "textBoxB").Value));
+                Assert.Equal(100.0, Convert.ToDouble(Field<UnitTextEdit>(form, "textBoxC").Value));
+                Assert.Equal(50.0, Convert.ToDouble(Field<UnitTextEdit>(form, "textBoxA").Value));
+                Assert.Equal(5.0, Convert.ToDouble(Field<UnitTextEdit>(form, "textBoxB").Value));
                 form.Close();
             });
         }
@@ -173,12 +173,12 @@ namespace Tests.Part003
             {
                 typeof(MainWindow).GetMethod("EX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
                 StrokeCurrentForm form = FormsHelper.GetForm<StrokeCurrentForm>(app.MainWindow);
-                Field<UJ>(form, "heightEdit").Value = 20.0;
-                Field<UJ>(form, "diameterEdit").Value = 30.0;
+                Field<UnitTextEdit>(form, "heightEdit").Value = 20.0;
+                Field<UnitTextEdit>(form, "diameterEdit").Value = 30.0;
                 Field<TextEdit>(form, "voltageEdit").Text = "1000";
                 Field<TextEdit>(form, "gradientEdit").Text = "1500";
                 Field<TextEdit>(form, "conductorCountEdit").Text = "1";
-                Field<UJ>(form, "spacingEdit").Value = 400.0;
+                Field<UnitTextEdit>(form, "spacingEdit").Value = 400.0;
                 Field<TextEdit>(form, "bilEdit").Text = "1000";
                 Field<SimpleButton>(form, "calculateButton").PerformClick();
 
@@ -191,7 +191,7 @@ namespace Tests.Part003
                 Assert.Equal(100 * (1 - 1 / (1 + Math.Pow(row.Is / 24, 2.6))), row.F, 9);
 
                 // A second calculation in the same window stores its values in the one row (CFO typed: BIL is cleared).
-                Field<UJ>(form, "heightEdit").Value = 32.0;
+                Field<UnitTextEdit>(form, "heightEdit").Value = 32.0;
                 Field<TextEdit>(form, "conductorCountEdit").Text = "4";
                 Field<TextEdit>(form, "cfoEdit").Text = "1800";
                 Field<SimpleButton>(form, "calculateButton").PerformClick();

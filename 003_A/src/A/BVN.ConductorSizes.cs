@@ -15,7 +15,7 @@ namespace A
         /// and is written to the wall editor. False (the dialog's error message) when a value is not a
         /// number, the diameter is not above 0, or the area is not above 0 or exceeds the full disc.
         /// </summary>
-        public static bool O(UJ diameter, UJ area, UJ wall)
+        public static bool O(UnitTextEdit diameter, UnitTextEdit area, UnitTextEdit wall)
         {
             if (!double.TryParse((diameter.Value ?? "").ToString(), out double d) ||
                 !double.TryParse((area.Value ?? "").ToString(), out double s))
@@ -35,7 +35,7 @@ namespace A
         /// False (the dialog's error message) when a value is not a number, the diameter is not above
         /// 0, or the wall is below 0 or above half the diameter.
         /// </summary>
-        public static bool AN(UJ diameter, UJ area, UJ wall)
+        public static bool AN(UnitTextEdit diameter, UnitTextEdit area, UnitTextEdit wall)
         {
             if (!double.TryParse((diameter.Value ?? "").ToString(), out double d) ||
                 !double.TryParse((wall.Value ?? "").ToString(), out double t))

@@ -357,7 +357,7 @@ namespace A
                     continue;
                 foreach (QWN entry in entries.Where(o=>o.VN).ToList())
                 {
-                    UJ textEdit = entry.Item as UJ;
+                    UnitTextEdit textEdit = entry.Item as UnitTextEdit;
                     if (textEdit != null)
                     {
                         textEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

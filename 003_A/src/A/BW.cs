@@ -115,11 +115,11 @@ namespace A
             // display. Editors placed anywhere else keep their own format.
             foreach (var item in this.MPT.Controls)
             {
-                if (item is UJ)
+                if (item is UnitTextEdit)
                 {
-                    (item as UJ).O = EJ.None;
-                    (item as UJ).Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                    (item as UJ).Properties.DisplayFormat.FormatString = "n4";
+                    (item as UnitTextEdit).O = EJ.None;
+                    (item as UnitTextEdit).Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                    (item as UnitTextEdit).Properties.DisplayFormat.FormatString = "n4";
                 }
 
             }
@@ -200,9 +200,9 @@ namespace A
 
         private void OnValidatingHandler(object sender, CancelEventArgs e)
         {
-            if ((sender is UJ))
+            if ((sender is UnitTextEdit))
             {
-                UJ mTxt = (UJ)sender;
+                UnitTextEdit mTxt = (UnitTextEdit)sender;
                 if (mTxt.Name == "TBR" || mTxt.Name == "TBX" || mTxt.Name == "TBF" || mTxt.Name == "TBS" || mTxt.Name == "TBT")
                 {
                     // The area, wall and dimension editors all go through the same check with 0 as
@@ -512,11 +512,11 @@ namespace A
         private DevExpress.XtraEditors.LabelControl lblXi;
         private DevExpress.XtraEditors.LabelControl lblThick;
         private DevExpress.XtraEditors.PanelControl MPT;
-        private UJ TBR;
-        private UJ TBS;
-        private UJ TBT;
-        private UJ TBX;
-        private UJ TBF;
+        private UnitTextEdit TBR;
+        private UnitTextEdit TBS;
+        private UnitTextEdit TBT;
+        private UnitTextEdit TBX;
+        private UnitTextEdit TBF;
         private DevExpress.XtraEditors.SimpleButton CMDOk;
         private DevExpress.XtraEditors.LabelControl lblM;
         private DevExpress.XtraEditors.LabelControl lblF;
@@ -536,13 +536,13 @@ namespace A
             this.MPT = new DevExpress.XtraEditors.PanelControl();
             this.lblNt = new DevExpress.XtraEditors.LabelControl();
             this.lblM = new DevExpress.XtraEditors.LabelControl();
-            this.TBX = new UJ();
+            this.TBX = new UnitTextEdit();
             this.lblF = new DevExpress.XtraEditors.LabelControl();
-            this.TBF = new UJ();
+            this.TBF = new UnitTextEdit();
             this.CMDOk = new DevExpress.XtraEditors.SimpleButton();
-            this.TBS = new UJ();
-            this.TBT = new UJ();
-            this.TBR = new UJ();
+            this.TBS = new UnitTextEdit();
+            this.TBT = new UnitTextEdit();
+            this.TBR = new UnitTextEdit();
             this.lblXi = new DevExpress.XtraEditors.LabelControl();
             this.lblThick = new DevExpress.XtraEditors.LabelControl();
             this.lblDes = new DevExpress.XtraEditors.LabelControl();

@@ -17,24 +17,24 @@ namespace A
         // the kinds InitializeUnitControls gives those labels (bzv, bzx, caa distances: Length; bzy
         // a mass: Mass; cai..cak the support versor, converted as a length: Length). bzr, which
         // that order makes unitLabel6, is disposed by DH.RecordAndHandlers as the components container (below).
-        private UJ bzt => unitLabel8;
-        private UJ bzu => unitLabel9;
-        private UJ bzv => unitLabel10;
-        private UJ bzw => unitLabel11;
-        private UJ bzx => unitLabel12;
-        private UJ bzy => unitLabel13;
-        private UJ bzz => unitLabel14;
-        private UJ caa => unitLabel15;
-        private UJ cab => unitLabel16;
-        private UJ cac => unitLabel17;
-        private UJ cad => unitLabel18;
-        private UJ cae => unitLabel19;
-        private UJ caf => unitLabel20;
-        private UJ cag => unitLabel21;
-        private UJ cah => unitLabel22;
-        private UJ cai => unitLabel23;
-        private UJ caj => unitLabel24;
-        private UJ cak => unitLabel25;
+        private UnitTextEdit bzt => unitLabel8;
+        private UnitTextEdit bzu => unitLabel9;
+        private UnitTextEdit bzv => unitLabel10;
+        private UnitTextEdit bzw => unitLabel11;
+        private UnitTextEdit bzx => unitLabel12;
+        private UnitTextEdit bzy => unitLabel13;
+        private UnitTextEdit bzz => unitLabel14;
+        private UnitTextEdit caa => unitLabel15;
+        private UnitTextEdit cab => unitLabel16;
+        private UnitTextEdit cac => unitLabel17;
+        private UnitTextEdit cad => unitLabel18;
+        private UnitTextEdit cae => unitLabel19;
+        private UnitTextEdit caf => unitLabel20;
+        private UnitTextEdit cag => unitLabel21;
+        private UnitTextEdit cah => unitLabel22;
+        private UnitTextEdit cai => unitLabel23;
+        private UnitTextEdit caj => unitLabel24;
+        private UnitTextEdit cak => unitLabel25;
 
         // DH.RecordAndHandlers's Dispose disposes bzr the way a designer disposes its components.
         private IContainer bzr => components;
@@ -121,13 +121,13 @@ namespace A
         private LabelControl cgd;
         private LabelControl cgi;
         private LabelControl chh;
-        private UJ FN;
-        private UJ EN;
-        private UJ CN;
-        private UJ AN;
-        private UJ XN;
-        private UJ NN;
-        private UJ UN;
+        private UnitTextEdit FN;
+        private UnitTextEdit EN;
+        private UnitTextEdit CN;
+        private UnitTextEdit AN;
+        private UnitTextEdit XN;
+        private UnitTextEdit NN;
+        private UnitTextEdit UN;
         private EmptySpaceItem cfi;
         private EmptySpaceItem cft;
         private EmptySpaceItem cfu;
@@ -178,31 +178,31 @@ namespace A
             layoutControlGroup4 = new LayoutControlGroup();
             layoutControlGroup5 = new LayoutControlGroup();
             layoutControlGroup7 = new LayoutControlGroup();
-            unitLabel1 = new UJ();
-            unitLabel2 = new UJ();
-            unitLabel3 = new UJ();
-            unitLabel4 = new UJ();
-            unitLabel5 = new UJ();
-            unitLabel6 = new UJ();
-            unitLabel7 = new UJ();
-            unitLabel8 = new UJ();
-            unitLabel9 = new UJ();
-            unitLabel10 = new UJ();
-            unitLabel11 = new UJ();
-            unitLabel12 = new UJ();
-            unitLabel13 = new UJ();
-            unitLabel14 = new UJ();
-            unitLabel15 = new UJ();
-            unitLabel16 = new UJ();
-            unitLabel17 = new UJ();
-            unitLabel18 = new UJ();
-            unitLabel19 = new UJ();
-            unitLabel20 = new UJ();
-            unitLabel21 = new UJ();
-            unitLabel22 = new UJ();
-            unitLabel23 = new UJ();
-            unitLabel24 = new UJ();
-            unitLabel25 = new UJ();
+            unitLabel1 = new UnitTextEdit();
+            unitLabel2 = new UnitTextEdit();
+            unitLabel3 = new UnitTextEdit();
+            unitLabel4 = new UnitTextEdit();
+            unitLabel5 = new UnitTextEdit();
+            unitLabel6 = new UnitTextEdit();
+            unitLabel7 = new UnitTextEdit();
+            unitLabel8 = new UnitTextEdit();
+            unitLabel9 = new UnitTextEdit();
+            unitLabel10 = new UnitTextEdit();
+            unitLabel11 = new UnitTextEdit();
+            unitLabel12 = new UnitTextEdit();
+            unitLabel13 = new UnitTextEdit();
+            unitLabel14 = new UnitTextEdit();
+            unitLabel15 = new UnitTextEdit();
+            unitLabel16 = new UnitTextEdit();
+            unitLabel17 = new UnitTextEdit();
+            unitLabel18 = new UnitTextEdit();
+            unitLabel19 = new UnitTextEdit();
+            unitLabel20 = new UnitTextEdit();
+            unitLabel21 = new UnitTextEdit();
+            unitLabel22 = new UnitTextEdit();
+            unitLabel23 = new UnitTextEdit();
+            unitLabel24 = new UnitTextEdit();
+            unitLabel25 = new UnitTextEdit();
             comboBoxEdit6 = new ComboBoxEdit();
             cge = new TextEdit();
             cdg = new TextEdit();
@@ -277,13 +277,13 @@ namespace A
             cgd = new LabelControl();
             cgi = new LabelControl();
             chh = new LabelControl();
-            FN = new UJ();
-            EN = new UJ();
-            CN = new UJ();
-            AN = new UJ();
-            XN = new UJ();
-            NN = new UJ();
-            UN = new UJ();
+            FN = new UnitTextEdit();
+            EN = new UnitTextEdit();
+            CN = new UnitTextEdit();
+            AN = new UnitTextEdit();
+            XN = new UnitTextEdit();
+            NN = new UnitTextEdit();
+            UN = new UnitTextEdit();
             cfi = new EmptySpaceItem();
             cft = new EmptySpaceItem();
             cfu = new EmptySpaceItem();
@@ -330,31 +330,31 @@ namespace A
             layoutControl1.Root = layoutControlGroup1;
             // The unit edits sit in the groups InitializeUnitControls registers them under.
             layoutControlGroup1.Items.Add(layoutControlGroup3);
-            foreach (UJ unit in new[] { unitLabel23, unitLabel25, unitLabel24, unitLabel14, unitLabel19, unitLabel20, unitLabel10, unitLabel11, unitLabel15, unitLabel12, unitLabel13 })
+            foreach (UnitTextEdit unit in new[] { unitLabel23, unitLabel25, unitLabel24, unitLabel14, unitLabel19, unitLabel20, unitLabel10, unitLabel11, unitLabel15, unitLabel12, unitLabel13 })
             {
                 layoutControl1.Controls.Add(unit);
                 layoutControlGroup3.AddItem("", unit);
             }
             layoutControlGroup1.Items.Add(layoutControlGroup2);
-            foreach (UJ unit in new[] { unitLabel7, unitLabel6, unitLabel5 })
+            foreach (UnitTextEdit unit in new[] { unitLabel7, unitLabel6, unitLabel5 })
             {
                 layoutControl1.Controls.Add(unit);
                 layoutControlGroup2.AddItem("", unit);
             }
             layoutControlGroup1.Items.Add(layoutControlGroup7);
-            foreach (UJ unit in new[] { unitLabel8, unitLabel21, unitLabel22 })
+            foreach (UnitTextEdit unit in new[] { unitLabel8, unitLabel21, unitLabel22 })
             {
                 layoutControl1.Controls.Add(unit);
                 layoutControlGroup7.AddItem("", unit);
             }
             layoutControlGroup1.Items.Add(layoutControlGroup4);
-            foreach (UJ unit in new[] { unitLabel16, unitLabel2, unitLabel1, unitLabel4 })
+            foreach (UnitTextEdit unit in new[] { unitLabel16, unitLabel2, unitLabel1, unitLabel4 })
             {
                 layoutControl1.Controls.Add(unit);
                 layoutControlGroup4.AddItem("", unit);
             }
             layoutControlGroup1.Items.Add(layoutControlGroup5);
-            foreach (UJ unit in new[] { unitLabel3, unitLabel17, unitLabel9, unitLabel18 })
+            foreach (UnitTextEdit unit in new[] { unitLabel3, unitLabel17, unitLabel9, unitLabel18 })
             {
                 layoutControl1.Controls.Add(unit);
                 layoutControlGroup5.AddItem("", unit);

@@ -36,55 +36,55 @@ namespace A
 
 		private BindingSource bindingSource1;
 
-		private UJ unitLabel1;
+		private UnitTextEdit unitLabel1;
 
-		private UJ unitLabel2;
+		private UnitTextEdit unitLabel2;
 
-		private UJ unitLabel3;
+		private UnitTextEdit unitLabel3;
 
-		private UJ unitLabel4;
+		private UnitTextEdit unitLabel4;
 
-		private UJ unitLabel5;
+		private UnitTextEdit unitLabel5;
 
-		private UJ unitLabel6;
+		private UnitTextEdit unitLabel6;
 
-		private UJ unitLabel7;
+		private UnitTextEdit unitLabel7;
 
-		private UJ unitLabel8;
+		private UnitTextEdit unitLabel8;
 
-		private UJ unitLabel9;
+		private UnitTextEdit unitLabel9;
 
-		private UJ unitLabel10;
+		private UnitTextEdit unitLabel10;
 
-		private UJ unitLabel11;
+		private UnitTextEdit unitLabel11;
 
-		private UJ unitLabel12;
+		private UnitTextEdit unitLabel12;
 
-		private UJ unitLabel13;
+		private UnitTextEdit unitLabel13;
 
-		private UJ unitLabel14;
+		private UnitTextEdit unitLabel14;
 
-		private UJ unitLabel15;
+		private UnitTextEdit unitLabel15;
 
-		private UJ unitLabel16;
+		private UnitTextEdit unitLabel16;
 
-		private UJ unitLabel17;
+		private UnitTextEdit unitLabel17;
 
-		private UJ unitLabel18;
+		private UnitTextEdit unitLabel18;
 
-		private UJ unitLabel19;
+		private UnitTextEdit unitLabel19;
 
-		private UJ unitLabel20;
+		private UnitTextEdit unitLabel20;
 
-		private UJ unitLabel21;
+		private UnitTextEdit unitLabel21;
 
-		private UJ unitLabel22;
+		private UnitTextEdit unitLabel22;
 
-		private UJ unitLabel23;
+		private UnitTextEdit unitLabel23;
 
-		private UJ unitLabel24;
+		private UnitTextEdit unitLabel24;
 
-		private UJ unitLabel25;
+		private UnitTextEdit unitLabel25;
 
 		public PictureBox cal;
 

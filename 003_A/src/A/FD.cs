@@ -18,17 +18,17 @@ namespace A
         private PRIROBEXLibrary.Enums.ProjectUnits projUnits;
         private IContainer components;
         private LabelControl labelX1;
-        private UJ textBoxX1;
+        private UnitTextEdit textBoxX1;
         private LabelControl labelY2;
-        private UJ textBoxY1;
+        private UnitTextEdit textBoxY1;
         private LabelControl labelX3;
-        private UJ textBoxX2;
-        private UJ textBoxY2;
+        private UnitTextEdit textBoxX2;
+        private UnitTextEdit textBoxY2;
         private LabelControl labelX2;
         private LabelControl labelY1;
-        private UJ textBoxX3;
+        private UnitTextEdit textBoxX3;
         private LabelControl labelY3;
-        private UJ textBoxY3;
+        private UnitTextEdit textBoxY3;
         private SimpleButton buttonCalculate;
         private LabelControl labelC;
         private LabelControl labelB;
@@ -36,15 +36,15 @@ namespace A
         public PictureBox dhz;
         private SimpleButton buttonHidden;
         private PanelControl panel1;
-        private UJ A_Var;
+        private UnitTextEdit A_Var;
         private LabelControl labelA_Var;
-        private UJ C_var;
+        private UnitTextEdit C_var;
         private LabelControl labelC_var;
         private SimpleButton buttonCopyImage;
         private Panel panelPicture;
-        private UJ textBoxA;
-        private UJ textBoxB;
-        private UJ textBoxC;
+        private UnitTextEdit textBoxA;
+        private UnitTextEdit textBoxB;
+        private UnitTextEdit textBoxC;
         private System.Drawing.Font font_label        = new Font(GDN.O(14329), 12f);
         private System.Drawing.Font font_label_legend = new Font(GDN.O(7319),  11f);
 
@@ -60,12 +60,12 @@ namespace A
                             diy.Settings.FN);
             VN();
 
-            // Only for metric_imperial does every UJ in panel1 get meters as its unit, and every
+            // Only for metric_imperial does every UnitTextEdit in panel1 get meters as its unit, and every
             // label has its unit text replaced.
             if (projUnits == PRIROBEXLibrary.Enums.ProjectUnits.metric_imperial)
                 foreach (Control c in panel1.Controls)
                 {
-                    if (c is UJ) (c as UJ).O = EJ.meters;
+                    if (c is UnitTextEdit) (c as UnitTextEdit).O = EJ.meters;
                     if (c is LabelControl)
                         (c as LabelControl).Text = (c as LabelControl).Text.Replace(
                                     GDN.O(9023), GDN.O(9030));
@@ -397,7 +397,7 @@ namespace A
         private void C_var_Validating    (object s, CancelEventArgs e) => e.Cancel = !invg(C_var);
         private void A_Var_Validating    (object s, CancelEventArgs e) => e.Cancel = !invg(A_Var);
 
-        private bool invg(UJ tb)
+        private bool invg(UnitTextEdit tb)
         {
             // A null value counts as 0, so an empty box passes validation.
             object v = tb.Value; if (v == null) v = 0;
@@ -418,33 +418,33 @@ namespace A
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FD));
             panel1 = new PanelControl();
-            textBoxA = new UJ();
-            textBoxB = new UJ();
-            textBoxC = new UJ();
+            textBoxA = new UnitTextEdit();
+            textBoxB = new UnitTextEdit();
+            textBoxC = new UnitTextEdit();
             panelPicture = new Panel();
             dhz = new PictureBox();
             buttonCopyImage = new SimpleButton();
-            A_Var = new UJ();
+            A_Var = new UnitTextEdit();
             labelA_Var = new LabelControl();
-            C_var = new UJ();
+            C_var = new UnitTextEdit();
             labelC_var = new LabelControl();
             labelX1 = new LabelControl();
             buttonHidden = new SimpleButton();
-            textBoxY3 = new UJ();
+            textBoxY3 = new UnitTextEdit();
             labelY3 = new LabelControl();
             labelC = new LabelControl();
-            textBoxX3 = new UJ();
+            textBoxX3 = new UnitTextEdit();
             labelY1 = new LabelControl();
             labelB = new LabelControl();
             labelX2 = new LabelControl();
-            textBoxY2 = new UJ();
-            textBoxX2 = new UJ();
+            textBoxY2 = new UnitTextEdit();
+            textBoxX2 = new UnitTextEdit();
             labelA = new LabelControl();
             labelX3 = new LabelControl();
-            textBoxY1 = new UJ();
+            textBoxY1 = new UnitTextEdit();
             buttonCalculate = new SimpleButton();
             labelY2 = new LabelControl();
-            textBoxX1 = new UJ();
+            textBoxX1 = new UnitTextEdit();
             ((ISupportInitialize)panel1).BeginInit();
             panel1.SuspendLayout();
             ((ISupportInitialize)textBoxA.Properties).BeginInit();

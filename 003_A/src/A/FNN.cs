@@ -1494,7 +1494,7 @@ namespace A
         private void OnValidatingNonNegative(object sender, CancelEventArgs e)
         {
             double value;
-            if (double.TryParse(((UJ)sender).Text, out value))
+            if (double.TryParse(((UnitTextEdit)sender).Text, out value))
             {
                 if (value < 0)
                 {

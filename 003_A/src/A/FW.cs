@@ -11,7 +11,7 @@ namespace A {
         int numElements;
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.PanelControl PanelControl1;
-        private UJ DoneLastValue;
+        private UnitTextEdit DoneLastValue;
         private DevExpress.XtraEditors.ComboBoxEdit LevelCombo;
         private DevExpress.XtraEditors.SimpleButton DoneLastTake;
         private DevExpress.XtraEditors.LabelControl Label3;
@@ -95,7 +95,7 @@ namespace A {
             XtraFormLevel = new DevExpress.XtraEditors.LabelControl();
             Label3 = new DevExpress.XtraEditors.LabelControl();
             Label1 = new DevExpress.XtraEditors.LabelControl();
-            DoneLastValue = new UJ();
+            DoneLastValue = new UnitTextEdit();
             LevelCombo = new DevExpress.XtraEditors.ComboBoxEdit();
             DoneLastTake = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)PanelControl1).BeginInit();

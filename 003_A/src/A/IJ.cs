@@ -1,7 +1,7 @@
 namespace A
 {
-    /// <summary>Numeric unit edit (UJ) of the edit forms, which the form turns on and off and whose edits it tracks.</summary>
-    public class IJ : UJ
+    /// <summary>Numeric unit edit (UnitTextEdit) of the edit forms, which the form turns on and off and whose edits it tracks.</summary>
+    public class IJ : UnitTextEdit
     {
         /// <summary>Set when the user changed the value since the form was filled.</summary>
         public bool Modified { get => IsModified; set => IsModified = value; }

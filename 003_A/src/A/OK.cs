@@ -27,8 +27,8 @@ namespace A
         private LabelControl valueLabel;
         private LabelControl terminalLabel;
         private LabelControl descriptionLabel;
-        private UJ endValueEdit;
-        private UJ startValueEdit;
+        private UnitTextEdit endValueEdit;
+        private UnitTextEdit startValueEdit;
         private CheckEdit endCheckEdit;
         private CheckEdit startCheckEdit;
 
@@ -176,8 +176,8 @@ namespace A
             this.panel = new PanelControl();
             this.endCheckEdit = new CheckEdit();
             this.startCheckEdit = new CheckEdit();
-            this.endValueEdit = new UJ();
-            this.startValueEdit = new UJ();
+            this.endValueEdit = new UnitTextEdit();
+            this.startValueEdit = new UnitTextEdit();
             this.descriptionLabel = new LabelControl();
             this.valueLabel = new LabelControl();
             this.terminalLabel = new LabelControl();

@@ -66,11 +66,11 @@ namespace A
 
         /// <summary>
         /// A force in pounds-force (DH.ForcesAndDrawing's section force for English projects): newtons divided
-        /// by the N per lbf that UJ/XglTextBoxUM use for EJ.Force.
+        /// by the N per lbf that UnitTextEdit/XglTextBoxUM use for EJ.Force.
         /// </summary>
         public static float UN(float value)
         {
-            return (float)(value / UJ.FactorOf(EJ.Force));
+            return (float)(value / UnitTextEdit.FactorOf(EJ.Force));
         }
 
         /// <summary>

@@ -51,12 +51,12 @@ namespace A
     private DevExpress.XtraEditors.TextEdit bilEdit;
     private DevExpress.XtraEditors.TextEdit probabilityEdit;
     private DevExpress.XtraEditors.LabelControl probabilityLabel;
-    private UJ totalRadiusEdit;
-    private UJ equivalentRadiusEdit;
-    private UJ spacingEdit;
-    private UJ coronaRadiusEdit;
-    private UJ diameterEdit;
-    private UJ heightEdit;
+    private UnitTextEdit totalRadiusEdit;
+    private UnitTextEdit equivalentRadiusEdit;
+    private UnitTextEdit spacingEdit;
+    private UnitTextEdit coronaRadiusEdit;
+    private UnitTextEdit diameterEdit;
+    private UnitTextEdit heightEdit;
     private DevExpress.XtraEditors.XtraScrollableControl scrollControl;
 
     public StrokeCurrentForm(IApplication project)
@@ -69,14 +69,14 @@ namespace A
       this.units = (ProjectUnits)System.Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
 
       this.BuildUnitEditors();
-      // Only U2 relabels units and switches the UJ editors to length conversion; other settings
+      // Only U2 relabels units and switches the UnitTextEdit editors to length conversion; other settings
       // keep the designer text.
       if (this.units == ProjectUnits.U2)
       {
         foreach (Control item in this.mainPanel.Controls)
         {
-          if (item is UJ)
-            (item as UJ).O = EJ.Length;
+          if (item is UnitTextEdit)
+            (item as UnitTextEdit).O = EJ.Length;
 
           if (item is LabelControl)
           {
@@ -409,9 +409,9 @@ namespace A
       {
         foreach (var item in this.unitEditors)
         {
-          // Editors that are not UJ are skipped under U2, but in the other branch they still have
+          // Editors that are not UnitTextEdit are skipped under U2, but in the other branch they still have
           // their unit reset through TF.
-          var tx = item.Item as UJ;
+          var tx = item.Item as UnitTextEdit;
           if (tx != null)
           {
             tx.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -424,7 +424,7 @@ namespace A
       {
         foreach (var item in this.unitEditors)
         {
-          var tx = item.Item as UJ;
+          var tx = item.Item as UnitTextEdit;
           if (tx != null)
           {
             tx.O = EJ.None;
@@ -455,12 +455,12 @@ namespace A
       this.toolTip = new System.Windows.Forms.ToolTip(this.components);
       this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
       this.mainPanel = new DevExpress.XtraEditors.PanelControl();
-      this.totalRadiusEdit = new UJ();
-      this.equivalentRadiusEdit = new UJ();
-      this.spacingEdit = new UJ();
-      this.coronaRadiusEdit = new UJ();
-      this.diameterEdit = new UJ();
-      this.heightEdit = new UJ();
+      this.totalRadiusEdit = new UnitTextEdit();
+      this.equivalentRadiusEdit = new UnitTextEdit();
+      this.spacingEdit = new UnitTextEdit();
+      this.coronaRadiusEdit = new UnitTextEdit();
+      this.diameterEdit = new UnitTextEdit();
+      this.heightEdit = new UnitTextEdit();
       this.probabilityEdit = new DevExpress.XtraEditors.TextEdit();
       this.probabilityLabel = new DevExpress.XtraEditors.LabelControl();
       this.cfoEdit = new DevExpress.XtraEditors.TextEdit();

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>
-    /// List edit with an input unit, the one form entries BVN sets up besides UJ: it keeps the
+    /// List edit with an input unit, the one form entries BVN sets up besides UnitTextEdit: it keeps the
     /// unit, offset and factor BVN gives it (nothing in the files creates one yet).
     /// </summary>
     public class TF : ComboBoxEdit

@@ -22,17 +22,17 @@ namespace A
         private LibCables selectedItem;
         private bool viewOnly;
         private IContainer components;
-        private UJ spnConductorDiameter;
-        private UJ spnConductorArea;
-        private UJ spnConductorThickness;
+        private UnitTextEdit spnConductorDiameter;
+        private UnitTextEdit spnConductorArea;
+        private UnitTextEdit spnConductorThickness;
         public PictureBox pbCover;
         private DevExpress.XtraEditors.SimpleButton simpleButton1;
         private DevExpress.XtraEditors.PanelControl pnlButtons;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
         private Panel pnlPicture;
-        private UJ spnScreenDiameter;
-        private UJ spnScreenArea;
-        private UJ spnScreenThickness;
+        private UnitTextEdit spnScreenDiameter;
+        private UnitTextEdit spnScreenArea;
+        private UnitTextEdit spnScreenThickness;
         private DevExpress.XtraLayout.LayoutControl layoutControl;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupMain;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
@@ -59,9 +59,9 @@ namespace A
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private UJ spnArmorThickness;
-        private UJ spnArmorArea;
-        private UJ spnArmorDiameter;
+        private UnitTextEdit spnArmorThickness;
+        private UnitTextEdit spnArmorArea;
+        private UnitTextEdit spnArmorDiameter;
         private DevExpress.XtraLayout.LayoutControlGroup lcgArmor;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem10;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem11;
@@ -99,7 +99,7 @@ namespace A
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem20;
         private DevExpress.XtraEditors.SimpleButton simpleButton7;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;
-        private UJ spnConductorResistance;
+        private UnitTextEdit spnConductorResistance;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem22;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem21;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem22;
@@ -535,7 +535,7 @@ namespace A
             e.Cancel = !InputCheck(spnConductorThickness);
         }
 
-        private bool InputCheck(UJ ctrl)
+        private bool InputCheck(UnitTextEdit ctrl)
         {
             // A null value becomes "0" and passes the check. Only text that does not parse as a
             // double cancels validation, which keeps focus on the editor.

@@ -4,20 +4,20 @@ using System.Globalization;
 namespace A
 {
     /// <summary>
-    /// The unit edit under the names WAN's designer uses: UJ (value in project units, shown in the
-    /// input unit) with its unit as Unit, its factor (UJ.AN) as Factor and the value as a double.
+    /// The unit edit under the names WAN's designer uses: UnitTextEdit (value in project units, shown in the
+    /// input unit) with its unit as Unit, its factor (UnitTextEdit.AN) as Factor and the value as a double.
     /// </summary>
-    public class UnitEdit : UJ
+    public class UnitEdit : UnitTextEdit
     {
         EJ unit;
 
-        /// <summary>The input unit (UJ.O set with an EJ).</summary>
+        /// <summary>The input unit (UnitTextEdit.O set with an EJ).</summary>
         public EJ Unit { get => unit; set { unit = value; O = value; } }
 
-        /// <summary>The factor stored values are multiplied by (UJ.AN).</summary>
+        /// <summary>The factor stored values are multiplied by (UnitTextEdit.AN).</summary>
         public double Factor { get => AN; set => AN = value; }
 
-        /// <summary>Whether the unit is shown beside the value (kept; UJ shows no unit text).</summary>
+        /// <summary>Whether the unit is shown beside the value (kept; UnitTextEdit shows no unit text).</summary>
         public bool ShowUnit { get; set; }
 
         /// <summary>The value as a double (0 when empty).</summary>

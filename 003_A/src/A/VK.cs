@@ -44,23 +44,23 @@ namespace A {
 
         // Controles
         private IContainer components;
-        private UJ _cndrD;
-        private UJ _cndrS;
-        private UJ _cndrI;
-        private UJ _cndrR1;
-        private UJ _cndrA1;
-        private UJ _cndrR2;
+        private UnitTextEdit _cndrD;
+        private UnitTextEdit _cndrS;
+        private UnitTextEdit _cndrI;
+        private UnitTextEdit _cndrR1;
+        private UnitTextEdit _cndrA1;
+        private UnitTextEdit _cndrR2;
         public PictureBox drawingBox;
         private SimpleButton okButton;
         private PanelControl mainPanel;
-        private UJ _cndrR3;
-        private UJ _cndrA2;
+        private UnitTextEdit _cndrR3;
+        private UnitTextEdit _cndrA2;
         private SimpleButton copyButton;
         private Panel drawingPanel;
-        private UJ _cndrA3;
-        private UJ _scrnD;
-        private UJ _scrnS;
-        private UJ _scrnT;
+        private UnitTextEdit _cndrA3;
+        private UnitTextEdit _scrnD;
+        private UnitTextEdit _scrnS;
+        private UnitTextEdit _scrnT;
         private LayoutControl layoutControl;
         private LayoutControlGroup layoutRoot;
         private LayoutControlItem cndrIItem;
@@ -91,10 +91,10 @@ namespace A {
         private EmptySpaceItem scrnTLabel;
         private EmptySpaceItem bottomSpace;
         private SimpleButton updateButton;
-        private UJ _cndrDInt;
+        private UnitTextEdit _cndrDInt;
         private LayoutControlItem cndrDIntItem;
         private EmptySpaceItem cndrDIntLabel;
-        private UJ _scrnDInt;
+        private UnitTextEdit _scrnDInt;
         private EmptySpaceItem scrnDIntLabel;
         private LayoutControlItem scrnDIntItem;
         private CheckEdit _showDimensions;
@@ -417,9 +417,9 @@ namespace A {
         private void CndrR3_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsNumeric(_cndrR3); if (!e.Cancel) e.Cancel = !IsNonNegative(_cndrR3); }
 
         // Valida que el valor sea numérico (vacío cuenta como 0)
-        private bool IsNumeric(UJ obj) { object p = obj.Value; if (p == null) p = 0; return double.TryParse(p.ToString(), out double v); }
+        private bool IsNumeric(UnitTextEdit obj) { object p = obj.Value; if (p == null) p = 0; return double.TryParse(p.ToString(), out double v); }
         // Valida que el valor sea mayor o igual a 0
-        private bool IsNonNegative(UJ obj) { return double.TryParse(obj.Value?.ToString(), out double p) && p >= 0; }
+        private bool IsNonNegative(UnitTextEdit obj) { return double.TryParse(obj.Value?.ToString(), out double p) && p >= 0; }
 
         // Valida el valor introducido en el campo '_scrnD'
         private void ScrnD_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsNumeric(_scrnD); }
@@ -987,20 +987,20 @@ namespace A {
             _cndrInsulation = new LookUpEdit();
             _cndrMaterial = new LookUpEdit();
             _description = new TextEdit();
-            _scrnDInt = new UJ();
-            _cndrDInt = new UJ();
-            _scrnT = new UJ();
-            _scrnS = new UJ();
-            _scrnD = new UJ();
-            _cndrA3 = new UJ();
-            _cndrD = new UJ();
-            _cndrS = new UJ();
-            _cndrI = new UJ();
-            _cndrR3 = new UJ();
-            _cndrR1 = new UJ();
-            _cndrA2 = new UJ();
-            _cndrA1 = new UJ();
-            _cndrR2 = new UJ();
+            _scrnDInt = new UnitTextEdit();
+            _cndrDInt = new UnitTextEdit();
+            _scrnT = new UnitTextEdit();
+            _scrnS = new UnitTextEdit();
+            _scrnD = new UnitTextEdit();
+            _cndrA3 = new UnitTextEdit();
+            _cndrD = new UnitTextEdit();
+            _cndrS = new UnitTextEdit();
+            _cndrI = new UnitTextEdit();
+            _cndrR3 = new UnitTextEdit();
+            _cndrR1 = new UnitTextEdit();
+            _cndrA2 = new UnitTextEdit();
+            _cndrA1 = new UnitTextEdit();
+            _cndrR2 = new UnitTextEdit();
             _showDimensions = new CheckEdit();
             layoutRoot = new LayoutControlGroup();
             conductorGroup = new LayoutControlGroup();

@@ -94,7 +94,7 @@ namespace A
         }
 
         /// <summary>Whether a soil value edited in the project panel's box (at the session's frequency) makes the soil a new single layer (the panel then rebuilds the layers).</summary>
-        public static bool O(IApplication app, UJ editor, double frequency)
+        public static bool O(IApplication app, UnitTextEdit editor, double frequency)
         {
             // When an edited value rebuilds the soil as one layer is in no file.
             throw new NotSupportedException("VQN.O(app, editor, frequency): the rule for rebuilding the soil layer is in no file.");

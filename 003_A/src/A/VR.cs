@@ -13,7 +13,7 @@ namespace A
     /// <summary>
     /// Grid column helpers of the library windows: a column found by its field name, and a numeric
     /// column shown with a number of decimals or in the input unit. A stored value v is shown as
-    /// (v / multiply + translation) / unit factor, as the unit edit UJ shows it.
+    /// (v / multiply + translation) / unit factor, as the unit edit UnitTextEdit shows it.
     /// </summary>
     public static class VR
     {
@@ -45,7 +45,7 @@ namespace A
         {
             int n;
             string format = decimals.TryGetValue(unit, out n) ? "F" + n : null;
-            Set(column, format, UJ.FactorOf(unit), translation, multiply);
+            Set(column, format, UnitTextEdit.FactorOf(unit), translation, multiply);
         }
 
         public static void SetColumnFormat(GridColumn column, EJ unit, double translation, double multiply) => O(column, unit, translation, multiply);

@@ -764,7 +764,7 @@ namespace XGSLab
         /// </summary>
         private void NumericValue_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!double.TryParse(((UJ)sender).Text, out _))
+            if (!double.TryParse(((UnitTextEdit)sender).Text, out _))
             {
                 e.Cancel = true;
             }

@@ -25,7 +25,7 @@ namespace XGSLab
 
         private System.ComponentModel.IContainer components;
         private LabelControl Label2;
-        private UJ JComboBox1;
+        private UnitTextEdit JComboBox1;
         private DevExpress.XtraEditors.TextEdit TextBox11;
         private LabelControl Label24;
         private LabelControl Label18;
@@ -42,10 +42,10 @@ namespace XGSLab
         private LabelControl Label4;
         private LabelControl Label1;
         private SpinEdit TextBox2;
-        private UJ JComboBox6;
+        private UnitTextEdit JComboBox6;
         private LabelControl Label16;
         private LabelControl Label21;
-        private UJ JComboBox5;
+        private UnitTextEdit JComboBox5;
 
         # endregion
 
@@ -66,13 +66,13 @@ namespace XGSLab
             TextBox4 = new SpinEdit();
             Label19 = new LabelControl();
             Label20 = new LabelControl();
-            JComboBox6 = new UJ();
+            JComboBox6 = new UnitTextEdit();
             Label4 = new LabelControl();
             Label16 = new LabelControl();
             TextBox2 = new SpinEdit();
             Label21 = new LabelControl();
             Label3 = new LabelControl();
-            JComboBox5 = new UJ();
+            JComboBox5 = new UnitTextEdit();
             TextBox3 = new SpinEdit();
             Panel3 = new System.Windows.Forms.Panel();
             PictureBox1 = new System.Windows.Forms.PictureBox();
@@ -82,7 +82,7 @@ namespace XGSLab
             Label18 = new LabelControl();
             Label24 = new LabelControl();
             TextBox11 = new DevExpress.XtraEditors.TextEdit();
-            JComboBox1 = new UJ();
+            JComboBox1 = new UnitTextEdit();
 
             //Inicializamos
             ((System.ComponentModel.ISupportInitialize)Panel4).BeginInit();

@@ -254,9 +254,9 @@ namespace XGSLab.Controls
             if (txtrholf.Value == null) return;
             if (txtepsrhf.Value == null) return;
 
-            // The sender must also be an A.UJ. The cast throws InvalidCastException if it is not,
+            // The sender must also be an A.UnitTextEdit. The cast throws InvalidCastException if it is not,
             // so callers must pass the binder editor itself and not a wrapper.
-            A.UJ oBinder = (A.UJ)sender;
+            A.UnitTextEdit oBinder = (A.UnitTextEdit)sender;
 
             if (A.VQN.O(_app, oBinder, _app.VN))
             {

@@ -4,7 +4,7 @@ namespace XGSLab.Classes.PostProcessor
 {
     /// <summary>
     /// Length conversions of the report pages (QZ) between millimetres and the English unit,
-    /// the inch (25.4 mm, as UJ and XglTextBoxUM take it).
+    /// the inch (25.4 mm, as UnitTextEdit and XglTextBoxUM take it).
     /// </summary>
     public static class PostExternal
     {

@@ -10,7 +10,7 @@ namespace A
     /// in the input unit (O = an EJ), less the offset (O = a double) and divided by the factor (AN),
     /// as XglCadLibrary.Controls.XglTextBoxUM does.
     /// </summary>
-    public class UJ : TextEdit
+    public class UnitTextEdit : TextEdit
     {
         // Project unit per input unit, as in XglTextBoxUM (foot in m, inch in mm, inch^2 in mm^2, lbf in N, kpsi in N/mm^2, pound in kg).
         static readonly Dictionary<EJ, double> factors = new Dictionary<EJ, double>
