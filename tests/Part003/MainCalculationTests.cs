@@ -54,7 +54,7 @@ namespace Tests.Part003
                     string reason = "";
                     Assert.False(new ZJX().O(app.O, app.Project.ctx, app.PrLic, 0, 0, true, ref reason));
                     VE refusal = Assert.Single(MainWindow.Messages.Entries);
-                    Assert.Equal(OF.Info, refusal.Type);
+                    Assert.Equal(MessageKind.Info, refusal.Type);
                     Assert.Equal(reason, refusal.Message);
                     Assert.Equal(0, app.qs);
                     Assert.Equal(status, app.Status.Value);

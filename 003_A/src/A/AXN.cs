@@ -208,7 +208,7 @@ namespace A {
 			} else {
 				this.diy.Status.Value = XGSLabStatusEnum.saved;
 			}
-			MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(71259)), true);
 			List<LibMaterials> materialsLibrary = this.diy.Project.ctx.LibMaterials.Local.ToList<LibMaterials>();
 			List<LibConductors> list = this.diy.Project.ctx.LibConductors.Local.ToList<LibConductors>();
 			List<LibCables> list2 = this.diy.Project.ctx.LibCables.Local.ToList<LibCables>();
@@ -402,7 +402,7 @@ namespace A {
 					if (VL.O(((MainApplication)this.diy).O.O(GDN.O(71190)) + GDN.O(5807) + ((MainApplication)this.diy).O.O(GDN.O(71213)), "")) {
 						this.diy.Status.Value = XGSLabStatusEnum.saved;
 						this.diy.Storage.FN(false, true);
-						MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(105280)), false);
+						MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(105280)), false);
 						this.diy.Calc.CalcSaved = false;
 					}
 				}
@@ -428,7 +428,7 @@ namespace A {
 				// OnCellValueChanging sets it to false. The question is asked only when there are
 				// edits and diy.ZN is false.
 				if (!this.eoi && !this.diy.ZN) {
-					MainWindow.Messages.O(OF.Question, HFX.TF, text, false);
+					MainWindow.Messages.O(MessageKind.Question, HFX.TF, text, false);
 					// Declining the save discards the edits: each material goes through UFX.O with
 					// the context, then the grid reloads. eoi is set first, so this path does not
 					// ask again.

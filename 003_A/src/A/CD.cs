@@ -67,7 +67,7 @@ namespace A
             // instead of showing it.
             string text = this.diy.Project.ctx.ShowErrorDb(exception);
             VL.NN(text);
-            MainWindow.Messages.O(OF.MF, HFX.ZF, text, false);
+            MainWindow.Messages.O(MessageKind.MF, HFX.ZF, text, false);
         }
 
         /// <summary>RN(Exception) under the names some forms call it by.</summary>

@@ -336,7 +336,7 @@ namespace A
             // again about changes already saved.
             this.eoi = true;
             base.SaveRecord(e);
-            MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_2856"), true);
+            MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_2856"), true);
             // The grid is reloaded after the save, and the detail panel's type and description
             // combo is updated to match.
             this.RefreshData((DevExpress.XtraEditors.NavigatorButtonClickEventArgs)null);
@@ -361,7 +361,7 @@ namespace A
                         // the configured state and CalcSaved is cleared. This marks the previous
                         // results as no longer matching the library.
                         this.diy.Storage.FN(false, true);
-                        MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
+                        MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
                         this.diy.Calc.CalcSaved = false;
                     }
                     else
@@ -370,7 +370,7 @@ namespace A
                 else
                 {
                     this.CN();
-                    MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
+                    MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)this.diy).O.O("UD_1292"), false);
                 }
                 // eoi is set at the end of both branches, so that the prompt on Leave is not
                 // raised twice.
@@ -419,7 +419,7 @@ namespace A
                     return;
                 if (!this.diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.Question, HFX.TF, box1, false);
+                    MainWindow.Messages.O(MessageKind.Question, HFX.TF, box1, false);
                     if (!VL.O(box1, ""))
                         this.DiscardChanges();
                     else

@@ -20,7 +20,7 @@ namespace A
 
 		private void AddDebugMessage(string message)
 		{
-			Messages.Add(new VE(OF.SOURCE, HFX.TF, message));
+			Messages.Add(new VE(MessageKind.SOURCE, HFX.TF, message));
 			// The message is always kept in Messages; EchoDebug only controls the extra output.
 			if (EchoDebug)
 			{

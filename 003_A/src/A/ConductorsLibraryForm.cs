@@ -297,7 +297,7 @@ namespace A
             eoi = true;
             base.SaveRecord(e);
             RefreshData(null);
-            MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), true);
+            MainWindow.Messages.O(MessageKind.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), true);
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void SaveChanges()
@@ -320,7 +320,7 @@ namespace A
                                     CN();
                                     diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr;
                                     diy.Storage.FN(false);
-                                    MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
+                                    MainWindow.Messages.O(MessageKind.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
                                     diy.Calc.CalcSaved = false;
                                 }
                                 else
@@ -333,7 +333,7 @@ namespace A
                             else
                             {
                                 CN();
-                                MainWindow.Messages.O(OF.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
+                                MainWindow.Messages.O(MessageKind.SuccesfulSave, HFX.CF, ((MainApplication)diy).O.O(67073), false);
                             }
                             // eoi is set on every path through here, including the revert, so
                             // leaving again does not prompt.
@@ -363,7 +363,7 @@ namespace A
                 // The prompt appears only for unsaved edits, and only while diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.LibConductorsChangedQuestion, HFX.TF, text, false);
+                    MainWindow.Messages.O(MessageKind.LibConductorsChangedQuestion, HFX.TF, text, false);
                     if (!VL.O(text, ""))
                     {
                         // eoi is set before reloading so that a second Leave during the reload

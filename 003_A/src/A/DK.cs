@@ -390,7 +390,7 @@ namespace A
             // message is shown whether or not anything changed.
             z_Shell.Properties.Counters[CounterEnum.SG_RecordSaved]++;
             z_Shell.Properties.Counters[CounterEnum.RecordSaved]++;
-            MainWindow.Messages.O(OF.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, S.Language.GetComponentValue("Grid_success"), true);
         }
 
         public void gridView_Grid_SaveData_click()

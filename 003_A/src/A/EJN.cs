@@ -2020,7 +2020,7 @@ namespace A {
                 if (conductor.source_type)
                 {
                     VL.AN(((MainApplication)diy).O.O(GDN.O(229606)));
-                    MainWindow.Messages.O(OF.Warning, HFX.HF, ((MainApplication)diy).O.O(GDN.O(229606)), true);
+                    MainWindow.Messages.O(MessageKind.Warning, HFX.HF, ((MainApplication)diy).O.O(GDN.O(229606)), true);
                     return false;
                 }
                 // This loop assumes every entity in the symbol list is an XglSymbol, because Cast

@@ -217,7 +217,7 @@ namespace A
 
             base.SaveRecord(e);
 
-            MainWindow.Messages.O(OF.Info, HFX.CF,
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF,
                 ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
             RefreshData(null);
@@ -572,7 +572,7 @@ namespace A
                     {
                         diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.CreatedLocally;
                         diy.Storage.FN(false, true);
-                        MainWindow.Messages.O(OF.Info, HFX.CF,
+                        MainWindow.Messages.O(MessageKind.Info, HFX.CF,
                            ((MainApplication)diy).O.O(GDN.O(105280)), false);
                         diy.Calc.CalcSaved = false;
 
@@ -612,7 +612,7 @@ namespace A
                 // Answering yes synchronizes instead.
                 if (!eoi && !diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.Question, HFX.TF, question, false);
+                    MainWindow.Messages.O(MessageKind.Question, HFX.TF, question, false);
 
                     if (!VL.O(question, ""))
                     {

@@ -458,7 +458,7 @@ namespace A
                     // A single warning is shown for all conductors whose J source was cleared.
                     if (flag)
                     {
-                        MainWindow.Messages.O(OF.Warning, HFX.TF, ((MainApplication)this.ffh).O.O(GDN.O(5315)), false);
+                        MainWindow.Messages.O(MessageKind.Warning, HFX.TF, ((MainApplication)this.ffh).O.O(GDN.O(5315)), false);
                     }
                 }
                 else if (this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.EHVHarmonics || this.ffh.Module == XGSLabGlobals.Enums.XGSLabModule.Sockets)

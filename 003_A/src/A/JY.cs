@@ -364,7 +364,7 @@ namespace A
             diy.Properties.Counters[CounterEnum.save] = (++tmp);
             diy.Properties.Counters[CounterEnum.LinksCreated]++;
 
-            MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(default(MessageKind), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
         }
 

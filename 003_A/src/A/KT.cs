@@ -418,7 +418,7 @@ namespace A
 			// Each save advances both building counters.
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT2D]++;
 			diy.Properties.Counters[CounterEnum.COUNT_LAYOUT3D]++;
-			MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(default(MessageKind), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 		}
 
 		public void VN()

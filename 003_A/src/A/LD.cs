@@ -110,7 +110,7 @@ namespace A
 		public override void SaveRecord(NavigatorButtonClickEventArgs e)
 		{
 			SaveChanges();
-			MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+			MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 		}
 
 		private void OnCurrentChanged(object sender, System.EventArgs e)
@@ -260,7 +260,7 @@ namespace A
 			// isSaved still false.
 			if (!diy.ZN)
 			{
-				MainWindow.Messages.O(OF.Question, HFX.TF, text, false);
+				MainWindow.Messages.O(MessageKind.Question, HFX.TF, text, false);
 				// Only a yes answer saves; any other answer discards edits by copying each alias
 				// back from the database context.
 				if (VL.O(text, ""))

@@ -368,13 +368,13 @@ namespace A
             {
                 IG.Status.Value = XGSLabStatusEnum.Edited;
             }
-            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
             // AllowEdits is reset before saving, so the later Leave event does not ask to save
             // again.
             AllowEdits = true;
             base.SaveRecord(e);
             RefreshData(null);
-            MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(71259)), true);
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
         }
         private void ModifyConductor(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace A
                                     SaveChanges();
                                     IG.Status.Value = XGSLabStatusEnum.Edited;
                                     IG.Storage.FN(false);
-                                    MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
+                                    MainWindow.Messages.O(MessageKind.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
                                     IG.Calc.CalcSaved = false;
                                 }
                                 else
@@ -432,7 +432,7 @@ namespace A
                             else
                             {
                                 SaveChanges();
-                                MainWindow.Messages.O(OF.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
+                                MainWindow.Messages.O(MessageKind.Info, HFX.InfoColor, (IgRef as IApplication).Lang.O(GDN.O(105280)), false);
                             }
 
                             dataBindingSource.EndEdit();
@@ -461,7 +461,7 @@ namespace A
                 string header = (IgRef as IApplication).Lang.O(GDN.O(72760));
                 if (!AllowEdits && !IG.ZN)
                 {
-                    MainWindow.Messages.O(OF.Warning, HFX.WarningColor, header, false);
+                    MainWindow.Messages.O(MessageKind.Warning, HFX.WarningColor, header, false);
                     if (!VL.O(header, ""))
                     {
                         UndoChanges();

@@ -255,7 +255,7 @@ namespace A
                 CloseProgress();
                 if (Messages != null)
                 {
-                    Messages.O(OF.Error, GDN.O(28876), ex.Message, false);
+                    Messages.O(MessageKind.Error, GDN.O(28876), ex.Message, false);
                 }
             }
         }

@@ -272,7 +272,7 @@ namespace A
             {
                 if (e.mm != "" && e.mm != "")
                 {
-                    Messages.Add(OF.Error, "", e.mm, false);
+                    Messages.Add(MessageKind.Error, "", e.mm, false);
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace A
                 {
                     errorms = moApp.Language.TranslateKey(GDN.O(36035));
                     moApp.O(GDN.O(36058) + errorms, false);
-                    Messages.Add(OF.Info, HFX.CF, errorms, false);
+                    Messages.Add(MessageKind.Info, HFX.CF, errorms, false);
                     ManageMessages(errorms);
                 }
                 else if ((e.Error) != null)

@@ -307,14 +307,14 @@ namespace A
 						// Every gwn item is passed to the app before it is posted as an extended
 						// message.
 						ApplicationHost.App.O(item, false);
-						MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
+						MainWindow.Messages.O(MessageKind.MessageExt, GDN.O(324660), item, true);
 					}
 				}
 				if (AN != null)
 				{
 					foreach (string item2 in AN)
 					{
-						MainWindow.Messages.O(OF.Warning, GDN.O(324660), item2, true);
+						MainWindow.Messages.O(MessageKind.Warning, GDN.O(324660), item2, true);
 					}
 				}
 				if (NN == null)
@@ -323,7 +323,7 @@ namespace A
 				}
 				foreach (string item3 in NN)
 				{
-					MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item3, true);
+					MainWindow.Messages.O(MessageKind.MessageExt, GDN.O(324660), item3, true);
 				}
 			}
 		}
@@ -340,7 +340,7 @@ namespace A
 			{
 				foreach (string item in gwo.gjf)
 				{
-					MainWindow.Messages.O(OF.Warning, GDN.O(324660), item, true);
+					MainWindow.Messages.O(MessageKind.Warning, GDN.O(324660), item, true);
 				}
 			}
 		}

@@ -46,7 +46,7 @@ namespace A
 
         /// <summary>
         /// Opens the parametric analysis window (ZAN of ParamAnalysis) with its animation step (MainWindow.Commands
-        /// calls it OF, which inside MainWindow would hide the message type A.OF the window's code reads).
+        /// calls it OF, which inside MainWindow would hide the message type A.OF (now MessageKind) the window's code reads).
         /// </summary>
         private void OpenParamAnalysis(double margin, double step)
         {

@@ -312,7 +312,7 @@ namespace A
 					// message shown below.
 					if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 					{
-						Messages.O(A.OF.Error, HFX.CF, error, false);
+						Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 						return;
 					}
 					this.AN(EnumPPRes.TSVRes, false, false);
@@ -348,7 +348,7 @@ namespace A
 					int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 					if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 					{
-						Messages.O(A.OF.Error, HFX.CF, error, false);
+						Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 						return;
 					}
 					this.kuo(RegionCalcForm.TD_RLUS_AREA);
@@ -525,7 +525,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.AN(EnumPPRes.TSVAN, false, false);
@@ -563,7 +563,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.NN(EnumPPRes.TSVAN);
@@ -659,7 +659,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.AN(EnumPPRes.DamageTSVAls, false, false);
@@ -697,7 +697,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.NN(EnumPPRes.DamageTSVAls);
@@ -964,13 +964,13 @@ namespace A
 							else
 							{
 								A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32794)));
-								Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
+								Messages.O(new VE(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
 							}
 						}
 						else
 						{
 							A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32817)));
-							Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
+							Messages.O(new VE(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
 						}
 					}
 					else if (O == GDN.O(32840))
@@ -1038,7 +1038,7 @@ namespace A
 						// The cell list is counted once here to feed the licence check.
 						if (!checker.O(strings, ctx, prLic, elementCount, cells.Count<NetsCell>(), false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.IN(true, true, true);

@@ -385,7 +385,7 @@ namespace A
             catch (Exception ex)
             {
                 if (null != Messages)
-                    Messages.O(OF.ERROR, GDN.O(29187), ex.Message, false);
+                    Messages.O(MessageKind.ERROR, GDN.O(29187), ex.Message, false);
             }
         }
 
@@ -442,7 +442,7 @@ namespace A
                     // are reset.
                     if (moApp.Project.ProjectName != "") // Imported projects
                     {
-                        Messages.O(OF.SUCCESS, HFX.UF, GDN.O(29337) + moApp.Project.ProjectName, false);
+                        Messages.O(MessageKind.SUCCESS, HFX.UF, GDN.O(29337) + moApp.Project.ProjectName, false);
                         moApp.Status.Value = XGSLabStatusEnum.GRID_NOT_CALCULATED;
                         XGSLabData.db.SoilParameter soilpar = YB.ksg(moApp);
                         soilpar.rhoe_lf = 0;

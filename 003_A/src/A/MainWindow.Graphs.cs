@@ -261,7 +261,7 @@ namespace A
               }
               else
               {
-                MainWindow.Messages.O(OF.OF_Error, HFX.OF, ((MainApplication) this.moApp).O.O(GDN.O(37793)), false);
+                MainWindow.Messages.O(MessageKind.OF_Error, HFX.OF, ((MainApplication) this.moApp).O.O(GDN.O(37793)), false);
                 A.VL.NN(((MainApplication) this.moApp).O.O(GDN.O(37793)));
               }
             }

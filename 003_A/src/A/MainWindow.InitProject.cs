@@ -255,7 +255,7 @@ namespace A
                     // Additional Messages
                     if (moApp.Project.ProjectName != "")
                     {
-                        Messages.O(OF.Info,
+                        Messages.O(MessageKind.Info,
                             HFX.RF,
                             String.Concat("Proyecto cargado con éxito.", moApp.Project.ProjectName),
                             false
@@ -817,7 +817,7 @@ namespace A
             moApp.Project.ReleaseProject(c.FileName);
 
             // Additional Messages
-            Messages.O(OF.Info,
+            Messages.O(MessageKind.Info,
                 "PController04",
                 ((A.MainApplication)moApp).O.O("PController05", new Object[] { Path.GetFileName(c.FileName).Replace(".xgs", "") }),
                 false

@@ -51,7 +51,7 @@ namespace A
                     text = text + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(MessageKind.Error, HFX.IF, text, false);
             }
             finally
             {
@@ -88,7 +88,7 @@ namespace A
                     text = text + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(MessageKind.Error, HFX.IF, text, false);
             }
             finally
             {
@@ -122,7 +122,7 @@ namespace A
                     text = text + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(MessageKind.Error, HFX.IF, text, false);
             }
         }
 
@@ -234,11 +234,11 @@ namespace A
             // the count from YB.ksu; the message is filled by reference when validation fails.
             if (!validator.O(((MainApplication)moApp).O, moApp.Project.ctx, moApp.PrLic, moApp.OnElements.Count, YB.ksu(moApp).Count(), silent, ref message))
             {
-                Messages.O(OF.Info, HFX.CF, message, silent);
+                Messages.O(MessageKind.Info, HFX.CF, message, silent);
                 return message;
             }
 
-            Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(36924)), silent);
+            Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(36924)), silent);
             // qs records the computation kind for each module, from 1 for Grounds to 7 for
             // HazardUHVDC; None leaves the earlier value unchanged.
             switch (module)
@@ -348,7 +348,7 @@ namespace A
 
                     if (!moApp.DebugNets.JN)
                     {
-                        Messages.O(new VE(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39175))));
+                        Messages.O(new VE(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39175))));
                         moApp.Status.Value = XGSLabStatusEnum.BuildEquationsSystem;
                     }
                     else
@@ -408,7 +408,7 @@ namespace A
                         A.VL.AN(((MainApplication)moApp).O.O(GDN.O(39221)));
                     }
 
-                    Messages.O(OF.Warning, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39221)), false);
+                    Messages.O(MessageKind.Warning, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39221)), false);
                     moApp.Status.Value = XGSLabStatusEnum.NetworkModelObtained;
                     LJ();
                     return true;
@@ -764,7 +764,7 @@ namespace A
             if (moApp.Calc.CalcStatus != KYN.NN && moApp.Module == XGSLabModule.Grounds)
             {
                 kun(0);
-                Messages.O(new VE(OF.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
+                Messages.O(new VE(MessageKind.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
             }
         }
 

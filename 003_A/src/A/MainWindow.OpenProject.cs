@@ -262,11 +262,11 @@ namespace A
                         }.ImportCalcFile(openFileDialog.FileName, false, EnumPPRes.INPUT_DATA, out error);
                         if (imported)
                         {
-                            Messages.O(OF.INFORMATION, HFX.CF, ((A.MainApplication)moApp).O.O(Resources.GridMakerAdvancedimportingsucceeded), false);
+                            Messages.O(MessageKind.INFORMATION, HFX.CF, ((A.MainApplication)moApp).O.O(Resources.GridMakerAdvancedimportingsucceeded), false);
                         }
                         else
                         {
-                            Messages.O(OF.ERROR, HFX.OF, error, false);
+                            Messages.O(MessageKind.ERROR, HFX.OF, error, false);
                         }
                         // The status is set only after a successful import.
                         if (imported)

@@ -113,13 +113,13 @@ namespace A {
 
                 if (noPort) {
                     A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28910), cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28910), cell.Name), false);
+                    Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28910), cell.Name), false);
                     return false;
                 }
 
                 if (multiplePorts) {
                     A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
+                    Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
                     return false;
                 }
 
@@ -291,7 +291,7 @@ namespace A {
                                 imaginaryValues.Add(sign * currents[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -307,7 +307,7 @@ namespace A {
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -340,7 +340,7 @@ namespace A {
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }

@@ -184,7 +184,7 @@ namespace A
 					}
 				}
 				string caption = ((MainApplication)moApp).O.O(GDN.O(60878)) ?? "";
-				MainWindow.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
+				MainWindow.Messages.O(MessageKind.O, HFX.PF, caption + GDN.O(7398), true);
 				PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 				{
 					FormatType = FileFormat.JSON
@@ -193,7 +193,7 @@ namespace A
 				// where to write. Saving always uses JSON, whatever format was loaded.
 				projectHandler.ExportResults(farField, resultType, option, path);
 				string text = caption + GDN.O(3360) + ((MainApplication)moApp).O.O(GDN.O(60901));
-				MainWindow.Messages.O(OF.O, HFX.PF, text, true);
+				MainWindow.Messages.O(MessageKind.O, HFX.PF, text, true);
 				if (showResult)
 				{
 					A.VL.EN(moApp.Project.WorkingFolder);

@@ -57,7 +57,7 @@ namespace A
 				}
 			}
 
-			Messages.O(OF.Info, GDN.O(34368), ((MainApplication)moApp).O.O(GDN.O(34389)), false);
+			Messages.O(MessageKind.Info, GDN.O(34368), ((MainApplication)moApp).O.O(GDN.O(34389)), false);
 			#endregion
 
 
@@ -311,7 +311,7 @@ namespace A
 
                 moApp.Project.SaveProject(true);
 
-                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {
@@ -355,7 +355,7 @@ namespace A
 
                 moApp.Project.CloseProject(false, false);
 
-                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {

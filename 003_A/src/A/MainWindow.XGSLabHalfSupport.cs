@@ -81,7 +81,7 @@ namespace A
         {
             if (!string.IsNullOrEmpty(message))
             {
-                Messages?.Add(OF.Info, "", message, true);
+                Messages?.Add(MessageKind.Info, "", message, true);
             }
         }
 

@@ -252,7 +252,7 @@ namespace A
             else
                 message = moApp.Project.ctx.ShowErrorDb(exception);
             A.VL.NN(message);
-            Messages.O(OF.Error, HFX.ZF, message, false);
+            Messages.O(MessageKind.Error, HFX.ZF, message, false);
         }
         private void BN()
         {

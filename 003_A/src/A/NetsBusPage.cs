@@ -124,7 +124,7 @@ namespace A
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             LeavePage();
-            MainWindow.Messages.O(OF.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
+            MainWindow.Messages.O(MessageKind.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_Saved"), CloseItAfter: true);
         }
 
         private void LeavePage()
@@ -148,7 +148,7 @@ namespace A
                 {
                     diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                     diy.Storage.FN(false, true);
-                    MainWindow.Messages.O(OF.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
+                    MainWindow.Messages.O(MessageKind.CF, HFX.CF, ((MainApplication)diy).O.O("Study_DB_NoSave"), CloseItAfter: false);
                     diy.Calc.CalcSaved = false;
                 }
                 // Commits the current cell edit to the bound list before the grid is marked as
@@ -311,7 +311,7 @@ namespace A
                 {
                     return;
                 }
-                MainWindow.Messages.O(OF.TF, HFX.TF, text, CloseItAfter: false);
+                MainWindow.Messages.O(MessageKind.TF, HFX.TF, text, CloseItAfter: false);
                 // Accepting here goes through LeavePage, which discards the edits. Declining
                 // writes every bus and reloads the grid.
                 if (VL.O(text, ""))

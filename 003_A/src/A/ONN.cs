@@ -277,7 +277,7 @@ namespace A
                 BN();
                 e.Handled = true;
             }
-            MainWindow.Messages.O(OF.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(MessageKind.Information, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
         }
 
         public override void FN(NavigatorButtonClickEventArgs e)
@@ -446,7 +446,7 @@ namespace A
             // passed to UFX.O and the grid is rebound.
             if (!isSaved && !diy.ZN)
             {
-                MainWindow.Messages.O(OF.Complete, HFX.TF, text, false);
+                MainWindow.Messages.O(MessageKind.Complete, HFX.TF, text, false);
                 if (!VL.O(text, ""))
                 {
                     // isSaved is set before the discard work, so a second leave event does not

@@ -41,13 +41,13 @@ namespace A
         }
 
         /// <summary>Lists an entry. With CloseItAfter set, an entry equal to one already listed is not added again.</summary>
-        public void O(OF type, string code, string message, bool CloseItAfter)
+        public void O(MessageKind type, string code, string message, bool CloseItAfter)
         {
             O(new VE(type, code, message) { AddOnlyIfNew = CloseItAfter });
         }
 
         /// <summary>O under the name the XGSLab main window uses.</summary>
-        public void Add(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
+        public void Add(MessageKind type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
 
         public void O(VE entry)
         {
@@ -74,14 +74,14 @@ namespace A
             }
         }
 
-        private static string KindName(OF type)
+        private static string KindName(MessageKind type)
         {
             switch (type)
             {
-                case OF.Warning: return "Warning";
-                case OF.Error: return "Error";
-                case OF.Question: return "Question";
-                case OF.Success: return "Success";
+                case MessageKind.Warning: return "Warning";
+                case MessageKind.Error: return "Error";
+                case MessageKind.Question: return "Question";
+                case MessageKind.Success: return "Success";
                 default: return "Info";
             }
         }
@@ -109,6 +109,6 @@ namespace A
         /// named tables give.</summary>
         public string oe => "#" + nameof(oe);
         /// <summary>Lists a message (O) under the name the mechanical data library calls it by.</summary>
-        public void ShowText(OF type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
+        public void ShowText(MessageKind type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
     }
 }

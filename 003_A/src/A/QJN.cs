@@ -352,7 +352,7 @@ namespace A
 								this.lastWarnedName = name;
 								string text = ((MainApplication)diy).O.O("Msg.999223");
 								text = text + " « " + name + " » ";
-								MainWindow.Messages.O(OF.Warning, HFX.KF, text, false);
+								MainWindow.Messages.O(MessageKind.Warning, HFX.KF, text, false);
 								VL.NN(text);
 							}
 						}

@@ -131,7 +131,7 @@ namespace A
             }
             // Reached when UFX.O returns false or after defaults were applied; the early return
             // skips it after a plain save.
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.hss), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.hss), true);
         }
 
         private void SetupColumns()
@@ -221,7 +221,7 @@ namespace A
                 // dataSaved stays false.
                 if (!diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.Warning, HFX.TF, sQns, false);
+                    MainWindow.Messages.O(MessageKind.Warning, HFX.TF, sQns, false);
                     // A false result from VL.O writes every row; any other result applies the
                     // automatic defaults, which also clear dataSaved.
                     if (!VL.O(sQns, ""))
@@ -269,7 +269,7 @@ namespace A
             //overwrite values that are set to zero
             if (diy.Standard == Standard.CLG || diy.Standard == Standard.CLG2)
             {
-                MainWindow.Messages.O(OF.Warning, HFX.CF, ((MainApplication)diy).O.O(Tr.htj), false);
+                MainWindow.Messages.O(MessageKind.Warning, HFX.CF, ((MainApplication)diy).O.O(Tr.htj), false);
                 VL.AN(((MainApplication)diy).O.O(Tr.htj));
                 foreach (Limits item in YB.ksl(diy))
                 {
@@ -291,7 +291,7 @@ namespace A
             diy.AreTSVLimitsApplied = true;
             MainWindow.DetailPanel.RefreshZone();
             MainWindow.DetailPanel.LimitValueAssign(null, null);
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.htl), false);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)diy).O.O(Tr.htl), false);
         }
         #region "Designer"
 

@@ -298,7 +298,7 @@ namespace A
             // forzar refresco del control
             this.RefreshData(null);
 
-            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+            MainWindow.Messages.O(MessageKind.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 
             // Ensures to load data on conductor library update
             MainWindow.DetailPanel.UpdateComboTypeAndDescription();
@@ -324,7 +324,7 @@ namespace A
                             CN();
                             diy.Status.Value = XGSLabGlobals.Enums.XGSLabStatusEnum.Editing;
                             diy.Storage.FN(false, true);
-                            MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
+                            MainWindow.Messages.O(MessageKind.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
                             diy.Calc.CalcSaved = false;
                         }
                         else
@@ -335,7 +335,7 @@ namespace A
                     else
                     {
                         CN();
-                        MainWindow.Messages.O(OF.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
+                        MainWindow.Messages.O(MessageKind.ConsoleWrite, HFX.CF, ((MainApplication)diy).O.O(GDN.O(105280)), false);
                     }
                     // The pending grid edit is closed and the library is marked as saved on every
                     // path that reaches here.
@@ -371,7 +371,7 @@ namespace A
                 // The user is prompted only when there are unsaved edits and diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.Warning, HFX.TF, message, false);
+                    MainWindow.Messages.O(MessageKind.Warning, HFX.TF, message, false);
                     if (!VL.O(message, ""))
                     {
                         FindCellAndResetIdDescripcion();

@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class VE
     {
-        public VE(OF type, string code, string message)
+        public VE(MessageKind type, string code, string message)
         {
             Type = type;
             Code = code;
@@ -16,7 +16,7 @@ namespace A
             Time = DateTime.Now;
         }
 
-        public OF Type { get; set; }
+        public MessageKind Type { get; set; }
 
         public string Code { get; set; }
 
@@ -26,9 +26,9 @@ namespace A
 
         public bool AddOnlyIfNew { get; set; }
 
-        public bool IsError => Type == OF.Error;
+        public bool IsError => Type == MessageKind.Error;
 
-        public bool IsWarning => Type == OF.Warning;
+        public bool IsWarning => Type == MessageKind.Warning;
 
         /// <summary>True for a warning: the job went through, with something to look at.</summary>
         public bool CF => IsWarning;
@@ -36,19 +36,19 @@ namespace A
         /// <summary>An information entry.</summary>
         public static VE O(string message, string code)
         {
-            return new VE(OF.Info, code, message);
+            return new VE(MessageKind.Info, code, message);
         }
 
         /// <summary>An error entry.</summary>
         public static VE NN(string message, string code)
         {
-            return new VE(OF.Error, code, message);
+            return new VE(MessageKind.Error, code, message);
         }
 
         /// <summary>A warning entry.</summary>
         public static VE AN(string message, string code)
         {
-            return new VE(OF.Warning, code, message);
+            return new VE(MessageKind.Warning, code, message);
         }
     }
 }

@@ -490,7 +490,7 @@ namespace A
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;
 				diy.Properties.Counters[CounterEnum.ProjectSaved]++;
-				MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+				MainWindow.Messages.O(default(MessageKind), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 			}
 			catch (Exception ex)
 			{

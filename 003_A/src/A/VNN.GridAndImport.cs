@@ -579,7 +579,7 @@ namespace A
                 new JY(this.diy, null).ImportConnections(O + GDN.O(208708), dictionary);
                 MainWindow.DetailPanel.PopulateComboTag();
                 MainWindow.DetailPanel.PopulateComboChck();
-                MainWindow.Messages.O(global::A.OF.Hours, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(208741)), true);
+                MainWindow.Messages.O(global::A.MessageKind.Hours, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(208741)), true);
                 this.ekl.RefreshData();
                 this.ekl.LayoutChanged();
             }

@@ -24,7 +24,7 @@ namespace A
             /// <summary>Shows an error hint in the main window's message list (MainWindow.Messages), as CD.RN(Exception) does.</summary>
             public static void StsErrorHint(string message)
             {
-                MainWindow.Messages?.O(OF.Error, HFX.ZF, message, false);
+                MainWindow.Messages?.O(MessageKind.Error, HFX.ZF, message, false);
             }
 
             /// <summary>Shows the project's plan (WAN's plan button).</summary>

@@ -359,7 +359,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36346) + ex.Message ,
 					true
@@ -421,7 +421,7 @@ namespace A
 						Math.Round(lineCalc.lc_p_len / HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -475,7 +475,7 @@ namespace A
 								zoneCrossed = true ;
 
 								Messages.O(
-									OF.OXI ,
+									MessageKind.OXI ,
 									HFX.KF ,
 									((A.MainApplication)moApp).O.O(GDN.O(36438)) ,
 									false
@@ -530,7 +530,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36461) + ex.Message ,
 					true
@@ -586,7 +586,7 @@ namespace A
 					double limit = HFX.BN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -603,7 +603,7 @@ namespace A
 					double limit = HFX.PN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.HF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.HF , message , true) ;
 
 					if (O == null)
 					{
@@ -619,7 +619,7 @@ namespace A
 						Math.Round(lineCalc.lc_mf_len / HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -653,7 +653,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36598) + ex.Message ,
 					true
@@ -727,7 +727,7 @@ namespace A
 					double limit = HFX.BN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -744,7 +744,7 @@ namespace A
 					double limit = HFX.PN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.HF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.HF , message , true) ;
 
 					if (O == null)
 					{
@@ -758,7 +758,7 @@ namespace A
 					if (lineCalc.lc_ef_beta == 0)
 					{
 						string warning = ((A.MainApplication)moApp).O.O(GDN.O(36653)) ;
-						Messages.O(OF.YF , HFX.HF , warning , true) ;
+						Messages.O(MessageKind.YF , HFX.HF , warning , true) ;
 
 						if (O == null)
 						{
@@ -775,7 +775,7 @@ namespace A
 						Math.Round(lineItem.JN/HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -809,7 +809,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36676) + ex.Message ,
 					true
@@ -862,7 +862,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI,
+						MessageKind.OXI,
 						HFX.OF ,
 						GDN.O(36731) + ex.Message ,
 						true
@@ -910,7 +910,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI,
+						MessageKind.OXI,
 						HFX.OF ,
 						GDN.O(36731) + ex.Message ,
 						true
@@ -998,7 +998,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI ,
+						MessageKind.OXI ,
 						HFX.OF ,
 						GDN.O(36850) + ex.Message ,
 						true

@@ -262,7 +262,7 @@ namespace A
 
             base.SaveRecord(e);
 
-            MainWindow.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(71259)), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, iG.CF.RE(DH.XN(71259)), true);
 
             RefreshData(null);
         }
@@ -627,7 +627,7 @@ namespace A
                     {
                         iG.Status.Value = XGSLabStatusEnum.Changed;
                         iG.Storage.FN(false, true);
-                        MainWindow.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(105280)), false);
+                        MainWindow.Messages.O(MessageKind.Info, HFX.CF, iG.CF.RE(DH.XN(105280)), false);
                         iG.Calc.CalcSaved = false;
                     }
                 }
@@ -668,7 +668,7 @@ namespace A
                 {
                     if (iG.ZN)
                         return;
-                    MainWindow.Messages.O(OF.Question, HFX.TF, message, false);
+                    MainWindow.Messages.O(MessageKind.Question, HFX.TF, message, false);
                     if (!VL.O(message, ""))
                     {
                         PreviousSave = true;

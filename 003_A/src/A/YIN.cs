@@ -52,7 +52,7 @@ namespace A
 
       string sMessage = _oApp.Project.ctx.ShowErrorDb(oEx);
       VL.NN(sMessage);
-      Messages.Add(new VE(OF.Error, HFX.ZF, sMessage));
+      Messages.Add(new VE(MessageKind.Error, HFX.ZF, sMessage));
 
     }
     /// <summary>

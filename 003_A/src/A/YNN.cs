@@ -20,7 +20,7 @@ using G = ValvoZa.EntityHelpers;
 #endregion
 // The main window and its message kinds under the other naming's names
 using Shell = A.MainWindow;
-using MessageType = A.OF;
+using MessageType = A.MessageKind;
 using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace A

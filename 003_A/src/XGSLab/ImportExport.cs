@@ -68,7 +68,7 @@ public class ImportExport
     {
         public static class Messages
         {
-            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => MainWindow.Messages.O(OF.Warning, HFX.HF, text, closeItAfter);
+            public static void Warning(fCaptionLevel level, fClosing closing, string text, bool closeItAfter) => MainWindow.Messages.O(MessageKind.Warning, HFX.HF, text, closeItAfter);
         }
     }
 

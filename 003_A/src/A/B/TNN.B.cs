@@ -19,10 +19,10 @@ namespace A.B
         /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
         public static void RowIndicatorCustomDraw(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
 
-        /// <summary>The message kinds under TNN's names (OF).</summary>
+        /// <summary>The message kinds under TNN's names (MessageKind).</summary>
         public static class vMsgType
         {
-            public const OF Information = OF.Information;
+            public const MessageKind Information = MessageKind.Information;
         }
     }
 

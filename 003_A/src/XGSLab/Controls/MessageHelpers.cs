@@ -85,11 +85,11 @@ namespace XGSLab.Controls
             /// <summary>Lists an error; with onlyIfNew an equal entry already listed is not added again.</summary>
             public void Show(MessageType type, string code, string text, bool onlyIfNew)
             {
-                A.MainWindow.Messages?.O(A.OF.Error, code, text, onlyIfNew);
+                A.MainWindow.Messages?.O(A.MessageKind.Error, code, text, onlyIfNew);
             }
 
             /// <summary>Lists an entry of the given kind (MainWindow.Messages.O) under the name the CAD import window uses.</summary>
-            public void AddMessage(A.OF type, string code, string text, bool onlyIfNew)
+            public void AddMessage(A.MessageKind type, string code, string text, bool onlyIfNew)
             {
                 A.MainWindow.Messages?.O(type, code, text, onlyIfNew);
             }
@@ -175,13 +175,13 @@ namespace XGSLab.Controls
             if (destination == EnumDestinationUi.MsgBox)
                 Box(type, text);
             else
-                MainWindow.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, "", text, false);
+                MainWindow.Messages?.O(type == EnumMessageType.Error ? MessageKind.Error : MessageKind.Info, "", text, false);
         }
 
         /// <summary>A notice with its source (the method that raised it), listed in the Messages panel.</summary>
         public void SM(EnumMessageType type, string source, string text, bool fUseLineString)
         {
-            MainWindow.Messages?.O(type == EnumMessageType.Error ? OF.Error : OF.Info, source, text, false);
+            MainWindow.Messages?.O(type == EnumMessageType.Error ? MessageKind.Error : MessageKind.Info, source, text, false);
         }
 
         /// <summary>Shows an information box. (What the flag its one caller passes selects is in no file.)</summary>

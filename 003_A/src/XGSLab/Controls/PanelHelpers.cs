@@ -174,7 +174,7 @@ namespace XGSLab.Controls
             /// <summary>Lists a notice under its source; with onlyIfNew an equal notice already listed is not added again.</summary>
             public void Show(eMessageType type, eNotifLVL level, string message, bool onlyIfNew)
             {
-                A.MainWindow.Messages?.O(A.OF.Info, type.ToString(), message, onlyIfNew);
+                A.MainWindow.Messages?.O(A.MessageKind.Info, type.ToString(), message, onlyIfNew);
             }
         }
     }

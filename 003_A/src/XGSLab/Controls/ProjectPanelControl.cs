@@ -195,7 +195,7 @@ namespace XGSLab.Controls
         {
             string msg = _project.ctx.ShowErrorDb(ex);
             A.VL.NN(msg);
-            A.MainWindow.Messages.O(A.OF.desktopAlertWarning, A.HFX.ZF, msg, false);
+            A.MainWindow.Messages.O(A.MessageKind.desktopAlertWarning, A.HFX.ZF, msg, false);
         }
         /// <summary>
         /// Wired to Leave in InitializeComponent, so every panel saves when focus moves away from

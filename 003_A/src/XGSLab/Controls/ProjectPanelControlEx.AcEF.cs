@@ -422,7 +422,7 @@ namespace XGSLab.Controls
         {
             if (_panelBindsAcEF.ColCode == A.QF.Custom)
             {
-                A.MainWindow.Messages.O(A.OF.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
+                A.MainWindow.Messages.O(A.MessageKind.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
                 this._changeColControlsEF.ForEach(x => x.Visibility = LayoutVisibility.Always);
                 cmbLinLogEFArea.Enabled = false;
             }

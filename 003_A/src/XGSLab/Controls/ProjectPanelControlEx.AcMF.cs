@@ -132,7 +132,7 @@ namespace XGSLab.Controls
         {
             if (_panelBindsAcMF.ColCode == A.QF.Custom)
             {
-                A.MainWindow.Messages.O(A.OF.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
+                A.MainWindow.Messages.O(A.MessageKind.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
                 _changeColControlsMF.ForEach(x => x.Visibility = LayoutVisibility.Always);
                 cmbLinLogMFArea.Enabled = false;
             }

@@ -273,7 +273,7 @@ namespace XGSLab.Controls {
             // Local colouring shows the custom level controls and locks the scale combo; every
             // other scheme hides them and unlocks it.
             if (_panelBindsAcMF.ColCode == ColSchema.LOCAL) {
-                A.MainWindow.Messages.O(A.OF.Warning, "LVL_YET", _app.Lang.O(150257), false);
+                A.MainWindow.Messages.O(A.MessageKind.Warning, "LVL_YET", _app.Lang.O(150257), false);
                 eslblLevelsMF.Visibility = LayoutVisibility.Always;
                 lycAddLevelMF.Visibility = LayoutVisibility.Always;
                 espLevelMF1.Visibility = LayoutVisibility.Always;

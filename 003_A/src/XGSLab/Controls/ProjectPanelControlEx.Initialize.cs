@@ -659,7 +659,7 @@ namespace XGSLab.Controls
 		{
 			public static void Warning(string text) => MessageHelper.ShowWarning(text);
 
-			public static void Status(string text) => A.MainWindow.Messages?.O(A.OF.Info, "", text, false);
+			public static void Status(string text) => A.MainWindow.Messages?.O(A.MessageKind.Info, "", text, false);
 		}
 	}
 }

@@ -324,7 +324,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.MessageKind.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -344,7 +344,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelAcFilterShiftZMF");
-                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.MessageKind.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -368,7 +368,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.MessageKind.Info, A.HFX.CF, sLog, false);
                 }
             }
         }
@@ -386,7 +386,7 @@ namespace XGSLab.Controls
                 if (Math.Abs(zTopClosest - zTop) > 0)
                 {
                     string sLog = _app.Translator.GetString("lokProjPanelLcFilterShiftZMF");
-                    A.MainWindow.Messages.O(A.OF.Info, A.HFX.CF, sLog, false);
+                    A.MainWindow.Messages.O(A.MessageKind.Info, A.HFX.CF, sLog, false);
                 }
             }
         }

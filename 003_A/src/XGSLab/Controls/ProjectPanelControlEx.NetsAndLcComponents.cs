@@ -800,7 +800,7 @@ namespace XGSLab.Controls
             _app.px = (OrderType)this.cmbOrderTyp.SelectedIndex;
             if (_app.px == OrderType.Physics)
             {
-                A.MainWindow.Messages.O((A.OF)1, A.HFX.HF, ((A.MainApplication)this._app).O.O(A.GDN.O(239346)), false);
+                A.MainWindow.Messages.O((A.MessageKind)1, A.HFX.HF, ((A.MainApplication)this._app).O.O(A.GDN.O(239346)), false);
             }
         }
 

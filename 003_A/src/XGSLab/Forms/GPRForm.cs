@@ -103,7 +103,7 @@ namespace XGSLab.Forms
             // The confirmation message is shown after ApplyChanges returns. If ApplyChanges
             // throws, no message appears.
             ApplyChanges();
-            A.MainWindow.Messages.O(A.OF.Information, A.HFX.CF, ((MainApplication)diy).O.O(A.GDN.O(71259)), true);
+            A.MainWindow.Messages.O(A.MessageKind.Information, A.HFX.CF, ((MainApplication)diy).O.O(A.GDN.O(71259)), true);
         }
 
         private void GPRForm_Load(object sender, EventArgs e)
@@ -253,7 +253,7 @@ namespace XGSLab.Forms
             // leaving the form keeps the edits without asking.
             if (!bApplied && !diy.ZN)
             {
-                A.MainWindow.Messages.O(A.OF.Question, A.HFX.TF, text, false);
+                A.MainWindow.Messages.O(A.MessageKind.Question, A.HFX.TF, text, false);
                 // When this returns false, the edited aliases are overwritten from the project
                 // context. Otherwise the edits are applied as they stand.
                 if (!A.VL.O(text, ""))

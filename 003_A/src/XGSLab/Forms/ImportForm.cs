@@ -19,7 +19,7 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Language = XGSLabGlobals.Strings.Language;
 using AppGlobals = XGSLab.Controls.AppGlobals;
-using MessageTypes = A.OF;
+using MessageTypes = A.MessageKind;
 using MessagesBuilder = A.VE;
 
 namespace XGSLab.Forms

@@ -107,7 +107,7 @@ namespace XGSLab.UserControls
         public override void SaveRecord(NavigatorButtonClickEventArgs e)
         {
             this.StatusPanelSave();
-            MainWindow.Messages.O(OF.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
+            MainWindow.Messages.O(MessageKind.Information, HFX.CF, this.parent.Language.GetStringResource("strZSavedItems"), true);
         }
 
         private void ZBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace XGSLab.UserControls
             // writable. Otherwise leaving the control changes nothing.
             if (!this.flgConfigLoaded && !parent.ZN)
             {
-                MainWindow.Messages.O(OF.Question, HFX.TF, msgConfirm, false);
+                MainWindow.Messages.O(MessageKind.Question, HFX.TF, msgConfirm, false);
 
                 if (!VL.O(msgConfirm, ""))
                 {

@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O("strMapSaved"), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)diy).O.O("strMapSaved"), true);
         }
 
         public void SaveData()

@@ -25,7 +25,7 @@ namespace PRIROBEXLibrary.Classes.Messages
         public MessageEventArgs Item { get; set; }
 
         // The message as the program's message list takes it (kind, code, text, add only if new).
-        public A.OF Type { get; set; }
+        public A.MessageKind Type { get; set; }
 
         public string Code { get; set; }
 

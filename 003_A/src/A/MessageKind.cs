@@ -4,7 +4,7 @@ namespace A
     /// Kind of an entry of the Messages panel. The callers name the same kinds in several
     /// ways; each other name stands for one of the five kinds.
     /// </summary>
-    public enum OF
+    public enum MessageKind
     {
         Info = 0,
         Warning = 1,
