@@ -53,7 +53,7 @@ namespace Tests.Part003
                     // kind and stores nothing.
                     string reason = "";
                     Assert.False(new ZJX().O(app.O, app.Project.ctx, app.PrLic, 0, 0, true, ref reason));
-                    VE refusal = Assert.Single(MainWindow.Messages.Entries);
+                    MessageEntry refusal = Assert.Single(MainWindow.Messages.Entries);
                     Assert.Equal(MessageKind.Info, refusal.Type);
                     Assert.Equal(reason, refusal.Message);
                     Assert.Equal(0, app.qs);

@@ -12,7 +12,7 @@ namespace A
 		private bool failed;
 		private List<LRX> warnings = new List<LRX>();
 		private List<GUX> errors = new List<GUX>();
-		private List<VE> messages = new List<VE>();
+		private List<MessageEntry> messages = new List<MessageEntry>();
 		
 		public UEN(IApplication project) : base(project)
 		{
@@ -20,7 +20,7 @@ namespace A
 
 		private void AddDebugMessage(string message)
 		{
-			Messages.Add(new VE(MessageKind.SOURCE, HFX.TF, message));
+			Messages.Add(new MessageEntry(MessageKind.SOURCE, HFX.TF, message));
 			// The message is always kept in Messages; EchoDebug only controls the extra output.
 			if (EchoDebug)
 			{
@@ -50,7 +50,7 @@ namespace A
 			get { return this.errors;}
 			set { this.errors = value;}
 		}
-		public List<VE> Messages
+		public List<MessageEntry> Messages
 		{
 			get { return this.messages;}
 			set { this.messages = value;}

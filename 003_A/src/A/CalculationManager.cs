@@ -42,7 +42,7 @@ namespace A
         private bool lineCalcEFOK;
         private bool preCalcAvailable;
 
-        private List<VE> messages = new List<VE>();
+        private List<MessageEntry> messages = new List<MessageEntry>();
         private List<string> logs = new List<string>();
         
         private BackgroundWorker bckWorker;
@@ -160,7 +160,7 @@ namespace A
             set { preCalcAvailable = value; }
         }
 
-        public List<VE> Messages
+        public List<MessageEntry> Messages
         {
             get { return messages; }
             set { messages = value; }
@@ -240,7 +240,7 @@ namespace A
             catch (Exception ex)
             {
                 CalcStatus = KYN.JN;
-                Messages.Add(new VE(MessageKind.AN, HFX.KF, ex.Message));
+                Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, ex.Message));
             }
         }
 
@@ -327,7 +327,7 @@ namespace A
                     // Guardar registro del evento.
                     Logs.Add("    " + Message);
                     // Guardar incidencia de cálculo.
-                    Messages.Add(new VE(MessageKind.DF, HFX.PF, Message));
+                    Messages.Add(new MessageEntry(MessageKind.DF, HFX.PF, Message));
                     OnTerminated?.Invoke(this, e);
                     return;
                 }
@@ -341,7 +341,7 @@ namespace A
                     // Guardar registro del evento.
                     Logs.Add("    " + Message);
                     // Guardar incidencia de cálculo.
-                    Messages.Add(new VE(MessageKind.AN, HFX.KF, ((MainApplication)simulator).O.O("mss_MF_Calculating_Faults")));
+                    Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, ((MainApplication)simulator).O.O("mss_MF_Calculating_Faults")));
                     OnTerminated?.Invoke(this, e);
                     return;
                 }
@@ -376,7 +376,7 @@ namespace A
                         if (Elements.Count> 0)
                         {
                             // Los resultados se calculan pero no se guardan en DB.
-                            Messages.Add(new VE(MessageKind.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
+                            Messages.Add(new MessageEntry(MessageKind.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
                         }
                          break;
 
@@ -387,7 +387,7 @@ namespace A
                         if (Elements.Count > 0)
                         {
                             // Los resultados se calculan pero no se guardan en DB.
-                            Messages.Add(new VE(MessageKind.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
+                            Messages.Add(new MessageEntry(MessageKind.FN, HFX.HF, ((MainApplication)simulator).O.O("mss_Data_Not_Saved")));
                         }
                         break;
                     case CalculationType.calcOfv3DFIELD:
@@ -413,14 +413,14 @@ namespace A
                 // Guardar registro de final del proceso
                 Logs.Add(DateTime.Now.ToLongTimeString() + " - Simulation Ended - Exit Result");
 
-                Messages.Add(new VE(MessageKind.DF, HFX.CF, ((MainApplication)simulator).O.O("mss_Simulation_Successfully")));
+                Messages.Add(new MessageEntry(MessageKind.DF, HFX.CF, ((MainApplication)simulator).O.O("mss_Simulation_Successfully")));
             }
             catch (Exception Ex)
             {
                 // Any exception in the completion handling becomes an error message, so the
                 // failure is reported to the user instead of being thrown into the UI thread.
                 string Faultmsg = "mss_MF_Error" + Ex.Message;
-                Messages.Add(new VE(MessageKind.AN, HFX.KF, Faultmsg));
+                Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, Faultmsg));
             }
             finally
             {
@@ -468,7 +468,7 @@ namespace A
 
                 if (e.mm != "" && e.mm != "")
                 {
-                    Messages.Add(new VE(MessageKind.AN, HFX.KF, e.mm));
+                    Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, e.mm));
                 }
             }
         }
@@ -484,10 +484,10 @@ namespace A
                 return;
 
             foreach (var item in calcData.gjd)
-                Messages.Add(new VE(MessageKind.FN, HFX.DF, item)); //EN: Simulation Warning.
+                Messages.Add(new MessageEntry(MessageKind.FN, HFX.DF, item)); //EN: Simulation Warning.
 
             foreach (var item in calcData.gje)
-                Messages.Add(new VE(MessageKind.AN, HFX.KF, item)); //ENG: error - Simulation Fault.
+                Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, item)); //ENG: error - Simulation Fault.
         }
 
         private void AddSimulationFaults(LTN calcData)
@@ -499,7 +499,7 @@ namespace A
                 return;
 
             foreach (var item in calcData.gjf)
-                Messages.Add(new VE(MessageKind.AN, HFX.KF, item));    //ENG: error - Simulation Fault.
+                Messages.Add(new MessageEntry(MessageKind.AN, HFX.KF, item));    //ENG: error - Simulation Fault.
         }
 
 
@@ -751,7 +751,7 @@ namespace A
                         Zitem.Triggered = true;
 
                         string msg = ((MainApplication)simulator).O.O("mss_Trigger_Activated", Zitem.Alias, Zitem.Type);
-                        Messages.Add(new VE(MessageKind.DF, HFX.CF, msg));
+                        Messages.Add(new MessageEntry(MessageKind.DF, HFX.CF, msg));
                     }
                 }
             }

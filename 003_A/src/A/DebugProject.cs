@@ -236,7 +236,7 @@ namespace A
 
 		private void LogError(string message)
 		{
-			Messages.Add(new VE(MessageKind.AN, HFX.WF, message));
+			Messages.Add(new MessageEntry(MessageKind.AN, HFX.WF, message));
 			if (showDialogs)
 			{
 				VL.NN(message);
@@ -245,7 +245,7 @@ namespace A
 
 		private void LogWarning(string message)
 		{
-			Messages.Add(new VE(MessageKind.O, HFX.WF, message));
+			Messages.Add(new MessageEntry(MessageKind.O, HFX.WF, message));
 			if (showDialogs)
 			{
 				VL.AN(message);
@@ -261,7 +261,7 @@ namespace A
 				// recorded instead of building elements.
 				if (!ffh.Project.ctx.Conductors.Local.Any())
 				{
-					Messages.Add(new VE(MessageKind.AN, HFX.WF, ((MainApplication)ffh).O.O(GDN.O(301908))));
+					Messages.Add(new MessageEntry(MessageKind.AN, HFX.WF, ((MainApplication)ffh).O.O(GDN.O(301908))));
 					if (showDialogs)
 					{
 						VL.NN(((MainApplication)ffh).O.O(GDN.O(301908)));
@@ -279,7 +279,7 @@ namespace A
 					foreach (string item in FindDuplicateConductors(ffh))
 					{
 						string message = ((MainApplication)ffh).O.O(GDN.O(185481)) + item;
-						Messages.Add(new VE(MessageKind.O, HFX.TF, message));
+						Messages.Add(new MessageEntry(MessageKind.O, HFX.TF, message));
 					}
 					base.FN(1);
 					// The gap step runs only when the gap flag is set and the conductors changed
@@ -306,7 +306,7 @@ namespace A
 					if (num > AQX.SizeProfessional || num2 > AQX.SizeProfessional)
 					{
 						string message = ((MainApplication)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2);
-						Messages.Add(new VE(MessageKind.O, HFX.TF, message));
+						Messages.Add(new MessageEntry(MessageKind.O, HFX.TF, message));
 						// With dialogs on, the user can decline here and abort before the
 						// remaining steps. With dialogs off, the check always continues.
 						if (showDialogs && !VL.O(((MainApplication)ffh).O.O(GDN.O(301931), AQX.SizeProfessional / 2)))
@@ -329,7 +329,7 @@ namespace A
 				{
 					VL.O(ex);
 				}
-				Messages.Add(new VE(MessageKind.AN, HFX.TF, ex.Message));
+				Messages.Add(new MessageEntry(MessageKind.AN, HFX.TF, ex.Message));
 			}
 			finally
 			{
@@ -366,7 +366,7 @@ namespace A
 			}
 			catch (Exception ex)
 			{
-				Messages.Add(new VE(MessageKind._PM_GENERIC_ERROR, HFX.SF, ex.Message));
+				Messages.Add(new MessageEntry(MessageKind._PM_GENERIC_ERROR, HFX.SF, ex.Message));
 				SetGenericError();
 			}
 		}

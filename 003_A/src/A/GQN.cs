@@ -401,7 +401,7 @@ namespace A
         /// <summary>
         /// Verifies the scheduled values and collects the errors
         /// </summary>
-        public void O(ProjectsItem O, NWN AN, List<VE> NN)
+        public void O(ProjectsItem O, NWN AN, List<MessageEntry> NN)
         {// Verify the Sched fill and return any OnTag or OffTag problems, including negatives and over Max times
             NN.Clear();
             if (AN.OnTag != "")
@@ -413,7 +413,7 @@ namespace A
                 {
                     foreach (string st in sites)
                     {
-                        NN.Add(new VE(MessageKind.Error, ErrorScheduling.OnTagNotFound.ToString(), st));
+                        NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.OnTagNotFound.ToString(), st));
                     }
                 }
             }
@@ -424,7 +424,7 @@ namespace A
                 {
                     foreach (string st in sites)
                     {
-                        NN.Add(new VE(MessageKind.Error, ErrorScheduling.OffTagNotFound.ToString(), st));
+                        NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.OffTagNotFound.ToString(), st));
                     }
                 }
             }
@@ -436,7 +436,7 @@ namespace A
                 String s3 = "Switching Frequency";
                 if (ISV25 == SchedParamStatus.NOT_VALID)
                 {//Not valid
-                    NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s3));
+                    NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s3));
                 }
 
 
@@ -457,7 +457,7 @@ namespace A
                 {//Not Found
                     foreach (string st in rows)
                     {
-                        NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotFoundSite.ToString(), st));
+                        NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotFoundSite.ToString(), st));
                     }
                 }
                 else
@@ -466,7 +466,7 @@ namespace A
                     {//Not valid
                         foreach (string st in items)
                         {
-                            NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), st));
+                            NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), st));
                         }
                     }
 
@@ -479,7 +479,7 @@ namespace A
                 String s8 = "Striking Distance";
                 if (ISV35 == SchedParamStatus.NOT_VALID)
                 {//Not valid
-                    NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s8));
+                    NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s8));
                 }
 
 
@@ -491,7 +491,7 @@ namespace A
                 String s9 = "Uniform Soil Rho";
                 if (ISV40 == SchedParamStatus.NOT_VALID)
                 {//Not valid
-                    NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s9));
+                    NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s9));
                 }
 
 
@@ -508,7 +508,7 @@ namespace A
                 {//Not Found
                     foreach (string st in rows)
                     {
-                        NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotFoundSite.ToString(), st));
+                        NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotFoundSite.ToString(), st));
                     }
                 }
                 else
@@ -517,7 +517,7 @@ namespace A
                     {//Not valid
                         foreach (string st in items)
                         {
-                            NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), st));
+                            NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), st));
                         }
                     }
 
@@ -530,7 +530,7 @@ namespace A
                 String s11 = "Multilayer";
                 if (ISV50 == SchedParamStatus.NOT_VALID)
                 {//Not valid
-                    NN.Add(new VE(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s11));
+                    NN.Add(new MessageEntry(MessageKind.Error, ErrorScheduling.NotValidValue.ToString(), s11));
                 }
 
 

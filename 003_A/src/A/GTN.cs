@@ -5,7 +5,7 @@ namespace A
 {
     public class GTN : AE
     {
-        private List<VE> messages = new List<VE>();
+        private List<MessageEntry> messages = new List<MessageEntry>();
         public System.ComponentModel.BackgroundWorker Worker;
         /// <summary>
         /// Passes zero and an empty string as the base's last two arguments.
@@ -19,7 +19,7 @@ namespace A
         /// Setter replaces the whole list; readers holding the old reference will not see later
         /// messages.
         /// </summary>
-        public List<VE> Messages
+        public List<MessageEntry> Messages
         {
             get { return messages; }
             set { messages = value; }

@@ -332,7 +332,7 @@ namespace A
                                 // read again as a line or area calc according to maxRes.
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosTSV calcName, out ErrorMessage, false);
                                 if (!string.IsNullOrEmpty(ErrorMessage))
-                                    Messages.Add(VE.NN(ErrorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                 if (res)
                                 {
                                     // A calc is flagged as matching only when it holds values and
@@ -348,7 +348,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out TSVLineCalcInfos calcInfosLine, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     if (res)
                                     {
                                         calcDateAreNew = calcInfosLine.moV2D.Any() && IsSameCalcTime(calcDate, calcInfosLine.CalculationTime);
@@ -362,7 +362,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out TSVAreaCalcInfos calcInfosArea, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     if (res)
                                     {
                                         calcDateAreNew = calcInfosArea.moV3D.Any() && IsSameCalcTime(calcDate, calcInfosArea.CalculationTime);
@@ -377,7 +377,7 @@ namespace A
                             {
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosMF calcName, out ErrorMessage, false);
                                 if (!string.IsNullOrEmpty(ErrorMessage))
-                                    Messages.Add(VE.NN(ErrorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                 if (res)
                                 {
                                     calcDateAreNew = calcName.Val.Any() && IsSameCalcTime(calcDate, calcName.CalculationTime);
@@ -389,7 +389,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out MFLineCalcInfos calcInfosLine, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     calcDateAreNew = calcInfosLine.moB2D.Any() && IsSameCalcTime(calcDate, calcInfosLine.CalculationTime);
                                     // Creation tuple for result of analyse of file
                                     resCols.Add(new ImportCalc(HFX.SL, calcDateAreNew, path, fileDate));
@@ -398,7 +398,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out MFAreaCalcInfos calcInfosArea, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     calcDateAreNew = calcInfosArea.moM3D.Any() && IsSameCalcTime(calcDate, calcInfosArea.CalculationTime);
                                     // Creation tuple for result of analyse of file
                                     resCols.Add(new ImportCalc(HFX.SL, calcDateAreNew, path, fileDate));
@@ -409,7 +409,7 @@ namespace A
                             {
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosEF calcName, out ErrorMessage, false);
                                 if (!string.IsNullOrEmpty(ErrorMessage))
-                                    Messages.Add(VE.NN(ErrorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(ErrorMessage, ""));
 
                                 if (res)
                                 {
@@ -422,7 +422,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out EFLineCalcInfos calcInfosLine, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     calcDateAreNew = calcInfosLine.moE2D.Any() && IsSameCalcTime(calcDate, calcInfosLine.CalculationTime);
                                     // Creation tuple for result of analyse of file
                                     resCols.Add(new ImportCalc(HFX.SL, calcDateAreNew, path, fileDate));
@@ -431,7 +431,7 @@ namespace A
                                 {
                                     res = ReadCalc(path, maxRes, typRes, out EFAreaCalcInfos calcInfosArea, out ErrorMessage);
                                     if (!string.IsNullOrEmpty(ErrorMessage))
-                                        Messages.Add(VE.NN(ErrorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                     calcDateAreNew = calcInfosArea.moE3D.Any() && IsSameCalcTime(calcDate, calcInfosArea.CalculationTime);
                                     // Creation tuple for result of analyse of file
                                     resCols.Add(new ImportCalc(HFX.SL, calcDateAreNew, path, fileDate));
@@ -442,7 +442,7 @@ namespace A
                             {
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosShield calcName, out ErrorMessage, false);
                                 if (!string.IsNullOrEmpty(ErrorMessage))
-                                    Messages.Add(VE.NN(ErrorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                 if (res)
                                 {
                                     calcDateAreNew = calcName.H0.Any() && IsSameCalcTime(calcDate, calcName.CalculationTime);
@@ -454,7 +454,7 @@ namespace A
 
                                 res = ReadCalc(path, maxRes, typRes, out ShieldAreaCalcInfos calcInfosArea, out ErrorMessage);
                                 if (!string.IsNullOrEmpty(ErrorMessage))
-                                    Messages.Add(VE.NN(ErrorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(ErrorMessage, ""));
                                 calcDateAreNew = calcInfosArea.mofH0.Any() && IsSameCalcTime(calcDate, calcInfosArea.CalculationTime);
                                 // Creation tuple for result of analyse of file
                                 resCols.Add(new ImportCalc("SHIELD", calcDateAreNew, path, fileDate));
@@ -513,7 +513,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosTSV calcName, out errorMessage, false);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, HFX.OF));
+                                    Messages.Add(MessageEntry.NN(errorMessage, HFX.OF));
                                 }
                                 if (res)
                                 {
@@ -548,7 +548,7 @@ namespace A
                                     res = ReadCalc(path, maxRes, typRes, out TSVAreaCalcInfos calcName2, out errorMessage);
                                     if (!string.IsNullOrEmpty(errorMessage))
                                     {
-                                        Messages.Add(VE.NN(errorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(errorMessage, ""));
                                     }
 
                                     if (res)
@@ -574,7 +574,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out TSVLineCalcInfos calcName3, out errorMessage);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
                                 if (res)
                                 {
@@ -596,7 +596,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosMF calcName4, out errorMessage, false);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
                                 if (res)
                                 {
@@ -620,7 +620,7 @@ namespace A
                                     res = ReadCalc(path, maxRes, typRes, out MFAreaCalcInfos calcName5, out errorMessage);
                                     if (!string.IsNullOrEmpty(errorMessage))
                                     {
-                                        Messages.Add(VE.NN(errorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(errorMessage, ""));
                                     }
 
                                     if (res)
@@ -640,7 +640,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out MFLineCalcInfos calcName6, out errorMessage);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
                                 if (res)
                                 {
@@ -660,7 +660,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosEF calcName7, out errorMessage, false);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
                                 if (res)
                                 {
@@ -684,7 +684,7 @@ namespace A
                                     res = ReadCalc(path, maxRes, typRes, out EFAreaCalcInfos calcName8, out errorMessage);
                                     if (!string.IsNullOrEmpty(errorMessage))
                                     {
-                                        Messages.Add(VE.NN(errorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(errorMessage, ""));
                                     }
 
 
@@ -707,7 +707,7 @@ namespace A
                                     res = ReadCalc(path, maxRes, typRes, out EFLineCalcInfos calcName9, out errorMessage);
                                     if (!string.IsNullOrEmpty(errorMessage))
                                     {
-                                        Messages.Add(VE.NN(errorMessage, ""));
+                                        Messages.Add(MessageEntry.NN(errorMessage, ""));
                                     }
                                     if (res)
                                     {
@@ -729,7 +729,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out CalcInfosShield calcName10, out errorMessage, false);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
                                 if (res)
                                 {
@@ -748,7 +748,7 @@ namespace A
                                 res = ReadCalc(path, maxRes, typRes, out ShieldAreaCalcInfos calcInfosArea, out errorMessage);
                                 if (!string.IsNullOrEmpty(errorMessage))
                                 {
-                                    Messages.Add(VE.NN(errorMessage, ""));
+                                    Messages.Add(MessageEntry.NN(errorMessage, ""));
                                 }
 
                                 if (res)
@@ -800,7 +800,7 @@ namespace A
                     });
                     newCalcSummary = newCalcSummary.Substring(0, newCalcSummary.Length - 2);
                     newCalcSummary = newCalcSummary + " " + ffh.Lang.O(ULK.tbd);
-                    Messages.Add(VE.AN(newCalcSummary, HFX.HF));
+                    Messages.Add(MessageEntry.AN(newCalcSummary, HFX.HF));
                 }
                 return res;
             }

@@ -164,7 +164,7 @@ namespace A
             }
         }
 
-        public List<VE> Errors { get; set; } = new List<VE>();
+        public List<MessageEntry> Errors { get; set; } = new List<MessageEntry>();
 
         private List<int> conductorIdx = new List<int>();
         public List<int> ConductorIdx
@@ -376,7 +376,7 @@ namespace A
                         }
                         else
                         {
-                            Errors.Add(new VE(MessageKind.Err, GDN.O(320267), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
+                            Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320267), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
                             return;
                         }
                     }
@@ -485,7 +485,7 @@ namespace A
                             }
                             else
                             {
-                                Errors.Add(new VE(MessageKind.Wrn, ErrorScheduling.ResTagNotFound.ToString(), tags[i]));
+                                Errors.Add(new MessageEntry(MessageKind.Wrn, ErrorScheduling.ResTagNotFound.ToString(), tags[i]));
                             }
                         }
                         if (allTags == true)
@@ -1081,7 +1081,7 @@ namespace A
                 // this point stays in place.
                 if (this.Lines.Count == 0)
                 {
-                    Errors.Add(new VE(MessageKind.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
+                    Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
                 }
                 return;
             }
@@ -1089,7 +1089,7 @@ namespace A
             {
                 // Any exception becomes an error entry. Values appended before the failure stay in
                 // the lists.
-                Errors.Add(new VE(MessageKind.Err, GDN.O(320267), ex.Message));
+                Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320267), ex.Message));
             }
             finally
             {
@@ -1232,7 +1232,7 @@ namespace A
                         }
                         else
                         {
-                            Errors.Add(new VE(MessageKind.Err, GDN.O(320530), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
+                            Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320530), ((MainApplication)sintcadLab).O.O(GDN.O(303721))));
                             return;
                         }
                     }
@@ -1357,7 +1357,7 @@ namespace A
                             }
                             else
                             {
-                                Errors.Add(new VE(MessageKind.Wrn, ErrorScheduling.ResTagNotFound.ToString(), tags[i]));
+                                Errors.Add(new MessageEntry(MessageKind.Wrn, ErrorScheduling.ResTagNotFound.ToString(), tags[i]));
                             }
                         }
                         if (allTags == true)
@@ -1468,7 +1468,7 @@ namespace A
 
                 if (this.Lines.Count == 0)
                 {
-                    Errors.Add(new VE(MessageKind.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
+                    Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320442), ((MainApplication)sintcadLab).O.O(GDN.O(320507))));
                 }
                 return;
 
@@ -1477,7 +1477,7 @@ namespace A
             {
                 // Any exception becomes an error entry, and lists filled up to that point stay as
                 // they are.
-                Errors.Add(new VE(MessageKind.Err, GDN.O(320530), ex.Message));
+                Errors.Add(new MessageEntry(MessageKind.Err, GDN.O(320530), ex.Message));
             }
         }
 

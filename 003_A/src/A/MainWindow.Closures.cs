@@ -29,7 +29,7 @@ namespace A
 					gwk.LJ();
 					// Each calculation message is forwarded with its own AddOnlyIfNew flag, so
 					// repeated entries may be dropped by the message list.
-					gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+					gwk.moApp.Calc.Messages.ForEach((System.Action<MessageEntry>)((MessageEntry x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 					// These three types set the status directly here, before the switch also
 					// handles them.
 					if (gwk.moApp.Calc.CalcType == CalculationType.CPPUCalc || gwk.moApp.Calc.CalcType == CalculationType.CPCRCalc || gwk.moApp.Calc.CalcType == CalculationType.CPPUCalcResidual)
@@ -277,7 +277,7 @@ namespace A
 				{
 					gwk.EN(gwm);
 				}
-				gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+				gwk.moApp.Calc.Messages.ForEach((System.Action<MessageEntry>)((MessageEntry x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 				gwk.LJ();
 			}
 		}

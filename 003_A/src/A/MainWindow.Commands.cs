@@ -964,13 +964,13 @@ namespace A
 							else
 							{
 								A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32794)));
-								Messages.O(new VE(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
+								Messages.O(new MessageEntry(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
 							}
 						}
 						else
 						{
 							A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32817)));
-							Messages.O(new VE(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
+							Messages.O(new MessageEntry(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
 						}
 					}
 					else if (O == GDN.O(32840))

@@ -80,7 +80,7 @@ namespace A
                 if (ltc.Errors.Count > 0)
                 {
                     if (null != Messages)
-                        foreach (VE error in ltc.Errors)
+                        foreach (MessageEntry error in ltc.Errors)
                             Messages.O(error);
                     return;
                 }

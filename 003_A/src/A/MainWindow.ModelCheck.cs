@@ -326,7 +326,7 @@ namespace A
                         LJ();
                         if (moApp.DebugNets.XN)
                         {
-                            foreach (VE message in moApp.DebugNets.Messages)
+                            foreach (MessageEntry message in moApp.DebugNets.Messages)
                             {
                                 Messages.O(message);
                             }
@@ -334,7 +334,7 @@ namespace A
                     }
                     else if (moApp.DebugNets.XN)
                     {
-                        foreach (VE message2 in moApp.DebugNets.Messages)
+                        foreach (MessageEntry message2 in moApp.DebugNets.Messages)
                         {
                             Messages.O(message2);
                         }
@@ -348,7 +348,7 @@ namespace A
 
                     if (!moApp.DebugNets.JN)
                     {
-                        Messages.O(new VE(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39175))));
+                        Messages.O(new MessageEntry(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(39175))));
                         moApp.Status.Value = XGSLabStatusEnum.BuildEquationsSystem;
                     }
                     else
@@ -448,7 +448,7 @@ namespace A
 
                 if (moApp.DebugPrj.ShowDialogs)
                 {
-                    foreach (VE message3 in moApp.DebugPrj.Messages)
+                    foreach (MessageEntry message3 in moApp.DebugPrj.Messages)
                     {
                         Messages.O(message3);
                     }
@@ -764,7 +764,7 @@ namespace A
             if (moApp.Calc.CalcStatus != KYN.NN && moApp.Module == XGSLabModule.Grounds)
             {
                 kun(0);
-                Messages.O(new VE(MessageKind.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
+                Messages.O(new MessageEntry(MessageKind.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
             }
         }
 

@@ -74,30 +74,30 @@ namespace A
 					};
 					string message;
 					bool loaded = projectHandler.ImportCalcFile(fileName, farField, resultType, out message);
-					if (projectHandler.Messages.Any<VE>())
+					if (projectHandler.Messages.Any<MessageEntry>())
 					{
 						// Handler messages are forwarded before the success check, so warnings
 						// appear even when loading fails.
-						projectHandler.Messages.ForEach(new Action<VE>(MainWindow.Messages.NN));
+						projectHandler.Messages.ForEach(new Action<MessageEntry>(MainWindow.Messages.NN));
 					}
 					if (loaded)
 					{
-						if (projectHandler.Messages.Any((VE o) => o.CF))
+						if (projectHandler.Messages.Any((MessageEntry o) => o.CF))
 						{
 							string str = ((MainApplication)moApp).O.O(GDN.O(35205));
 
-							MainWindow.Messages.O(VE.O(str, HFX.CF));
+							MainWindow.Messages.O(MessageEntry.O(str, HFX.CF));
 						}
 						else
 						{
-							MainWindow.Messages.O(VE.O(((MainApplication)moApp).O.O(GDN.O(33622)), HFX.CF));
+							MainWindow.Messages.O(MessageEntry.O(((MainApplication)moApp).O.O(GDN.O(33622)), HFX.CF));
 						}
 					}
 					else
 					{
 						if (!string.IsNullOrEmpty(message))
 						{
-							MainWindow.Messages.O(VE.NN(message, HFX.OF));
+							MainWindow.Messages.O(MessageEntry.NN(message, HFX.OF));
 						}
 					}
 					if (loaded)

@@ -157,7 +157,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                Messages.O(VE.NN(ex.Message, ""));
+                Messages.O(MessageEntry.NN(ex.Message, ""));
             }
             finally
             {

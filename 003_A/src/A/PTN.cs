@@ -91,7 +91,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                calculation.Messages.Add(new VE(MessageKind.Error, HFX.KF, GDN.O(321918) + ex.Message));
+                calculation.Messages.Add(new MessageEntry(MessageKind.Error, HFX.KF, GDN.O(321918) + ex.Message));
                 range.Error = true;
             }
 

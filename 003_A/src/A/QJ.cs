@@ -25,7 +25,7 @@ namespace A
         }
 
         /// <summary>The entries listed so far.</summary>
-        public List<VE> Entries { get; } = new List<VE>();
+        public List<MessageEntry> Entries { get; } = new List<MessageEntry>();
 
         /// <summary>Ties the panel to the application object, whose translator names the columns.</summary>
         public void O(IApplication app)
@@ -43,13 +43,13 @@ namespace A
         /// <summary>Lists an entry. With CloseItAfter set, an entry equal to one already listed is not added again.</summary>
         public void O(MessageKind type, string code, string message, bool CloseItAfter)
         {
-            O(new VE(type, code, message) { AddOnlyIfNew = CloseItAfter });
+            O(new MessageEntry(type, code, message) { AddOnlyIfNew = CloseItAfter });
         }
 
         /// <summary>O under the name the XGSLab main window uses.</summary>
         public void Add(MessageKind type, string code, string message, bool CloseItAfter) => O(type, code, message, CloseItAfter);
 
-        public void O(VE entry)
+        public void O(MessageEntry entry)
         {
             if (entry == null)
             {
@@ -57,7 +57,7 @@ namespace A
             }
             if (InvokeRequired)
             {
-                BeginInvoke(new Action<VE>(O), entry);
+                BeginInvoke(new Action<MessageEntry>(O), entry);
                 return;
             }
             if (entry.AddOnlyIfNew && Entries.Any(e => e.Type == entry.Type && e.Code == entry.Code && e.Message == entry.Message))
@@ -99,7 +99,7 @@ namespace A
         }
 
         /// <summary>Lists an entry another list handed on.</summary>
-        public void NN(VE entry)
+        public void NN(MessageEntry entry)
         {
             O(entry);
         }

@@ -608,7 +608,7 @@ namespace A
             {
                 if (ErrorListForm != null)
                 {
-                    foreach (VE error in mMN.Errors)
+                    foreach (MessageEntry error in mMN.Errors)
                     {
                         ErrorListForm.O(error);
                     }
@@ -763,7 +763,7 @@ namespace A
                         {
                             warningText = ((MainApplication)fio).O.O("BasePointStepNotAcceptable", point.Name);
                             VL.AN(warningText);
-                            MainWindow.Messages.O(VE.AN(warningText, HFX.HF));
+                            MainWindow.Messages.O(MessageEntry.AN(warningText, HFX.HF));
                             continue;
                         }
                     }
@@ -897,7 +897,7 @@ namespace A
                         if (XL.O(Params.QuantityMinFilter, isDecibel) >= maxValue || XL.O(Params.QuantityMaxFilter, isDecibel) <= minValue)
                         {
                             string s2 = ((MainApplication)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
-                            MainWindow.Messages.O(VE.AN(s2, HFX.HF));
+                            MainWindow.Messages.O(MessageEntry.AN(s2, HFX.HF));
                         }
                         else
                         {
@@ -1018,7 +1018,7 @@ namespace A
                         {
                             warningText = ((MainApplication)fio).O.O("BasePointStepNotAcceptable", point.Name);
                             VL.AN(warningText);
-                            MainWindow.Messages.O(VE.AN(warningText, HFX.HF));
+                            MainWindow.Messages.O(MessageEntry.AN(warningText, HFX.HF));
                             continue;
                         }
                     }
@@ -1060,7 +1060,7 @@ namespace A
                                 if (XL.CN(Params.QuantityMinFilter, max, 1e-06, 1e-12) || XL.EN(Params.QuantityMaxFilter, min, 1e-06, 1e-12))
                                 {
                                     string s2 = ((MainApplication)fio).O.O("MsgMinMaxFilterCannotShow", point.Name);
-                                    MainWindow.Messages.O(VE.AN(s2, HFX.HF));
+                                    MainWindow.Messages.O(MessageEntry.AN(s2, HFX.HF));
                                     continue;
                                 }
                             }

@@ -20,7 +20,7 @@ namespace A
     /// <summary>The application object under the name the calculation classes read it by.</summary>
     protected IApplication ffh => _oApp;
     public KIN Validators;
-    private List<VE> mlsMessages = new List<VE>();
+    private List<MessageEntry> mlsMessages = new List<MessageEntry>();
 
     public YIN(IApplication oApp)
     {
@@ -35,7 +35,7 @@ namespace A
 
 
 
-    public List<VE> Messages
+    public List<MessageEntry> Messages
     {
       get { return mlsMessages; }
       set { mlsMessages = value; }
@@ -52,7 +52,7 @@ namespace A
 
       string sMessage = _oApp.Project.ctx.ShowErrorDb(oEx);
       VL.NN(sMessage);
-      Messages.Add(new VE(MessageKind.Error, HFX.ZF, sMessage));
+      Messages.Add(new MessageEntry(MessageKind.Error, HFX.ZF, sMessage));
 
     }
     /// <summary>

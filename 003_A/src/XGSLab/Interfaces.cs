@@ -60,7 +60,7 @@ namespace XGSLab
     /// </summary>
     public interface IMessagesOwner
     {
-        List<VE> Messages { get; set; }
+        List<MessageEntry> Messages { get; set; }
     }
 
     /// <summary>

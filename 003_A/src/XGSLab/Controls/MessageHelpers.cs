@@ -95,7 +95,7 @@ namespace XGSLab.Controls
             }
 
             /// <summary>Lists a built entry (its kind, code and text; MainWindow.Messages.O) as the CAD import window does.</summary>
-            public void AddMessage(VE message)
+            public void AddMessage(MessageEntry message)
             {
                 A.MainWindow.Messages?.O(message.Type, message.Code, message.Message, message.AddOnlyIfNew);
             }

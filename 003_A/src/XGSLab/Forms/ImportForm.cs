@@ -20,7 +20,7 @@ using XGSLabGlobals.Enums;
 using Language = XGSLabGlobals.Strings.Language;
 using AppGlobals = XGSLab.Controls.AppGlobals;
 using MessageTypes = A.MessageKind;
-using MessagesBuilder = A.VE;
+using MessagesBuilder = A.MessageEntry;
 
 namespace XGSLab.Forms
 {

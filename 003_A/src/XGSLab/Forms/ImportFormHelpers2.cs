@@ -110,7 +110,7 @@ namespace XGSLab.Forms
         public event EventHandler<ProgressEventArgs> OnProgressChanged;
         public XGSLabGlobals.Enums.BckgroundWrkStatus Status { get; private set; }
         /// <summary>What the import reported, listed by the window afterwards.</summary>
-        public List<VE> Messages { get; } = new List<VE>();
+        public List<MessageEntry> Messages { get; } = new List<MessageEntry>();
 
         public void RunWorkerAsync(bool flag)
         {

@@ -6,9 +6,9 @@ namespace A
     /// One entry of the Messages panel: its kind, code and text, when it was made, and whether
     /// it is listed only when no equal entry is there yet.
     /// </summary>
-    public class VE
+    public class MessageEntry
     {
-        public VE(MessageKind type, string code, string message)
+        public MessageEntry(MessageKind type, string code, string message)
         {
             Type = type;
             Code = code;
@@ -34,21 +34,21 @@ namespace A
         public bool CF => IsWarning;
 
         /// <summary>An information entry.</summary>
-        public static VE O(string message, string code)
+        public static MessageEntry O(string message, string code)
         {
-            return new VE(MessageKind.Info, code, message);
+            return new MessageEntry(MessageKind.Info, code, message);
         }
 
         /// <summary>An error entry.</summary>
-        public static VE NN(string message, string code)
+        public static MessageEntry NN(string message, string code)
         {
-            return new VE(MessageKind.Error, code, message);
+            return new MessageEntry(MessageKind.Error, code, message);
         }
 
         /// <summary>A warning entry.</summary>
-        public static VE AN(string message, string code)
+        public static MessageEntry AN(string message, string code)
         {
-            return new VE(MessageKind.Warning, code, message);
+            return new MessageEntry(MessageKind.Warning, code, message);
         }
     }
 }
