@@ -14,9 +14,9 @@ namespace XGSLabGlobals.Enums
         Multi = MultiLayer, Multilayer = MultiLayer, Multiple = MultiLayer,
         /// <summary>Soil taken from geological data: the soil chart (XEX.SoilChart) skips the computed model curve for it.</summary>
         eDadosGeolbicos = MultiLayer + 101,
-        // ZAN's name for the homogeneous (one-layer) model.
+        // GraphForm's name for the homogeneous (one-layer) model.
         HomogeneousSoil = OneLayer,
-        // Names A/HZN, A/TZN, A/PIN, A/XGSLabMainForm.PostProc, A/MainWindow.Commands, A/ZAN ... use that match none above (own values).
+        // Names A/HZN, A/TZN, A/PIN, A/XGSLabMainForm.PostProc, A/MainWindow.Commands, A/GraphForm ... use that match none above (own values).
         Volume = eDadosGeolbicos + 1, AsPlan, FourLayer, TWO_LAYERS, Layer3, TwoLayered, SuperiorMultilayer
     }
 }

@@ -11,7 +11,7 @@ namespace XGSLabGlobals.Enums
         Fz   = 3,
         // The parts the result labels name (their text is the member's name).
         Real, Imag, Imaginary, MagneticPhase, Angle, Normal,
-        // Names A/RPN, A/MainWindow.Distribution, A/ZAN use that match none above (own values).
+        // Names A/RPN, A/MainWindow.Distribution, A/GraphForm use that match none above (own values).
         Module, X, Y, Z
     }
 }

@@ -21,7 +21,7 @@ namespace XGSLabGlobals.Enums
         LineTSV, AreaTSV, LineMF, AreaMF, LineEF,
         // The distributions A/MainWindow.Distribution draws beside Potential (each its own case there).
         CAbsorptionCurrent, IflGroundingSystem, PotentialGridStep, PotentialGridTouch, PotentialGround, Ep,
-        // The label families of ZAN's surface and line graphs.
+        // The label families of GraphForm's surface and line graphs.
         TSV, MMG, MF, EF, TSVFlow, MMGFlow, OPP, TRAN, VIBRATION, Profile,
         // Names A/BVN.LibraryJoints, A/BVN.ColourRange, A/MMN, A/NBN, A/NK, A/MainWindow.Distribution ... use that match none above (own values).
         ImpedanceFD, Modulus, Grad, DC, V, J, touch, E, Impedance, step, MagneticForces, LeakageCurrent,

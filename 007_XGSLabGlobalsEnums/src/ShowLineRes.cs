@@ -6,7 +6,7 @@ namespace XGSLabGlobals.Enums
         ProspectiveTSV,
         BothTSV,
         EffectiveTSV,
-        // Names A/ZAN use that match none above (own values).
+        // Names A/GraphForm use that match none above (own values).
         TBDLocal, TBCLocal, GlobalConductor
     }
 }

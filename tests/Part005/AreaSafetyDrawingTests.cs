@@ -12,7 +12,7 @@ namespace Tests.Part005
 {
     public class AreaSafetyDrawingTests
     {
-        // The area-map safety drawing as ZAN makes it (new IEX on the graph's ChartSettings) and MainWindow.Graphs's Ust
+        // The area-map safety drawing as GraphForm makes it (new IEX on the graph's ChartSettings) and MainWindow.Graphs's Ust
         // run calls it: a 4 x 4 map of 1 m cells whose surface potential rises 1 V per row under a
         // 10 V reference, so touch falls from 9 V (row 1) to 8 V (row 2), steps are 1 V. With a
         // touch limit of 8.5 V and a step limit of 5 V the one scanned cell is mixed: its

@@ -382,11 +382,11 @@ namespace A
          Form Result = null;
          foreach (var F in FormsHelper.GetForms<T>(Project.MainWindow))
          {
-            // T is compared by full name, and only ZAN and LT are matched. For any other T the
+            // T is compared by full name, and only GraphForm and LT are matched. For any other T the
             // result is null (default for value types).
-            if (typeof(T).FullName == typeof(ZAN).FullName)
+            if (typeof(T).FullName == typeof(GraphForm).FullName)
             {
-               ZAN Graph = (ZAN)(object)F;
+               GraphForm Graph = (GraphForm)(object)F;
                // The last open form whose graph type matches wins. If no form matches, null is
                // returned.
                if (Graph.dwx.fsb == Type)

@@ -516,12 +516,12 @@ namespace A
         /// Returns the last open chart window that matches. A later match overwrites an earlier
         /// one. Returns null when none matches.
         /// </summary>
-        public static ZAN O(IApplication Ig, LKN graph)
+        public static GraphForm O(IApplication Ig, LKN graph)
         {
-            ZAN zan = null;
-            foreach (Form form in FormsHelper.GetForms<ZAN>(Ig.MainWindow))
+            GraphForm zan = null;
+            foreach (Form form in FormsHelper.GetForms<GraphForm>(Ig.MainWindow))
             {
-                ZAN zan2 = (ZAN)form;
+                GraphForm zan2 = (GraphForm)form;
                 if (graph.fsb == EnumerationGraph.GraphIleSubsurroland_Values || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Rho || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Eps || graph.fsb == EnumerationGraph.GraphIleSubsurroland_LI || graph.fsb == EnumerationGraph.GraphIleSubsurroland_CC || graph.fsb == EnumerationGraph.GraphMagneticFieldSubsurroland || graph.fsb == EnumerationGraph.GraphIleSubsurroland_IOL || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Ratio || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Values_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Rho_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Eps_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_LI_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_CC_Kr || graph.fsb == EnumerationGraph.GraphMagneticFieldSubsurroland_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_IOL_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_IOL_Im || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Ratio_Kr || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Values_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Rho_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Eps_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_LI_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_CC_MA || graph.fsb == EnumerationGraph.GraphMagneticFieldSubsurroland_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_IOL_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Ratio_MA || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Values_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Rho_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Eps_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_LI_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_CC_Re || graph.fsb == EnumerationGraph.GraphMagneticFieldSubsurroland_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_IOL_Re || graph.fsb == EnumerationGraph.GraphIleSubsurroland_Ratio_Re || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_Absolute || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_Kr || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_MA || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_Re || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_Im || graph.fsb == EnumerationGraph.GraphLeakageCurrentAspectRatio_Ratio)
                 {
                     if (graph.FN == zan2.dwx.FN && graph.AN == zan2.dwx.AN)
@@ -598,10 +598,10 @@ namespace A
         public static void O(IApplication Ig, EnumerationGraph graphType)
         {
             // Chart windows of both kinds whose graph type (fsb) equals graphType are closed.
-            List<Form> forms = FormsHelper.GetForms<ZAN>(Ig.MainWindow);
+            List<Form> forms = FormsHelper.GetForms<GraphForm>(Ig.MainWindow);
             foreach (Form form in forms)
             {
-                if (((ZAN)form).dwx.fsb == graphType)
+                if (((GraphForm)form).dwx.fsb == graphType)
                 {
                     form.Close();
                 }
@@ -672,17 +672,17 @@ namespace A
         }
 
         /// <summary>
-        /// Returns the last open ZAN window only when graphType is GraphXYZBox; for any other type
+        /// Returns the last open GraphForm window only when graphType is GraphXYZBox; for any other type
         /// it returns null. Errors are logged and also give null.
         /// </summary>
-        public static ZAN kxg(IApplication Ig, EnumerationGraph graphType)
+        public static GraphForm kxg(IApplication Ig, EnumerationGraph graphType)
         {
             try
             {
-                ZAN zan = null;
-                foreach (Form form in FormsHelper.GetForms<ZAN>(Ig.MainWindow))
+                GraphForm zan = null;
+                foreach (Form form in FormsHelper.GetForms<GraphForm>(Ig.MainWindow))
                 {
-                    ZAN zan2 = (ZAN)form;
+                    GraphForm zan2 = (GraphForm)form;
                     if (graphType == EnumerationGraph.GraphXYZBox)
                     {
                         zan = zan2;

@@ -555,7 +555,7 @@ namespace A
         bool SaveDataBaseStop { get; }
         /// <summary>The value PIN works out with UG.O for a soil that is neither four-layer nor multi-zone before its workers run; no file shows its type or reads it.</summary>
         object rl { get; set; }
-        /// <summary>The index of the current model, which the result graphs hand to their chart settings (ChartSettings's CurrentModelIndex; ZAN).</summary>
+        /// <summary>The index of the current model, which the result graphs hand to their chart settings (ChartSettings's CurrentModelIndex; GraphForm).</summary>
         int rk { get; set; }
         /// <summary>The path of the CAD file the import window is reading, handed on to its new-row dialog.</summary>
         string po { get; set; }

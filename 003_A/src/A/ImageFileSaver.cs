@@ -46,14 +46,14 @@ namespace A
 			}
 			return values;
 		}
-		/// <summary>An image file loaded for the graph window's background (ZAN, with 0.1); what the number does is in no file.</summary>
+		/// <summary>An image file loaded for the graph window's background (GraphForm, with 0.1); what the number does is in no file.</summary>
 		public static Bitmap O(string fileName, double value)
 		{
 			throw new System.NotSupportedException("EU.O(string, double): the rule of the background image load is in no file");
 		}
 
 		/// <summary>
-		/// The image at the given opacity (ZAN sets the background image "half-strength" with 0.5f): a copy
+		/// The image at the given opacity (GraphForm sets the background image "half-strength" with 0.5f): a copy
 		/// drawn through a colour matrix whose alpha factor is the opacity.
 		/// </summary>
 		public static Image O(Image image, float opacity)

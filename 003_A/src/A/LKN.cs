@@ -9,7 +9,7 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The graph behind a ZAN window (ZAN.dwx): its type (fsb), the selected-material counter it
+    /// The graph behind a GraphForm window (GraphForm.dwx): its type (fsb), the selected-material counter it
     /// was opened under (AN), its window numbers (XN, FN), the images, cursors and tooltip the
     /// window shows, the cursor position in pixels (fru, frv) and in graph units (WN, KN), the drawing
     /// scale (fsf, fse), offsets (frw, frx) and surface (ftw), and the drawing helpers (ftu, ftt, ftv). Subclasses (UKN, CKN, EKN, JKN, NKN, RKN) add their data.
@@ -88,7 +88,7 @@ namespace A
     }
 
     /// <summary>
-    /// Axis slots of the ZAN status bar (SetCoordinate).
+    /// Axis slots of the GraphForm status bar (SetCoordinate).
     /// </summary>
     public enum CAN
     {

@@ -427,7 +427,7 @@ namespace A
         /// <summary>The main window is closing (ZN).</summary>
         public bool SaveDataBaseStop => ZN;
         public object rl { get; set; }
-        /// <summary>The index of the current model (ChartSettings's CurrentModelIndex; ZAN).</summary>
+        /// <summary>The index of the current model (ChartSettings's CurrentModelIndex; GraphForm).</summary>
         public int rk { get; set; }
         /// <summary>The path of the CAD file the import window is reading.</summary>
         public string po { get; set; }

@@ -485,7 +485,7 @@ namespace A
 		{
 			public MainWindow gxb;
 
-			public ZAN gxc;
+			public GraphForm gxc;
 
 			internal void O()
 			{

@@ -45,26 +45,26 @@ namespace A
         }
 
         /// <summary>
-        /// Opens the parametric analysis window (ZAN of ParamAnalysis) with its animation step (MainWindow.Commands
+        /// Opens the parametric analysis window (GraphForm of ParamAnalysis) with its animation step (MainWindow.Commands
         /// calls it OF, which inside MainWindow would hide the message type A.OF (now MessageKind) the window's code reads).
         /// </summary>
         private void OpenParamAnalysis(double margin, double step)
         {
-            // ZAN builds no graph for ParamAnalysis: what the window shows is in no file.
+            // GraphForm builds no graph for ParamAnalysis: what the window shows is in no file.
             throw new NotSupportedException("MainWindow.OpenParamAnalysis(double, double): the parametric analysis window is in no file.");
         }
 
-        /// <summary>Opens the electric field area window (ZAN of AreaEF) with its animation step (MainWindow.Commands).</summary>
+        /// <summary>Opens the electric field area window (GraphForm of AreaEF) with its animation step (MainWindow.Commands).</summary>
         private void O(double step)
         {
-            // ZAN builds no graph for AreaEF: what the window shows is in no file.
+            // GraphForm builds no graph for AreaEF: what the window shows is in no file.
             throw new NotSupportedException("MainWindow.O(double): the electric field area window is in no file.");
         }
 
-        /// <summary>Opens the magnetic field area window (ZAN of AreaMF) with its animation step (MainWindow.Commands).</summary>
+        /// <summary>Opens the magnetic field area window (GraphForm of AreaMF) with its animation step (MainWindow.Commands).</summary>
         private void AN(double step)
         {
-            // ZAN builds no graph for AreaMF: what the window shows is in no file.
+            // GraphForm builds no graph for AreaMF: what the window shows is in no file.
             throw new NotSupportedException("MainWindow.AN(double): the magnetic field area window is in no file.");
         }
 

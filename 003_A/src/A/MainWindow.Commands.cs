@@ -321,7 +321,7 @@ namespace A
 					// line calculation starts.
 					if (this.moApp.Module == XGSLabModule.VISUAL)
 					{
-						ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+						GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 						if (paramForm != null)
 						{
 							paramForm.Close();
@@ -364,9 +364,9 @@ namespace A
 					// Only one of the parametric, EF and MF area forms is kept open: the other two
 					// are closed, and the target form's animation is started with the step if
 					// present, or the form is opened otherwise.
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (efForm != null)
 					{
 						efForm.Close();
@@ -389,7 +389,7 @@ namespace A
 				{
 					// Unlike the branch above, an existing form is always closed and reopened, not
 					// refreshed.
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -398,11 +398,11 @@ namespace A
 				}
 				else if (O == GDN.O(30635))
 				{
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 					if (paramForm != null)
 					{
 						((Control)paramForm).BringToFront();
-						// The animation is stopped only while it runs (ZAN's IsAnimating); when no
+						// The animation is stopped only while it runs (GraphForm's IsAnimating); when no
 						// form is open this command does nothing.
 						if (paramForm.IsAnimating)
 						{
@@ -412,9 +412,9 @@ namespace A
 				}
 				else if (O == GDN.O(30658))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -435,7 +435,7 @@ namespace A
 				}
 				else if (O == GDN.O(30681))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (efForm != null)
 					{
 						efForm.Close();
@@ -444,7 +444,7 @@ namespace A
 				}
 				else if (O == GDN.O(30714))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (efForm != null)
 					{
 						((Control)efForm).BringToFront();
@@ -456,9 +456,9 @@ namespace A
 				}
 				else if (O == GDN.O(30741))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -479,7 +479,7 @@ namespace A
 				}
 				else if (O == GDN.O(30764))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (mfForm != null)
 					{
 						mfForm.Close();
@@ -488,7 +488,7 @@ namespace A
 				}
 				else if (O == GDN.O(30797))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (mfForm != null)
 					{
 						((Control)mfForm).BringToFront();
@@ -532,7 +532,7 @@ namespace A
 						this.AN((LcPicVariable)null);
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+							GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 							if (efForm != null)
 							{
 								efForm.Close();
@@ -666,7 +666,7 @@ namespace A
 						this.NN((LcPicVariable)null);
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+							GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 							if (mfForm != null)
 							{
 								mfForm.Close();

@@ -32,7 +32,7 @@ namespace A
         /// <param name="CN">True to plot the imaginary part</param>
         /// <param name="UN">Graph view container</param>
         /// <param name="RN">Components to plot for electromagnetic forces</param>
-        public void O(string O,  ResultsGraphType AN, List<TextBoxDistrib> NN, int XN, DistribPicVariable FN, bool JN = false, bool EN = false, bool CN = false, ZAN UN = null, CRX RN = null)
+        public void O(string O,  ResultsGraphType AN, List<TextBoxDistrib> NN, int XN, DistribPicVariable FN, bool JN = false, bool EN = false, bool CN = false, GraphForm UN = null, CRX RN = null)
         {
             try
             {
@@ -157,7 +157,7 @@ namespace A
                             
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.CAbsorptionCurrent);
+                                UN = new GraphForm(moApp, EnumerationGraph.CAbsorptionCurrent);
                                 // The view caption is the current time, formatted with a format
                                 // string from the resource table.
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
@@ -182,7 +182,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.IflGroundingSystem);
+                                UN = new GraphForm(moApp, EnumerationGraph.IflGroundingSystem);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -204,7 +204,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceTouch);
+                                UN = new GraphForm(moApp, EnumerationGraph.PotentialDifferenceTouch);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -226,7 +226,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.PotentialDifferenceStep);
+                                UN = new GraphForm(moApp, EnumerationGraph.PotentialDifferenceStep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -248,7 +248,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.PotentialGridStep);
+                                UN = new GraphForm(moApp, EnumerationGraph.PotentialGridStep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -270,7 +270,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.PotentialGridTouch);
+                                UN = new GraphForm(moApp, EnumerationGraph.PotentialGridTouch);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -295,7 +295,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.EMagnForces);
+                                UN = new GraphForm(moApp, EnumerationGraph.EMagnForces);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 double zero = 0;
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.EMagnForcesResults.Limit1, moApp.EMagnForcesResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, zero, zero, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f, false, RN);
@@ -317,7 +317,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.Potential);
+                                UN = new GraphForm(moApp, EnumerationGraph.Potential);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
@@ -340,7 +340,7 @@ namespace A
 
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.PotentialGround);
+                                UN = new GraphForm(moApp, EnumerationGraph.PotentialGround);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
 
@@ -364,7 +364,7 @@ namespace A
                             KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
                             if (O == HFX.GJ)
                             {
-                                UN = new ZAN(moApp, EnumerationGraph.Ep);
+                                UN = new GraphForm(moApp, EnumerationGraph.Ep);
                                 UN.Text = DateTime.Now.ToString(GDN.O(5105));
                                 new CEX(UN.dwx.ftu).O(ltc.Ltot, le, ltc.Lines, NN, values, d, JN, EN, CN, moApp.GResults.Limit1, moApp.GResults.Limit2, ltc.GPRItems, ltc.ZItems, Properties.Settings.Default.ShowSymb, Properties.Settings.Default.ShowDistribMaxMin, Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, moApp.GResults.SmallHoli, moApp.GResults.ReachDist, moApp.Settings.JN, arrIdx, moApp.Settings.EN, "", e, f);
                                 if (null == FN)
@@ -568,11 +568,11 @@ namespace A
         /// Shows finished chart bitmaps (the graph and its legend) when the distribution was worked
         /// out before (O's FN given, "only the finished bitmaps are shown"): a new graph window of the
         /// type, captioned with the time as O's own windows, gets them through ShowGraph, as MainWindow.XR
-        /// shows saved charts (a ZAN of the type, DisplayImage).
+        /// shows saved charts (a GraphForm of the type, DisplayImage).
         /// </summary>
         private void O(Bitmap graph, Bitmap legend, EnumerationGraph graphType)
         {
-            ZAN form = new ZAN(moApp, graphType);
+            GraphForm form = new GraphForm(moApp, graphType);
             form.Text = DateTime.Now.ToString(GDN.O(5105));
             this.ShowGraph(0.0, ref graph, ref legend, form, graphType);
         }

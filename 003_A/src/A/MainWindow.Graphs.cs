@@ -51,7 +51,7 @@ namespace A
         // covers both the first and the last grid lines.
         Bitmap potentialBitmap = new Bitmap(this.moApp.Settings.ImpHeight + 1, this.moApp.Settings.XN + 1);
         Bitmap trendBitmap = new Bitmap(HFX.UN, HFX.CN + 1);
-        ZAN form = new ZAN(this.moApp, EnumerationGraph.BMPG_EF);
+        GraphForm form = new GraphForm(this.moApp, EnumerationGraph.BMPG_EF);
         CEX calculator = new CEX(form.dwx.ftu);
         WUX seg = segment3dForGira;
         FD_LC_EF fdlcEf = this.moApp.PostPro.FD_LC_EF;
@@ -103,17 +103,17 @@ namespace A
     }
 
     /// <summary>
-    /// Tints every open ZAN graph window: the one whose dwx.AN equals the
-    /// CounterSelectedMaterialGraph counter gets a transparent StatusColor, every other ZAN gets red. Other
+    /// Tints every open GraphForm graph window: the one whose dwx.AN equals the
+    /// CounterSelectedMaterialGraph counter gets a transparent StatusColor, every other GraphForm gets red. Other
     /// child window types are left alone.
     /// </summary>
     private void HighlightSelectedFieldGraphs()
     {
       foreach (Form mdiChild in this.MdiChildren)
       {
-        if (mdiChild is ZAN)
+        if (mdiChild is GraphForm)
         {
-          ZAN graphForm = (ZAN) mdiChild;
+          GraphForm graphForm = (GraphForm) mdiChild;
           if (graphForm.dwx.AN == this.moApp.Properties.Counters[CounterEnum.CounterSelectedMaterialGraph])
             graphForm.StatusColor = Color.Transparent;
           else
@@ -239,7 +239,7 @@ namespace A
                 // Every Ust point creates a new BMPG_ATS graph and advances CounterAC_Results by
                 // one. A run over N points therefore moves the counter by N, and Ust is the only
                 // mode that does this.
-                IEX icp = new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
+                IEX icp = new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
                 CounterSet properties = this.moApp.Properties.Counters;
                 double[,] pps;
                 int index = properties[CounterEnum.CounterAC_Results];
@@ -249,11 +249,11 @@ namespace A
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUs)
               {
-                new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acTv).Levels, ((WRX) acTv).ColCode);
+                new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acTv).Levels, ((WRX) acTv).ColCode);
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUst)
               {
-                IEX icp = new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
+                IEX icp = new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
                 double[,] itars = new double[0, 0];
                 // This call passes the levels from acSv but the colour code from acTv, so changes
                 // to either settings object affect the OnlyUst plot.
@@ -328,7 +328,7 @@ namespace A
       double value,
       ref Bitmap potentialBitmap,
       ref Bitmap trendBitmap,
-      ZAN form,
+      GraphForm form,
       EnumerationGraph graphType,
       bool invokeRefresh = true,
       bool option = false,

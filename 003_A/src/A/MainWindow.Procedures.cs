@@ -769,7 +769,7 @@ namespace A
                 Bitmap PixelsMap = new Bitmap(moApp.Settings.ModelWidth + 1, moApp.Settings.ModelHeight + 1);
                 Bitmap PixelsMapSuper = new Bitmap(GV.PixPerAltitudeSteps, GV.MaxAltitudeSteps + 1);
 
-                ZAN Data = new ZAN(moApp, EnumerationGraph.DrawingMF);
+                GraphForm Data = new GraphForm(moApp, EnumerationGraph.DrawingMF);
 
                 lstImageLineAnalysis = new ImagingProcessingMF(Data.dwx.ftu).ImagingPOL(
                     mFDrawing,

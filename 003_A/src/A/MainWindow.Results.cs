@@ -170,7 +170,7 @@ public partial class MainWindow : XtraForm
             List<string> stringList = elements.Select(p => p.Name).ToList();
             VolumeVisualization ayv = BVN.kxd(moApp);
             GEX adx = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
-            ZAN zan = new ZAN(moApp, graph);
+            GraphForm zan = new GraphForm(moApp, graph);
             zan.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
             CEX cex = new CEX(zan.dwx.ftu);
             Bitmap originalImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);

@@ -173,7 +173,7 @@ namespace A
         }
 
         /// <summary>Shows a chart's two images in a graph window (the chart list's close-up).</summary>
-        private void DisplayImage(double scale, ref Bitmap image, ref Bitmap legend, ZAN form, EnumerationGraph graph, bool a, bool b, object c, object d, bool e, bool f, bool g, object h)
+        private void DisplayImage(double scale, ref Bitmap image, ref Bitmap legend, GraphForm form, EnumerationGraph graph, bool a, bool b, object c, object d, bool e, bool f, bool g, object h)
         {
             // How the ribbon places the chart images in the graph window is in no file.
             throw new NotSupportedException();

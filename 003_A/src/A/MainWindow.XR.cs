@@ -222,7 +222,7 @@ namespace A
                 // message.
                 Bitmap bmp1 = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 Bitmap bmp2 = new Bitmap(HFX.UN, HFX.CN + 1);
-                ZAN bmpForm = new ZAN(moApp, EnumerationGraph.NONE);
+                GraphForm bmpForm = new GraphForm(moApp, EnumerationGraph.NONE);
 
                 // Image.FromFile keeps the file open until the bitmap is disposed.
                 if (File.Exists(imgPath1)) bmp1 = (Bitmap)Image.FromFile(imgPath1);

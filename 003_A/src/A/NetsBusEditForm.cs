@@ -239,7 +239,7 @@ namespace A
 
                 ProjectVariable variables = null;
                 AreaVisualization area = YB.krt(diy);
-                List<Form> openForms = FormsHelper.GetForms<ZAN>(diy.MainWindow);
+                List<Form> openForms = FormsHelper.GetForms<GraphForm>(diy.MainWindow);
 
                 if (!TagOnly)
                 {

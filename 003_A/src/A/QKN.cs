@@ -4,7 +4,7 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The tool of a ZAN graph window: bound to the graph's type (O), active or not (AN); fxt is
+    /// The tool of a GraphForm graph window: bound to the graph's type (O), active or not (AN); fxt is
     /// raised when it is activated.
     /// </summary>
     public class QKN

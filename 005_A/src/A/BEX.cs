@@ -1172,7 +1172,7 @@ namespace A
             XN.DrawLine(NN, (int)(Math.Round(O - 3d * FN, 0)), (int)(Math.Round(AN + 46d * FN, 0)), (int)(Math.Round(O + 3d * FN, 0)), (int)(Math.Round(AN + 46d * FN, 0)));
         }
         /// <summary>
-        /// Draws the logo image ha.ImageIcon1 (the logo ZAN hands ChartSettings first among its images) in
+        /// Draws the logo image ha.ImageIcon1 (the logo GraphForm hands ChartSettings first among its images) in
         /// the lower-left corner at 110% size. Any failure is logged through VL.NN and drawing goes
         /// on without the logo.
         /// </summary>

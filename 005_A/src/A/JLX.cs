@@ -227,7 +227,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// The segment's length (fa), as the profiles and force sums read it: ZAN places a profile
+		/// The segment's length (fa), as the profiles and force sums read it: GraphForm places a profile
 		/// point half a length before the segment's midpoint distance, TW weights directions by it.
 		/// </summary>
 		public double O => fa;

@@ -22,7 +22,7 @@ namespace A
         CN,
         // The main window's reset of the potential map's part (MainWindow.SaveAndRun) names the real part so.
         RealPart = Real,
-        // Names A/RPN, A/ZAN use that match none above (own values).
+        // Names A/RPN, A/GraphForm use that match none above (own values).
         NaN = CN + 1, Module, None
     }
 }

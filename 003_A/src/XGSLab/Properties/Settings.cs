@@ -38,7 +38,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The width of the result images in pixels: ChartSettings's impWidth (ZAN passes XN there), the
+        /// The width of the result images in pixels: ChartSettings's impWidth (GraphForm passes XN there), the
         /// result maps' area and bitmap (GEX(0, 0, ImpHeight, XN), Bitmap(ImpHeight + 1, XN + 1)).
         /// The default is ChartSettings's own (780).
         /// </summary>
@@ -338,7 +338,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The legend total ChartSettings keeps (its totaLeg), which the graph window (ZAN) passed under the name NN
+        /// The legend total ChartSettings keeps (its totaLeg), which the graph window (GraphForm) passed under the name NN
         /// (the metric flag). No caller reads it back; the type's default.
         /// </summary>
         [UserScopedSetting]
@@ -383,7 +383,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The number of levels of the profile and forces charts (ZAN.SetProfileData/SetForcesData's
+        /// The number of levels of the profile and forces charts (GraphForm.SetProfileData/SetForcesData's
         /// levels) and of RPN's insulator colours. 10 is chosen (no default in the code).
         /// </summary>
         [UserScopedSetting]
@@ -394,7 +394,7 @@ namespace XGSLab.Properties
             set { this["QN"] = value; }
         }
 
-        /// <summary>An index: ChartSettings's delIndx (ZAN). 0 is chosen (no default in the code).</summary>
+        /// <summary>An index: ChartSettings's delIndx (GraphForm). 0 is chosen (no default in the code).</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int RN

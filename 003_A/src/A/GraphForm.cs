@@ -21,7 +21,7 @@ using XGSLab;
 namespace A
 {
 	
-	public partial class ZAN : CD
+	public partial class GraphForm : CD
 	{
 		
 		private int frameIndex;
@@ -138,7 +138,7 @@ namespace A
 		private DevExpress.XtraBars.BarSubItem backgroundImageItem;
 		private DevExpress.XtraBars.BarButtonItem exportCsvButton;
 
-		public ZAN(IApplication owner, EnumerationGraph graphType) : base(owner)
+		public GraphForm(IApplication owner, EnumerationGraph graphType) : base(owner)
 		{
 			this.InitializeComponent();
 			ProjectInfo projectInfo = YB.krv(owner);
@@ -2178,7 +2178,7 @@ namespace A
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ZAN));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(GraphForm));
 			this.mainPanel = new Panel();
 			this.graphPanel = new Panel();
 			this.timeLabel = new DevExpress.XtraEditors.LabelControl();
