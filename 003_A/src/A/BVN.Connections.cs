@@ -370,7 +370,7 @@ namespace A
                     }
                     else
                     {
-                        TF comboEdit = entry.Item as TF;
+                        UnitComboBoxEdit comboEdit = entry.Item as UnitComboBoxEdit;
                         if (comboEdit != null)
                         {
                             comboEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

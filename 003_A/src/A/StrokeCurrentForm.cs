@@ -410,7 +410,7 @@ namespace A
         foreach (var item in this.unitEditors)
         {
           // Editors that are not UnitTextEdit are skipped under U2, but in the other branch they still have
-          // their unit reset through TF.
+          // their unit reset through UnitComboBoxEdit.
           var tx = item.Item as UnitTextEdit;
           if (tx != null)
           {
@@ -431,7 +431,7 @@ namespace A
           }
           else
           {
-            var numeric = item.Item as TF;
+            var numeric = item.Item as UnitComboBoxEdit;
             if (numeric != null)
               numeric.InputUnitType = EJ.None;
           }

@@ -6,7 +6,7 @@ namespace A
     /// List edit with an input unit, the one form entries BVN sets up besides UnitTextEdit: it keeps the
     /// unit, offset and factor BVN gives it (nothing in the files creates one yet).
     /// </summary>
-    public class TF : ComboBoxEdit
+    public class UnitComboBoxEdit : ComboBoxEdit
     {
         public EJ InputUnitType { get; set; }
 
