@@ -473,7 +473,7 @@ namespace A
         /// not edited or does not read as a number (FNN's mixed-value text GDN.O(2)); the phase goes
         /// through XL.AN to radians, as OH does before FromPolarCoordinates.
         /// </summary>
-        public static System.Numerics.Complex O(double re, double im, VJ edit)
+        public static System.Numerics.Complex O(double re, double im, ComplexEdit edit)
         {
             System.Numerics.Complex stored = new System.Numerics.Complex(re, im);
             double modulus = stored.Magnitude;
@@ -496,7 +496,7 @@ namespace A
         /// NN, phase in degrees in FN (as the program shows phases, e.g. CP). An edit whose parts
         /// do not both read as numbers (mixed selection) is left as it is.
         /// </summary>
-        public static void O(IApplication app, VJ edit)
+        public static void O(IApplication app, ComplexEdit edit)
         {
             if (double.TryParse(edit.NN, out double re) && double.TryParse(edit.FN, out double im))
             {
@@ -512,7 +512,7 @@ namespace A
         /// imaginary part is the value the caller carries from the selection (its comment: the
         /// edit gets the conductors' shared imaginary part, else the one kept from before).
         /// </summary>
-        public static void O(VJ edit, double imaginary)
+        public static void O(ComplexEdit edit, double imaginary)
         {
             if (double.TryParse(edit.NN, out double modulus) && double.TryParse(edit.FN, out double phase))
             {

@@ -5,7 +5,7 @@
 // root group. No captions: the code names none. The handlers whose names say their control are
 // wired; OnApplyClick and OnCancelClick (one button, simpleButton1, for two handlers),
 // AllowValidation and OnValidatingNonNegative (no edit named) are not, nor the handlers of the
-// shapes (object, bool) and (object, string), which no event of IJ, VJ or JJ has.
+// shapes (object, bool) and (object, string), which no event of IJ, ComplexEdit or JJ has.
 // FNN's constructor FNN(IApplication, List<Conductors>, bool) (EJN, VNN) is not written: which field its
 // bool sets is not shown.
 using System.ComponentModel;
@@ -48,17 +48,17 @@ namespace A
             kuiEdit = new IJ();
             ksiEdit = new IJ();
             referenceCountEdit = new HF();
-            startImpedanceEdit = new VJ();
-            endImpedanceEdit = new VJ();
-            startTerminalImpedanceEdit = new VJ();
-            endTerminalImpedanceEdit = new VJ();
-            startEmfEdit = new VJ();
-            endEmfEdit = new VJ();
-            startCurrentEdit = new VJ();
-            endCurrentEdit = new VJ();
-            currentSourceEdit = new VJ();
-            currentDensitySourceEdit = new VJ();
-            voltageSourceEdit = new VJ();
+            startImpedanceEdit = new ComplexEdit();
+            endImpedanceEdit = new ComplexEdit();
+            startTerminalImpedanceEdit = new ComplexEdit();
+            endTerminalImpedanceEdit = new ComplexEdit();
+            startEmfEdit = new ComplexEdit();
+            endEmfEdit = new ComplexEdit();
+            startCurrentEdit = new ComplexEdit();
+            endCurrentEdit = new ComplexEdit();
+            currentSourceEdit = new ComplexEdit();
+            currentDensitySourceEdit = new ComplexEdit();
+            voltageSourceEdit = new ComplexEdit();
             formatRadioGroup = new RadioGroup();
             conductorTypeCombo = new JJ();
             modeDependentCombo = new JJ();

@@ -126,7 +126,7 @@ namespace A
             edit.Modified = false;
         }
 
-        private void ShowComplex(VJ edit, Func<Conductors, Complex> value)
+        private void ShowComplex(ComplexEdit edit, Func<Conductors, Complex> value)
         {
             if (formatRadioGroup.SelectedIndex == 1)
             {

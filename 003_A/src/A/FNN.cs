@@ -95,14 +95,14 @@ namespace A
         private LayoutControlItem layoutItem17;
         private LayoutControlItem layoutItem18;
         private LayoutControlItem layoutItem19;
-        private VJ endTerminalImpedanceEdit;
-        private VJ startTerminalImpedanceEdit;
-        private VJ endImpedanceEdit;
-        private VJ startImpedanceEdit;
-        private VJ startEmfEdit;
-        private VJ endEmfEdit;
-        private VJ endCurrentEdit;
-        private VJ startCurrentEdit;
+        private ComplexEdit endTerminalImpedanceEdit;
+        private ComplexEdit startTerminalImpedanceEdit;
+        private ComplexEdit endImpedanceEdit;
+        private ComplexEdit startImpedanceEdit;
+        private ComplexEdit startEmfEdit;
+        private ComplexEdit endEmfEdit;
+        private ComplexEdit endCurrentEdit;
+        private ComplexEdit startCurrentEdit;
         private LayoutControlItem layoutItem20;
         private LayoutControlItem layoutItem21;
         private LayoutControlItem layoutItem22;
@@ -111,9 +111,9 @@ namespace A
         private LayoutControlItem layoutItem25;
         private LayoutControlItem layoutItem26;
         private LayoutControlItem layoutItem27;
-        private VJ currentSourceEdit;
-        private VJ currentDensitySourceEdit;
-        private VJ voltageSourceEdit;
+        private ComplexEdit currentSourceEdit;
+        private ComplexEdit currentDensitySourceEdit;
+        private ComplexEdit voltageSourceEdit;
         private LayoutControlItem layoutItem28;
         private LayoutControlItem layoutItem29;
         private LayoutControlItem layoutItem30;
@@ -1222,7 +1222,7 @@ namespace A
             {
                 try
                 {
-                    if (child is VJ complexEdit)
+                    if (child is ComplexEdit complexEdit)
                     {
                         complexEdit.Polar = polar;
                     }

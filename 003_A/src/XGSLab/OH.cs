@@ -991,9 +991,9 @@ namespace XGSLab
             {
                 try
                 {
-                    if (child is VJ)
+                    if (child is ComplexEdit)
                     {
-                        ((VJ)child).Polar = polar;
+                        ((ComplexEdit)child).Polar = polar;
                     }
 
                     if (child is RJ)

@@ -4,13 +4,13 @@ using DevExpress.XtraEditors;
 namespace A
 {
     /// <summary>Edit of a complex value: two numeric texts (real part NN, imaginary part FN) whose edits are tracked apart.</summary>
-    public class VJ : XtraUserControl
+    public class ComplexEdit : XtraUserControl
     {
         readonly TextEdit re = new TextEdit { Dock = DockStyle.Left };
         readonly TextEdit im = new TextEdit { Dock = DockStyle.Fill };
         bool filling;
 
-        public VJ()
+        public ComplexEdit()
         {
             Controls.Add(im);
             Controls.Add(re);
