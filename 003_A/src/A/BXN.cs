@@ -94,14 +94,14 @@ namespace A
         }
         
         /// <summary>
-        /// The call to AN runs between WJ.O and WJ.AN. Marking the event handled stops the
+        /// The call to AN runs between WaitCursor.O and WaitCursor.AN. Marking the event handled stops the
         /// navigator from running its own action as well.
         /// </summary>
         public override void O(NavigatorButtonClickEventArgs e)
         {
-            WJ.O();
+            WaitCursor.O();
             this.AN();
-            WJ.AN();
+            WaitCursor.AN();
             e.Handled = true;
         }
         

@@ -110,12 +110,12 @@ namespace A
 
         public void RN()
         {
-            WJ.O();
+            WaitCursor.O();
         }
 
         public void VN()
         {
-            WJ.AN();
+            WaitCursor.AN();
         }
 
         protected override void Dispose(bool disposing)

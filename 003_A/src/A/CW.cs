@@ -33,7 +33,7 @@ namespace A
             this.conductor = new Conductors();
             try
             {
-                WJ.AN();
+                WaitCursor.AN();
                 this.InitializeComponent();
                 this.conductor = conductor;
                 this.isLongitudinal = isLongitudinal;

@@ -256,7 +256,7 @@ namespace A
 		{
 			try
 			{
-				WJ.O();
+				WaitCursor.O();
 				// Without any conductors, every element list is cleared and a conductor error is
 				// recorded instead of building elements.
 				if (!ffh.Project.ctx.Conductors.Local.Any())
@@ -333,7 +333,7 @@ namespace A
 			}
 			finally
 			{
-				WJ.AN();
+				WaitCursor.AN();
 			}
 		}
 

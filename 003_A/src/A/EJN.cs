@@ -479,7 +479,7 @@ namespace A {
 
         private void RemoveConductors_Click(object sender, EventArgs e) {
             try {
-                WJ.O();
+                WaitCursor.O();
                 List<Conductors> cnd = new List<Conductors>();
                 foreach (Entity entt in this.selection) {
                     if (entt is IXglEntity ent) {
@@ -497,10 +497,10 @@ namespace A {
                 this.mnuRemoveConductors.Visible = false;
             }
             catch (Exception) {
-                WJ.AN();
+                WaitCursor.AN();
             }
             finally {
-                WJ.AN();
+                WaitCursor.AN();
             }
         }
 

@@ -668,7 +668,7 @@ namespace A
 			{
 				try
 				{
-					WJ.O();
+					WaitCursor.O();
 					Rectangle rectangle = default(Rectangle);
 					Bitmap bitmap = null;
 					Bitmap bitmap2 = null;
@@ -706,7 +706,7 @@ namespace A
 				}
 				finally
 				{
-					WJ.AN();
+					WaitCursor.AN();
 				}
 			}
 		}
@@ -1449,7 +1449,7 @@ namespace A
 			bool flag = this.fip == null;
 			if (!flag)
 			{
-				WJ.O();
+				WaitCursor.O();
 				try
 				{
 					bool flag2 = this.XglViewerKind == XGSLabGlobals.Enums.XglResultExport.UDM_Excavation | this.XglViewerKind == XGSLabGlobals.Enums.XglResultExport.Tunnels_2D | this.XglViewerKind == XGSLabGlobals.Enums.XglResultExport.TBM_Excavat;
@@ -1479,7 +1479,7 @@ namespace A
 				}
 				finally
 				{
-					WJ.AN();
+					WaitCursor.AN();
 				}
 			}
 		}
@@ -2581,7 +2581,7 @@ namespace A
 		{
 			try
 			{
-				WJ.O();
+				WaitCursor.O();
 				ProjectInfo projectInfo = YB.krv(this.fio);
 				projectInfo.GeoRelX = point.X - projectInfo.TranslationX;
 				projectInfo.GeoRelY = point.Y - projectInfo.TranslationY;
@@ -2590,12 +2590,12 @@ namespace A
 			}
 			catch (Exception)
 			{
-				WJ.AN();
+				WaitCursor.AN();
 				throw;
 			}
 			finally
 			{
-				WJ.AN();
+				WaitCursor.AN();
 			}
 		}
 

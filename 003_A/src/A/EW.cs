@@ -27,7 +27,7 @@ namespace A
             this.conductor = new Conductors();
             try
             {
-                WJ.AN();
+                WaitCursor.AN();
                 this.InitializeComponent();
                 this.conductor = Cndtr;
                 this.ptyp = Ptyp;

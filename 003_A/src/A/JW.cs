@@ -42,7 +42,7 @@ public class JW : CD {
   public JW(IApplication owner, XGSLabData.db.Conductors conductor, bool forceStart)
     : base(owner) {
     try {
-      WJ.AN();
+      WaitCursor.AN();
       InitializeComponent();
       this.conductor = conductor;
       Text = ((MainApplication)owner).O.O(GDN.O(63105));

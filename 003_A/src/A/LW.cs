@@ -61,7 +61,7 @@ namespace A
 			this.conductor = new XGSLabData.db.Conductors();
 			try
 			{
-				WJ.AN();
+				WaitCursor.AN();
 				InitializeComponent();
 				this.conductor = conductor;
 				// A conductor with dv_N equal to 1 is always edited as its start end, even when

@@ -239,7 +239,7 @@ namespace A
         {
             try
             {
-                WJ.O();
+                WaitCursor.O();
                 ProjectUnits Pu = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), sintcadLab.Settings.FN);
                 PpvAc MaxFreq = YB.ksx(sintcadLab, "", -1);
 
@@ -1093,9 +1093,9 @@ namespace A
             }
             finally
             {
-                // The WJ.AN call pairs with the WJ.O call at the start and runs on every exit,
+                // The WaitCursor.AN call pairs with the WaitCursor.O call at the start and runs on every exit,
                 // including the early return.
-                WJ.AN();
+                WaitCursor.AN();
             }
         }
 

@@ -19,7 +19,7 @@ namespace A
 	{
 		/// <summary>
 		/// Dispatches one menu command key to its handler; an unmatched key is logged and, whatever
-		/// happens, A.WJ.AN() runs once more in the finally block, so it also runs twice on the
+		/// happens, A.WaitCursor.AN() runs once more in the finally block, so it also runs twice on the
 		/// unknown-key path.
 		/// </summary>
 		public void NN(string O)
@@ -1055,7 +1055,7 @@ namespace A
 					{
 						// The unknown key is logged with a fixed suffix appended.
 						A.VL.O(O + GDN.O(33160));
-						A.WJ.AN();
+						A.WaitCursor.AN();
 					}
 				}
 			}
@@ -1068,7 +1068,7 @@ namespace A
 			}
 			finally
 			{
-				A.WJ.AN();
+				A.WaitCursor.AN();
 			}
 		}
 

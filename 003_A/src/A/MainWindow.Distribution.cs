@@ -407,9 +407,9 @@ namespace A
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // Every path after the dialog goes through the finally block, so the WJ.AN
+                    // Every path after the dialog goes through the finally block, so the WaitCursor.AN
                     // call there is always made after this call, even on early return or error.
-                    A.WJ.O();
+                    A.WaitCursor.O();
                     moApp.Registry.LastPrjPath = Path.GetDirectoryName(dialog.FileName);
                     moApp.Registry.Save();
 
@@ -474,7 +474,7 @@ namespace A
             }
             finally
             {
-                WJ.AN();
+                WaitCursor.AN();
             }
         }
 

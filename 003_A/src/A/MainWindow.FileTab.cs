@@ -113,12 +113,12 @@ namespace A
         {
             if (moApp.Properties.Scheduler.On)
                 return;
-            A.WJ.O();
+            A.WaitCursor.O();
         }
 
         public void LJ()
         {
-            A.WJ.AN();
+            A.WaitCursor.AN();
         }
 
         //********************************PRGRAMA PROPETARIO*****************************************************************************

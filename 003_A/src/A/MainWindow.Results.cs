@@ -154,8 +154,8 @@ public partial class MainWindow : XtraForm
     {
         try
         {
-            // WJ.AN in the finally block always pairs with this call, even when drawing throws.
-            WJ.O();
+            // WaitCursor.AN in the finally block always pairs with this call, even when drawing throws.
+            WaitCursor.O();
             double num1 = 0.0;
             List<Elements> objCoils = new List<Elements>();
             foreach (ElementEx elementEx in elements)
@@ -207,7 +207,7 @@ public partial class MainWindow : XtraForm
         }
         finally
         {
-            WJ.AN();
+            WaitCursor.AN();
         }
     }
 

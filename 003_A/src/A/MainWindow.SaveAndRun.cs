@@ -422,11 +422,11 @@ namespace A
                     // change is made.
                     if (PR.O(o.FileName, ((MainApplication)moApp).O.O(GDN.O(32976)), true))
                     {
-                        A.WJ.AN();
+                        A.WaitCursor.AN();
                         return;
                     }
 
-                    A.WJ.O();
+                    A.WaitCursor.O();
                     // The chosen folder is remembered in the registry before the project is
                     // written, so the next dialog opens there.
                     moApp.Registry.LastPrjPath = Path.GetDirectoryName(o.FileName);
@@ -491,7 +491,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                A.WJ.AN();
+                A.WaitCursor.AN();
 
                 A.VL.O(GDN.O(34794), ex, null);
 
@@ -499,9 +499,9 @@ namespace A
             }
             finally
             {
-                // The finally block runs A.WJ.AN on every path, including the early return and the
+                // The finally block runs A.WaitCursor.AN on every path, including the early return and the
                 // catch.
-                A.WJ.AN();
+                A.WaitCursor.AN();
             }
         }
 

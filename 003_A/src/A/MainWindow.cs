@@ -691,16 +691,16 @@ namespace A
         }
         /// <summary>
         /// Opens or shows the equipment drawing form and turns on the data panel. It returns null
-        /// when the module is DocumentStatus or on error, and WJ.AN is called only on the error
+        /// when the module is DocumentStatus or on error, and WaitCursor.AN is called only on the error
         /// path.
         /// </summary>
         public EJN kue()
         {
             try
             {
-                WJ.O();
+                WaitCursor.O();
 
-                // Lets pending window messages be handled after WJ.O and before the panel and form
+                // Lets pending window messages be handled after WaitCursor.O and before the panel and form
                 // are changed.
                 Application.DoEvents();
 
@@ -742,7 +742,7 @@ namespace A
             catch (Exception ex)
             {   
                 A.VL.NN(GDN.O(28330) + ex.Message);
-                WJ.AN();
+                WaitCursor.AN();
                 return null;
             }
         }

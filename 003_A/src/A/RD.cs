@@ -223,9 +223,9 @@ namespace A
         }
 
         /// <summary>The wait cursor while records load or save; VN puts the normal cursor back.</summary>
-        public void RN() => WJ.O();
+        public void RN() => WaitCursor.O();
 
-        public void VN() => WJ.AN();
+        public void VN() => WaitCursor.AN();
 
         /// <summary>
         /// Each button type is sent to its own virtual handler. Types with no branch here, such as

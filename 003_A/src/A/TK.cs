@@ -245,7 +245,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                WJ.AN();
+                WaitCursor.AN();
                 VL.NN("RangeConverter->cmdApply_Click() : " + ex.Message);
             }
         }
@@ -281,7 +281,7 @@ namespace A
                 }
                 // Refresh and close happen once, after all backgrounds have been edited.
                 YB.O(diy, false);
-                WJ.AN();
+                WaitCursor.AN();
                 Close();
             }
         }

@@ -470,16 +470,16 @@ namespace A
 
                 string temp_path = RFX.O(projectItem.InPath);
                 // For project files above 10,000,000 bytes, the UI thread sleeps 5 seconds between
-                // WJ.O and WJ.AN before the picture is read.
+                // WaitCursor.O and WaitCursor.AN before the picture is read.
                 bool isLargeFile = new System.IO.FileInfo(projectItem.InPath).Length > 10000000;
 
                 using (XGSLabData.db.GsDataEntities sectionsContext = new XGSLabData.db.GsDataEntities(temp_path, false))
                 {
                     if (isLargeFile)
                     {
-                        WJ.O();
+                        WaitCursor.O();
                         System.Threading.Thread.Sleep(5000);
-                        WJ.AN();
+                        WaitCursor.AN();
                     }
 
                     XGSLabData.db.CalcRegion tempFill = VB.O(frmLoadPic.FileName, diy, false);

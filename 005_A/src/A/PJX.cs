@@ -277,7 +277,7 @@ namespace A
             }
             try
             {
-                WJ.O();
+                WaitCursor.O();
 
                 // Three steps to match the three StepProgress calls below: files checked, list
                 // checked, download done.
@@ -340,7 +340,7 @@ namespace A
             }
             finally
             {
-                WJ.AN();
+                WaitCursor.AN();
             }
             // This runs after the finally block, so it also runs when an earlier step returned
             // early or threw.

@@ -242,7 +242,7 @@ namespace XGSLab.Controls
 
     private void picIndex_MouseLeave(object sender, EventArgs e)
     {
-      WJ.AN();
+      WaitCursor.AN();
     }
 
     private void btnNotifica_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ namespace A
     /// <summary>
     /// The wait cursor around long operations: O shows it, AN puts the normal cursor back.
     /// </summary>
-    public static class WJ
+    public static class WaitCursor
     {
         public static void O()
         {
