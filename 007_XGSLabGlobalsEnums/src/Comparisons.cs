@@ -51,7 +51,7 @@ namespace XGSLabGlobals.Enums
         GreaterThanEqualTo = InRangeWithEnds,
         // CXN: "the upper limit for the inner section" (bounds 0 and the disc area, message UD_2850 with UD_2852 and the limit)
         LowAndEqualThan = InRangeWithEnds,
-        // TNN's Rho checks at bound 0 (the name of GreaterOrEqual)
+        // SoilsLibraryForm's Rho checks at bound 0 (the name of GreaterOrEqual)
         GreaterOrEqualsThan = UpperEqual,
         // YNN names the values it refuses: LessThan 1 where 'a bundle needs at least one sub-conductor', LessThan 0 for the dimensions (range 0 and greater)
         LessThan = UpperEqual,

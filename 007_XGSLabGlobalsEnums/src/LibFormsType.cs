@@ -48,7 +48,7 @@ namespace XGSLabGlobals.Enums
         SistemasCanalizacion = LibSC, DatosMecánicos = LibMechanicalData,
         // The kinds the main window's library openers name. OpenNewForm (HomeForm.cs) opens, for each
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
-        // NXN (IEEE constants), LoadG_F TNN (soils), ComPositions RXN (cables), ElementTable ConductorsLibraryForm
+        // NXN (IEEE constants), LoadG_F SoilsLibraryForm (soils), ComPositions RXN (cables), ElementTable ConductorsLibraryForm
         // (conductors), Graph FXN (two-winding), FastInsertString XXN (three-winding transformers),
         // Dgn MNN (LibSC), GraphN YNN (mechanical data), TrolleyData DNN (EN constants), CalculationRequests
         // CXN (lines); the other kinds are their own values.
@@ -65,7 +65,7 @@ namespace XGSLabGlobals.Enums
         CalculationRequests = LibLines,
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
         // More names the library forms pass to their base (KNN keeps it as the form's library kind):
-        // CXN edits the project's LibLines, TNN the soils (the form the main window opens for
+        // CXN edits the project's LibLines, SoilsLibraryForm the soils (the form the main window opens for
         // LoadG_F), YNN the mechanical data (opened for GraphN).
         Condtype_lib = LibLines,
         SoilsLib = LibSoils,

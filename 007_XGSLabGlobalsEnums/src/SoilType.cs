@@ -13,7 +13,7 @@ namespace XGSLabGlobals.Enums
         Zone,
         // Names A/TT use that match none above (own values).
         Dry,
-        // TNN's soil library row types (own values; their text is what the rows store).
+        // SoilsLibraryForm's soil library row types (own values; their text is what the rows store).
         Sandy, Clayey
     }
 }

@@ -129,12 +129,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN (soils, LoadG_F): Append adds a sandy soil (its row code filled in as the grid reloads); named in the grid
+        // SoilsLibraryForm (soils, LoadG_F): Append adds a sandy soil (its row code filled in as the grid reloads); named in the grid
         // and saved, it is stored.
         [Fact]
         public void AppendedSoilIsStoredWithItsRowCode()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 Click(form, "+");
                 var view = (GridView)form.dji.MainView;
@@ -214,12 +214,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
+        // SoilsLibraryForm's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
         public void SoilRowNamedAsAnotherSoilIsRefused()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 view.FocusedRowHandle = 1;
@@ -240,11 +240,11 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
+        // SoilsLibraryForm's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
         [Fact]
         public void SandySoilNegativeRhoIsMarkedOnItsRhoCell()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 view.FocusedRowHandle = 1;
@@ -264,12 +264,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
+        // SoilsLibraryForm's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
         public void AppendedSoilNamedAsAnotherAppendedSoilIsRefused()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();

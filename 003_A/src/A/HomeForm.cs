@@ -218,7 +218,7 @@ namespace A
                     libForm = (NXN)GetLibFormByType<NXN>(title);
                     break;
                 case LibFormsType.LoadG_F:
-                    libForm = (TNN)GetLibFormByType<TNN>(title);
+                    libForm = (SoilsLibraryForm)GetLibFormByType<SoilsLibraryForm>(title);
                     break;
                 case LibFormsType.ComPositions:
                     libForm = (RXN)GetLibFormByType<RXN>(title);

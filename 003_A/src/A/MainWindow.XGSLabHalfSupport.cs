@@ -317,7 +317,7 @@ namespace A
             return form;
         }
 
-        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (TNN: DoWait ... EndWait).</summary>
+        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (SoilsLibraryForm: DoWait ... EndWait).</summary>
         public void DoWait() => BeginWait();
 
         /// <summary>The wait cursor around a library window's bulk change (YNN: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>

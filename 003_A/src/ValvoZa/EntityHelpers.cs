@@ -8,7 +8,7 @@ namespace ValvoZa
     public static class EntityHelpers
     {
         /// <summary>
-        /// The text put after a column caption: ":" (the soil library window, TNN, ends its
+        /// The text put after a column caption: ":" (the soil library window, SoilsLibraryForm, ends its
         /// captions with ":" the same way).
         /// </summary>
         public static string Cpf => ":";

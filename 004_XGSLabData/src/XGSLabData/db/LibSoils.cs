@@ -195,7 +195,7 @@ namespace XGSLabData.db
                 bool changed = SetProperty(ref _CrcCode, value, "CrcCode");
             }
         }
-        /// <summary>The soil's name (Description), bound under this name by the soil library window's (TNN) description column.</summary>
+        /// <summary>The soil's name (Description), bound under this name by the soil library window's (SoilsLibraryForm) description column.</summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped] public string Name { get => Description; set => Description = value; }
         #endregion
     }

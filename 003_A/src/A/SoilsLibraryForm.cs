@@ -29,7 +29,7 @@ namespace A
     /// grid, checks rows by soil type, tracks edited IDs in updateMods, and fills in missing
     /// checksums before saving.
     /// </summary>
-    public class TNN : KNN
+    public class SoilsLibraryForm : KNN
     {
         #region - Defaults -
 
@@ -64,12 +64,12 @@ namespace A
 
         #region - Constructor -
 
-        public TNN()
+        public SoilsLibraryForm()
         {
             InitializeComponent();
         }
 
-        public TNN(IApplication o) : base(o, LibFormsType.SoilsLib)
+        public SoilsLibraryForm(IApplication o) : base(o, LibFormsType.SoilsLib)
         {
             InitializeComponent();
         }
@@ -496,7 +496,7 @@ namespace A
             DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit2 =
                 new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             System.ComponentModel.ComponentResourceManager resources =
-                new System.ComponentModel.ComponentResourceManager(typeof(TNN));
+                new System.ComponentModel.ComponentResourceManager(typeof(SoilsLibraryForm));
             this.grdSoils = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.gNoColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();

@@ -4,12 +4,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using XGSLabData.db;
 using XGSLabGlobals.Enums;
 
-// The helpers the soil library window (TNN, written against another naming of the library
+// The helpers the soil library window (SoilsLibraryForm, written against another naming of the library
 // windows) calls under namespace A.B, joined to this program's: the grid checks and row
 // indicator are BVN's, the notices are VL's.
 namespace A.B
 {
-    /// <summary>The grid helpers of the library windows under TNN's names.</summary>
+    /// <summary>The grid helpers of the library windows under SoilsLibraryForm's names.</summary>
     public static class DLL
     {
         /// <summary>BVN.O(ref result, app, view, column, value, comparison, min, max, text, args): checks a cell and marks its column.</summary>
@@ -19,14 +19,14 @@ namespace A.B
         /// <summary>BVN.O(sender, e): the row numbers in the grid's indicator.</summary>
         public static void RowIndicatorCustomDraw(object sender, RowIndicatorCustomDrawEventArgs e) => BVN.O(sender, e);
 
-        /// <summary>The message kinds under TNN's names (MessageKind).</summary>
+        /// <summary>The message kinds under SoilsLibraryForm's names (MessageKind).</summary>
         public static class vMsgType
         {
             public const MessageKind Information = MessageKind.Information;
         }
     }
 
-    /// <summary>The notices of the library windows under TNN's names (VL).</summary>
+    /// <summary>The notices of the library windows under SoilsLibraryForm's names (VL).</summary>
     public static class ViewUFX
     {
         public static bool Confirm(string question, string caption) => VL.O(question, caption);
@@ -36,7 +36,7 @@ namespace A.B
         public static void LogException(string text, Exception exception, object owner) => VL.O(text, exception, owner);
     }
 
-    /// <summary>The library-to-project steps of the library windows under TNN's names.</summary>
+    /// <summary>The library-to-project steps of the library windows under SoilsLibraryForm's names.</summary>
     public static class LibUFX
     {
         /// <summary>Adds the library's selected rows of the kind to the open project.</summary>
@@ -97,7 +97,7 @@ namespace A.B
     {
     }
 
-    /// <summary>The grid's column by field name (VR.O), under TNN's name.</summary>
+    /// <summary>The grid's column by field name (VR.O), under SoilsLibraryForm's name.</summary>
     public static class GridViewColumns
     {
         public static GridColumn Col(this GridView view, string fieldName) => VR.O(view, fieldName);
