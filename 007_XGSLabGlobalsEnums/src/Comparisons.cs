@@ -14,20 +14,20 @@ namespace XGSLabGlobals.Enums
         Equal,
 
         // The names the library windows and the tower dialog give the two lower-bound rules
-        // (MNN, RXN, UK.HandlersAndDrawing: Greater with minValue, GreaterOrEqual with minValue).
+        // (MNN, RXN, CableEditForm.HandlersAndDrawing: Greater with minValue, GreaterOrEqual with minValue).
         Greater = Upper,
         GreaterOrEqual = UpperEqual,
 
         // XXN's name for its required positive values: FXN, its two-winding twin, makes the same
         // checks (message 84616 with 80804, bound 0) with Upper.
         Coms_NotEqual = Upper,
-        // VK's name for the same rule: UK.HandlersAndDrawing, its twin, makes the same checks (message 80770, the same
+        // VK's name for the same rule: CableEditForm.HandlersAndDrawing, its twin, makes the same checks (message 80770, the same
         // quantities and bounds) with Greater.
         D = Upper,
         // The library windows' names for the rules above (the range rules read maxValue, the others minValue):
-        // UK.HandlersAndDrawing's conductor/screen/armour section checks: bounds 0 and the disc area (message 80812 with 80846 and the bound), a range without "WithEnds"
+        // CableEditForm.HandlersAndDrawing's conductor/screen/armour section checks: bounds 0 and the disc area (message 80812 with 80846 and the bound), a range without "WithEnds"
         Between = InRange,
-        // VK's name for the same checks: UK.HandlersAndDrawing, its twin, makes them (message 80812, the same quantities and bounds) with Between
+        // VK's name for the same checks: CableEditForm.HandlersAndDrawing, its twin, makes them (message 80812, the same quantities and bounds) with Between
         GT = InRange,
         // VK's single-bound check that a conductor stays inside the screen: r + d/2 below the bound in minValue
         LT = Lower,

@@ -154,7 +154,7 @@ namespace Tests.Part003
         }
 
         // RXN (cables): the project panel's cables shortcut passes LibCables; Append stores a default cable before
-        // its dialog UK opens (UK then stops as it loads, at QR.O: README).
+        // its dialog CableEditForm opens (CableEditForm then stops as it loads, at QR.O: README).
         [Fact]
         public void AppendedCableIsStoredBeforeItsDialog()
         {
@@ -162,7 +162,7 @@ namespace Tests.Part003
             {
                 var errors = new List<Exception>();
                 System.Threading.ThreadExceptionEventHandler stop = (s, e) => errors.Add(e.Exception);
-                EventHandler answer = Answer<UK>(DialogResult.Cancel);
+                EventHandler answer = Answer<CableEditForm>(DialogResult.Cancel);
                 Application.ThreadException += stop;
                 Application.Idle += answer;
                 try

@@ -24,7 +24,7 @@ namespace A
             daz.DataSource = diy.GetSoilZones();
         }
 
-        /// <summary>The rejected-value text of a number box, as the program's other windows give it (UK, EMEffectForm).</summary>
+        /// <summary>The rejected-value text of a number box, as the program's other windows give it (CableEditForm, EMEffectForm).</summary>
         private void RN(object sender, InvalidValueExceptionEventArgs e) => SetInvalidText(e);
 
         /// <summary>A number box keeps the focus while its text is not empty and not a number (as the panel's CustomValidating).</summary>

@@ -3,7 +3,7 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// The material matchers of the cable section drawing (UK.GenerateImage): each layer's colour
+    /// The material matchers of the cable section drawing (CableEditForm.GenerateImage): each layer's colour
     /// comes from the library material whose ID is the one chosen for that layer, as in the
     /// conductor section drawing of VK (m.ID == id). The matchers are listed in the order the
     /// drawing uses them; the ids are set by the drawing.

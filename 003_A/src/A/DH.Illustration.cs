@@ -121,7 +121,7 @@ namespace A
 
         /// <summary>
         /// Makes the drawn bitmap the picture (bitmap, shown in cal) and the graphics draw on it,
-        /// as the preview forms' ObjPanel does (XglEditArrayForm; UK.RN is the same). The scale and
+        /// as the preview forms' ObjPanel does (XglEditArrayForm; CableEditForm.RN is the same). The scale and
         /// the owner are not used.
         /// </summary>
         public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)

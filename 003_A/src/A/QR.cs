@@ -13,7 +13,7 @@ namespace A
         }
 
         /// <summary>
-        /// The step the edit forms (FD, VK, UK, by, EK) run on their main panel at load, after their
+        /// The step the edit forms (FD, VK, CableEditForm, by, EK) run on their main panel at load, after their
         /// values are loaded ("Limpiamos", by.cs); what it does to the panel is not shown.
         /// </summary>
         public static void O(System.Windows.Forms.Control panel)

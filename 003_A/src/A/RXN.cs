@@ -485,7 +485,7 @@ namespace A
             CN();
 
             // Create the new form where the user specifies the properties of the conductor
-            UK f = new UK(diy, newRecord, true);
+            CableEditForm f = new CableEditForm(diy, newRecord, true);
             // The grid reloads when the detail form raises its event.
             f.CloseFunction += Refresh;
 
@@ -850,7 +850,7 @@ namespace A
             var cle = gvMain.GetRow(selectedRows[0]) as XGSLabData.db.LibCables;
 
             // Set the detail and show the form
-            UK coForm = new UK(diy, cle, false);
+            CableEditForm coForm = new CableEditForm(diy, cle, false);
             coForm.CloseFunction += Refresh;
             coForm.ShowDialog();
         }

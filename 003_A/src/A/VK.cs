@@ -2283,7 +2283,7 @@ namespace A {
 
         /// <summary>
         /// Hands the drawn bitmap to the picture box, as the preview forms' ObjPanel(ref Bitmap,
-        /// double, Form) does (UK's copy): it becomes drawBitmap and the box's image, a blank
+        /// double, Form) does (CableEditForm's copy): it becomes drawBitmap and the box's image, a blank
         /// bitmap of its size is kept in auxBitmap, and graphics draws on it.
         /// </summary>
         public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)

@@ -1,7 +1,7 @@
 namespace A {
     using System;
     
-    public partial class UK : CD {
+    public partial class CableEditForm : CD {
         
         private void HN(object O, EventArgs AN) {
             // When the selected drop-down text matches this option, the dependent field is hidden,

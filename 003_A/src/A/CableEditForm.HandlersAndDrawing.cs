@@ -6,7 +6,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-  public partial class UK : CD
+  public partial class CableEditForm : CD
   {
     /// <summary>
     /// All inputs are read and checked first, and the cable entry is written only after every check

@@ -6,7 +6,7 @@ using DevExpress.XtraLayout;
 
 namespace A
 {
-    public partial class UK
+    public partial class CableEditForm
     {
         /// <summary>Label of the description (tool tip set in LocalizeTexts).</summary>
         private EmptySpaceItem UN;

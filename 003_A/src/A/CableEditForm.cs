@@ -13,7 +13,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    public partial class UK : CD
+    public partial class CableEditForm : CD
     {
         private Graphics graphics;
         private Bitmap imgSection;
@@ -109,12 +109,12 @@ namespace A
         int AMAX = 1000;
         List<QWN> Layers = new List<QWN>();
         List<DevExpress.XtraLayout.LayoutControlGroup> lcgLayers = new List<DevExpress.XtraLayout.LayoutControlGroup>();
-        public UK()
+        public CableEditForm()
         {
             ON();
         }
 
-        public UK(IApplication owner, LibCables cable, bool view = false) : base(owner)
+        public CableEditForm(IApplication owner, LibCables cable, bool view = false) : base(owner)
         {
             AMAX = 1000;
             Layers = new List<QWN>();
