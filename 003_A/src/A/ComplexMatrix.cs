@@ -5,8 +5,8 @@ namespace A
 {
     /// <summary>
     /// Complex matrix products, inverses and the solver of the network calculations (PTN, BVN.CableMatrix,
-    /// MainWindow.PortDistribution, SY.CoronaAndHandlers, PIN, EYN/FYN/FHN). As in ZC, the last argument firstIndex is the first index
-    /// the caller uses (1 for the 1-based tables, 0 in SY.CoronaAndHandlers and PTN's symmetrical components);
+    /// MainWindow.PortDistribution, CoronaForm.CoronaAndHandlers, PIN, EYN/FYN/FHN). As in ZC, the last argument firstIndex is the first index
+    /// the caller uses (1 for the 1-based tables, 0 in CoronaForm.CoronaAndHandlers and PTN's symmetrical components);
     /// rows and columns below it are left alone.
     /// </summary>
     public static class ComplexMatrix
@@ -46,7 +46,7 @@ namespace A
         }
 
         /// <summary>
-        /// The inverse of a square matrix (SY.CoronaAndHandlers turns the potential coefficients Zx into the
+        /// The inverse of a square matrix (CoronaForm.CoronaAndHandlers turns the potential coefficients Zx into the
         /// matrix that gives the phase charges from the phase voltages q), or null when it is
         /// singular.
         /// </summary>

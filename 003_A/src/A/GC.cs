@@ -9,7 +9,7 @@ namespace A
 {
     /// <summary>
     /// Complex matrix sums, scaling, transposes and powers of the network calculations (PTN,
-    /// BVN.CableMatrix, MainWindow.PortDistribution, SY.CoronaAndHandlers, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
+    /// BVN.CableMatrix, MainWindow.PortDistribution, CoronaForm.CoronaAndHandlers, EYN/FYN/FHN). firstIndex is the first index the caller uses, as in ZC.
     /// In namespace A this name hides System.GC, so the three calls the files make under it
     /// (CalculationManager, PIN, MainWindow.Windows, MainWindow.SaveAndRun, 004's VLData) are handed on to System.GC.
     /// </summary>
@@ -18,7 +18,7 @@ namespace A
         /// <summary>
         /// The sum left + right. BVN.CableMatrix: the inverse admittance "is in series with the potential
         /// matrix ..., and the sum is inverted again"; PTN: "adds the connection matrix", "adds
-        /// the stabilisation matrix"; SY.CoronaAndHandlers adds two levels in dB.
+        /// the stabilisation matrix"; CoronaForm.CoronaAndHandlers adds two levels in dB.
         /// </summary>
         public static Complex[,] XN(Complex[,] left, Complex[,] right, int firstIndex)
         {
@@ -37,7 +37,7 @@ namespace A
 
         /// <summary>
         /// The transpose (PTN: "the inverse of the transpose equals the transpose of the inverse";
-        /// SY.CoronaAndHandlers's modal vectors C, applied as Cᵀ·P).
+        /// CoronaForm.CoronaAndHandlers's modal vectors C, applied as Cᵀ·P).
         /// </summary>
         public static Complex[,] NN(Complex[,] matrix, int firstIndex)
         {
@@ -192,13 +192,13 @@ namespace A
         }
 
         /// <summary>
-        /// SY.CoronaAndHandlers's step between the conductors' charges (potential coefficients times the phase
+        /// CoronaForm.CoronaAndHandlers's step between the conductors' charges (potential coefficients times the phase
         /// charges) and their scaling to surface gradients; its operation is not shown (the models
         /// after it read the result both as a complex value and by its magnitude).
         /// </summary>
         public static Complex[,] O(Complex[,] matrix, int firstIndex)
         {
-            throw new NotSupportedException("GC.O(Complex[,], int): SY.CoronaAndHandlers's step from the charges to the gradients is in no file.");
+            throw new NotSupportedException("GC.O(Complex[,], int): CoronaForm.CoronaAndHandlers's step from the charges to the gradients is in no file.");
         }
         /// <summary>
         /// The one-matrix step after EYN/FYN/FHN sum their block products into A and C (scaling by

@@ -16,13 +16,13 @@ namespace A
         public static bool NN(TextEdit edit, double max) => !double.TryParse(edit.Text, out double value) || value > max;
 
         /// <summary>
-        /// The value is not above the lower bound (the bound itself refused): SY.CoronaAndHandlers's counterpart of XN
+        /// The value is not above the lower bound (the bound itself refused): CoronaForm.CoronaAndHandlers's counterpart of XN
         /// for a value that must stay above zero.
         /// </summary>
         public static bool FN(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
 
         /// <summary>
-        /// The bundle check of SY.CoronaAndHandlers: the conductor's diameter (first) must stay below the bundle's
+        /// The bundle check of CoronaForm.CoronaAndHandlers: the conductor's diameter (first) must stay below the bundle's
         /// (second); true when either is not a number or the first is not smaller.
         /// </summary>
         public static bool O(TextEdit first, TextEdit second) =>

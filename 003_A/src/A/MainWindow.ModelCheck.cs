@@ -779,14 +779,14 @@ namespace A
             {
                 // Only one instance of this form is kept; an existing one is brought to the front
                 // instead of opening another.
-                if (FormsHelper.Exists<SY>(this))
+                if (FormsHelper.Exists<CoronaForm>(this))
                 {
-                    SY existingForm = (SY)FormsHelper.GetForm<SY>(this);
+                    CoronaForm existingForm = (CoronaForm)FormsHelper.GetForm<CoronaForm>(this);
                     existingForm.BringToFront();
                     return;
                 }
 
-                SY newForm = new SY(moApp);
+                CoronaForm newForm = new CoronaForm(moApp);
                 newForm.VN();
                 ((OJX)DocumentsHelper).O(newForm);
                 newForm.Show();

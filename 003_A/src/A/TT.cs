@@ -216,7 +216,7 @@ namespace A {
                 => VR.SetColumnFormat(column, unit == LengthUnit.Meter ? EJ.None : EJ.Length, translation, multiply);
         }
 
-        /// <summary>The edit bound checks under the names this window's code uses (IL's, as A/SY.CoronaAndHandlers call them).</summary>
+        /// <summary>The edit bound checks under the names this window's code uses (IL's, as A/CoronaForm.CoronaAndHandlers call them).</summary>
         private static class ValidationHelper
         {
             public static bool IsLowerThan(TextEdit edit, double min) => IL.XN(edit, min);
@@ -270,7 +270,7 @@ namespace A {
 
         /// <summary>
         /// The graph drawing under the names this window's code uses: XEX's, called in the same
-        /// shapes by SY and FD (scale factors, linear and semilog grids, the picture-box fit).
+        /// shapes by CoronaForm and FD (scale factors, linear and semilog grids, the picture-box fit).
         /// </summary>
         private static class DrawingHelper
         {

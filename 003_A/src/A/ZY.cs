@@ -3,9 +3,9 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// The record SY.JN(Corona) stores (hcz) and its match among the project's Corona records:
-    /// one record per case code, as SY's own matches kvb/VN compare Code with the case drop-down
-    /// (whose text SY gives the stored record as its Code), so storing replaces the record of
+    /// The record CoronaForm.JN(Corona) stores (hcz) and its match among the project's Corona records:
+    /// one record per case code, as CoronaForm's own matches kvb/VN compare Code with the case drop-down
+    /// (whose text CoronaForm gives the stored record as its Code), so storing replaces the record of
     /// the same code.
     /// </summary>
     internal sealed class ZY

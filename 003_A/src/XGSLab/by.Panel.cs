@@ -9,7 +9,7 @@ namespace XGSLab
     {
         /// <summary>
         /// Hands the drawn preview to the picture box, as the preview forms' ObjPanel(ref Bitmap,
-        /// double, Form) does (SY.RN, FD.RN): it becomes previewImage (which XEX.O then fits into
+        /// double, Form) does (CoronaForm.RN, FD.RN): it becomes previewImage (which XEX.O then fits into
         /// the panel) and the box's image, and graphics draws on it. The scale and the owner are
         /// not used.
         /// </summary>

@@ -359,7 +359,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The reference width of the charts: XEX.O's referenceWidth (FD, SY), CEX.O's scaleY, MainWindow.Graphs's
+        /// The reference width of the charts: XEX.O's referenceWidth (FD, CoronaForm), CEX.O's scaleY, MainWindow.Graphs's
         /// slice count. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
@@ -371,7 +371,7 @@ namespace XGSLab.Properties
         }
 
         /// <summary>
-        /// The reference height of the charts: XEX.O's referenceHeight (FD, SY), CEX.O's scaleX, MainWindow.Graphs's
+        /// The reference height of the charts: XEX.O's referenceHeight (FD, CoronaForm), CEX.O's scaleX, MainWindow.Graphs's
         /// error slice. The code shows no default but a comment's example; 500 is that example.
         /// </summary>
         [UserScopedSetting]
@@ -480,7 +480,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The interface colours under the name TT's graphs read (globals.Settings.GraphColors: [3] the
-        /// background, and the palette its grid drawing takes where FD and SY pass InterfaceColors).
+        /// background, and the palette its grid drawing takes where FD and CoronaForm pass InterfaceColors).
         /// </summary>
         public System.Drawing.Color[] GraphColors
         {
@@ -490,7 +490,7 @@ namespace XGSLab.Properties
         // calc:
         /// <summary>
         /// EN and JN under the names TT's graphs read: TT passes GridTextColor and GridForeColor to
-        /// its grid drawing (XEX.O / XEX.XN) where FD and SY pass EN and JN, the reference width and
+        /// its grid drawing (XEX.O / XEX.XN) where FD and CoronaForm pass EN and JN, the reference width and
         /// height.
         /// </summary>
         public double GridTextColor

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-    public partial class SY : CD
+    public partial class CoronaForm : CD
     {
         private Graphics O;
         private Bitmap boa;
@@ -146,7 +146,7 @@ namespace A
 
 
 
-        public SY()
+        public CoronaForm()
         {
             QN();
         }
@@ -157,7 +157,7 @@ namespace A
         /// <summary>
         /// The parameterless constructor only builds the controls, while this one also calls VN.
         /// </summary>
-        public SY(IApplication O)
+        public CoronaForm(IApplication O)
             : base(O)
         {
             QN();

@@ -26,7 +26,7 @@ using System.Numerics;
 
 namespace A
 {
-	public partial class SY : CD
+	public partial class CoronaForm : CD
 	{
 		// For Corona
 

@@ -4,7 +4,7 @@ using XGSLabData;
 using XGSLabData.db;
 using DevExpress.XtraGrid.Columns;
 namespace A {
-    public partial class SY : CD {
+    public partial class CoronaForm : CD {
         private void BN() {
             // Panel size is fixed here at 682 by 356 pixels.
             base.Size = new System.Drawing.Size(682, 356);

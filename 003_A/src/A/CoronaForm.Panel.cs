@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-    public partial class SY
+    public partial class CoronaForm
     {
         /// <summary>
         /// Hands the drawn chart to the picture box, as the preview forms' ObjPanel(ref Bitmap,

@@ -8,14 +8,14 @@ using System.Windows.Forms;
 
 namespace A
 {
-	public partial class SY : CD
+	public partial class CoronaForm : CD
 	{
 		private void QN()
 		{
-			// The resource manager is keyed on the type SY, so the embedded images and the icon
+			// The resource manager is keyed on the type CoronaForm, so the embedded images and the icon
 			// are looked up under names like "brd.ImageOptions.Image" in this form's resources.
 			// Renaming the class or those keys makes GetObject come back empty for them.
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SY));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CoronaForm));
 			this.bog = new DevExpress.XtraEditors.PanelControl();
 			this.brc = new DevExpress.XtraEditors.LabelControl();
 			this.boj = new DevExpress.XtraEditors.SimpleButton();
@@ -1921,7 +1921,7 @@ namespace A
 			// arguments, different from this parameterless method.
 			this.boh.Click += new System.EventHandler(this.QN);
 			// 
-			// SY
+			// CoronaForm
 			// 
 			base.ClientSize = new System.Drawing.Size(1011, 635);
 			base.Controls.Add(this.bog);
