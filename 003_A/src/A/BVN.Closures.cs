@@ -366,7 +366,7 @@ namespace A
 		{
 			public LayoutControlGroup jlp;
 
-			internal bool O(QWN item)
+			internal bool O(UnitControlEntry item)
 			{
 				// Compares by reference, so only items owned by this exact group instance match.
 				return (object)item.Owner == jlp;

@@ -308,7 +308,7 @@ namespace A
 
         #region UTIL
 
-        public static void O(PRIROBEXLibrary.Enums.ProjectUnits units, List<QWN> entries, List<LayoutControlGroup> groups) 
+        public static void O(PRIROBEXLibrary.Enums.ProjectUnits units, List<UnitControlEntry> entries, List<LayoutControlGroup> groups) 
         {
 
             Dictionary<String, String> toImperial = new Dictionary<string, string>
@@ -355,7 +355,7 @@ namespace A
                 }
                 if (entries == null)
                     continue;
-                foreach (QWN entry in entries.Where(o=>o.VN).ToList())
+                foreach (UnitControlEntry entry in entries.Where(o=>o.VN).ToList())
                 {
                     UnitTextEdit textEdit = entry.Item as UnitTextEdit;
                     if (textEdit != null)

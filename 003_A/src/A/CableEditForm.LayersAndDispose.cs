@@ -18,17 +18,17 @@ namespace A {
         }
         
         private void PN() {
-            Layers.Add(new QWN(layoutControlGroup1, spnConductorDiameter, EJ.O));
-            Layers.Add(new QWN(layoutControlGroup1, spnConductorArea, EJ.X));
-            Layers.Add(new QWN(layoutControlGroup1, spnConductorThickness, EJ.O));
+            Layers.Add(new UnitControlEntry(layoutControlGroup1, spnConductorDiameter, EJ.O));
+            Layers.Add(new UnitControlEntry(layoutControlGroup1, spnConductorArea, EJ.X));
+            Layers.Add(new UnitControlEntry(layoutControlGroup1, spnConductorThickness, EJ.O));
             lcgLayers.Add(layoutControlGroup1);
-            Layers.Add(new QWN(lcgScreen, spnScreenDiameter, EJ.O));
-            Layers.Add(new QWN(lcgScreen, spnScreenArea, EJ.X));
-            Layers.Add(new QWN(lcgScreen, spnScreenThickness, EJ.O));
+            Layers.Add(new UnitControlEntry(lcgScreen, spnScreenDiameter, EJ.O));
+            Layers.Add(new UnitControlEntry(lcgScreen, spnScreenArea, EJ.X));
+            Layers.Add(new UnitControlEntry(lcgScreen, spnScreenThickness, EJ.O));
             lcgLayers.Add(lcgScreen);
-            Layers.Add(new QWN(lcgArmor, spnArmorDiameter, EJ.O));
-            Layers.Add(new QWN(lcgArmor, spnArmorArea, EJ.X));
-            Layers.Add(new QWN(lcgArmor, spnArmorThickness, EJ.O));
+            Layers.Add(new UnitControlEntry(lcgArmor, spnArmorDiameter, EJ.O));
+            Layers.Add(new UnitControlEntry(lcgArmor, spnArmorArea, EJ.X));
+            Layers.Add(new UnitControlEntry(lcgArmor, spnArmorThickness, EJ.O));
             lcgLayers.Add(lcgArmor);
         }
         

@@ -107,7 +107,7 @@ namespace A
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem23;
 
         int AMAX = 1000;
-        List<QWN> Layers = new List<QWN>();
+        List<UnitControlEntry> Layers = new List<UnitControlEntry>();
         List<DevExpress.XtraLayout.LayoutControlGroup> lcgLayers = new List<DevExpress.XtraLayout.LayoutControlGroup>();
         public CableEditForm()
         {
@@ -117,7 +117,7 @@ namespace A
         public CableEditForm(IApplication owner, LibCables cable, bool view = false) : base(owner)
         {
             AMAX = 1000;
-            Layers = new List<QWN>();
+            Layers = new List<UnitControlEntry>();
             lcgLayers = new List<DevExpress.XtraLayout.LayoutControlGroup>();
             ON();
             PN();

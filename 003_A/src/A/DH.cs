@@ -28,7 +28,7 @@ namespace A
 
 		private XGSLabMech.CableMechSection mechDataDbSelected;
 
-		private List<QWN> unitControls;
+		private List<UnitControlEntry> unitControls;
 
 		private List<LayoutControlGroup> unitGroups;
 
@@ -690,7 +690,7 @@ namespace A
         public DH(IApplication host)
 			: base(host)
 		{
-			unitControls = new List<QWN>();
+			unitControls = new List<UnitControlEntry>();
 			unitGroups = new List<LayoutControlGroup>();
 			flag1 = true;
 			value1 = -1.0;
@@ -801,7 +801,7 @@ namespace A
 		public event EventHandler DataChanged;
 
 		/// <summary>
-		/// Each QWN ties a unit label to the layout group that contains it and to the kind of
+		/// Each UnitControlEntry ties a unit label to the layout group that contains it and to the kind of
 		/// physical quantity it shows. The kinds used are length, dimension, mass, force and
 		/// stress. BVN.O later uses that kind to pick the unit text for the current project system.
 		/// </summary>
@@ -809,34 +809,34 @@ namespace A
 		{
 			// Entries are grouped by owning layout group: layoutControlGroup3 first, then 2, 7, 4
 			// and 5. This matches the order of unitGroups below.
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel23, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel25, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel24, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel14, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel19, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel20, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel10, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel11, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel15, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel12, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel13, EJ.Mass));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel23, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel25, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel24, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel14, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel19, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel20, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel10, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel11, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel15, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel12, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel13, EJ.Mass));
 			// The stress and force entries are split across groups 2, 7, 4 and 5. A label must be
 			// registered under the group that actually contains it, or the unit update is applied
 			// against the wrong group.
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel7, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel6, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel5, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel8, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel21, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel22, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel16, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel2, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel1, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel4, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel3, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel17, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel9, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel18, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel7, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel6, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel5, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel8, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel21, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel22, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel16, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel2, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel1, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel4, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel3, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel17, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel9, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel18, EJ.Stress));
 			// Exactly five groups are registered, one for each distinct group used in the entries
 			// above. A new group that holds unit labels needs adding both here and in the entries
 			// above.

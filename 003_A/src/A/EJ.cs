@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>Kinds the numeric edits (UnitTextEdit) and their entries (QWN) are given: input units, checks, formats, unit systems.</summary>
+    /// <summary>Kinds the numeric edits (UnitTextEdit) and their entries (UnitControlEntry) are given: input units, checks, formats, unit systems.</summary>
     public enum EJ
     {
         None,

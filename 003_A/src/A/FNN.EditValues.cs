@@ -20,7 +20,7 @@ namespace A
             : base(host)
         {
             connectedIndices = new List<int>();
-            scaledInputs = new List<QWN>();
+            scaledInputs = new List<UnitControlEntry>();
             scaledGroups = new List<LayoutControlGroup>();
             selectedConductors = conductors;
             reservedFlag = flag;

@@ -35,7 +35,7 @@ namespace A
         private bool segmentEdit;
         private bool loading;
         public bool InfiniteImpedance;
-        private List<QWN> scaledInputs;
+        private List<UnitControlEntry> scaledInputs;
         private List<LayoutControlGroup> scaledGroups;
         private IContainer components;
         private LabelControl labelControl1;
@@ -181,13 +181,13 @@ namespace A
             var projectInfo = YB.krv(diy);
             var translationX = projectInfo?.TranslationX ?? 0;
             var translationY = projectInfo?.TranslationY ?? 0;
-            scaledInputs.Add(new QWN(geometryGroup, startXEdit, EJ.O, translationX, 1));
-            scaledInputs.Add(new QWN(geometryGroup, startYEdit, EJ.O, translationY, 1));
-            scaledInputs.Add(new QWN(geometryGroup, startZEdit, EJ.O, 0, -1));
-            scaledInputs.Add(new QWN(geometryGroup, endXEdit, EJ.O, translationX, 1));
-            scaledInputs.Add(new QWN(geometryGroup, endYEdit, EJ.O, translationY, 1));
-            scaledInputs.Add(new QWN(geometryGroup, endZEdit, EJ.O, 0, -1));
-            scaledInputs.Add(new QWN(geometryGroup, radiusEdit, EJ.O));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startXEdit, EJ.O, translationX, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startYEdit, EJ.O, translationY, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startZEdit, EJ.O, 0, -1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endXEdit, EJ.O, translationX, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endYEdit, EJ.O, translationY, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endZEdit, EJ.O, 0, -1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, radiusEdit, EJ.O));
             scaledGroups.Add(geometryGroup);
         }
 

@@ -84,7 +84,7 @@ namespace A
         {
             2,4
         };
-        private List<QWN> requiredChecks = new List<QWN>();
+        private List<UnitControlEntry> requiredChecks = new List<UnitControlEntry>();
         private int counter;
         private bool flag1;
         private bool flag2;
@@ -310,11 +310,11 @@ namespace A
         /// </summary>
         private void SetupRequiredFields()
         {
-            requiredChecks.Add(new QWN(netsTransformerGroup, ijEdit4, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit9, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit12, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit11, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit10, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(netsTransformerGroup, ijEdit4, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit9, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit12, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit11, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit10, EJ.Required));
             checkedGroups.Add(netsTransformerGroup);
             checkedGroups.Add(cableGroup);
         }

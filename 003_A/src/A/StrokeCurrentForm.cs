@@ -19,7 +19,7 @@ namespace A
 
     private ProjectUnits units = ProjectUnits.U1;
     private double criticalCurrent;
-    private List<QWN> unitEditors = new List<QWN>();
+    private List<UnitControlEntry> unitEditors = new List<UnitControlEntry>();
 
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.ToolTip toolTip;
@@ -389,12 +389,12 @@ namespace A
 
     private void BuildUnitEditors()
     {
-      this.unitEditors.Add(new QWN((Control)this.heightEdit, EJ.Length));
-      this.unitEditors.Add(new QWN((Control)this.diameterEdit, EJ.SmallLength));
-      this.unitEditors.Add(new QWN((Control)this.coronaRadiusEdit, EJ.Length));
-      this.unitEditors.Add(new QWN((Control)this.spacingEdit, EJ.SmallLength));
-      this.unitEditors.Add(new QWN((Control)this.equivalentRadiusEdit, EJ.Length));
-      this.unitEditors.Add(new QWN((Control)this.totalRadiusEdit, EJ.Length));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.heightEdit, EJ.Length));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.diameterEdit, EJ.SmallLength));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.coronaRadiusEdit, EJ.Length));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.spacingEdit, EJ.SmallLength));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.equivalentRadiusEdit, EJ.Length));
+      this.unitEditors.Add(new UnitControlEntry((Control)this.totalRadiusEdit, EJ.Length));
     }
 
     public void ApplyUnits()

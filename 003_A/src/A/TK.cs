@@ -39,7 +39,7 @@ namespace A
 
         private XGSLabModule module;
 
-        private List<QWN> extendedItems = new List<QWN>();
+        private List<UnitControlEntry> extendedItems = new List<UnitControlEntry>();
 
         private List<LayoutControlGroup> groups = new List<LayoutControlGroup>();
 
@@ -202,12 +202,12 @@ namespace A
 
         private void InitExtendedItems()
         {
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtXs, EJ.Modification));
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtYs, EJ.Modification));
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtZs, EJ.Modification));
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtXe, EJ.Modification));
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtYe, EJ.Modification));
-            extendedItems.Add(new QWN(layoutGroupCoordinates, txtZe, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtXs, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtYs, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtZs, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtXe, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtYe, EJ.Modification));
+            extendedItems.Add(new UnitControlEntry(layoutGroupCoordinates, txtZe, EJ.Modification));
             groups.Add(layoutGroupCoordinates);
         }
 

@@ -39,7 +39,7 @@ namespace A {
         /// These lists pair each measured field with its group and quantity, so the whole dialog
         /// can be switched between unit systems together.
         /// </summary>
-        private List<QWN> unitFields = new List<QWN>();
+        private List<UnitControlEntry> unitFields = new List<UnitControlEntry>();
         private List<LayoutControlGroup> unitGroups = new List<LayoutControlGroup>();
 
         // Controles
@@ -133,7 +133,7 @@ namespace A {
             : base(main) {
             // Inicializar variables
             drawingSize = 1000;
-            unitFields = new List<QWN>();
+            unitFields = new List<UnitControlEntry>();
             unitGroups = new List<LayoutControlGroup>();
             this.isNew = isNew;
 
@@ -931,18 +931,18 @@ namespace A {
 
         // Registra los campos con unidades
         private void RegisterUnitFields() {
-            unitFields.Add(new QWN(conductorGroup, _cndrD, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrS, EJ.Area));
-            unitFields.Add(new QWN(conductorGroup, _cndrDInt, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrI, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR1, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR2, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR3, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrD, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrS, EJ.Area));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrDInt, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrI, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR1, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR2, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR3, EJ.Length));
             unitGroups.Add(conductorGroup);
-            unitFields.Add(new QWN(screenGroup, _scrnD, EJ.Length));
-            unitFields.Add(new QWN(screenGroup, _scrnS, EJ.Area));
-            unitFields.Add(new QWN(screenGroup, _scrnDInt, EJ.Length));
-            unitFields.Add(new QWN(screenGroup, _scrnT, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnD, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnS, EJ.Area));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnDInt, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnT, EJ.Length));
             unitGroups.Add(screenGroup);
         }
 

@@ -666,7 +666,7 @@ namespace XGSLab.Controls
         private static class ResultsData
         {
             public static string GetUnitString(ResultsGraphType type, string units) => A.BVN.O(type, units);
-            public static void ModifyLayoutControl(PRIROBEXLibrary.Enums.ProjectUnits units, List<A.QWN> entries, List<DevExpress.XtraLayout.LayoutControlGroup> groups) => A.BVN.O(units, entries, groups);
+            public static void ModifyLayoutControl(PRIROBEXLibrary.Enums.ProjectUnits units, List<A.UnitControlEntry> entries, List<DevExpress.XtraLayout.LayoutControlGroup> groups) => A.BVN.O(units, entries, groups);
             // The colour-scale range of a result type (BVN.ColourRange), its two flags passed in their order (bInit resets the range).
             public static void RefreshClassResults(A.IApplication app, ResultsGraphType type, bool bInit, bool b1D) => A.BVN.O(app, type, bInit, b1D);
         }

@@ -21,7 +21,7 @@ namespace XGSLab.K
         public event EventHandler Save;
 
         private int _imageSize = 1000;
-        private List<QWN> unitControls = new List<QWN>();
+        private List<UnitControlEntry> unitControls = new List<UnitControlEntry>();
         private List<LayoutControlGroup> unitGroups = new List<LayoutControlGroup>();
 
         private Graphics g;
@@ -41,7 +41,7 @@ namespace XGSLab.K
         public EK(IGSLab mainForm, LibConductors libConductors, bool addOnNotExisting = false) : base(mainForm)
         {
             _imageSize = 1000;
-            unitControls = new List<QWN>();
+            unitControls = new List<UnitControlEntry>();
             unitGroups = new List<LayoutControlGroup>();
             InitializeComponent();
             SetControlsProperties();
@@ -608,10 +608,10 @@ namespace XGSLab.K
         {
             // Diameter and both thicknesses are length values; the section is an area value, so
             // the unit settings apply to them differently.
-            unitControls.Add(new QWN(grpConductor, txtBoxDiameter, EJ.Length));
-            unitControls.Add(new QWN(grpConductor, txtBoxThickness, EJ.Length));
-            unitControls.Add(new QWN(grpConductor, txtBoxOutSection, EJ.Area));
-            unitControls.Add(new QWN(grpConductor, txtBoxCoverThickness, EJ.Length));
+            unitControls.Add(new UnitControlEntry(grpConductor, txtBoxDiameter, EJ.Length));
+            unitControls.Add(new UnitControlEntry(grpConductor, txtBoxThickness, EJ.Length));
+            unitControls.Add(new UnitControlEntry(grpConductor, txtBoxOutSection, EJ.Area));
+            unitControls.Add(new UnitControlEntry(grpConductor, txtBoxCoverThickness, EJ.Length));
             unitGroups.Add(grpConductor);
         }
 

@@ -4,9 +4,9 @@ using DevExpress.XtraLayout;
 namespace A
 {
     /// <summary>An input of a layout group with the unit (or check) it takes, and the offset and factor its value is stored with.</summary>
-    public class QWN
+    public class UnitControlEntry
     {
-        public QWN(LayoutControlGroup owner, Control item, EJ type, double translation = 0, double multiply = 1)
+        public UnitControlEntry(LayoutControlGroup owner, Control item, EJ type, double translation = 0, double multiply = 1)
         {
             Owner = owner;
             Item = item;
@@ -25,7 +25,7 @@ namespace A
         public bool VN => Type != EJ.Required;
 
         /// <summary>An input that stands in no layout group (StrokeCurrentForm's unit editors).</summary>
-        public QWN(Control item, EJ type) : this(null, item, type)
+        public UnitControlEntry(Control item, EJ type) : this(null, item, type)
         {
         }
     }
