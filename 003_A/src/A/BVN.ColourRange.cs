@@ -339,7 +339,7 @@ namespace A
                                             // shown per the project's length unit.
                                             if (length_Units == ProjectUnits.Imperial)
                                             {
-                                                dv_l = PE.XN(dv_l, true);
+                                                dv_l = ImperialConversion.XN(dv_l, true);
                                             }
 
                                             lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
@@ -527,8 +527,8 @@ namespace A
                                         lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
 
                                         float unitFactor = 1f;
-                                        // Imperial projects scale the forces through PE.CN.
-                                        unitFactor = ((length_Units == ProjectUnits.International) ? unitFactor : PE.CN(unitFactor));
+                                        // Imperial projects scale the forces through ImperialConversion.CN.
+                                        unitFactor = ((length_Units == ProjectUnits.International) ? unitFactor : ImperialConversion.CN(unitFactor));
                                         if (context.PostPro.ResEMaF != null)
                                         {
                                             // IndexOf returns -1 for an element not in the force

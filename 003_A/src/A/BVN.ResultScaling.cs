@@ -449,10 +449,10 @@ public static partial class BVN
                 IDZone = zoneId,
 
                 Tag = XN,
-                a = isMetric ? aValue : PE.O(aValue, true),
-                bA = isMetric ? bAValue : PE.O(bAValue, true),
-                bV = isMetric ? bVValue : PE.O(bVValue, true),
-                c = isMetric ? cValue : PE.O(cValue, true)
+                a = isMetric ? aValue : ImperialConversion.O(aValue, true),
+                bA = isMetric ? bAValue : ImperialConversion.O(bAValue, true),
+                bV = isMetric ? bVValue : ImperialConversion.O(bVValue, true),
+                c = isMetric ? cValue : ImperialConversion.O(cValue, true)
             };
 
             // When RN is 0, the measured value is a resistance and Rho is derived from it. Any

@@ -286,11 +286,11 @@ namespace A
                 {
                     var objList = master.Entities.ToList();
                     // When fjt is false, every entity inside each block is scaled uniformly by
-                    // PE.AN on all three axes. The block geometry itself is changed, not a copy.
+                    // ImperialConversion.AN on all three axes. The block geometry itself is changed, not a copy.
                     if (!fjt)
                     {
                         Transformation transTemplate = new Transformation();
-                        transTemplate.Scaling(PE.AN(1.0, true), PE.AN(1.0, true), PE.AN(1.0, true));
+                        transTemplate.Scaling(ImperialConversion.AN(1.0, true), ImperialConversion.AN(1.0, true), ImperialConversion.AN(1.0, true));
 
                         foreach (var item in objList)
                         {

@@ -158,7 +158,7 @@ namespace A
             {
                 Start = new Pnt3D(YSN.CN(catenary.StartPoint, !keepUnits)),
                 End = new Pnt3D(YSN.CN(catenary.EndPoint, !keepUnits)),
-                A = PE.O(catenary.A, !keepUnits)
+                A = ImperialConversion.O(catenary.A, !keepUnits)
             };
             if (fkb)
             {
@@ -201,7 +201,7 @@ namespace A
             {
                 PlaneEquation = circle.Plane.Equation,
                 Center = new Pnt3D(YSN.CN(circle.Center, !keepUnits)),
-                Radius = PE.O(circle.Radius, !keepUnits)
+                Radius = ImperialConversion.O(circle.Radius, !keepUnits)
             };
             if (fkb)
             {
@@ -288,17 +288,17 @@ namespace A
                 ShapeParts = (int)shape.Properties.ShapeParts,
                 ShapeType = (int)shape.Properties.ShapeType,
                 Location = new Pnt3D(YSN.CN(shape.Properties.Location, !keepUnits)),
-                Width = PE.AN(shape.Properties.Width, !keepUnits),
-                Length = PE.AN(shape.Properties.Length, !keepUnits),
-                Height = PE.AN(shape.Properties.Height, !keepUnits),
-                Radius = PE.AN(shape.Properties.Radius, !keepUnits),
+                Width = ImperialConversion.AN(shape.Properties.Width, !keepUnits),
+                Length = ImperialConversion.AN(shape.Properties.Length, !keepUnits),
+                Height = ImperialConversion.AN(shape.Properties.Height, !keepUnits),
+                Radius = ImperialConversion.AN(shape.Properties.Radius, !keepUnits),
                 Alpha = shape.Properties.Alpha,
                 Beta = shape.Properties.Beta,
                 Gamma = shape.Properties.Gamma,
                 Color = ColorText.O(shape.Properties.Color),
                 EdgeColor = ColorText.O(shape.Properties.EdgeColor),
-                X1 = PE.AN(shape.Properties.X1, !keepUnits),
-                X2 = PE.AN(shape.Properties.X2, !keepUnits),
+                X1 = ImperialConversion.AN(shape.Properties.X1, !keepUnits),
+                X2 = ImperialConversion.AN(shape.Properties.X2, !keepUnits),
                 Visible = shape.Properties.Visible,
                 Division = (int)shape.Properties.Division,
                 IsSoilPart = shape.Properties.IsSoilPart

@@ -395,7 +395,7 @@ namespace A
 
             XglCatenary catenary = new XglCatenary(YSN.FN(infos.Start.O(), !fjt),
                                                  YSN.FN(infos.End.O(), !fjt),
-                                                 PE.XN(infos.A, !fjt),
+                                                 ImperialConversion.XN(infos.A, !fjt),
                                                  0)
             { SourceID = entity.IdCad };
 
@@ -486,7 +486,7 @@ namespace A
             XglCircle circle = new XglCircle(
                     new Plane((Vector3D)infos.PlaneEquation),
                     YSN.FN(infos.Center.O(), !fjt),
-                    PE.XN(infos.Radius, !fjt),
+                    ImperialConversion.XN(infos.Radius, !fjt),
                     0)
             { SourceID = entity.IdCad };
 
@@ -658,17 +658,17 @@ namespace A
                     ShapeParts = (XglCadLibrary.ShapeParts)infos.ShapeParts,
                     ShapeType = (XglCadLibrary.ShapeTypes)infos.ShapeType,
                     Location = infos.Location == null ? new Point3D() : YSN.FN((new Point3D(infos.Location.X, infos.Location.Y, infos.Location.Z)), !fjt),
-                    Width = (float)PE.XN(infos.Width, !fjt),
-                    Length = (float)Math.Abs(PE.XN(infos.Length, !fjt)),
-                    Height = (float)PE.XN(infos.Height, !fjt),
-                    Radius = (float)PE.XN(infos.Radius, !fjt),
+                    Width = (float)ImperialConversion.XN(infos.Width, !fjt),
+                    Length = (float)Math.Abs(ImperialConversion.XN(infos.Length, !fjt)),
+                    Height = (float)ImperialConversion.XN(infos.Height, !fjt),
+                    Radius = (float)ImperialConversion.XN(infos.Radius, !fjt),
                     Alpha = infos.Alpha,
                     Beta = infos.Beta,
                     Gamma = infos.Gamma,
                     Color = ColorText.AN(infos.Color),
                     EdgeColor = ColorText.AN(infos.EdgeColor),
-                    X1 = (float)PE.XN(infos.X1, !fjt),
-                    X2 = (float)PE.XN(infos.X2, !fjt),
+                    X1 = (float)ImperialConversion.XN(infos.X1, !fjt),
+                    X2 = (float)ImperialConversion.XN(infos.X2, !fjt),
                     Visible = infos.Visible,
                     Division = (XglCadLibrary.Division)infos.Division,
                     IsSoilPart = infos.IsSoilPart,

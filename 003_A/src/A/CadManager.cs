@@ -527,7 +527,7 @@ namespace A
 				// diameter, scaled by the sphere scale setting. Example: scrn_d 20 and scrn_c 4
 				// give 0.024 m, so the radius is 0.018 m before scaling.
 				double radius = 1.5 * GetMaxScreenDiameter() / 2.0;
-				radius *= PE.O(YB.krx(O).SphereScale, !fjt);
+				radius *= ImperialConversion.O(YB.krx(O).SphereScale, !fjt);
 				foreach (XglConnection item in fkk.Cast<XglConnection>())
 				{
 					if (item.IsCollapsed)

@@ -151,7 +151,7 @@ namespace A
                 cak.Value = 0.0;
                 // For English projects the default value is passed through the unit conversion so
                 // the field shows 1 in the displayed unit.
-                caj.Value = ProjUnit == ProjectUnits.English ? PE.O(1.00, true) : 1.0;
+                caj.Value = ProjUnit == ProjectUnits.English ? ImperialConversion.O(1.00, true) : 1.0;
 
                 cei.DataBindings.Clear();
                 ceh.DataBindings.Clear();
@@ -196,7 +196,7 @@ namespace A
             // components share the same unit.
             if (ProjUnit == ProjectUnits.English)
             {
-                unitFactor = PE.UN(unitFactor);
+                unitFactor = ImperialConversion.UN(unitFactor);
             }
 
             float horizontalForce = unitFactor * Vector3.Dot(selectedFstruct_EMEff.MeanForce3D, horizontal);
@@ -356,8 +356,8 @@ namespace A
             {
                 // The arrows are drawn before this point, so they are scaled in base units and
                 // only the text shows converted values.
-                forceX = PE.XN(forceX);
-                forceY = PE.XN(forceY);
+                forceX = ImperialConversion.XN(forceX);
+                forceY = ImperialConversion.XN(forceY);
             }
 
             string unitText = D.OpenXmlContentDelimiter + ((BaseLayoutItem)cgx).Text;
@@ -610,10 +610,10 @@ namespace A
             string stressUnit = english ? OP.DE_mass_Nmm2 : OP.SI_mass_Nmm2;
             // Every factor is 1 in SI units. Lengths are stored in metres and reported in
             // millimetres, hence the extra ×1000.
-            double lengthFactor = english ? PE.AN(1) : 1;
-            double areaFactor = english ? PE.NN(1) : 1;
-            double densityFactor = english ? PE.EN(1, true) : 1;
-            double stressFactor = english ? PE.JN(1, true) : 1;
+            double lengthFactor = english ? ImperialConversion.AN(1) : 1;
+            double areaFactor = english ? ImperialConversion.NN(1) : 1;
+            double densityFactor = english ? ImperialConversion.EN(1, true) : 1;
+            double stressFactor = english ? ImperialConversion.JN(1, true) : 1;
 
             if (MechDataDbSelected.Dext != null)
             {

@@ -948,8 +948,8 @@ namespace A {
 
                 if (dinU == linearUnitsType.Feet)
                 {
-                    zvalue[0] = PE.XN(digitm.TranslationX, true);
-                    zvalue[1] = PE.XN(digitm.TranslationY, true);
+                    zvalue[0] = ImperialConversion.XN(digitm.TranslationX, true);
+                    zvalue[1] = ImperialConversion.XN(digitm.TranslationY, true);
                 }
 
                 // Auto maps to null, which leaves the choice of enhanced graphics to the draw box.
@@ -1377,7 +1377,7 @@ namespace A {
                     double arrowSize = this.drawBox.Parameters.Scaling.ArrowScale;
                     // The base arrow size is converted to feet when the project is not metric, and
                     // then scaled by the user's setting.
-                    arrowSize *= PE.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
+                    arrowSize *= ImperialConversion.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
 
                     XglArrows mainArrows = new XglArrows(mainLines) { ArrowStyle = ArrowStyle.ArrowDefault };
                     XglArrows sourceArrows = new XglArrows(sourceLines) { ArrowStyle = ArrowStyle.ArrowSource };

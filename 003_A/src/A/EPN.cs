@@ -1469,7 +1469,7 @@ namespace A
 					{
 						List<Conductors> list = this.fio.Project.ctx.Conductors.Local.ToList<Conductors>();
 						List<CadLayers> list2 = this.fio.Project.ctx.CadLayers.Local.ToList<CadLayers>();
-						double num = YB.krx(this.fio).ArrowScale * PE.XN(XglGlobalVars.XglArrowBaseSize, !this.fio.Settings.NN);
+						double num = YB.krx(this.fio).ArrowScale * ImperialConversion.XN(XglGlobalVars.XglArrowBaseSize, !this.fio.Settings.NN);
 						YSN.O(this.fip, list, list2, num, this.fio.Settings.NN);
 					}
 				}
@@ -1880,7 +1880,7 @@ namespace A
 				}
 				else
 				{
-					double a = PE.XN(conductors.ly_a, !this.fio.Settings.NN);
+					double a = ImperialConversion.XN(conductors.ly_a, !this.fio.Settings.NN);
 					XglCatenary xglCatenary = new XglCatenary(pt, pt2, a, 0)
 					{
 						LayerName = layerName,

@@ -342,14 +342,14 @@ namespace A
             textBoxB .Value = b;
             textBoxA .Value = a;
 
-            // For non-metric projects the inputs and results are converted with PE.XN before
+            // For non-metric projects the inputs and results are converted with ImperialConversion.XN before
             // drawing only. The boxes keep the unconverted values.
             if (projUnits == PRIROBEXLibrary.Enums.ProjectUnits.metric)
                 Draw_Graph(x1, y1, x2, y2, x3, y3, c, a, b, failed, origBm);
             else
-                Draw_Graph(PE.XN(x1, true), PE.XN(y1, true), PE.XN(x2, true),
-                           PE.XN(y2, true), PE.XN(x3, true), PE.XN(y3, true),
-                           PE.XN(c, true),  PE.XN(a, true),  PE.XN(b, true),
+                Draw_Graph(ImperialConversion.XN(x1, true), ImperialConversion.XN(y1, true), ImperialConversion.XN(x2, true),
+                           ImperialConversion.XN(y2, true), ImperialConversion.XN(x3, true), ImperialConversion.XN(y3, true),
+                           ImperialConversion.XN(c, true),  ImperialConversion.XN(a, true),  ImperialConversion.XN(b, true),
                            failed,          origBm);
 
             // The bitmap is passed by ref, so the call may replace origBm.

@@ -1159,13 +1159,13 @@ namespace A
 			string text = string.Concat(new string[]
 			{
 				xLabel,
-				Math.Round((this.projectUnits == ProjectUnits.SI) ? x : PE.XN(x, true), 2).ToString(),
+				Math.Round((this.projectUnits == ProjectUnits.SI) ? x : ImperialConversion.XN(x, true), 2).ToString(),
 				GDN.O(142365),
 				yLabel,
-				Math.Round((this.projectUnits == ProjectUnits.SI) ? y : PE.XN(y, true), 2).ToString(),
+				Math.Round((this.projectUnits == ProjectUnits.SI) ? y : ImperialConversion.XN(y, true), 2).ToString(),
 				GDN.O(142365),
 				zLabel,
-				Math.Round((this.projectUnits == ProjectUnits.SI) ? z : PE.XN(z, true), 2).ToString(),
+				Math.Round((this.projectUnits == ProjectUnits.SI) ? z : ImperialConversion.XN(z, true), 2).ToString(),
 				GDN.O(142365),
 				distanceLabel,
 				Math.Round(this.graph.WN, 2).ToString()

@@ -1576,9 +1576,9 @@ namespace A
                 list[list.Count - 1] = list.Last().Replace(GDN.O(9023), GDN.O(9030));
             }
 
-            // Unlike the surface depth, this depth goes through PE.XN with a non-metric flag, so
+            // Unlike the surface depth, this depth goes through ImperialConversion.XN with a non-metric flag, so
             // it is converted to match the label.
-            list2.Add(XL.O<double>(PE.XN(depth, !_box.IsMetric), 4));
+            list2.Add(XL.O<double>(ImperialConversion.XN(depth, !_box.IsMetric), 4));
         }
 
         /// <summary>
@@ -1694,9 +1694,9 @@ namespace A
                 else
                 {
                     list.Add(GDN.O(312398));
-                    // The imperial value goes through PE.AN, while the metric branch shows
+                    // The imperial value goes through ImperialConversion.AN, while the metric branch shows
                     // SmallHoli as stored.
-                    list2.Add(XL.O<double>(PE.AN(_god.GResults.SmallHoli), 4));
+                    list2.Add(XL.O<double>(ImperialConversion.AN(_god.GResults.SmallHoli), 4));
                 }
             }
         }

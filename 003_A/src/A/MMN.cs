@@ -535,7 +535,7 @@ namespace A
                             {
                                 z = BVN.O(memberHE, sintcadLab, memberHE.el_Zt_Re, memberHE.el_Zt_Im);
 
-                                d = (Pu == 0) ? memberHE.dv_l : PE.XN(memberHE.dv_l, true);
+                                d = (Pu == 0) ? memberHE.dv_l : ImperialConversion.XN(memberHE.dv_l, true);
                                 // The field is the modulus of J minus the z correction, divided by
                                 // the converted length. For example, J of 3+4i, z of 0 and d of 2
                                 // give 2.5. A zero length gives infinity or NaN.
@@ -582,8 +582,8 @@ namespace A
                             {
                                 z = BVN.O(Memberlepas, sintcadLab, Memberlepas.el_Zt_Re, Memberlepas.el_Zt_Im);
 
-                                d = (Pu == 0) ? Memberlepas.dv_l : PE.XN(Memberlepas.dv_l, true);
-                                dd = (Pu == 0) ? Memberlepas.cs_d_m : PE.XN(Memberlepas.cs_d_m, true);
+                                d = (Pu == 0) ? Memberlepas.dv_l : ImperialConversion.XN(Memberlepas.dv_l, true);
+                                dd = (Pu == 0) ? Memberlepas.cs_d_m : ImperialConversion.XN(Memberlepas.cs_d_m, true);
                                 // The value is divided by length times diameter times π, the
                                 // lateral surface of the element. For example, d of 2 and dd of
                                 // 0.01 give a divisor of about 0.0628.
@@ -623,7 +623,7 @@ namespace A
                                 memberHE.C <= sintcadLab.GResults.ToConductor && 
                                 (sintcadLab.GResults.Tag.Contains(memberHE.Tag) || memberHE.Tag == null))
                             {
-                                d = (Pu == 0) ? memberHE.dv_l : PE.XN(memberHE.dv_l, true);
+                                d = (Pu == 0) ? memberHE.dv_l : ImperialConversion.XN(memberHE.dv_l, true);
                                 // The potential is shown per element as its modulus and parts,
                                 // without scaling by length.
                                 Values.Add(Math.Sqrt(Math.Pow(memberHE.el_V_Re, 2) + Math.Pow(memberHE.el_V_Im, 2)));
@@ -694,7 +694,7 @@ namespace A
                                 }
 
 
-                                d = (Pu == 0) ? orderedConduct[i].dv_l : PE.XN(orderedConduct[i].dv_l, true);
+                                d = (Pu == 0) ? orderedConduct[i].dv_l : ImperialConversion.XN(orderedConduct[i].dv_l, true);
                                 Values.Add(Vmax);
                                 // This view has no real or imaginary component, so zeros are
                                 // pushed to keep these lists the same length as Values. The line's
@@ -733,7 +733,7 @@ namespace A
                                 memberInt.C <= sintcadLab.GResults.ToConductor && 
                                 (sintcadLab.GResults.Tag.Contains(memberInt.Tag) || memberInt.Tag == null))
                             {
-                                d = (Pu == 0) ? memberInt.dv_l : PE.XN(memberInt.dv_l, true);
+                                d = (Pu == 0) ? memberInt.dv_l : ImperialConversion.XN(memberInt.dv_l, true);
                                 Values.Add(Math.Sqrt(Math.Pow(memberInt.el_I_Re, 2) + Math.Pow(memberInt.el_I_Im, 2)));
                                 RealValues.Add(memberInt.el_I_Re);
                                 ImaginaryValues.Add(memberInt.el_I_Im);
@@ -768,7 +768,7 @@ namespace A
                                 memberLeak.C <= sintcadLab.GResults.ToConductor && 
                                 (sintcadLab.GResults.Tag.Contains(memberLeak.Tag) || memberLeak.Tag == null))
                             {
-                                d = (Pu == 0) ? memberLeak.dv_l : PE.XN(memberLeak.dv_l, true);
+                                d = (Pu == 0) ? memberLeak.dv_l : ImperialConversion.XN(memberLeak.dv_l, true);
                                 // The leakage current is given per unit length of the converted
                                 // element length.
                                 Values.Add(Math.Sqrt(Math.Pow(memberLeak.el_E_Re, 2) + Math.Pow(memberLeak.el_E_Im, 2)) / d);
@@ -930,7 +930,7 @@ namespace A
                                     this.Ltot = 0;
                                     foreach (var memberHE in fullorderedConduct)
                                     {
-                                        d = (Pu == 0) ? memberHE.dv_l : PE.XN(memberHE.dv_l, true);
+                                        d = (Pu == 0) ? memberHE.dv_l : ImperialConversion.XN(memberHE.dv_l, true);
                                         Values.Add(Complex.Abs(rho));
                                         RealValues.Add(rho.Real);
                                         ImaginaryValues.Add(rho.Imaginary);
@@ -995,7 +995,7 @@ namespace A
 
                                     // The running distance uses the converted length, while rho
                                     // above uses the raw one.
-                                    this.Ltot += (Pu == 0) ? memberHE.dv_l : PE.XN(memberHE.dv_l, true);
+                                    this.Ltot += (Pu == 0) ? memberHE.dv_l : ImperialConversion.XN(memberHE.dv_l, true);
                                     DistanceList.Add(this.Ltot);
                                     TagList.Add(memberHE.Tag);
                                     ConductorIdx.Add(memberHE.C);
@@ -1045,7 +1045,7 @@ namespace A
                                 if (memberZ.C >= sintcadLab.GResults.FromConductor && memberZ.C <= sintcadLab.GResults.ToConductor &&
                                     (sintcadLab.GResults.Tag.Contains(memberZ.Tag) || memberZ.Tag == null))
                                 {
-                                    d = (Pu == 0) ? memberZ.dv_l : PE.XN(memberZ.dv_l, true);
+                                    d = (Pu == 0) ? memberZ.dv_l : ImperialConversion.XN(memberZ.dv_l, true);
                                 
                                     double x_Plot = (Math.Pow(memberZ.el_I_Re, 2) + Math.Pow(memberZ.el_I_Im, 2)) * zRe / d;
                                     double y_Plot = (Math.Pow(memberZ.el_I_Re, 2) + Math.Pow(memberZ.el_I_Im, 2)) * zIm / d;
@@ -1408,13 +1408,13 @@ namespace A
                                 (sintcadLab.EMagnForcesResults.Tag.Contains(memberF.Tag) ||
                                 memberF.Tag == null))
                         {
-                            d = (Pu == 0) ? memberF.dv_l : PE.XN(memberF.dv_l, true);
+                            d = (Pu == 0) ? memberF.dv_l : ImperialConversion.XN(memberF.dv_l, true);
 
 
                             float myFactor = 1f;
-                            // In metric units the factor stays 1. Otherwise it is PE.CN applied to
+                            // In metric units the factor stays 1. Otherwise it is ImperialConversion.CN applied to
                             // 1, which scales every force value pushed below.
-                            myFactor = (Pu == 0) ? myFactor : PE.CN(myFactor);
+                            myFactor = (Pu == 0) ? myFactor : ImperialConversion.CN(myFactor);
 
                             if (sintcadLab.Module == XGSLabGlobals.Enums.XGSLabModule.EasyEMagn)
                             {

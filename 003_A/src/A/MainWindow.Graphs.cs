@@ -34,7 +34,7 @@ namespace A
         GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         VolumeVisualization renderobjects = YB.krs(this.moApp);
         WUX segment3dForGira;
-        // Line coordinates, length and step are converted through PE.XN outside SI units, while
+        // Line coordinates, length and step are converted through ImperialConversion.XN outside SI units, while
         // the alfa and beta angles pass through unchanged.
         if (projectUnits == ProjectUnits.SI)
         {
@@ -42,7 +42,7 @@ namespace A
         }
         else
         {
-          segment3dForGira = new WUX(PE.XN(ppVlc.lc_ef_x2d, true), PE.XN(ppVlc.lc_ef_y2d, true), PE.XN(ppVlc.lc_ef_z2d, true), ppVlc.lc_ef_alfa, ppVlc.lc_ef_beta, PE.XN(ppVlc.lc_ef_len, true), PE.XN(ppVlc.lc_ef_step, true), 0, "", new Complex(0.0, 0.0), false, this.moApp.KN, this.moApp.WN);
+          segment3dForGira = new WUX(ImperialConversion.XN(ppVlc.lc_ef_x2d, true), ImperialConversion.XN(ppVlc.lc_ef_y2d, true), ImperialConversion.XN(ppVlc.lc_ef_z2d, true), ppVlc.lc_ef_alfa, ppVlc.lc_ef_beta, ImperialConversion.XN(ppVlc.lc_ef_len, true), ImperialConversion.XN(ppVlc.lc_ef_step, true), 0, "", new Complex(0.0, 0.0), false, this.moApp.KN, this.moApp.WN);
         }
         double lc_ef_emax = ppVlc.lc_ef_Emax;
         double lc_ef_emin = ppVlc.lc_ef_Emin;

@@ -41,13 +41,13 @@ namespace A
             pointZ = moApp.pj.Z;
 
 
-            // Metric coordinates are written as stored; otherwise each one goes through PE.XN
+            // Metric coordinates are written as stored; otherwise each one goes through ImperialConversion.XN
             // first so the values match the imperial length label in the header.
             if (units == ProjectUnits.Metric)
             {   pointValues = $"{pointX}{separator}{pointY}{separator}{pointZ}{separator}";
             }
             else
-            {   pointValues = $"{PE.XN(pointX, true)}{separator}{PE.XN(pointY, true)}{separator}{PE.XN(pointZ, true)}{separator}";
+            {   pointValues = $"{ImperialConversion.XN(pointX, true)}{separator}{ImperialConversion.XN(pointY, true)}{separator}{ImperialConversion.XN(pointZ, true)}{separator}";
             }          
 
             for (int row = 0; row < rowCount; row++)

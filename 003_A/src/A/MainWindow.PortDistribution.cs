@@ -155,24 +155,24 @@ namespace A {
                     spanCount = Linq.First(cell.NetsCable).Span;
                     // totalLength is accumulated rather than assigned, so a caller charting
                     // several elements in a row gets one running length.
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : PE.XN(Linq.First(cell.NetsCable).L, true));
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : ImperialConversion.XN(Linq.First(cell.NetsCable).L, true));
                     // Length in meters or converted, split evenly per span, e.g. 1000 over 4 spans
                     // gives 250 per span; a span count of zero gives an infinite or NaN length.
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : PE.XN(Linq.First(cell.NetsCable).L, true)) / spanCount;
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : ImperialConversion.XN(Linq.First(cell.NetsCable).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsCable).NetsCablePorts));
                 }
 
                 if (cell.IDType == (int)CellType.Line) {
                     spanCount = Linq.First(cell.NetsLine).Span;
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : PE.XN(Linq.First(cell.NetsLine).L, true));
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : PE.XN(Linq.First(cell.NetsLine).L, true)) / spanCount;
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : ImperialConversion.XN(Linq.First(cell.NetsLine).L, true));
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : ImperialConversion.XN(Linq.First(cell.NetsLine).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsLine).NetsLinePorts));
                 }
 
                 if (cell.IDType == (int)CellType.Hybrid) {
                     spanCount = Linq.First(cell.NetsHybrid).Span;
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : PE.XN(Linq.First(cell.NetsHybrid).L, true));
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : PE.XN(Linq.First(cell.NetsHybrid).L, true)) / spanCount;
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : ImperialConversion.XN(Linq.First(cell.NetsHybrid).L, true));
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : ImperialConversion.XN(Linq.First(cell.NetsHybrid).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsHybrid).NetsHybridPorts));
                 }
 

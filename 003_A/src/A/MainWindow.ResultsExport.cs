@@ -514,7 +514,7 @@ namespace A
 					}
 					else
 					{
-						table[row, 0] = PE.XN(position, true);
+						table[row, 0] = ImperialConversion.XN(position, true);
 					}
 					// The value lists can hold fewer entries than there are position rows. Rows
 					// beyond them keep a zero value and still carry their position.
@@ -600,11 +600,11 @@ namespace A
 			{
 				coordinates = string.Concat(new string[]
 				{
-					PE.XN(x, true).ToString(),
+					ImperialConversion.XN(x, true).ToString(),
 					listSeparator,
-					PE.XN(y, true).ToString(),
+					ImperialConversion.XN(y, true).ToString(),
 					listSeparator,
-					PE.XN(z, true).ToString(),
+					ImperialConversion.XN(z, true).ToString(),
 					listSeparator
 				});
 			}
@@ -722,10 +722,10 @@ namespace A
 				}
 				else
 				{
-					table[i, 0] = PE.XN(moApp.PostPro.FD_LC_MF.Xarray[i], true);
-					table[i, 1] = PE.XN(moApp.PostPro.FD_LC_MF.Yarray[i], true);
-					table[i, 2] = PE.XN(moApp.PostPro.FD_LC_MF.Zarray[i], true);
-					table[i, 3] = PE.XN(distance, true);
+					table[i, 0] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Xarray[i], true);
+					table[i, 1] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Yarray[i], true);
+					table[i, 2] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Zarray[i], true);
+					table[i, 3] = ImperialConversion.XN(distance, true);
 				}
 				if (!magnitudeOnly)
 				{
@@ -807,11 +807,11 @@ namespace A
 			{
 				coordinates = string.Concat(new string[]
 				{
-					PE.XN(x, true).ToString(),
+					ImperialConversion.XN(x, true).ToString(),
 					listSeparator,
-					PE.XN(y, true).ToString(),
+					ImperialConversion.XN(y, true).ToString(),
 					listSeparator,
-					PE.XN(z, true).ToString(),
+					ImperialConversion.XN(z, true).ToString(),
 					listSeparator
 				});
 			}
@@ -921,10 +921,10 @@ namespace A
 				}
 				else
 				{
-					table[i, 0] = PE.XN(moApp.PostPro.FD_LC_EF.Xarray[i], true);
-					table[i, 1] = PE.XN(moApp.PostPro.FD_LC_EF.Yarray[i], true);
-					table[i, 2] = PE.XN(moApp.PostPro.FD_LC_EF.Zarray[i], true);
-					table[i, 3] = PE.XN(distance, true);
+					table[i, 0] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Xarray[i], true);
+					table[i, 1] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Yarray[i], true);
+					table[i, 2] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Zarray[i], true);
+					table[i, 3] = ImperialConversion.XN(distance, true);
 				}
 				if (!magnitudeOnly)
 				{

@@ -75,8 +75,8 @@ namespace A
             string elemMod = XL.O("Element = ", 20) + s;
             string elemRe = XL.O("Element Real = ", 20) + s;
             string elemIm = XL.O("Element Imag. = ", 20) + s;
-            double t = PE.O(AN.dv_l, FN == ProjectUnits.English);
-            double yy = PE.O(AN.cs_d_m, FN == ProjectUnits.English);
+            double t = ImperialConversion.O(AN.dv_l, FN == ProjectUnits.English);
+            double yy = ImperialConversion.O(AN.cs_d_m, FN == ProjectUnits.English);
             // SmallHoli is scaled by 0.001 before it enters the impedance ratio below.
             double vo = O.GResults.SmallHoli * 0.001;
             SoilParameter materialSV = YB.ksg(O);
@@ -145,9 +145,9 @@ namespace A
             Complex complex15 = NBN.O(JN, complex7, complex8, complex1, complex2, complex3, complex9, complex12, complex11);
 
             b = d + AN.C.ToString() + co +
-                NBN.O(e, FN) + XL.O(PE.O(num1, FN == ProjectUnits.English), 4) + co +
-                NBN.O(f, FN) + XL.O(PE.O(num2, FN == ProjectUnits.English), 4) + co +
-                NBN.O(i, FN) + XL.O(PE.O(num3, FN == ProjectUnits.English), 4) + co +
+                NBN.O(e, FN) + XL.O(ImperialConversion.O(num1, FN == ProjectUnits.English), 4) + co +
+                NBN.O(f, FN) + XL.O(ImperialConversion.O(num2, FN == ProjectUnits.English), 4) + co +
+                NBN.O(i, FN) + XL.O(ImperialConversion.O(num3, FN == ProjectUnits.English), 4) + co +
                 k + AN.Tag;
             // Marine obstruction results show only the element, coordinates and tag.
             if (O.Module != XGSLabModule.MarineObstruction)
@@ -171,8 +171,8 @@ namespace A
                     // IndexOf returns -1 when the element has no force entry, and the list access
                     // below then throws.
                     int index = O.PostPro.ResEMaF.ElemIdx.IndexOf(AN.idx);
-                    // Non-SI output converts through PE.CN(1f), applied as a single multiplier.
-                    float factor = FN == ProjectUnits.SI ? 1f : PE.CN(1f);
+                    // Non-SI output converts through ImperialConversion.CN(1f), applied as a single multiplier.
+                    float factor = FN == ProjectUnits.SI ? 1f : ImperialConversion.CN(1f);
                     List<List<float>> maxForces = O.PostPro.ResEMaF.EMagnForces4Arrows_MAX.Values;
                     List<List<float>> sumForces = O.PostPro.ResEMaF.EMagnForcesSum.Values;
                     double force0 = factor * maxForces[0][index] / t;

@@ -398,7 +398,7 @@ namespace A
             {
                 zoneNameChanged = true;
             }
-            // X and Y are converted through PE.O and rounded to three decimals only when the unit
+            // X and Y are converted through ImperialConversion.O and rounded to three decimals only when the unit
             // setting equals 1. Otherwise the typed value is kept as entered.
             if ((int)projectUnits != 1)
             {
@@ -410,12 +410,12 @@ namespace A
             {
                 if (double.TryParse(e.Value.ToString(), out result))
                 {
-                    soilZoneItems.X = Math.Round(PE.O(result, true), 3);
+                    soilZoneItems.X = Math.Round(ImperialConversion.O(result, true), 3);
                 }
             }
             if (e.Column.Name == GDN.O(211781) && double.TryParse(e.Value.ToString(), out result))
             {
-                soilZoneItems.Y = Math.Round(PE.O(result, true), 3);
+                soilZoneItems.Y = Math.Round(ImperialConversion.O(result, true), 3);
             }
         }
 

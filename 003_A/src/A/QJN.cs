@@ -432,7 +432,7 @@ namespace A
                 // scaled to feet when the project is not metric.
                 List<Conductors> conductorList = diy.Project.ctx.Conductors.Local.ToList<Conductors>();
 				List<CadLayers> cadLayers = diy.Project.ctx.CadLayers.Local.ToList<CadLayers>();
-				double scale = YB.krx(diy).ArrowScale * PE.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
+				double scale = YB.krx(diy).ArrowScale * ImperialConversion.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
 				YSN.O(this.drawBox, conductorList, cadLayers, scale, diy.Settings.NN);
 			}
 			catch (Exception)

@@ -269,7 +269,7 @@ namespace A
 
                         // The value is converted with the same setting flag used for the point
                         // conversion just above, so values and coordinates stay consistent.
-                        scalarValue = PE.XN(scalarValue, !fio.Settings.NN);
+                        scalarValue = ImperialConversion.XN(scalarValue, !fio.Settings.NN);
 
                         XWN data;
                         // DSN also carries the shield status, and only the two-level mode needs it

@@ -110,11 +110,11 @@ namespace A
 
         private void RemoveBoundaryLines(ValvoZa.Classes.Graphic.VolumeVisualization volume)
         {
-            var xMin = PE.XN(volume.xd1, this.noTransform);
-            var yMin = PE.XN(volume.yd1, this.noTransform);
-            var xMax = PE.XN(volume.xd2, this.noTransform);
-            var yMax = PE.XN(volume.yd2, this.noTransform);
-            var tolerance = PE.XN(HFX.NX, this.noTransform);
+            var xMin = ImperialConversion.XN(volume.xd1, this.noTransform);
+            var yMin = ImperialConversion.XN(volume.yd1, this.noTransform);
+            var xMax = ImperialConversion.XN(volume.xd2, this.noTransform);
+            var yMax = ImperialConversion.XN(volume.yd2, this.noTransform);
+            var tolerance = ImperialConversion.XN(HFX.NX, this.noTransform);
             // The loop runs backwards so that RemoveAt does not shift entries that are still to be
             // checked.
             for (int i = this.SoilZones.Count - 1; i >= 0; i--)
@@ -141,7 +141,7 @@ namespace A
 
         private void SnapLineEnds(double tolerance = 1)
         {
-            tolerance = PE.XN(tolerance, this.noTransform);
+            tolerance = ImperialConversion.XN(tolerance, this.noTransform);
             var lines = this.SoilZones?.Where(e => e is Line)?.Cast<Line>()?.ToList();
             var openEnds = new Dictionary<int, bool[]>();
             int index = 0;

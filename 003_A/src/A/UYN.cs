@@ -478,8 +478,8 @@ namespace A
             TD_MF_EF_EMagnForces ResEMaF_TD = O.PostPro.ResEMaF_TD;
             JLX SelectOneLine3D = TD_MF_EF_EMagnForces.SelectOneLine3D;
             // The divisor SelectOneLine3D.O turns the total force into a per-unit value. For units
-            // other than SI, the numerator is first passed through PE.JN.
-            double SCconv = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), O.Settings.FN) == ProjectUnits.SI ? 1.0 / SelectOneLine3D.O : PE.JN(1.0) / SelectOneLine3D.O;
+            // other than SI, the numerator is first passed through ImperialConversion.JN.
+            double SCconv = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), O.Settings.FN) == ProjectUnits.SI ? 1.0 / SelectOneLine3D.O : ImperialConversion.JN(1.0) / SelectOneLine3D.O;
             // Curves are added in the fixed order modulus, X, Y, Z, skipping any flag that is off.
             // Consumers of ok must not assume four entries.
             if (O.PostPro.ResEMaF_TD.PlotFlags.ComponentPlotFlag[ModulusComponent])

@@ -85,9 +85,9 @@ namespace A
 								state.gwv.lc_p_alfa = 0.0d ;
 								state.gwv.lc_p_len = project.ly_vv_x2 - project.ly_vv_x1 ;
 								// The default step is a quarter of the distance scale, converted
-								// through PE.O first in English units. A scale of 2 gives a step
+								// through ImperialConversion.O first in English units. A scale of 2 gives a step
 								// of 0.5.
-								state.gwv.lc_p_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_p_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -153,15 +153,15 @@ namespace A
 					else
 					{
 						// In non-metric projects the coordinates, the length and the step pass
-						// through PE.XN. Angles are passed through unchanged.
+						// through ImperialConversion.XN. Angles are passed through unchanged.
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_p_x2d , true) ,
-							PE.XN(state.gwv.lc_p_y2d , true) ,
-							PE.XN(state.gwv.lc_p_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_z2d , true) ,
 							state.gwv.lc_p_alfa ,
 							0.0d ,
-							PE.XN(state.gwv.lc_p_len , true) ,
-							PE.XN(state.gwv.lc_p_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_step , true) ,
 							state.gwv.lc_p_num_inj ,
 							"" ,
 							0 ,
@@ -184,7 +184,7 @@ namespace A
 								state.gwv.lc_mf_y2d = (volume.yd1 + volume.yd2) / 2.0d ;
 								state.gwv.lc_mf_alfa = 0.0d ;
 								state.gwv.lc_mf_len = project.ly_vv_x2 - project.ly_vv_x1 ;
-								state.gwv.lc_mf_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_mf_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -240,13 +240,13 @@ namespace A
 					else
 					{
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_mf_x2d , true) ,
-							PE.XN(state.gwv.lc_mf_y2d , true) ,
-							PE.XN(state.gwv.lc_mf_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_z2d , true) ,
 							state.gwv.lc_mf_alfa ,
 							state.gwv.lc_mf_beta ,
-							PE.XN(state.gwv.lc_mf_len , true) ,
-							PE.XN(state.gwv.lc_mf_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_step , true) ,
 							0 ,
 							"" ,
 							0 ,
@@ -269,7 +269,7 @@ namespace A
 								state.gwv.lc_ef_y2d = (volume.yd1 + volume.yd2) / 2.0d ;
 								state.gwv.lc_ef_alfa = 0.0d ;
 								state.gwv.lc_ef_len = project.ly_vv_x2 - project.ly_vv_x1 ;
-								state.gwv.lc_ef_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_ef_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -325,13 +325,13 @@ namespace A
 					else
 					{
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_ef_x2d , true) ,
-							PE.XN(state.gwv.lc_ef_y2d , true) ,
-							PE.XN(state.gwv.lc_ef_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_z2d , true) ,
 							state.gwv.lc_ef_alfa ,
 							state.gwv.lc_ef_beta ,
-							PE.XN(state.gwv.lc_ef_len , true) ,
-							PE.XN(state.gwv.lc_ef_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_step , true) ,
 							0 ,
 							"" ,
 							0 ,
@@ -969,7 +969,7 @@ namespace A
 				// Recupero i dati dal database
 				ProjectVariable project = YB.krx(moApp) ;
 
-				PE.AN(project.Snap, !moApp.Settings.NN) ;
+				ImperialConversion.AN(project.Snap, !moApp.Settings.NN) ;
 
 				RegionCalcForm region = RegionCalcForm.LINE_CALC_TSE_LEGEND ;
 

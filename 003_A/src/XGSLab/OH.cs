@@ -710,8 +710,8 @@ namespace XGSLab
             }
             else
             {
-                num = (int)((double)bitmap.Height * (5.0 / 6.0)) / PE.XN(Math.Max(width, height), true);
-                value2 = BVN.IN(30.0 * PE.XN(Math.Max(width, height), true));
+                num = (int)((double)bitmap.Height * (5.0 / 6.0)) / ImperialConversion.XN(Math.Max(width, height), true);
+                value2 = BVN.IN(30.0 * ImperialConversion.XN(Math.Max(width, height), true));
                 value = GDN.O(115737);
             }
 

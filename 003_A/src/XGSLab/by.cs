@@ -66,7 +66,7 @@ namespace XGSLab
             units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
             //Valores Iniciales
             if ((units == ProjectUnits.English)) { JComboBox1.Value = 1; JComboBox5.Value = 1; JComboBox6.Value = 1; }
-            else { JComboBox1.Value = PE.O(1d, true); JComboBox5.Value = PE.O(1d, true); JComboBox6.Value = PE.O(1d, true); }
+            else { JComboBox1.Value = ImperialConversion.O(1d, true); JComboBox5.Value = ImperialConversion.O(1d, true); JComboBox6.Value = ImperialConversion.O(1d, true); }
             //Definimos la Ejecución del UserControl
             Run();
         }

@@ -1512,7 +1512,7 @@ namespace A
 
         /// <summary>
         /// Writes a value with its label. Outside the MW unit system, the value is converted by
-        /// PE.AN and one substring of the label is replaced. The brush passed in is replaced with
+        /// ImperialConversion.AN and one substring of the label is replaced. The brush passed in is replaced with
         /// black and never used.
         /// </summary>
         public void O(System.Drawing.Graphics O, System.Drawing.SolidBrush AN, double NN, ref int XN)
@@ -1521,20 +1521,20 @@ namespace A
             string label = SIX.O(12753);
 
             AN = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.AN(NN), 4), hb, AN, gw, XN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.ImperialConversion.AN(NN), 4), hb, AN, gw, XN, QEX.hg);
             O.DrawString(isMetric ? label : label.Replace(SIX.O(12770), SIX.O(12779)), hb, AN, gu, XN, QEX.hg);
             XN = XN + 20;
         }
 
         /// <summary>
-        /// The same as above, but with the PE.XN conversion and a different label substring.
+        /// The same as above, but with the ImperialConversion.XN conversion and a different label substring.
         /// </summary>
         public void AN(System.Drawing.Graphics O, System.Drawing.SolidBrush AN, double NN, ref int XN)
         {
             bool isMetric = ht == PRIROBEXLibrary.Enums.ProjectUnits.MW;
             string label = ha.O.O(SIX.O(12788));
             AN = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, AN, gw, XN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.ImperialConversion.XN(NN, true), 4), hb, AN, gw, XN, QEX.hg);
             O.DrawString(isMetric ? label : label.Replace(SIX.O(6452), SIX.O(6459)), hb, AN, gu, XN, QEX.hg);
             XN = XN + 20;
         }
@@ -1585,7 +1585,7 @@ namespace A
         }
 
         /// <summary>
-        /// Writes a point's X, Y and Z. Outside MW, each coordinate is converted by PE.XN and a
+        /// Writes a point's X, Y and Z. Outside MW, each coordinate is converted by ImperialConversion.XN and a
         /// different unit label is used.
         /// </summary>
         public void O(System.Drawing.Graphics O, LLX AN, ref int NN)
@@ -1599,13 +1599,13 @@ namespace A
             string unitLabel = isMetric ? SIX.O(11683) : SIX.O(12877);
 
             O.DrawString(SIX.O(12888) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).X, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).X, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).X, 4) : A.XL.O(A.ImperialConversion.XN(((devDept.Geometry.Point2D)AN).X, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
             NN += 20;
             O.DrawString(SIX.O(12891) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).Y, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).Y, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).Y, 4) : A.XL.O(A.ImperialConversion.XN(((devDept.Geometry.Point2D)AN).Y, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
             NN += 20;
             O.DrawString(SIX.O(12894) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(AN.Z, 4) : A.XL.O(A.PE.XN(AN.Z, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(AN.Z, 4) : A.XL.O(A.ImperialConversion.XN(AN.Z, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
             NN += 30;
         }
 
@@ -1629,7 +1629,7 @@ namespace A
         }
 
         /// <summary>
-        /// Writes a result block. When IN is non-zero, length values are converted by PE.XN outside
+        /// Writes a result block. When IN is non-zero, length values are converted by ImperialConversion.XN outside
         /// MW and the extra NE and FE lines appear. When IN is zero, only the labels change for the
         /// unit system.
         /// </summary>
@@ -1644,13 +1644,13 @@ namespace A
             if (IN != 0)
             {
                 O.DrawString(isMetric ? SX : SX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.ImperialConversion.XN(NN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
                 O.DrawString(isMetric ? WX : WX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(XN, 4) : A.XL.O(A.PE.XN(XN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(XN, 4) : A.XL.O(A.ImperialConversion.XN(XN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
                 O.DrawString(isMetric ? KX : KX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(FN, 4) : A.XL.O(A.PE.XN(FN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(FN, 4) : A.XL.O(A.ImperialConversion.XN(FN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
                 O.DrawString(TL, hb, textBrush, gu, VN, QEX.hg);
                 O.DrawString(A.XL.O(JN, 4), hb, textBrush, gw, VN, QEX.hg);
@@ -1681,10 +1681,10 @@ namespace A
             if (IN != 0)
             {
                 O.DrawString(isMetric ? NE : NE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(UN, 4) : A.XL.O(A.PE.XN(UN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(UN, 4) : A.XL.O(A.ImperialConversion.XN(UN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
                 O.DrawString(isMetric ? AE : AE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(CN, 4) : A.XL.O(A.PE.XN(CN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(CN, 4) : A.XL.O(A.ImperialConversion.XN(CN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
             }
             else
@@ -1696,10 +1696,10 @@ namespace A
             if (IN != 0)
             {
                 O.DrawString(isMetric ? XE : XE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(RN, 4) : A.XL.O(A.PE.XN(RN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(RN, 4) : A.XL.O(A.ImperialConversion.XN(RN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
                 O.DrawString(isMetric ? FE : FE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(IN, 4) : A.XL.O(A.PE.XN(IN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? A.XL.O(IN, 4) : A.XL.O(A.ImperialConversion.XN(IN, true), 4), hb, textBrush, gw, VN, QEX.hg);
                 VN += 20;
             }
             else

@@ -1381,10 +1381,10 @@ namespace A
                         // halfPrev is not updated for the last element.
                         if (index < lastIndex)
                         {
-                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.PE.XN(elements[index].fa / 2, true);
+                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.ImperialConversion.XN(elements[index].fa / 2, true);
                         }
 
-                        segLength = ht == ProjectUnits.SI ? elements[index].fa : A.PE.XN(elements[index].fa, true);
+                        segLength = ht == ProjectUnits.SI ? elements[index].fa : A.ImperialConversion.XN(elements[index].fa, true);
                         // Markers sit at element centres, except the last. Example: SI lengths 10,
                         // 20 and 30 put them at 5, 20 and 40, times scaleX2. The last element
                         // keeps the previous half length instead of 15.
@@ -1600,11 +1600,11 @@ namespace A
                                     {
                                         if (data.PhasorModList.Count() > 1)
                                         {
-                                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.PE.XN(elements[index].fa / 2, true);
-                                            halfNext = ht == ProjectUnits.SI ? elements[index + 1].fa / 2 : A.PE.XN(elements[index + 1].fa / 2, true);
+                                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.ImperialConversion.XN(elements[index].fa / 2, true);
+                                            halfNext = ht == ProjectUnits.SI ? elements[index + 1].fa / 2 : A.ImperialConversion.XN(elements[index + 1].fa / 2, true);
                                         }
                                     }
-                                    segLength = ht == ProjectUnits.SI ? elements[index].fa : A.PE.XN(elements[index].fa, true);
+                                    segLength = ht == ProjectUnits.SI ? elements[index].fa : A.ImperialConversion.XN(elements[index].fa, true);
                                 }
                                 else
                                 {
@@ -1671,11 +1671,11 @@ namespace A
                                     {
                                         if (data.EMagnForceOfLinPar.Values[0].Count() > 1)
                                         {
-                                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.PE.XN(elements[index].fa / 2, true);
-                                            halfNext = ht == ProjectUnits.SI ? elements[index + 1].fa / 2 : A.PE.XN(elements[index + 1].fa / 2, true);
+                                            halfPrev = ht == ProjectUnits.SI ? elements[index].fa / 2 : A.ImperialConversion.XN(elements[index].fa / 2, true);
+                                            halfNext = ht == ProjectUnits.SI ? elements[index + 1].fa / 2 : A.ImperialConversion.XN(elements[index + 1].fa / 2, true);
                                         }
                                     }
-                                    segLength = ht == ProjectUnits.SI ? elements[index].fa : A.PE.XN(elements[index].fa, true);
+                                    segLength = ht == ProjectUnits.SI ? elements[index].fa : A.ImperialConversion.XN(elements[index].fa, true);
                                 }
                                 else
                                 {

@@ -493,7 +493,7 @@ namespace A
                     }
                 }
                 bool convertUnits, unitFlag;
-                // Conversion applies for FN, XN and JN. The flag passed to PE.NN is true for JN
+                // Conversion applies for FN, XN and JN. The flag passed to ImperialConversion.NN is true for JN
                 // and NN.
                 if (Unit == QVX.FN || Unit == QVX.XN || Unit == QVX.JN) convertUnits = true;
                 else convertUnits = false;
@@ -512,18 +512,18 @@ namespace A
                         SingleOrDefault(m => m.Id == item.Conductor);
                     CVX coating = Coatings.
                         SingleOrDefault(c => c.Id == item.Coat);
-                    double radius = convertUnits ? PE.NN(item.Radius, unitFlag) : item.Radius;
+                    double radius = convertUnits ? ImperialConversion.NN(item.Radius, unitFlag) : item.Radius;
                     // The diameter is stored in thousandths of the radius unit. For example, a
                     // radius of 0.005 gives a diameter of 10.
                     double diameter = radius * 2 * 1000;
                     // material is dereferenced without a null check. A Conductor index with no
                     // matching material Id ends the import through the catch block below.
-                    double internalRadius = (convertUnits ? PE.NN(material.InternalRadius, unitFlag) : material.InternalRadius) * 1000;
+                    double internalRadius = (convertUnits ? ImperialConversion.NN(material.InternalRadius, unitFlag) : material.InternalRadius) * 1000;
                     // Thickness is the radius minus the internal radius, both scaled by 1000. For
                     // example, a radius of 0.005 with an internal radius of 0.003 gives 2.
                     double thickness = (radius * 1000) - internalRadius;
                     // Without a matching coating the coating thickness is 0.
-                    double coatingThickness = ((coating != null) ? (convertUnits ? PE.NN(coating.Thickness, unitFlag) : coating.Thickness) : 0) * 1000;
+                    double coatingThickness = ((coating != null) ? (convertUnits ? ImperialConversion.NN(coating.Thickness, unitFlag) : coating.Thickness) : 0) * 1000;
                     if (Network.CondProperties.Count > 0) propertyId = Network.CondProperties.Max(
                         p => p.Id) + 1; else propertyId += 1;
                     // Search variables...

@@ -189,13 +189,13 @@ namespace A {
         public void ConvertUnits(bool convert = true) {
             if (!convert) { return; }
 
-            this.OriginAsAbsRef.X = PE.XN(this.OriginAsAbsRef.X);
-            this.OriginAsAbsRef.Y = PE.XN(this.OriginAsAbsRef.Y);
-            this.OriginAsAbsRef.Z = PE.XN(this.OriginAsAbsRef.Z);
-            this.Length = PE.XN(this.Length);
-            this.Width = PE.XN(this.Width);
-            this.StepLength = PE.XN(this.StepLength);
-            this.StepWidth = PE.XN(this.StepWidth);
+            this.OriginAsAbsRef.X = ImperialConversion.XN(this.OriginAsAbsRef.X);
+            this.OriginAsAbsRef.Y = ImperialConversion.XN(this.OriginAsAbsRef.Y);
+            this.OriginAsAbsRef.Z = ImperialConversion.XN(this.OriginAsAbsRef.Z);
+            this.Length = ImperialConversion.XN(this.Length);
+            this.Width = ImperialConversion.XN(this.Width);
+            this.StepLength = ImperialConversion.XN(this.StepLength);
+            this.StepWidth = ImperialConversion.XN(this.StepWidth);
         }
 
         /// <summary>
@@ -364,9 +364,9 @@ namespace A {
             // Despite the name, this sign is applied to Z, matching the negation done on read.
             var Ysign = -1.0d;
             var myOrigin = new double[3] {
-                PE.O(this.OriginAsAbsRef.X, !this.useMeters),
-                PE.O(this.OriginAsAbsRef.Y, !this.useMeters),
-                Ysign * PE.O(this.OriginAsAbsRef.Z, !this.useMeters)
+                ImperialConversion.O(this.OriginAsAbsRef.X, !this.useMeters),
+                ImperialConversion.O(this.OriginAsAbsRef.Y, !this.useMeters),
+                Ysign * ImperialConversion.O(this.OriginAsAbsRef.Z, !this.useMeters)
             };
 
             // Only StepLength is written. StepWidth is not stored, so it is lost on a write and
@@ -375,9 +375,9 @@ namespace A {
                 myOrigin,
                 this.AlphaDeg,
                 this.BetaDeg,
-                PE.O(this.Length, !this.useMeters),
-                PE.O(this.Width, !this.useMeters),
-                PE.O(this.StepLength, !this.useMeters)
+                ImperialConversion.O(this.Length, !this.useMeters),
+                ImperialConversion.O(this.Width, !this.useMeters),
+                ImperialConversion.O(this.StepLength, !this.useMeters)
             );
         }//m -> mms
 
@@ -407,9 +407,9 @@ namespace A {
             // This applies only to the output list; the object's own sizes are not touched.
             if (toMms) {
                 foreach (Point3D item in ret) {
-                    item.X = PE.O(item.X, true);
-                    item.Y = PE.O(item.Y, true);
-                    item.Z = PE.O(item.Z, true);
+                    item.X = ImperialConversion.O(item.X, true);
+                    item.Y = ImperialConversion.O(item.Y, true);
+                    item.Z = ImperialConversion.O(item.Z, true);
                 }
             }
 
@@ -509,7 +509,7 @@ namespace A {
             // The step is the same in both directions and is derived from the mean of length and
             // width.
             this.StepLength = XEX.O(new ValvoZa.Classes.Graphic.VolumeVisualization(0, 0, 0, 0, (this.Width + this.Length) / 2.0d, 0, 0), pUdM);
-            this.StepLength = this.StepLength * PE.XN(1, !this.useMeters);
+            this.StepLength = this.StepLength * ImperialConversion.XN(1, !this.useMeters);
             this.StepWidth = this.StepLength;
         }
 

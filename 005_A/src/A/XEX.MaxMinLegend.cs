@@ -35,7 +35,7 @@ namespace A
             SolidBrush brush = new SolidBrush(Color.Black);
             Pen pen = new Pen(Color.Black);
             // Only the default ProjectUnits value counts as base units; every other value rewrites
-            // unit text in the labels and converts coordinates through PE.XN.
+            // unit text in the labels and converts coordinates through ImperialConversion.XN.
             bool baseUnits = units == default(PRIROBEXLibrary.Enums.ProjectUnits);
             graphics.DrawString(title, font, brush, labelX, y, format);
             y = y + 20;
@@ -96,13 +96,13 @@ namespace A
                     // In base units the raw centre coordinate is shown; otherwise the coordinate
                     // is converted first. Either way it is formatted through XL.O with the
                     // argument 4.
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.X, 4) : XL.O<double>(PE.XN(result.mf.Centre.X, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.X, 4) : XL.O<double>(ImperialConversion.XN(result.mf.Centre.X, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                     graphics.DrawString(baseUnits ? yLabel : yLabel.Replace(SIX.O(6452), SIX.O(6459)), font, brush, labelX, y, format);
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.Y, 4) : XL.O<double>(PE.XN(result.mf.Centre.Y, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.Y, 4) : XL.O<double>(ImperialConversion.XN(result.mf.Centre.Y, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                     graphics.DrawString(baseUnits ? zLabel : zLabel.Replace(SIX.O(6452), SIX.O(6459)), font, brush, labelX, y, format);
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.Z, 4) : XL.O<double>(PE.XN(result.mf.Centre.Z, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mf.Centre.Z, 4) : XL.O<double>(ImperialConversion.XN(result.mf.Centre.Z, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                 }
                 graphics.DrawString(positionLabel, font, brush, labelX, y, format);
@@ -159,13 +159,13 @@ namespace A
                 if (showCoordinates)
                 {
                     graphics.DrawString(baseUnits ? xLabel : xLabel.Replace(SIX.O(6452), SIX.O(6459)), font, brush, labelX, y, format);
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.X, 4) : XL.O<double>(PE.XN(result.mh.Centre.X, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.X, 4) : XL.O<double>(ImperialConversion.XN(result.mh.Centre.X, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                     graphics.DrawString(baseUnits ? yLabel : yLabel.Replace(SIX.O(6452), SIX.O(6459)), font, brush, labelX, y, format);
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.Y, 4) : XL.O<double>(PE.XN(result.mh.Centre.Y, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.Y, 4) : XL.O<double>(ImperialConversion.XN(result.mh.Centre.Y, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                     graphics.DrawString(baseUnits ? zLabel : zLabel.Replace(SIX.O(6452), SIX.O(6459)), font, brush, labelX, y, format);
-                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.Z, 4) : XL.O<double>(PE.XN(result.mh.Centre.Z, true), 4), font, brush, valueX, y, format);
+                    graphics.DrawString(baseUnits ? XL.O<double>(result.mh.Centre.Z, 4) : XL.O<double>(ImperialConversion.XN(result.mh.Centre.Z, true), 4), font, brush, valueX, y, format);
                     y = y + 20;
                 }
                 graphics.DrawString(positionLabel, font, brush, labelX, y, format);

@@ -182,7 +182,7 @@ namespace A
                 }
                 // The bounds are converted to display units first so the thresholds below compare
                 // against the numbers the user sees, not the internal metric values.
-                VolumeVisualization volumeVisualization = new VolumeVisualization(PE.XN(O.xd1, displayInImperialForImperial: !isMetric), PE.XN(O.yd1, displayInImperialForImperial: !isMetric), PE.XN(O.zd1, displayInImperialForImperial: !isMetric), PE.XN(O.xd2, displayInImperialForImperial: !isMetric), PE.XN(O.yd2, displayInImperialForImperial: !isMetric), PE.XN(O.zd2, displayInImperialForImperial: !isMetric), O.alfa);
+                VolumeVisualization volumeVisualization = new VolumeVisualization(ImperialConversion.XN(O.xd1, displayInImperialForImperial: !isMetric), ImperialConversion.XN(O.yd1, displayInImperialForImperial: !isMetric), ImperialConversion.XN(O.zd1, displayInImperialForImperial: !isMetric), ImperialConversion.XN(O.xd2, displayInImperialForImperial: !isMetric), ImperialConversion.XN(O.yd2, displayInImperialForImperial: !isMetric), ImperialConversion.XN(O.zd2, displayInImperialForImperial: !isMetric), O.alfa);
 
                 double extent;
                 // The box is judged by its x+z span against its y+z span; x+z wins only when at
@@ -308,14 +308,14 @@ namespace A
 
                 if (!isMetric && NN)
                 {
-                    step = PE.O(step, displayInImperial: true);
+                    step = ImperialConversion.O(step, displayInImperial: true);
                 }
                 if (!isMetric && XN)
                 {
                     // Imperial fine grids are held to at least one unit before conversion, so
                     // small volumes never get a sub-unit imperial step.
                     step = Math.Max(step, 1.0);
-                    step = PE.O(step, displayInImperial: true);
+                    step = ImperialConversion.O(step, displayInImperial: true);
                 }
                 return step;
             }

@@ -37,7 +37,7 @@ namespace XGSLab.Classes.Xgl
         {
             // Converts the stored metre length for display when the study is not metric. For
             // example, 10 m is shown as about 32.808 ft.
-            get { return _isMetric ? _cond.ly_L : PE.XN(_cond.ly_L); }
+            get { return _isMetric ? _cond.ly_L : ImperialConversion.XN(_cond.ly_L); }
             // Stores the value as given, with no unit conversion.
             set { _cond.ly_L = value; }
         }
@@ -53,7 +53,7 @@ namespace XGSLab.Classes.Xgl
         public double a
         {
             // Same conversion rule as L.
-            get { return _isMetric ? _cond.ly_a : PE.XN(_cond.ly_a); }
+            get { return _isMetric ? _cond.ly_a : ImperialConversion.XN(_cond.ly_a); }
             set { _cond.ly_a = value; }
         }
     }

@@ -37,10 +37,10 @@ namespace XGSLab.Classes.Xgl
         public double L
         { get
             {
-                // With imperial units the stored value goes through PE.XN before display. The
+                // With imperial units the stored value goes through ImperialConversion.XN before display. The
                 // stored value itself stays as it is.
                 if (_isMetric == false)
-                    return PE.XN(_cond.ly_L, true);
+                    return ImperialConversion.XN(_cond.ly_L, true);
                 else
                     return _cond.ly_L; }
             // The setter writes the value straight through with no unit conversion, so assign only
@@ -60,7 +60,7 @@ namespace XGSLab.Classes.Xgl
         { get
             {
                 if (_isMetric == false)
-                    return PE.XN(_cond.ly_a, true);
+                    return ImperialConversion.XN(_cond.ly_a, true);
                 else
                     return _cond.ly_a; }
             // Stored unchanged, the same as L.

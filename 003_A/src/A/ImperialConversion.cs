@@ -6,7 +6,7 @@ namespace A
     /// Lengths for display: a value kept in metres is shown in feet when the flag asks for the
     /// imperial units, and left as it is otherwise.
     /// </summary>
-    public static class PE
+    public static class ImperialConversion
     {
         public static double XN(double value, bool displayInImperialForImperial = true)
         {
@@ -32,7 +32,7 @@ namespace A
         /// </summary>
         public static double AN(double value)
         {
-            throw new System.NotSupportedException("PE.AN: the unit converted is a hidden text.");
+            throw new System.NotSupportedException("ImperialConversion.AN: the unit converted is a hidden text.");
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace A
 
         /// <summary>
         /// Weights per length in imperial units (kg/m to lb/ft) when the flag asks for them: the
-        /// same export factor as XGSLabData.db.Scaler.EN, of which PE's XN/O are the twins (DH.ForcesAndDrawing's
+        /// same export factor as XGSLabData.db.Scaler.EN, of which ImperialConversion's XN/O are the twins (DH.ForcesAndDrawing's
         /// density factor).
         /// </summary>
         public static double EN(double value, bool imperial = true)
@@ -79,7 +79,7 @@ namespace A
         /// </summary>
         public static double NN(double value)
         {
-            throw new System.NotSupportedException("PE.NN(double): the English area unit is a hidden text.");
+            throw new System.NotSupportedException("ImperialConversion.NN(double): the English area unit is a hidden text.");
         }
     }
 }
