@@ -53,9 +53,9 @@ namespace XGSLabGlobals.Enums
         LowAndEqualThan = InRangeWithEnds,
         // SoilsLibraryForm's Rho checks at bound 0 (the name of GreaterOrEqual)
         GreaterOrEqualsThan = UpperEqual,
-        // YNN names the values it refuses: LessThan 1 where 'a bundle needs at least one sub-conductor', LessThan 0 for the dimensions (range 0 and greater)
+        // MechanicalDataLibraryForm names the values it refuses: LessThan 1 where 'a bundle needs at least one sub-conductor', LessThan 0 for the dimensions (range 0 and greater)
         LessThan = UpperEqual,
-        // YNN: 'zero is rejected' for the dimensions the chosen shape uses (LessThanOrEqual 0)
+        // MechanicalDataLibraryForm: 'zero is rejected' for the dimensions the chosen shape uses (LessThanOrEqual 0)
         LessThanOrEqual = Upper
     }
 }

@@ -50,7 +50,7 @@ namespace XGSLabGlobals.Enums
         // of its kinds, the library form declaring that kind: ProjectData AXN (materials), FormBuilder
         // NXN (IEEE constants), LoadG_F SoilsLibraryForm (soils), ComPositions RXN (cables), ElementTable ConductorsLibraryForm
         // (conductors), Graph FXN (two-winding), FastInsertString XXN (three-winding transformers),
-        // Dgn MNN (LibSC), GraphN YNN (mechanical data), TrolleyData DNN (EN constants), CalculationRequests
+        // Dgn MNN (LibSC), GraphN MechanicalDataLibraryForm (mechanical data), TrolleyData DNN (EN constants), CalculationRequests
         // CXN (lines); the other kinds are their own values.
         ProjectData = LibMaterials,
         FormBuilder = LibConstantsIEEE,
@@ -66,7 +66,7 @@ namespace XGSLabGlobals.Enums
         Grounding = frmGSMatsFTAir + 1, Cable, SoilZone, Bed, Conductor, Rod, Fence, Substation, Equipment, Tower, Loads, Electrodes,
         // More names the library forms pass to their base (KNN keeps it as the form's library kind):
         // CXN edits the project's LibLines, SoilsLibraryForm the soils (the form the main window opens for
-        // LoadG_F), YNN the mechanical data (opened for GraphN).
+        // LoadG_F), MechanicalDataLibraryForm the mechanical data (opened for GraphN).
         Condtype_lib = LibLines,
         SoilsLib = LibSoils,
         Mechanical = LibMechanicalData

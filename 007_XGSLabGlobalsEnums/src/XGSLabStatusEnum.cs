@@ -22,7 +22,7 @@ namespace XGSLabGlobals.Enums
         // past every step (so a comparison with a step sees them as past the calculation). Each
         // group keeps the order its callers compare: A/MainWindow.cs's ribbon ladder (Inactive ... Closed;
         // its Calculated is the calculate step below), A/MainWindow.ModelCheck, A/MainWindow.Windows, A/MainWindow.InitProject, MainWindow.XR's
-        // ribbon, A/MainWindow.OpenProject, JY, VNN.GridAndImport, then names only set or tested for equality (YNN's View, Saved last).
+        // ribbon, A/MainWindow.OpenProject, JY, VNN.GridAndImport, then names only set or tested for equality (MechanicalDataLibraryForm's View, Saved last).
         NotSolved, Inactive, Model, Segmented, Connected, Study, Scenario, Solved, Closed,
         NetworkModelObtained, BuildEquationsSystem,
         NetworkDesigned, Warning_2nd_7, ItCanBeCalculated, PermittedCalculation,

@@ -182,7 +182,7 @@ namespace Tests.Part003
             });
         }
 
-        // The mechanical data library's calculator (BW, as YNN's calculate action opens it on the selected row): OK
+        // The mechanical data library's calculator (BW, as MechanicalDataLibraryForm's calculate action opens it on the selected row): OK
         // stores a round record's diameter and area, and a flat record's two sides and area, as they were.
         [Fact]
         public void MechanicalCalculatorKeepsTheRecordsDimensions()

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// The field names of the mechanical data library rows (YNN finds its grid columns by them:
+    /// The field names of the mechanical data library rows (MechanicalDataLibraryForm finds its grid columns by them:
     /// ColumnByFieldName(GNE.X), e.Column.FieldName == GNE.X); each is the name of its field.
     /// </summary>
     internal static class GNE

@@ -239,7 +239,7 @@ namespace A
                     libForm = (MNN)GetLibFormByType<MNN>(title);
                     break;
                 case LibFormsType.GraphN:
-                    libForm = (YNN)GetLibFormByType<YNN>(title);
+                    libForm = (MechanicalDataLibraryForm)GetLibFormByType<MechanicalDataLibraryForm>(title);
                     break;
             }
         }

@@ -215,7 +215,7 @@ namespace A
 
         /// <summary>
         /// The library windows' write of their changes to the project database under the other
-        /// naming's name (the mechanical data window, YNN, overrides it). Nothing in this version's
+        /// naming's name (the mechanical data window, MechanicalDataLibraryForm, overrides it). Nothing in this version's
         /// bases calls it; like RD's other steps it does nothing by default.
         /// </summary>
         public virtual void UpdateToDB(NavigatorButtonClickEventArgs e)

@@ -1,9 +1,9 @@
 namespace A
 {
     /// <summary>
-    /// The conductor build of a mechanical data row (LibMechanicalData.IdCondType3, YNN): a simple
+    /// The conductor build of a mechanical data row (LibMechanicalData.IdCondType3, MechanicalDataLibraryForm): a simple
     /// conductor's area follows from its section; a grid has no section dialog (BW leaves its
-    /// constructor for IdCondType3 == 1, and YNN marks the section button of a Grid row in error).
+    /// constructor for IdCondType3 == 1, and MechanicalDataLibraryForm marks the section button of a Grid row in error).
     /// </summary>
     public enum LibMz3_TypeEnum
     {

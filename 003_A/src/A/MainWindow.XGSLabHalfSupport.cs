@@ -320,7 +320,7 @@ namespace A
         /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (SoilsLibraryForm: DoWait ... EndWait).</summary>
         public void DoWait() => BeginWait();
 
-        /// <summary>The wait cursor around a library window's bulk change (YNN: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>
+        /// <summary>The wait cursor around a library window's bulk change (MechanicalDataLibraryForm: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>
         public void BeginProcessingData() => BeginWait();
 
         public void EndProcessingData() => EndWait();

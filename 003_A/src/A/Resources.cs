@@ -105,7 +105,7 @@ namespace A
             internal static string CC_Voronoi => ResourceManager.GetString("CC_Voronoi", Culture);
         }
 
-        /// <summary>The menu images of the mechanical data library window (YNN): the part's images of those names (OZ), as AXN and ConductorsLibraryForm read them.</summary>
+        /// <summary>The menu images of the mechanical data library window (MechanicalDataLibraryForm): the part's images of those names (OZ), as AXN and ConductorsLibraryForm read them.</summary>
         internal static System.Drawing.Image Clear_16x16 => OZ.Clear_16x16;
 
         internal static System.Drawing.Image btnCALC16x16 => OZ.btnCALC16x16;

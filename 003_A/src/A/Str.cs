@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// The texts of the mechanical data library window (YNN reads them as ctx.Lang.STR[Str.X]),
+    /// The texts of the mechanical data library window (MechanicalDataLibraryForm reads them as ctx.Lang.STR[Str.X]),
     /// keyed by name. Their content is not in the sources: the texts are not decoded, and each
     /// entry is a placeholder made from its name, as the other named tables.
     /// </summary>

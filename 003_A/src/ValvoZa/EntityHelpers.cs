@@ -1,7 +1,7 @@
 using System;
 using XGSLabData.db;
 
-// The entity helpers the mechanical data library window (YNN, written against another
+// The entity helpers the mechanical data library window (MechanicalDataLibraryForm, written against another
 // naming of the library windows) reaches as G (ValvoZa.EntityHelpers).
 namespace ValvoZa
 {

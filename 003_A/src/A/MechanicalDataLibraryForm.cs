@@ -30,19 +30,19 @@ namespace A
     /// LibMechanicalData.Local and are edited in the banded gridView1, or created and changed
     /// through the BW section calculator dialog.
     /// </summary>
-    public class YNN : KNN
+    public class MechanicalDataLibraryForm : KNN
     {
         #region Embedded Code
         #region Auto-Generated Code
         #region [Root] Auto-Generated Code
 
         // Constructor
-        public YNN() : base()
+        public MechanicalDataLibraryForm() : base()
         {
             this.InitializeComponent();
         }
         // Constructor
-        public YNN(IApplication ctx) : base(ctx, LibFormsType.Mechanical)
+        public MechanicalDataLibraryForm(IApplication ctx) : base(ctx, LibFormsType.Mechanical)
         {
             this.InitializeComponent();
             this.AddButtonNavigator();
@@ -771,7 +771,7 @@ e)
             this.components = new System.ComponentModel.Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
             DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItembtnCalc = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(YNN));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MechanicalDataLibraryForm));
             this.gridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.group0 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.gridBandName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -1448,7 +1448,7 @@ e)
             this.repositoryItembtnSecLenght.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.repositoryItembtnSecLenght.ValueMember = "Value";
             // 
-            // YNN
+            // MechanicalDataLibraryForm
             // 
             this.ClientSize = new System.Drawing.Size(1228, 512);
             this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.IconOptions.Icon")));

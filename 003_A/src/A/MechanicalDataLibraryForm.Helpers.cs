@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using XGSLabGlobals.Enums;
 
-// The grid and message helpers the mechanical data library window (YNN, written against
+// The grid and message helpers the mechanical data library window (MechanicalDataLibraryForm, written against
 // another naming of the library windows) calls, joined to this program's: the cell checks and
 // row indicator are BVN's, columns by field name VR's, questions and errors VL's.
 namespace A
@@ -36,7 +36,7 @@ namespace A
     }
 
     /// <summary>
-    /// The unit kinds YNN names, as the EJ kinds its twin MNN gives the same columns: None in metric projects,
+    /// The unit kinds MechanicalDataLibraryForm names, as the EJ kinds its twin MNN gives the same columns: None in metric projects,
     /// Length for lengths, Area for sections, PerLength for the per-length drag, Stress for stresses.
     /// </summary>
     internal static class UnitFormat
