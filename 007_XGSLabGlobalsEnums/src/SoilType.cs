@@ -9,7 +9,7 @@ namespace XGSLabGlobals.Enums
         Soil_Covering,
         // The soil library kind the project panel lists (LibSoils.Type holds the name).
         Cable,
-        // The zone soils the soil zone window (ONN) offers in its lookup.
+        // The zone soils the soil zone window (SoilZoneItemsForm) offers in its lookup.
         Zone,
         // Names A/TT use that match none above (own values).
         Dry,

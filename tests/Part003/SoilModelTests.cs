@@ -84,7 +84,7 @@ namespace Tests.Part003
             });
         }
 
-        // The soil zones window (MainWindow.NN's zones command, GDN.O(29529): FX, ONN): a zone added beside a disabled zone 2 takes the
+        // The soil zones window (MainWindow.NN's zones command, GDN.O(29529): FX, SoilZoneItemsForm): a zone added beside a disabled zone 2 takes the
         // next free IDZone, 3, not the disabled zone's.
         [Fact]
         public void NewZoneSkipsTheIdOfADisabledZone()
@@ -95,7 +95,7 @@ namespace Tests.Part003
                 app.Project.ctx.SoilZoneItems.Add(new SoilZoneItems { IDProject = app.Project.IDProject, IDZone = 2, name = "2", Enabled = false });
                 app.Project.ctx.SaveChanges();
                 app.MainWindow.NN("#29529");
-                ONN zones = FormsHelper.GetForm<ONN>(app.MainWindow);
+                SoilZoneItemsForm zones = FormsHelper.GetForm<SoilZoneItemsForm>(app.MainWindow);
                 var added = (SoilZoneItems)zones.djd.AddNew();
                 Assert.Equal(3, added.IDZone);
                 Assert.Equal("3", added.name);

@@ -4,8 +4,8 @@ namespace A
 {
     /// <summary>
     /// The soil layers window: the project's layer rows (SoilLayerItems) in the grid of RD, the
-    /// sibling of the soil zones window ONN (MainWindow.NX closes ONN and opens it once a multilayer
-    /// analysis has built the layers; MainWindow.FX brings it forward instead of opening ONN).
+    /// sibling of the soil zones window SoilZoneItemsForm (MainWindow.NX closes SoilZoneItemsForm and opens it once a multilayer
+    /// analysis has built the layers; MainWindow.FX brings it forward instead of opening SoilZoneItemsForm).
     /// </summary>
     public class BNN : RD
     {
@@ -16,7 +16,7 @@ namespace A
 
         /// <summary>
         /// Binds the grid to the project's layer rows again (the project panel calls it after a
-        /// layer's values change), as ONN.VN does for the zones.
+        /// layer's values change), as SoilZoneItemsForm.VN does for the zones.
         /// </summary>
         public new void VN()
         {
@@ -25,7 +25,7 @@ namespace A
                 return;
             }
             djd.DataSource = null;
-            // Bound to Local, so grid edits go straight into the context, as in ONN.
+            // Bound to Local, so grid edits go straight into the context, as in SoilZoneItemsForm.
             djd.DataSource = diy.Project.ctx.SoilLayerItems.Local.ToBindingList();
             djj.RefreshData();
         }

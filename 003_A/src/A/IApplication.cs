@@ -551,7 +551,7 @@ namespace A
         /// <summary>The project is a dynamic simulation (the conductor grid then locks its main rows outside the dynamic modules); no file sets it.</summary>
         bool isDynamicSimulation { get; set; }
 
-        /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as ONN/FXN test ZN.</summary>
+        /// <summary>The main window is closing (ZN): library windows then leave without asking about unsaved edits, as SoilZoneItemsForm/FXN test ZN.</summary>
         bool SaveDataBaseStop { get; }
         /// <summary>The value PIN works out with UG.O for a soil that is neither four-layer nor multi-zone before its workers run; no file shows its type or reads it.</summary>
         object rl { get; set; }

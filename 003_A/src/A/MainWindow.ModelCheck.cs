@@ -547,9 +547,9 @@ namespace A
                 ((BNN)FormsHelper.GetForm<BNN>(moApp.MainWindow)).BN();
             }
 
-            if (FormsHelper.Exists<ONN>(moApp.MainWindow))
+            if (FormsHelper.Exists<SoilZoneItemsForm>(moApp.MainWindow))
             {
-                ((ONN)FormsHelper.GetForm<ONN>(moApp.MainWindow)).QN();
+                ((SoilZoneItemsForm)FormsHelper.GetForm<SoilZoneItemsForm>(moApp.MainWindow)).QN();
             }
 
             if (FormsHelper.Exists<QNN>(moApp.MainWindow))

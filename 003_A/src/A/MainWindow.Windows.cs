@@ -115,7 +115,7 @@ public partial class MainWindow : XtraForm {
     /// </summary>
     private void NX()
     {
-        this.CloseForm<ONN>();
+        this.CloseForm<SoilZoneItemsForm>();
         if (this.BringToFront<BNN>())
         {
             return;
@@ -146,12 +146,12 @@ public partial class MainWindow : XtraForm {
     {
         if (
             this.BringToFront<BNN>()
-            || this.BringToFront<ONN>()
+            || this.BringToFront<SoilZoneItemsForm>()
         )
         {
             return;
         }
-        ONN geometryUnitsForm = new ONN(moApp);
+        SoilZoneItemsForm geometryUnitsForm = new SoilZoneItemsForm(moApp);
         DocumentsHelper.O(geometryUnitsForm);
         geometryUnitsForm.Show();
         geometryUnitsForm.Refresh();

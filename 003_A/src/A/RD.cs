@@ -690,7 +690,7 @@ namespace A
         }
 
         /// <summary>
-        /// The navigator step QNN, ONN and FormLogs run with true at the end of their load. RD has five
+        /// The navigator step QNN, SoilZoneItemsForm and FormLogs run with true at the end of their load. RD has five
         /// bool steps (nav_goto, VN, nav_custom, nav_custom_button, visible) and the callers show none
         /// of them, so it stops here.
         /// </summary>

@@ -11,7 +11,7 @@ namespace A
     {
         // Members the window's files call that no file holds, written from the twin data windows.
 
-        /// <summary>The navigator's Remove: deletes the selected conductors (AN), as the other data windows (JY, ONN, DK) do.</summary>
+        /// <summary>The navigator's Remove: deletes the selected conductors (AN), as the other data windows (JY, SoilZoneItemsForm, DK) do.</summary>
         private void IN() => AN();
 
         /// <summary>The form's Load, as the other data windows load: the rows, then the lookups and the grid's captions and columns.</summary>

@@ -22,7 +22,7 @@ using XGSLabData;
 
 namespace A
 {
-    public partial class ONN : RD
+    public partial class SoilZoneItemsForm : RD
     {
         private bool zoneDataChanged;
 
@@ -57,7 +57,7 @@ namespace A
         private RepositoryItemLookUpEdit soilLookUpEdit;
 
         private GridColumn enabledColumn;
-        public ONN(IApplication O) : base(O)
+        public SoilZoneItemsForm(IApplication O) : base(O)
         {
             // isSaved starts true so that a freshly opened form does not prompt on leave.
             isSaved = true;
@@ -613,7 +613,7 @@ namespace A
             components = new Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode = new DevExpress.XtraGrid.GridLevelNode();
             RepositoryItemButtonEdit repositoryItemButtonEdit = new RepositoryItemButtonEdit();
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ONN));
+            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(SoilZoneItemsForm));
             nameColumn = new GridColumn();
             firstValueColumn = new GridColumn();
             secondValueColumn = new GridColumn();
