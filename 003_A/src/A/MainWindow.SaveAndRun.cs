@@ -739,22 +739,22 @@ namespace A
         }
 
         /// <summary>
-        /// Only one WAN window can exist at a time. An open one is brought to the front instead of
+        /// Only one ProjectInfoForm window can exist at a time. An open one is brought to the front instead of
         /// creating a second one.
         /// </summary>
         private void RibbonImport()
         {
-            WAN f = null;
+            ProjectInfoForm f = null;
 
-            if (FormsHelper.Exists<WAN>(this))
+            if (FormsHelper.Exists<ProjectInfoForm>(this))
             {
-                f = (WAN)FormsHelper.GetForm<WAN>(this);
+                f = (ProjectInfoForm)FormsHelper.GetForm<ProjectInfoForm>(this);
                 f.BringToFront();
                 return;
             }
             else
             {
-                f = new WAN(moApp);
+                f = new ProjectInfoForm(moApp);
                 ((OJX)DocumentsHelper).O(f);
                 f.Show();
             }

@@ -4,7 +4,7 @@ using System.Globalization;
 namespace A
 {
     /// <summary>
-    /// The unit edit under the names WAN's designer uses: UnitTextEdit (value in project units, shown in the
+    /// The unit edit under the names ProjectInfoForm's designer uses: UnitTextEdit (value in project units, shown in the
     /// input unit) with its unit as Unit, its factor (UnitTextEdit.AN) as Factor and the value as a double.
     /// </summary>
     public class UnitEdit : UnitTextEdit

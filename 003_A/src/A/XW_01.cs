@@ -740,8 +740,8 @@ namespace A
         }
 
         /// <summary>
-        /// Refreshes the project name the window shows (UpdateProjectCaption), under the name WAN
-        /// calls; WAN passes "" (no other name).
+        /// Refreshes the project name the window shows (UpdateProjectCaption), under the name ProjectInfoForm
+        /// calls; ProjectInfoForm passes "" (no other name).
         /// </summary>
         public void UpdateProjectName(string name)
         {

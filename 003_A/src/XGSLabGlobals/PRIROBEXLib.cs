@@ -4,7 +4,7 @@ namespace XGSLabGlobals
 {
     /// <summary>
     /// The translator SelectSeveralCalculations calls by a static name: the application's
-    /// translator (MainApplication.O) for the key, as WAN's _ML.Text hands its texts on.
+    /// translator (MainApplication.O) for the key, as ProjectInfoForm's _ML.Text hands its texts on.
     /// </summary>
     public static class PRIROBEXLib
     {

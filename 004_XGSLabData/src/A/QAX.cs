@@ -634,7 +634,7 @@ namespace A
             get { throw new NotSupportedException("QAX.AN: the activity logs' folder is in no file."); }
         }
 
-        /// <summary>The project's plan (WAN's plan button shows it).</summary>
+        /// <summary>The project's plan (ProjectInfoForm's plan button shows it).</summary>
         public object Plan
         {
             // What a project's plan is is in no file (no table or file holds one).

@@ -2,7 +2,7 @@ using UnitType = A.EJ;
 
 namespace A
 {
-	partial class WAN
+	partial class ProjectInfoForm
 	{
 		private System.ComponentModel.IContainer components = null;
 
@@ -21,7 +21,7 @@ namespace A
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WAN));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProjectInfoForm));
 			this.dataBindingRecord = new System.Windows.Forms.BindingSource(this.components);
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
@@ -1097,7 +1097,7 @@ namespace A
 			this.setDataButton.Text = "";
 			this.setDataButton.Click += new System.EventHandler(this.setData_Click);
 			// 
-			// WAN
+			// ProjectInfoForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -25,7 +25,7 @@ using UnitType = A.EJ;
 
 namespace A
 {
-    public partial class WAN : CD
+    public partial class ProjectInfoForm : CD
 	{
 		//******************************************<< RECORD >>******************************************//
 		public override void SaveRecord()
@@ -103,7 +103,7 @@ namespace A
 		}
 
 		//******************************************<< FORM >>******************************************//
-		public WAN(IApplication MainWindow) : base(MainWindow)
+		public ProjectInfoForm(IApplication MainWindow) : base(MainWindow)
 		{
 			InitializeComponent();
 		}

@@ -6,9 +6,9 @@ using DevExpress.XtraTab;
 
 namespace A
 {
-    // The form members and helpers WAN's code calls under another naming, joined to this
+    // The form members and helpers ProjectInfoForm's code calls under another naming, joined to this
     // version's: CD's context, translator, project rows and messages.
-    public partial class WAN
+    public partial class ProjectInfoForm
     {
         private QAX Project => diy.Project;
 
@@ -18,7 +18,7 @@ namespace A
 
         private void HandleException(Exception ex) => RN(ex);
 
-        /// <summary>The message helpers WAN's code calls as VL.*.</summary>
+        /// <summary>The message helpers ProjectInfoForm's code calls as VL.*.</summary>
         private static class VL
         {
             /// <summary>Shows an error hint in the main window's message list (MainWindow.Messages), as CD.RN(Exception) does.</summary>
@@ -27,10 +27,10 @@ namespace A
                 MainWindow.Messages?.O(MessageKind.Error, HFX.ZF, message, false);
             }
 
-            /// <summary>Shows the project's plan (WAN's plan button).</summary>
+            /// <summary>Shows the project's plan (ProjectInfoForm's plan button).</summary>
             public static void ShowPlan(object plan)
             {
-                throw new NotSupportedException("WAN: what a project's plan is and how it is shown is in no file.");
+                throw new NotSupportedException("ProjectInfoForm: what a project's plan is and how it is shown is in no file.");
             }
         }
 
@@ -43,7 +43,7 @@ namespace A
             }
         }
 
-        /// <summary>The form helpers WAN's code calls as _UI.*.</summary>
+        /// <summary>The form helpers ProjectInfoForm's code calls as _UI.*.</summary>
         private static class _UI
         {
             /// <summary>Shows the first page of every tab control of the form.</summary>
@@ -78,7 +78,7 @@ namespace A
             }
         }
 
-        /// <summary>The project record helpers WAN's code calls as ES.*.</summary>
+        /// <summary>The project record helpers ProjectInfoForm's code calls as ES.*.</summary>
         private static class ES
         {
             /// <summary>The project's information row (YB.krv), or null.</summary>
@@ -97,7 +97,7 @@ namespace A
             }
         }
 
-        /// <summary>The project builder WAN's code calls as BOL.*.</summary>
+        /// <summary>The project builder ProjectInfoForm's code calls as BOL.*.</summary>
         private static class BOL
         {
             /// <summary>Creates the project's information row if it has none (UFX.O(context, name, id), which also saves it).</summary>
