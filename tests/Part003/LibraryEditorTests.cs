@@ -26,7 +26,7 @@ namespace Tests.Part003
             return app.MainWindow.GetForm<ConductorsLibraryForm>();
         }
 
-        private static DataNavigator Navigator(ConductorsLibraryForm form) => (DataNavigator)typeof(RD).GetField("djp").GetValue(form);
+        private static DataNavigator Navigator(ConductorsLibraryForm form) => (DataNavigator)typeof(DataEntryForm).GetField("djp").GetValue(form);
 
         [Fact]
         public void AppendedConductorIsStoredInTheProjectDatabase()

@@ -27,7 +27,7 @@ namespace Tests.Part003
         }
 
         /// <summary>A click on the navigator's button (the stand-in shows Append as "+", EndEdit as "OK").</summary>
-        private static void Click(RD form, string button)
+        private static void Click(DataEntryForm form, string button)
         {
             form.djp.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == button).PerformClick();
             Application.DoEvents();
@@ -48,7 +48,7 @@ namespace Tests.Part003
         }
 
         /// <summary>A job on the editor of the kind, opened on a harness project (after the seed's rows are saved), boxes answered.</summary>
-        private static void WithEditor<T>(LibFormsType kind, Action<MainApplication, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD
+        private static void WithEditor<T>(LibFormsType kind, Action<MainApplication, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : DataEntryForm
         {
             MainWindowHarness.WithProject(app =>
             {

@@ -3,11 +3,11 @@ using System.Data.Entity;
 namespace A
 {
     /// <summary>
-    /// The soil layers window: the project's layer rows (SoilLayerItems) in the grid of RD, the
+    /// The soil layers window: the project's layer rows (SoilLayerItems) in the grid of DataEntryForm, the
     /// sibling of the soil zones window SoilZoneItemsForm (MainWindow.NX closes SoilZoneItemsForm and opens it once a multilayer
     /// analysis has built the layers; MainWindow.FX brings it forward instead of opening SoilZoneItemsForm).
     /// </summary>
-    public class BNN : RD
+    public class BNN : DataEntryForm
     {
         public BNN(IApplication app) : base(app)
         {

@@ -15,7 +15,7 @@ namespace A
     using CadLayer = XGSLabData.db.CadLayers;
     
     
-    public class BXN : RD
+    public class BXN : DataEntryForm
     {
         
         private string previousLayerName;

@@ -140,7 +140,7 @@ namespace A
             base.ResumeLayout(false);
         }
 
-        /// <summary>Saves the form's record: the project context (CN), as RD.SaveRecord does; forms override it (ProjectInfoForm).</summary>
+        /// <summary>Saves the form's record: the project context (CN), as DataEntryForm.SaveRecord does; forms override it (ProjectInfoForm).</summary>
         public virtual void SaveRecord()
         {
             CN();

@@ -33,7 +33,7 @@ using DevExpress.XtraGrid;
 
 namespace A
 {
-	public class DK : RD
+	public class DK : DataEntryForm
     {
 		#region Class variables
 
@@ -55,12 +55,12 @@ namespace A
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonZg;
 
         /// <summary>
-        /// The names this window's code and designer give to what the base grid form (RD) and the
-        /// dialog base (CD) hold. The designer sets them up as RD's designer sets djd, dji, djj, djk,
+        /// The names this window's code and designer give to what the base grid form (DataEntryForm) and the
+        /// dialog base (CD) hold. The designer sets them up as DataEntryForm's designer sets djd, dji, djj, djk,
         /// djn and djp (the same hidden embedded-navigator buttons, navigator image indexes and image
-        /// keys); the load sets controlNavigator's text and Clear image as the RD windows set djh's,
-        /// and adds its item to the grid's context menu dje. GK (gk.cs), an RD window written the same
-        /// way, makes DK's constructor, refresh and save calls under RD's and CD's names.
+        /// keys); the load sets controlNavigator's text and Clear image as the DataEntryForm windows set djh's,
+        /// and adds its item to the grid's context menu dje. GK (gk.cs), a DataEntryForm window written the same
+        /// way, makes DK's constructor, refresh and save calls under DataEntryForm's and CD's names.
         /// </summary>
         private IApplication z_Shell => diy;
         private BindingSource controlBindingSource => djd;
@@ -76,9 +76,9 @@ namespace A
         private Shell S => new Shell(diy);
 
         /// <summary>
-        /// Forwards to the app's translator (MainApplication.O) and to VL's yes/no prompt, as GK and RD call them:
+        /// Forwards to the app's translator (MainApplication.O) and to VL's yes/no prompt, as GK and DataEntryForm call them:
         /// the form and navigator translation (GK's constructor), the text by key, and the
-        /// confirmation RD.AN asks before a delete.
+        /// confirmation DataEntryForm.AN asks before a delete.
         /// </summary>
         private sealed class Shell
         {
@@ -91,7 +91,7 @@ namespace A
             public string GetComponentValue(string key) => ((MainApplication)app).O.O(key);
             public bool Confirmation_Message(string text, string caption) => VL.O(text, caption);
         }
-        /// <summary>The last step of the load: GK, written the same way, ends its load with RD's VN(view) where DK calls this.</summary>
+        /// <summary>The last step of the load: GK, written the same way, ends its load with DataEntryForm's VN(view) where DK calls this.</summary>
         private void gridView_GridSetFilters(GridView view) => VN(view);
 
         /// <summary>The refresh after a delete: RefreshData, as GK's refresh handler calls it.</summary>

@@ -39,7 +39,7 @@ namespace A {
 
 		/// <summary>
 		/// The names this window's code and designer give to the application object (CD's diy) and
-		/// to the base grid form's controls (RD); the designer sets them up as KNN's and FXN's set
+		/// to the base grid form's controls (DataEntryForm); the designer sets them up as KNN's and FXN's set
 		/// djd, dji, djj, djk and djp (same grid appearance, same navigator image indexes and image
 		/// list djn), and navPrint gets the text and image FXN gives djh.
 		/// </summary>

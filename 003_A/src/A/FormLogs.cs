@@ -6,7 +6,7 @@ namespace A
 	/// Window listing the open project's log entries, with each row shaded by its log type and a
 	/// clear-all navigator action.
 	/// </summary>
-	public class FormLogs : RD
+	public class FormLogs : DataEntryForm
 	{
 		private System.ComponentModel.IContainer components;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit;

@@ -205,7 +205,7 @@ namespace A
         public void OpenNewForm(string title, LibFormsType libFormsType)
         {
             // Each form type maps to exactly one class. An unlisted type leaves nothing opened.
-            RD? libForm = null;
+            DataEntryForm? libForm = null;
             switch (libFormsType)
             {
                 case LibFormsType.ProjectData:

@@ -25,7 +25,7 @@ using SAX = XGSCommon.Locator;
 
 namespace A
 {
-    public class JY : RD
+    public class JY : DataEntryForm
     {
         DevExpress.XtraGrid.Columns.GridColumn editColumn;
 

@@ -11,7 +11,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public class KNN : RD
+    public class KNN : DataEntryForm
     {
         protected LibFormsType formType;
 
@@ -216,7 +216,7 @@ namespace A
         /// <summary>
         /// The library windows' write of their changes to the project database under the other
         /// naming's name (the mechanical data window, MechanicalDataLibraryForm, overrides it). Nothing in this version's
-        /// bases calls it; like RD's other steps it does nothing by default.
+        /// bases calls it; like DataEntryForm's other steps it does nothing by default.
         /// </summary>
         public virtual void UpdateToDB(NavigatorButtonClickEventArgs e)
         {

@@ -16,7 +16,7 @@ using PRIROBEXLibrary.Classes;
 
 namespace A
 {
-	public class KT : RD
+	public class KT : DataEntryForm
 	{
 		private GridColumn focusedColumn;
 

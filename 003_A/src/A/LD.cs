@@ -16,7 +16,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-	public class LD : RD
+	public class LD : DataEntryForm
 	{
 		private PRIROBEXLibrary.Enums.ProjectUnits projectUnits;
 

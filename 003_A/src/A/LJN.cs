@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace A
 {
     /// <summary>
-    /// The grid helpers RD's data windows call on their main view (RD.select_all ... RD.show_filter_panel).
+    /// The grid helpers DataEntryForm's data windows call on their main view (DataEntryForm.select_all ... DataEntryForm.show_filter_panel).
     /// </summary>
     public static class LJN
     {
@@ -23,7 +23,7 @@ namespace A
 
         /// <summary>
         /// Shows the column of the field (text), with the caption text1 if one is given and at the
-        /// visible index col if it is not negative: RD's windows call it as RN(field, "", -1) to show
+        /// visible index col if it is not negative: DataEntryForm's windows call it as RN(field, "", -1) to show
         /// the columns they hide with RN(field) (LD.SetColumnsVisibility).
         /// </summary>
         public static void show_filter(GridView gv, string text, string text1, int col)

@@ -97,7 +97,7 @@ namespace A
             InitButtonCustomEventHandler();
         }
 
-        // This form's code and designer name the base form's members (CD/RD) as follows.
+        // This form's code and designer name the base form's members (CD/DataEntryForm) as follows.
         private IApplication IG => diy;
         private IApplication IgRef => diy;
         private DevExpress.XtraGrid.GridControl dataGrid => dji;

@@ -5,10 +5,10 @@ namespace A
 {
     /// <summary>
     /// The 3D results visualization window (MainWindow.DN): the impedance items it is handed (RN), in the
-    /// grid of RD. QN commits a pending grid edit when the main window loses focus (XGSLab MainWindow.DN),
+    /// grid of DataEntryForm. QN commits a pending grid edit when the main window loses focus (XGSLab MainWindow.DN),
     /// as the other data windows do.
     /// </summary>
-    public class MW : RD
+    public class MW : DataEntryForm
     {
         public MW(IApplication app) : base(app)
         {

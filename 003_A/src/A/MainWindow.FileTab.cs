@@ -228,7 +228,7 @@ namespace A
         {
             // The entity list is materialised with ToList so the grid binds to a snapshot rather
             // than a live query.
-            RD mM = new RD(moApp) { djd = { DataSource = moApp.Project.ctx.CadEntities.ToList() } };
+            DataEntryForm mM = new DataEntryForm(moApp) { djd = { DataSource = moApp.Project.ctx.CadEntities.ToList() } };
             DialogResult db = mM.ShowDialog();
         }
 

@@ -719,7 +719,7 @@ e)
         #endregion
         // What this window's code (another naming of the library windows) reads under its
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
-        // ctx, RD's grid, view, binding source, navigator and its panel, images, context menu and
+        // ctx, DataEntryForm's grid, view, binding source, navigator and its panel, images, context menu and
         // the hidden extra menu item.
         private IApplication ctx => diy;
         private DevExpress.XtraGrid.GridControl gridControl1 => dji;

@@ -15,7 +15,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public class NetsBusPage : RD
+    public class NetsBusPage : DataEntryForm
     {
         private IContainer components;
 

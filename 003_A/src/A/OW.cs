@@ -24,7 +24,7 @@ using System.Runtime.Remoting.Activation;
 using PRIROBEXLibrary.Enums;
 
 namespace A {
-  public class OW : RD {
+  public class OW : DataEntryForm {
     public event EventHandler DataChanged;
     private ProjectUnits projectUnits;
     #region IVista Members

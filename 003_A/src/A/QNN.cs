@@ -17,7 +17,7 @@ using XGSLabGlobals.Enums;
 
 namespace A    
 {
-    public class QNN : RD
+    public class QNN : DataEntryForm
     {
         bool dataSaved = true;
 

@@ -22,7 +22,7 @@ using XGSLabData;
 
 namespace A
 {
-    public partial class SoilZoneItemsForm : RD
+    public partial class SoilZoneItemsForm : DataEntryForm
     {
         private bool zoneDataChanged;
 

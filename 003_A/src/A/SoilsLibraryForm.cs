@@ -449,7 +449,7 @@ namespace A
 
         // What this window's code (another naming of the library windows) reads under its
         // own names, joined to what its bases hold: the application object (CD's diy) it reads as
-        // Owner, RD's grid, view, binding source, navigator and its panel, images and the hidden
+        // Owner, DataEntryForm's grid, view, binding source, navigator and its panel, images and the hidden
         // extra menu item, KNN's list of edited ids.
         private new IApplication Owner => diy;
         private BindingSource gridLibSoilsBindingSource => djd;

@@ -25,7 +25,7 @@ using SAX = XGSCommon.Locator;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
 	{
 		// This file is part of A.VNN (its designer is A/VNN.Layout.cs); the fields it uses, typed from their uses.
 		private List<OVN> eka = new List<OVN>();

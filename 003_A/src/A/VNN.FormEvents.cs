@@ -7,7 +7,7 @@ using XGSLabData.db;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         // Members the window's files call that no file holds, written from the twin data windows.
 

@@ -23,7 +23,7 @@ using DevExpress.XtraEditors;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         /// <summary>
         /// Shows or hides grid columns by unit system (Settings.BN == 0 versus any other value) and

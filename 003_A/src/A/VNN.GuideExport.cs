@@ -30,7 +30,7 @@ using XglCadLibrary;
 //專案設定-guide-Conductors
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         /// <summary>
         /// Exports the conductors to file O. The library is chosen by IdCondType: 0–2 use

@@ -16,7 +16,7 @@ using XGSLabData.db;
 
 namespace A
 {
-	public partial class VNN : RD
+	public partial class VNN : DataEntryForm
 	{
 		/// <summary>
 		/// Builds the whole dialog layout in one pass: editors, the banded view, its seven bands

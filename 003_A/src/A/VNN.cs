@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         /// <summary>The project's module, which decides the read-only columns and hidden bands below.</summary>
         private XGSLabGlobals.Enums.XGSLabModule ejz => diy.Module;

@@ -35,9 +35,9 @@ namespace A
         }
 
         /// <summary>
-        /// The names this window's code and designer give to what the base grid form (RD) and the
+        /// The names this window's code and designer give to what the base grid form (DataEntryForm) and the
         /// dialog base (CD) hold; FXN, the two-winding twin of this window, uses the same controls
-        /// in the same places under RD's names (same navigator image indexes, same grid setup).
+        /// in the same places under DataEntryForm's names (same navigator image indexes, same grid setup).
         /// </summary>
         private IApplication iG => diy;
         private BindingSource bsiGridControl => djd;

@@ -6,7 +6,7 @@ namespace A {
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
 
-    public class YW : RD {
+    public class YW : DataEntryForm {
         private PRIROBEXLibrary.Enums.ProjectUnits projectUnits;
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView;

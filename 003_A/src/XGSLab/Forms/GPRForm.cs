@@ -20,7 +20,7 @@ namespace XGSLab.Forms
     /// Results grid listing one row per frequency and electrode or injection point. Edits to row
     /// labels are tracked by bApplied until they are saved or reverted.
     /// </summary>
-    public class GPRForm : A.RD
+    public class GPRForm : A.DataEntryForm
     {
         private ProjectUnits mUnit;
         private System.ComponentModel.IContainer components;

@@ -30,12 +30,12 @@ namespace XGSLab.UserControls
 
         /// <summary>
         /// The app object under the name this window's code uses: the one its base form holds
-        /// (App), taken from the main window that opens it. LD, the RD twin of this window (the
+        /// (App), taken from the main window that opens it. LD, the DataEntryForm twin of this window (the
         /// same ZItems grid, alias reload and save), reads the same members from diy.
         /// </summary>
         private IApplication parent => App;
 
-        /// <summary>Shows the column of the field (RD.RN(field, "", -1), as LD shows its columns).</summary>
+        /// <summary>Shows the column of the field (DataEntryForm.RN(field, "", -1), as LD shows its columns).</summary>
         private void ShowColumn(string fieldName)
         {
             GridColumn column = ZGridView.Columns.ColumnByFieldName(fieldName);
@@ -43,7 +43,7 @@ namespace XGSLab.UserControls
                 column.Visible = true;
         }
 
-        /// <summary>Hides the column of the field (RD.RN(field), as LD hides its columns).</summary>
+        /// <summary>Hides the column of the field (DataEntryForm.RN(field), as LD hides its columns).</summary>
         private void HideColumn(string fieldName)
         {
             GridColumn column = ZGridView.Columns.ColumnByFieldName(fieldName);

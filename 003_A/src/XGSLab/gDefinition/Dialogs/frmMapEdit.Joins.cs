@@ -10,7 +10,7 @@ namespace XGSLab.gDefinition.Dialogs
     public partial class frmMapEdit
     {
         /// <summary>
-        /// The last step of the load on the grid view: GK and DK end their loads with RD's VN(view)
+        /// The last step of the load on the grid view: GK and DK end their loads with DataEntryForm's VN(view)
         /// where this window calls OnCopyValuesAction(view).
         /// </summary>
         private void OnCopyValuesAction(GridView view) => VN(view);

@@ -13,7 +13,7 @@ using PRIROBEXLibrary.Enums;
 
 namespace XGSLab.gDefinition.Dialogs
 {
-    public partial class frmMapEdit : RD
+    public partial class frmMapEdit : DataEntryForm
     {
         private GridColumn gc_current;
         private XGSLabModule iModule;

@@ -23,7 +23,7 @@ namespace A
     /// Base data-entry window: a grid and a navigator bound to the same BindingSource, with virtual
     /// hooks that descendant windows override for record-specific actions.
     /// </summary>
-    public class RD : CD
+    public class DataEntryForm : CD
     {
         private IContainer components;
         public BindingSource djd;
@@ -42,12 +42,12 @@ namespace A
 
         private string _name = "";
 
-        public RD()
+        public DataEntryForm()
         {
             InitializeComponent();
         }
 
-        public RD(IApplication P): base(P)
+        public DataEntryForm(IApplication P): base(P)
         {
             _name = "";
             InitializeComponent();
@@ -143,7 +143,7 @@ namespace A
 
         /// <summary>
         /// Black cell text in every column (grid_column_font_color). The windows call it as VN(view) at the
-        /// end of their load; it is RD's only method that takes a bare GridView.
+        /// end of their load; it is DataEntryForm's only method that takes a bare GridView.
         /// </summary>
         public void VN(GridView gv)
         {
@@ -164,7 +164,7 @@ namespace A
 
         /// <summary>
         /// Shows or hides the Append and EndEdit buttons (nav_edit). The windows call it as VN(bool): QNN
-        /// shows EndEdit again right after VN(false), and this is RD's only bool method that hides EndEdit.
+        /// shows EndEdit again right after VN(false), and this is DataEntryForm's only bool method that hides EndEdit.
         /// </summary>
         public void VN(bool visible)
         {
@@ -211,7 +211,7 @@ namespace A
             dji.Visible = visible;
         }
 
-        /// <summary>show_filter under the name RD's windows call it (same parameters and defaults).</summary>
+        /// <summary>show_filter under the name DataEntryForm's windows call it (same parameters and defaults).</summary>
         public void RN(string fieldName, string caption, int visibleIndex) => show_filter(fieldName, caption, visibleIndex);
 
         /// <summary>Hides the column of the field.</summary>
@@ -489,7 +489,7 @@ namespace A
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(RD));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(DataEntryForm));
             GridLevelNode gridLevelNode1 = new GridLevelNode();
             djd = new BindingSource(components);
             dje = new ContextMenuStrip(components);
@@ -668,7 +668,7 @@ namespace A
             djo.Buttons.AddRange(new EditorButton[] { new EditorButton() });
             djo.Name = GDN.O(70339);
             // 
-            // RD
+            // DataEntryForm
             // 
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(513, 390);
@@ -690,13 +690,13 @@ namespace A
         }
 
         /// <summary>
-        /// The navigator step QNN, SoilZoneItemsForm and FormLogs run with true at the end of their load. RD has five
+        /// The navigator step QNN, SoilZoneItemsForm and FormLogs run with true at the end of their load. DataEntryForm has five
         /// bool steps (nav_goto, VN, nav_custom, nav_custom_button, visible) and the callers show none
         /// of them, so it stops here.
         /// </summary>
         public void QN(bool value)
         {
-            throw new NotSupportedException("RD.QN(bool): which navigator step the windows' load runs is in no file.");
+            throw new NotSupportedException("DataEntryForm.QN(bool): which navigator step the windows' load runs is in no file.");
         }
     }
 }
