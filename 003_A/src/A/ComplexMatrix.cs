@@ -76,7 +76,7 @@ namespace A
         /// same place add up, as PTN's duplicate merge sums them. Returns x with x[c - 1] for
         /// column c, or null when the system is singular.
         /// </summary>
-        public static Complex[] O(UC matrix, Complex[] rhs, ref string error)
+        public static Complex[] O(SparseMatrix matrix, Complex[] rhs, ref string error)
         {
             int n = rhs.Length;
             Complex[,] dense = new Complex[n + 1, n + 1];

@@ -18,7 +18,7 @@ namespace A
 
         FE progressCounter;
         GTN calculation;
-        UC sparseMatrix;
+        SparseMatrix sparseMatrix;
         public Int32 gjo;
         public Complex[] gjp;
         public Complex[] AN;
@@ -32,7 +32,7 @@ namespace A
             progressCounter = new FE(ffh.Settings.O);
         }
 
-        public UC MSL
+        public SparseMatrix MSL
         {
             get { return sparseMatrix; }
             set { sparseMatrix = value; }
@@ -634,14 +634,14 @@ namespace A
         /// <summary>
         /// Stamps value into the sparse matrix at (row, column).
         /// </summary>
-        public void XN(UC values, Int32 row, Int32 column, Complex value) => values.O(row, column, value);
+        public void XN(SparseMatrix values, Int32 row, Int32 column, Complex value) => values.O(row, column, value);
 
         /// <summary>
         /// Opens count empty rows after row position. Stored row indices greater than position move
         /// down by count, while row == position stays. vector gets count zeros inserted at
         /// position, so right-hand-side entries keep their rows.
         /// </summary>
-        public void XN(UC values, ref Complex[] vector, Int32 position, Int32 count)
+        public void XN(SparseMatrix values, ref Complex[] vector, Int32 position, Int32 count)
         {
             Complex[] expanded = new Complex[vector.GetLength(0) + count];
             if (count <= 0 || values.iNonZeros <= 0) return;
@@ -666,7 +666,7 @@ namespace A
         /// Same shift for columns. vector only grows at its end and is not re-indexed. A null
         /// vector is allowed and then only the matrix is shifted.
         /// </summary>
-        public void FN(UC values, ref Complex[] vector, Int32 position, Int32 count)
+        public void FN(SparseMatrix values, ref Complex[] vector, Int32 position, Int32 count)
         {
             if (count <= 0 || values.iNonZeros <= 0) return;
 
@@ -686,7 +686,7 @@ namespace A
         /// next to each other, so entries must be sorted by row then column. A run of three equal
         /// entries carries the sum forward into the last one, and the earlier ones are dropped.
         /// </summary>
-        public void FN(UC values)
+        public void FN(SparseMatrix values)
         {
             Int32 count = values.iNonZeros;
             Boolean found = false;
@@ -708,7 +708,7 @@ namespace A
 
             if (!found) return;
 
-            UC compact = new UC(values.Row.Length - duplicates.Count(), values.Row.Length - duplicates.Count());
+            SparseMatrix compact = new SparseMatrix(values.Row.Length - duplicates.Count(), values.Row.Length - duplicates.Count());
             Int32 position = 0;
 
             // duplicates is ascending because it was filled in index order. A single cursor (next)
@@ -1105,7 +1105,7 @@ namespace A
             Int32 shift = 0, remainder = 0, group = 0, count = 2, extra = 0, phases, offset = 0;
             Boolean reverse = false;
             TransfWindings winding, first;
-            UC block = null;
+            SparseMatrix block = null;
 
             phases = transformer.PhasesNumber;
             count = transformer.Windings.Count();
@@ -1216,9 +1216,9 @@ namespace A
         /// 4. With shift 1, row 1 gives column 0, which wraps to 3, so the phases map as 1→3, 2→1,
         /// 3→2.
         /// </summary>
-        private UC StarWinding(Int32 shift, Boolean reverse = false)
+        private SparseMatrix StarWinding(Int32 shift, Boolean reverse = false)
         {
-            UC block = new UC(10, 0);
+            SparseMatrix block = new SparseMatrix(10, 0);
 
             Int32 size = 4, column = 0;
             for (Int32 i = 1; i < size; i++)
@@ -1257,9 +1257,9 @@ namespace A
         /// <summary>
         /// Screen block: one conductor against its return, using two terminals only.
         /// </summary>
-        private UC ScreenWinding(Boolean reverse = false)
+        private SparseMatrix ScreenWinding(Boolean reverse = false)
         {
-            UC block = new UC(10, 0);
+            SparseMatrix block = new SparseMatrix(10, 0);
             if (reverse == false)
             {
                 XN(block, 1, 1, 1);
@@ -1278,9 +1278,9 @@ namespace A
         /// Zigzag block: 8 rows covering two half-windings of 4 terminals each. Row/column 8 is the
         /// shared neutral.
         /// </summary>
-        private UC ZigzagWinding(Int32 shift, Boolean reverse = false)
+        private SparseMatrix ZigzagWinding(Int32 shift, Boolean reverse = false)
         {
-            UC block = new UC(10, 0);
+            SparseMatrix block = new SparseMatrix(10, 0);
 
             Int32 size = 4, column = 0;
             Int32[] order = { 2, 3, 1, 4 };
@@ -1359,9 +1359,9 @@ namespace A
         /// Delta block: each row i is the difference between two consecutive phases, wrapped into
         /// 1..3. With shift 0, the rows are (2,3), (3,1) and (1,2).
         /// </summary>
-        private UC DeltaWinding(Int32 shift, Boolean reverse = false)
+        private SparseMatrix DeltaWinding(Int32 shift, Boolean reverse = false)
         {
-            UC block = new UC(10, 0);
+            SparseMatrix block = new SparseMatrix(10, 0);
             Int32 column = 0;
             Int32 nextColumn = 0;
             Int32 size = 4;
@@ -1595,7 +1595,7 @@ namespace A
         /// Brings MSL into the form the solver expects before XN(out String) solves it: entries
         /// sorted by row, then column, so that FN can merge the repeated ones, which it then does.
         /// </summary>
-        public void XN(UC values)
+        public void XN(SparseMatrix values)
         {
             Int32[] order = Enumerable.Range(0, values.iNonZeros).OrderBy(k => values.Row[k]).ThenBy(k => values.Column[k]).ToArray();
             Int32[] rows = order.Select(k => values.Row[k]).ToArray();

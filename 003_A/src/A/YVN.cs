@@ -12,21 +12,21 @@ namespace A
 {
   /// <summary>
   /// Holds the node-equation coefficient matrices of a double-circuit line and the conductor
-  /// coupling matrices. O is the per-element impedance column, read as O[idx, 1], and the UC fields
+  /// coupling matrices. O is the per-element impedance column, read as O[idx, 1], and the SparseMatrix fields
   /// are the coefficient matrices filled entry by entry.
   /// </summary>
   public class YVN : YIN, IDisposable
   {
     public Complex[,] O;
-    public UC fdv = new UC(1000, 0);
-    public UC AN = new UC(1000, 0);
-    public UC NN = new UC(1000, 0);
-    public UC fdw = new UC(1000, 0);
-    public UC fdx = new UC(1000, 0);
-    public UC JN = new UC(1000, 0);
-    public UC EN = new UC(1000, 0);
-    public UC CN = new UC(1000, 0);
-    public UC UN = new UC(1000, 0);
+    public SparseMatrix fdv = new SparseMatrix(1000, 0);
+    public SparseMatrix AN = new SparseMatrix(1000, 0);
+    public SparseMatrix NN = new SparseMatrix(1000, 0);
+    public SparseMatrix fdw = new SparseMatrix(1000, 0);
+    public SparseMatrix fdx = new SparseMatrix(1000, 0);
+    public SparseMatrix JN = new SparseMatrix(1000, 0);
+    public SparseMatrix EN = new SparseMatrix(1000, 0);
+    public SparseMatrix CN = new SparseMatrix(1000, 0);
+    public SparseMatrix UN = new SparseMatrix(1000, 0);
 
     public YVN(IApplication O) : base(O)
     {

@@ -4,10 +4,10 @@ using System.Numerics;
 namespace A
 {
     /// <summary>Sparse matrix in coordinate form: entry k is Value[k] at (Row[k], Column[k]); iNonZeros entries are in use.</summary>
-    public class UC
+    public class SparseMatrix
     {
         /// <summary>Room for capacity entries (the arrays grow when more are added); order is the matrix order, 0 when it grows with the entries.</summary>
-        public UC(int capacity, int order)
+        public SparseMatrix(int capacity, int order)
         {
             Row = new int[capacity];
             Column = new int[capacity];
