@@ -311,7 +311,7 @@ namespace A
             try
             {
                 if (Messages == null)
-                    Messages = new QJ();
+                    Messages = new MessagesPanel();
 
                 string caption = ((MainApplication)moApp).O.O(GDN.O(27977));
                 Messages.O(moApp);

@@ -65,7 +65,7 @@ namespace A
         public const int Rebar = 2;
     }
 
-    /// <summary>The message colours of the main window's message list (QJ's code text, as HFX names them).</summary>
+    /// <summary>The message colours of the main window's message list (MessagesPanel's code text, as HFX names them).</summary>
     internal static class MessageColors
     {
         public const string Success = HFX.UF;

@@ -24,7 +24,7 @@ namespace A
             this.StdFont = XGSLab.Properties.Settings.Default.FontLegend;
         }
 
-        public void XN(QJ ErrListForm, string TitleOverrule = "")
+        public void XN(MessagesPanel ErrListForm, string TitleOverrule = "")
         {
             // An empty override keeps the caption taken from the graph titles in the constructor.
             if (TitleOverrule != "") FormCaption = TitleOverrule;
@@ -579,7 +579,7 @@ namespace A
 
 
 
-        private void DrawGraphFromResults(QJ ErrorListForm, bool EMagnForceOverride = false)
+        private void DrawGraphFromResults(MessagesPanel ErrorListForm, bool EMagnForceOverride = false)
         {
             MMN mMN = new MMN(fio);
             List<string> list = new List<string>();

@@ -469,7 +469,7 @@ namespace A
 
         private sealed class MessagesOwner
         {
-            public QJ Messages => MainWindow.Messages;
+            public MessagesPanel Messages => MainWindow.Messages;
         }
 
         /// <summary>

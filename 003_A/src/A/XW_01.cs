@@ -16,7 +16,7 @@ namespace A
     public partial class MainWindow : DevExpress.XtraEditors.XtraForm
     {
         private IApplication application;
-        private static QJ messages;
+        private static MessagesPanel messages;
         private static XGSLab.Controls.ProjectPanelControlEx detailPanel;
         private OJX documentsHelper;
         private INN startForm;
@@ -326,7 +326,7 @@ namespace A
         /// <summary>
         /// This property is static, so every instance of the window shares one value.
         /// </summary>
-        public static QJ Messages
+        public static MessagesPanel Messages
         {
             get
             {

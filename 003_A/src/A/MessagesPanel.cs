@@ -9,12 +9,12 @@ namespace A
     /// The Messages panel of the main window: lists the entries (time, kind, code, text) the
     /// program reports, newest last.
     /// </summary>
-    public class QJ : UserControl
+    public class MessagesPanel : UserControl
     {
         private readonly ListView list;
         private IApplication application;
 
-        public QJ()
+        public MessagesPanel()
         {
             list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
             list.Columns.Add("", 120);
