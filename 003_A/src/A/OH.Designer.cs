@@ -72,8 +72,8 @@ namespace A
         private IJ bvn => ijEdit8;
         private NetsPortEdit bvt => netsPortEdit8;
         private CheckEdit bwg => checkEdit1;
-        private RJ bwm => rjEdit1;
-        private RJ bwo => rjEdit2;
+        private RlcEdit bwm => rjEdit1;
+        private RlcEdit bwo => rjEdit2;
         private RadioGroup bww => radioGroup1;
         private NetsPortEdit bxs => netsPortEdit9;
         private DevExpress.XtraGrid.GridControl byb => gridControl1;
@@ -114,8 +114,8 @@ namespace A
             hvdcGroup = new LayoutControlGroup();
             instrumentationGroup = new LayoutControlGroup();
             layoutControlGroup2 = new LayoutControlGroup();
-            rjEdit1 = new RJ();
-            rjEdit2 = new RJ();
+            rjEdit1 = new RlcEdit();
+            rjEdit2 = new RlcEdit();
             spinEdit1 = new SpinEdit();
             radioGroup1 = new RadioGroup();
             jjEdit1 = new JJ();

@@ -189,9 +189,9 @@ namespace A
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem10;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem11;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem30;
-        private RJ rjEdit1;
+        private RlcEdit rjEdit1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem31;
-        private RJ rjEdit2;
+        private RlcEdit rjEdit2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem32;
         private IJ ijEdit10;
         private IJ ijEdit11;

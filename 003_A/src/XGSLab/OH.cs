@@ -614,7 +614,7 @@ namespace XGSLab
         /// its magnitude and phase into the phasor control; any exception is logged rather than
         /// rethrown.
         /// </summary>
-        private void UpdateImpedancePhasor(IApplication project, RJ phasor, double resistance, double inductance, double capacitance, double frequency)
+        private void UpdateImpedancePhasor(IApplication project, RlcEdit phasor, double resistance, double inductance, double capacitance, double frequency)
         {
             try
             {
@@ -996,9 +996,9 @@ namespace XGSLab
                         ((ComplexEdit)child).Polar = polar;
                     }
 
-                    if (child is RJ)
+                    if (child is RlcEdit)
                     {
-                        ((RJ)child).Polar = polar;
+                        ((RlcEdit)child).Polar = polar;
                     }
                 }
                 catch (Exception)

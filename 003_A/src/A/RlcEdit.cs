@@ -8,7 +8,7 @@ namespace A
     /// inductance (XN) and capacitance (FN) and of the reactances worked out from them, inductive
     /// (EN) and capacitive (CN), with the two texts the form sets for the chosen notation (O, AN).
     /// </summary>
-    public class RJ : XtraUserControl
+    public class RlcEdit : XtraUserControl
     {
         readonly LabelControl caption = new LabelControl { Dock = DockStyle.Top };
         readonly LabelControl unit = new LabelControl { Dock = DockStyle.Top };
@@ -18,7 +18,7 @@ namespace A
         readonly TextEdit xl = new TextEdit { Dock = DockStyle.Top };
         readonly TextEdit xc = new TextEdit { Dock = DockStyle.Top };
 
-        public RJ()
+        public RlcEdit()
         {
             Controls.AddRange(new Control[] { xc, xl, c, l, r, unit, caption });
             Height = 160;
