@@ -239,7 +239,7 @@ namespace A
 			return null;
 		}
 
-		internal static object Find(this Dictionary<string, XWN[,]> source, XGSLabData.db.PpvAc ppv)
+		internal static object Find(this Dictionary<string, GridNode[,]> source, XGSLabData.db.PpvAc ppv)
 		{
 			if (source.ContainsKey(ppv.Name))
 			{

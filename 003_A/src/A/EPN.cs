@@ -253,7 +253,7 @@ namespace A
 			}
 		}
 
-		protected XWN[,] moAreaGriddedVals
+		protected GridNode[,] moAreaGriddedVals
 		{
 			get
 			{
@@ -265,7 +265,7 @@ namespace A
 			}
 		}
 
-		protected XWN[,] GridValsWithJumpingE
+		protected GridNode[,] GridValsWithJumpingE
 		{
 			get
 			{
@@ -2696,9 +2696,9 @@ namespace A
 
 		private ResultAreaFrame fjf;
 
-		private XWN[,] fjg;
+		private GridNode[,] fjg;
 
-		private XWN[,] fjh;
+		private GridNode[,] fjh;
 
 		private List<Point3D[]> fji;
 

@@ -227,7 +227,7 @@ namespace A
                 int Columns = this.fio.PostPro.AC_Shield.X.GetLength(0) - 1;
                 int Rows = this.fio.PostPro.AC_Shield.X.GetLength(1) - 1;
 
-                this.moAreaGriddedVals = new XWN[Rows, Columns];
+                this.moAreaGriddedVals = new GridNode[Rows, Columns];
 
                 double areaMinX = double.MaxValue;
                 double areaMaxX = double.MinValue;
@@ -271,13 +271,13 @@ namespace A
                         // conversion just above, so values and coordinates stay consistent.
                         scalarValue = ImperialConversion.XN(scalarValue, !fio.Settings.NN);
 
-                        XWN data;
+                        GridNode data;
                         // DSN also carries the shield status, and only the two-level mode needs it
                         // for colouring.
                         if (isTwoColorized)
                             data = new DSN(i - 1, j - 1, point.X, point.Y, scalarValue, shieldStatus);
                         else
-                            data = new XWN(i - 1, j - 1, point.X, point.Y, scalarValue);
+                            data = new GridNode(i - 1, j - 1, point.X, point.Y, scalarValue);
 
                         // The X and Y extents are tracked here but are not used after the loop in
                         // this method.
@@ -356,7 +356,7 @@ namespace A
                 int Columns = this.fio.PostPro.AC_Shield.X.GetLength(0) - 1;
                 int Rows = this.fio.PostPro.AC_Shield.X.GetLength(1) - 1;
 
-                this.moAreaGriddedVals = new XWN[Rows, Columns];
+                this.moAreaGriddedVals = new GridNode[Rows, Columns];
 
                 double areaMaxX = double.MinValue;
                 double areaMaxY = double.MinValue;
@@ -838,14 +838,14 @@ namespace A
                         double maxValue = double.MinValue;
                         XGSLabGlobals.Enums.NumParts showedPart = XGSLabGlobals.Enums.NumParts.No;
                         string unit = "";
-                        XWN[,] gridValues = new XWN[rows + 1 - extraSteps, columns + 1 - extraSteps];
+                        GridNode[,] gridValues = new GridNode[rows + 1 - extraSteps, columns + 1 - extraSteps];
                         // mAreaSize is used without a null check here, though the calls above
                         // tolerate null.
                         bool hasAirInterface = mAreaSize.O(this.XGSLabKind);
-                        XWN[,] interfaceValues = null;
+                        GridNode[,] interfaceValues = null;
                         if (hasAirInterface)
                         {
-                            interfaceValues = new XWN[rows + 1 - extraSteps, columns + 1 - extraSteps];
+                            interfaceValues = new GridNode[rows + 1 - extraSteps, columns + 1 - extraSteps];
                         }
                         bool onInterface = false;
                         for (int row = extraSteps; row <= rows; row++)
@@ -862,7 +862,7 @@ namespace A
                                 showedPart = gridResult.showedPart;
                                 unit = gridResult.unit;
                                 mAreaSize.O(gridPoint);
-                                XWN data = new XWN(row - extraSteps, column - extraSteps, gridPoint.X, gridPoint.Y, value);
+                                GridNode data = new GridNode(row - extraSteps, column - extraSteps, gridPoint.X, gridPoint.Y, value);
                                 if (data.Scalar > maxValue)
                                     maxValue = data.Scalar;
                                 if (data.Scalar < minValue)
@@ -875,7 +875,7 @@ namespace A
                                         var interfaceResult = this.GetGridValue(column, row, Params.PlotType, this.XGSLabKind, null, hasAirInterface);
                                         showedPart = interfaceResult.showedPart;
                                         unit = interfaceResult.unit;
-                                        interfaceValues[row - extraSteps, column - extraSteps] = new XWN(row - extraSteps, column - extraSteps, gridPoint.X, gridPoint.Y, interfaceResult.Item1);
+                                        interfaceValues[row - extraSteps, column - extraSteps] = new GridNode(row - extraSteps, column - extraSteps, gridPoint.X, gridPoint.Y, interfaceResult.Item1);
                                     }
                                     else
                                     {

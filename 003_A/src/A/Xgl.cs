@@ -25,11 +25,11 @@ namespace A
         private List<double> nodeValues;
         private List<(double value, uint flag)> flaggedValues;
         private readonly ResultAreaFrame gridInfo;
-        private readonly XWN[,] gridNodes;
+        private readonly GridNode[,] gridNodes;
         private readonly IBN settings;
         private readonly List<VBN> scatteredPoints;
 
-        internal ScalarMesh(IBN settings, ResultAreaFrame gridInfo, XWN[,] gridNodes)
+        internal ScalarMesh(IBN settings, ResultAreaFrame gridInfo, GridNode[,] gridNodes)
         {
             this.settings = settings;
             this.gridInfo = gridInfo;
@@ -123,7 +123,7 @@ namespace A
             int rowCount = (gridNodes.GetLength(0) - 1) * widthDivisions + 1;
             int columnCount = (gridNodes.GetLength(1) - 1) * lengthDivisions + 1;
 
-            XWN[,] fineNodes = new XWN[rowCount, columnCount];
+            GridNode[,] fineNodes = new GridNode[rowCount, columnCount];
 
             float stepWidth = (float)gridInfo.StepWidth;
             float stepLength = (float)gridInfo.StepLength;
@@ -165,12 +165,12 @@ namespace A
                             int fineRow = row * widthDivisions + i;
                             int fineCol = col * lengthDivisions + j;
 
-                            XWN node;
+                            GridNode node;
 
                             if (HasFlags)
                                 node = new DSN(fineRow, fineCol, x, y, value, flag);
                             else
-                                node = new XWN(fineRow, fineCol, x, y, value);
+                                node = new GridNode(fineRow, fineCol, x, y, value);
 
                             // Neighbouring cells both generate the fine nodes on their shared
                             // edge; the first write is kept. That write comes from the cell with
@@ -195,7 +195,7 @@ namespace A
                 {
                     for (int col = 0; col < fineNodes.GetLength(1) - 1; col++)
                     {
-                        XWN node00 = fineNodes[row, col];
+                        GridNode node00 = fineNodes[row, col];
                         // The vertex Z is the value mapped through settings.ValueToHeight, while the raw
                         // value travels with the vertex.
                         double height = settings.ValueToHeight(node00.Scalar);
@@ -206,7 +206,7 @@ namespace A
                         else
                             vertex00 = new VBN(node00.X, node00.Y, height, node00.Scalar);
 
-                        XWN node10 = fineNodes[row + 1, col];
+                        GridNode node10 = fineNodes[row + 1, col];
                         height = settings.ValueToHeight(node10.Scalar);
 
                         VBN vertex10 = null;
@@ -215,7 +215,7 @@ namespace A
                         else
                             vertex10 = new VBN(node10.X, node10.Y, (float)height, node10.Scalar);
 
-                        XWN node11 = fineNodes[row + 1, col + 1];
+                        GridNode node11 = fineNodes[row + 1, col + 1];
                         height = settings.ValueToHeight(node11.Scalar);
 
                         VBN vertex11 = null;
@@ -224,7 +224,7 @@ namespace A
                         else
                             vertex11 = new VBN(node11.X, node11.Y, (float)height, node11.Scalar);
 
-                        XWN node01 = fineNodes[row, col + 1];
+                        GridNode node01 = fineNodes[row, col + 1];
                         height = settings.ValueToHeight(node01.Scalar);
 
                         VBN vertex01 = null;

@@ -4,13 +4,13 @@ namespace A
     /// A node of a result grid at a row and column: its plane position (X, Y) and the value there
     /// (Scalar).
     /// </summary>
-    public class XWN
+    public class GridNode
     {
         public double X;
         public double Y;
         public double Scalar;
 
-        public XWN(int row, int column, double x, double y, double scalar)
+        public GridNode(int row, int column, double x, double y, double scalar)
         {
             X = x;
             Y = y;
@@ -19,7 +19,7 @@ namespace A
     }
 
     /// <summary>A grid node that also carries a status flag (the shield status of the point).</summary>
-    public class DSN : XWN
+    public class DSN : GridNode
     {
         public uint Flag;
 
