@@ -1767,7 +1767,7 @@ namespace A
 		/// range minimum. A flat mesh, with every Z equal, yields an empty list. Duplicate
 		/// normalised keys keep only their first range.
 		/// </summary>
-		private static List<Entity> XN(Mesh mesh, IBN parameters, SR scale)
+		private static List<Entity> XN(Mesh mesh, IBN parameters, ColorScale scale)
 		{
 			List<Entity> list = new List<Entity>();
 			double z = mesh.Vertices[0].Z;
@@ -2023,11 +2023,11 @@ namespace A
 				XglMesh xglMesh = null;
 				List<double> list2 = new List<double>();
 				List<double> list3 = new List<double>();
-				SR sr = new SR(0.0, 1.0, this.BarColors)
+				ColorScale sr = new ColorScale(0.0, 1.0, this.BarColors)
 				{
 					O = this.fiw
 				};
-				SR sr2 = sr;
+				ColorScale sr2 = sr;
 				bool flag4 = this.moXGSAreaMesh.Build("");
 				if (flag4)
 				{
@@ -2049,14 +2049,14 @@ namespace A
 						list2 = list3;
 						Color[] array = this.BarColors;
 						this.XN(ref list2, in array);
-						sr2 = new SR(0.0, (double)(this.BarColors.Length - 1), this.BarColors, this.ColCode, null, list2)
+						sr2 = new ColorScale(0.0, (double)(this.BarColors.Length - 1), this.BarColors, this.ColCode, null, list2)
 						{
 							O = this.fiw
 						};
 					}
 					else
 					{
-						sr2 = new SR(0.0, 1.0, this.BarColors)
+						sr2 = new ColorScale(0.0, 1.0, this.BarColors)
 						{
 							O = this.fiw
 						};
@@ -2165,11 +2165,11 @@ namespace A
 				this.kyd();
 				list = this.XN((object)XGSLabGlobals.Enums.XglShieldLayers._0_AxisXYZ);
 				// The scale here spans the colour count, not 0 to 1.
-				SR sr = new SR(0.0, (double)this.BarColors.Length, this.BarColors)
+				ColorScale sr = new ColorScale(0.0, (double)this.BarColors.Length, this.BarColors)
 				{
 					O = this.fiw
 				};
-				SR sr2 = sr;
+				ColorScale sr2 = sr;
 				Mesh[] array = this.XN(this.fio.PostPro.AC_Shield);
 				// Both meshes share the data layer but take distinct first and second bar colours.
 				array[0].Color = this.BarColors[0];
@@ -2232,8 +2232,8 @@ namespace A
 					// those bounds are not caught by the seeds.
 					double num2 = 100000.0;
 					double num3 = 0.0;
-					SR sr = new SR(0.0, 1.0, new Color[1]);
-					SR sr2 = new SR(0.0, 1.0, new Color[1]);
+					ColorScale sr = new ColorScale(0.0, 1.0, new Color[1]);
+					ColorScale sr2 = new ColorScale(0.0, 1.0, new Color[1]);
 					bool flag3 = this.fio.PostPro.AC_Shield_A.points != null;
 					if (flag3)
 					{
@@ -2258,8 +2258,8 @@ namespace A
 						bool flag7 = this.fio.PostPro.AC_Shield_A.degree_infeasibility.GetLength(0) > 0;
 						if (flag7)
 						{
-							sr = new SR((double)this.fio.PostPro.AC_Shield_A.degree_infeasibility.Min<float>(), (double)this.fio.PostPro.AC_Shield_A.degree_infeasibility.Max<float>(), this.BarColors);
-							sr2 = new SR(num2, num3, this.BarColors);
+							sr = new ColorScale((double)this.fio.PostPro.AC_Shield_A.degree_infeasibility.Min<float>(), (double)this.fio.PostPro.AC_Shield_A.degree_infeasibility.Max<float>(), this.BarColors);
+							sr2 = new ColorScale(num2, num3, this.BarColors);
 						}
 						else
 						{
@@ -2333,7 +2333,7 @@ namespace A
 					viewer.CloudOfActiveLPS.XN(true);
 					viewer.CloudOfActiveLPS.XN(XGSLabGlobals.Enums.XglShieldLayers.ActivePlasticPt.ToString());
 					list8.AddRange(viewer.CloudOfActiveLPS.Cloud);
-					SR sr3 = (viewer.SolidsPlotType != 1) ? sr : sr2;
+					ColorScale sr3 = (viewer.SolidsPlotType != 1) ? sr : sr2;
 					this.Params.LabelUnit = ((viewer.SolidsPlotType != 1) ? GDN.O(5810) : GDN.O(108305));
 					this.JN();
 					bool flag10 = this.fip == null;

@@ -947,7 +947,7 @@ namespace A
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        private List<XglLegendItem> BuildLegendItemsFromRanges(SR info, bool alignTextRight = false)
+        private List<XglLegendItem> BuildLegendItemsFromRanges(ColorScale info, bool alignTextRight = false)
         {
             List<XglLegendItem> items = new List<XglLegendItem>();
             int index = 0;
@@ -1019,7 +1019,7 @@ namespace A
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        private List<XglLegendItem> BuildLegendItemsDC(SR info, UF unit = UF.LINEAR)
+        private List<XglLegendItem> BuildLegendItemsDC(ColorScale info, UF unit = UF.LINEAR)
         {
             List<XglLegendItem> items = new List<XglLegendItem>();
 
@@ -1085,7 +1085,7 @@ namespace A
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        private List<XglLegendItem> BuildLegendItemsANomalyMAp(SR info, UF unit = UF.LINEAR)
+        private List<XglLegendItem> BuildLegendItemsANomalyMAp(ColorScale info, UF unit = UF.LINEAR)
         {
             List<XglLegendItem> items = new List<XglLegendItem>();
             var itemsList =
@@ -1118,7 +1118,7 @@ namespace A
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        private List<XglLegendItem> BuildGRXlegendItems(SR info, UF unit = UF.LINEAR)
+        private List<XglLegendItem> BuildGRXlegendItems(ColorScale info, UF unit = UF.LINEAR)
         {
             List<XglLegendItem> items = new List<XglLegendItem>();
             // Ranges are used in their stored order here, not sorted.

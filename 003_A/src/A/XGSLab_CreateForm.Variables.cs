@@ -174,7 +174,7 @@ namespace A
 			}
 			// Colour order: conductor fill, gray, blue and then MFM fill, matching the four labels
 			// added below.
-			SR colorRange = new SR(new Color[]
+			ColorScale colorRange = new ColorScale(new Color[]
 			{
 				color3,
 				color2,

@@ -11,7 +11,7 @@ namespace XGSLab.Projects
     {
         private XglCadLibrary.Controls.XglDrawBox _box;
         private IBN _parameters;
-        private SR _ccap;
+        private ColorScale _ccap;
         private bool _exponentialNotation;
         private bool _isMetric;
         private bool _showGrid;
@@ -60,7 +60,7 @@ namespace XGSLab.Projects
         /// currPpvAc is optional and stays null when omitted. DebugLabels is stored as given, so a
         /// null argument replaces the default empty list.
         /// </summary>
-        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, QF colCode, SR ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, ResultAreaFrame area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
+        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, QF colCode, ColorScale ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, ResultAreaFrame area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
         {
             Box = box;
             Parameters = parameters;
@@ -109,7 +109,7 @@ namespace XGSLab.Projects
                 _colCode = value;
             }
         }
-        public SR Ccap
+        public ColorScale Ccap
         {
             get
             {

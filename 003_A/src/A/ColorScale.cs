@@ -22,13 +22,13 @@ namespace A
     /// A colour scale: the span min..max cut into one equal band (KR) per colour, lowest band
     /// first. O is the colour of values outside the scale.
     /// </summary>
-    public class SR
+    public class ColorScale
     {
         public List<KR> Ranges { get; } = new List<KR>();
 
         public Color O { get; set; } = Color.Empty;
 
-        public SR(double min, double max, Color[] colors)
+        public ColorScale(double min, double max, Color[] colors)
         {
             double step = colors.Length > 0 ? (max - min) / colors.Length : 0.0;
             for (int i = 0; i < colors.Length; i++)
@@ -36,7 +36,7 @@ namespace A
         }
 
         /// <summary>A category scale: the first count colours, band i spanning i..i+1.</summary>
-        public SR(Color[] colors, int count)
+        public ColorScale(Color[] colors, int count)
         {
             for (int i = 0; i < count && i < colors.Length; i++)
                 Ranges.Add(new KR(i, i + 1, colors[i]));
@@ -46,9 +46,9 @@ namespace A
         /// A scale of the given colours over min..max for a colour code and flagged values (EPN's shield
         /// map, flag categories 0..colours-1). How the code and the values shape the bands is in no file.
         /// </summary>
-        public SR(double min, double max, Color[] colors, QF colorCode, object source, List<double> values)
+        public ColorScale(double min, double max, Color[] colors, QF colorCode, object source, List<double> values)
         {
-            throw new System.NotSupportedException("SR(min, max, colors, code, source, values): the scale of flagged values is in no file");
+            throw new System.NotSupportedException("ColorScale(min, max, colors, code, source, values): the scale of flagged values is in no file");
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace A
         public List<Color> Palette(bool categories)
         {
             if (categories)
-                throw new System.NotSupportedException("SR.Palette(true): the palette of flagged categories is in no file");
+                throw new System.NotSupportedException("ColorScale.Palette(true): the palette of flagged categories is in no file");
             List<Color> colors = new List<Color>();
             foreach (KR range in Ranges)
                 colors.Add(range.Color);
