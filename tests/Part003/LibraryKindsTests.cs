@@ -27,7 +27,7 @@ namespace Tests.Part003
         }
 
         /// <summary>A click on the navigator's button (the stand-in shows Append as "+", EndEdit as "OK").</summary>
-        private static void Click(RD form, string button)
+        private static void Click(DataEntryForm form, string button)
         {
             form.djp.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == button).PerformClick();
             Application.DoEvents();
@@ -48,7 +48,7 @@ namespace Tests.Part003
         }
 
         /// <summary>A job on the editor of the kind, opened on a harness project (after the seed's rows are saved), boxes answered.</summary>
-        private static void WithEditor<T>(LibFormsType kind, Action<MainApplication, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : RD
+        private static void WithEditor<T>(LibFormsType kind, Action<MainApplication, T, MessageBoxAnswerer> job, Action<GsDataEntities> seed = null) where T : DataEntryForm
         {
             MainWindowHarness.WithProject(app =>
             {
@@ -129,12 +129,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN (soils, LoadG_F): Append adds a sandy soil (its row code filled in as the grid reloads); named in the grid
+        // SoilsLibraryForm (soils, LoadG_F): Append adds a sandy soil (its row code filled in as the grid reloads); named in the grid
         // and saved, it is stored.
         [Fact]
         public void AppendedSoilIsStoredWithItsRowCode()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 Click(form, "+");
                 var view = (GridView)form.dji.MainView;
@@ -154,7 +154,7 @@ namespace Tests.Part003
         }
 
         // RXN (cables): the project panel's cables shortcut passes LibCables; Append stores a default cable before
-        // its dialog UK opens (UK then stops as it loads, at QR.O: README).
+        // its dialog CableEditForm opens (CableEditForm then stops as it loads, at QR.O: README).
         [Fact]
         public void AppendedCableIsStoredBeforeItsDialog()
         {
@@ -162,7 +162,7 @@ namespace Tests.Part003
             {
                 var errors = new List<Exception>();
                 System.Threading.ThreadExceptionEventHandler stop = (s, e) => errors.Add(e.Exception);
-                EventHandler answer = Answer<UK>(DialogResult.Cancel);
+                EventHandler answer = Answer<CableEditForm>(DialogResult.Cancel);
                 Application.ThreadException += stop;
                 Application.Idle += answer;
                 try
@@ -182,7 +182,7 @@ namespace Tests.Part003
             });
         }
 
-        // The mechanical data library's calculator (BW, as YNN's calculate action opens it on the selected row): OK
+        // The mechanical data library's calculator (BW, as MechanicalDataLibraryForm's calculate action opens it on the selected row): OK
         // stores a round record's diameter and area, and a flat record's two sides and area, as they were.
         [Fact]
         public void MechanicalCalculatorKeepsTheRecordsDimensions()
@@ -214,12 +214,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
+        // SoilsLibraryForm's row check (ValidateRow): a soil the user names as another soil in the grid is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
         public void SoilRowNamedAsAnotherSoilIsRefused()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 view.FocusedRowHandle = 1;
@@ -240,11 +240,11 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
+        // SoilsLibraryForm's row check marks the cell it refuses: a sandy soil's negative Rho, entered in the grid, on the Rho cell.
         [Fact]
         public void SandySoilNegativeRhoIsMarkedOnItsRhoCell()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 view.FocusedRowHandle = 1;
@@ -264,12 +264,12 @@ namespace Tests.Part003
             });
         }
 
-        // TNN's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
+        // SoilsLibraryForm's row check: a second appended soil named as the first one, neither saved yet, is refused as the user
         // clicks another row, and the focus stays on it.
         [Fact]
         public void AppendedSoilNamedAsAnotherAppendedSoilIsRefused()
         {
-            WithEditor<TNN>(LibFormsType.LibSoils, (app, form, boxes) =>
+            WithEditor<SoilsLibraryForm>(LibFormsType.LibSoils, (app, form, boxes) =>
             {
                 var view = (GridView)form.dji.MainView;
                 DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();

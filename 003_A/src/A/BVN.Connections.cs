@@ -308,7 +308,7 @@ namespace A
 
         #region UTIL
 
-        public static void O(PRIROBEXLibrary.Enums.ProjectUnits units, List<QWN> entries, List<LayoutControlGroup> groups) 
+        public static void O(PRIROBEXLibrary.Enums.ProjectUnits units, List<UnitControlEntry> entries, List<LayoutControlGroup> groups) 
         {
 
             Dictionary<String, String> toImperial = new Dictionary<string, string>
@@ -355,9 +355,9 @@ namespace A
                 }
                 if (entries == null)
                     continue;
-                foreach (QWN entry in entries.Where(o=>o.VN).ToList())
+                foreach (UnitControlEntry entry in entries.Where(o=>o.VN).ToList())
                 {
-                    UJ textEdit = entry.Item as UJ;
+                    UnitTextEdit textEdit = entry.Item as UnitTextEdit;
                     if (textEdit != null)
                     {
                         textEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -370,7 +370,7 @@ namespace A
                     }
                     else
                     {
-                        TF comboEdit = entry.Item as TF;
+                        UnitComboBoxEdit comboEdit = entry.Item as UnitComboBoxEdit;
                         if (comboEdit != null)
                         {
                             comboEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

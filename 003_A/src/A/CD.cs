@@ -67,7 +67,7 @@ namespace A
             // instead of showing it.
             string text = this.diy.Project.ctx.ShowErrorDb(exception);
             VL.NN(text);
-            MainWindow.Messages.O(OF.MF, HFX.ZF, text, false);
+            MainWindow.Messages.O(MessageKind.MF, HFX.ZF, text, false);
         }
 
         /// <summary>RN(Exception) under the names some forms call it by.</summary>
@@ -110,12 +110,12 @@ namespace A
 
         public void RN()
         {
-            WJ.O();
+            WaitCursor.O();
         }
 
         public void VN()
         {
-            WJ.AN();
+            WaitCursor.AN();
         }
 
         protected override void Dispose(bool disposing)
@@ -140,7 +140,7 @@ namespace A
             base.ResumeLayout(false);
         }
 
-        /// <summary>Saves the form's record: the project context (CN), as RD.SaveRecord does; forms override it (WAN).</summary>
+        /// <summary>Saves the form's record: the project context (CN), as DataEntryForm.SaveRecord does; forms override it (ProjectInfoForm).</summary>
         public virtual void SaveRecord()
         {
             CN();

@@ -28,7 +28,7 @@ namespace A
 
 		private XGSLabMech.CableMechSection mechDataDbSelected;
 
-		private List<QWN> unitControls;
+		private List<UnitControlEntry> unitControls;
 
 		private List<LayoutControlGroup> unitGroups;
 
@@ -36,55 +36,55 @@ namespace A
 
 		private BindingSource bindingSource1;
 
-		private UJ unitLabel1;
+		private UnitTextEdit unitLabel1;
 
-		private UJ unitLabel2;
+		private UnitTextEdit unitLabel2;
 
-		private UJ unitLabel3;
+		private UnitTextEdit unitLabel3;
 
-		private UJ unitLabel4;
+		private UnitTextEdit unitLabel4;
 
-		private UJ unitLabel5;
+		private UnitTextEdit unitLabel5;
 
-		private UJ unitLabel6;
+		private UnitTextEdit unitLabel6;
 
-		private UJ unitLabel7;
+		private UnitTextEdit unitLabel7;
 
-		private UJ unitLabel8;
+		private UnitTextEdit unitLabel8;
 
-		private UJ unitLabel9;
+		private UnitTextEdit unitLabel9;
 
-		private UJ unitLabel10;
+		private UnitTextEdit unitLabel10;
 
-		private UJ unitLabel11;
+		private UnitTextEdit unitLabel11;
 
-		private UJ unitLabel12;
+		private UnitTextEdit unitLabel12;
 
-		private UJ unitLabel13;
+		private UnitTextEdit unitLabel13;
 
-		private UJ unitLabel14;
+		private UnitTextEdit unitLabel14;
 
-		private UJ unitLabel15;
+		private UnitTextEdit unitLabel15;
 
-		private UJ unitLabel16;
+		private UnitTextEdit unitLabel16;
 
-		private UJ unitLabel17;
+		private UnitTextEdit unitLabel17;
 
-		private UJ unitLabel18;
+		private UnitTextEdit unitLabel18;
 
-		private UJ unitLabel19;
+		private UnitTextEdit unitLabel19;
 
-		private UJ unitLabel20;
+		private UnitTextEdit unitLabel20;
 
-		private UJ unitLabel21;
+		private UnitTextEdit unitLabel21;
 
-		private UJ unitLabel22;
+		private UnitTextEdit unitLabel22;
 
-		private UJ unitLabel23;
+		private UnitTextEdit unitLabel23;
 
-		private UJ unitLabel24;
+		private UnitTextEdit unitLabel24;
 
-		private UJ unitLabel25;
+		private UnitTextEdit unitLabel25;
 
 		public PictureBox cal;
 
@@ -690,7 +690,7 @@ namespace A
         public DH(IApplication host)
 			: base(host)
 		{
-			unitControls = new List<QWN>();
+			unitControls = new List<UnitControlEntry>();
 			unitGroups = new List<LayoutControlGroup>();
 			flag1 = true;
 			value1 = -1.0;
@@ -801,7 +801,7 @@ namespace A
 		public event EventHandler DataChanged;
 
 		/// <summary>
-		/// Each QWN ties a unit label to the layout group that contains it and to the kind of
+		/// Each UnitControlEntry ties a unit label to the layout group that contains it and to the kind of
 		/// physical quantity it shows. The kinds used are length, dimension, mass, force and
 		/// stress. BVN.O later uses that kind to pick the unit text for the current project system.
 		/// </summary>
@@ -809,34 +809,34 @@ namespace A
 		{
 			// Entries are grouped by owning layout group: layoutControlGroup3 first, then 2, 7, 4
 			// and 5. This matches the order of unitGroups below.
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel23, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel25, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel24, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel14, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel19, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel20, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel10, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel11, EJ.Dimension));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel15, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel12, EJ.Length));
-			unitControls.Add(new QWN(layoutControlGroup3, unitLabel13, EJ.Mass));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel23, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel25, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel24, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel14, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel19, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel20, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel10, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel11, EJ.Dimension));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel15, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel12, EJ.Length));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup3, unitLabel13, EJ.Mass));
 			// The stress and force entries are split across groups 2, 7, 4 and 5. A label must be
 			// registered under the group that actually contains it, or the unit update is applied
 			// against the wrong group.
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel7, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel6, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup2, unitLabel5, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel8, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel21, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup7, unitLabel22, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel16, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel2, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel1, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup4, unitLabel4, EJ.Force));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel3, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel17, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel9, EJ.Stress));
-			unitControls.Add(new QWN(layoutControlGroup5, unitLabel18, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel7, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel6, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup2, unitLabel5, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel8, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel21, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup7, unitLabel22, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel16, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel2, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel1, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup4, unitLabel4, EJ.Force));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel3, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel17, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel9, EJ.Stress));
+			unitControls.Add(new UnitControlEntry(layoutControlGroup5, unitLabel18, EJ.Stress));
 			// Exactly five groups are registered, one for each distinct group used in the entries
 			// above. A new group that holds unit labels needs adding both here and in the entries
 			// above.

@@ -479,7 +479,7 @@ namespace A {
 
         private void RemoveConductors_Click(object sender, EventArgs e) {
             try {
-                WJ.O();
+                WaitCursor.O();
                 List<Conductors> cnd = new List<Conductors>();
                 foreach (Entity entt in this.selection) {
                     if (entt is IXglEntity ent) {
@@ -497,10 +497,10 @@ namespace A {
                 this.mnuRemoveConductors.Visible = false;
             }
             catch (Exception) {
-                WJ.AN();
+                WaitCursor.AN();
             }
             finally {
-                WJ.AN();
+                WaitCursor.AN();
             }
         }
 
@@ -948,8 +948,8 @@ namespace A {
 
                 if (dinU == linearUnitsType.Feet)
                 {
-                    zvalue[0] = PE.XN(digitm.TranslationX, true);
-                    zvalue[1] = PE.XN(digitm.TranslationY, true);
+                    zvalue[0] = ImperialConversion.XN(digitm.TranslationX, true);
+                    zvalue[1] = ImperialConversion.XN(digitm.TranslationY, true);
                 }
 
                 // Auto maps to null, which leaves the choice of enhanced graphics to the draw box.
@@ -1377,7 +1377,7 @@ namespace A {
                     double arrowSize = this.drawBox.Parameters.Scaling.ArrowScale;
                     // The base arrow size is converted to feet when the project is not metric, and
                     // then scaled by the user's setting.
-                    arrowSize *= PE.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
+                    arrowSize *= ImperialConversion.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
 
                     XglArrows mainArrows = new XglArrows(mainLines) { ArrowStyle = ArrowStyle.ArrowDefault };
                     XglArrows sourceArrows = new XglArrows(sourceLines) { ArrowStyle = ArrowStyle.ArrowSource };
@@ -2020,7 +2020,7 @@ namespace A {
                 if (conductor.source_type)
                 {
                     VL.AN(((MainApplication)diy).O.O(GDN.O(229606)));
-                    MainWindow.Messages.O(OF.Warning, HFX.HF, ((MainApplication)diy).O.O(GDN.O(229606)), true);
+                    MainWindow.Messages.O(MessageKind.Warning, HFX.HF, ((MainApplication)diy).O.O(GDN.O(229606)), true);
                     return false;
                 }
                 // This loop assumes every entity in the symbol list is an XglSymbol, because Cast

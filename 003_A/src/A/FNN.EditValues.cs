@@ -20,7 +20,7 @@ namespace A
             : base(host)
         {
             connectedIndices = new List<int>();
-            scaledInputs = new List<QWN>();
+            scaledInputs = new List<UnitControlEntry>();
             scaledGroups = new List<LayoutControlGroup>();
             selectedConductors = conductors;
             reservedFlag = flag;
@@ -126,7 +126,7 @@ namespace A
             edit.Modified = false;
         }
 
-        private void ShowComplex(VJ edit, Func<Conductors, Complex> value)
+        private void ShowComplex(ComplexEdit edit, Func<Conductors, Complex> value)
         {
             if (formatRadioGroup.SelectedIndex == 1)
             {

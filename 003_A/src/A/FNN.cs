@@ -35,7 +35,7 @@ namespace A
         private bool segmentEdit;
         private bool loading;
         public bool InfiniteImpedance;
-        private List<QWN> scaledInputs;
+        private List<UnitControlEntry> scaledInputs;
         private List<LayoutControlGroup> scaledGroups;
         private IContainer components;
         private LabelControl labelControl1;
@@ -95,14 +95,14 @@ namespace A
         private LayoutControlItem layoutItem17;
         private LayoutControlItem layoutItem18;
         private LayoutControlItem layoutItem19;
-        private VJ endTerminalImpedanceEdit;
-        private VJ startTerminalImpedanceEdit;
-        private VJ endImpedanceEdit;
-        private VJ startImpedanceEdit;
-        private VJ startEmfEdit;
-        private VJ endEmfEdit;
-        private VJ endCurrentEdit;
-        private VJ startCurrentEdit;
+        private ComplexEdit endTerminalImpedanceEdit;
+        private ComplexEdit startTerminalImpedanceEdit;
+        private ComplexEdit endImpedanceEdit;
+        private ComplexEdit startImpedanceEdit;
+        private ComplexEdit startEmfEdit;
+        private ComplexEdit endEmfEdit;
+        private ComplexEdit endCurrentEdit;
+        private ComplexEdit startCurrentEdit;
         private LayoutControlItem layoutItem20;
         private LayoutControlItem layoutItem21;
         private LayoutControlItem layoutItem22;
@@ -111,9 +111,9 @@ namespace A
         private LayoutControlItem layoutItem25;
         private LayoutControlItem layoutItem26;
         private LayoutControlItem layoutItem27;
-        private VJ currentSourceEdit;
-        private VJ currentDensitySourceEdit;
-        private VJ voltageSourceEdit;
+        private ComplexEdit currentSourceEdit;
+        private ComplexEdit currentDensitySourceEdit;
+        private ComplexEdit voltageSourceEdit;
         private LayoutControlItem layoutItem28;
         private LayoutControlItem layoutItem29;
         private LayoutControlItem layoutItem30;
@@ -181,13 +181,13 @@ namespace A
             var projectInfo = YB.krv(diy);
             var translationX = projectInfo?.TranslationX ?? 0;
             var translationY = projectInfo?.TranslationY ?? 0;
-            scaledInputs.Add(new QWN(geometryGroup, startXEdit, EJ.O, translationX, 1));
-            scaledInputs.Add(new QWN(geometryGroup, startYEdit, EJ.O, translationY, 1));
-            scaledInputs.Add(new QWN(geometryGroup, startZEdit, EJ.O, 0, -1));
-            scaledInputs.Add(new QWN(geometryGroup, endXEdit, EJ.O, translationX, 1));
-            scaledInputs.Add(new QWN(geometryGroup, endYEdit, EJ.O, translationY, 1));
-            scaledInputs.Add(new QWN(geometryGroup, endZEdit, EJ.O, 0, -1));
-            scaledInputs.Add(new QWN(geometryGroup, radiusEdit, EJ.O));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startXEdit, EJ.O, translationX, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startYEdit, EJ.O, translationY, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, startZEdit, EJ.O, 0, -1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endXEdit, EJ.O, translationX, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endYEdit, EJ.O, translationY, 1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, endZEdit, EJ.O, 0, -1));
+            scaledInputs.Add(new UnitControlEntry(geometryGroup, radiusEdit, EJ.O));
             scaledGroups.Add(geometryGroup);
         }
 
@@ -1222,7 +1222,7 @@ namespace A
             {
                 try
                 {
-                    if (child is VJ complexEdit)
+                    if (child is ComplexEdit complexEdit)
                     {
                         complexEdit.Polar = polar;
                     }
@@ -1494,7 +1494,7 @@ namespace A
         private void OnValidatingNonNegative(object sender, CancelEventArgs e)
         {
             double value;
-            if (double.TryParse(((UJ)sender).Text, out value))
+            if (double.TryParse(((UnitTextEdit)sender).Text, out value))
             {
                 if (value < 0)
                 {

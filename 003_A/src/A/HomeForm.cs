@@ -205,7 +205,7 @@ namespace A
         public void OpenNewForm(string title, LibFormsType libFormsType)
         {
             // Each form type maps to exactly one class. An unlisted type leaves nothing opened.
-            RD? libForm = null;
+            DataEntryForm? libForm = null;
             switch (libFormsType)
             {
                 case LibFormsType.ProjectData:
@@ -218,7 +218,7 @@ namespace A
                     libForm = (NXN)GetLibFormByType<NXN>(title);
                     break;
                 case LibFormsType.LoadG_F:
-                    libForm = (TNN)GetLibFormByType<TNN>(title);
+                    libForm = (SoilsLibraryForm)GetLibFormByType<SoilsLibraryForm>(title);
                     break;
                 case LibFormsType.ComPositions:
                     libForm = (RXN)GetLibFormByType<RXN>(title);
@@ -239,7 +239,7 @@ namespace A
                     libForm = (MNN)GetLibFormByType<MNN>(title);
                     break;
                 case LibFormsType.GraphN:
-                    libForm = (YNN)GetLibFormByType<YNN>(title);
+                    libForm = (MechanicalDataLibraryForm)GetLibFormByType<MechanicalDataLibraryForm>(title);
                     break;
             }
         }

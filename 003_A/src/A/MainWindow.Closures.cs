@@ -29,7 +29,7 @@ namespace A
 					gwk.LJ();
 					// Each calculation message is forwarded with its own AddOnlyIfNew flag, so
 					// repeated entries may be dropped by the message list.
-					gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+					gwk.moApp.Calc.Messages.ForEach((System.Action<MessageEntry>)((MessageEntry x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 					// These three types set the status directly here, before the switch also
 					// handles them.
 					if (gwk.moApp.Calc.CalcType == CalculationType.CPPUCalc || gwk.moApp.Calc.CalcType == CalculationType.CPCRCalc || gwk.moApp.Calc.CalcType == CalculationType.CPPUCalcResidual)
@@ -277,7 +277,7 @@ namespace A
 				{
 					gwk.EN(gwm);
 				}
-				gwk.moApp.Calc.Messages.ForEach((System.Action<VE>)((VE x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
+				gwk.moApp.Calc.Messages.ForEach((System.Action<MessageEntry>)((MessageEntry x) => MainWindow.Messages?.O(x.Type, x.Code, x.Message, x.AddOnlyIfNew)));
 				gwk.LJ();
 			}
 		}
@@ -307,14 +307,14 @@ namespace A
 						// Every gwn item is passed to the app before it is posted as an extended
 						// message.
 						ApplicationHost.App.O(item, false);
-						MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item, true);
+						MainWindow.Messages.O(MessageKind.MessageExt, GDN.O(324660), item, true);
 					}
 				}
 				if (AN != null)
 				{
 					foreach (string item2 in AN)
 					{
-						MainWindow.Messages.O(OF.Warning, GDN.O(324660), item2, true);
+						MainWindow.Messages.O(MessageKind.Warning, GDN.O(324660), item2, true);
 					}
 				}
 				if (NN == null)
@@ -323,7 +323,7 @@ namespace A
 				}
 				foreach (string item3 in NN)
 				{
-					MainWindow.Messages.O(OF.MessageExt, GDN.O(324660), item3, true);
+					MainWindow.Messages.O(MessageKind.MessageExt, GDN.O(324660), item3, true);
 				}
 			}
 		}
@@ -340,7 +340,7 @@ namespace A
 			{
 				foreach (string item in gwo.gjf)
 				{
-					MainWindow.Messages.O(OF.Warning, GDN.O(324660), item, true);
+					MainWindow.Messages.O(MessageKind.Warning, GDN.O(324660), item, true);
 				}
 			}
 		}
@@ -485,7 +485,7 @@ namespace A
 		{
 			public MainWindow gxb;
 
-			public ZAN gxc;
+			public GraphForm gxc;
 
 			internal void O()
 			{

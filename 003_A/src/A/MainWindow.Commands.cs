@@ -19,7 +19,7 @@ namespace A
 	{
 		/// <summary>
 		/// Dispatches one menu command key to its handler; an unmatched key is logged and, whatever
-		/// happens, A.WJ.AN() runs once more in the finally block, so it also runs twice on the
+		/// happens, A.WaitCursor.AN() runs once more in the finally block, so it also runs twice on the
 		/// unknown-key path.
 		/// </summary>
 		public void NN(string O)
@@ -312,7 +312,7 @@ namespace A
 					// message shown below.
 					if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 					{
-						Messages.O(A.OF.Error, HFX.CF, error, false);
+						Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 						return;
 					}
 					this.AN(EnumPPRes.TSVRes, false, false);
@@ -321,7 +321,7 @@ namespace A
 					// line calculation starts.
 					if (this.moApp.Module == XGSLabModule.VISUAL)
 					{
-						ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+						GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 						if (paramForm != null)
 						{
 							paramForm.Close();
@@ -348,7 +348,7 @@ namespace A
 					int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 					if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 					{
-						Messages.O(A.OF.Error, HFX.CF, error, false);
+						Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 						return;
 					}
 					this.kuo(RegionCalcForm.TD_RLUS_AREA);
@@ -364,9 +364,9 @@ namespace A
 					// Only one of the parametric, EF and MF area forms is kept open: the other two
 					// are closed, and the target form's animation is started with the step if
 					// present, or the form is opened otherwise.
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (efForm != null)
 					{
 						efForm.Close();
@@ -389,7 +389,7 @@ namespace A
 				{
 					// Unlike the branch above, an existing form is always closed and reopened, not
 					// refreshed.
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -398,11 +398,11 @@ namespace A
 				}
 				else if (O == GDN.O(30635))
 				{
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
 					if (paramForm != null)
 					{
 						((Control)paramForm).BringToFront();
-						// The animation is stopped only while it runs (ZAN's IsAnimating); when no
+						// The animation is stopped only while it runs (GraphForm's IsAnimating); when no
 						// form is open this command does nothing.
 						if (paramForm.IsAnimating)
 						{
@@ -412,9 +412,9 @@ namespace A
 				}
 				else if (O == GDN.O(30658))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -435,7 +435,7 @@ namespace A
 				}
 				else if (O == GDN.O(30681))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (efForm != null)
 					{
 						efForm.Close();
@@ -444,7 +444,7 @@ namespace A
 				}
 				else if (O == GDN.O(30714))
 				{
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (efForm != null)
 					{
 						((Control)efForm).BringToFront();
@@ -456,9 +456,9 @@ namespace A
 				}
 				else if (O == GDN.O(30741))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
-					ZAN paramForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.ParamAnalysis);
-					ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm paramForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.ParamAnalysis);
+					GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 					if (paramForm != null)
 					{
 						paramForm.Close();
@@ -479,7 +479,7 @@ namespace A
 				}
 				else if (O == GDN.O(30764))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (mfForm != null)
 					{
 						mfForm.Close();
@@ -488,7 +488,7 @@ namespace A
 				}
 				else if (O == GDN.O(30797))
 				{
-					ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+					GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 					if (mfForm != null)
 					{
 						((Control)mfForm).BringToFront();
@@ -525,14 +525,14 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.AN(EnumPPRes.TSVAN, false, false);
 						this.AN((LcPicVariable)null);
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							ZAN efForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaEF);
+							GraphForm efForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaEF);
 							if (efForm != null)
 							{
 								efForm.Close();
@@ -563,7 +563,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.NN(EnumPPRes.TSVAN);
@@ -659,14 +659,14 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.AN(EnumPPRes.DamageTSVAls, false, false);
 						this.NN((LcPicVariable)null);
 						if (this.moApp.Module == XGSLabModule.VISUAL)
 						{
-							ZAN mfForm = BVN.O<ZAN>(this.moApp, EnumerationGraph.AreaMF);
+							GraphForm mfForm = BVN.O<GraphForm>(this.moApp, EnumerationGraph.AreaMF);
 							if (mfForm != null)
 							{
 								mfForm.Close();
@@ -697,7 +697,7 @@ namespace A
 						int cellCount = YB.ksu(this.moApp).Count<NetsCell>();
 						if (!checker.O(strings, ctx, prLic, elementCount, cellCount, false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.NN(EnumPPRes.DamageTSVAls);
@@ -964,13 +964,13 @@ namespace A
 							else
 							{
 								A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32794)));
-								Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
+								Messages.O(new MessageEntry(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32794))));
 							}
 						}
 						else
 						{
 							A.VL.NN(((MainApplication)this.moApp).O.O(GDN.O(32817)));
-							Messages.O(new VE(A.OF.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
+							Messages.O(new MessageEntry(A.MessageKind.Info, HFX.OF, ((MainApplication)this.moApp).O.O(GDN.O(32817))));
 						}
 					}
 					else if (O == GDN.O(32840))
@@ -1038,7 +1038,7 @@ namespace A
 						// The cell list is counted once here to feed the licence check.
 						if (!checker.O(strings, ctx, prLic, elementCount, cells.Count<NetsCell>(), false, ref error))
 						{
-							Messages.O(A.OF.Error, HFX.CF, error, false);
+							Messages.O(A.MessageKind.Error, HFX.CF, error, false);
 							return;
 						}
 						this.IN(true, true, true);
@@ -1055,7 +1055,7 @@ namespace A
 					{
 						// The unknown key is logged with a fixed suffix appended.
 						A.VL.O(O + GDN.O(33160));
-						A.WJ.AN();
+						A.WaitCursor.AN();
 					}
 				}
 			}
@@ -1068,7 +1068,7 @@ namespace A
 			}
 			finally
 			{
-				A.WJ.AN();
+				A.WaitCursor.AN();
 			}
 		}
 

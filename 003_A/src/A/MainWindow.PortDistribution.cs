@@ -113,13 +113,13 @@ namespace A {
 
                 if (noPort) {
                     A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28910), cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28910), cell.Name), false);
+                    Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28910), cell.Name), false);
                     return false;
                 }
 
                 if (multiplePorts) {
                     A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name));
-                    Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
+                    Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28933), moApp.NETSResults.PortTag, cell.Name), false);
                     return false;
                 }
 
@@ -155,24 +155,24 @@ namespace A {
                     spanCount = Linq.First(cell.NetsCable).Span;
                     // totalLength is accumulated rather than assigned, so a caller charting
                     // several elements in a row gets one running length.
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : PE.XN(Linq.First(cell.NetsCable).L, true));
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : ImperialConversion.XN(Linq.First(cell.NetsCable).L, true));
                     // Length in meters or converted, split evenly per span, e.g. 1000 over 4 spans
                     // gives 250 per span; a span count of zero gives an infinite or NaN length.
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : PE.XN(Linq.First(cell.NetsCable).L, true)) / spanCount;
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsCable).L : ImperialConversion.XN(Linq.First(cell.NetsCable).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsCable).NetsCablePorts));
                 }
 
                 if (cell.IDType == (int)CellType.Line) {
                     spanCount = Linq.First(cell.NetsLine).Span;
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : PE.XN(Linq.First(cell.NetsLine).L, true));
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : PE.XN(Linq.First(cell.NetsLine).L, true)) / spanCount;
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : ImperialConversion.XN(Linq.First(cell.NetsLine).L, true));
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsLine).L : ImperialConversion.XN(Linq.First(cell.NetsLine).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsLine).NetsLinePorts));
                 }
 
                 if (cell.IDType == (int)CellType.Hybrid) {
                     spanCount = Linq.First(cell.NetsHybrid).Span;
-                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : PE.XN(Linq.First(cell.NetsHybrid).L, true));
-                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : PE.XN(Linq.First(cell.NetsHybrid).L, true)) / spanCount;
+                    totalLength = totalLength + (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : ImperialConversion.XN(Linq.First(cell.NetsHybrid).L, true));
+                    spanLength = (units == (PRIROBEXLibrary.Enums.ProjectUnits.Meter) ? Linq.First(cell.NetsHybrid).L : ImperialConversion.XN(Linq.First(cell.NetsHybrid).L, true)) / spanCount;
                     portCount = Linq.Count(Linq.ToList(Linq.First(cell.NetsHybrid).NetsHybridPorts));
                 }
 
@@ -217,12 +217,12 @@ namespace A {
                     for (int span = 0; span <= spanCount; span++) {
                         switch (span) {
                             case 1:
-                                sectionState = NC.AN(sectionMatrix, startState, 1);
+                                sectionState = ComplexMatrix.AN(sectionMatrix, startState, 1);
                                 break;
 
                             default:
                                 if (span > 1 && span < spanCount) {
-                                    sectionState = NC.AN(NC.AN(sectionMatrix, GC.JN(spanMatrix, span - 1), 1), startState, 1);
+                                    sectionState = ComplexMatrix.AN(ComplexMatrix.AN(sectionMatrix, GC.JN(spanMatrix, span - 1), 1), startState, 1);
                                 } else if (span == spanCount) {
                                     // Array.Copy on 2-D arrays copies in row-major order, so the
                                     // first 2n elements it copies are not the same as rows 1..2n
@@ -247,7 +247,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = sectionState[row + startCount, 1];
                                 }
-                                shuntCurrents = NC.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
                                 for (int row = 1; row <= conductorCount; row++) {
                                     sectionState[row, 1] += shuntCurrents[row, 1];
                                 }
@@ -255,7 +255,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = endState[row + startCount, 1];
                                 }
-                                shuntCurrents = NC.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
                                 for (int row = 1; row <= conductorCount; row++) {
                                     sectionState[row, 1] += shuntCurrents[row, 1];
                                 }
@@ -263,7 +263,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = startState[row + startCount, 1];
                                 }
-                                shuntCurrents = NC.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
                             }
                         }
 
@@ -291,7 +291,7 @@ namespace A {
                                 imaginaryValues.Add(sign * currents[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -307,7 +307,7 @@ namespace A {
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }
@@ -328,7 +328,7 @@ namespace A {
                                 }
                             }
 
-                            product = NC.AN(seriesMatrix, currents, 1);
+                            product = ComplexMatrix.AN(seriesMatrix, currents, 1);
 
                             for (int row = 1; row <= voltages.GetLength(0); row++) {
                                 voltages[row, 1] = product[row, 1];
@@ -340,7 +340,7 @@ namespace A {
                                 imaginaryValues.Add(voltages[port, 1].Imaginary);
                             } else {
                                 A.VL.NN(((MainApplication)moApp).O.O(GDN.O(28956)));
-                                Messages.O(OF.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
+                                Messages.O(MessageKind.Information, HFX.WF, ((MainApplication)moApp).O.O(GDN.O(28956)), false);
                                 return false;
                             }
                         }

@@ -74,30 +74,30 @@ namespace A
 					};
 					string message;
 					bool loaded = projectHandler.ImportCalcFile(fileName, farField, resultType, out message);
-					if (projectHandler.Messages.Any<VE>())
+					if (projectHandler.Messages.Any<MessageEntry>())
 					{
 						// Handler messages are forwarded before the success check, so warnings
 						// appear even when loading fails.
-						projectHandler.Messages.ForEach(new Action<VE>(MainWindow.Messages.NN));
+						projectHandler.Messages.ForEach(new Action<MessageEntry>(MainWindow.Messages.NN));
 					}
 					if (loaded)
 					{
-						if (projectHandler.Messages.Any((VE o) => o.CF))
+						if (projectHandler.Messages.Any((MessageEntry o) => o.CF))
 						{
 							string str = ((MainApplication)moApp).O.O(GDN.O(35205));
 
-							MainWindow.Messages.O(VE.O(str, HFX.CF));
+							MainWindow.Messages.O(MessageEntry.O(str, HFX.CF));
 						}
 						else
 						{
-							MainWindow.Messages.O(VE.O(((MainApplication)moApp).O.O(GDN.O(33622)), HFX.CF));
+							MainWindow.Messages.O(MessageEntry.O(((MainApplication)moApp).O.O(GDN.O(33622)), HFX.CF));
 						}
 					}
 					else
 					{
 						if (!string.IsNullOrEmpty(message))
 						{
-							MainWindow.Messages.O(VE.NN(message, HFX.OF));
+							MainWindow.Messages.O(MessageEntry.NN(message, HFX.OF));
 						}
 					}
 					if (loaded)
@@ -184,7 +184,7 @@ namespace A
 					}
 				}
 				string caption = ((MainApplication)moApp).O.O(GDN.O(60878)) ?? "";
-				MainWindow.Messages.O(OF.O, HFX.PF, caption + GDN.O(7398), true);
+				MainWindow.Messages.O(MessageKind.O, HFX.PF, caption + GDN.O(7398), true);
 				PostProcessManagement projectHandler = new PostProcessManagement(moApp)
 				{
 					FormatType = FileFormat.JSON
@@ -193,7 +193,7 @@ namespace A
 				// where to write. Saving always uses JSON, whatever format was loaded.
 				projectHandler.ExportResults(farField, resultType, option, path);
 				string text = caption + GDN.O(3360) + ((MainApplication)moApp).O.O(GDN.O(60901));
-				MainWindow.Messages.O(OF.O, HFX.PF, text, true);
+				MainWindow.Messages.O(MessageKind.O, HFX.PF, text, true);
 				if (showResult)
 				{
 					A.VL.EN(moApp.Project.WorkingFolder);
@@ -514,7 +514,7 @@ namespace A
 					}
 					else
 					{
-						table[row, 0] = PE.XN(position, true);
+						table[row, 0] = ImperialConversion.XN(position, true);
 					}
 					// The value lists can hold fewer entries than there are position rows. Rows
 					// beyond them keep a zero value and still carry their position.
@@ -600,11 +600,11 @@ namespace A
 			{
 				coordinates = string.Concat(new string[]
 				{
-					PE.XN(x, true).ToString(),
+					ImperialConversion.XN(x, true).ToString(),
 					listSeparator,
-					PE.XN(y, true).ToString(),
+					ImperialConversion.XN(y, true).ToString(),
 					listSeparator,
-					PE.XN(z, true).ToString(),
+					ImperialConversion.XN(z, true).ToString(),
 					listSeparator
 				});
 			}
@@ -722,10 +722,10 @@ namespace A
 				}
 				else
 				{
-					table[i, 0] = PE.XN(moApp.PostPro.FD_LC_MF.Xarray[i], true);
-					table[i, 1] = PE.XN(moApp.PostPro.FD_LC_MF.Yarray[i], true);
-					table[i, 2] = PE.XN(moApp.PostPro.FD_LC_MF.Zarray[i], true);
-					table[i, 3] = PE.XN(distance, true);
+					table[i, 0] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Xarray[i], true);
+					table[i, 1] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Yarray[i], true);
+					table[i, 2] = ImperialConversion.XN(moApp.PostPro.FD_LC_MF.Zarray[i], true);
+					table[i, 3] = ImperialConversion.XN(distance, true);
 				}
 				if (!magnitudeOnly)
 				{
@@ -807,11 +807,11 @@ namespace A
 			{
 				coordinates = string.Concat(new string[]
 				{
-					PE.XN(x, true).ToString(),
+					ImperialConversion.XN(x, true).ToString(),
 					listSeparator,
-					PE.XN(y, true).ToString(),
+					ImperialConversion.XN(y, true).ToString(),
 					listSeparator,
-					PE.XN(z, true).ToString(),
+					ImperialConversion.XN(z, true).ToString(),
 					listSeparator
 				});
 			}
@@ -921,10 +921,10 @@ namespace A
 				}
 				else
 				{
-					table[i, 0] = PE.XN(moApp.PostPro.FD_LC_EF.Xarray[i], true);
-					table[i, 1] = PE.XN(moApp.PostPro.FD_LC_EF.Yarray[i], true);
-					table[i, 2] = PE.XN(moApp.PostPro.FD_LC_EF.Zarray[i], true);
-					table[i, 3] = PE.XN(distance, true);
+					table[i, 0] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Xarray[i], true);
+					table[i, 1] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Yarray[i], true);
+					table[i, 2] = ImperialConversion.XN(moApp.PostPro.FD_LC_EF.Zarray[i], true);
+					table[i, 3] = ImperialConversion.XN(distance, true);
 				}
 				if (!magnitudeOnly)
 				{

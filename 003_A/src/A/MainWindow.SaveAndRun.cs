@@ -57,7 +57,7 @@ namespace A
 				}
 			}
 
-			Messages.O(OF.Info, GDN.O(34368), ((MainApplication)moApp).O.O(GDN.O(34389)), false);
+			Messages.O(MessageKind.Info, GDN.O(34368), ((MainApplication)moApp).O.O(GDN.O(34389)), false);
 			#endregion
 
 
@@ -311,7 +311,7 @@ namespace A
 
                 moApp.Project.SaveProject(true);
 
-                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {
@@ -355,7 +355,7 @@ namespace A
 
                 moApp.Project.CloseProject(false, false);
 
-                Messages.O(OF.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
+                Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)moApp).O.O(GDN.O(34633)), false);
             }
             catch (Exception e)
             {
@@ -422,11 +422,11 @@ namespace A
                     // change is made.
                     if (PR.O(o.FileName, ((MainApplication)moApp).O.O(GDN.O(32976)), true))
                     {
-                        A.WJ.AN();
+                        A.WaitCursor.AN();
                         return;
                     }
 
-                    A.WJ.O();
+                    A.WaitCursor.O();
                     // The chosen folder is remembered in the registry before the project is
                     // written, so the next dialog opens there.
                     moApp.Registry.LastPrjPath = Path.GetDirectoryName(o.FileName);
@@ -491,7 +491,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                A.WJ.AN();
+                A.WaitCursor.AN();
 
                 A.VL.O(GDN.O(34794), ex, null);
 
@@ -499,9 +499,9 @@ namespace A
             }
             finally
             {
-                // The finally block runs A.WJ.AN on every path, including the early return and the
+                // The finally block runs A.WaitCursor.AN on every path, including the early return and the
                 // catch.
-                A.WJ.AN();
+                A.WaitCursor.AN();
             }
         }
 
@@ -739,22 +739,22 @@ namespace A
         }
 
         /// <summary>
-        /// Only one WAN window can exist at a time. An open one is brought to the front instead of
+        /// Only one ProjectInfoForm window can exist at a time. An open one is brought to the front instead of
         /// creating a second one.
         /// </summary>
         private void RibbonImport()
         {
-            WAN f = null;
+            ProjectInfoForm f = null;
 
-            if (FormsHelper.Exists<WAN>(this))
+            if (FormsHelper.Exists<ProjectInfoForm>(this))
             {
-                f = (WAN)FormsHelper.GetForm<WAN>(this);
+                f = (ProjectInfoForm)FormsHelper.GetForm<ProjectInfoForm>(this);
                 f.BringToFront();
                 return;
             }
             else
             {
-                f = new WAN(moApp);
+                f = new ProjectInfoForm(moApp);
                 ((OJX)DocumentsHelper).O(f);
                 f.Show();
             }

@@ -81,7 +81,7 @@ namespace A
         {
             if (!string.IsNullOrEmpty(message))
             {
-                Messages?.Add(OF.Info, "", message, true);
+                Messages?.Add(MessageKind.Info, "", message, true);
             }
         }
 
@@ -173,7 +173,7 @@ namespace A
         }
 
         /// <summary>Shows a chart's two images in a graph window (the chart list's close-up).</summary>
-        private void DisplayImage(double scale, ref Bitmap image, ref Bitmap legend, ZAN form, EnumerationGraph graph, bool a, bool b, object c, object d, bool e, bool f, bool g, object h)
+        private void DisplayImage(double scale, ref Bitmap image, ref Bitmap legend, GraphForm form, EnumerationGraph graph, bool a, bool b, object c, object d, bool e, bool f, bool g, object h)
         {
             // How the ribbon places the chart images in the graph window is in no file.
             throw new NotSupportedException();
@@ -317,10 +317,10 @@ namespace A
             return form;
         }
 
-        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (TNN: DoWait ... EndWait).</summary>
+        /// <summary>The wait cursor (BeginWait) under the name the library windows of the other naming use (SoilsLibraryForm: DoWait ... EndWait).</summary>
         public void DoWait() => BeginWait();
 
-        /// <summary>The wait cursor around a library window's bulk change (YNN: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>
+        /// <summary>The wait cursor around a library window's bulk change (MechanicalDataLibraryForm: BeginProcessingData ... EndProcessingData): BeginWait and EndWait.</summary>
         public void BeginProcessingData() => BeginWait();
 
         public void EndProcessingData() => EndWait();

@@ -84,7 +84,7 @@ namespace A
         {
             2,4
         };
-        private List<QWN> requiredChecks = new List<QWN>();
+        private List<UnitControlEntry> requiredChecks = new List<UnitControlEntry>();
         private int counter;
         private bool flag1;
         private bool flag2;
@@ -189,9 +189,9 @@ namespace A
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem10;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem11;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem30;
-        private RJ rjEdit1;
+        private RlcEdit rjEdit1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem31;
-        private RJ rjEdit2;
+        private RlcEdit rjEdit2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem32;
         private IJ ijEdit10;
         private IJ ijEdit11;
@@ -310,11 +310,11 @@ namespace A
         /// </summary>
         private void SetupRequiredFields()
         {
-            requiredChecks.Add(new QWN(netsTransformerGroup, ijEdit4, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit9, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit12, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit11, EJ.Required));
-            requiredChecks.Add(new QWN(cableGroup, ijEdit10, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(netsTransformerGroup, ijEdit4, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit9, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit12, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit11, EJ.Required));
+            requiredChecks.Add(new UnitControlEntry(cableGroup, ijEdit10, EJ.Required));
             checkedGroups.Add(netsTransformerGroup);
             checkedGroups.Add(cableGroup);
         }

@@ -352,7 +352,7 @@ namespace A
 								this.lastWarnedName = name;
 								string text = ((MainApplication)diy).O.O("Msg.999223");
 								text = text + " « " + name + " » ";
-								MainWindow.Messages.O(OF.Warning, HFX.KF, text, false);
+								MainWindow.Messages.O(MessageKind.Warning, HFX.KF, text, false);
 								VL.NN(text);
 							}
 						}
@@ -432,7 +432,7 @@ namespace A
                 // scaled to feet when the project is not metric.
                 List<Conductors> conductorList = diy.Project.ctx.Conductors.Local.ToList<Conductors>();
 				List<CadLayers> cadLayers = diy.Project.ctx.CadLayers.Local.ToList<CadLayers>();
-				double scale = YB.krx(diy).ArrowScale * PE.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
+				double scale = YB.krx(diy).ArrowScale * ImperialConversion.XN(XglGlobalVars.XglArrowBaseSize, !diy.Settings.NN);
 				YSN.O(this.drawBox, conductorList, cadLayers, scale, diy.Settings.NN);
 			}
 			catch (Exception)

@@ -39,28 +39,28 @@ namespace A {
         /// These lists pair each measured field with its group and quantity, so the whole dialog
         /// can be switched between unit systems together.
         /// </summary>
-        private List<QWN> unitFields = new List<QWN>();
+        private List<UnitControlEntry> unitFields = new List<UnitControlEntry>();
         private List<LayoutControlGroup> unitGroups = new List<LayoutControlGroup>();
 
         // Controles
         private IContainer components;
-        private UJ _cndrD;
-        private UJ _cndrS;
-        private UJ _cndrI;
-        private UJ _cndrR1;
-        private UJ _cndrA1;
-        private UJ _cndrR2;
+        private UnitTextEdit _cndrD;
+        private UnitTextEdit _cndrS;
+        private UnitTextEdit _cndrI;
+        private UnitTextEdit _cndrR1;
+        private UnitTextEdit _cndrA1;
+        private UnitTextEdit _cndrR2;
         public PictureBox drawingBox;
         private SimpleButton okButton;
         private PanelControl mainPanel;
-        private UJ _cndrR3;
-        private UJ _cndrA2;
+        private UnitTextEdit _cndrR3;
+        private UnitTextEdit _cndrA2;
         private SimpleButton copyButton;
         private Panel drawingPanel;
-        private UJ _cndrA3;
-        private UJ _scrnD;
-        private UJ _scrnS;
-        private UJ _scrnT;
+        private UnitTextEdit _cndrA3;
+        private UnitTextEdit _scrnD;
+        private UnitTextEdit _scrnS;
+        private UnitTextEdit _scrnT;
         private LayoutControl layoutControl;
         private LayoutControlGroup layoutRoot;
         private LayoutControlItem cndrIItem;
@@ -91,10 +91,10 @@ namespace A {
         private EmptySpaceItem scrnTLabel;
         private EmptySpaceItem bottomSpace;
         private SimpleButton updateButton;
-        private UJ _cndrDInt;
+        private UnitTextEdit _cndrDInt;
         private LayoutControlItem cndrDIntItem;
         private EmptySpaceItem cndrDIntLabel;
-        private UJ _scrnDInt;
+        private UnitTextEdit _scrnDInt;
         private EmptySpaceItem scrnDIntLabel;
         private LayoutControlItem scrnDIntItem;
         private CheckEdit _showDimensions;
@@ -133,7 +133,7 @@ namespace A {
             : base(main) {
             // Inicializar variables
             drawingSize = 1000;
-            unitFields = new List<QWN>();
+            unitFields = new List<UnitControlEntry>();
             unitGroups = new List<LayoutControlGroup>();
             this.isNew = isNew;
 
@@ -417,9 +417,9 @@ namespace A {
         private void CndrR3_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsNumeric(_cndrR3); if (!e.Cancel) e.Cancel = !IsNonNegative(_cndrR3); }
 
         // Valida que el valor sea numérico (vacío cuenta como 0)
-        private bool IsNumeric(UJ obj) { object p = obj.Value; if (p == null) p = 0; return double.TryParse(p.ToString(), out double v); }
+        private bool IsNumeric(UnitTextEdit obj) { object p = obj.Value; if (p == null) p = 0; return double.TryParse(p.ToString(), out double v); }
         // Valida que el valor sea mayor o igual a 0
-        private bool IsNonNegative(UJ obj) { return double.TryParse(obj.Value?.ToString(), out double p) && p >= 0; }
+        private bool IsNonNegative(UnitTextEdit obj) { return double.TryParse(obj.Value?.ToString(), out double p) && p >= 0; }
 
         // Valida el valor introducido en el campo '_scrnD'
         private void ScrnD_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsNumeric(_scrnD); }
@@ -931,18 +931,18 @@ namespace A {
 
         // Registra los campos con unidades
         private void RegisterUnitFields() {
-            unitFields.Add(new QWN(conductorGroup, _cndrD, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrS, EJ.Area));
-            unitFields.Add(new QWN(conductorGroup, _cndrDInt, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrI, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR1, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR2, EJ.Length));
-            unitFields.Add(new QWN(conductorGroup, _cndrR3, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrD, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrS, EJ.Area));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrDInt, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrI, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR1, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR2, EJ.Length));
+            unitFields.Add(new UnitControlEntry(conductorGroup, _cndrR3, EJ.Length));
             unitGroups.Add(conductorGroup);
-            unitFields.Add(new QWN(screenGroup, _scrnD, EJ.Length));
-            unitFields.Add(new QWN(screenGroup, _scrnS, EJ.Area));
-            unitFields.Add(new QWN(screenGroup, _scrnDInt, EJ.Length));
-            unitFields.Add(new QWN(screenGroup, _scrnT, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnD, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnS, EJ.Area));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnDInt, EJ.Length));
+            unitFields.Add(new UnitControlEntry(screenGroup, _scrnT, EJ.Length));
             unitGroups.Add(screenGroup);
         }
 
@@ -987,20 +987,20 @@ namespace A {
             _cndrInsulation = new LookUpEdit();
             _cndrMaterial = new LookUpEdit();
             _description = new TextEdit();
-            _scrnDInt = new UJ();
-            _cndrDInt = new UJ();
-            _scrnT = new UJ();
-            _scrnS = new UJ();
-            _scrnD = new UJ();
-            _cndrA3 = new UJ();
-            _cndrD = new UJ();
-            _cndrS = new UJ();
-            _cndrI = new UJ();
-            _cndrR3 = new UJ();
-            _cndrR1 = new UJ();
-            _cndrA2 = new UJ();
-            _cndrA1 = new UJ();
-            _cndrR2 = new UJ();
+            _scrnDInt = new UnitTextEdit();
+            _cndrDInt = new UnitTextEdit();
+            _scrnT = new UnitTextEdit();
+            _scrnS = new UnitTextEdit();
+            _scrnD = new UnitTextEdit();
+            _cndrA3 = new UnitTextEdit();
+            _cndrD = new UnitTextEdit();
+            _cndrS = new UnitTextEdit();
+            _cndrI = new UnitTextEdit();
+            _cndrR3 = new UnitTextEdit();
+            _cndrR1 = new UnitTextEdit();
+            _cndrA2 = new UnitTextEdit();
+            _cndrA1 = new UnitTextEdit();
+            _cndrR2 = new UnitTextEdit();
             _showDimensions = new CheckEdit();
             layoutRoot = new LayoutControlGroup();
             conductorGroup = new LayoutControlGroup();
@@ -2283,7 +2283,7 @@ namespace A {
 
         /// <summary>
         /// Hands the drawn bitmap to the picture box, as the preview forms' ObjPanel(ref Bitmap,
-        /// double, Form) does (UK's copy): it becomes drawBitmap and the box's image, a blank
+        /// double, Form) does (CableEditForm's copy): it becomes drawBitmap and the box's image, a blank
         /// bitmap of its size is kept in auxBitmap, and graphics draws on it.
         /// </summary>
         public void RN(ref Bitmap myBitmap, double scala, Form oFormOwner)

@@ -25,7 +25,7 @@ using SAX = XGSCommon.Locator;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
 	{
 		// This file is part of A.VNN (its designer is A/VNN.Layout.cs); the fields it uses, typed from their uses.
 		private List<OVN> eka = new List<OVN>();
@@ -490,7 +490,7 @@ namespace A
 				// Both counters go up on every save, even when no IDs were affected.
 				diy.Properties.Counters[CounterEnum.ConductorsSaved]++;
 				diy.Properties.Counters[CounterEnum.ProjectSaved]++;
-				MainWindow.Messages.O(default(OF), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
+				MainWindow.Messages.O(default(MessageKind), HFX.CF, ((MainApplication)diy).O.O(GDN.O(71259)), true);
 			}
 			catch (Exception ex)
 			{

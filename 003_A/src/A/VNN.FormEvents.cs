@@ -7,11 +7,11 @@ using XGSLabData.db;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         // Members the window's files call that no file holds, written from the twin data windows.
 
-        /// <summary>The navigator's Remove: deletes the selected conductors (AN), as the other data windows (JY, ONN, DK) do.</summary>
+        /// <summary>The navigator's Remove: deletes the selected conductors (AN), as the other data windows (JY, SoilZoneItemsForm, DK) do.</summary>
         private void IN() => AN();
 
         /// <summary>The form's Load, as the other data windows load: the rows, then the lookups and the grid's captions and columns.</summary>

@@ -23,7 +23,7 @@ using DevExpress.XtraEditors;
 
 namespace A
 {
-    public partial class VNN : RD
+    public partial class VNN : DataEntryForm
     {
         /// <summary>
         /// Shows or hides grid columns by unit system (Settings.BN == 0 versus any other value) and
@@ -579,7 +579,7 @@ namespace A
                 new JY(this.diy, null).ImportConnections(O + GDN.O(208708), dictionary);
                 MainWindow.DetailPanel.PopulateComboTag();
                 MainWindow.DetailPanel.PopulateComboChck();
-                MainWindow.Messages.O(global::A.OF.Hours, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(208741)), true);
+                MainWindow.Messages.O(global::A.MessageKind.Hours, HFX.CF, ((MainApplication)this.diy).O.O(GDN.O(208741)), true);
                 this.ekl.RefreshData();
                 this.ekl.LayoutChanged();
             }

@@ -85,9 +85,9 @@ namespace A
 								state.gwv.lc_p_alfa = 0.0d ;
 								state.gwv.lc_p_len = project.ly_vv_x2 - project.ly_vv_x1 ;
 								// The default step is a quarter of the distance scale, converted
-								// through PE.O first in English units. A scale of 2 gives a step
+								// through ImperialConversion.O first in English units. A scale of 2 gives a step
 								// of 0.5.
-								state.gwv.lc_p_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_p_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -153,15 +153,15 @@ namespace A
 					else
 					{
 						// In non-metric projects the coordinates, the length and the step pass
-						// through PE.XN. Angles are passed through unchanged.
+						// through ImperialConversion.XN. Angles are passed through unchanged.
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_p_x2d , true) ,
-							PE.XN(state.gwv.lc_p_y2d , true) ,
-							PE.XN(state.gwv.lc_p_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_z2d , true) ,
 							state.gwv.lc_p_alfa ,
 							0.0d ,
-							PE.XN(state.gwv.lc_p_len , true) ,
-							PE.XN(state.gwv.lc_p_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_p_step , true) ,
 							state.gwv.lc_p_num_inj ,
 							"" ,
 							0 ,
@@ -184,7 +184,7 @@ namespace A
 								state.gwv.lc_mf_y2d = (volume.yd1 + volume.yd2) / 2.0d ;
 								state.gwv.lc_mf_alfa = 0.0d ;
 								state.gwv.lc_mf_len = project.ly_vv_x2 - project.ly_vv_x1 ;
-								state.gwv.lc_mf_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_mf_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -240,13 +240,13 @@ namespace A
 					else
 					{
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_mf_x2d , true) ,
-							PE.XN(state.gwv.lc_mf_y2d , true) ,
-							PE.XN(state.gwv.lc_mf_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_z2d , true) ,
 							state.gwv.lc_mf_alfa ,
 							state.gwv.lc_mf_beta ,
-							PE.XN(state.gwv.lc_mf_len , true) ,
-							PE.XN(state.gwv.lc_mf_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_mf_step , true) ,
 							0 ,
 							"" ,
 							0 ,
@@ -269,7 +269,7 @@ namespace A
 								state.gwv.lc_ef_y2d = (volume.yd1 + volume.yd2) / 2.0d ;
 								state.gwv.lc_ef_alfa = 0.0d ;
 								state.gwv.lc_ef_len = project.ly_vv_x2 - project.ly_vv_x1 ;
-								state.gwv.lc_ef_step = ((units == ProjectUnits.eEnlgish) ? PE.O(scale , true) : scale) * 0.25d ;
+								state.gwv.lc_ef_step = ((units == ProjectUnits.eEnlgish) ? ImperialConversion.O(scale , true) : scale) * 0.25d ;
 
 								this.BN() ;
 							}
@@ -325,13 +325,13 @@ namespace A
 					else
 					{
 						lineItem = new WUX(
-							PE.XN(state.gwv.lc_ef_x2d , true) ,
-							PE.XN(state.gwv.lc_ef_y2d , true) ,
-							PE.XN(state.gwv.lc_ef_z2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_x2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_y2d , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_z2d , true) ,
 							state.gwv.lc_ef_alfa ,
 							state.gwv.lc_ef_beta ,
-							PE.XN(state.gwv.lc_ef_len , true) ,
-							PE.XN(state.gwv.lc_ef_step , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_len , true) ,
+							ImperialConversion.XN(state.gwv.lc_ef_step , true) ,
 							0 ,
 							"" ,
 							0 ,
@@ -359,7 +359,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36346) + ex.Message ,
 					true
@@ -421,7 +421,7 @@ namespace A
 						Math.Round(lineCalc.lc_p_len / HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -475,7 +475,7 @@ namespace A
 								zoneCrossed = true ;
 
 								Messages.O(
-									OF.OXI ,
+									MessageKind.OXI ,
 									HFX.KF ,
 									((A.MainApplication)moApp).O.O(GDN.O(36438)) ,
 									false
@@ -530,7 +530,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36461) + ex.Message ,
 					true
@@ -586,7 +586,7 @@ namespace A
 					double limit = HFX.BN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -603,7 +603,7 @@ namespace A
 					double limit = HFX.PN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.HF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.HF , message , true) ;
 
 					if (O == null)
 					{
@@ -619,7 +619,7 @@ namespace A
 						Math.Round(lineCalc.lc_mf_len / HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -653,7 +653,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36598) + ex.Message ,
 					true
@@ -727,7 +727,7 @@ namespace A
 					double limit = HFX.BN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36543)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -744,7 +744,7 @@ namespace A
 					double limit = HFX.PN ;
 					string message = ((A.MainApplication)moApp).O.O(GDN.O(36575)) + GDN.O(5807) + limit.ToString() + GDN.O(36566) ;
 
-					Messages.O(OF.OXI , HFX.HF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.HF , message , true) ;
 
 					if (O == null)
 					{
@@ -758,7 +758,7 @@ namespace A
 					if (lineCalc.lc_ef_beta == 0)
 					{
 						string warning = ((A.MainApplication)moApp).O.O(GDN.O(36653)) ;
-						Messages.O(OF.YF , HFX.HF , warning , true) ;
+						Messages.O(MessageKind.YF , HFX.HF , warning , true) ;
 
 						if (O == null)
 						{
@@ -775,7 +775,7 @@ namespace A
 						Math.Round(lineItem.JN/HFX.ZN , 2)
 					) ;
 
-					Messages.O(OF.OXI , HFX.OF , message , true) ;
+					Messages.O(MessageKind.OXI , HFX.OF , message , true) ;
 
 					if (O == null)
 					{
@@ -809,7 +809,7 @@ namespace A
 			catch (Exception ex)
 			{
 				Messages.O(
-					OF.OXI ,
+					MessageKind.OXI ,
 					HFX.OF ,
 					GDN.O(36676) + ex.Message ,
 					true
@@ -862,7 +862,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI,
+						MessageKind.OXI,
 						HFX.OF ,
 						GDN.O(36731) + ex.Message ,
 						true
@@ -910,7 +910,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI,
+						MessageKind.OXI,
 						HFX.OF ,
 						GDN.O(36731) + ex.Message ,
 						true
@@ -969,7 +969,7 @@ namespace A
 				// Recupero i dati dal database
 				ProjectVariable project = YB.krx(moApp) ;
 
-				PE.AN(project.Snap, !moApp.Settings.NN) ;
+				ImperialConversion.AN(project.Snap, !moApp.Settings.NN) ;
 
 				RegionCalcForm region = RegionCalcForm.LINE_CALC_TSE_LEGEND ;
 
@@ -998,7 +998,7 @@ namespace A
 				if (Messages != null)
 				{
 					Messages.O(
-						OF.OXI ,
+						MessageKind.OXI ,
 						HFX.OF ,
 						GDN.O(36850) + ex.Message ,
 						true

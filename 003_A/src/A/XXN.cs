@@ -35,9 +35,9 @@ namespace A
         }
 
         /// <summary>
-        /// The names this window's code and designer give to what the base grid form (RD) and the
+        /// The names this window's code and designer give to what the base grid form (DataEntryForm) and the
         /// dialog base (CD) hold; FXN, the two-winding twin of this window, uses the same controls
-        /// in the same places under RD's names (same navigator image indexes, same grid setup).
+        /// in the same places under DataEntryForm's names (same navigator image indexes, same grid setup).
         /// </summary>
         private IApplication iG => diy;
         private BindingSource bsiGridControl => djd;
@@ -262,7 +262,7 @@ namespace A
 
             base.SaveRecord(e);
 
-            MainWindow.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(71259)), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, iG.CF.RE(DH.XN(71259)), true);
 
             RefreshData(null);
         }
@@ -627,7 +627,7 @@ namespace A
                     {
                         iG.Status.Value = XGSLabStatusEnum.Changed;
                         iG.Storage.FN(false, true);
-                        MainWindow.Messages.O(OF.Info, HFX.CF, iG.CF.RE(DH.XN(105280)), false);
+                        MainWindow.Messages.O(MessageKind.Info, HFX.CF, iG.CF.RE(DH.XN(105280)), false);
                         iG.Calc.CalcSaved = false;
                     }
                 }
@@ -668,7 +668,7 @@ namespace A
                 {
                     if (iG.ZN)
                         return;
-                    MainWindow.Messages.O(OF.Question, HFX.TF, message, false);
+                    MainWindow.Messages.O(MessageKind.Question, HFX.TF, message, false);
                     if (!VL.O(message, ""))
                     {
                         PreviousSave = true;

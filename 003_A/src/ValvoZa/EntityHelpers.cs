@@ -1,14 +1,14 @@
 using System;
 using XGSLabData.db;
 
-// The entity helpers the mechanical data library window (YNN, written against another
+// The entity helpers the mechanical data library window (MechanicalDataLibraryForm, written against another
 // naming of the library windows) reaches as G (ValvoZa.EntityHelpers).
 namespace ValvoZa
 {
     public static class EntityHelpers
     {
         /// <summary>
-        /// The text put after a column caption: ":" (the soil library window, TNN, ends its
+        /// The text put after a column caption: ":" (the soil library window, SoilsLibraryForm, ends its
         /// captions with ":" the same way).
         /// </summary>
         public static string Cpf => ":";

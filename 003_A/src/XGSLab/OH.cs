@@ -614,7 +614,7 @@ namespace XGSLab
         /// its magnitude and phase into the phasor control; any exception is logged rather than
         /// rethrown.
         /// </summary>
-        private void UpdateImpedancePhasor(IApplication project, RJ phasor, double resistance, double inductance, double capacitance, double frequency)
+        private void UpdateImpedancePhasor(IApplication project, RlcEdit phasor, double resistance, double inductance, double capacitance, double frequency)
         {
             try
             {
@@ -710,8 +710,8 @@ namespace XGSLab
             }
             else
             {
-                num = (int)((double)bitmap.Height * (5.0 / 6.0)) / PE.XN(Math.Max(width, height), true);
-                value2 = BVN.IN(30.0 * PE.XN(Math.Max(width, height), true));
+                num = (int)((double)bitmap.Height * (5.0 / 6.0)) / ImperialConversion.XN(Math.Max(width, height), true);
+                value2 = BVN.IN(30.0 * ImperialConversion.XN(Math.Max(width, height), true));
                 value = GDN.O(115737);
             }
 
@@ -764,7 +764,7 @@ namespace XGSLab
         /// </summary>
         private void NumericValue_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!double.TryParse(((UJ)sender).Text, out _))
+            if (!double.TryParse(((UnitTextEdit)sender).Text, out _))
             {
                 e.Cancel = true;
             }
@@ -991,14 +991,14 @@ namespace XGSLab
             {
                 try
                 {
-                    if (child is VJ)
+                    if (child is ComplexEdit)
                     {
-                        ((VJ)child).Polar = polar;
+                        ((ComplexEdit)child).Polar = polar;
                     }
 
-                    if (child is RJ)
+                    if (child is RlcEdit)
                     {
-                        ((RJ)child).Polar = polar;
+                        ((RlcEdit)child).Polar = polar;
                     }
                 }
                 catch (Exception)

@@ -19,8 +19,8 @@ using XGSLabData.db;
 using XGSLabGlobals.Enums;
 using Language = XGSLabGlobals.Strings.Language;
 using AppGlobals = XGSLab.Controls.AppGlobals;
-using MessageTypes = A.OF;
-using MessagesBuilder = A.VE;
+using MessageTypes = A.MessageKind;
+using MessagesBuilder = A.MessageEntry;
 
 namespace XGSLab.Forms
 {

@@ -13,7 +13,7 @@ using PRIROBEXLibrary.Enums;
 
 namespace XGSLab.gDefinition.Dialogs
 {
-    public partial class frmMapEdit : RD
+    public partial class frmMapEdit : DataEntryForm
     {
         private GridColumn gc_current;
         private XGSLabModule iModule;
@@ -280,7 +280,7 @@ namespace XGSLab.gDefinition.Dialogs
             // actions, not saved rows.
             diy.Properties.Counters[CounterEnum.GroundMapSave]++;
             diy.Properties.Counters[CounterEnum.GroundMapEdit]++;
-            MainWindow.Messages.O(OF.Info, HFX.CF, ((MainApplication)diy).O.O("strMapSaved"), true);
+            MainWindow.Messages.O(MessageKind.Info, HFX.CF, ((MainApplication)diy).O.O("strMapSaved"), true);
         }
 
         public void SaveData()
