@@ -140,7 +140,7 @@ public class ImportExport
 
 
             // The same base_Mat is passed to every importer, as it is to every exporter.
-            int base_Mat = (int)_Objeto.Project_User();
+            int base_Mat = _Objeto.Project_User();
 
             // Each importer skips a missing .bin file, so a package holding only some libraries
             // imports just those.
@@ -247,7 +247,7 @@ public class ImportExport
 
             DirectoryInfo diTemp = Directory.CreateDirectory(tempPath);
 
-            int base_Mat = (int)_Objeto.Project_User();
+            int base_Mat = _Objeto.Project_User();
 
             foreach (var lib in lLibs)
             {

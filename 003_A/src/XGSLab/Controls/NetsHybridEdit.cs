@@ -710,25 +710,25 @@ namespace XGSLab.Controls
 
             switch (libType)
             {
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Conductor:
+                case XGSLabGlobals.Enums.CondLib.Conductor:
                     moApp.Project.ctx.LibConductors.Load();
                     LibConductors libConductor = moApp.Project.ctx.LibConductors.SingleOrDefault(x => x.ID == iDItem);
                     if (libConductor != null)
                         Description = libConductor.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Cable:
+                case XGSLabGlobals.Enums.CondLib.Cable:
                     moApp.Project.ctx.LibCables.Load();
                     LibCables librCable = moApp.Project.ctx.LibCables.SingleOrDefault(x => x.ID == iDItem);
                     if (librCable != null)
                         Description = librCable.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Line:
+                case XGSLabGlobals.Enums.CondLib.Line:
                     moApp.Project.ctx.LibLines.Load();
                     LibLines libLine = moApp.Project.ctx.LibLines.SingleOrDefault(x => x.ID == iDItem);
                     if (libLine != null)
                         Description = libLine.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.NotImplemented:
+                case XGSLabGlobals.Enums.CondLib.NotImplemented:
                     break;
                 default:
                     break;

@@ -1061,7 +1061,7 @@ namespace XGSLab.Controls
                     {
                         // Re-reads the next row by list index. This matches GetRow only while the
                         // grid order equals list order.
-                        oMP5 = (WP)mlICSPorts[focusedRow + 1];
+                        oMP5 = mlICSPorts[focusedRow + 1];
                         if (oMP4.Phase == null) return;
                         if (oMP4.Phase == "") return;
 
@@ -1262,7 +1262,7 @@ namespace XGSLab.Controls
 
                     if (oMP16 != null && oMP17 != null)
                     {
-                        oMP17 = (TP)mlTransf3WPorts[focusedRow + 1];
+                        oMP17 = mlTransf3WPorts[focusedRow + 1];
 
                         if (oMP16.PhaseIn == null) return;
                         if (oMP16.PhaseIn == "") return;
@@ -1304,7 +1304,7 @@ namespace XGSLab.Controls
 
                     if (oMP18 != null && oMP19 != null)
                     {
-                        oMP19 = (ZP)mlHybridPorts[focusedRow + 1];
+                        oMP19 = mlHybridPorts[focusedRow + 1];
 
                         if (oMP18.PhaseIn == null) return;
                         if (oMP18.PhaseIn == "") return;

@@ -472,7 +472,7 @@ namespace XGSLab.Controls
 
         public void RefreshSoilEffectiveValues()
         {
-            SoilParameter parms = (SoilParameter)A.VQN.O(_app, PrjVar.od_Fq);
+            SoilParameter parms = A.VQN.O(_app, PrjVar.od_Fq);
 
             SoilMLGrpRefresh();
             SoilMZGrpRefresh();

@@ -721,7 +721,7 @@ namespace XGSLab.Controls
                     // A reference point is searched only when the caller passes none.
                     // SingleOrDefault expects at most one node with this label and reference-point
                     // type.
-                    if (oGPRPtRif == null) oGPRPtRif = nodes.SingleOrDefault(x => x.LabelName == _app.NumInjRif && x.RefPt == (int)_app.GetRefPtForRc());
+                    if (oGPRPtRif == null) oGPRPtRif = nodes.SingleOrDefault(x => x.LabelName == _app.NumInjRif && x.RefPt == _app.GetRefPtForRc());
                     if (oGPRPtRif != null)
                     {
                         // The reference potential widens the range, and the minimum is held at

@@ -442,7 +442,7 @@ namespace XGSLab.Controls
 			txty_zone.Value = oZone.Y + _app.GetPptPointInPoints().TranslationY;
 			if (_app.SoilModelZone >= EnumSoilZones.SoilMultiZone && FormsHelper.Exists<SoilZonesForm>(_app.MainWindow))
 			{
-				((SoilZonesForm)FormsHelper.GetForm<SoilZonesForm>(_app.MainWindow)).RefreshZones();
+				FormsHelper.GetForm<SoilZonesForm>(_app.MainWindow).RefreshZones();
 			}
 		}
 

@@ -572,7 +572,7 @@ namespace XGSLab.Controls
 
             // SingleOrDefault throws if two soil layers share the same idx; a missing layer leaves
             // the five fields showing the previous layer's values.
-            var soilLayerItem = _app.Project.ctx.SoilLayerItems.Local.SingleOrDefault(x => (int)x.idx == (int)e.Value);
+            var soilLayerItem = _app.Project.ctx.SoilLayerItems.Local.SingleOrDefault(x => x.idx == (int)e.Value);
 
             if (soilLayerItem != null)
             {

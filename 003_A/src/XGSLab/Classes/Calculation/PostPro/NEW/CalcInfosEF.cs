@@ -139,7 +139,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     // Rows are counted from the highest Row index rather than from distinct rows,
                     // so a missing row index still gets an empty list. For example, a largest Row
                     // of 4 gives five rows.
-                    var maxRow = (int)ResMultiAC.Field.Max(x => x.Row) + 1;
+                    var maxRow = ResMultiAC.Field.Max(x => x.Row) + 1;
                     for (var row = 0; row < maxRow; row++)
                     {
                         Val.Add(new List<MyComplex>());
@@ -195,7 +195,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                 // For a line, the first point decides the sample count per point. Every point is
                 // read with that count.
                 var tempNumBpP = (xc.PostPro.LC_EF_FDtoTD[0].FieldArray).GetLength(0);
-                var tempNumPts = (int)xc.PostPro.LC_EF_FDtoTD.Count();
+                var tempNumPts = xc.PostPro.LC_EF_FDtoTD.Count();
                 // A line keeps only one coordinate row, because all points share the coordinates
                 // of the first entry. By contrast, Val, ValX, ValY and ValZ get one row per point.
                 X.Add(new List<float>());

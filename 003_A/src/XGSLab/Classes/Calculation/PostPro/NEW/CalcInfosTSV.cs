@@ -189,7 +189,7 @@ namespace XGSLab.Classes.Calculation.PostPro.NEW
                     X[0].Add((float)igCtx.PostPro.LC_TSV_FDtoTD[0].Xarray[h]);
                     Y[0].Add((float)igCtx.PostPro.LC_TSV_FDtoTD[0].Yarray[h]);
                     Z[0].Add((float)igCtx.PostPro.LC_TSV_FDtoTD[0].Zarray[h]);
-                    IdZone[0].Add((int)igCtx.PostPro.LC_TSV_FDtoTD[0].IdZone[h]);
+                    IdZone[0].Add(igCtx.PostPro.LC_TSV_FDtoTD[0].IdZone[h]);
                 }
             }
 
