@@ -38,12 +38,12 @@ namespace A {
             // charts.
             base.O(O);
             this.zj.Visible = false;
-            this.titleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(12168));
-            this.titleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(12168));
+            this.titleLabel.Text = this.yt.O.O(GDN.O(12168));
+            this.titleLabel.Bookmark = this.yt.O.O(GDN.O(12168));
             // Title and bookmark take the same translated text, so the document map entry matches
             // the printed heading.
-            this.subtitleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(11702));
-            this.subtitleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(11702));
+            this.subtitleLabel.Text = this.yt.O.O(GDN.O(11702));
+            this.subtitleLabel.Bookmark = this.yt.O.O(GDN.O(11702));
             // The chart block's top is the subtitle's bottom, so layout changes to the subtitle
             // shift every chart.
             this.AddGraphs(new PointF(this.yv, this.subtitleLabel.LocationF.Y + this.subtitleLabel.SizeF.Height), new SizeF(this.yw, this.yx), this.yy);

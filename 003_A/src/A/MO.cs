@@ -38,12 +38,12 @@ namespace A {
             // below.
             base.O(O);
             this.zj.Visible = false;
-            this.titleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(12168));
-            this.titleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(12168));
+            this.titleLabel.Text = this.yt.O.O(GDN.O(12168));
+            this.titleLabel.Bookmark = this.yt.O.O(GDN.O(12168));
             // Text and bookmark share the translated string so the document map follows the page
             // heading.
-            this.subtitleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(11872));
-            this.subtitleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(11872));
+            this.subtitleLabel.Text = this.yt.O.O(GDN.O(11872));
+            this.subtitleLabel.Bookmark = this.yt.O.O(GDN.O(11872));
             // Charts are placed starting at the subtitle's bottom edge, so the subtitle's position
             // controls where the chart block begins.
             this.AddGraphs(new PointF(this.yv, this.subtitleLabel.LocationF.Y + this.subtitleLabel.SizeF.Height), new SizeF(this.yw, this.yx), this.yy);

@@ -39,12 +39,12 @@ namespace A
             base.O(data);
             // Hides the band that the designer sets to 123 units high.
             this.zj.Visible = false;
-            this.titleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(9992));
-            this.titleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(9992));
+            this.titleLabel.Text = this.yt.O.O(GDN.O(9992));
+            this.titleLabel.Bookmark = this.yt.O.O(GDN.O(9992));
             XGSLabData.db.RefSelection refSelection = YB.krz(this.yt);
-            this.standardTitleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(10065));
-            this.standardTitleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(10065));
-            this.standardCaptionLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(7183));
+            this.standardTitleLabel.Text = this.yt.O.O(GDN.O(10065));
+            this.standardTitleLabel.Bookmark = this.yt.O.O(GDN.O(10065));
+            this.standardCaptionLabel.Text = this.yt.O.O(GDN.O(7183));
             // AN and UK leave the label with its designer text; any value outside these cases does
             // the same.
             Standard tsv = (Standard)refSelection.TSV;
@@ -78,7 +78,7 @@ namespace A
             // The header is one comma-separated string that NN splits into column cells, so its
             // column count must match the cells each data row adds for the same standard; DE and
             // UZ, VA and VN, and the rest each pick their own column list.
-            string header = (!(this.yt.Standard == Standard.DE) && !(this.yt.Standard == Standard.UZ) ? (!(this.yt.Standard == Standard.VA) && !(this.yt.Standard == Standard.VN) ? ((MainApplication)this.yt).O.O(GDN.O(10118)) + GDN.O(10569) : ((MainApplication)this.yt).O.O(GDN.O(10118)) + GDN.O(10317)) : ((MainApplication)this.yt).O.O(GDN.O(10118)) + GDN.O(10141));
+            string header = (!(this.yt.Standard == Standard.DE) && !(this.yt.Standard == Standard.UZ) ? (!(this.yt.Standard == Standard.VA) && !(this.yt.Standard == Standard.VN) ? this.yt.O.O(GDN.O(10118)) + GDN.O(10569) : this.yt.O.O(GDN.O(10118)) + GDN.O(10317)) : this.yt.O.O(GDN.O(10118)) + GDN.O(10141));
             if (this.yt.Module != XGSLabGlobals.Enums.XGSLabModule.Selection)
             {
                 foreach (XGSLabData.db.Limits limit in this.yt.Project.ctx.Limits)
@@ -95,7 +95,7 @@ namespace A
                 // to be the comma that NN splits on, giving four extra columns that match the four
                 // alarm cells.
                 if (hasAlarmLevels)
-                    header = header + GDN.O(9278) + ((MainApplication)this.yt).O.O(GDN.O(10763)) + GDN.O(9278) + ((MainApplication)this.yt).O.O(GDN.O(10786)) + GDN.O(9278) + ((MainApplication)this.yt).O.O(GDN.O(10809)) + GDN.O(9278) + ((MainApplication)this.yt).O.O(GDN.O(10832));
+                    header = header + GDN.O(9278) + this.yt.O.O(GDN.O(10763)) + GDN.O(9278) + this.yt.O.O(GDN.O(10786)) + GDN.O(9278) + this.yt.O.O(GDN.O(10809)) + GDN.O(9278) + this.yt.O.O(GDN.O(10832));
             }
             // Charts start at a fixed vertical offset of 180, below the table's designer position
             // of about 121.

@@ -40,10 +40,10 @@ namespace A {
             this.zj.Visible = false;
             // Design-time label texts are replaced here by translated text, and the bookmarks
             // match so the document map shows the translated wording.
-            this.titleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(11995));
-            this.titleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(11995));
-            this.subtitleLabel.Text = ((MainApplication)this.yt).O.O(GDN.O(11872));
-            this.subtitleLabel.Bookmark = ((MainApplication)this.yt).O.O(GDN.O(11872));
+            this.titleLabel.Text = this.yt.O.O(GDN.O(11995));
+            this.titleLabel.Bookmark = this.yt.O.O(GDN.O(11995));
+            this.subtitleLabel.Text = this.yt.O.O(GDN.O(11872));
+            this.subtitleLabel.Bookmark = this.yt.O.O(GDN.O(11872));
             // Charts start right under the subtitle's bottom edge, so moving or resizing the
             // subtitle in the designer moves the whole chart block.
             this.AddGraphs(new PointF(this.yv, this.subtitleLabel.LocationF.Y + this.subtitleLabel.SizeF.Height), new SizeF(this.yw, this.yx), this.yy);
