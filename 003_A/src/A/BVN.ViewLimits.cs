@@ -262,7 +262,7 @@ namespace A
             if(variables.IdCondType==5 || variables.IdCondType==6)
             {
                 // SingleOrDefault throws if two library rows share this Id.
-                LibSC libraryItem = libraryItems.SingleOrDefault(x => (int)x.Id == variables.IdPILibType);
+                LibSC libraryItem = libraryItems.SingleOrDefault(x => x.Id == variables.IdPILibType);
                 if(libraryItem.cndr_n==1)
                 {
                     subCount = 2;

@@ -93,10 +93,10 @@ namespace A
             this.djh.Image = (System.Drawing.Image)OZ.Clear_16x16;
             System.Windows.Forms.ToolStripMenuItem menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1746"), (System.Drawing.Image)null, new System.EventHandler(this.SetConductorFromLibrary_Click));
             menuItem.Image = (System.Drawing.Image)OZ.SetRec_16x16;
-            int num1 = (int)this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
+            int num1 = this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
             menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1279"), (System.Drawing.Image)null, new System.EventHandler(this.EditRecord_Click));
             menuItem.Image = (System.Drawing.Image)OZ.Edit_16x16;
-            int num2 = (int)this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
+            int num2 = this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
             this.Text = ((MainApplication)this.diy).O.O("UD_1368");
             this.AddCustomButtons();
         }
@@ -353,7 +353,7 @@ namespace A
                 // edited (eoj). If the user declines, every pending library change is discarded.
                 if (this.diy.Storage.XN() && this.eoj)
                 {
-                    if ((bool)VL.O(((MainApplication)this.diy).O.O("UD_1997") + " " + ((MainApplication)this.diy).O.O("UD_2796"), ""))
+                    if (VL.O(((MainApplication)this.diy).O.O("UD_1997") + " " + ((MainApplication)this.diy).O.O("UD_2796"), ""))
                     {
                         this.CN();
                         this.diy.Status.Value = XGSLabStatusEnum.STR_STATUS_CONFIGURED;
@@ -441,7 +441,7 @@ namespace A
                 return;
             // Nothing is removed unless the user confirms. MainWindow.JJ and LJ are called before
             // and after the deletion.
-            if ((bool)VL.O(((MainApplication)this.diy).O.O("UD_1285"), ""))
+            if (VL.O(((MainApplication)this.diy).O.O("UD_1285"), ""))
             {
                 XGSLabData.db.ProjectInfo projectInfo = YB.krv(this.diy);
                 this.diy.MainWindow.JJ();

@@ -534,7 +534,7 @@ namespace A
 
             if (FormsHelper.Exists<NumericalInputForm>(moApp.MainWindow))
             {
-                ((NumericalInputForm)FormsHelper.GetForm<NumericalInputForm>(moApp.MainWindow)).moConductorForm.ZN();
+                FormsHelper.GetForm<NumericalInputForm>(moApp.MainWindow).moConductorForm.ZN();
             }
 
             if (FormsHelper.Exists<XD>(moApp.MainWindow))
@@ -569,12 +569,12 @@ namespace A
 
             if (FormsHelper.Exists<GPRForm>(moApp.MainWindow))
             {
-                ((GPRForm)FormsHelper.GetForm<GPRForm>(moApp.MainWindow)).LeaveForm();
+                FormsHelper.GetForm<GPRForm>(moApp.MainWindow).LeaveForm();
             }
 
             if (FormsHelper.Exists<ElectrodesForm>(moApp.MainWindow))
             {
-                ((ElectrodesForm)FormsHelper.GetForm<ElectrodesForm>(moApp.MainWindow)).LeaveForm();
+                FormsHelper.GetForm<ElectrodesForm>(moApp.MainWindow).LeaveForm();
             }
         }
 
@@ -699,7 +699,7 @@ namespace A
                     bool flag = YB.O(moApp, (LibFormsType)value);
                 }
 
-                ((ConductorsLibraryForm)FormsHelper.GetForm<ConductorsLibraryForm>(this))?.VN();
+                FormsHelper.GetForm<ConductorsLibraryForm>(this)?.VN();
                 ((RXN)FormsHelper.GetForm<RXN>(this))?.VN();
                 ((CXN)FormsHelper.GetForm<CXN>(this))?.VN();
                 LJ();

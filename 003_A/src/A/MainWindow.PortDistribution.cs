@@ -146,8 +146,8 @@ namespace A {
                 sectionState = ZC.O<Complex>(conductorCount * 2, true, 1);
                 endState = ZC.O<Complex>(conductorCount * 2, true, 1);
                 startState = ZC.O<Complex>(conductorCount * 2, true, 1);
-                currents = ZC.O<Complex>(((int)(sectionState.GetLength(0) / 2)), true, 1);
-                voltages = ZC.O<Complex>(((int)(sectionState.GetLength(0) / 2)), true, 1);
+                currents = ZC.O<Complex>(sectionState.GetLength(0) / 2, true, 1);
+                voltages = ZC.O<Complex>(sectionState.GetLength(0) / 2, true, 1);
                 shuntCurrents = ZC.O<Complex>(conductorCount, true, 1);
                 product = ZC.O<Complex>(conductorCount, true, 1);
 

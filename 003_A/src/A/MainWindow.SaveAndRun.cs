@@ -772,7 +772,7 @@ namespace A
 
             if (FormsHelper.Exists<NetsResForm>(this))
             {
-                resultWindow = (NetsResForm)FormsHelper.GetForm<NetsResForm>(this);
+                resultWindow = FormsHelper.GetForm<NetsResForm>(this);
             }
             else
             {
@@ -815,7 +815,7 @@ namespace A
 
             if (FormsHelper.Exists<ImportForm>(this))
             {
-                f = (ImportForm)FormsHelper.GetForm<ImportForm>(this);
+                f = FormsHelper.GetForm<ImportForm>(this);
                 f.ShowBoxes(true);
                 f.BringToFront();
 
@@ -934,7 +934,7 @@ namespace A
 
                     if (FormsHelper.Exists<NumericalInputForm>(this))
                     {
-                        var inn = (NumericalInputForm)FormsHelper.GetForm<NumericalInputForm>(this);
+                        var inn = FormsHelper.GetForm<NumericalInputForm>(this);
                         inn.Close();
                     }
                     if (FormsHelper.Exists<ZD>(this))
@@ -1034,7 +1034,7 @@ namespace A
 
                     if (FormsHelper.Exists<NumericalInputForm>(this))
                     {
-                        var inn = (NumericalInputForm)FormsHelper.GetForm<NumericalInputForm>(this);
+                        var inn = FormsHelper.GetForm<NumericalInputForm>(this);
                         inn.Close();
                     }
                 }
@@ -1096,7 +1096,7 @@ namespace A
 
                     if (FormsHelper.Exists<NumericalInputForm>(this))
                     {
-                        var inn = (NumericalInputForm)FormsHelper.GetForm<NumericalInputForm>(this);
+                        var inn = FormsHelper.GetForm<NumericalInputForm>(this);
                         inn.Close();
                     }
                 }

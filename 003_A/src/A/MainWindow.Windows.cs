@@ -455,7 +455,7 @@ public partial class MainWindow : XtraForm {
         bool flag = this.Exists<NumericalInputForm>();
         if (flag)
         {
-            ((NumericalInputForm)this.GetForm<NumericalInputForm>()).Close();
+            this.GetForm<NumericalInputForm>().Close();
         }
         aec.Caption = this.FormatWithPrefix(moApp.VN, "STR_POINT");
         aec.Enabled = true;

@@ -333,7 +333,7 @@ namespace A
         {
             if (FormsHelper.Exists<NumericalInputForm>(this))
             {
-                NumericalInputForm nextForm = (NumericalInputForm)FormsHelper.GetForm<NumericalInputForm>(this);
+                NumericalInputForm nextForm = FormsHelper.GetForm<NumericalInputForm>(this);
                 nextForm.BringToFront();
                 DetailPanel.ActivateGroupBox(DataBoxes.Shielding, true, true);
                 DetailPanel.ActivateGroupBox(DataBoxes.ElectrodeDataReport, true, true);
@@ -452,7 +452,7 @@ namespace A
                 ConductorSizingForm nextForm = null;
                 if (FormsHelper.Exists<ConductorSizingForm>(this))
                 {
-                    nextForm = (ConductorSizingForm)FormsHelper.GetForm<ConductorSizingForm>(this);
+                    nextForm = FormsHelper.GetForm<ConductorSizingForm>(this);
                     nextForm.BringToFront();
                 }
                 else
@@ -534,7 +534,7 @@ namespace A
                 RlcMatrixForm nextForm = null;
                 if (FormsHelper.Exists<RlcMatrixForm>(this))
                 {
-                    nextForm = (RlcMatrixForm)FormsHelper.GetForm<RlcMatrixForm>(this);
+                    nextForm = FormsHelper.GetForm<RlcMatrixForm>(this);
                     nextForm.BringToFront();
                 }
                 else
@@ -559,7 +559,7 @@ namespace A
             GraphGalleryForm nextForm = null;
             if (FormsHelper.Exists<GraphGalleryForm>(this))
             {
-                nextForm = (GraphGalleryForm)FormsHelper.GetForm<GraphGalleryForm>(this);
+                nextForm = FormsHelper.GetForm<GraphGalleryForm>(this);
                 nextForm.BringToFront();
                 return;
             }
@@ -802,7 +802,7 @@ namespace A
         {
             if (FormsHelper.Exists<GPRForm>(this))
             {
-                GPRForm nextForm = (GPRForm)FormsHelper.GetForm<GPRForm>(this);
+                GPRForm nextForm = FormsHelper.GetForm<GPRForm>(this);
                 nextForm.Initialize(moApp.Results.gef);
                 nextForm.BringToFront();
                 this.O(PanelPages.Results);
