@@ -284,8 +284,7 @@ namespace A
                         // with IDMain 7 and another with IDMain 0 and ID 12 give the keys {7, 12}.
                         List<int> list5 = conductorsFromIndex.Where(delegate (Conductors w) {
                             bool? isNeutral = w.IsNeutral;
-                            bool flag3 = isNeutral.GetValueOrDefault() == true && isNeutral != null;
-                            return flag3;
+                            return isNeutral.GetValueOrDefault() == true && isNeutral != null;
                         }).Select(delegate (Conductors s) {
                             int? iDMain = s.IDMain;
                             int? num = iDMain;
