@@ -692,7 +692,7 @@ namespace XGSLab
         {
             ProjectUnits projectUnits = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), project.Settings.FN);
             string value;
-            double num;
+            double pixelsPerUnit;
             double value2;
             Pen pen = new Pen(Color.Gray);
             SolidBrush brush = new SolidBrush(Color.Black);
@@ -702,7 +702,7 @@ namespace XGSLab
             // length.
             if (projectUnits == ProjectUnits.Metric)
             {
-                num = scale;
+                pixelsPerUnit = scale;
                 // The bar length is derived from 30 times the larger of width and height, passed
                 // through BVN.IN.
                 value2 = BVN.IN(30.0 * Math.Max(width, height));
@@ -710,18 +710,18 @@ namespace XGSLab
             }
             else
             {
-                num = (int)((double)bitmap.Height * (5.0 / 6.0)) / PE.XN(Math.Max(width, height), true);
+                pixelsPerUnit = (int)((double)bitmap.Height * (5.0 / 6.0)) / PE.XN(Math.Max(width, height), true);
                 value2 = BVN.IN(30.0 * PE.XN(Math.Max(width, height), true));
                 value = GDN.O(115737);
             }
 
             // The bar lies at 1/12 of the bitmap height and the ticks run from 1/24 to 1/8; for a
             // 240 px bitmap that is y = 20, with ticks from 10 to 30.
-            graphics.DrawLine(pen, 10, (int)((double)bitmap.Height / 12.0), 10 + (int)(value2 * num), (int)((double)bitmap.Height / 12.0));
+            graphics.DrawLine(pen, 10, (int)((double)bitmap.Height / 12.0), 10 + (int)(value2 * pixelsPerUnit), (int)((double)bitmap.Height / 12.0));
             graphics.DrawLine(pen, 10, (int)((double)bitmap.Height / 24.0), 10, (int)((double)bitmap.Height / 8.0));
-            graphics.DrawLine(pen, 10 + (int)(value2 * num), (int)((double)bitmap.Height / 24.0), 10 + (int)(value2 * num), (int)((double)bitmap.Height / 8.0));
+            graphics.DrawLine(pen, 10 + (int)(value2 * pixelsPerUnit), (int)((double)bitmap.Height / 24.0), 10 + (int)(value2 * pixelsPerUnit), (int)((double)bitmap.Height / 8.0));
             // The label starts a quarter of the way along the bar and 5 px below it.
-            graphics.DrawString(value2 + value, brf, brush, (float)(10 + (int)(num * value2 / 4.0)), (int)((double)bitmap.Height / 12.0) + 5);
+            graphics.DrawString(value2 + value, brf, brush, (float)(10 + (int)(pixelsPerUnit * value2 / 4.0)), (int)((double)bitmap.Height / 12.0) + 5);
         }
         #endregion
 

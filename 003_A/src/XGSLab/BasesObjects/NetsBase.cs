@@ -118,7 +118,7 @@ namespace XGSLab.BasesObjects
 
 		public static int EstimateEquationNumber(List<NetsCell> nc, ref int nodeCells, ref int tlCells, ref int multipleNodes)
 		{
-			int num;
+			int equationCount;
 			nodeCells = 0;
 			tlCells = 0;
 			multipleNodes = 0;
@@ -169,20 +169,20 @@ namespace XGSLab.BasesObjects
 
 			// Each node port counts once, each line section twice and each multiple-node port
 			// three times, e.g. 2 node ports, 3 sections and 1 multiple port give 2 + 6 + 3 = 11.
-			num = nodeCells + 2 * tlCells + 3 * multipleNodes;
-			return num;
+			equationCount = nodeCells + 2 * tlCells + 3 * multipleNodes;
+			return equationCount;
 		}
 
 		public static int EstimateEquationNumber(NetsCell oc)
 		{
-			int num = 0;
+			int equationCount = 0;
 			List<NetsHybridPorts> nhp = new List<NetsHybridPorts>();
 			List<NetsCablePorts> ncp = new List<NetsCablePorts>();
 
 			// Cables and hybrids count their stored ports; every other type counts PortsOrCables.
 			if (oc.IDType != 6 &&
 			oc.IDType != 10)
-				num = oc.PortsOrCables;
+				equationCount = oc.PortsOrCables;
 			else
 			{ 
 				if (oc.IDType == 6)
@@ -190,16 +190,16 @@ namespace XGSLab.BasesObjects
 					ncp = oc.NetsCable.First().
 						NetsCablePorts.OrderBy(c => c.Port).ToList();
 
-					num += (ncp.Count());
+					equationCount += (ncp.Count());
 				}
 				else if (oc.IDType == 10)
 				{
 					nhp = oc.NetsHybrid.First().
 						NetsHybridPorts.OrderBy(c => c.HybWire).ToList();
-					num+=(nhp.Count());
+					equationCount+=(nhp.Count());
 				}
 			}
-			return num;
+			return equationCount;
 		}
 
 		public static bool CalculateNode(Globals globals, List<NetsResults> nr, List<NetsCell> nc, out string resultStr)

@@ -270,13 +270,13 @@ namespace XGSLab.Controls
 
 		private void txtz3d_InvalidValue(object sender, InvalidValueExceptionEventArgs e)
 		{
-			string text = _app.Translator.O(238387);
+			string errorText = _app.Translator.O(238387);
 			// Zone 3 soil models accept a second kind of input, so their message lists both forms.
 			if (_app.SoilModelZone == EnumSoilZones.Zone3)
 			{
-				text = text + " OR " + _app.Translator.O(216247);
+				errorText = errorText + " OR " + _app.Translator.O(216247);
 			}
-			e.ErrorText = text;
+			e.ErrorText = errorText;
 		}
 
 		private void txtzd_InvalidValue(object sender, InvalidValueExceptionEventArgs e)

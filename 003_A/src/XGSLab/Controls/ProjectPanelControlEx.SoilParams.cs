@@ -386,19 +386,19 @@ namespace XGSLab.Controls
 
 		public void ActivateAcLcScl()
 		{
-			bool flag = false;
+			bool coveringEnabled = false;
 			// For one zone, covering is allowed only when surface resistivity and thickness are
 			// both positive. The applied flags are cleared in the GUI and in the Lc record, so a
 			// covering is never kept silently.
 			if (_app.SoilModelZone != EnumSoilZones.SoilMultiZone)
 			{
 				var lc = _app.GetPpvLc();
-				flag = SoilParams.rhos > 0.0 && SoilParams.hs > 0.0;
-				eslblAcScl.Enabled = flag;
-				chAcovering.Enabled = flag;
-				eslblLcScl.Enabled = flag;
-				chLcovering.Enabled = flag;
-				_app.CoveringEnabled = flag;
+				coveringEnabled = SoilParams.rhos > 0.0 && SoilParams.hs > 0.0;
+				eslblAcScl.Enabled = coveringEnabled;
+				chAcovering.Enabled = coveringEnabled;
+				eslblLcScl.Enabled = coveringEnabled;
+				chLcovering.Enabled = coveringEnabled;
+				_app.CoveringEnabled = coveringEnabled;
 				chAcovering.Checked = false;
 				chLcovering.Checked = false;
 				_app.Properties.Gui.AcTV.ApplySCL = false;
@@ -408,18 +408,18 @@ namespace XGSLab.Controls
 			{
 				// For several zones, covering is allowed when any zone is in IntervalB. A null
 				// zone list disables it.
-				flag = _soilZones?.Any((SoilZoneItems item) => item.ZoneStatus == ZoneStatus.IntervalB) == true;
-				eslblAcScl.Enabled = flag;
-				chAcovering.Enabled = flag;
-				eslblLcScl.Enabled = flag;
-				chLcovering.Enabled = flag;
-				_app.CoveringEnabled = flag;
+				coveringEnabled = _soilZones?.Any((SoilZoneItems item) => item.ZoneStatus == ZoneStatus.IntervalB) == true;
+				eslblAcScl.Enabled = coveringEnabled;
+				chAcovering.Enabled = coveringEnabled;
+				eslblLcScl.Enabled = coveringEnabled;
+				chLcovering.Enabled = coveringEnabled;
+				_app.CoveringEnabled = coveringEnabled;
 				chAcovering.Checked = false;
 				chLcovering.Checked = false;
 			}
 			SaveChanges();
 			RefreshBinds(PanelPages.Limits);
-			RestoreLimits(true, flag);
+			RestoreLimits(true, coveringEnabled);
 			// Clearing the flag stops the Leave handlers from warning again until the covering
 			// changes once more.
 			_coveringChanged = false;
@@ -627,8 +627,8 @@ namespace XGSLab.Controls
 				case "FilterMin":
 					{
 						// The plot button stays disabled while either filter bound is NaN.
-						bool flag = !double.IsNaN(_panelBindsAcEF.FilterMax) && !double.IsNaN(_panelBindsAcEF.FilterMin);
-						ActivatePlotButtonAcEF(flag);
+						bool filtersSet = !double.IsNaN(_panelBindsAcEF.FilterMax) && !double.IsNaN(_panelBindsAcEF.FilterMin);
+						ActivatePlotButtonAcEF(filtersSet);
 						break;
 					}
 				case "Alias1_AcEF":

@@ -115,10 +115,10 @@ namespace XGSLab.Controls
     private string GetFormatInfos()
     {
       // A fixed sample value shows the active number format in the info text.
-      double num = 123.45;
+      double sampleValue = 123.45;
       return ((MainApplication) this._app).O.O(GDN.O(293360), new object[1]
       {
-        (object) num.ToString(GDN.O(195877), (IFormatProvider) ((MainApplication) this._app).O.Culture)
+        (object) sampleValue.ToString(GDN.O(195877), (IFormatProvider) ((MainApplication) this._app).O.Culture)
       }) + GDN.O(461) + ((MainApplication) this._app).O.O(GDN.O(293383)) + GDN.O(461) + ((MainApplication) this._app).O.O(GDN.O(293406));
     }
 

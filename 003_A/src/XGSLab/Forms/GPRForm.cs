@@ -248,15 +248,15 @@ namespace XGSLab.Forms
 
         public void LeaveForm()
         {
-            string text = ((MainApplication)diy).O.O(A.GDN.O(72760));
+            string question = ((MainApplication)diy).O.O(A.GDN.O(72760));
             // Prompts only when there are unsaved edits and diy.ZN is false. In every other case,
             // leaving the form keeps the edits without asking.
             if (!bApplied && !diy.ZN)
             {
-                A.MainWindow.Messages.O(A.OF.Question, A.HFX.TF, text, false);
+                A.MainWindow.Messages.O(A.OF.Question, A.HFX.TF, question, false);
                 // When this returns false, the edited aliases are overwritten from the project
                 // context. Otherwise the edits are applied as they stand.
-                if (!A.VL.O(text, ""))
+                if (!A.VL.O(question, ""))
                 {
                     // Cleared before reloading so the rebound rows do not count as unsaved edits.
                     bApplied = true;

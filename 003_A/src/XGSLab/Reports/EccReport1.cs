@@ -72,13 +72,13 @@ namespace XGSLab.Reports
           // The selected standard decides which panel shows, and InitStation reads
           // IecPanel.Visible to choose its data source, so visibility must be set before
           // InitStation runs.
-          bool flag1 = this.OriginalStandard == Standard.IEEE || this.OriginalStandard == Standard.ANSI02 || this.OriginalStandard == Standard.ANSI21;
-          bool flag2 = this.OriginalStandard == Standard.IEC_NEW || this.OriginalStandard == Standard.LiftHandle;
-          this.IeeiPanel.Visible = flag1;
-          this.IecPanel.Visible = flag2;
+          bool isIeeeStandard = this.OriginalStandard == Standard.IEEE || this.OriginalStandard == Standard.ANSI02 || this.OriginalStandard == Standard.ANSI21;
+          bool isIecStandard = this.OriginalStandard == Standard.IEC_NEW || this.OriginalStandard == Standard.LiftHandle;
+          this.IeeiPanel.Visible = isIeeeStandard;
+          this.IecPanel.Visible = isIecStandard;
           // When the IEEE panel is hidden, the IEC panel moves to its position so the header has
           // no empty gap.
-          if (!flag1)
+          if (!isIeeeStandard)
               this.IecPanel.LocationF = this.IeeiPanel.LocationF;
           this.InitStation();
           this.IEEICaption.Text = this.IPrj.Language.GetMessage("Public_EccDataLabel");

@@ -52,15 +52,15 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             // The percentage is measured against the total number of compact points. For example,
             // 50 done out of 200 gives 25.
             int i = ((YCX)job.O).Xcompact.Count;
-            int num = (((FE)oPar).XN * 100) / i;
+            int percent = (((FE)oPar).XN * 100) / i;
             // The step count is clamped so the reported value never goes above 100.
-            if (num > 100)
+            if (percent > 100)
             {
-                num = 100;
+                percent = 100;
             }
             if (job.gbn != null)
             {
-                job.gbn.ReportProgress(num, string.Format(GDN.O(317507), (object)num.ToString()));
+                job.gbn.ReportProgress(percent, string.Format(GDN.O(317507), (object)percent.ToString()));
             }
             // Clearing the worker makes every remaining batch return early. The exception then
             // aborts the integration.

@@ -67,16 +67,16 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             // The percentage is measured against the total number of compact grid points. For
             // example, 250 points done out of 1000 gives 25.
             int i = ((YCX)job.gal).Xcompact.Count;
-            int num = (((FE)oPar).XN * 100) / i;
+            int percent = (((FE)oPar).XN * 100) / i;
             // The step count is clamped so the reported value never goes above 100.
-            if (num > 100)
+            if (percent > 100)
             {
-                num = 100;
+                percent = 100;
             }
             if (job.gay != null)
             {
                 // The percentage is inserted into the progress text as a string.
-                job.gay.ReportProgress(num, string.Format(GDN.O(317507), (object)num.ToString()));
+                job.gay.ReportProgress(percent, string.Format(GDN.O(317507), (object)percent.ToString()));
             }
             // When cancellation is requested, the worker is cleared and flagged, so every remaining
             // batch stops at its check. The exception then aborts the integration.
