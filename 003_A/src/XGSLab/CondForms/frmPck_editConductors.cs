@@ -222,7 +222,7 @@ namespace XGSLab.CondForms
                 tsOpciones.Text = diy.Language.Translate("");
                 tsOpciones.Image = Resources.Clear_16x16;
 
-                ToolStripItem obj;
+                ToolStripItem separator;
                 ToolStripMenuItem item;
 
                 item = new ToolStripMenuItem(diy.Language.Translate(""), null, new EventHandler(On_SelectAll));
@@ -241,7 +241,7 @@ namespace XGSLab.CondForms
                 item.Image = Resources.table_export;
                 var iTo3 = cmsOpciones.Items.Add(item);
 
-                obj = cmsOpciones.Items.Add("-", null, null);
+                separator = cmsOpciones.Items.Add("-", null, null);
                 item = new ToolStripMenuItem(diy.Language.Translate(""), null, new EventHandler(On_EditConductor));
                 item.Image = Resources.Edit_16x16;
                 var iTo4 = cmsOpciones.Items.Add(item);

@@ -217,7 +217,7 @@ namespace XGSLab.Forms
             {
                 // In the shield and line modules the library column shows one of two fixed choices
                 // keyed 0 and 1, not the conductor libraries.
-                List<KeyValuePair<string, int>> list = new()
+                List<KeyValuePair<string, int>> shieldTypes = new()
                 {
                     new KeyValuePair<string, int>(diy.lenguaje.Texto(Language.IMPRESION_3D), 0),
                     new KeyValuePair<string, int>(diy.lenguaje.Texto(Language.CLASICO), 1),
@@ -225,7 +225,7 @@ namespace XGSLab.Forms
                 // Clearing the DataSource before assigning it forces the lookup to rebind to the
                 // new translated list.
                 this.bsShieldTyp.DataSource = null;
-                this.bsShieldTyp.DataSource = list;
+                this.bsShieldTyp.DataSource = shieldTypes;
             }
             else
             {

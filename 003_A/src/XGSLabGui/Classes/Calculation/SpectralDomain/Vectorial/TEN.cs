@@ -78,7 +78,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         public void XN(GYN oPar)
         {
-            AE[] array = null;
+            AE[] batches = null;
             job = oPar;
             workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
@@ -102,17 +102,17 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             }
 
             //Set the integration range based on the grid point to evaluate
-            this.integration.O(ref array, 0, ((YCX)job.O).Xcompact.Count - 1, false);
+            this.integration.O(ref batches, 0, ((YCX)job.O).Xcompact.Count - 1, false);
 
             try
             {
                 this.integration.O();
 
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < batches.Length; i++)
                 {
                     // Each batch writes its results by point index, so no reordering is needed
                     // afterwards.
-                    this.integration.O(pChe, array[i]);
+                    this.integration.O(pChe, batches[i]);
                 }
 
                 VL.RN(GDN.O(305181));
