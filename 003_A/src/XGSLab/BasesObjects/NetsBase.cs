@@ -4,6 +4,7 @@ using System.Linq;
 using System.Numerics;
 using XGSLabData.db;
 using XGSLabGlobals;
+using XGSLabGlobals.Enums;
 using XGSLab.Classes;
 
 namespace XGSLab.BasesObjects
@@ -130,12 +131,12 @@ namespace XGSLab.BasesObjects
 				{
 					switch (oc.IDType)
 					{
-						case 5:
+						case (int)NetsCellTypeMap.Line:
 							// Every port of a line is multiplied by the section count of its first
 							// line record.
 							tlCells += oc.PortsOrCables * oc.NetsLine.First().NSection;
 							break;
-						case 6:
+						case (int)NetsCellTypeMap.Cable:
 							List<NetsCablePorts> ncp = new List<NetsCablePorts>();
 							List<NetsCablePorts> ordncp = oc.NetsCable.First().
 								NetsCablePorts.OrderBy(c => c.Port).ToList();
@@ -151,7 +152,7 @@ namespace XGSLab.BasesObjects
 								tlCells += ncp.Count();
 							}
 							break;
-						case 10:
+						case (int)NetsCellTypeMap.Hybrid:
 							List<NetsHybridPorts> nhp = oc.NetsHybrid.First().
 								NetsHybridPorts.OrderBy(c => c.HybWire).ToList();
 							tlCells += (nhp.Count());
@@ -180,19 +181,19 @@ namespace XGSLab.BasesObjects
 			List<NetsCablePorts> ncp = new List<NetsCablePorts>();
 
 			// Cables and hybrids count their stored ports; every other type counts PortsOrCables.
-			if (oc.IDType != 6 &&
-			oc.IDType != 10)
+			if (oc.IDType != (int)NetsCellTypeMap.Cable &&
+			oc.IDType != (int)NetsCellTypeMap.Hybrid)
 				equationCount = oc.PortsOrCables;
 			else
 			{ 
-				if (oc.IDType == 6)
+				if (oc.IDType == (int)NetsCellTypeMap.Cable)
 				{
 					ncp = oc.NetsCable.First().
 						NetsCablePorts.OrderBy(c => c.Port).ToList();
 
 					equationCount += (ncp.Count());
 				}
-				else if (oc.IDType == 10)
+				else if (oc.IDType == (int)NetsCellTypeMap.Hybrid)
 				{
 					nhp = oc.NetsHybrid.First().
 						NetsHybridPorts.OrderBy(c => c.HybWire).ToList();
