@@ -631,7 +631,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
@@ -645,7 +645,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
 
             // The ports are updated after the row value is committed, so the new X, Z or item is
             // already on the row.
@@ -663,7 +663,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
@@ -674,7 +674,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
