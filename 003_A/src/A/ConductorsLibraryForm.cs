@@ -110,12 +110,12 @@ namespace A
         private void SetFromLibrary_Click(object sender, EventArgs e)
         {
             var gridView = conductorsView;
-            var array = gridView.GetSelectedRows();
+            var selectedRows = gridView.GetSelectedRows();
             // This acts only when exactly one row is selected. It does nothing for zero rows or
             // for several.
-            if (array.Length == 0) return;
-            if (array.Length > 1) return;
-            var libConductors = gridView.GetRow(array[0]) as LibConductors;
+            if (selectedRows.Length == 0) return;
+            if (selectedRows.Length > 1) return;
+            var libConductors = gridView.GetRow(selectedRows[0]) as LibConductors;
             if (libConductors == null) return;
             MainWindow.DetailPanel.SetConductorFromLib(((MainApplication)diy).O.O(81607), libConductors.ID);
         }
@@ -123,17 +123,17 @@ namespace A
         {
             KK dialog;
             var gridView = conductorsView;
-            var array = gridView.GetSelectedRows();
+            var selectedRows = gridView.GetSelectedRows();
             // With several rows selected it does nothing. With none it opens the dialog for a new
             // entry, and with one it opens the dialog on that entry.
-            if (array.Length > 1) return;
-            if (array.Length == 0)
+            if (selectedRows.Length > 1) return;
+            if (selectedRows.Length == 0)
             {
                 dialog = new KK(diy, null);
             }
             else
             {
-                var libConductors = gridView.GetRow(array[0]) as LibConductors;
+                var libConductors = gridView.GetRow(selectedRows[0]) as LibConductors;
                 dialog = new KK(diy, libConductors);
             }
             dialog.ShowDialog();
@@ -273,8 +273,8 @@ namespace A
         {
             // Checksums are filled in before saving, so new or copied entries never reach the
             // database without a CrcCode.
-            var array = diy.Project.ctx.LibConductors.Local.ToList();
-            foreach (var libCo in array)
+            var conductors = diy.Project.ctx.LibConductors.Local.ToList();
+            foreach (var libCo in conductors)
             {
                 if (libCo.CrcCode == "" || libCo.CrcCode == null)
                 {
@@ -285,8 +285,8 @@ namespace A
             // is written.
             if (diy.Status.Value == XGSLabGlobals.Enums.XGSLabStatusEnum.PrjObjBr)
             {
-                var flag = BVN.kwu(diy);
-                if (!flag) return;
+                var approved = BVN.kwu(diy);
+                if (!approved) return;
             }
             else
             {
@@ -359,12 +359,12 @@ namespace A
         {
             try
             {
-                var text = ((MainApplication)diy).O.O(127053);
+                var question = ((MainApplication)diy).O.O(127053);
                 // The prompt appears only for unsaved edits, and only while diy.ZN is false.
                 if (!eoi && !diy.ZN)
                 {
-                    MainWindow.Messages.O(OF.LibConductorsChangedQuestion, HFX.TF, text, false);
-                    if (!VL.O(text, ""))
+                    MainWindow.Messages.O(OF.LibConductorsChangedQuestion, HFX.TF, question, false);
+                    if (!VL.O(question, ""))
                     {
                         // eoi is set before reloading so that a second Leave during the reload
                         // does not ask again.
@@ -396,28 +396,28 @@ namespace A
         public override void AN()
         {
             var gridView = conductorsView;
-            var array = gridView.GetSelectedRows();
+            var selectedRows = gridView.GetSelectedRows();
             // With nothing selected, the method returns before asking, so no confirmation is
             // shown.
-            if (array.Length == 0) return;
+            if (selectedRows.Length == 0) return;
 
             var question = ((MainApplication)diy).O.O(126849);
             if (!VL.O(question, "")) return;
             YB.krv(diy);
             diy.MainWindow.JJ();
-            var list = new List<LibConductors>();
+            var conductorsToRemove = new List<LibConductors>();
             // The entities are collected first because removing them from Local changes the grid's
             // row handles. Removing while iterating the handles would skip rows or hit the wrong
             // ones.
-            foreach (var rowHandle in array)
+            foreach (var rowHandle in selectedRows)
             {
                 var item = (LibConductors)gridView.GetRow(rowHandle);
-                list.Add(item);
+                conductorsToRemove.Add(item);
             }
             // Change detection is paused only while removing in bulk, and it is turned back on
             // before CN runs.
             diy.Project.ctx.Configuration.AutoDetectChangesEnabled = false;
-            foreach (var libConductor in list)
+            foreach (var libConductor in conductorsToRemove)
             {
                 diy.Project.ctx.LibConductors.Local.Remove(libConductor);
             }
@@ -428,28 +428,28 @@ namespace A
         }
         public override void FN(NavigatorButtonClickEventArgs e)
         {
-            var num = 0;
+            var newId = 0;
             // The default name for a new entry is chosen from the existing descriptions.
-            var list = diy.Project.ctx.LibConductors.Local.Select(c => c.Description).Distinct().ToList();
+            var descriptions = diy.Project.ctx.LibConductors.Local.Select(c => c.Description).Distinct().ToList();
             var gridView = (GridView)dji.MainView;
             var lineCode = new LibConductors();
             var gridView2 = gridView;
             gridView2.FocusedColumn = VR.O(gridView2, "Description");
             gridView.ShowEditForm();
             gridView.ShowEditor();
-            var num2 = 0;
-            // num ends up equal to the number of distinct descriptions when none of them is
+            var descriptionIndex = 0;
+            // newId ends up equal to the number of distinct descriptions when none of them is
             // exactly HFX.KJ, and 0 otherwise.
-            while (num2 < list.Count())
+            while (descriptionIndex < descriptions.Count())
             {
-                if (!list.Contains(HFX.KJ)) num++;
-                num2++;
+                if (!descriptions.Contains(HFX.KJ)) newId++;
+                descriptionIndex++;
             }
             // For example, 4 distinct descriptions give HFX.KJ + " ID: 4)". If that name is
             // already taken, the suffix becomes 40.
-            if (!list.Contains(HFX.KJ + " ID: " + num + ")")) lineCode = CreateConductor(num);
+            if (!descriptions.Contains(HFX.KJ + " ID: " + newId + ")")) lineCode = CreateConductor(newId);
             else
-            lineCode = CreateConductor(num * 10);
+            lineCode = CreateConductor(newId * 10);
             // The entry is added to the context only when the dialog returns OK. Cancelling leaves
             // the library unchanged.
             var app = new EK(diy, lineCode, true);
@@ -465,9 +465,9 @@ namespace A
         {
             // This validation runs on every row commit. A false result keeps the row in edit mode
             // until the errors shown are fixed.
-            var num = Convert.ToInt32(e.RowHandle);
+            var rowHandle = Convert.ToInt32(e.RowHandle);
             var gridView = sender as GridView;
-            var row = gridView.GetRow(num);
+            var row = gridView.GetRow(rowHandle);
             var libConductors = (LibConductors)row;
             e.Valid = RN(diy, gridView, libConductors);
         }
@@ -476,12 +476,12 @@ namespace A
             // Without a context there is nothing to compare against, so the row is accepted.
             if (diy?.Project?.ctx == null)
                 return true;
-            var list = diy.Project.ctx.LibConductors.ToList();
+            var storedConductors = diy.Project.ctx.LibConductors.ToList();
             var gridView = view as GridView;
-            var flag = true;
-            var num = 0.0;
-            var text = eoh == ProjectUnits.English ? "[AWG]" : "[mm²]";
-            var text2 = eoh == ProjectUnits.English ? "[MCM]" : "[mm²]";
+            var valid = true;
+            var minSection = 0.0;
+            var diameterUnit = eoh == ProjectUnits.English ? "[AWG]" : "[mm²]";
+            var sectionUnit = eoh == ProjectUnits.English ? "[MCM]" : "[mm²]";
             if (conductor == null) return true;
             // Earlier errors are cleared first, so only the problems in the current check stay
             // marked.
@@ -493,35 +493,35 @@ namespace A
             var gridColumn5 = VR.O(gridView, "cndr_l");
             var gridColumn6 = VR.O(gridView, "cndr_ss");
             var gridColumn7 = VR.O(gridView, "cndr_covering");
-            BVN.O(ref flag, diy, gridView, gridColumn3, conductor.cndr_d, XGSLabGlobals.Enums.Comparisons.EqualTo, 0.0, 0.0, "CantBeEmpty", new object[]
+            BVN.O(ref valid, diy, gridView, gridColumn3, conductor.cndr_d, XGSLabGlobals.Enums.Comparisons.EqualTo, 0.0, 0.0, "CantBeEmpty", new object[]
             {
                 "DiameterLabel",
                 "[",
-                text,
+                diameterUnit,
                 "]"
             });
             // Minimum cross-section check. The bound is the full circle area for diameter cndr_d,
             // scaled by (1 + HFX.NX). For example, d = 10 gives π·100/4 = 78.540 before that
             // factor. cndr_s must be at least this value, and the message shows it to three
             // decimals.
-            num = 3.1415926535897931 * Math.Pow(conductor.cndr_d, 2.0) * 0.25 * (1.0 + HFX.NX);
-            BVN.O(ref flag, diy, gridView, gridColumn6, conductor.cndr_s, XGSLabGlobals.Enums.Comparisons.GreaterThanEqualTo, 0.0, num, "CantBeLessThan", new object[]
+            minSection = 3.1415926535897931 * Math.Pow(conductor.cndr_d, 2.0) * 0.25 * (1.0 + HFX.NX);
+            BVN.O(ref valid, diy, gridView, gridColumn6, conductor.cndr_s, XGSLabGlobals.Enums.Comparisons.GreaterThanEqualTo, 0.0, minSection, "CantBeLessThan", new object[]
             {
                 "DiameterLabel",
                 "[",
-                text2,
+                sectionUnit,
                 "]",
                 ". ",
                 "cndr_ss",
                 "=",
-                num.ToString("N3") + " [" + text2 + "]"
+                minSection.ToString("N3") + " [" + sectionUnit + "]"
             });
             if (gridColumn2 != null)
             {
                 if (!conductor.cndr_material.HasValue)
                 {
                     gridView.SetColumnError(gridColumn2, ((MainApplication)diy).O.O(86871));
-                    flag = false;
+                    valid = false;
                 }
             }
             if (gridColumn7 != null)
@@ -529,30 +529,30 @@ namespace A
                 var idLibMat = conductor.cndr_covering;
                 // This requires exactly one material described "AIR". SingleOrDefault throws when
                 // there are several, and reading .ID throws when there are none.
-                var num2 = diy.Project.ctx.LibMaterials.SingleOrDefault(m => m.Description == "AIR").ID;
+                var airId = diy.Project.ctx.LibMaterials.SingleOrDefault(m => m.Description == "AIR").ID;
                 // A non-AIR covering needs a non-zero cndr_t. An AIR covering needs cndr_t left
                 // empty, so the two branches apply opposite rules to the same column.
-                if (idLibMat != num2)
+                if (idLibMat != airId)
                 {
-                    BVN.O(ref flag, diy, gridView, gridColumn7, conductor.cndr_t, XGSLabGlobals.Enums.Comparisons.EqualTo, 0.0, 0.0, "CantBeEmpty", new object[]
+                    BVN.O(ref valid, diy, gridView, gridColumn7, conductor.cndr_t, XGSLabGlobals.Enums.Comparisons.EqualTo, 0.0, 0.0, "CantBeEmpty", new object[]
                     {
                         "[mm²]"
                     });
                 }
                 else
                 {
-                    BVN.O(ref flag, diy, gridView, gridColumn7, conductor.cndr_t, XGSLabGlobals.Enums.Comparisons.IsEmpty, 0.0, 0.0, "ValueMustBeZeroSinceMatIsAir", new object[]
+                    BVN.O(ref valid, diy, gridView, gridColumn7, conductor.cndr_t, XGSLabGlobals.Enums.Comparisons.IsEmpty, 0.0, 0.0, "ValueMustBeZeroSinceMatIsAir", new object[]
                     {
                         "[mm²]"
                     });
                 }
             }
-            BVN.O(ref flag, diy, gridView, gridColumn4, conductor.cndr_r, XGSLabGlobals.Enums.Comparisons.GreaterThan, 0.0, 0.0, "CantBeEmpty", new object[]
+            BVN.O(ref valid, diy, gridView, gridColumn4, conductor.cndr_r, XGSLabGlobals.Enums.Comparisons.GreaterThan, 0.0, 0.0, "CantBeEmpty", new object[]
             {
                 "cndr_r",
                 "GreatherThan"
             });
-            BVN.O(ref flag, diy, gridView, gridColumn5, conductor.cndr_l, XGSLabGlobals.Enums.Comparisons.GreaterThan, 0.0, 0.0, "CantBeEmpty", new object[]
+            BVN.O(ref valid, diy, gridView, gridColumn5, conductor.cndr_l, XGSLabGlobals.Enums.Comparisons.GreaterThan, 0.0, 0.0, "CantBeEmpty", new object[]
             {
                 "cndr_l",
                 "GreatherThan"
@@ -560,7 +560,7 @@ namespace A
             // This checks description uniqueness against every stored conductor except the one
             // being validated, which is matched by ID. It stops at the first clash because one
             // error on the column is enough.
-            using (var enumerator = list.GetEnumerator())
+            using (var enumerator = storedConductors.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -570,7 +570,7 @@ namespace A
                         if (conductor.Description == libConductors.Description)
                         {
                             gridView.SetColumnError(gridColumn, ((MainApplication)diy).O.O(71407));
-                            flag = false;
+                            valid = false;
                             break;
                         }
                     }
@@ -581,9 +581,9 @@ namespace A
             if (conductor.Description == "" || conductor.Description == null)
             {
                 gridView.SetColumnError(gridColumn, ((MainApplication)diy).O.O(68111));
-                flag = false;
+                valid = false;
             }
-            return flag;
+            return valid;
         }
         private void ConductorsView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
@@ -612,11 +612,11 @@ namespace A
                 var fieldName = e.Column.FieldName;
                 // Only edits to these fields change the stored checksum. Other columns can change
                 // without touching CrcCode.
-                var flag =
+                var affectsChecksum =
                     fieldName == "Description" || fieldName == "cndr_d" || fieldName == "cndr_material" || fieldName == "cndr_r" || fieldName == "cndr_covering" || fieldName == "cndr_t" || fieldName == "cndr_cscnsd" || fieldName == "cndr_inv" || fieldName == "cndr_di" || fieldName == "cndr_ci";
-                if (!flag) return;
-                var list = diy.Project.ctx.LibMaterials.Local.ToList();
-                libConductors.CrcCode = UFX.O(libConductors, list);
+                if (!affectsChecksum) return;
+                var materials = diy.Project.ctx.LibMaterials.Local.ToList();
+                libConductors.CrcCode = UFX.O(libConductors, materials);
             }
             catch (Exception ex)
             {
@@ -630,16 +630,16 @@ namespace A
         }
         private void Edit_Click(object sender, EventArgs e)
         {
-            var array = conductorsView.GetSelectedRows();
+            var selectedRows = conductorsView.GetSelectedRows();
             // Editing accepts only one row. Selecting several shows a message instead.
-            if (array.Length > 1)
+            if (selectedRows.Length > 1)
             {
                 VL.NN(((MainApplication)diy).O.O(88968, 1));
                 this.Cursor = Cursors.Default;
                 return;
             }
-            if (array.Length == 0) return;
-            var libConductors = conductorsView.GetRow(array[0]) as LibConductors;
+            if (selectedRows.Length == 0) return;
+            var libConductors = conductorsView.GetRow(selectedRows[0]) as LibConductors;
             var ek = new EK(diy, libConductors, false);
             var dialogResult = ek.ShowDialog();
             if (dialogResult == DialogResult.OK)
@@ -667,14 +667,14 @@ namespace A
             try
             {
                 var libConductors = (LibConductors)((GridView)sender).GetRow(e.RowHandle);
-                var list = YB.ksq(diy);
+                var projectConductors = YB.ksq(diy);
                 // Only project conductors of types 0–2 are considered, which matches the types
                 // offered in the type lookup. The rest of the method runs only if the edited
                 // library entry is actually used in the project.
-                list = list.Where(c => c.IdCondType == 0 || c.IdCondType == 1 || c.IdCondType == 2).ToList();
-                if (list.Any())
-                    list = list.Where(c => c.IdCond == libConductors.ID).ToList();
-                if (!list.Any()) return;
+                projectConductors = projectConductors.Where(c => c.IdCondType == 0 || c.IdCondType == 1 || c.IdCondType == 2).ToList();
+                if (projectConductors.Any())
+                    projectConductors = projectConductors.Where(c => c.IdCond == libConductors.ID).ToList();
+                if (!projectConductors.Any()) return;
                 var fieldName = e.Column.FieldName;
                 // eoj records whether a field edited since the last save matters to conductors
                 // already in use. SaveChanges uses it to ask for the extra confirmation.
