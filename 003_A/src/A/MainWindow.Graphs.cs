@@ -314,7 +314,7 @@ namespace A
       }
       // Runs gs.O through Invoke before the form is shown, so its setup happens on the UI thread
       // and before the bitmaps are handed over in RN.
-      object obj = this.Invoke((Delegate) new MethodInvoker(gs.O));
+      this.Invoke((Delegate) new MethodInvoker(gs.O));
       gs.gxa.Show();
       gs.gxa.RN(ref potentialBitmap, ref trendBitmap, value, (Form) this, graphType);
     }
@@ -722,7 +722,7 @@ namespace A
       // When invokeRefresh is false, os.O is not run at all before the form is shown.
       if (invokeRefresh)
       {
-        object obj = this.Invoke((Delegate) new MethodInvoker(os.O));
+        this.Invoke((Delegate) new MethodInvoker(os.O));
       }
       os.gxc.Show();
       os.gxc.RN(ref potentialBitmap, ref trendBitmap, value, (Form) this, graphType);

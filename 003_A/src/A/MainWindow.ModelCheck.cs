@@ -43,15 +43,15 @@ namespace A
             }
             catch (Exception ex5)
             {
-                string text = ex5.Message;
+                string message = ex5.Message;
                 if (ex5.InnerException != null)
                 {
                     // The inner exception text is appended because the outer message from the data
                     // layer often does not name the real cause.
-                    text = text + GDN.O(5807) + ex5.InnerException.Message;
+                    message = message + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(OF.Error, HFX.IF, message, false);
             }
             finally
             {
@@ -82,13 +82,13 @@ namespace A
             }
             catch (Exception ex5)
             {
-                string text = ex5.Message;
+                string message = ex5.Message;
                 if (ex5.InnerException != null)
                 {
-                    text = text + GDN.O(5807) + ex5.InnerException.Message;
+                    message = message + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(OF.Error, HFX.IF, message, false);
             }
             finally
             {
@@ -116,26 +116,26 @@ namespace A
             }
             catch (Exception ex5)
             {
-                string text = ex5.Message;
+                string message = ex5.Message;
                 if (ex5.InnerException != null)
                 {
-                    text = text + GDN.O(5807) + ex5.InnerException.Message;
+                    message = message + GDN.O(5807) + ex5.InnerException.Message;
                 }
 
-                Messages.O(OF.Error, HFX.IF, text, false);
+                Messages.O(OF.Error, HFX.IF, message, false);
             }
         }
 
         private void AJ(object sender, ItemClickEventArgs e)
         {
-            string text = A.VL.FN() + GDN.O(33498) + HFX.NF;
-            if (!File.Exists(text))
+            string filePath = A.VL.FN() + GDN.O(33498) + HFX.NF;
+            if (!File.Exists(filePath))
             {
                 A.VL.AN(((MainApplication)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                A.VL.JN(text);
+                A.VL.JN(filePath);
             }
         }
 
@@ -174,12 +174,12 @@ namespace A
         /// </summary>
         public void HF()
         {
-            object obj = this.Invoke((MethodInvoker)(() => BJ(null, null)));
+            this.Invoke((MethodInvoker)(() => BJ(null, null)));
         }
 
         public void TF()
         {
-            object obj = this.Invoke((MethodInvoker)(() => PJ(null, null)));
+            this.Invoke((MethodInvoker)(() => PJ(null, null)));
         }
 
         public void DF()
@@ -506,9 +506,9 @@ namespace A
         {
             this.JJ();
             DetailPanel.DbgFilterReset();
-            bool flag = moApp.CadManager.XN(moApp);
+            moApp.CadManager.XN(moApp);
             moApp.CadManager.FN(out var _);
-            bool flag2 = O(DebugFilter.None, false);
+            O(DebugFilter.None, false);
             moApp.pz = 0;
             moApp.qa = 0;
             moApp.qb = 0;
@@ -696,7 +696,7 @@ namespace A
                 // Every library form type is checked in turn; the per-type results are not used.
                 foreach (object value in Enum.GetValues(typeof(LibFormsType)))
                 {
-                    bool flag = YB.O(moApp, (LibFormsType)value);
+                    YB.O(moApp, (LibFormsType)value);
                 }
 
                 FormsHelper.GetForm<ConductorsLibraryForm>(this)?.VN();
@@ -729,7 +729,7 @@ namespace A
                 YB.O(moApp, false);
                 foreach (object value in Enum.GetValues(typeof(LibFormsType)))
                 {
-                    bool flag = YB.AN(moApp, (LibFormsType)value);
+                    YB.AN(moApp, (LibFormsType)value);
                 }
 
                 ((RXN)FormsHelper.GetForm<RXN>(this))?.VN();
@@ -746,14 +746,14 @@ namespace A
 
         private void RJ(object sender, ItemClickEventArgs e)
         {
-            string text = A.VL.FN() + GDN.O(33498) + HFX.DX;
-            if (!File.Exists(text))
+            string filePath = A.VL.FN() + GDN.O(33498) + HFX.DX;
+            if (!File.Exists(filePath))
             {
                 A.VL.AN(((MainApplication)moApp).O.O(GDN.O(35502)));
             }
             else
             {
-                A.VL.JN(text);
+                A.VL.JN(filePath);
             }
         }
 

@@ -238,10 +238,10 @@ namespace A
         {
             try
             {
-                string text = moApp.Registry.LastPrjPath + "\\" + moApp.Project.ProjectName + "\\";
+                string projectFolder = moApp.Registry.LastPrjPath + "\\" + moApp.Project.ProjectName + "\\";
                 OpenFileDialog openFileDialog = new OpenFileDialog
                 {
-                    InitialDirectory = text,
+                    InitialDirectory = projectFolder,
                     Filter = (moApp.Module != XGSLabModule.INTERCONNECTION_STUDIES) ? Resources.Interconnectionresults__pow__pow__o2p_o2d : Resources.InterconnectionResults__pow__pow__Advanced2d,
                     RestoreDirectory = true
                 };
@@ -295,16 +295,16 @@ namespace A
             ORX aCTV = moApp.Properties.Gui.AcTV;
             // Results are shown for soil resistivity requests, or whenever the active view colour
             // code is PRB.
-            bool flag = resultType == EnumACTSVRes.SOILRES;
-            flag |= ((WRX)aCTV).ColCode == A.QF.PRB;
+            bool showResults = resultType == EnumACTSVRes.SOILRES;
+            showResults |= ((WRX)aCTV).ColCode == A.QF.PRB;
             // Probe results are added only when the view shows all elements or all points.
             if (aCTV.IsAllElements || aCTV.IsAllPoints)
             {
-                bool flag2 = resultType == EnumACTSVRes.PROBES;
-                flag |= flag2;
+                bool probesRequested = resultType == EnumACTSVRes.PROBES;
+                showResults |= probesRequested;
             }
 
-            if (flag)
+            if (showResults)
             {
                 AN(resultType);
             }
@@ -440,13 +440,13 @@ namespace A
         /// <param name="historyEntry">Project path and name separated by '|'</param>
         public void FN(string historyEntry)
         {
-            // array[0] is the project path and array[1] the project name; an entry without a '|'
+            // entryParts[0] is the project path and entryParts[1] the project name; an entry without a '|'
             // throws IndexOutOfRangeException at the check below.
-            string[] array = historyEntry.Split('|');
+            string[] entryParts = historyEntry.Split('|');
             int lockInfo = 0;
             // Reopening the project that is already open only shows a message, so the current
             // session and its unsaved state are kept.
-            if (moApp.Project.IsOpen && moApp.Project.DatabasePath == array[0] && moApp.Project.ProjectName == array[1])
+            if (moApp.Project.IsOpen && moApp.Project.DatabasePath == entryParts[0] && moApp.Project.ProjectName == entryParts[1])
             {
                 A.VL.AN(((A.MainApplication)moApp).O.O(Resources.Project_unmodified));
                 LJ();
@@ -459,13 +459,13 @@ namespace A
             }
             if (Debugger.IsAttached)
             {
-                moApp.Project.ReleaseProject(array[0]);
+                moApp.Project.ReleaseProject(entryParts[0]);
             }
             JJ();
             try
             {
                 // A false result returns through the finally block, which still calls LJ.
-                if (!O(ref lockInfo, array[0], false, true, true))
+                if (!O(ref lockInfo, entryParts[0], false, true, true))
                 {
                     return;
                 }
