@@ -36,10 +36,10 @@ public partial class MainWindow : XtraForm
         {
             // The maximum starts at double.MinValue and the minimum at double.MaxValue, so the
             // first Math.Max or Math.Min against real data replaces them.
-            double num1 = double.MinValue;
-            double num2 = double.MaxValue;
+            double maxY = double.MinValue;
+            double minY = double.MaxValue;
             double num4 = 0.0;
-            double num3 = 0.0;
+            double totalLength = 0.0;
             List<double> values1 = new List<double>();
             List<double> values2 = new List<double>();
             List<double> values3 = new List<double>();
@@ -61,32 +61,32 @@ public partial class MainWindow : XtraForm
             foreach (NetsCell netsCell in cells)
             {
                 // A false result from any cell stops the whole plot with nothing drawn; the values
-                // lists and the num1, num2, num3 and distribs arguments are filled across all
+                // lists and the maxY, minY, totalLength and distribs arguments are filled across all
                 // cells before the range is taken.
-                if (!LoadPortDistribution(netsCell, netsType, false, ref num1, ref num2, ref values1, ref values2, ref values3, ref num3, ref distribs))
+                if (!LoadPortDistribution(netsCell, netsType, false, ref maxY, ref minY, ref values1, ref values2, ref values3, ref totalLength, ref distribs))
                     return;
             }
             // Only the enabled components widen the range. If a component is enabled but its list
             // is empty, Max or Min throws and the catch below reports it.
             if (moApp.NETSResults.Modulus)
             {
-                num1 = Math.Max(num1, values1.Max());
-                num2 = Math.Min(num2, values1.Min());
+                maxY = Math.Max(maxY, values1.Max());
+                minY = Math.Min(minY, values1.Min());
             }
             if (moApp.NETSResults.Real)
             {
-                num1 = Math.Max(num1, values2.Max());
-                num2 = Math.Min(num2, values2.Min());
+                maxY = Math.Max(maxY, values2.Max());
+                minY = Math.Min(minY, values2.Min());
             }
             if (moApp.NETSResults.Imaginary)
             {
-                num1 = Math.Max(num1, values3.Max());
-                num2 = Math.Min(num2, values3.Min());
+                maxY = Math.Max(maxY, values3.Max());
+                minY = Math.Min(minY, values3.Min());
             }
             // The range is stored rounded to two decimals, for example 12.3456 becomes 12.35, and
             // the rounded values feed the KUX built below.
-            moApp.NETSResults.MaxNets = (float)Math.Round(num1, 2);
-            moApp.NETSResults.MinNets = (float)Math.Round(num2, 2);
+            moApp.NETSResults.MaxNets = (float)Math.Round(maxY, 2);
+            moApp.NETSResults.MinNets = (float)Math.Round(minY, 2);
             string strGraphName;
             // A port number of -1 means the graph is named by the port tag instead of its number.
             if (moApp.NETSResults.PortNum == -1)
@@ -105,7 +105,7 @@ public partial class MainWindow : XtraForm
                 // The timestamp goes down to ten-thousandths of a second, so windows opened in
                 // quick succession get distinct captions.
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
-                new CEX(ff.coz.foo).O(num3, Distributions.Impedance, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
+                new CEX(ff.coz.foo).O(totalLength, Distributions.Impedance, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Impedance);
             }
             else if (netsType == ResultsNetsType.Current)
@@ -113,7 +113,7 @@ public partial class MainWindow : XtraForm
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Current);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
-                new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
+                new CEX(ff.coz.foo).O(totalLength, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Current);
             }
             else if (netsType == ResultsNetsType.Current_Long)
@@ -123,7 +123,7 @@ public partial class MainWindow : XtraForm
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 // This call is the same as the Current one except for the trailing true, and it
                 // uses the CurrentLong graph enumeration.
-                new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage, true);
+                new CEX(ff.coz.foo).O(totalLength, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage, true);
                 ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.CurrentLong);
             }
             else
@@ -134,7 +134,7 @@ public partial class MainWindow : XtraForm
                 KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Electromotive_E);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
-                new CEX(ff.coz.foo).O(num3, Distributions.ElectromotiveE, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
+                new CEX(ff.coz.foo).O(totalLength, Distributions.ElectromotiveE, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
                 ShowGraph(num4, ref originalImage, ref illustrationImage, ff, EnumerationGraph.Electromotive_E);
             }
         }

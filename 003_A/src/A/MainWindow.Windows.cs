@@ -452,8 +452,8 @@ public partial class MainWindow : XtraForm {
         {
             aec.Visibility = BarItemVisibility.Always;
         }
-        bool flag = this.Exists<NumericalInputForm>();
-        if (flag)
+        bool inputFormOpen = this.Exists<NumericalInputForm>();
+        if (inputFormOpen)
         {
             this.GetForm<NumericalInputForm>().Close();
         }
@@ -676,10 +676,10 @@ public partial class MainWindow : XtraForm {
     private bool kuo(RegionCalcForm region)
     {
         // Returns whether a window for the region already existed, showing it if so.
-        bool flag = abj.ContainsKey(region);
+        bool existed = abj.ContainsKey(region);
         try
         {
-            if (flag)
+            if (existed)
             {
                 switch (region)
                 {
@@ -699,7 +699,7 @@ public partial class MainWindow : XtraForm {
         {
             A.VL.O("Standing voltages --> An error was detected.", ex, null);
         }
-        return flag;
+        return existed;
     }
 }
 
