@@ -182,9 +182,9 @@ namespace A
         {
             // This assumes the entity was registered by Load and so carries a CadEntityID. The
             // cast to int fails if that value is missing.
-            var obj = EntityHelper.GetValue(entity, EntityValues.CadEntityID);
-            if (obj == null) return;
-            var db = fkw.FirstOrDefault(o => o.IdCad == (int)obj);
+            var cadEntityId = EntityHelper.GetValue(entity, EntityValues.CadEntityID);
+            if (cadEntityId == null) return;
+            var db = fkw.FirstOrDefault(o => o.IdCad == (int)cadEntityId);
             if (db == null) return;
 
             // The entity is taken out of the active lists before its linked records go, because
@@ -575,9 +575,9 @@ namespace A
         {
             if (entity == null) return null;
 
-            var obj = EntityHelper.GetValue(entity, EntityValues.CadEntityID);
+            var cadEntityId = EntityHelper.GetValue(entity, EntityValues.CadEntityID);
 
-            db::CadEntities result = fkw.FirstOrDefault(o => o.IdCad == (int)obj);
+            db::CadEntities result = fkw.FirstOrDefault(o => o.IdCad == (int)cadEntityId);
 
             if (result == null)
             {

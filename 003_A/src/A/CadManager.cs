@@ -316,13 +316,13 @@ namespace A
 		private void ExplodeBlockReferences()
 		{
 			linearUnitsType units = linearUnitsType.Meters;
-			int num = 0;
+			int referenceIndex = 0;
 			// Each reference is replaced in place by a fresh exploded copy, so the count stays the
 			// same. A block name that is not in blocks gives index -1, and reading blocks at that
 			// index throws.
-			while (num < fkg.Count)
+			while (referenceIndex < fkg.Count)
 			{
-				BlockReference reference = (BlockReference)fkg[num];
+				BlockReference reference = (BlockReference)fkg[referenceIndex];
 				int index = fkf.FindIndex(b => b.Name == reference.BlockName);
 				Block block = fkf[index];
 				BlockKeyedCollection collection = new BlockKeyedCollection();
@@ -333,8 +333,8 @@ namespace A
 				// The block is set to metres so that its units match those used for the exploded
 				// copy.
 				fkf[index].Units = units;
-				fkg[num] = exploded;
-				num++;
+				fkg[referenceIndex] = exploded;
+				referenceIndex++;
 			}
 		}
 

@@ -552,7 +552,7 @@ namespace A
             int mask = LabelValueMask;
             // Entry count includes both ends. For example, 0..100 with division 20 gives 6
             // entries: 0, 20, …, 100. LabelDivisionValue must not be zero.
-            int num = (int)(System.Math.Abs(max - min) / divValue)+1;
+            int entryCount = (int)(System.Math.Abs(max - min) / divValue)+1;
             double iVal;
             double zVal;
             string x;
@@ -562,7 +562,7 @@ namespace A
             double[] exponential = { 1, 4 };
             if (PlotType == UF.Linear)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < entryCount; i++)
                 {
                     iVal = min + i * divValue;
                     zVal = ValueToHeight(iVal);

@@ -71,8 +71,8 @@ namespace A
                 };
                 dje.Items.Add(clearItem);
                 _ = dje.Items.Add("-", null);
-                string text = ((MainApplication)diy).O.O("XGS_Common_EditDescriptions");
-                _ = dje.Items.Add(new ToolStripMenuItem(text, null, EditDescriptions_Click)
+                string editDescriptionsCaption = ((MainApplication)diy).O.O("XGS_Common_EditDescriptions");
+                _ = dje.Items.Add(new ToolStripMenuItem(editDescriptionsCaption, null, EditDescriptions_Click)
                 {
                     Image = OZ.Edit_16x16
                 });
@@ -263,8 +263,8 @@ namespace A
                                       select i).ToList();
                 if (diy.Status.Value >= XGSLabStatusEnum.Edited)
                 {
-                    bool flag = VL.O(((MainApplication)diy).O.O("Study_DB_Object") + " '" + ((MainApplication)diy).O.O("Study_DB_LabelExitNoSave"), "");
-                    if (flag)
+                    bool exitWithoutSaving = VL.O(((MainApplication)diy).O.O("Study_DB_Object") + " '" + ((MainApplication)diy).O.O("Study_DB_LabelExitNoSave"), "");
+                    if (exitWithoutSaving)
                     {
                         diy.Status.Value = XGSLabStatusEnum.EditLoaded;
                         MainWindow.DetailPanel.ExpandGrpBox(true, XGSLab.Controls.PanelPages.Study, 0);
@@ -277,7 +277,7 @@ namespace A
                         {
                             DataReloaded(sender, System.EventArgs.Empty);
                         }
-                        return flag;
+                        return exitWithoutSaving;
                     }
                     Cursor.Current = Cursors.WaitCursor;
                     foreach (NetsBus item in list)
@@ -285,7 +285,7 @@ namespace A
                         UFX.O(diy.Project.ctx, item);
                     }
                     Cursor.Current = Cursors.Default;
-                    return flag;
+                    return exitWithoutSaving;
                 }
                 return true;
             }
@@ -300,7 +300,7 @@ namespace A
         {
             try
             {
-                string text = ((MainApplication)diy).O.O("Study_DB_AskSave");
+                string question = ((MainApplication)diy).O.O("Study_DB_AskSave");
                 // No prompt is shown when nothing changed since the last save, or when diy.ZN is
                 // set.
                 if (gridSaved)
@@ -311,10 +311,10 @@ namespace A
                 {
                     return;
                 }
-                MainWindow.Messages.O(OF.TF, HFX.TF, text, CloseItAfter: false);
+                MainWindow.Messages.O(OF.TF, HFX.TF, question, CloseItAfter: false);
                 // Accepting here goes through LeavePage, which discards the edits. Declining
                 // writes every bus and reloads the grid.
-                if (VL.O(text, ""))
+                if (VL.O(question, ""))
                 {
                     LeavePage();
                     return;
