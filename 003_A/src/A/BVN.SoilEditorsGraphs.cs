@@ -635,7 +635,7 @@ namespace A
             }
             foreach (Form item in list)
             {
-                bool flag = forms.Remove(item);
+                forms.Remove(item);
             }
             return forms;
         }

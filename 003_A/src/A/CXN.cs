@@ -93,10 +93,10 @@ namespace A
             this.djh.Image = (System.Drawing.Image)OZ.Clear_16x16;
             System.Windows.Forms.ToolStripMenuItem menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1746"), (System.Drawing.Image)null, new System.EventHandler(this.SetConductorFromLibrary_Click));
             menuItem.Image = (System.Drawing.Image)OZ.SetRec_16x16;
-            int num1 = this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
+            this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
             menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1279"), (System.Drawing.Image)null, new System.EventHandler(this.EditRecord_Click));
             menuItem.Image = (System.Drawing.Image)OZ.Edit_16x16;
-            int num2 = this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
+            this.dje.Items.Add((System.Windows.Forms.ToolStripItem)menuItem);
             this.Text = ((MainApplication)this.diy).O.O("UD_1368");
             this.AddCustomButtons();
         }

@@ -668,10 +668,10 @@ namespace A
 			this.bpc.Properties.Items.Clear();
 			// The empty first item is selected afterward, so the form shows no case after a
 			// delete.
-			int num = this.bpc.Properties.Items.Add("");
+			this.bpc.Properties.Items.Add("");
 			foreach (string item in list3)
 			{
-				int num2 = this.bpc.Properties.Items.Add(item);
+				this.bpc.Properties.Items.Add(item);
 			}
 			this.bpc.Refresh();
 			this.bpc.SelectedIndex = 0;

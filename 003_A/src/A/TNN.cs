@@ -210,7 +210,7 @@ namespace A
             {
                 // Removing a tracked entity from Local marks it Deleted. An entity that was only
                 // added is detached instead. Nothing reaches the database until SaveRecord.
-                bool flag = Owner.Project.ctx.LibSoils.Local.Remove(row);
+                Owner.Project.ctx.LibSoils.Local.Remove(row);
             }
 
             Owner.Project.ctx.Configuration.AutoDetectChangesEnabled = true;

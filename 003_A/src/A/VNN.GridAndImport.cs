@@ -288,7 +288,7 @@ namespace A
                             MainWindow.DetailPanel.EnableAndSetDebug(0, 0, false);
                             this.diy.qk = false;
                             this.diy.ql = false;
-                            bool flag = this.RN(AN);
+                            this.RN(AN);
                         }
                     }
                 }
