@@ -343,9 +343,9 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// <summary>
         /// Passing false first clears the short-circuit inputs, then locks them.
         /// </summary>
-        private void EnableSCInputs(bool O)
+        private void EnableSCInputs(bool enabled)
         {
-            if (!O)
+            if (!enabled)
             {
                 bzx.Value = null;
                 cdx.Text = "";
@@ -353,20 +353,20 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
                 cdz.SelectedIndex = 0;
             }
 
-            ControlEnabler.EnableLabelTextBoxWhole(bzx, cdv, O);
-            ControlEnabler.EnableLabelTextBoxWhole(cdx, cdw, O);
-            ControlEnabler.EnableLabelTextBoxWhole(bzy, cea, O);
+            ControlEnabler.EnableLabelTextBoxWhole(bzx, cdv, enabled);
+            ControlEnabler.EnableLabelTextBoxWhole(cdx, cdw, enabled);
+            ControlEnabler.EnableLabelTextBoxWhole(bzy, cea, enabled);
 
-            ControlEnabler.EnableLowerLabelTextBoxWhole(cah, ceb, O);
+            ControlEnabler.EnableLowerLabelTextBoxWhole(cah, ceb, enabled);
 
-            ControlEnabler.EnableLabelComboBoxWhole(cdz, cdy, O);
+            ControlEnabler.EnableLabelComboBoxWhole(cdz, cdy, enabled);
 
-            ControlEnabler.EnableLabelComboBoxWhole(null, cgo, O);
-            ControlEnabler.EnableLabelComboBoxWhole(null, cgp, O);
-            ControlEnabler.EnableLabelTextBoxWhole(null, cgw, O);
+            ControlEnabler.EnableLabelComboBoxWhole(null, cgo, enabled);
+            ControlEnabler.EnableLabelComboBoxWhole(null, cgp, enabled);
+            ControlEnabler.EnableLabelTextBoxWhole(null, cgw, enabled);
         }
 
-        private void DrawDataCalculationResults(bool O)
+        private void DrawDataCalculationResults(bool enabled)
         {
             cgf.Enabled = true;
             cgg.Enabled = true;
@@ -378,13 +378,13 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
             cbp.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
             ControlEnabler.EnableLabelTextBoxWhole(cbo, cbr, false);
-            ControlEnabler.EnableLowerLabelTextBoxWhole(EN, cbq, O);
-            ControlEnabler.EnableLowerLabelTextBoxWhole(bzu, caw, O);
-            ControlEnabler.EnableLowerLabelTextBoxWhole(FN, cej, O);
+            ControlEnabler.EnableLowerLabelTextBoxWhole(EN, cbq, enabled);
+            ControlEnabler.EnableLowerLabelTextBoxWhole(bzu, caw, enabled);
+            ControlEnabler.EnableLowerLabelTextBoxWhole(FN, cej, enabled);
 
-            ControlEnabler.EnableLabelTextBoxWhole(null, cgt, O);
-            ControlEnabler.EnableLabelTextBoxWhole(null, cgr, O);
-            ControlEnabler.EnableLabelTextBoxWhole(null, cgs, O);
+            ControlEnabler.EnableLabelTextBoxWhole(null, cgt, enabled);
+            ControlEnabler.EnableLabelTextBoxWhole(null, cgr, enabled);
+            ControlEnabler.EnableLabelTextBoxWhole(null, cgs, enabled);
         }
 
         /// <summary>
@@ -412,9 +412,9 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// Plasticity factor q per section type. Tubes start at 1.7 and rectangles at 1.5; the
         /// aluminium tube and angular cases are scaled by Fst. An unknown type throws.
         /// </summary>
-        private double Fco(MechDBC O)
+        private double Fco(MechDBC mechData)
         {
-            switch (O.CrossSecTypeSelected)
+            switch (mechData.CrossSecTypeSelected)
             {
                 case MechDBC.CrossSectionType.Tube:
                 {
@@ -422,7 +422,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
                 }
                 case MechDBC.CrossSectionType.TubeAlum:
                 {
-                    return 1.70 * Fst((double)O.Dext.Value, (double)O.Thickn.Value);
+                    return 1.70 * Fst((double)mechData.Dext.Value, (double)mechData.Thickn.Value);
                 }
                 case MechDBC.CrossSectionType.Rectangle:
                 {
@@ -430,7 +430,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
                 }
                 case MechDBC.CrossSectionType.Angular:
                 {
-                    return 1.50 * Fst((double)O.RectB.Value, (double)O.Thickn.Value);
+                    return 1.50 * Fst((double)mechData.RectB.Value, (double)mechData.Thickn.Value);
                 }
                 default:
                 {
@@ -439,19 +439,19 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
             }
         }
 
-        private double Fst(MechDBC O)
+        private double Fst(MechDBC mechData)
         {
             // A single conductor has no spacer mass, so the factor is 1.
             if (SubCond_ns < 2) { return 1; }
 
             var IsBundleParallSection = BundlePiecesAimSelected.Equals(BlodlePiecesAim.Equal);
-            if (O.BundleSectionDirSelected == MechDataBundleArrang.IEC60865_parallel)
+            if (mechData.BundleSectionDirSelected == MechDataBundleArrang.IEC60865_parallel)
             {
-                return Fst(IsBundleParallSection, O.Mm);
+                return Fst(IsBundleParallSection, mechData.Mm);
             }
             // For a perpendicular bundle the flag is inverted, so the Kbb table is used when the
             // pieces are not equal.
-            return Fst(!IsBundleParallSection, O.Mm);
+            return Fst(!IsBundleParallSection, mechData.Mm);
         }
 
         private double Fst(bool IsBundleParallSection, double legthMPrDst)
@@ -500,7 +500,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// peak factor is capped at 1.6, v_mf_o always lies in [1.02, 1.6]. Three-phase faults are
         /// capped at 1.8 between 1.2 and 2.74.
         /// </summary>
-        private double Vtfc(double O, bool IsTrifase = false)
+        private double Vtfc(double frequencyRatio, bool IsTrifase = false)
         {
             double v_mf_o;
 
@@ -508,43 +508,43 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
             else { v_mf_o = 1.6; }
 
             // Log10 of a ratio ≤ 0 gives NaN or -Infinity, so the ratio must be positive.
-            if (O < 0.04)
+            if (frequencyRatio < 0.04)
             {
-                return 0.232 + 3.52 * Math.Exp(-1.45 * v_mf_o) + 0.166 * Math.Log(O, 10);
+                return 0.232 + 3.52 * Math.Exp(-1.45 * v_mf_o) + 0.166 * Math.Log(frequencyRatio, 10);
             }
-            else if (O >= 0.04 && O < 0.8)
+            else if (frequencyRatio >= 0.04 && frequencyRatio < 0.8)
             {
-                double a = 0.839 + 3.52 * Math.Exp(-1.45 * v_mf_o) + 0.6 * Math.Log(O, 10);
-                double b = 2.38 + 6 * Math.Log(O, 10);
+                double a = 0.839 + 3.52 * Math.Exp(-1.45 * v_mf_o) + 0.6 * Math.Log(frequencyRatio, 10);
+                double b = 2.38 + 6 * Math.Log(frequencyRatio, 10);
 
                 return Math.Max(a, b);
             }
-            else if (O >= 0.8 && O < 1.2)
+            else if (frequencyRatio >= 0.8 && frequencyRatio < 1.2)
             {
                 return 1.8;
             }
-            else if (O >= 1.2 && O < 1.6)
+            else if (frequencyRatio >= 1.2 && frequencyRatio < 1.6)
             {
                 if (IsTrifase) { return 1.8; }
-                else { return 1.23 + 7.2 * Math.Log(O, 10); }
+                else { return 1.23 + 7.2 * Math.Log(frequencyRatio, 10); }
             }
-            else if (O >= 1.6 && O < 2.4)
+            else if (frequencyRatio >= 1.6 && frequencyRatio < 2.4)
             {
                 if (IsTrifase) { return 1.8; }
                 else { return 2.7; }
             }
-            else if (O >= 2.4 && O < 2.74)
+            else if (frequencyRatio >= 2.4 && frequencyRatio < 2.74)
             {
                 if (IsTrifase) { return 1.8; }
-                else { return 8.59 - 15.5 * Math.Log(O, 10); }
+                else { return 8.59 - 15.5 * Math.Log(frequencyRatio, 10); }
             }
-            else if (O >= 2.74 && O < 3.0)
+            else if (frequencyRatio >= 2.74 && frequencyRatio < 3.0)
             {
-                return 8.59 - 15.5 * Math.Log(O, 10);
+                return 8.59 - 15.5 * Math.Log(frequencyRatio, 10);
             }
-            else if (O >= 3.0 && O < 6.0)
+            else if (frequencyRatio >= 3.0 && frequencyRatio < 6.0)
             {
-                return 1.50 - 0.646 * Math.Log(O, 10);
+                return 1.50 - 0.646 * Math.Log(frequencyRatio, 10);
             }
             else { return 1; }
         }
@@ -552,24 +552,24 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// <summary>
         /// The stress factor is capped at 1 from 0.04 upward and is 1 at 0.8 and above.
         /// </summary>
-        private double Fe(double O)
+        private double Fe(double frequencyRatio)
         {
             double v_mf_o;
 
             if (SCpeakFactor < 1.6) { v_mf_o = SCpeakFactor; }
             else { v_mf_o = 1.6; }
 
-            if (O < 0.04)
+            if (frequencyRatio < 0.04)
             {
-                return 0.0929 + 4.49 * Math.Exp(-1.68 * v_mf_o) + 0.0664 * Math.Log(O, 10);
+                return 0.0929 + 4.49 * Math.Exp(-1.68 * v_mf_o) + 0.0664 * Math.Log(frequencyRatio, 10);
             }
             else
             {
-                if (O >= 0.04)
+                if (frequencyRatio >= 0.04)
                 {
-                    if (O < 0.8)
+                    if (frequencyRatio < 0.8)
                     {
-                        return Math.Min(0.756 + 4.49 * Math.Exp(-1.68 * v_mf_o) + 0.54 * Math.Log(O, 10), 1);
+                        return Math.Min(0.756 + 4.49 * Math.Exp(-1.68 * v_mf_o) + 0.54 * Math.Log(frequencyRatio, 10), 1);
                     }
                 }
                 return 1;
@@ -580,10 +580,10 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// The reclosure factor is 1.8 at or below 0.05, and at 0.05 the log form gives 1.8 as
         /// well, so the curve is continuous. It reaches 1 at a ratio of 1.
         /// </summary>
-        private double Fcb(double O)
+        private double Fcb(double frequencyRatio)
         {
-            if (O <= 0.05) { return 1.8; }
-            else if (O > 0.05 && O < 1) { return 1 - 0.615 * Math.Log(O, 10); }
+            if (frequencyRatio <= 0.05) { return 1.8; }
+            else if (frequencyRatio > 0.05 && frequencyRatio < 1) { return 1 - 0.615 * Math.Log(frequencyRatio, 10); }
             else { return 1; }
         }
 
@@ -645,13 +645,13 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
         /// With sub-conductors, both the total stress against q*yield and the sub-conductor stress
         /// against plain yield must pass.
         /// </summary>
-        private bool IsThereConductorResistance(bool IsEveryConductorOk, MechDBC O)
+        private bool IsThereConductorResistance(bool IsEveryConductorOk, MechDBC mechData)
         {
             if (IsEveryConductorOk)
             {
-                if (TotalCondStress < Factor_q * O.YieldPointStress)
+                if (TotalCondStress < Factor_q * mechData.YieldPointStress)
                 {
-                    return SubCondStress < O.YieldPointStress;
+                    return SubCondStress < mechData.YieldPointStress;
                 }
                 else
                 {
@@ -660,11 +660,11 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
             }
             else
             {
-                return TotalCondStress < Factor_q * O.YieldPointStress;
+                return TotalCondStress < Factor_q * mechData.YieldPointStress;
             }
         }
 
-        private void LoadDataGraphicSupport(MechDBC O)
+        private void LoadDataGraphicSupport(MechDBC mechData)
         {
             bzw.Value = ConductorReqWithst();
             cdm.Text = SCpeakFactor.ToString(NumberFormats.Real);
@@ -681,7 +681,7 @@ namespace ATP_XGS_53_R1_Root.ATP.ManualExecutionForMHeatingCurrent
             cas.Text = (Math.Min(Fcm_over_f_Jxx, Fcm_over_f_Jyy) * EMFrequency).ToString(NumberFormats.Real);
             cat.Text = Factor_q.ToString(NumberFormats.Real);
 
-            cab.Value = (O.YieldPointStress * Factor_q);
+            cab.Value = (mechData.YieldPointStress * Factor_q);
             AN.Value = MainCondStress;
             bzt.Value = SubCondStress;
             XN.Value = TotalCondStress;
