@@ -520,14 +520,14 @@ namespace A
         /// The induced current module always forces calculation model 0. Other modules keep their
         /// current value.
         /// </summary>
-        private void O(SoilParameter O, XGSLabModule AN)
+        private void O(SoilParameter soilParameter, XGSLabModule module)
         {
-            if (XGSLabModule.INDUCED_CURRENT == AN)
-                O.CalcModel = 0;
+            if (XGSLabModule.INDUCED_CURRENT == module)
+                soilParameter.CalcModel = 0;
             else
             {
-                if (O.CalcModel == 0)
-                    O.CalcModel = 0;
+                if (soilParameter.CalcModel == 0)
+                    soilParameter.CalcModel = 0;
             }
         }
 
@@ -551,9 +551,9 @@ namespace A
         /// Brings the most recently opened view with the title for this graph type to the front and
         /// zooms it to its visible layers. Nothing happens when no such view is open.
         /// </summary>
-        private void AN(string O)
+        private void AN(string caption)
         {
-            EnumerationGraph graphType = kub(O);
+            EnumerationGraph graphType = kub(caption);
             List<XglDrawBox> list = ((OJX)DocumentsHelper).O<XglDrawBox>(moApp.Properties.Graphics.GraphTitles[graphType]);
             if (list?.Any() != true) return;
 

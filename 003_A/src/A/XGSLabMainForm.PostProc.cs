@@ -923,22 +923,22 @@ namespace A
 		/// <summary>
 		/// These handlers all do the same thing: rebinding the panel with no page.
 		/// </summary>
-		private void KN(object O , EventArgs AN)
+		private void KN(object sender , EventArgs e)
 		{
 			DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Null) ;
 		}
 
-		private void YN(object O , EventArgs AN)
+		private void YN(object sender , EventArgs e)
 		{
 			DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Null) ;
 		}
 
-		private void HN(object O , EventArgs AN)
+		private void HN(object sender , EventArgs e)
 		{
 			DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Null) ;
 		}
 
-		private void MN(object O , EventArgs AN)
+		private void MN(object sender , EventArgs e)
 		{
 			DetailPanel.RefreshBinds(XGSLab.Controls.PanelPages.Null) ;
 		}
