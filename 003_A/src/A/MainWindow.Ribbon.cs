@@ -521,36 +521,36 @@ namespace A
             try
             {
                 string str = "";
-                double num = 0.0;
+                double scaledValue = 0.0;
                 if (value >= 1000000.0)
                 {
-                    num = value / 1000000.0;
-                    str = num.ToString(HFX.EJ) + "PROF_2651" + unit;
+                    scaledValue = value / 1000000.0;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_2651" + unit;
                 }
                 else if (value >= 1000.0)
                 {
-                    num = value / 1000.0;
-                    str = num.ToString(HFX.EJ) + "PROF_1982" + unit;
+                    scaledValue = value / 1000.0;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_1982" + unit;
                 }
                 else if (value >= 1.0)
                 {
-                    num = value;
-                    str = num.ToString(HFX.EJ) + "PROF_1096" + unit;
+                    scaledValue = value;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_1096" + unit;
                 }
                 else if (value >= 0.001)
                 {
-                    num = value * 1000.0;
-                    str = num.ToString(HFX.EJ) + "PROF_1989" + unit;
+                    scaledValue = value * 1000.0;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_1989" + unit;
                 }
                 else if (value >= 0.000001)
                 {
-                    num = value * 1000000.0;
-                    str = num.ToString(HFX.EJ) + "PROF_2646" + unit;
+                    scaledValue = value * 1000000.0;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_2646" + unit;
                 }
                 else
                 {
-                    num = value;
-                    str = num.ToString(HFX.EJ) + "PROF_1096" + unit;
+                    scaledValue = value;
+                    str = scaledValue.ToString(HFX.EJ) + "PROF_1096" + unit;
                 }
                 return str;
             }
@@ -676,12 +676,12 @@ namespace A
                     x = num1 * (y + A.XL.XN(zd2 - zdl)) - A.XL.XN(zd2 - zdl);
                 // The box is re-centred on the clamped extent and rounded to 0.1. Because of the
                 // widening, the result can extend past the volume again.
-                double num12 = (xd2 + xd1) / 2.0;
-                double num13 = (yd2 + yd1) / 2.0;
-                xd1 = Math.Round(num12 - x / 2.0, 1);
-                yd1 = Math.Round(num13 - y / 2.0, 1);
-                xd2 = Math.Round(num12 + x / 2.0, 1);
-                yd2 = Math.Round(num13 + y / 2.0, 1);
+                double centerX = (xd2 + xd1) / 2.0;
+                double centerY = (yd2 + yd1) / 2.0;
+                xd1 = Math.Round(centerX - x / 2.0, 1);
+                yd1 = Math.Round(centerY - y / 2.0, 1);
+                xd2 = Math.Round(centerX + x / 2.0, 1);
+                yd2 = Math.Round(centerY + y / 2.0, 1);
             }
             catch (Exception ex)
             {
@@ -864,17 +864,17 @@ namespace A
           int divisions)
         {
             int[,] numArray = new int[divisions + 1, divisions + 1];
-            double num3 = Math.Abs(volume.xd2 - volume.xd1) / divisions;
-            double num4 = Math.Abs(volume.yd2 - volume.yd1) / divisions;
+            double stepX = Math.Abs(volume.xd2 - volume.xd1) / divisions;
+            double stepY = Math.Abs(volume.yd2 - volume.yd1) / divisions;
             for (int index1 = 0; index1 < divisions + 1; ++index1)
             {
-                double num5 = volume.xd1 + num3 * index1;
+                double sampleX = volume.xd1 + stepX * index1;
                 for (int index2 = 0; index2 < divisions + 1; ++index2)
                 {
-                    double v = volume.yd1 + num4 * index2;
+                    double v = volume.yd1 + stepY * index2;
                     // The zone lookup must return a zone for every sample point, since IDZone is
                     // read without a null check.
-                    XGSLabData.db.SoilZoneItems soilZoneItems = BVN.O(moApp, soilZones, num5, v);
+                    XGSLabData.db.SoilZoneItems soilZoneItems = BVN.O(moApp, soilZones, sampleX, v);
                     numArray[index1, index2] = soilZoneItems.IDZone;
                 }
             }

@@ -287,13 +287,13 @@ namespace A
             {
                 if (moApp.Project.ProjectName == "")
                 {
-                    string text;
+                    string message;
 
-                    text = ((MainApplication)moApp).O.O(GDN.O(34610));
+                    message = ((MainApplication)moApp).O.O(GDN.O(34610));
 
                     if (showMessages)
                     {
-                        A.VL.AN(text);
+                        A.VL.AN(message);
                     }
 
                     return;
@@ -332,11 +332,11 @@ namespace A
             {
                 if (moApp.Project.ProjectName == "")
                 {
-                    var text = ((MainApplication)moApp).O.O(GDN.O(34610));
+                    var message = ((MainApplication)moApp).O.O(GDN.O(34610));
 
                     if (showMessages)
                     {
-                        A.VL.AN(text);
+                        A.VL.AN(message);
                     }
 
                     return;
@@ -372,11 +372,11 @@ namespace A
         /// </summary>
         public bool kuc(string name)
         {
-            var text = GDN.O(34710);
+            var invalidChars = GDN.O(34710);
 
             for (int i = 0; i < name.Length; i++)
             {
-                if (text.Contains(name[i]))
+                if (invalidChars.Contains(name[i]))
                 {
                     A.VL.AN(((MainApplication)moApp).O.O(GDN.O(32976)) + GDN.O(24466) + name[i] + GDN.O(34727));
 
