@@ -258,8 +258,8 @@ namespace A
 			{
 				return (null, null);
 			}
-			List<CadEntities> list = new List<CadEntities>();
-			List<CadEntities> list2 = new List<CadEntities>();
+			List<CadEntities> connections = new List<CadEntities>();
+			List<CadEntities> innerConnections = new List<CadEntities>();
 			// Connections touching the conductor at either end are collected into the first list.
 			// The second list gets only those whose two ends are both in others. It stays empty
 			// when others is null.
@@ -269,18 +269,18 @@ namespace A
 			foreach (Connections item in linked)
 			{
 				CadEntities entity = fkw.FirstOrDefault(e => e.IdCad == item.IdCad);
-				list.Add(entity);
+				connections.Add(entity);
 				if (ids != null && ids.Contains(item.from_id) && ids.Contains(item.to_id))
 				{
-					list2.Add(entity);
+					innerConnections.Add(entity);
 				}
 			}
 			// Nulls must be removed before filtering on Type, or reading e.Type would throw.
-			list.RemoveAll(e => e == null);
-			list2.RemoveAll(e => e == null);
-			list.RemoveAll(e => e.Type != 11);
-			list2.RemoveAll(e => e.Type != 11);
-			return (list, list2);
+			connections.RemoveAll(e => e == null);
+			innerConnections.RemoveAll(e => e == null);
+			connections.RemoveAll(e => e.Type != 11);
+			innerConnections.RemoveAll(e => e.Type != 11);
+			return (connections, innerConnections);
 		}
 
 		private void ConvertEntities(ref List<Entity> entities, ASN mode)
@@ -554,8 +554,8 @@ namespace A
 		{
 			// The list is seeded with 0.0, so an empty set of collapsed connections still yields
 			// a value.
-			List<double> list = new List<double> { 0.0 };
-			List<Conductors> list2 = new List<Conductors>();
+			List<double> diameters = new List<double> { 0.0 };
+			List<Conductors> collapsedEnds = new List<Conductors>();
 			ObservableCollection<Conductors> local = fjs.Conductors.Local;
 			foreach (XglConnection item in fkk.Cast<XglConnection>())
 			{
@@ -565,23 +565,23 @@ namespace A
 					Conductors to = local.FirstOrDefault(c => c.ID == item.ToRef?.Item1);
 					if (from != null)
 					{
-						list2.Add(from);
+						collapsedEnds.Add(from);
 					}
 					if (to != null)
 					{
-						list2.Add(to);
+						collapsedEnds.Add(to);
 					}
 				}
 			}
-			List<LibSC> list3 = O.Project.ctx.LibSC.Local.ToList();
-			foreach (Conductors item2 in list2)
+			List<LibSC> libraryCables = O.Project.ctx.LibSC.Local.ToList();
+			foreach (Conductors item2 in collapsedEnds)
 			{
-				LibSC cable = list3.FirstOrDefault(l => l.ID == item2.IdCond);
+				LibSC cable = libraryCables.FirstOrDefault(l => l.ID == item2.IdCond);
 				// scrn_d and scrn_c are summed and divided by 1000, so values stored in
 				// millimetres come out in metres. Example: 30 + 6 gives 0.036.
-				list.Add((cable.scrn_d + cable.scrn_c) / 1000.0);
+				diameters.Add((cable.scrn_d + cable.scrn_c) / 1000.0);
 			}
-			return list.Max();
+			return diameters.Max();
 		}
 
 		private List<List<Conductors>> GroupConductors(List<Conductors> source)
@@ -594,28 +594,28 @@ namespace A
 			{
 				return null;
 			}
-			List<List<Conductors>> list = new List<List<Conductors>>();
-			List<Conductors> list2 = source.ToList();
+			List<List<Conductors>> groups = new List<List<Conductors>>();
+			List<Conductors> remaining = source.ToList();
 			foreach (Conductors item in source.ToList())
 			{
 				// A conductor with IDMain 0 forms its own group. A sub-item adds its main once,
 				// and only if the main is still in the source, so duplicate mains are skipped.
 				if (item.IDMain == 0)
 				{
-					list.Add(new List<Conductors> { item });
-					list2.RemoveAll(c => c.ID == item.ID);
+					groups.Add(new List<Conductors> { item });
+					remaining.RemoveAll(c => c.ID == item.ID);
 				}
 				else
 				{
-					List<Conductors> main = list2.Where(c => c.ID == item.IDMain).ToList();
+					List<Conductors> main = remaining.Where(c => c.ID == item.IDMain).ToList();
 					if (main.Any())
 					{
-						list.Add(main);
-						list2.RemoveAll(c => c.ID == item.IDMain);
+						groups.Add(main);
+						remaining.RemoveAll(c => c.ID == item.IDMain);
 					}
 				}
 			}
-			return list;
+			return groups;
 		}
 
 		private List<Conductors> GetGroup(List<List<Conductors>> groups, int index, int count)

@@ -192,8 +192,8 @@ namespace A
 				// An empty path is passed on when no file was chosen, and the handler then decides
 				// where to write. Saving always uses JSON, whatever format was loaded.
 				projectHandler.ExportResults(farField, resultType, option, path);
-				string text = caption + GDN.O(3360) + ((MainApplication)moApp).O.O(GDN.O(60901));
-				MainWindow.Messages.O(OF.O, HFX.PF, text, true);
+				string message = caption + GDN.O(3360) + ((MainApplication)moApp).O.O(GDN.O(60901));
+				MainWindow.Messages.O(OF.O, HFX.PF, message, true);
 				if (showResult)
 				{
 					A.VL.EN(moApp.Project.WorkingFolder);
