@@ -452,10 +452,10 @@ public partial class MainWindow : XtraForm {
         {
             aec.Visibility = BarItemVisibility.Always;
         }
-        bool flag = this.Exists<NumericalInputForm>();
-        if (flag)
+        bool inputFormOpen = this.Exists<NumericalInputForm>();
+        if (inputFormOpen)
         {
-            ((NumericalInputForm)this.GetForm<NumericalInputForm>()).Close();
+            this.GetForm<NumericalInputForm>().Close();
         }
         aec.Caption = this.FormatWithPrefix(moApp.VN, "STR_POINT");
         aec.Enabled = true;
@@ -676,10 +676,10 @@ public partial class MainWindow : XtraForm {
     private bool kuo(RegionCalcForm region)
     {
         // Returns whether a window for the region already existed, showing it if so.
-        bool flag = abj.ContainsKey(region);
+        bool existed = abj.ContainsKey(region);
         try
         {
-            if (flag)
+            if (existed)
             {
                 switch (region)
                 {
@@ -699,7 +699,7 @@ public partial class MainWindow : XtraForm {
         {
             A.VL.O("Standing voltages --> An error was detected.", ex, null);
         }
-        return flag;
+        return existed;
     }
 }
 

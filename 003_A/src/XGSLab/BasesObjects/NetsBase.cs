@@ -4,6 +4,7 @@ using System.Linq;
 using System.Numerics;
 using XGSLabData.db;
 using XGSLabGlobals;
+using XGSLabGlobals.Enums;
 using XGSLab.Classes;
 
 namespace XGSLab.BasesObjects
@@ -118,7 +119,7 @@ namespace XGSLab.BasesObjects
 
 		public static int EstimateEquationNumber(List<NetsCell> nc, ref int nodeCells, ref int tlCells, ref int multipleNodes)
 		{
-			int num;
+			int equationCount;
 			nodeCells = 0;
 			tlCells = 0;
 			multipleNodes = 0;
@@ -130,12 +131,12 @@ namespace XGSLab.BasesObjects
 				{
 					switch (oc.IDType)
 					{
-						case 5:
+						case (int)NetsCellTypeMap.Line:
 							// Every port of a line is multiplied by the section count of its first
 							// line record.
 							tlCells += oc.PortsOrCables * oc.NetsLine.First().NSection;
 							break;
-						case 6:
+						case (int)NetsCellTypeMap.Cable:
 							List<NetsCablePorts> ncp = new List<NetsCablePorts>();
 							List<NetsCablePorts> ordncp = oc.NetsCable.First().
 								NetsCablePorts.OrderBy(c => c.Port).ToList();
@@ -151,7 +152,7 @@ namespace XGSLab.BasesObjects
 								tlCells += ncp.Count();
 							}
 							break;
-						case 10:
+						case (int)NetsCellTypeMap.Hybrid:
 							List<NetsHybridPorts> nhp = oc.NetsHybrid.First().
 								NetsHybridPorts.OrderBy(c => c.HybWire).ToList();
 							tlCells += (nhp.Count());
@@ -169,37 +170,37 @@ namespace XGSLab.BasesObjects
 
 			// Each node port counts once, each line section twice and each multiple-node port
 			// three times, e.g. 2 node ports, 3 sections and 1 multiple port give 2 + 6 + 3 = 11.
-			num = nodeCells + 2 * tlCells + 3 * multipleNodes;
-			return num;
+			equationCount = nodeCells + 2 * tlCells + 3 * multipleNodes;
+			return equationCount;
 		}
 
 		public static int EstimateEquationNumber(NetsCell oc)
 		{
-			int num = 0;
+			int equationCount = 0;
 			List<NetsHybridPorts> nhp = new List<NetsHybridPorts>();
 			List<NetsCablePorts> ncp = new List<NetsCablePorts>();
 
 			// Cables and hybrids count their stored ports; every other type counts PortsOrCables.
-			if (oc.IDType != 6 &&
-			oc.IDType != 10)
-				num = oc.PortsOrCables;
+			if (oc.IDType != (int)NetsCellTypeMap.Cable &&
+			oc.IDType != (int)NetsCellTypeMap.Hybrid)
+				equationCount = oc.PortsOrCables;
 			else
 			{ 
-				if (oc.IDType == 6)
+				if (oc.IDType == (int)NetsCellTypeMap.Cable)
 				{
 					ncp = oc.NetsCable.First().
 						NetsCablePorts.OrderBy(c => c.Port).ToList();
 
-					num += (ncp.Count());
+					equationCount += (ncp.Count());
 				}
-				else if (oc.IDType == 10)
+				else if (oc.IDType == (int)NetsCellTypeMap.Hybrid)
 				{
 					nhp = oc.NetsHybrid.First().
 						NetsHybridPorts.OrderBy(c => c.HybWire).ToList();
-					num+=(nhp.Count());
+					equationCount+=(nhp.Count());
 				}
 			}
-			return num;
+			return equationCount;
 		}
 
 		public static bool CalculateNode(Globals globals, List<NetsResults> nr, List<NetsCell> nc, out string resultStr)

@@ -631,7 +631,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
@@ -645,7 +645,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
 
             // The ports are updated after the row value is committed, so the new X, Z or item is
             // already on the row.
@@ -663,7 +663,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
@@ -674,7 +674,7 @@ namespace XGSLab.Controls
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
-                mLibType = (XGSLabGlobals.Enums.CondLib)0;
+                mLibType = XGSLabGlobals.Enums.CondLib.None;
             OnClickGrid?.Invoke(sender, e);
         }
 
@@ -710,25 +710,25 @@ namespace XGSLab.Controls
 
             switch (libType)
             {
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Conductor:
+                case XGSLabGlobals.Enums.CondLib.Conductor:
                     moApp.Project.ctx.LibConductors.Load();
                     LibConductors libConductor = moApp.Project.ctx.LibConductors.SingleOrDefault(x => x.ID == iDItem);
                     if (libConductor != null)
                         Description = libConductor.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Cable:
+                case XGSLabGlobals.Enums.CondLib.Cable:
                     moApp.Project.ctx.LibCables.Load();
                     LibCables librCable = moApp.Project.ctx.LibCables.SingleOrDefault(x => x.ID == iDItem);
                     if (librCable != null)
                         Description = librCable.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.Line:
+                case XGSLabGlobals.Enums.CondLib.Line:
                     moApp.Project.ctx.LibLines.Load();
                     LibLines libLine = moApp.Project.ctx.LibLines.SingleOrDefault(x => x.ID == iDItem);
                     if (libLine != null)
                         Description = libLine.Description;
                     break;
-                case (XGSLabGlobals.Enums.CondLib)XGSLabGlobals.Enums.CondLib.NotImplemented:
+                case XGSLabGlobals.Enums.CondLib.NotImplemented:
                     break;
                 default:
                     break;

@@ -52,15 +52,15 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             // The percentage is measured against the total number of compact points. For example,
             // 50 done out of 200 gives 25.
             int i = ((YCX)job.O).Xcompact.Count;
-            int num = (((FE)oPar).XN * 100) / i;
+            int percent = (((FE)oPar).XN * 100) / i;
             // The step count is clamped so the reported value never goes above 100.
-            if (num > 100)
+            if (percent > 100)
             {
-                num = 100;
+                percent = 100;
             }
             if (job.gbn != null)
             {
-                job.gbn.ReportProgress(num, string.Format(GDN.O(317507), (object)num.ToString()));
+                job.gbn.ReportProgress(percent, string.Format(GDN.O(317507), (object)percent.ToString()));
             }
             // Clearing the worker makes every remaining batch return early. The exception then
             // aborts the integration.
@@ -78,7 +78,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         public void XN(GYN oPar)
         {
-            AE[] array = null;
+            AE[] batches = null;
             job = oPar;
             workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
@@ -102,17 +102,17 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             }
 
             //Set the integration range based on the grid point to evaluate
-            this.integration.O(ref array, 0, ((YCX)job.O).Xcompact.Count - 1, false);
+            this.integration.O(ref batches, 0, ((YCX)job.O).Xcompact.Count - 1, false);
 
             try
             {
                 this.integration.O();
 
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < batches.Length; i++)
                 {
                     // Each batch writes its results by point index, so no reordering is needed
                     // afterwards.
-                    this.integration.O(pChe, array[i]);
+                    this.integration.O(pChe, batches[i]);
                 }
 
                 VL.RN(GDN.O(305181));
