@@ -84,16 +84,16 @@ namespace Tests.Part005
         {
             var fex = new ChartSettings(new Translator(typeof(Translator).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
-            Font[] kept = { QEX.hh, QEX.hi, QEX.hj, QEX.hd };
+            Font[] kept = { ChartBase.hh, ChartBase.hi, ChartBase.hj, ChartBase.hd };
             try
             {
-                Assert.Equal(0.01, new QEX(fex).O(new GEX(0, 0, 10, 10), 1000, 500), 9);
-                Assert.Equal(1f, QEX.hh.Size);
-                Assert.Equal(1f, QEX.hd.Size);
+                Assert.Equal(0.01, new ChartBase(fex).O(new GEX(0, 0, 10, 10), 1000, 500), 9);
+                Assert.Equal(1f, ChartBase.hh.Size);
+                Assert.Equal(1f, ChartBase.hd.Size);
             }
             finally
             {
-                QEX.hh = kept[0]; QEX.hi = kept[1]; QEX.hj = kept[2]; QEX.hd = kept[3];
+                ChartBase.hh = kept[0]; ChartBase.hi = kept[1]; ChartBase.hj = kept[2]; ChartBase.hd = kept[3];
             }
         }
 

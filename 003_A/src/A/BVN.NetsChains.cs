@@ -62,15 +62,15 @@ namespace A
 				}
 				// Width is estimated from character count times font size rather than measured.
 				// The longest line sets the width.
-				width = (double) (Lines[0].Length * QEX.XN.Size);
+				width = (double) (Lines[0].Length * ChartBase.XN.Size);
 				for (int i = 1; i < Lines.GetLength(0); i++)
 				{
-					width = Math.Max(width, (double)(Lines[i].Length * QEX.XN.Size));
+					width = Math.Max(width, (double)(Lines[i].Length * ChartBase.XN.Size));
 				}
 				// Adds a 5 px margin to the width and a 2 px margin to the height. The size is
 				// then scaled from the reference zoom to the current zoom.
 				width = (int) Math.Round(widthFactor * width, 0) + 5;
-				height = (int) Math.Round(graphics.MeasureString(Lines[0], QEX.XN).Height * heightFactor * Lines.GetLength(0), 0) + 2;
+				height = (int) Math.Round(graphics.MeasureString(Lines[0], ChartBase.XN).Height * heightFactor * Lines.GetLength(0), 0) + 2;
 				width = (int) Math.Round(width * Zoom / ReferenceZoom);
 				height = (int) Math.Round(height * Zoom / ReferenceZoom);
 				XEX.O((int) width, (int) height, X, Y, scaleX, scaleY, offsetX, offsetY, out bounds, View == null);

@@ -9,7 +9,7 @@ namespace A
     using System.Numerics;
     using XGSLabGlobals.Enums;
 
-    public class BEX : QEX
+    public class BEX : ChartBase
 
     {
         public BEX(ChartSettings O) : base(O)
@@ -238,11 +238,11 @@ namespace A
             EN.DrawLine(axisPen, (int)(Math.Round((double)O.AN, 0)), (int)(Math.Round((double)O.NN, 0)), (int)(Math.Round((double)O.AN, 0)), O.O);
             // The caption offsets are in units of the font height, so they follow the font size.
             // The X caption sits above its axis and the Y caption sits to the right of its axis.
-            double labelOffsetX = 0.5 * QEX.hj.Height;
-            double labelOffsetY = -1.25 * QEX.hj.Height;
+            double labelOffsetX = 0.5 * ChartBase.hj.Height;
+            double labelOffsetY = -1.25 * ChartBase.hj.Height;
             labelBrush.Color = ha.NN[5];
-            EN.DrawString(JU, QEX.hj, labelBrush, O.XN - 20, (int)(Math.Round((double)O.NN, 0)) + (int)(labelOffsetY));
-            EN.DrawString(EU, QEX.hj, labelBrush, (int)(Math.Round((double)O.AN, 0)) + (int)(labelOffsetX), O.O + 10);
+            EN.DrawString(JU, ChartBase.hj, labelBrush, O.XN - 20, (int)(Math.Round((double)O.NN, 0)) + (int)(labelOffsetY));
+            EN.DrawString(EU, ChartBase.hj, labelBrush, (int)(Math.Round((double)O.AN, 0)) + (int)(labelOffsetX), O.O + 10);
         }
 
         /// <summary>
@@ -1232,8 +1232,8 @@ namespace A
             {
                 if (FN == 0d)
                 {
-                    O.DrawString(ha.O.O(SIX.O(12375)), hb, NN, gu, EN, QEX.hg);
-                    O.DrawString(XN.ToString(), hb, NN, gw, EN, QEX.hg);
+                    O.DrawString(ha.O.O(SIX.O(12375)), hb, NN, gu, EN, ChartBase.hg);
+                    O.DrawString(XN.ToString(), hb, NN, gw, EN, ChartBase.hg);
                 }
             }
         }
@@ -1247,8 +1247,8 @@ namespace A
             {
                 System.Drawing.SolidBrush textBrush;
                 textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                O.DrawString(A.XL.O(AN, 4), hb, textBrush, gw, NN, QEX.hg);
-                O.DrawString(ha.O.O(SIX.O(12398)), hb, textBrush, gu, NN, QEX.hg);
+                O.DrawString(A.XL.O(AN, 4), hb, textBrush, gw, NN, ChartBase.hg);
+                O.DrawString(ha.O.O(SIX.O(12398)), hb, textBrush, gu, NN, ChartBase.hg);
                 NN += 20;
             }
         }
@@ -1261,13 +1261,13 @@ namespace A
         {
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(FU, hb, textBrush, gu, JN, QEX.hg);
+            O.DrawString(FU, hb, textBrush, gu, JN, ChartBase.hg);
             JN += 20;
-            O.DrawString(AN, hb, textBrush, gu, JN, QEX.hg);
-            O.DrawString(A.XL.O(XN, 4), hb, textBrush, gw, JN, QEX.hg);
+            O.DrawString(AN, hb, textBrush, gu, JN, ChartBase.hg);
+            O.DrawString(A.XL.O(XN, 4), hb, textBrush, gw, JN, ChartBase.hg);
             JN += 20;
-            O.DrawString(NN, hb, textBrush, gu, JN, QEX.hg);
-            O.DrawString(A.XL.O(FN, 4), hb, textBrush, gw, JN, QEX.hg);
+            O.DrawString(NN, hb, textBrush, gu, JN, ChartBase.hg);
+            O.DrawString(A.XL.O(FN, 4), hb, textBrush, gw, JN, ChartBase.hg);
             JN += 30;
         }
 
@@ -1276,7 +1276,7 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             textBrush.Color = ha.NN[5];
-            O.DrawString(hk, hb, textBrush, gu, AN, QEX.hg);
+            O.DrawString(hk, hb, textBrush, gu, AN, ChartBase.hg);
             AN += 20;
         }
 
@@ -1288,7 +1288,7 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             textBrush.Color = ha.NN[5];
-            O.DrawString(A.XL.AN(AN, 26, SIX.O(6133)).ToUpper(), hb, textBrush, gu, NN, QEX.hg);
+            O.DrawString(A.XL.AN(AN, 26, SIX.O(6133)).ToUpper(), hb, textBrush, gu, NN, ChartBase.hg);
             NN += 20;
         }
 
@@ -1297,7 +1297,7 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             textBrush.Color = ha.NN[5];
-            O.DrawString(ha.O.O(SIX.O(12421)) + SIX.O(12444) + AN + SIX.O(12449) + NN, hb, textBrush, gu, XN, QEX.hg);
+            O.DrawString(ha.O.O(SIX.O(12421)) + SIX.O(12444) + AN + SIX.O(12449) + NN, hb, textBrush, gu, XN, ChartBase.hg);
             XN += 20;
         }
 
@@ -1340,7 +1340,7 @@ namespace A
                     break;
             }
             textBrush.Color = ha.NN[5];
-            O.DrawString(description, hb, textBrush, gu, XN, QEX.hg);
+            O.DrawString(description, hb, textBrush, gu, XN, ChartBase.hg);
             XN += 20;
         }
 
@@ -1452,42 +1452,42 @@ namespace A
         {
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(ha.O.O(SIX.O(12638)), hb, textBrush, gu, EN, QEX.hg);
+            O.DrawString(ha.O.O(SIX.O(12638)), hb, textBrush, gu, EN, ChartBase.hg);
             EN += 20;
 
             if (AN == XGSLabModule.XF)
             {
-                O.DrawString(RN, hb, textBrush, gu, EN, QEX.hg);
-                O.DrawString(A.XL.AN(NN, 7, SIX.O(6133)), hb, textBrush, gw, EN, QEX.hg);
+                O.DrawString(RN, hb, textBrush, gu, EN, ChartBase.hg);
+                O.DrawString(A.XL.AN(NN, 7, SIX.O(6133)), hb, textBrush, gw, EN, ChartBase.hg);
                 EN += 20;
-                O.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(9370), hb, textBrush, gu, EN, QEX.hg);
-                O.DrawString(A.XL.O(XN.Magnitude, 4), hb, textBrush, gw, EN, QEX.hg);
+                O.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(9370), hb, textBrush, gu, EN, ChartBase.hg);
+                O.DrawString(A.XL.O(XN.Magnitude, 4), hb, textBrush, gw, EN, ChartBase.hg);
                 EN += 20;
-                O.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, textBrush, gu, EN, QEX.hg);
+                O.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, textBrush, gu, EN, ChartBase.hg);
                 // The phase is converted by XL.O and XL.NN before it is formatted.
-                O.DrawString(A.XL.O(A.XL.NN(A.XL.O(XN.Phase)), 4), hb, textBrush, gw, EN, QEX.hg);
+                O.DrawString(A.XL.O(A.XL.NN(A.XL.O(XN.Phase)), 4), hb, textBrush, gw, EN, ChartBase.hg);
             }
             else
             {
-                O.DrawString(hs, hb, textBrush, gu, EN, QEX.hg);
+                O.DrawString(hs, hb, textBrush, gu, EN, ChartBase.hg);
 
                 if (FN == false && JN == false)
                 {
-                    O.DrawString(A.XL.AN(NN, 9, SIX.O(6133)), hb, textBrush, gw, EN, QEX.hg);
+                    O.DrawString(A.XL.AN(NN, 9, SIX.O(6133)), hb, textBrush, gw, EN, ChartBase.hg);
                     EN += 20;
-                    O.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(9370), hb, textBrush, gu, EN, QEX.hg);
-                    O.DrawString(A.XL.O(XN.Magnitude, 4), hb, textBrush, gw, EN, QEX.hg);
+                    O.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(9370), hb, textBrush, gu, EN, ChartBase.hg);
+                    O.DrawString(A.XL.O(XN.Magnitude, 4), hb, textBrush, gw, EN, ChartBase.hg);
                     EN += 20;
-                    O.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, textBrush, gu, EN, QEX.hg);
-                    O.DrawString(A.XL.O(A.XL.NN(A.XL.O(XN.Phase)), 4), hb, textBrush, gw, EN, QEX.hg);
+                    O.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, textBrush, gu, EN, ChartBase.hg);
+                    O.DrawString(A.XL.O(A.XL.NN(A.XL.O(XN.Phase)), 4), hb, textBrush, gw, EN, ChartBase.hg);
                 }
                 else if (FN == true)
                 {
-                    O.DrawString(ha.O.O(SIX.O(12661)), hb, textBrush, gw, EN, QEX.hg);
+                    O.DrawString(ha.O.O(SIX.O(12661)), hb, textBrush, gw, EN, ChartBase.hg);
                 }
                 else if (JN == true)
                 {
-                    O.DrawString(ha.O.O(SIX.O(8176)), hb, textBrush, gw, EN, QEX.hg);
+                    O.DrawString(ha.O.O(SIX.O(8176)), hb, textBrush, gw, EN, ChartBase.hg);
                 }
             }
             // The block ends with a 30-pixel gap whichever branch ran.
@@ -1498,14 +1498,14 @@ namespace A
         {
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(ha.O.O(SIX.O(12684)), hb, textBrush, gu, NN, QEX.hg);
+            O.DrawString(ha.O.O(SIX.O(12684)), hb, textBrush, gu, NN, ChartBase.hg);
             if (AN == true)
             {
-                O.DrawString(ha.O.O(SIX.O(12707)), hb, textBrush, gw, NN, QEX.hg);
+                O.DrawString(ha.O.O(SIX.O(12707)), hb, textBrush, gw, NN, ChartBase.hg);
             }
             else
             {
-                O.DrawString(ha.O.O(SIX.O(12730)), hb, textBrush, gw, NN, QEX.hg);
+                O.DrawString(ha.O.O(SIX.O(12730)), hb, textBrush, gw, NN, ChartBase.hg);
             }
             NN += 30;
         }
@@ -1521,8 +1521,8 @@ namespace A
             string label = SIX.O(12753);
 
             AN = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.AN(NN), 4), hb, AN, gw, XN, QEX.hg);
-            O.DrawString(isMetric ? label : label.Replace(SIX.O(12770), SIX.O(12779)), hb, AN, gu, XN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.AN(NN), 4), hb, AN, gw, XN, ChartBase.hg);
+            O.DrawString(isMetric ? label : label.Replace(SIX.O(12770), SIX.O(12779)), hb, AN, gu, XN, ChartBase.hg);
             XN = XN + 20;
         }
 
@@ -1534,8 +1534,8 @@ namespace A
             bool isMetric = ht == PRIROBEXLibrary.Enums.ProjectUnits.MW;
             string label = ha.O.O(SIX.O(12788));
             AN = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, AN, gw, XN, QEX.hg);
-            O.DrawString(isMetric ? label : label.Replace(SIX.O(6452), SIX.O(6459)), hb, AN, gu, XN, QEX.hg);
+            O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, AN, gw, XN, ChartBase.hg);
+            O.DrawString(isMetric ? label : label.Replace(SIX.O(6452), SIX.O(6459)), hb, AN, gu, XN, ChartBase.hg);
             XN = XN + 20;
         }
 
@@ -1544,7 +1544,7 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             textBrush.Color = ha.NN[5];
-            O.DrawString(GX, hb, textBrush, gu, XN, QEX.hg);
+            O.DrawString(GX, hb, textBrush, gu, XN, ChartBase.hg);
             XN += 20;
 
             // The XN and FN fields of NN go through XL.O before they are printed. The last
@@ -1593,19 +1593,19 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             textBrush.Color = ha.NN[5];
-            O.DrawString(PX, hb, textBrush, QEX.gu, NN, QEX.hg);
+            O.DrawString(PX, hb, textBrush, ChartBase.gu, NN, ChartBase.hg);
             NN += 20;
             bool isMetric = ht == PRIROBEXLibrary.Enums.ProjectUnits.MW;
             string unitLabel = isMetric ? SIX.O(11683) : SIX.O(12877);
 
-            O.DrawString(SIX.O(12888) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).X, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).X, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(SIX.O(12888) + unitLabel, hb, textBrush, ChartBase.gu, NN, ChartBase.hg);
+            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).X, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).X, true), 4), hb, textBrush, ChartBase.gw, NN, ChartBase.hg);
             NN += 20;
-            O.DrawString(SIX.O(12891) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).Y, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).Y, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(SIX.O(12891) + unitLabel, hb, textBrush, ChartBase.gu, NN, ChartBase.hg);
+            O.DrawString(isMetric ? A.XL.O(((devDept.Geometry.Point2D)AN).Y, 4) : A.XL.O(A.PE.XN(((devDept.Geometry.Point2D)AN).Y, true), 4), hb, textBrush, ChartBase.gw, NN, ChartBase.hg);
             NN += 20;
-            O.DrawString(SIX.O(12894) + unitLabel, hb, textBrush, QEX.gu, NN, QEX.hg);
-            O.DrawString(isMetric ? A.XL.O(AN.Z, 4) : A.XL.O(A.PE.XN(AN.Z, true), 4), hb, textBrush, QEX.gw, NN, QEX.hg);
+            O.DrawString(SIX.O(12894) + unitLabel, hb, textBrush, ChartBase.gu, NN, ChartBase.hg);
+            O.DrawString(isMetric ? A.XL.O(AN.Z, 4) : A.XL.O(A.PE.XN(AN.Z, true), 4), hb, textBrush, ChartBase.gw, NN, ChartBase.hg);
             NN += 30;
         }
 
@@ -1620,7 +1620,7 @@ namespace A
             System.Drawing.Pen crossPen;
             crossPen = new System.Drawing.Pen(System.Drawing.Color.Black);
             crossPen.Width = 2;
-            O.DrawString(BU, hb, textBrush, gu, AN, QEX.hg);
+            O.DrawString(BU, hb, textBrush, gu, AN, ChartBase.hg);
             O.DrawLine(crossPen, gx + 15, AN + 9, gx + 15 + 5, AN + 9);
             O.DrawLine(crossPen, gx + 15, AN + 9, gx + 15, AN + 9 + 5);
             O.DrawLine(crossPen, gx + 15, AN + 9, gx + 15 - 5, AN + 9);
@@ -1638,74 +1638,74 @@ namespace A
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             bool isMetric = ht == PRIROBEXLibrary.Enums.ProjectUnits.MW;
-            O.DrawString(SIX.O(5735), hb, textBrush, gw, VN, QEX.hg);
-            O.DrawString(ZX, hb, textBrush, gu, VN, QEX.hg);
+            O.DrawString(SIX.O(5735), hb, textBrush, gw, VN, ChartBase.hg);
+            O.DrawString(ZX, hb, textBrush, gu, VN, ChartBase.hg);
             VN += 20;
             if (IN != 0)
             {
-                O.DrawString(isMetric ? SX : SX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? SX : SX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(NN, 4) : A.XL.O(A.PE.XN(NN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? WX : WX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(XN, 4) : A.XL.O(A.PE.XN(XN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? WX : WX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(XN, 4) : A.XL.O(A.PE.XN(XN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? KX : KX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(FN, 4) : A.XL.O(A.PE.XN(FN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? KX : KX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(FN, 4) : A.XL.O(A.PE.XN(FN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(TL, hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(JN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(TL, hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(JN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             else
             {
-                O.DrawString(isMetric ? SX : SX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(NN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? SX : SX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(NN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? WX : WX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(XN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? WX : WX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(XN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? KX : KX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(FN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? KX : KX.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(FN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(TL, hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(JN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(TL, hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(JN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             // The line for EN appears only for the LF and OF result kinds.
             if (AN == XGSLabGlobals.Enums.EnumPPRes.LF || AN == XGSLabGlobals.Enums.EnumPPRes.OF)
             {
-                O.DrawString(DL, hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(EN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(DL, hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(EN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             if (IN != 0)
             {
-                O.DrawString(isMetric ? NE : NE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(UN, 4) : A.XL.O(A.PE.XN(UN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? NE : NE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(UN, 4) : A.XL.O(A.PE.XN(UN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? AE : AE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(CN, 4) : A.XL.O(A.PE.XN(CN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? AE : AE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(CN, 4) : A.XL.O(A.PE.XN(CN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             else
             {
-                O.DrawString(isMetric ? AE : AE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(CN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? AE : AE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(CN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             if (IN != 0)
             {
-                O.DrawString(isMetric ? XE : XE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(RN, 4) : A.XL.O(A.PE.XN(RN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? XE : XE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(RN, 4) : A.XL.O(A.PE.XN(RN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
-                O.DrawString(isMetric ? FE : FE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(isMetric ? A.XL.O(IN, 4) : A.XL.O(A.PE.XN(IN, true), 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? FE : FE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(isMetric ? A.XL.O(IN, 4) : A.XL.O(A.PE.XN(IN, true), 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             else
             {
-                O.DrawString(isMetric ? XE : XE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, QEX.hg);
-                O.DrawString(A.XL.O(RN, 4), hb, textBrush, gw, VN, QEX.hg);
+                O.DrawString(isMetric ? XE : XE.Replace(SIX.O(6452), SIX.O(6459)), hb, textBrush, gu, VN, ChartBase.hg);
+                O.DrawString(A.XL.O(RN, 4), hb, textBrush, gw, VN, ChartBase.hg);
                 VN += 20;
             }
             VN += 10;
@@ -1715,10 +1715,10 @@ namespace A
         {
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(SIX.O(7753), hb, textBrush, gv - 20, XN, QEX.hg);
-            O.DrawString(AN, hb, textBrush, gv, XN, QEX.hg);
-            O.DrawString(SIX.O(7753), hb, textBrush, gw - 25, XN, QEX.hg);
-            O.DrawString(NN, hb, textBrush, gw - 5, XN, QEX.hg);
+            O.DrawString(SIX.O(7753), hb, textBrush, gv - 20, XN, ChartBase.hg);
+            O.DrawString(AN, hb, textBrush, gv, XN, ChartBase.hg);
+            O.DrawString(SIX.O(7753), hb, textBrush, gw - 25, XN, ChartBase.hg);
+            O.DrawString(NN, hb, textBrush, gw - 5, XN, ChartBase.hg);
             XN += 20;
         }
 
@@ -1726,11 +1726,11 @@ namespace A
         {
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            O.DrawString(AN, hb, textBrush, gu, FN, QEX.hg);
-            O.DrawString(SIX.O(7753), hb, textBrush, gv - 20, FN, QEX.hg);
-            O.DrawString(A.XL.O(NN, 4), hb, textBrush, gv, FN, QEX.hg);
-            O.DrawString(SIX.O(7753), hb, textBrush, gw - 25, FN, QEX.hg);
-            O.DrawString(A.XL.O(A.XL.O(XN), 4), hb, textBrush, gw - 5, FN, QEX.hg);
+            O.DrawString(AN, hb, textBrush, gu, FN, ChartBase.hg);
+            O.DrawString(SIX.O(7753), hb, textBrush, gv - 20, FN, ChartBase.hg);
+            O.DrawString(A.XL.O(NN, 4), hb, textBrush, gv, FN, ChartBase.hg);
+            O.DrawString(SIX.O(7753), hb, textBrush, gw - 25, FN, ChartBase.hg);
+            O.DrawString(A.XL.O(A.XL.O(XN), 4), hb, textBrush, gw - 5, FN, ChartBase.hg);
             FN += 20;
         }
         /// <summary>

@@ -17,7 +17,7 @@ namespace A
     /// an exception's message to A.VL.NN instead of rethrowing, so a failed call leaves both
     /// bitmaps partly drawn.
     /// </summary>
-    public class CEX : QEX
+    public class CEX : ChartBase
     {
         public CEX(ChartSettings O)
             : base(O)
@@ -102,7 +102,7 @@ namespace A
 
                         // Highlighting needs both the highlight switch and the line's eb among
                         // selectedIds.
-                        O(painter, linePen, lineBrush, QEX.hd, line, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(line.eb), scale, false, false, false, false);
+                        O(painter, linePen, lineBrush, ChartBase.hd, line, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(line.eb), scale, false, false, false, false);
                     }
                 }
 
@@ -119,13 +119,13 @@ namespace A
                         switch (cell.ev)
                         {
                             case CellClass.SPP:
-                                O(painter, linePen, lineBrush, QEX.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false, false);
+                                O(painter, linePen, lineBrush, ChartBase.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false, false);
                                 break;
                             case CellClass.PP:
-                                O(painter, linePen, lineBrush, QEX.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false);
+                                O(painter, linePen, lineBrush, ChartBase.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false);
                                 break;
                             case CellClass.TLN:
-                                AN(painter, linePen, lineBrush, QEX.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false);
+                                AN(painter, linePen, lineBrush, ChartBase.hd, cell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(cell.el), symbolSize, scale, CellSide.None, false, false, false, false);
                                 break;
                         }
                     }
@@ -145,7 +145,7 @@ namespace A
                             fixedPen = XEX.O(ha, fixedLine, XGSLabModule.XSmk, colorIndex, false, dimColors, showFixed);
                             fixedBrush.Color = fixedPen.Color;
 
-                            O(painter, fixedPen, fixedBrush, QEX.hd, fixedLine, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedLine.eb), scale, false, false, false, false);
+                            O(painter, fixedPen, fixedBrush, ChartBase.hd, fixedLine, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedLine.eb), scale, false, false, false, false);
                         }
                     }
                 }
@@ -161,13 +161,13 @@ namespace A
                             switch (fixedCell.ev)
                             {
                                 case CellClass.SPP:
-                                    O(painter, fixedPen, fixedBrush, QEX.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false, false);
+                                    O(painter, fixedPen, fixedBrush, ChartBase.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false, false);
                                     break;
                                 case CellClass.PP:
-                                    O(painter, fixedPen, fixedBrush, QEX.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false);
+                                    O(painter, fixedPen, fixedBrush, ChartBase.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false);
                                     break;
                                 case CellClass.TLN:
-                                    AN(painter, fixedPen, fixedBrush, QEX.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false);
+                                    AN(painter, fixedPen, fixedBrush, ChartBase.hd, fixedCell, view, zoom, area, chartGraphics, tolerance, highlight && selectedIds.Contains(fixedCell.el), symbolSize, scale, CellSide.None, false, false, false, false);
                                     break;
                             }
                         }
@@ -178,7 +178,7 @@ namespace A
                 {
                     // The 2D view is passed as a volume with z limits of ±1e-9.
                     XEX.O(zoom, tolerance, (double)area.NN, (double)area.XN, new VolumeVisualization(view.xd1, view.yd1, 0.000000001, view.xd2, view.yd2, -0.000000001, 0), area, textBoxes, true);
-                    XEX.O(chart.Height, (double)legend.Height, SIX.O(5977), 20, textBoxes, QEX.he, QEX.hf, QEX.hg, chartGraphics, module == XGSLabModule.XSmk);
+                    XEX.O(chart.Height, (double)legend.Height, SIX.O(5977), 20, textBoxes, ChartBase.he, ChartBase.hf, ChartBase.hg, chartGraphics, module == XGSLabModule.XSmk);
                 }
 
                 // This is called after all elements, so whatever it paints lies on top of the
@@ -195,8 +195,8 @@ namespace A
                 legendPen = new Pen(Color.Blue);
                 legendPen.DashStyle = DashStyle.Solid;
                 legendPen.Width = 2.0f;
-                legendGraphics.DrawString(SIX.O(6468), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
-                legendGraphics.DrawLine(legendPen, QEX.gx - 20, textPos + 10, QEX.gx + 20, textPos + 10);
+                legendGraphics.DrawString(SIX.O(6468), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                legendGraphics.DrawLine(legendPen, ChartBase.gx - 20, textPos + 10, ChartBase.gx + 20, textPos + 10);
                 textPos += 40;
 
                 legendPen.Width = 1.0f;
@@ -220,7 +220,7 @@ namespace A
                         // symbolPos and symbolCount are reset for each new symbol but angle is
                         // not. A type the switch does not list reuses the angle of the previous
                         // row.
-                        symbolPos = new double[] { QEX.gw, textPos + 10 };
+                        symbolPos = new double[] { ChartBase.gw, textPos + 10 };
                         symbolCount = 1;
                         string label = null;
 
@@ -320,7 +320,7 @@ namespace A
 
                         if (label != null)
                         {
-                            legendGraphics.DrawString(A.XL.AN(label, 20, SIX.O(6133)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(A.XL.AN(label, 20, SIX.O(6133)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                         }
 
                         if (cell.ew != (int)CellType.BBW)
@@ -465,7 +465,7 @@ namespace A
 
                 borderPen.DashStyle = DashStyle.Solid;
 
-                XEX.O(timeDivs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, timeDivs), OF, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(timeDivs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, timeDivs), OF, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 // Example: settings.JN 2 and settings.EN 0.5 give 4 steps.
                 int stepCount = (int)Math.Truncate(settings.JN / settings.EN);
@@ -636,7 +636,7 @@ namespace A
                 result.Add(offset);
                 borderPen.DashStyle = DashStyle.Solid;
 
-                XEX.O(divs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, divs), TJ, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(divs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, divs), TJ, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 // activeCount counts every true flag in components. The legend lists the extremes
                 // only when it is exactly 1.
@@ -772,7 +772,7 @@ namespace A
                 result.Add(offset);
                 borderPen.DashStyle = DashStyle.Solid;
 
-                XEX.O(divs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, divs), PL, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(divs, 0, maxDiv, minDiv, scaleT, scaleV, stepT, stepV, FrequencyUnit(stepT, divs), PL, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 for (int row = 0; row < components.GetLength(0); row++)
                 {
@@ -918,39 +918,39 @@ namespace A
                     // chooses the branch.
                     if (i < 3)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 20, area.NN / 2 - (float)(offsetY * 1.03) - 25, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 20, area.NN / 2 - (float)(offsetY * 1.03) - 25, ChartBase.hg);
                     }
                     else if (i < 4)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 10, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 10, ChartBase.hg);
                     }
                     else if (i < 5)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 5, area.NN / 2 - (float)(offsetY * 1.03) - 20, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 5, area.NN / 2 - (float)(offsetY * 1.03) - 20, ChartBase.hg);
                     }
                     else if (i < 6)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 10, area.NN / 2 - (float)(offsetY * 1.03) - 20, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 10, area.NN / 2 - (float)(offsetY * 1.03) - 20, ChartBase.hg);
                     }
                     else if (i < 7)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 20, area.NN / 2 - (float)(offsetY * 1.03) - 20, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 20, area.NN / 2 - (float)(offsetY * 1.03) - 20, ChartBase.hg);
                     }
                     else if (i < 8)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 10, area.NN / 2 - (float)(offsetY * 1.03) + 5, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03) - 10, area.NN / 2 - (float)(offsetY * 1.03) + 5, ChartBase.hg);
                     }
                     else if (i < 9)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) + 5, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) + 5, ChartBase.hg);
                     }
                     else if (i < 10)
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 15, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 15, ChartBase.hg);
                     }
                     else
                     {
-                        chartGraphics.DrawString(angleText, QEX.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 20, QEX.hg);
+                        chartGraphics.DrawString(angleText, ChartBase.hi, textBrush, area.XN / 2 + (float)(offsetX * 1.03), area.NN / 2 - (float)(offsetY * 1.03) - 20, ChartBase.hg);
                     }
                 }
 
@@ -993,7 +993,7 @@ namespace A
                             // only steer the label offset.
                             tip = new Point((int)Math.Round(area.XN / 2 + currentScale * measures[k].I_Re), area.NN / 2 - (int)Math.Round(currentScale * measures[k].I_Im));
                             chartGraphics.DrawLine(currentPen, centerChart, tip);
-                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, QEX.hd, currentBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), QEX.hg);
+                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, ChartBase.hd, currentBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), ChartBase.hg);
                         }
                         if (showVoltage)
                         {
@@ -1001,7 +1001,7 @@ namespace A
                             offsetY = LabelOffsetY(measures[k].PhiU);
                             tip = new Point((int)Math.Round(area.XN / 2 + voltageScale * measures[k].U_Re), area.NN / 2 - (int)Math.Round(voltageScale * measures[k].U_Im));
                             chartGraphics.DrawLine(voltagePen, centerChart, tip);
-                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, QEX.hd, voltageBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), QEX.hg);
+                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, ChartBase.hd, voltageBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), ChartBase.hg);
                         }
                         if (showPower)
                         {
@@ -1010,7 +1010,7 @@ namespace A
                             // Power is plotted from P and Q but scaled by the largest S.
                             tip = new Point((int)Math.Round(area.XN / 2 + powerScale * measures[k].P), area.NN / 2 - (int)Math.Round(powerScale * measures[k].Q));
                             chartGraphics.DrawLine(powerPen, centerChart, tip);
-                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, QEX.hd, powerBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), QEX.hg);
+                            chartGraphics.DrawString(measures[k].Phase + SIX.O(2015) + measures[k].CellNum.ToString() + sideInitial, ChartBase.hd, powerBrush, (float)(tip.X + offsetX), (float)(tip.Y + offsetY), ChartBase.hg);
                         }
                     }
                 }
@@ -1039,21 +1039,21 @@ namespace A
                 }
 
                 string busLabel = ha.O.O(SIX.O(7239));
-                legendGraphics.DrawString(busLabel, hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
-                legendGraphics.DrawString(measures[0].CellNum.ToString(), hb, textBrush, (float)QEX.gw, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(busLabel, hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                legendGraphics.DrawString(measures[0].CellNum.ToString(), hb, textBrush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                 textPos += 20;
 
                 string sideTitle = ha.O.O(SIX.O(7262));
-                legendGraphics.DrawString(sideTitle, hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
-                legendGraphics.DrawString(sideLabel, hb, textBrush, (float)QEX.gw, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(sideTitle, hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                legendGraphics.DrawString(sideLabel, hb, textBrush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                 textPos += 20;
 
                 string typeLabel = ha.O.O(SIX.O(7285));
-                legendGraphics.DrawString(typeLabel, hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
-                legendGraphics.DrawString(measures[0].CellTag, hb, textBrush, (float)QEX.gw, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(typeLabel, hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                legendGraphics.DrawString(measures[0].CellTag, hb, textBrush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                 textPos += 30;
 
-                legendGraphics.DrawString(hl, hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(hl, hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                 textPos += 10;
 
                 gridPen.Width = 2;
@@ -1062,29 +1062,29 @@ namespace A
                 if (showCurrent)
                 {
                     gridPen.Color = Color.Red;
-                    legendGraphics.DrawLine(gridPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
-                    legendGraphics.DrawString(ha.O.O(SIX.O(7308)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawLine(gridPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
+                    legendGraphics.DrawString(ha.O.O(SIX.O(7308)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     textPos += 20;
                 }
                 if (showVoltage)
                 {
                     gridPen.Color = Color.Green;
-                    legendGraphics.DrawLine(gridPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
-                    legendGraphics.DrawString(ha.O.O(SIX.O(7331)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawLine(gridPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
+                    legendGraphics.DrawString(ha.O.O(SIX.O(7331)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     textPos += 20;
                 }
                 if (showPower)
                 {
                     gridPen.Color = Color.Blue;
-                    legendGraphics.DrawLine(gridPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
-                    legendGraphics.DrawString(ha.O.O(SIX.O(7354)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawLine(gridPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
+                    legendGraphics.DrawString(ha.O.O(SIX.O(7354)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     textPos += 20;
                 }
                 textPos += 10;
-                legendGraphics.DrawString(ha.O.O(SIX.O(7377)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(ha.O.O(SIX.O(7377)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                 textPos += 20;
 
-                legendGraphics.DrawString(ha.O.O(SIX.O(7400)), hb, textBrush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(ha.O.O(SIX.O(7400)), hb, textBrush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                 if (showCurrent)
                 {
@@ -1366,7 +1366,7 @@ namespace A
                         break;
                 }
 
-                XEX.O(xDivs, 0, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, FrequencyUnit(stepX, xDivs), unit, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(xDivs, 0, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, FrequencyUnit(stepX, xDivs), unit, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 // The point count comes from PhasorModList, or from the first EMagnForceOfLinPar
                 // series when components is given. elements, gprIds and the value lists indexed
@@ -1407,7 +1407,7 @@ namespace A
                                     painter.O((double)xPixel, (double)(area.NN - labelOffset), bluePen, blueBrush, chartGraphics, 0.5 * scale);
                                     if (showAliases)
                                     {
-                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), QEX.hj, blueBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), ChartBase.hj, blueBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                     }
                                     hasPassive = true;
                                 }
@@ -1417,7 +1417,7 @@ namespace A
                                     painter.AN((double)xPixel, (double)(area.NN - labelOffset), thickOrangePen, chartGraphics, 0.75 * scale);
                                     if (showAliases)
                                     {
-                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                     }
                                     hasInjection = true;
                                 }
@@ -1427,7 +1427,7 @@ namespace A
                                     painter.O((double)xPixel, (double)(area.NN - labelOffset), orangePen, chartGraphics, 0.75 * scale, true);
                                     if (showAliases)
                                     {
-                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                        chartGraphics.DrawString(A.XL.FN(gprItem.Alias), ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                     }
                                     hasSource = true;
                                 }
@@ -1452,7 +1452,7 @@ namespace A
 
                                         if (showAliases)
                                         {
-                                            chartGraphics.DrawString(impedance.Alias, QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                            chartGraphics.DrawString(impedance.Alias, ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                         }
                                     }
                                     else if (Math.Abs(impedance.Vth) == 0)
@@ -1467,7 +1467,7 @@ namespace A
                                             painter.AN((double)xPixel, (double)(area.NN - labelOffset), orangePen, chartGraphics, 0.75, true);
                                             if (showAliases)
                                             {
-                                                chartGraphics.DrawString(impedance.Alias, QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                                chartGraphics.DrawString(impedance.Alias, ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                             }
                                             hasZeroCapacitor = true;
                                         }
@@ -1477,7 +1477,7 @@ namespace A
                                             painter.NN((double)xPixel, (double)(area.NN - labelOffset), orangePen, chartGraphics, 0.75, true);
                                             if (showAliases)
                                             {
-                                                chartGraphics.DrawString(impedance.Alias, QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                                chartGraphics.DrawString(impedance.Alias, ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                             }
                                             hasZeroInductor = true;
                                         }
@@ -1490,7 +1490,7 @@ namespace A
                                             painter.XN((double)xPixel, (double)(area.NN - labelOffset), orangePen, chartGraphics, 0.75, true);
                                             if (showAliases)
                                             {
-                                                chartGraphics.DrawString(impedance.Alias, QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                                chartGraphics.DrawString(impedance.Alias, ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                             }
                                             hasCapacitor = true;
                                         }
@@ -1500,7 +1500,7 @@ namespace A
                                             painter.FN((double)xPixel, (double)(area.NN - labelOffset), orangePen, chartGraphics, 0.75, true);
                                             if (showAliases)
                                             {
-                                                chartGraphics.DrawString(impedance.Alias, QEX.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
+                                                chartGraphics.DrawString(impedance.Alias, ChartBase.hj, orangeBrush, (float)xPixel, (float)(area.NN - (labelOffset + labelGap)));
                                             }
                                             hasInductor = true;
                                         }
@@ -1750,7 +1750,7 @@ namespace A
                 // Text boxes are drawn after the limits and the border, on top of them.
                 if (textBoxes != null)
                 {
-                    XEX.O(chart.Height, legend.Height, SIX.O(5972), 20, textBoxes, QEX.he, QEX.hf, QEX.hg, chartGraphics, false);
+                    XEX.O(chart.Height, legend.Height, SIX.O(5972), 20, textBoxes, ChartBase.he, ChartBase.hf, ChartBase.hg, chartGraphics, false);
                 }
 
                 if (drawCurves)
@@ -1786,35 +1786,35 @@ namespace A
                         if (showModule)
                         {
                             modulePen.Color = ha.NN[17];
-                            legendGraphics.DrawLine(modulePen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
+                            legendGraphics.DrawLine(modulePen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
                             brush.Color = ha.NN[5];
 
                             switch (distribution)
                             {
                                 case Distributions.AC_TS_RMS:
-                                    legendGraphics.DrawString(SIX.O(7753) + FF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + FF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_TD_RMS:
-                                    legendGraphics.DrawString(SIX.O(7753) + JF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + JF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_EIG:
-                                    legendGraphics.DrawString(SIX.O(7753) + LF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + LF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_TS:
                                 case Distributions.DC_TD:
-                                    legendGraphics.DrawString(SIX.O(7753) + CF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + CF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_RMS:
-                                    legendGraphics.DrawString(SIX.O(7753) + this.UF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + this.UF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_PL:
-                                    legendGraphics.DrawString(SIX.O(7753) + RF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + RF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_IMP:
-                                    legendGraphics.DrawString(SIX.O(7753) + this.VF + SIX.O(7756) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7753) + this.VF + SIX.O(7756) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_FD:
-                                    legendGraphics.DrawString(this.QF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.QF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                             }
                         }
@@ -1823,34 +1823,34 @@ namespace A
                         {
                             textPos = textPos + 20;
                             modulePen.Color = ha.NN[11];
-                            legendGraphics.DrawLine(realPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
+                            legendGraphics.DrawLine(realPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
 
                             switch (distribution)
                             {
                                 case Distributions.AC_TS_RMS:
-                                    legendGraphics.DrawString(FF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(FF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_TD_RMS:
-                                    legendGraphics.DrawString(JF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(JF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_EIG:
-                                    legendGraphics.DrawString(LF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(LF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_TS:
                                 case Distributions.DC_TD:
-                                    legendGraphics.DrawString(CF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(CF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_RMS:
-                                    legendGraphics.DrawString(this.UF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.UF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_PL:
-                                    legendGraphics.DrawString(RF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(RF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_IMP:
-                                    legendGraphics.DrawString(this.VF + SIX.O(7761) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.VF + SIX.O(7761) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_FD:
-                                    legendGraphics.DrawString(BF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(BF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                             }
                         }
@@ -1859,34 +1859,34 @@ namespace A
                         {
                             textPos = textPos + 20;
                             modulePen.Color = ha.NN[14];
-                            legendGraphics.DrawLine(imagPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
+                            legendGraphics.DrawLine(imagPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
 
                             switch (distribution)
                             {
                                 case Distributions.AC_TS_RMS:
-                                    legendGraphics.DrawString(FF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(FF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_TD_RMS:
-                                    legendGraphics.DrawString(JF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(JF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_EIG:
-                                    legendGraphics.DrawString(LF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(LF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_TS:
                                 case Distributions.DC_TD:
-                                    legendGraphics.DrawString(CF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(CF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_RMS:
-                                    legendGraphics.DrawString(this.UF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.UF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_PL:
-                                    legendGraphics.DrawString(RF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(RF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.AC_FD_IMP:
-                                    legendGraphics.DrawString(this.VF + SIX.O(7770) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.VF + SIX.O(7770) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                                 case Distributions.DC_FD:
-                                    legendGraphics.DrawString(this.PF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(this.PF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                                     break;
                             }
                         }
@@ -1901,9 +1901,9 @@ namespace A
                             if (components.ComponentPlotFlag[k])
                             {
                                 textPos = textPos + 20;
-                                legendGraphics.DrawLine(componentPens[k], QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
+                                legendGraphics.DrawLine(componentPens[k], ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
                                 brush.Color = ha.NN[5];
-                                legendGraphics.DrawString(components.ValuesNames[k] + SIX.O(6567) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(components.ValuesNames[k] + SIX.O(6567) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                             }
                         }
                     }
@@ -1911,7 +1911,7 @@ namespace A
                     if (module != XGSLabModule.XSmk)
                     {
                         textPos = textPos + 30;
-                        XEX.O(FU, this.DN, this.NX, FX, CX, RX, LX, VX, this.TN, this.AX, this.XX, EX, UX, JX, IX, CE, RE, VE, EE, hb, QEX.gu, QEX.gw, ref textPos, showExtremes, true, painter, distribution, data, QEX.hg, legendGraphics, ht);
+                        XEX.O(FU, this.DN, this.NX, FX, CX, RX, LX, VX, this.TN, this.AX, this.XX, EX, UX, JX, IX, CE, RE, VE, EE, hb, ChartBase.gu, ChartBase.gw, ref textPos, showExtremes, true, painter, distribution, data, ChartBase.hg, legendGraphics, ht);
                     }
                     else
                     {
@@ -1936,8 +1936,8 @@ namespace A
                     {
                         textPos = textPos + 20;
                         limitPen.Color = ha.NN[12];
-                        legendGraphics.DrawLine(limitPen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
-                        legendGraphics.DrawString(ha.O.O(SIX.O(7779)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                        legendGraphics.DrawLine(limitPen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(7779)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                         // The extra 20 is added only when no min-limit row follows, since that row
                         // adds its own spacing.
@@ -1951,8 +1951,8 @@ namespace A
                     {
                         textPos = textPos + 20;
                         limitPen.Color = ha.NN[15];
-                        legendGraphics.DrawLine(limitPen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
-                        legendGraphics.DrawString(ha.O.O(SIX.O(7802)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                        legendGraphics.DrawLine(limitPen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(7802)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                         textPos = textPos + 20;
                     }
 
@@ -1968,26 +1968,26 @@ namespace A
                         if (int.TryParse(title, out int parsedTitle))
                         {
                             textPos = textPos + 20;
-                            legendGraphics.DrawString(A.XL.AN(ha.O.O(SIX.O(6662)), 11, SIX.O(6133)) + SIX.O(7825), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                            legendGraphics.DrawString(SIX.O(7756) + A.XL.AN(ha.O.O(SIX.O(7828)), 8, SIX.O(6133)), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
-                            legendGraphics.DrawString(SIX.O(7756) + A.XL.AN(ha.O.O(SIX.O(7851)), 8, SIX.O(6133)), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(A.XL.AN(ha.O.O(SIX.O(6662)), 11, SIX.O(6133)) + SIX.O(7825), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                            legendGraphics.DrawString(SIX.O(7756) + A.XL.AN(ha.O.O(SIX.O(7828)), 8, SIX.O(6133)), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
+                            legendGraphics.DrawString(SIX.O(7756) + A.XL.AN(ha.O.O(SIX.O(7851)), 8, SIX.O(6133)), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
 
                             textPos = textPos + 15;
-                            legendGraphics.DrawString(ha.O.O(SIX.O(6685)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                            legendGraphics.DrawString(SIX.O(7874), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
-                            legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? NF : XF), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(ha.O.O(SIX.O(6685)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                            legendGraphics.DrawString(SIX.O(7874), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
+                            legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? NF : XF), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
 
                             foreach (string group in groups)
                             {
                                 textPos = textPos + 20;
-                                legendGraphics.DrawString(A.XL.AN(group, 13, SIX.O(6133)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(A.XL.AN(group, 13, SIX.O(6133)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                                 // Each group counts its elements minus one, and the sum feeds the
                                 // totals row.
                                 closedCount += elements.Where(w => w.fe == group).Count() - 1;
-                                legendGraphics.DrawString(SIX.O(7756) + (elements.Where(w => w.fe == group).Count() - 1).ToString(), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + (elements.Where(w => w.fe == group).Count() - 1).ToString(), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
                                 // The length column shows the Start.X of the group's last element.
-                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(((devDept.Geometry.Point2D)elements.Where(w => w.fe == group).Last().Start).X, 4), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(((devDept.Geometry.Point2D)elements.Where(w => w.fe == group).Last().Start).X, 4), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
 
                                 // The totals row appears only after the group at index 20 (the
                                 // 21st group), and that row also ends the table. With 20 groups or
@@ -1995,7 +1995,7 @@ namespace A
                                 if (groups.IndexOf(group) > 19)
                                 {
                                     textPos = textPos + 20;
-                                    legendGraphics.DrawString(SIX.O(3406), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(3406), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                                     string lengthUnit = "";
                                     // Totals of 10000 or more are divided by 1000 and shown with
@@ -2010,16 +2010,16 @@ namespace A
                                     }
 
                                     textPos = textPos + 20;
-                                    legendGraphics.DrawString(ha.O.O(SIX.O(7851)) + lengthUnit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(ha.O.O(SIX.O(7851)) + lengthUnit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
-                                    legendGraphics.DrawString(SIX.O(7756) + closedCount.ToString(), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
+                                    legendGraphics.DrawString(SIX.O(7756) + closedCount.ToString(), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
                                     if (position < 10000)
                                     {
-                                        legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position, 4), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                        legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position, 4), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                                     }
                                     else
                                     {
-                                        legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position / 1000, 4), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                        legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position / 1000, 4), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                                     }
                                     break;
                                 }
@@ -2028,51 +2028,51 @@ namespace A
                         else
                         {
                             textPos = textPos + 20;
-                            legendGraphics.DrawString(ha.O.O(SIX.O(7285)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(ha.O.O(SIX.O(7285)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
-                            legendGraphics.DrawString(SIX.O(7753) + ha.O.O(SIX.O(7907)) + SIX.O(7930), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(SIX.O(7753) + ha.O.O(SIX.O(7907)) + SIX.O(7930), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
                             if (position < 10000)
                             {
-                                legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? NF : XF), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? NF : XF), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                             }
                             else
                             {
-                                legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? SIX.O(5709) : SIX.O(7937)), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + (ht == ProjectUnits.SI ? SIX.O(5709) : SIX.O(7937)), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                             }
 
                             textPos = textPos + 20;
-                            legendGraphics.DrawString(title, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(title, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
-                            legendGraphics.DrawString(SIX.O(7756) + groups.Count().ToString(), hb, brush, (float)(QEX.gv + 30), (float)textPos, QEX.hg);
+                            legendGraphics.DrawString(SIX.O(7756) + groups.Count().ToString(), hb, brush, (float)(ChartBase.gv + 30), (float)textPos, ChartBase.hg);
 
                             if (position < 10000)
                             {
-                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position, 4), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position, 4), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                             }
                             else
                             {
-                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position / 1000, 4), hb, brush, (float)(QEX.gw - 5), (float)textPos, QEX.hg);
+                                legendGraphics.DrawString(SIX.O(7756) + A.XL.O(position / 1000, 4), hb, brush, (float)(ChartBase.gw - 5), (float)textPos, ChartBase.hg);
                             }
                         }
 
                         textPos = textPos + 30;
-                        legendGraphics.DrawString(this.MN + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(data.me, 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(this.MN + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(data.me, 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
 
                         textPos = textPos + 20;
-                        legendGraphics.DrawString(this.HN + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(data.mg, 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(this.HN + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(data.mg, 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
 
                         textPos = textPos + 30;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(7948)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(7948)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                         textPos = textPos + 20;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(6567) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(average.Magnitude, 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(7971)) + SIX.O(6567) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(average.Magnitude, 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
 
                         textPos = textPos + 20;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(A.XL.NN(A.XL.O(average.Phase)), 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(A.XL.NN(A.XL.O(average.Phase)), 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     }
                     else
                     {
@@ -2171,7 +2171,7 @@ namespace A
                 BEX.O(xDivs, maxDiv, minDiv, ref scaleX2, ref scaleY2, stepX, stepY, area.O, area.NN, area.XN, area.AN, firstDiv);
                 offset = minDiv * stepY * scaleY2;
 
-                XEX.O(xDivs, firstDiv, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, this.IF, unit, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(xDivs, firstDiv, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, this.IF, unit, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 linePen.DashPattern = dashLong;
                 linePen.Color = ha.NN[12];
@@ -2289,8 +2289,8 @@ namespace A
 
                 if ((int)distribution == -1)
                 {
-                    legendGraphics.DrawString(hk, hb, brush, (float)QEX.gu, 10f, QEX.hg);
-                    legendGraphics.DrawString(hk, hb, brush, (float)QEX.gu, 30f, QEX.hg);
+                    legendGraphics.DrawString(hk, hb, brush, (float)ChartBase.gu, 10f, ChartBase.hg);
+                    legendGraphics.DrawString(hk, hb, brush, (float)ChartBase.gu, 30f, ChartBase.hg);
 
                     // Distribution -1 requires components. Without it the exception ends the
                     // legend here.
@@ -2309,9 +2309,9 @@ namespace A
                             colorIndex += 1;
                             textPos += 20;
                             linePen.Color = colors[colorIndex];
-                            legendGraphics.DrawLine(linePen, QEX.gx, textPos + 77, QEX.gx + 30, textPos + 77);
+                            legendGraphics.DrawLine(linePen, ChartBase.gx, textPos + 77, ChartBase.gx + 30, textPos + 77);
                             brush.Color = ha.NN[5];
-                            legendGraphics.DrawString(components.ValuesNames[i] + SIX.O(6567) + unit, hb, brush, (float)QEX.gu, (float)(66 + textPos), QEX.hg);
+                            legendGraphics.DrawString(components.ValuesNames[i] + SIX.O(6567) + unit, hb, brush, (float)ChartBase.gu, (float)(66 + textPos), ChartBase.hg);
                         }
                     }
                 }
@@ -2326,16 +2326,16 @@ namespace A
                 if (maxLimit != 0.0)
                 {
                     limitPen.Color = ha.NN[12];
-                    legendGraphics.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
-                    legendGraphics.DrawString(ha.O.O(SIX.O(7779)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
+                    legendGraphics.DrawString(ha.O.O(SIX.O(7779)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     textPos += 20;
                 }
 
                 if (minLimit != 0.0)
                 {
                     limitPen.Color = ha.NN[15];
-                    legendGraphics.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
-                    legendGraphics.DrawString(ha.O.O(SIX.O(7802)), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
+                    legendGraphics.DrawString(ha.O.O(SIX.O(7802)), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     textPos += 20;
                 }
 
@@ -2343,52 +2343,52 @@ namespace A
                 for (index = 0; index < times.Count; index++)
                 {
                     string idText = ha.O.O(SIX.O(8176)) + SIX.O(6567) + ids[index].ToString();
-                    legendGraphics.DrawString(idText, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawString(idText, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                     // colors[index] matches the colour of a curve only when times and series share
                     // the same order.
                     linePen.Color = colors[index];
-                    legendGraphics.DrawLine(linePen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+                    legendGraphics.DrawLine(linePen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
                     textPos += 20;
 
                     string timeText = ha.O.O(SIX.O(8199));
-                    legendGraphics.DrawString(timeText, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                    legendGraphics.DrawString(times[index].ToString(), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                    legendGraphics.DrawString(timeText, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                    legendGraphics.DrawString(times[index].ToString(), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     textPos += 20;
 
                     string pointText = SIX.O(8222);
-                    legendGraphics.DrawString(pointText, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                    legendGraphics.DrawString(pointText, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
                     // Point names of 12 characters or more are cut to 11 and given a suffix.
                     if (points[index].Length < 12)
                     {
-                        legendGraphics.DrawString(points[index], hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(points[index], hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     }
                     else
                     {
-                        legendGraphics.DrawString(points[index].Substring(0, 11) + SIX.O(8229), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(points[index].Substring(0, 11) + SIX.O(8229), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     }
                     textPos += 20;
 
                     string peakText = SIX.O(7753) + ha.O.O(SIX.O(8232)) + SIX.O(7753);
-                    legendGraphics.DrawString(peakText + SIX.O(6567) + unit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                    legendGraphics.DrawString(A.XL.O(peaks[index], 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                    legendGraphics.DrawString(peakText + SIX.O(6567) + unit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                    legendGraphics.DrawString(A.XL.O(peaks[index], 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     textPos += 20;
 
                     string positionText = ha.O.O(SIX.O(8255));
-                    legendGraphics.DrawString(positionText + SIX.O(6567) + this.IF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                    legendGraphics.DrawString(A.XL.O(peakPositions[index], 4), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                    legendGraphics.DrawString(positionText + SIX.O(6567) + this.IF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                    legendGraphics.DrawString(A.XL.O(peakPositions[index], 4), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
 
                     if (times.Count == 1 && distribution == Distributions.AC_FD_RMS)
                     {
                         textPos += 30;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8301), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(absSum, 3), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8301), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(absSum, 3), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                         textPos += 20;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8322), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(signedSum, 3), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8322), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(signedSum, 3), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                         textPos += 20;
-                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8347), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
-                        legendGraphics.DrawString(A.XL.O(squareSum, 3), hb, brush, (float)QEX.gw, (float)textPos, QEX.hg);
+                        legendGraphics.DrawString(ha.O.O(SIX.O(8278)) + SIX.O(8347), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
+                        legendGraphics.DrawString(A.XL.O(squareSum, 3), hb, brush, (float)ChartBase.gw, (float)textPos, ChartBase.hg);
                     }
 
                     textPos += 30;
@@ -2577,7 +2577,7 @@ namespace A
                 }
 
                 // The axes are drawn after the curves here, so they lie on top of them.
-                XEX.O(xDivs, 0, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, this.IF, unit, scaleY, scaleX, 4, 50, 50, QEX.hi, QEX.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
+                XEX.O(xDivs, 0, maxDiv, minDiv, scaleX2, scaleY2, stepX, stepY, this.IF, unit, scaleY, scaleX, 4, 50, 50, ChartBase.hi, ChartBase.hh, area, chartGraphics, ha.NN, false, false, true, 0.0);
 
                 linePen.Color = ha.NN[0];
                 chartGraphics.DrawRectangle(linePen, area.AN, area.AN, area.XN, area.NN);
@@ -2747,20 +2747,20 @@ namespace A
             {
                 if (viewMode != A.VF.MI)
                 {
-                    g.DrawLine(limitPen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+                    g.DrawLine(limitPen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
 
                     brush.Color = ha.NN[5];
 
                     // When order is below 3, DX is drawn above AF; otherwise the two swap places.
                     if (order < 3)
                     {
-                        g.DrawString(this.DX, hb, brush, (float)QEX.gu, (float)(textPos - 7), QEX.hg);
-                        g.DrawString(AF, hb, brush, (float)QEX.gu, (float)(textPos + 7), QEX.hg);
+                        g.DrawString(this.DX, hb, brush, (float)ChartBase.gu, (float)(textPos - 7), ChartBase.hg);
+                        g.DrawString(AF, hb, brush, (float)ChartBase.gu, (float)(textPos + 7), ChartBase.hg);
                     }
                     else
                     {
-                        g.DrawString(AF, hb, brush, (float)QEX.gu, (float)(textPos - 7), QEX.hg);
-                        g.DrawString(this.DX, hb, brush, (float)QEX.gu, (float)(textPos + 7), QEX.hg);
+                        g.DrawString(AF, hb, brush, (float)ChartBase.gu, (float)(textPos - 7), ChartBase.hg);
+                        g.DrawString(this.DX, hb, brush, (float)ChartBase.gu, (float)(textPos + 7), ChartBase.hg);
                     }
 
                     textPos += 25;
@@ -2768,9 +2768,9 @@ namespace A
             }
 
             valuePen.Color = ha.NN[18];
-            g.DrawLine(valuePen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(valuePen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(SF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(SF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos += 20;
 
             // Limit rows use the same codes as the chart: 1 for the first pair, 3 for the second
@@ -2847,65 +2847,65 @@ namespace A
 
             if (shown[0, 0])
             {
-                XEX.O(1, ref textPos, QEX.gx, QEX.gu, NL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(1, ref textPos, ChartBase.gx, ChartBase.gu, NL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[0, 1])
             {
-                XEX.O(2, ref textPos, QEX.gx, QEX.gu, this.XL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(2, ref textPos, ChartBase.gx, ChartBase.gu, this.XL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[0, 2])
             {
-                XEX.O(3, ref textPos, QEX.gx, QEX.gu, FL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(3, ref textPos, ChartBase.gx, ChartBase.gu, FL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 0])
             {
-                XEX.O(4, ref textPos, QEX.gx, QEX.gu, JL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(4, ref textPos, ChartBase.gx, ChartBase.gu, JL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 1])
             {
-                XEX.O(5, ref textPos, QEX.gx, QEX.gu, EL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(5, ref textPos, ChartBase.gx, ChartBase.gu, EL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 2])
             {
-                XEX.O(6, ref textPos, QEX.gx, QEX.gu, CL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(6, ref textPos, ChartBase.gx, ChartBase.gu, CL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 0])
             {
-                XEX.O(7, ref textPos, QEX.gx, QEX.gu, UL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(7, ref textPos, ChartBase.gx, ChartBase.gu, UL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 1])
             {
-                XEX.O(8, ref textPos, QEX.gx, QEX.gu, RL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(8, ref textPos, ChartBase.gx, ChartBase.gu, RL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 2])
             {
-                XEX.O(9, ref textPos, QEX.gx, QEX.gu, this.VL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(9, ref textPos, ChartBase.gx, ChartBase.gu, this.VL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 0])
             {
-                XEX.O(10, ref textPos, QEX.gx, QEX.gu, IL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(10, ref textPos, ChartBase.gx, ChartBase.gu, IL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 1])
             {
-                XEX.O(11, ref textPos, QEX.gx, QEX.gu, this.QL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(11, ref textPos, ChartBase.gx, ChartBase.gu, this.QL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 2])
             {
-                XEX.O(12, ref textPos, QEX.gx, QEX.gu, BL, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(12, ref textPos, ChartBase.gx, ChartBase.gu, BL, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
 
             limitPen.Color = ha.NN[14];
             limitPen.DashPattern = dash;
-            g.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
+            g.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
             brush.Color = ha.NN[5];
-            g.DrawString(AL, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(AL, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos += 20;
 
             limitPen.Color = ha.NN[12];
             limitPen.DashPattern = dash;
-            g.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
+            g.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
             brush.Color = ha.NN[5];
-            g.DrawString(DJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(DJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos += 40;
 
             if (showLimits)
@@ -2942,65 +2942,65 @@ namespace A
 
             if (shown[0, 0])
             {
-                XEX.O(1, ref textPos, QEX.gx, QEX.gu, QJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(1, ref textPos, ChartBase.gx, ChartBase.gu, QJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[0, 1])
             {
-                XEX.O(2, ref textPos, QEX.gx, QEX.gu, BJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(2, ref textPos, ChartBase.gx, ChartBase.gu, BJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[0, 2])
             {
-                XEX.O(3, ref textPos, QEX.gx, QEX.gu, PJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(3, ref textPos, ChartBase.gx, ChartBase.gu, PJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 0])
             {
-                XEX.O(4, ref textPos, QEX.gx, QEX.gu, this.GJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(4, ref textPos, ChartBase.gx, ChartBase.gu, this.GJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 1])
             {
-                XEX.O(5, ref textPos, QEX.gx, QEX.gu, OJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(5, ref textPos, ChartBase.gx, ChartBase.gu, OJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[1, 2])
             {
-                XEX.O(6, ref textPos, QEX.gx, QEX.gu, ZJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(6, ref textPos, ChartBase.gx, ChartBase.gu, ZJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 0])
             {
-                XEX.O(7, ref textPos, QEX.gx, QEX.gu, SJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(7, ref textPos, ChartBase.gx, ChartBase.gu, SJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 1])
             {
-                XEX.O(8, ref textPos, QEX.gx, QEX.gu, this.WJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(8, ref textPos, ChartBase.gx, ChartBase.gu, this.WJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[2, 2])
             {
-                XEX.O(9, ref textPos, QEX.gx, QEX.gu, KJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(9, ref textPos, ChartBase.gx, ChartBase.gu, KJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 0])
             {
-                XEX.O(10, ref textPos, QEX.gx, QEX.gu, YJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(10, ref textPos, ChartBase.gx, ChartBase.gu, YJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 1])
             {
-                XEX.O(11, ref textPos, QEX.gx, QEX.gu, HJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(11, ref textPos, ChartBase.gx, ChartBase.gu, HJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
             if (shown[3, 2])
             {
-                XEX.O(12, ref textPos, QEX.gx, QEX.gu, MJ, hb, QEX.hg, ha, valuePen, brush, g);
+                XEX.O(12, ref textPos, ChartBase.gx, ChartBase.gu, MJ, hb, ChartBase.hg, ha, valuePen, brush, g);
             }
 
             limitPen.Color = ha.NN[14];
             limitPen.DashPattern = dash;
-            g.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
+            g.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
             brush.Color = ha.NN[5];
-            g.DrawString(IJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(IJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos += 20;
 
             limitPen.Color = ha.NN[12];
             limitPen.DashPattern = dash;
-            g.DrawLine(limitPen, QEX.gx, textPos + 12, QEX.gx + 30, textPos + 12);
+            g.DrawLine(limitPen, ChartBase.gx, textPos + 12, ChartBase.gx + 30, textPos + 12);
             brush.Color = ha.NN[5];
-            g.DrawString(VJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(VJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos += 40;
 
             if (showLimits)
@@ -3031,9 +3031,9 @@ namespace A
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[14];
             pen.DashPattern = dash;
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(EJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(EJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3042,9 +3042,9 @@ namespace A
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[17];
             pen.DashPattern = dash;
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(CJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(CJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3052,9 +3052,9 @@ namespace A
         {
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[12];
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(WF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(WF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3062,9 +3062,9 @@ namespace A
         {
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[15];
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(HF, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(HF, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3073,9 +3073,9 @@ namespace A
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[14];
             pen.DashPattern = dash;
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(UJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(UJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3084,9 +3084,9 @@ namespace A
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[17];
             pen.DashPattern = dash;
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(RJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(RJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3094,9 +3094,9 @@ namespace A
         {
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[13];
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(AJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(AJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3104,9 +3104,9 @@ namespace A
         {
             SolidBrush brush = new SolidBrush(Color.Black);
             pen.Color = ha.NN[16];
-            g.DrawLine(pen, QEX.gx, 12 + textPos, QEX.gx + 30, 12 + textPos);
+            g.DrawLine(pen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
             brush.Color = ha.NN[5];
-            g.DrawString(FJ, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+            g.DrawString(FJ, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             textPos = textPos + 20;
         }
 
@@ -3672,7 +3672,7 @@ namespace A
                     minV = maxV / 10.0;
                 }
 
-                XEX.AN(maxFrequency, firstValue, maxV, minV, ref xAxis, ref logFrequencyMin, ref logValueMin, unitX, unitY, scaleX, scaleY, 3, 40, 40, ref xFactor, ref yFactor, QEX.hi, QEX.hd, null, area, chartGraphics, ha.NN, true, false, true);
+                XEX.AN(maxFrequency, firstValue, maxV, minV, ref xAxis, ref logFrequencyMin, ref logValueMin, unitX, unitY, scaleX, scaleY, 3, 40, 40, ref xFactor, ref yFactor, ChartBase.hi, ChartBase.hd, null, area, chartGraphics, ha.NN, true, false, true);
             }
 
             // When showModule is also set, this replaces minV, yFactor and the x mapping. Both
@@ -3688,7 +3688,7 @@ namespace A
                 lowerDiv = (int)Math.Round(minV / phaseStep, 0);
                 // Example: a chart 361 px high gives 1 px per unit over the 360 span.
                 yFactor = (chart.Height - 1) / Math.Abs(maxV - minV);
-                XEX.NN(maxFrequency, firstValue, upperDiv, lowerDiv, ref xAxis, ref logFrequencyMin, unitX, unitY, scaleX, scaleY, 3, 40, 40, ref xFactor, phaseStep, yFactor, QEX.hi, QEX.hi, null, area, chartGraphics, ha.NN, true, false, true);
+                XEX.NN(maxFrequency, firstValue, upperDiv, lowerDiv, ref xAxis, ref logFrequencyMin, unitX, unitY, scaleX, scaleY, 3, 40, 40, ref xFactor, phaseStep, yFactor, ChartBase.hi, ChartBase.hi, null, area, chartGraphics, ha.NN, true, false, true);
             }
 
             for (int row = 0; row < data.GetLength(0) - 1; row++)
@@ -3783,28 +3783,28 @@ namespace A
             imagPen.Width = 2;
 
             pen.Color = ha.NN[17];
-            legendGraphics.DrawLine(pen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
+            legendGraphics.DrawLine(pen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
 
             if (showModule)
             {
-                legendGraphics.DrawString(SIX.O(7753) + ha.O.O(SIX.O(8629)) + SIX.O(7756) + valueUnit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(SIX.O(7753) + ha.O.O(SIX.O(8629)) + SIX.O(7756) + valueUnit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             }
             else
             {
-                legendGraphics.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawString(ha.O.O(SIX.O(7400)) + SIX.O(7994), hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             }
 
             if (showModule)
             {
                 textPos += 20;
                 pen.Color = ha.NN[11];
-                legendGraphics.DrawLine(realPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
-                legendGraphics.DrawString(ha.O.O(SIX.O(8629)) + SIX.O(7761) + valueUnit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawLine(realPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
+                legendGraphics.DrawString(ha.O.O(SIX.O(8629)) + SIX.O(7761) + valueUnit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
 
                 textPos += 20;
                 pen.Color = ha.NN[14];
-                legendGraphics.DrawLine(imagPen, QEX.gx, textPos + 10, QEX.gx + 30, textPos + 10);
-                legendGraphics.DrawString(ha.O.O(SIX.O(8629)) + SIX.O(7770) + valueUnit, hb, brush, (float)QEX.gu, (float)textPos, QEX.hg);
+                legendGraphics.DrawLine(imagPen, ChartBase.gx, textPos + 10, ChartBase.gx + 30, textPos + 10);
+                legendGraphics.DrawString(ha.O.O(SIX.O(8629)) + SIX.O(7770) + valueUnit, hb, brush, (float)ChartBase.gu, (float)textPos, ChartBase.hg);
             }
 
             textPos += 30;

@@ -13,7 +13,7 @@ namespace A
     /// This class scans the field grid cell by cell. Uniform cells are drawn as one tile, and mixed
     /// cells are sampled on a sub-grid, with the tiles gathered into GdiAsTiles.
     /// </summary>
-    public class IEX : QEX
+    public class IEX : ChartBase
     {
         private VolumeVisualization volumeVisualization;
 

@@ -8,7 +8,7 @@ using XGSLabGlobals.Enums;
 
 namespace A
 {
-    public class SoilChart : QEX
+    public class SoilChart : ChartBase
     {
         public SoilChart(ChartSettings settings)
             : base(settings)
@@ -141,7 +141,7 @@ namespace A
                     // surface-layer thickness.
                     minAxis = (0.0 - surfaceThickness);
                 }
-                XEX.O(surfaceRho, surfaceThickness, maxResistivity, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.SoilLayerType, QEX.hi, QEX.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
+                XEX.O(surfaceRho, surfaceThickness, maxResistivity, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.SoilLayerType, ChartBase.hi, ChartBase.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
                 BEX bEX = new BEX(base.ha);
                 System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(legend);
                 SolidBrush solidBrush = new SolidBrush(System.Drawing.Color.White);
@@ -210,16 +210,16 @@ namespace A
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
-            graphics.DrawString(base.GU, base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(base.GU, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             pen.Color = Color.Red;
             pen.DashStyle = DashStyle.Dash;
-            graphics.DrawLine(pen, QEX.gx, top + 11, QEX.gx + 30, top + 11);
+            graphics.DrawLine(pen, ChartBase.gx, top + 11, ChartBase.gx + 30, top + 11);
             top += 20;
-            graphics.DrawString(base.OU, base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(base.OU, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             pen.Color = Color.Red;
             pen.DashStyle = DashStyle.Solid;
             pen.Width = 2f;
-            graphics.DrawLine(pen, QEX.gx, top + 11, QEX.gx + 30, top + 11);
+            graphics.DrawLine(pen, ChartBase.gx, top + 11, ChartBase.gx + 30, top + 11);
             top += 40;
         }
 
@@ -231,10 +231,10 @@ namespace A
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             bool isMetric = base.ht == PRIROBEXLibrary.Enums.ProjectUnits.Metric;
-            graphics.DrawString(base.ha.O.O(SIX.O(12684)), base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(base.ha.O.O(SIX.O(12684)), base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             top += 20;
-            graphics.DrawString(base.RR, base.hb, solidBrush, QEX.gu, top, QEX.hg);
-            graphics.DrawString(A.XL.O(rho, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+            graphics.DrawString(base.RR, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
+            graphics.DrawString(A.XL.O(rho, 4), base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
             top += 20;
             string s;
             if (!isMetric)
@@ -247,14 +247,14 @@ namespace A
             {
                 s = base.VR;
             }
-            graphics.DrawString(s, base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(s, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             if (isMetric)
             {
-                graphics.DrawString(A.XL.O(thicknessMetric, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                graphics.DrawString(A.XL.O(thicknessMetric, 4), base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
             }
             else
             {
-                graphics.DrawString(A.XL.O(thicknessImperial, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                graphics.DrawString(A.XL.O(thicknessImperial, 4), base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
             }
             top += 30;
         }
@@ -266,9 +266,9 @@ namespace A
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
-            graphics.DrawString(base.PU, base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(base.PU, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             pen.Color = Color.Blue;
-            graphics.DrawLine(pen, QEX.gx, top + 11, QEX.gx + 30, top + 11);
+            graphics.DrawLine(pen, ChartBase.gx, top + 11, ChartBase.gx + 30, top + 11);
             top += 20;
         }
 
@@ -283,12 +283,12 @@ namespace A
             int index = 1;
             bool isMetric = base.ht == PRIROBEXLibrary.Enums.ProjectUnits.Metric;
             string text = base.UR + SIX.O(6567) + base.NF;
-            graphics.DrawString(title, base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(title, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             top += 20;
-            graphics.DrawString(base.ha.O.O(SIX.O(13018)), base.hb, solidBrush, QEX.gu, top, QEX.hg);
-            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gv - offset, top, QEX.hg);
-            graphics.DrawString(base.XR + SIX.O(6567) + base.NR + base.MU, base.hb, solidBrush, QEX.gv, top, QEX.hg);
-            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gw - offset, top, QEX.hg);
+            graphics.DrawString(base.ha.O.O(SIX.O(13018)), base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
+            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gv - offset, top, ChartBase.hg);
+            graphics.DrawString(base.XR + SIX.O(6567) + base.NR + base.MU, base.hb, solidBrush, ChartBase.gv, top, ChartBase.hg);
+            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gw - offset, top, ChartBase.hg);
             string s;
             if (!isMetric)
             {
@@ -300,31 +300,31 @@ namespace A
             {
                 s = text;
             }
-            graphics.DrawString(s, base.hb, solidBrush, QEX.gw, top, QEX.hg);
+            graphics.DrawString(s, base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
             top += 20;
-            graphics.DrawString(SIX.O(1578), base.hb, solidBrush, QEX.gu, top, QEX.hg);
+            graphics.DrawString(SIX.O(1578), base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
             // Drawn 3 pixels higher and in font hc, as are the other DU strings, to line up with
             // the neighbouring text.
-            graphics.DrawString(base.DU, base.hc, solidBrush, QEX.gv, top - 3, QEX.hg);
-            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gv - offset, top, QEX.hg);
-            graphics.DrawString(base.DU, base.hc, solidBrush, QEX.gw, top - 3, QEX.hg);
-            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gw - offset, top, QEX.hg);
+            graphics.DrawString(base.DU, base.hc, solidBrush, ChartBase.gv, top - 3, ChartBase.hg);
+            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gv - offset, top, ChartBase.hg);
+            graphics.DrawString(base.DU, base.hc, solidBrush, ChartBase.gw, top - 3, ChartBase.hg);
+            graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gw - offset, top, ChartBase.hg);
             top += 20;
             foreach (SoilLayer item in layers)
             {
-                graphics.DrawString(index.ToString(), base.hb, solidBrush, QEX.gu, top, QEX.hg);
-                graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gv - offset, top, QEX.hg);
-                graphics.DrawString(A.XL.O(layers[index - 1].rho, 4), base.hb, solidBrush, QEX.gv, top, QEX.hg);
-                graphics.DrawString(SIX.O(7753), base.hb, solidBrush, QEX.gw - offset, top, QEX.hg);
+                graphics.DrawString(index.ToString(), base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
+                graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gv - offset, top, ChartBase.hg);
+                graphics.DrawString(A.XL.O(layers[index - 1].rho, 4), base.hb, solidBrush, ChartBase.gv, top, ChartBase.hg);
+                graphics.DrawString(SIX.O(7753), base.hb, solidBrush, ChartBase.gw - offset, top, ChartBase.hg);
                 // An infinite thickness marks the bottom half-space, which is shown as the DU
                 // symbol instead of a number.
                 if (item.h == double.PositiveInfinity)
                 {
-                    graphics.DrawString(base.DU, base.hc, solidBrush, QEX.gw, top - 3, QEX.hg);
+                    graphics.DrawString(base.DU, base.hc, solidBrush, ChartBase.gw, top - 3, ChartBase.hg);
                 }
                 else
                 {
-                    graphics.DrawString(A.XL.O(layers[index - 1].h, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+                    graphics.DrawString(A.XL.O(layers[index - 1].h, 4), base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
                 }
                 index++;
                 top += 20;
@@ -337,8 +337,8 @@ namespace A
         private void DrawError(Graphics graphics, double error, ref int top)
         {
             SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            graphics.DrawString(base.IR, base.hb, solidBrush, QEX.gu, top, QEX.hg);
-            graphics.DrawString(A.XL.O(error, 4), base.hb, solidBrush, QEX.gw, top, QEX.hg);
+            graphics.DrawString(base.IR, base.hb, solidBrush, ChartBase.gu, top, ChartBase.hg);
+            graphics.DrawString(A.XL.O(error, 4), base.hb, solidBrush, ChartBase.gw, top, ChartBase.hg);
             top += 20;
         }
     }

@@ -589,7 +589,7 @@ namespace A
         {
             JLX _result = new JLX(O, AN, NN, XN, FN, JN);
 
-            QEX.O(RN, VN, false, _result, IN, EN, QN, BN, CN);
+            ChartBase.O(RN, VN, false, _result, IN, EN, QN, BN, CN);
 
             PN.Image = UN;
         }

@@ -10,9 +10,9 @@ namespace A
 	/// Holds the plot captions, loaded once when an instance is built, plus fonts shared by every
 	/// instance and static routines that draw conductors in three linked projection views.
 	/// </summary>
-	public class QEX
+	public class ChartBase
 	{
-		public QEX(ChartSettings owner)
+		public ChartBase(ChartSettings owner)
 		{
 			// This must be set before LoadTexts, which reads the owner at once.
 			this.ha = owner;
