@@ -90,7 +90,7 @@ namespace A
 				{
 					for (int second = first + 1; second <= ports.Count; second++)
 					{
-						double distance = HJX.O(ports[first - 1].x, ports[first - 1].z, 0.0, ports[second - 1].x, ports[second - 1].z, 0.0);
+						double distance = FieldGeometry.O(ports[first - 1].x, ports[first - 1].z, 0.0, ports[second - 1].x, ports[second - 1].z, 0.0);
 						// Coincident or nearly coincident ports are skipped so their entry keeps
 						// the group's own value, and the log below never divides by a zero
 						// distance.
@@ -102,8 +102,8 @@ namespace A
 							}
 							else
 							{
-								double firstToPipe = HJX.O(ports[first - 1].x, ports[first - 1].z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
-								double secondToPipe = HJX.O(ports[second - 1].x, ports[second - 1].z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
+								double firstToPipe = FieldGeometry.O(ports[first - 1].x, ports[first - 1].z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
+								double secondToPipe = FieldGeometry.O(ports[second - 1].x, ports[second - 1].z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
 								// This is the mutual term for two conductors inside a pipe of
 								// diameter pipeDiameter, given each conductor's distance to the
 								// pipe axis.
@@ -140,7 +140,7 @@ namespace A
 					while (cable <= cell.PortsOrCables)
 					{
 						rowCount = ports.Where((XGSLabData.db.NetsCablePorts port) => port.Cable == cable).ToList<XGSLabData.db.NetsCablePorts>().Count;
-						double cableToPipe = HJX.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
+						double cableToPipe = FieldGeometry.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
 						// Each cable number must match exactly one library entry, or libCable is
 						// null on the next line.
 						XGSLabData.db.LibCables libCable = fdp.SingleOrDefault((XGSLabData.db.LibCables item) => item.Cable_ID == cable);
@@ -190,8 +190,8 @@ namespace A
 								}
 								else
 								{
-									double otherToPipe = HJX.O(cables[other - 1].X, cables[other - 1].Z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
-									double cableDistance = HJX.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cables[other - 1].X, cables[other - 1].Z, 0.0);
+									double otherToPipe = FieldGeometry.O(cables[other - 1].X, cables[other - 1].Z, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
+									double cableDistance = FieldGeometry.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cables[other - 1].X, cables[other - 1].Z, 0.0);
 									Complex mutualTerm;
 									if (pipeDiameter > HFX.TN)
 									{
@@ -201,7 +201,7 @@ namespace A
 									{
 										// Mirroring the other cable in z = 0 gives its image
 										// distance for the earth-surface method of images.
-										double imageDistance = HJX.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cables[other - 1].X, -cables[other - 1].Z, 0.0);
+										double imageDistance = FieldGeometry.O(cables[cable - 1].X, cables[cable - 1].Z, 0.0, cables[other - 1].X, -cables[other - 1].Z, 0.0);
 										mutualTerm = Complex.One / (6.2831853071795862 * (imaginaryUnit * omega * electricConstant)) * Math.Log(imageDistance / cableDistance);
 									}
 									for (int rowIndex = 1; rowIndex <= rowCount; rowIndex++)

@@ -85,7 +85,7 @@ namespace A
 				}
 				else
 				{
-					double pipeOffset = HJX.O(jas, jat, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
+					double pipeOffset = FieldGeometry.O(jas, jat, 0.0, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_x, cell.NetsCable.First<XGSLabData.db.NetsCable>().Pipe_z, 0.0);
 					double pipeRadius = (Math.Pow(pipeDiameter, 2.0) - 4.0 * Math.Pow(pipeOffset, 2.0)) / pipeDiameter;
 					earthReturn = jUnit * omega * permeability / 6.283185307179586 * Math.Log(pipeRadius / UN);
 				}

@@ -310,7 +310,7 @@ namespace A
 			{
 				// Coincident nodes are those closer than HFX.NX; the comparison is strict, so a
 				// distance exactly equal to the threshold is not a match.
-				if (HJX.O(node.X, node.Y, node.Z, jll.X, jll.Y, jll.Z) < HFX.NX)
+				if (FieldGeometry.O(node.X, node.Y, node.Z, jll.X, jll.Y, jll.Z) < HFX.NX)
 				{
 					// A match must be a different node under a different IDMain, yet share Part
 					// and LibCond; a node never matches itself.

@@ -461,13 +461,13 @@ public static partial class BVN
             {
                 resistivity.R = measured;
 
-                resistivity.Rho = HJX.O(measured, resistivity.a, resistivity.bA, resistivity.bV, resistivity.c);
+                resistivity.Rho = FieldGeometry.O(measured, resistivity.a, resistivity.bA, resistivity.bV, resistivity.c);
             }
             else
             {
                 resistivity.Rho = measured;
 
-                resistivity.R = HJX.AN(measured, resistivity.a, resistivity.bA, resistivity.bV, resistivity.c);
+                resistivity.R = FieldGeometry.AN(measured, resistivity.a, resistivity.bA, resistivity.bV, resistivity.c);
             }
 
             resistivity.Enabled = true;

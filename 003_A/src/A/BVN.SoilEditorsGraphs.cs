@@ -29,9 +29,9 @@ namespace A
             Complex zero = Complex.Zero;
             if (z >= 0.0)
             {
-                // The source and field heights are scaled by HJX.FN for this medium and frequency
+                // The source and field heights are scaled by FieldGeometry.FN for this medium and frequency
                 // before the distance is taken. The field height is mirrored with -z.
-                value = HJX.O(sourceX, sourceY, HJX.FN(frequency, medium.O, 0.0, 0.0) * sourceZ, x, y, HJX.FN(frequency, medium.O, 0.0, 0.0) * -z);
+                value = FieldGeometry.O(sourceX, sourceY, FieldGeometry.FN(frequency, medium.O, 0.0, 0.0) * sourceZ, x, y, FieldGeometry.FN(frequency, medium.O, 0.0, 0.0) * -z);
                 if (sourceZ == 0.0)
                 {
                     zero = BVN.AN(medium, frequency, value, z);
@@ -40,12 +40,12 @@ namespace A
                 {
                     // For a positive source, a second, unscaled distance to the mirrored field
                     // point is computed. NN receives both distances.
-                    value2 = HJX.O(sourceX, sourceY, sourceZ, x, y, -z);
+                    value2 = FieldGeometry.O(sourceX, sourceY, sourceZ, x, y, -z);
                     zero = BVN.NN(medium, frequency, value2, value, z, sourceZ);
                 }
                 else if (sourceZ < 0.0)
                 {
-                    double value3 = HJX.O(sourceX, sourceY, sourceZ, x, y, HJX.FN(frequency, medium.O, 0.0, 0.0) * z);
+                    double value3 = FieldGeometry.O(sourceX, sourceY, sourceZ, x, y, FieldGeometry.FN(frequency, medium.O, 0.0, 0.0) * z);
                     zero = BVN.XN(medium, frequency, value3, z);
                 }
             }
@@ -55,12 +55,12 @@ namespace A
             }
             else if (sourceZ > 0.0)
             {
-                double value3 = HJX.O(sourceX, sourceY, HJX.FN(frequency, medium.O, 0.0, 0.0) * sourceZ, x, y, z);
+                double value3 = FieldGeometry.O(sourceX, sourceY, FieldGeometry.FN(frequency, medium.O, 0.0, 0.0) * sourceZ, x, y, z);
                 zero = BVN.O(medium, frequency, value3, sourceZ);
             }
             else if (sourceZ < 0.0)
             {
-                double value3 = HJX.O(sourceX, sourceY, sourceZ, x, y, -z);
+                double value3 = FieldGeometry.O(sourceX, sourceY, sourceZ, x, y, -z);
                 zero = BVN.O(Ig, medium, frequency, value3);
             }
             return zero;

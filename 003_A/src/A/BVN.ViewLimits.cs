@@ -208,10 +208,10 @@ namespace A
                 {
                     Conductors cond1stBar = ModConductors[i];
                     Conductors cond2ndBar = ModConductors[j];
-                    double startStart = HJX.O(cond1stBar.ly_Xs, cond1stBar.ly_Ys, cond1stBar.ly_Zs, cond2ndBar.ly_Xs, cond2ndBar.ly_Ys, cond2ndBar.ly_Zs);
-                    endEnd = HJX.O(cond1stBar.ly_Xe, cond1stBar.ly_Ye, cond1stBar.ly_Ze, cond2ndBar.ly_Xe, cond2ndBar.ly_Ye, cond2ndBar.ly_Ze);
-                    endStart = HJX.O(cond1stBar.ly_Xe, cond1stBar.ly_Ye, cond1stBar.ly_Ze, cond2ndBar.ly_Xs, cond2ndBar.ly_Ys, cond2ndBar.ly_Zs);
-                    startEnd = HJX.O(cond1stBar.ly_Xs, cond1stBar.ly_Ys, cond1stBar.ly_Zs, cond2ndBar.ly_Xe, cond2ndBar.ly_Ye, cond2ndBar.ly_Ze);
+                    double startStart = FieldGeometry.O(cond1stBar.ly_Xs, cond1stBar.ly_Ys, cond1stBar.ly_Zs, cond2ndBar.ly_Xs, cond2ndBar.ly_Ys, cond2ndBar.ly_Zs);
+                    endEnd = FieldGeometry.O(cond1stBar.ly_Xe, cond1stBar.ly_Ye, cond1stBar.ly_Ze, cond2ndBar.ly_Xe, cond2ndBar.ly_Ye, cond2ndBar.ly_Ze);
+                    endStart = FieldGeometry.O(cond1stBar.ly_Xe, cond1stBar.ly_Ye, cond1stBar.ly_Ze, cond2ndBar.ly_Xs, cond2ndBar.ly_Ys, cond2ndBar.ly_Zs);
+                    startEnd = FieldGeometry.O(cond1stBar.ly_Xs, cond1stBar.ly_Ys, cond1stBar.ly_Zs, cond2ndBar.ly_Xe, cond2ndBar.ly_Ye, cond2ndBar.ly_Ze);
                     // Four endpoint combinations per pair make this O(n²) in the number of
                     // conductors.
                     maxDistance = Math.Max(Math.Max(startStart, Math.Max(endEnd, Math.Max(endStart, startEnd))), maxDistance);

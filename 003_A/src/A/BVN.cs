@@ -755,17 +755,17 @@ namespace A
         /// </summary>
         public static Complex O(HUX propagation, double reference, double distance, double depth)
         {
-            return Complex.Exp(propagation.O * (-HJX.XN(reference, propagation.O, 0, 0)) * Math.Abs(depth)) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
+            return Complex.Exp(propagation.O * (-FieldGeometry.XN(reference, propagation.O, 0, 0)) * Math.Abs(depth)) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
         }
 
         public static Complex AN(HUX propagation, double reference, double distance, double depth)
         {
-            return Complex.Exp(propagation.O * (-HJX.XN(reference, propagation.O, 0, 0)) * depth) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
+            return Complex.Exp(propagation.O * (-FieldGeometry.XN(reference, propagation.O, 0, 0)) * depth) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
         }
 
         public static Complex XN(HUX propagation, double reference, double distance, double depth)
         {
-            return Complex.Exp(propagation.O * (-HJX.XN(reference, propagation.O, 0, 0)) * depth) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
+            return Complex.Exp(propagation.O * (-FieldGeometry.XN(reference, propagation.O, 0, 0)) * depth) * (reference / distance) * Complex.Exp(-propagation.AN * distance);
         }
 
 
@@ -780,7 +780,7 @@ namespace A
             double minDistance = HFX.QN;
             foreach (SoilZoneItems item in zones)
             {
-                double distance = HJX.O(x, y, 0.0, item.X, item.Y, 0.0);
+                double distance = FieldGeometry.O(x, y, 0.0, item.X, item.Y, 0.0);
                 if (distance < minDistance)
                 {
                     minDistance = distance;

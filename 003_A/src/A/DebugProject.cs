@@ -419,8 +419,8 @@ namespace A
 				bool aboveGround = (item.ly_ze + item.ly_zs) / 2.0 > 0.0;
 				if (aboveGround)
 				{
-					horizontalLength = HJX.O(item.ly_xs, item.ly_ys, 0.0, item.ly_xe, item.ly_ye, 0.0);
-					verticalLength = HJX.O(0.0, 0.0, item.ly_zs, 0.0, 0.0, item.ly_ze);
+					horizontalLength = FieldGeometry.O(item.ly_xs, item.ly_ys, 0.0, item.ly_xe, item.ly_ye, 0.0);
+					verticalLength = FieldGeometry.O(0.0, 0.0, item.ly_zs, 0.0, 0.0, item.ly_ze);
 					errorLength = aboveSize / 6.0;
 					warningLength = aboveSize / 10.0;
 				}
@@ -541,10 +541,10 @@ namespace A
 						// tolerance cannot overlap end to end.
 						if (Fragmentation.O(other, current) < (current.ly_L + other.ly_L) / 2.0 + HFX.AX)
 						{
-							double startStart = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xs, current.ly_Ys, current.ly_Zs);
-							double startEnd = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xe, current.ly_Ye, current.ly_Ze);
-							double endStart = HJX.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xs, current.ly_Ys, current.ly_Zs);
-							double endEnd = HJX.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xe, current.ly_Ye, current.ly_Ze);
+							double startStart = FieldGeometry.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xs, current.ly_Ys, current.ly_Zs);
+							double startEnd = FieldGeometry.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xe, current.ly_Ye, current.ly_Ze);
+							double endStart = FieldGeometry.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xs, current.ly_Ys, current.ly_Zs);
+							double endEnd = FieldGeometry.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xe, current.ly_Ye, current.ly_Ze);
 							// A match holds in either orientation: start-start plus end-end, or
 							// start-end plus end-start. A reversed copy therefore also counts as a
 							// duplicate.

@@ -768,7 +768,7 @@ namespace A
 
             // The length is recomputed after every geometry change from the final end points, so
             // it is always consistent with the coordinates, even when nothing was modified.
-            conductor.ly_L = HJX.O(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs, conductor.ly_Xe,
+            conductor.ly_L = FieldGeometry.O(conductor.ly_Xs, conductor.ly_Ys, conductor.ly_Zs, conductor.ly_Xe,
                 conductor.ly_Ye, conductor.ly_Ze);
         }
 

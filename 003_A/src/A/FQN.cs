@@ -127,7 +127,7 @@ namespace A
                         // start terminals go into feg and end terminals into fef, both recording
                         // the segment index held in Conductor.
                         foreach (OIN neighbour in (from x in (from x in (from x in (from x in this.terminals
-                                                                                    where HJX.O(x.X, x.Y, x.Z, terminal.X, terminal.Y, terminal.Z) < HFX.NX
+                                                                                    where FieldGeometry.O(x.X, x.Y, x.Z, terminal.X, terminal.Y, terminal.Z) < HFX.NX
                                                                                     select x).ToList<OIN>()
                                                                          where x.ID != terminal.ID
                                                                          select x).ToList<OIN>()
@@ -552,7 +552,7 @@ namespace A
                             terminal.Mark = markCounter++;
                         }
                         foreach (OIN neighbour in (from x in (from x in (from x in (from x in segmentTerminals
-                                                                                    where HJX.O(x.X, x.Y, x.Z, terminal.X, terminal.Y, terminal.Z) < HFX.NX
+                                                                                    where FieldGeometry.O(x.X, x.Y, x.Z, terminal.X, terminal.Y, terminal.Z) < HFX.NX
                                                                                     select x).ToList<OIN>()
                                                                          where x.ID != terminal.ID
                                                                          select x).ToList<OIN>()
@@ -944,7 +944,7 @@ namespace A
 
         // The bus bindings of the cells, as the readable copy in XGSLab/Expressions.cs (another
         // framework's file, not built) makes them, on this program's helpers: YB's buses and cells,
-        // HJX.O's distance and HFX.NX as the tolerance of "on the bus line".
+        // FieldGeometry.O's distance and HFX.NX as the tolerance of "on the bus line".
 
         /// <summary>
         /// Rebinds every port of one cell by scanning all buses. A port with no matching bus is reset
@@ -994,8 +994,8 @@ namespace A
         {
             double dx = bus.Xe - bus.Xs, dy = bus.Ye - bus.Ys;
             double length = Math.Sqrt(dx * dx + dy * dy);
-            double fromLine = length > 0.0 ? Math.Abs(dx * (y - bus.Ys) - dy * (x - bus.Xs)) / length : HJX.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0);
-            return fromLine < HFX.NX && HJX.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0) <= bus.L && HJX.O(bus.Xe, bus.Ye, 0.0, x, y, 0.0) <= bus.L;
+            double fromLine = length > 0.0 ? Math.Abs(dx * (y - bus.Ys) - dy * (x - bus.Xs)) / length : FieldGeometry.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0);
+            return fromLine < HFX.NX && FieldGeometry.O(bus.Xs, bus.Ys, 0.0, x, y, 0.0) <= bus.L && FieldGeometry.O(bus.Xe, bus.Ye, 0.0, x, y, 0.0) <= bus.L;
         }
 
         /// <summary>

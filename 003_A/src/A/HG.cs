@@ -757,7 +757,7 @@ namespace A
                                         int remainingDivisions = segment.dv_N;
                                         for (int n = 1; n <= crossings + 1; n++)
                                         {
-                                            partLength = HJX.O(points[n - 1].X, points[n - 1].Y, points[n - 1].Z, points[n].X, points[n].Y, points[n].Z);
+                                            partLength = FieldGeometry.O(points[n - 1].X, points[n - 1].Y, points[n - 1].Z, points[n].X, points[n].Y, points[n].Z);
                                             partLengths.Add(partLength);
                                             // Each part gets a rounded share of the target length,
                                             // with at least one element. The target is then
@@ -922,7 +922,7 @@ namespace A
                                 // The element length is the straight chord between its computed
                                 // end points, not the span divided by dv_N. This is because
                                 // sagging elements are not all the same length.
-                                element.dv_l = HJX.O(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze);
+                                element.dv_l = FieldGeometry.O(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze);
                                 element = ApplyBoundary(element, conductor, this.ffh.Module, lastConductorIdx, ref refCounter, isFirstSegment, isLastSegment, d == 1, d == segment.dv_N);
                                 AN.Add(element);
                                 previous = element;

@@ -712,7 +712,7 @@ namespace A
 			{
 				// Distance is measured from the lc_ef start coordinates even though the points
 				// come from the magnetic-field line.
-				distance = HJX.O(settings.lc_ef_x2d, settings.lc_ef_y2d, settings.lc_ef_z2d, moApp.PostPro.FD_LC_MF.Xarray[i], moApp.PostPro.FD_LC_MF.Yarray[i], moApp.PostPro.FD_LC_MF.Zarray[i]);
+				distance = FieldGeometry.O(settings.lc_ef_x2d, settings.lc_ef_y2d, settings.lc_ef_z2d, moApp.PostPro.FD_LC_MF.Xarray[i], moApp.PostPro.FD_LC_MF.Yarray[i], moApp.PostPro.FD_LC_MF.Zarray[i]);
 				if (projectUnits == ProjectUnits.SI)
 				{
 					table[i, 0] = moApp.PostPro.FD_LC_MF.Xarray[i];
@@ -911,7 +911,7 @@ namespace A
 			}
 			for (int i = 0; i < count; i++)
 			{
-				distance = HJX.O(settings.lc_ef_x2d, settings.lc_ef_y2d, settings.lc_ef_z2d, moApp.PostPro.FD_LC_EF.Xarray[i], moApp.PostPro.FD_LC_EF.Yarray[i], moApp.PostPro.FD_LC_EF.Zarray[i]);
+				distance = FieldGeometry.O(settings.lc_ef_x2d, settings.lc_ef_y2d, settings.lc_ef_z2d, moApp.PostPro.FD_LC_EF.Xarray[i], moApp.PostPro.FD_LC_EF.Yarray[i], moApp.PostPro.FD_LC_EF.Zarray[i]);
 				if (projectUnits == ProjectUnits.SI)
 				{
 					table[i, 0] = moApp.PostPro.FD_LC_EF.Xarray[i];

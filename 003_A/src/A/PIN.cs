@@ -333,12 +333,12 @@ namespace A
 						double midZ = (data.ghn[col, 1] + data.ghq[col, 1]) / 2.0;
 						// Image distances are measured to the col segment mirrored in z = 0, which
 						// is why its z values are negated.
-						double image1Start = HJX.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
-						double image1End = HJX.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
-						double image3Start = HJX.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
-						double image3End = HJX.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
-						double image5Start = HJX.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
-						double image5End = HJX.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
+						double image1Start = FieldGeometry.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
+						double image1End = FieldGeometry.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
+						double image3Start = FieldGeometry.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
+						double image3End = FieldGeometry.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
+						double image5Start = FieldGeometry.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
+						double image5End = FieldGeometry.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
 						List<int> ringElements = new List<int>();
 						bool ringHandled = false;
 						// Ring handling applies only when both elements are flagged in ghk and
@@ -361,7 +361,7 @@ namespace A
 								double radiusCol = data.QN[col, 1];
 								// In-plane distance between the two elements, computed from their
 								// polar positions (QN radius, BN angle).
-								double distance = HJX.O(data.QN[row, 1] * Math.Cos(data.BN[row, 1]), data.QN[row, 1] * Math.Sin(data.BN[row, 1]), 0.0, data.QN[col, 1] * Math.Cos(data.BN[col, 1]), data.QN[col, 1] * Math.Sin(data.BN[col, 1]), 0.0);
+								double distance = FieldGeometry.O(data.QN[row, 1] * Math.Cos(data.BN[row, 1]), data.QN[row, 1] * Math.Sin(data.BN[row, 1]), 0.0, data.QN[col, 1] * Math.Cos(data.BN[col, 1]), data.QN[col, 1] * Math.Sin(data.BN[col, 1]), 0.0);
 								value = Math.Log(Math.Sqrt(16.0 * Math.Pow(radiusRow, 2.0) * Math.Pow(radiusCol, 2.0) + Math.Pow(ringDiameter, 4.0) - 4.0 * Math.Pow(ringDiameter, 2.0) * (Math.Pow(radiusRow, 2.0) + Math.Pow(radiusCol, 2.0) - Math.Pow(distance, 2.0))) / (2.0 * distance) / ringDiameter) / (new Complex(6.283185307179586 * rowLength, 0.0) * data.gia[row, 1]);
 								ringHandled = true;
 							}
@@ -408,8 +408,8 @@ namespace A
 										double pointX = data.ghl[row, 1] + stepX * (segment - 0.5);
 										double pointY = data.ghm[row, 1] + stepY * (segment - 0.5);
 										double pointZ = data.ghn[row, 1] + stepZ * (segment - 0.5);
-										double imageStart = HJX.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
-										double imageEnd = HJX.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
+										double imageStart = FieldGeometry.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
+										double imageEnd = FieldGeometry.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
 										Complex imageTerm = -data.gij[0] * UG.O(data.ghw[row, 1], colLength, imageStart, imageEnd);
 										value += imageTerm / segments;
 									}
@@ -447,7 +447,7 @@ namespace A
 								}
 								else
 								{
-									double separation = HJX.O(x3, y3, z3, midX, midY, midZ);
+									double separation = FieldGeometry.O(x3, y3, z3, midX, midY, midZ);
 									// Sub-segments are min(ceil(1 + L), ceil(5L / separation)).
 									// For example, L = 4 and separation = 10 give min(5, 2) = 2,
 									// so distant pairs use fewer points.
@@ -460,10 +460,10 @@ namespace A
 										double pointX = data.ghl[row, 1] + stepX * (segment - 0.5);
 										double pointY = data.ghm[row, 1] + stepY * (segment - 0.5);
 										double pointZ = data.ghn[row, 1] + stepZ * (segment - 0.5);
-										double directStart = HJX.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-										double directEnd = HJX.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
-										double imageStart = HJX.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
-										double imageEnd = HJX.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
+										double directStart = FieldGeometry.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+										double directEnd = FieldGeometry.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+										double imageStart = FieldGeometry.O(pointX, pointY, pointZ, data.ghl[col, 1], data.ghm[col, 1], -data.ghn[col, 1]);
+										double imageEnd = FieldGeometry.O(pointX, pointY, pointZ, data.gho[col, 1], data.ghp[col, 1], -data.ghq[col, 1]);
 										Complex directTerm = UG.O(data.ghw[row, 1], colLength, directStart, directEnd);
 										Complex imageTerm = -data.gij[0] * UG.O(data.ghw[row, 1], colLength, imageStart, imageEnd);
 										value += (directTerm + imageTerm) / segments;
@@ -483,7 +483,7 @@ namespace A
 													double centerY = data.ghm[col, 1] + 3.0 * (data.ghp[col, 1] - data.ghm[col, 1]) / 6.0;
 													double centerZ = data.ghn[col, 1] + 3.0 * (data.ghq[col, 1] - data.ghn[col, 1]) / 6.0;
 													devDept.Geometry.Point3D boundaryPoint = BVN.O(ffh, other, colZone, centerX, centerY, centerZ);
-													double imageDistance = HJX.O(boundaryPoint.X, boundaryPoint.Y, boundaryPoint.Z, x3, y3, z3);
+													double imageDistance = FieldGeometry.O(boundaryPoint.X, boundaryPoint.Y, boundaryPoint.Z, x3, y3, z3);
 													Complex reflection = new Complex((other.Rhoe_eff - colZone.Rhoe_eff) / (other.Rhoe_eff + colZone.Rhoe_eff), 0.0);
 													// The divisor 12.566… is 4π.
 													Complex term = new Complex(rowZone.Rhoe_eff, 0.0) * reflection / new Complex(12.566370614359172, 0.0) * new Complex(1.0 / Math.Sqrt(Math.Pow(imageDistance, 2.0) + Math.Pow(z3 - centerZ, 2.0)) + 1.0 / Math.Sqrt(Math.Pow(imageDistance, 2.0) + Math.Pow(z3 + centerZ, 2.0)), 0.0);
@@ -521,8 +521,8 @@ namespace A
 								}
 								else
 								{
-									double directStart = HJX.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-									double directEnd = HJX.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+									double directStart = FieldGeometry.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+									double directEnd = FieldGeometry.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 									// When the summed distances exceed 20 row lengths, the single
 									// centre point is used. Otherwise, the three-point average
 									// below is used.
@@ -533,10 +533,10 @@ namespace A
 									}
 									else
 									{
-										double direct1Start = HJX.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-										double direct1End = HJX.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
-										double direct5Start = HJX.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-										double direct5End = HJX.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+										double direct1Start = FieldGeometry.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+										double direct1End = FieldGeometry.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+										double direct5Start = FieldGeometry.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+										double direct5End = FieldGeometry.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 										Complex selfTerm = UG.AN(data.ghw[row, 1], colLength, data.ghs[col, 1], HFX.QN, data.ghu[col, 1], data.ght[col, 1], data.ghv[col, 1]) / 3.0;
 										Complex partTerm;
 										if (direct1Start + direct1End > colLength)
@@ -600,8 +600,8 @@ namespace A
 								// Under multi-zone soil this mixed case leaves value at 0.
 								if (ffh.SoilModelZone != EnumSoilZones.Multi)
 								{
-									double directStart = HJX.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-									double directEnd = HJX.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+									double directStart = FieldGeometry.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+									double directEnd = FieldGeometry.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 									if (directStart + directEnd > 20.0 * rowLength)
 									{
 										// The direct and image terms are combined as (1 + k) times
@@ -610,18 +610,18 @@ namespace A
 									}
 									else
 									{
-										double direct1Start = HJX.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-										double direct1End = HJX.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
-										double direct5Start = HJX.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-										double direct5End = HJX.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+										double direct1Start = FieldGeometry.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+										double direct1End = FieldGeometry.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+										double direct5Start = FieldGeometry.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+										double direct5End = FieldGeometry.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 										value = (1.0 + data.gij[0]) * (UG.O(data.ghw[row, 1], colLength, directStart, directEnd) + UG.O(data.ghw[row, 1], colLength, direct1Start, direct1End) + UG.O(data.ghw[row, 1], colLength, direct5Start, direct5End)) / 3.0;
 									}
 								}
 							}
 							else if (ffh.SoilModelZone != EnumSoilZones.Multi)
 							{
-								double directStart = HJX.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-								double directEnd = HJX.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+								double directStart = FieldGeometry.O(x3, y3, z3, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+								double directEnd = FieldGeometry.O(x3, y3, z3, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 								if (directStart + directEnd > 20.0 * rowLength)
 								{
 									// In this case the factor is (1 − k) rather than (1 + k).
@@ -629,10 +629,10 @@ namespace A
 								}
 								else
 								{
-									double direct1Start = HJX.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-									double direct1End = HJX.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
-									double direct5Start = HJX.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
-									double direct5End = HJX.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+									double direct1Start = FieldGeometry.O(x1, y1, z1, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+									double direct1End = FieldGeometry.O(x1, y1, z1, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
+									double direct5Start = FieldGeometry.O(x5, y5, z5, data.ghl[col, 1], data.ghm[col, 1], data.ghn[col, 1]);
+									double direct5End = FieldGeometry.O(x5, y5, z5, data.gho[col, 1], data.ghp[col, 1], data.ghq[col, 1]);
 									value = (1.0 - data.gij[0]) * (UG.O(data.ghw[row, 1], colLength, directStart, directEnd) + UG.O(data.ghw[row, 1], colLength, direct1Start, direct1End) + UG.O(data.ghw[row, 1], colLength, direct5Start, direct5End)) / 3.0;
 								}
 							}

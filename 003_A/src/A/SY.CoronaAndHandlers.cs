@@ -124,11 +124,11 @@ namespace A
                     }
                     else
                     {
-                        double re1 = HJX.O(x[i], h[i], 0, x[j], h[j], 0);
+                        double re1 = FieldGeometry.O(x[i], h[i], 0, x[j], h[j], 0);
                         // The distance to the image of conductor j (height −h[j]) gives the mutual
                         // potential coefficient ln(D'/D). The matrix is symmetric, so only the
                         // upper triangle is computed and then mirrored.
-                        double re2 = HJX.O(x[i], h[i], 0, x[j], -h[j], 0);
+                        double re2 = FieldGeometry.O(x[i], h[i], 0, x[j], -h[j], 0);
                         Zx[i, j] = (Complex)(1 / (2 * Math.PI * HFX.OX) * Math.Log(re2 / re1));
                         Zx[j, i] = Zx[i, j];
                     }

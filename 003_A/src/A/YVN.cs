@@ -1122,7 +1122,7 @@ namespace A
                     double Om11 = XN.QN[N1, 1];
                     double Om12 = XN.QN[N2, 1];
                     double r1 = NN[N1 - 1].cs_d_m;
-                    double r0 = HJX.O((XN.QN[N1, 1] * Math.Cos(XN.BN[N1, 1])), (XN.QN[N1, 1] * Math.Sin(XN.BN[N1, 1])), 0, (XN.QN[N2, 1] * Math.Cos(XN.BN[N2, 1])), (XN.QN[N2, 1] * Math.Sin(XN.BN[N2, 1])), 0);
+                    double r0 = FieldGeometry.O((XN.QN[N1, 1] * Math.Cos(XN.BN[N1, 1])), (XN.QN[N1, 1] * Math.Sin(XN.BN[N1, 1])), 0, (XN.QN[N2, 1] * Math.Cos(XN.BN[N2, 1])), (XN.QN[N2, 1] * Math.Sin(XN.BN[N2, 1])), 0);
                     // For a = b = 1, R = 2 and r0 = 1: sqrt(16 + 16 - 16*1)/2 = 2, so r1p = 2 and
                     // log(r1p/R) = 0. r0 is the distance between the two positions given in polar
                     // form by QN and BN.
@@ -1241,7 +1241,7 @@ namespace A
                     double Om11 = XN.QN[N1, 1];
                     double Om12 = XN.QN[N2, 1];
                     double r1 = NN[N1-1].cs_d_m;
-                    double r0 = HJX.O((XN.QN[N1, 1] * Math.Cos(XN.BN[N1, 1])), (XN.QN[N1, 1] * Math.Sin(XN.BN[N1, 1])), 0, (XN.QN[N2, 1] * Math.Cos(XN.BN[N2, 1])), (XN.QN[N2, 1] * Math.Sin(XN.BN[N2, 1])), 0);
+                    double r0 = FieldGeometry.O((XN.QN[N1, 1] * Math.Cos(XN.BN[N1, 1])), (XN.QN[N1, 1] * Math.Sin(XN.BN[N1, 1])), 0, (XN.QN[N2, 1] * Math.Cos(XN.BN[N2, 1])), (XN.QN[N2, 1] * Math.Sin(XN.BN[N2, 1])), 0);
                     // Same r1p expression as in the Complex[,] version. With a = b = 1, R = 2 and
                     // r0 = 1 it again gives 2.
                     Double r1p = Math.Sqrt(16 * Math.Pow(Om11, 2) * Math.Pow(Om12, 2) + Math.Pow(curSurgeImp, 4) - 4 * Math.Pow(curSurgeImp, 2) * (Math.Pow(Om11, 2) + Math.Pow(Om12, 2) - Math.Pow(r0, 2))) / (2 * r0);

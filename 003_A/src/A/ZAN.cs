@@ -1685,9 +1685,9 @@ namespace A
 			best = current;
 			foreach (Conductors conductor in conductors)
 			{
-				length = HJX.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, conductor.ly_Xe, conductor.ly_Ye, 0.0);
-				double startDistance = HJX.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, this.graph.WN, this.graph.KN, 0.0);
-				double endDistance = HJX.O(conductor.ly_Xe, conductor.ly_Ye, 0.0, this.graph.WN, this.graph.KN, 0.0);
+				length = FieldGeometry.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, conductor.ly_Xe, conductor.ly_Ye, 0.0);
+				double startDistance = FieldGeometry.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, this.graph.WN, this.graph.KN, 0.0);
+				double endDistance = FieldGeometry.O(conductor.ly_Xe, conductor.ly_Ye, 0.0, this.graph.WN, this.graph.KN, 0.0);
 				// When the cursor is nearer an endpoint than the best perpendicular distance so
 				// far, the current best is dropped. Endpoint proximity overrides an earlier match.
 				if (best > startDistance || best > endDistance)
@@ -1730,7 +1730,7 @@ namespace A
 						}
 						foreach (ElementEx item in candidateElements)
 						{
-							double elementDistance = HJX.O((item.ly_xs + item.ly_xe) / 2.0, (item.ly_ys + item.ly_ye) / 2.0, (item.ly_zs + item.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
+							double elementDistance = FieldGeometry.O((item.ly_xs + item.ly_xe) / 2.0, (item.ly_ys + item.ly_ye) / 2.0, (item.ly_zs + item.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
 							if (elementDistance < candidateMin)
 							{
 								candidateMin = elementDistance;
@@ -1738,7 +1738,7 @@ namespace A
 						}
 						foreach (ElementEx item2 in nearestElements)
 						{
-							double elementDistance2 = HJX.O((item2.ly_xs + item2.ly_xe) / 2.0, (item2.ly_ys + item2.ly_ye) / 2.0, (item2.ly_zs + item2.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
+							double elementDistance2 = FieldGeometry.O((item2.ly_xs + item2.ly_xe) / 2.0, (item2.ly_ys + item2.ly_ye) / 2.0, (item2.ly_zs + item2.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
 							if (elementDistance2 < nearestMin)
 							{
 								nearestMin = elementDistance2;
@@ -1810,9 +1810,9 @@ namespace A
 				projectedStart = XEX.O(start.X, start.Y, start.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
 				end = new LLX(elementEx.ly_xe, elementEx.ly_ye, elementEx.ly_ze);
 				projectedEnd = XEX.O(end.X, end.Y, end.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
-				double startDistance = HJX.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
-				double endDistance = HJX.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
-				double length = HJX.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+				double startDistance = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
+				double endDistance = FieldGeometry.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+				double length = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
 				// Same endpoint-reset rule as FindNearestConductors, applied in screen
 				// coordinates.
 				if (best > startDistance || best > endDistance)
@@ -1838,9 +1838,9 @@ namespace A
 					projectedStart = XEX.O(start.X, start.Y, start.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
 					end = new LLX(elementEx2.ly_xe, elementEx2.ly_ye, elementEx2.ly_ze);
 					projectedEnd = XEX.O(end.X, end.Y, end.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
-					double startDistance2 = HJX.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
-					double endDistance2 = HJX.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
-					double length2 = HJX.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+					double startDistance2 = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
+					double endDistance2 = FieldGeometry.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+					double length2 = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
 					if (best > startDistance2 || best > endDistance2)
 					{
 						best = 1E+09;

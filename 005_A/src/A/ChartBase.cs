@@ -266,7 +266,7 @@ namespace A
 				}
 				Point2D startPlan = copy.Start;
 				Point2D endPlan = copy.End;
-				double length = HJX.O(startPlan.X, startPlan.Y, copy.Start.Z, endPlan.X, endPlan.Y, copy.End.Z);
+				double length = FieldGeometry.O(startPlan.X, startPlan.Y, copy.Start.Z, endPlan.X, endPlan.Y, copy.End.Z);
 				// A segment whose two checked coordinates each change by under 5% of its length
 				// shrinks to nearly a point in that view, so a square marks it there. With length
 				// 10, dX 0.3 and dY 0.4 the ratios are 0.03 and 0.04, which gives a plan marker. A
@@ -355,7 +355,7 @@ namespace A
 				// overload.
 				if (!hidden)
 				{
-					double length = HJX.O(startPlan.X, startPlan.Y, clipped.Start.Z, endPlan.X, endPlan.Y, clipped.End.Z);
+					double length = FieldGeometry.O(startPlan.X, startPlan.Y, clipped.Start.Z, endPlan.X, endPlan.Y, clipped.End.Z);
 					if (Math.Abs(startPlan.X - endPlan.X) / length < 0.05 && Math.Abs(startPlan.Y - endPlan.Y) / length < 0.05)
 					{
 						graphics.FillRectangle(brush, (int)Math.Round(point[0], 0) - 2, (int)Math.Round(point[2], 0) - 2, 4, 4);

@@ -39,9 +39,9 @@ namespace A
                 for (index = 0; index < conductors.Count; index++)
                 {
 
-                    distance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
-                    startDistance = HJX.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
-                    endDistance = HJX.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
+                    distance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
+                    startDistance = FieldGeometry.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
+                    endDistance = FieldGeometry.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
                     // The segment count grows with the ratio of fa to the summed distances from
                     // the point to the two ends, so nearby conductors are split finer. For
                     // example, fa = 10 and 40 + 60 = 100 give 1 + 5 = 6 segments. Once the two end
@@ -70,7 +70,7 @@ namespace A
                             // `segment`, counted from 1 to segmentCount, through the ref
                             // arguments.
                             XEX.O(ref segX, ref segY, ref segZ, ref startX, ref startY, ref startZ, ref endX, ref endY, ref endZ, segmentCount, segment, conductors[index]);
-                            distance = HJX.O(segX, segY, segZ, pointX, pointY, pointZ);
+                            distance = FieldGeometry.O(segX, segY, segZ, pointX, pointY, pointZ);
                             // Segments whose midpoint lies within 0.001 of the point contribute
                             // nothing. This keeps the 1/d^3 term away from a zero or near-zero
                             // divisor.
@@ -110,30 +110,30 @@ namespace A
 
                     // These are the horizontal and vertical extents of the conductor. Each is
                     // compared with fa to decide which direction's terms apply.
-                    horizontalLength = HJX.O(conductors[index].Start.X, conductors[index].Start.Y, 0, conductors[index].End.X, conductors[index].End.Y, 0);
-                    verticalLength = HJX.O(0, 0, conductors[index].Start.Z, 0, 0, conductors[index].End.Z);
-                    distance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
-                    startDistance = HJX.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
-                    endDistance = HJX.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
+                    horizontalLength = FieldGeometry.O(conductors[index].Start.X, conductors[index].Start.Y, 0, conductors[index].End.X, conductors[index].End.Y, 0);
+                    verticalLength = FieldGeometry.O(0, 0, conductors[index].Start.Z, 0, 0, conductors[index].End.Z);
+                    distance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
+                    startDistance = FieldGeometry.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
+                    endDistance = FieldGeometry.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
                     segmentCount = (int)(Math.Truncate(1 + 50 * conductors[index].fa / (startDistance + endDistance)));
 
                     // Conductors with centre z above the tolerance lie on the z > 0 side, the side
-                    // opposite the point. For these, the source depth is scaled by HJX.FN and
-                    // attenuated by HJX.XN. Everything else is treated in the lower branch.
+                    // opposite the point. For these, the source depth is scaled by FieldGeometry.FN and
+                    // attenuated by FieldGeometry.XN. Everything else is treated in the lower branch.
                     if (conductors[index].Centre.Z > tolerance)
                     {
 
-                        // distance here is the centre-to-point distance. It also feeds HJX.FN and
-                        // HJX.XN for every segment in the loop below, since it is not recomputed
+                        // distance here is the centre-to-point distance. It also feeds FieldGeometry.FN and
+                        // FieldGeometry.XN for every segment in the loop below, since it is not recomputed
                         // per segment in this branch.
-                        imageDistance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, HJX.FN(distance, layerGamma) * conductors[index].Centre.Z, pointX, pointY, pointZ);
-                        // The upper image adds a complex offset, HJX.O(layerGamma, gamma), to the
+                        imageDistance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z, pointX, pointY, pointZ);
+                        // The upper image adds a complex offset, FieldGeometry.O(layerGamma, gamma), to the
                         // depth, so this distance is complex and needs Complex.Sqrt and
                         // Complex.Pow.
-                        upperImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                        upperImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                         if (segmentCount == 1)
                         {
-                            attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(conductors[index].Centre.Z));
+                            attenuation = Complex.Exp(-FieldGeometry.XN(distance, layerGamma) * layerGamma * Math.Abs(conductors[index].Centre.Z));
 
                             // A direction's contribution is added only when that direction's share
                             // of the conductor length fa is above the tolerance. A purely vertical
@@ -141,8 +141,8 @@ namespace A
                             // horizontal one skips the vertical terms.
                             if (horizontalLength / conductors[index].fa > tolerance)
                             {
-                                fieldX += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
-                                fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((conductors[index].End.X - conductors[index].Start.X) * (pointZ - HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (conductors[index].End.X - conductors[index].Start.X) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
+                                fieldX += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - (Math.Abs(FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
+                                fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((conductors[index].End.X - conductors[index].Start.X) * (pointZ - FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (conductors[index].End.X - conductors[index].Start.X) * (pointZ - (Math.Abs(FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                 fieldZ += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (((conductors[index].End.X - conductors[index].Start.X) * (pointY - conductors[index].Centre.Y) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointX - conductors[index].Centre.X)) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - ((conductors[index].End.X - conductors[index].Start.X) * (pointY - conductors[index].Centre.Y) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointX - conductors[index].Centre.X)) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                             }
                             if (verticalLength / conductors[index].fa > tolerance)
@@ -160,16 +160,16 @@ namespace A
                             {
                                 XEX.O(ref segX, ref segY, ref segZ, ref startX, ref startY, ref startZ, ref endX, ref endY, ref endZ, segmentCount, segment, conductors[index]);
 
-                                imageDistance = HJX.O(segX, segY, HJX.FN(distance, layerGamma) * segZ, pointX, pointY, pointZ);
-                                upperImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(HJX.FN(distance, layerGamma) * segZ) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                                imageDistance = FieldGeometry.O(segX, segY, FieldGeometry.FN(distance, layerGamma) * segZ, pointX, pointY, pointZ);
+                                upperImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(FieldGeometry.FN(distance, layerGamma) * segZ) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                                 // In this loop, attenuation is updated for every segment
                                 // before the checks, so the vertical terms below use the
                                 // value for this segment.
-                                attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
+                                attenuation = Complex.Exp(-FieldGeometry.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
                                 if (horizontalLength / conductors[index].fa > tolerance)
                                 {
-                                    fieldX += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endY - startY) * (pointZ - HJX.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endY - startY) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
-                                    fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endX - startX) * (pointZ - HJX.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endX - startX) * (pointZ - (Math.Abs(HJX.FN(distance, layerGamma) * segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
+                                    fieldX += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endY - startY) * (pointZ - FieldGeometry.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endY - startY) * (pointZ - (Math.Abs(FieldGeometry.FN(distance, layerGamma) * segZ) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
+                                    fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * attenuation * ((endX - startX) * (pointZ - FieldGeometry.FN(distance, layerGamma) * segZ) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - (endX - startX) * (pointZ - (Math.Abs(FieldGeometry.FN(distance, layerGamma) * segZ) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                     fieldZ += current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * imageDistance) * Complex.Exp(-gamma * imageDistance) / Math.Pow(imageDistance, 3) - ((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * upperImageDistance) * Complex.Exp(-gamma * upperImageDistance) / Complex.Pow(upperImageDistance, 3));
                                 }
                                 if (verticalLength / conductors[index].fa > tolerance)
@@ -184,19 +184,19 @@ namespace A
                     {
                         // This recomputes the same centre distance as above. In the segmented loop
                         // it is replaced by the segment distance.
-                        distance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
+                        distance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
 
 
                         // The lower image lies below the point's side with the same complex depth
                         // offset, so its distance is complex.
-                        lowerImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                        lowerImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                         if (segmentCount == 1)
                         {
                             if (horizontalLength / conductors[index].fa > tolerance)
                             {
 
-                                fieldX += current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - conductors[index].Centre.Z) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - (Math.Abs(conductors[index].Centre.Z) + HJX.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
-                                fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.X - conductors[index].Start.X) * (pointZ - conductors[index].Centre.Z) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) - (conductors[index].End.X - conductors[index].Start.X) * (pointZ - (Math.Abs(conductors[index].Centre.Z) + HJX.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
+                                fieldX += current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - conductors[index].Centre.Z) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointZ - (Math.Abs(conductors[index].Centre.Z) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
+                                fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.X - conductors[index].Start.X) * (pointZ - conductors[index].Centre.Z) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) - (conductors[index].End.X - conductors[index].Start.X) * (pointZ - (Math.Abs(conductors[index].Centre.Z) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
                                 fieldZ += current * currents[index + 1, 1] / 12.566370614359172 * (((conductors[index].End.X - conductors[index].Start.X) * (pointY - conductors[index].Centre.Y) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointX - conductors[index].Centre.X)) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) - ((conductors[index].End.X - conductors[index].Start.X) * (pointY - conductors[index].Centre.Y) - (conductors[index].End.Y - conductors[index].Start.Y) * (pointX - conductors[index].Centre.X)) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
                             }
                             if (verticalLength / conductors[index].fa > tolerance)
@@ -206,7 +206,7 @@ namespace A
                                 // The mirror source sits at −Centre.Z and is weighted by the
                                 // reflection coefficient. Vertical current adds it with a plus
                                 // sign, while the horizontal terms subtract their image.
-                                mirrorDistance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, -conductors[index].Centre.Z, pointX, pointY, pointZ);
+                                mirrorDistance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, -conductors[index].Centre.Z, pointX, pointY, pointZ);
                                 fieldX -= current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.Z - conductors[index].Start.Z) * (pointY - conductors[index].Centre.Y) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) + reflectionCoefficient * (conductors[index].End.Z - conductors[index].Start.Z) * (pointY - conductors[index].Centre.Y) * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) / Complex.Pow(mirrorDistance, 3));
                                 fieldY += current * currents[index + 1, 1] / 12.566370614359172 * ((conductors[index].End.Z - conductors[index].Start.Z) * (pointX - conductors[index].Centre.X) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / Math.Pow(distance, 3) + reflectionCoefficient * (conductors[index].End.Z - conductors[index].Start.Z) * (pointX - conductors[index].Centre.X) * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) / Complex.Pow(mirrorDistance, 3));
                             }
@@ -217,8 +217,8 @@ namespace A
                             for (segment = 1; segment <= segmentCount; segment++)
                             {
                                 XEX.O(ref segX, ref segY, ref segZ, ref startX, ref startY, ref startZ, ref endX, ref endY, ref endZ, segmentCount, segment, conductors[index]);
-                                distance = HJX.O(segX, segY, segZ, pointX, pointY, pointZ);
-                                lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(segZ) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                                distance = FieldGeometry.O(segX, segY, segZ, pointX, pointY, pointZ);
+                                lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(segZ) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                                 // The 0.001 guard and the near-field radius apply only here, in
                                 // the segmented lower branch. The single-segment branch divides by
                                 // distance^3 without any guard.
@@ -235,9 +235,9 @@ namespace A
 
                                     // This repeats the lower-image distance from just above with
                                     // the same inputs, so the value is unchanged.
-                                    lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(segZ) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
-                                    fieldX += current * currents[index + 1, 1] / 12.566370614359172 * ((endY - startY) * (pointZ - segZ) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance - (endY - startY) * (pointZ - (Math.Abs(segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
-                                    fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * ((endX - startX) * (pointZ - segZ) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance - (endX - startX) * (pointZ - (Math.Abs(segZ) + HJX.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
+                                    lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(segZ) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
+                                    fieldX += current * currents[index + 1, 1] / 12.566370614359172 * ((endY - startY) * (pointZ - segZ) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance - (endY - startY) * (pointZ - (Math.Abs(segZ) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
+                                    fieldY -= current * currents[index + 1, 1] / 12.566370614359172 * ((endX - startX) * (pointZ - segZ) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance - (endX - startX) * (pointZ - (Math.Abs(segZ) + FieldGeometry.O(layerGamma, gamma))) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
                                     fieldZ += current * currents[index + 1, 1] / 12.566370614359172 * (((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance - ((endX - startX) * (pointY - segY) - (endY - startY) * (pointX - segX)) * (1 + gamma * lowerImageDistance) * Complex.Exp(-gamma * lowerImageDistance) / Complex.Pow(lowerImageDistance, 3));
 
                                 }
@@ -251,7 +251,7 @@ namespace A
                                     {
                                         cubedDistance = conductors[index].fc / 2 * conductors[index].fa / (2 * segmentCount) * distance;
                                     }
-                                    mirrorDistance = HJX.O(segX, segY, -segZ, pointX, pointY, pointZ);
+                                    mirrorDistance = FieldGeometry.O(segX, segY, -segZ, pointX, pointY, pointZ);
                                     fieldX -= current * currents[index + 1, 1] / 12.566370614359172 * ((endZ - startZ) * (pointY - segY) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance + reflectionCoefficient * (endZ - startZ) * (pointY - segY) * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) / Complex.Pow(mirrorDistance, 3));
                                     fieldY += current * currents[index + 1, 1] / 12.566370614359172 * ((endZ - startZ) * (pointX - segX) * (1 + gamma * distance) * Complex.Exp(-gamma * distance) / cubedDistance + reflectionCoefficient * (endZ - startZ) * (pointX - segX) * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) / Complex.Pow(mirrorDistance, 3));
 
@@ -306,10 +306,10 @@ namespace A
             }
             for (index = 0; index < conductors.Count; index++)
             {
-                horizontalLength = HJX.O(conductors[index].Start.X, conductors[index].Start.Y, 0, conductors[index].End.X, conductors[index].End.Y, 0);
-                verticalLength = HJX.O(0, 0, conductors[index].Start.Z, 0, 0, conductors[index].End.Z);
-                startDistance = HJX.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
-                endDistance = HJX.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
+                horizontalLength = FieldGeometry.O(conductors[index].Start.X, conductors[index].Start.Y, 0, conductors[index].End.X, conductors[index].End.Y, 0);
+                verticalLength = FieldGeometry.O(0, 0, conductors[index].Start.Z, 0, 0, conductors[index].End.Z);
+                startDistance = FieldGeometry.O(conductors[index].Start.X, conductors[index].Start.Y, conductors[index].Start.Z, pointX, pointY, pointZ);
+                endDistance = FieldGeometry.O(conductors[index].End.X, conductors[index].End.Y, conductors[index].End.Z, pointX, pointY, pointZ);
                 segmentCount = (int)(Math.Truncate(1 + 50 * conductors[index].fa / (startDistance + endDistance)));
                 // An infinite divisor, in either its real or imaginary part, gives a zero
                 // correction instead of the quotient.
@@ -323,16 +323,16 @@ namespace A
 
                 }
                 // This uses the same split by centre height as MagneticField. The upper branch
-                // applies the layer transmission product, HJX.FN depth scaling and HJX.XN
+                // applies the layer transmission product, FieldGeometry.FN depth scaling and FieldGeometry.XN
                 // attenuation to both the scalar and vector terms.
                 if (conductors[index].Centre.Z > tolerance)
                 {
-                    distance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
-                    // transmittedDistance uses the source depth scaled by HJX.FN. distance stays
-                    // the centre distance and drives HJX.FN and HJX.XN for all segments of this
+                    distance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
+                    // transmittedDistance uses the source depth scaled by FieldGeometry.FN. distance stays
+                    // the centre distance and drives FieldGeometry.FN and FieldGeometry.XN for all segments of this
                     // conductor.
-                    transmittedDistance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, HJX.FN(distance, layerGamma) * conductors[index].Centre.Z, pointX, pointY, pointZ);
-                    upperImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(HJX.FN(distance, layerGamma) * conductors[index].Centre.Z) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                    transmittedDistance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z, pointX, pointY, pointZ);
+                    upperImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                     transmission = new Complex(1, 0);
                     int layer = 0;
                     // The transmission factor is the product of (1 + reflection coefficient) over
@@ -347,10 +347,10 @@ namespace A
                     {
                         // Attenuation is computed once for the single centre source. In the loop
                         // below it is recomputed per segment from the absolute value of segZ.
-                        attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(conductors[index].Centre.Z));
+                        attenuation = Complex.Exp(-FieldGeometry.XN(distance, layerGamma) * layerGamma * Math.Abs(conductors[index].Centre.Z));
                         fieldX += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (12.566370614359172 * Math.Pow(transmittedDistance, 3))) * (pointX - conductors[index].Centre.X);
                         fieldY += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (12.566370614359172 * Math.Pow(transmittedDistance, 3))) * (pointY - conductors[index].Centre.Y);
-                        fieldZ += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (12.566370614359172 * Math.Pow(transmittedDistance, 3))) * (pointZ - HJX.FN(distance, layerGamma) * conductors[index].Centre.Z);
+                        fieldZ += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (12.566370614359172 * Math.Pow(transmittedDistance, 3))) * (pointZ - FieldGeometry.FN(distance, layerGamma) * conductors[index].Centre.Z);
                         if (horizontalLength / conductors[index].fa > tolerance)
                         {
                             // The inductive term is −jω times the current, built from the
@@ -371,16 +371,16 @@ namespace A
                         for (segment = 1; segment <= segmentCount; segment++)
                         {
                             XEX.O(ref segX, ref segY, ref segZ, ref startX, ref startY, ref startZ, ref endX, ref endY, ref endZ, segmentCount, segment, conductors[index]);
-                            transmittedDistance = HJX.O(segX, segY, HJX.FN(distance, layerGamma) * segZ, pointX, pointY, pointZ);
-                            upperImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(HJX.FN(distance, layerGamma) * segZ) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                            transmittedDistance = FieldGeometry.O(segX, segY, FieldGeometry.FN(distance, layerGamma) * segZ, pointX, pointY, pointZ);
+                            upperImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(FieldGeometry.FN(distance, layerGamma) * segZ) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
 
-                            attenuation = Complex.Exp(-HJX.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
+                            attenuation = Complex.Exp(-FieldGeometry.XN(distance, layerGamma) * layerGamma * Math.Abs(segZ));
                             // The leakage term is divided by segmentCount * 4π, so the conductor's
                             // leakage is shared equally among its segments. The single-segment
                             // branch uses 4π alone.
                             fieldX += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (segmentCount * 4 * Math.PI * Math.Pow(transmittedDistance, 3))) * (pointX - segX);
                             fieldY += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (segmentCount * 4 * Math.PI * Math.Pow(transmittedDistance, 3))) * (pointY - segY);
-                            fieldZ += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (segmentCount * 4 * Math.PI * Math.Pow(transmittedDistance, 3))) * (pointZ - HJX.FN(distance, layerGamma) * segZ);
+                            fieldZ += transmission * attenuation * (1 + gamma * transmittedDistance) * (fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) * Complex.Exp(-gamma * transmittedDistance) / (segmentCount * 4 * Math.PI * Math.Pow(transmittedDistance, 3))) * (pointZ - FieldGeometry.FN(distance, layerGamma) * segZ);
                             if (horizontalLength / conductors[index].fa > tolerance)
                             {
                                 fieldX -= imaginaryUnit * angularFrequency * current * currents[index + 1, 1] / 12.566370614359172 * attenuation * (Complex.Exp(-gamma * transmittedDistance) / transmittedDistance - Complex.Exp(-gamma * upperImageDistance) / upperImageDistance) * (endX - startX);
@@ -396,16 +396,16 @@ namespace A
                 else
                 {
 
-                    distance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
+                    distance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, conductors[index].Centre.Z, pointX, pointY, pointZ);
                     // The lower image distance for the centre source carries a complex depth
                     // offset.
-                    lowerImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                    lowerImageDistance = Complex.Sqrt(Complex.Pow(conductors[index].Centre.X - pointX, 2) + Complex.Pow(conductors[index].Centre.Y - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
                     if (segmentCount == 1)
                     {
 
                         // The mirror point at −Centre.Z is used by both the scalar terms and the
                         // vertical inductive term.
-                        mirrorDistance = HJX.O(conductors[index].Centre.X, conductors[index].Centre.Y, -conductors[index].Centre.Z, pointX, pointY, pointZ);
+                        mirrorDistance = FieldGeometry.O(conductors[index].Centre.X, conductors[index].Centre.Y, -conductors[index].Centre.Z, pointX, pointY, pointZ);
                         fieldX += fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) / 12.566370614359172 * ((1 + gamma * distance) * Complex.Exp(-gamma * distance) * (pointX - conductors[index].Centre.X) / Math.Pow(distance, 3) + reflectionCoefficients[0] * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) * (pointX - conductors[index].Centre.X) / Math.Pow(mirrorDistance, 3));
                         fieldY += fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) / 12.566370614359172 * ((1 + gamma * distance) * Complex.Exp(-gamma * distance) * (pointY - conductors[index].Centre.Y) / Math.Pow(distance, 3) + reflectionCoefficients[0] * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) * (pointY - conductors[index].Centre.Y) / Math.Pow(mirrorDistance, 3));
                         fieldZ += fieldFactor * (leakageCurrents[index + 1, 1] - chargeCorrection) / 12.566370614359172 * ((1 + gamma * distance) * Complex.Exp(-gamma * distance) * (pointZ - conductors[index].Centre.Z) / Math.Pow(distance, 3) + reflectionCoefficients[0] * (1 + gamma * mirrorDistance) * Complex.Exp(-gamma * mirrorDistance) * (pointZ + conductors[index].Centre.Z) / Math.Pow(mirrorDistance, 3));
@@ -427,7 +427,7 @@ namespace A
                         for (segment = 1; segment <= segmentCount; segment++)
                         {
                             XEX.O(ref segX, ref segY, ref segZ, ref startX, ref startY, ref startZ, ref endX, ref endY, ref endZ, segmentCount, segment, conductors[index]);
-                            distance = HJX.O(segX, segY, segZ, pointX, pointY, pointZ);
+                            distance = FieldGeometry.O(segX, segY, segZ, pointX, pointY, pointZ);
                             if (distance > 0.001)
                             {
                                 if (distance > Math.Sqrt(conductors[index].fc / 2 * conductors[index].fa / (2 * segmentCount)))
@@ -439,10 +439,10 @@ namespace A
                                     cubedDistance = conductors[index].fc / 2 * conductors[index].fa / (2 * segmentCount) * distance;
                                 }
 
-                                mirrorDistance = HJX.O(segX, segY, -segZ, pointX, pointY, pointZ);
+                                mirrorDistance = FieldGeometry.O(segX, segY, -segZ, pointX, pointY, pointZ);
                                 // The lower image depth uses the conductor centre's z, not the
                                 // segment z.
-                                lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + HJX.O(layerGamma, gamma), 2));
+                                lowerImageDistance = Complex.Sqrt(Complex.Pow(segX - pointX, 2) + Complex.Pow(segY - pointY, 2) + Complex.Pow(Math.Abs(conductors[index].Centre.Z) + Math.Abs(pointZ) + FieldGeometry.O(layerGamma, gamma), 2));
 
 
 

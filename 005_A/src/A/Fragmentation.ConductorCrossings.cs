@@ -242,25 +242,25 @@ namespace A
                                                         conductorVector_2,
                                                         minimumConductorLength))
                                                     {
-                                                        distanceStart_1 = HJX.O(c.Centre.X,
+                                                        distanceStart_1 = FieldGeometry.O(c.Centre.X,
                                                             c.Centre.Y,
                                                             c.Centre.Z,
                                                             conductor_1.ly_Xs,
                                                             conductor_1.ly_Ys,
                                                             conductor_1.ly_Zs);
-                                                        distanceEnd_1 = HJX.O(c.Centre.X,
+                                                        distanceEnd_1 = FieldGeometry.O(c.Centre.X,
                                                             c.Centre.Y,
                                                             c.Centre.Z,
                                                             conductor_1.ly_Xe,
                                                             conductor_1.ly_Ye,
                                                             conductor_1.ly_Ze);
-                                                        distanceStart_2 = HJX.O(c.Centre.X,
+                                                        distanceStart_2 = FieldGeometry.O(c.Centre.X,
                                                             c.Centre.Y,
                                                             c.Centre.Z,
                                                             conductor_2.ly_Xs,
                                                             conductor_2.ly_Ys,
                                                             conductor_2.ly_Zs);
-                                                        distanceEnd_2 = HJX.O(c.Centre.X,
+                                                        distanceEnd_2 = FieldGeometry.O(c.Centre.X,
                                                             c.Centre.Y,
                                                             c.Centre.Z,
                                                             conductor_2.ly_Xe,
@@ -454,14 +454,14 @@ namespace A
                                                                         /// assign ini coords to centre coords. Else,
                                                                         /// assign end coords to centre coords
 
-                                                                        distance1 = HJX.O(c.Centre.X,
+                                                                        distance1 = FieldGeometry.O(c.Centre.X,
                                                                                 c.Centre.Y,
                                                                                 c.Centre.Z,
                                                                                 conductor_2.ly_Xs,
                                                                                 conductor_2.ly_Ys,
                                                                                 conductor_2.ly_Zs);
 
-                                                                        distance2 = HJX.O(c.Centre.X,
+                                                                        distance2 = FieldGeometry.O(c.Centre.X,
                                                                             c.Centre.Y,
                                                                             c.Centre.Z,
                                                                             conductor_2.ly_Xe,
@@ -480,7 +480,7 @@ namespace A
                                                                                 c.Centre.Z,
                                                                                 true);
 
-                                                                            conductor_2.ly_L = HJX.O(conductor_2.ly_Xs,
+                                                                            conductor_2.ly_L = FieldGeometry.O(conductor_2.ly_Xs,
                                                                                 conductor_2.ly_Ys,
                                                                                 conductor_2.ly_Zs,
                                                                                 conductor_2.ly_Xe,
@@ -495,7 +495,7 @@ namespace A
                                                                                 c.Centre.Y,
                                                                                 c.Centre.Z);
 
-                                                                            conductor_2.ly_L = HJX.O(conductor_2.ly_Xs,
+                                                                            conductor_2.ly_L = FieldGeometry.O(conductor_2.ly_Xs,
                                                                                 conductor_2.ly_Ys,
                                                                                 conductor_2.ly_Zs,
                                                                                 conductor_2.ly_Xe,
@@ -571,13 +571,13 @@ namespace A
                                                                         /// assign ini coords to centre coords. Else,
                                                                         /// assign end coords to centre coords
 
-                                                                        distance3 = HJX.O(c.Centre.X,
+                                                                        distance3 = FieldGeometry.O(c.Centre.X,
                                                                             c.Centre.Y,
                                                                             c.Centre.Z,
                                                                             conductor_1.ly_Xs,
                                                                             conductor_1.ly_Ys,
                                                                             conductor_1.ly_Zs);
-                                                                        distance4 = HJX.O(c.Centre.X,
+                                                                        distance4 = FieldGeometry.O(c.Centre.X,
                                                                             c.Centre.Y,
                                                                             c.Centre.Z,
                                                                             conductor_1.ly_Xe,
@@ -593,7 +593,7 @@ namespace A
                                                                                 true);
 
                                                                             conductor_1.ly_L =
-                                                                                HJX.O(conductor_1.ly_Xs,
+                                                                                FieldGeometry.O(conductor_1.ly_Xs,
                                                                                 conductor_1.ly_Ys,
                                                                                 conductor_1.ly_Zs,
                                                                                 conductor_1.ly_Xe,
@@ -609,7 +609,7 @@ namespace A
                                                                                 c.Centre.Z);
 
                                                                             conductor_1.ly_L =
-                                                                                HJX.O(conductor_1.ly_Xs,
+                                                                                FieldGeometry.O(conductor_1.ly_Xs,
                                                                                 conductor_1.ly_Ys,
                                                                                 conductor_1.ly_Zs,
                                                                                 conductor_1.ly_Xe,
@@ -647,7 +647,7 @@ namespace A
                                                                             true);
 
                                                                         conductor_1.ly_L =
-                                                                            HJX.O(conductor_1.ly_Xs,
+                                                                            FieldGeometry.O(conductor_1.ly_Xs,
                                                                                             conductor_1.ly_Ys,
                                                                                             conductor_1.ly_Zs,
                                                                                             conductor_1.ly_Xe,
@@ -662,7 +662,7 @@ namespace A
                                                                             c.Centre.Z);
 
                                                                         conductor_1.ly_L =
-                                                                            HJX.O(conductor_1.ly_Xs,
+                                                                            FieldGeometry.O(conductor_1.ly_Xs,
                                                                                             conductor_1.ly_Ys,
                                                                                             conductor_1.ly_Zs,
                                                                                             conductor_1.ly_Xe,
@@ -679,7 +679,7 @@ namespace A
                                                                             true);
 
                                                                         conductor_2.ly_L =
-                                                                            HJX.O(conductor_2.ly_Xs,
+                                                                            FieldGeometry.O(conductor_2.ly_Xs,
                                                                                             conductor_2.ly_Ys,
                                                                                             conductor_2.ly_Zs,
                                                                                             conductor_2.ly_Xe,
@@ -694,7 +694,7 @@ namespace A
                                                                             c.Centre.Z);
 
                                                                         conductor_2.ly_L =
-                                                                            HJX.O(conductor_2.ly_Xs,
+                                                                            FieldGeometry.O(conductor_2.ly_Xs,
                                                                                             conductor_2.ly_Ys,
                                                                                             conductor_2.ly_Zs,
                                                                                             conductor_2.ly_Xe,
@@ -714,13 +714,13 @@ namespace A
 
                                                             foreach (Conductors intersectConductor in intersectConductors)
                                                             {
-                                                                distance3 = HJX.O(c.Centre.X,
+                                                                distance3 = FieldGeometry.O(c.Centre.X,
                                                                         c.Centre.Y,
                                                                         c.Centre.Z,
                                                                         intersectConductor.ly_Xs,
                                                                         intersectConductor.ly_Ys,
                                                                         intersectConductor.ly_Zs);
-                                                                distance4 = HJX.O(c.Centre.X,
+                                                                distance4 = FieldGeometry.O(c.Centre.X,
                                                                     c.Centre.Y,
                                                                     c.Centre.Z,
                                                                     intersectConductor.ly_Xe,
@@ -739,7 +739,7 @@ namespace A
                                                                     intersectConductor.ly_Zs = c.Centre.Z;
 
                                                                     intersectConductor.ly_L =
-                                                                        HJX.O(intersectConductor.ly_Xs,
+                                                                        FieldGeometry.O(intersectConductor.ly_Xs,
                                                                         intersectConductor.ly_Ys,
                                                                         intersectConductor.ly_Zs,
                                                                         intersectConductor.ly_Xe,
@@ -763,7 +763,7 @@ namespace A
                                                                     intersectConductor.ly_Ze = c.Centre.Z;
 
                                                                     intersectConductor.ly_L =
-                                                                        HJX.O(intersectConductor.ly_Xs,
+                                                                        FieldGeometry.O(intersectConductor.ly_Xs,
                                                                         intersectConductor.ly_Ys,
                                                                         intersectConductor.ly_Zs,
                                                                         intersectConductor.ly_Xe,
@@ -829,7 +829,7 @@ namespace A
                     // and ly_L is not recomputed here.
                     foreach (Conductors conductor in allConductors)
                     {
-                        if (HJX.O(point.X,
+                        if (FieldGeometry.O(point.X,
                                 point.Y,
                                 point.Z,
                                 conductor.ly_Xs,
@@ -841,7 +841,7 @@ namespace A
                             conductor.ly_Ys = point.Y;
                             conductor.ly_Zs = point.Z;
                         }
-                        else if (HJX.O(point.X,
+                        else if (FieldGeometry.O(point.X,
                                 point.Y,
                                 point.Z,
                                 conductor.ly_Xe,
@@ -947,25 +947,25 @@ namespace A
                                         conductorVector_2,
                                         precisionParam))
                                     {
-                                        distanceStart_1 = HJX.O(c.Centre.X,
+                                        distanceStart_1 = FieldGeometry.O(c.Centre.X,
                                             c.Centre.Y,
                                             c.Centre.Z,
                                             firstConductor.ly_Xs,
                                             firstConductor.ly_Ys,
                                             firstConductor.ly_Zs);
-                                        distanceEnd_1 = HJX.O(c.Centre.X,
+                                        distanceEnd_1 = FieldGeometry.O(c.Centre.X,
                                             c.Centre.Y,
                                             c.Centre.Z,
                                             firstConductor.ly_Xe,
                                             firstConductor.ly_Ye,
                                             firstConductor.ly_Ze);
-                                        distanceStart_2 = HJX.O(c.Centre.X,
+                                        distanceStart_2 = FieldGeometry.O(c.Centre.X,
                                             c.Centre.Y,
                                             c.Centre.Z,
                                             secondConductor.ly_Xs,
                                             secondConductor.ly_Ys,
                                             secondConductor.ly_Zs);
-                                        distanceEnd_2 = HJX.O(c.Centre.X,
+                                        distanceEnd_2 = FieldGeometry.O(c.Centre.X,
                                             c.Centre.Y,
                                             c.Centre.Z,
                                             secondConductor.ly_Xe,
@@ -1062,7 +1062,7 @@ namespace A
                 z2 = (secondConductor.ly_Zs +
                     secondConductor.ly_Ze) / 2;
 
-                return HJX.O(x1,
+                return FieldGeometry.O(x1,
                     y1,
                     z1,
                     x2,
@@ -1109,7 +1109,7 @@ namespace A
             z2 = (secondConductor.ly_Zs +
                 secondConductor.ly_Ze) / 2;
 
-            return HJX.O(x1,
+            return FieldGeometry.O(x1,
                 y1,
                 z1,
                 x2,

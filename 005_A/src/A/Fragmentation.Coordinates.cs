@@ -22,12 +22,12 @@ namespace A
             // items by position, so the tuple order must stay fixed.
             double V_S_S = 0, V_S_E = 0, V_E_S = 0, V_E_E = 0, V_Max = 0, V_Min = 0;
 
-            // HJX.O is given both end points as six coordinates; each of the four end pairings is
+            // FieldGeometry.O is given both end points as six coordinates; each of the four end pairings is
             // measured once.
-            V_S_S = HJX.O(first.Start.X, first.Start.Y, first.Start.Z, second.Start.X, second.Start.Y, second.Start.Z);
-            V_S_E = HJX.O(first.Start.X, first.Start.Y, first.Start.Z, second.End.X, second.End.Y, second.End.Z);
-            V_E_S = HJX.O(first.End.X, first.End.Y, first.End.Z, second.Start.X, second.Start.Y, second.Start.Z);
-            V_E_E = HJX.O(first.End.X, first.End.Y, first.End.Z, second.End.X, second.End.Y, second.End.Z);
+            V_S_S = FieldGeometry.O(first.Start.X, first.Start.Y, first.Start.Z, second.Start.X, second.Start.Y, second.Start.Z);
+            V_S_E = FieldGeometry.O(first.Start.X, first.Start.Y, first.Start.Z, second.End.X, second.End.Y, second.End.Z);
+            V_E_S = FieldGeometry.O(first.End.X, first.End.Y, first.End.Z, second.Start.X, second.Start.Y, second.Start.Z);
+            V_E_E = FieldGeometry.O(first.End.X, first.End.Y, first.End.Z, second.End.X, second.End.Y, second.End.Z);
 
             // Max and min are taken over the same four distances, so min <= each pair <= max. For
             // ends 0, 3, 4 and 5 apart, the tuple is (0, 0, 3, 4, 5, 5).

@@ -183,11 +183,11 @@ namespace A
                                             {
                                                 if (XEX.O(link.End, inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze, innerVector, tolerance))
                                                 {
-                                                    outerStartDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xs, outer.ly_Ys, outer.ly_Zs);
-                                                    outerEndDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                    outerStartDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xs, outer.ly_Ys, outer.ly_Zs);
+                                                    outerEndDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
 
-                                                    innerStartDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xs, inner.ly_Ys, inner.ly_Zs);
-                                                    innerEndDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                    innerStartDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xs, inner.ly_Ys, inner.ly_Zs);
+                                                    innerEndDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
 
                                                     // This decides whether the two material types allow
                                                     // a split when compareMaterials is set. The full
@@ -288,8 +288,8 @@ namespace A
                                                                     targetSegments.Add(outerPart);
 
                                                                     // 내부도체 원소가 중점보다 시작점 쪽에 가까우면
-                                                                    startDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xs, inner.ly_Ys, inner.ly_Zs);
-                                                                    endDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                                    startDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xs, inner.ly_Ys, inner.ly_Zs);
+                                                                    endDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
 
                                                                     // The end of inner nearer to the junction is moved,
                                                                     // and its length is then measured again from the
@@ -297,12 +297,12 @@ namespace A
                                                                     if (startDist < endDist)
                                                                     {
                                                                         AssignConductorCoords(inner, link.Centre.X, link.Centre.Y, link.Centre.Z, true);
-                                                                        inner.ly_L = HJX.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                                        inner.ly_L = FieldGeometry.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
                                                                     }
                                                                     else
                                                                     {
                                                                         AssignConductorCoords(inner, link.Centre.X, link.Centre.Y, link.Centre.Z, false);
-                                                                        inner.ly_L = HJX.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                                        inner.ly_L = FieldGeometry.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
                                                                     }
 
                                                                     if (worker != null)
@@ -347,18 +347,18 @@ namespace A
                                                                     targetSegments.Add(innerPart);
 
                                                                     // 외부도체 원소가 중점보다 시작점 쪽에 가까우면
-                                                                    startDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xs, outer.ly_Ys, outer.ly_Zs);
-                                                                    endDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                                    startDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xs, outer.ly_Ys, outer.ly_Zs);
+                                                                    endDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
 
                                                                     if (startDist < endDist)
                                                                     {
                                                                         AssignConductorCoords(outer, link.Centre.X, link.Centre.Y, link.Centre.Z, true);
-                                                                        outer.ly_L = HJX.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                                        outer.ly_L = FieldGeometry.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
                                                                     }
                                                                     else
                                                                     {
                                                                         AssignConductorCoords(outer, link.Centre.X, link.Centre.Y, link.Centre.Z, false);
-                                                                        outer.ly_L = HJX.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                                        outer.ly_L = FieldGeometry.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
                                                                     }
 
                                                                     if (worker != null)
@@ -382,23 +382,23 @@ namespace A
                                                                 if (outerStartDist < outerEndDist)
                                                                 {
                                                                     AssignConductorCoords(outer, link.Centre.X, link.Centre.Y, link.Centre.Z, true);
-                                                                    outer.ly_L = HJX.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                                    outer.ly_L = FieldGeometry.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
                                                                 }
                                                                 else
                                                                 {
                                                                     AssignConductorCoords(outer, link.Centre.X, link.Centre.Y, link.Centre.Z, false);
-                                                                    outer.ly_L = HJX.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
+                                                                    outer.ly_L = FieldGeometry.O(outer.ly_Xs, outer.ly_Ys, outer.ly_Zs, outer.ly_Xe, outer.ly_Ye, outer.ly_Ze);
                                                                 }
 
                                                                 if (innerStartDist < innerEndDist)
                                                                 {
                                                                     AssignConductorCoords(inner, link.Centre.X, link.Centre.Y, link.Centre.Z, true);
-                                                                    inner.ly_L = HJX.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                                    inner.ly_L = FieldGeometry.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
                                                                 }
                                                                 else
                                                                 {
                                                                     AssignConductorCoords(inner, link.Centre.X, link.Centre.Y, link.Centre.Z, false);
-                                                                    inner.ly_L = HJX.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
+                                                                    inner.ly_L = FieldGeometry.O(inner.ly_Xs, inner.ly_Ys, inner.ly_Zs, inner.ly_Xe, inner.ly_Ye, inner.ly_Ze);
                                                                 }
                                                             }
                                                         }
@@ -411,8 +411,8 @@ namespace A
 
                                                         foreach (XGSLabData.db.Segments shortSegment in shortList)
                                                         {
-                                                            startDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs);
-                                                            endDist = HJX.O(link.Centre.X, link.Centre.Y, link.Centre.Z, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
+                                                            startDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs);
+                                                            endDist = FieldGeometry.O(link.Centre.X, link.Centre.Y, link.Centre.Z, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
 
                                                             // 중점과 시작점 간 거리가 FN보다 작고 영이 아니면 시작점을 중점으로 옮기고 길이를 재계산함.
                                                             if (startDist < tolerance && startDist > (double)0.0)
@@ -420,7 +420,7 @@ namespace A
                                                                 shortSegment.ly_Xs = link.Centre.X;
                                                                 shortSegment.ly_Ys = link.Centre.Y;
                                                                 shortSegment.ly_Zs = link.Centre.Z;
-                                                                shortSegment.ly_L = HJX.O(shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
+                                                                shortSegment.ly_L = FieldGeometry.O(shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
 
                                                                 if (worker != null)
                                                                 {
@@ -435,7 +435,7 @@ namespace A
                                                                 shortSegment.ly_Xe = link.Centre.X;
                                                                 shortSegment.ly_Ye = link.Centre.Y;
                                                                 shortSegment.ly_Ze = link.Centre.Z;
-                                                                shortSegment.ly_L = HJX.O(shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
+                                                                shortSegment.ly_L = FieldGeometry.O(shortSegment.ly_Xs, shortSegment.ly_Ys, shortSegment.ly_Zs, shortSegment.ly_Xe, shortSegment.ly_Ye, shortSegment.ly_Ze);
 
                                                                 if (worker != null)
                                                                 {
@@ -503,13 +503,13 @@ namespace A
                         // The radius is half the tolerance plus NX, which reaches both ends of a
                         // removed piece of length up to tolerance. Only one end of each segment is
                         // moved for each centre, and the start end is tested first.
-                        if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xs, segment.ly_Ys, segment.ly_Zs) < tolerance / 2 + HFXCalc.NX)
+                        if (FieldGeometry.O(centre.X, centre.Y, centre.Z, segment.ly_Xs, segment.ly_Ys, segment.ly_Zs) < tolerance / 2 + HFXCalc.NX)
                         {
                             segment.ly_Xs = centre.X;
                             segment.ly_Ys = centre.Y;
                             segment.ly_Zs = centre.Z;
                         }
-                        else if (HJX.O(centre.X, centre.Y, centre.Z, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze) < tolerance / 2 + HFXCalc.NX)
+                        else if (FieldGeometry.O(centre.X, centre.Y, centre.Z, segment.ly_Xe, segment.ly_Ye, segment.ly_Ze) < tolerance / 2 + HFXCalc.NX)
                         {
                             segment.ly_Xe = centre.X;
                             segment.ly_Ye = centre.Y;

@@ -190,7 +190,7 @@ namespace A
 			Start = new LLX(X1, Y1, Z1);
 			End = new LLX(X2, Y2, Z2);
 			Centre = new LLX((X1 + X2) / 2.0, (Y1 + Y2) / 2.0, (Z1 + Z2) / 2.0);
-			fa = HJX.O(X1, Y1, Z1, X2, Y2, Z2);
+			fa = FieldGeometry.O(X1, Y1, Z1, X2, Y2, Z2);
 			fb = 0.0;
 			fc = 0.0;
 			fd = "";

@@ -41,13 +41,13 @@ namespace A
 			System.Numerics.Complex[] fieldAirSide = new System.Numerics.Complex[3];
 			System.Numerics.Complex[] fieldSoilSide = new System.Numerics.Complex[3];
 			bool quasiStatic = false;
-			System.Numerics.Complex complexDepth = HJX.O(soilPropagation, airPropagation);
+			System.Numerics.Complex complexDepth = FieldGeometry.O(soilPropagation, airPropagation);
 			XL.O(point, new double[] { pointX, pointY, pointZ });
 			for (index = 0; index < segments.Count; index++)
 			{
 				XL.O(source, new double[] { segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z });
 				XL.O(segment, new double[] { segments[index].End.X - segments[index].Start.X, segments[index].End.Y - segments[index].Start.Y, segments[index].End.Z - segments[index].Start.Z, segments[index].fa, segments[index].fo, segments[index].fn });
-				double distanceToPoint = HJX.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
+				double distanceToPoint = FieldGeometry.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
 				// Sub-piece count grows as the point gets closer relative to the segment's fa. The
 				// target is HFXCalc.GN at distance zero and 1 at distance HFXCalc.ON times fa, falling
 				// linearly. Ceiling rounds up, and Max clamps far points and negative results to a
@@ -76,7 +76,7 @@ namespace A
 					// Mode 0 gives the default attenuation and image sign for this source/point
 					// pair. The surface branch below overwrites them with modes 4 and 1, one call
 					// for each side.
-					HJX.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 0);
+					FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 0);
 					// A positive z lies below the surface here: a point with z > HFXCalc.UN is handled
 					// as a soil point and z < -HFXCalc.UN as an air point. Source placement is tested
 					// against surfaceLevel, but the observation point is tested against 0.
@@ -92,9 +92,9 @@ namespace A
 						}
 						else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 						{
-							HJX.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 4);
+							FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 4);
 							AddMagneticFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref fieldAirSide);
-							HJX.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 1);
+							FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z, pointX, pointY, pointZ, 1);
 							AddMagneticFieldBuriedSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, segment, reflection, segments[index].fc, ref fieldSoilSide);
 							onSurface = true;
 						}
@@ -152,7 +152,7 @@ namespace A
 			};
 			double distance = System.Math.Sqrt(System.Math.Pow(offset[0], 2.0) + System.Math.Pow(offset[1], 2.0) + System.Math.Pow(offset[2], 2.0));
 			// Damping over the source depth, exp(-attenuation·soilPropagation·z_source), set by
-			// the attenuation flag from HJX.O.
+			// the attenuation flag from FieldGeometry.O.
 			System.Numerics.Complex transmission = System.Numerics.Complex.Exp((System.Numerics.Complex)(0.0 - attenuation) * soilPropagation * (System.Numerics.Complex)source[2]);
 			// 12.566370614359172 is 4π, so factor is μ·I/(4π) scaled by the transmission.
 			System.Numerics.Complex factor = (System.Numerics.Complex)permeability * current / (System.Numerics.Complex)12.566370614359172 * transmission;
@@ -406,7 +406,7 @@ namespace A
 			double[] segment = new double[6];
 			double[] point = new double[3];
 			double[] source = new double[3];
-			System.Numerics.Complex complexDepth = HJX.O(soilPropagation, airPropagation);
+			System.Numerics.Complex complexDepth = FieldGeometry.O(soilPropagation, airPropagation);
 			XL.O(point, new double[] { pointX, pointY, pointZ });
 			// Resistivity scaled by (1+Γ0)/(1-Γ0). It is passed only to the soil-point evaluators;
 			// air-point evaluators take complexResistivity unchanged.
@@ -416,7 +416,7 @@ namespace A
 			{
 				XL.O(source, new double[] { segments[index].Centre.X, segments[index].Centre.Y, segments[index].Centre.Z });
 				XL.O(segment, new double[] { segments[index].End.X - segments[index].Start.X, segments[index].End.Y - segments[index].Start.Y, segments[index].End.Z - segments[index].Start.Z, segments[index].fa, segments[index].fo, segments[index].fn });
-				double distanceToPoint = HJX.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
+				double distanceToPoint = FieldGeometry.O(pointX, pointY, pointZ, source[0], source[1], source[2]);
 				int subdivisions = System.Math.Max(1, (int)System.Math.Ceiling(HFXCalc.GN - (HFXCalc.GN - 1.0) / HFXCalc.ON * (distanceToPoint / segments[index].fa)));
 				if (subdivisions > 1)
 				{
@@ -450,7 +450,7 @@ namespace A
 					}
 					// Unlike the magnetic overload, this uses the current sub-piece centre
 					// (source) rather than the segment centre.
-					HJX.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 0);
+					FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 0);
 					if (segments[index].Centre.Z > surfaceLevel)
 					{
 						System.Numerics.Complex transmissionProduct = 1.0;
@@ -470,9 +470,9 @@ namespace A
 						}
 						else if (System.Math.Abs(point[2]) <= HFXCalc.UN)
 						{
-							HJX.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 4);
+							FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 4);
 							AddElectricFieldBuriedSourceAirPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, complexResistivity, omega, segment, reflections, transmissionProduct, segments[index].fc, ref fieldAirSide);
-							HJX.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 1);
+							FieldGeometry.O(ref attenuation, ref imageSign, soilPropagation, source[0], source[1], source[2], pointX, pointY, pointZ, 1);
 							AddElectricFieldBuriedSourceSoilPoint(point, source, imageSign, attenuation, complexDepth, soilPropagation, airPropagation, quasiStatic, leakage, currents[index + 1, 1], segments[index].fl, segments[index].fm, permeability, adjustedResistivity, omega, segment, reflections, segments[index].fc, ref fieldSoilSide);
 							onSurface = true;
 						}

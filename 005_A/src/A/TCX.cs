@@ -68,11 +68,11 @@ namespace A
                         alfa = XL.AN(pv.ac_p_alfa);
                         // Point grids carry no beta input, so beta is always built from zero.
                         beta = XL.AN(0d);
-                        // Both angles go first through XL.AN and then through HJX.AN with Math.PI,
+                        // Both angles go first through XL.AN and then through FieldGeometry.AN with Math.PI,
                         // in that order. This matches the explicit constructors, which apply
-                        // HJX.AN to the angles they receive.
-                        alfa = HJX.AN(alfa, Math.PI);
-                        beta = HJX.AN(beta, Math.PI);
+                        // FieldGeometry.AN to the angles they receive.
+                        alfa = FieldGeometry.AN(alfa, Math.PI);
+                        beta = FieldGeometry.AN(beta, Math.PI);
                         len = pv.ac_p_len;
                         width = pv.ac_p_width;
                         stepL = pv.ac_p_stepL;
@@ -95,8 +95,8 @@ namespace A
                         my3d = pv.ac_mf_y3d;
                         alfa = XL.AN(pv.ac_mf_alfa);
                         beta = XL.AN(pv.ac_mf_beta);
-                        alfa = HJX.AN(alfa, Math.PI);
-                        beta = HJX.AN(beta, Math.PI);
+                        alfa = FieldGeometry.AN(alfa, Math.PI);
+                        beta = FieldGeometry.AN(beta, Math.PI);
                         len = pv.ac_mf_len;
                         width = pv.ac_mf_width;
                         stepL = pv.ac_mf_stepL;
@@ -122,8 +122,8 @@ namespace A
                         my3d = pv.ac_ef_y3d;
                         alfa = XL.AN(pv.ac_ef_alfa);
                         beta = XL.AN(pv.ac_ef_beta);
-                        alfa = HJX.AN(alfa, Math.PI);
-                        beta = HJX.AN(beta, Math.PI);
+                        alfa = FieldGeometry.AN(alfa, Math.PI);
+                        beta = FieldGeometry.AN(beta, Math.PI);
                         len = pv.ac_ef_len;
                         width = pv.ac_ef_width;
                         stepL = pv.ac_ef_stepL;
@@ -152,10 +152,10 @@ namespace A
             this.uz3d = uz3d;
             this.mx3d = mx3d;
             this.my3d = my3d;
-            // Angles are normalized here with HJX.AN. Callers should not apply it themselves, or
+            // Angles are normalized here with FieldGeometry.AN. Callers should not apply it themselves, or
             // it is applied twice.
-            alfa = HJX.AN(alfa, Math.PI);
-            beta = HJX.AN(beta, Math.PI);
+            alfa = FieldGeometry.AN(alfa, Math.PI);
+            beta = FieldGeometry.AN(beta, Math.PI);
             this.alfa = alfa;
             this.beta = beta;
             this.len = len;
@@ -184,8 +184,8 @@ namespace A
             this.uz3d = uz3d;
             this.mx3d = mx3d;
             this.my3d = my3d;
-            alfa = HJX.AN(alfa, Math.PI);
-            beta = HJX.AN(beta, Math.PI);
+            alfa = FieldGeometry.AN(alfa, Math.PI);
+            beta = FieldGeometry.AN(beta, Math.PI);
             this.alfa = alfa;
             this.beta = beta;
             this.len = len;

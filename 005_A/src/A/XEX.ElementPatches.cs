@@ -148,7 +148,7 @@ namespace A
             double minDistance = 1000000000.0;
             foreach (Limits limit in limits)
             {
-                double distance = HJX.O(x, y, 0, limit.X, limit.Y, 0);
+                double distance = FieldGeometry.O(x, y, 0, limit.X, limit.Y, 0);
                 if (distance < minDistance)
                 {
                     minDistance = distance;

@@ -377,7 +377,7 @@ namespace A
             double c = y2 * x1 - x2 * y1;
 
             // Ends closer than 0.01 on both axes are treated as one point. In that case the start
-            // is passed to HJX.O together with the query point.
+            // is passed to FieldGeometry.O together with the query point.
             if ( Math.Abs ( x2 - x1 ) > 0.01 || Math.Abs ( y2 - y1 ) > 0.01 )
             {
                 return
@@ -385,7 +385,7 @@ namespace A
             }
 
             return
-                HJX.O ( x1 , y1 , 0d ,
+                FieldGeometry.O ( x1 , y1 , 0d ,
                     px , py , 0d );
         }
 
@@ -406,15 +406,15 @@ namespace A
             double a = y1 - y2;
             double b = x2 - x1;
             double c = y2 * x1 - x2 * y1;
-            double length = HJX.O ( x1 , y1 , 0d ,
+            double length = FieldGeometry.O ( x1 , y1 , 0d ,
                         x2 , y2 , 0d );
             double lineDistance, toStart, toEnd, result;
             if ( Math.Abs ( x2 - x1 ) > 0.01 || Math.Abs ( y2 - y1 ) > 0.01 )
             {
                 lineDistance = Math.Abs ( a * px + b * py + c ) / Math.Sqrt ( Math.Pow ( a , 2d ) + Math.Pow ( b , 2d ) );
-                toStart = HJX.O ( px , py , 0d ,
+                toStart = FieldGeometry.O ( px , py , 0d ,
                         x1 , y1 , 0d );
-                toEnd = HJX.O ( px , py , 0d ,
+                toEnd = FieldGeometry.O ( px , py , 0d ,
                         x2 , y2 , 0d );
                 double limit = Math.Sqrt ( Math.Pow ( length , 2d ) + Math.Pow ( lineDistance , 2d ) );
                 if ( toEnd < limit && toStart < limit )
@@ -435,7 +435,7 @@ namespace A
             }
 
             return
-                HJX.O ( x1 , y1 , 0d ,
+                FieldGeometry.O ( x1 , y1 , 0d ,
                     px , py , 0d );
         }
 
@@ -463,7 +463,7 @@ namespace A
             // start.
             if ( projection <= 0.0 )
             {
-                result = HJX.O ( px , py , 0.0 , x1 , y1 , 0d );
+                result = FieldGeometry.O ( px , py , 0.0 , x1 , y1 , 0d );
             }
             else
             {
@@ -473,7 +473,7 @@ namespace A
                 // than the length.
                 if ( projection >= squaredLength )
                 {
-                    result = HJX.O ( px , py , 0.0 , x2 , y2 , 0.0 );
+                    result = FieldGeometry.O ( px , py , 0.0 , x2 , y2 , 0.0 );
                 }
                 else
                 {
@@ -556,7 +556,7 @@ namespace A
 
             if ( projection <= 0.0 )
             {
-                result = HJX.O ( px , py , 0.0 , x1 , y1 , 0d );
+                result = FieldGeometry.O ( px , py , 0.0 , x1 , y1 , 0d );
             }
             else
             {
@@ -564,7 +564,7 @@ namespace A
 
                 if ( projection >= squaredLength )
                 {
-                    result = HJX.O ( px , py , 0.0 , x2 , y2 , 0.0 );
+                    result = FieldGeometry.O ( px , py , 0.0 , x2 , y2 , 0.0 );
                 }
                 else
                 {
@@ -599,8 +599,8 @@ namespace A
             if ( along < 0.0 || along > line.fa )
             {
                 projection = null;
-                double toStart = HJX.O ( line.Start.X , line.Start.Y , line.Start.Z , point.X , point.Y , point.Z );
-                double toEnd = HJX.O ( line.End.X , line.End.Y , line.End.Z , point.X , point.Y , point.Z );
+                double toStart = FieldGeometry.O ( line.Start.X , line.Start.Y , line.Start.Z , point.X , point.Y , point.Z );
+                double toEnd = FieldGeometry.O ( line.End.X , line.End.Y , line.End.Z , point.X , point.Y , point.Z );
 
                 if ( toStart < toEnd )
                 {
@@ -611,7 +611,7 @@ namespace A
                     toEnd;
             }
 
-            return HJX.O ( toPoint.X , toPoint.Y , toPoint.Z , offset.X , offset.Y , offset.Z );
+            return FieldGeometry.O ( toPoint.X , toPoint.Y , toPoint.Z , offset.X , offset.Y , offset.Z );
         }
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace A
 
                 foreach ( var candidate in items )
                 {
-                    var distance = HJX.O ( x , y , z , candidate.X , candidate.Y , candidate.Z );
+                    var distance = FieldGeometry.O ( x , y , z , candidate.X , candidate.Y , candidate.Z );
                     if ( distance < minDistance )
                     {
                         minDistance = distance;

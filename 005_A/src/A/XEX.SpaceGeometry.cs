@@ -261,8 +261,8 @@ namespace A
             Mh =HRVD.Z + O.Z * Orb;
 
             // The returned segment joins the closest point on the first line to the one on the
-            // second. Its length comes from HJX.O.
-            return new JLX(new LLX(Id, W, Mh), new LLX(Gra, Hor, Ver), HJX.O(Id, W, Mh, Gra, Hor, Ver), 0, "", "", 0, 0, 0, 0, 0, false, false, false, false);
+            // second. Its length comes from FieldGeometry.O.
+            return new JLX(new LLX(Id, W, Mh), new LLX(Gra, Hor, Ver), FieldGeometry.O(Id, W, Mh, Gra, Hor, Ver), 0, "", "", 0, 0, 0, 0, 0, false, false, false, false);
         }
 
         /// <summary>

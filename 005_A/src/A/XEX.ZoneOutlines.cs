@@ -61,7 +61,7 @@ namespace A
 
                 // Pieces no longer than FN are dropped. Each kept piece is added twice, once under
                 // each owning ID, so that each zone's outline gets the shared edge.
-                if (HJX.O(_result1.Start.X, _result1.Start.Y, _result1.Start.Z, _result1.End.X, _result1.End.Y, _result1.End.Z) > FN)
+                if (FieldGeometry.O(_result1.Start.X, _result1.Start.Y, _result1.Start.Z, _result1.End.X, _result1.End.Y, _result1.End.Z) > FN)
                 {
                     _resultTmp.Add(new JLX(_result1.Start, _result1.End, 0, 0, "", "", _bisectriz.Idx1, 0,0,0,0,false,false,false,false));
                     _resultTmp.Add(new JLX(_result1.Start, _result1.End, 0, 0, "", "", _bisectriz.Idx2, 0,0,0,0,false,false,false,false));
@@ -98,7 +98,7 @@ namespace A
 
                         foreach (ELX _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -160,7 +160,7 @@ namespace A
 
                         foreach (ELX _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -276,7 +276,7 @@ namespace A
 
                         foreach (ELX _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -293,7 +293,7 @@ namespace A
                         // ID. If every item shares that ID, _id2 stays 0.
                         foreach (ELX _elem in O.Where(x => x.ID != _id))
                         {
-                            _dist2 = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_dist2 < _minDist)
                             {
@@ -357,7 +357,7 @@ namespace A
 
                         foreach (ELX _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -372,7 +372,7 @@ namespace A
 
                         foreach (ELX _elem in O.Where(x => x.ID != _id))
                         {
-                            _dist2 = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_dist2 < _minDist)
                             {

@@ -66,7 +66,7 @@ namespace XGSLab.Utilities
             {
                 Conductors cond = new Conductors
                 {
-                    ly_L = HJX.O(xs, ys, zs, xe, ye, ze)
+                    ly_L = FieldGeometry.O(xs, ys, zs, xe, ye, ze)
                 };
 
                 tag = pv.SelectConductorTag(nCond, ncd);
@@ -284,7 +284,7 @@ namespace XGSLab.Utilities
                 netsBus.Yt = netsBus.Ys + 2;
             }
             // The length is measured in the XY plane only, with Z taken as 0.
-            netsBus.L = HJX.O(xs, ys, 0, xe, ye, 0);
+            netsBus.L = FieldGeometry.O(xs, ys, 0, xe, ye, 0);
 
             return netsBus;
         }
@@ -392,8 +392,8 @@ namespace XGSLab.Utilities
             // segments each, since ceil(5/2) = 3.
             double meshLen = con.ly_L / con.dv_N;
 
-            L1 = HJX.O(xmid, ymid, zmid, con.ly_Xs, con.ly_Ys, con.ly_Zs);
-            L2 = HJX.O(xmid, ymid, zmid, con.ly_Xe, con.ly_Ye, con.ly_Ze);
+            L1 = FieldGeometry.O(xmid, ymid, zmid, con.ly_Xs, con.ly_Ys, con.ly_Zs);
+            L2 = FieldGeometry.O(xmid, ymid, zmid, con.ly_Xe, con.ly_Ye, con.ly_Ze);
 
             // The clone takes idx one past the given id.
             id += 1;

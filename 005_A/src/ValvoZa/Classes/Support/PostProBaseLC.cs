@@ -84,7 +84,7 @@ namespace ValvoZa.Classes.Support
             {
                 // Dist[ii] pairs with Xarray[ii], Yarray[ii] and Zarray[ii], so the arrays must
                 // stay index-aligned.
-                double dist = HJX.MagnitudBetweenPoints(xM, yM, zM, Xarray[ii], Yarray[ii], Zarray[ii]);
+                double dist = FieldGeometry.MagnitudBetweenPoints(xM, yM, zM, Xarray[ii], Yarray[ii], Zarray[ii]);
                 Dist[ii] = dist;
             }
         }

@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>Geometry helpers of the field calculations.</summary>
-    public static partial class HJX
+    public static partial class FieldGeometry
     {
         /// <summary>Distance between (x1, y1, z1) and (x2, y2, z2).</summary>
         public static double O(double x1, double y1, double z1, double x2, double y2, double z2) =>
@@ -45,7 +45,7 @@ namespace A
         public static double FN(double frequency, System.Numerics.Complex propagation, double a, double b)
         {
             // The image depth factor's formula is in no file.
-            throw new NotSupportedException("HJX.FN(double, Complex, double, double): the image depth factor is in no file");
+            throw new NotSupportedException("FieldGeometry.FN(double, Complex, double, double): the image depth factor is in no file");
         }
 
         /// <summary>
@@ -55,21 +55,21 @@ namespace A
         public static double O(double resistance, double a, double bA, double bV, double c)
         {
             // The four-electrode array formula is in no file.
-            throw new NotSupportedException("HJX.O(R, a, bA, bV, c): the measurement array formula is in no file");
+            throw new NotSupportedException("FieldGeometry.O(R, a, bA, bV, c): the measurement array formula is in no file");
         }
 
         /// <summary>The resistance a resistivity gives on the array (the inverse of O(R, a, bA, bV, c)).</summary>
         public static double AN(double resistivity, double a, double bA, double bV, double c)
         {
             // The four-electrode array formula is in no file.
-            throw new NotSupportedException("HJX.AN(rho, a, bA, bV, c): the measurement array formula is in no file");
+            throw new NotSupportedException("FieldGeometry.AN(rho, a, bA, bV, c): the measurement array formula is in no file");
         }
 
         /// <summary>The attenuation depth factor of BVN's O/AN/XN field kernels.</summary>
         public static double XN(double reference, System.Numerics.Complex propagation, double a, double b)
         {
             // The attenuation depth factor's formula is in no file.
-            throw new NotSupportedException("HJX.XN(double, Complex, double, double): the attenuation depth factor is in no file");
+            throw new NotSupportedException("FieldGeometry.XN(double, Complex, double, double): the attenuation depth factor is in no file");
         }
     }
 }
