@@ -2533,7 +2533,7 @@ namespace A
 				{
 					num = Pow(10.0, num);
 				}
-				IF phasorPart = IF.NONE;
+				PhasorPart phasorPart = PhasorPart.NONE;
 				bool flag3 = this.XGSLabKind.ToString().Contains(GDN.O(310297));
 				if (flag3)
 				{
@@ -2550,7 +2550,7 @@ namespace A
 				PRIROBEXLibrary.Enums.ProjectUnits projectUnits = (PRIROBEXLibrary.Enums.ProjectUnits)Enum.Parse(typeof(PRIROBEXLibrary.Enums.ProjectUnits), this.fio.Settings.FN);
 				NumParts numParts = this.Params.NumPartShowed;
 				LimitsType limitsType = this.Params.LimitsType;
-				IF phasorPart2 = phasorPart;
+				PhasorPart phasorPart2 = phasorPart;
 				EnumerationGraph enumerationGraph = this.XGSLabKind;
 				PRIROBEXLibrary.Enums.ProjectUnits projectUnits2 = projectUnits;
 				vt = hits.First<ValueTuple<int, Point3D>>();

@@ -191,8 +191,8 @@ namespace A
                 };
 
                 moApp.Properties.Gui.AcPot.ComplexPart = A.VF.RealPart;
-                moApp.Properties.Gui.AcMF.PhasorPart = IF.Value;
-                moApp.Properties.Gui.AcEF.PhasorPart = IF.Value;
+                moApp.Properties.Gui.AcMF.PhasorPart = PhasorPart.Value;
+                moApp.Properties.Gui.AcEF.PhasorPart = PhasorPart.Value;
 
                 moApp.pw = A.VF.RealPart;
 

@@ -325,7 +325,7 @@ namespace A
         /// Builds the point tooltip from the node category code NN and the graph kind XN; EN is the
         /// value shown after the label.
         /// </summary>
-        public static string O(NumParts O, LimitsType AN, IF NN, EnumerationGraph XN, ProjectUnits FN, Point3D JN, double EN, ResultAreaFrame CN)
+        public static string O(NumParts O, LimitsType AN, PhasorPart NN, EnumerationGraph XN, ProjectUnits FN, Point3D JN, double EN, ResultAreaFrame CN)
         {
             // With a zero beta angle the point is set to the origin height, and this changes JN
             // before its Z is read below.

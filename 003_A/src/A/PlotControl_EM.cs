@@ -16,7 +16,7 @@ namespace A
         public Graphics fty;
         public UF fuc;
         public VF fug;
-        public IF fuh;
+        public PhasorPart fuh;
         public int fui;
         public int fuj;
 

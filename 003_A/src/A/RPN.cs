@@ -1713,50 +1713,50 @@ namespace A
         /// Sets the unit suffix and the part shown. Dir keeps the incoming unit and reports the
         /// modulus.
         /// </summary>
-        private XGSLabGlobals.Enums.NumParts ToNumParts(IF part, ref string unit)
+        private XGSLabGlobals.Enums.NumParts ToNumParts(PhasorPart part, ref string unit)
         {
             switch (part)
             {
-                case IF.NaN:
+                case PhasorPart.NaN:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.No;
-                case IF.Module:
+                case PhasorPart.Module:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.Absolute:
+                case PhasorPart.Absolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.uabsolute:
+                case PhasorPart.uabsolute:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.nabsolute:
+                case PhasorPart.nabsolute:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.Real:
+                case PhasorPart.Real:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rabsolute:
+                case PhasorPart.Rabsolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rurms:
+                case PhasorPart.Rurms:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rnrms:
+                case PhasorPart.Rnrms:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Imaginary:
+                case PhasorPart.Imaginary:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Iabsolute:
+                case PhasorPart.Iabsolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Iurms:
+                case PhasorPart.Iurms:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Inrms:
+                case PhasorPart.Inrms:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Dir:
+                case PhasorPart.Dir:
                     return XGSLabGlobals.Enums.NumParts.Modulus;
                 default:
                     return XGSLabGlobals.Enums.NumParts.No;

@@ -38,23 +38,23 @@ namespace A
         /// them) or of its X, Y or Z component, as the project panel's field limits take them; then the
         /// plot's scale.
         /// </summary>
-        public static double O(Complex value, Complex x, Complex y, Complex z, UF scale, IF part)
+        public static double O(Complex value, Complex x, Complex y, Complex z, UF scale, PhasorPart part)
         {
             double scalar;
             switch (part)
             {
-                case IF.Magnitude: case IF.Module: case IF.Absolute: scalar = value.Magnitude; break;
-                case IF.Real: scalar = value.Real; break;
-                case IF.Imaginary: scalar = value.Imaginary; break;
-                case IF.MagnitudeX: scalar = x.Magnitude; break;
-                case IF.MagnitudeY: scalar = y.Magnitude; break;
-                case IF.MagnitudeZ: scalar = z.Magnitude; break;
-                case IF.RealX: scalar = x.Real; break;
-                case IF.RealY: scalar = y.Real; break;
-                case IF.RealZ: scalar = z.Real; break;
-                case IF.ImaginaryX: scalar = x.Imaginary; break;
-                case IF.ImaginaryY: scalar = y.Imaginary; break;
-                case IF.ImaginaryZ: scalar = z.Imaginary; break;
+                case PhasorPart.Magnitude: case PhasorPart.Module: case PhasorPart.Absolute: scalar = value.Magnitude; break;
+                case PhasorPart.Real: scalar = value.Real; break;
+                case PhasorPart.Imaginary: scalar = value.Imaginary; break;
+                case PhasorPart.MagnitudeX: scalar = x.Magnitude; break;
+                case PhasorPart.MagnitudeY: scalar = y.Magnitude; break;
+                case PhasorPart.MagnitudeZ: scalar = z.Magnitude; break;
+                case PhasorPart.RealX: scalar = x.Real; break;
+                case PhasorPart.RealY: scalar = y.Real; break;
+                case PhasorPart.RealZ: scalar = z.Real; break;
+                case PhasorPart.ImaginaryX: scalar = x.Imaginary; break;
+                case PhasorPart.ImaginaryY: scalar = y.Imaginary; break;
+                case PhasorPart.ImaginaryZ: scalar = z.Imaginary; break;
                 default:
                     // The other parts (rms and absolute values of components, directions) are in no file.
                     throw new NotSupportedException("XL.O: the phasor part " + part + " is in no file.");

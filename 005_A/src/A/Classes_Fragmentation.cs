@@ -356,7 +356,7 @@ namespace A
     public class QRX : WRX
     {
         private int _phasorPartIndex;
-        private IF _phasorPart;
+        private PhasorPart _phasorPart;
 
 
         public QRX() : base()
@@ -369,8 +369,8 @@ namespace A
         /// the index raises notification only for the index. Setting PhasorPart instead notifies
         /// both.
         /// </summary>
-        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (IF)_phasorPartIndex; } }
-        public IF PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
+        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (PhasorPart)_phasorPartIndex; } }
+        public PhasorPart PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
 
         public void ResetFilterToField()
         {
@@ -384,7 +384,7 @@ namespace A
     public class BRX : WRX
     {
         private int _phasorPartIndex;
-        private IF _phasorPart;
+        private PhasorPart _phasorPart;
 
 
         public BRX() : base()
@@ -392,8 +392,8 @@ namespace A
 
         }
 
-        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (IF)_phasorPartIndex; } }
-        public IF PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
+        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (PhasorPart)_phasorPartIndex; } }
+        public PhasorPart PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
 
         public void ResetFilterToField()
         {

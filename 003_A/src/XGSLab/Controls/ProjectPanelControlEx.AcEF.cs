@@ -60,22 +60,22 @@ namespace XGSLab.Controls
                         switch (_panelBindsAcEF.PhasorPart)
                         {
                             default:
-                            case A.IF.Undefined: break;
-                            case A.IF.Magnitude:
+                            case A.PhasorPart.Undefined: break;
+                            case A.PhasorPart.Magnitude:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldNormal)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Magnitude, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Magnitude, minAcEF);
                                 }
                                 break;
-                            case A.IF.Real:
+                            case A.PhasorPart.Real:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldNormal)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Real, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Real, minAcEF);
                                 }
                                 break;
-                            case A.IF.Imaginary:
+                            case A.PhasorPart.Imaginary:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldNormal)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Imaginary, maxAcEF);
@@ -88,10 +88,10 @@ namespace XGSLab.Controls
                     {
                         switch (_panelBindsAcEF.PhasorPart)
                         {
-                            case A.IF.Undefined: break;
+                            case A.PhasorPart.Undefined: break;
                             // The plain Magnitude, Real and Imaginary cases also fold in
                             // lE3d_zInterfaceAirMod, so the range covers both sets of values.
-                            case A.IF.Magnitude:
+                            case A.PhasorPart.Magnitude:
                                 foreach (var complex in ((A.YCX)_app.PostPro.FD_AC_EF).Field)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Magnitude, maxAcEF);
@@ -103,21 +103,21 @@ namespace XGSLab.Controls
                                     minAcEF = Math.Min(complex.Magnitude, minAcEF);
                                 }
                                 break;
-                            case A.IF.MagnitudeX:
+                            case A.PhasorPart.MagnitudeX:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldX)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Magnitude, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Magnitude, minAcEF);
                                 }
                                 break;
-                            case A.IF.MagnitudeY:
+                            case A.PhasorPart.MagnitudeY:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldY)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Magnitude, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Magnitude, minAcEF);
                                 }
                                 break;
-                            case A.IF.MagnitudeZ:
+                            case A.PhasorPart.MagnitudeZ:
                                 // The Z cases also read lE3d_zInterfaceAir, each value scaled by a
                                 // like FieldZ. The X and Y cases read no second set.
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldZ)
@@ -133,7 +133,7 @@ namespace XGSLab.Controls
                                     minAcEF = Math.Min(c.Magnitude, minAcEF);
                                 }
                                 break;
-                            case A.IF.Real:
+                            case A.PhasorPart.Real:
                                 foreach (var complex in ((A.YCX)_app.PostPro.FD_AC_EF).Field)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Real, maxAcEF);
@@ -145,21 +145,21 @@ namespace XGSLab.Controls
                                     minAcEF = Math.Min(complex.Real, minAcEF);
                                 }
                                 break;
-                            case A.IF.RealX:
+                            case A.PhasorPart.RealX:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldX)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Real, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Real, minAcEF);
                                 }
                                 break;
-                            case A.IF.RealY:
+                            case A.PhasorPart.RealY:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldY)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Real, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Real, minAcEF);
                                 }
                                 break;
-                            case A.IF.RealZ:
+                            case A.PhasorPart.RealZ:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldZ)
                                 {
                                     var c = a * complex.Value;
@@ -173,7 +173,7 @@ namespace XGSLab.Controls
                                     minAcEF = Math.Min(c.Real, minAcEF);
                                 }
                                 break;
-                            case A.IF.Imaginary:
+                            case A.PhasorPart.Imaginary:
                                 foreach (var complex in ((A.YCX)_app.PostPro.FD_AC_EF).Field)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Imaginary, maxAcEF);
@@ -185,21 +185,21 @@ namespace XGSLab.Controls
                                     minAcEF = Math.Min(complex.Imaginary, minAcEF);
                                 }
                                 break;
-                            case A.IF.ImaginaryX:
+                            case A.PhasorPart.ImaginaryX:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldX)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Imaginary, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Imaginary, minAcEF);
                                 }
                                 break;
-                            case A.IF.ImaginaryY:
+                            case A.PhasorPart.ImaginaryY:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldY)
                                 {
                                     maxAcEF = Math.Max(complex.Value.Imaginary, maxAcEF);
                                     minAcEF = Math.Min(complex.Value.Imaginary, minAcEF);
                                 }
                                 break;
-                            case A.IF.ImaginaryZ:
+                            case A.PhasorPart.ImaginaryZ:
                                 foreach (var complex in ((ValvoZa.Classes.Support.PostProVectorAC)_app.PostPro.FD_AC_EF).FieldZ)
                                 {
                                     var c = a*complex.Value;
@@ -231,7 +231,7 @@ namespace XGSLab.Controls
 
         /// <summary>
         /// Copies the radio group index into PhasorPart. This relies on the item order matching the
-        /// A.IF numbering.
+        /// A.PhasorPart numbering.
         /// </summary>
         public void RefreshEFComponentSelection(bool initZero=false)
         {
@@ -240,11 +240,11 @@ namespace XGSLab.Controls
                 return;
 
             // With initZero, selection resets to index 0 before it is copied, so PhasorPart
-            // becomes (A.IF)0.
+            // becomes (A.PhasorPart)0.
             if (initZero)
                 this.rdGrpEFAc.SelectedIndex = 0;
 
-            _app.Properties.Gui.AcEF.PhasorPart = (A.IF)this.rdGrpEFAc.SelectedIndex;
+            _app.Properties.Gui.AcEF.PhasorPart = (A.PhasorPart)this.rdGrpEFAc.SelectedIndex;
 
             this.rdGrpEFAc.Refresh();
         }
@@ -268,7 +268,7 @@ namespace XGSLab.Controls
 
         /// <summary>
         /// Enables radio items to match the NormalOnly checkbox and the lin/log combo, where index
-        /// 1 means logarithmic. Item position i stands for the A.IF value, so the items must stay
+        /// 1 means logarithmic. Item position i stands for the A.PhasorPart value, so the items must stay
         /// in enum order.
         /// </summary>
         public void SetEFNormalOnly()
@@ -280,13 +280,13 @@ namespace XGSLab.Controls
                 {
                     switch (i)
                     {
-                        case (int)A.IF.Magnitude:
-                        case (int)A.IF.Real:
-                        case (int)A.IF.Imaginary:
+                        case (int)A.PhasorPart.Magnitude:
+                        case (int)A.PhasorPart.Real:
+                        case (int)A.PhasorPart.Imaginary:
                             {
                                 // In log mode Real and Imaginary are disabled, since they can be
                                 // zero or negative. Only Magnitude stays enabled.
-                                if ((i == (int)A.IF.Real) || (i == (int)A.IF.Imaginary))
+                                if ((i == (int)A.PhasorPart.Real) || (i == (int)A.PhasorPart.Imaginary))
                                 {
                                     if (cmbLinLogEFArea.SelectedIndex == 1)
                                     {
@@ -314,7 +314,7 @@ namespace XGSLab.Controls
                     // Magnitude items and their X, Y and Z versions stay enabled in every scale.
                     // Each path here increments i itself, because continue skips the end of the
                     // loop.
-                    if ((i == (int)A.IF.Magnitude) || (i == (int)A.IF.MagnitudeX) || (i == (int)A.IF.MagnitudeY) || (i == (int)A.IF.MagnitudeZ))
+                    if ((i == (int)A.PhasorPart.Magnitude) || (i == (int)A.PhasorPart.MagnitudeX) || (i == (int)A.PhasorPart.MagnitudeY) || (i == (int)A.PhasorPart.MagnitudeZ))
                     {
                         item.Enabled = true;
                         i++;
@@ -334,15 +334,15 @@ namespace XGSLab.Controls
                 {
                     // If the selection is not a magnitude item, it is forced to Magnitude. A
                     // magnitude selection is left as it was.
-                    if (rdGrpEFAc.SelectedIndex != (int)A.IF.Magnitude)
+                    if (rdGrpEFAc.SelectedIndex != (int)A.PhasorPart.Magnitude)
                     {
-                        if (rdGrpEFAc.SelectedIndex != (int)A.IF.MagnitudeX)
+                        if (rdGrpEFAc.SelectedIndex != (int)A.PhasorPart.MagnitudeX)
                         {
-                            if (rdGrpEFAc.SelectedIndex != (int)A.IF.MagnitudeY)
+                            if (rdGrpEFAc.SelectedIndex != (int)A.PhasorPart.MagnitudeY)
                             {
-                                if (rdGrpEFAc.SelectedIndex != (int)A.IF.MagnitudeZ)
+                                if (rdGrpEFAc.SelectedIndex != (int)A.PhasorPart.MagnitudeZ)
                                 {
-                                    rdGrpEFAc.SelectedIndex = (int)A.IF.Magnitude;
+                                    rdGrpEFAc.SelectedIndex = (int)A.PhasorPart.Magnitude;
                                     this.rdGrpEFAc.Refresh();
                                 }   
                             }   

@@ -161,7 +161,7 @@ namespace XGSLab.Controls
             if (initZero)
                 this.rdGrpMFAc.SelectedIndex = 0;
 
-            _panelBindsAcMF.PhasorPart = (A.IF)_panelBindsAcMF.PhasorPartIndex;
+            _panelBindsAcMF.PhasorPart = (A.PhasorPart)_panelBindsAcMF.PhasorPartIndex;
             this.rdGrpMFAc.Refresh();
         }
         #endregion

@@ -50,10 +50,10 @@ namespace XGSLab.Controls {
                     // than real or imaginary falls back to the magnitude.
                     if (_panelBindsAcMF.NormalOnly) {
                         switch (_panelBindsAcMF.PhasorPart) {
-                            case A.IF.Real:
+                            case A.PhasorPart.Real:
                                 fieldTotals.AddRange(item1.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case A.IF.Imaginary:
+                            case A.PhasorPart.Imaginary:
                                 fieldTotals.AddRange(item1.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
                             default:
@@ -65,44 +65,44 @@ namespace XGSLab.Controls {
                             // This part has no value to collect here, so the loop moves to the
                             // next name; any other unmatched part adds nothing through the default
                             // branch.
-                            case A.IF.Undefined: continue;
-                            case A.IF.Magnitude:
+                            case A.PhasorPart.Undefined: continue;
+                            case A.PhasorPart.Magnitude:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case A.IF.MagnitudeX:
+                            case A.PhasorPart.MagnitudeX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case A.IF.MagnitudeY:
+                            case A.PhasorPart.MagnitudeY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case A.IF.MagnitudeZ:
+                            case A.PhasorPart.MagnitudeZ:
                                 // The Z magnitude is used as is, like X and Y, so it is never
                                 // negative.
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Magnitude)));
                                 break;
-                            case A.IF.Real:
+                            case A.PhasorPart.Real:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case A.IF.RealX:
+                            case A.PhasorPart.RealX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case A.IF.RealY:
+                            case A.PhasorPart.RealY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Real)));
                                 break;
-                            case A.IF.RealZ:
+                            case A.PhasorPart.RealZ:
                                 // The Z real and imaginary parts are negated, unlike X and Y.
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Real)));
                                 break;
-                            case A.IF.Imaginary:
+                            case A.PhasorPart.Imaginary:
                                 fieldTotals.AddRange(item2.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case A.IF.ImaginaryX:
+                            case A.PhasorPart.ImaginaryX:
                                 fieldTotals.AddRange(item3.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case A.IF.ImaginaryY:
+                            case A.PhasorPart.ImaginaryY:
                                 fieldTotals.AddRange(item4.Select(item => new CompactMatrixD(item.Row, item.Column, item.Value.Imaginary)));
                                 break;
-                            case A.IF.ImaginaryZ:
+                            case A.PhasorPart.ImaginaryZ:
                                 fieldTotals.AddRange(item5.Select(item => new CompactMatrixD(item.Row, item.Column, -item.Value.Imaginary)));
                                 break;
                             default:

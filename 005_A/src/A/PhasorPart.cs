@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>Phasor part of a field map (QRX/BRX.PhasorPart, cast from its selection index).</summary>
-    public enum IF
+    public enum PhasorPart
     {
         Undefined = -1,
         Magnitude,
