@@ -301,7 +301,7 @@ namespace A
 			}
 		}
 
-		protected QF ColCode
+		protected ColorCode ColCode
 		{
 			get
 			{
@@ -365,7 +365,7 @@ namespace A
 			this.PN();
 		}
 
-		public void XN(QF O, Color[] AN)
+		public void XN(ColorCode O, Color[] AN)
 		{
 			this.ColCode = O;
 			this.BarColors = AN;
@@ -1672,7 +1672,7 @@ namespace A
 					bool flag3 = layerKind is XGSLabGlobals.Enums.XglAreaLayers;
 					if (flag3)
 					{
-						bool flag4 = this.ColCode == QF.NORMAL_SPEED || this.ColCode == QF.SPEED_VECTOR;
+						bool flag4 = this.ColCode == ColorCode.NORMAL_SPEED || this.ColCode == ColorCode.SPEED_VECTOR;
 						Color color2 = ColorText.AN(Color.LightSeaGreen, 80);
 						Color color3 = ColorText.AN(this.fio.Settings.LayerColors[XGSLabGlobals.Enums.XglAreaLayers.AreaCalc.ToString()]);
 						list.Add(this.XN<XGSLabGlobals.Enums.XglAreaLayers>(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, Color.Red, this.XN(XGSLabGlobals.Enums.XglAreaLayers.AreaLayer, true), true));
@@ -1748,7 +1748,7 @@ namespace A
 			bool flag = this.fip == null;
 			if (!flag)
 			{
-				selectable &= (this.ColCode != QF.DX_DY_DZ);
+				selectable &= (this.ColCode != ColorCode.DX_DY_DZ);
 				mesh.Selectable = selectable;
 				mesh.SelectionMode = selectionFilterType.Mesh;
 				this.fjo = mesh;
@@ -2019,7 +2019,7 @@ namespace A
 				List<Layer> list = new List<Layer>();
 				bool flag2 = this.kyd();
 				list = this.XN((object)XGSLabGlobals.Enums.XglShieldLayers._0_AxisXYZ);
-				bool flag3 = this.ColCode == QF.DX_DY_DZ;
+				bool flag3 = this.ColCode == ColorCode.DX_DY_DZ;
 				XglMesh xglMesh = null;
 				List<double> list2 = new List<double>();
 				List<double> list3 = new List<double>();
@@ -2714,7 +2714,7 @@ namespace A
 
 		private Layer fjp;
 
-		private QF fjl = QF.UNDEFINED;
+		private ColorCode fjl = ColorCode.UNDEFINED;
 
 		private List<double> fjm = new List<double>();
 

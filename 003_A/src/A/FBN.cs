@@ -15,7 +15,7 @@ namespace A
     {
         public XglDrawBox Box { get; set; }
         public IBN Parameters { get; set; }
-        public QF ColCode { get; set; }
+        public ColorCode ColCode { get; set; }
         public SR Ccap { get; set; }
         public Font Font { get; set; }
         public bool Flag { get; set; }
@@ -27,7 +27,7 @@ namespace A
         public bool ShowGrid { get; set; }
         public Action Callback { get; set; }
 
-        public FBN(XglDrawBox box, IBN parameters, QF colCode, SR ccap, Font font, bool flag, bool isMetric, ResultAreaFrame area, EnumerationGraph xgsLabKind, XglResultExport viewerKind, List<object> debugLabels, bool showGrid, Action callback)
+        public FBN(XglDrawBox box, IBN parameters, ColorCode colCode, SR ccap, Font font, bool flag, bool isMetric, ResultAreaFrame area, EnumerationGraph xgsLabKind, XglResultExport viewerKind, List<object> debugLabels, bool showGrid, Action callback)
         {
             Box = box;
             Parameters = parameters;

@@ -478,7 +478,7 @@ namespace A
             //Color Legend
             List<XglLegendItem> legendItems = new List<XglLegendItem>();
 
-            if (_god.Properties.Gui.Shield.ColCode == QF.LIMITS)
+            if (_god.Properties.Gui.Shield.ColCode == ColorCode.LIMITS)
             {
                 // The list is cleared before these labels are added, because the range builder
                 // reads them by position from the start of the list.
@@ -498,7 +498,7 @@ namespace A
 
             // In LIMITS mode the colour legend is moved 30 pixels further down, below the project
             // titles.
-            if (_god.Properties.Gui.Shield.ColCode == QF.LIMITS)
+            if (_god.Properties.Gui.Shield.ColCode == ColorCode.LIMITS)
             {
                 pointProject.Y += 30;
             }
@@ -608,7 +608,7 @@ namespace A
             // Three labels are filled only in LIMITS mode and only when the kind name contains one
             // of the two markers; otherwise the list stays empty and a LIMITS legend built from
             // ranges would fail on its first index.
-            if (_box.ColCode == QF.LIMITS)
+            if (_box.ColCode == ColorCode.LIMITS)
             {
                 if (kind.Contains(GDN.O(311220)))
                 {
@@ -637,7 +637,7 @@ namespace A
                     Position = point,
                     Font = _box.Font,
                     HAlignR = true,
-                    VAlignB = _box.ColCode != QF.LIMITS,
+                    VAlignB = _box.ColCode != ColorCode.LIMITS,
                     LSpace =  1.3,
                     Shape = LegendBoxShape.NoneDiagonalLineEffect });
             legend.Order = 1;
@@ -853,7 +853,7 @@ namespace A
                     Position = pointExample,
                     Font = _box.Font,
                     HAlignR = true,
-                    VAlignB = _box.ColCode != QF.LIMITS,
+                    VAlignB = _box.ColCode != ColorCode.LIMITS,
                     LSpace = lineSpace,
                     Shape = LegendBoxShape.NoneDiagonalLineEffect });
             legend.Order = 1;
@@ -978,7 +978,7 @@ namespace A
                 // Outside LIMITS mode the first row is an uncoloured label holding the top range's
                 // Max, so N ranges give N+1 rows: one header value, then each range's Min beside
                 // its colour.
-                if (_box.ColCode != QF.LIMITS)
+                if (_box.ColCode != ColorCode.LIMITS)
                 {
                     text = XL.O<double>(XL.AN(first.Max, unit == UF.LOGARITHMIC), 4);
                     items.Add(new XglLegendItem {
@@ -989,7 +989,7 @@ namespace A
 
                 foreach (KR range in itemsList)
                 {
-                    if (_box.ColCode != QF.LIMITS)
+                    if (_box.ColCode != ColorCode.LIMITS)
                     {
                         text = XL.O<double>(XL.AN(range.Min, unit == UF.LOGARITHMIC), 4);
                     }
@@ -1222,7 +1222,7 @@ namespace A
 
             // The scale line and the kind-and-scan-type line are added only outside LIMITS mode
             // and outside the GRAPH module.
-            if (_box.ColCode != QF.LIMITS)
+            if (_box.ColCode != ColorCode.LIMITS)
             {
                 if (_god.Module != XGSLabModule.GRAPH)
                 {

@@ -117,7 +117,7 @@ namespace A
 
             // AcTV is cast to WRX here without a check, so a settings object of another type
             // throws before any mode is chosen.
-            bool actualTouch = ((WRX)this.fio.Properties.Gui.AcTV).ColCode == QF.HzLevels;
+            bool actualTouch = ((WRX)this.fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels;
             bool allElements = this.fio.Properties.Gui.AcTV.IsAllElements || this.fio.Properties.Gui.AcTV.IsAllPoints;
 
             // Touch voltage kinds switch from a gradient area to coded tiles when the two-level
@@ -245,7 +245,7 @@ namespace A
                 // With the two-level colour code, the safe map must be computed from the tolerance
                 // and the conductor lines before the loop, because GetGridValue reads SafeMap for
                 // each cell.
-                bool isTwoColorized = ColCode == QF.HzLevels;
+                bool isTwoColorized = ColCode == ColorCode.HzLevels;
                 if (isTwoColorized)
                 {
                     double SafetyToll = YB.ksa(fio).SafetyToll;
@@ -705,7 +705,7 @@ namespace A
                 XGSLabGlobals.Enums.LimitsType limitChoice = limitsType;
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(fio), (int)limitChoice);
 
-                QF ColCode = default(QF);
+                ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
                 WRX actualCodeParams = new WRX();
                 switch (this.XGSLabKind)
@@ -810,7 +810,7 @@ namespace A
                             // back to the settings, and the warning and danger limits from the
                             // first limits row set the colour boundaries. This fails if
                             // accessParams is empty.
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
@@ -824,7 +824,7 @@ namespace A
                             extraSteps = 0;
                             columns = ((YCX)fio.PostPro.FD_AC_EF).Xarray.GetLength(0) - 1 - extraSteps;
                             rows = ((YCX)fio.PostPro.FD_AC_EF).Xarray.GetLength(1) - 1 - extraSteps;
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
@@ -908,7 +908,7 @@ namespace A
                                 Params.QuantityMin = minValue;
                                 Params.QuantityMax = maxValue;
                             }
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.LabelUnit = " A/m";
                                 Params.ShowMeshExtrusion = false;
@@ -981,7 +981,7 @@ namespace A
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(this.fio), (int)limitChoice);
                 this.Legend.Limits = accessParams;
 
-                QF ColCode = default(QF);
+                ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
                 WRX actualCodeParams;
 
@@ -1002,7 +1002,7 @@ namespace A
                         return;
                 }
                 // PropertiesArea always uses the two-level colour code.
-                ColCode = XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea ? QF.HzLevels : actualCodeParams.ColCode;
+                ColCode = XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea ? ColorCode.HzLevels : actualCodeParams.ColCode;
                 if (actualCodeParams is GRX)
                 {
                     ColCode = ((WRX)fio.Properties.Gui.AcTV).ColCode;
@@ -1040,7 +1040,7 @@ namespace A
                             Params.O(mAreaSize);
                             Params.O(this.XGSLabKind, fio);
                             // In two-level mode, equal min and max do not stop the plot.
-                            if (!Params.O(XGSLabKind, fio.Properties.Gui) && ColCode != QF.HzLevels)
+                            if (!Params.O(XGSLabKind, fio.Properties.Gui) && ColCode != ColorCode.HzLevels)
                             {
                                 VL.AN((((MainApplication)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
                                 return;
@@ -1051,7 +1051,7 @@ namespace A
                             {
                                 return;
                             }
-                            if (ColCode != QF.HzLevels)
+                            if (ColCode != ColorCode.HzLevels)
                             {
                                 double max = ppap.Values.Max();
                                 double min = ppap.Values.Min();
@@ -1064,7 +1064,7 @@ namespace A
                                     continue;
                                 }
                             }
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.LabelUnit = " A/m";
                             }
@@ -1109,9 +1109,9 @@ namespace A
         /// extrusion off, the method reports equal min and max and returns false. Two-level colour
         /// or skipCheck always passes.
         /// </summary>
-        private bool CheckFilterRange(QF colorCode, IBN areaParams, bool skipCheck)
+        private bool CheckFilterRange(ColorCode colorCode, IBN areaParams, bool skipCheck)
         {
-            if (!skipCheck && colorCode != QF.HzLevels)
+            if (!skipCheck && colorCode != ColorCode.HzLevels)
             {
                 if (areaParams.ShowMeshExtrusion)
                 {
@@ -1209,7 +1209,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentTouchVoltage:
                         // Step voltage also uses the touch voltage colour code. The two-level
                         // palettes hold two colours, while field palettes hold three.
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == QF.HzLevels)
+                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1226,7 +1226,7 @@ namespace A
 
                     case XGSLabGlobals.Enums.EnumerationGraph.TrueStepVoltage:
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentStepVoltage:
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == QF.HzLevels)
+                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1244,7 +1244,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldModAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcMF).ColCode == QF.HzLevels)
+                        if (((WRX)fio.Properties.Gui.AcMF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1263,7 +1263,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldModulusAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcEF).ColCode == QF.HzLevels)
+                        if (((WRX)fio.Properties.Gui.AcEF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1281,7 +1281,7 @@ namespace A
 
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude:
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Longitude:
-                        if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                        if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1307,7 +1307,7 @@ namespace A
                         return result;
 
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude_PSH_Longitude:
-                        if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                        if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1619,7 +1619,7 @@ namespace A
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Longitude:
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude_PSH_Longitude:
                     scalarValue = this.fio.PostPro.AC_Shield.H1[column, row];
-                    if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                    if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         shieldStatus = (uint)this.fio.PostPro.AC_Shield.SafeMap[column, row];
                     break;
 

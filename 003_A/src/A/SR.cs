@@ -46,7 +46,7 @@ namespace A
         /// A scale of the given colours over min..max for a colour code and flagged values (EPN's shield
         /// map, flag categories 0..colours-1). How the code and the values shape the bands is in no file.
         /// </summary>
-        public SR(double min, double max, Color[] colors, QF colorCode, object source, List<double> values)
+        public SR(double min, double max, Color[] colors, ColorCode colorCode, object source, List<double> values)
         {
             throw new System.NotSupportedException("SR(min, max, colors, code, source, values): the scale of flagged values is in no file");
         }

@@ -187,7 +187,7 @@ namespace A
 			listObjects.Add(this.isRegion ? ((MainApplication)diy).O.O("Label.RegionMesh") : ((MainApplication)diy).O.O("Label.LineMesh"));
 			listObjects.Add(((MainApplication)diy).O.O("Label.Gradation"));
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), diy.Settings.FN);
-			this.legend.O(new FBN(this.drawBox, header, default(QF), colorRange, new Font("Verdana", 12f), false, units == ProjectUnits.Millimeters, null, this.graph, XglResultExport.CsvSave, listObjects, this.drawBox.Parameters.ShowGrid, this.RN));
+			this.legend.O(new FBN(this.drawBox, header, default(ColorCode), colorRange, new Font("Verdana", 12f), false, units == ProjectUnits.Millimeters, null, this.graph, XglResultExport.CsvSave, listObjects, this.drawBox.Parameters.ShowGrid, this.RN));
 		}
 	}
 }

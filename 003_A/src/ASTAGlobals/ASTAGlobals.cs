@@ -10,7 +10,7 @@ namespace ASTAGlobals
         public static class Default
         {
             /// <summary>Colour code of the shield's base section view: the first style of the shield list.</summary>
-            public const A.QF Xgs2DShield_BaseSectionAreaID = (A.QF)0;
+            public const A.ColorCode Xgs2DShield_BaseSectionAreaID = (A.ColorCode)0;
         }
     }
 

@@ -437,7 +437,7 @@ namespace A
 
     public class GRX : WRX
     {
-        private QF _colCode;
+        private ColorCode _colCode;
 
 
         public GRX() : base()
@@ -445,9 +445,9 @@ namespace A
 
         }
 
-        public QF ColCode => _colCode;
+        public ColorCode ColCode => _colCode;
 
-        public void SetColCode(QF pColCode)
+        public void SetColCode(ColorCode pColCode)
         {
             _colCode = pColCode;
         }
@@ -527,7 +527,7 @@ namespace A
     public class ZRX : XGSLabData.db.NotifyPropertyChangedBase
     {
         private int _colCodeIndex;
-        private QF _colCode;
+        private ColorCode _colCode;
 
         public ZRX() : base()
         {
@@ -539,8 +539,8 @@ namespace A
         /// can reach _colCodeIndex, and ColCode follows that clamped value. Setting ColCode
         /// directly bypasses this clamp.
         /// </summary>
-        public int ColCodeIndex { get => _colCodeIndex; set { if (value > 0) { value = 3; } SetProperty(ref _colCodeIndex, value); _colCode = (QF)_colCodeIndex; } }
-        public QF ColCode
+        public int ColCodeIndex { get => _colCodeIndex; set { if (value > 0) { value = 3; } SetProperty(ref _colCodeIndex, value); _colCode = (ColorCode)_colCodeIndex; } }
+        public ColorCode ColCode
         {
             get => _colCode;
             set { SetProperty(ref _colCode, value); SetProperty(ref _colCodeIndex, (int)_colCode); }
@@ -621,7 +621,7 @@ namespace A
         private double _fieldMax = Double.MaxValue;
         private double _fieldMin = Double.MinValue;
         private int _colCodeIndex;
-        private QF _colCode;
+        private ColorCode _colCode;
         private List<double> _levels = new List<double>();
 
 
@@ -639,8 +639,8 @@ namespace A
         public double FieldMax { get => _fieldMax; set => SetProperty(ref _fieldMax, value); }
         public double FieldMin { get => _fieldMin; set => SetProperty(ref _fieldMin, value); }
 
-        public int ColCodeIndex { get => _colCodeIndex; set { SetProperty(ref _colCodeIndex, value); _colCode = (QF)_colCodeIndex; } }
-        public QF ColCode
+        public int ColCodeIndex { get => _colCodeIndex; set { SetProperty(ref _colCodeIndex, value); _colCode = (ColorCode)_colCodeIndex; } }
+        public ColorCode ColCode
         {
             get => _colCode;
             set { SetProperty(ref _colCode, value); SetProperty(ref _colCodeIndex, (int)_colCode); }

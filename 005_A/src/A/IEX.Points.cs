@@ -35,7 +35,7 @@ namespace A
         /// sub-point (offsets as IEX's own evaluation: VN and IN per subdivision), handed to the
         /// point grid in the standard (safety) and voltage views. Returns previous unchanged.
         /// </summary>
-        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
+        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, ColorCode option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
         {
             Limits limits;
             AdmissibleVoltages thresholds;
@@ -54,7 +54,7 @@ namespace A
             double u = xStep * area.VN / subdivisions;
             double v = yStep * area.IN / subdivisions;
             double value = coefficients.dAinter + coefficients.dBinter * u + coefficients.dCinter * v + coefficients.dDinter * u * v;
-            if ((option == QF.SafetyLimits || option == QF.Voltage) && points != null)
+            if ((option == ColorCode.SafetyLimits || option == ColorCode.Voltage) && points != null)
             {
                 O(points, area, position, value, xStep, yStep, subdivisions);
             }
@@ -70,7 +70,7 @@ namespace A
         /// the value in the voltage view. The twin leaves xStep and yStep unchanged, so they are
         /// handed back as received (yStep arrives as yStep - 1).
         /// </summary>
-        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<BilinearPatch> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
+        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, ColorCode option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<BilinearPatch> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
         {
             xStep = xIn;
             yStep = yInLess1 + 1;
@@ -168,7 +168,7 @@ namespace A
             }
             if (!isSaturated)
             {
-                if (option == QF.SafetyLimits)
+                if (option == ColorCode.SafetyLimits)
                 {
                     classCode = (touch >= thresholds.O) ? 10 : 8;
                     if (points != null)
@@ -176,7 +176,7 @@ namespace A
                         O(points, area, position, classCode, xStep, yStep, subdivisions);
                     }
                 }
-                if (option == QF.Voltage && points != null)
+                if (option == ColorCode.Voltage && points != null)
                 {
                     O(points, area, position, touch, xStep, yStep, subdivisions);
                 }

@@ -176,7 +176,7 @@ namespace A
                             limits = JN.SingleOrDefault((Limits limitItem) => limitItem.IDZone == O.IdZone[row, column]);
                             thresholds = XEX.O(limits, FN.jy);
                         }
-                        cellResult = XEX.O(FN, O, AN, EN, JN, VN, BN, thresholds, A.QF.SafetyLimits, NN, IN, 1.0, ref vtMaxPosition, touchVoltages, ref cellPotentials, ref conductorsA, ref conductorsB, ref conductorsC, ref conductorsD, QN, margin, row, column, rows, columns, 1, CN, useConductorGrid, ref potentialA, ref potentialB, ref flagA, ref flagB, previousConductorsC, previousConductorsD, ref safeAreaCode, ref cornerValues, previousVtMin);
+                        cellResult = XEX.O(FN, O, AN, EN, JN, VN, BN, thresholds, A.ColorCode.SafetyLimits, NN, IN, 1.0, ref vtMaxPosition, touchVoltages, ref cellPotentials, ref conductorsA, ref conductorsB, ref conductorsC, ref conductorsD, QN, margin, row, column, rows, columns, 1, CN, useConductorGrid, ref potentialA, ref potentialB, ref flagA, ref flagB, previousConductorsC, previousConductorsD, ref safeAreaCode, ref cornerValues, previousVtMin);
                         // The next cell receives the conductors found for this one, so this
                         // assignment must follow the classifier call.
                         previousConductorsC = conductorsC;
@@ -221,7 +221,7 @@ namespace A
                             // The step class is recomputed only for cells not on a zone boundary.
                             // A boundary cell keeps the value left from the cell before it.
                             stepClass = -1;
-                            int stepResult = XEX.O(thresholds, A.QF.SafetyLimits, 1.0, 1.0, PN, row, column, rows, columns, 1, ref stepClass);
+                            int stepResult = XEX.O(thresholds, A.ColorCode.SafetyLimits, 1.0, 1.0, PN, row, column, rows, columns, 1, ref stepClass);
                             // -1 and -2 mean the cell could not be classed as a whole, so it falls
                             // through to sub-point evaluation.
                             if (cellResult != -2 && cellResult != -1 && stepResult != -1)
@@ -234,7 +234,7 @@ namespace A
                                     if (stepResult == 8)
                                     {
                                         tileDrawn = true;
-                                        tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.QF.SafetyLimits, false, ha, cellResult, 1, row, column, new double[4] { cellResult, cellResult, cellResult, cellResult });
+                                        tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.ColorCode.SafetyLimits, false, ha, cellResult, 1, row, column, new double[4] { cellResult, cellResult, cellResult, cellResult });
                                         tiles.Points.AddRange(tile.Points);
                                         tiles.Values.AddRange(tile.Values);
                                     }
@@ -242,7 +242,7 @@ namespace A
                                 if (stepResult == 9)
                                 {
                                     tileDrawn = true;
-                                    tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.QF.SafetyLimits, false, ha, stepResult, 1, row, column, new double[4] { stepResult, stepResult, stepResult, stepResult });
+                                    tile = XEX.O(O.Xarray, O.Yarray, O.Zarray, FN, A.ColorCode.SafetyLimits, false, ha, stepResult, 1, row, column, new double[4] { stepResult, stepResult, stepResult, stepResult });
                                     tiles.Points.AddRange(tile.Points);
                                     tiles.Values.AddRange(tile.Values);
                                 }
@@ -490,15 +490,15 @@ namespace A
         /// <summary>
         /// This method draws the touch-voltage map by colour steps or by safety class.
         /// </summary>
-        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<ELX> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, List<GPRItems> RN, List<URX> VN, ref double IN, Standard QN, int BN, List<double> PN, QF GN)
+        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<ELX> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, List<GPRItems> RN, List<URX> VN, ref double IN, Standard QN, int BN, List<double> PN, ColorCode GN)
         {
             bool isZoneBoundary = false;
-            if (GN == A.QF.Voltage || GN == A.QF.Steps || GN == A.QF.SafetyLimits)
+            if (GN == A.ColorCode.Voltage || GN == A.ColorCode.Steps || GN == A.ColorCode.SafetyLimits)
             {
                 PN = new List<double>();
             }
             // GPR mode uses no colour steps. With BN = 0, stepSize stays 0.
-            if (GN == A.QF.GPR)
+            if (GN == A.ColorCode.GPR)
             {
                 BN = 0;
             }
@@ -648,7 +648,7 @@ namespace A
                             if (cellResult != -2 && cellResult != -1)
                             {
                                 tileDrawn = true;
-                                if (GN == A.QF.SafetyLimits)
+                                if (GN == A.ColorCode.SafetyLimits)
                                 {
                                     // In safety-limit mode the four corners take the class code,
                                     // so the tile has one flat colour. Other modes use the corner
@@ -695,14 +695,14 @@ namespace A
         /// This method draws the step-voltage map by colour steps or by safety class. The step
         /// array is returned through IN.
         /// </summary>
-        public void O(FD_AC_TSV O, List<ELX> AN, TCX NN, List<Limits> XN, SortedList<double, double> FN, List<URX> JN, ref double EN, Standard CN, int UN, List<double> RN, QF VN, ref double[,] IN)
+        public void O(FD_AC_TSV O, List<ELX> AN, TCX NN, List<Limits> XN, SortedList<double, double> FN, List<URX> JN, ref double EN, Standard CN, int UN, List<double> RN, ColorCode VN, ref double[,] IN)
         {
-            if (VN == A.QF.Voltage || VN == A.QF.Steps || VN == A.QF.SafetyLimits)
+            if (VN == A.ColorCode.Voltage || VN == A.ColorCode.Steps || VN == A.ColorCode.SafetyLimits)
             {
                 RN = new List<double>();
             }
             // GPR mode uses no colour steps. With UN = 0, stepSize stays 0.
-            if (VN == A.QF.GPR)
+            if (VN == A.ColorCode.GPR)
             {
                 UN = 0;
             }

@@ -165,12 +165,12 @@ namespace A
         /// corners are added in the order (r,c), (r,c+1), (r+1,c+1), (r+1,c), so values must follow
         /// the same order. row+1 and column+1 must be inside the arrays.
         /// </summary>
-        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
+        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, ColorCode analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
         {
             PointRGB_Value PointRGB_Value = new PointRGB_Value();
             try
             {
-                if (analysis == QF.Raudales)
+                if (analysis == ColorCode.Raudales)
                 {
                     // For Raudales, an index that falls outside 1 to the palette length minus
                     // margin minus 2 is routed to the other overload. Indexes above 14 are passed
@@ -180,7 +180,7 @@ namespace A
                         Triangle(palette, x, y, z, (colorIndex > 14 ? 0 : colorIndex), row, column, false);
                     }
                 }
-                else if (analysis == QF.RaudalesCov && !covered)
+                else if (analysis == ColorCode.RaudalesCov && !covered)
                 {
                     Triangle(palette, x, y, z, colorIndex, row, column, true);
                 }

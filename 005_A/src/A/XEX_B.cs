@@ -515,7 +515,7 @@ public static partial class XEX
     /// Evaluates the four corners of grid cell (HN, MN). It returns the shared colour level if all
     /// four corners match, -1 if they differ, -2 if nothing is found, and 0 after an exception.
     /// </summary>
-    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, AdmissibleVoltages CN, QF UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
+    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, AdmissibleVoltages CN, ColorCode UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
     {
         try
         {
@@ -692,7 +692,7 @@ public static partial class XEX
                 VX = new double[] { value00, value01, value11, value10 };
             }
 
-            if (UN == QF.IsRangeVisualization || UN == QF.IsRangeVisualizationPositive)
+            if (UN == ColorCode.IsRangeVisualization || UN == ColorCode.IsRangeVisualizationPositive)
             {
                 if (HN < TN && MN < DN)
                 {
@@ -703,7 +703,7 @@ public static partial class XEX
                 }
             }
 
-            if (UN == QF.IsFieldVisualizationThresholded)
+            if (UN == ColorCode.IsFieldVisualizationThresholded)
             {
                 // This thresholded map uses levels 10 and 8, while the grid overload below uses 9
                 // and 8.
@@ -759,7 +759,7 @@ public static partial class XEX
     /// Gets the colour level for a cell from precomputed values. Levels are computed only inside
     /// the CN x UN limits. Outside them the three corner levels stay -1, so the method returns -1.
     /// </summary>
-    public static int O(AdmissibleVoltages O, QF AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
+    public static int O(AdmissibleVoltages O, ColorCode AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
     {
         int level10 = -1;
         int level01 = -1;
@@ -770,7 +770,7 @@ public static partial class XEX
         double value11 = FN[JN + 1, EN + 1];
         if (JN < CN && EN < UN)
         {
-            if (AN == QF.IsRangeVisualization || AN == QF.IsRangeVisualizationPositive)
+            if (AN == ColorCode.IsRangeVisualization || AN == ColorCode.IsRangeVisualizationPositive)
             {
                 VN = XEX.O(value00 - XN, NN, RN, AN);
                 level10 = XEX.O(value10 - XN, NN, RN, AN);
@@ -778,7 +778,7 @@ public static partial class XEX
                 level11 = XEX.O(value11 - XN, NN, RN, AN);
             }
 
-            if (AN == QF.IsFieldVisualizationThresholded)
+            if (AN == ColorCode.IsFieldVisualizationThresholded)
             {
                 VN = (value00 >= O.AN ? 9 : 8);
                 level10 = (value10 >= O.AN ? 9 : 8);
@@ -812,12 +812,12 @@ public static partial class XEX
     /// ranges and 14 otherwise. For example, with NN = 10, topLevel 14 and level 3, the result is
     /// 14 - (10 - 3) = 7. Non-positive levels become 0, and anything above 14 becomes 15.
     /// </summary>
-    public static int O(double O, double AN, int NN, QF XN)
+    public static int O(double O, double AN, int NN, ColorCode XN)
     {
         int level = (int) VL.AN(O / AN, 1.0);
         ++level;
         int topLevel;
-        if (XN == QF.IsRangeVisualizationPositive)
+        if (XN == ColorCode.IsRangeVisualizationPositive)
         {
             topLevel = 15;
         }

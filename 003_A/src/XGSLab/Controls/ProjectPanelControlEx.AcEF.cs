@@ -420,7 +420,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void AcEFChangeColCode()
         {
-            if (_panelBindsAcEF.ColCode == A.QF.Custom)
+            if (_panelBindsAcEF.ColCode == A.ColorCode.Custom)
             {
                 A.MainWindow.Messages.O(A.OF.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
                 this._changeColControlsEF.ForEach(x => x.Visibility = LayoutVisibility.Always);

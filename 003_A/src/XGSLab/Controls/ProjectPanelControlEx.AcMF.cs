@@ -130,7 +130,7 @@ namespace XGSLab.Controls
 
         private void AcMFChangeColCode()
         {
-            if (_panelBindsAcMF.ColCode == A.QF.Custom)
+            if (_panelBindsAcMF.ColCode == A.ColorCode.Custom)
             {
                 A.MainWindow.Messages.O(A.OF.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
                 _changeColControlsMF.ForEach(x => x.Visibility = LayoutVisibility.Always);

@@ -10,7 +10,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using PRIROBEXLibrary.Classes.Matrix;
 using XGSLabData.db;
-using ColSchema = A.QF; // the shield/MF bindings hold their colour scheme (ColCode) as QF
+using ColSchema = A.ColorCode; // the shield/MF bindings hold their colour scheme (ColCode) as ColorCode
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 

@@ -16,7 +16,7 @@ using System.Linq;
 using DevExpress.XtraNavBar;
 using ValvoZa.Classes.Support;
 using DevExpress.XtraGrid.Columns;
-using EnumAreaColorCodeTSV = A.QF; // ORX.ColCode, the TSV area colour code, is a QF
+using EnumAreaColorCodeTSV = A.ColorCode; // ORX.ColCode, the TSV area colour code, is a ColorCode
 
 namespace XGSLab.Controls
 {

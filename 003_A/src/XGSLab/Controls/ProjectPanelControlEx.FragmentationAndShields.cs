@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using XGSLabData.db;
-using ShieldColCode = A.QF; // ZRX.ColCode, the shield colour code, is a QF
+using ShieldColCode = A.ColorCode; // ZRX.ColCode, the shield colour code, is a ColorCode
 using System.Reflection;
 using XGSLabGlobals.Enums;
 using XGSLab.Utilities;

@@ -687,7 +687,7 @@ namespace XGSLab.Controls
         /// Empties both the bound list and the combo, then refreshes the view button for zero
         /// levels.
         /// </summary>
-        public void ClearLevels(List<double> lLevels, ComboBoxEdit cmbLevels, QF oColCode, SimpleButton btn, bool defaultSet = true)
+        public void ClearLevels(List<double> lLevels, ComboBoxEdit cmbLevels, ColorCode oColCode, SimpleButton btn, bool defaultSet = true)
         {
             lLevels.Clear();
             cmbLevels.Properties.Items.Clear();
@@ -700,10 +700,10 @@ namespace XGSLab.Controls
         /// The button follows defaultSet. With the QForce color code it also requires at least one
         /// custom level.
         /// </summary>
-        void EnableViewWhenLevels(QF oColCode, int numLevels, SimpleButton btn, bool defaultSet = true)
+        void EnableViewWhenLevels(ColorCode oColCode, int numLevels, SimpleButton btn, bool defaultSet = true)
         {
             btn.Enabled = defaultSet;
-            if (oColCode == QF.QForce)
+            if (oColCode == ColorCode.QForce)
             {
                 btn.Enabled = numLevels > 0 && defaultSet;
             }

@@ -43,7 +43,7 @@ namespace XGSLab.Controls
 
             // The colour code is the position of the current text in the item list. Text that is
             // not in the list gives -1 before the cast.
-            _app.Properties.Gui.AcTV.ColCode = (A.QF)(cmbStyleTSV.Properties.Items.IndexOf(cmbStyleTSV.Text));
+            _app.Properties.Gui.AcTV.ColCode = (A.ColorCode)(cmbStyleTSV.Properties.Items.IndexOf(cmbStyleTSV.Text));
             
             //Show contour lines when displaying the result
             SetLinLogAc(EnumPPRes.Local, new ContourType?(ContourType.Lines));
@@ -77,7 +77,7 @@ namespace XGSLab.Controls
         {
             // Analytical colouring is forced before notifying, and only then is Save As enabled,
             // so saving is offered only after this view has been shown.
-            _app.Properties.Gui.AcTV.ColCode = A.QF.Analytical;
+            _app.Properties.Gui.AcTV.ColCode = A.ColorCode.Analytical;
             NotifyButtonClickXgl(sender);
 
             //activate the [Save as] button after you have seen the analytical result

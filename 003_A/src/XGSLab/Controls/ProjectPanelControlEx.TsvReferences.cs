@@ -11,7 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using XGSLab.Classes;
 using XGSLabData.db;
-using ColCode = A.QF; // the area bindings hold their colour code (ColCode) as QF
+using ColCode = A.ColorCode; // the area bindings hold their colour code (ColCode) as ColorCode
 using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using ValvoZa.Classes;

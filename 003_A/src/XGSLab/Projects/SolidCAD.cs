@@ -22,7 +22,7 @@ namespace XGSLab.Projects
         /// Starts as -1 cast to the enum, which sits outside any declared member unless the enum
         /// defines one there.
         /// </summary>
-        private QF _colCode = (QF)(-1);
+        private ColorCode _colCode = (ColorCode)(-1);
         /// <summary>
         /// A new 8-point font is created for each instance. The copy constructor replaces it with
         /// the source's font, so the fresh one is never used in copies.
@@ -60,7 +60,7 @@ namespace XGSLab.Projects
         /// currPpvAc is optional and stays null when omitted. DebugLabels is stored as given, so a
         /// null argument replaces the default empty list.
         /// </summary>
-        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, QF colCode, SR ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, ResultAreaFrame area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
+        public SolidCAD(XglCadLibrary.Controls.XglDrawBox box, IBN parameters, ColorCode colCode, SR ccap, System.Drawing.Font font, bool exponentialNotation, bool isMetric, ResultAreaFrame area, XGSLabGlobals.Enums.EnumerationGraph xgsLabKind, XGSLabGlobals.Enums.XglResultExport viewerKind, System.Collections.Generic.List<object> debugLabels, bool showGrid, XGSLabData.db.PpvAc currPpvAc = null)
         {
             Box = box;
             Parameters = parameters;
@@ -98,7 +98,7 @@ namespace XGSLab.Projects
                 _parameters = value;
             }
         }
-        public QF ColCode
+        public ColorCode ColCode
         {
             get
             {

@@ -4,7 +4,7 @@ namespace A
     /// Colour code of an area map: what its colours stand for (voltages, steps, safety limits,
     /// GPR, ranges, thresholded fields). Cast from the colour code index of the map settings.
     /// </summary>
-    public enum QF
+    public enum ColorCode
     {
         Voltage,
         Steps,
