@@ -403,16 +403,16 @@ namespace A
 							// asks for the real or imaginary part.
 							if (itemObj is System.Numerics.Complex complex)
 							{
-								VF part = VF.Magnitude;
+								ComplexPart part = ComplexPart.Magnitude;
 
 								if (!string.IsNullOrEmpty(rule.IndexedPropertyName))
 								{
 									// The real-part marker is checked first, so a name containing
 									// both markers gives the real part.
 									if (rule.IndexedPropertyName.Contains(GDN.O(76116)))
-										part = VF.Real;
+										part = ComplexPart.Real;
 									else if (rule.IndexedPropertyName.Contains(GDN.O(324154)))
-										part = VF.Imaginary;
+										part = ComplexPart.Imaginary;
 								}
 
 								double num = XN(complex, part);
@@ -523,17 +523,17 @@ namespace A
 			return value;
 		}
 
-		public double XN(System.Numerics.Complex value, VF part)
+		public double XN(System.Numerics.Complex value, ComplexPart part)
 		{
 			switch (part)
 			{
-				case VF.Magnitude:
+				case ComplexPart.Magnitude:
 					return System.Numerics.Complex.Abs(value);
 
-				case VF.Real:
+				case ComplexPart.Real:
 					return value.Real;
 
-				case VF.Imaginary:
+				case ComplexPart.Imaginary:
 					return value.Imaginary;
 
 				// An unknown part yields zero instead of throwing.

@@ -204,7 +204,7 @@ namespace A
         XGSLabData.db.GPRItems pm { get; set; }
 
         /// <summary>The component the time-domain line graphs show.</summary>
-        VF pw { get; set; }
+        ComplexPart pw { get; set; }
 
         /// <summary>The order of the conductors along a distribution.</summary>
         OrderType px { get; set; }

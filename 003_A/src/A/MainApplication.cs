@@ -128,7 +128,7 @@ namespace A
         public List<string> UN { get; set; } = new List<string>();
         public XGSLabData.db.GPRItems pl { get; set; }
         public XGSLabData.db.GPRItems pm { get; set; }
-        public VF pw { get; set; }
+        public ComplexPart pw { get; set; }
         public OrderType px { get; set; }
 
         public OrderType OrderType { get => px; set => px = value; }

@@ -190,11 +190,11 @@ namespace A
                     { false,false,false,false}
                 };
 
-                moApp.Properties.Gui.AcPot.ComplexPart = A.VF.RealPart;
+                moApp.Properties.Gui.AcPot.ComplexPart = A.ComplexPart.RealPart;
                 moApp.Properties.Gui.AcMF.PhasorPart = PhasorPart.Value;
                 moApp.Properties.Gui.AcEF.PhasorPart = PhasorPart.Value;
 
-                moApp.pw = A.VF.RealPart;
+                moApp.pw = A.ComplexPart.RealPart;
 
                 moApp.oa = new List<string>();
                 moApp.od = new List<string>();

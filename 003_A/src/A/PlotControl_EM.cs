@@ -15,7 +15,7 @@ namespace A
         public Bitmap O;
         public Graphics fty;
         public UF fuc;
-        public VF fug;
+        public ComplexPart fug;
         public PhasorPart fuh;
         public int fui;
         public int fuj;

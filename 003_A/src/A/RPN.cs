@@ -1692,17 +1692,17 @@ namespace A
             return new System.Numerics.Complex(real, imaginary);
         }
 
-        private XGSLabGlobals.Enums.NumParts ToNumParts(VF part)
+        private XGSLabGlobals.Enums.NumParts ToNumParts(ComplexPart part)
         {
             switch (part)
             {
-                case VF.NaN:
+                case ComplexPart.NaN:
                     return XGSLabGlobals.Enums.NumParts.No;
-                case VF.Module:
+                case ComplexPart.Module:
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case VF.Real:
+                case ComplexPart.Real:
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case VF.Imaginary:
+                case ComplexPart.Imaginary:
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
                 default:
                     return XGSLabGlobals.Enums.NumParts.No;

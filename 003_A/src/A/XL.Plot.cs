@@ -10,19 +10,19 @@ namespace A
         /// A grid value of the area map: the complex part the panel chose (as HTN.XN takes it: magnitude,
         /// real or imaginary; any other part gives 0), on the plot's scale (see O(value, scale)).
         /// </summary>
-        public static double O(Complex value, VF part, UF scale)
+        public static double O(Complex value, ComplexPart part, UF scale)
         {
             double scalar;
             switch (part)
             {
-                case VF.Magnitude:
-                case VF.Module:
+                case ComplexPart.Magnitude:
+                case ComplexPart.Module:
                     scalar = Complex.Abs(value);
                     break;
-                case VF.Real:
+                case ComplexPart.Real:
                     scalar = value.Real;
                     break;
-                case VF.Imaginary:
+                case ComplexPart.Imaginary:
                     scalar = value.Imaginary;
                     break;
                 default:

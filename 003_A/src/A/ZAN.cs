@@ -1952,7 +1952,7 @@ namespace A
 			// Segments are drawn between consecutive lines, so n lines give n − 1 segments.
 			for (int i = 0; i < this.diy.oy.Count<TD_LC_TSV>() - 1; i++)
 			{
-				XEX.LCResultsTSV(this.lineGraph.fvl, i, this.lineGraph.Norm, this.lineGraph.NormV, this.lineGraph.YminAxis, this.lineGraph.LcParam, this.tsvData, this.lineGraph.ScreenSize, this.diy.Module, this.diy.AreTSVLimitsApplied, VF.None, this.lineGraph.fuk, this.graph.ftu);
+				XEX.LCResultsTSV(this.lineGraph.fvl, i, this.lineGraph.Norm, this.lineGraph.NormV, this.lineGraph.YminAxis, this.lineGraph.LcParam, this.tsvData, this.lineGraph.ScreenSize, this.diy.Module, this.diy.AreTSVLimitsApplied, ComplexPart.None, this.lineGraph.fuk, this.graph.ftu);
 			}
 			this.timeLabel.Text = VL.XN(this.currentTime.ToString(GDN.O(9039))) + GDN.O(166615);
 			this.graphPictureBox.Image = this.lineGraph.AN;

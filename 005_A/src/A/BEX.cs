@@ -1305,26 +1305,26 @@ namespace A
         /// Builds one line from a source type and a UF value. WF adds no text and no separator, and
         /// UF.TF adds no text.
         /// </summary>
-        public void O(System.Drawing.Graphics O, VF AN, UF NN, ref int XN)
+        public void O(System.Drawing.Graphics O, ComplexPart AN, UF NN, ref int XN)
         {
             string description = "";
             System.Drawing.SolidBrush textBrush;
             textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             switch (AN)
             {
-                case A.VF.VF:
+                case A.ComplexPart.VF:
                     description += ha.O.O(SIX.O(12454));
                     break;
-                case A.VF.DF:
+                case A.ComplexPart.DF:
                     description += ha.O.O(SIX.O(12477));
                     break;
-                case A.VF.UF:
+                case A.ComplexPart.UF:
                     description += ha.O.O(SIX.O(12500));
                     break;
-                case A.VF.WF:
+                case A.ComplexPart.WF:
                     break;
             }
-            if (AN != A.VF.WF)
+            if (AN != A.ComplexPart.WF)
             {
                 description += SIX.O(7753);
             }
@@ -1558,22 +1558,22 @@ namespace A
         /// </summary>
         public void O(System.Drawing.Graphics O, string AN, string NN, string XN, bool FN, bool JN, bool EN, UF CN, double UN, ref int RN)
         {
-            VF sourceType;
+            ComplexPart sourceType;
             if ((FN == true && JN == false && EN == false))
             {
-                sourceType = A.VF.VF;
+                sourceType = A.ComplexPart.VF;
             }
             else if ((FN == false && JN == true && EN == false))
             {
-                sourceType = A.VF.DF;
+                sourceType = A.ComplexPart.DF;
             }
             else if ((FN == false && JN == false && EN == true))
             {
-                sourceType = A.VF.UF;
+                sourceType = A.ComplexPart.UF;
             }
             else
             {
-                sourceType = A.VF.WF;
+                sourceType = A.ComplexPart.WF;
             }
             // The order of these calls sets the order of the lines, and each call moves RN down
             // itself.

@@ -366,7 +366,7 @@ namespace A
         /// when limits is empty). If drawing fails part way, the list holds only the entries added
         /// so far.
         /// </summary>
-        public List<double> O(WUX settings, List<TD_LC_TSV> timeSeries, FD_LC_TSV results, double maxValue, double minValue, double legendValue, List<Limits> limits, GEX area, int zone, XGSLabModule module, Bitmap chart, Bitmap legend, double scaleX, double scaleY, bool showZones, double legendScale, int limitsSelection, VF viewMode, double autoScale = 0.0)
+        public List<double> O(WUX settings, List<TD_LC_TSV> timeSeries, FD_LC_TSV results, double maxValue, double minValue, double legendValue, List<Limits> limits, GEX area, int zone, XGSLabModule module, Bitmap chart, Bitmap legend, double scaleX, double scaleY, bool showZones, double legendScale, int limitsSelection, ComplexPart viewMode, double autoScale = 0.0)
         {
             Pen borderPen, limitPen;
             SolidBrush brush;
@@ -486,7 +486,7 @@ namespace A
                     }
 
                     // Limit lines are skipped in the mi and MI view modes and for the XET module.
-                    if (viewMode != A.VF.mi && viewMode != A.VF.MI)
+                    if (viewMode != A.ComplexPart.mi && viewMode != A.ComplexPart.MI)
                     {
                         // A limit segment closes when the zone id changes and at the last step.
                         // currentZone starts at 1, so a first step in any other zone closes a
@@ -2584,7 +2584,7 @@ namespace A
 
                 if (quantity == PostProcessLC.VZ)
                 {
-                    DrawVoltageLegend(painter, settings, module, legend, legendGraphics, brush, linePen, limitPen, limitsSelection, dashShort, dashShortDot, 0.0, limits, false, 0.0, legendValue, legendOrder, (VF)(-1), OF, stepX, xDivs);
+                    DrawVoltageLegend(painter, settings, module, legend, legendGraphics, brush, linePen, limitPen, limitsSelection, dashShort, dashShortDot, 0.0, limits, false, 0.0, legendValue, legendOrder, (ComplexPart)(-1), OF, stepX, xDivs);
                 }
                 else if (quantity == PostProcessLC.IZ)
                 {
@@ -2731,11 +2731,11 @@ namespace A
         /// Legend for voltage plots. It changes width, colour and dash of the pens passed in, and
         /// those changes stay on the caller's pens.
         /// </summary>
-        private void DrawVoltageLegend(BEX painter, WUX settings, XGSLabModule module, Bitmap bitmap, Graphics g, SolidBrush brush, Pen valuePen, Pen limitPen, int limitsSelection, float[] dashA, float[] dashB, double legendValue, LLX limits, bool showLimits, double autoScale, double legendScale, int order, VF viewMode, string unitText, double step, int divisions)
+        private void DrawVoltageLegend(BEX painter, WUX settings, XGSLabModule module, Bitmap bitmap, Graphics g, SolidBrush brush, Pen valuePen, Pen limitPen, int limitsSelection, float[] dashA, float[] dashB, double legendValue, LLX limits, bool showLimits, double autoScale, double legendScale, int order, ComplexPart viewMode, string unitText, double step, int divisions)
         {
             int textPos = 10;
 
-            painter.O(g, ha.O.O(SIX.O(8381)), unitText, FrequencyUnit(step, divisions), viewMode == A.VF.NN, viewMode == A.VF.mi, viewMode == A.VF.MI, A.UF.NN, legendScale, ref textPos);
+            painter.O(g, ha.O.O(SIX.O(8381)), unitText, FrequencyUnit(step, divisions), viewMode == A.ComplexPart.NN, viewMode == A.ComplexPart.mi, viewMode == A.ComplexPart.MI, A.UF.NN, legendScale, ref textPos);
 
             limitPen.Width = 2;
             valuePen.Width = 2;
@@ -2743,9 +2743,9 @@ namespace A
             limitPen.DashStyle = DashStyle.Solid;
             textPos += 10;
 
-            if (viewMode != A.VF.mi)
+            if (viewMode != A.ComplexPart.mi)
             {
-                if (viewMode != A.VF.MI)
+                if (viewMode != A.ComplexPart.MI)
                 {
                     g.DrawLine(limitPen, ChartBase.gx, 12 + textPos, ChartBase.gx + 30, 12 + textPos);
 
@@ -2775,7 +2775,7 @@ namespace A
 
             // Limit rows use the same codes as the chart: 1 for the first pair, 3 for the second
             // and 2 for both. For XET only the solid rows appear.
-            if (viewMode != A.VF.mi && viewMode != A.VF.MI)
+            if (viewMode != A.ComplexPart.mi && viewMode != A.ComplexPart.MI)
             {
                 if (limitsSelection == 1)
                 {

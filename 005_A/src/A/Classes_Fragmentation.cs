@@ -405,7 +405,7 @@ namespace A
     public class PRX : WRX
     {
         private int _ComplexPartIndex;
-        private VF _ComplexPart;
+        private ComplexPart _ComplexPart;
         private double _stripsAcTsvZlevel;
         private double _StripsAcTsvWidth = 1.0;
         private double _StripsAcTsvSpacing = 0.5;
@@ -417,8 +417,8 @@ namespace A
 
         }
 
-        public int ComplexPartIndex { get => _ComplexPartIndex; set { SetProperty(ref _ComplexPartIndex, value); _ComplexPart = (VF)_ComplexPartIndex; } }
-        public VF ComplexPart { get => _ComplexPart; set { SetProperty(ref _ComplexPart, value); SetProperty(ref _ComplexPartIndex, (int)_ComplexPart); } }
+        public int ComplexPartIndex { get => _ComplexPartIndex; set { SetProperty(ref _ComplexPartIndex, value); _ComplexPart = (ComplexPart)_ComplexPartIndex; } }
+        public ComplexPart ComplexPart { get => _ComplexPart; set { SetProperty(ref _ComplexPart, value); SetProperty(ref _ComplexPartIndex, (int)_ComplexPart); } }
         private bool _areaFilterActive;
         /// <summary>Whether the area filter is on (the project panel's check box; a change rescans the cases).</summary>
         public bool AreaFilterActive { get => _areaFilterActive; set => SetProperty(ref _areaFilterActive, value); }

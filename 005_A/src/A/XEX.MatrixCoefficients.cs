@@ -18,7 +18,7 @@ namespace A
         /// here; SingleOrDefault throws on duplicates, and a missing entry gives a default whose
         /// Value is then read.
         /// </summary>
-        public static void O(List<CompactMatrix> matrices, VF valueType, double firstStep, double secondStep, int indexX, int indexY,
+        public static void O(List<CompactMatrix> matrices, ComplexPart valueType, double firstStep, double secondStep, int indexX, int indexY,
             ref double value, ref double firstSlope, ref double secondSlope, ref double twist, bool useNextRow = false)
         {
 
@@ -33,11 +33,11 @@ namespace A
             double originValue, columnValue, originOther, columnOther, rowValue, diagonalValue, rowOther, diagonalOther;
 
             // Each case reads a different pair of quantities; NN reads the real part and CN the
-            // imaginary part, the others the magnitude. Unlisted VF values fall to the default
+            // imaginary part, the others the magnitude. Unlisted ComplexPart values fall to the default
             // set.
             switch (valueType)
             {
-                case A.VF.IN:
+                case A.ComplexPart.IN:
                     originValue = origin.SingleOrDefault(m => m.J == XX.ED_SEISM_COMPL_ORDER).Value.Magnitude;
                     columnValue = nextColumn.SingleOrDefault(m => m.J == XX.ED_SEISM_COMPL_ORDER).Value.Magnitude;
                     originOther = origin.SingleOrDefault(m => m.J == XX.ET_SEISM_COMPL_ORDER).Value.Magnitude;
@@ -47,7 +47,7 @@ namespace A
                     rowOther = nextRow.SingleOrDefault(m => m.J == XX.SED_SEISM_COMPL_ORDER).Value.Magnitude;
                     diagonalOther = nextDiagonal.SingleOrDefault(m => m.J == XX.LED_SEISM_COMPL_ORDER).Value.Magnitude;
                     break;
-                case A.VF.I:
+                case A.ComplexPart.I:
                     originValue = origin.SingleOrDefault(m => m.J == XX.ED_SEISM_X_ORDER).Value.Magnitude;
                     columnValue = nextColumn.SingleOrDefault(m => m.J == XX.ED_SEISM_X_ORDER).Value.Magnitude;
                     originOther = origin.SingleOrDefault(m => m.J == XX.ET_SEISM_X_ORDER).Value.Magnitude;
@@ -57,7 +57,7 @@ namespace A
                     rowOther = nextRow.SingleOrDefault(m => m.J == XX.SED_SEISM_X_ORDER).Value.Magnitude;
                     diagonalOther = nextDiagonal.SingleOrDefault(m => m.J == XX.LED_SEISM_X_ORDER).Value.Magnitude;
                     break;
-                case A.VF.NN:
+                case A.ComplexPart.NN:
                     originValue = origin.SingleOrDefault(m => m.J == XX.ED_SEISM_X_IMAG).Value.Real;
                     columnValue = nextColumn.SingleOrDefault(m => m.J == XX.ED_SEISM_X_IMAG).Value.Real;
                     originOther = origin.SingleOrDefault(m => m.J == XX.ET_SEISM_X_IMAG).Value.Real;
@@ -67,7 +67,7 @@ namespace A
                     rowOther = nextRow.SingleOrDefault(m => m.J == XX.SED_SEISM_X_IMAG).Value.Real;
                     diagonalOther = nextDiagonal.SingleOrDefault(m => m.J == XX.LED_SEISM_X_IMAG).Value.Real;
                     break;
-                case A.VF.CN:
+                case A.ComplexPart.CN:
                     originValue = origin.SingleOrDefault(m => m.J == XX.ED_SEISM_X_FULL).Value.Imaginary;
                     columnValue = nextColumn.SingleOrDefault(m => m.J == XX.ED_SEISM_X_FULL).Value.Imaginary;
                     originOther = origin.SingleOrDefault(m => m.J == XX.ET_SEISM_X_FULL).Value.Imaginary;

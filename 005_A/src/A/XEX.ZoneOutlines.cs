@@ -706,7 +706,7 @@ namespace A
         /// array read here. The screen x is index·EN·norm and the screen y is oScr.NN minus (value
         /// − yMinAxis), because screen y grows downward.
         /// </summary>
-        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, VF oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
+        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, ComplexPart oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
         {
             System.Drawing.Pen dashDashPen, dashPen, objPen1;
             objPen1 = new System.Drawing.Pen(System.Drawing.Color.Black);
@@ -727,17 +727,17 @@ namespace A
             // Any other part falls back to the magnitude.
             switch ((int)oPart)
             {
-                case (int)VF.Magnitude:
+                case (int)ComplexPart.Magnitude:
                     _yMin_0 = LcResTSV.FieldArray[i].Magnitude * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Magnitude * normv;
 
                     break;
-                case (int)VF.Real:
+                case (int)ComplexPart.Real:
                     _yMin_0 = LcResTSV.FieldArray[i].Real * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Real * normv;
 
                     break;
-                case (int)VF.Imaginary:
+                case (int)ComplexPart.Imaginary:
                     _yMin_0 = LcResTSV.FieldArray[i].Imaginary * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Imaginary * normv;
 
@@ -759,10 +759,10 @@ namespace A
             // Limit curves are drawn only for magnitude and other non Real or Imaginary parts.
             switch (oPart)
             {
-                case VF.Real:
+                case ComplexPart.Real:
                     break;
 
-                case VF.Imaginary:
+                case ComplexPart.Imaginary:
                     break;
 
                 default:

@@ -240,21 +240,21 @@ namespace XGSLab.Controls
                         // Only the part chosen in ComplexPart (magnitude, real or imaginary) feeds
                         // the range. Any other ComplexPart value adds nothing, so the range stays
                         // NaN.
-                        if (_panelBindsAcPot.ComplexPart == VF.Magnitude)
+                        if (_panelBindsAcPot.ComplexPart == ComplexPart.Magnitude)
                         {
                             maxMod = f.Value.Magnitude > maxMod ? f.Value.Magnitude : maxMod;
                             minMod = f.Value.Magnitude < minMod ? f.Value.Magnitude : minMod;
                             continue;
                         }
 
-                        if (_panelBindsAcPot.ComplexPart == VF.Real)
+                        if (_panelBindsAcPot.ComplexPart == ComplexPart.Real)
                         {
                             maxMod = f.Value.Real > maxMod ? f.Value.Real : maxMod;
                             minMod = f.Value.Real < minMod ? f.Value.Real : minMod;
                             continue;
                         }
 
-                        if (_panelBindsAcPot.ComplexPart == VF.Imaginary)
+                        if (_panelBindsAcPot.ComplexPart == ComplexPart.Imaginary)
                         {
                             maxMod = f.Value.Imaginary > maxMod ? f.Value.Imaginary : maxMod;
                             minMod = f.Value.Imaginary < minMod ? f.Value.Imaginary : minMod;

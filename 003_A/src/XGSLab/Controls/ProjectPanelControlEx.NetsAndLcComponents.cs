@@ -692,7 +692,7 @@ namespace XGSLab.Controls
                             p.lc_p_Vmin = _app.PostPro.FD_LC_TSV.FieldArray[i - 1].Magnitude;
                         }
                     }
-                    else if (_app.pw == (A.VF)1)
+                    else if (_app.pw == (A.ComplexPart)1)
                     {
                         if (_app.PostPro.FD_LC_TSV.FieldArray[i - 1].Real > p.lc_p_Vmax)
                         {
@@ -703,7 +703,7 @@ namespace XGSLab.Controls
                             p.lc_p_Vmin = _app.PostPro.FD_LC_TSV.FieldArray[i - 1].Real;
                         }
                     }
-                    else if (_app.pw == (A.VF)2)
+                    else if (_app.pw == (A.ComplexPart)2)
                     {
                         if (_app.PostPro.FD_LC_TSV.FieldArray[i - 1].Imaginary > p.lc_p_Vmax)
                         {
@@ -742,11 +742,11 @@ namespace XGSLab.Controls
         {
             // The selected radio index maps directly onto the component used by MaxMinTsvLc, so
             // the range is recomputed before the chart is redrawn.
-            _app.pw = (A.VF)this.rdGrpTsvLc.SelectedIndex;
+            _app.pw = (A.ComplexPart)this.rdGrpTsvLc.SelectedIndex;
             MaxMinTsvLc(null);
             // The reference, scale and filter fields are enabled only for magnitude display (index
             // 0). For real or imaginary parts they are disabled.
-            if (_app.pw == (A.VF)0)
+            if (_app.pw == (A.ComplexPart)0)
             {
                 this.eslblLcUtUs.Enabled = true;
                 this.lciChLC1.Enabled = true;

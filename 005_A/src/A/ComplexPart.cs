@@ -5,7 +5,7 @@ namespace A
     /// source lines, cell interpolation). Magnitude, Real and Imaginary come first, in the order
     /// of the selection index the callers cast.
     /// </summary>
-    public enum VF
+    public enum ComplexPart
     {
         Magnitude,
         Real,
