@@ -33,7 +33,7 @@ namespace Tests.Part005
             var volume = new VolumeVisualization { xd1 = -5, xd2 = 5, yd1 = -5, yd2 = 5, zd1 = -1, zd2 = 1 };
 
             var bisectors = XEX.O(seeds);
-            var outline = XEX.O(seeds, bisectors[0], volume, new GEX(0, 0, 100, 100), 0.001);
+            var outline = XEX.O(seeds, bisectors[0], volume, new PlotArea(0, 0, 100, 100), 0.001);
 
             Assert.Single(bisectors);
             Assert.Equal(0.0, outline.Start.X, 6);
@@ -69,7 +69,7 @@ namespace Tests.Part005
             var graphics = Graphics.FromImage(bitmap);
             var font = new Font(FontFamily.GenericSansSerif, 8);
 
-            var draw = Task.Run(() => XEX.O(100, -5, 1000, 1, ref logMaxX, ref logMinX, ref logStartY, "x", "y", 400, 300, 1, 10, 10, ref scaleX, ref scaleY, font, font, null, new GEX(0, 0, 400, 300), graphics, palette, false));
+            var draw = Task.Run(() => XEX.O(100, -5, 1000, 1, ref logMaxX, ref logMinX, ref logStartY, "x", "y", 400, 300, 1, 10, 10, ref scaleX, ref scaleY, font, font, null, new PlotArea(0, 0, 400, 300), graphics, palette, false));
 
             Assert.True(draw.Wait(TimeSpan.FromSeconds(20)));
             graphics.Dispose(); bitmap.Dispose(); font.Dispose();
@@ -87,7 +87,7 @@ namespace Tests.Part005
             Font[] kept = { ChartBase.hh, ChartBase.hi, ChartBase.hj, ChartBase.hd };
             try
             {
-                Assert.Equal(0.01, new ChartBase(fex).O(new GEX(0, 0, 10, 10), 1000, 500), 9);
+                Assert.Equal(0.01, new ChartBase(fex).O(new PlotArea(0, 0, 10, 10), 1000, 500), 9);
                 Assert.Equal(1f, ChartBase.hh.Size);
                 Assert.Equal(1f, ChartBase.hd.Size);
             }
@@ -107,7 +107,7 @@ namespace Tests.Part005
             using (var bitmap = new Bitmap(400, 300))
             using (var font = new Font(FontFamily.GenericSansSerif, 8))
             {
-                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new GEX(0, 0, 399, 299), null, new List<SoilLayer>(), null);
+                XEX.O(0, 0, 100, 50, 0, 0, 300, 400, 0, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN, "x", "y", false, 5, 5, true, EnumSoilLayers.OneLayer, font, font, colors, bitmap, new PlotArea(0, 0, 399, 299), null, new List<SoilLayer>(), null);
 
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
             }

@@ -25,7 +25,7 @@ namespace A
 			try
 			{
 				double determinant = 0.0;
-				new GEX(0, 0, project.Settings.ImpHeight, project.Settings.XN);
+				new PlotArea(0, 0, project.Settings.ImpHeight, project.Settings.XN);
 				YB.krt(project);
 				Complex imaginaryUnit = project.nk.O;
 				Complex mutualImpedance = Complex.Zero;

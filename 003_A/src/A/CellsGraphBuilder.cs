@@ -20,7 +20,7 @@ namespace A
             this.surface = surface;
         }
 
-        public void Build(List<NETSResItem> cells, GEX bounds, XGSLabModule module, List<string> primaryItems, List<string> secondaryItems, Bitmap graphImage, Bitmap legendImage)
+        public void Build(List<NETSResItem> cells, PlotArea bounds, XGSLabModule module, List<string> primaryItems, List<string> secondaryItems, Bitmap graphImage, Bitmap legendImage)
         {
             // How the cells graph lays out and draws the cells' results is in no file.
             throw new NotSupportedException();

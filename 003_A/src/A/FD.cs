@@ -110,7 +110,7 @@ namespace A
             graph        = Graphics.FromImage(pic);
             var brush    = new SolidBrush(diy.Settings.InterfaceColors[3]);
             var sFormat  = new StringFormat();
-            var bmpArea  = new GEX(0, 0, 893, 681);
+            var bmpArea  = new PlotArea(0, 0, 893, 681);
             var pen      = new Pen(Color.Black) { Width = 1, DashStyle = DashStyle.Dash };
 
             //  scale factors

@@ -193,7 +193,7 @@ namespace A
                 List<CellIO> cellIOs = ResultsHelper.GetCellIOs(moApp, moApp.Module);
                 List<CellIO> selected = new List<CellIO>();
                 double offset = 0d;
-                GEX bounds = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
+                PlotArea bounds = new PlotArea(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
                 // The bitmaps are one pixel larger than the graph bounds, so drawing at the far
                 // edge coordinates stays inside the image.
                 Bitmap graphImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);

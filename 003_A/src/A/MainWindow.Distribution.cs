@@ -41,7 +41,7 @@ namespace A
 
                 // Declarations
                 MMN ltc = new MMN(moApp);
-                GEX d;
+                PlotArea d;
                 Bitmap e, f;
                 double i, k;
                 string s;
@@ -99,7 +99,7 @@ namespace A
                 // The drawing area and the first bitmap come from the size values in the settings.
                 // The bitmap is one pixel larger in each direction than the area, so the far edge
                 // is still drawn. For example, 800 x 600 gives an 801 x 601 bitmap.
-                d = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
+                d = new PlotArea(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
                 e = new Bitmap(this.moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
                 // The second bitmap holds frames for GIF animations and has its own fixed size.
                 f = new Bitmap(HFX.UN, HFX.CN + 1); // for GIF animations

@@ -31,7 +31,7 @@ namespace A
         ProjectUnits projectUnits = (ProjectUnits) Enum.Parse(typeof (ProjectUnits), this.moApp.Settings.FN);
         List<Limits> limits = YB.ksl(this.moApp);
         PpvLc ppVlc = MainWindow.DetailPanel.PpvLc;
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
+        PlotArea mesh = new PlotArea(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         VolumeVisualization renderobjects = YB.krs(this.moApp);
         WUX segment3dForGira;
         // Line coordinates, length and step are converted through PE.XN outside SI units, while
@@ -72,7 +72,7 @@ namespace A
         int count = limits.Count;
         double dEwrn = count > 0 ? limits[0].el_Ewrn : 0.0;
         double baseMesh = this.moApp.ow;
-        GEX targetMesh = mesh;
+        PlotArea targetMesh = mesh;
         var rj = this.moApp.rj;
         var dismaxIl = this.moApp.Module;
         double dssps = this.moApp.IN;
@@ -151,7 +151,7 @@ namespace A
         List<XGSLabData.db.Conductors> ctx = YB.ksq(this.moApp);
         List<Connections> awepqq = YB.kss(this.moApp);
         List<JLX> continueConductorList = BVN.O(ctx, awepqq);
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
+        PlotArea mesh = new PlotArea(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         List<GPRItems> awepqqw = this.moApp.Results.gef;
         var awepqqwe = this.moApp.Results.geg;
         List<XGSLabData.db.Conductors> conductors = YB.ksq(this.moApp);

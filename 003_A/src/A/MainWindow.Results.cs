@@ -52,12 +52,12 @@ public partial class MainWindow : XtraForm
                 chargeResults = moApp.Results.gef;
                 currResults = moApp.Results.geg;
             }
-            // The extra pixel in each dimension makes the bitmap ImpHeight+1 by XN+1, so the GEX area
+            // The extra pixel in each dimension makes the bitmap ImpHeight+1 by XN+1, so the PlotArea area
             // from 0 to ImpHeight and 0 to XN fits with both edges included.
             Bitmap originalImage = new Bitmap(moApp.Settings.ImpHeight + 1, moApp.Settings.XN + 1);
             Bitmap illustrationImage = new Bitmap(HFX.UN, HFX.CN + 1);
             AreaVisualization plot = YB.krt(moApp);
-            GEX adx = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
+            PlotArea adx = new PlotArea(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
             foreach (NetsCell netsCell in cells)
             {
                 // A false result from any cell stops the whole plot with nothing drawn; the values
@@ -169,7 +169,7 @@ public partial class MainWindow : XtraForm
             List<int> numberList2 = elements.Select(p => p.N).ToList();
             List<string> stringList = elements.Select(p => p.Name).ToList();
             VolumeVisualization ayv = BVN.kxd(moApp);
-            GEX adx = new GEX(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
+            PlotArea adx = new PlotArea(0, 0, moApp.Settings.ImpHeight, moApp.Settings.XN);
             ZAN zan = new ZAN(moApp, graph);
             zan.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
             CEX cex = new CEX(zan.dwx.ftu);

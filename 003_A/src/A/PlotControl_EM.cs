@@ -119,7 +119,7 @@ namespace A
         private bool showReal;
         private bool showImaginary;
         private bool[,] lcComponents;
-        private GEX screenSize;
+        private PlotArea screenSize;
 
         public string ful = GDN.O(72796);
         public string fum = GDN.O(72807);
@@ -186,7 +186,7 @@ namespace A
         /// LcComponents is never initialized here, so it stays null until a caller assigns it.
         /// </summary>
         public bool[,] LcComponents { get => lcComponents; set => lcComponents = value; }
-        public GEX ScreenSize { get => screenSize; set => screenSize = value; }
+        public PlotArea ScreenSize { get => screenSize; set => screenSize = value; }
     }
 
     /// <summary>

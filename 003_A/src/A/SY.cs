@@ -198,7 +198,7 @@ namespace A
                 // The drawing surface is stored in the field O and is replaced on every redraw.
                 this.O = Graphics.FromImage(bitmap);
                 SolidBrush brush = new SolidBrush(diy.Settings.InterfaceColors[3]);
-                GEX area = new GEX(0, 0, 1051, 953);
+                PlotArea area = new PlotArea(0, 0, 1051, 953);
                 var pen = new Pen(Color.Black);
                 pen.Width = 1;
                 pen.DashStyle = DashStyle.Dash;

@@ -19,7 +19,7 @@ using XGSLabGlobals;
 using XGSLabGlobals.Enums;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
-using GraphRect = A.GEX;
+using GraphRect = A.PlotArea;
 namespace A {
     public partial class TT : CD 
     {

@@ -50,7 +50,7 @@ namespace A
 
             var regions = XEX.O(points);
             var volume = YB.krs(model);
-            var bounds = new GEX(0, 0, 5000, 5000);
+            var bounds = new PlotArea(0, 0, 5000, 5000);
             // 1e-08 is passed as the geometric tolerance for building boundaries inside the fixed
             // 5000 x 5000 bounds.
             var boundaries = XEX.O(points, regions, volume, bounds, 1e-08);

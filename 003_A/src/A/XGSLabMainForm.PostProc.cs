@@ -49,7 +49,7 @@ namespace A
 				XGSLabData.db.ProjectVariable project = YB.krx(moApp) ;
 				state.gwv = YB.kse(moApp) ;
 
-				GEX grid = new GEX(0 , 0 , moApp.Settings.ImpHeight , moApp.Settings.XN) ;
+				PlotArea grid = new PlotArea(0 , 0 , moApp.Settings.ImpHeight , moApp.Settings.XN) ;
 
 				VolumeVisualization volume = BVN.kxd(moApp , project) ;
 

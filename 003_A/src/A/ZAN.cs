@@ -446,7 +446,7 @@ namespace A
 			bitmap2.Save(path, format);
 		}
 		
-		public void SetTsvLineData(FD_LC_TSV data, WUX parameters, GEX screenSize, ShowLineRes selection, List<double> scales, bool showMod, bool showReal, bool showImaginary)
+		public void SetTsvLineData(FD_LC_TSV data, WUX parameters, PlotArea screenSize, ShowLineRes selection, List<double> scales, bool showMod, bool showReal, bool showImaginary)
 		{
 			// The graph is filled from the object CloneSer returns, not from data itself. If the
 			// graph is not a CKN the cast yields null and the first assignment throws.
@@ -478,7 +478,7 @@ namespace A
 			cKN.LcComponents = null;
 		}
 		
-		public void SetMfLineData(FD_LC_MF data, WUX parameters, GEX screenSize, List<double> scales, bool[,] components)
+		public void SetMfLineData(FD_LC_MF data, WUX parameters, PlotArea screenSize, List<double> scales, bool[,] components)
 		{
 			FD_LC_MF fd_LC_MF = EntityHelper.CloneSer<FD_LC_MF>(data);
 			CKN cKN = this.graph as CKN;
@@ -508,7 +508,7 @@ namespace A
 			cKN.LcComponents = components;
 		}
 		
-		public void SetEfLineData(FD_LC_EF data, WUX parameters, GEX screenSize, List<double> scales, bool[,] components)
+		public void SetEfLineData(FD_LC_EF data, WUX parameters, PlotArea screenSize, List<double> scales, bool[,] components)
 		{
 			FD_LC_EF fd_LC_EF = EntityHelper.CloneSer<FD_LC_EF>(data);
 			CKN cKN = this.graph as CKN;
@@ -1776,7 +1776,7 @@ namespace A
 		/// Finds the element nearest the cursor on the projected axonometric view. Off elements are
 		/// searched only on request, and can replace an on element that was found.
 		/// </summary>
-		private ElementEx FindNearestElement(AxonometricParams axonometric, List<ElementEx> onElements, List<ElementEx> offElements, GEX screenSize, double scale, ref double distance, int firstConductor, int lastConductor, List<string> tags, bool includeOffElements = false)
+		private ElementEx FindNearestElement(AxonometricParams axonometric, List<ElementEx> onElements, List<ElementEx> offElements, PlotArea screenSize, double scale, ref double distance, int firstConductor, int lastConductor, List<string> tags, bool includeOffElements = false)
 		{
 			double epsilon = HFX.NX;
 			double current = 1E+09;

@@ -131,7 +131,7 @@ namespace A
         /// AN, and the y+z extent with its height. Whichever needs more room sets NN. A null view
         /// leaves NN unchanged.
         /// </summary>
-        public void O(ValvoZa.Classes.Graphic.VolumeVisualization O, GEX AN, ref double NN)
+        public void O(ValvoZa.Classes.Graphic.VolumeVisualization O, PlotArea AN, ref double NN)
         {
             if ((O == null))
             {
@@ -155,7 +155,7 @@ namespace A
         /// The flat-area version of the scale fit. Only x and y extents count. NaN or an infinite
         /// result falls back to 1.
         /// </summary>
-        public void O(ValvoZa.Classes.Graphic.AreaVisualization O, GEX AN, ref double NN)
+        public void O(ValvoZa.Classes.Graphic.AreaVisualization O, PlotArea AN, ref double NN)
         {
             if ((O == null))
             {
@@ -189,7 +189,7 @@ namespace A
         /// Draws a grid with cells of JN data units, scaled to pixels by FN. The grid starts at the
         /// origin corner of NN and is drawn in the colour ha.NN[1].
         /// </summary>
-        public void O(double O, double AN, GEX NN, ValvoZa.Classes.Graphic.AreaVisualization XN, double FN, int JN, System.Drawing.Graphics EN, System.Drawing.Bitmap CN)
+        public void O(double O, double AN, PlotArea NN, ValvoZa.Classes.Graphic.AreaVisualization XN, double FN, int JN, System.Drawing.Graphics EN, System.Drawing.Bitmap CN)
         {
             System.Drawing.Pen gridPen = new System.Drawing.Pen(System.Drawing.Color.Black);
             gridPen.Color = ha.NN[1];
@@ -223,7 +223,7 @@ namespace A
         /// Draws the two plot axes with arrow heads from the origin corner of O, and places the
         /// axis captions JU and EU next to the arrow ends.
         /// </summary>
-        public void AN(GEX O, ValvoZa.Classes.Graphic.AreaVisualization AN, double NN, int XN, double FN, double JN, System.Drawing.Graphics EN, System.Drawing.Bitmap CN)
+        public void AN(PlotArea O, ValvoZa.Classes.Graphic.AreaVisualization AN, double NN, int XN, double FN, double JN, System.Drawing.Graphics EN, System.Drawing.Bitmap CN)
         {
             System.Drawing.Pen axisPen = new System.Drawing.Pen(System.Drawing.Color.Black);
             // The cap is 4 wide and 7 long. It is set on the pen before both axes are drawn, so
@@ -1198,7 +1198,7 @@ namespace A
         /// projected at height zero and its height is then subtracted from the projected Y, so
         /// heights are drawn as straight vertical offsets.
         /// </summary>
-        public void O(double O, double AN, double NN, double XN, double FN, double JN, double EN, double CN, double UN, double RN, double VN, double IN, double QN, double BN, ValvoZa.Classes.Graphic.AxonometricParams PN, GEX GN, ValvoZa.Classes.Graphic.VolumeVisualization ON, double ZN, ref LLX WN,
+        public void O(double O, double AN, double NN, double XN, double FN, double JN, double EN, double CN, double UN, double RN, double VN, double IN, double QN, double BN, ValvoZa.Classes.Graphic.AxonometricParams PN, PlotArea GN, ValvoZa.Classes.Graphic.VolumeVisualization ON, double ZN, ref LLX WN,
             ref LLX KN, ref LLX YN, ref LLX HN, bool MN = false, bool TN = false)
         {
             if (TN)

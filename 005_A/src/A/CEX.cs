@@ -28,7 +28,7 @@ namespace A
         /// Draws the network layout into chart and its symbol legend into legend. zoom comes back
         /// as painter.O(view, area, ref zoom) left it.
         /// </summary>
-        public void O(int colorIndex, List<TextBoxDistrib> textBoxes, List<string> names, List<NLX> lines, List<NLX> fixedLines, List<XLX> cells, List<XLX> fixedCells, GEX area, AreaVisualization view, int resolution, ref double zoom, double tolerance, double symbolSize, bool highlight, List<string> selectedIds, bool showFixed, bool highlightColors, bool dimColors, bool showGrid, XGSLabModule module, double scaleX, double scaleY, EnumLYNetsColBy colorBy, Bitmap chart, Bitmap legend)
+        public void O(int colorIndex, List<TextBoxDistrib> textBoxes, List<string> names, List<NLX> lines, List<NLX> fixedLines, List<XLX> cells, List<XLX> fixedCells, PlotArea area, AreaVisualization view, int resolution, ref double zoom, double tolerance, double symbolSize, bool highlight, List<string> selectedIds, bool showFixed, bool highlightColors, bool dimColors, bool showGrid, XGSLabModule module, double scaleX, double scaleY, EnumLYNetsColBy colorBy, Bitmap chart, Bitmap legend)
         {
             double scale;
             Pen legendPen;
@@ -366,7 +366,7 @@ namespace A
         /// when limits is empty). If drawing fails part way, the list holds only the entries added
         /// so far.
         /// </summary>
-        public List<double> O(WUX settings, List<TD_LC_TSV> timeSeries, FD_LC_TSV results, double maxValue, double minValue, double legendValue, List<Limits> limits, GEX area, int zone, XGSLabModule module, Bitmap chart, Bitmap legend, double scaleX, double scaleY, bool showZones, double legendScale, int limitsSelection, ComplexPart viewMode, double autoScale = 0.0)
+        public List<double> O(WUX settings, List<TD_LC_TSV> timeSeries, FD_LC_TSV results, double maxValue, double minValue, double legendValue, List<Limits> limits, PlotArea area, int zone, XGSLabModule module, Bitmap chart, Bitmap legend, double scaleX, double scaleY, bool showZones, double legendScale, int limitsSelection, ComplexPart viewMode, double autoScale = 0.0)
         {
             Pen borderPen, limitPen;
             SolidBrush brush;
@@ -558,7 +558,7 @@ namespace A
         /// Magnetic field plot over time. It returns the time scale, the value scale and the
         /// vertical pixel offset, in that order.
         /// </summary>
-        public List<double> O(WUX settings, FD_LC_MF results, List<TD_LC_MF> timeSeries, double autoScale, double maxValue, double minValue, double limit1, double limit2, double legendValue, GEX area, int unused, int factor, XGSLabModule module, double legendScale, bool[,] components, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
+        public List<double> O(WUX settings, FD_LC_MF results, List<TD_LC_MF> timeSeries, double autoScale, double maxValue, double minValue, double limit1, double limit2, double legendValue, PlotArea area, int unused, int factor, XGSLabModule module, double legendScale, bool[,] components, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
         {
             Pen borderPen, limitPen;
             SolidBrush brush;
@@ -697,7 +697,7 @@ namespace A
         /// Same layout as the magnetic field plot, for the series in e2d and with no scaling
         /// factor.
         /// </summary>
-        public List<double> O(WUX settings, FD_LC_EF results, List<TD_LC_EF> timeSeries, double autoScale, double maxValue, double minValue, double limit1, double limit2, double legendValue, GEX area, int unused, XGSLabModule module, double legendScale, bool[,] components, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
+        public List<double> O(WUX settings, FD_LC_EF results, List<TD_LC_EF> timeSeries, double autoScale, double maxValue, double minValue, double limit1, double limit2, double legendValue, PlotArea area, int unused, XGSLabModule module, double legendScale, bool[,] components, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
         {
             Pen borderPen, limitPen;
             SolidBrush brush;
@@ -822,7 +822,7 @@ namespace A
         /// ports. Each quantity is scaled so that its largest magnitude reaches radius. The legend
         /// describes measures[0], so measures must not be empty.
         /// </summary>
-        public void O(List<CellPortResult> measures, GEX area, XGSLabModule module, List<string> quantities, List<string> ports, Bitmap chart, Bitmap legend)
+        public void O(List<CellPortResult> measures, PlotArea area, XGSLabModule module, List<string> quantities, List<string> ports, Bitmap chart, Bitmap legend)
         {
             double currentScale = 1, voltageScale = 1, powerScale = 1;
             double sectorAngle, offsetX = -10, offsetY = 10;
@@ -1190,7 +1190,7 @@ namespace A
         /// neighbours of the same group fe. It also marks sources, impedances and extremes, and the
         /// legend depends on distribution and on whether components is given.
         /// </summary>
-        public void O(double totalLength, Distributions distribution, List<JLX> elements, List<TextBoxDistrib> textBoxes, KUX data, GEX area, bool showModule, bool showReal, bool showImag, double maxLimit, double minLimit, List<GPRItems> gprItems, List<ZItems> impedances, bool showSources, bool showExtremes, bool showAliases, XGSLabModule module, double legendScale, double plValue, double eigValue, double scaleX, List<int> gprIds, double scaleY, string title, Bitmap chart, Bitmap legend, bool constant = false, CRX components = null)
+        public void O(double totalLength, Distributions distribution, List<JLX> elements, List<TextBoxDistrib> textBoxes, KUX data, PlotArea area, bool showModule, bool showReal, bool showImag, double maxLimit, double minLimit, List<GPRItems> gprItems, List<ZItems> impedances, bool showSources, bool showExtremes, bool showAliases, XGSLabModule module, double legendScale, double plValue, double eigValue, double scaleX, List<int> gprIds, double scaleY, string title, Bitmap chart, Bitmap legend, bool constant = false, CRX components = null)
         {
             double sign;
 
@@ -2095,7 +2095,7 @@ namespace A
         /// block per entry of times. Every series is read with the row count of series[0], and
         /// times, ids and points must line up index by index.
         /// </summary>
-        public void O(List<int> times, List<int> ids, double startX, double endX, List<string> points, double maxLimit, double minLimit, double legendScale, Distributions distribution, List<double[,]> series, GEX area, double scaleX, double scaleY, Bitmap chart, Bitmap legend, CRX components = null)
+        public void O(List<int> times, List<int> ids, double startX, double endX, List<string> points, double maxLimit, double minLimit, double legendScale, Distributions distribution, List<double[,]> series, PlotArea area, double scaleX, double scaleY, Bitmap chart, Bitmap legend, CRX components = null)
         {
             Pen linePen = new Pen(Color.Black);
             Pen limitPen = new Pen(Color.Black);
@@ -2409,7 +2409,7 @@ namespace A
         /// limitsSelection. maxValue and minValue are filled from the data only when both arrive as
         /// 0, and the widened values go back to the caller.
         /// </summary>
-        public void O(ref double maxValue, ref double minValue, double endTime, XGSLabModule module, int limitsSelection, EnumPPRes resultType, LLX limits, PostProcessLC quantity, List<double[,]> series, WUX settings, GEX area, double legendValue, int legendOrder, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
+        public void O(ref double maxValue, ref double minValue, double endTime, XGSLabModule module, int limitsSelection, EnumPPRes resultType, LLX limits, PostProcessLC quantity, List<double[,]> series, WUX settings, PlotArea area, double legendValue, int legendOrder, double scaleX, double scaleY, Bitmap chart, Bitmap legend)
         {
             Pen linePen = new Pen(Color.Black);
             Pen limitPen = new Pen(Color.Black);
@@ -3115,7 +3115,7 @@ namespace A
         /// alone. line.Text is read here, and the network chart fills it when null before calling.
         /// Grips are 20 px squares centred on their points.
         /// </summary>
-        public static void O(BEX painter, Pen pen, Brush brush, Font font, NLX line, AreaVisualization view, double zoom, GEX area, Graphics g, double tolerance, bool showText, double size, bool highlightA, bool highlightB, bool showGrips = false, bool hideGrips = false)
+        public static void O(BEX painter, Pen pen, Brush brush, Font font, NLX line, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, bool highlightA, bool highlightB, bool showGrips = false, bool hideGrips = false)
         {
             Pen dotPen = new Pen(Color.White);
             dotPen.DashStyle = DashStyle.Dot;
@@ -3184,7 +3184,7 @@ namespace A
         /// Draws a cell with three branches meeting at cell.Centre, plus its symbol. side left, top
         /// or center picks one branch, and None draws all three and the symbol.
         /// </summary>
-        public static void O(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, GEX area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightFirst, bool highlightSecond, bool highlightThird, bool showGrips = false, bool hideGrips = false)
+        public static void O(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightFirst, bool highlightSecond, bool highlightThird, bool showGrips = false, bool hideGrips = false)
         {
             Pen dotPen = new Pen(Color.White);
             dotPen.DashStyle = DashStyle.Dot;
@@ -3364,7 +3364,7 @@ namespace A
         /// Draws a cell with two branches on opposite sides of the centre, each cell.eq away along
         /// angle ek. side left or right picks one branch.
         /// </summary>
-        public static void O(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, GEX area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightFirst, bool highlightSecond, bool showGrips = false, bool hideGrips = false)
+        public static void O(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightFirst, bool highlightSecond, bool showGrips = false, bool hideGrips = false)
         {
             Pen dotPen = new Pen(Color.White);
             dotPen.DashStyle = DashStyle.Dot;
@@ -3496,7 +3496,7 @@ namespace A
         /// Draws a cell as one line ending cell.eq away from cell.End along angle ek, with the
         /// symbol at cell.End. The label belongs to the symbol and shows only with it.
         /// </summary>
-        public static void AN(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, GEX area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightLine, bool highlightSymbol, bool showGrips = false, bool hideGrips = false)
+        public static void AN(BEX painter, Pen pen, Brush brush, Font font, XLX cell, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, double symbolSize, CellSide side, bool highlightLine, bool highlightSymbol, bool showGrips = false, bool hideGrips = false)
         {
             Pen dotPen = new Pen(Color.White);
             dotPen.DashStyle = DashStyle.Dot;
@@ -3620,7 +3620,7 @@ namespace A
         /// 0. It shows magnitude with real and imaginary parts, or phase. The last row alone sets
         /// the x range.
         /// </summary>
-        public void O(Complex[,] data, Bitmap chart, Bitmap legend, GEX area, double scaleX, double scaleY, bool showModule, bool showPhase, double minValue)
+        public void O(Complex[,] data, Bitmap chart, Bitmap legend, PlotArea area, double scaleX, double scaleY, bool showModule, bool showPhase, double minValue)
         {
             double maxFrequency = 0;
             int lowerDiv = 0;

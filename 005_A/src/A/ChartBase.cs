@@ -242,7 +242,7 @@ namespace A
 		/// Draws one conductor as a solid line in the plan and two side views, and marks segments
 		/// that run along a view axis.
 		/// </summary>
-		public static void O(Pen pen, SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, GEX area, Graphics graphics, double tolerance)
+		public static void O(Pen pen, SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, PlotArea area, Graphics graphics, double tolerance)
 		{
 			LLX first = conductor.Start.O();
 			LLX last = conductor.End.O();
@@ -296,7 +296,7 @@ namespace A
 		/// Draws one conductor as a row of 2x2 dots, one dot per step of its length, in the same
 		/// three views.
 		/// </summary>
-		public static void O(SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, GEX area, Graphics graphics, double step, double tolerance)
+		public static void O(SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, PlotArea area, Graphics graphics, double step, double tolerance)
 		{
 			// This is allocated up front so the marker code after the loop has an array even when
 			// no dot was drawn.
@@ -381,7 +381,7 @@ namespace A
 		/// <summary>
 		/// Rescales the shared caption fonts to the drawing area and returns the scale factor used.
 		/// </summary>
-		public double O(GEX area, double width, double height)
+		public double O(PlotArea area, double width, double height)
 		{
 			// The smaller of the two ratios is used so the text fits both dimensions. An area
 			// 800x600 against 1000x500 gives min(0.8, 1.2) = 0.8.

@@ -20,7 +20,7 @@ namespace A
         /// legend helper advances the shared top offset by what it drew, so the call order fixes
         /// the vertical layout.
         /// </summary>
-        public void O(Bitmap chart, Bitmap legend, List<SoilLayer> layers, List<ResistivityMeasurement> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, GEX layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
+        public void O(Bitmap chart, Bitmap legend, List<SoilLayer> layers, List<ResistivityMeasurement> measures, FRX userModel, XGSLabModule module, EnumSoilLayers soilLayers, PlotArea layout, double maxResistivity, double maxSpacing, bool horizontal, double axisValue1, double axisValue2, double axisValue3, double rmsError, double[] series1, double[] series2, double[] series3)
         {
             // Fails before any drawing when ha is unset, since the colours (the chart palette,
             // ha.NN) and layer mode are all read from it; this exception is thrown outside the try

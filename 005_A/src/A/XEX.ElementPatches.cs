@@ -10,7 +10,7 @@ namespace A
 {
     public static partial class XEX
     {
-        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
+        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, PlotArea view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Point[] triangle = new System.Drawing.Point[3];
@@ -204,7 +204,7 @@ namespace A
         #endregion
 
         #region Drawing Point
-        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
+        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, PlotArea view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
         {
             Cell(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
         }

@@ -300,7 +300,7 @@ namespace A
             return 255 - (int)(255 * percentage / 100);
         }
 
-        public static AxonometricParams O(GEX bounds, VolumeVisualization volume)
+        public static AxonometricParams O(PlotArea bounds, VolumeVisualization volume)
         {
             // 0.5235987755982988 is π/6, the 30° isometric axis angle. The scale fits the
             // projected extent of both volume axes into 11/12 of the bounds span. Equal xd and yd

@@ -18,7 +18,7 @@ namespace A
         /// scale * factor - yMin); the z component is taken with its sign flipped. With logScale 1,
         /// minMax grows to the last drawn curve's values (divided by scale) and is returned.
         /// </summary>
-        public static double[] O(int factor, int i, double norm, double scale, double yMin, WUX line, FD_LC_MF results, GEX screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
+        public static double[] O(int factor, int i, double norm, double scale, double yMin, WUX line, FD_LC_MF results, PlotArea screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
         {
             double value = 0.0;
             double next = 0.0;
@@ -59,7 +59,7 @@ namespace A
         /// E2d_zInterfaceAir for z), with a vertical stroke at an interface top sample. With
         /// logScale 1, minMax grows to the last drawn curve's values divided by scale.
         /// </summary>
-        public static double[] O(int i, double norm, double scale, double yMin, WUX line, FD_LC_EF results, GEX screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
+        public static double[] O(int i, double norm, double scale, double yMin, WUX line, FD_LC_EF results, PlotArea screen, Graphics graphics, ChartSettings palette, bool[,] shown, int logScale = 0, double[] minMax = null)
         {
             double value = 0.0;
             double next = 0.0;

@@ -17,7 +17,7 @@ namespace A
         /// horizontalmente sobre la posición de cada regla.
         /// </summary>
         private static void O(  int cycle, double logMin, int decimals, double scale, int margin, bool atTop, double offset, double referenceSize, bool showIntermediate,
-                                bool narrowRange, Font font, GEX area, Graphics graphics, System.Drawing.Color[] palette)
+                                bool narrowRange, Font font, PlotArea area, Graphics graphics, System.Drawing.Color[] palette)
         {
             try
             {
@@ -86,7 +86,7 @@ namespace A
             }
         }
         private static void AN(  int step, int minStep, int decimals, double stepValue, double scale, int margin, bool atStart, double offset, double referenceSize,
-                                 Font font, GEX area, Graphics graphics, System.Drawing.Color[] palette, int shift = 0)
+                                 Font font, PlotArea area, Graphics graphics, System.Drawing.Color[] palette, int shift = 0)
         { 
             try
             {
@@ -125,7 +125,7 @@ namespace A
 
         #region Private helpers (líneas y rejillas)
 
-        private static void O(  int step, int minStep, double stepValue, double scale, GEX area, Graphics graphics, System.Drawing.Color[] palette,
+        private static void O(  int step, int minStep, double stepValue, double scale, PlotArea area, Graphics graphics, System.Drawing.Color[] palette,
                                 int lineLength = 0, int shift = 0)
         {
             try
@@ -163,7 +163,7 @@ namespace A
                 VL.O(SIX.O(5630), ex);
             }
         }
-        private static void AN(int cycle, double logMin, double scale, bool showIntermediate, A.GEX area, Graphics graphics, System.Drawing.Color[] palette)
+        private static void AN(int cycle, double logMin, double scale, bool showIntermediate, A.PlotArea area, Graphics graphics, System.Drawing.Color[] palette)
         {
             try
             {
@@ -208,7 +208,7 @@ namespace A
         #region Private helpers (ejes numéricos)
 
         private static void NN(int cycle, double logMin, int decimals, double scale, int margin, bool atStart, double offset, double referenceSize, bool showIntermediate,
-                               bool narrowRange, Font font, GEX area, Graphics graphics, System.Drawing.Color[] palette)
+                               bool narrowRange, Font font, PlotArea area, Graphics graphics, System.Drawing.Color[] palette)
         {
             try
             {
@@ -277,7 +277,7 @@ namespace A
         // Si se indica la fuente de notas se dibujan además la línea del origen y un texto de referencia.
         public static void O(int maxStepX, int minStepX, int maxStepY, int minStepY, double scaleX, double scaleY, double stepValueX, double stepValueY,
                              string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY,
-                             Font font, Font noteFont, GEX area, Graphics graphics, System.Drawing.Color[] palette,
+                             Font font, Font noteFont, PlotArea area, Graphics graphics, System.Drawing.Color[] palette,
                              bool showSubdivisions = false, bool xLabelsAtTop = false, bool yLabelsAtLeft = true, double offsetSteps = 0)
         {
             try
@@ -359,7 +359,7 @@ namespace A
         }
         // Esta función dibuja la grilla logarítmica en ambos ejes. Devuelve por referencia los
         // logaritmos de los extremos y las escalas calculadas.
-        public static void O(double maxX, double minX, double maxY, double minY, ref double logMaxX, ref double logMinX, ref double logStartY, string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, ref double scaleX, ref double scaleY, Font font, Font secondaryFont, Font noteFont, GEX area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
+        public static void O(double maxX, double minX, double maxY, double minY, ref double logMaxX, ref double logMinX, ref double logStartY, string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, ref double scaleX, ref double scaleY, Font font, Font secondaryFont, Font noteFont, PlotArea area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
         {
             try
             {
@@ -470,7 +470,7 @@ namespace A
         // el mínimo en X se lleva a 0.1 si es 0, y el mínimo en Y a 0.001 si es negativo o a 0.1 si es 0.
         public static void AN(  double maxX, double minX, double maxY, double minY, ref double logMaxX, ref double logMinX, ref double logStartY,
                                 string labelX, string labelY, double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, ref double scaleX, ref double scaleY,
-                                Font font, Font secondaryFont, Font noteFont, GEX area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
+                                Font font, Font secondaryFont, Font noteFont, PlotArea area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
         {
             try
             {
@@ -575,7 +575,7 @@ namespace A
         // Esta función dibuja la grilla semilog: eje X lineal, eje Y logarítmico con un 10% de margen.
         public static void XN(int maxStepX, int minStepX, double maxY, double minY, ref double logStartY, string labelX, string labelY, double referenceWidth, double referenceHeight,
                               int decimals, int marginX, int marginY, double scaleX, double stepValueX, ref double scaleY, Font font, Font secondaryFont, Font noteFont,
-                              GEX area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
+                              PlotArea area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
         {
             try
             {
@@ -663,7 +663,7 @@ namespace A
         // Esta función dibuja la grilla semilog: eje X logarítmico, eje Y lineal.
         public static void NN(double maxX, double minX, int maxStepY, int minStepY, ref double logMaxX, ref double logMinX, string labelX, string labelY,
                                 double referenceWidth, double referenceHeight, int decimals, int marginX, int marginY, ref double scaleX, double stepValueY, double scaleY,
-                                Font font, Font secondaryFont, Font noteFont, GEX area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
+                                Font font, Font secondaryFont, Font noteFont, PlotArea area, Graphics graphics, System.Drawing.Color[] palette, bool showSubdivisions, bool xLabelsAtTop = false, bool yLabelsAtLeft = true)
         {
             try
             {

@@ -15,7 +15,7 @@ namespace A
         /// Writes c in black on a translucent white box at (a,b). The box width is estimated as
         /// 0.28 × font height per character, plus four characters of padding.
         /// </summary>
-        public static void O(int a, int b, string c, Graphics Canvas, GEX D, Font TextFont,double Value=0)
+        public static void O(int a, int b, string c, Graphics Canvas, PlotArea D, Font TextFont,double Value=0)
         {
             SolidBrush sb1 = new SolidBrush(Color.Black);
             SolidBrush sb2 = new SolidBrush(Color.FromArgb(100,255,255,255));
@@ -33,7 +33,7 @@ namespace A
         /// On log axes, all positions are log10 values scaled by logScaleX and logScaleY, so depths
         /// and rho values must be positive.
         /// </summary>
-        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, GEX area, FRX model, List<SoilLayer> ResistivityCurve, List<ResistivityMeasurement> measurements)
+        public static void O(double baseRho, double baseOffset, double maxRho, double maxDepth, double minDepth, double minRho, double referenceHeight, double referenceWidth, double modelStartDepth, double[] coefficientsA, double[] coefficientsB, double[] coefficientsC, string titleX, string titleY, bool logScale, int divisionsX, int divisionsY, bool drawModel, EnumSoilLayers soilLayers, Font titleFont, Font labelFont, Color[] colors, Bitmap bitmap, PlotArea area, FRX model, List<SoilLayer> ResistivityCurve, List<ResistivityMeasurement> measurements)
         {
             int top = area.O;
             int height = area.NN;

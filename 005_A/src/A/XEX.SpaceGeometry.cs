@@ -63,7 +63,7 @@ namespace A
             return new FLX(centreX + dx * System.Math.Cos(angle) + dy * System.Math.Sin(angle), centreY - dx * System.Math.Sin(angle) + dy * System.Math.Cos(angle));
         }
 
-        public static double[] ProjectToSection(LLX point, VolumeVisualization visualization, double scale, GEX origin)
+        public static double[] ProjectToSection(LLX point, VolumeVisualization visualization, double scale, PlotArea origin)
         {
             double[] NNN = new double[4];
             // NNN[0] and NNN[2] form the section view of X against Y. NNN[1] and NNN[3] both use
@@ -79,7 +79,7 @@ namespace A
             return NNN;
         }
 
-        public static double[] ProjectToArea(FLX point, AreaVisualization area, double scale, GEX origin)
+        public static double[] ProjectToArea(FLX point, AreaVisualization area, double scale, PlotArea origin)
         {
             double[] NNN = new double[2];
             // Area projection is not clamped, so points off the area may give negative screen

@@ -17,7 +17,7 @@ namespace A
         /// tells whether the anchor lies in the shown volume (within the tolerance). The two
         /// reference values are not read, as in the twin.
         /// </summary>
-        public static void O(double scale, double tolerance, double xReference, double yReference, VolumeVisualization volume, GEX area, List<TextBoxDistrib> textBoxes, bool useOrientation)
+        public static void O(double scale, double tolerance, double xReference, double yReference, VolumeVisualization volume, PlotArea area, List<TextBoxDistrib> textBoxes, bool useOrientation)
         {
             Rectangle rect = default(Rectangle);
             int gap = 20;

@@ -41,7 +41,7 @@ namespace A
             return _result1;
         }
 
-        public static List<JLX> O(List<ELX> O, List<RRX> AN, VolumeVisualization NN, GEX XN, double FN)
+        public static List<JLX> O(List<ELX> O, List<RRX> AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             double _yStep = 5000;
             int _idTmp = 0, _idTmpOld = 0;
@@ -237,7 +237,7 @@ namespace A
 
 
         //Dada la lista de balances de application/situations, la bisectriz y el volume visualization define todas la rectas necesarias.
-        public static JLX O(List<ELX> O, RRX AN, VolumeVisualization NN, GEX XN, double FN)
+        public static JLX O(List<ELX> O, RRX AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             // The sample count is the larger screen extent divided by 5 and rounded up. A 1000 by
             // 600 extent gives 200 steps along the chosen axis.
@@ -409,7 +409,7 @@ namespace A
             return _result1;
         }
 
-        public static void O(StringFormat O, Graphics AN, GEX NN, string XN, string FN,
+        public static void O(StringFormat O, Graphics AN, PlotArea NN, string XN, string FN,
             string JN, string EN, string CN)
         {
             // The watermark repeats the joined text on a 4 by 4 grid starting at (40,40). Columns
@@ -585,7 +585,7 @@ namespace A
         /// Esta función dibuja una línea con los parámetros dados y la muestra en el PictureBox
         /// </summary>
         public static void O(double O, double AN, double NN, double XN, double FN, double JN,
-            double EN, double CN, Bitmap UN, Pen RN, SolidBrush VN, VolumeVisualization IN, GEX QN, Graphics BN, PictureBox PN)
+            double EN, double CN, Bitmap UN, Pen RN, SolidBrush VN, VolumeVisualization IN, PlotArea QN, Graphics BN, PictureBox PN)
         {
             JLX _result = new JLX(O, AN, NN, XN, FN, JN);
 
@@ -595,7 +595,7 @@ namespace A
         }
 
         public static void O(double O, double AN, double NN, double XN, double FN, double JN,
-            AxonometricParams EN, Pen CN, VolumeVisualization UN, GEX RN, Graphics VN)
+            AxonometricParams EN, Pen CN, VolumeVisualization UN, PlotArea RN, Graphics VN)
         {
             LLX _result1;
 
@@ -650,7 +650,7 @@ namespace A
         /// Esta función lo que hace es localizar cada uno de los puntos de ménsula que tenía una celda.
         /// </summary>
         public static double[] O(NetsCell O,
-            ref FLX AN, double NN, AreaVisualization XN, double FN, GEX JN, XGSLabGlobals.Enums.NetsCellPoint EN)
+            ref FLX AN, double NN, AreaVisualization XN, double FN, PlotArea JN, XGSLabGlobals.Enums.NetsCellPoint EN)
         {
             FLX _webCenter = new FLX(O.Xc, O.Yc);
             double _rotation = O.Rotation;
@@ -706,7 +706,7 @@ namespace A
         /// array read here. The screen x is index·EN·norm and the screen y is oScr.NN minus (value
         /// − yMinAxis), because screen y grows downward.
         /// </summary>
-        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, ComplexPart oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
+        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, PlotArea oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, ComplexPart oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
         {
             System.Drawing.Pen dashDashPen, dashPen, objPen1;
             objPen1 = new System.Drawing.Pen(System.Drawing.Color.Black);

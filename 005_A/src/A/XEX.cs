@@ -411,19 +411,19 @@ namespace A
             }
         }
 
-        private static void O(int O, int AN, double NN, double XN, GEX FN, System.Drawing.Graphics JN, System.Drawing.Color[] EN, bool CN = false, int UN = 0, int RN = 0)
+        private static void O(int O, int AN, double NN, double XN, PlotArea FN, System.Drawing.Graphics JN, System.Drawing.Color[] EN, bool CN = false, int UN = 0, int RN = 0)
         {
             try
             {
                 Pen pen = new Pen(EN[0]);
 
-                // Tick lengths scale with the average of the two GEX sizes: a 1% average for major
+                // Tick lengths scale with the average of the two PlotArea sizes: a 1% average for major
                 // ticks and 0.5% for minor ones, so 600 and 400 give 5 and rounded 2.5.
                 int majorTick = (int)Math.Round((FN.NN + FN.XN) / 2 / 100.0);
 
                 int minorTick = (int)Math.Round((FN.NN + FN.XN) / 2 / 200.0);
 
-                // A nonzero UN is measured from the GEX NN edge, so it becomes NN - UN before the
+                // A nonzero UN is measured from the PlotArea NN edge, so it becomes NN - UN before the
                 // lines are drawn.
                 if (UN != 0)
                 {
@@ -461,7 +461,7 @@ namespace A
             }
         }
 
-        private static void O(int O, int AN, int NN, int XN, double FN, double JN, int EN, bool CN, double UN, double RN, System.Drawing.Font VN, GEX IN, System.Drawing.Graphics QN, System.Drawing.Color[] BN, int PN, bool GN = false)
+        private static void O(int O, int AN, int NN, int XN, double FN, double JN, int EN, bool CN, double UN, double RN, System.Drawing.Font VN, PlotArea IN, System.Drawing.Graphics QN, System.Drawing.Color[] BN, int PN, bool GN = false)
         {
             try
             {
@@ -504,7 +504,7 @@ namespace A
         /// Log-axis lines: O is a decade exponent, so each decade gets a full major line, and when
         /// XN is set, minor lines at log10(2) through log10(9) within that decade.
         /// </summary>
-        private static void O(int O, double AN, double NN, bool XN, GEX FN, System.Drawing.Graphics JN, System.Drawing.Color[] EN)
+        private static void O(int O, double AN, double NN, bool XN, PlotArea FN, System.Drawing.Graphics JN, System.Drawing.Color[] EN)
         {
             try
             {

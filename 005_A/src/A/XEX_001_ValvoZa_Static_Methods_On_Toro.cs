@@ -83,7 +83,7 @@ namespace A
             return new BilinearPatch(Surf[_j, _i], (Surf[_j + 1, _i] - Surf[_j, _i]) / dx, (Surf[_j, _i + 1] - Surf[_j, _i]) / dy, (Surf[_j, _i] + Surf[_j + 1, _i + 1] - Surf[_j + 1, _i] - Surf[_j, _i + 1]) / (dx * dy));
         }
 
-        public static void WindowBoard(Graphics g, GEX origin, VolumeVisualization windowVisualisation, double XDS, double YDS, BEX nodes, double CoefWindowScale, double[] OZCenterMatr, AxonometricParams AxonometricParams, Pen BriefPen, double angle = 0)
+        public static void WindowBoard(Graphics g, PlotArea origin, VolumeVisualization windowVisualisation, double XDS, double YDS, BEX nodes, double CoefWindowScale, double[] OZCenterMatr, AxonometricParams AxonometricParams, Pen BriefPen, double angle = 0)
         {
             double x1a, x2a;
             double y1a = 0;
@@ -177,7 +177,7 @@ namespace A
             }
         }
 
-        public static void Loggia(Graphics g, GEX origin, VolumeVisualization windowVisualisation, BEX nodes, double XDS, double YDS, double CoefWindowScale, AxonometricParams AxonometricParams, double angle = 0)
+        public static void Loggia(Graphics g, PlotArea origin, VolumeVisualization windowVisualisation, BEX nodes, double XDS, double YDS, double CoefWindowScale, AxonometricParams AxonometricParams, double angle = 0)
         {
             double x1a, x2a;
             double y1a = 0;
@@ -218,7 +218,7 @@ namespace A
 
         }
 
-        public static void SKEW_SILL(double hr, double hd, double wr, GEX origin, Graphics g, ChartSettings ColorScheme, double coef, Bitmap ImagetGf)
+        public static void SKEW_SILL(double hr, double hd, double wr, PlotArea origin, Graphics g, ChartSettings ColorScheme, double coef, Bitmap ImagetGf)
         {
             Pen BriefPen = new Pen(Color.Brown);
             SolidBrush brush = new SolidBrush(Color.Black);
@@ -235,7 +235,7 @@ namespace A
             g.DrawLine(BriefPen, origin.AN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0), origin.XN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0));
         }
 
-        public static void Windows(VolumeVisualization windowVisualisation, GEX origin, Graphics g, ChartSettings ColorScheme, List<ELX> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
+        public static void Windows(VolumeVisualization windowVisualisation, PlotArea origin, Graphics g, ChartSettings ColorScheme, List<ELX> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
         {
             int index = 0;
             int x1, x2, x3, y1, y2, y3;
@@ -344,7 +344,7 @@ namespace A
             return ListPointsRGB;
         }
 
-        public static void Cell(Graphics g, ChartSettings colorScheme, TCX NZ, VolumeVisualization visualization, float[,] TB, float[,] B, GEX nd, double C1, int j, int i, int k, float Ring, bool Boley, int Surf)
+        public static void Cell(Graphics g, ChartSettings colorScheme, TCX NZ, VolumeVisualization visualization, float[,] TB, float[,] B, PlotArea nd, double C1, int j, int i, int k, float Ring, bool Boley, int Surf)
         {
             float[,] buffer = new Single[TB.GetLength(0), TB.GetLength(1)];
             Point A00Pc, A01Pc, A11Pc, A10Pc;
@@ -372,7 +372,7 @@ namespace A
             MySolidBrushl.Dispose();
         }
 
-        public static double[] ProjectToFront(LLX point, VolumeVisualization visualization, double scale, GEX origin)
+        public static double[] ProjectToFront(LLX point, VolumeVisualization visualization, double scale, PlotArea origin)
         {
             double[] NNN = new double[2];
             NNN[0] = Math.Max(origin.AN + scale * point.X, 0);

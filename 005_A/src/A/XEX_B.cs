@@ -18,7 +18,7 @@ public static partial class XEX
     /// Draws conductor markers in the axonometric view. Only conductors whose key is in BN are
     /// drawn. The marker radius is a quarter of the display unit and is scaled by IN.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, PlotArea UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         int steps;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -92,7 +92,7 @@ public static partial class XEX
     /// Same as the overload above, except the marker scale comes from the renderer instead of a
     /// caller-supplied factor.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, PlotArea UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         double scale = 0.0;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -154,7 +154,7 @@ public static partial class XEX
     /// Draws markers in the plan views. Each point is drawn three times, using the x/y pairs (0,2),
     /// (0,3) and (1,2) from the projected coordinates.
     /// </summary>
-    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, ChartSettings CN, VolumeVisualization UN, GEX RN, Graphics VN, Pen IN)
+    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, ChartSettings CN, VolumeVisualization UN, PlotArea RN, Graphics VN, Pen IN)
     {
         double[] screen = new double[4];
         double unit = XEX.O(UN, CN.Units, false, false);
@@ -487,7 +487,7 @@ public static partial class XEX
     /// pixel first. The method returns the radius from the rotation centre and writes the angle,
     /// plus alfa, to CN.
     /// </summary>
-    public static double O(AxonometricParams O, GEX AN, VolumeVisualization NN, int XN, int FN, double JN, double EN, ref double CN, double UN)
+    public static double O(AxonometricParams O, PlotArea AN, VolumeVisualization NN, int XN, int FN, double JN, double EN, ref double CN, double UN)
     {
         FN -= (int) (2.0 * UN * EN * O.norm * Math.Sin(0.5235987755982988));
         double modelX = -((((XN / JN) - O.co) / (O.norm * Math.Cos(0.5235987755982988))) + ((AN.NN - (FN / EN) - O.cv) / (O.norm * Math.Sin(0.5235987755982988)))) / 2.0;

@@ -39,7 +39,7 @@ namespace XGSLab.Properties
 
         /// <summary>
         /// The width of the result images in pixels: ChartSettings's impWidth (ZAN passes XN there), the
-        /// result maps' area and bitmap (GEX(0, 0, ImpHeight, XN), Bitmap(ImpHeight + 1, XN + 1)).
+        /// result maps' area and bitmap (PlotArea(0, 0, ImpHeight, XN), Bitmap(ImpHeight + 1, XN + 1)).
         /// The default is ChartSettings's own (780).
         /// </summary>
         [UserScopedSetting]

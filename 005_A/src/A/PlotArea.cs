@@ -1,6 +1,6 @@
 namespace A
 {
-    public class GEX
+    public class PlotArea
     {
         public int O;
 
@@ -13,7 +13,7 @@ namespace A
         /// <summary>
         /// Constructor arguments do not map in field order: first goes to AN and second goes to O.
         /// </summary>
-        public GEX(int first, int second, int third, int fourth)
+        public PlotArea(int first, int second, int third, int fourth)
         {
             this.AN = first;
             this.O = second;
