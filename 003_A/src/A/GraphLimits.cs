@@ -378,7 +378,7 @@ namespace A
 
         public bool LoadLimits (EnumerationGraph graph, XGSLab.Calculator.CalcSettings results)
         {
-            WRX valueLimits = null;
+            PlotBase valueLimits = null;
             switch (graph)
             {
                 case EnumerationGraph.Voltages1:

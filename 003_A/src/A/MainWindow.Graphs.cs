@@ -249,7 +249,7 @@ namespace A
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUs)
               {
-                new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acTv).Levels, ((WRX) acTv).ColCode);
+                new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acTv).Levels, ((PlotBase) acTv).ColCode);
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUst)
               {
@@ -257,7 +257,7 @@ namespace A
                 double[,] itars = new double[0, 0];
                 // This call passes the levels from acSv but the colour code from acTv, so changes
                 // to either settings object affect the OnlyUst plot.
-                icp.O(fdAcTsv, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acSv).Levels, ((WRX) acTv).ColCode, ref itars);
+                icp.O(fdAcTsv, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acSv).Levels, ((PlotBase) acTv).ColCode, ref itars);
               }
               else
               {

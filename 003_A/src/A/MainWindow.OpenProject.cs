@@ -185,7 +185,7 @@ namespace A
                 // after the graph is shown.
                 if (graph == EnumerationGraph.GRAPH_SOILRES_POINTS)
                 {
-                    ((WRX)moApp.Properties.Gui.AcTV).ColCode = A.ColorCode.DEFAULT;
+                    ((PlotBase)moApp.Properties.Gui.AcTV).ColCode = A.ColorCode.DEFAULT;
                 }
             }
             else if (caption == Resources.VFS_Connections)
@@ -296,7 +296,7 @@ namespace A
             // Results are shown for soil resistivity requests, or whenever the active view colour
             // code is PRB.
             bool flag = resultType == EnumACTSVRes.SOILRES;
-            flag |= ((WRX)aCTV).ColCode == A.ColorCode.PRB;
+            flag |= ((PlotBase)aCTV).ColCode == A.ColorCode.PRB;
             // Probe results are added only when the view shows all elements or all points.
             if (aCTV.IsAllElements || aCTV.IsAllPoints)
             {

@@ -115,9 +115,9 @@ namespace A
             bool area = areaResult || mf || ef;
             bool codes = this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea;
 
-            // AcTV is cast to WRX here without a check, so a settings object of another type
+            // AcTV is cast to PlotBase here without a check, so a settings object of another type
             // throws before any mode is chosen.
-            bool actualTouch = ((WRX)this.fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels;
+            bool actualTouch = ((PlotBase)this.fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels;
             bool allElements = this.fio.Properties.Gui.AcTV.IsAllElements || this.fio.Properties.Gui.AcTV.IsAllPoints;
 
             // Touch voltage kinds switch from a gradient area to coded tiles when the two-level
@@ -707,7 +707,7 @@ namespace A
 
                 ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
-                WRX actualCodeParams = new WRX();
+                PlotBase actualCodeParams = new PlotBase();
                 switch (this.XGSLabKind)
                 {
                     case XGSLabGlobals.Enums.EnumerationGraph.PotentialModAreaPicture:
@@ -745,7 +745,7 @@ namespace A
                 // their own.
                 if (actualCodeParams is GRX)
                 {
-                    ColCode = ((WRX)fio.Properties.Gui.AcTV).ColCode;
+                    ColCode = ((PlotBase)fio.Properties.Gui.AcTV).ColCode;
                 }
                 this.Levels = actualCodeParams.Levels;
                 this.MultiAC.O();
@@ -814,8 +814,8 @@ namespace A
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
-                                ((WRX)fio.Properties.Gui.AcMF).FilterMin = Params.QuantityMinFilter;
-                                ((WRX)fio.Properties.Gui.AcMF).FilterMax = Params.QuantityMaxFilter;
+                                ((PlotBase)fio.Properties.Gui.AcMF).FilterMin = Params.QuantityMinFilter;
+                                ((PlotBase)fio.Properties.Gui.AcMF).FilterMax = Params.QuantityMaxFilter;
                                 Params.SafetyLimits = new double[] { accessParams[0].el_Bwrn, accessParams[0].el_Bdng };
                             }
                         }
@@ -828,8 +828,8 @@ namespace A
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
-                                ((WRX)fio.Properties.Gui.AcEF).FilterMin = Params.QuantityMinFilter;
-                                ((WRX)fio.Properties.Gui.AcEF).FilterMax = Params.QuantityMaxFilter;
+                                ((PlotBase)fio.Properties.Gui.AcEF).FilterMin = Params.QuantityMinFilter;
+                                ((PlotBase)fio.Properties.Gui.AcEF).FilterMax = Params.QuantityMaxFilter;
                                 Params.SafetyLimits = new double[] { accessParams[0].el_Ewrn, accessParams[0].el_Edng };
                             }
                         }
@@ -983,7 +983,7 @@ namespace A
 
                 ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
-                WRX actualCodeParams;
+                PlotBase actualCodeParams;
 
                 switch (this.XGSLabKind)
                 {
@@ -1005,7 +1005,7 @@ namespace A
                 ColCode = XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea ? ColorCode.HzLevels : actualCodeParams.ColCode;
                 if (actualCodeParams is GRX)
                 {
-                    ColCode = ((WRX)fio.Properties.Gui.AcTV).ColCode;
+                    ColCode = ((PlotBase)fio.Properties.Gui.AcTV).ColCode;
                 }
                 this.Levels = actualCodeParams.Levels;
                 this.MultiAC.O();
@@ -1209,7 +1209,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentTouchVoltage:
                         // Step voltage also uses the touch voltage colour code. The two-level
                         // palettes hold two colours, while field palettes hold three.
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1226,7 +1226,7 @@ namespace A
 
                     case XGSLabGlobals.Enums.EnumerationGraph.TrueStepVoltage:
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentStepVoltage:
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1244,7 +1244,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldModAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcMF).ColCode == ColorCode.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcMF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1263,7 +1263,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldModulusAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcEF).ColCode == ColorCode.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcEF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1633,7 +1633,7 @@ namespace A
                     num4 = -((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_MF).FieldZArray[column, row];
                     // With NormalOnly, the stored normal component is used when no direction is
                     // given; otherwise the field vector is projected onto the direction.
-                    if (((WRX)this.fio.Properties.Gui.AcMF).NormalOnly)
+                    if (((PlotBase)this.fio.Properties.Gui.AcMF).NormalOnly)
                     {
                         if ((object)direction == null)
                             num = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_MF).FieldNormalArray[column, row];
@@ -1664,7 +1664,7 @@ namespace A
                     num3 = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_EF).FieldYArray[column, row];
                     num4 = onAirInterface ? this.fio.PostPro.FD_AC_EF.e3d_zInterfaceAir[row] : ((ValvoZa.Classes.Support.PostProVectorAC)this.fio.PostPro.FD_AC_EF).FieldZArray[column, row];
                     num4 *= (-1);
-                    if (((WRX)this.fio.Properties.Gui.AcEF).NormalOnly)
+                    if (((PlotBase)this.fio.Properties.Gui.AcEF).NormalOnly)
                     {
                         if ((object)direction == null)
                             num = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_EF).FieldNormalArray[column, row];

@@ -353,7 +353,7 @@ namespace A
         }
     }
 
-    public class QRX : WRX
+    public class QRX : PlotBase
     {
         private int _phasorPartIndex;
         private PhasorPart _phasorPart;
@@ -381,7 +381,7 @@ namespace A
         }
     }
 
-    public class BRX : WRX
+    public class BRX : PlotBase
     {
         private int _phasorPartIndex;
         private PhasorPart _phasorPart;
@@ -402,7 +402,7 @@ namespace A
         }
     }
 
-    public class PRX : WRX
+    public class PRX : PlotBase
     {
         private int _ComplexPartIndex;
         private ComplexPart _ComplexPart;
@@ -435,7 +435,7 @@ namespace A
         public double StripsAcTsvSpacing { get => _StripsAcTsvSpacing; set => SetProperty(ref _StripsAcTsvSpacing, value); }
     }
 
-    public class GRX : WRX
+    public class GRX : PlotBase
     {
         private ColorCode _colCode;
 
@@ -453,7 +453,7 @@ namespace A
         }
     }
 
-    public class ORX : WRX
+    public class ORX : PlotBase
     {
         private int _safeAcTypeIndex;
         private EnumSafeRefType _safeAcType;
@@ -611,7 +611,7 @@ namespace A
     /// <summary>
     /// base Plot general class
     /// </summary>
-    public class WRX : XGSLabData.db.NotifyPropertyChangedBase
+    public class PlotBase : XGSLabData.db.NotifyPropertyChangedBase
     {
         private int _plotScaleIndex;
         private UF _plotScaleType;
@@ -625,7 +625,7 @@ namespace A
         private List<double> _levels = new List<double>();
 
 
-        public WRX()
+        public PlotBase()
         {
 
         }

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// Comparisons of doubles within an absolute tolerance, as the map settings (WRX) check their
+    /// Comparisons of doubles within an absolute tolerance, as the map settings (PlotBase) check their
     /// filter limits against the field limits.
     /// </summary>
     public static class DoubleToleranceExtensions

@@ -221,7 +221,7 @@ namespace XGSLab.Calculator
       Multiply(AcEF, mult);
 
     }
-    private void Multiply(WRX cl, double mult)
+    private void Multiply(PlotBase cl, double mult)
     {
       cl.FilterMax *=mult;
       cl.FilterMin *= mult;

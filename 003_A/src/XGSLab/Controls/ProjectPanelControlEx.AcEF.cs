@@ -53,7 +53,7 @@ namespace XGSLab.Controls
                 {
                     // With NormalOnly set, only FieldNormal is read, and only Magnitude, Real and
                     // Imaginary have cases. Any other part falls to the default and adds nothing.
-                    if (((A.WRX)_panelBindsAcEF).NormalOnly)
+                    if (((A.PlotBase)_panelBindsAcEF).NormalOnly)
                     {
                         // This switch reads PhasorPart from the electric field binding, the same
                         // one used in the other branch.
@@ -218,8 +218,8 @@ namespace XGSLab.Controls
                 }
             }
 
-            ((A.WRX)_panelBindsAcEF).FieldMax = maxAcEF == double.MinValue ? double.NaN : maxAcEF;
-            ((A.WRX)_panelBindsAcEF).FieldMin = minAcEF == double.MaxValue ? double.NaN : minAcEF;
+            ((A.PlotBase)_panelBindsAcEF).FieldMax = maxAcEF == double.MinValue ? double.NaN : maxAcEF;
+            ((A.PlotBase)_panelBindsAcEF).FieldMin = minAcEF == double.MaxValue ? double.NaN : minAcEF;
             // The binding is notified only after both limits are written, so listeners never see a
             // new maximum paired with an old minimum.
             _panelBindsAcEF.NotifyPropertyChanged();

@@ -166,7 +166,7 @@ namespace XGSLab.Controls
         public void SetLinLogAc(EnumPPRes ppRes, PlotScaleType? plotType = null)
         {
             A.YCX distribution = _app.PostPro.FD_AC_TSV;
-            A.WRX binds = _panelBindsAcPot;
+            A.PlotBase binds = _panelBindsAcPot;
             RadioGroup radioGroup = rdGrpPotAc;
             List<bool> plotModule = _plotModulePot;
             List<PpvAc> ppvs = PpvHelper.GetPpvAc(_app, ppRes);

@@ -90,10 +90,10 @@ namespace XGSLab.Classes.Calculation
 
 
 
-			((A.WRX)currProject.Properties.Gui.AcMF).FilterMax = ac_mf_Bmaxr * currProject.IN;
-			((A.WRX)currProject.Properties.Gui.AcMF).FilterMin = ac_mf_Bminr * currProject.IN;
-			((A.WRX)currProject.Properties.Gui.AcMF).FieldMax = ac_mf_Bmax * currProject.IN;
-			((A.WRX)currProject.Properties.Gui.AcMF).FieldMin = ac_mf_Bmin * currProject.IN;
+			((A.PlotBase)currProject.Properties.Gui.AcMF).FilterMax = ac_mf_Bmaxr * currProject.IN;
+			((A.PlotBase)currProject.Properties.Gui.AcMF).FilterMin = ac_mf_Bminr * currProject.IN;
+			((A.PlotBase)currProject.Properties.Gui.AcMF).FieldMax = ac_mf_Bmax * currProject.IN;
+			((A.PlotBase)currProject.Properties.Gui.AcMF).FieldMin = ac_mf_Bmin * currProject.IN;
 
 			// Added to the context and saved below; the created entry's name is what
 			// callers use to find it again.

@@ -202,7 +202,7 @@ namespace XGSLab.Classes.Calculation
 
 
 
-			A.WRX GuiAcPot = (A.WRX)currProject.Properties.Gui.AcPot;
+			A.PlotBase GuiAcPot = (A.PlotBase)currProject.Properties.Gui.AcPot;
 			GuiAcPot.FilterMax = ac_p_Vmaxr * currProject.IN;
 			GuiAcPot.FilterMin = ac_p_Vminr * currProject.IN;
 			GuiAcPot.FieldMax = ac_p_Vmax * currProject.IN;
