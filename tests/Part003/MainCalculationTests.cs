@@ -11,7 +11,7 @@ namespace Tests.Part003
 {
     /// <summary>
     /// MainWindowHarness.StartWithProject under a project name of its own: the program keeps a project's working
-    /// copy in a folder named after the project only (QAX), so harness projects (all "project") opened by
+    /// copy in a folder named after the project only (Project), so harness projects (all "project") opened by
     /// test runs side by side share one working copy and break each other's database.
     /// </summary>
     /// <summary>

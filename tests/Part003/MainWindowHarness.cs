@@ -64,14 +64,14 @@ namespace Tests.Part003
 
         /// <summary>
         /// A project file made from the shipped template, opened in a new main window: the project through the
-        /// application object's QAX, then the window's own project set-up. (The window's open path first runs the
+        /// application object's Project, then the window's own project set-up. (The window's open path first runs the
         /// database's version and lock check, which needs a hidden connection string: README.)
         /// </summary>
         public static MainApplication StartWithProject(string dir)
         {
             // The working copy's folder is named after the project: each test's project has its own name.
             string file = Path.Combine(dir, Path.GetFileName(dir) + ".sdf");
-            Assert.True(new QAX { TemplateFilePath = Template }.CreateProject(file));
+            Assert.True(new Project { TemplateFilePath = Template }.CreateProject(file));
             MainApplication app = Start();
             Assert.True(app.Project.LoadProject(file, true, false));
             Assert.True(app.Project.OpenProject(true));

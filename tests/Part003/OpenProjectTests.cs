@@ -27,7 +27,7 @@ namespace Tests.Part003
                 using (var boxes = new MessageBoxAnswerer())
                 {
                     string first = app.Project.WorkingDatabasePath;
-                    Assert.True(new QAX { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
+                    Assert.True(new Project { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
                     var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
                     Assert.Contains("A.DatabaseUpgrader..ctor", stop.StackTrace);
                     Assert.Contains("SqlCeConnection", stop.StackTrace);

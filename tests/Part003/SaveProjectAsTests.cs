@@ -31,7 +31,7 @@ namespace Tests.Part003
                     Assert.False(app.Project.IsOpen);
                     Assert.Empty(boxes.Answered);
                 }
-                var saved = new QAX();
+                var saved = new Project();
                 Assert.True(saved.LoadProject(copy, true, false));
                 Assert.True(saved.OpenProject(false));
                 try

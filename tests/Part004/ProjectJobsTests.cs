@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Part004
 {
-    /// <summary>Project files through QAX: create, open, edit, save, save as, close, reopen.</summary>
+    /// <summary>Project files through Project: create, open, edit, save, save as, close, reopen.</summary>
     public class ProjectJobsTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "p004-" + Guid.NewGuid().ToString("N"));
@@ -20,14 +20,14 @@ namespace Tests.Part004
         private string NewProject(string name)
         {
             string file = Path.Combine(dir, name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".sdf");
-            var qax = new QAX { TemplateFilePath = Template };
+            var qax = new Project { TemplateFilePath = Template };
             Assert.True(qax.CreateProject(file));
             return file;
         }
 
-        private static QAX Open(string file)
+        private static Project Open(string file)
         {
-            var qax = new QAX();
+            var qax = new Project();
             Assert.True(qax.LoadProject(file, true, false));
             Assert.True(qax.OpenProject(false));
             return qax;
@@ -139,7 +139,7 @@ namespace Tests.Part004
         {
             string file = NewProject("locked");
             var first = Open(file);
-            var second = new QAX();
+            var second = new Project();
             Assert.False(second.LoadProject(file, false, false));
             Assert.False(second.IsOpen);
             first.CloseProject(false, false);
@@ -148,7 +148,7 @@ namespace Tests.Part004
         [Fact]
         public void AMissingFileIsNotOpened()
         {
-            var qax = new QAX();
+            var qax = new Project();
             Assert.False(qax.LoadProject(Path.Combine(dir, "missing.sdf"), false, false));
             Assert.False(qax.OpenProject(false));
             Assert.Null(qax.ctx);

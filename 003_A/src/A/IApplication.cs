@@ -15,7 +15,7 @@ namespace A
     {
         MainWindow MainWindow { get; set; }
 
-        QAX Project { get; set; }
+        Project Project { get; set; }
 
         AQX PrLic { get; set; }
 
@@ -541,7 +541,7 @@ namespace A
         List<TriggerItem> ps { get; }
 
         /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>
-        QAX CurrentProject { get; }
+        Project CurrentProject { get; }
 
         /// <summary>The program's instance registration, released when the main window has closed (XGSLab MainWindow.AN).</summary>
         InstanceManager InstanceManager { get; }

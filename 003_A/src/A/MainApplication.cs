@@ -27,7 +27,7 @@ namespace A
             // application prefix the drawing boxes' language managers take beside it.
             O = new Translator(Assembly.GetExecutingAssembly(), HFX.JN, Settings.Language);
             Properties = new AppSettings(O);
-            Project = new QAX();
+            Project = new Project();
             PrLic = new AQX();
             PostPro = new AcResultsCache();
             GResults = new ResultsQueryClass();
@@ -41,7 +41,7 @@ namespace A
         }
 
         public MainWindow MainWindow { get; set; }
-        public QAX Project { get; set; }
+        public Project Project { get; set; }
         public AQX PrLic { get; set; }
         public AppSettings Properties { get; private set; }
         public SessionStatus Status { get; private set; }
@@ -414,7 +414,7 @@ namespace A
         public List<TriggerItem> ps { get; } = new List<TriggerItem>();
 
         /// <summary>The open project (Project).</summary>
-        public QAX CurrentProject => Project;
+        public Project CurrentProject => Project;
 
         /// <summary>The program's instance registration.</summary>
         public InstanceManager InstanceManager { get; } = new InstanceManager();

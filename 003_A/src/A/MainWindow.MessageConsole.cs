@@ -9,7 +9,7 @@ namespace A
         /// <summary>The message windows of a project (OnMessageEx's ForError and Block messages).</summary>
         private static class XYh
         {
-            internal static MessageWindow NN(QAX project) => new MessageWindow();
+            internal static MessageWindow NN(Project project) => new MessageWindow();
         }
 
         /// <summary>A message window: the text under the title, as an error box.</summary>
@@ -27,7 +27,7 @@ namespace A
         {
             internal static class XS
             {
-                internal static ProjectTexts Ca(QAX project) => new ProjectTexts();
+                internal static ProjectTexts Ca(Project project) => new ProjectTexts();
             }
         }
 

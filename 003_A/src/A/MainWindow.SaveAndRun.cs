@@ -29,7 +29,7 @@ namespace A
 			//Revisa directorio Temp
 			var dirs=Directory.GetDirectories(moApp.Project.ZN);
 			// Each subfolder of the temporary directory is removed with all its contents when
-			// A.VLData.O (its file count) returns exactly 0 for it, as QAX does for the working folder. Any other value keeps the folder.
+			// A.VLData.O (its file count) returns exactly 0 for it, as Project does for the working folder. Any other value keeps the folder.
 			foreach (var d in dirs)
 			{
 

@@ -33,7 +33,7 @@ namespace A
         /// Only projects whose name contains "Jetty" are looked up. Any other project gets an empty
         /// list without the disk being touched.
         /// </summary>
-        public static List<GSAImportData> O(QAX project)
+        public static List<GSAImportData> O(Project project)
         {
             if (project.ProjectName.Contains("Jetty"))
             {
@@ -59,7 +59,7 @@ namespace A
         /// Moves the project's import file aside. The copy overwrites any earlier .delerr backup,
         /// and the original is deleted only after the copy succeeds.
         /// </summary>
-        public static void kzl(QAX project)
+        public static void kzl(Project project)
         {
             // Built with Path.Combine, unlike the load above, so JN needs no trailing separator
             // here.

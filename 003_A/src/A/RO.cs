@@ -76,7 +76,7 @@ namespace A
         /// <summary>The page header band this page's designer sets up (hidden) and adds to its bands.</summary>
         private PageHeaderBand pageHeader = new PageHeaderBand();
 
-        /// <summary>The project helpers under the name this page's code uses: the project's folder (QAX.ProjectFolder).</summary>
+        /// <summary>The project helpers under the name this page's code uses: the project's folder (Project.ProjectFolder).</summary>
         private static class Globals
         {
             public static XGSLabData.db.ProjectFolder XGSLabProjectFolder(MainApplication app) => new XGSLabData.db.ProjectFolder(app.Project.ProjectFolder);

@@ -10,7 +10,7 @@ namespace A
     // version's: CD's context, translator, project rows and messages.
     public partial class WAN
     {
-        private QAX Project => diy.Project;
+        private Project Project => diy.Project;
 
         private IApplication App => diy;
 
@@ -87,7 +87,7 @@ namespace A
                 return YB.krv(app);
             }
 
-            /// <summary>Sets whether the open project's working copy counts as changed (QAX.WorkingDBChanged).</summary>
+            /// <summary>Sets whether the open project's working copy counts as changed (Project.WorkingDBChanged).</summary>
             public static void Modify(bool isModified)
             {
                 if (ApplicationHost.App?.Project != null)

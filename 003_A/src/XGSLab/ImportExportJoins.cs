@@ -11,7 +11,7 @@ namespace XGSLab
     internal static class ImportExportJoins
     {
         /// <summary>The file name the package save dialog proposes: the project's name.</summary>
-        public static string getReportFileName(this QAX project) => project.ProjectName;
+        public static string getReportFileName(this Project project) => project.ProjectName;
 
         /// <summary>
         /// Restores imported library records into the project's library table (the record type's

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// Constants of the project storage (QAX): folders under the user's folders (appended to
+    /// Constants of the project storage (Project): folders under the user's folders (appended to
     /// Environment.GetFolderPath), the project file extension and the lock file extension.
     /// Part 003 has its own constants class HFX with other members under the same names.
     /// </summary>

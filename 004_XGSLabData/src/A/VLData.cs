@@ -5,7 +5,7 @@ using System.Threading;
 namespace A
 {
     /// <summary>
-    /// File helpers of the project storage (QAX). Part 003 has its own helpers class VL with other
+    /// File helpers of the project storage (Project). Part 003 has its own helpers class VL with other
     /// members under the same names (NN(string) shows a message there, O(string) asks a question).
     /// </summary>
     public static class VLData

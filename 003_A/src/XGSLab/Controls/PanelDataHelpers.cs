@@ -9,7 +9,7 @@ namespace XGSLab.Controls
     /// <summary>The open project's records the panel reads (through the project's context).</summary>
     internal static class DbHelper
     {
-        public static QAX GetCurrentProject(IApplication app) => app.Project;
+        public static Project GetCurrentProject(IApplication app) => app.Project;
 
         public static IEnumerable<Conductors> GetConductors(IApplication app) => app.Project.ctx.Conductors;
 

@@ -168,7 +168,7 @@ namespace XGSLab.Controls
     public class XGsLabPropertiesBaseControl : BaseOF.PropertiesControl
     {
         protected A.IApplication fbe;
-        protected A.QAX _project;
+        protected A.Project _project;
         #region - dispose & init code -
         #region - constructors - 
         public XGsLabPropertiesBaseControl()

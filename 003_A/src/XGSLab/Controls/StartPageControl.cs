@@ -21,7 +21,7 @@ namespace XGSLab.Controls
   public partial class StartPageControl : XtraUserControl
   {
     private IApplication _app;
-    private QAX _project;
+    private Project _project;
     private bool _webReady;
     private bool _notificaOff;
     private List<string> mlTutorials = new List<string>()

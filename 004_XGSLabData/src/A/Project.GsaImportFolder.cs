@@ -2,8 +2,8 @@ using System;
 
 namespace A
 {
-    // The QAX member only NYN calls.
-    public partial class QAX
+    // The Project member only NYN calls.
+    public partial class Project
     {
         /// <summary>
         /// The project folder that holds "\tmp\" where the GSA import list (GSAImportDataFiles.json) is
@@ -12,7 +12,7 @@ namespace A
         public string JN
         {
             // Which of the project's folders is meant is in no file.
-            get { throw new NotSupportedException("QAX.JN: the folder of the GSA import list is in no file."); }
+            get { throw new NotSupportedException("Project.JN: the folder of the GSA import list is in no file."); }
         }
     }
 }

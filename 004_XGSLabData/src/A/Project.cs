@@ -11,7 +11,7 @@ using A;
 
 namespace A
 {
-    public partial class QAX
+    public partial class Project
     {
         private string baseFilePath = VL.FN() + KFX.O(531);
         private string templateFilePath = VL.FN() + KFX.O(540);
@@ -35,13 +35,13 @@ namespace A
         private bool isOpen = false;
         private Translator translator = null;
 
-        public QAX()
+        public Project()
         {
             IDProject = 1;
             CreateFolders();
         }
 
-        public QAX(string fileName)
+        public Project(string fileName)
         {
             baseFilePath = VL.FN() + KFX.O(531); templateFilePath = VL.FN() + KFX.O(540);
             documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + HFXData.CX;
@@ -631,14 +631,14 @@ namespace A
         public string AN
         {
             // The activity logs' folder is in no file.
-            get { throw new NotSupportedException("QAX.AN: the activity logs' folder is in no file."); }
+            get { throw new NotSupportedException("Project.AN: the activity logs' folder is in no file."); }
         }
 
         /// <summary>The project's plan (WAN's plan button shows it).</summary>
         public object Plan
         {
             // What a project's plan is is in no file (no table or file holds one).
-            get { throw new NotSupportedException("QAX.Plan: what a project's plan is is in no file."); }
+            get { throw new NotSupportedException("Project.Plan: what a project's plan is is in no file."); }
         }
         /// <summary>
         /// Saves the project's databases when they changed (the main window's closing passes
