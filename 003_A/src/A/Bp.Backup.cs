@@ -106,7 +106,7 @@ namespace A
 
 		public Graphics ColorBarGraphics;
 
-		public List<LRX> Regions;
+		public List<CheckWarning> Regions;
 
 		public List<GUX> Grids;
 

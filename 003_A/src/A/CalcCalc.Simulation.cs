@@ -10,7 +10,7 @@ namespace A
 		private bool echoDebug = true;
 		private bool active = true;
 		private bool failed;
-		private List<LRX> warnings = new List<LRX>();
+		private List<CheckWarning> warnings = new List<CheckWarning>();
 		private List<GUX> errors = new List<GUX>();
 		private List<VE> messages = new List<VE>();
 		
@@ -40,7 +40,7 @@ namespace A
 			get { return this.active;}
 			set { this.active = value;}
 		}
-		public List<LRX> Warnings
+		public List<CheckWarning> Warnings
 		{
 			get { return this.warnings;}
 			set { this.warnings = value;}

@@ -31,7 +31,7 @@ namespace A
 
 		public List<XGSLabData.db.Conductors> ConductorList;
 
-		private List<LRX> warnings;
+		private List<CheckWarning> warnings;
 
 		private List<GUX> errors;
 
@@ -91,7 +91,7 @@ namespace A
 			}
 		}
 
-		public List<LRX> Warnings
+		public List<CheckWarning> Warnings
 		{
 			get
 			{
@@ -157,7 +157,7 @@ namespace A
 			IndexGroups = new List<List<int>>();
 			SegmentList = new List<XGSLabData.db.Segments>();
 			ConductorList = new List<XGSLabData.db.Conductors>();
-			warnings = new List<LRX>();
+			warnings = new List<CheckWarning>();
 			errors = new List<GUX>();
 			doubtfulConns = new List<LLX>();
 			doubtfulConnsXgl = new List<Point3D>();
@@ -374,7 +374,7 @@ namespace A
 		/// <summary>
 		/// Removes in place. The list shrinks while it is scanned.
 		/// </summary>
-		private void RemoveDuplicateWarnings(List<LRX> items)
+		private void RemoveDuplicateWarnings(List<CheckWarning> items)
 		{
 			if (items.Count() <= 1)
 			{
@@ -401,7 +401,7 @@ namespace A
 			}
 		}
 
-		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<LRX> warningList, List<GUX> errorList)
+		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<CheckWarning> warningList, List<GUX> errorList)
 		{
 			double horizontalLength = 0.0;
 			double verticalLength = 0.0;
@@ -442,7 +442,7 @@ namespace A
 					}
 					else if (horizontalLength > limit)
 					{
-						LRX item2 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item2 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item2);
 					}
 					// The vertical cap is min(step, 1 + step/2, 4). For a vertical step of 2 that
@@ -456,7 +456,7 @@ namespace A
 					}
 					else if (verticalLength > Math.Min(verticalStep, Math.Min(1.0 + verticalStep / 2.0, 4.0)))
 					{
-						LRX item3 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item3 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item3);
 					}
 				}
@@ -470,7 +470,7 @@ namespace A
 					}
 					else if (item.dv_l > limit)
 					{
-						LRX item4 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item4 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item4);
 					}
 				}
@@ -487,7 +487,7 @@ namespace A
 					}
 					else if (item.dv_l > warningLength)
 					{
-						LRX item5 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.PJ);
+						CheckWarning item5 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.PJ);
 						warningList.Add(item5);
 					}
 				}

@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// Error entry of the project check: the error, up to three indices of the items concerned,
-    /// a value, a status flag and a name. The warning counterpart is LRX.
+    /// a value, a status flag and a name. The warning counterpart is CheckWarning.
     /// </summary>
     public class GUX
     {

@@ -73,7 +73,7 @@ namespace A
 						}
 						else
 						{
-							List<LRX> warnings = this.moApp.DebugPrj.Warnings;
+							List<CheckWarning> warnings = this.moApp.DebugPrj.Warnings;
 							this.O(EnumerationGraph.CAD_Debug, warnings, this.moApp.DebugPrj.Errors, false, null, 0);
 						}
 					}
@@ -89,7 +89,7 @@ namespace A
 					}
 					else
 					{
-						List<LRX> warnings = this.moApp.DebugNets.Warnings;
+						List<CheckWarning> warnings = this.moApp.DebugNets.Warnings;
 						this.O(EnumerationGraph.CAD_Debug, warnings, this.moApp.DebugNets.Errors, true, null, 0);
 					}
 				}

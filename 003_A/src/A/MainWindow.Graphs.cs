@@ -84,13 +84,13 @@ namespace A
         List<double> fieldValues = calculator.O(seg, fdlcEf, awef, currentValue, dEmax, dEmin, dews, dEwrn, baseMesh, targetMesh, rj, dismaxIl, dssps, dCorrFactor, dErrorSlice, sliceCount, bmpep, bmpet);
         if (value != 0.0)
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<CheckWarning>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
           form.QN(value);
         }
         else
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<CheckWarning>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
         }
       }
@@ -295,7 +295,7 @@ namespace A
       LT form,
       EnumerationGraph graphType,
       bool selectionFlag = false,
-      List<LRX> nodes = null,
+      List<CheckWarning> nodes = null,
       List<GUX> conductors = null,
       bool option1 = false,
       bool option2 = false,
@@ -332,7 +332,7 @@ namespace A
       EnumerationGraph graphType,
       bool invokeRefresh = true,
       bool option = false,
-      List<LRX> nodes = null,
+      List<CheckWarning> nodes = null,
       List<GUX> conductors = null,
       bool flagA = false,
       bool flagB = false,

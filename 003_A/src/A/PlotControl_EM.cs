@@ -284,7 +284,7 @@ namespace A
         public Bitmap fwz;
         public Bitmap fxa;
 
-        public List<LRX> fxb;
+        public List<CheckWarning> fxb;
         public List<GUX> fxc;
         public List<List<int>> fxd;
         public bool fxe;

@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public class XKN : AKN
     {
-        public List<LRX> fpj;
+        public List<CheckWarning> fpj;
         public List<GUX> fpk;
         public bool fpl;
         public bool fpt;

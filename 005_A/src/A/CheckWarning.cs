@@ -7,7 +7,7 @@ namespace A
     /// <summary>
     /// Log entry about one cell: two indices, a status flag, a name and a log type.
     /// </summary>
-    public class LRX
+    public class CheckWarning
     {
         #region Properties
 
@@ -80,7 +80,7 @@ namespace A
         /// <summary>
         /// The int indices widen to double without loss of precision.
         /// </summary>
-        public LRX(XGSLabDebugWarn iLogTyoe, int Index1, int Index2, bool CellOk, string Name)
+        public CheckWarning(XGSLabDebugWarn iLogTyoe, int Index1, int Index2, bool CellOk, string Name)
         {
             miLogTyoe = iLogTyoe;
             this.Index1 = Index1;
