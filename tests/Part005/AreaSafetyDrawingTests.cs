@@ -12,7 +12,7 @@ namespace Tests.Part005
 {
     public class AreaSafetyDrawingTests
     {
-        // The area-map safety drawing as ZAN makes it (new IEX on the graph's ChartSettings) and MainWindow.Graphs's Ust
+        // The area-map safety drawing as ZAN makes it (new AreaSafetyDrawing on the graph's ChartSettings) and MainWindow.Graphs's Ust
         // run calls it: a 4 x 4 map of 1 m cells whose surface potential rises 1 V per row under a
         // 10 V reference, so touch falls from 9 V (row 1) to 8 V (row 2), steps are 1 V. With a
         // touch limit of 8.5 V and a step limit of 5 V the one scanned cell is mixed: its
@@ -33,7 +33,7 @@ namespace Tests.Part005
             var zones = new List<URX> { new URX(0, Complex.Zero, Complex.Zero, Complex.Zero, Complex.Zero) };
             var fex = new ChartSettings(new Translator(typeof(Translator).Assembly, "none", ""), new Color[16], new Color[16], new Color[16], 0, 100, 100, 96, 8,
                 EnumSoilLayers.OneLayer, EnumSoilZones.OneZone, 0, "", "", "", 0, null, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric);
-            var drawing = new IEX(fex);
+            var drawing = new AreaSafetyDrawing(fex);
             double unused = 0;
             double[,] steps = new double[0, 0];
 

@@ -148,7 +148,7 @@ namespace A
 
 		public ValvoZa.Classes.Graphic.AreaVisualization Visualization;
 
-		public IEX Iex;
+		public AreaSafetyDrawing Iex;
 
 		public ChartSettings Fex;
 

@@ -44,7 +44,7 @@ namespace A
         public VolumeVisualization fts;
 
         public ChartSettings ftu;
-        public IEX ftt;
+        public AreaSafetyDrawing ftt;
         public BEX ftv;
         public List<ULX> ftx;
 

@@ -239,7 +239,7 @@ namespace A
                 // Every Ust point creates a new BMPG_ATS graph and advances CounterAC_Results by
                 // one. A run over N points therefore moves the counter by N, and Ust is the only
                 // mode that does this.
-                IEX icp = new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
+                AreaSafetyDrawing icp = new AreaSafetyDrawing(new ZAN(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
                 CounterSet properties = this.moApp.Properties.Counters;
                 double[,] pps;
                 int index = properties[CounterEnum.CounterAC_Results];
@@ -249,11 +249,11 @@ namespace A
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUs)
               {
-                new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acTv).Levels, ((PlotBase) acTv).ColCode);
+                new AreaSafetyDrawing(new ZAN(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acTv).Levels, ((PlotBase) acTv).ColCode);
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUst)
               {
-                IEX icp = new IEX(new ZAN(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
+                AreaSafetyDrawing icp = new AreaSafetyDrawing(new ZAN(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
                 double[,] itars = new double[0, 0];
                 // This call passes the levels from acSv but the colour code from acTv, so changes
                 // to either settings object affect the OnlyUst plot.

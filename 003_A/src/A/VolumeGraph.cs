@@ -239,7 +239,7 @@ namespace A
 
 		public ValvoZa.Classes.Graphic.VolumeVisualization Visualization;
 
-		public IEX Iex;
+		public AreaSafetyDrawing Iex;
 
 		public ChartSettings Fex;
 

@@ -145,13 +145,13 @@ namespace A
 			// Enum.Parse throws if the units setting is not an exact ProjectUnits member name. The
 			// window would then fail to construct.
 			this.projectUnits = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
-			// The graph must exist before InitCursors and the ChartSettings/IEX/BEX assignments below,
+			// The graph must exist before InitCursors and the ChartSettings/AreaSafetyDrawing/BEX assignments below,
 			// because they all write into this.graph.
 			this.CreateGraph(graphType);
 			this.InitCursors();
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
 			this.graph.ftu = new ChartSettings(((MainApplication)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.TotalLegend, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
-			this.graph.ftt = new IEX(this.graph.ftu, YB.krs(owner));
+			this.graph.ftt = new AreaSafetyDrawing(this.graph.ftu, YB.krs(owner));
 			this.graph.ftv = new BEX(this.graph.ftu);
 			// CSV export is shown only for these graph types. A new type that should export must
 			// be added here as well.

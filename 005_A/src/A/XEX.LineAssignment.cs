@@ -22,7 +22,7 @@ namespace A
     }
 
     /// <summary>
-    /// Limits.LimitsSelection values. IEX reads the curve-corrected touch value (XEX.ElementPatches's second
+    /// Limits.LimitsSelection values. AreaSafetyDrawing reads the curve-corrected touch value (XEX.ElementPatches's second
     /// section) for 1 and the plain field value (the first section) for 2.
     /// </summary>
     public static class LimitsSelection

@@ -12,8 +12,8 @@ namespace A
     public static partial class XEX
     {
         /// <summary>
-        /// Position of sub-point (xStep, yStep) of cell [row, column], for IEX's sub-point scans.
-        /// The offsets inside the cell are the ones IEX's bilinear evaluation uses (x = xStep·VN /
+        /// Position of sub-point (xStep, yStep) of cell [row, column], for AreaSafetyDrawing's sub-point scans.
+        /// The offsets inside the cell are the ones AreaSafetyDrawing's bilinear evaluation uses (x = xStep·VN /
         /// subdivisions along the length, y = yStep·IN / subdivisions along the width, from the cell
         /// corner), turned to world axes as WorkBench.GetX/GetY (and XEX.GridPoints) do: length at the
         /// heading EN, width at EN + π/2. z is the corner's height. Example: heading 0, VN 2,
@@ -29,10 +29,10 @@ namespace A
         }
 
         /// <summary>
-        /// One sub-point of the step map (IEX's third scan), as the readable
+        /// One sub-point of the step map (AreaSafetyDrawing's third scan), as the readable
         /// WorkBench.RefreshEFieldMaxValue does it: limits by position on a zone boundary, else by
         /// the cell's zone or the first entry; the value is the cell's bilinear fit at the
-        /// sub-point (offsets as IEX's own evaluation: VN and IN per subdivision), handed to the
+        /// sub-point (offsets as AreaSafetyDrawing's own evaluation: VN and IN per subdivision), handed to the
         /// point grid in the standard (safety) and voltage views. Returns previous unchanged.
         /// </summary>
         public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, ColorCode option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
@@ -62,7 +62,7 @@ namespace A
         }
 
         /// <summary>
-        /// One sub-point of the touch map (IEX's second scan), as the readable WorkBench.RefreshMField
+        /// One sub-point of the touch map (AreaSafetyDrawing's second scan), as the readable WorkBench.RefreshMField
         /// does it: a GPR source found at the point rebuilds the coefficients from its value; with
         /// the saturation check (jx) a point farther than offset from every conductor is saturated
         /// and not drawn; otherwise the touch value (coefficient set 1 for selection 1, set 0 for
@@ -184,13 +184,13 @@ namespace A
         }
 
         /// <summary>
-        /// The conductors and segments near cell [row, column], for IEX's conductor-grid branch (jx
+        /// The conductors and segments near cell [row, column], for AreaSafetyDrawing's conductor-grid branch (jx
         /// with cells at least as wide as the offset). No file holds its rule (WorkBench only takes
         /// the four lists as given), so it throws.
         /// </summary>
         public static void O(int row, int column, out List<JLX> conductorsA, out List<JLX> conductorsB, out List<JLX> conductorsC, out List<JLX> conductorsD, out List<RC> segmentsA, out List<RC> segmentsB, out List<RC> segmentsC, List<JLX> conductors)
         {
-            throw new NotSupportedException("IEX cell conductors: the rule that picks a cell's conductors is in no file.");
+            throw new NotSupportedException("AreaSafetyDrawing cell conductors: the rule that picks a cell's conductors is in no file.");
         }
     }
 }

@@ -13,11 +13,11 @@ namespace A
     /// This class scans the field grid cell by cell. Uniform cells are drawn as one tile, and mixed
     /// cells are sampled on a sub-grid, with the tiles gathered into GdiAsTiles.
     /// </summary>
-    public class IEX : ChartBase
+    public class AreaSafetyDrawing : ChartBase
     {
         private VolumeVisualization volumeVisualization;
 
-        public IEX(ChartSettings O, VolumeVisualization AN = null) : base(O)
+        public AreaSafetyDrawing(ChartSettings O, VolumeVisualization AN = null) : base(O)
         {
             volumeVisualization = AN ?? new VolumeVisualization();
         }

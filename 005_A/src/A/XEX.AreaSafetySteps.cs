@@ -5,7 +5,7 @@ namespace A
     public static partial class XEX
     {
         /// <summary>
-        /// Number of sub-steps along a cell side, for IEX's sub-point scans, as the readable
+        /// Number of sub-steps along a cell side, for AreaSafetyDrawing's sub-point scans, as the readable
         /// WorkBench.GetStepCount does it (WorkBench is left out: its FieldArea and other types are
         /// in no file). A side under 10 steps at most 0.1 (0.3 on areas above 2500 square units), a
         /// side under 20 steps 0.2 (0.4 on such areas), a longer side gets 100 steps. The area is the
