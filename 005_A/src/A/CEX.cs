@@ -28,7 +28,7 @@ namespace A
         /// Draws the network layout into chart and its symbol legend into legend. zoom comes back
         /// as painter.O(view, area, ref zoom) left it.
         /// </summary>
-        public void O(int colorIndex, List<TextBoxDistrib> textBoxes, List<string> names, List<NLX> lines, List<NLX> fixedLines, List<XLX> cells, List<XLX> fixedCells, PlotArea area, AreaVisualization view, int resolution, ref double zoom, double tolerance, double symbolSize, bool highlight, List<string> selectedIds, bool showFixed, bool highlightColors, bool dimColors, bool showGrid, XGSLabModule module, double scaleX, double scaleY, EnumLYNetsColBy colorBy, Bitmap chart, Bitmap legend)
+        public void O(int colorIndex, List<TextBoxDistrib> textBoxes, List<string> names, List<NetworkLine> lines, List<NetworkLine> fixedLines, List<XLX> cells, List<XLX> fixedCells, PlotArea area, AreaVisualization view, int resolution, ref double zoom, double tolerance, double symbolSize, bool highlight, List<string> selectedIds, bool showFixed, bool highlightColors, bool dimColors, bool showGrid, XGSLabModule module, double scaleX, double scaleY, EnumLYNetsColBy colorBy, Bitmap chart, Bitmap legend)
         {
             double scale;
             Pen legendPen;
@@ -78,7 +78,7 @@ namespace A
 
                 if (lines.Count != 0)
                 {
-                    foreach (NLX line in lines)
+                    foreach (NetworkLine line in lines)
                     {
                         // Label positions are created once and stored on the caller's line object.
                         // When Start.X minus End.X is below 1e-3, the label goes at Start.X, 10
@@ -138,7 +138,7 @@ namespace A
                 {
                     if (fixedLines.Count > 0)
                     {
-                        foreach (NLX fixedLine in fixedLines)
+                        foreach (NetworkLine fixedLine in fixedLines)
                         {
                             // Fixed elements never take the highlight colours: highlightColors is
                             // passed as false, and showFixed fills the last slot.
@@ -3115,7 +3115,7 @@ namespace A
         /// alone. line.Text is read here, and the network chart fills it when null before calling.
         /// Grips are 20 px squares centred on their points.
         /// </summary>
-        public static void O(BEX painter, Pen pen, Brush brush, Font font, NLX line, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, bool highlightA, bool highlightB, bool showGrips = false, bool hideGrips = false)
+        public static void O(BEX painter, Pen pen, Brush brush, Font font, NetworkLine line, AreaVisualization view, double zoom, PlotArea area, Graphics g, double tolerance, bool showText, double size, bool highlightA, bool highlightB, bool showGrips = false, bool hideGrips = false)
         {
             Pen dotPen = new Pen(Color.White);
             dotPen.DashStyle = DashStyle.Dot;
@@ -3129,7 +3129,7 @@ namespace A
             FLX end = PRIROBEXLibrary.Classes.EntityHelper.Clone<FLX>(line.End);
             FLX text = PRIROBEXLibrary.Classes.EntityHelper.Clone<FLX>(line.Text);
 
-            NLX copy = new NLX(start.X, start.Y, end.X, end.Y, text.X, text.Y, line.eb, line.ec, line.ej, line.ei, false, false, false, false);
+            NetworkLine copy = new NetworkLine(start.X, start.Y, end.X, end.Y, text.X, text.Y, line.eb, line.ec, line.ej, line.ei, false, false, false, false);
             Pen gripPen = new Pen(Color.DeepSkyBlue);
 
             try
@@ -3221,9 +3221,9 @@ namespace A
                 FLX secondStart = new FLX(centre.X + cell.eq * Math.Sin(cell.ek - Math.PI / 3), centre.Y - cell.eq * Math.Cos(cell.ek - Math.PI / 3));
                 FLX thirdStart = new FLX(centre.X + cell.eq * Math.Sin(cell.ek + Math.PI / 3), centre.Y - cell.eq * Math.Cos(cell.ek + Math.PI / 3));
 
-                NLX first = new NLX(start, firstEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
-                NLX second = new NLX(secondStart, end, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
-                NLX third = new NLX(thirdStart, end2, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine first = new NetworkLine(start, firstEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine second = new NetworkLine(secondStart, end, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine third = new NetworkLine(thirdStart, end2, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
 
                 first = XEX.O(first, view);
                 bool firstHidden = XEX.O(view, first.Start.X, first.Start.Y, tolerance, true, first.End.X, first.End.Y);
@@ -3395,8 +3395,8 @@ namespace A
                 // The second inner end mirrors the first through the centre.
                 FLX secondStart = new FLX(centre.X + cell.eq * Math.Sin(cell.ek), centre.Y - cell.eq * Math.Cos(cell.ek));
 
-                NLX first = new NLX(start, firstEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
-                NLX second = new NLX(secondStart, end, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine first = new NetworkLine(start, firstEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine second = new NetworkLine(secondStart, end, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
 
                 first = XEX.O(first, view);
                 bool firstHidden = XEX.O(view, first.Start.X, first.Start.Y, tolerance, true, first.End.X, first.End.Y);
@@ -3524,7 +3524,7 @@ namespace A
                 int symbolX, symbolY;
                 string label;
 
-                NLX line = new NLX(start, lineEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
+                NetworkLine line = new NetworkLine(start, lineEnd, cell.el, cell.em, cell.et, cell.eu, false, false, false, false);
 
                 line = XEX.O(line, view);
                 bool hidden = XEX.O(view, line.Start.X, line.Start.Y, tolerance, true, line.End.X, line.End.Y);

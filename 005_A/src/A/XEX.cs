@@ -331,7 +331,7 @@ namespace A
         /// Same clipping as the 3D version limited to x and y; ee marks that Start was moved and ef
         /// that End was moved, so callers can tell which ends touch the boundary.
         /// </summary>
-        public static NLX O(NLX O, AreaVisualization AN)
+        public static NetworkLine O(NetworkLine O, AreaVisualization AN)
         {
             try
             {

@@ -229,7 +229,7 @@ public static partial class XEX
     /// Chooses the pen for a conductor. The colour-by-index mode applies only when both FN and EN
     /// are false. FN takes precedence over EN, and JN has no effect in this overload.
     /// </summary>
-    public static Pen O(ChartSettings O, NLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
+    public static Pen O(ChartSettings O, NetworkLine AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
     {
         Pen pen1 = new(Color.Blue);
         int colorIndex = 0;

@@ -5,7 +5,7 @@ namespace A
 	/// <summary>
 	/// A 2D segment record with label text, style and colour.
 	/// </summary>
-	public class NLX
+	public class NetworkLine
 	{
 		private FLX start;
 
@@ -76,7 +76,7 @@ namespace A
 			}
 		}
 
-		public NLX()
+		public NetworkLine()
 		{
 			Start = new FLX();
 			End = new FLX();
@@ -87,7 +87,7 @@ namespace A
 		/// <summary>
 		/// Text is not set here, so it stays null.
 		/// </summary>
-		public NLX(FLX StartPoint, FLX Endpoint, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
+		public NetworkLine(FLX StartPoint, FLX Endpoint, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
 		{
 			// The endpoints are cloned, so later edits to the arguments do not reach this record.
 			Start = PRIROBEXLibrary.Classes.EntityHelper.Clone(StartPoint);
@@ -103,7 +103,7 @@ namespace A
 			eh = Underline;
 		}
 
-		public NLX(FLX StartPoint, FLX Endpoint, FLX Text, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
+		public NetworkLine(FLX StartPoint, FLX Endpoint, FLX Text, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
 		{
 			Start = PRIROBEXLibrary.Classes.EntityHelper.Clone(StartPoint);
 			End = PRIROBEXLibrary.Classes.EntityHelper.Clone(Endpoint);
@@ -119,7 +119,7 @@ namespace A
 			eh = Underline;
 		}
 
-		public NLX(double StartX, double StartY, double EndX, double EndY, double TextX, double TextY, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
+		public NetworkLine(double StartX, double StartY, double EndX, double EndY, double TextX, double TextY, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
 		{
 			Start = new FLX(StartX, StartY);
 			End = new FLX(EndX, EndY);
@@ -138,7 +138,7 @@ namespace A
 		/// <summary>
 		/// Text is not set here, so it stays null.
 		/// </summary>
-		public NLX(double StartX, double StartY, double EndX, double EndY, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
+		public NetworkLine(double StartX, double StartY, double EndX, double EndY, string PType, string Descrip, int GWidth, int PColour, bool Bold = false, bool Italic = false, bool Strikeout = false, bool Underline = false)
 		{
 			Start = new FLX(StartX, StartY);
 			End = new FLX(EndX, EndY);
@@ -153,7 +153,7 @@ namespace A
 			eh = Underline;
 		}
 
-		public NLX(double StartX, double StartY, double EndX, double EndY, double TextX, double TextY, int GWidth, int PColour)
+		public NetworkLine(double StartX, double StartY, double EndX, double EndY, double TextX, double TextY, int GWidth, int PColour)
 		{
 			Start = new FLX(StartX, StartY);
 			End = new FLX(EndX, EndY);
@@ -173,7 +173,7 @@ namespace A
 		/// The endpoints are stored as given, not cloned, so the caller and this record share the
 		/// same FLX objects.
 		/// </summary>
-		public NLX(FLX StartPoint, FLX Endpoint)
+		public NetworkLine(FLX StartPoint, FLX Endpoint)
 		{
 			Start = StartPoint;
 			End = Endpoint;
