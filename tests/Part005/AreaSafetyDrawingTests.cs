@@ -37,7 +37,7 @@ namespace Tests.Part005
             double unused = 0;
             double[,] steps = new double[0, 0];
 
-            drawing.O(map, new List<Complex>(), new List<JLX>(), new List<ELX>(), area, limits, new SortedList<double, double>(), 0.5, new Complex(10, 0), null, new List<GPRItems>(), zones, ref unused, Standard.Custom, ref steps, new ORX());
+            drawing.O(map, new List<Complex>(), new List<JLX>(), new List<SoilZonePoint>(), area, limits, new SortedList<double, double>(), 0.5, new Complex(10, 0), null, new List<GPRItems>(), zones, ref unused, Standard.Custom, ref steps, new ORX());
 
             Assert.Equal(9.0, map.VtMax, 9);
             Assert.Equal(1.0, map.VsMax, 9);

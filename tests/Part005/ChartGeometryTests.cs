@@ -29,7 +29,7 @@ namespace Tests.Part005
         [Fact]
         public void ZoneOutlineIsTheBisectorOfTwoSeeds()
         {
-            var seeds = new List<ELX> { new ELX(1, "a", -1, 0, false), new ELX(2, "b", 1, 0, false) };
+            var seeds = new List<SoilZonePoint> { new SoilZonePoint(1, "a", -1, 0, false), new SoilZonePoint(2, "b", 1, 0, false) };
             var volume = new VolumeVisualization { xd1 = -5, xd2 = 5, yd1 = -5, yd2 = 5, zd1 = -1, zd2 = 1 };
 
             var bisectors = XEX.O(seeds);

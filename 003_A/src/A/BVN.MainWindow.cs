@@ -15,9 +15,9 @@ namespace A
         /// The soil zones' points, one per zone (its id, name and X, Y; a soil point), from which XEX.O builds the
         /// regions and boundary lines between zones (TZN's soil zones, the post-processing's states map).
         /// </summary>
-        public static List<ELX> O(List<SoilZoneItems> zones)
+        public static List<SoilZonePoint> O(List<SoilZoneItems> zones)
         {
-            return zones.Select(zone => new ELX(zone.IDZone, zone.name, zone.X, zone.Y, true)).ToList();
+            return zones.Select(zone => new SoilZonePoint(zone.IDZone, zone.name, zone.X, zone.Y, true)).ToList();
         }
 
         /// <summary>

@@ -185,8 +185,8 @@ namespace A
             set { legLabels = value; }
         }
 
-        private List<ELX> zone = new List<ELX>();
-        public List<ELX> Zone
+        private List<SoilZonePoint> zone = new List<SoilZonePoint>();
+        public List<SoilZonePoint> Zone
         {
             get { return zone; }
             set { zone = value; }

@@ -179,7 +179,7 @@ namespace A
         List<JLX> continueNodesPowF = BVN.kwy(this.moApp);
         List<JLX> conductorPlacement = this.moApp.Lines.O(BVN.kxb(this.moApp), conductors, (List<JLX>) null, (List<XGSLabData.db.Conductors>) null);
         List<JLX> nodesPowF = this.moApp.Lines.NN(conductorPlacement);
-        List<ELX> soilElements = BVN.O(soilZonesList);
+        List<SoilZonePoint> soilElements = BVN.O(soilZonesList);
         List<Complex> integrationLen = new List<Complex>();
         if (acTv.IsAllElements)
         {

@@ -219,7 +219,7 @@ namespace A
             return hasZones & active;
         }
 
-        private void AddZonePoint(ELX point)
+        private void AddZonePoint(SoilZonePoint point)
         {
             this.XglZonePoints.Add(YSN.FN(point, this.noTransform));
         }

@@ -42,7 +42,7 @@ namespace A
 				List<SoilZoneItems> soilZones = YB.ksm(moApp) ;
 
 				// Inizializzo le variabili
-				List<ELX> isoLines = new List<ELX>() ;
+				List<SoilZonePoint> isoLines = new List<SoilZonePoint>() ;
 				List<string> labels = new List<string>() ;
 
 				// Recupero l'istanza del DB
@@ -347,7 +347,7 @@ namespace A
 				Bitmap statesMap = new Bitmap(grid.XN + 1 , grid.NN + 1) ;
 				Bitmap scaleMap = new Bitmap(HFX.UN , HFX.CN + 1) ;
 
-				List<ELX> zoneLines = BVN.O(soilZones) ;
+				List<SoilZonePoint> zoneLines = BVN.O(soilZones) ;
 
 				if (O == EnumPPRes.QUO)
 					this.O(RegionCalcForm.LINE_CALC_TSE) ;

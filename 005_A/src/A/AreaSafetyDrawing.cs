@@ -26,7 +26,7 @@ namespace A
         /// This method classes each point by both touch and step voltage against the zone limits,
         /// and fills SafeArea and the maximum positions.
         /// </summary>
-        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<ELX> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, GPRItems RN, List<GPRItems> VN, List<URX> IN, ref double QN, Standard BN, ref double[,] PN, ORX GN)
+        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<SoilZonePoint> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, GPRItems RN, List<GPRItems> VN, List<URX> IN, ref double QN, Standard BN, ref double[,] PN, ORX GN)
         {
             int safeAreaCode = 0;
             int stepClass = 0;
@@ -490,7 +490,7 @@ namespace A
         /// <summary>
         /// This method draws the touch-voltage map by colour steps or by safety class.
         /// </summary>
-        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<ELX> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, List<GPRItems> RN, List<URX> VN, ref double IN, Standard QN, int BN, List<double> PN, ColorCode GN)
+        public void O(FD_AC_TSV O, List<Complex> AN, List<JLX> NN, List<SoilZonePoint> XN, TCX FN, List<Limits> JN, SortedList<double, double> EN, double CN, Complex UN, List<GPRItems> RN, List<URX> VN, ref double IN, Standard QN, int BN, List<double> PN, ColorCode GN)
         {
             bool isZoneBoundary = false;
             if (GN == A.ColorCode.Voltage || GN == A.ColorCode.Steps || GN == A.ColorCode.SafetyLimits)
@@ -695,7 +695,7 @@ namespace A
         /// This method draws the step-voltage map by colour steps or by safety class. The step
         /// array is returned through IN.
         /// </summary>
-        public void O(FD_AC_TSV O, List<ELX> AN, TCX NN, List<Limits> XN, SortedList<double, double> FN, List<URX> JN, ref double EN, Standard CN, int UN, List<double> RN, ColorCode VN, ref double[,] IN)
+        public void O(FD_AC_TSV O, List<SoilZonePoint> AN, TCX NN, List<Limits> XN, SortedList<double, double> FN, List<URX> JN, ref double EN, Standard CN, int UN, List<double> RN, ColorCode VN, ref double[,] IN)
         {
             if (VN == A.ColorCode.Voltage || VN == A.ColorCode.Steps || VN == A.ColorCode.SafetyLimits)
             {

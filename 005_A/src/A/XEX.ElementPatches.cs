@@ -10,7 +10,7 @@ namespace A
 {
     public static partial class XEX
     {
-        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, PlotArea view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
+        public static void O(VolumeVisualization volume, List<SoilZonePoint> elements, List<JLX> segments, double shiftX, double shiftY, PlotArea view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Point[] triangle = new System.Drawing.Point[3];
@@ -90,7 +90,7 @@ namespace A
             else if (angle >= -2 * Math.PI && angle < -7 * Math.PI / 4)
                 FillSides(point2, point4, false);
 
-            foreach (ELX element in elements)
+            foreach (SoilZonePoint element in elements)
             {
                 SLX selector = new SLX();
                 selector.tg = element;

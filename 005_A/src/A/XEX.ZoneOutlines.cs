@@ -15,7 +15,7 @@ namespace A
     {
         
         //Dada la lista de balances de application/situations las convierte en objetos tipo RRX para poder trabajar con ellos
-        public static List<RRX> O(List<ELX> O)
+        public static List<RRX> O(List<SoilZonePoint> O)
         {
             List<RRX> _result1 = new List<RRX>();
 
@@ -41,7 +41,7 @@ namespace A
             return _result1;
         }
 
-        public static List<JLX> O(List<ELX> O, List<RRX> AN, VolumeVisualization NN, PlotArea XN, double FN)
+        public static List<JLX> O(List<SoilZonePoint> O, List<RRX> AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             double _yStep = 5000;
             int _idTmp = 0, _idTmpOld = 0;
@@ -96,7 +96,7 @@ namespace A
 
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
                             _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
@@ -158,7 +158,7 @@ namespace A
 
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
                             _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
@@ -237,7 +237,7 @@ namespace A
 
 
         //Dada la lista de balances de application/situations, la bisectriz y el volume visualization define todas la rectas necesarias.
-        public static JLX O(List<ELX> O, RRX AN, VolumeVisualization NN, PlotArea XN, double FN)
+        public static JLX O(List<SoilZonePoint> O, RRX AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             // The sample count is the larger screen extent divided by 5 and rounded up. A 1000 by
             // 600 extent gives 200 steps along the chosen axis.
@@ -274,7 +274,7 @@ namespace A
                     {
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
                             _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
@@ -291,7 +291,7 @@ namespace A
 
                         // This is the second nearest item, found by excluding the nearest one's
                         // ID. If every item shares that ID, _id2 stays 0.
-                        foreach (ELX _elem in O.Where(x => x.ID != _id))
+                        foreach (SoilZonePoint _elem in O.Where(x => x.ID != _id))
                         {
                             _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
@@ -355,7 +355,7 @@ namespace A
                     {
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
                             _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
@@ -370,7 +370,7 @@ namespace A
                         _minDist = 1.0E+10;
                         double _dist2;
 
-                        foreach (ELX _elem in O.Where(x => x.ID != _id))
+                        foreach (SoilZonePoint _elem in O.Where(x => x.ID != _id))
                         {
                             _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 

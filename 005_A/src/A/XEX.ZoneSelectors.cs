@@ -2,12 +2,12 @@ namespace A
 {
     /// <summary>
     /// XEX.ElementPatches's zone selector (the compiler's closure class of its zone fill): a zone's outline
-    /// segments are those XEX.ZoneOutlines built under its ID (JLX.fg = ELX.ID; "each kept piece is added
+    /// segments are those XEX.ZoneOutlines built under its ID (JLX.fg = SoilZonePoint.ID; "each kept piece is added
     /// twice, once under each owning ID, so that each zone's outline gets the shared edge").
     /// </summary>
     public class SLX
     {
-        public ELX tg;
+        public SoilZonePoint tg;
 
         public bool O(JLX segment) => segment.fg == tg.ID;
     }
@@ -18,7 +18,7 @@ namespace A
     /// </summary>
     public class ZLX
     {
-        public ELX tf;
+        public SoilZonePoint tf;
 
         public bool O(JLX segment) => segment.fg == tf.ID;
     }

@@ -235,7 +235,7 @@ namespace A
             g.DrawLine(BriefPen, origin.AN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0), origin.XN, (int)Math.Round(origin.NN - coef * Math.Max(hd, 0), 0));
         }
 
-        public static void Windows(VolumeVisualization windowVisualisation, PlotArea origin, Graphics g, ChartSettings ColorScheme, List<ELX> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
+        public static void Windows(VolumeVisualization windowVisualisation, PlotArea origin, Graphics g, ChartSettings ColorScheme, List<SoilZonePoint> Material, List<JLX> Zpoints, double coef, Bitmap ImagetGf, bool sublight = false, bool isRoomIndoor = false)
         {
             int index = 0;
             int x1, x2, x3, y1, y2, y3;
@@ -246,7 +246,7 @@ namespace A
             List<JLX> lll1 = new List<JLX>();
             Point[] p = new Point[3];
 
-            foreach (ELX us1 in Material)
+            foreach (SoilZonePoint us1 in Material)
             {
 
                 ZLX zds1 = new ZLX();

@@ -2,7 +2,7 @@ using devDept.Geometry;
 
 namespace A
 {
-	public class ELX : Point3D
+	public class SoilZonePoint : Point3D
 	{
 		private int id;
 
@@ -49,7 +49,7 @@ namespace A
 		/// <summary>
 		/// Longitude is stored as X and Latitude as Y. Z is always 0.
 		/// </summary>
-		public ELX(int ID, string Name, double Longitude, double Latitude, bool Soil) : base(Longitude, Latitude, 0.0)
+		public SoilZonePoint(int ID, string Name, double Longitude, double Latitude, bool Soil) : base(Longitude, Latitude, 0.0)
 		{
 			this.ID = ID;
 			this.Name = Name;
