@@ -31,7 +31,7 @@ namespace A
 
 		public List<XGSLabData.db.Conductors> ConductorList;
 
-		private List<LRX> warnings;
+		private List<CheckWarning> warnings;
 
 		private List<GUX> errors;
 
@@ -91,7 +91,7 @@ namespace A
 			}
 		}
 
-		public List<LRX> Warnings
+		public List<CheckWarning> Warnings
 		{
 			get
 			{
@@ -157,7 +157,7 @@ namespace A
 			IndexGroups = new List<List<int>>();
 			SegmentList = new List<XGSLabData.db.Segments>();
 			ConductorList = new List<XGSLabData.db.Conductors>();
-			warnings = new List<LRX>();
+			warnings = new List<CheckWarning>();
 			errors = new List<GUX>();
 			doubtfulConns = new List<LLX>();
 			doubtfulConnsXgl = new List<Point3D>();
@@ -374,7 +374,7 @@ namespace A
 		/// <summary>
 		/// Removes in place. The list shrinks while it is scanned.
 		/// </summary>
-		private void RemoveDuplicateWarnings(List<LRX> items)
+		private void RemoveDuplicateWarnings(List<CheckWarning> items)
 		{
 			if (items.Count() <= 1)
 			{
@@ -401,7 +401,7 @@ namespace A
 			}
 		}
 
-		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<LRX> warningList, List<GUX> errorList)
+		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<CheckWarning> warningList, List<GUX> errorList)
 		{
 			double horizontalLength = 0.0;
 			double verticalLength = 0.0;
@@ -419,8 +419,8 @@ namespace A
 				bool aboveGround = (item.ly_ze + item.ly_zs) / 2.0 > 0.0;
 				if (aboveGround)
 				{
-					horizontalLength = HJX.O(item.ly_xs, item.ly_ys, 0.0, item.ly_xe, item.ly_ye, 0.0);
-					verticalLength = HJX.O(0.0, 0.0, item.ly_zs, 0.0, 0.0, item.ly_ze);
+					horizontalLength = FieldGeometry.O(item.ly_xs, item.ly_ys, 0.0, item.ly_xe, item.ly_ye, 0.0);
+					verticalLength = FieldGeometry.O(0.0, 0.0, item.ly_zs, 0.0, 0.0, item.ly_ze);
 					errorLength = aboveSize / 6.0;
 					warningLength = aboveSize / 10.0;
 				}
@@ -442,7 +442,7 @@ namespace A
 					}
 					else if (horizontalLength > limit)
 					{
-						LRX item2 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item2 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item2);
 					}
 					// The vertical cap is min(step, 1 + step/2, 4). For a vertical step of 2 that
@@ -456,7 +456,7 @@ namespace A
 					}
 					else if (verticalLength > Math.Min(verticalStep, Math.Min(1.0 + verticalStep / 2.0, 4.0)))
 					{
-						LRX item3 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item3 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item3);
 					}
 				}
@@ -470,7 +470,7 @@ namespace A
 					}
 					else if (item.dv_l > limit)
 					{
-						LRX item4 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
+						CheckWarning item4 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.BJ);
 						warningList.Add(item4);
 					}
 				}
@@ -487,7 +487,7 @@ namespace A
 					}
 					else if (item.dv_l > warningLength)
 					{
-						LRX item5 = new LRX(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.PJ);
+						CheckWarning item5 = new CheckWarning(XGSLabDebugWarn._CW_CONDUCTOR_STEP_FAR, item.C, 0, false, HFX.PJ);
 						warningList.Add(item5);
 					}
 				}
@@ -541,10 +541,10 @@ namespace A
 						// tolerance cannot overlap end to end.
 						if (Fragmentation.O(other, current) < (current.ly_L + other.ly_L) / 2.0 + HFX.AX)
 						{
-							double startStart = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xs, current.ly_Ys, current.ly_Zs);
-							double startEnd = HJX.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xe, current.ly_Ye, current.ly_Ze);
-							double endStart = HJX.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xs, current.ly_Ys, current.ly_Zs);
-							double endEnd = HJX.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xe, current.ly_Ye, current.ly_Ze);
+							double startStart = FieldGeometry.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xs, current.ly_Ys, current.ly_Zs);
+							double startEnd = FieldGeometry.O(other.ly_Xs, other.ly_Ys, other.ly_Zs, current.ly_Xe, current.ly_Ye, current.ly_Ze);
+							double endStart = FieldGeometry.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xs, current.ly_Ys, current.ly_Zs);
+							double endEnd = FieldGeometry.O(other.ly_Xe, other.ly_Ye, other.ly_Ze, current.ly_Xe, current.ly_Ye, current.ly_Ze);
 							// A match holds in either orientation: start-start plus end-end, or
 							// start-end plus end-start. A reversed copy therefore also counts as a
 							// duplicate.

@@ -145,13 +145,13 @@ namespace A
 			// Enum.Parse throws if the units setting is not an exact ProjectUnits member name. The
 			// window would then fail to construct.
 			this.projectUnits = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
-			// The graph must exist before InitCursors and the ChartSettings/IEX/BEX assignments below,
+			// The graph must exist before InitCursors and the ChartSettings/AreaSafetyDrawing/BEX assignments below,
 			// because they all write into this.graph.
 			this.CreateGraph(graphType);
 			this.InitCursors();
 			ProjectUnits units = (ProjectUnits)Enum.Parse(typeof(ProjectUnits), this.diy.Settings.FN);
 			this.graph.ftu = new ChartSettings(((MainApplication)this.diy).O, this.diy.Settings.O, this.diy.Settings.AN, this.diy.Settings.InterfaceColors, this.diy.Settings.RN, this.diy.Settings.XN, this.diy.Settings.ImpHeight, this.diy.Settings.ImpRes, this.diy.Settings.TotalLegend, this.diy.SoilModelLayer, this.diy.SoilModelZone, this.diy.rk, this.diy.nk.AN, this.diy.Project.ProjectName, projectInfo.CusCompany, this.diy.PrLic.KeyId, OZ.Logo_XGSLab_150, OZ.LogoLegendaGSAFD, OZ.LogoLegendaXGSAFD, OZ.LogoLegendaXGSATD, OZ.LogoLegendaNETS, OZ.LogoLegendaSHIELD, units);
-			this.graph.ftt = new IEX(this.graph.ftu, YB.krs(owner));
+			this.graph.ftt = new AreaSafetyDrawing(this.graph.ftu, YB.krs(owner));
 			this.graph.ftv = new BEX(this.graph.ftu);
 			// CSV export is shown only for these graph types. A new type that should export must
 			// be added here as well.
@@ -446,7 +446,7 @@ namespace A
 			bitmap2.Save(path, format);
 		}
 		
-		public void SetTsvLineData(FD_LC_TSV data, WUX parameters, GEX screenSize, ShowLineRes selection, List<double> scales, bool showMod, bool showReal, bool showImaginary)
+		public void SetTsvLineData(FD_LC_TSV data, WUX parameters, PlotArea screenSize, ShowLineRes selection, List<double> scales, bool showMod, bool showReal, bool showImaginary)
 		{
 			// The graph is filled from the object CloneSer returns, not from data itself. If the
 			// graph is not a CKN the cast yields null and the first assignment throws.
@@ -478,7 +478,7 @@ namespace A
 			cKN.LcComponents = null;
 		}
 		
-		public void SetMfLineData(FD_LC_MF data, WUX parameters, GEX screenSize, List<double> scales, bool[,] components)
+		public void SetMfLineData(FD_LC_MF data, WUX parameters, PlotArea screenSize, List<double> scales, bool[,] components)
 		{
 			FD_LC_MF fd_LC_MF = EntityHelper.CloneSer<FD_LC_MF>(data);
 			CKN cKN = this.graph as CKN;
@@ -508,7 +508,7 @@ namespace A
 			cKN.LcComponents = components;
 		}
 		
-		public void SetEfLineData(FD_LC_EF data, WUX parameters, GEX screenSize, List<double> scales, bool[,] components)
+		public void SetEfLineData(FD_LC_EF data, WUX parameters, PlotArea screenSize, List<double> scales, bool[,] components)
 		{
 			FD_LC_EF fd_LC_EF = EntityHelper.CloneSer<FD_LC_EF>(data);
 			CKN cKN = this.graph as CKN;
@@ -1685,9 +1685,9 @@ namespace A
 			best = current;
 			foreach (Conductors conductor in conductors)
 			{
-				length = HJX.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, conductor.ly_Xe, conductor.ly_Ye, 0.0);
-				double startDistance = HJX.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, this.graph.WN, this.graph.KN, 0.0);
-				double endDistance = HJX.O(conductor.ly_Xe, conductor.ly_Ye, 0.0, this.graph.WN, this.graph.KN, 0.0);
+				length = FieldGeometry.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, conductor.ly_Xe, conductor.ly_Ye, 0.0);
+				double startDistance = FieldGeometry.O(conductor.ly_Xs, conductor.ly_Ys, 0.0, this.graph.WN, this.graph.KN, 0.0);
+				double endDistance = FieldGeometry.O(conductor.ly_Xe, conductor.ly_Ye, 0.0, this.graph.WN, this.graph.KN, 0.0);
 				// When the cursor is nearer an endpoint than the best perpendicular distance so
 				// far, the current best is dropped. Endpoint proximity overrides an earlier match.
 				if (best > startDistance || best > endDistance)
@@ -1730,7 +1730,7 @@ namespace A
 						}
 						foreach (ElementEx item in candidateElements)
 						{
-							double elementDistance = HJX.O((item.ly_xs + item.ly_xe) / 2.0, (item.ly_ys + item.ly_ye) / 2.0, (item.ly_zs + item.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
+							double elementDistance = FieldGeometry.O((item.ly_xs + item.ly_xe) / 2.0, (item.ly_ys + item.ly_ye) / 2.0, (item.ly_zs + item.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
 							if (elementDistance < candidateMin)
 							{
 								candidateMin = elementDistance;
@@ -1738,7 +1738,7 @@ namespace A
 						}
 						foreach (ElementEx item2 in nearestElements)
 						{
-							double elementDistance2 = HJX.O((item2.ly_xs + item2.ly_xe) / 2.0, (item2.ly_ys + item2.ly_ye) / 2.0, (item2.ly_zs + item2.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
+							double elementDistance2 = FieldGeometry.O((item2.ly_xs + item2.ly_xe) / 2.0, (item2.ly_ys + item2.ly_ye) / 2.0, (item2.ly_zs + item2.ly_ze) / 2.0, this.graph.WN, this.graph.KN, depth);
 							if (elementDistance2 < nearestMin)
 							{
 								nearestMin = elementDistance2;
@@ -1776,7 +1776,7 @@ namespace A
 		/// Finds the element nearest the cursor on the projected axonometric view. Off elements are
 		/// searched only on request, and can replace an on element that was found.
 		/// </summary>
-		private ElementEx FindNearestElement(AxonometricParams axonometric, List<ElementEx> onElements, List<ElementEx> offElements, GEX screenSize, double scale, ref double distance, int firstConductor, int lastConductor, List<string> tags, bool includeOffElements = false)
+		private ElementEx FindNearestElement(AxonometricParams axonometric, List<ElementEx> onElements, List<ElementEx> offElements, PlotArea screenSize, double scale, ref double distance, int firstConductor, int lastConductor, List<string> tags, bool includeOffElements = false)
 		{
 			double epsilon = HFX.NX;
 			double current = 1E+09;
@@ -1810,9 +1810,9 @@ namespace A
 				projectedStart = XEX.O(start.X, start.Y, start.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
 				end = new LLX(elementEx.ly_xe, elementEx.ly_ye, elementEx.ly_ze);
 				projectedEnd = XEX.O(end.X, end.Y, end.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
-				double startDistance = HJX.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
-				double endDistance = HJX.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
-				double length = HJX.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+				double startDistance = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
+				double endDistance = FieldGeometry.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+				double length = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
 				// Same endpoint-reset rule as FindNearestConductors, applied in screen
 				// coordinates.
 				if (best > startDistance || best > endDistance)
@@ -1838,9 +1838,9 @@ namespace A
 					projectedStart = XEX.O(start.X, start.Y, start.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
 					end = new LLX(elementEx2.ly_xe, elementEx2.ly_ye, elementEx2.ly_ze);
 					projectedEnd = XEX.O(end.X, end.Y, end.Z, this.graph.fts.alfa, offsetX, offsetY, screenSize.NN, axonometric);
-					double startDistance2 = HJX.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
-					double endDistance2 = HJX.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
-					double length2 = HJX.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+					double startDistance2 = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, cursorX, cursorY, 0.0);
+					double endDistance2 = FieldGeometry.O(cursorX, cursorY, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
+					double length2 = FieldGeometry.O(projectedStart.X, projectedStart.Y, 0.0, projectedEnd.X, projectedEnd.Y, 0.0);
 					if (best > startDistance2 || best > endDistance2)
 					{
 						best = 1E+09;
@@ -1952,7 +1952,7 @@ namespace A
 			// Segments are drawn between consecutive lines, so n lines give n − 1 segments.
 			for (int i = 0; i < this.diy.oy.Count<TD_LC_TSV>() - 1; i++)
 			{
-				XEX.LCResultsTSV(this.lineGraph.fvl, i, this.lineGraph.Norm, this.lineGraph.NormV, this.lineGraph.YminAxis, this.lineGraph.LcParam, this.tsvData, this.lineGraph.ScreenSize, this.diy.Module, this.diy.AreTSVLimitsApplied, VF.None, this.lineGraph.fuk, this.graph.ftu);
+				XEX.LCResultsTSV(this.lineGraph.fvl, i, this.lineGraph.Norm, this.lineGraph.NormV, this.lineGraph.YminAxis, this.lineGraph.LcParam, this.tsvData, this.lineGraph.ScreenSize, this.diy.Module, this.diy.AreTSVLimitsApplied, ComplexPart.None, this.lineGraph.fuk, this.graph.ftu);
 			}
 			this.timeLabel.Text = VL.XN(this.currentTime.ToString(GDN.O(9039))) + GDN.O(166615);
 			this.graphPictureBox.Image = this.lineGraph.AN;

@@ -15,7 +15,7 @@ namespace A
     {
         MainWindow MainWindow { get; set; }
 
-        QAX Project { get; set; }
+        Project Project { get; set; }
 
         AQX PrLic { get; set; }
 
@@ -204,7 +204,7 @@ namespace A
         XGSLabData.db.GPRItems pm { get; set; }
 
         /// <summary>The component the time-domain line graphs show.</summary>
-        VF pw { get; set; }
+        ComplexPart pw { get; set; }
 
         /// <summary>The order of the conductors along a distribution.</summary>
         OrderType px { get; set; }
@@ -535,7 +535,7 @@ namespace A
         List<TriggerItem> ps { get; }
 
         /// <summary>The open project (Project) under the name the main window's message console reads it by.</summary>
-        QAX CurrentProject { get; }
+        Project CurrentProject { get; }
 
         /// <summary>The program's instance registration, released when the main window has closed (XGSLab MainWindow.AN).</summary>
         InstanceManager InstanceManager { get; }

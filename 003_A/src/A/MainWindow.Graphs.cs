@@ -31,7 +31,7 @@ namespace A
         ProjectUnits projectUnits = (ProjectUnits) Enum.Parse(typeof (ProjectUnits), this.moApp.Settings.FN);
         List<Limits> limits = YB.ksl(this.moApp);
         PpvLc ppVlc = MainWindow.DetailPanel.PpvLc;
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
+        PlotArea mesh = new PlotArea(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         VolumeVisualization renderobjects = YB.krs(this.moApp);
         WUX segment3dForGira;
         // Line coordinates, length and step are converted through ImperialConversion.XN outside SI units, while
@@ -72,7 +72,7 @@ namespace A
         int count = limits.Count;
         double dEwrn = count > 0 ? limits[0].el_Ewrn : 0.0;
         double baseMesh = this.moApp.ow;
-        GEX targetMesh = mesh;
+        PlotArea targetMesh = mesh;
         var rj = this.moApp.rj;
         var dismaxIl = this.moApp.Module;
         double dssps = this.moApp.IN;
@@ -84,13 +84,13 @@ namespace A
         List<double> fieldValues = calculator.O(seg, fdlcEf, awef, currentValue, dEmax, dEmin, dews, dEwrn, baseMesh, targetMesh, rj, dismaxIl, dssps, dCorrFactor, dErrorSlice, sliceCount, bmpep, bmpet);
         if (value != 0.0)
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<CheckWarning>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
           form.QN(value);
         }
         else
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<CheckWarning>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
         }
       }
@@ -151,7 +151,7 @@ namespace A
         List<XGSLabData.db.Conductors> ctx = YB.ksq(this.moApp);
         List<Connections> awepqq = YB.kss(this.moApp);
         List<JLX> continueConductorList = BVN.O(ctx, awepqq);
-        GEX mesh = new GEX(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
+        PlotArea mesh = new PlotArea(0, 0, this.moApp.Settings.ImpHeight, this.moApp.Settings.XN);
         List<GPRItems> awepqqw = this.moApp.Results.gef;
         var awepqqwe = this.moApp.Results.geg;
         List<XGSLabData.db.Conductors> conductors = YB.ksq(this.moApp);
@@ -179,7 +179,7 @@ namespace A
         List<JLX> continueNodesPowF = BVN.kwy(this.moApp);
         List<JLX> conductorPlacement = this.moApp.Lines.O(BVN.kxb(this.moApp), conductors, (List<JLX>) null, (List<XGSLabData.db.Conductors>) null);
         List<JLX> nodesPowF = this.moApp.Lines.NN(conductorPlacement);
-        List<ELX> soilElements = BVN.O(soilZonesList);
+        List<SoilZonePoint> soilElements = BVN.O(soilZonesList);
         List<Complex> integrationLen = new List<Complex>();
         if (acTv.IsAllElements)
         {
@@ -239,7 +239,7 @@ namespace A
                 // Every Ust point creates a new BMPG_ATS graph and advances CounterAC_Results by
                 // one. A run over N points therefore moves the counter by N, and Ust is the only
                 // mode that does this.
-                IEX icp = new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
+                AreaSafetyDrawing icp = new AreaSafetyDrawing(new GraphForm(this.moApp, EnumerationGraph.BMPG_ATS).dwx.ftu, YB.krs(this.moApp));
                 CounterSet properties = this.moApp.Properties.Counters;
                 double[,] pps;
                 int index = properties[CounterEnum.CounterAC_Results];
@@ -249,15 +249,15 @@ namespace A
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUs)
               {
-                new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acTv).Levels, ((WRX) acTv).ColCode);
+                new AreaSafetyDrawing(new GraphForm(this.moApp, EnumerationGraph.BMPG_S).dwx.ftu, YB.krs(this.moApp)).O(fdAcTsv, integrationLen, nodesPowF, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, acTv.ReachDistAc, complex1, this.moApp.Properties.Gui.GprsAcSubset, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acTv).Levels, ((PlotBase) acTv).ColCode);
               }
               else if (enumAcSafevolt == EnumACTSVRes.OnlyUst)
               {
-                IEX icp = new IEX(new GraphForm(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
+                AreaSafetyDrawing icp = new AreaSafetyDrawing(new GraphForm(this.moApp, EnumerationGraph.BMPG_UST).dwx.ftu, YB.krs(this.moApp));
                 double[,] itars = new double[0, 0];
                 // This call passes the levels from acSv but the colour code from acTv, so changes
                 // to either settings object affect the OnlyUst plot.
-                icp.O(fdAcTsv, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((WRX) acSv).Levels, ((WRX) acTv).ColCode, ref itars);
+                icp.O(fdAcTsv, soilElements, reext1, minPotLimitList, dictRhoSlicesConditionAndBodyResistance, minPotLimits, ref nepsptv, this.moApp.Standard, HFX.IN, ((PlotBase) acSv).Levels, ((PlotBase) acTv).ColCode, ref itars);
               }
               else
               {
@@ -295,7 +295,7 @@ namespace A
       LT form,
       EnumerationGraph graphType,
       bool selectionFlag = false,
-      List<LRX> nodes = null,
+      List<CheckWarning> nodes = null,
       List<GUX> conductors = null,
       bool option1 = false,
       bool option2 = false,
@@ -332,7 +332,7 @@ namespace A
       EnumerationGraph graphType,
       bool invokeRefresh = true,
       bool option = false,
-      List<LRX> nodes = null,
+      List<CheckWarning> nodes = null,
       List<GUX> conductors = null,
       bool flagA = false,
       bool flagB = false,

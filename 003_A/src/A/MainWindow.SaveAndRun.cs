@@ -29,7 +29,7 @@ namespace A
 			//Revisa directorio Temp
 			var dirs=Directory.GetDirectories(moApp.Project.ZN);
 			// Each subfolder of the temporary directory is removed with all its contents when
-			// A.VLData.O (its file count) returns exactly 0 for it, as QAX does for the working folder. Any other value keeps the folder.
+			// A.VLData.O (its file count) returns exactly 0 for it, as Project does for the working folder. Any other value keeps the folder.
 			foreach (var d in dirs)
 			{
 
@@ -190,11 +190,11 @@ namespace A
                     { false,false,false,false}
                 };
 
-                moApp.Properties.Gui.AcPot.ComplexPart = A.VF.RealPart;
-                moApp.Properties.Gui.AcMF.PhasorPart = IF.Value;
-                moApp.Properties.Gui.AcEF.PhasorPart = IF.Value;
+                moApp.Properties.Gui.AcPot.ComplexPart = A.ComplexPart.RealPart;
+                moApp.Properties.Gui.AcMF.PhasorPart = PhasorPart.Value;
+                moApp.Properties.Gui.AcEF.PhasorPart = PhasorPart.Value;
 
-                moApp.pw = A.VF.RealPart;
+                moApp.pw = A.ComplexPart.RealPart;
 
                 moApp.oa = new List<string>();
                 moApp.od = new List<string>();

@@ -115,9 +115,9 @@ namespace A
             bool area = areaResult || mf || ef;
             bool codes = this.XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea;
 
-            // AcTV is cast to WRX here without a check, so a settings object of another type
+            // AcTV is cast to PlotBase here without a check, so a settings object of another type
             // throws before any mode is chosen.
-            bool actualTouch = ((WRX)this.fio.Properties.Gui.AcTV).ColCode == QF.HzLevels;
+            bool actualTouch = ((PlotBase)this.fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels;
             bool allElements = this.fio.Properties.Gui.AcTV.IsAllElements || this.fio.Properties.Gui.AcTV.IsAllPoints;
 
             // Touch voltage kinds switch from a gradient area to coded tiles when the two-level
@@ -245,7 +245,7 @@ namespace A
                 // With the two-level colour code, the safe map must be computed from the tolerance
                 // and the conductor lines before the loop, because GetGridValue reads SafeMap for
                 // each cell.
-                bool isTwoColorized = ColCode == QF.HzLevels;
+                bool isTwoColorized = ColCode == ColorCode.HzLevels;
                 if (isTwoColorized)
                 {
                     double SafetyToll = YB.ksa(fio).SafetyToll;
@@ -705,9 +705,9 @@ namespace A
                 XGSLabGlobals.Enums.LimitsType limitChoice = limitsType;
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(fio), (int)limitChoice);
 
-                QF ColCode = default(QF);
+                ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
-                WRX actualCodeParams = new WRX();
+                PlotBase actualCodeParams = new PlotBase();
                 switch (this.XGSLabKind)
                 {
                     case XGSLabGlobals.Enums.EnumerationGraph.PotentialModAreaPicture:
@@ -745,7 +745,7 @@ namespace A
                 // their own.
                 if (actualCodeParams is GRX)
                 {
-                    ColCode = ((WRX)fio.Properties.Gui.AcTV).ColCode;
+                    ColCode = ((PlotBase)fio.Properties.Gui.AcTV).ColCode;
                 }
                 this.Levels = actualCodeParams.Levels;
                 this.MultiAC.O();
@@ -810,12 +810,12 @@ namespace A
                             // back to the settings, and the warning and danger limits from the
                             // first limits row set the colour boundaries. This fails if
                             // accessParams is empty.
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
-                                ((WRX)fio.Properties.Gui.AcMF).FilterMin = Params.QuantityMinFilter;
-                                ((WRX)fio.Properties.Gui.AcMF).FilterMax = Params.QuantityMaxFilter;
+                                ((PlotBase)fio.Properties.Gui.AcMF).FilterMin = Params.QuantityMinFilter;
+                                ((PlotBase)fio.Properties.Gui.AcMF).FilterMax = Params.QuantityMaxFilter;
                                 Params.SafetyLimits = new double[] { accessParams[0].el_Bwrn, accessParams[0].el_Bdng };
                             }
                         }
@@ -824,12 +824,12 @@ namespace A
                             extraSteps = 0;
                             columns = ((YCX)fio.PostPro.FD_AC_EF).Xarray.GetLength(0) - 1 - extraSteps;
                             rows = ((YCX)fio.PostPro.FD_AC_EF).Xarray.GetLength(1) - 1 - extraSteps;
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.QuantityMinFilter = Params.QuantityMin;
                                 Params.QuantityMaxFilter = Params.QuantityMax;
-                                ((WRX)fio.Properties.Gui.AcEF).FilterMin = Params.QuantityMinFilter;
-                                ((WRX)fio.Properties.Gui.AcEF).FilterMax = Params.QuantityMaxFilter;
+                                ((PlotBase)fio.Properties.Gui.AcEF).FilterMin = Params.QuantityMinFilter;
+                                ((PlotBase)fio.Properties.Gui.AcEF).FilterMax = Params.QuantityMaxFilter;
                                 Params.SafetyLimits = new double[] { accessParams[0].el_Ewrn, accessParams[0].el_Edng };
                             }
                         }
@@ -908,7 +908,7 @@ namespace A
                                 Params.QuantityMin = minValue;
                                 Params.QuantityMax = maxValue;
                             }
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.LabelUnit = " A/m";
                                 Params.ShowMeshExtrusion = false;
@@ -981,9 +981,9 @@ namespace A
                 List<XGSLabData.db.Limits> accessParams = BVN.O(YB.ksl(this.fio), YB.ksm(this.fio), (int)limitChoice);
                 this.Legend.Limits = accessParams;
 
-                QF ColCode = default(QF);
+                ColorCode ColCode = default(ColorCode);
                 System.Drawing.Color[] Colors = GetGraphColors(this.XGSLabKind, out fiw);
-                WRX actualCodeParams;
+                PlotBase actualCodeParams;
 
                 switch (this.XGSLabKind)
                 {
@@ -1002,10 +1002,10 @@ namespace A
                         return;
                 }
                 // PropertiesArea always uses the two-level colour code.
-                ColCode = XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea ? QF.HzLevels : actualCodeParams.ColCode;
+                ColCode = XGSLabKind == XGSLabGlobals.Enums.EnumerationGraph.PropertiesArea ? ColorCode.HzLevels : actualCodeParams.ColCode;
                 if (actualCodeParams is GRX)
                 {
-                    ColCode = ((WRX)fio.Properties.Gui.AcTV).ColCode;
+                    ColCode = ((PlotBase)fio.Properties.Gui.AcTV).ColCode;
                 }
                 this.Levels = actualCodeParams.Levels;
                 this.MultiAC.O();
@@ -1040,7 +1040,7 @@ namespace A
                             Params.O(mAreaSize);
                             Params.O(this.XGSLabKind, fio);
                             // In two-level mode, equal min and max do not stop the plot.
-                            if (!Params.O(XGSLabKind, fio.Properties.Gui) && ColCode != QF.HzLevels)
+                            if (!Params.O(XGSLabKind, fio.Properties.Gui) && ColCode != ColorCode.HzLevels)
                             {
                                 VL.AN((((MainApplication)fio).O.O("MsgMinMaxEquals", XL.O(Params.QuantityMin, 6), XL.O(Params.QuantityMax, 6))));
                                 return;
@@ -1051,7 +1051,7 @@ namespace A
                             {
                                 return;
                             }
-                            if (ColCode != QF.HzLevels)
+                            if (ColCode != ColorCode.HzLevels)
                             {
                                 double max = ppap.Values.Max();
                                 double min = ppap.Values.Min();
@@ -1064,7 +1064,7 @@ namespace A
                                     continue;
                                 }
                             }
-                            if (ColCode == QF.HzLevels)
+                            if (ColCode == ColorCode.HzLevels)
                             {
                                 Params.LabelUnit = " A/m";
                             }
@@ -1109,9 +1109,9 @@ namespace A
         /// extrusion off, the method reports equal min and max and returns false. Two-level colour
         /// or skipCheck always passes.
         /// </summary>
-        private bool CheckFilterRange(QF colorCode, IBN areaParams, bool skipCheck)
+        private bool CheckFilterRange(ColorCode colorCode, IBN areaParams, bool skipCheck)
         {
-            if (!skipCheck && colorCode != QF.HzLevels)
+            if (!skipCheck && colorCode != ColorCode.HzLevels)
             {
                 if (areaParams.ShowMeshExtrusion)
                 {
@@ -1209,7 +1209,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentTouchVoltage:
                         // Step voltage also uses the touch voltage colour code. The two-level
                         // palettes hold two colours, while field palettes hold three.
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == QF.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1226,7 +1226,7 @@ namespace A
 
                     case XGSLabGlobals.Enums.EnumerationGraph.TrueStepVoltage:
                     case XGSLabGlobals.Enums.EnumerationGraph.SegmentStepVoltage:
-                        if (((WRX)fio.Properties.Gui.AcTV).ColCode == QF.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcTV).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1244,7 +1244,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldModAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.MagneticFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcMF).ColCode == QF.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcMF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1263,7 +1263,7 @@ namespace A
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldModulusAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldRealAreaPicture:
                     case XGSLabGlobals.Enums.EnumerationGraph.ElectricFieldImaginaryAreaPicture:
-                        if (((WRX)fio.Properties.Gui.AcEF).ColCode == QF.HzLevels)
+                        if (((PlotBase)fio.Properties.Gui.AcEF).ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1281,7 +1281,7 @@ namespace A
 
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude:
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Longitude:
-                        if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                        if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1307,7 +1307,7 @@ namespace A
                         return result;
 
                     case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude_PSH_Longitude:
-                        if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                        if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         {
                             result = new System.Drawing.Color[]
                             {
@@ -1619,7 +1619,7 @@ namespace A
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Longitude:
                 case XGSLabGlobals.Enums.EnumerationGraph.Shield_PSR_Latitude_PSH_Longitude:
                     scalarValue = this.fio.PostPro.AC_Shield.H1[column, row];
-                    if (fio.Properties.Gui.Shield.ColCode == QF.HzLevels)
+                    if (fio.Properties.Gui.Shield.ColCode == ColorCode.HzLevels)
                         shieldStatus = (uint)this.fio.PostPro.AC_Shield.SafeMap[column, row];
                     break;
 
@@ -1633,7 +1633,7 @@ namespace A
                     num4 = -((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_MF).FieldZArray[column, row];
                     // With NormalOnly, the stored normal component is used when no direction is
                     // given; otherwise the field vector is projected onto the direction.
-                    if (((WRX)this.fio.Properties.Gui.AcMF).NormalOnly)
+                    if (((PlotBase)this.fio.Properties.Gui.AcMF).NormalOnly)
                     {
                         if ((object)direction == null)
                             num = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_MF).FieldNormalArray[column, row];
@@ -1664,7 +1664,7 @@ namespace A
                     num3 = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_EF).FieldYArray[column, row];
                     num4 = onAirInterface ? this.fio.PostPro.FD_AC_EF.e3d_zInterfaceAir[row] : ((ValvoZa.Classes.Support.PostProVectorAC)this.fio.PostPro.FD_AC_EF).FieldZArray[column, row];
                     num4 *= (-1);
-                    if (((WRX)this.fio.Properties.Gui.AcEF).NormalOnly)
+                    if (((PlotBase)this.fio.Properties.Gui.AcEF).NormalOnly)
                     {
                         if ((object)direction == null)
                             num = ((ValvoZa.Classes.Support.PostProVectorAC)fio.PostPro.FD_AC_EF).FieldNormalArray[column, row];
@@ -1692,17 +1692,17 @@ namespace A
             return new System.Numerics.Complex(real, imaginary);
         }
 
-        private XGSLabGlobals.Enums.NumParts ToNumParts(VF part)
+        private XGSLabGlobals.Enums.NumParts ToNumParts(ComplexPart part)
         {
             switch (part)
             {
-                case VF.NaN:
+                case ComplexPart.NaN:
                     return XGSLabGlobals.Enums.NumParts.No;
-                case VF.Module:
+                case ComplexPart.Module:
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case VF.Real:
+                case ComplexPart.Real:
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case VF.Imaginary:
+                case ComplexPart.Imaginary:
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
                 default:
                     return XGSLabGlobals.Enums.NumParts.No;
@@ -1713,50 +1713,50 @@ namespace A
         /// Sets the unit suffix and the part shown. Dir keeps the incoming unit and reports the
         /// modulus.
         /// </summary>
-        private XGSLabGlobals.Enums.NumParts ToNumParts(IF part, ref string unit)
+        private XGSLabGlobals.Enums.NumParts ToNumParts(PhasorPart part, ref string unit)
         {
             switch (part)
             {
-                case IF.NaN:
+                case PhasorPart.NaN:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.No;
-                case IF.Module:
+                case PhasorPart.Module:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.Absolute:
+                case PhasorPart.Absolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.uabsolute:
+                case PhasorPart.uabsolute:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.nabsolute:
+                case PhasorPart.nabsolute:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Modulus;
-                case IF.Real:
+                case PhasorPart.Real:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rabsolute:
+                case PhasorPart.Rabsolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rurms:
+                case PhasorPart.Rurms:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Rnrms:
+                case PhasorPart.Rnrms:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Real;
-                case IF.Imaginary:
+                case PhasorPart.Imaginary:
                     unit = "";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Iabsolute:
+                case PhasorPart.Iabsolute:
                     unit = " V";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Iurms:
+                case PhasorPart.Iurms:
                     unit = " μV";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Inrms:
+                case PhasorPart.Inrms:
                     unit = " nV";
                     return XGSLabGlobals.Enums.NumParts.Immaginary;
-                case IF.Dir:
+                case PhasorPart.Dir:
                     return XGSLabGlobals.Enums.NumParts.Modulus;
                 default:
                     return XGSLabGlobals.Enums.NumParts.No;

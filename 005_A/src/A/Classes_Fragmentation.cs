@@ -353,10 +353,10 @@ namespace A
         }
     }
 
-    public class QRX : WRX
+    public class QRX : PlotBase
     {
         private int _phasorPartIndex;
-        private IF _phasorPart;
+        private PhasorPart _phasorPart;
 
 
         public QRX() : base()
@@ -369,8 +369,8 @@ namespace A
         /// the index raises notification only for the index. Setting PhasorPart instead notifies
         /// both.
         /// </summary>
-        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (IF)_phasorPartIndex; } }
-        public IF PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
+        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (PhasorPart)_phasorPartIndex; } }
+        public PhasorPart PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
 
         public void ResetFilterToField()
         {
@@ -381,10 +381,10 @@ namespace A
         }
     }
 
-    public class BRX : WRX
+    public class BRX : PlotBase
     {
         private int _phasorPartIndex;
-        private IF _phasorPart;
+        private PhasorPart _phasorPart;
 
 
         public BRX() : base()
@@ -392,8 +392,8 @@ namespace A
 
         }
 
-        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (IF)_phasorPartIndex; } }
-        public IF PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
+        public int PhasorPartIndex { get => _phasorPartIndex; set { SetProperty(ref _phasorPartIndex, value); _phasorPart = (PhasorPart)_phasorPartIndex; } }
+        public PhasorPart PhasorPart { get => _phasorPart; set { SetProperty(ref _phasorPart, value); SetProperty(ref _phasorPartIndex, (int)_phasorPart); } }
 
         public void ResetFilterToField()
         {
@@ -402,10 +402,10 @@ namespace A
         }
     }
 
-    public class PRX : WRX
+    public class PRX : PlotBase
     {
         private int _ComplexPartIndex;
-        private VF _ComplexPart;
+        private ComplexPart _ComplexPart;
         private double _stripsAcTsvZlevel;
         private double _StripsAcTsvWidth = 1.0;
         private double _StripsAcTsvSpacing = 0.5;
@@ -417,8 +417,8 @@ namespace A
 
         }
 
-        public int ComplexPartIndex { get => _ComplexPartIndex; set { SetProperty(ref _ComplexPartIndex, value); _ComplexPart = (VF)_ComplexPartIndex; } }
-        public VF ComplexPart { get => _ComplexPart; set { SetProperty(ref _ComplexPart, value); SetProperty(ref _ComplexPartIndex, (int)_ComplexPart); } }
+        public int ComplexPartIndex { get => _ComplexPartIndex; set { SetProperty(ref _ComplexPartIndex, value); _ComplexPart = (ComplexPart)_ComplexPartIndex; } }
+        public ComplexPart ComplexPart { get => _ComplexPart; set { SetProperty(ref _ComplexPart, value); SetProperty(ref _ComplexPartIndex, (int)_ComplexPart); } }
         private bool _areaFilterActive;
         /// <summary>Whether the area filter is on (the project panel's check box; a change rescans the cases).</summary>
         public bool AreaFilterActive { get => _areaFilterActive; set => SetProperty(ref _areaFilterActive, value); }
@@ -435,9 +435,9 @@ namespace A
         public double StripsAcTsvSpacing { get => _StripsAcTsvSpacing; set => SetProperty(ref _StripsAcTsvSpacing, value); }
     }
 
-    public class GRX : WRX
+    public class GRX : PlotBase
     {
-        private QF _colCode;
+        private ColorCode _colCode;
 
 
         public GRX() : base()
@@ -445,15 +445,15 @@ namespace A
 
         }
 
-        public QF ColCode => _colCode;
+        public ColorCode ColCode => _colCode;
 
-        public void SetColCode(QF pColCode)
+        public void SetColCode(ColorCode pColCode)
         {
             _colCode = pColCode;
         }
     }
 
-    public class ORX : WRX
+    public class ORX : PlotBase
     {
         private int _safeAcTypeIndex;
         private EnumSafeRefType _safeAcType;
@@ -527,7 +527,7 @@ namespace A
     public class ZRX : XGSLabData.db.NotifyPropertyChangedBase
     {
         private int _colCodeIndex;
-        private QF _colCode;
+        private ColorCode _colCode;
 
         public ZRX() : base()
         {
@@ -539,8 +539,8 @@ namespace A
         /// can reach _colCodeIndex, and ColCode follows that clamped value. Setting ColCode
         /// directly bypasses this clamp.
         /// </summary>
-        public int ColCodeIndex { get => _colCodeIndex; set { if (value > 0) { value = 3; } SetProperty(ref _colCodeIndex, value); _colCode = (QF)_colCodeIndex; } }
-        public QF ColCode
+        public int ColCodeIndex { get => _colCodeIndex; set { if (value > 0) { value = 3; } SetProperty(ref _colCodeIndex, value); _colCode = (ColorCode)_colCodeIndex; } }
+        public ColorCode ColCode
         {
             get => _colCode;
             set { SetProperty(ref _colCode, value); SetProperty(ref _colCodeIndex, (int)_colCode); }
@@ -611,7 +611,7 @@ namespace A
     /// <summary>
     /// base Plot general class
     /// </summary>
-    public class WRX : XGSLabData.db.NotifyPropertyChangedBase
+    public class PlotBase : XGSLabData.db.NotifyPropertyChangedBase
     {
         private int _plotScaleIndex;
         private UF _plotScaleType;
@@ -621,11 +621,11 @@ namespace A
         private double _fieldMax = Double.MaxValue;
         private double _fieldMin = Double.MinValue;
         private int _colCodeIndex;
-        private QF _colCode;
+        private ColorCode _colCode;
         private List<double> _levels = new List<double>();
 
 
-        public WRX()
+        public PlotBase()
         {
 
         }
@@ -639,8 +639,8 @@ namespace A
         public double FieldMax { get => _fieldMax; set => SetProperty(ref _fieldMax, value); }
         public double FieldMin { get => _fieldMin; set => SetProperty(ref _fieldMin, value); }
 
-        public int ColCodeIndex { get => _colCodeIndex; set { SetProperty(ref _colCodeIndex, value); _colCode = (QF)_colCodeIndex; } }
-        public QF ColCode
+        public int ColCodeIndex { get => _colCodeIndex; set { SetProperty(ref _colCodeIndex, value); _colCode = (ColorCode)_colCodeIndex; } }
+        public ColorCode ColCode
         {
             get => _colCode;
             set { SetProperty(ref _colCode, value); SetProperty(ref _colCodeIndex, (int)_colCode); }

@@ -10,7 +10,7 @@ namespace A
 {
     public static partial class XEX
     {
-        public static void O(VolumeVisualization volume, List<ELX> elements, List<JLX> segments, double shiftX, double shiftY, GEX view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
+        public static void O(VolumeVisualization volume, List<SoilZonePoint> elements, List<JLX> segments, double shiftX, double shiftY, PlotArea view, System.Drawing.Graphics graphics, ChartSettings palette, BEX projector, double angle, double tilt, AxonometricParams axonometric, bool highlightSoil = false, bool whiteFill = false)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Point[] triangle = new System.Drawing.Point[3];
@@ -90,7 +90,7 @@ namespace A
             else if (angle >= -2 * Math.PI && angle < -7 * Math.PI / 4)
                 FillSides(point2, point4, false);
 
-            foreach (ELX element in elements)
+            foreach (SoilZonePoint element in elements)
             {
                 SLX selector = new SLX();
                 selector.tg = element;
@@ -148,7 +148,7 @@ namespace A
             double minDistance = 1000000000.0;
             foreach (Limits limit in limits)
             {
-                double distance = HJX.O(x, y, 0, limit.X, limit.Y, 0);
+                double distance = FieldGeometry.O(x, y, 0, limit.X, limit.Y, 0);
                 if (distance < minDistance)
                 {
                     minDistance = distance;
@@ -165,12 +165,12 @@ namespace A
         /// corners are added in the order (r,c), (r,c+1), (r+1,c+1), (r+1,c), so values must follow
         /// the same order. row+1 and column+1 must be inside the arrays.
         /// </summary>
-        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, QF analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
+        public static PointRGB_Value O(Double[,] x, Double[,] y, Double[,] z, TCX axonometric, ColorCode analysis, bool covered, ChartSettings palette, int colorIndex, int margin, int row, int column, Double[] values)
         {
             PointRGB_Value PointRGB_Value = new PointRGB_Value();
             try
             {
-                if (analysis == QF.Raudales)
+                if (analysis == ColorCode.Raudales)
                 {
                     // For Raudales, an index that falls outside 1 to the palette length minus
                     // margin minus 2 is routed to the other overload. Indexes above 14 are passed
@@ -180,7 +180,7 @@ namespace A
                         Triangle(palette, x, y, z, (colorIndex > 14 ? 0 : colorIndex), row, column, false);
                     }
                 }
-                else if (analysis == QF.RaudalesCov && !covered)
+                else if (analysis == ColorCode.RaudalesCov && !covered)
                 {
                     Triangle(palette, x, y, z, colorIndex, row, column, true);
                 }
@@ -204,7 +204,7 @@ namespace A
         #endregion
 
         #region Drawing Point
-        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, GEX view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
+        public static void O(float[,] xs, float[,] ys, TCX axonometric, System.Drawing.Graphics graphics, PlotArea view, bool highlighted, VolumeVisualization volume, ChartSettings palette, double scale, float size, bool filled, int index, int colorIndex, int row, int column, int mode)
         {
             Cell(graphics, palette, axonometric, volume, xs, ys, view, scale, row, column, colorIndex, size, filled, mode);
         }

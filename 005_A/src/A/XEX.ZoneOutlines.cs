@@ -15,7 +15,7 @@ namespace A
     {
         
         //Dada la lista de balances de application/situations las convierte en objetos tipo RRX para poder trabajar con ellos
-        public static List<RRX> O(List<ELX> O)
+        public static List<RRX> O(List<SoilZonePoint> O)
         {
             List<RRX> _result1 = new List<RRX>();
 
@@ -41,7 +41,7 @@ namespace A
             return _result1;
         }
 
-        public static List<JLX> O(List<ELX> O, List<RRX> AN, VolumeVisualization NN, GEX XN, double FN)
+        public static List<JLX> O(List<SoilZonePoint> O, List<RRX> AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             double _yStep = 5000;
             int _idTmp = 0, _idTmpOld = 0;
@@ -61,7 +61,7 @@ namespace A
 
                 // Pieces no longer than FN are dropped. Each kept piece is added twice, once under
                 // each owning ID, so that each zone's outline gets the shared edge.
-                if (HJX.O(_result1.Start.X, _result1.Start.Y, _result1.Start.Z, _result1.End.X, _result1.End.Y, _result1.End.Z) > FN)
+                if (FieldGeometry.O(_result1.Start.X, _result1.Start.Y, _result1.Start.Z, _result1.End.X, _result1.End.Y, _result1.End.Z) > FN)
                 {
                     _resultTmp.Add(new JLX(_result1.Start, _result1.End, 0, 0, "", "", _bisectriz.Idx1, 0,0,0,0,false,false,false,false));
                     _resultTmp.Add(new JLX(_result1.Start, _result1.End, 0, 0, "", "", _bisectriz.Idx2, 0,0,0,0,false,false,false,false));
@@ -96,9 +96,9 @@ namespace A
 
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -158,9 +158,9 @@ namespace A
 
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -237,7 +237,7 @@ namespace A
 
 
         //Dada la lista de balances de application/situations, la bisectriz y el volume visualization define todas la rectas necesarias.
-        public static JLX O(List<ELX> O, RRX AN, VolumeVisualization NN, GEX XN, double FN)
+        public static JLX O(List<SoilZonePoint> O, RRX AN, VolumeVisualization NN, PlotArea XN, double FN)
         {
             // The sample count is the larger screen extent divided by 5 and rounded up. A 1000 by
             // 600 extent gives 200 steps along the chosen axis.
@@ -274,9 +274,9 @@ namespace A
                     {
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -291,9 +291,9 @@ namespace A
 
                         // This is the second nearest item, found by excluding the nearest one's
                         // ID. If every item shares that ID, _id2 stays 0.
-                        foreach (ELX _elem in O.Where(x => x.ID != _id))
+                        foreach (SoilZonePoint _elem in O.Where(x => x.ID != _id))
                         {
-                            _dist2 = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_dist2 < _minDist)
                             {
@@ -355,9 +355,9 @@ namespace A
                     {
                         _distTmp = 0;
 
-                        foreach (ELX _elem in O)
+                        foreach (SoilZonePoint _elem in O)
                         {
-                            _distTmp = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _distTmp = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_distTmp < _minDist)
                             {
@@ -370,9 +370,9 @@ namespace A
                         _minDist = 1.0E+10;
                         double _dist2;
 
-                        foreach (ELX _elem in O.Where(x => x.ID != _id))
+                        foreach (SoilZonePoint _elem in O.Where(x => x.ID != _id))
                         {
-                            _dist2 = HJX.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
+                            _dist2 = FieldGeometry.O(_xMed, _yMed, 0, _elem.X, _elem.Y, 0);
 
                             if (_dist2 < _minDist)
                             {
@@ -409,7 +409,7 @@ namespace A
             return _result1;
         }
 
-        public static void O(StringFormat O, Graphics AN, GEX NN, string XN, string FN,
+        public static void O(StringFormat O, Graphics AN, PlotArea NN, string XN, string FN,
             string JN, string EN, string CN)
         {
             // The watermark repeats the joined text on a 4 by 4 grid starting at (40,40). Columns
@@ -585,17 +585,17 @@ namespace A
         /// Esta función dibuja una línea con los parámetros dados y la muestra en el PictureBox
         /// </summary>
         public static void O(double O, double AN, double NN, double XN, double FN, double JN,
-            double EN, double CN, Bitmap UN, Pen RN, SolidBrush VN, VolumeVisualization IN, GEX QN, Graphics BN, PictureBox PN)
+            double EN, double CN, Bitmap UN, Pen RN, SolidBrush VN, VolumeVisualization IN, PlotArea QN, Graphics BN, PictureBox PN)
         {
             JLX _result = new JLX(O, AN, NN, XN, FN, JN);
 
-            QEX.O(RN, VN, false, _result, IN, EN, QN, BN, CN);
+            ChartBase.O(RN, VN, false, _result, IN, EN, QN, BN, CN);
 
             PN.Image = UN;
         }
 
         public static void O(double O, double AN, double NN, double XN, double FN, double JN,
-            AxonometricParams EN, Pen CN, VolumeVisualization UN, GEX RN, Graphics VN)
+            AxonometricParams EN, Pen CN, VolumeVisualization UN, PlotArea RN, Graphics VN)
         {
             LLX _result1;
 
@@ -650,7 +650,7 @@ namespace A
         /// Esta función lo que hace es localizar cada uno de los puntos de ménsula que tenía una celda.
         /// </summary>
         public static double[] O(NetsCell O,
-            ref FLX AN, double NN, AreaVisualization XN, double FN, GEX JN, XGSLabGlobals.Enums.NetsCellPoint EN)
+            ref FLX AN, double NN, AreaVisualization XN, double FN, PlotArea JN, XGSLabGlobals.Enums.NetsCellPoint EN)
         {
             FLX _webCenter = new FLX(O.Xc, O.Yc);
             double _rotation = O.Rotation;
@@ -706,7 +706,7 @@ namespace A
         /// array read here. The screen x is index·EN·norm and the screen y is oScr.NN minus (value
         /// − yMinAxis), because screen y grows downward.
         /// </summary>
-        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, GEX oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, VF oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
+        public static void LCResultsTSV(int iLim, int i, double norm, double normv, double yMinAxis, WUX oLcParam, ValvoZa.Classes.Support.FD_LC_TSV LcResTSV, PlotArea oScr, XGSLabGlobals.Enums.XGSLabModule oModule, bool bCalculatedLim, ComplexPart oPart, System.Drawing.Graphics objGraph, ChartSettings moParam)
         {
             System.Drawing.Pen dashDashPen, dashPen, objPen1;
             objPen1 = new System.Drawing.Pen(System.Drawing.Color.Black);
@@ -727,17 +727,17 @@ namespace A
             // Any other part falls back to the magnitude.
             switch ((int)oPart)
             {
-                case (int)VF.Magnitude:
+                case (int)ComplexPart.Magnitude:
                     _yMin_0 = LcResTSV.FieldArray[i].Magnitude * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Magnitude * normv;
 
                     break;
-                case (int)VF.Real:
+                case (int)ComplexPart.Real:
                     _yMin_0 = LcResTSV.FieldArray[i].Real * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Real * normv;
 
                     break;
-                case (int)VF.Imaginary:
+                case (int)ComplexPart.Imaginary:
                     _yMin_0 = LcResTSV.FieldArray[i].Imaginary * normv;
                     _yMin_1 = LcResTSV.FieldArray[i + 1].Imaginary * normv;
 
@@ -759,10 +759,10 @@ namespace A
             // Limit curves are drawn only for magnitude and other non Real or Imaginary parts.
             switch (oPart)
             {
-                case VF.Real:
+                case ComplexPart.Real:
                     break;
 
-                case VF.Imaginary:
+                case ComplexPart.Imaginary:
                     break;
 
                 default:

@@ -18,7 +18,7 @@ public static partial class XEX
     /// Draws conductor markers in the axonometric view. Only conductors whose key is in BN are
     /// drawn. The marker radius is a quarter of the display unit and is scaled by IN.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, PlotArea UN, Pen RN, Graphics VN, double IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         int steps;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -92,7 +92,7 @@ public static partial class XEX
     /// Same as the overload above, except the marker scale comes from the renderer instead of a
     /// caller-supplied factor.
     /// </summary>
-    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, GEX UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
+    public static void O(int O, AxonometricParams AN, double NN, double XN, double FN, VolumeVisualization JN, List<JLX> EN, List<JLX> CN, PlotArea UN, Pen RN, Graphics VN, bool IN, bool QN, List<string> BN, XGSLabModule PN, ChartSettings GN)
     {
         double scale = 0.0;
         double unit = XEX.O(JN, GN.Units, false, false);
@@ -154,7 +154,7 @@ public static partial class XEX
     /// Draws markers in the plan views. Each point is drawn three times, using the x/y pairs (0,2),
     /// (0,3) and (1,2) from the projected coordinates.
     /// </summary>
-    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, ChartSettings CN, VolumeVisualization UN, GEX RN, Graphics VN, Pen IN)
+    public static void O(List<JLX> O, List<JLX> AN, double NN, XGSLabModule XN, int FN, bool JN, List<string> EN, ChartSettings CN, VolumeVisualization UN, PlotArea RN, Graphics VN, Pen IN)
     {
         double[] screen = new double[4];
         double unit = XEX.O(UN, CN.Units, false, false);
@@ -229,7 +229,7 @@ public static partial class XEX
     /// Chooses the pen for a conductor. The colour-by-index mode applies only when both FN and EN
     /// are false. FN takes precedence over EN, and JN has no effect in this overload.
     /// </summary>
-    public static Pen O(ChartSettings O, NLX AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
+    public static Pen O(ChartSettings O, NetworkLine AN, XGSLabModule NN, int XN, bool FN, bool JN, bool EN = false)
     {
         Pen pen1 = new(Color.Blue);
         int colorIndex = 0;
@@ -487,7 +487,7 @@ public static partial class XEX
     /// pixel first. The method returns the radius from the rotation centre and writes the angle,
     /// plus alfa, to CN.
     /// </summary>
-    public static double O(AxonometricParams O, GEX AN, VolumeVisualization NN, int XN, int FN, double JN, double EN, ref double CN, double UN)
+    public static double O(AxonometricParams O, PlotArea AN, VolumeVisualization NN, int XN, int FN, double JN, double EN, ref double CN, double UN)
     {
         FN -= (int) (2.0 * UN * EN * O.norm * Math.Sin(0.5235987755982988));
         double modelX = -((((XN / JN) - O.co) / (O.norm * Math.Cos(0.5235987755982988))) + ((AN.NN - (FN / EN) - O.cv) / (O.norm * Math.Sin(0.5235987755982988)))) / 2.0;
@@ -515,7 +515,7 @@ public static partial class XEX
     /// Evaluates the four corners of grid cell (HN, MN). It returns the shared colour level if all
     /// four corners match, -1 if they differ, -2 if nothing is found, and 0 after an exception.
     /// </summary>
-    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, AdmissibleVoltages CN, QF UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
+    public static int O(TCX O, FD_AC_TSV AN, List<Complex> NN, SortedList<double, double> XN, List<Limits> FN, List<GPRItems> JN, Standard EN, AdmissibleVoltages CN, ColorCode UN, List<JLX> RN, List<URX> VN, double IN, ref double[] QN, double[,] BN, ref Complex[] PN, ref List<JLX> GN, ref List<JLX> ON, ref List<JLX> ZN, ref List<JLX> WN, double KN, int YN, int HN, int MN, int TN, int DN, int AX, double NX, bool XX, ref Complex FX, ref Complex JX, ref bool LX, ref bool EX, List<JLX> CX, List<JLX> UX, ref int RX, ref double[] VX, double IX)
     {
         try
         {
@@ -692,7 +692,7 @@ public static partial class XEX
                 VX = new double[] { value00, value01, value11, value10 };
             }
 
-            if (UN == QF.IsRangeVisualization || UN == QF.IsRangeVisualizationPositive)
+            if (UN == ColorCode.IsRangeVisualization || UN == ColorCode.IsRangeVisualizationPositive)
             {
                 if (HN < TN && MN < DN)
                 {
@@ -703,7 +703,7 @@ public static partial class XEX
                 }
             }
 
-            if (UN == QF.IsFieldVisualizationThresholded)
+            if (UN == ColorCode.IsFieldVisualizationThresholded)
             {
                 // This thresholded map uses levels 10 and 8, while the grid overload below uses 9
                 // and 8.
@@ -759,7 +759,7 @@ public static partial class XEX
     /// Gets the colour level for a cell from precomputed values. Levels are computed only inside
     /// the CN x UN limits. Outside them the three corner levels stay -1, so the method returns -1.
     /// </summary>
-    public static int O(AdmissibleVoltages O, QF AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
+    public static int O(AdmissibleVoltages O, ColorCode AN, double NN, double XN, double[,] FN, int JN, int EN, int CN, int UN, int RN, ref int VN)
     {
         int level10 = -1;
         int level01 = -1;
@@ -770,7 +770,7 @@ public static partial class XEX
         double value11 = FN[JN + 1, EN + 1];
         if (JN < CN && EN < UN)
         {
-            if (AN == QF.IsRangeVisualization || AN == QF.IsRangeVisualizationPositive)
+            if (AN == ColorCode.IsRangeVisualization || AN == ColorCode.IsRangeVisualizationPositive)
             {
                 VN = XEX.O(value00 - XN, NN, RN, AN);
                 level10 = XEX.O(value10 - XN, NN, RN, AN);
@@ -778,7 +778,7 @@ public static partial class XEX
                 level11 = XEX.O(value11 - XN, NN, RN, AN);
             }
 
-            if (AN == QF.IsFieldVisualizationThresholded)
+            if (AN == ColorCode.IsFieldVisualizationThresholded)
             {
                 VN = (value00 >= O.AN ? 9 : 8);
                 level10 = (value10 >= O.AN ? 9 : 8);
@@ -812,12 +812,12 @@ public static partial class XEX
     /// ranges and 14 otherwise. For example, with NN = 10, topLevel 14 and level 3, the result is
     /// 14 - (10 - 3) = 7. Non-positive levels become 0, and anything above 14 becomes 15.
     /// </summary>
-    public static int O(double O, double AN, int NN, QF XN)
+    public static int O(double O, double AN, int NN, ColorCode XN)
     {
         int level = (int) VL.AN(O / AN, 1.0);
         ++level;
         int topLevel;
-        if (XN == QF.IsRangeVisualizationPositive)
+        if (XN == ColorCode.IsRangeVisualizationPositive)
         {
             topLevel = 15;
         }

@@ -130,7 +130,7 @@ namespace XGSLab.Controls
 
         private void AcMFChangeColCode()
         {
-            if (_panelBindsAcMF.ColCode == A.QF.Custom)
+            if (_panelBindsAcMF.ColCode == A.ColorCode.Custom)
             {
                 A.MainWindow.Messages.O(A.MessageKind.Control, A.HFX.QF, ((A.MainApplication)_app).O.O(A.GDN.O(291081)), false);
                 _changeColControlsMF.ForEach(x => x.Visibility = LayoutVisibility.Always);
@@ -161,7 +161,7 @@ namespace XGSLab.Controls
             if (initZero)
                 this.rdGrpMFAc.SelectedIndex = 0;
 
-            _panelBindsAcMF.PhasorPart = (A.IF)_panelBindsAcMF.PhasorPartIndex;
+            _panelBindsAcMF.PhasorPart = (A.PhasorPart)_panelBindsAcMF.PhasorPartIndex;
             this.rdGrpMFAc.Refresh();
         }
         #endregion

@@ -12,8 +12,8 @@ namespace A
     public static partial class XEX
     {
         /// <summary>
-        /// Position of sub-point (xStep, yStep) of cell [row, column], for IEX's sub-point scans.
-        /// The offsets inside the cell are the ones IEX's bilinear evaluation uses (x = xStep·VN /
+        /// Position of sub-point (xStep, yStep) of cell [row, column], for AreaSafetyDrawing's sub-point scans.
+        /// The offsets inside the cell are the ones AreaSafetyDrawing's bilinear evaluation uses (x = xStep·VN /
         /// subdivisions along the length, y = yStep·IN / subdivisions along the width, from the cell
         /// corner), turned to world axes as WorkBench.GetX/GetY (and XEX.GridPoints) do: length at the
         /// heading EN, width at EN + π/2. z is the corner's height. Example: heading 0, VN 2,
@@ -29,13 +29,13 @@ namespace A
         }
 
         /// <summary>
-        /// One sub-point of the step map (IEX's third scan), as the readable
+        /// One sub-point of the step map (AreaSafetyDrawing's third scan), as the readable
         /// WorkBench.RefreshEFieldMaxValue does it: limits by position on a zone boundary, else by
         /// the cell's zone or the first entry; the value is the cell's bilinear fit at the
-        /// sub-point (offsets as IEX's own evaluation: VN and IN per subdivision), handed to the
+        /// sub-point (offsets as AreaSafetyDrawing's own evaluation: VN and IN per subdivision), handed to the
         /// point grid in the standard (safety) and voltage views. Returns previous unchanged.
         /// </summary>
-        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
+        public static int O(FD_AC_TSV study, TCX area, List<Limits> limitsList, ColorCode option, BilinearPatch coefficients, int subdivisions, int row, int column, int xStep, int yStep, int previous, int unusedA, int unusedB, bool byPosition, bool byZone, bool up = false, PointRGB_Value points = null)
         {
             Limits limits;
             AdmissibleVoltages thresholds;
@@ -54,7 +54,7 @@ namespace A
             double u = xStep * area.VN / subdivisions;
             double v = yStep * area.IN / subdivisions;
             double value = coefficients.dAinter + coefficients.dBinter * u + coefficients.dCinter * v + coefficients.dDinter * u * v;
-            if ((option == QF.SafetyLimits || option == QF.Voltage) && points != null)
+            if ((option == ColorCode.SafetyLimits || option == ColorCode.Voltage) && points != null)
             {
                 O(points, area, position, value, xStep, yStep, subdivisions);
             }
@@ -62,7 +62,7 @@ namespace A
         }
 
         /// <summary>
-        /// One sub-point of the touch map (IEX's second scan), as the readable WorkBench.RefreshMField
+        /// One sub-point of the touch map (AreaSafetyDrawing's second scan), as the readable WorkBench.RefreshMField
         /// does it: a GPR source found at the point rebuilds the coefficients from its value; with
         /// the saturation check (jx) a point farther than offset from every conductor is saturated
         /// and not drawn; otherwise the touch value (coefficient set 1 for selection 1, set 0 for
@@ -70,7 +70,7 @@ namespace A
         /// the value in the voltage view. The twin leaves xStep and yStep unchanged, so they are
         /// handed back as received (yStep arrives as yStep - 1).
         /// </summary>
-        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, QF option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<BilinearPatch> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
+        public static void O(FD_AC_TSV study, TCX area, List<Limits> limitsList, ColorCode option, List<GPRItems> gprList, SortedList<double, double> spectrum, URX corner00, URX corner10, URX corner01, URX corner11, Standard standard, Complex value, List<BilinearPatch> coefficients, double percentage, bool byPosition, int subdivisions, int row, int column, out int xStep, out int yStep, int xIn, int yInLess1, List<double> values, double offset, bool byGroup, out bool saturated, bool byZone, List<JLX> linesA, List<JLX> linesB, List<JLX> linesC, List<JLX> linesD, PointRGB_Value points = null)
         {
             xStep = xIn;
             yStep = yInLess1 + 1;
@@ -168,7 +168,7 @@ namespace A
             }
             if (!isSaturated)
             {
-                if (option == QF.SafetyLimits)
+                if (option == ColorCode.SafetyLimits)
                 {
                     classCode = (touch >= thresholds.O) ? 10 : 8;
                     if (points != null)
@@ -176,7 +176,7 @@ namespace A
                         O(points, area, position, classCode, xStep, yStep, subdivisions);
                     }
                 }
-                if (option == QF.Voltage && points != null)
+                if (option == ColorCode.Voltage && points != null)
                 {
                     O(points, area, position, touch, xStep, yStep, subdivisions);
                 }
@@ -184,13 +184,13 @@ namespace A
         }
 
         /// <summary>
-        /// The conductors and segments near cell [row, column], for IEX's conductor-grid branch (jx
+        /// The conductors and segments near cell [row, column], for AreaSafetyDrawing's conductor-grid branch (jx
         /// with cells at least as wide as the offset). No file holds its rule (WorkBench only takes
         /// the four lists as given), so it throws.
         /// </summary>
         public static void O(int row, int column, out List<JLX> conductorsA, out List<JLX> conductorsB, out List<JLX> conductorsC, out List<JLX> conductorsD, out List<RC> segmentsA, out List<RC> segmentsB, out List<RC> segmentsC, List<JLX> conductors)
         {
-            throw new NotSupportedException("IEX cell conductors: the rule that picks a cell's conductors is in no file.");
+            throw new NotSupportedException("AreaSafetyDrawing cell conductors: the rule that picks a cell's conductors is in no file.");
         }
     }
 }

@@ -10,9 +10,9 @@ namespace A
 	/// Holds the plot captions, loaded once when an instance is built, plus fonts shared by every
 	/// instance and static routines that draw conductors in three linked projection views.
 	/// </summary>
-	public class QEX
+	public class ChartBase
 	{
-		public QEX(ChartSettings owner)
+		public ChartBase(ChartSettings owner)
 		{
 			// This must be set before LoadTexts, which reads the owner at once.
 			this.ha = owner;
@@ -242,7 +242,7 @@ namespace A
 		/// Draws one conductor as a solid line in the plan and two side views, and marks segments
 		/// that run along a view axis.
 		/// </summary>
-		public static void O(Pen pen, SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, GEX area, Graphics graphics, double tolerance)
+		public static void O(Pen pen, SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, PlotArea area, Graphics graphics, double tolerance)
 		{
 			LLX first = conductor.Start.O();
 			LLX last = conductor.End.O();
@@ -266,7 +266,7 @@ namespace A
 				}
 				Point2D startPlan = copy.Start;
 				Point2D endPlan = copy.End;
-				double length = HJX.O(startPlan.X, startPlan.Y, copy.Start.Z, endPlan.X, endPlan.Y, copy.End.Z);
+				double length = FieldGeometry.O(startPlan.X, startPlan.Y, copy.Start.Z, endPlan.X, endPlan.Y, copy.End.Z);
 				// A segment whose two checked coordinates each change by under 5% of its length
 				// shrinks to nearly a point in that view, so a square marks it there. With length
 				// 10, dX 0.3 and dY 0.4 the ratios are 0.03 and 0.04, which gives a plan marker. A
@@ -296,7 +296,7 @@ namespace A
 		/// Draws one conductor as a row of 2x2 dots, one dot per step of its length, in the same
 		/// three views.
 		/// </summary>
-		public static void O(SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, GEX area, Graphics graphics, double step, double tolerance)
+		public static void O(SolidBrush brush, bool limitSideViews, JLX conductor, VolumeVisualization visualization, double scale, PlotArea area, Graphics graphics, double step, double tolerance)
 		{
 			// This is allocated up front so the marker code after the loop has an array even when
 			// no dot was drawn.
@@ -355,7 +355,7 @@ namespace A
 				// overload.
 				if (!hidden)
 				{
-					double length = HJX.O(startPlan.X, startPlan.Y, clipped.Start.Z, endPlan.X, endPlan.Y, clipped.End.Z);
+					double length = FieldGeometry.O(startPlan.X, startPlan.Y, clipped.Start.Z, endPlan.X, endPlan.Y, clipped.End.Z);
 					if (Math.Abs(startPlan.X - endPlan.X) / length < 0.05 && Math.Abs(startPlan.Y - endPlan.Y) / length < 0.05)
 					{
 						graphics.FillRectangle(brush, (int)Math.Round(point[0], 0) - 2, (int)Math.Round(point[2], 0) - 2, 4, 4);
@@ -381,7 +381,7 @@ namespace A
 		/// <summary>
 		/// Rescales the shared caption fonts to the drawing area and returns the scale factor used.
 		/// </summary>
-		public double O(GEX area, double width, double height)
+		public double O(PlotArea area, double width, double height)
 		{
 			// The smaller of the two ratios is used so the text fits both dimensions. An area
 			// 800x600 against 1000x500 gives min(0.8, 1.2) = 0.8.
