@@ -41,7 +41,7 @@ namespace XGSLabGlobals.Enums
         calcOfvEMPLOT, calcOfvLHEMP, calcOfvBJT, calcOfvInductive, calcOfvLightning, calcOfvSwitch,
         calcOfvLScattering, calcOfvRScattering, calcOfvSScattering, calcOfvTScattering,
         calcOfv3DFIELD, calcOfv2DMAXCP, calcOfv2DFIELD,
-        // Names A/XGSLabMainForm.PostProc, A/MainWindow.Closures, A/MainWindow.SaveAndRun use that match none above (own values).
+        // Names A/MainWindow.PostProc, A/MainWindow.Closures, A/MainWindow.SaveAndRun use that match none above (own values).
         Potential, TSVLineInduced, TSVLinePoints, TSVArea, TSVLpLp, DebugAncho, DebugProteccion,
         HomogeneousGriddingMethod, LayeredGriddingMethod, RootElement_ElectricField
     }

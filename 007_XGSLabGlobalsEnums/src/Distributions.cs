@@ -24,7 +24,7 @@ namespace XGSLabGlobals.Enums
         AC_FD_RMS, AC_FD_PL, AC_FD_EIG, AC_FD_IMP, AC_TS_RMS, AC_TD_RMS, DC_TS, DC_TD, DC_FD,
         // The field component curves of A/MainWindow.OpenProject's foot export (electric x/y, magnetic x/y).
         EX, EY, BX, BY,
-        // Names A/Defines_A_BVN.Functions_02, A/MainWindow.Results, A/MainWindow.OpenProject use that match none above (own values).
+        // Names A/BVN.ValueChecks, A/MainWindow.Results, A/MainWindow.OpenProject use that match none above (own values).
         Old_FIt, Old_R, Old_Rd, Old_Old_Log, Old_Normal, Impedance, Current, ElectromotiveE, PSX
     }
 }

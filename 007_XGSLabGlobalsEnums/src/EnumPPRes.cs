@@ -68,7 +68,7 @@ namespace XGSLabGlobals.Enums
             // the MF and EF lines are built with a tilt, the TSV line with 0 (which of the two is which
             // isn't told; BEX only tests them together).
             mo = TSV, mg = MF, mi = EF, LF = MF, OF = EF,
-            // Names A/XGSLabMainForm.PostProc, A/MainWindow.Graphs, A/MainWindow.Closures, A/MainWindow.Windows, A/MainWindow.Commands, XGSLab/Controls/ProjectPanelControlEx.TsvReferences use that match none above (own values).
+            // Names A/MainWindow.PostProc, A/MainWindow.Graphs, A/MainWindow.Closures, A/MainWindow.Windows, A/MainWindow.Commands, XGSLab/Controls/ProjectPanelControlEx.TsvReferences use that match none above (own values).
             LCD = INPUT_DATA + 1, PP_Surface, DebugAnchor, DebugShield, Common, DamageTSVPGA, TVR
         }
 }

@@ -16,7 +16,7 @@ namespace XGSLabGlobals.Enums
         eDadosGeolbicos = MultiLayer + 101,
         // GraphForm's name for the homogeneous (one-layer) model.
         HomogeneousSoil = OneLayer,
-        // Names A/HZN, A/TZN, A/PIN, A/XGSLabMainForm.PostProc, A/MainWindow.Commands, A/GraphForm ... use that match none above (own values).
+        // Names A/HZN, A/TZN, A/PIN, A/MainWindow.PostProc, A/MainWindow.Commands, A/GraphForm ... use that match none above (own values).
         Volume = eDadosGeolbicos + 1, AsPlan, FourLayer, TWO_LAYERS, Layer3, TwoLayered, SuperiorMultilayer
     }
 }

@@ -22,7 +22,7 @@ namespace XGSLabGlobals.Enums
         TSV = LineTSV, Microshock = LineMF, ELF = LineEF,
         // The post-processing half's line windows (lc_p_, lc_mf_, lc_ef_ fields).
         LINE_CALC_TSE = LineTSV, MF_MOD = LineMF, LINE_CALC_EQU = LineEF,
-        // Names A/XGSLabMainForm.PostProc use that match none above (own values).
+        // Names A/MainWindow.PostProc use that match none above (own values).
         LINE_CALC_TSE_LEGEND = LineEF + 1, MF_LEGEND_MOD, LINE_CALC_EQU_LEGEND
     }
 }

@@ -28,7 +28,7 @@ namespace XGSLabGlobals.Enums
 
         Dzn0       = 14,
         Dzn6       = 15,
-        // Names A/Defines_A_BVN.Functions_02 use that match none above (own values).
+        // Names A/BVN.ValueChecks use that match none above (own values).
         Yy0_0, none, Yy6_6, Dd0_0, Dd2_2, Dd4_4, Dd6_6, Dd8_8, Dd10_10, Yd1_1, Yd3_3, Yd5_5, Yd7_7, Yd9_9, Yd11_11,
         Yyna0, Yyna6
     };

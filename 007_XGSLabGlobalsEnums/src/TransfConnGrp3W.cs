@@ -25,7 +25,7 @@ namespace XGSLabGlobals.Enums
         Dd6d6        = 10,
 
         YNyn0d1      = 11,
-        // Names A/Defines_A_BVN.Functions_02 use that match none above (own values).
+        // Names A/BVN.ValueChecks use that match none above (own values).
         Ddd0_0_0, none, Yynd6_6_5, YynY3y3_6, YndY5d6_4, YNynd11_11_5, Ddd1_0_0, Ddd2_0_0, Ddd3_0_0, Yyd1_1_0,
         Yyd2_2_0, Yyd3_3_0, Yny1_1_0, Yny2_2_0, Yny3_3_0                
     };

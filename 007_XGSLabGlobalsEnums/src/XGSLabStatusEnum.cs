@@ -12,7 +12,7 @@ namespace XGSLabGlobals.Enums
         stDebugOk,
         stCalculateOk,
 
-        // What the program is doing, shown on the status bar (A/XW_01 UpdateStatusCaption, VNN):
+        // What the program is doing, shown on the status bar (A/MainWindow.Startup UpdateStatusCaption, VNN):
         // activities, not steps of the order above, so they have their own values.
         Uploading, Initializing, ModifyingData, Calculating, Designing, Checking, Freezing, ShowingMessage,
         // Activities the rest of part 003 sets or tests (EJN, RXN, FNN, the project panel, A/MainWindow.ResultsExport).

@@ -7,7 +7,7 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// Draws the cells graph (A/MainForm.Results' ShowCellsGraph) on a graph window's chart
+    /// Draws the cells graph (A/MainWindow.ResultHelpers' ShowCellsGraph) on a graph window's chart
     /// surface: the selected cells' in/out results, their primary and secondary items, into the
     /// graph and legend images.
     /// </summary>

@@ -3,7 +3,7 @@ using System;
 namespace A
 {
     /// <summary>
-    /// The step the main window runs once the start-up project is open (XW_01.OnFormLoad, <see cref="HSN.AN"/>)
+    /// The step the main window runs once the start-up project is open (MainWindow.Startup.OnFormLoad, <see cref="HSN.AN"/>)
     /// and once the project is saved on closing (MainWindow.XR's FormClosing, <see cref="HSN.NN"/>).
     /// </summary>
     internal static class MSN

@@ -1092,7 +1092,7 @@ namespace A
 
 		/// <summary>
 		/// The line profile graph of a result at a picked point (MainWindow.Commands's TSV/MF/EF profile commands,
-		/// MainForm.Results' picks): the series (rows of distance and value) of result index, the
+		/// MainWindow.ResultHelpers' picks): the series (rows of distance and value) of result index, the
 		/// point (ph/pi/pj) and the load case. Which chart, limits and scales draw it is in no file.
 		/// </summary>
 		public void O(List<double[,]> series, EnumerationGraph graph, int index, devDept.Geometry.Point3D point, PpvLc loadCase, bool prepared)

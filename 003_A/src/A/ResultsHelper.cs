@@ -8,7 +8,7 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>
-    /// The main window's result helpers of the other naming (A/MainForm.Results): the
+    /// The main window's result helpers of the other naming (A/MainWindow.ResultHelpers): the
     /// profile graph's preparation, the cells' in/out results and the cells' port matrices.
     /// </summary>
     public static class ResultsHelper

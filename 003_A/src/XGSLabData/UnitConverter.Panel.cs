@@ -17,7 +17,7 @@ namespace XGSLabData
 
         /// <summary>
         /// A length kept in metres, in feet: the shield's height grids written for a project in
-        /// English units, and the snap step (XGSLabMainForm.PostProc converts the same snap with ImperialConversion,
+        /// English units, and the snap step (MainWindow.PostProc converts the same snap with ImperialConversion,
         /// whose lengths go from metres to feet).
         /// </summary>
         public static float ConvertLength(float meters, bool convert)
