@@ -124,7 +124,7 @@ namespace A
 				{
 					// This inverse is in series with the potential matrix built below, and the sum
 					// is inverted again at the end.
-					Complex[,] inverseAdmittance = ComplexMatrix.O(admittance, ref determinant);
+					Complex[,] inverseAdmittance = ComplexMatrixMath.O(admittance, ref determinant);
 					Complex[,] potential = ZC.AN<Complex>(ports.Count, ports.Count, 1);
 					List<VWN> cables = BVN.O(project, ports);
 					double outerDiameter = 0.0;
@@ -219,7 +219,7 @@ namespace A
 						}
 						cable++;
 					}
-					admittance = ComplexMatrix.O(GC.XN(inverseAdmittance, potential, 1), ref determinant);
+					admittance = ComplexMatrixMath.O(GC.XN(inverseAdmittance, potential, 1), ref determinant);
 				}
 				// Modes 1 and 2 return half the shunt admittance. Mode 3 returns the series
 				// impedance with the L/Span scaling undone by Span/L. Any other mode returns the
@@ -234,7 +234,7 @@ namespace A
 				}
 				else
 				{
-					Complex[,] inverseImpedance = ComplexMatrix.O(impedance, ref determinant);
+					Complex[,] inverseImpedance = ComplexMatrixMath.O(impedance, ref determinant);
 					// A null inverse signals a singular impedance matrix. The transfer form cannot
 					// be built from it.
 					if (inverseImpedance == null)
@@ -259,7 +259,7 @@ namespace A
 					}
 					// The transfer matrix is inv(left)·right, built from the n×n blocks filled
 					// above.
-					result = ComplexMatrix.AN(ComplexMatrix.O(leftMatrix, ref determinant), rightMatrix, 1);
+					result = ComplexMatrixMath.AN(ComplexMatrixMath.O(leftMatrix, ref determinant), rightMatrix, 1);
 				}
 			}
 			catch (Exception ex)

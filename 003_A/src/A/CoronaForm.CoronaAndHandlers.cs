@@ -137,7 +137,7 @@ namespace A
 
             // Only the upper triangle is filled and then mirrored, so Zx is complete and symmetric
             // before it is passed here.
-            Pxp = ComplexMatrix.AN(Zx, 0);
+            Pxp = ComplexMatrixMath.AN(Zx, 0);
 
             // Calculate Vabc    
             q[0, 0] = (Complex)ha;
@@ -149,7 +149,7 @@ namespace A
             // scaled by 1/(n·π·ε·d) and the bundle factor 1 + (n−1)·d/dNi. d is converted from mm
             // to cm here by /10, so the result is in the units the radio-interference formulas
             // below expect; changing the input unit breaks every model.
-            Eqp = GC.AN(GC.O(ComplexMatrix.AN(Pxp, q, 0), 0), 1 / (numberOfConductors * Math.PI * HFX.OX * d / 10) * (1 + (numberOfConductors - 1) * d / dNi), 0);    // Phải đổi d ra cm
+            Eqp = GC.AN(GC.O(ComplexMatrixMath.AN(Pxp, q, 0), 0), 1 / (numberOfConductors * Math.PI * HFX.OX * d / 10) * (1 + (numberOfConductors - 1) * d / dNi), 0);    // Phải đổi d ra cm
 
             // Tính mức nhiễu vô tuyến theo mô hình được chọn
             switch ((PY)bqr.SelectedIndex)
@@ -281,11 +281,11 @@ namespace A
             switch ((OY)bqs.SelectedIndex)
             {
                 case OY.O:
-                    Pxp_abc = ComplexMatrix.AN(K1, ComplexMatrix.AN(GC.NN(C, 0), Pxp, 0), 0);
+                    Pxp_abc = ComplexMatrixMath.AN(K1, ComplexMatrixMath.AN(GC.NN(C, 0), Pxp, 0), 0);
                     break;
 
                 case OY.AN:
-                    Pxp_abc = ComplexMatrix.AN(K2, ComplexMatrix.AN(GC.NN(C, 0), Pxp, 0), 0);
+                    Pxp_abc = ComplexMatrixMath.AN(K2, ComplexMatrixMath.AN(GC.NN(C, 0), Pxp, 0), 0);
                     break;
             }
 
@@ -301,9 +301,9 @@ namespace A
                 Ezp_abc[i, i] = Pxp_abc[i, 2];
             }
 
-            Bx = ComplexMatrix.AN(C, Exp_abc, 0);
-            By = ComplexMatrix.AN(C, Eyp_abc, 0);
-            Bz = ComplexMatrix.AN(C, Ezp_abc, 0);
+            Bx = ComplexMatrixMath.AN(C, Exp_abc, 0);
+            By = ComplexMatrixMath.AN(C, Eyp_abc, 0);
+            Bz = ComplexMatrixMath.AN(C, Ezp_abc, 0);
 
             // Độ sâu thâm nhập vào đất
             Se = Math.Sqrt(er / (Math.PI * frequency * HFX.ZX));
@@ -327,9 +327,9 @@ namespace A
                     Vabc[0, i] = (Complex)((h[i] - hm) / temp1 + (h[i] + hm + 2 * Se) / temp2);
                 }
 
-                Ex = GC.AN(ComplexMatrix.AN(Vabc, Bx, 0),  60, 0);
-                Ey = GC.AN(ComplexMatrix.AN(Vabc, By, 0),  60, 0);
-                Ez = GC.AN(ComplexMatrix.AN(Vabc, Bz, 0),  60, 0);
+                Ex = GC.AN(ComplexMatrixMath.AN(Vabc, Bx, 0),  60, 0);
+                Ey = GC.AN(ComplexMatrixMath.AN(Vabc, By, 0),  60, 0);
+                Ez = GC.AN(ComplexMatrixMath.AN(Vabc, Bz, 0),  60, 0);
 
                 Va1_rms[0, 0] = (Complex)(20 * Math.Log10(Math.Sqrt(Complex.Abs(Complex.Pow(Ex[0, 0], 2) + Complex.Pow(Ex[0, 1], 2) + Complex.Pow(Ex[0, 2], 2)))));
                 Va1_rms[1, 0] = (Complex)(20 * Math.Log10(Math.Sqrt(Complex.Abs(Complex.Pow(Ey[0, 0], 2) + Complex.Pow(Ey[0, 1], 2) + Complex.Pow(Ey[0, 2], 2)))));

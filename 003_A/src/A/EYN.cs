@@ -202,7 +202,7 @@ namespace A
             // An exception here is swallowed, and B keeps the last assigned value.
             try
             {
-                this.B = ComplexMatrix.XN(this.product4, this.Mo.dv, this.B, 1);
+                this.B = ComplexMatrixMath.XN(this.product4, this.Mo.dv, this.B, 1);
                 this.B = GC.NN(this.B, GC.AN(this.Mo.lYin, this.Mo.Wv, "", null, false), 1);
                 this.B = GC.AN(this.B, -1d, 1);
             }
@@ -213,7 +213,7 @@ namespace A
             try
             {
                 this.N1 = GC.AN(this.Mo.lYin, this.Mo.Ves, "", null, false);
-                this.N1 = GC.O(this.N1, ComplexMatrix.AN(this.product4, this.Mo.Je, 1));
+                this.N1 = GC.O(this.N1, ComplexMatrixMath.AN(this.product4, this.Mo.Je, 1));
                 this.N1 = GC.NN(this.N1, GC.AN(this.Mo.lYein, this.Mo.Ee, "", null, false), 1);
                 if (this.Mo.iSizeSource > 0)
                 {
@@ -233,7 +233,7 @@ namespace A
         }
         private void ComputeMatrixD()
         {
-            this.D = ComplexMatrix.XN(this.product8, this.Mo.dv, this.D, 1);
+            this.D = ComplexMatrixMath.XN(this.product8, this.Mo.dv, this.D, 1);
             this.D = GC.NN(this.D, GC.AN(this.Mo.lYout, this.Mo.Wv, "", null, false), 1);
             this.D = GC.NN(this.D, this.Mo.dv, 1);
             this.D = GC.AN(this.D, -1d, 1);
@@ -241,7 +241,7 @@ namespace A
         private void ComputeVectorN2()
         {
             this.N2 = GC.AN(this.Mo.lYout, this.Mo.Ves, "", null, false);
-            this.N2 = GC.O(this.N2, ComplexMatrix.AN(this.product8, this.Mo.Je, 1));
+            this.N2 = GC.O(this.N2, ComplexMatrixMath.AN(this.product8, this.Mo.Je, 1));
             // Unlike N1, N2 brings in Je both through product8 and directly.
             this.N2 = GC.O(this.N2, this.Mo.Je);
             this.N2 = GC.NN(this.N2, GC.AN(this.Mo.lYeout, this.Mo.Ee, "", null, false), 1);

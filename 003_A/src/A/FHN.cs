@@ -123,7 +123,7 @@ namespace A
 
         private void ComputeTransfer()
         {
-            D = ComplexMatrix.XN(productOutOut, data.dv, D, 1);
+            D = ComplexMatrixMath.XN(productOutOut, data.dv, D, 1);
             D = GC.NN(D, GC.AN(data.lYout, data.Wv, "", (BackgroundWorker)null, false), 1);
             D = GC.NN(D, data.dv, 1);
             // The final step scales the transfer matrix by -1.
@@ -133,7 +133,7 @@ namespace A
         private void ComputeExcitation()
         {
             N2 = GC.AN(data.lYout, data.Ves, "", (BackgroundWorker)null, false);
-            N2 = GC.O(N2, ComplexMatrix.AN(productOutOut, data.Je, 1));
+            N2 = GC.O(N2, ComplexMatrixMath.AN(productOutOut, data.Je, 1));
             N2 = GC.O(N2, data.Je);
             N2 = GC.NN(N2, GC.AN(data.lYeout, data.Ee, "", (BackgroundWorker)null, false), 1);
             // The source-driven term is added only when there are source conductors; with zero

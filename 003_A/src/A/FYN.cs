@@ -28,7 +28,7 @@ namespace A
             this.Mo = Mo;
 
             // Starting sizes come from iSizeVictim. O replaces these arrays, but B is also passed
-            // into ComplexMatrix.XN when it is recomputed.
+            // into ComplexMatrixMath.XN when it is recomputed.
             this.A = ZC.AN<System.Numerics.Complex>(this.Mo.iSizeVictim, this.Mo.iSizeVictim, 1);
             this.B = ZC.AN<System.Numerics.Complex>(this.Mo.iSizeVictim, this.Mo.iSizeVictim, 1);
             this.N1 = ZC.O<System.Numerics.Complex>(this.Mo.iSizeVictim, true, 1);
@@ -147,7 +147,7 @@ namespace A
             // possibly the constructor's array.
             try
             {
-                this.B = ComplexMatrix.XN(this.product4, this.Mo.dv, this.B, 1);
+                this.B = ComplexMatrixMath.XN(this.product4, this.Mo.dv, this.B, 1);
                 this.B = GC.NN(this.B, GC.AN(this.Mo.lYin, this.Mo.Wv, "", null, false), 1);
                 this.B = GC.AN(this.B, -1d, 1);
             }
@@ -159,7 +159,7 @@ namespace A
             try
             {
                 this.N1 = GC.AN(this.Mo.lYin, this.Mo.Ves, "", null, false);
-                this.N1 = GC.O(this.N1, ComplexMatrix.AN(this.product4, this.Mo.Je, 1));
+                this.N1 = GC.O(this.N1, ComplexMatrixMath.AN(this.product4, this.Mo.Je, 1));
                 this.N1 = GC.NN(this.N1, GC.AN(this.Mo.lYein, this.Mo.Ee, "", null, false), 1);
                 // Mvs and Is are used only when there are source conductors.
                 if (this.Mo.iSizeSource > 0)

@@ -96,7 +96,7 @@ namespace A
             Complex[,] result = (Complex[,])matrix.Clone();
             for (int step = 1; step < power; step++)
             {
-                result = ComplexMatrix.AN(result, matrix, 0);
+                result = ComplexMatrixMath.AN(result, matrix, 0);
             }
             return result;
         }
@@ -157,7 +157,7 @@ namespace A
             {
                 throw new NotSupportedException();
             }
-            return ComplexMatrix.AN(left, right, 0);
+            return ComplexMatrixMath.AN(left, right, 0);
         }
 
         /// <summary>System.GC.GetTotalMemory, under the name the files call it by.</summary>

@@ -217,12 +217,12 @@ namespace A {
                     for (int span = 0; span <= spanCount; span++) {
                         switch (span) {
                             case 1:
-                                sectionState = ComplexMatrix.AN(sectionMatrix, startState, 1);
+                                sectionState = ComplexMatrixMath.AN(sectionMatrix, startState, 1);
                                 break;
 
                             default:
                                 if (span > 1 && span < spanCount) {
-                                    sectionState = ComplexMatrix.AN(ComplexMatrix.AN(sectionMatrix, GC.JN(spanMatrix, span - 1), 1), startState, 1);
+                                    sectionState = ComplexMatrixMath.AN(ComplexMatrixMath.AN(sectionMatrix, GC.JN(spanMatrix, span - 1), 1), startState, 1);
                                 } else if (span == spanCount) {
                                     // Array.Copy on 2-D arrays copies in row-major order, so the
                                     // first 2n elements it copies are not the same as rows 1..2n
@@ -247,7 +247,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = sectionState[row + startCount, 1];
                                 }
-                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrixMath.AN(shuntMatrix, shuntCurrents, 1);
                                 for (int row = 1; row <= conductorCount; row++) {
                                     sectionState[row, 1] += shuntCurrents[row, 1];
                                 }
@@ -255,7 +255,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = endState[row + startCount, 1];
                                 }
-                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrixMath.AN(shuntMatrix, shuntCurrents, 1);
                                 for (int row = 1; row <= conductorCount; row++) {
                                     sectionState[row, 1] += shuntCurrents[row, 1];
                                 }
@@ -263,7 +263,7 @@ namespace A {
                                 for (int row = 1; row <= conductorCount; row++) {
                                     shuntCurrents[row, 1] = startState[row + startCount, 1];
                                 }
-                                shuntCurrents = ComplexMatrix.AN(shuntMatrix, shuntCurrents, 1);
+                                shuntCurrents = ComplexMatrixMath.AN(shuntMatrix, shuntCurrents, 1);
                             }
                         }
 
@@ -328,7 +328,7 @@ namespace A {
                                 }
                             }
 
-                            product = ComplexMatrix.AN(seriesMatrix, currents, 1);
+                            product = ComplexMatrixMath.AN(seriesMatrix, currents, 1);
 
                             for (int row = 1; row <= voltages.GetLength(0); row++) {
                                 voltages[row, 1] = product[row, 1];

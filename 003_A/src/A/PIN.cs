@@ -180,7 +180,7 @@ namespace A
 		{
 			// All matrices here are 1-based, which is why every loop below adds 1 to its index.
 			Complex[,] result = ZC.AN<Complex>(rows, columns, 1);
-			return ComplexMatrix.XN(left, right, result, 1);
+			return ComplexMatrixMath.XN(left, right, result, 1);
 		}
 
 		/// <summary>

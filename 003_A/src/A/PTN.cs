@@ -126,8 +126,8 @@ namespace A
 
             // The multiplication order matters: forward is applied on the left, and the scaled
             // inverse on the right.
-            forward = ComplexMatrix.AN(forward, values, 0);
-            return ComplexMatrix.AN(forward, inverse, 0);
+            forward = ComplexMatrixMath.AN(forward, values, 0);
+            return ComplexMatrixMath.AN(forward, inverse, 0);
         }
 
         /// <summary>
@@ -236,35 +236,35 @@ namespace A
                     // windingMatrix.
                     Complex[,] corrected = (Complex[,])windingMatrix.Clone();
                     ApplyDeltaCorrection(corrected, transformer, true);
-                    inverse = ComplexMatrix.O(corrected, ref determinant);
+                    inverse = ComplexMatrixMath.O(corrected, ref determinant);
 
                     Complex[,] transposed = GC.NN(windingMatrix, 1);
                     ApplyDeltaCorrection(transposed, transformer, false);
-                    inverseTransposed = ComplexMatrix.O(transposed, ref determinant);
+                    inverseTransposed = ComplexMatrixMath.O(transposed, ref determinant);
                 }
                 else
                 {
-                    inverse = ComplexMatrix.O(windingMatrix, ref determinant);
+                    inverse = ComplexMatrixMath.O(windingMatrix, ref determinant);
                     // Without a delta, the inverse of the transpose equals the transpose of the
                     // inverse. This saves a second inversion.
                     inverseTransposed = GC.NN(inverse, 1);
                 }
 
-                Complex[,] result = ComplexMatrix.AN(inverse, zigzagAdmittance, 1);
-                result = ComplexMatrix.AN(result, inverseTransposed, 1);
+                Complex[,] result = ComplexMatrixMath.AN(inverse, zigzagAdmittance, 1);
+                result = ComplexMatrixMath.AN(result, inverseTransposed, 1);
 
                 result = GC.EN(result, 8, 8, 1);
                 if (transformer.Windings[0] == TransfWindings.D)
                 {
-                    result = ComplexMatrix.AN(neutralMask, result, 1);
+                    result = ComplexMatrixMath.AN(neutralMask, result, 1);
                 }
                 return GC.XN(connection, result, 1);
             }
             else
             {
-                Complex[,] product = ComplexMatrix.AN(GC.NN(windingMatrix, 1), admittance, 1);
-                product = ComplexMatrix.AN(product, windingMatrix, 1);
-                product = ComplexMatrix.AN(neutralMask, product, 1);
+                Complex[,] product = ComplexMatrixMath.AN(GC.NN(windingMatrix, 1), admittance, 1);
+                product = ComplexMatrixMath.AN(product, windingMatrix, 1);
+                product = ComplexMatrixMath.AN(neutralMask, product, 1);
                 return GC.XN(product, stabilization, 1);
             }
         }
@@ -288,7 +288,7 @@ namespace A
             Complex[,] copy = ZC.AN<Complex>(values.GetLength(0), values.GetLength(1), 1);
             Array.Copy(values, copy, values.GetLength(0) * values.GetLength(1));
 
-            norm = ComplexMatrix.O(copy);
+            norm = ComplexMatrixMath.O(copy);
             Int32 maxLength;
 
             // A norm below 1 gives a positive length. For example, norm 0.5 with HFX.TN = 1e-6
@@ -790,7 +790,7 @@ namespace A
                 // Runs on MSL before solving, so the solver sees the matrix in the form it
                 // expects.
                 XN(MSL);
-                AN = ComplexMatrix.O(MSL, gjp, ref error);
+                AN = ComplexMatrixMath.O(MSL, gjp, ref error);
                 message = error;
 
                 if (AN == null)

@@ -9,7 +9,7 @@ namespace A
     /// the caller uses (1 for the 1-based tables, 0 in CoronaForm.CoronaAndHandlers and PTN's symmetrical components);
     /// rows and columns below it are left alone.
     /// </summary>
-    public static class ComplexMatrix
+    public static class ComplexMatrixMath
     {
         /// <summary>
         /// The product left·right (PTN: "forward times inverse/3 is the identity", "the order
@@ -212,7 +212,7 @@ namespace A
         /// </summary>
         public static double O(Complex[,] matrix)
         {
-            throw new NotSupportedException("ComplexMatrix.O(Complex[,]): which matrix norm PTN's line split takes is in no file.");
+            throw new NotSupportedException("ComplexMatrixMath.O(Complex[,]): which matrix norm PTN's line split takes is in no file.");
         }
     }
 }
