@@ -29,7 +29,7 @@ namespace A
         private bool useProgressBar = true;
         private CalculationType calcType;
         private bool calcSaved;
-        private KYN calcStatus;
+        private CalculationStatus calcStatus;
         private bool calculatedR;
         private bool calculatedSM;
         private bool calculatedECC;
@@ -88,7 +88,7 @@ namespace A
             set { calcSaved = value; }
         }
 
-        public KYN CalcStatus
+        public CalculationStatus CalcStatus
         {
             get { return calcStatus; }
             set { calcStatus = value; }
@@ -239,7 +239,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                CalcStatus = KYN.JN;
+                CalcStatus = CalculationStatus.JN;
                 Messages.Add(new VE(OF.AN, HFX.KF, ex.Message));
             }
         }
@@ -262,7 +262,7 @@ namespace A
         /// </summary>
         public void XN(CalculationType type, bool activateWorkingForm)
         {
-            CalcStatus = KYN.AN;
+            CalcStatus = CalculationStatus.AN;
             XN();
             WorkingFormActivated = activateWorkingForm;
             CalcType = type;
@@ -335,7 +335,7 @@ namespace A
                 // Any error message collected during the run, or the JN status, turns the result
                 // into a fault report. Success handling and the per-type state changes are then
                 // skipped.
-                if (Messages.Any(x => x.Type == OF.AN) || CalcStatus == KYN.JN)
+                if (Messages.Any(x => x.Type == OF.AN) || CalcStatus == CalculationStatus.JN)
                 {
                     Message = ((MainApplication)simulator).O.O("mss_Calculating_Faults");
                     // Guardar registro del evento.
@@ -425,7 +425,7 @@ namespace A
             finally
             {
                 if (e.Cancelled)
-                    simulator.Calc.CalcStatus = KYN.FN ;
+                    simulator.Calc.CalcStatus = CalculationStatus.FN ;
 
                 // The progress display is reset to zero in every case, whether the run was
                 // cancelled, failed or succeeded.
@@ -562,7 +562,7 @@ namespace A
                         {
                             // Termino el proceso en este punto
                             e.Cancel = true;
-                            CalcStatus = KYN.FN;
+                            CalcStatus = CalculationStatus.FN;
                             return;
                         }
 

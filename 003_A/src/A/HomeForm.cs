@@ -269,13 +269,13 @@ namespace A
 
         private void ShowGraph_Click(object sender, EventArgs e)
         {
-            if (moApp.Calc.CalcStatus == KYN.AN) return;
+            if (moApp.Calc.CalcStatus == CalculationStatus.AN) return;
             ShowGraph((sender as SimpleButton)?.Name ?? "");
         }
 
         private void ShowTable_Click(object sender, EventArgs e)
         {
-            if (moApp.Calc.CalcStatus == KYN.AN) return;
+            if (moApp.Calc.CalcStatus == CalculationStatus.AN) return;
             var button = sender as SimpleButton;
             if (button != null)
             {

@@ -232,7 +232,7 @@ namespace A
         public bool ShowCalcProgressInGraph { get; set; }
 
         /// <summary>The calculation status NN is "a calculation is under way" (MainWindow.ModelCheck, QJN.DrawBoxEvents and the ribbon's guards test it so).</summary>
-        public bool IsComputing => Calc != null && Calc.CalcStatus == KYN.NN;
+        public bool IsComputing => Calc != null && Calc.CalcStatus == CalculationStatus.NN;
 
         /// <summary>The licence's version is one of the two demo versions.</summary>
         public bool IsDemo => PrLic != null && (PrLic.Version == XGSLabVersion.Demo || PrLic.Version == XGSLabVersion.DemoM);

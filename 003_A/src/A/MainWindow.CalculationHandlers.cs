@@ -32,7 +32,7 @@ namespace A
         {
             // Every branch below only runs when no calculation is pending; a pending calculation
             // makes the click a no-op.
-            if (moApp.Calc.CalcStatus != KYN.NN)
+            if (moApp.Calc.CalcStatus != CalculationStatus.NN)
             {
                 SoilParameter soilParameter = moApp.GetActiveSoilParameter();
                 // When OnlyZoom is already set, the realized-results path is skipped and only the
@@ -148,7 +148,7 @@ namespace A
                 {
                     return;
                 }
-                if (moApp.Calc.CalcStatus != KYN.NN)
+                if (moApp.Calc.CalcStatus != CalculationStatus.NN)
                 {
                     var paramsoil = moApp.GetActiveSoilParameter();
                     if (!moApp.OnlyZoom)
@@ -246,7 +246,7 @@ namespace A
         /// </summary>
         private void WN(object sender, ItemClickEventArgs e)
         {
-            if (moApp.Calc.CalcStatus == KYN.NN)
+            if (moApp.Calc.CalcStatus == CalculationStatus.NN)
             {
                 return;
             }
@@ -453,7 +453,7 @@ namespace A
         /// </summary>
         private void OnCalculationProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            if (moApp.Calc.CalcStatus != KYN.NN)
+            if (moApp.Calc.CalcStatus != CalculationStatus.NN)
             {
                 return;
             }

@@ -761,7 +761,7 @@ namespace A
         {
             // Only a Grounds study whose calculation status is not NN resets its result scaling
             // through kun(0).
-            if (moApp.Calc.CalcStatus != KYN.NN && moApp.Module == XGSLabModule.Grounds)
+            if (moApp.Calc.CalcStatus != CalculationStatus.NN && moApp.Module == XGSLabModule.Grounds)
             {
                 kun(0);
                 Messages.O(new VE(OF.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));

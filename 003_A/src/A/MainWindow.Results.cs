@@ -249,7 +249,7 @@ public partial class MainWindow : XtraForm
                 // the form stays responsive. The cancel value is read once by value, so a cancel
                 // only stops the wait if it was true on entry; otherwise this loops until the
                 // status changes.
-                for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+                for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
                 {
                     if (cancel)
                         return;
@@ -266,7 +266,7 @@ public partial class MainWindow : XtraForm
         {
             if (kus(acPic))
             {
-                for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+                for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
                 {
                     if (cancel)
                         return;
@@ -281,7 +281,7 @@ public partial class MainWindow : XtraForm
             return;
         if (AN(acPic))
         {
-            for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+            for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
             {
                 if (cancel)
                     return;
@@ -297,7 +297,7 @@ public partial class MainWindow : XtraForm
         {
             if (this.O(lcPic))
             {
-                for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+                for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
                 {
                     if (cancel)
                         return;
@@ -310,7 +310,7 @@ public partial class MainWindow : XtraForm
         {
             if (this.AN(lcPic))
             {
-                for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+                for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
                 {
                     if (cancel)
                         return;
@@ -323,7 +323,7 @@ public partial class MainWindow : XtraForm
             return;
         if (NN(lcPic))
         {
-            for (; moApp.Calc.CalcStatus == KYN.AN || moApp.Calc.CalcStatus == KYN.NN; Application.DoEvents())
+            for (; moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN; Application.DoEvents())
             {
                 if (cancel)
                     return;

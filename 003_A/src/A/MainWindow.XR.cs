@@ -99,7 +99,7 @@ namespace A
             // Blocks the UI thread until the calculation leaves status NN, pumping messages every
             // 250 ms so the form stays responsive and the Invoke calls from the worker's events
             // can run; without DoEvents those Invoke calls would deadlock against this loop.
-            while (moApp.Calc.CalcStatus != KYN.NN)
+            while (moApp.Calc.CalcStatus != CalculationStatus.NN)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(250);
@@ -164,7 +164,7 @@ namespace A
                 // Always resets the status to XN, even when notifying failed, so the wait loop in
                 // PostproResults ends and the ribbon commands that return while status is NN
                 // become usable again.
-                moApp.Calc.CalcStatus = KYN.XN;
+                moApp.Calc.CalcStatus = CalculationStatus.XN;
                 InitializeYAxisView();
             }
         }
@@ -629,7 +629,7 @@ namespace A
         private void BdProImport_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Ignored while a calculation is running, status NN.
-            if (moApp.Calc.CalcStatus == KYN.NN) return;
+            if (moApp.Calc.CalcStatus == CalculationStatus.NN) return;
 
             string settingName = "";
             if (JJX.O(XGSLab.Properties.Settings.Default, settingName))
@@ -647,7 +647,7 @@ namespace A
         private void ButtonProNewVersion_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Ignored while a calculation is running, status NN.
-            if (moApp.Calc.CalcStatus == KYN.NN) return;
+            if (moApp.Calc.CalcStatus == CalculationStatus.NN) return;
 
             this.AdjustCharts();
             if (moApp.Module == XGSLabModule.EarthingSystems)
@@ -721,7 +721,7 @@ namespace A
             try
             {
                 // Ignored while a calculation is running, status NN.
-                if (moApp.Calc.CalcStatus == KYN.NN) return;
+                if (moApp.Calc.CalcStatus == CalculationStatus.NN) return;
 
                 var p = YB.ksg(moApp);
                 if (!(moApp.ON))

@@ -139,8 +139,8 @@ namespace A
 		private bool XglDrawBox_OnValidateEntities(object sender, List<Entity> entities, ObjectOperations operation, Entity entity)
 		{
 			// Empty or missing edits are rejected, and so is any edit while the calc status is
-			// KYN.NN.
-			return entities != null && entities.Any<Entity>() && diy.Calc.CalcStatus != KYN.NN;
+			// CalculationStatus.NN.
+			return entities != null && entities.Any<Entity>() && diy.Calc.CalcStatus != CalculationStatus.NN;
 		}
 		private void XglDrawBox_OnChangeEntities(object sender, List<Entity> entities, ObjectOperations operation)
 		{

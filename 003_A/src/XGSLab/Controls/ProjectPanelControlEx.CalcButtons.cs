@@ -439,7 +439,7 @@ namespace XGSLab.Controls
         {
             // Ignores text changes while values are loaded programmatically or a calculation is
             // running, so neither marks the parameters as edited.
-            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.CalculationStatus.AN) return;
             // Results are disabled right away, but the edit is only written to the model when
             // ConfirmLcTsv runs.
             ActivateGroupBox(LineBoxesTSV.Results, false);
@@ -448,14 +448,14 @@ namespace XGSLab.Controls
 
         private void lcMfParam_TextChanged(object sender, EventArgs e)
         {
-            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.CalculationStatus.AN) return;
             ActivateGroupBox(LineBoxesM.Results, false);
             _changedLcMfPar = true;
         }
 
         private void lcEfParam_TextChanged(object sender, EventArgs e)
         {
-            if (_loadingLC || _app.Calc.CalcStatus == A.KYN.AN) return;
+            if (_loadingLC || _app.Calc.CalcStatus == A.CalculationStatus.AN) return;
             ActivateGroupBox(LineBoxesE.Results, false);
             _changedLcEfPar = true;
         }

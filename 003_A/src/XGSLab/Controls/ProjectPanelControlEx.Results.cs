@@ -179,7 +179,7 @@ namespace XGSLab.Controls
         {
             // Clicks are ignored while a calculation is running, so the property-painting command
             // cannot start on top of it.
-            if (_app.Calc.CalcStatus == A.KYN.AN) { return; }
+            if (_app.Calc.CalcStatus == A.CalculationStatus.AN) { return; }
 
             // The setting gates a one-time reminder; the dialog is handed the settings object and
             // the key "IndicardepintarPropGrafi", so it can turn the reminder off for later

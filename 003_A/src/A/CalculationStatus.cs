@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>State of the calculation: running, waiting to go on, failed or cancelled.</summary>
-    public enum KYN
+    public enum CalculationStatus
     {
         /// <summary>Idle: no calculation under way.</summary>
         O,
