@@ -8,10 +8,10 @@ using XGSLabData.db;
 namespace A
 {
     /// <summary>
-    /// Per-pair data keyed by the two indices passed to AE. label is reported through VL.AN when O
+    /// Per-pair data keyed by the two indices passed to WorkRange. label is reported through VL.AN when O
     /// replaces any zero entries.
     /// </summary>
-    public class CYN : AE
+    public class CYN : WorkRange
     {
         #region FIELDS
         public ValvoZa.Classes.Support.FD_MF_EF_Forces fzk;

@@ -10,10 +10,10 @@ namespace A
 {
 
     /// <summary>
-    /// Argument bundle for an area electric field calculation, built on AE with the third and
+    /// Argument bundle for an area electric field calculation, built on WorkRange with the third and
     /// fourth base arguments fixed to 0 and an empty string.
     /// </summary>
-    public class EFAreaCalcArgs : AE
+    public class EFAreaCalcArgs : WorkRange
     {
         /// <summary>
         /// a stringa per gli errori.

@@ -8,13 +8,13 @@ using System.Threading.Tasks;
 namespace A
 {
     /// <summary>Work done on one range of a calculation (PIN, UYN, TMN workers).</summary>
-    public delegate void NE(AE range);
+    public delegate void NE(WorkRange range);
 
     /// <summary>Progress notice of an FE batch.</summary>
     public delegate void XE(object sender, EventArgs e);
 
     /// <summary>
-    /// Runs a calculation in parallel: O(ref ranges, ...) splits an index span into one AE range
+    /// Runs a calculation in parallel: O(ref ranges, ...) splits an index span into one WorkRange
     /// per worker, O() resets the batch and gives the worker count, O(work, range) starts a range,
     /// and O(BackgroundWorker) waits for all of them, raising AN as the ranges advance. XN is the
     /// number of indices done (the sum of the ranges' Step), NN tells that a range failed (Error).
@@ -23,7 +23,7 @@ namespace A
     {
         private readonly int workers;
         private readonly List<Task> tasks = new List<Task>();
-        private readonly List<AE> started = new List<AE>();
+        private readonly List<WorkRange> started = new List<WorkRange>();
 
         public event XE AN;
 
@@ -44,7 +44,7 @@ namespace A
         }
 
         /// <summary>Splits the indices 1..count.</summary>
-        public void O(ref AE[] ranges, int count)
+        public void O(ref WorkRange[] ranges, int count)
         {
             O(ref ranges, 1, count, false);
         }
@@ -53,16 +53,16 @@ namespace A
         /// Splits the indices first..last (inclusive) into at most one range per worker, in order.
         /// Every caller passes false as the last argument; no other mode is known.
         /// </summary>
-        public void O(ref AE[] ranges, int first, int last, bool mode)
+        public void O(ref WorkRange[] ranges, int first, int last, bool mode)
         {
             int total = last - first + 1;
             int count = Math.Max(1, Math.Min(workers, total));
-            ranges = new AE[total > 0 ? count : 0];
+            ranges = new WorkRange[total > 0 ? count : 0];
             int start = first;
             for (int i = 0; i < ranges.Length; i++)
             {
                 int size = total / count + (i < total % count ? 1 : 0);
-                ranges[i] = new AE(start, start + size - 1, 0, "Range " + (i + 1));
+                ranges[i] = new WorkRange(start, start + size - 1, 0, "Range " + (i + 1));
                 start += size;
             }
         }
@@ -79,7 +79,7 @@ namespace A
         }
 
         /// <summary>Starts the work on one range; a failure marks the range's Error.</summary>
-        public void O(NE work, AE range)
+        public void O(NE work, WorkRange range)
         {
             lock (started)
             {

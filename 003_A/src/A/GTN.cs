@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 namespace A
 {
-    public class GTN : AE
+    public class GTN : WorkRange
     {
         private List<VE> messages = new List<VE>();
         public System.ComponentModel.BackgroundWorker Worker;

@@ -13,7 +13,7 @@ namespace A
   /// Argument bundle for an area magnetic field calculation, mirroring EFAreaCalcArgs without the
   /// soil, current and interference fields, plus jErz.
   /// </summary>
-  public class MFAreaCalcArgs : AE
+  public class MFAreaCalcArgs : WorkRange
     {
         /// <summary>
         /// a stringa per gli errori. 

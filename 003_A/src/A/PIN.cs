@@ -91,7 +91,7 @@ namespace A
 			// Managed heap size in MB, for the log.
 			string memory = GDN.O(305065) + (GC.GetTotalMemory(false) / 1048576L).ToString(GDN.O(126636));
 			ffh.O(GDN.O(305120) + memory, LogType.Text, false);
-			AE[] blocks = null;
+			WorkRange[] blocks = null;
 			this._data = data;
 			NE worker;
 			// Four-layer or multi-zone soil uses the XN worker in this file. Every other model
@@ -127,7 +127,7 @@ namespace A
 				if (!ffh.Calc.Calculated_R)
 				{
 					this._scheduler.O();
-					foreach (AE block in blocks)
+					foreach (WorkRange block in blocks)
 					{
 						this._scheduler.O(worker, block);
 					}
@@ -160,7 +160,7 @@ namespace A
 		}
 
 		/// <summary>The worker of a soil that is neither four-layer nor multi-zone, over one range of rows.</summary>
-		private void FN(AE range)
+		private void FN(WorkRange range)
 		{
 			// The coefficients for the other soil models are in no file.
 			throw new NotSupportedException("PIN.FN(range): the coefficients of the other soil models are in no file.");
@@ -283,7 +283,7 @@ namespace A
 		/// Fills only the upper triangle (col ≥ row). StoreCoefficient mirrors each off-diagonal
 		/// value, so the lower triangle must not be computed a second time.
 		/// </summary>
-		public void XN(AE range)
+		public void XN(WorkRange range)
 		{
 			LTN data = this._data;
 			if (data == null)

@@ -75,7 +75,7 @@ namespace A
         /// worker is gone or cancellation is pending. Any exception is logged to the study messages
         /// and flags range.Error instead of propagating.
         /// </summary>
-        public void XN(AE range)
+        public void XN(WorkRange range)
         {
             if (calculation == null) return;
             VL.RN(string.Format(GDN.O(321869), range.Min, range.Max));

@@ -170,7 +170,7 @@ namespace A
 
         internal void Solve(CYN data, bool refreshWindow)
         {
-            AE[] chunks = null;
+            WorkRange[] chunks = null;
             analysis = data;
             bool flag = ffh.Module != XGSLabGlobals.Enums.XGSLabModule.CXL;
             // Only the selected line is loaded, so the field results describe that conductor
@@ -210,7 +210,7 @@ namespace A
             }
         }
 
-        private void ComputeChunk(AE chunk)
+        private void ComputeChunk(WorkRange chunk)
         {
             if (analysis == null)
             {

@@ -78,7 +78,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// </summary>
         public void XN(GYN oPar)
         {
-            AE[] array = null;
+            WorkRange[] array = null;
             job = oPar;
             workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
@@ -136,7 +136,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// <summary>
         /// This function calculates the field for a batch of grid points and stores the result in the correct array
         /// </summary>
-        public void XN(AE oPar)
+        public void XN(WorkRange oPar)
         {
             // Batches that run without an active job do nothing.
             if (job == null) return;
@@ -195,7 +195,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
             }
         }
     }
-    public class ATN : AE
+    public class ATN : WorkRange
     {
         public bool AN;
         public bool NN = false;

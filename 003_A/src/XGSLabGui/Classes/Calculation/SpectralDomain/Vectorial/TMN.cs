@@ -95,7 +95,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         public void XN(QYN oPar)
         {
             ffh.O(string.Format(GDN.O(320763), (object)ffh.Settings.O), LogType.message, false);
-            AE[] tmrray = null;
+            WorkRange[] tmrray = null;
             job = oPar;
             workerCleared = false;
             // For the real segment case the progress handler is not attached, so no percentage is
@@ -127,7 +127,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
 
                 for (int i = 0; i < tmrray.Length; i++)
                 {
-                    // Each batch runs XN(AE), which writes its own point indices into the result
+                    // Each batch runs XN(WorkRange), which writes its own point indices into the result
                     // arrays.
                     this.integration.O(calcPointAction, tmrray[i]);
                 }
@@ -191,7 +191,7 @@ namespace XGSLabGui.Classes.Calculation.SpectralDomain.Vectorial
         /// Calculates the field for a batch of grid points and stores the result in the correct array
         /// </summary>
         /// <param name="oPar"></param>
-        public void XN(AE oPar)
+        public void XN(WorkRange oPar)
         {
             // Batches that run without an active job do nothing.
             if (job == null) return;

@@ -1,9 +1,9 @@
 namespace A
 {
     /// <summary>A range of work (indices Min..Max, inclusive) handed to a calculation step; Step counts the indices done, Error marks a failed range.</summary>
-    public class AE
+    public class WorkRange
     {
-        public AE(int min, int max, int step, string name)
+        public WorkRange(int min, int max, int step, string name)
         {
             Min = min;
             Max = max;
