@@ -572,7 +572,7 @@ namespace A
         /// element iCurr+1 and the end terminal on element iCurr, after iCurr has advanced by the
         /// conductor's dv_N.
         /// </summary>
-        public static void O(int elementCount, int pointCount, int lineCount, double minFrequency, double frequency, double refFrequency, ref CC zMatrix, ref CC cMatrix, ref CC uMatrix, ref CC rMatrix, ref CC vMatrix, List<Conductors> conductors, List<ElementEx> elements, List<SPDItem> spds, IApplication project)
+        public static void O(int elementCount, int pointCount, int lineCount, double minFrequency, double frequency, double refFrequency, ref ComplexMatrix zMatrix, ref ComplexMatrix cMatrix, ref ComplexMatrix uMatrix, ref ComplexMatrix rMatrix, ref ComplexMatrix vMatrix, List<Conductors> conductors, List<ElementEx> elements, List<SPDItem> spds, IApplication project)
         {
             Complex Complex = new Complex(0.0, 0.0);
             Complex Complex2 = new Complex(0.0, 0.0);
@@ -724,7 +724,7 @@ namespace A
         /// column offsets, so they must hold at least rows+rowOffset and cols+colOffset rows. The
         /// diagonal is never touched.
         /// </summary>
-        public static CC O(int rows, int cols, int rowOffset, int colOffset, double[,] values, double[,] factors, CC matrix)
+        public static ComplexMatrix O(int rows, int cols, int rowOffset, int colOffset, double[,] values, double[,] factors, ComplexMatrix matrix)
         {
             for (int i = 1; i <= rows; i++)
             {

@@ -570,7 +570,7 @@ namespace A
 
                         // ghg is the square gir x gir block (PIN reads and writes it so); the storage kind
                         // BF.lc and the flag of the other version's matrix are in no file.
-                        calcData.ghg = new CC(calcData.gir, calcData.gir);
+                        calcData.ghg = new ComplexMatrix(calcData.gir, calcData.gir);
 
                         simulator.VN = item.F;
                         Complex Pu = new Complex(item.Pu_Re, item.Pu_Im);

@@ -57,15 +57,15 @@ namespace A
         public List<SoilLayerItems> gii = new List<SoilLayerItems>();
 
         /// <summary>The coefficient matrix (ghg) and its blocks between and within the element sets.</summary>
-        public CC ghg;
-        public CC ghh;
-        public CC ghi;
-        public CC FN;
-        public CC UN;
-        public CC JN;
-        public CC XN;
-        public CC EN;
-        public CC CN;
+        public ComplexMatrix ghg;
+        public ComplexMatrix ghh;
+        public ComplexMatrix ghi;
+        public ComplexMatrix FN;
+        public ComplexMatrix UN;
+        public ComplexMatrix JN;
+        public ComplexMatrix XN;
+        public ComplexMatrix EN;
+        public ComplexMatrix CN;
 
         /// <summary>Ring couplings queued by the workers, added to the matrices once all ranges are done.</summary>
         public List<Tuple<int, int, Complex, bool>> gib = new List<Tuple<int, int, Complex, bool>>();

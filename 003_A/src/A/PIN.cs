@@ -198,7 +198,7 @@ namespace A
 			});
 		}
 
-		private void ScaleColumns(int rows, int columns, CC matrix, Complex[,] factors)
+		private void ScaleColumns(int rows, int columns, ComplexMatrix matrix, Complex[,] factors)
 		{
 			Parallel.For(0, columns, delegate(int column)
 			{
@@ -209,7 +209,7 @@ namespace A
 			});
 		}
 
-		private void ScaleColumns(int rows, int columns, CC matrix, CC factors)
+		private void ScaleColumns(int rows, int columns, ComplexMatrix matrix, ComplexMatrix factors)
 		{
 			Parallel.For(0, columns, delegate(int column)
 			{
@@ -242,7 +242,7 @@ namespace A
 			});
 		}
 
-		private void MultiplyElements(CC factors, CC target)
+		private void MultiplyElements(ComplexMatrix factors, ComplexMatrix target)
 		{
 			// Iteration starts at 0 when factors.O is positive and at 1 otherwise. The count of
 			// elements visited is always factors.O.
@@ -693,7 +693,7 @@ namespace A
 			}
 			else if (row <= data.gir && col > data.gir && col <= data.gir + data.git)
 			{
-				CC matrix = data.ghh;
+				ComplexMatrix matrix = data.ghh;
 				long first = row;
 				long second = col - data.gir;
 				matrix.set_O(first, second, matrix.get_O(first, second) + value);
@@ -701,7 +701,7 @@ namespace A
 			}
 			else if (row <= data.gir && col > data.gir + data.git)
 			{
-				CC matrix = data.ghi;
+				ComplexMatrix matrix = data.ghi;
 				long first = row;
 				long second = col - data.gir - data.git;
 				matrix.set_O(first, second, matrix.get_O(first, second) + value);
@@ -709,7 +709,7 @@ namespace A
 			}
 			else if (row > data.gir && row <= data.gir + data.git && col > data.gir && col <= data.gir + data.git)
 			{
-				CC matrix = data.FN;
+				ComplexMatrix matrix = data.FN;
 				long first = row - data.gir;
 				long second = col - data.gir;
 				matrix.set_O(first, second, matrix.get_O(first, second) + value);
@@ -717,7 +717,7 @@ namespace A
 			}
 			else if (row > data.gir && row <= data.gir + data.git && col > data.gir + data.git)
 			{
-				CC matrix = data.JN;
+				ComplexMatrix matrix = data.JN;
 				long first = row - data.gir;
 				long second = col - data.gir - data.git;
 				matrix.set_O(first, second, matrix.get_O(first, second) + value);
@@ -725,7 +725,7 @@ namespace A
 			}
 			else if (row > data.gir + data.git && col > data.gir + data.git)
 			{
-				CC matrix = data.UN;
+				ComplexMatrix matrix = data.UN;
 				long first = row - data.gir - data.git;
 				long second = col - data.gir - data.git;
 				matrix.set_O(first, second, matrix.get_O(first, second) + value);
@@ -745,59 +745,59 @@ namespace A
 				{
 					if (first <= data.gir)
 					{
-						CC matrix = data.ghg;
+						ComplexMatrix matrix = data.ghg;
 						long index = first;
 						matrix.set_O(index, index, matrix.get_O(index, index) + entry.Item3);
 					}
 					else if (first <= data.gir + data.git)
 					{
-						CC matrix = data.FN;
+						ComplexMatrix matrix = data.FN;
 						long index = first - data.gir;
 						matrix.set_O(index, index, matrix.get_O(index, index) + entry.Item3);
 					}
 					else
 					{
-						CC matrix = data.UN;
+						ComplexMatrix matrix = data.UN;
 						long index = first - data.gir - data.git;
 						matrix.set_O(index, index, matrix.get_O(index, index) + entry.Item3);
 					}
 				}
 				else if (first <= data.gir && second <= data.gir)
 				{
-					CC matrix = data.ghg;
+					ComplexMatrix matrix = data.ghg;
 					matrix.set_O(first, second, matrix.get_O(first, second) + entry.Item3);
 				}
 				else if (first <= data.gir && second > data.gir && second <= data.gir + data.git)
 				{
-					CC matrix = data.ghh;
+					ComplexMatrix matrix = data.ghh;
 					long rowIndex = first;
 					long colIndex = second - data.gir;
 					matrix.set_O(rowIndex, colIndex, matrix.get_O(rowIndex, colIndex) + entry.Item3);
 				}
 				else if (first <= data.gir && second > data.gir + data.git)
 				{
-					CC matrix = data.ghi;
+					ComplexMatrix matrix = data.ghi;
 					long rowIndex = first;
 					long colIndex = second - data.gir - data.git;
 					matrix.set_O(rowIndex, colIndex, matrix.get_O(rowIndex, colIndex) + entry.Item3);
 				}
 				else if (first > data.gir && first <= data.gir + data.git && second > data.gir && second <= data.gir + data.git)
 				{
-					CC matrix = data.FN;
+					ComplexMatrix matrix = data.FN;
 					long rowIndex = first - data.gir;
 					long colIndex = second - data.gir;
 					matrix.set_O(rowIndex, colIndex, matrix.get_O(rowIndex, colIndex) + entry.Item3);
 				}
 				else if (first > data.gir && first <= data.gir + data.git && second > data.gir + data.git)
 				{
-					CC matrix = data.JN;
+					ComplexMatrix matrix = data.JN;
 					long rowIndex = first - data.gir;
 					long colIndex = second - data.gir - data.git;
 					matrix.set_O(rowIndex, colIndex, matrix.get_O(rowIndex, colIndex) + entry.Item3);
 				}
 				else if (first > data.gir + data.git && second > data.gir + data.git)
 				{
-					CC matrix = data.UN;
+					ComplexMatrix matrix = data.UN;
 					long rowIndex = first - data.gir - data.git;
 					long colIndex = second - data.gir - data.git;
 					matrix.set_O(rowIndex, colIndex, matrix.get_O(rowIndex, colIndex) + entry.Item3);

@@ -947,10 +947,10 @@ namespace A
 
         // Power System base parameters
         vn.gey = ffh.Project.ctx.Conductors.Local.Where(r => r.Enabled == true && r.source_type == false).Sum(r => r.dv_N);
-        vn.gez = new CC(vn.gey, 1);
-        vn.gfa = new CC(vn.gey, 1);
-        vn.gfb = new CC(vn.gey, 1);
-        vn.gfc = new CC(vn.gey, 1);
+        vn.gez = new ComplexMatrix(vn.gey, 1);
+        vn.gfa = new ComplexMatrix(vn.gey, 1);
+        vn.gfb = new ComplexMatrix(vn.gey, 1);
+        vn.gfc = new ComplexMatrix(vn.gey, 1);
 
         vn.gen = AN;
         vn.geo = NN;
@@ -1166,9 +1166,9 @@ namespace A
     }
 
     // Подсчет уточненной матрицы инверсии
-    public CC XN(int O, int AN, List<ElementEx> NN, LTN XN, int FN, bool JN = true)
+    public ComplexMatrix XN(int O, int AN, List<ElementEx> NN, LTN XN, int FN, bool JN = true)
     {
-      CC a = new CC(O, AN);
+      ComplexMatrix a = new ComplexMatrix(O, AN);
 
       int fd = 0; // Progress indicator value
 

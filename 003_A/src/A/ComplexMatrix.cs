@@ -6,12 +6,12 @@ namespace A
     /// Complex matrix with 1-based row and column indexes (this[row, col], get_O/set_O(row, col))
     /// and 0-based access to its stored elements (get_O/set_O(index), O elements in all).
     /// </summary>
-    public class CC
+    public class ComplexMatrix
     {
         private readonly Complex[] values;
         private readonly long columns;
 
-        public CC(long rows, long columns)
+        public ComplexMatrix(long rows, long columns)
         {
             this.columns = columns;
             this.values = new Complex[rows * columns];
