@@ -17,20 +17,20 @@ namespace Tests.Part003
             string key = "test-" + Guid.NewGuid();
             try
             {
-                Assert.True(JJX.O(settings, key));
-                using (var untouched = new JJX(settings, "message", "title", "option", key))
+                Assert.True(HideableNoticeForm.O(settings, key));
+                using (var untouched = new HideableNoticeForm(settings, "message", "title", "option", key))
                 {
                     untouched.Show();
                     untouched.Close();
                 }
-                Assert.True(JJX.O(settings, key));
-                using (var notice = new JJX(settings, "message", "title", "option", key))
+                Assert.True(HideableNoticeForm.O(settings, key));
+                using (var notice = new HideableNoticeForm(settings, "message", "title", "option", key))
                 {
                     notice.Show();
                     notice.Controls[0].Controls.OfType<CheckBox>().Single().Checked = true;
                     notice.Close();
                 }
-                Assert.False(JJX.O(settings, key));
+                Assert.False(HideableNoticeForm.O(settings, key));
             }
             finally
             {

@@ -844,12 +844,12 @@ namespace A
             string text = GDN.O(24226);
             // The notice dialog is shown only while its setting allows it; kue runs whether or not
             // the dialog appears.
-            if (JJX.O(XGSLab.Properties.Settings.Default, text))
+            if (HideableNoticeForm.O(XGSLab.Properties.Settings.Default, text))
             {
                 string message = ((MainApplication)moApp).O.O(GDN.O(35593));
                 string title = ((MainApplication)moApp).O.O(GDN.O(35616));
                 string option = ((MainApplication)moApp).O.O(GDN.O(35639));
-                Form form = new JJX(XGSLab.Properties.Settings.Default, message, title, option, text);
+                Form form = new HideableNoticeForm(XGSLab.Properties.Settings.Default, message, title, option, text);
                 form.ShowDialog();
             }
 

@@ -440,12 +440,12 @@ namespace A
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.MagneticField, true);
             DetailPanel.ActivateGroupBox(XGSLab.Controls.LimitsBoxes.ElectricField, true);
 
-            // The limits page opens first. The JJX dialog is shown only when the stored setting
+            // The limits page opens first. The HideableNoticeForm dialog is shown only when the stored setting
             // under this key asks for it, and its result is not used.
             string settingValue = "FieldsProjectLimitsLike";
-            if(JJX.O(XGSLab.Properties.Settings.Default, settingValue))
+            if(HideableNoticeForm.O(XGSLab.Properties.Settings.Default, settingValue))
             {
-                JJX settingsDialog = new JJX(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O("PROF_2749"), ((MainApplication)moApp).O.O("PROF_2758"), ((MainApplication)moApp).O.O("PROF_2750"), "FieldsProjectLimitsLike");
+                HideableNoticeForm settingsDialog = new HideableNoticeForm(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O("PROF_2749"), ((MainApplication)moApp).O.O("PROF_2758"), ((MainApplication)moApp).O.O("PROF_2750"), "FieldsProjectLimitsLike");
                 DialogResult dialogResult = settingsDialog.ShowDialog();
             }
         }

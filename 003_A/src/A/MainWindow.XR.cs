@@ -632,12 +632,12 @@ namespace A
             if (moApp.Calc.CalcStatus == CalculationStatus.NN) return;
 
             string settingName = "";
-            if (JJX.O(XGSLab.Properties.Settings.Default, settingName))
+            if (HideableNoticeForm.O(XGSLab.Properties.Settings.Default, settingName))
             {
                 string title = moApp.Language.O("");
                 string text = moApp.Language.O("");
                 string option = moApp.Language.O("");
-                new JJX(XGSLab.Properties.Settings.Default, title, text, option, settingName).ShowDialog();
+                new HideableNoticeForm(XGSLab.Properties.Settings.Default, title, text, option, settingName).ShowDialog();
             }
             this.ShowImportForm();
 

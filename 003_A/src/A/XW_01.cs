@@ -549,13 +549,13 @@ namespace A
             // already past gives a negative value and also triggers.
             if (expiryDate.Subtract(DateTime.Now).Days < 30)
             {
-                // The reminder is shown only when JJX.O allows it for this settings key. The same
+                // The reminder is shown only when HideableNoticeForm.O allows it for this settings key. The same
                 // key is passed to the dialog below.
-                if (JJX.O(XGSLab.Properties.Settings.Default, GDN.O(24368)))
+                if (HideableNoticeForm.O(XGSLab.Properties.Settings.Default, GDN.O(24368)))
                 {
 
-                    JJX reminder;
-                    reminder = new JJX(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O(GDN.O(27158)), ((MainApplication)moApp).O.O(GDN.O(27181)), ((MainApplication)moApp).O.O(GDN.O(27204)), GDN.O(24368));
+                    HideableNoticeForm reminder;
+                    reminder = new HideableNoticeForm(XGSLab.Properties.Settings.Default, ((MainApplication)moApp).O.O(GDN.O(27158)), ((MainApplication)moApp).O.O(GDN.O(27181)), ((MainApplication)moApp).O.O(GDN.O(27204)), GDN.O(24368));
 
                     var result = reminder.ShowDialog();
                 }

@@ -349,7 +349,7 @@ namespace XGSLab.Properties
             set { this["TotalLegend"] = value; }
         }
 
-        /// <summary>The keys of the notices (JJX) the user asked not to see again, one per line.</summary>
+        /// <summary>The keys of the notices (HideableNoticeForm) the user asked not to see again, one per line.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string HiddenNotices

@@ -9,13 +9,13 @@ namespace A
     /// ticked, keeps the notice under its key from showing again. The keys turned off are kept in
     /// the user settings (HiddenNotices).
     /// </summary>
-    public class JJX : Form
+    public class HideableNoticeForm : Form
     {
         private readonly XGSLab.Properties.Settings settings;
         private readonly string key;
         private readonly CheckBox option = new CheckBox();
 
-        public JJX(XGSLab.Properties.Settings settings, string message, string title, string option, string key)
+        public HideableNoticeForm(XGSLab.Properties.Settings settings, string message, string title, string option, string key)
         {
             this.settings = settings;
             this.key = key;
