@@ -90,7 +90,7 @@ namespace A
                 return;
 
             // XN runs once before any removal, and the changes are saved once after the loop.
-            XN(ASN.JN);
+            XN(CadDataKind.JN);
 
             // Distinct relies on reference equality unless Connections overrides Equals, and it
             // stops the same tracked instance from being removed twice.
@@ -345,7 +345,7 @@ namespace A
             }
 
             //in any case reload:
-            bool reloaded = XN(ASN.FN);
+            bool reloaded = XN(CadDataKind.FN);
 
             drawBox.Views = Views;
 

@@ -56,7 +56,7 @@ namespace A
         /// <summary>
         /// Gets the bspcementEntities.CadLayers TrueFalse into the FilteredLayers List<layers>.
         /// </summary>
-        public Boolean LoadFromDatabase(ASN kind)
+        public Boolean LoadFromDatabase(CadDataKind kind)
         {
             // The error list is reset on every call, so after a false return it holds only this
             // call's failure. A null fjs throws before the try block, so it propagates instead of
@@ -70,7 +70,7 @@ namespace A
             {
                 switch (kind)
                 {
-                    case ASN.O: //Layers
+                    case CadDataKind.O: //Layers
                         fkm.Clear();
                         fkn.Clear();
                         // Template-symbol layers are skipped, and each remaining layer goes to
@@ -87,7 +87,7 @@ namespace A
                             }
                         }
                         break;
-                    case ASN.AN: //Entities
+                    case CadDataKind.AN: //Entities
                         fkk.Clear(); fkl.Clear(); fki.Clear(); fkj.Clear();
                         var MasterLayers = fla.Where(x => !x.TemplateSymbol).ToList();
                         var CadEntities = fkw.Where(x => !x.TemplateSymbol).ToList();
@@ -129,7 +129,7 @@ namespace A
                             fkd.Clear();
                         }
                         break;
-                    case ASN.JN: // Conexões
+                    case CadDataKind.JN: // Conexões
                         fkk.Clear();
                         var CadEntities2 = fkw .Where(x => !x.TemplateSymbol).ToList();
                         foreach (var ent in CadEntities2)
@@ -140,7 +140,7 @@ namespace A
                             fkk.Add(ei);
                         }
                         break;
-                    case ASN.EN: //Templates
+                    case CadDataKind.EN: //Templates
                         fkl.Clear();
                         var CadEntities3 = fkw.Where(x => !x.TemplateSymbol).ToList();
                         foreach (var ent in CadEntities3)
@@ -149,7 +149,7 @@ namespace A
                             if (ei != null) fkl.Add(ei);
                         }
                         break;
-                    case ASN.NN: // Equipamentos
+                    case CadDataKind.NN: // Equipamentos
                         fkh.Clear();
                         var CadEntities4 = fkw.Where(x => !x.TemplateSymbol).ToList();
                         foreach (var ent in CadEntities4)
@@ -158,7 +158,7 @@ namespace A
                             if (ei != null) fkh.Add(ei);
                         }
                         break;
-                    case ASN.XN:
+                    case CadDataKind.XN:
                         RN();
                         // The drawing is opened only if the project file already exists. Otherwise
                         // only RN runs and nothing is read from disk.
@@ -168,7 +168,7 @@ namespace A
                             this.XN();
                         }
                         break;
-                    case ASN.FN: // CustomViews
+                    case CadDataKind.FN: // CustomViews
                         fkr.Clear();
                         var customViews = fjs.CadViews.ToList();
                         foreach (var view in customViews)
@@ -188,7 +188,7 @@ namespace A
                         }
                         break;
                 }
-                // A true result means the requested kind was loaded. An ASN value with no case
+                // A true result means the requested kind was loaded. A CadDataKind value with no case
                 // also returns true without loading anything.
                 return true;
             }

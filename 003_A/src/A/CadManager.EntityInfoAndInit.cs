@@ -473,11 +473,11 @@ namespace A
             set { fjv = value; }
         }
 
-        /// <summary>The connection entities loaded by ASN.JN (and ASN.AN): the list the collapsed
+        /// <summary>The connection entities loaded by CadDataKind.JN (and CadDataKind.AN): the list the collapsed
         /// spheres link to through LinkedID.</summary>
         public List<Entity> ConnectionLines => fkk;
 
-        /// <summary>The symbol entities loaded by ASN.EN (and ASN.AN), which the symbol redraw
+        /// <summary>The symbol entities loaded by CadDataKind.EN (and CadDataKind.AN), which the symbol redraw
         /// puts back after removing every XglSymbol.</summary>
         public List<Entity> PlacedSymbols => fkl;
 
@@ -634,22 +634,22 @@ namespace A
             bool result = true;
             // The &= keeps going after a failure, so every load runs and the result is true only
             // when all of them succeed.
-            result &= XN(ASN.FN);
-            result &= XN(ASN.O);
-            result &= XN(ASN.AN);
-            result &= XN(ASN.NN);
-            result &= XN(ASN.XN);
+            result &= XN(CadDataKind.FN);
+            result &= XN(CadDataKind.O);
+            result &= XN(CadDataKind.AN);
+            result &= XN(CadDataKind.NN);
+            result &= XN(CadDataKind.XN);
             // Initialize reports its own failures through Errors, not through the value returned
             // here.
             Initialize();
             return result;
         }
 
-        public bool Load(List<ASN> items)
+        public bool Load(List<CadDataKind> items)
         {
             bool result = true;
             // An empty list loads nothing and returns true.
-            foreach (ASN item in items)
+            foreach (CadDataKind item in items)
             {
                 result &= XN(item);
             }

@@ -107,7 +107,7 @@ namespace A
             // Background layers are loaded on demand when none are cached yet.
             if (fkn.Count == 0)
             {
-                var _resload = XN(ASN.O);
+                var _resload = XN(CadDataKind.O);
             }
 
             // Only entities whose layer name matches a background layer are exported to the design
@@ -361,7 +361,7 @@ namespace A
         {
             XN();
 
-            XN(ref fke, ASN.XN);
+            XN(ref fke, CadDataKind.XN);
         }
 
         public void RN()
@@ -639,7 +639,7 @@ namespace A
         public void XN(XglCustomView O, XglCadLibrary.Controls.XglDrawBox AN, ObjectOperations NN) => UpdateViews(O, AN, NN);
 
         /// <summary>ConvertEntities (CadManager.cs) under the name UN calls.</summary>
-        private void XN(ref List<Entity> O, ASN AN) => ConvertEntities(ref O, AN);
+        private void XN(ref List<Entity> O, CadDataKind AN) => ConvertEntities(ref O, AN);
 
         /// <summary>Layer rename (XN(string, string, out string)): whether a layer name is the renamed layer.</summary>
         private bool XN(string O, string AN) => O == AN;

@@ -113,9 +113,9 @@ namespace A
 		public bool XN(IApplication host) => Initialize(host);
 
 		/// <summary>LoadFromDatabase and Load under the name their callers (and Load itself) use.</summary>
-		public bool XN(ASN kind) => LoadFromDatabase(kind);
+		public bool XN(CadDataKind kind) => LoadFromDatabase(kind);
 
-		public bool XN(List<ASN> items) => Load(items);
+		public bool XN(List<CadDataKind> items) => Load(items);
 
 		/// <summary>SaveJson under the name the main window calls.</summary>
 		public bool XN(bool simple, out bool sinChange) => SaveJson(simple, out sinChange);
@@ -283,7 +283,7 @@ namespace A
 			return (list, list2);
 		}
 
-		private void ConvertEntities(ref List<Entity> entities, ASN mode)
+		private void ConvertEntities(ref List<Entity> entities, CadDataKind mode)
 		{
 			// In simplified mode the entities are left unconverted.
 			if (fjt)
@@ -292,15 +292,15 @@ namespace A
 			}
 			switch (mode)
 			{
-				case ASN.AN:
-				case ASN.JN:
-				case ASN.EN:
+				case CadDataKind.AN:
+				case CadDataKind.JN:
+				case CadDataKind.EN:
 					YSN.O(entities, true);
 					return;
-				case ASN.NN:
+				case CadDataKind.NN:
 					YSN.O(entities);
 					return;
-				case ASN.XN:
+				case CadDataKind.XN:
 					LayerKeyedCollection layerCollection;
 					YSN.O(entities, linearUnitsType.Meters, out layerCollection);
 					// The XN mode converts from metres to feet and replaces the caller's list with

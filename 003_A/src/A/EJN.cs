@@ -1157,12 +1157,12 @@ namespace A {
                 // IN selects a full reload of four groups at once. Otherwise three groups are
                 // loaded one by one, and any failure still lets the drawing load.
                 if (diy.CadManager.IN) {
-                    fg = diy.CadManager.XN(new List<ASN>() { ASN.FN, ASN.O, ASN.AN, ASN.NN });
+                    fg = diy.CadManager.XN(new List<CadDataKind>() { CadDataKind.FN, CadDataKind.O, CadDataKind.AN, CadDataKind.NN });
                 }
                 else {
-                    fg = diy.CadManager.XN(ASN.O);
-                    fg &= diy.CadManager.XN(ASN.JN);
-                    fg &= diy.CadManager.XN(ASN.EN);
+                    fg = diy.CadManager.XN(CadDataKind.O);
+                    fg &= diy.CadManager.XN(CadDataKind.JN);
+                    fg &= diy.CadManager.XN(CadDataKind.EN);
                 }
 
                 if (!fg)
@@ -1455,7 +1455,7 @@ namespace A {
                         XGSLab.Properties.Settings.Default.BackColorCAD = ColorText.O(this.drawBox.Parameters.BackColor);
                         break;
                     case CadProperty.Symbols:
-                        diy.CadManager.XN(ASN.EN);
+                        diy.CadManager.XN(CadDataKind.EN);
                         // Symbols and spheres are rebuilt by removing every entity of that type
                         // and adding the CAD manager's current list. Partial updates are not
                         // attempted.

@@ -1900,7 +1900,7 @@ namespace A
 		private bool kyd()
 		{
 			this.fio.CadManager.XN(this.fio);
-			return this.fio.CadManager.XN(ASN.AN) && this.fio.CadManager.XN(ASN.O);
+			return this.fio.CadManager.XN(CadDataKind.AN) && this.fio.CadManager.XN(CadDataKind.O);
 		}
 
 		private List<Entity> kye()

@@ -188,7 +188,7 @@ namespace A
 				}
 				YSN.O(diy);
 				diy.CadManager.XN(diy);
-				diy.CadManager.XN(ASN.O);
+				diy.CadManager.XN(CadDataKind.O);
 				// Kept as the live local set, so conductor lookups on double-click see edits made
 				// after the window opened.
 				this.conductors = diy.Project.ctx.Conductors.Local;

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>What the CAD manager reads from the project: one kind of drawing data each.</summary>
-    public enum ASN
+    public enum CadDataKind
     {
         /// <summary>Layers.</summary>
         O,
