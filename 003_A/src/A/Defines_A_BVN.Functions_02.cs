@@ -346,47 +346,47 @@ namespace A
     }
     public static void O(BindingSource bindingSource, int windings)
     {
-      List<HJN> list = new List<HJN>();
+      List<ConnectionGroupItem> list = new List<ConnectionGroupItem>();
       list.Clear();
       // The order added here is the order the binding source shows, with "none" always second. Any
       // winding count other than 2 or 3 gives an empty list.
       if (windings == 2)
       {
-        list.Add(new HJN(TransfConnGrp.Yy0_0));
-        list.Add(new HJN(TransfConnGrp.none));
-        list.Add(new HJN(TransfConnGrp.Yy6_6));
-        list.Add(new HJN(TransfConnGrp.Dd0_0));
-        list.Add(new HJN(TransfConnGrp.Dd2_2));
-        list.Add(new HJN(TransfConnGrp.Dd4_4));
-        list.Add(new HJN(TransfConnGrp.Dd6_6));
-        list.Add(new HJN(TransfConnGrp.Dd8_8));
-        list.Add(new HJN(TransfConnGrp.Dd10_10));
-        list.Add(new HJN(TransfConnGrp.Yd1_1));
-        list.Add(new HJN(TransfConnGrp.Yd3_3));
-        list.Add(new HJN(TransfConnGrp.Yd5_5));
-        list.Add(new HJN(TransfConnGrp.Yd7_7));
-        list.Add(new HJN(TransfConnGrp.Yd9_9));
-        list.Add(new HJN(TransfConnGrp.Yd11_11));
-        list.Add(new HJN(TransfConnGrp.Yyna0));
-        list.Add(new HJN(TransfConnGrp.Yyna6));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yy0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.none));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yy6_6));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd2_2));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd4_4));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd6_6));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd8_8));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Dd10_10));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd1_1));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd3_3));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd5_5));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd7_7));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd9_9));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yd11_11));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yyna0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp.Yyna6));
       }
       if (windings == 3)
       {
-        list.Add(new HJN(TransfConnGrp3W.Ddd0_0_0));
-        list.Add(new HJN(TransfConnGrp3W.none));
-        list.Add(new HJN(TransfConnGrp3W.Yynd6_6_5));
-        list.Add(new HJN(TransfConnGrp3W.YynY3y3_6));
-        list.Add(new HJN(TransfConnGrp3W.YndY5d6_4));
-        list.Add(new HJN(TransfConnGrp3W.YNynd11_11_5));
-        list.Add(new HJN(TransfConnGrp3W.Ddd1_0_0));
-        list.Add(new HJN(TransfConnGrp3W.Ddd2_0_0));
-        list.Add(new HJN(TransfConnGrp3W.Ddd3_0_0));
-        list.Add(new HJN(TransfConnGrp3W.Yyd1_1_0));
-        list.Add(new HJN(TransfConnGrp3W.Yyd2_2_0));
-        list.Add(new HJN(TransfConnGrp3W.Yyd3_3_0));
-        list.Add(new HJN(TransfConnGrp3W.Yny1_1_0));
-        list.Add(new HJN(TransfConnGrp3W.Yny2_2_0));
-        list.Add(new HJN(TransfConnGrp3W.Yny3_3_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Ddd0_0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.none));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yynd6_6_5));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.YynY3y3_6));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.YndY5d6_4));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.YNynd11_11_5));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Ddd1_0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Ddd2_0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Ddd3_0_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yyd1_1_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yyd2_2_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yyd3_3_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yny1_1_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yny2_2_0));
+        list.Add(new ConnectionGroupItem(TransfConnGrp3W.Yny3_3_0));
       }
       bindingSource.DataSource = list;
     }

@@ -498,7 +498,7 @@ namespace A
             // 
             // connGroupBindingSource
             // 
-            this.connGroupBindingSource.DataSource = typeof(HJN);
+            this.connGroupBindingSource.DataSource = typeof(ConnectionGroupItem);
             // 
             // vectorGroupBand
             // 

@@ -594,7 +594,7 @@ namespace A
             // 
             // bsiLibTransformers3W
             // 
-            this.bsiLibTransformers3W.DataSource = typeof(A.HJN);
+            this.bsiLibTransformers3W.DataSource = typeof(A.ConnectionGroupItem);
             // 
             // gridBand3
             // 

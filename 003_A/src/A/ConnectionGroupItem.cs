@@ -5,15 +5,15 @@ namespace A
     /// value (the TransfConnGrp or TransfConnGrp3W value), Description the text shown, the
     /// group's name. BVN.O(BindingSource, windings) fills the lookup with these rows.
     /// </summary>
-    public class HJN
+    public class ConnectionGroupItem
     {
-        public HJN(XGSLabGlobals.Enums.TransfConnGrp group)
+        public ConnectionGroupItem(XGSLabGlobals.Enums.TransfConnGrp group)
         {
             ConnGroup = (int)group;
             Description = group.ToString();
         }
 
-        public HJN(XGSLabGlobals.Enums.TransfConnGrp3W group)
+        public ConnectionGroupItem(XGSLabGlobals.Enums.TransfConnGrp3W group)
         {
             ConnGroup = (int)group;
             Description = group.ToString();
