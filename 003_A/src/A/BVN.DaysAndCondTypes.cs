@@ -138,7 +138,7 @@ namespace A
                 libraryTypeSource.DataSource = (object)null;
                 libraryTypeSource.DataSource = (object)A.BVN.kwz(app);
                 conductorTypeSource.DataSource = (object)null;
-                conductorTypeSource.DataSource = (object)app.Properties.Lang.ConTypeMap.ToList<BUX>();
+                conductorTypeSource.DataSource = (object)app.Properties.Lang.ConTypeMap.ToList<ConductorTypeItem>();
                 descriptionSource.DataSource = (object)null;
                 list1 = app.Project.ctx.LibConductors.Local.ToList<LibConductors>();
                 list2 = app.Project.ctx.LibLines.Local.ToList<LibLines>();

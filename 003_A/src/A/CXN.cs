@@ -88,7 +88,7 @@ namespace A
             this.LoadMaterials();
             // Only entries with CType 4 are offered. This matches IdCondType = 4, which
             // CreateNewLine gives every new row.
-            this.condTypeBindingSource.DataSource = (object)this.diy.Properties.Lang.ConTypeMap.Where<BUX>((System.Func<BUX, bool>)(ct => ct.CType == 4)).ToList<BUX>();
+            this.condTypeBindingSource.DataSource = (object)this.diy.Properties.Lang.ConTypeMap.Where<ConductorTypeItem>((System.Func<ConductorTypeItem, bool>)(ct => ct.CType == 4)).ToList<ConductorTypeItem>();
             this.djh.Text = ((MainApplication)this.diy).O.O("UD_565");
             this.djh.Image = (System.Drawing.Image)OZ.Clear_16x16;
             System.Windows.Forms.ToolStripMenuItem menuItem = new System.Windows.Forms.ToolStripMenuItem(((MainApplication)this.diy).O.O("UD_1746"), (System.Drawing.Image)null, new System.EventHandler(this.SetConductorFromLibrary_Click));
@@ -950,7 +950,7 @@ namespace A
             this.lookUpCondType.Name = "ILUE_IDCONDType";
             this.lookUpCondType.NullText = "";
             this.lookUpCondType.ValueMember = "MatCode";
-            this.condTypeBindingSource.DataSource = (object)typeof(BUX);
+            this.condTypeBindingSource.DataSource = (object)typeof(ConductorTypeItem);
             this.colMatName.AppearanceCell.BackColor = System.Drawing.Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
             this.colMatName.AppearanceCell.Options.UseBackColor = true;
             this.colMatName.AppearanceCell.Options.UseTextOptions = true;

@@ -939,7 +939,7 @@ namespace A
             // 
             // conductorTypesSource
             // 
-            conductorTypesSource.DataSource = typeof(BUX);
+            conductorTypesSource.DataSource = typeof(ConductorTypeItem);
             // 
             // colCode
             // 

@@ -1548,12 +1548,12 @@ namespace A
         /// Matching uses only the first selected conductor's type, so the selection must not be
         /// empty.
         /// </summary>
-        private bool MatchesCondType(BUX item)
+        private bool MatchesCondType(ConductorTypeItem item)
         {
             return item.CType == selectedConductors.First().IdCondType;
         }
 
-        private bool MatchesTypeDescription(BUX item)
+        private bool MatchesTypeDescription(ConductorTypeItem item)
         {
             return item.Description == conductorTypeCombo.NN;
         }

@@ -900,7 +900,7 @@ namespace A
             // 
             // condTypesBindingSource
             // 
-            this.condTypesBindingSource.DataSource = typeof(BUX);
+            this.condTypesBindingSource.DataSource = typeof(ConductorTypeItem);
             // 
             // cndr_nombre
             // 

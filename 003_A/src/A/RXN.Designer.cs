@@ -405,7 +405,7 @@ namespace A
             // 
             // bsConTypeMap
             // 
-            this.bsConTypeMap.DataSource = typeof(BUX);
+            this.bsConTypeMap.DataSource = typeof(ConductorTypeItem);
             // 
             // colDescription
             // 

@@ -1033,9 +1033,9 @@ namespace A
 			eln.Name = "repositoryItemLookUpEdit2";
 			eln.NullText = "";
 			eln.ValueMember = "Key";
-			// The reference lookup list is typed as BUX, whose items must expose "Key", "Value"
+			// The reference lookup list is typed as ConductorTypeItem, whose items must expose "Key", "Value"
 			// and "Description".
-			elm.DataSource = typeof(BUX);
+			elm.DataSource = typeof(ConductorTypeItem);
 			MX.AppearanceCell.BackColor = Color.Azure;
 			MX.AppearanceCell.BackColor2 = Color.Azure;
 			MX.AppearanceCell.Options.UseBackColor = true;

@@ -55,7 +55,7 @@ namespace A
     }
 
     /// <summary>
-    /// The conductor types the mechanical data library offers (compared with BUX.CType): the three
+    /// The conductor types the mechanical data library offers (compared with ConductorTypeItem.CType): the three
     /// the conductor library window (ConductorsLibraryForm) lists from the same map, 0, 1 and 2, in that order.
     /// </summary>
     internal static class ConductorTypeEnum

@@ -1114,7 +1114,7 @@ e)
             // 
             // bindingSource4
             // 
-            this.bindingSource4.DataSource = typeof(BUX);
+            this.bindingSource4.DataSource = typeof(ConductorTypeItem);
             // 
             // gridBandDescription
             // 

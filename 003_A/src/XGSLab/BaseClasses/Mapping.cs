@@ -13,7 +13,7 @@ namespace XGSLab.BaseClasses
 	{
 		private A.Translator _localizer;
     
-    List<A.BUX> _conTypeMap = new List<A.BUX>();
+    List<A.ConductorTypeItem> _conTypeMap = new List<A.ConductorTypeItem>();
     
     List<EnumMapItem> _mechCTypeMap = new List<EnumMapItem>();
     
@@ -39,7 +39,7 @@ namespace XGSLab.BaseClasses
     /// <summary>
     /// Conductor Type Combo Mapping Table 
     /// </summary>
-    public List<A.BUX> ConTypeMap
+    public List<A.ConductorTypeItem> ConTypeMap
     {
       get
       {
@@ -122,13 +122,13 @@ namespace XGSLab.BaseClasses
       ConTypeMap.Clear();
       // Each conductor type is tied to one electrode library. For example, Twin Bundle Conductor
       // uses MechElectrodes and Bundle Conductor uses MechStackElectrodes.
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Single Conductor"), XGSLabGlobals.Enums.CondType.SingleConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Twin Conductor"), XGSLabGlobals.Enums.CondType.TwinConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Horiz. Bundle Conductor"), XGSLabGlobals.Enums.CondType.HorizBundleConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Twin Bundle Conductor"), XGSLabGlobals.Enums.CondType.TwinBundleConductor, XGSLabGlobals.Enums.CondLib.MechElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Bundle Conductor"), XGSLabGlobals.Enums.CondType.BundleConductor, XGSLabGlobals.Enums.CondLib.MechStackElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Rectangular Bundle Conductor"), XGSLabGlobals.Enums.CondType.RectBundleConductor, XGSLabGlobals.Enums.CondLib.GenericElectrodes));
-      ConTypeMap.Add(new A.BUX(_localizer.GetLabel("Unparallel Bundle Conductor"), XGSLabGlobals.Enums.CondType.UnParBundleConductor, XGSLabGlobals.Enums.CondLib.GenericElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Single Conductor"), XGSLabGlobals.Enums.CondType.SingleConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Twin Conductor"), XGSLabGlobals.Enums.CondType.TwinConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Horiz. Bundle Conductor"), XGSLabGlobals.Enums.CondType.HorizBundleConductor, XGSLabGlobals.Enums.CondLib.NonStackedElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Twin Bundle Conductor"), XGSLabGlobals.Enums.CondType.TwinBundleConductor, XGSLabGlobals.Enums.CondLib.MechElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Bundle Conductor"), XGSLabGlobals.Enums.CondType.BundleConductor, XGSLabGlobals.Enums.CondLib.MechStackElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Rectangular Bundle Conductor"), XGSLabGlobals.Enums.CondType.RectBundleConductor, XGSLabGlobals.Enums.CondLib.GenericElectrodes));
+      ConTypeMap.Add(new A.ConductorTypeItem(_localizer.GetLabel("Unparallel Bundle Conductor"), XGSLabGlobals.Enums.CondType.UnParBundleConductor, XGSLabGlobals.Enums.CondLib.GenericElectrodes));
 
 
     }

@@ -94,7 +94,7 @@ namespace XGSLab.Controls
         /// </summary>
         /// <param name="i"></param>
         /// <returns></returns>
-        private bool IsProjectConductorType(A.BUX i) { return i.CType == PrjVar.IdCondType; }
+        private bool IsProjectConductorType(A.ConductorTypeItem i) { return i.CType == PrjVar.IdCondType; }
 
         private void InitCpuNumber()
         {

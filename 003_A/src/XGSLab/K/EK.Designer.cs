@@ -705,7 +705,7 @@ namespace XGSLab.K
             // 
             // conductorTypesBindingSource
             // 
-            this.conductorTypesBindingSource.DataSource = typeof(BUX);
+            this.conductorTypesBindingSource.DataSource = typeof(ConductorTypeItem);
             // 
             // EK
             // 

@@ -6,9 +6,9 @@ namespace A
     /// A conductor type choice: its shown name (Description, also Value), its type code (CType,
     /// also Key) and the electrode library it is tied to (Lib).
     /// </summary>
-    public class BUX
+    public class ConductorTypeItem
     {
-        public BUX(string description, CondType type, CondLib lib)
+        public ConductorTypeItem(string description, CondType type, CondLib lib)
         {
             this.Description = description;
             this.CType = (int)type;
