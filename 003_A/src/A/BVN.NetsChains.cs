@@ -263,17 +263,17 @@ namespace A
 			return list;
 		}
 
-		public static List<EWN> O(List<NetsHybridPorts> Ports)
+		public static List<HybridLineLink> O(List<NetsHybridPorts> Ports)
 		{
 			int lastLink = 0;
-			List<EWN> list = new List<EWN>();
+			List<HybridLineLink> list = new List<HybridLineLink>();
 			foreach (NetsHybridPorts port in Ports)
 			{
 				// The same run grouping applies as for cables. A first port with Link 0 is
 				// skipped.
 				if (port.Link != lastLink)
 				{
-					list.Add(new EWN(port.NetsHybrid.IDCell, port.Link, port.Type, port.IDItem, port.Code, port.x, port.z));
+					list.Add(new HybridLineLink(port.NetsHybrid.IDCell, port.Link, port.Type, port.IDItem, port.Code, port.x, port.z));
 				}
 				lastLink = port.Link;
 			}

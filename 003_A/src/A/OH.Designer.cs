@@ -23,7 +23,7 @@ namespace A
         // their names (bwz, bzb). From layoutControlGroup2 to netsPortEdit9 each field is the name that
         // follows the one before it (rjEdit2 is bwo, 11 before bwz; netsPortEdit1..9 fall on bud, buj,
         // bul, bun, buo, bvf, bvh, bvt, bxs, the names the code calls SetNPorts on; radioGroup1 on bww,
-        // read by SelectedIndex). The code's types agree with each: the data lists brs..bsd (MP ... EWN)
+        // read by SelectedIndex). The code's types agree with each: the data lists brs..bsd (MP ... HybridLineLink)
         // and elements bse..bsn (NetsSource ... NetsHybrid) in OH.cs's order; after gridControl1 (byb)
         // OH.cs puts the layout items in between, and without them gridView1..3, ijEdit13..19,
         // checkEdit6 and netsPortEdit10 fall on the names their uses need (byz, two before bzb).
@@ -42,7 +42,7 @@ namespace A
         private List<DP> bsa => dpItems;
         private List<TP> bsb => tpItems;
         private List<VWN> bsc => vwnItems;
-        private List<EWN> bsd => ewnItems;
+        private List<HybridLineLink> bsd => ewnItems;
         private NetsSource bse { get => sourceElement; set => sourceElement = value; }
         private NetsICS bsf { get => icsElement; set => icsElement = value; }
         private NetsIVS bsg { get => ivsElement; set => ivsElement = value; }

@@ -64,7 +64,7 @@ namespace A
         private List<DP> dpItems = new List<DP>();
         private List<TP> tpItems = new List<TP>();
         private List<VWN> vwnItems = new List<VWN>();
-        private List<EWN> ewnItems = new List<EWN>();
+        private List<HybridLineLink> ewnItems = new List<HybridLineLink>();
         private XGSLabGlobals.Enums.XGSLabModule module;
         private NetsSource sourceElement;
         private NetsICS icsElement;

@@ -464,7 +464,7 @@ namespace A {
               // As with cables, the first pass makes one row per link numbered from 1. Ports are
               // generated afterwards, continuing from the link count.
               for (int i = 0; i < linkCount; i++) {
-                EWN newLink = new EWN();
+                HybridLineLink newLink = new HybridLineLink();
                 newLink.IDLink = i + 1;
                 if (cells.Count > 1) {
                   bsd.Add(newLink);
@@ -480,7 +480,7 @@ namespace A {
                     else
                       hybridPort = null;
                     if (hybridPort != null) {
-                      var AParam1 = new EWN(hybridPort.NetsHybrid.IDCell, hybridPort.Link, hybridPort.Type, hybridPort.IDItem, hybridPort.Code, hybridPort.x, hybridPort.z);
+                      var AParam1 = new HybridLineLink(hybridPort.NetsHybrid.IDCell, hybridPort.Link, hybridPort.Type, hybridPort.IDItem, hybridPort.Code, hybridPort.x, hybridPort.z);
                       var param1 = AParam1;
 
                       if (param1 != null)
@@ -491,7 +491,7 @@ namespace A {
                   }
                 }
               }
-              foreach (EWN link in bsd) {
+              foreach (HybridLineLink link in bsd) {
                 // Stored ports are matched by link number across all loaded mixed-link ports. When
                 // any are found, they replace generation and reset nPorts to their count.
                 existingHybridPorts = diy.Project.ctx.NetsHybridPorts.Local.Where(Con => Con.Link == link.IDLink).ToList<XGSLabData.db.NetsHybridPorts>();

@@ -141,7 +141,7 @@ namespace XGSLab.Controls
             // 
             // bsHybridConfig
             // 
-            this.bsHybridConfig.DataSource = typeof(A.EWN);
+            this.bsHybridConfig.DataSource = typeof(A.HybridLineLink);
             // 
             // gvHybrid
             // 

@@ -26,8 +26,8 @@ namespace XGSLab.Controls
         public NavigatorButtonClickEventHandler OnCustomButton;
         public List < A.ZP > mlHybridPorts = new List<A.ZP>();
         ProjectUnits mUnit;
-        A.EWN mHybridConfig;
-        List<A.EWN> mlHybridConfig = new List<A.EWN>();
+        A.HybridLineLink mHybridConfig;
+        List<A.HybridLineLink> mlHybridConfig = new List<A.HybridLineLink>();
         public XGSLabGlobals.Enums.CondLib mLibType;
         private int miNLinks;
         List<KeyValuePair<int, string>> mlType = new List<KeyValuePair<int, string>>();
@@ -113,9 +113,9 @@ namespace XGSLab.Controls
             moApp.Project.ctx.LibCables.Load();
             moApp.Project.ctx.LibLines.Load();
             moApp.Project.ctx.LibConductors.Load();
-            // The row list is cast from DataSource, so DataSource has to be set to a List of A.EWN
+            // The row list is cast from DataSource, so DataSource has to be set to a List of A.HybridLineLink
             // before Initialize is called. Otherwise the list is null here.
-            mlHybridConfig = (List<A.EWN>)DataSource;
+            mlHybridConfig = (List<A.HybridLineLink>)DataSource;
             bValueChanged = false;
 
         }
@@ -124,7 +124,7 @@ namespace XGSLab.Controls
         /// Rebuilds or updates mlHybridPorts for the field that changed. Errors are logged and
         /// swallowed, so the port list may be left partly rebuilt.
         /// </summary>
-        private void UpdatePorts(A.EWN row, string sFieldname, bool bHybridDescrFav = false)
+        private void UpdatePorts(A.HybridLineLink row, string sFieldname, bool bHybridDescrFav = false)
         {
             try
             {
@@ -152,7 +152,7 @@ namespace XGSLab.Controls
                         // just the edited row, so numbering stays continuous after any item
                         // change.
                         mlHybridPorts.Clear();
-                        foreach (var item in DataSource as List<A.EWN>)
+                        foreach (var item in DataSource as List<A.HybridLineLink>)
                         {
                             bExist = false;
                             #region ---- Mod 2013-12-03  LibCable ----
@@ -467,7 +467,7 @@ namespace XGSLab.Controls
             int rw = ((GridView)gvHybrid).FocusedRowHandle;
             if (rw >= 0)
             {
-                var mHybridConfig = new A.EWN();
+                var mHybridConfig = new A.HybridLineLink();
                 mHybridConfig = mlHybridConfig[rw];
                     if (mHybridConfig != null)
                     {
@@ -493,8 +493,8 @@ namespace XGSLab.Controls
             int rw = ((GridView)gvHybrid).FocusedRowHandle;
             if (rw >= 0)
             {
-                var mHybridConfig = new A.EWN();
-                var mHybridConfig1 = new A.EWN();
+                var mHybridConfig = new A.HybridLineLink();
+                var mHybridConfig1 = new A.HybridLineLink();
                 // Duplicate copies the focused link into the next existing row rather than
                 // inserting a row. It does nothing on the last row or when the code is empty, and
                 // the copy gets the link number plus one.
@@ -577,7 +577,7 @@ namespace XGSLab.Controls
         {
             GridView View = sender as GridView;
             GridColumn col = (sender as GridView).FocusedColumn;
-            A.EWN row = (A.EWN)(sender as GridView).GetRow(e.RowHandle); ;
+            A.HybridLineLink row = (A.HybridLineLink)(sender as GridView).GetRow(e.RowHandle); ;
             if (row == null) return;
             // Lines must lie at a negative depth. A z of zero or above fails the row while the Z
             // or Type column is focused.
@@ -627,7 +627,7 @@ namespace XGSLab.Controls
         }
         private void gvHybrid_RowClick(object sender, RowClickEventArgs e)
         {
-            mHybridConfig = (A.EWN)((sender as GridView).GetRow(e.RowHandle));
+            mHybridConfig = (A.HybridLineLink)((sender as GridView).GetRow(e.RowHandle));
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
@@ -640,7 +640,7 @@ namespace XGSLab.Controls
             // Any cell edit marks the control as changed, and the flag is cleared only by
             // Initialize.
             bValueChanged = true;
-            var ewnRow= (A.EWN)((sender as GridView).GetRow(e.RowHandle));
+            var ewnRow= (A.HybridLineLink)((sender as GridView).GetRow(e.RowHandle));
             mHybridConfig = ewnRow;
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
@@ -649,7 +649,7 @@ namespace XGSLab.Controls
 
             // The ports are updated after the row value is committed, so the new X, Z or item is
             // already on the row.
-            UpdatePorts((A.EWN)((sender as GridView).GetRow(e.RowHandle)),e.Column.FieldName);
+            UpdatePorts((A.HybridLineLink)((sender as GridView).GetRow(e.RowHandle)),e.Column.FieldName);
             OnClickGrid?.Invoke(sender, e);
 
         }
@@ -659,7 +659,7 @@ namespace XGSLab.Controls
 
             // Only the current row and library type are tracked while a value is being typed.
             // Ports wait for the committed change.
-            mHybridConfig = (A.EWN)((sender as GridView).GetRow(e.RowHandle));
+            mHybridConfig = (A.HybridLineLink)((sender as GridView).GetRow(e.RowHandle));
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else
@@ -670,7 +670,7 @@ namespace XGSLab.Controls
         private void gvHybrid_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
 
-            mHybridConfig = (A.EWN)((sender as GridView).GetRow(e.FocusedRowHandle));
+            mHybridConfig = (A.HybridLineLink)((sender as GridView).GetRow(e.FocusedRowHandle));
             if (mHybridConfig != null)
                 mLibType = (XGSLabGlobals.Enums.CondLib)mHybridConfig.Type;
             else

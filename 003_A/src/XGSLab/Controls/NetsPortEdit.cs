@@ -2025,7 +2025,7 @@ namespace XGSLab.Controls
         /// ascending IDLink order and ports to 1..n in their current Port order. It changes the
         /// config items too.
         /// </summary>
-        public void UpdateHybridPorts(List<EWN> lHybridConfig)
+        public void UpdateHybridPorts(List<HybridLineLink> lHybridConfig)
         {
             int ID_LINK = 1;
             int iPort = 1;

@@ -4,13 +4,13 @@ namespace A
     /// One link of a mixed (hybrid) line: cell, link number, library type and item, library code and
     /// the link's position X, Z (Zshown is the depth shown, -Z). The hybrid editor's grid rows.
     /// </summary>
-    public class EWN
+    public class HybridLineLink
     {
-        public EWN()
+        public HybridLineLink()
         {
         }
 
-        public EWN(int idCell, int idLink, int type, int idItem, string code, double x, double z)
+        public HybridLineLink(int idCell, int idLink, int type, int idItem, string code, double x, double z)
         {
             IDCell = idCell;
             IDLink = idLink;
