@@ -35,7 +35,7 @@ namespace A
 		/// bottom of the one before. Example: a first subreport at Y 20 with height 100 puts the
 		/// next at Y 140.
 		/// </summary>
-		public void O(List<CWN> reportModules)
+		public void O(List<ReportModuleItem> reportModules)
 		{
 			try
 			{
@@ -55,7 +55,7 @@ namespace A
 				// The loads-cases section is skipped for AutoDesign even when it is selected.
 				if (this.reportContext.Module != XGSLabModule.AutoDesign)
 				{
-					if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.LoadsCases)
 							{
@@ -67,7 +67,7 @@ namespace A
 						xrsubreport = this.O(typeof(VO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 					}
 				}
-				if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+				if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 					{
 						if (item.Module == GsaReportModules.Elements)
 						{
@@ -78,7 +78,7 @@ namespace A
 				{
 					xrsubreport = this.O(typeof(IO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 				}
-				if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+				if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 					{
 						if (item.Module == GsaReportModules.Capacity)
 						{
@@ -89,7 +89,7 @@ namespace A
 				{
 					xrsubreport = this.O(typeof(QO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 				}
-				if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+				if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 					{
 						if (item.Module == GsaReportModules.Design)
 						{
@@ -100,7 +100,7 @@ namespace A
 				{
 					xrsubreport = this.O(typeof(PO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 				}
-				if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+				if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 					{
 						if (item.Module == GsaReportModules.BucklingControl)
 						{
@@ -129,7 +129,7 @@ namespace A
 						return true;
 					})))
 				{
-					if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.Foundations)
 							{
@@ -155,7 +155,7 @@ namespace A
 						return true;
 					})))
 				{
-					if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.Foundations)
 							{
@@ -171,7 +171,7 @@ namespace A
 				// is loaded here, so an unloaded set counts as empty.
 				if (this.reportContext.Project.ctx.CSResults.Local.Count > 0)
 				{
-					if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.CentreofStiffness)
 							{
@@ -194,7 +194,7 @@ namespace A
 					// Load is needed before reading Local, because Local holds only entities
 					// already tracked by the context.
 					this.reportContext.Project.ctx.ECCData_IEC.Load();
-					if (this.reportContext.Project.ctx.ECCData_IEC.Local.Count > 0 && Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (this.reportContext.Project.ctx.ECCData_IEC.Local.Count > 0 && Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.ProtectiveEarthConductors)
 							{
@@ -208,7 +208,7 @@ namespace A
 					break;
 				default:
 					this.reportContext.Project.ctx.ECCData_IEE.Load();
-					if (this.reportContext.Project.ctx.ECCData_IEE.Local.Count > 0 && Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+					if (this.reportContext.Project.ctx.ECCData_IEE.Local.Count > 0 && Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 						{
 							if (item.Module == GsaReportModules.ProtectiveEarthConductors)
 							{
@@ -285,7 +285,7 @@ namespace A
 						xrsubreport = this.O(typeof(MO), new Point(0, (int)xrsubreport.LocationF.Y + (int)xrsubreport.SizeF.Height + 20));
 					}
 				}
-				if (Enumerable.Any<CWN>(reportModules, delegate(CWN item)
+				if (Enumerable.Any<ReportModuleItem>(reportModules, delegate(ReportModuleItem item)
 					{
 						if (item.Module == GsaReportModules.FEMJoints)
 						{

@@ -16,7 +16,7 @@ namespace A
         /// <summary>
         /// Listagem de opções de exportação de relatórios
         /// </summary>
-        public List<CWN> cnj = new List<CWN>();
+        public List<ReportModuleItem> cnj = new List<ReportModuleItem>();
 
         /// <summary>
         /// Holds designer-created components; Dispose releases them when the form is disposed.
@@ -54,38 +54,38 @@ namespace A
            if (cadModule.Module != XGSLabGlobals.Enums.XGSLabModule.Results)
            {
                 // Adiciona a opção de exportação do rerlatório do Cadastro
-                cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(8380)), XGSLabGlobals.Enums.GsaReportModules.PriroBexPipeline, true));
+                cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(8380)), XGSLabGlobals.Enums.GsaReportModules.PriroBexPipeline, true));
            }
 
             // Adiciona a opção de exportação do rerlatório de Correntes do Solo
-            cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(8726)), XGSLabGlobals.Enums.GsaReportModules.GroundingCurrents, true));
+            cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(8726)), XGSLabGlobals.Enums.GsaReportModules.GroundingCurrents, true));
             
             // Adiciona a opção de exportação do rerlatório do Eletrodo de Aterramento
-            cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(138127)), XGSLabGlobals.Enums.GsaReportModules.XGroundingElectrode, true));
+            cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(138127)), XGSLabGlobals.Enums.GsaReportModules.XGroundingElectrode, true));
 
            // Adiciona a opção de exportação do rerlatório de Sobretensões
-            cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(9992)), XGSLabGlobals.Enums.GsaReportModules.PowerFrequencyOverVoltagesCalc, true));
+            cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(9992)), XGSLabGlobals.Enums.GsaReportModules.PowerFrequencyOverVoltagesCalc, true));
 
            // Adiciona a opção de exportação do rerlatório de Outputs
-           cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(11057)), XGSLabGlobals.Enums.GsaReportModules.EarthPotentialRise, true));
+           cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(11057)), XGSLabGlobals.Enums.GsaReportModules.EarthPotentialRise, true));
 
            // Adiciona a opção de exportação do rerlatório de Sobretensões Transitórias
-           cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(11647)), XGSLabGlobals.Enums.GsaReportModules.TransientResponseEMTP, true));
+           cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(11647)), XGSLabGlobals.Enums.GsaReportModules.TransientResponseEMTP, true));
 
            // Adiciona a opção de exportação do rerlatório de Sobretensões Transitórias EMTP-ATPDRAW
-           cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(12272)), XGSLabGlobals.Enums.GsaReportModules.OverVoltagesEMTPATPDRAW, true));
+           cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(12272)), XGSLabGlobals.Enums.GsaReportModules.OverVoltagesEMTPATPDRAW, true));
 
            // Adiciona a opção de exportação do rerlatório de Comunicação
-           cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(138174)), XGSLabGlobals.Enums.GsaReportModules.CommunicationIndution, true));
+           cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(138174)), XGSLabGlobals.Enums.GsaReportModules.CommunicationIndution, true));
 
            // Adiciona a opção de exportação do rerlatório dos Cálculos Auxiliares
-           cnj.Add(new CWN(((MainApplication)cadModule).O.O(GDN.O(13593)), XGSLabGlobals.Enums.GsaReportModules.AccessoryCalc, true));
+           cnj.Add(new ReportModuleItem(((MainApplication)cadModule).O.O(GDN.O(13593)), XGSLabGlobals.Enums.GsaReportModules.AccessoryCalc, true));
 
            // Limpa a listagem de Relatórios exibida
            reportsChecklist.Items.Clear();
 
             // Percorre todas as opções de Relatórios selecionáveis para preencher a listagem com os elementos a serem selecionados
-            foreach (CWN option in cnj)
+            foreach (ReportModuleItem option in cnj)
             {
                 // Adiciona Item a listagem
                 reportsChecklist.Items.Add(option.Description ?? GDN.O(138199), option.Selected);

@@ -3,9 +3,9 @@ using XGSLabGlobals.Enums;
 namespace A
 {
     /// <summary>One module the report can hold: its text in the checklist, the module and whether it is chosen.</summary>
-    public class CWN
+    public class ReportModuleItem
     {
-        public CWN(string description, GsaReportModules module, bool selected)
+        public ReportModuleItem(string description, GsaReportModules module, bool selected)
         {
             Description = description;
             Module = module;
