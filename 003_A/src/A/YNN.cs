@@ -234,59 +234,59 @@ namespace A
             group3.Caption = ctx.Lang.STR[Str.STR_MD_OUT];
 
             //Shared Columns
-            gridView.Columns.ColumnByFieldName(GNE.IdCrosSectionType).Caption = ctx.Lang.STR[Str.STR_SECTYPE] + G.Cpf;
-            gridView.Columns.ColumnByFieldName(GNE.IdCondType2).Caption = ctx.Lang.STR[Str.STR_SHAPE] + G.Cpf;
-            gridView.Columns.ColumnByFieldName(GNE.IdCondType).Caption = ctx.Lang.STR[Str.STR_CONDUCTOR_TYPE] + G.Cpf;
-            gridView.Columns.ColumnByFieldName(GNE.ID).Caption = ctx.Lang.STR[Str.STR_ID];
-            gridView.Columns.ColumnByFieldName(GNE.Description).Caption = ctx.Lang.STR[Str.STR_NAME] + G.Cpf;
-            gridView.Columns.ColumnByFieldName(GNE.CrcCode).Caption = ctx.Lang.STR[Str.STR_CHECKSUM];
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.IdCrosSectionType).Caption = ctx.Lang.STR[Str.STR_SECTYPE] + G.Cpf;
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.IdCondType2).Caption = ctx.Lang.STR[Str.STR_SHAPE] + G.Cpf;
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.IdCondType).Caption = ctx.Lang.STR[Str.STR_CONDUCTOR_TYPE] + G.Cpf;
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.ID).Caption = ctx.Lang.STR[Str.STR_ID];
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.Description).Caption = ctx.Lang.STR[Str.STR_NAME] + G.Cpf;
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.CrcCode).Caption = ctx.Lang.STR[Str.STR_CHECKSUM];
 
 
             //Cross-Section Columns
-            GridColumn mchn_d = gridView.Columns.ColumnByFieldName(GNE.mchn_d);
+            GridColumn mchn_d = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_d);
             mchn_d.ToolTip = ctx.Lang.STR[Str.STR_MD_TUBE_ODIAM_TIP];
             // Metric projects use the Metric display format. Other projects use the unit-specific
             // Length, Area, Drag, Stress or LongLength formats.
             GridColumnHelper.SetDisplayFormat(mchn_d, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Length, 0, 1);
 
-            GridColumn mchn_b = gridView.Columns.ColumnByFieldName(GNE.mchn_b);
+            GridColumn mchn_b = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_b);
             mchn_b.ToolTip = ctx.Lang.STR[Str.STR_MD_RECT_WIDTH_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_b, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Length, 0, 1);
 
-            GridColumn mchn_c = gridView.Columns.ColumnByFieldName(GNE.mchn_c);
+            GridColumn mchn_c = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_c);
             mchn_c.ToolTip = ctx.Lang.STR[Str.STR_MD_RECT_HEIGHT_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_c, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Length, 0, 1);
 
-            GridColumn mchn_s = gridView.Columns.ColumnByFieldName(GNE.mchn_s);
+            GridColumn mchn_s = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_s);
             mchn_s.ToolTip = ctx.Lang.STR[Str.STR_MD_CALC_AREA_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_s, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Area, 0, 1);
 
-            GridColumn mchn_w = gridView.Columns.ColumnByFieldName(GNE.mchn_w);
+            GridColumn mchn_w = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_w);
             mchn_w.ToolTip = ctx.Lang.STR[Str.STR_MD_DRAG_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_w, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Drag, 0, 1);
 
-            GridColumn mchn_gamaf = gridView.Columns.ColumnByFieldName(GNE.mchn_fy);
+            GridColumn mchn_gamaf = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_fy);
             mchn_gamaf.ToolTip = ctx.Lang.STR[Str.STR_MD_GAMA_FAC_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_gamaf, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Stress, 0, 1);
 
-            GridColumn mchn_E = gridView.Columns.ColumnByFieldName(GNE.mchn_E);
+            GridColumn mchn_E = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_E);
             mchn_E.ToolTip = ctx.Lang.STR[Str.STR_MD_GAMA_FAC_TIP];
             GridColumnHelper.SetDisplayFormat(mchn_E, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Stress, 0, 1);
 
-            GridColumn bndl_n = gridView.Columns.ColumnByFieldName(GNE.bndl_n);
+            GridColumn bndl_n = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.bndl_n);
             bndl_n.ToolTip = ctx.Lang.STR[Str.STR_MD_BUNNSUB_TIP];
             // The bundle count has no unit, so it always uses the Metric format.
             GridColumnHelper.SetDisplayFormat(bndl_n, UnitFormat.Metric, 0, 1);
 
-            GridColumn bndl_cs = gridView.Columns.ColumnByFieldName(GNE.bndl_cs);
+            GridColumn bndl_cs = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.bndl_cs);
             bndl_cs.ToolTip = ctx.Lang.STR[Str.STR_MD_BUNDLESPACE_TIP];
             GridColumnHelper.SetDisplayFormat(bndl_cs, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.Length, 0, 1);
 
-            gridView.Columns.ColumnByFieldName(GNE.IdCondType3).Caption = ctx.Lang.STR[Str.STR_BUNDLETYPE];
-            gridView.Columns.ColumnByFieldName(GNE.mchn_d1).Caption = ctx.Lang.STR[Str.STR_MD_D1];
-            gridView.Columns.ColumnByFieldName(GNE.mchn_d2).Caption = ctx.Lang.STR[Str.STR_MD_D2];
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.IdCondType3).Caption = ctx.Lang.STR[Str.STR_BUNDLETYPE];
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_d1).Caption = ctx.Lang.STR[Str.STR_MD_D1];
+            gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_d2).Caption = ctx.Lang.STR[Str.STR_MD_D2];
 
-            GridColumn mchn_d3 = gridView.Columns.ColumnByFieldName(GNE.mchn_d3);
+            GridColumn mchn_d3 = gridView.Columns.ColumnByFieldName(MechanicalLibraryFields.mchn_d3);
             mchn_d3.ToolTip = ctx.Lang.STR[Str.STR_MD_D3_TIP] + (eLengthUnits == ProjectUnits.Metric ? ctx.Lang.STR[Str.STR_MTU_METERS] : ctx.Lang.STR[Str.STR_MTU_FEET]);
             GridColumnHelper.SetDisplayFormat(mchn_d3, eLengthUnits == ProjectUnits.Metric ? UnitFormat.Metric : UnitFormat.LongLength, 0, 1);
 
@@ -514,16 +514,16 @@ e)
 
             views.ClearColumnErrors();
 
-            GridColumn mchn_desc = GridColumnHelper.GetColumn(views, GNE.Description);
-            GridColumn mchn_ShapSec = GridColumnHelper.GetColumn(views, GNE.mchn_d);
-            GridColumn mchn_b = GridColumnHelper.GetColumn(views, GNE.mchn_b);
-            GridColumn mchn_c = GridColumnHelper.GetColumn(views, GNE.mchn_c);
-            GridColumn mchn_Hd = GridColumnHelper.GetColumn(views, GNE.mchn_s);
-            GridColumn mchn_hd = GridColumnHelper.GetColumn(views, GNE.mchn_w);
-            GridColumn mchn_sig = GridColumnHelper.GetColumn(views, GNE.mchn_fy);
-            GridColumn mchn_sigm = GridColumnHelper.GetColumn(views, GNE.mchn_E);
-            GridColumn mchn_p = GridColumnHelper.GetColumn(views, GNE.bndl_n);
-            GridColumn mchn_s = GridColumnHelper.GetColumn(views, GNE.bndl_cs);
+            GridColumn mchn_desc = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.Description);
+            GridColumn mchn_ShapSec = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_d);
+            GridColumn mchn_b = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_b);
+            GridColumn mchn_c = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_c);
+            GridColumn mchn_Hd = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_s);
+            GridColumn mchn_hd = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_w);
+            GridColumn mchn_sig = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_fy);
+            GridColumn mchn_sigm = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.mchn_E);
+            GridColumn mchn_p = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.bndl_n);
+            GridColumn mchn_s = GridColumnHelper.GetColumn(views, MechanicalLibraryFields.bndl_cs);
 
 
             // 1 DIAMETRO RANGO (0.0H y MAYOR)
@@ -602,7 +602,7 @@ e)
 
 
                 //Clearing cross-section values when necessary
-                if (e.Column.FieldName == GNE.mchn_d)
+                if (e.Column.FieldName == MechanicalLibraryFields.mchn_d)
                 {
                     // Entering a diameter makes the row round, so the rectangle dimensions are
                     // zeroed. Otherwise the validation and area rules for both shapes would apply
@@ -618,7 +618,7 @@ e)
                             cur_row.mchn_s = ((Math.PI) * Math.Pow(cur_row.mchn_d, 2)) / 4;
                     }
                 }
-                else if (e.Column.FieldName == GNE.mchn_b || e.Column.FieldName == GNE.mchn_c)
+                else if (e.Column.FieldName == MechanicalLibraryFields.mchn_b || e.Column.FieldName == MechanicalLibraryFields.mchn_c)
                 {
                     // Entering a width or height makes the row rectangular, so the diameter is
                     // zeroed.
@@ -633,7 +633,7 @@ e)
                     }
                 }
 
-                else if (e.Column.FieldName == GNE.IdCondType2)
+                else if (e.Column.FieldName == MechanicalLibraryFields.IdCondType2)
                 {
                     if (cur_row.IdCondType2 == (int)LibMz2_TypeEnum.TLD)
                     {
@@ -645,7 +645,7 @@ e)
                         cur_row.mchn_d = 0;
                     }
                 }
-                else if (e.Column.FieldName == GNE.IdCondType && cur_row.IdCondType3 == (int)LibMz3_TypeEnum.Grid)
+                else if (e.Column.FieldName == MechanicalLibraryFields.IdCondType && cur_row.IdCondType3 == (int)LibMz3_TypeEnum.Grid)
                 {
                     (sender as GridView).SetColumnError(mchn_btnSec, ctx.Lang.STR["M239"]);
                 }
@@ -671,19 +671,19 @@ e)
                 if (cur_row.ID == 0) { return; }
 
                 /*Check Modify Change*/
-                if (e.Column.FieldName == GNE.IdCrosSectionType
-                    || e.Column.FieldName == GNE.IdCondType2
-                    || e.Column.FieldName == GNE.IdCondType
-                    || e.Column.FieldName == GNE.mchn_d
-                    || e.Column.FieldName == GNE.mchn_b
-                    || e.Column.FieldName == GNE.mchn_c
-                    || e.Column.FieldName == GNE.mchn_s
-                    || e.Column.FieldName == GNE.mchn_w
-                    || e.Column.FieldName == GNE.mchn_fy
-                    || e.Column.FieldName == GNE.mchn_E
-                    || e.Column.FieldName == GNE.bndl_n
-                    || e.Column.FieldName == GNE.bndl_cs
-                    || e.Column.FieldName == GNE.IdCondType3
+                if (e.Column.FieldName == MechanicalLibraryFields.IdCrosSectionType
+                    || e.Column.FieldName == MechanicalLibraryFields.IdCondType2
+                    || e.Column.FieldName == MechanicalLibraryFields.IdCondType
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_d
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_b
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_c
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_s
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_w
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_fy
+                    || e.Column.FieldName == MechanicalLibraryFields.mchn_E
+                    || e.Column.FieldName == MechanicalLibraryFields.bndl_n
+                    || e.Column.FieldName == MechanicalLibraryFields.bndl_cs
+                    || e.Column.FieldName == MechanicalLibraryFields.IdCondType3
                     )
                     cur_row.CrcCode = G.CalculateCrcCode2(cur_row);
 

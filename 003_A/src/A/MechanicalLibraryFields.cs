@@ -2,9 +2,9 @@ namespace A
 {
     /// <summary>
     /// The field names of the mechanical data library rows (YNN finds its grid columns by them:
-    /// ColumnByFieldName(GNE.X), e.Column.FieldName == GNE.X); each is the name of its field.
+    /// ColumnByFieldName(MechanicalLibraryFields.X), e.Column.FieldName == MechanicalLibraryFields.X); each is the name of its field.
     /// </summary>
-    internal static class GNE
+    internal static class MechanicalLibraryFields
     {
         internal const string CrcCode = nameof(CrcCode);
         internal const string Description = nameof(Description);
