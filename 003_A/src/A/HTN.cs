@@ -25,7 +25,7 @@ namespace A
             // columns split the way spreadsheet tools in that locale expect.
             V_ListSeparator = Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
             V_FileFormat = FileFormat.CSV;
-            V_Fields = new List<KTN>(); 
+            V_Fields = new List<ResultFileField>(); 
 
             V_DefaultDir = postDialog.Project.OutputFolder;
 
@@ -55,7 +55,7 @@ namespace A
         /// <summary>
         /// Holds informations about how calculate each field/properties for each row.
         /// </summary>
-        private List<KTN> V_Fields;
+        private List<ResultFileField> V_Fields;
 
         /// <summary>
         /// Holds the system units to scale output results to foot
@@ -99,30 +99,30 @@ namespace A
             switch (results)
             {
                 case EnumCSVResults.FD_LC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
                     // AbsValue makes every exported value non-negative, so sign information is
                     // lost in these columns.
-                    V_Fields.Add(new KTN(GDN.O(323089), GDN.O(323089), "", GDN.O(323098)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323113), GDN.O(323089), GDN.O(76116), GDN.O(323128)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323145), GDN.O(323089), GDN.O(76125), GDN.O(323160)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323177), GDN.O(323184), "", GDN.O(61295)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323205), GDN.O(323184), GDN.O(76116), GDN.O(323218)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323237), GDN.O(323184), GDN.O(76125), GDN.O(323250)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(201019), GDN.O(201019), "", GDN.O(61342)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323269), GDN.O(201019), GDN.O(76116), GDN.O(323282)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323301), GDN.O(201019), GDN.O(76125), GDN.O(323314)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(201037), GDN.O(201037), "", GDN.O(61312)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323333), GDN.O(201037), GDN.O(76116), GDN.O(323344)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323361), GDN.O(201037), GDN.O(76125), GDN.O(323372)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(200908), GDN.O(200908), "", GDN.O(61359)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323389), GDN.O(200908), GDN.O(76116), GDN.O(323402)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323421), GDN.O(200908), GDN.O(76125), GDN.O(323434)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(200941), GDN.O(200941), "", GDN.O(61327)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323453), GDN.O(200941), GDN.O(76116), GDN.O(323464)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323481), GDN.O(200941), GDN.O(76125), GDN.O(323492)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323089), GDN.O(323089), "", GDN.O(323098)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323113), GDN.O(323089), GDN.O(76116), GDN.O(323128)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323145), GDN.O(323089), GDN.O(76125), GDN.O(323160)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323177), GDN.O(323184), "", GDN.O(61295)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323205), GDN.O(323184), GDN.O(76116), GDN.O(323218)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323237), GDN.O(323184), GDN.O(76125), GDN.O(323250)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(201019), GDN.O(201019), "", GDN.O(61342)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323269), GDN.O(201019), GDN.O(76116), GDN.O(323282)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323301), GDN.O(201019), GDN.O(76125), GDN.O(323314)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(201037), GDN.O(201037), "", GDN.O(61312)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323333), GDN.O(201037), GDN.O(76116), GDN.O(323344)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323361), GDN.O(201037), GDN.O(76125), GDN.O(323372)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(200908), GDN.O(200908), "", GDN.O(61359)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323389), GDN.O(200908), GDN.O(76116), GDN.O(323402)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323421), GDN.O(200908), GDN.O(76125), GDN.O(323434)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(200941), GDN.O(200941), "", GDN.O(61327)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323453), GDN.O(200941), GDN.O(76116), GDN.O(323464)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323481), GDN.O(200941), GDN.O(76125), GDN.O(323492)) { AbsValue = true });
 
                     if (string.IsNullOrEmpty(file_path))
                     {
@@ -134,12 +134,12 @@ namespace A
 
                     break;
                 case EnumCSVResults.FD_AC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(323560), GDN.O(323567), GDN.O(323578), GDN.O(323609)));
-                    V_Fields.Add(new KTN(GDN.O(323624), GDN.O(323567), GDN.O(323635), GDN.O(323218)));
-                    V_Fields.Add(new KTN(GDN.O(323656), GDN.O(323567), GDN.O(323667), GDN.O(323250)));
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(323560), GDN.O(323567), GDN.O(323578), GDN.O(323609)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323624), GDN.O(323567), GDN.O(323635), GDN.O(323218)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323656), GDN.O(323567), GDN.O(323667), GDN.O(323250)));
 
                     if (string.IsNullOrEmpty(file_path))
                     {
@@ -185,25 +185,25 @@ namespace A
 
                     break;
                 case EnumCSVResults.FD_SHELL_M_LC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(323713), GDN.O(323184), "", GDN.O(61398)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323716), GDN.O(323184), GDN.O(76116), GDN.O(61411)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323725), GDN.O(323184), GDN.O(76125), GDN.O(61426)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(323713), GDN.O(323184), "", GDN.O(61398)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323716), GDN.O(323184), GDN.O(76116), GDN.O(61411)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323725), GDN.O(323184), GDN.O(76125), GDN.O(61426)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(323734), GDN.O(323739), "", GDN.O(61441)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323762), GDN.O(323739), GDN.O(76116), GDN.O(61456)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323773), GDN.O(323739), GDN.O(76125), GDN.O(61473)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323734), GDN.O(323739), "", GDN.O(61441)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323762), GDN.O(323739), GDN.O(76116), GDN.O(61456)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323773), GDN.O(323739), GDN.O(76125), GDN.O(61473)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(323784), GDN.O(323789), "", GDN.O(61490)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323812), GDN.O(323789), GDN.O(76116), GDN.O(61505)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323823), GDN.O(323789), GDN.O(76125), GDN.O(61522)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323784), GDN.O(323789), "", GDN.O(61490)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323812), GDN.O(323789), GDN.O(76116), GDN.O(61505)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323823), GDN.O(323789), GDN.O(76125), GDN.O(61522)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(323834), GDN.O(323839), "", GDN.O(61539)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323862), GDN.O(323839), GDN.O(76116), GDN.O(61554)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(323873), GDN.O(323839), GDN.O(76125), GDN.O(61571)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323834), GDN.O(323839), "", GDN.O(61539)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323862), GDN.O(323839), GDN.O(76116), GDN.O(61554)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(323873), GDN.O(323839), GDN.O(76125), GDN.O(61571)) { AbsValue = true });
 
 
                     if (string.IsNullOrEmpty(file_path))
@@ -216,24 +216,24 @@ namespace A
 
                     break;
                 case EnumCSVResults.FD_SHELL_M_AC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(323884), GDN.O(323567), GDN.O(323578), GDN.O(61398)));
-                    V_Fields.Add(new KTN(GDN.O(323893), GDN.O(323567), GDN.O(323635), GDN.O(61411)));
-                    V_Fields.Add(new KTN(GDN.O(323906), GDN.O(323567), GDN.O(323667), GDN.O(61426)));
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(323884), GDN.O(323567), GDN.O(323578), GDN.O(61398)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323893), GDN.O(323567), GDN.O(323635), GDN.O(61411)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323906), GDN.O(323567), GDN.O(323667), GDN.O(61426)));
 
-                    V_Fields.Add(new KTN(GDN.O(323919), GDN.O(323930), GDN.O(323578), GDN.O(61441)));
-                    V_Fields.Add(new KTN(GDN.O(323943), GDN.O(323930), GDN.O(323635), GDN.O(61456)));
-                    V_Fields.Add(new KTN(GDN.O(323958), GDN.O(323930), GDN.O(323667), GDN.O(61473)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323919), GDN.O(323930), GDN.O(323578), GDN.O(61441)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323943), GDN.O(323930), GDN.O(323635), GDN.O(61456)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323958), GDN.O(323930), GDN.O(323667), GDN.O(61473)));
 
-                    V_Fields.Add(new KTN(GDN.O(323973), GDN.O(323984), GDN.O(323578), GDN.O(61490)));
-                    V_Fields.Add(new KTN(GDN.O(323997), GDN.O(323984), GDN.O(323635), GDN.O(61505)));
-                    V_Fields.Add(new KTN(GDN.O(324012), GDN.O(323984), GDN.O(323667), GDN.O(61522)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323973), GDN.O(323984), GDN.O(323578), GDN.O(61490)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323997), GDN.O(323984), GDN.O(323635), GDN.O(61505)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324012), GDN.O(323984), GDN.O(323667), GDN.O(61522)));
 
-                    V_Fields.Add(new KTN(GDN.O(324027), GDN.O(324038), GDN.O(323578), GDN.O(61539)));
-                    V_Fields.Add(new KTN(GDN.O(324051), GDN.O(324038), GDN.O(323635), GDN.O(61554)));
-                    V_Fields.Add(new KTN(GDN.O(324062), GDN.O(324038), GDN.O(323667), GDN.O(61571)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324027), GDN.O(324038), GDN.O(323578), GDN.O(61539)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324051), GDN.O(324038), GDN.O(323635), GDN.O(61554)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324062), GDN.O(324038), GDN.O(323667), GDN.O(61571)));
 
                     if (string.IsNullOrEmpty(file_path))
                     {
@@ -271,25 +271,25 @@ namespace A
 
                     break;
                 case EnumCSVResults.FD_SHELL_E_LC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
-                    V_Fields.Add(new KTN(GDN.O(67649), GDN.O(323184), "", GDN.O(61227)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(180444), GDN.O(323184), GDN.O(76116), GDN.O(61244)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(180453), GDN.O(323184), GDN.O(76125), GDN.O(61263)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323011), "", GDN.O(323024) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323029), "", GDN.O(323042) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323047), "", GDN.O(323060) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(14613), GDN.O(323065), "", GDN.O(323074) + Measure) { MeterToFoot = meterToFoot });
+                    V_Fields.Add(new ResultFileField(GDN.O(67649), GDN.O(323184), "", GDN.O(61227)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(180444), GDN.O(323184), GDN.O(76116), GDN.O(61244)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(180453), GDN.O(323184), GDN.O(76125), GDN.O(61263)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(324073), GDN.O(323739), "", GDN.O(61637)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324078), GDN.O(323739), GDN.O(76116), GDN.O(61656)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324089), GDN.O(323739), GDN.O(76125), GDN.O(61677)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324073), GDN.O(323739), "", GDN.O(61637)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324078), GDN.O(323739), GDN.O(76116), GDN.O(61656)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324089), GDN.O(323739), GDN.O(76125), GDN.O(61677)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(324100), GDN.O(323789), "", GDN.O(61698)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324105), GDN.O(323789), GDN.O(76116), GDN.O(61717)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324116), GDN.O(323789), GDN.O(76125), GDN.O(61738)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324100), GDN.O(323789), "", GDN.O(61698)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324105), GDN.O(323789), GDN.O(76116), GDN.O(61717)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324116), GDN.O(323789), GDN.O(76125), GDN.O(61738)) { AbsValue = true });
 
-                    V_Fields.Add(new KTN(GDN.O(324127), GDN.O(323839), "", GDN.O(61759)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324132), GDN.O(323839), GDN.O(76116), GDN.O(61778)) { AbsValue = true });
-                    V_Fields.Add(new KTN(GDN.O(324143), GDN.O(323839), GDN.O(76125), GDN.O(61799)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324127), GDN.O(323839), "", GDN.O(61759)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324132), GDN.O(323839), GDN.O(76116), GDN.O(61778)) { AbsValue = true });
+                    V_Fields.Add(new ResultFileField(GDN.O(324143), GDN.O(323839), GDN.O(76125), GDN.O(61799)) { AbsValue = true });
 
                     if (string.IsNullOrEmpty(file_path))
                     {
@@ -301,24 +301,24 @@ namespace A
 
                     break;
                 case EnumCSVResults.FD_SHELL_E_AC:
-                    V_Fields.Add(new KTN(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
-                    V_Fields.Add(new KTN(GDN.O(323884), GDN.O(323567), GDN.O(323578), GDN.O(61227)));
-                    V_Fields.Add(new KTN(GDN.O(323893), GDN.O(323567), GDN.O(323635), GDN.O(61244)));
-                    V_Fields.Add(new KTN(GDN.O(323906), GDN.O(323567), GDN.O(323667), GDN.O(61263)));
+                    V_Fields.Add(new ResultFileField(GDN.O(61376), GDN.O(323509), GDN.O(70863), GDN.O(323024) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71282), GDN.O(323526), GDN.O(70863), GDN.O(323042) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(71285), GDN.O(323543), GDN.O(70863), GDN.O(323060) + Measure));
+                    V_Fields.Add(new ResultFileField(GDN.O(323884), GDN.O(323567), GDN.O(323578), GDN.O(61227)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323893), GDN.O(323567), GDN.O(323635), GDN.O(61244)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323906), GDN.O(323567), GDN.O(323667), GDN.O(61263)));
 
-                    V_Fields.Add(new KTN(GDN.O(323919), GDN.O(323930), GDN.O(323578), GDN.O(61637)));
-                    V_Fields.Add(new KTN(GDN.O(323943), GDN.O(323930), GDN.O(323635), GDN.O(61656)));
-                    V_Fields.Add(new KTN(GDN.O(323958), GDN.O(323930), GDN.O(323667), GDN.O(61677)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323919), GDN.O(323930), GDN.O(323578), GDN.O(61637)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323943), GDN.O(323930), GDN.O(323635), GDN.O(61656)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323958), GDN.O(323930), GDN.O(323667), GDN.O(61677)));
 
-                    V_Fields.Add(new KTN(GDN.O(323973), GDN.O(323984), GDN.O(323578), GDN.O(61698)));
-                    V_Fields.Add(new KTN(GDN.O(323997), GDN.O(323984), GDN.O(323635), GDN.O(61717)));
-                    V_Fields.Add(new KTN(GDN.O(324012), GDN.O(323984), GDN.O(323667), GDN.O(61738)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323973), GDN.O(323984), GDN.O(323578), GDN.O(61698)));
+                    V_Fields.Add(new ResultFileField(GDN.O(323997), GDN.O(323984), GDN.O(323635), GDN.O(61717)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324012), GDN.O(323984), GDN.O(323667), GDN.O(61738)));
 
-                    V_Fields.Add(new KTN(GDN.O(324027), GDN.O(324038), GDN.O(323578), GDN.O(61759)));
-                    V_Fields.Add(new KTN(GDN.O(324051), GDN.O(324038), GDN.O(323635), GDN.O(61778)));
-                    V_Fields.Add(new KTN(GDN.O(324062), GDN.O(324038), GDN.O(323667), GDN.O(61799)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324027), GDN.O(324038), GDN.O(323578), GDN.O(61759)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324051), GDN.O(324038), GDN.O(323635), GDN.O(61778)));
+                    V_Fields.Add(new ResultFileField(GDN.O(324062), GDN.O(324038), GDN.O(323667), GDN.O(61799)));
 
                     if (string.IsNullOrEmpty(file_path))
                     {
@@ -508,9 +508,9 @@ namespace A
 		}
 
 		/// <summary>
-		/// Converts a double value according to the KTN rule (absolute, meter to foot...).
+		/// Converts a double value according to the ResultFileField rule (absolute, meter to foot...).
 		/// </summary>
-		public double XN(double value, KTN rule)
+		public double XN(double value, ResultFileField rule)
 		{
 			// The absolute value is taken before scaling, so the order gives the same result
 			// either way for a positive factor.

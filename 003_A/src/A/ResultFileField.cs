@@ -7,7 +7,7 @@ namespace A
     /// read from the source (PropertyName, then IndexedPropertyName on each element, or the real /
     /// imaginary marker of a complex value), and the conversions (absolute value, metres to feet).
     /// </summary>
-    public class KTN
+    public class ResultFileField
     {
         public string FieldName { get; set; }
         public string PropertyName { get; set; }
@@ -17,7 +17,7 @@ namespace A
         public bool AbsValue { get; set; }
         public bool MeterToFoot { get; set; }
 
-        public KTN(string fieldName, string propertyName, string indexedPropertyName, string caption)
+        public ResultFileField(string fieldName, string propertyName, string indexedPropertyName, string caption)
         {
             FieldName = fieldName;
             PropertyName = propertyName;
