@@ -23,7 +23,7 @@ namespace A
         }
 
         /// <summary>The trace plot's value of each line from the project check's warnings, errors and index groups (RPN's DrawTrace).</summary>
-        public static List<double> O(List<LRX> warnings, List<GUX> errors, List<List<int>> groups, List<JLX> lines, List<JLX> other, XGSLabGlobals.Enums.XGSLabModule module)
+        public static List<double> O(List<LRX> warnings, List<ProjectCheckError> errors, List<List<int>> groups, List<JLX> lines, List<JLX> other, XGSLabGlobals.Enums.XGSLabModule module)
         {
             // How the check's findings give each line its value is in no file.
             throw new NotSupportedException("BVN.O(warnings, errors, groups, lines, ...): the trace plot's line values are in no file.");

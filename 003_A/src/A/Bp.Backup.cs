@@ -108,7 +108,7 @@ namespace A
 
 		public List<LRX> Regions;
 
-		public List<GUX> Grids;
+		public List<ProjectCheckError> Grids;
 
 		public Graphics ImageGraphics;
 

@@ -11,7 +11,7 @@ namespace A
 		private bool active = true;
 		private bool failed;
 		private List<LRX> warnings = new List<LRX>();
-		private List<GUX> errors = new List<GUX>();
+		private List<ProjectCheckError> errors = new List<ProjectCheckError>();
 		private List<VE> messages = new List<VE>();
 		
 		public UEN(IApplication project) : base(project)
@@ -45,7 +45,7 @@ namespace A
 			get { return this.warnings;}
 			set { this.warnings = value;}
 		}
-		public List<GUX> Errors
+		public List<ProjectCheckError> Errors
 		{
 			get { return this.errors;}
 			set { this.errors = value;}

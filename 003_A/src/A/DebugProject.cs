@@ -33,7 +33,7 @@ namespace A
 
 		private List<LRX> warnings;
 
-		private List<GUX> errors;
+		private List<ProjectCheckError> errors;
 
 		private List<LLX> doubtfulConns;
 
@@ -103,7 +103,7 @@ namespace A
 			}
 		}
 
-		public List<GUX> Errors
+		public List<ProjectCheckError> Errors
 		{
 			get
 			{
@@ -158,7 +158,7 @@ namespace A
 			SegmentList = new List<XGSLabData.db.Segments>();
 			ConductorList = new List<XGSLabData.db.Conductors>();
 			warnings = new List<LRX>();
-			errors = new List<GUX>();
+			errors = new List<ProjectCheckError>();
 			doubtfulConns = new List<LLX>();
 			doubtfulConnsXgl = new List<Point3D>();
 			// Starts as true so the first check runs the gap step.
@@ -270,7 +270,7 @@ namespace A
 					ffh.OffElements.Clear();
 					ffh.Lines.O();
 					SetConductorError();
-					GUX val = new GUX(XGSLabDebugErr._CE_NO_GEOMET_COND, 0, 0, 0, 0.0, false);
+					ProjectCheckError val = new ProjectCheckError(XGSLabDebugErr._CE_NO_GEOMET_COND, 0, 0, 0, 0.0, false);
 					Errors.Add(val);
 				}
 				else
@@ -401,7 +401,7 @@ namespace A
 			}
 		}
 
-		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<LRX> warningList, List<GUX> errorList)
+		private void CheckElementSteps(int electrodeId, double horizontalStep, double verticalStep, double aboveSize, double belowSize, List<LRX> warningList, List<ProjectCheckError> errorList)
 		{
 			double horizontalLength = 0.0;
 			double verticalLength = 0.0;
@@ -411,7 +411,7 @@ namespace A
 			double limit = Math.Min(horizontalStep / 2.0, 0.66666666666666663 * Math.Pow(horizontalStep, 0.66666666666666663));
 			foreach (ElementEx item in ffh.OnElements.Where((ElementEx element) => element.IDElectrode == electrodeId).ToList())
 			{
-				GUX val;
+				ProjectCheckError val;
 				double errorLength;
 				double warningLength;
 				// An element counts as above ground when the mean of its start and end z is
@@ -436,7 +436,7 @@ namespace A
 				{
 					if (horizontalLength > 1.5 * limit)
 					{
-						val = new GUX(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
+						val = new ProjectCheckError(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
 						errorList.Add(val);
 						SetConductorError();
 					}
@@ -450,7 +450,7 @@ namespace A
 					// The cap never exceeds 4, whatever the step.
 					if (verticalLength > 1.5 * Math.Min(verticalStep, Math.Min(1.0 + verticalStep / 2.0, 4.0)))
 					{
-						val = new GUX(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
+						val = new ProjectCheckError(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
 						errorList.Add(val);
 						SetConductorError();
 					}
@@ -464,7 +464,7 @@ namespace A
 				{
 					if (item.dv_l > 1.5 * limit)
 					{
-						val = new GUX(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
+						val = new ProjectCheckError(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.BJ);
 						errorList.Add(val);
 						SetConductorError();
 					}
@@ -481,7 +481,7 @@ namespace A
 				{
 					if (item.dv_l > errorLength)
 					{
-						val = new GUX(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.PJ);
+						val = new ProjectCheckError(XGSLabDebugErr._CE_CONDUCTOR_STEP_TOO_FAR, item.C, 0, 0, 0.0, false, HFX.PJ);
 						errorList.Add(val);
 						SetConductorError();
 					}
@@ -494,7 +494,7 @@ namespace A
 			}
 		}
 
-		private void RemoveDuplicateErrors(List<GUX> items)
+		private void RemoveDuplicateErrors(List<ProjectCheckError> items)
 		{
 			if (items.Count() <= 1)
 			{

@@ -246,7 +246,7 @@ namespace A
                     }
                 }
                 builder.Build(selected, bounds, moApp.Module, primaryItems, secondaryItems, graphImage, legendImage);
-                ShowGraph(offset, ref graphImage, ref legendImage, window, EnumerationGraph.NetsCellsGraph, false, (List<LRX>)null, (List<GUX>)null, false, false, false);
+                ShowGraph(offset, ref graphImage, ref legendImage, window, EnumerationGraph.NetsCellsGraph, false, (List<LRX>)null, (List<ProjectCheckError>)null, false, false, false);
             }
             catch (Exception ex)
             {

@@ -531,7 +531,7 @@ namespace A
 
 			public List<int> gxh;
 
-			public GUX gxi;
+			public ProjectCheckError gxi;
 
 			public Conductors gxj;
 

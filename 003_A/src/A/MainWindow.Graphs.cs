@@ -84,13 +84,13 @@ namespace A
         List<double> fieldValues = calculator.O(seg, fdlcEf, awef, currentValue, dEmax, dEmin, dews, dEwrn, baseMesh, targetMesh, rj, dismaxIl, dssps, dCorrFactor, dErrorSlice, sliceCount, bmpep, bmpet);
         if (value != 0.0)
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_TEF, true, false, (List<LRX>) null, (List<ProjectCheckError>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
           form.QN(value);
         }
         else
         {
-          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<LRX>) null, (List<GUX>) null, false, false, false, (List<ULX>) null);
+          this.ShowGraph(graphValue, ref potentialBitmap, ref trendBitmap, form, EnumerationGraph.BMPG_EF, true, false, (List<LRX>) null, (List<ProjectCheckError>) null, false, false, false, (List<ULX>) null);
           form.SetEfLineData(this.moApp.PostPro.FD_LC_EF, segment3dForGira, mesh, fieldValues, this.moApp.qd);
         }
       }
@@ -296,7 +296,7 @@ namespace A
       EnumerationGraph graphType,
       bool selectionFlag = false,
       List<LRX> nodes = null,
-      List<GUX> conductors = null,
+      List<ProjectCheckError> conductors = null,
       bool option1 = false,
       bool option2 = false,
       bool option3 = false)
@@ -333,7 +333,7 @@ namespace A
       bool invokeRefresh = true,
       bool option = false,
       List<LRX> nodes = null,
-      List<GUX> conductors = null,
+      List<ProjectCheckError> conductors = null,
       bool flagA = false,
       bool flagB = false,
       bool flagC = false,

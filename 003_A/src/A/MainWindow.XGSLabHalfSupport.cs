@@ -222,7 +222,7 @@ namespace A
         }
 
         /// <summary>The graph window with a check's marks (O below) under the ribbon's name.</summary>
-        private void DrawGraph(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number) => O(graph, warnings, errors, fromNets, boxes, number);
+        private void DrawGraph(EnumerationGraph graph, List<LRX> warnings, List<ProjectCheckError> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number) => O(graph, warnings, errors, fromNets, boxes, number);
 
         /// <summary>
         /// Opens a new graph window (LT) of the type carrying a check's warnings and errors (the
@@ -230,7 +230,7 @@ namespace A
         /// document and draws it as LT.RN redraws an open one: the model checks (MainWindow.ModelCheck) and the
         /// debug pages (A/MainWindow.Commands, MainWindow.FileTab) call it when no window of the type is open.
         /// </summary>
-        public void O(EnumerationGraph graph, List<LRX> warnings, List<GUX> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number)
+        public void O(EnumerationGraph graph, List<LRX> warnings, List<ProjectCheckError> errors, bool fromNets, List<ValvoZa.Classes.Support.TextBoxDistrib> boxes, int number)
         {
             LT form = new LT(moApp, null, graph);
             if (form.coz is XKN marks)

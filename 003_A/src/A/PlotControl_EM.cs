@@ -285,7 +285,7 @@ namespace A
         public Bitmap fxa;
 
         public List<LRX> fxb;
-        public List<GUX> fxc;
+        public List<ProjectCheckError> fxc;
         public List<List<int>> fxd;
         public bool fxe;
 

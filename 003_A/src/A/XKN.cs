@@ -10,7 +10,7 @@ namespace A
     public class XKN : AKN
     {
         public List<LRX> fpj;
-        public List<GUX> fpk;
+        public List<ProjectCheckError> fpk;
         public bool fpl;
         public bool fpt;
 

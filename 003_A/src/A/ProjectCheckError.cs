@@ -6,9 +6,9 @@ namespace A
     /// Error entry of the project check: the error, up to three indices of the items concerned,
     /// a value, a status flag and a name. The warning counterpart is LRX.
     /// </summary>
-    public class GUX
+    public class ProjectCheckError
     {
-        public GUX(XGSLabDebugErr type, int index1, int index2, int index3, double value, bool cellOk, string name = "")
+        public ProjectCheckError(XGSLabDebugErr type, int index1, int index2, int index3, double value, bool cellOk, string name = "")
         {
             Type = type;
             Index1 = index1;
