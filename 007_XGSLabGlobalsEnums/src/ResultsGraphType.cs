@@ -31,7 +31,7 @@ namespace XGSLabGlobals.Enums
         Densitycurrent, Faults_Ife_max, GPREMagn, Voltages, VoltagesEMagn, Points, 竖向加速度, 规格化因子, 动力放大系数, 加速度大值, Aω,
         角加速度大值, 烈度, 地震作用强度, X坐标位移大值, PotentialDifferenceTouch, PotentialDifferenceStep, MM, WEALTH, DEPH,
         HOLDING_SHOCK,
-        // A/MainWindow.Distribution's electromagnetic forces graph (its own KUX from EMagnForcesResults); nothing else uses ElectroMagneticForce
+        // A/MainWindow.Distribution's electromagnetic forces graph (its own DistributionChartValues from EMagnForcesResults); nothing else uses ElectroMagneticForce
         EMagnForces = ElectroMagneticForce,
         // NBN's no-graph case, as the other enums' None = Null
         None = Null

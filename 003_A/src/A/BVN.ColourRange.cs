@@ -11,7 +11,7 @@ using ValvoZa.Classes;
 using ValvoZa.Classes.Graphic;
 using PRIROBEXLibrary.Classes;
 using PRIROBEXLibrary.Enums;
-using PUX = A.KUX; // the result rows these lists are filled with
+using PUX = A.DistributionChartValues; // the result rows these lists are filled with
 using EleLinType = XGSLabGlobals.Enums.CondType; // The conductor types (IdCondType, read as TypeCnd)
 
 namespace A
@@ -153,7 +153,7 @@ namespace A
                                     // The soil value at the element goes with the value so UG can
                                     // use it.
                                     soilValue = O(context, soilParameter, element, soilLayers, soilZones);
-                                    leakageValues.Add(new KUX(Math.Sqrt(Math.Pow(element.el_J_Re - correction.Real, 2.0) + Math.Pow(element.el_J_Im - correction.Imaginary, 2.0)), element.el_J_Re - correction.Real, element.el_J_Im - correction.Imaginary, element.cs_d_m, soilValue));
+                                    leakageValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(element.el_J_Re - correction.Real, 2.0) + Math.Pow(element.el_J_Im - correction.Imaginary, 2.0)), element.el_J_Re - correction.Real, element.el_J_Im - correction.Imaginary, element.cs_d_m, soilValue));
                                 }
 
                                 // This overload also fills estimatedMax, which is stored as EstMax
@@ -187,7 +187,7 @@ namespace A
                                     correction = O(element, context, element.el_Zt_Re, element.el_Zt_Im);
                                     lines.Add(new JLX(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze, element.cs_d_m, element.cs_deq_m, element.Tag, element.C, element.CMain, element.S, 0, element.IDElectrode, element.idx, 0));
                                     soilValue = O(context, soilParameter, element, soilLayers, soilZones);
-                                    leakageDensityValues.Add(new KUX(Math.Sqrt(Math.Pow(element.el_J_Re - correction.Real, 2.0) + Math.Pow(element.el_J_Im - correction.Imaginary, 2.0)), element.el_J_Re - correction.Real, element.el_J_Im - correction.Imaginary, element.cs_d_m, soilValue));
+                                    leakageDensityValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(element.el_J_Re - correction.Real, 2.0) + Math.Pow(element.el_J_Im - correction.Imaginary, 2.0)), element.el_J_Re - correction.Real, element.el_J_Im - correction.Imaginary, element.cs_d_m, soilValue));
                                 }
 
                                 UG.AN(lines, leakageDensityValues, ref max_Global, ref min_Global, ref estimatedMax, context.GResults.Modulus, context.GResults.Real, context.GResults.Imaginary, ref lineMax, ref lineMin, length_Units);
@@ -212,7 +212,7 @@ namespace A
                                 foreach (ElementEx element in elements)
                                 {
                                     lines.Add(new JLX(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze, element.cs_d_m, element.cs_deq_m, element.Tag, element.C, element.CMain, element.S, 0, element.IDElectrode, element.idx, 0));
-                                    potentialValues.Add(new KUX(Math.Sqrt(Math.Pow(element.el_V_Re, 2.0) + Math.Pow(element.el_V_Im, 2.0)), element.el_V_Re, element.el_V_Im, element.cs_d_m, System.Numerics.Complex.Zero));
+                                    potentialValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(element.el_V_Re, 2.0) + Math.Pow(element.el_V_Im, 2.0)), element.el_V_Re, element.el_V_Im, element.cs_d_m, System.Numerics.Complex.Zero));
                                 }
 
                                 UG.O(lines, potentialValues, ref max_Global, ref min_Global, context.GResults.Modulus, context.GResults.Real, context.GResults.Imaginary, ref lineMax, ref lineMin);
@@ -281,7 +281,7 @@ namespace A
                                         if (touched)
                                         {
                                             lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
-                                            touchValues.Add(new KUX(maxTouch, 0.0, 0.0, el.cs_d_m, System.Numerics.Complex.Zero));
+                                            touchValues.Add(new DistributionChartValues(maxTouch, 0.0, 0.0, el.cs_d_m, System.Numerics.Complex.Zero));
                                         }
                                     }
 
@@ -301,7 +301,7 @@ namespace A
                                     foreach (ElementEx element in elements)
                                     {
                                         lines.Add(new JLX(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze, element.cs_d_m, element.cs_deq_m, element.Tag, element.C, element.CMain, element.S, 0, element.IDElectrode, element.idx, 0));
-                                        currentValues.Add(new KUX(Math.Sqrt(Math.Pow(element.el_I_Re, 2.0) + Math.Pow(element.el_I_Im, 2.0)), element.el_I_Re, element.el_I_Im, element.cs_d_m, System.Numerics.Complex.Zero));
+                                        currentValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(element.el_I_Re, 2.0) + Math.Pow(element.el_I_Im, 2.0)), element.el_I_Re, element.el_I_Im, element.cs_d_m, System.Numerics.Complex.Zero));
                                     }
 
                                     UG.O(lines, currentValues, ref max_Global, ref min_Global, context.GResults.Modulus, context.GResults.Real, context.GResults.Imaginary, ref lineMax, ref lineMin);
@@ -345,7 +345,7 @@ namespace A
                                             lines.Add(new JLX(el.ly_xs, el.ly_ys, el.ly_zs, el.ly_xe, el.ly_ye, el.ly_ze, el.cs_d_m, el.cs_deq_m, el.Tag, el.C, el.CMain, el.S, 0, el.IDElectrode, el.idx, 0));
                                             // dv_l is the divisor. A zero length gives infinity or
                                             // NaN.
-                                            electricFieldValues.Add(new KUX(Math.Sqrt(Math.Pow(el.el_E_Re, 2.0) + Math.Pow(el.el_E_Im, 2.0)) / dv_l, el.el_E_Re / dv_l, el.el_E_Im / dv_l, el.cs_d_m, System.Numerics.Complex.Zero));
+                                            electricFieldValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(el.el_E_Re, 2.0) + Math.Pow(el.el_E_Im, 2.0)) / dv_l, el.el_E_Re / dv_l, el.el_E_Im / dv_l, el.cs_d_m, System.Numerics.Complex.Zero));
                                         }
 
                                         UG.O(lines, electricFieldValues, ref max_Global, ref min_Global, context.GResults.Modulus, context.GResults.Real, context.GResults.Imaginary, ref lineMax, ref lineMin);
@@ -414,11 +414,11 @@ namespace A
                                             lines.Add(new JLX(element.ly_xs, element.ly_ys, element.ly_zs, element.ly_xe, element.ly_ye, element.ly_ze, element.cs_d_m, element.cs_deq_m, element.Tag, element.C, element.CMain, element.S, 0, element.IDElectrode, element.idx, 0));
                                             if (graphType == ResultsGraphType.HolidayCurrentDensity)
                                             {
-                                                holidayValues.Add(new KUX(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
+                                                holidayValues.Add(new DistributionChartValues(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
                                             }
                                             else
                                             {
-                                                coatingValues.Add(new KUX(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
+                                                coatingValues.Add(new DistributionChartValues(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
                                             }
                                         }
 
@@ -451,11 +451,11 @@ namespace A
                                             // voltage over soil value times holiday size. A zero
                                             // soil value or zero size divides by zero.
                                             holidayDensity = 2.5464790894703255 * coatingValue / (soilValue * smallHoliday);
-                                            holidayValues.Add(new KUX(holidayDensity.Magnitude, holidayDensity.Real, holidayDensity.Imaginary, element.cs_d_m, soilValue));
+                                            holidayValues.Add(new DistributionChartValues(holidayDensity.Magnitude, holidayDensity.Real, holidayDensity.Imaginary, element.cs_d_m, soilValue));
                                         }
                                         else
                                         {
-                                            coatingValues.Add(new KUX(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
+                                            coatingValues.Add(new DistributionChartValues(System.Numerics.Complex.Abs(coatingValue), coatingValue.Real, coatingValue.Imaginary, element.cs_d_m, System.Numerics.Complex.Zero));
                                         }
                                     }
 
@@ -500,7 +500,7 @@ namespace A
                                         // real part of 50.
                                         lossRe = (Math.Pow(element.el_I_Re, 2.0) + Math.Pow(element.el_I_Im, 2.0)) * resistance / element.dv_l;
                                         lossIm = (Math.Pow(element.el_I_Re, 2.0) + Math.Pow(element.el_I_Im, 2.0)) * reactance / element.dv_l;
-                                        lossValues.Add(new KUX(Math.Sqrt(Math.Pow(lossRe, 2.0) + Math.Pow(lossIm, 2.0)), lossRe, lossIm, element.cs_d_m, System.Numerics.Complex.Zero));
+                                        lossValues.Add(new DistributionChartValues(Math.Sqrt(Math.Pow(lossRe, 2.0) + Math.Pow(lossIm, 2.0)), lossRe, lossIm, element.cs_d_m, System.Numerics.Complex.Zero));
                                     }
 
                                     UG.O(lines, lossValues, ref max_Global, ref min_Global, context.GResults.Modulus, context.GResults.Real, context.GResults.Imaginary, ref lineMax, ref lineMin);
@@ -519,7 +519,7 @@ namespace A
                                 {
                                     int elementIndex;
                                     // One buffer is reused for every element and rebuilt into a
-                                    // KUX each pass. Without force results, the previous element's
+                                    // DistributionChartValues each pass. Without force results, the previous element's
                                     // values carry over, or zeros for the first element.
                                     float[] forces = new float[4];
                                     foreach (ElementEx el in elements)
@@ -541,7 +541,7 @@ namespace A
                                             }
                                         }
 
-                                        forceValues.Add(new KUX(forces));
+                                        forceValues.Add(new DistributionChartValues(forces));
                                     }
 
                                     // Plot switch order is modulus, x, y, z, matching the force

@@ -153,7 +153,7 @@ namespace A
                 {
                     case ResultsGraphType.CAbsorptionCurrent:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
                             
                             if (O == HFX.GJ)
                             {
@@ -178,7 +178,7 @@ namespace A
                     case ResultsGraphType.IflGroundingSystem:
                         {
 
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -200,7 +200,7 @@ namespace A
                         break;
                     case ResultsGraphType.PotentialDifferenceTouch :
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -222,7 +222,7 @@ namespace A
                         break;
                     case ResultsGraphType.PotentialDifferenceStep:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -244,7 +244,7 @@ namespace A
                         break;
                     case ResultsGraphType.PotentialGridStep:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -266,7 +266,7 @@ namespace A
                         break;
                     case ResultsGraphType.PotentialGridTouch:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -291,7 +291,7 @@ namespace A
                     // zero, and RN is passed on so the drawer knows which components to show.
                     case ResultsGraphType.EMagnForces:
                         {
-                            KUX values = new KUX(ltc.EMaF, moApp.EMagnForcesResults.Max, moApp.EMagnForcesResults.Min, moApp.EMagnForcesResults.MaxR, moApp.EMagnForcesResults.MinR, moApp.EMagnForcesResults.LineMax, moApp.EMagnForcesResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.EMaF, moApp.EMagnForcesResults.Max, moApp.EMagnForcesResults.Min, moApp.EMagnForcesResults.MaxR, moApp.EMagnForcesResults.MinR, moApp.EMagnForcesResults.LineMax, moApp.EMagnForcesResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -313,7 +313,7 @@ namespace A
                         break;
                     case ResultsGraphType.Potential:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -336,7 +336,7 @@ namespace A
                         break;
                     case ResultsGraphType.PotentialGround:
                         {
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
 
                             if (O == HFX.GJ)
                             {
@@ -361,7 +361,7 @@ namespace A
                         {
 
 
-                            KUX values = new KUX(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
+                            DistributionChartValues values = new DistributionChartValues(ltc.Values, ltc.RealValues, ltc.ImaginaryValues, moApp.GResults.Max, moApp.GResults.Min, moApp.GResults.MaxR, moApp.GResults.MinR, moApp.GResults.LineMax, moApp.GResults.LineMin);
                             if (O == HFX.GJ)
                             {
                                 UN = new ZAN(moApp, EnumerationGraph.Ep);

@@ -84,7 +84,7 @@ public partial class MainWindow : XtraForm
                 num2 = Math.Min(num2, values3.Min());
             }
             // The range is stored rounded to two decimals, for example 12.3456 becomes 12.35, and
-            // the rounded values feed the KUX built below.
+            // the rounded values feed the DistributionChartValues built below.
             moApp.NETSResults.MaxNets = (float)Math.Round(num1, 2);
             moApp.NETSResults.MinNets = (float)Math.Round(num2, 2);
             string strGraphName;
@@ -100,7 +100,7 @@ public partial class MainWindow : XtraForm
             }
             if (netsType == ResultsNetsType.Impedance)
             {
-                KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
+                DistributionChartValues alx = new DistributionChartValues(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Impedance);
                 // The timestamp goes down to ten-thousandths of a second, so windows opened in
                 // quick succession get distinct captions.
@@ -110,7 +110,7 @@ public partial class MainWindow : XtraForm
             }
             else if (netsType == ResultsNetsType.Current)
             {
-                KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
+                DistributionChartValues alx = new DistributionChartValues(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Current);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.Current, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);
@@ -118,7 +118,7 @@ public partial class MainWindow : XtraForm
             }
             else if (netsType == ResultsNetsType.Current_Long)
             {
-                KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
+                DistributionChartValues alx = new DistributionChartValues(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.CurrentLong);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 // This call is the same as the Current one except for the trailing true, and it
@@ -131,7 +131,7 @@ public partial class MainWindow : XtraForm
                 // Any nets type other than the four handled here draws nothing.
                 if (netsType != ResultsNetsType.Electromotive_E)
                     return;
-                KUX alx = new KUX(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
+                DistributionChartValues alx = new DistributionChartValues(values1, values2, values3, moApp.NETSResults.MaxNets, moApp.NETSResults.MinNets, moApp.NETSResults.MaxRNets, moApp.NETSResults.MinRNets, new JLX(), new JLX());
                 LT ff = new LT(moApp, plot, EnumerationGraph.Electromotive_E);
                 ff.Text = DateTime.Now.ToString("dd_MM_yyyy HH_mm_ss_ffff");
                 new CEX(ff.coz.foo).O(num3, Distributions.ElectromotiveE, distribs, new List<TextBoxDistrib>(), alx, adx, moApp.NETSResults.Modulus, moApp.NETSResults.Real, moApp.NETSResults.Imaginary, 0.0, 0.0, chargeResults, currResults, global::XGSLab.Properties.Settings.Default.ShowSymb, global::XGSLab.Properties.Settings.Default.ShowDistribMaxMin, global::XGSLab.Properties.Settings.Default.LYTexts, moApp.Module, moApp.IN, 0.0, 0.0, moApp.Settings.JN, new List<int>(), (double)moApp.Settings.EN, strGraphName, originalImage, illustrationImage);

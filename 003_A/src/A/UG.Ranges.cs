@@ -5,13 +5,13 @@ namespace A
 {
     public static partial class UG
     {
-        // The range folds of BVN.ColourRange's result graphs (rows KUX, lines JLX at the same index).
+        // The range folds of BVN.ColourRange's result graphs (rows DistributionChartValues, lines JLX at the same index).
         /// <summary>
         /// Folds the element rows into the range: for each row, each part asked for (module, real,
         /// imaginary) that is above max or below min replaces it, and the row's line becomes the line
         /// of that extreme. Max and min come in as sentinels, so the first value replaces both.
         /// </summary>
-        public static void O(List<JLX> lines, List<KUX> values, ref double max, ref double min, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin)
+        public static void O(List<JLX> lines, List<DistributionChartValues> values, ref double max, ref double min, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin)
         {
             for (int i = 0; i < values.Count; i++)
             {
@@ -27,7 +27,7 @@ namespace A
         /// <summary>
         /// The force rows' fold: each component whose plot switch is on (module, x, y, z) counts.
         /// </summary>
-        public static void O(List<JLX> lines, List<KUX> values, ref double max, ref double min, List<bool> plot, ref JLX lineMax, ref JLX lineMin, bool checkComplex)
+        public static void O(List<JLX> lines, List<DistributionChartValues> values, ref double max, ref double min, List<bool> plot, ref JLX lineMax, ref JLX lineMin, bool checkComplex)
         {
             // Every caller passes false; what the complex check does is in no file.
             if (checkComplex)
@@ -42,7 +42,7 @@ namespace A
         /// The leakage current range (BVN.ColourRange): besides the range it gives the estimated maximum
         /// (GResults.EstMax) from the rows' diameters and soil values.
         /// </summary>
-        public static void O(List<JLX> lines, List<KUX> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)
+        public static void O(List<JLX> lines, List<DistributionChartValues> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)
         {
             // The estimated maximum's rule is in no file.
             throw new NotSupportedException("UG.O(lines, leakage, ..., estimatedMax, ...): the estimated maximum of the leakage current is in no file");
@@ -52,7 +52,7 @@ namespace A
         /// The leakage current density range (BVN.ColourRange): as the leakage current range, with its
         /// estimated maximum.
         /// </summary>
-        public static void AN(List<JLX> lines, List<KUX> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)
+        public static void AN(List<JLX> lines, List<DistributionChartValues> values, ref double max, ref double min, ref double estimatedMax, bool modulus, bool real, bool imaginary, ref JLX lineMax, ref JLX lineMin, PRIROBEXLibrary.Enums.ProjectUnits units)
         {
             // The estimated maximum's rule is in no file.
             throw new NotSupportedException("UG.AN(lines, leakage density, ..., estimatedMax, ...): the estimated maximum of the leakage current density is in no file");

@@ -1190,7 +1190,7 @@ namespace A
         /// neighbours of the same group fe. It also marks sources, impedances and extremes, and the
         /// legend depends on distribution and on whether components is given.
         /// </summary>
-        public void O(double totalLength, Distributions distribution, List<JLX> elements, List<TextBoxDistrib> textBoxes, KUX data, GEX area, bool showModule, bool showReal, bool showImag, double maxLimit, double minLimit, List<GPRItems> gprItems, List<ZItems> impedances, bool showSources, bool showExtremes, bool showAliases, XGSLabModule module, double legendScale, double plValue, double eigValue, double scaleX, List<int> gprIds, double scaleY, string title, Bitmap chart, Bitmap legend, bool constant = false, CRX components = null)
+        public void O(double totalLength, Distributions distribution, List<JLX> elements, List<TextBoxDistrib> textBoxes, DistributionChartValues data, GEX area, bool showModule, bool showReal, bool showImag, double maxLimit, double minLimit, List<GPRItems> gprItems, List<ZItems> impedances, bool showSources, bool showExtremes, bool showAliases, XGSLabModule module, double legendScale, double plValue, double eigValue, double scaleX, List<int> gprIds, double scaleY, string title, Bitmap chart, Bitmap legend, bool constant = false, CRX components = null)
         {
             double sign;
 

@@ -29,7 +29,7 @@ namespace A
             string secondTriangle, string secondGaussian, string secondTwinTriangle,
             string xLabel, string yLabel, string zLabel, string positionLabel,
             Font font, int labelX, int valueX, ref int y, bool showPosition, bool showCoordinates,
-            BEX marker, XGSLabGlobals.Enums.Distributions distribution, KUX result,
+            BEX marker, XGSLabGlobals.Enums.Distributions distribution, DistributionChartValues result,
             StringFormat format, Graphics graphics, PRIROBEXLibrary.Enums.ProjectUnits units)
         {
             SolidBrush brush = new SolidBrush(Color.Black);

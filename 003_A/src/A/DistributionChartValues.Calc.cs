@@ -8,7 +8,7 @@ namespace A
     /// the chart range (XN lower, mi upper) and the lines where the extremes lie (mf at me, mh at
     /// mg). Built by the distribution views (MainWindow.Results, MainWindow.Distribution) and drawn by CEX and XEX.
     /// </summary>
-    public class KUX
+    public class DistributionChartValues
     {
         public List<double> PhasorModList;
         public List<double> PhasorReList;
@@ -21,7 +21,7 @@ namespace A
         public JLX mf;
         public JLX mh;
 
-        public KUX(List<double> values, List<double> realValues, List<double> imaginaryValues, double max, double min, double maxRange, double minRange, JLX lineMax, JLX lineMin)
+        public DistributionChartValues(List<double> values, List<double> realValues, List<double> imaginaryValues, double max, double min, double maxRange, double minRange, JLX lineMax, JLX lineMin)
         {
             PhasorModList = values;
             PhasorReList = realValues;
@@ -29,7 +29,7 @@ namespace A
             Set(max, min, maxRange, minRange, lineMax, lineMin);
         }
 
-        public KUX(ERX<float> forces, double max, double min, double maxRange, double minRange, JLX lineMax, JLX lineMin)
+        public DistributionChartValues(ERX<float> forces, double max, double min, double maxRange, double minRange, JLX lineMax, JLX lineMin)
         {
             EMagnForceOfLinPar = forces;
             Set(max, min, maxRange, minRange, lineMax, lineMin);
@@ -47,7 +47,7 @@ namespace A
         public float[] Forces;
 
         /// <summary>One element's row (BVN.ColourRange): module, real and imaginary value, diameter and soil value.</summary>
-        public KUX(double value, double real, double imaginary, double diameter, System.Numerics.Complex soil)
+        public DistributionChartValues(double value, double real, double imaginary, double diameter, System.Numerics.Complex soil)
         {
             Value = value;
             Real = real;
@@ -57,7 +57,7 @@ namespace A
         }
 
         /// <summary>One element's force row (BVN.ColourRange); the caller reuses its buffer, so it is copied.</summary>
-        public KUX(float[] forces)
+        public DistributionChartValues(float[] forces)
         {
             Forces = (float[])forces.Clone();
         }
