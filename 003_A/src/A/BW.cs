@@ -206,8 +206,8 @@ namespace A
                 if (mTxt.Name == "TBR" || mTxt.Name == "TBX" || mTxt.Name == "TBF" || mTxt.Name == "TBS" || mTxt.Name == "TBT")
                 {
                     // The area, wall and dimension editors all go through the same check with 0 as
-                    // its argument. If IL.XN returns true, focus stays in the editor.
-                    e.Cancel = IL.XN(mTxt, 0);
+                    // its argument. If ValueChecks.XN returns true, focus stays in the editor.
+                    e.Cancel = ValueChecks.XN(mTxt, 0);
                 }
             }
         }

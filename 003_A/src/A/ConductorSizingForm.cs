@@ -79,13 +79,13 @@ namespace A
 		public ConductorSizingForm(IApplication parent) : base(parent) { InitializeComponent(); }
 
 		/// <summary>
-		/// The edit bound checks under the names this window's code uses: IL's, true (cancel) when the
+		/// The edit bound checks under the names this window's code uses: ValueChecks's, true (cancel) when the
 		/// text is not a number or lies below the minimum / above the maximum, the bound allowed.
 		/// </summary>
 		private static class GF
 		{
-			public static bool TXT_ValidatingMin(TextEdit edit, double min) => IL.XN(edit, min);
-			public static bool TXT_ValidatingMax(TextEdit edit, double max) => IL.NN(edit, max);
+			public static bool TXT_ValidatingMin(TextEdit edit, double min) => ValueChecks.XN(edit, min);
+			public static bool TXT_ValidatingMax(TextEdit edit, double max) => ValueChecks.NN(edit, max);
 			/// <summary>As TXT_ValidatingMin, with the minimum itself not allowed (times and currents that must be positive).</summary>
 			public static bool TXT_ValidatingMinExclusive(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
 		}

@@ -117,9 +117,9 @@ namespace A {
 					// Applies only when bww index 2 is selected, and only to the named editors;
 					// any other editor is never checked here.
 					if (textEdit.Name == GDN.O(110869) || textEdit.Name == GDN.O(110888) || textEdit.Name == GDN.O(110907) || textEdit.Name == GDN.O(110928) || textEdit.Name == GDN.O(110941) || textEdit.Name == GDN.O(110954) || textEdit.Name == GDN.O(110971) || textEdit.Name == GDN.O(110986) || textEdit.Name == GDN.O(111001) || textEdit.Name == GDN.O(111001) || textEdit.Name == GDN.O(111022) || textEdit.Name == GDN.O(111047) || textEdit.Name == GDN.O(111074) || textEdit.Name == GDN.O(111097)) {
-						// Cancel keeps the focus in the editor while IL.XN reports the value as
+						// Cancel keeps the focus in the editor while ValueChecks.XN reports the value as
 						// invalid against the bound 0.0.
-						e.Cancel = IL.XN(textEdit, 0.0);
+						e.Cancel = ValueChecks.XN(textEdit, 0.0);
 					}
 				}
 			}

@@ -232,16 +232,16 @@ namespace A
 				// handler.
 				if (textEdit.Name == "tbCircuitSpanStat1" || textEdit.Name == "tbCircuitSpanAngle")
 				{
-					e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, 0.0);
+					e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, 0.0);
 				}
 				if (textEdit.Name == "tbCircuitSpanStat2")
 				{
 					// tbCircuitSpanStat2 gets two bounds, -180 then 180. The second check runs
 					// only when the first passed, so the first failure wins.
-					e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, -180.0);
+					e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, -180.0);
 					if (!e.Cancel)
 					{
-						e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, 180.0);
+						e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, 180.0);
 					}
 				}
 			}

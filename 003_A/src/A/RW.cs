@@ -218,17 +218,17 @@ namespace A
                 // designer silently drops its check.
                 if (textEdit.Name == "txtLayerName")
                 {
-                    e.Cancel = IL.FN((TextEdit)sender, 0.0);
+                    e.Cancel = ValueChecks.FN((TextEdit)sender, 0.0);
                 }
                 if (textEdit.Name == "txtLayerThickness")
                 {
-                    e.Cancel = IL.FN((TextEdit)sender, 0.0);
+                    e.Cancel = ValueChecks.FN((TextEdit)sender, 0.0);
                 }
                 if (textEdit.Name == "txtPoissonRatio")
                 {
                     // Validation cancels if either check against the 1.0 or 100.0 bound reports a
                     // failure.
-                    e.Cancel = (IL.XN((TextEdit)sender, 1.0) || IL.NN((TextEdit)sender, 100.0));
+                    e.Cancel = (ValueChecks.XN((TextEdit)sender, 1.0) || ValueChecks.NN((TextEdit)sender, 100.0));
                 }
             }
         }

@@ -538,66 +538,66 @@ namespace A
                 // Each field is checked against a lower and an upper bound on the edited box.
                 if (textEdit.Name == GDN.O(106623) || textEdit.Name == GDN.O(68569) || textEdit.Name == GDN.O(106632) || textEdit.Name == GDN.O(106643) || textEdit.Name == GDN.O(106654))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106665))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(5000000));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(5000000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106702))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106721))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(1));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100000));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106734))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(600));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(600));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(800));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(800));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106751))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(100));
                     }
                 }
                 else if (textEdit.Name == GDN.O(68630))
                 {
-                    e.Cancel = IL.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
+                    e.Cancel = ValueChecks.XN((DevExpress.XtraEditors.TextEdit)sender, (double)(0));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(8848));
+                        e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(8848));
                     }
                 }
                 else if (textEdit.Name == GDN.O(85364))
                 {
-                    e.Cancel = IL.XN(bos, (double)(-50));
+                    e.Cancel = ValueChecks.XN(bos, (double)(-50));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bos, (double)(50));
+                        e.Cancel = ValueChecks.NN(bos, (double)(50));
                     }
                 }
                 else if (textEdit.Name == GDN.O(106766))
@@ -610,19 +610,19 @@ namespace A
                     }
                     else
                     {
-                        e.Cancel = IL.O(this.bpg, this.bqg);
+                        e.Cancel = ValueChecks.O(this.bpg, this.bqg);
                         if (!e.Cancel)
                         {
-                            e.Cancel = IL.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
+                            e.Cancel = ValueChecks.NN((DevExpress.XtraEditors.TextEdit)sender, (double)(2000));
                         }
                     }
                 }
                 else if (textEdit.Name == GDN.O(106783))
                 {
-                    e.Cancel = IL.FN(bqi, (double)(0));
+                    e.Cancel = ValueChecks.FN(bqi, (double)(0));
                     if (!e.Cancel)
                     {
-                        e.Cancel = IL.NN(bqi, (double)(1));
+                        e.Cancel = ValueChecks.NN(bqi, (double)(1));
                     }
                 }
             }

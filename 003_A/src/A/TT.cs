@@ -216,12 +216,12 @@ namespace A {
                 => VR.SetColumnFormat(column, unit == LengthUnit.Meter ? EJ.None : EJ.Length, translation, multiply);
         }
 
-        /// <summary>The edit bound checks under the names this window's code uses (IL's, as A/SY.CoronaAndHandlers call them).</summary>
+        /// <summary>The edit bound checks under the names this window's code uses (ValueChecks's, as A/SY.CoronaAndHandlers call them).</summary>
         private static class ValidationHelper
         {
-            public static bool IsLowerThan(TextEdit edit, double min) => IL.XN(edit, min);
-            public static bool IsGreaterThan(TextEdit edit, double max) => IL.NN(edit, max);
-            /// <summary>Not a number, or at most the bound (the bound itself is refused), as IL's checks read the edit.</summary>
+            public static bool IsLowerThan(TextEdit edit, double min) => ValueChecks.XN(edit, min);
+            public static bool IsGreaterThan(TextEdit edit, double max) => ValueChecks.NN(edit, max);
+            /// <summary>Not a number, or at most the bound (the bound itself is refused), as ValueChecks's checks read the edit.</summary>
             public static bool IsLowerOrEqual(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value <= min;
             public static bool IsNotEmpty(string text) => !string.IsNullOrEmpty(text);
             public static bool IsNumber(string text) => double.TryParse(text, out double _);

@@ -650,7 +650,7 @@ namespace A
                     {
                         // The shade depends on where the row's group sits among the distinct
                         // nonzero IDMain values in ekd. The green channel becomes 240 or 225
-                        // depending on IL, or stays 0 when neither test holds. For example, 240
+                        // depending on ValueChecks, or stays 0 when neither test holds. For example, 240
                         // gives RGB(255, 240, 255).
                         List<int> list = (from s in this.ekd
                                           where s.IDMain != 0
@@ -669,11 +669,11 @@ namespace A
                             && fieldName != GDN.O(92774) && fieldName != GDN.O(92937) && fieldName != GDN.O(93008);
                         if (flagColor)
                         {
-                            if (IL.O(list.IndexOf(conductors.IDMain)))
+                            if (ValueChecks.O(list.IndexOf(conductors.IDMain)))
                             {
                                 num3 = 240;
                             }
-                            if (IL.AN(list.IndexOf(conductors.IDMain)))
+                            if (ValueChecks.AN(list.IndexOf(conductors.IDMain)))
                             {
                                 num3 = 225;
                             }

@@ -126,9 +126,9 @@ namespace A
                 TextEdit edit = (TextEdit)sender;
                 // Matched by control Name, so renaming an editor silently removes its validation.
                 if (edit.Name == GDN.O(66829) || edit.Name == GDN.O(66852))
-                    e.Cancel = IL.XN((TextEdit)sender, 0d);
+                    e.Cancel = ValueChecks.XN((TextEdit)sender, 0d);
                 if (edit.Name == GDN.O(66877))
-                    e.Cancel = IL.FN(((TextEdit)sender).Text);
+                    e.Cancel = ValueChecks.FN(((TextEdit)sender).Text);
             }
         }
 

@@ -7,7 +7,7 @@ namespace A
     /// text is not a number or lies beyond the bound. The message comes from the form's
     /// InvalidValue handler.
     /// </summary>
-    public static class IL
+    public static class ValueChecks
     {
         /// <summary>The value is below the lower bound (the bound itself is allowed).</summary>
         public static bool XN(TextEdit edit, double min) => !double.TryParse(edit.Text, out double value) || value < min;
