@@ -761,7 +761,7 @@ namespace A
         {
             // Only a Grounds study whose calculation status is not NN resets its result scaling
             // through kun(0).
-            if (moApp.Calc.CalcStatus != KYN.NN && moApp.Module == XGSLabModule.Grounds)
+            if (moApp.Calc.CalcStatus != CalculationStatus.NN && moApp.Module == XGSLabModule.Grounds)
             {
                 kun(0);
                 Messages.O(new MessageEntry(MessageKind.Info, HFX.QF, ((MainApplication)moApp).O.O(GDN.O(39342))));
@@ -844,12 +844,12 @@ namespace A
             string text = GDN.O(24226);
             // The notice dialog is shown only while its setting allows it; kue runs whether or not
             // the dialog appears.
-            if (JJX.O(XGSLab.Properties.Settings.Default, text))
+            if (HideableNoticeForm.O(XGSLab.Properties.Settings.Default, text))
             {
                 string message = ((MainApplication)moApp).O.O(GDN.O(35593));
                 string title = ((MainApplication)moApp).O.O(GDN.O(35616));
                 string option = ((MainApplication)moApp).O.O(GDN.O(35639));
-                Form form = new JJX(XGSLab.Properties.Settings.Default, message, title, option, text);
+                Form form = new HideableNoticeForm(XGSLab.Properties.Settings.Default, message, title, option, text);
                 form.ShowDialog();
             }
 
