@@ -2,7 +2,7 @@ using System.Globalization;
 
 namespace A
 {
-    // Translator members only misc6's files (ConductorsLibraryForm) call.
+    // Translator members only ConductorsLibraryForm calls.
     public partial class Translator
     {
         /// <summary>A numbered text with its values filled in (ConductorsLibraryForm's one-row-only message), as O(string, args).</summary>
