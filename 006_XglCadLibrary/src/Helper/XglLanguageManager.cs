@@ -154,10 +154,11 @@ namespace XglCadLibrary.Helper
     {
       if (aMenu == null)
         return;
-      // A non-ToolStripMenuItem in Items, such as a separator, makes the foreach cast throw. The
-      // exception escapes, because the cast sits outside the try.
-      foreach (ToolStripMenuItem o in aMenu.Items)
+      // A non-ToolStripMenuItem in Items, such as a separator, is skipped.
+      foreach (ToolStripItem menuItem in aMenu.Items)
       {
+        ToolStripMenuItem o = menuItem as ToolStripMenuItem;
+        if (o == null) continue;
         try
         {
           string text = "";

@@ -193,9 +193,8 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             if (aMenu == null)
                 return;
 
-            // The foreach casts every item to ToolStripMenuItem, so a separator or other item type
-            // throws here, outside the try.
-            foreach (ToolStripMenuItem mnu_item in aMenu.Items)
+            // Only menu items are visited; separators and other item types are skipped.
+            foreach (ToolStripMenuItem mnu_item in aMenu.Items.OfType<ToolStripMenuItem>())
             {
                 try
                 {
@@ -225,7 +224,7 @@ namespace XglLibrary.Classes.HelpersAndGlobals
             if (aMenu == null)
                 return;
 
-            foreach (ToolStripMenuItem mnu_item in aMenu.Items)
+            foreach (ToolStripMenuItem mnu_item in aMenu.Items.OfType<ToolStripMenuItem>())
             {
                 try
                 {
