@@ -45,5 +45,25 @@ namespace Tests.Part002
             history.Undo();
             Assert.Equal(1f, line.Pe.X);
         }
+
+        // An unmarked drag, a marked add, another unmarked drag: undo takes back the last drag only.
+        [Fact]
+        public void UndoTakesBackOnlyTheTopRunOfAMark()
+        {
+            var elements = new List<XglDrawObject>();
+            var history = new XglHistory(ref elements);
+            XglLine line = new XglLine(0, 0, 0, 1, 0, 0), added = new XglLine(0, 1, 0, 1, 1, 0);
+            elements.Add(line);
+            history.Append(line, ObjectOperations.Modified, "");
+            line.Pe = new XglVertex(2, 0, 0);
+            elements.Add(added);
+            history.Append(added, ObjectOperations.Added, "10:00:00");
+            history.Append(line, ObjectOperations.Modified, "");
+            line.Pe = new XglVertex(3, 0, 0);
+
+            history.Undo();
+            Assert.Equal(2f, line.Pe.X);
+            Assert.Equal(2, elements.Count);
+        }
     }
 }

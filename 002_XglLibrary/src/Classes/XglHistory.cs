@@ -70,10 +70,9 @@ namespace XglLibrary.Classes
         {
             if (_history.Count == 0) return;
             var hi = _history.Peek();
-            // All entries in the stack with the top entry's mark are undone together, counted
-            // across the whole stack, not only adjacent ones. With the default empty mark, every
-            // unmarked entry is popped in one step.
-            var count = _history.Count(i => i.Mark == hi.Mark);
+            // The run of adjacent entries from the top that share the top entry's mark is undone
+            // together. With the default empty mark, adjacent unmarked entries go in one step.
+            var count = _history.TakeWhile(i => i.Mark == hi.Mark).Count();
             for (int i = 0; i < count; i++)
             {
                 hi = _history.Pop();
@@ -112,7 +111,7 @@ namespace XglLibrary.Classes
             if (_history_redo.Count == 0) return;
             var hi = _history_redo.Peek();
             // The same mark grouping applies to redo, mirroring Undo.
-            var count = _history_redo.Count(i => i.Mark == hi.Mark);
+            var count = _history_redo.TakeWhile(i => i.Mark == hi.Mark).Count();
             for (int i = 0; i < count; i++)
             {
                 hi = _history_redo.Pop();
