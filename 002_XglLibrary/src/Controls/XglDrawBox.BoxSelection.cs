@@ -159,9 +159,9 @@ namespace XglLibrary.Controls {
             }
           }
         });
-      // Null only when both lists are empty; otherwise commonIntersections is returned, even when
-      // it is empty.
-      return !commonIntersections.Any() && !crappedIntersections.Any() ? null : commonIntersections;
+      // Null only when both lists are empty; otherwise the crossed lines, or the lines inside when
+      // none is crossed.
+      return !commonIntersections.Any() && !crappedIntersections.Any() ? null : crappedIntersections.Any() ? crappedIntersections : commonIntersections;
     }
 
     /// <summary>
