@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ValvoZa.Classes.Support;
+using XGSLabGlobals.Enums;
 
 namespace A
 {
@@ -52,6 +53,12 @@ namespace A
                 // Ok handler writes the title into it and passes it by ref to BVN, which may
                 // replace the reference.
                 cnq = txtBoxDistrib;                
+                // Loads the box's title and its type flag (the orientation BVN sets from the four checks).
+                textEdit_Title.Text = cnq.Title;
+                checkEditHeader.Checked = cnq.Orientation == OrientationTxtBox.Vertical_Down;
+                checkEditLogo.Checked = cnq.Orientation == OrientationTxtBox.Horizontal_Above;
+                checkEditStat.Checked = cnq.Orientation == OrientationTxtBox.Horizontal_Below;
+                checkEditPage.Checked = cnq.Orientation == OrientationTxtBox.Vertical_Up;
             }
             catch (Exception excp)
             {
