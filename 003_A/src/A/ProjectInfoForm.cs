@@ -157,10 +157,9 @@ namespace A
 				}
 				else
 				{
-					// The record is read before CreateDefaultProject runs, so it reflects the
-					// state before the default project exists.
-					record = ES.FirstRecordDefault(this.App);
+					// The default project is created first, so the record read is the new one.
 					BOL.CreateDefaultProject(this.App);
+					record = ES.FirstRecordDefault(this.App);
 					dataBindingRecord.DataSource = record;
 				}
 
