@@ -362,8 +362,12 @@ namespace A
 		public override void O(NavigatorButtonClickEventArgs e)
 		{
 			AN();
-			// The status is set to ModelPrepared after AN even when AN returned early.
-			diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
+			// The status drops to ModelPrepared after AN unless AN left it at or past Loading (the
+			// discard was declined) or at ModelCreated (the last cell was deleted).
+			if (diy.Status.Value < XGSLabStatusEnum.Loading)
+			{
+				diy.Status.Value = XGSLabStatusEnum.ModelPrepared;
+			}
 			MainWindow.DetailPanel.ActivateGroupBox(XGSLab.Controls.DataBoxes.Display, false, true);
 			e.Handled = true;
 		}
