@@ -43,6 +43,7 @@ namespace XGSLab.Controls
         /// </summary>
         private void Panel_OnRefreshGui(object sender, PropertyChangedEventArgs e)
         {
+            GuiRefreshScope.Begin();
             try
             {
                 if (_app == null) return;
@@ -51,7 +52,6 @@ namespace XGSLab.Controls
                 {
                     return;
                 }
-                GuiRefreshScope.Begin();
                 // Data elements are reloaded before the switch so every case below binds against
                 // current data.
                 RefreshDataElements();
