@@ -55,7 +55,7 @@ namespace A
         /// </summary>
         private void OnProgress(object sender, EventArgs e)
         {
-            Int32 total = 0;
+            Int32 total = calculation.Max - calculation.Min + 1;
 
             Int32 percent;
 
