@@ -710,9 +710,8 @@ namespace A
 			}
 			for (int i = 0; i < count; i++)
 			{
-				// Distance is measured from the lc_ef start coordinates even though the points
-				// come from the magnetic-field line.
-				distance = FieldGeometry.O(settings.lc_ef_x2d, settings.lc_ef_y2d, settings.lc_ef_z2d, moApp.PostPro.FD_LC_MF.Xarray[i], moApp.PostPro.FD_LC_MF.Yarray[i], moApp.PostPro.FD_LC_MF.Zarray[i]);
+				// Distance is measured from the magnetic-field line's start coordinates (lc_mf).
+				distance = FieldGeometry.O(settings.lc_mf_x2d, settings.lc_mf_y2d, settings.lc_mf_z2d, moApp.PostPro.FD_LC_MF.Xarray[i], moApp.PostPro.FD_LC_MF.Yarray[i], moApp.PostPro.FD_LC_MF.Zarray[i]);
 				if (projectUnits == ProjectUnits.SI)
 				{
 					table[i, 0] = moApp.PostPro.FD_LC_MF.Xarray[i];
