@@ -96,10 +96,10 @@ namespace A
             }
             moApp.Calc.SetxParams(moApp.CurrentCalculation, showWindow);
 
-            // Blocks the UI thread until the calculation leaves status NN, pumping messages every
+            // Blocks the UI thread until the calculation leaves status AN and NN, pumping messages every
             // 250 ms so the form stays responsive and the Invoke calls from the worker's events
             // can run; without DoEvents those Invoke calls would deadlock against this loop.
-            while (moApp.Calc.CalcStatus != CalculationStatus.NN)
+            while (moApp.Calc.CalcStatus == CalculationStatus.AN || moApp.Calc.CalcStatus == CalculationStatus.NN)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(250);
