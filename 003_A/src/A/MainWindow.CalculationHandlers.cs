@@ -485,11 +485,11 @@ namespace A
                         {
                             pbfm = (moApp.FormsManage.ProgressBars.Pbtotal as ProgressBarsForm);
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + progress.ValuesCurrent + GDN.O(17976) + progress.ValuesMaximum;
-                            // Value is assigned before Maximum. A Value above the old Maximum
+                            // Maximum is assigned before Value. A Value above the old Maximum
                             // makes the WinForms ProgressBar throw, so the order matters when the
                             // maximum grows.
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18029));
                             break;
                         }
@@ -498,8 +498,8 @@ namespace A
                             pbfm = (moApp.FormsManage.ProgressBars.Pbpartsin as ProgressBarsForm);
 
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + progress.ValuesCurrent + GDN.O(17976) + progress.ValuesMaximum;
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18047));
                             break;
                         }
@@ -512,8 +512,8 @@ namespace A
                             var Items = moApp.GetLinkedZones(0, moApp.CurrentZone).OrderBy(Po => Po.Part).ToList();
                             var sample_zone = Items[progress.ValuesCurrent - 1];
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + sample_zone.Part + GDN.O(17976) + progress.ValuesMaximum;
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18047));
                             break;
                         }
@@ -525,8 +525,8 @@ namespace A
                             var Items = moApp.GetLinkedZones(1, 0).OrderBy(Po => Po.Part).ToList();
                             var sample_zone = Items[progress.ValuesCurrent - 1];
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + sample_zone.Part + GDN.O(17976) + progress.ValuesMaximum;
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18047));
                             break;
                         }
@@ -535,8 +535,8 @@ namespace A
                             pbfm = (moApp.FormsManage.ProgressBars.Pbcapelectric as ProgressBarsForm);
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + progress.ValuesCurrent + GDN.O(17976) + progress.ValuesMaximum;
 
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18074));
                             break;
                         }
@@ -545,8 +545,8 @@ namespace A
                             pbfm = (moApp.FormsManage.ProgressBars.Pbcapmagnetic as ProgressBarsForm);
                             line = moApp.Language.TranslateKey(GDN.O(17958)) + " " + progress.ValuesCurrent + GDN.O(17976) + progress.ValuesMaximum;
 
-                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.progressBar1.Maximum = progress.ValuesMaximum;
+                            pbfm.progressBar1.Value = progress.ValuesCurrent;
                             pbfm.lbl2.Text = moApp.Language.TranslateKey(GDN.O(18093));
                             break;
                         }
