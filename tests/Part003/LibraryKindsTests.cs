@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using A;
 using DevExpress.XtraGrid.Views.Grid;
@@ -83,6 +84,22 @@ namespace Tests.Part003
                 }
                 Assert.Empty(boxes.Answered);
             });
+        }
+
+        // The grid's shortcuts (DataEntryForm.grid_KeyDown): Ctrl+S in the grid saves as "OK" does.
+        [Fact]
+        public void ConstantEnEditedInTheGridIsStoredByCtrlS()
+        {
+            WithEditor<DNN>(LibFormsType.LibConstantsEN, (app, form, boxes) =>
+            {
+                ((GridView)form.dji.MainView).SetRowCellValue(0, "Description", "Copper");
+                DataGridView table = form.dji.Controls.OfType<DataGridView>().Single();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new KeyEventArgs(Keys.Control | Keys.S) });
+                using (var stored = Stored(app))
+                {
+                    Assert.Equal("Copper", stored.LibConstantsEN.Single().Description);
+                }
+            }, ctx => ctx.LibConstantsEN.Add(new LibConstantsEN { Description = "Cu", K = 234.5f, Beta = 226f }));
         }
 
         // NXN (IEEE constants, FormBuilder): its own new row, the same way.

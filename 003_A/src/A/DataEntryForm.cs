@@ -99,8 +99,8 @@ namespace A
         }
 
         /// <summary>
-        /// This handler is attached to both the grid control and its view, so Ctrl+A may run
-        /// SelectAll twice for one key press.
+        /// This handler is attached to the view, and grid_KeyDown on the grid control also selects
+        /// all, so Ctrl+A may run SelectAll twice for one key press.
         /// </summary>
         private void gv_KeyDown(object? sender, KeyEventArgs e)
         {
@@ -640,7 +640,7 @@ namespace A
             dji.TabIndex = 11;
             dji.UseEmbeddedNavigator = true;
             dji.ViewCollection.AddRange(new BaseView[] { djj });
-            dji.KeyDown += gv_KeyDown;
+            dji.KeyDown += grid_KeyDown;
             // 
             // djj
             // 
