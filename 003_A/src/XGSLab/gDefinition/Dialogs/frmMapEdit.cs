@@ -129,9 +129,8 @@ namespace XGSLab.gDefinition.Dialogs
                     return;
                 this.Text = diy.Core.Language.GS(GStrings.strMapEdit);
 
-                diy.Project.ctx.GroundMap.Load();
                 // Loads only this project's points into the context. Local still holds any entries
-                // tracked before, including those from the unfiltered load above.
+                // tracked before.
                 diy.Project.ctx.GroundMap.Where(t => t.IDProject == this.diy.Project.IDProject).Load();
                 // Setting DataSource to null first makes the grid rebind to the new binding list
                 // instead of keeping its old column state.
