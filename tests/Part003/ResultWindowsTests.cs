@@ -78,6 +78,18 @@ namespace Tests.Part003
             });
         }
 
+        // A line graph frame's touch voltages (GraphForm's recalculation, MVN.XN, for the DIS_ABS module): a point with
+        // no reference potential has no touch voltage, scaled or not; one with a reference gets the scaled difference.
+        [Fact]
+        public void LineTouchVoltageIsZeroWhereThePointHasNoReference()
+        {
+            var line = new ValvoZa.Classes.Support.FD_LC_TSV(0, 0, 0) { FieldArray = new[] { new Complex(5, 0), new Complex(5, 0) }, Vrif = new[] { Complex.Zero, new Complex(8, 0) } };
+            var factors = new List<ZoneTouchStepFactors> { new ZoneTouchStepFactors(0, 2, 1, 2, 1) };
+            var options = new WUX(0, 0, 0, 0, 0, 10, 1, 1, "L1", Complex.Zero, false, false, false);
+            MVN.XN(line, options, null, factors, Standard.Custom, XGSLabModule.DIS_ABS);
+            Assert.Equal(new[] { Complex.Zero, new Complex(6, 0) }, line.Ut);
+        }
+
         // The ribbon's conductor summary (afc): one row per conductor with the name of its stored type code (the
         // panel's default 0, the bundle 4) and its length, in the stored metres of a metric project.
         [Fact]

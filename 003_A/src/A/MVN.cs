@@ -81,13 +81,13 @@ namespace A
                             // dropped and Ut keeps the phase of the potential difference. For
                             // example, a factor of 3+4i scales by 5.
                             result.Ut[index] = Complex.Abs(factors[0].cFt)
-                                * (reference[index] - result.FieldArray[index]);
+                                * result.Ust[index];
                             result.Us[index] = Complex.Abs(factors[0].cFs) * result.Uss[index];
                         }
                         else if (options.O)
                         {
                             result.Ut[index] = Complex.Abs(factors[0].cFtCov)
-                                * (reference[index] - result.FieldArray[index]);
+                                * result.Ust[index];
                             result.Us[index] = Complex.Abs(factors[0].cFsCov) * result.Uss[index];
                         }
                     }
@@ -177,13 +177,13 @@ namespace A
                         if (!options.O)
                         {
                             result.Ut[index] = Complex.Abs(factors[0].cFt)
-                                * (reference[index] - result.FieldArray[index]);
+                                * result.Ust[index];
                             result.Us[index] = Complex.Abs(factors[0].cFs) * result.Uss[index];
                         }
                         else if (options.O)
                         {
                             result.Ut[index] = Complex.Abs(factors[0].cFtCov)
-                                * (reference[index] - result.FieldArray[index]);
+                                * result.Ust[index];
                             result.Us[index] = Complex.Abs(factors[0].cFsCov) * result.Uss[index];
                         }
                     }
