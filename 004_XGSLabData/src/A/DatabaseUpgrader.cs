@@ -4144,8 +4144,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// For each source row, finds or creates a library entry and passes a command formatted
-		/// with its ID to Database.SqlQuery. Does nothing when libraryPath is empty. Rows whose
+		/// For each source row, finds or creates a library entry and runs a command formatted
+		/// with its ID through Database.ExecuteSqlCommand. Does nothing when libraryPath is empty. Rows whose
 		/// bundleCount is at most 1 go to LibConductors; the rest go to LibLines with type 4. Any
 		/// exception ends the whole migration silently, and entries saved before it stay.
 		/// </summary>
@@ -4185,7 +4185,7 @@ namespace A
 									}
 									knownConductors.Add(libConductors);
 									string cmdText = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), this.GetConductorType(sqlCeDataReader), (object)libConductors.ID);
-									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText);
+									_ = gsDataEntities.Database.ExecuteSqlCommand(cmdText);
 									break;
 								}
 								// A row reuses an existing entry only when it matches at all five
@@ -4196,7 +4196,7 @@ namespace A
 								if (i == 4)
 								{
 									string cmdText2 = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), this.GetConductorType(sqlCeDataReader), (object)libConductors.ID);
-									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText2);
+									_ = gsDataEntities.Database.ExecuteSqlCommand(cmdText2);
 								}
 							}
 						}
@@ -4210,13 +4210,13 @@ namespace A
 									libLines = this.CreateLibLine(gsDataEntities, sqlCeDataReader);
 									knownLines.Add(libLines);
 									string cmdText3 = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), 4, (object)libLines.ID);
-									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText3);
+									_ = gsDataEntities.Database.ExecuteSqlCommand(cmdText3);
 									break;
 								}
 								if (j == 4)
 								{
 									string cmdText4 = string.Format(KFX.O(158018), (object)KU.O(sqlCeDataReader, KFX.O(158160)), 4, (object)libLines.ID);
-									_ = gsDataEntities.Database.SqlQuery<Conductors>(cmdText4);
+									_ = gsDataEntities.Database.ExecuteSqlCommand(cmdText4);
 								}
 							}
 						}
