@@ -159,9 +159,8 @@ namespace XglLibrary.Controls {
             }
           }
         });
-      // Null only when both lists are empty; otherwise the crossed lines, or the lines inside when
-      // none is crossed.
-      return !commonIntersections.Any() && !crappedIntersections.Any() ? null : crappedIntersections.Any() ? crappedIntersections : commonIntersections;
+      // The crossed lines when there are any, else the lines inside, else null.
+      return crappedIntersections.Any() ? crappedIntersections : commonIntersections.Any() ? commonIntersections : null;
     }
 
     /// <summary>
