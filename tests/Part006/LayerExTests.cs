@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Drawing;
+using XglCadLibrary.Forms;
 using XglCadLibrary.Classes.Layers;
 using Xunit;
 
@@ -24,6 +26,19 @@ namespace Tests.Part006
             Assert.False(layer.Locked);
             Assert.True(layer.Special);
             Assert.True(layer.IsFromDb);
+        }
+
+        [Fact]
+        public void LayerAddedThroughTheGridIsListedOnce()
+        {
+            var layers = new List<LayerEx> { new LayerEx("Soil", true, Color.Red) { ID = 4 } };
+            var form = new XglLayerPropForm(null, layers);
+            form.bsData.DataSource = layers;
+
+            var added = form.bsData.AddNew();
+
+            Assert.Equal(2, layers.Count);
+            Assert.Same(added, layers[1]);
         }
     }
 }

@@ -404,9 +404,8 @@ namespace XglCadLibrary.Forms
             };
             if (e.NewObject is LayerEx layer)
             {
-                // A new layer goes into the bound list and into the add list. The add list is what
-                // makes the closing prompt appear for unsaved new layers.
-                _layers.Add(layer);
+                // The binding source puts the new layer into the bound list; here it goes into the
+                // add list, which makes the closing prompt appear for unsaved new layers.
                 _layersAdd.Add(layer);
             }
         }
