@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows.Forms;
 using XglLibrary.Classes.HelpersAndGlobals;
 using Xunit;
@@ -20,6 +21,17 @@ namespace Tests.Part002
             new XglLanguageManager(assembly).ChangeMenuItems(menu);
             new XglCadLibrary.Helper.XglLanguageManager(assembly).ChangeMenuItems(menu);
             Assert.Equal("Paste", context.Items[2].Text);
+        }
+
+        // An empty culture falls back to the default language (CAD copy).
+        [Fact]
+        public void EmptyCultureSetsTheDefaultLanguage()
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var manager = new XglCadLibrary.Helper.XglLanguageManager(typeof(XglLanguageManager).Assembly);
+            try { manager.SetLanguage(""); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            Assert.Equal("ko-KR", manager.Culture);
         }
     }
 }

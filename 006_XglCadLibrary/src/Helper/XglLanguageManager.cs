@@ -83,9 +83,9 @@ namespace XglCadLibrary.Helper
     {
       if (culture_string == "")
       {
-        // An empty culture falls back to "ko_KR". Resource base names are built from this exact
-        // string, so the resource files must use the same underscore form.
-        _mCulture = "ko_KR";
+        // An empty culture falls back to "ko-KR". Resource base names are built from this exact
+        // string, so the resource files must use the same hyphen form.
+        _mCulture = "ko-KR";
       }
       else
       {
