@@ -158,12 +158,12 @@ namespace XglCadLibrary
 
             // Create the mesh
             Mesh mesh = new(pointLst.ToList(), In.ToList());
+            Add(mesh, curBlock, false);
 
             // Set after Add because Add resets ColorMethod to byParent; the order is what keeps
             // the fill yellow.
             mesh.ColorMethod = colorMethodType.byEntity;
             mesh.Color = Color.Yellow;
-            Add(mesh, curBlock, false);
             return curBlock;
         }
 

@@ -100,6 +100,17 @@ namespace Tests.Part006
             Assert.Empty(md.Entities);
         }
 
+        [Fact]
+        public void InjectionPointFillKeepsItsOwnYellow()
+        {
+            var md = new ModelDesign(false);
+            Activator.CreateInstance(typeof(XglSymbol).Assembly.GetType("XglCadLibrary.SymbolBlocks"), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { md }, null);
+
+            var fill = md.Blocks.First(b => b.Name == SymbolType.InjectionPoint.ToString()).Entities.OfType<devDept.Eyeshot.Entities.Mesh>().Single();
+            Assert.Equal(devDept.Eyeshot.Entities.colorMethodType.byEntity, fill.ColorMethod);
+            Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), fill.Color.ToArgb());
+        }
+
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));
     }
 }
