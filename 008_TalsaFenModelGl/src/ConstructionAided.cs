@@ -671,8 +671,9 @@ namespace TalsaFen.ModelGl
                     _PolarDim[1].IsLocked ? _allInputColor : Model.Maker.EchoTextBackColor,
                     alignment);
 
-                // This forces Polar mode while AutoOrtho is on, even in the middle of a draw.
-                if (AutoOrtho)
+                // This forces Polar mode while AutoOrtho is on, even in the middle of a draw, once
+                // there is a start point to measure from.
+                if (AutoOrtho && StartPoint != null)
                     ActiveType = ContructionType.Polar;
             }
             else if (_AreaCursor == 1)
