@@ -77,6 +77,12 @@ namespace TalsaFen.ModelGl
         }
 
         /// <summary>
+        /// Shared notifier that Show, Warning and Error deliver to; handlers attach to its
+        /// OnMessagesNotify.
+        /// </summary>
+        public static MessagesNotifier Notifier { get; } = new MessagesNotifier();
+
+        /// <summary>
         /// Null parameters become empty strings before formatting.
         /// </summary>
         private string FormatMessage(string format)
@@ -161,24 +167,24 @@ namespace TalsaFen.ModelGl
         #region methods
 
         /// <summary>
-        /// Nothing is shown when the code has no text. Each call creates a new MessagesNotifier, so
-        /// only handlers attached to that new instance receive it.
+        /// Nothing is shown when the code has no text. The text goes to the handlers attached to
+        /// Notifier.
         /// </summary>
         public virtual void Show()
         {
             if (!string.IsNullOrEmpty(Description))
-                (new MessagesNotifier()).Info(Description);
+                Notifier.Info(Description);
         }
 
         public virtual void Warning()
         {
             if (!string.IsNullOrEmpty(Description))
-                (new MessagesNotifier()).Warning(Description);
+                Notifier.Warning(Description);
         }
         public virtual void Error()
         {
             if (!string.IsNullOrEmpty(Description))
-                (new MessagesNotifier()).Error(Description);
+                Notifier.Error(Description);
         }
         #endregion
     }
