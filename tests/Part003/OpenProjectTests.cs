@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using A;
+using XGSLabData.db;
 using Xunit;
 
 namespace Tests.Part003
@@ -68,6 +70,31 @@ namespace Tests.Part003
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        // The fragmentation and mesh rebuild (MainWindow.HX, as the set-connections item runs it): a conductor whose
+        // sampling differs from that of the stored segments has its segments rebuilt (BVN.EN, whose first step raises
+        // a child conductor's reference to 1).
+        [Fact]
+        public void RebuildRedoesTheSegmentsWhenTheConductorsSamplingDiffers()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    var conductor = new Conductors { IDProject = app.Project.IDProject, idx = 1, ly_Xe = 10.0, ly_L = 10.0, fr_Nint = 2, lx_Chld = true, Enabled = true };
+                    app.Project.ctx.Conductors.Add(conductor);
+                    app.Project.ctx.Segments.Add(new Segments { IDProject = app.Project.IDProject, idx = 1, fs_Nint = 1, Enabled = true });
+                    app.Project.ctx.SaveChanges();
+                    // HX reports its progress through the window's Invoke, which needs the window's handle (the
+                    // harness window is not shown).
+                    Assert.NotEqual(IntPtr.Zero, app.MainWindow.Handle);
+
+                    typeof(MainWindow).GetMethod("HX", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(app.MainWindow, null);
+
+                    Assert.Equal(1, conductor.dv_Nref);
+                }
+            });
         }
     }
 }

@@ -127,7 +127,7 @@ namespace A
 
                     CN(step++, steps, "");
                     int elementCount = conductors.Sum((Conductors o) => o.el_Nint * 3);
-                    if (!segments.Any() || NN(conductorSamplings, segmentSamplings) || conductors.Sum((Conductors o) => o.el_Nint) != elementCount)
+                    if (!segments.Any() || !NN(conductorSamplings, segmentSamplings) || conductors.Sum((Conductors o) => o.el_Nint) != elementCount)
                     {
                         BVN.EN(moApp);
                     }
