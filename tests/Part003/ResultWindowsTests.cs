@@ -117,5 +117,15 @@ namespace Tests.Part003
                 }
             });
         }
+
+        // The chart list's close-up (MainWindow.cbCChartPresent_CloseUp) maps the picked chart's name to its graph kind
+        // (FindingEnumerationGraph) before the image display, which is in no file: the equivalent touch voltages chart
+        // is told from the touch voltages one.
+        [Fact]
+        public void EquivalentTouchVoltagesChartKeepsItsGraphKind()
+        {
+            var find = typeof(MainWindow).GetMethod("FindingEnumerationGraph", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal(EnumerationGraph.TouchVoltagesEq, find.Invoke(null, new object[] { EnumerationGraph.TouchVoltagesEq.ToString() }));
+        }
     }
 }

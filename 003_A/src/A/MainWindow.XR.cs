@@ -246,9 +246,9 @@ namespace A
         /// <summary>
         /// Maps a chart item name to its graph kind by substring, first match wins, so order
         /// matters: a name whose text contains a shorter earlier name resolves to the earlier one.
-        /// For example, a value holding "TouchVoltagesEq" returns TouchVoltages, and
-        /// "BuriedGWLVlineGraph1" returns BuriedGWLVlineGraph. Put longer names before their
-        /// prefixes if they must be told apart. An unmatched name returns NONE.
+        /// For example, "BuriedGWLVlineGraph1" returns BuriedGWLVlineGraph. Put longer names before
+        /// their prefixes if they must be told apart (TouchVoltages skips names holding
+        /// "TouchVoltagesEq" instead). An unmatched name returns NONE.
         /// </summary>
         private static EnumerationGraph FindingEnumerationGraph(string cadena)
         {
@@ -261,7 +261,7 @@ namespace A
             {
                 return EnumerationGraph.SurPotential;
             }
-            if (cadena.Contains(EnumerationGraph.TouchVoltages.ToString()))
+            if (cadena.Contains(EnumerationGraph.TouchVoltages.ToString()) && !cadena.Contains(EnumerationGraph.TouchVoltagesEq.ToString()))
             {
                 return EnumerationGraph.TouchVoltages;
             }
