@@ -63,7 +63,7 @@ namespace A
             if (percent > 100) percent = 100;
             if (calculation.Worker != null)
                 calculation.Worker.ReportProgress(percent, string.Format(GDN.O(317507), percent.ToString()));
-            if (calculation.Worker.CancellationPending)
+            if (calculation.Worker != null && calculation.Worker.CancellationPending)
             {
                 calculation.Worker = null;
                 throw (new ApplicationException(((MainApplication)ffh).O.O(GDN.O(317540))));
