@@ -237,9 +237,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// Cancel rolls back the tracked cells by state. New rows are detached, deleted rows are
-		/// reloaded from the store and modified rows are marked unchanged. Rows in other states are
-		/// left alone.
+		/// Cancel rolls back the tracked cells by state. New rows are detached, deleted and modified
+		/// rows are reloaded from the store. Rows in other states are left alone.
 		/// </summary>
 		public override void NN(NavigatorButtonClickEventArgs e)
 		{
@@ -254,7 +253,7 @@ namespace A
 					item.Reload();
 					break;
 				case EntityState.Modified:
-					item.State = EntityState.Unchanged;
+					item.Reload();
 					break;
 				}
 			}
