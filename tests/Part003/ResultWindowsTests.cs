@@ -122,10 +122,13 @@ namespace Tests.Part003
         // (FindingEnumerationGraph) before the image display, which is in no file: the equivalent touch voltages chart
         // is told from the touch voltages one.
         [Fact]
-        public void EquivalentTouchVoltagesChartKeepsItsGraphKind()
+        public void ChartWhoseNameHoldsAShorterNameKeepsItsGraphKind()
         {
             var find = typeof(MainWindow).GetMethod("FindingEnumerationGraph", BindingFlags.Static | BindingFlags.NonPublic);
             Assert.Equal(EnumerationGraph.TouchVoltagesEq, find.Invoke(null, new object[] { EnumerationGraph.TouchVoltagesEq.ToString() }));
+            Assert.Equal(EnumerationGraph.InvDistanceResistanceCurve, find.Invoke(null, new object[] { EnumerationGraph.InvDistanceResistanceCurve.ToString() }));
+            Assert.Equal(EnumerationGraph.BuriedGWLVlineGraph1, find.Invoke(null, new object[] { EnumerationGraph.BuriedGWLVlineGraph1.ToString() }));
+            Assert.Equal(EnumerationGraph.BuriedGWMVlineGraph1, find.Invoke(null, new object[] { EnumerationGraph.BuriedGWMVlineGraph1.ToString() }));
         }
     }
 }

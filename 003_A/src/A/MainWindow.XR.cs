@@ -245,10 +245,10 @@ namespace A
 
         /// <summary>
         /// Maps a chart item name to its graph kind by substring, first match wins, so order
-        /// matters: a name whose text contains a shorter earlier name resolves to the earlier one.
-        /// For example, "BuriedGWLVlineGraph1" returns BuriedGWLVlineGraph. Put longer names before
-        /// their prefixes if they must be told apart (TouchVoltages skips names holding
-        /// "TouchVoltagesEq" instead). An unmatched name returns NONE.
+        /// matters: a name whose text contains a shorter earlier name would resolve to the earlier
+        /// one, so each such earlier name skips the names holding the longer one (TouchVoltagesEq,
+        /// InvDistanceResistanceCurve, BuriedGWLVlineGraph1, BuriedGWMVlineGraph1). An unmatched
+        /// name returns NONE.
         /// </summary>
         private static EnumerationGraph FindingEnumerationGraph(string cadena)
         {
@@ -273,7 +273,7 @@ namespace A
             {
                 return EnumerationGraph.ResidualResistanceValues;
             }
-            if (cadena.Contains(EnumerationGraph.DistanceResistanceCurve.ToString()))
+            if (cadena.Contains(EnumerationGraph.DistanceResistanceCurve.ToString()) && !cadena.Contains(EnumerationGraph.InvDistanceResistanceCurve.ToString()))
             {
                 return EnumerationGraph.DistanceResistanceCurve;
             }
@@ -344,7 +344,7 @@ namespace A
             {
                 return EnumerationGraph.UGManholes;
             }
-            if (cadena.Contains(EnumerationGraph.BuriedGWLVlineGraph.ToString()))
+            if (cadena.Contains(EnumerationGraph.BuriedGWLVlineGraph.ToString()) && !cadena.Contains(EnumerationGraph.BuriedGWLVlineGraph1.ToString()))
             {
                 return EnumerationGraph.BuriedGWLVlineGraph;
             }
@@ -353,7 +353,7 @@ namespace A
             {
                 return EnumerationGraph.BuriedGWLVlineGraph1;
             }
-            if (cadena.Contains(EnumerationGraph.BuriedGWMVlineGraph.ToString()))
+            if (cadena.Contains(EnumerationGraph.BuriedGWMVlineGraph.ToString()) && !cadena.Contains(EnumerationGraph.BuriedGWMVlineGraph1.ToString()))
             {
                 return EnumerationGraph.BuriedGWMVlineGraph;
             }
