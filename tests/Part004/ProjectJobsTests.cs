@@ -146,6 +146,19 @@ namespace Tests.Part004
         }
 
         [Fact]
+        public void AFileThatIsNoDatabaseIsNotLeftOpen()
+        {
+            string file = Path.Combine(dir, "broken-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".sdf");
+            File.WriteAllText(file, "not a database");
+            var qax = new Project();
+            Assert.True(qax.LoadProject(file, true, false));
+            Assert.False(qax.OpenProject(false));
+            Assert.False(qax.IsOpen);
+            Assert.Null(qax.ctx);
+            qax.CloseProject(false, false);
+        }
+
+        [Fact]
         public void AMissingFileIsNotOpened()
         {
             var qax = new Project();

@@ -178,9 +178,10 @@ namespace A
             // The lock is written before connecting, so other instances already see the project as
             // taken while the tables load.
             CreateLockFile();
-            // Connect reports its own failures, so isOpen is set to true even when the connection
-            // or preload failed.
+            // Connect reports its own failures and leaves no context then, so a failed connection
+            // or preload releases the lock and leaves the project closed.
             Connect(true);
+            if (ctx == null) { DeleteLockFile(); return false; }
             isOpen = true;
             return true;
         }
@@ -339,6 +340,7 @@ namespace A
             catch (Exception ex)
             {
                 if (showMessages) VL.O(ex);
+                ctx?.Dispose(); ctx = null;
             }
         }
 
