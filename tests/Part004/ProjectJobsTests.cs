@@ -159,6 +159,18 @@ namespace Tests.Part004
         }
 
         [Fact]
+        public void AnOpenProjectWithAnUpperCaseExtensionIsRefusedToASecondSession()
+        {
+            // "#422" is what the stand-in string table gives for the separator before the extension.
+            string file = Path.Combine(dir, "upper-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "#422SDF");
+            Assert.True(new Project { TemplateFilePath = Template }.CreateProject(file));
+            var first = Open(file);
+            Assert.False(new Project().LoadProject(file, true, false));
+            Assert.True(File.Exists(first.WorkingDatabasePath));
+            first.CloseProject(false, false);
+        }
+
+        [Fact]
         public void AMissingFileIsNotOpened()
         {
             var qax = new Project();

@@ -299,7 +299,7 @@ namespace A
         {
             try
             {
-                string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "");
+                string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "").Replace(KFX.O(422) + HFXData.CN.ToUpper(), "").Replace(KFX.O(422) + HFXData.UN, "").Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
                 string folder = AddSeparator(Path.GetDirectoryName(fileName));
                 // The working paths are rebuilt from the file name alone, so a stale lock and
                 // working copy can be released without loading the project. Failures are recorded
@@ -586,10 +586,10 @@ namespace A
         private bool IsLocked(string fileName = "")
         {
             string lockFile;
-            string name = fileName.Replace(KFX.O(422) + HFXData.CN, "");
+            string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "").Replace(KFX.O(422) + HFXData.CN.ToUpper(), "").Replace(KFX.O(422) + HFXData.UN, "").Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
             // With no name given, the current project's lock is checked. Otherwise the lock sits
-            // beside the given file, named after it with the extension removed.
-            if (fileName == "") lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX; else lockFile = name + KFX.O(422) + HFXData.GX;
+            // beside the given file, named after it with the extension removed, as CreateLockFile names it.
+            if (fileName == "") lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX; else lockFile = AddSeparator(Path.GetDirectoryName(fileName)) + name + KFX.O(422) + HFXData.GX;
             return File.Exists(lockFile);
         }
 
