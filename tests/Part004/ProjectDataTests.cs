@@ -5,6 +5,7 @@ using System.Linq;
 using A;
 using XGSLabData;
 using XGSLabData.db;
+using XGSLabData.Extensions;
 using XGSLabData.Utils;
 using XGSLabGlobals.Enums;
 using Xunit;
@@ -52,6 +53,13 @@ namespace Tests.Part004
                 Assert.Equal(1, db.SoilLayerItems.Single().IDProject);
                 Assert.Equal(1, db.GPRItems.Single().IDProject);
             }
+        }
+
+        [Fact]
+        public void CleaningATableThatIsNotThereReportsTheFailure()
+        {
+            using (var db = new GsDataEntities(NewDb()))
+                Assert.Throws<Exception>(() => db.CleanTable("NoSuchTable"));
         }
 
         [Fact]

@@ -342,11 +342,12 @@ namespace XGSLabData.Extensions
             }
             catch (Exception ex)
             {
-                // Errors are caught and the message is built but not reported, so a failed delete
-                // passes silently.
+                // The message and any inner message are joined and thrown, so a failed delete
+                // reaches the caller.
                 var msg = ex.Message;
                 if (ex.InnerException != null)
                     msg += "\n" + ex.InnerException.Message;
+                throw new Exception(msg, ex);
             }
         }
 
