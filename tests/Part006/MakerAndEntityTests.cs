@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using devDept.Eyeshot;
 using devDept.Geometry;
 using TalsaFen.ModelGl;
@@ -98,6 +101,24 @@ namespace Tests.Part006
 
             Assert.True(md.Entities.Remove(connection));
             Assert.Empty(md.Entities);
+        }
+
+        [Fact]
+        public void DraggingTheTopOfARodMovesTheTopEnd()
+        {
+            var md = new ModelDesign(false);
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            var source = new List<Point3D> { new Point3D(1, 1, 0), new Point3D(1, 1, 4) };
+            var makerType = typeof(XglCadLibrary.Controls.XglDrawBox).Assembly.GetType("XglCadLibrary.Controls.MakerImpl.XglRodMaker");
+            var maker = (TalsaFen.ModelGl.Makers.LineMaker)Activator.CreateInstance(makerType, box, source, new Point3D(1, 1, 4), 1);
+            maker.ExeOnEditor = true;
+
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, new Point3D(1, 1, 0)));
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, new Point3D(1, 1, 6)));
+            var rod = (XglRod)makerType.GetMethod("MakeEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(maker, new object[] { md, new EntityProperties() });
+
+            Assert.Equal(new Point3D(1, 1, 0), rod.StartPoint);
+            Assert.Equal(new Point3D(1, 1, 6), rod.EndPoint);
         }
 
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));

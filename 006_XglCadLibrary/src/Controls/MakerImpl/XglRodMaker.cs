@@ -116,13 +116,13 @@ namespace XglCadLibrary.Controls.MakerImpl
                             x = sourcePoints[0].X;
                             y = sourcePoints[0].Y;
 
-                            p0 = new Point3D(x, y, points[1].Z);
-                            p1 = sourcePoints[1];
+                            p0 = sourcePoints[0];
+                            p1 = new Point3D(x, y, points[1].Z);
                         }
                         else
                         {
-                            p0 = sourcePoints[0];
-                            p1 = new Point3D(x, y, points[1].Z);
+                            p0 = new Point3D(x, y, points[1].Z);
+                            p1 = sourcePoints[1];
                         }
                     }
 
