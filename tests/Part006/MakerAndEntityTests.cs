@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using TalsaFen.ModelGl;
 using XglCadLibrary;
@@ -119,6 +120,32 @@ namespace Tests.Part006
 
             Assert.Equal(new Point3D(1, 1, 0), rod.StartPoint);
             Assert.Equal(new Point3D(1, 1, 6), rod.EndPoint);
+        }
+
+        [Fact]
+        public void LinesDrawnAfterARegionLineStayOnTheWorkLayer()
+        {
+            // The maker controller can't be built here (hidden string table): a bare one holds the properties.
+            var md = new ModelDesign(false);
+            var controller = (MakerController)FormatterServices.GetUninitializedObject(typeof(MakerController));
+            typeof(MakerController).GetField("_Properties", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(controller, new EntityProperties { LayerName = "Work" });
+            typeof(ModelDesign).GetField("_MAKER", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(md, controller);
+            md.Layers.Add("Work");
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            box.OnValidateEntities += (sender, entities, operation, link) => true;
+            var makerType = typeof(XglCadLibrary.Controls.XglDrawBox).Assembly.GetType("XglCadLibrary.Controls.MakerImpl.XglLineMaker");
+
+            Entity Draw(bool region)
+            {
+                var maker = (TalsaFen.ModelGl.Makers.LineMaker)Activator.CreateInstance(makerType, box, false, false);
+                makerType.GetProperty("IsRegion").SetValue(maker, region);
+                var pts = (List<Point3D>)typeof(TalsaFen.ModelGl.Makers.LineMaker).GetField("pts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(maker);
+                pts.AddRange(new[] { new Point3D(0, 0, 0), new Point3D(4, 0, 0) });
+                return maker.Terminate(md, md.Maker.Properties, null);
+            }
+
+            Assert.Equal(XglGlobalVars.LAYER_REGION, Draw(true).LayerName);
+            Assert.Equal("Work", Draw(false).LayerName);
         }
 
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));

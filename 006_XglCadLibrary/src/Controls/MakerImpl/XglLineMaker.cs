@@ -113,8 +113,8 @@ namespace XglCadLibrary.Controls.MakerImpl
                 (e as XglLine).LineTypeMethod = colorMethodType.byLayer;
                 (e as XglLine).LineTypeName = regionLineType;
                 (e as XglLine).Color = regionColor;
-                // Writing the region layer into p also changes the properties used by the entities
-                // drawn after this one.
+                // The region layer is written into p so that Terminate files the line there;
+                // Terminate then gives p its own layer back.
                 e.LayerName = p.LayerName = XglGlobalVars.LAYER_REGION;
             }
 
@@ -123,6 +123,7 @@ namespace XglCadLibrary.Controls.MakerImpl
 
         public override Entity Terminate(ModelDesign md, EntityProperties p, Entity e)
         {
+            string layerName = p.LayerName;
             Entity n = MakeEntity(md, p);
 
             // The layer set in MakeEntity is overwritten here with the current maker layer before
@@ -142,6 +143,7 @@ namespace XglCadLibrary.Controls.MakerImpl
                 }
 
                 Entity t = base.Terminate(md, p, n);
+                p.LayerName = layerName;
 
                 if (this.Entity != null)
                 {
@@ -152,6 +154,7 @@ namespace XglCadLibrary.Controls.MakerImpl
                 return this.Entity;
             }
 
+            p.LayerName = layerName;
             if (base.ExeOnEditor)
             {
                 md.Edit.Reset();

@@ -175,8 +175,8 @@ namespace XglCadLibrary.Controls.MakerImpl
                     (entity as XglRectangle).ColorMethod = colorMethodType.byEntity;
                     (entity as XglRectangle).Color = regionColor;
 
-                    // Writing the region layer into p also carries over to later entities made
-                    // with p.
+                    // The region layer is written into p so that Terminate files the rectangle
+                    // there; Terminate then gives p its own layer back.
                     entity.LayerName = p.LayerName = XglGlobalVars.LAYER_REGION;
                 }
             }
@@ -210,6 +210,7 @@ namespace XglCadLibrary.Controls.MakerImpl
 
         public override Entity Terminate(ModelDesign md, EntityProperties p, Entity e)
         {
+            string layerName = p.LayerName;
             Entity n = MakeEntity(md, p);
 
             // The layer set in MakeEntity is replaced here by the current maker layer.
@@ -217,6 +218,7 @@ namespace XglCadLibrary.Controls.MakerImpl
             if (drawBox.ChangeProperties(this, new System.Collections.Generic.List<Entity> { n }, (base.ExeOnEditor) ? ObjectOperations.Modified : ObjectOperations.Added, src_o: (Tag as Entity)))
             {
                 Entity o = base.Terminate(md, p, n);
+                p.LayerName = layerName;
 
                 if (this.Entity != null)
                 {
@@ -227,6 +229,7 @@ namespace XglCadLibrary.Controls.MakerImpl
                 return this.Entity;
             }
 
+            p.LayerName = layerName;
             if (base.ExeOnEditor)
             {
                 md.Edit.Reset();
