@@ -148,6 +148,24 @@ namespace Tests.Part006
             Assert.Equal("Work", Draw(false).LayerName);
         }
 
+        [Fact]
+        public void ViewerClickReportsTheGeoreferencedPointOnce()
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("nu", flags).SetValue(box, new TalsaFen.ModelGl.Controls.ModelDesignControl(new ModelDesign(false)));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("nx", flags).SetValue(box, ViewMode.Viewer);
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("oi", flags).SetValue(box, new Point3D(1000, 2000, 0));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("ow", flags).SetValue(box, new DevExpress.XtraBars.BarStaticItem());
+            List<Point3D> reported = null;
+            box.OnMouseLeftClick += (sender, values) => reported = values;
+
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetMethod("MouseMoveEvent", flags).Invoke(box, new object[] { null, new Point3D(3, 4, 0), null, false });
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetMethod("OnMouseClick", flags).Invoke(box, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 10, 10, 0) });
+
+            Assert.Equal(new Point3D(1003, 2004, 0), Assert.Single(reported));
+        }
+
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));
     }
 }

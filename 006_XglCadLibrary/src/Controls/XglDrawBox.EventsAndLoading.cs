@@ -395,9 +395,9 @@ namespace XglCadLibrary.Controls
                     {
                         if (e.Clicks == 1) // single click
                         {
-                            // op already holds the georeferenced point, so the translation is
-                            // applied here a second time.
-                            OnMouseLeftClick?.Invoke(this, new List<Point3D>() { op + GeorefTranslation });
+                            // op already holds the georeferenced point, as coordinate capture
+                            // reports it.
+                            OnMouseLeftClick?.Invoke(this, new List<Point3D>() { op });
                         }
                     }
                 }
