@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using devDept.Eyeshot;
+using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using TalsaFen.ModelGl;
 using XglCadLibrary;
@@ -109,6 +113,68 @@ namespace Tests.Part006
             var fill = md.Blocks.First(b => b.Name == SymbolType.InjectionPoint.ToString()).Entities.OfType<devDept.Eyeshot.Entities.Mesh>().Single();
             Assert.Equal(devDept.Eyeshot.Entities.colorMethodType.byEntity, fill.ColorMethod);
             Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), fill.Color.ToArgb());
+        }
+
+        [Fact]
+        public void DraggingTheTopOfARodMovesTheTopEnd()
+        {
+            var md = new ModelDesign(false);
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            var source = new List<Point3D> { new Point3D(1, 1, 0), new Point3D(1, 1, 4) };
+            var makerType = typeof(XglCadLibrary.Controls.XglDrawBox).Assembly.GetType("XglCadLibrary.Controls.MakerImpl.XglRodMaker");
+            var maker = (TalsaFen.ModelGl.Makers.LineMaker)Activator.CreateInstance(makerType, box, source, new Point3D(1, 1, 4), 1);
+            maker.ExeOnEditor = true;
+
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, new Point3D(1, 1, 0)));
+            maker.SessionParameters(md.GetViewport(), new InputController.InputEventArgs(maker.InSession, new Point3D(1, 1, 6)));
+            var rod = (XglRod)makerType.GetMethod("MakeEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(maker, new object[] { md, new EntityProperties() });
+
+            Assert.Equal(new Point3D(1, 1, 0), rod.StartPoint);
+            Assert.Equal(new Point3D(1, 1, 6), rod.EndPoint);
+        }
+
+        [Fact]
+        public void LinesDrawnAfterARegionLineStayOnTheWorkLayer()
+        {
+            // The maker controller can't be built here (hidden string table): a bare one holds the properties.
+            var md = new ModelDesign(false);
+            var controller = (MakerController)FormatterServices.GetUninitializedObject(typeof(MakerController));
+            typeof(MakerController).GetField("_Properties", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(controller, new EntityProperties { LayerName = "Work" });
+            typeof(ModelDesign).GetField("_MAKER", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(md, controller);
+            md.Layers.Add("Work");
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            box.OnValidateEntities += (sender, entities, operation, link) => true;
+            var makerType = typeof(XglCadLibrary.Controls.XglDrawBox).Assembly.GetType("XglCadLibrary.Controls.MakerImpl.XglLineMaker");
+
+            Entity Draw(bool region)
+            {
+                var maker = (TalsaFen.ModelGl.Makers.LineMaker)Activator.CreateInstance(makerType, box, false, false);
+                makerType.GetProperty("IsRegion").SetValue(maker, region);
+                var pts = (List<Point3D>)typeof(TalsaFen.ModelGl.Makers.LineMaker).GetField("pts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(maker);
+                pts.AddRange(new[] { new Point3D(0, 0, 0), new Point3D(4, 0, 0) });
+                return maker.Terminate(md, md.Maker.Properties, null);
+            }
+
+            Assert.Equal(XglGlobalVars.LAYER_REGION, Draw(true).LayerName);
+            Assert.Equal("Work", Draw(false).LayerName);
+        }
+
+        [Fact]
+        public void ViewerClickReportsTheGeoreferencedPointOnce()
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("nu", flags).SetValue(box, new TalsaFen.ModelGl.Controls.ModelDesignControl(new ModelDesign(false)));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("nx", flags).SetValue(box, ViewMode.Viewer);
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("oi", flags).SetValue(box, new Point3D(1000, 2000, 0));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("ow", flags).SetValue(box, new DevExpress.XtraBars.BarStaticItem());
+            List<Point3D> reported = null;
+            box.OnMouseLeftClick += (sender, values) => reported = values;
+
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetMethod("MouseMoveEvent", flags).Invoke(box, new object[] { null, new Point3D(3, 4, 0), null, false });
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetMethod("OnMouseClick", flags).Invoke(box, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 10, 10, 0) });
+
+            Assert.Equal(new Point3D(1003, 2004, 0), Assert.Single(reported));
         }
 
         static (double, double, double) Rounded(Point3D p) => (Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6));
