@@ -599,7 +599,7 @@ namespace XGSLab
 
             if (column.FieldName == GDN.O(115907) && row != null)
             {
-                row.LValue = double.PositiveInfinity;
+                row.RValue = double.PositiveInfinity;
             }
         }
 
