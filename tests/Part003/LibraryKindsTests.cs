@@ -307,5 +307,23 @@ namespace Tests.Part003
                 Assert.Single(boxes.Answered);
             });
         }
+
+        // The ground map editor's Remove (frmMapEdit.AN, the navigator's Remove) with no row selected, on a project with mesh
+        // data: nothing is removed, so nothing is asked and the mesh results stay.
+        [Fact]
+        public void GroundMapRemoveWithNoRowSelectedKeepsTheMeshData()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                using (var form = new XGSLab.gDefinition.Dialogs.frmMapEdit(app))
+                {
+                    app.Status.O = XGSLabStatusEnum.HasMeshData;
+                    form.AN();
+                    Assert.Equal(XGSLabStatusEnum.HasMeshData, app.Status.O);
+                    Assert.Empty(boxes.Answered);
+                }
+            });
+        }
     }
 }

@@ -231,14 +231,14 @@ namespace XGSLab.gDefinition.Dialogs
         public override void AN()
         {
             GridView view = djj;
-            // The mesh-data check runs before the selection is read, so declining it cancels the
-            // removal even when rows are selected.
-            if (!OnMapChange(view)) return;
 
             int[] selectedRows = view.GetSelectedRows();
             if (selectedRows.Length == 0) return;
 
             if (!VL.O(diy.Core.Language.GS(GStrings.strMapDelQ), "")) return;
+            // The mesh-data check runs once rows are selected and their removal confirmed, so the
+            // results are given up only for a removal that goes ahead; declining it cancels it.
+            if (!OnMapChange(view)) return;
 
             Cursor.Current = Cursors.WaitCursor;
 
