@@ -171,9 +171,9 @@ namespace XGSLab.Controls
                 return;
 
             // Each "|"-separated entry is one column, given as comma-separated parts. Parts 0 to 3
-            // are required, because a shorter entry throws at asField[3]. An empty sFields gives
-            // one empty entry and fails that way.
-            string[] aFields = sFields.Split('|');
+            // are required, because a shorter entry throws at asField[3]. Empty entries are
+            // skipped, so the default empty sFields gives no columns.
+            string[] aFields = sFields.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 
             Helper.SetupGrid(gvData);
 
