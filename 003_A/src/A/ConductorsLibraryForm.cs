@@ -500,10 +500,10 @@ namespace A
                 diameterUnit,
                 "]"
             });
-            // Minimum cross-section check. The bound is the full circle area for diameter cndr_d,
+            // Cross-section check. The bound is the full circle area for diameter cndr_d,
             // scaled by (1 + HFX.NX). For example, d = 10 gives π·100/4 = 78.540 before that
-            // factor. cndr_s must be at least this value, and the message shows it to three
-            // decimals.
+            // factor. cndr_s must lie between 0 and this value (GreaterThanEqualTo is the range
+            // with ends), and the message shows it to three decimals.
             minSection = 3.1415926535897931 * Math.Pow(conductor.cndr_d, 2.0) * 0.25 * (1.0 + HFX.NX);
             BVN.O(ref valid, diy, gridView, gridColumn6, conductor.cndr_s, XGSLabGlobals.Enums.Comparisons.GreaterThanEqualTo, 0.0, minSection, "CantBeLessThan", new object[]
             {
