@@ -476,7 +476,7 @@ namespace A {
                     // type, library code and position.
                     firstHybridPorts = cells[0].NetsHybrid.First().NetsHybridPorts.Where(dd => dd.Link == i + 1 && dd.Part == 0).ToList();
                     if (firstHybridPorts.Count > 0)
-                      hybridPort.CopyFrom(firstHybridPorts.First(), diy.VN, 0);
+                      (hybridPort = new ZP()).CopyFrom(firstHybridPorts.First(), diy.VN, 0);
                     else
                       hybridPort = null;
                     if (hybridPort != null) {
