@@ -535,18 +535,17 @@ namespace A
                         {
                             property = new ZVX();
                             property.Id = propertyId;
-                            // coating is dereferenced here and in the assignments below. A segment
-                            // whose Coat matches no coating Id therefore throws, and the whole
-                            // import returns a single error.
+                            // Without a matching coating the property gets no coating name and
+                            // coating Id 0, the built-in coating of zero thickness.
                             property.Description = material.Name + SIX.O(2015) + diameter.ToString(
                                 SIX.O(19921)) +
-                                SIX.O(2015) + coating.Name + SIX.O(2015) +
+                                SIX.O(2015) + coating?.Name + SIX.O(2015) +
                                 coatingThickness.ToString(SIX.O(19921));
                             property.Tag = material.Name;
                             property.D = diameter; property.Tm = thickness;
                             property.Tc = coatingThickness; property.idCondMat = material.Id;
-                            property.CondMat = material.Name; property.idCovMat = coating.Id;
-                            property.CovMat = coating.Name;
+                            property.CondMat = material.Name; property.idCovMat = coating?.Id ?? 0;
+                            property.CovMat = coating?.Name;
                             // Check if the description already exists...
                             ZVX existing = Network.CondProperties.SingleOrDefault(
                                 p => p.Description == property.Description);
@@ -588,7 +587,7 @@ namespace A
                 case 4:
                     return properties.FirstOrDefault(p => (p.D == diameter)   &&
                         (p.Tm == thickness) && (p.Tc == coatingThickness) &&
-                        (p.idCondMat == material.Id) && (p.idCovMat == coating.Id));
+                        (p.idCondMat == material.Id) && (p.idCovMat == (coating?.Id ?? 0)));
             }
             return null;
         }
