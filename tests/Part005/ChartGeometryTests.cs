@@ -112,5 +112,28 @@ namespace Tests.Part005
                 Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 150).ToArgb());
             }
         }
+
+        // A two-layer soil (100 ohm m, 2 m thick, over 50 ohm m) on the horizontal (log) layout,
+        // with 100 as its largest resistivity: the axis runs from 30 (0.6 x 50) to 120 (20 %
+        // headroom), widened by the grid's 10 % each way, so the solid red curve of the top layer
+        // lies at row 58 of the 300-pixel area, not next to the top.
+        [Fact]
+        public void SoilChartKeepsHeadroomAboveTheLargestResistivity()
+        {
+            var colors = new Color[30];
+            for (int i = 0; i < colors.Length; i++) colors[i] = Color.Gray;
+            var layers = new List<SoilLayer> { new SoilLayer { rho = 100, h = 2, z = 2 }, new SoilLayer { rho = 50, z = double.PositiveInfinity } };
+            using (var logo = new Bitmap(10, 10))
+            using (var bitmap = new Bitmap(400, 300))
+            using (var legend = new Bitmap(300, 800))
+            {
+                var chart = new SoilChart(new ChartSettings(new Translator(typeof(Translator).Assembly, "none", ""), colors, colors, colors, 0, 400, 300, 96, 8,
+                    EnumSoilLayers.Multi, EnumSoilZones.OneZone, 0, "", "", "", 0, logo, null, null, null, null, null, PRIROBEXLibrary.Enums.ProjectUnits.Metric));
+                chart.O(bitmap, legend, layers, new List<ResistivityMeasurement>(), null, XGSLabModule.GSA, EnumSoilLayers.Multi, new PlotArea(0, 0, 400, 300), 100, 10, true,
+                    0, 300, 400, double.NaN, ApparentResistivityQuadrature.NN, ApparentResistivityQuadrature.O, ApparentResistivityQuadrature.AN);
+
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(100, 58).ToArgb());
+            }
+        }
     }
 }

@@ -141,7 +141,7 @@ namespace A
                     // surface-layer thickness.
                     minAxis = (0.0 - surfaceThickness);
                 }
-                XEX.O(surfaceRho, surfaceThickness, maxResistivity, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.SoilLayerType, ChartBase.hi, ChartBase.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
+                XEX.O(surfaceRho, surfaceThickness, maxRho, maxAxis, minAxis, minRho, axisValue2, axisValue3, axisValue1, series1, series2, series3, isMetric ? base.NF : base.XF, base.MU, horizontal, 50, 50, true, base.ha.SoilLayerType, ChartBase.hi, ChartBase.hd, nNoOfLayers, chart, layout, userModel, layers, measures);
                 BEX bEX = new BEX(base.ha);
                 System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(legend);
                 SolidBrush solidBrush = new SolidBrush(System.Drawing.Color.White);
