@@ -176,6 +176,30 @@ namespace Tests.Part003
             });
         }
 
+        // NETS results for two lines, the first with ports 1 and 2 (tags a, b), the second with port 1 (tag a): the port
+        // and tag lists keep only what both lines have, port 1 and tag a.
+        [Fact]
+        public void PortListsOfSeveralLinesKeepOnlyTheSharedPorts()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                foreach (var (name, ports) in new[] { ("L1", new[] { 1, 2 }), ("L2", new[] { 1 }) })
+                {
+                    var line = new NetsLine();
+                    foreach (int port in ports) line.NetsLinePorts.Add(new NetsLinePorts { Port = port, Tag = port == 1 ? "a" : "b" });
+                    var cell = new NetsCell { IDProject = app.Project.IDProject, IDType = (int)CellType.Line, Name = name };
+                    cell.NetsLine.Add(line);
+                    app.Project.ctx.NetsCell.Add(cell);
+                }
+                app.Project.ctx.SaveChanges();
+                app.NETSResults.lLineOrCableOrHybrid = new System.Collections.Generic.List<string> { "L1", "L2" };
+                ProjectPanelControlEx panel = MainWindow.DetailPanel;
+                typeof(ProjectPanelControlEx).GetMethod("PopulatePortsLinesCablesHybrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, null);
+                Assert.Equal(new[] { 1 }, Field<DevExpress.XtraEditors.ComboBoxEdit>(panel, "cmbPortNumRes").Properties.Items.Cast<int>());
+                Assert.Equal(new[] { "a" }, Field<DevExpress.XtraEditors.ComboBoxEdit>(panel, "cmbPortTagRes").Properties.Items.Cast<string>());
+            });
+        }
+
         // A zoned project's soil zone box closed with no zone picked (its value null): the zone's boxes stay empty.
         [Fact]
         public void ZoneBoxClosedWithNoZonePickedShowsNoZone()

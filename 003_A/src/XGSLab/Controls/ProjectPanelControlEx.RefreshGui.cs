@@ -466,8 +466,7 @@ namespace XGSLab.Controls
                 List<NetsCablePorts> lportsC = new List<NetsCablePorts>();
                 List<NetsLinePorts> lportsL = new List<NetsLinePorts>();
                 List<NetsHybridPorts> lPortsH = new List<NetsHybridPorts>();
-                // lports is recreated for each cell. lportsTag is not, so it collects the tags of
-                // every cell visited so far.
+                // lports and lportsTag are recreated for each cell, so each holds that cell's own.
                 List<int> lports = new List<int>();
                 List<string> lportsTag = new List<string>();
                 // updd is never reset. Once a null tag is found, the database is saved after that
@@ -480,6 +479,7 @@ namespace XGSLab.Controls
                 foreach (var str in _app.NETSResults.lLineOrCableOrHybrid)
                 {
                     lports = new List<int>();
+                    lportsTag = new List<string>();
                     // SingleOrDefault throws if two cells share the name. If no cell matches, it
                     // yields null, and reading IDType then throws.
                     NetsCell cell = lcells.SingleOrDefault(c => c.Name == str);
@@ -571,9 +571,9 @@ namespace XGSLab.Controls
                     }
                     else
                     {
-                        foreach (var item in lports)
+                        foreach (var item in cmbPortNumRes.Properties.Items.Cast<int>().ToList())
                         {
-                            if (!cmbPortNumRes.Properties.Items.Contains(item))
+                            if (!lports.Contains(item))
                                 cmbPortNumRes.Properties.Items.Remove(item);
                         }
                     }
@@ -591,9 +591,9 @@ namespace XGSLab.Controls
                     }
                     else
                     {
-                        foreach (var item in lportsTag)
+                        foreach (var item in cmbPortTagRes.Properties.Items.Cast<string>().ToList())
                         {
-                            if (!cmbPortTagRes.Properties.Items.Contains(item))
+                            if (!lportsTag.Contains(item))
                                 cmbPortTagRes.Properties.Items.Remove(item);
                         }
                     }
