@@ -241,7 +241,7 @@ namespace A {
                     // the cable's library code and position.
                     firstCablePorts = cells[0].NetsCable.First().NetsCablePorts.Where(dd => dd.Part == 0 && dd.Port == i + 1).ToList();
                     if (firstCablePorts.Count > 0)
-                      cablePort.CopyFrom(firstCablePorts.First(), 0);
+                      (cablePort = new SP()).CopyFrom(firstCablePorts.First(), 0);
                     else
                       cablePort = null;
                     if (cablePort != null) {
