@@ -299,7 +299,7 @@ namespace A
         {
             try
             {
-                string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "").Replace(KFX.O(422) + HFXData.CN.ToUpper(), "").Replace(KFX.O(422) + HFXData.UN, "").Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
+                string name = NameWithoutExtension(fileName);
                 string folder = AddSeparator(Path.GetDirectoryName(fileName));
                 // The working paths are rebuilt from the file name alone, so a stale lock and
                 // working copy can be released without loading the project. Failures are recorded
@@ -417,15 +417,19 @@ namespace A
         }
 
 
+        /// <summary>
+        /// The file name with its extension suffix removed. Both lower- and upper-case forms of both
+        /// extensions are stripped.
+        /// </summary>
+        private static string NameWithoutExtension(string fileName)
+        {
+            return Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "").Replace(KFX.O(422) + HFXData.CN.ToUpper(), "").Replace(KFX.O(422) + HFXData.UN, "").Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
+        }
+
         private void SetProjectName(string fileName)
         {
             databasePath = fileName;
-            // The project name is the file name with its extension suffix removed. Both lower- and
-            // upper-case forms of both extensions are stripped.
-            projectName = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "");
-            projectName = projectName.Replace(KFX.O(422) + HFXData.CN.ToUpper(), "");
-            projectName = projectName.Replace(KFX.O(422) + HFXData.UN, "");
-            projectName = projectName.Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
+            projectName = NameWithoutExtension(fileName);
 
 
 
@@ -586,7 +590,7 @@ namespace A
         private bool IsLocked(string fileName = "")
         {
             string lockFile;
-            string name = Path.GetFileName(fileName).Replace(KFX.O(422) + HFXData.CN, "").Replace(KFX.O(422) + HFXData.CN.ToUpper(), "").Replace(KFX.O(422) + HFXData.UN, "").Replace(KFX.O(422) + HFXData.UN.ToUpper(), "");
+            string name = NameWithoutExtension(fileName);
             // With no name given, the current project's lock is checked. Otherwise the lock sits
             // beside the given file, named after it with the extension removed, as CreateLockFile names it.
             if (fileName == "") lockFile = projectFolder + projectName + KFX.O(422) + HFXData.GX; else lockFile = AddSeparator(Path.GetDirectoryName(fileName)) + name + KFX.O(422) + HFXData.GX;
