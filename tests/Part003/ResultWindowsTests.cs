@@ -119,8 +119,8 @@ namespace Tests.Part003
         }
 
         // The chart list's close-up (MainWindow.cbCChartPresent_CloseUp) maps the picked chart's name to its graph kind
-        // (FindingEnumerationGraph) before the image display, which is in no file: the equivalent touch voltages chart
-        // is told from the touch voltages one.
+        // (FindingEnumerationGraph) before the image display, which is in no file: a chart whose name holds a shorter
+        // chart's name (the equivalent touch voltages, the inverse distance curve, the '1' line graphs) keeps its own kind.
         [Fact]
         public void ChartWhoseNameHoldsAShorterNameKeepsItsGraphKind()
         {
