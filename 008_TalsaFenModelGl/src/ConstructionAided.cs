@@ -262,9 +262,9 @@ namespace TalsaFen.ModelGl
                 case ContructionType.Polar:
                     if (AutoOrtho)
                     {
-                        // With AutoOrtho on, the values from the snap and the typed length take
-                        // the place of both slots.
-                        _PolarDim[0].Value = _fixedAngleEndPoint.X;
+                        // With AutoOrtho on, the snapped angle takes the place of the angle slot,
+                        // and a length typed for this point that of the length slot.
+                        _PolarDim[0].Value = _PolarDim[0].IsLocked ? _fixedAngleEndPoint.X : _PolarDim[0].Value;
                         _PolarDim[1].Value = _fixedAngleEndPoint.Y;
                     }
                     // The angle slot is in degrees and is measured from the work-plane X axis. For
