@@ -193,5 +193,18 @@ namespace Tests.Part008
             failed.Execute(typeof(ExportOBJ));
             Assert.Equal((int)MessageLabel.ErrWriteFile, failed.Result.Code);
         }
+
+        [Fact]
+        public void PdfConverterHandsTheModelToThePdfWriter()
+        {
+            var md = NewModel();
+            DrawLine(md);
+            // The stand-in writes neither PDF nor STEP, so the model reports the writer that failed.
+            devDept.WorkUnit writer = null;
+            md.WorkFailed += (s, e) => writer = e.WorkUnit;
+            new ExportController(md, Path.Combine(Path.GetTempPath(), "part008-model.pdf"), true).Execute(typeof(ExportPDF));
+
+            Assert.IsType<devDept.Eyeshot.Translators.WritePDF>(writer);
+        }
     }
 }

@@ -23,14 +23,14 @@ namespace TalsaFen.ModelGl.Converters
         #endregion
         #region Methods
         /// <summary>
-        /// Writes through the STEP writer under a .pdf name.
+        /// Writes through the PDF writer under a .pdf name.
         /// </summary>
         protected override bool GoExport(Design model, string fName, bool async)
         {
             bool ret = true;
             try
             {
-                WriteFileAsync writer = new WriteSTEP(new WriteParamsWithUnits(model, false, false), fName);
+                WriteFileAsync writer = new WritePDF(new WriteParamsWithUnits(model, false, false), fName);
                 if (async)
                 {
                     model.StartWork(writer);
