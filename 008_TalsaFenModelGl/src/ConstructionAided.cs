@@ -205,14 +205,14 @@ namespace TalsaFen.ModelGl
                 return;
             foreach (var item in _PolarDim)
                 item.Reset();
-            _AreaCursor = 0;
+            _AreaCursor = (!_EnableLinear) ? 1 : 0;
             if (resetStart)
                 StartPoint = null;
             // After every reset the mode returns to absolute Point input, whatever mode was used
             // last.
             SetActiveType(ContructionType.Point);
             LockType = false;
-            LockTab = false;
+            LockTab = !_EnableLinear || !_EnableAngle;
             Visible = visible;
             LockMouseMoveEvent = false;
             // The edit box is disabled only when hiding. Reset(true, false) after each input keeps
