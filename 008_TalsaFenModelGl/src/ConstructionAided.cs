@@ -120,8 +120,9 @@ namespace TalsaFen.ModelGl
             }
         }
         /// <summary>
-        /// Turning the angle off (or on) writes the cursor and Tab lock in the same way as
-        /// EnableLinear. Whichever of the two setters runs last decides the outcome.
+        /// Turning the angle off moves the cursor to field 0 and blocks Tab, as EnableLinear does
+        /// with field 1; turning it on frees Tab. Whichever of the two setters runs last decides
+        /// the outcome.
         /// </summary>
         public bool EnableAngle
         {
@@ -129,7 +130,7 @@ namespace TalsaFen.ModelGl
             set
             {
                 _EnableAngle = value;
-                _AreaCursor = (!value) ? 1 : 0;
+                _AreaCursor = 0;
                 LockTab = !value;
             }
         }
