@@ -120,8 +120,9 @@ namespace TalsaFen.ModelGl
             }
         }
         /// <summary>
-        /// Turning the angle off (or on) writes the cursor and Tab lock in the same way as
-        /// EnableLinear. Whichever of the two setters runs last decides the outcome.
+        /// Turning the angle off moves the cursor to field 0 and blocks Tab, as EnableLinear does
+        /// with field 1; turning it on frees Tab. Whichever of the two setters runs last decides
+        /// the outcome.
         /// </summary>
         public bool EnableAngle
         {
@@ -129,7 +130,7 @@ namespace TalsaFen.ModelGl
             set
             {
                 _EnableAngle = value;
-                _AreaCursor = (!value) ? 1 : 0;
+                _AreaCursor = 0;
                 LockTab = !value;
             }
         }
@@ -205,14 +206,14 @@ namespace TalsaFen.ModelGl
                 return;
             foreach (var item in _PolarDim)
                 item.Reset();
-            _AreaCursor = 0;
+            _AreaCursor = (!_EnableLinear) ? 1 : 0;
             if (resetStart)
                 StartPoint = null;
             // After every reset the mode returns to absolute Point input, whatever mode was used
             // last.
             SetActiveType(ContructionType.Point);
             LockType = false;
-            LockTab = false;
+            LockTab = !_EnableLinear || !_EnableAngle;
             Visible = visible;
             LockMouseMoveEvent = false;
             // The edit box is disabled only when hiding. Reset(true, false) after each input keeps
@@ -262,9 +263,9 @@ namespace TalsaFen.ModelGl
                 case ContructionType.Polar:
                     if (AutoOrtho)
                     {
-                        // With AutoOrtho on, the values from the snap and the typed length take
-                        // the place of both slots.
-                        _PolarDim[0].Value = _fixedAngleEndPoint.X;
+                        // With AutoOrtho on, the snapped angle takes the place of the angle slot,
+                        // and a length typed for this point that of the length slot.
+                        _PolarDim[0].Value = _PolarDim[0].IsLocked ? _fixedAngleEndPoint.X : _PolarDim[0].Value;
                         _PolarDim[1].Value = _fixedAngleEndPoint.Y;
                     }
                     // The angle slot is in degrees and is measured from the work-plane X axis. For
