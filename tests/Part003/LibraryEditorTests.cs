@@ -95,5 +95,24 @@ namespace Tests.Part003
                 }
             });
         }
+
+        // The type column of the library grid shows each conductor's type (IdCondType) by its name from the type list.
+        [Fact]
+        public void ConductorTypeColumnShowsTheTypeName()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    app.Project.ctx.LibConductors.Add(new LibConductors { IdCondType = 1, Description = "Cu 50", cndr_d = 8.0, cndr_s = 50.0, cndr_r = 0.36, cndr_l = 1.0 });
+                    app.Project.ctx.SaveChanges();
+
+                    ConductorsLibraryForm form = OpenConductorsLibrary(app);
+                    var view = (GridView)form.dji.MainView;
+                    Assert.Equal(app.Properties.Lang.ConTypeMap.Single(m => m.CType == 1).Description, view.GetRowCellDisplayText(0, "IdCondType"));
+                    form.Close();
+                }
+            });
+        }
     }
 }

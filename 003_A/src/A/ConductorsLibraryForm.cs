@@ -921,7 +921,7 @@ namespace A
             colType.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
             colType.Caption = "Description";
             colType.ColumnEdit = typeLookUpEdit;
-            colType.FieldName = "Description";
+            colType.FieldName = "IdCondType";
             colType.Name = "conductor";
             colType.Visible = true;
             colType.Width = 100;
