@@ -28,6 +28,18 @@ namespace Tests.Part003
 
         private static DataNavigator Navigator(ConductorsLibraryForm form) => (DataNavigator)typeof(DataEntryForm).GetField("djp").GetValue(form);
 
+        /// <summary>The project's libraries as the template holds them: air and a conductor material, one solid round conductor
+        /// (type 0, its section follows its diameter) covered by air.</summary>
+        private static void AddConductorCoveredByAir(MainApplication app)
+        {
+            var ctx = app.Project.ctx;
+            var air = ctx.LibMaterials.Add(new LibMaterials { Description = "AIR", Type = "AIR" });
+            var copper = ctx.LibMaterials.Add(new LibMaterials { Description = "Cu", Type = "Fil" });
+            ctx.SaveChanges();
+            ctx.LibConductors.Add(new LibConductors { IdCondType = 0, Description = "Cu 50", cndr_d = 8.0, cndr_s = Math.PI * 16.0, cndr_material = copper.ID, cndr_covering = air.ID, cndr_r = 0.36, cndr_l = 1.0 });
+            ctx.SaveChanges();
+        }
+
         [Fact]
         public void AppendedConductorIsStoredInTheProjectDatabase()
         {
@@ -75,15 +87,7 @@ namespace Tests.Part003
             {
                 using (var boxes = new MessageBoxAnswerer())
                 {
-                    // The project's libraries as the template holds them: air and a conductor material, one solid
-                    // round conductor (type 0, its section follows its diameter).
-                    var ctx = app.Project.ctx;
-                    var air = ctx.LibMaterials.Add(new LibMaterials { Description = "AIR", Type = "AIR" });
-                    var copper = ctx.LibMaterials.Add(new LibMaterials { Description = "Cu", Type = "Fil" });
-                    ctx.SaveChanges();
-                    ctx.LibConductors.Add(new LibConductors { IdCondType = 0, Description = "Cu 50", cndr_d = 8.0, cndr_s = Math.PI * 16.0, cndr_material = copper.ID, cndr_covering = air.ID, cndr_r = 0.36, cndr_l = 1.0 });
-                    ctx.SaveChanges();
-
+                    AddConductorCoveredByAir(app);
                     ConductorsLibraryForm form = OpenConductorsLibrary(app);
                     var view = (GridView)form.dji.MainView;
                     view.FocusedRowHandle = 0;
@@ -110,6 +114,23 @@ namespace Tests.Part003
                     ConductorsLibraryForm form = OpenConductorsLibrary(app);
                     var view = (GridView)form.dji.MainView;
                     Assert.Equal(app.Properties.Lang.ConTypeMap.Single(m => m.CType == 1).Description, view.GetRowCellDisplayText(0, "IdCondType"));
+                    form.Close();
+                }
+            });
+        }
+
+        // The covering column offers air and the insulations, so a conductor covered by air shows its covering.
+        [Fact]
+        public void AirCoveringIsShownInTheCoveringColumn()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    AddConductorCoveredByAir(app);
+                    ConductorsLibraryForm form = OpenConductorsLibrary(app);
+                    var view = (GridView)form.dji.MainView;
+                    Assert.Equal("AIR", view.GetRowCellDisplayText(0, "cndr_covering"));
                     form.Close();
                 }
             });

@@ -101,11 +101,11 @@ namespace A
         private void LoadMaterials()
         {
             if (diy.Project.ctx == null) return;
-            // Conductor lookups list materials of type "Fil", and insulation lookups list XLPE,
-            // EPR and PVC. Both lists are copied once, so they are reloaded on Enter to pick up
-            // material changes.
+            // Conductor lookups list materials of type "Fil", and insulation lookups (the covering's
+            // among them) list AIR, XLPE, EPR and PVC. Both lists are copied once, so they are
+            // reloaded on Enter to pick up material changes.
             conductorMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == "Fil").ToList();
-            insulationMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == "XLPE" || m.Type == "EPR" || m.Type == "PVC").ToList();
+            insulationMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Description == "AIR" || m.Type == "XLPE" || m.Type == "EPR" || m.Type == "PVC").ToList();
         }
         private void SetFromLibrary_Click(object sender, EventArgs e)
         {
@@ -144,7 +144,7 @@ namespace A
         public void VN()
         {
             conductorMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == "Fil").ToList();
-            insulationMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Type == "XLPE" || m.Type == "EPR" || m.Type == "PVC").ToList();
+            insulationMaterialsSource.DataSource = diy.Project.ctx.LibMaterials.Where(m => m.Description == "AIR" || m.Type == "XLPE" || m.Type == "EPR" || m.Type == "PVC").ToList();
         }
         public override void RefreshData(NavigatorButtonClickEventArgs e) => IN();
         public void IN()
@@ -1013,7 +1013,7 @@ namespace A
             coveringLookUpEdit.AutoHeight = false;
             coveringLookUpEdit.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             coveringLookUpEdit.Columns.AddRange(new LookUpColumnInfo[] { new LookUpColumnInfo("Description", "Description", 63, FormatType.None, "", true, HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.None, DefaultBoolean.Default) });
-            coveringLookUpEdit.DataSource = conductorMaterialsSource;
+            coveringLookUpEdit.DataSource = insulationMaterialsSource;
             coveringLookUpEdit.DisplayMember = "Description";
             coveringLookUpEdit.Name = "CMbBo_CoveringMat_Descriptions";
             coveringLookUpEdit.NullText = "";
