@@ -1350,7 +1350,7 @@ namespace XGSLab.Controls
 
         }
         /// <summary>
-        /// Any exception from the save call is swallowed, so callers get no failure signal.
+        /// Any exception from the save call is shown to the user, as NetsCableEdit does.
         /// </summary>
         public void SaveChanges()
         {
@@ -1361,7 +1361,7 @@ namespace XGSLab.Controls
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
         }
         public void ShowErrorDb(Exception ex)
