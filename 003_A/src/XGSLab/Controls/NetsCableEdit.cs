@@ -188,6 +188,9 @@ namespace XGSLab.Controls
                             {
                                 //the cable type is changed
                                 int nCables = lib != null ? lib.cndr_n : 1;
+                                // The first port of this row; a port's slot in the stored list is
+                                // its number less this one.
+                                int iFirstPort = iPort + 1;
                                 // One Cable port per conductor, each followed at once by its
                                 // Screen port when a screen exists. The order is cable, screen,
                                 // cable, screen. A row with no library entry gets a single Cable
@@ -211,14 +214,14 @@ namespace XGSLab.Controls
                                     // Phase and tag are carried over from the stored port in the
                                     // same slot, but only if that port is of the same part.
                                     // Otherwise the new port starts empty.
-                                    if (mlCablePort.Count() > 0)
+                                    if (mlCablePort.Count() > iPort - iFirstPort)
                                     {
                                         //copy info
-                                        if (mlCablePort[0].Part == port.Part)
+                                        if (mlCablePort[iPort - iFirstPort].Part == port.Part)
                                         {
-                                            port.PhaseIn = mlCablePort[0].PhaseIn;
-                                            port.PhaseOut = mlCablePort[0].PhaseOut;
-                                            port.Tag = mlCablePort[0].Tag;
+                                            port.PhaseIn = mlCablePort[iPort - iFirstPort].PhaseIn;
+                                            port.PhaseOut = mlCablePort[iPort - iFirstPort].PhaseOut;
+                                            port.Tag = mlCablePort[iPort - iFirstPort].Tag;
                                         }
                                     }
                                     mlCablePorts.Add(port);
@@ -242,16 +245,16 @@ namespace XGSLab.Controls
                                             Part = XGSLabGlobals.Enums.CablePart.Screen.ToString(),
                                         };
 
-                                        // Only stored slot 1 is checked, so only the first screen
-                                        // can inherit settings.
-                                        if (mlCablePort.Count() > 1)
+                                        // Each screen takes its settings from the stored port in its
+                                        // own slot, as the cable ports do.
+                                        if (mlCablePort.Count() > iPort - iFirstPort)
                                         {
                                             //copy info
-                                            if (mlCablePort[1].Part == port.Part)
+                                            if (mlCablePort[iPort - iFirstPort].Part == port.Part)
                                             {
-                                                port.PhaseIn = mlCablePort[1].PhaseIn;
-                                                port.PhaseOut = mlCablePort[1].PhaseOut;
-                                                port.Tag = mlCablePort[1].Tag;
+                                                port.PhaseIn = mlCablePort[iPort - iFirstPort].PhaseIn;
+                                                port.PhaseOut = mlCablePort[iPort - iFirstPort].PhaseOut;
+                                                port.Tag = mlCablePort[iPort - iFirstPort].Tag;
                                             }
                                         }
                                         mlCablePorts.Add(port);
@@ -274,16 +277,16 @@ namespace XGSLab.Controls
                                         Port = iPort,
                                         Part = XGSLabGlobals.Enums.CablePart.Armour.ToString(),
                                     };
-                                    // Only stored slot 2 is checked, so armour settings carry over
-                                    // only when the stored list has the armour third.
-                                    if (mlCablePort.Count() > 2)
+                                    // The armour takes its settings from the stored port in its own
+                                    // slot, after every cable and screen port.
+                                    if (mlCablePort.Count() > iPort - iFirstPort)
                                     {
                                         //copy info
-                                        if (mlCablePort[2].Part == port.Part)
+                                        if (mlCablePort[iPort - iFirstPort].Part == port.Part)
                                         {
-                                            port.PhaseIn = mlCablePort[2].PhaseIn;
-                                            port.PhaseOut = mlCablePort[2].PhaseOut;
-                                            port.Tag = mlCablePort[2].Tag;
+                                            port.PhaseIn = mlCablePort[iPort - iFirstPort].PhaseIn;
+                                            port.PhaseOut = mlCablePort[iPort - iFirstPort].PhaseOut;
+                                            port.Tag = mlCablePort[iPort - iFirstPort].Tag;
                                         }
                                     }
                                     mlCablePorts.Add(port);

@@ -190,7 +190,9 @@ namespace XGSLab.Controls
                                     // still yields one port. Each core is followed by its own
                                     // screen port when the cable has one, so with three cores and
                                     // a screen the ports run 1 conductor, 2 screen, 3 conductor, 4
-                                    // screen, 5 conductor, 6 screen.
+                                    // screen, 5 conductor, 6 screen. A port's slot in the saved
+                                    // list is its number less the link's first, iiFirst.
+                                    var iiFirst = iiCode + 1;
                                     for (int ii = 0; ii < (LibCable != null ? LibCable.cndr_n : 1); ii++)
                                     {
                                         iiCode++;
@@ -203,17 +205,17 @@ namespace XGSLab.Controls
                                         Code.z = item.Z;
                                         Code.Port = iiCode;
                                         Code.Part = XGSLabGlobals.Enums.CablePart.ConductorBraid.ToString();
-                                        if (lNHPort.Count() > 0)
+                                        if (lNHPort.Count() > iiCode - iiFirst)
                                         {
-                                            // Phases and tag are copied from the first saved port
-                                            // only if it is the same part type. With a changed
-                                            // cable the copy is best effort and gives up when the
-                                            // part order differs.
-                                            if (lNHPort[0].Part == Code.Part)
+                                            // Phases and tag are copied from the saved port in the
+                                            // same slot only if it is the same part type. With a
+                                            // changed cable the copy is best effort and gives up
+                                            // when the part order differs.
+                                            if (lNHPort[iiCode - iiFirst].Part == Code.Part)
                                             {
-                                                Code.PhaseIn = lNHPort[0].PhaseIn;
-                                                Code.PhaseOut = lNHPort[0].PhaseOut;
-                                                Code.Tag = lNHPort[0].Tag;
+                                                Code.PhaseIn = lNHPort[iiCode - iiFirst].PhaseIn;
+                                                Code.PhaseOut = lNHPort[iiCode - iiFirst].PhaseOut;
+                                                Code.Tag = lNHPort[iiCode - iiFirst].Tag;
                                             }
                                         }
                                         mlHybridPorts.Add(Code);
@@ -236,16 +238,16 @@ namespace XGSLab.Controls
                                                 Codescrn.z = item.Z;
                                                 Codescrn.Port = iiCode;
                                                 Codescrn.Part = XGSLabGlobals.Enums.CablePart.LongitudinalScreen.ToString();
-                                                // The screen takes its saved values from the second
-                                                // saved port, and only when that port is a
+                                                // The screen takes its saved values from the saved
+                                                // port in its slot, and only when that port is a
                                                 // longitudinal screen.
-                                                if (lNHPort.Count() > 1)
+                                                if (lNHPort.Count() > iiCode - iiFirst)
                                                 {
-                                                    if (lNHPort[1].Part == Codescrn.Part)
+                                                    if (lNHPort[iiCode - iiFirst].Part == Codescrn.Part)
                                                     {
-                                                        Codescrn.PhaseIn = lNHPort[1].PhaseIn;
-                                                        Codescrn.PhaseOut = lNHPort[1].PhaseOut;
-                                                        Codescrn.Tag = lNHPort[1].Tag;
+                                                        Codescrn.PhaseIn = lNHPort[iiCode - iiFirst].PhaseIn;
+                                                        Codescrn.PhaseOut = lNHPort[iiCode - iiFirst].PhaseOut;
+                                                        Codescrn.Tag = lNHPort[iiCode - iiFirst].Tag;
                                                     }
                                                 }
                                                 mlHybridPorts.Add(Codescrn);
@@ -272,15 +274,15 @@ namespace XGSLab.Controls
                                         CodeArmr.z = item.Z;
                                         CodeArmr.Port = iiCode;
                                         CodeArmr.Part = XGSLabGlobals.Enums.CablePart.TransversalScreen.ToString();
-                                        // The armour takes its saved values from the third saved
-                                        // port, and only when that port is a transversal screen.
-                                        if (lNHPort.Count() > 2)
+                                        // The armour takes its saved values from the saved port in
+                                        // its slot, and only when that port is a transversal screen.
+                                        if (lNHPort.Count() > iiCode - iiFirst)
                                         {
-                                            if (lNHPort[2].Part == CodeArmr.Part)
+                                            if (lNHPort[iiCode - iiFirst].Part == CodeArmr.Part)
                                             {
-                                                CodeArmr.PhaseIn = lNHPort[2].PhaseIn;
-                                                CodeArmr.PhaseOut = lNHPort[2].PhaseOut;
-                                                CodeArmr.Tag = lNHPort[2].Tag;
+                                                CodeArmr.PhaseIn = lNHPort[iiCode - iiFirst].PhaseIn;
+                                                CodeArmr.PhaseOut = lNHPort[iiCode - iiFirst].PhaseOut;
+                                                CodeArmr.Tag = lNHPort[iiCode - iiFirst].Tag;
                                             }
                                         }
                                         mlHybridPorts.Add(CodeArmr);
