@@ -171,6 +171,19 @@ namespace Tests.Part004
         }
 
         [Fact]
+        public void AnEditThatKeepsTheFileSizeIsReportedAsAChange()
+        {
+            string file = NewProject("changed");
+            var qax = Open(file);
+            Assert.False(qax.IsChanged());
+            qax.ctx.CadLayers.Add(new CadLayers { Name = "Small" });
+            qax.ctx.SaveChanges();
+            Assert.Equal(new FileInfo(file).Length, new FileInfo(qax.WorkingDatabasePath).Length);
+            Assert.True(qax.IsChanged());
+            qax.CloseProject(false, false);
+        }
+
+        [Fact]
         public void AMissingFileIsNotOpened()
         {
             var qax = new Project();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
 using XGSLabData.db;
 using SPW = A.PR;
 using DBF = A.RFX;
@@ -487,9 +488,14 @@ namespace A
 
             FileInfo original = new FileInfo(databasePath);
             FileInfo working = new FileInfo(workingPath);
-            // Only the file sizes are compared, so an edit that keeps the size the same reports no
-            // change.
-            return original.Length != working.Length;
+            // Files of the same size are compared byte by byte, since an edit often keeps the
+            // database's size. They are read with sharing, as the context may hold the working copy.
+            return original.Length != working.Length || !ReadShared(databasePath).SequenceEqual(ReadShared(workingPath));
+
+            byte[] ReadShared(string path)
+            {
+                using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) using (MemoryStream copy = new MemoryStream()) { stream.CopyTo(copy); return copy.ToArray(); }
+            }
         }
 
         private void DiscardWorkingCopy()
