@@ -94,6 +94,20 @@ namespace Tests.Part006
         }
 
         [Fact]
+        public void LinkedConnectionReadBackFromItsFileFormKeepsItsLinks()
+        {
+            var connection = new XglConnection(new Point3D(0, 0, 0), new Point3D(4, 0, 0), 7)
+            { SourceID = 8, FromRef = new Tuple<int, int>(3, 1), ToRef = new Tuple<int, int>(5, 0) };
+
+            var loaded = (XglConnection)new XglConnectionSurrogate(connection).ToObject();
+
+            Assert.Equal(8, loaded.SourceID);
+            Assert.Equal(new Tuple<int, int>(3, 1), loaded.FromRef);
+            Assert.Equal(new Tuple<int, int>(5, 0), loaded.ToRef);
+            Assert.True(loaded.IsLinked);
+        }
+
+        [Fact]
         public void DrawnConnectionIsRemovedFromTheModel()
         {
             var md = new ModelDesign(false);

@@ -130,8 +130,8 @@ namespace XglCadLibrary.Entities
         /// </summary>
         public string CustomDataDescription
         {
-            // The custom data is rebuilt from the four identifiers on every read, so it always
-            // reflects the current values.
+            // The custom data is rebuilt from the four identifiers and the two references on every
+            // read, so it always reflects the current values.
             get { return Dump(); }
             set { Load(value); }
         }
@@ -144,11 +144,14 @@ namespace XglCadLibrary.Entities
         {
             StringBuilder str = new StringBuilder();
             // The order written here must match the order Load reads back: ID, SourceID, ParentID,
-            // GroupID, one per line.
+            // GroupID, one per line, then FromRef and ToRef as "Item1 Item2" (an empty line when
+            // missing).
             str.AppendLine(ID.ToString());
             str.AppendLine(SourceID.ToString());
             str.AppendLine(ParentID.ToString());
             str.AppendLine(GroupID.ToString());
+            str.AppendLine(FromRef == null ? "" : FromRef.Item1 + " " + FromRef.Item2);
+            str.AppendLine(ToRef == null ? "" : ToRef.Item1 + " " + ToRef.Item2);
             return str.ToString();
         }
 
@@ -165,6 +168,11 @@ namespace XglCadLibrary.Entities
             SourceID = int.Parse(elements[1]);
             ParentID = int.Parse(elements[2]);
             GroupID = int.Parse(elements[3]);
+            // A reference is null when its line is empty or missing, as in text stored before the
+            // references were written.
+            Tuple<int, int> Ref(int i) => elements.Length > i && elements[i] != "" ? new Tuple<int, int>(int.Parse(elements[i].Split(' ')[0]), int.Parse(elements[i].Split(' ')[1])) : null;
+            FromRef = Ref(4);
+            ToRef = Ref(5);
         }
 
         /// <summary>
@@ -268,7 +276,8 @@ namespace XglCadLibrary.Entities
     }
 
     /// <summary>
-    /// Carries the identifiers as one text block so they are stored along with the line geometry.
+    /// Carries the identifiers and references as one text block so they are stored along with the
+    /// line geometry.
     /// </summary>
     public class XglConnectionSurrogate : LineSurrogate
     {
@@ -315,8 +324,8 @@ namespace XglCadLibrary.Entities
             XglConnection line = entity as XglConnection;
             if (line != null)
             {
-                // Reading this runs Dump, taking the identifiers as they are at the time the
-                // drawing is stored.
+                // Reading this runs Dump, taking the identifiers and references as they are at the
+                // time the drawing is stored.
                 CustomDataDescription = line.CustomDataDescription;
             }
             base.CopyDataFromObject(entity);
