@@ -119,6 +119,29 @@ namespace Tests.Part006
         }
 
         [Fact]
+        public void UndoOfMatchPropertiesBringsBackTheTargets()
+        {
+            var md = new ModelDesign(false);
+            var box = (XglCadLibrary.Controls.XglDrawBox)FormatterServices.GetUninitializedObject(typeof(XglCadLibrary.Controls.XglDrawBox));
+            typeof(XglCadLibrary.Controls.XglDrawBox).GetField("nu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(box, new TalsaFen.ModelGl.Controls.ModelDesignControl(md));
+            box.OnValidateEntities += (sender, entities, operation, link) => true;
+            var source = new XglLine(new Point3D(0, 0, 0), new Point3D(4, 0, 0), 1) { SourceID = 1, LayerName = "Source" };
+            var first = new XglLine(new Point3D(0, 1, 0), new Point3D(4, 1, 0), 2) { SourceID = 2 };
+            var second = new XglLine(new Point3D(0, 2, 0), new Point3D(4, 2, 0), 3) { SourceID = 3 };
+            md.Entities.AddRange(new Entity[] { source, first, second });
+
+            // The maker's constructor reads its description from the hidden texts: a bare one holds the picked source.
+            var maker = (XglMatchPropMaker)FormatterServices.GetUninitializedObject(typeof(XglMatchPropMaker));
+            foreach (var (field, value) in new (string, object)[] { ("_drawBox", box), ("_id", 1), ("_entity", source) })
+                typeof(XglMatchPropMaker).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(maker, value);
+            source.Selected = first.Selected = second.Selected = true;
+            typeof(XglMatchPropMaker).GetMethod("ModifyEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(maker, new object[] { md, new EntityProperties() });
+            Assert.True(md.UndoRedo.Undo());
+
+            Assert.Equal(new[] { 1, 2, 3 }, md.Entities.Select(e => ((XglLine)e).SourceID).OrderBy(id => id));
+        }
+
+        [Fact]
         public void InjectionPointFillKeepsItsOwnYellow()
         {
             var md = new ModelDesign(false);

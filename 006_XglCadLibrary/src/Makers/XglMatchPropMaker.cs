@@ -121,8 +121,9 @@ namespace XglCadLibrary.Makers
                     _drawBox.AddOrRemoveAdded(addEnts[k], ObjectOperations.Removed, null);
                     bool fcd = _drawBox.CADFrame.Model.Entities.Remove(addEnts[k]);
                 }
-                // Only the additions go to undo history.
-                md.UndoRedo.EntityAdd(removeEnts);
+                // The swap done above goes to undo history as one modification, without being done
+                // again, so undo puts the originals back and takes the clones out.
+                md.UndoRedo.NewAction(new ModifyEntityAction(addEnts, removeEnts));
                 _drawBox.CADFrame.Model.Invalidate();
             }
             // Returning nulls leaves the model edits done here as the only changes.
