@@ -1008,9 +1008,9 @@ namespace A
             // The continuity rows are 1-based, so they begin one past the former end.
             constraintRow++;
 
-            // For each joint v, both voltages have coefficient +1. For the currents, the current
-            // leaving section v and the current entering section v+1 have opposite signs, so they
-            // balance.
+            // For each joint v, the end voltage of section v and the start voltage of section v+1
+            // have opposite signs, so they are equal. For the currents, the current leaving section
+            // v and the current entering section v+1 have opposite signs, so they balance.
             for (Int32 v = 1; v < sections; v++)
             {
                 for (Int32 d = 1; d <= phases; d++)
@@ -1018,7 +1018,7 @@ namespace A
                     port = offset4 + offset5 + offset6 + offset2 + offset3 + (v - 1) * phases + d;
                     XN(MSL, constraintRow, port, 1);
                     port = offset1 + offset2 + offset3 + v * phases + d;
-                    XN(MSL, constraintRow, port, 1);
+                    XN(MSL, constraintRow, port, -1);
                     constraintRow++;
                 }
 
