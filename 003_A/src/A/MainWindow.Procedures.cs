@@ -470,18 +470,21 @@ namespace A
         {
             string sInfo = "";
 
-            // The X and Y output paths come from FullPath with the FZ_A marker removed, so the
-            // files share a base name.
-            string sGrX = FullPath.Replace(GV.txtEparam_FZ_A, string.Empty) + GV.txtEparam_Fx + GV.txtEparam_XGR;
-            string sGrY = FullPath.Replace(GV.txtEparam_FZ_A, string.Empty) + GV.txtEparam_Fx + GV.txtEparam_YGR;
             string sTop = moApp.MsgFromResourcesManager("EParam2D_TheTagIs") + AppTools.GetGSeparator() + "EParam2D_IdConductor" + AppTools.GetGSeparator() + moApp.MsgFromResourcesManager("EParam2D_IdElement")
                         + AppTools.GetGSeparator() + "EParam2D_XGlobal" + AppTools.GetGSeparator() + "EParam2D_YGlobal" + AppTools.GetGSeparator() + "EParam2D_ZGlobal";
 
-            // Writes three PDFs for each element into the same three paths. Each pass overwrites
-            // the files of the last one and adds the paths to the report collection again. The
-            // final files hold the last element.
+            // Writes three PDFs for each element. With more than one element, each element's path
+            // takes its id before the FZ_A marker (as BVN.AN names them), so no element overwrites
+            // another's files.
             for (int i = 0; i < moApp.pf.lIdEl.Count; i++)
             {
+                string sBase = FullPath.Replace(GV.txtEparam_FZ_A, string.Empty) + (moApp.pf.lIdEl.Count > 1 ? "_" + moApp.pf.lIdEl[i] : "");
+                string sPath = moApp.pf.lIdEl.Count > 1 ? sBase + GV.txtEparam_FZ_A : FullPath;
+                // The X and Y output paths come from the element's path with the FZ_A marker
+                // removed, so the files share a base name.
+                string sGrX = sBase + GV.txtEparam_Fx + GV.txtEparam_XGR;
+                string sGrY = sBase + GV.txtEparam_Fx + GV.txtEparam_YGR;
+
                 // The distribution label is the same for every element. If the case matches none
                 // of these, the previous label, or an empty string, is kept.
                 if (moApp.pf.iCaseDistrib == Distributions.LINEAR)
@@ -509,9 +512,9 @@ namespace A
                              + AppTools.GetGSeparator() + moApp.pf.lXm[i] + AppTools.GetGSeparator() + moApp.pf.lYm[i] + AppTools.GetGSeparator() + moApp.pf.lZm[i] + AppTools.GetGSeparator();
                 string rmk = "_Distribution" + AppTools.GetGSeparator() + sInfo;
                 // Always plots lF[0], whatever element i is.
-                PdfReport.GeneratePdf(moApp.pf.lF[0], (string)sTop, "", (string)sData, rmk, FullPath, true);
+                PdfReport.GeneratePdf(moApp.pf.lF[0], (string)sTop, "", (string)sData, rmk, sPath, true);
 
-                AppTools.AddFileToCollectionReport(FullPath);
+                AppTools.AddFileToCollectionReport(sPath);
 
                 rmk = "_Distribution" + AppTools.GetGSeparator() + sInfo + AppTools.GetGSeparator() + "_MaximumPhi = " + sInfo
                  + AppTools.GetGSeparator() + sInfo;
