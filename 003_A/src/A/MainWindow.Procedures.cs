@@ -511,22 +511,20 @@ namespace A
                 string sData = (string)moApp.pf.lTag[i] + AppTools.GetGSeparator() + moApp.pf.lIdConductor[i] + AppTools.GetGSeparator() + moApp.pf.lIdEl[i]
                              + AppTools.GetGSeparator() + moApp.pf.lXm[i] + AppTools.GetGSeparator() + moApp.pf.lYm[i] + AppTools.GetGSeparator() + moApp.pf.lZm[i] + AppTools.GetGSeparator();
                 string rmk = "_Distribution" + AppTools.GetGSeparator() + sInfo;
-                // Always plots lF[0], whatever element i is.
-                PdfReport.GeneratePdf(moApp.pf.lF[0], (string)sTop, "", (string)sData, rmk, sPath, true);
+                PdfReport.GeneratePdf(moApp.pf.lF[i], (string)sTop, "", (string)sData, rmk, sPath, true);
 
                 AppTools.AddFileToCollectionReport(sPath);
 
                 rmk = "_Distribution" + AppTools.GetGSeparator() + sInfo + AppTools.GetGSeparator() + "_MaximumPhi = " + sInfo
                  + AppTools.GetGSeparator() + sInfo;
-                // pk[0] and pk[1] hold the X and Y series per element. Both must have at least
-                // lIdEl.Count entries.
-                PdfReport.GeneratePdf(moApp.pk[0][i], (string)sTop, "", (string)sData, rmk, sGrX);
+                // pk holds one list per element, its X series first and its Y series second.
+                PdfReport.GeneratePdf(moApp.pk[i][0], (string)sTop, "", (string)sData, rmk, sGrX);
 
                 AppTools.AddFileToCollectionReport(sGrX);
 
                 rmk = "_Distribution" + AppTools.GetGSeparator() + sInfo + AppTools.GetGSeparator() + "_MaximumPhi = " + sInfo
                                 + AppTools.GetGSeparator() + sInfo;
-                PdfReport.GeneratePdf(moApp.pk[1][i], (string)sTop, "", (string)sData, rmk, sGrY);
+                PdfReport.GeneratePdf(moApp.pk[i][1], (string)sTop, "", (string)sData, rmk, sGrY);
 
                 AppTools.AddFileToCollectionReport(sGrY);
 
