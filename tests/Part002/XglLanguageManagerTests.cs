@@ -33,5 +33,14 @@ namespace Tests.Part002
             finally { Thread.CurrentThread.CurrentUICulture = ui; }
             Assert.Equal("ko-KR", manager.Culture);
         }
+
+        // A manager built without a culture leaves the control as it is until a language is set (CAD copy).
+        [Fact]
+        public void SelectLanguageBeforeALanguageIsSetLeavesTheControl()
+        {
+            var control = new Control { Name = "Form", Text = "Drawing" };
+            new XglCadLibrary.Helper.XglLanguageManager(typeof(XglLanguageManager).Assembly).SelectLanguage(control);
+            Assert.Equal("Drawing", control.Text);
+        }
     }
 }

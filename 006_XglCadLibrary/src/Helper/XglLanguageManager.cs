@@ -120,7 +120,7 @@ namespace XglCadLibrary.Helper
       // A non-empty culture_string only changes the UI culture and _mCulture. _mReM is not
       // reloaded, so lookups still use the resource set chosen by SetLanguage.
       if (culture_string != "") _mCulture = culture_string;
-      if (_mCulture == "") return;
+      if (string.IsNullOrEmpty(_mCulture)) return;
       Thread.CurrentThread.CurrentUICulture = new CultureInfo(_mCulture);
 
       try
