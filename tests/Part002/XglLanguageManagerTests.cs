@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Threading;
 using System.Windows.Forms;
 using XglLibrary.Classes.HelpersAndGlobals;
@@ -7,6 +11,27 @@ namespace Tests.Part002
 {
     public class XglLanguageManagerTests
     {
+        // Language tables in an assembly of their own, "Tables": the form caption "Form.Text" in English and in
+        // French, under the base names of both copies ("Tables.LanguageRef.<culture>" and "Tables.LanguageRef_<culture>").
+        private static readonly Assembly Tables = SaveTables();
+
+        private static Assembly SaveTables()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tables-" + Guid.NewGuid().ToString("N"));
+            AssemblyBuilder tables = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Tables"), AssemblyBuilderAccess.Save, dir);
+            ModuleBuilder module = tables.DefineDynamicModule("Tables", "Tables.dll");
+            foreach (string[] caption in new[] { new[] { "en-US", "Drawing" }, new[] { "fr-FR", "Dessin" } })
+            {
+                module.DefineResource("Tables.LanguageRef." + caption[0] + ".resources", "").AddResource("Form.Text", caption[1]);
+                module.DefineResource("Tables.LanguageRef_" + caption[0] + ".resources", "").AddResource("Form.Text", caption[1]);
+            }
+            Directory.CreateDirectory(dir);
+            tables.Save("Tables.dll");
+            Assembly loaded = Assembly.Load(File.ReadAllBytes(Path.Combine(dir, "Tables.dll")));
+            Directory.Delete(dir, true);
+            return loaded;
+        }
+
         // A context menu and a form menu holding a separator are walked past it (both copies of the manager).
         [Fact]
         public void MenusWithASeparatorAreWalkedPastIt()
@@ -41,6 +66,17 @@ namespace Tests.Part002
             var control = new Control { Name = "Form", Text = "Drawing" };
             new XglCadLibrary.Helper.XglLanguageManager(typeof(XglLanguageManager).Assembly).SelectLanguage(control);
             Assert.Equal("Drawing", control.Text);
+        }
+
+        // Choosing another language in SelectLanguage reads that language's table (CAD copy).
+        [Fact]
+        public void SelectLanguageWithAnotherCultureReadsItsTable()
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var control = new Control { Name = "Form" };
+            try { new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR"); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            Assert.Equal("Dessin", control.Text);
         }
     }
 }

@@ -117,9 +117,9 @@ namespace XglCadLibrary.Helper
     }
     public void SelectLanguage(Control container, string culture_string)
     {
-      // A non-empty culture_string only changes the UI culture and _mCulture. _mReM is not
-      // reloaded, so lookups still use the resource set chosen by SetLanguage.
-      if (culture_string != "") _mCulture = culture_string;
+      // A non-empty culture_string goes through SetLanguage, so lookups use that culture's
+      // resource set.
+      if (culture_string != "") SetLanguage(culture_string);
       if (string.IsNullOrEmpty(_mCulture)) return;
       Thread.CurrentThread.CurrentUICulture = new CultureInfo(_mCulture);
 
