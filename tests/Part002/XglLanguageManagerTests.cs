@@ -78,5 +78,16 @@ namespace Tests.Part002
             finally { Thread.CurrentThread.CurrentUICulture = ui; }
             Assert.Equal("Dessin", control.Text);
         }
+
+        // Choosing another language in SelectLanguage reads that language's table.
+        [Fact]
+        public void SelectLanguageWithAnotherCultureReadsItsTableInTheLibraryCopy()
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var control = new Control { Name = "Form" };
+            try { new XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR"); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            Assert.Equal("Dessin", control.Text);
+        }
     }
 }

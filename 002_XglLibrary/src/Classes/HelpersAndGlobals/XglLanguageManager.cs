@@ -138,14 +138,13 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         }
 
         /// <summary>
-        /// Switching culture here changes only the thread UI culture and _curr_culture; _rm still
-        /// reads the table loaded by SetLanguage.
+        /// Switching culture here goes through SetLanguage, so _rm reads the new culture's table.
         /// </summary>
         public void SelectLanguage(Control aForm, string sCultureString)
         {
             if (sCultureString != "")
             {
-                _curr_culture = sCultureString;
+                SetLanguage(sCultureString);
 
                 CultureInfo cult_info = new CultureInfo(_curr_culture);
 
