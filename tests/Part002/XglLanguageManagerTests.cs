@@ -89,5 +89,19 @@ namespace Tests.Part002
             finally { Thread.CurrentThread.CurrentUICulture = ui; }
             Assert.Equal("Dessin", control.Text);
         }
+
+        // A submenu item with no entry in the table keeps its text (CAD copy).
+        [Fact]
+        public void SubmenuItemWithoutAnEntryKeepsItsText()
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var file = new ToolStripMenuItem("File") { Name = "file" };
+            file.DropDownItems.Add(new ToolStripMenuItem("Open") { Name = "open" });
+            var form = new Form { Name = "Form", MainMenuStrip = new MenuStrip() };
+            form.MainMenuStrip.Items.Add(file);
+            try { new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(form); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; form.Dispose(); }
+            Assert.Equal("Open", file.DropDownItems[0].Text);
+        }
     }
 }

@@ -245,8 +245,9 @@ namespace XglCadLibrary.Helper
           // A failed cast leaves item holding the previous element. The recursion below then walks
           // that earlier item's drop-down again.
           item = ((ToolStripMenuItem)o);
-          // Unlike the top-level menus, a missing key here sets Text to null.
-          item.Text = _mReM.GetString(_m_objName + "." + item.Name + ".Text");
+          // As in the top-level menus, a missing key leaves Text as it is.
+          string text = _mReM.GetString(_m_objName + "." + item.Name + ".Text");
+          if (!string.IsNullOrEmpty(text)) item.Text = text;
         }
         catch (Exception E)
         {
