@@ -90,18 +90,34 @@ namespace Tests.Part002
             Assert.Equal("Dessin", control.Text);
         }
 
-        // A submenu item with no entry in the table keeps its text (CAD copy).
-        [Fact]
-        public void SubmenuItemWithoutAnEntryKeepsItsText()
+        // The text of the submenu item File > Open, which has no entry in the tables, after select has run on its
+        // form "Form".
+        private static string SubmenuTextAfter(Action<Form> select)
         {
             var ui = Thread.CurrentThread.CurrentUICulture;
             var file = new ToolStripMenuItem("File") { Name = "file" };
             file.DropDownItems.Add(new ToolStripMenuItem("Open") { Name = "open" });
-            var form = new Form { Name = "Form", MainMenuStrip = new MenuStrip() };
-            form.MainMenuStrip.Items.Add(file);
-            try { new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(form); }
-            finally { Thread.CurrentThread.CurrentUICulture = ui; form.Dispose(); }
-            Assert.Equal("Open", file.DropDownItems[0].Text);
+            using (var form = new Form { Name = "Form", MainMenuStrip = new MenuStrip() })
+            {
+                form.MainMenuStrip.Items.Add(file);
+                try { select(form); }
+                finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            }
+            return file.DropDownItems[0].Text;
+        }
+
+        // A submenu item with no entry in the table keeps its text (CAD copy).
+        [Fact]
+        public void SubmenuItemWithoutAnEntryKeepsItsText()
+        {
+            Assert.Equal("Open", SubmenuTextAfter(form => new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(form)));
+        }
+
+        // A submenu item with no entry in the table keeps its text.
+        [Fact]
+        public void SubmenuItemWithoutAnEntryKeepsItsTextInTheLibraryCopy()
+        {
+            Assert.Equal("Open", SubmenuTextAfter(form => new XglLanguageManager(Tables, "en-US").SelectLanguage(form)));
         }
     }
 }

@@ -307,8 +307,11 @@ namespace XglLibrary.Classes.HelpersAndGlobals
                 {
                     mnu_item = (ToolStripMenuItem)item;
 
-                    // Unlike the other methods, a missing key writes null over the text.
-                    mnu_item.Text = _rm.GetString(_curr_form_name + "." + mnu_item.Name + ".Text");
+                    // As in the top-level menus, a missing key leaves the text as it is.
+                    string item_text = _rm.GetString(_curr_form_name + "." + mnu_item.Name + ".Text");
+
+                    if (item_text != "" && item_text != null)
+                        mnu_item.Text = item_text;
                 }
                 catch (Exception)
                 {
