@@ -117,10 +117,10 @@ namespace XglCadLibrary.Helper
     }
     public void SelectLanguage(Control container, string culture_string)
     {
-      // A non-empty culture_string only changes the UI culture and _mCulture. _mReM is not
-      // reloaded, so lookups still use the resource set chosen by SetLanguage.
-      if (culture_string != "") _mCulture = culture_string;
-      if (_mCulture == "") return;
+      // A non-empty culture_string goes through SetLanguage, so lookups use that culture's
+      // resource set.
+      if (culture_string != "") SetLanguage(culture_string);
+      if (string.IsNullOrEmpty(_mCulture)) return;
       Thread.CurrentThread.CurrentUICulture = new CultureInfo(_mCulture);
 
       try
@@ -245,8 +245,9 @@ namespace XglCadLibrary.Helper
           // A failed cast leaves item holding the previous element. The recursion below then walks
           // that earlier item's drop-down again.
           item = ((ToolStripMenuItem)o);
-          // Unlike the top-level menus, a missing key here sets Text to null.
-          item.Text = _mReM.GetString(_m_objName + "." + item.Name + ".Text");
+          // As in the top-level menus, a missing key leaves Text as it is.
+          string text = _mReM.GetString(_m_objName + "." + item.Name + ".Text");
+          if (!string.IsNullOrEmpty(text)) item.Text = text;
         }
         catch (Exception E)
         {

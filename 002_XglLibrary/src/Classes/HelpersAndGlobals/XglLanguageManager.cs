@@ -138,14 +138,13 @@ namespace XglLibrary.Classes.HelpersAndGlobals
         }
 
         /// <summary>
-        /// Switching culture here changes only the thread UI culture and _curr_culture; _rm still
-        /// reads the table loaded by SetLanguage.
+        /// Switching culture here goes through SetLanguage, so _rm reads the new culture's table.
         /// </summary>
         public void SelectLanguage(Control aForm, string sCultureString)
         {
             if (sCultureString != "")
             {
-                _curr_culture = sCultureString;
+                SetLanguage(sCultureString);
 
                 CultureInfo cult_info = new CultureInfo(_curr_culture);
 
@@ -308,8 +307,11 @@ namespace XglLibrary.Classes.HelpersAndGlobals
                 {
                     mnu_item = (ToolStripMenuItem)item;
 
-                    // Unlike the other methods, a missing key writes null over the text.
-                    mnu_item.Text = _rm.GetString(_curr_form_name + "." + mnu_item.Name + ".Text");
+                    // As in the top-level menus, a missing key leaves the text as it is.
+                    string item_text = _rm.GetString(_curr_form_name + "." + mnu_item.Name + ".Text");
+
+                    if (item_text != "" && item_text != null)
+                        mnu_item.Text = item_text;
                 }
                 catch (Exception)
                 {
