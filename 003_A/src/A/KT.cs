@@ -391,7 +391,7 @@ namespace A
 		{
 			try
 			{
-				HandleCellValueChange(sender, e);
+				// HandleCellValueChange runs once the value is committed (OnCellValueChanged), not per keystroke.
 				diy.pu = 0;
 				MainWindow.DetailPanel.EnablebtnUndo(false);
 			}
