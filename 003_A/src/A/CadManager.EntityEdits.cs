@@ -587,10 +587,9 @@ namespace A
 
             string infos = SetInfos(entity, showInTreeView);
 
-            // Both flags come from the same query, so they are always equal and the layer
-            // condition below can never be met; the record keeps the layer name it was loaded
-            // with.
-            bool existsLayer = fkn.Any(o => o.Name.ToLower() == entity.LayerName.ToLower());
+            // The entity's layer is looked up among the drawing layers (fkm) and the background
+            // layers (fkn); the record takes its name when it is in exactly one of them.
+            bool existsLayer = fkm.Any(o => o.Name.ToLower() == entity.LayerName.ToLower());
             bool existsLayerVary = fkn.Any(o => o.Name.ToLower() == entity.LayerName.ToLower());
 
             if ((existsLayer || existsLayerVary) && !(existsLayer && existsLayerVary) &&
