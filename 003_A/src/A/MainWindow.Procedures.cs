@@ -478,12 +478,11 @@ namespace A
             // another's files.
             for (int i = 0; i < moApp.pf.lIdEl.Count; i++)
             {
-                string sBase = FullPath.Replace(GV.txtEparam_FZ_A, string.Empty) + (moApp.pf.lIdEl.Count > 1 ? "_" + moApp.pf.lIdEl[i] : "");
-                string sPath = moApp.pf.lIdEl.Count > 1 ? sBase + GV.txtEparam_FZ_A : FullPath;
+                string sPath = moApp.pf.lIdEl.Count > 1 ? FullPath.Replace(GV.txtEparam_FZ_A, string.Empty) + "_" + moApp.pf.lIdEl[i] + GV.txtEparam_FZ_A : FullPath;
                 // The X and Y output paths come from the element's path with the FZ_A marker
                 // removed, so the files share a base name.
-                string sGrX = sBase + GV.txtEparam_Fx + GV.txtEparam_XGR;
-                string sGrY = sBase + GV.txtEparam_Fx + GV.txtEparam_YGR;
+                string sGrX = sPath.Replace(GV.txtEparam_FZ_A, string.Empty) + GV.txtEparam_Fx + GV.txtEparam_XGR;
+                string sGrY = sPath.Replace(GV.txtEparam_FZ_A, string.Empty) + GV.txtEparam_Fx + GV.txtEparam_YGR;
 
                 // The distribution label is the same for every element. If the case matches none
                 // of these, the previous label, or an empty string, is kept.
