@@ -409,6 +409,8 @@ namespace A
                         else
                         {
                             ratio3 = 1;
+                            group2 = Int32.Parse(digits);
+                            digits = String.Empty;
                             winding3 = TransfWindings.Z;
                             size3 = 8;
                         }
@@ -424,6 +426,8 @@ namespace A
                         else
                         {
                             ratio3 = 1;
+                            group2 = Int32.Parse(digits);
+                            digits = String.Empty;
                             winding3 = TransfWindings.SinglePhase;
                             size3 = 2;
                         }
