@@ -1228,7 +1228,7 @@ namespace A
             for (Int32 i = 1; i < size; i++)
             {
                 column = i - shift;
-                if (column <= 0) column = column + 3;
+                while (column <= 0) column = column + 3;
 
                 if (reverse == false)
                 {
