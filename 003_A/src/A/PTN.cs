@@ -409,6 +409,8 @@ namespace A
                         else
                         {
                             ratio3 = 1;
+                            group2 = Int32.Parse(digits);
+                            digits = String.Empty;
                             winding3 = TransfWindings.Z;
                             size3 = 8;
                         }
@@ -424,6 +426,8 @@ namespace A
                         else
                         {
                             ratio3 = 1;
+                            group2 = Int32.Parse(digits);
+                            digits = String.Empty;
                             winding3 = TransfWindings.SinglePhase;
                             size3 = 2;
                         }
@@ -1224,7 +1228,7 @@ namespace A
             for (Int32 i = 1; i < size; i++)
             {
                 column = i - shift;
-                if (column <= 0) column = column + 3;
+                while (column <= 0) column = column + 3;
 
                 if (reverse == false)
                 {
