@@ -135,9 +135,9 @@ namespace XglCadLibrary.Helper
         // _m_objName becomes the key prefix for every later Change* call. SelectLanguage must run
         // first, or the keys are built from a stale or null owner name.
         _m_objName = obj_name;
-        // GetString returns null for a missing key, which sets Text to null. Missing keys are not
-        // skipped here.
-        container.Text = _mReM.GetString(obj_name + ".Text");
+        // As in the menus and controls, a missing key leaves Text as it is.
+        string text = _mReM.GetString(obj_name + ".Text");
+        if (!string.IsNullOrEmpty(text)) container.Text = text;
       }
       catch (Exception E)
       {
