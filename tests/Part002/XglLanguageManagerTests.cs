@@ -79,6 +79,17 @@ namespace Tests.Part002
             Assert.Equal("Drawing", control.Text);
         }
 
+        // A form with no caption entry in the table keeps its caption.
+        [Fact]
+        public void FormWithoutACaptionEntryKeepsItsCaptionInTheLibraryCopy()
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var control = new Control { Name = "Window", Text = "Drawing" };
+            try { new XglLanguageManager(Tables, "en-US").SelectLanguage(control); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            Assert.Equal("Drawing", control.Text);
+        }
+
         // Choosing another language in SelectLanguage reads that language's table (CAD copy).
         [Fact]
         public void SelectLanguageWithAnotherCultureReadsItsTable()

@@ -171,9 +171,10 @@ namespace XglLibrary.Classes.HelpersAndGlobals
                 else
                     _curr_form_name = form_nm;
 
-                // A missing key returns null and sets the caption to null; a missing table throws
-                // and is caught, leaving the caption unchanged.
-                aForm.Text = _rm.GetString(form_nm + ".Text");
+                // A missing key, or a missing table (it throws and is caught), leaves the caption
+                // unchanged.
+                string form_text = _rm.GetString(form_nm + ".Text");
+                if (form_text != "" && form_text != null) aForm.Text = form_text;
             }
             catch (Exception)
             {
