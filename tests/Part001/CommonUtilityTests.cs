@@ -20,9 +20,9 @@ namespace Tests.Part001
             Assert.False(CommonUtility.CheckMinimum("5", 5, false));
             Assert.True(CommonUtility.CheckMinimum("4", 5, false));
             Assert.True(CommonUtility.CheckMinimum("5", 5, true));
-            Assert.True(CommonUtility.CheckMaximum("10", 10, false));
-            Assert.False(CommonUtility.CheckMaximum("11", 10, false));
-            Assert.True(CommonUtility.CheckMaximum("11", 10, true));
+            Assert.False(CommonUtility.CheckMaximum("10", 10, false));
+            Assert.True(CommonUtility.CheckMaximum("11", 10, false));
+            Assert.True(CommonUtility.CheckMaximum("10", 10, true));
         }
 
         [Fact]

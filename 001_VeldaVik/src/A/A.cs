@@ -458,7 +458,7 @@ namespace A
 
             if (reverse == false)
             {
-                if (number > maximum)
+                if (number <= maximum)
                 {
                     return false;
                 }
@@ -469,7 +469,7 @@ namespace A
             }
             else
             {
-                if (number > maximum)
+                if (number <= maximum)
                 {
                     return true;
                 }
