@@ -352,9 +352,9 @@ namespace TalsaFen.ModelGl
                     _fixedAngleEndPoint.Y = value;
             }
             _PolarDim[_AreaCursor].Value = value;
-            // This toggles the lock rather than setting it, so committing the same field twice
-            // unlocks it again.
-            _PolarDim[_AreaCursor].IsLocked = !_PolarDim[_AreaCursor].IsLocked;
+            // A committed value always locks the field, also one already locked; Tab in the
+            // model and Reset unlock it.
+            _PolarDim[_AreaCursor].IsLocked = true;
         }
         /// <summary>
         /// Returns the live values under the mouse for the current mode. Polar gives (length, angle
