@@ -78,6 +78,32 @@ namespace Tests.Part003
             });
         }
 
+        // The same line results imported after a newer calculation (ImportCalcs on the full TSV line calc, whose
+        // time no longer matches) are refused with the time message (ULK.tbd), as the older line calc file is.
+        [Fact]
+        public void LineResultsOfAnOlderCalculationAreRefusedWithTheTimeMessage()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                YB.krv(app).LastCalcSaved = new DateTime(2024, 1, 1);
+                app.GetPpvLc().Name = "L1";
+                app.Project.ctx.SaveChanges();
+                app.PostPro.LC_TSV_FDtoTD = new List<ValvoZa.Classes.Support.FD_LC_TSV> { new ValvoZa.Classes.Support.FD_LC_TSV(0, 0, 1)
+                {
+                    FieldArray = new[] { new Complex(1, 2), new Complex(3, -1) }, Uss = new[] { new Complex(4, 1), new Complex(-2, 0) },
+                    Xarray = new[] { 0.0, 1.0 }, Yarray = new[] { 0.0, 0.0 }, Zarray = new[] { 0.0, 0.0 }, IdZone = new[] { 0, 0 },
+                } };
+                var results = new PostProcessManagement(app);
+                string zip = Path.Combine(app.Project.WorkingFolder, "lines.zip");
+                results.ExportResults(false, EnumPPRes.TSV, true, zip);
+                YB.krv(app).LastCalcSaved = new DateTime(2024, 1, 2);
+                List<ImportCalc> calcs = results.GetImportCalcs(zip, false, EnumPPRes.TSV, out string error);
+                calcs.ForEach(c => c.Import = true);
+                Assert.False(results.ImportCalcs(calcs, false, EnumPPRes.TSV, out error));
+                Assert.Equal(app.Lang.O("#tbd"), error);
+            });
+        }
+
         // A line graph frame's touch voltages (GraphForm's recalculation, MVN.XN, for the DIS_ABS module): a point with
         // no reference potential has no touch voltage, scaled or not; one with a reference gets the scaled difference.
         [Fact]

@@ -538,6 +538,7 @@ namespace A
                                         // A line result replaces the whole stored line container
                                         // instead of adding to it.
                                         ffh.PostPro.FD_LC_TSV = new FD_LC_TSV(); // For Line Calc we had to remove old one
+                                        errorMessage = ffh.Lang.O(ULK.tbd);
                                         return false;
                                     }
                                     break;
