@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using A;
 using XGSLabData.db;
@@ -94,6 +95,25 @@ namespace Tests.Part003
 
                     Assert.Equal(1, conductor.dv_Nref);
                 }
+            });
+        }
+
+        // The time domain export at the tower feet (MainWindow.DX) of a project with a tower foot and no time
+        // samples (a -1 time model takes its end time from them): the failure is listed as an error.
+        [Fact]
+        public void TowerFeetExportThatFailsListsTheError()
+        {
+            MainWindowHarness.WithProject(app =>
+            {
+                app.Project.ctx.TDParameter.Add(new TDParameter { IDProject = app.Project.IDProject, Model = -1 });
+                app.Project.ctx.SaveChanges();
+                app.OnElements.Add(new XGSLab.ElementEx { FP = SOILPOINTTYPE.TOWER_FOOT });
+                int messages = MainWindow.Messages.Entries.Count;
+
+                app.MainWindow.DX();
+
+                MessageEntry error = MainWindow.Messages.Entries.Skip(messages).Single();
+                Assert.True(error.IsError, error.Message);
             });
         }
     }

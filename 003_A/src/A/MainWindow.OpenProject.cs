@@ -766,8 +766,9 @@ namespace A
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Messages.O(MessageKind.ERROR, HFX.OF, ex.Message, false);
             }
         }
 
