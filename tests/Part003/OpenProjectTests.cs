@@ -12,7 +12,7 @@ namespace Tests.Part003
     /// The main window's open (MainWindow.FN, as the history menu and the start page's history call it, and
     /// OpenProjectFile below its dialog): the open project is closed, the chosen one loaded into a working copy,
     /// then the database check DatabaseUpgrader runs, whose connection string is a hidden text (KFX.O(1183)), so the open
-    /// stops there.
+    /// stops there (FN lists the failure as an error).
     /// </summary>
     [Collection(MessageBoxAnswerer.OneScreen)]
     public class OpenProjectTests
@@ -31,9 +31,11 @@ namespace Tests.Part003
                 {
                     string first = app.Project.WorkingDatabasePath;
                     Assert.True(new Project { TemplateFilePath = MainWindowHarness.Template }.CreateProject(other));
-                    var stop = Assert.Throws<ArgumentException>(() => app.MainWindow.FN(other + "|other"));
-                    Assert.Contains("A.DatabaseUpgrader..ctor", stop.StackTrace);
-                    Assert.Contains("SqlCeConnection", stop.StackTrace);
+                    int messages = MainWindow.Messages.Entries.Count;
+                    app.MainWindow.FN(other + "|other");
+                    MessageEntry stop = MainWindow.Messages.Entries.Skip(messages).Single();
+                    Assert.True(stop.IsError);
+                    Assert.Contains("initialization string", stop.Message);
                     Assert.False(File.Exists(first));
                     Assert.Equal(other, app.Project.DatabasePath);
                     Assert.True(File.Exists(app.Project.WorkingDatabasePath));

@@ -474,6 +474,10 @@ namespace A
                 FN(false);
                 LJ();
             }
+            catch (Exception ex)
+            {
+                Messages.O(MessageKind.ERROR, HFX.OF, ex.Message, false);
+            }
             finally
             {
                 LJ();
