@@ -613,6 +613,7 @@ namespace A
                                     else
                                     {
                                         ffh.PostPro.FD_LC_MF = new FD_LC_MF(); // For Line Calc we had to remove old one
+                                        errorMessage = ffh.Lang.O(ULK.tbd);
                                         return false;
                                     }
                                     break;
@@ -677,6 +678,7 @@ namespace A
                                     else
                                     {
                                         ffh.PostPro.FD_LC_EF = new FD_LC_EF(); // For Line Calc we had to remove old one
+                                        errorMessage = ffh.Lang.O(ULK.tbd);
                                         return false;
                                     }
                                     break;
