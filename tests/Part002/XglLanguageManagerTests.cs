@@ -68,48 +68,42 @@ namespace Tests.Part002
             Assert.Equal("Drawing", control.Text);
         }
 
+        // The caption of a form named name, captioned "Drawing" by its designer, after select has run on it.
+        private static string CaptionAfter(string name, Action<Control> select)
+        {
+            var ui = Thread.CurrentThread.CurrentUICulture;
+            var control = new Control { Name = name, Text = "Drawing" };
+            try { select(control); }
+            finally { Thread.CurrentThread.CurrentUICulture = ui; }
+            return control.Text;
+        }
+
         // A form with no caption entry in the table keeps its caption (CAD copy).
         [Fact]
         public void FormWithoutACaptionEntryKeepsItsCaption()
         {
-            var ui = Thread.CurrentThread.CurrentUICulture;
-            var control = new Control { Name = "Window", Text = "Drawing" };
-            try { new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(control); }
-            finally { Thread.CurrentThread.CurrentUICulture = ui; }
-            Assert.Equal("Drawing", control.Text);
+            Assert.Equal("Drawing", CaptionAfter("Window", control => new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(control)));
         }
 
         // A form with no caption entry in the table keeps its caption.
         [Fact]
         public void FormWithoutACaptionEntryKeepsItsCaptionInTheLibraryCopy()
         {
-            var ui = Thread.CurrentThread.CurrentUICulture;
-            var control = new Control { Name = "Window", Text = "Drawing" };
-            try { new XglLanguageManager(Tables, "en-US").SelectLanguage(control); }
-            finally { Thread.CurrentThread.CurrentUICulture = ui; }
-            Assert.Equal("Drawing", control.Text);
+            Assert.Equal("Drawing", CaptionAfter("Window", control => new XglLanguageManager(Tables, "en-US").SelectLanguage(control)));
         }
 
         // Choosing another language in SelectLanguage reads that language's table (CAD copy).
         [Fact]
         public void SelectLanguageWithAnotherCultureReadsItsTable()
         {
-            var ui = Thread.CurrentThread.CurrentUICulture;
-            var control = new Control { Name = "Form" };
-            try { new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR"); }
-            finally { Thread.CurrentThread.CurrentUICulture = ui; }
-            Assert.Equal("Dessin", control.Text);
+            Assert.Equal("Dessin", CaptionAfter("Form", control => new XglCadLibrary.Helper.XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR")));
         }
 
         // Choosing another language in SelectLanguage reads that language's table.
         [Fact]
         public void SelectLanguageWithAnotherCultureReadsItsTableInTheLibraryCopy()
         {
-            var ui = Thread.CurrentThread.CurrentUICulture;
-            var control = new Control { Name = "Form" };
-            try { new XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR"); }
-            finally { Thread.CurrentThread.CurrentUICulture = ui; }
-            Assert.Equal("Dessin", control.Text);
+            Assert.Equal("Dessin", CaptionAfter("Form", control => new XglLanguageManager(Tables, "en-US").SelectLanguage(control, "fr-FR")));
         }
 
         // The text of the submenu item File > Open, which has no entry in the tables, after select has run on its
